@@ -1,0 +1,54 @@
+using System;
+using System.Web.UI.WebControls;
+using Obrefen.CWW.CWWLib;
+
+namespace Obrefen.CWW.Controls
+{
+    public class UomDropDownList : CWWDropDownList
+    {
+        public string LangID
+        {
+            get { return _LangID; }
+            set { _LangID = value; }
+        }
+        private string _LangID = "en";
+
+        public UomDropDownList()
+        {
+        }
+        
+        #region Methods
+
+        /// <summary>
+        /// Items are added after base init with resource keys as text and translated later in
+        /// OnPreRender.
+        /// </summary>
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            // Inches are only offered for English; every other language gets millimetres only, so
+            // a stored inch value has no matching item there.
+            if (LangID == "en")
+            {
+                Items.Add(new ListItem("SDE_INCHES", ((int)ConvertionType.Inch).ToString()));
+            }
+            Items.Add(new ListItem("SDE_MM", ((int)ConvertionType.MM).ToString()));
+        }
+
+        protected override void OnPreRender(EventArgs e)
+        {
+            LanguageDictionary language = LanguageDictionary.getInstance(new GlobalSettings());
+
+            // Translation replaces the key in Text, so it must run once per request; the keys are
+            // restored on every OnInit.
+            foreach (ListItem li in Items)
+            {
+                li.Text = language.getString(_LangID, li.Text);
+            }
+
+            base.OnPreRender(e);
+        }
+        
+        #endregion
+    }
+}

@@ -1,0 +1,99 @@
+namespace Obrefen.CWW
+{
+	public enum CSTaskWizardStep
+	{
+		Default = 0,
+		Identity = 1,
+		PrinterExpressions = 2,
+		PrinterGroups = 3,
+		AuditNotification = 4,
+	}
+
+	internal struct DbaConstants
+	{
+		public const string ChargebackCodes_SelectedItemsSessionKey = "ChargebackCodes_SelectedItemsSessionKey";
+	}
+
+	public enum DevicePropertyMetadataType
+	{
+		Tabs = 0,
+		SubTabs = 1,
+		Panels = 2,
+		Controls = 3,
+	}
+
+	public enum DisplayMode
+	{
+		Default = 0,
+		Wizard = 1,
+	}
+
+	public delegate void DisplayProgressMessage(string diplayMessage, int groupID);
+
+	public enum EditPrinterPropertyType
+	{
+		EditAsset = 0,
+		EditPrinterDefaults = 1,
+		EditProtocol = 2,
+		EditScanServices = 3,
+		EditSecurity = 4,
+		EditJobAccounting = 5,
+		EditTraps = 6,
+	}
+
+	public enum EditType
+	{
+		List = 1,
+		New = 2,
+		Edit = 3,
+		Delete = 4,
+	}
+
+	public delegate void GettingStartedWizardEventHandler(object sender, GettingStartedWizardEventArgs args);
+
+	internal interface ISaml2pBinding
+	{
+		void Execute(Saml2pConfiguration configuration);
+	}
+
+	internal delegate bool PrintControlUnitTest();
+
+	public delegate void ReFreshTableControl();
+
+	public enum SamlpRequestBinding
+	{
+		HttpRedirect = 0,
+		HttpPost = 1,
+	}
+
+	public enum ScanTemplateMode
+	{
+		DocumentManagement = 1,
+		Distribution = 2,
+	}
+
+	public enum TaskType
+	{
+		New = 1,
+		Edit = 2,
+	}
+
+	public enum UpgradeState
+	{
+		None = 0,
+		CheckingForUpgrade = 1,
+		NoUpgradeAvailable = 2,
+		UpgradeAvailable = 3,
+		UpgradeInProgress = 4,
+		UpgradeSucceeded = 5,
+		UpgradeFailed = 6,
+		ServerUnavailable = 7,
+		NoConnection = 8,
+	}
+
+	public enum UserMode
+	{
+		New = 1,
+		Edit = 2,
+	}
+}

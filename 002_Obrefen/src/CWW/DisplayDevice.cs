@@ -1,0 +1,29 @@
+using System.Collections;
+using Obrefen.CWW.WebControls;
+using Obrefen.GARDETRA.DeviceManagement.ConstantsAndEnums;
+using Obrefen.DeviceManagement.Entities.Queues.Printer;
+using Obrefen.DeviceManagement.Entities.Queues.Server;
+using XDMConstants = Obrefen.GARDETRA.DeviceManagement.ConstantsAndEnums;
+using Obrefen.GARDETRA.NetLib.SNMPDevice;
+using MimeZo.SecurityProvider;
+
+namespace Obrefen.CWW
+{
+    public abstract class displayDevice : CWWBasePage
+    {
+
+        /// <summary>
+        /// Starts empty and is public so markup and derived pages can read it.
+        /// </summary>
+        public string disabled = "";
+
+        protected displayDevice()
+        {
+        }
+
+        /// <summary>
+        /// Each derived page supplies the supplies data for the printer with this ID.
+        /// </summary>
+        public abstract ArrayList GetSuppliesData(int iPrinterID);
+    }
+}

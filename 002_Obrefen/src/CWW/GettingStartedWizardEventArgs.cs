@@ -1,0 +1,11 @@
+using System;
+
+namespace Obrefen.CWW
+{
+    /// <summary>
+    /// Handlers set CancelNavigation to ask that the wizard step change be stopped.
+    /// </summary>
+    public class GettingStartedWizardEventArgs : EventArgs {
+        public Boolean CancelNavigation;
+    }
+}

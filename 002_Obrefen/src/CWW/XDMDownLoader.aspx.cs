@@ -1,0 +1,63 @@
+using System;
+using System.Web;
+using System.IO;
+using Obrefen.CWW.CWWLib;
+
+namespace Obrefen.CWW
+{
+	/// <summary>
+	/// Summary description for XDMDownLoader.
+	/// </summary>
+	public class XDMDownLoader : CWWBasePage
+	{
+		private void downloadFile()
+		{
+			string szFilePathD = Request.QueryString["fileName"];
+
+			if (szFilePathD.IndexOf(@"..\") >= 0)
+			{
+				int nCut = szFilePathD.LastIndexOf(@"..\");
+				nCut += 3;
+				szFilePathD = szFilePathD.Substring(nCut);
+			}
+			if (szFilePathD.IndexOf("../") >= 0)
+			{
+				int nCut = szFilePathD.LastIndexOf("../");
+				nCut += 3;
+				szFilePathD = szFilePathD.Substring(nCut);
+			}
+			szFilePathD = Path.GetFullPath(Server.MapPath(this.Page.ResolveUrl(szFilePathD)));
+			string szAppRoot = Path.GetFullPath(Request.PhysicalApplicationPath);
+			if (!szAppRoot.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			{
+				szAppRoot += Path.DirectorySeparatorChar;
+			}
+			if (!szFilePathD.StartsWith(szAppRoot, StringComparison.OrdinalIgnoreCase))
+				throw new Exception("Download: Attempt to use unsafe path: " + szFilePathD);
+			FileInfo fiFileD = new FileInfo(szFilePathD);
+			string szName = fiFileD.Name;
+
+			if (fiFileD.Exists)
+			{
+				FileDownload FileDL = new FileDownload(GS);
+				Server.ScriptTimeout = FileDL.TimeoutSeconds;
+				var szFilePath = new Uri(szFilePathD);
+				if (!string.IsNullOrEmpty(szFilePath.LocalPath) && !MimeZo.SecurityProvider.SecurityCommon.ValidatePath(szFilePath.LocalPath, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.Absolute, true))
+					throw new Exception("Download: Attempt to use unsafe path: " + szFilePath.LocalPath);
+				FileDL.DownloadFile(Response, szFilePath, szName);
+			}
+			else
+			{
+				Response.StatusCode = 404;
+			}
+		}
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			if (!IsPostBack)
+			{
+				downloadFile();
+			}
+		}
+	}
+}

@@ -1,0 +1,114 @@
+namespace Obrefen.CWW;
+
+using System;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.Discovery.XrxDiscovery;
+using Obrefen.Gardetra.WidgetsServerControls;
+
+/// <summary>
+/// Summary description for discoveryIcmpDependency.
+/// </summary>
+public class discoveryIcmpDependency : CWWBaseControl
+{
+    protected BoundBox boxICMPDependency;
+    protected System.Web.UI.WebControls.RadioButton radioNoProbe;
+    protected StyledLabel labelNothing;
+    protected StyledLabel labelNothingDesc;
+    protected System.Web.UI.WebControls.RadioButton radioProbe;
+    protected StyledLabel labelProbe;
+    protected StyledLabel labelProbeDesc;
+    protected BoundBox_Foot_Note noteHours;
+    protected System.Web.UI.HtmlControls.HtmlInputHidden hiddenEnabled;
+
+    /// <summary>
+    /// Gets or sets the named method.
+    /// </summary>
+    /// <value>The named method.</value>
+    public NamedDiscMethod NamedMethod
+    {
+        get
+        {
+            return m_namedMethod;
+        }
+
+        set
+        {
+            m_namedMethod = value;
+        }
+    }
+
+    private NamedDiscMethod m_namedMethod;
+
+    /// <summary>
+    /// Handles the Load event of the Page control.
+    /// </summary>
+    /// <param name="sender">The source of the event.</param>
+    /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        // Only the first request seeds the radios from NamedMethod; on postback the radios keep
+        // what the user chose, so this must not run again or the choice would be lost.
+        if (!this.Page.IsPostBack)
+        {
+            // The mapping is inverted: IcmpDependency true checks radioNoProbe, and OnApply writes
+            // radioNoProbe.Checked back, so both sides must change together.
+            if (this.NamedMethod.IcmpDependency)
+            {
+                this.radioNoProbe.Checked = true;
+            }
+            else
+            {
+                this.radioProbe.Checked = true;
+            }
+        }
+    }
+      
+    /// <summary>
+    /// Called when [apply].
+    /// </summary>
+    /// <returns></returns>
+    public override bool OnApply()
+    {        
+        // A hidden control contributes nothing, and NamedMethod keeps its current IcmpDependency.
+        if (this.Visible)
+        {
+            // When the page reports the option as disabled through hiddenEnabled, IcmpDependency
+            // is forced to true whatever the radios show; any other value, including empty, uses
+            // the radio.
+            if (this.hiddenEnabled.Value == "false")
+            {
+                NamedMethod.IcmpDependency = true;
+            }
+            else
+            {
+                NamedMethod.IcmpDependency = this.radioNoProbe.Checked;
+            }
+
+        }
+        // Never blocks the apply; this control has no failure path.
+        return true;
+    }
+
+    #region Web Form Designer generated code
+    /// <summary>
+    /// Raises Init event
+    /// </summary>
+    /// <param name="e"></param>
+    protected override void OnInit(EventArgs e)
+    {
+        //
+        // CODEGEN: This call is required by the ASP.NET Web Form Designer.
+        //
+        this.InitializeComponent();
+        base.OnInit(e);
+    }
+        
+    /// <summary>
+    ///		Required method for Designer support - do not modify
+    ///		the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+    }
+    #endregion
+}

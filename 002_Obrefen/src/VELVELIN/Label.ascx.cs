@@ -1,0 +1,31 @@
+namespace Obrefen.VELVELIN
+{
+    using System;
+    using Obrefen.Gardetra.WidgetsServerControls;
+    using Obrefen.VELVELIN.VELVELINLib;
+
+    public class Label : VELVELINLib.VELVELINBaseControl
+    {
+        protected StyledLabel lbl_label;
+        private int i;
+        #region Page Load
+
+        protected void Page_Load(object sender, System.EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Each call adds one to the counter and shows the new count. The object parameter matches
+        /// the shape of a timer callback.
+        /// </summary>
+        public void Tick(object stateInfo)
+        {
+            i++;
+            lbl_label.Text = i.ToString();
+        }
+
+        #endregion
+
+    }
+}

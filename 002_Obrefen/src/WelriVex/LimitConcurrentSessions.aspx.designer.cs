@@ -1,0 +1,7 @@
+namespace WelriVex
+{
+    public partial class LimitConcurrentSessions
+    {
+        protected global::Obrefen.CWW.MasterPageMainFrame MasterPage;
+    }
+}

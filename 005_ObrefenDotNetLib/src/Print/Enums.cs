@@ -1,0 +1,200 @@
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Threading;
+using Obrefen.DotNetLib;
+
+namespace Obrefen.DotNetLib.Print
+{
+    #region PrintErrorType enum
+
+    public enum PrintErrorType
+    {
+        /// <summary>
+        /// Zero means success; every error code sits in the 4000 range.
+        /// </summary>
+        NO_ERROR_RETURN = 0,
+        E_DEFAULT_ERROR = 4001,
+        E_QUEUE_NOT_FOUND = 4002,
+        E_UNABLE_TO_ENUM_PRINT_Q = 4003,
+        E_FILE_NOT_FOUND = 4004,
+        E_SERVER_IS_NOT_2000 = 4005,
+        E_SERVER_NOT_FOUND = 4006,
+        E_UNABLE_TO_DETERMINE_SIGNING_POLICY = 4007,
+        E_DRIVER_SIGNING_POLICY_IS_ON = 4008,
+        /// <summary>
+        /// This entry is 4000 and no entry uses 4009, so the codes are not a contiguous run from
+        /// the default error.
+        /// </summary>
+        E_KEY_NOT_FOUND_INF = 4000,
+        E_COULD_NOT_DETERMINE_OS = 4010,
+        E_COULD_NOT_INIT_SOCKET = 4011,
+        E_QUEUE_EXISTS = 4012,
+        E_PRINTER_NOT_FOUND_IN_TCPMON = 4013,
+        E_DRIVER_NOT_INSTALLED = 4014,
+        E_PORT_NOT_FOUND = 4015,
+        E_DRIVER_NOT_FOUND_IN_INF = 4016,
+        E_SERVER_IS_NOT_NT4 = 4017,
+        E_SERVICE_PACK_4 = 4018,
+        E_UNKNOWN_ARCHITECTURE = 4019,
+        E_NT4_SERVER_BUSY = 4020,
+        E_UNABLE_TO_CONNECT = 4021,
+        E_ACCESS_DENIED = 4022,
+        E_UNKNOWN_IP_FOR_QUEUE = 4023,
+        E_CANNOT_FIND_QJOB_0 = 4024,
+        E_COULD_NOT_OPEN_INF_FILE = 4025,
+        E_FUNCTION_NOT_IMPLEMENTED = 4026,
+        E_9X_DRIVER_INSTALL_FAILED = 4027,
+        E_NT4_DRIVER_INSTALL_FAILED = 4028,
+        E_W2K_DRIVER_INSTALL_FAILED = 4029,
+        E_QUEUE_INSTALL_FAILED = 4030,
+        E_DRIVER_IS_UNSIGNED = 4031,
+        E_OPERATION_TIMED_OUT = 4032,
+        E_DISK_FULL = 4033,
+        E_CANNOT_INSTALL_TO_X64 = 4034,
+    }
+    #endregion
+
+    #region DriverSigningPolicyType enum
+
+    public enum DriverSigningPolicyType
+    {
+        /// <summary>
+        /// -1 marks a policy that could not be read, kept apart from the real settings 0 to 2.
+        /// </summary>
+        UnknownPolicy = -1,
+        Ignore = 0,
+        Warn = 1,
+        Block = 2
+    }
+    #endregion
+
+    #region PrinterPolicyType enum
+
+    public enum PrinterPolicyType
+    {
+        /// <summary>
+        /// -1 marks an unread policy, so NotSupported at 0 stays a real answer.
+        /// </summary>
+        UnknownPolicy = -1,
+        NotSupported = 0,
+        Enabled = 1,
+        Disabled = 2
+    }
+    #endregion
+
+    #region PortType enum
+
+    public enum PortType
+    {
+        UnknownPort = 0,
+        Other = 1,
+        TCPIP = 2,
+        LPTCOM = 3,
+        USB = 4,
+        FAX = 5
+    }
+    #endregion
+
+    public enum OSTypeEX
+    {
+        /// <summary>
+        /// The attribute string names each kind; Server or Workstation is set only where the kind
+        /// is one or the other, and Unix, UnixVMS and WindowsNT4SvrOrWks set neither.
+        /// </summary>
+        [OSTypeEXField("SDE_UNKNOWN")]
+        Unknown = 0,
+        [OSTypeEXField("SDE_WINDOWS_9598ME")]
+        Windows9X = 1,
+        [OSTypeEXField("SDE_WINDOWS_NT_40", Server = true)]
+        WindowsNT4Server = 2,
+        [OSTypeEXField("SDE_WINDOWS_2000_PROFESSIONAL", Workstation = true)]
+        Windows2KProfessional = 3,
+        [OSTypeEXField("SDE_WINDOWS_XP", Workstation = true)]
+        WindowsXP = 4,
+
+        [OSTypeEXField("SDE_WINDOWS_NT_3X", Workstation = true)]
+        WindowsNT3XWorkstation = 5,
+        [OSTypeEXField("SDE_WINDOWS_NT_3X1", Server = true)]
+        WindowsNT3XServer = 6,
+        [OSTypeEXField("SDE_WINDOWS_NT_401", Workstation = true)]
+        WindowsNT4Workstation = 7,
+        [OSTypeEXField("SDE_WINDOWS_2000_SERVER", Server = true)]
+        Windows2KServer = 8,
+        [OSTypeEXField("SDE_WINDOWS_2003_SERVER", Server = true)]
+        Windows2003Server = 9,
+        [OSTypeEXField("SDE_UNIX")]
+        Unix = 10,
+        [OSTypeEXField("SDE_UNIX_VMS")]
+        UnixVMS = 11,
+        /// <summary>
+        /// Used when an NT 4 host cannot be told apart as server or workstation.
+        /// </summary>
+        [OSTypeEXField("SDE_WINDOWS_NT_402")]
+        WindowsNT4SvrOrWks = 12,
+        [OSTypeEXField("SDE_WINDOWS_VISTA", Workstation = true)]
+        WindowsVista = 13,
+        [OSTypeEXField("SDE_WINDOWS_SERVER_2008", Server = true)]
+        WindowsServer2008 = 14,
+        [OSTypeEXField("SDE_WINDOWS_7", Workstation = true)]
+        Windows7 = 15,
+        [OSTypeEXField("SDE_WINDOWS_SERVER_20081", Server = true)]
+        WindowsServer2008R2 = 16,
+        [OSTypeEXField("SDE_WINDOWS_8", Workstation = true)]
+        Windows8 = 17,
+        [OSTypeEXField("SDE_WINDOWS_SERVER_2012", Server = true)]
+        WindowsServer2012 = 18,
+        [OSTypeEXField("SDE_WINDOWS_81", Workstation = true)]
+        Windows81 = 19,
+        [OSTypeEXField("SDE_WINDOWS_SERVER_20121", Server = true)]
+        WindowsServer2012R2 = 20,
+    }
+
+
+    public enum DriverOSType
+    {
+        DRV_UNSPECIFIED = 0,
+        DRV_WIN9X = 1,
+        DRV_NT4 = 2,
+        DRV_W2K = 3,
+    }
+
+    public enum TCPPortProtocolType
+    {
+        UnknownPortProtocol = 0,
+        RAW = 1,
+        LPR = 2
+    };
+
+    public enum JobStatusType
+    {
+        /// <summary>
+        /// Values are single bits, so a job can carry several states at once and should be tested
+        /// with a mask, not compared for equality.
+        /// </summary>
+        JOB_STATUS_NOSTATUS = 0x00000000,
+        JOB_STATUS_PAUSED = 0x00000001,
+        JOB_STATUS_ERROR = 0x00000002,
+        JOB_STATUS_DELETING = 0x00000004,
+        JOB_STATUS_SPOOLING = 0x00000008,
+        JOB_STATUS_PRINTING = 0x00000010,
+        JOB_STATUS_OFFLINE = 0x00000020,
+        JOB_STATUS_PAPEROUT = 0x00000040,
+        JOB_STATUS_PRINTED = 0x00000080,
+        JOB_STATUS_DELETED = 0x00000100,
+        JOB_STATUS_BLOCKED_DEVQ = 0x00000200,
+        JOB_STATUS_USER_INTERVENTION = 0x00000400,
+        JOB_STATUS_RESTART = 0x00000800
+    };
+
+    public enum PrintDirectError
+    {
+        /// <summary>
+        /// Zero is success and failures are negative, so a caller can test for a result below zero.
+        /// </summary>
+        OK = 0,
+        General = -1,
+        Refused = -2,
+        Timeout = -3,
+        FileIO = -4
+    }
+}

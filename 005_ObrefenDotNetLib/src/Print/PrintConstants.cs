@@ -1,0 +1,12 @@
+namespace Obrefen.DotNetLib.Print
+{
+	/// <summary>
+	/// Holds no members; constructing it has no effect.
+	/// </summary>
+	public class PrintConstants
+	{
+		public PrintConstants()
+		{
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace Config_Utility
+{
+	partial class AddCustomDiscovery
+	{
+	}
+}

@@ -1,0 +1,38 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace Obrefen.EIP.JobModelSchema {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.obrefen.com/enterprise/eipjobmodel/1")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class CTAccountingType {
+        
+        private CTJbaAccountingType jbaField;
+        
+        private CTJobAccountingInfo xsaField;
+        
+        public CTJbaAccountingType Jba {
+            get {
+                return this.jbaField;
+            }
+            set {
+                this.jbaField = value;
+            }
+        }
+        
+        public CTJobAccountingInfo Xsa {
+            get {
+                return this.xsaField;
+            }
+            set {
+                this.xsaField = value;
+            }
+        }
+    }
+}

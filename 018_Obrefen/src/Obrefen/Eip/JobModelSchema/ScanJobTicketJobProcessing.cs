@@ -1,0 +1,38 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace Obrefen.EIP.JobModelSchema {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.obrefen.com/enterprise/eipjobmodel/1")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class ScanJobTicketJobProcessing {
+        
+        private ScanJobTicketJobProcessingInput inputField;
+        
+        private ScanJobTicketJobProcessingOutput outputField;
+        
+        public ScanJobTicketJobProcessingInput Input {
+            get {
+                return this.inputField;
+            }
+            set {
+                this.inputField = value;
+            }
+        }
+        
+        public ScanJobTicketJobProcessingOutput Output {
+            get {
+                return this.outputField;
+            }
+            set {
+                this.outputField = value;
+            }
+        }
+    }
+}

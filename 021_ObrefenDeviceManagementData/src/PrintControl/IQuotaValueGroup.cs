@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace Obrefen.DeviceManagement.Data.PrintControl
+{
+    /// <summary>
+    /// Interface of QuotaValueGroup
+    /// </summary>
+    public interface IQuotaValueGroup
+    {
+        /// <summary>
+        /// IsNew property
+        /// </summary>
+        [DataMember()]
+        bool IsNew { get; set; }
+		
+        /// <summary>
+        /// CustomerGroupID property.
+        /// </summary>
+		[DataMember()]
+        int CustomerGroupID { get; set; }
+        /// <summary>
+        /// TotalImpressions property.
+        /// </summary>
+		[DataMember()]
+        int TotalImpressions { get; set; }
+        /// <summary>
+        /// ColorImpressions property.
+        /// </summary>
+		[DataMember()]
+        int ColorImpressions { get; set; }
+        /// <summary>
+        /// Budget property.
+        /// </summary>
+		[DataMember()]
+        double Budget { get; set; }
+        /// <summary>
+        /// DateModified property.
+        /// </summary>
+		[DataMember()]
+        DateTime DateModified { get; set; }
+        /// <summary>
+        /// ModifiedBy property.
+        /// </summary>
+		[DataMember()]
+        Guid ModifiedBy { get; set; }
+        /// <summary>
+        /// DateInserted property.
+        /// </summary>
+		[DataMember()]
+        DateTime DateInserted { get; set; }
+    }
+}

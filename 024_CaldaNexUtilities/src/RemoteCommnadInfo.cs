@@ -1,0 +1,15 @@
+using System.Data.Common;
+using CaldaNex.Security;
+
+namespace CaldaNex.Utilities
+{
+    /// <summary>
+    /// Holds a device id together with its returned status.
+    /// </summary>
+    public struct RemoteCommnadInfo
+    {
+        public int deviceID;
+        public int returnStatus;
+    }
+
+}

@@ -1,0 +1,27 @@
+namespace Obrefen.CWW.CWWLib
+{
+    /// <summary>
+    /// Each enum value is pinned to an explicit number. Renumbering changes any value that has been
+    /// persisted or compared as an int.
+    /// </summary>
+    public enum ADTestResult { NotActiveDirectory = 0, AccessDenied = 1, Verified = 2 };
+    public enum CustomerImportStatus { Unknown = 0, InProgress = 1, Failed = 2, Successful = 3, SuccessfulWithErrors = 4, NoFilesFound = 5 };
+    /// <summary>
+    /// No member equals 0, so default(DataValidationType) matches no named value.
+    /// </summary>
+    public enum DataValidationType { Dsn = 1 };
+    public enum ChargebackPriceType { Mono = 0, Color = 1 };
+
+    /// <summary>
+    /// A device filter field and whether it is included.
+    /// </summary>
+    public struct DeviceFilterFields
+    {
+        /// <summary>
+        /// Public fields on a struct: copies are independent, so changing a copy does not change
+        /// the original.
+        /// </summary>
+        public string fieldName;
+        public bool include;
+    }
+}

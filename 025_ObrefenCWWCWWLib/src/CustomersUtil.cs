@@ -1,0 +1,22 @@
+using System;
+
+namespace Obrefen.CWW.CWWLib
+{
+	public class CustomersUtil
+	{
+        public static Guid CreateCustomerGuid(string uniqueVal)
+		{
+            // Only the first four bytes vary, so distinct strings with equal hash codes give the
+            // same Guid.
+            Guid customerGuid = new Guid(CreateHashCode(uniqueVal),(short) 0,(short) 0, new byte[]{0,0,0,0,0,0,0,0});
+            return customerGuid;
+		}
+
+        private static Int32 CreateHashCode(string uniqueVal)
+        {
+            // string.GetHashCode is not stable across processes or runtimes, so a Guid stored
+            // earlier may not be produced again; a null string throws.
+            return uniqueVal.GetHashCode();
+        }
+	}
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Microsoft.Practices.EnterpriseLibrary.Data.Sql; 
+namespace Obrefen.CWW.CWWLib.GraphReports {
+
+	/// <summary>
+	/// Report data access for color-function graphs; each method runs one stored procedure and
+	/// hands back an open reader, so the caller owns it and must close it to release the
+	/// connection.
+	/// </summary>
+	public class ColorFunctionDB : BaseDB, IGraphReport
+	{
+		#region Constructor 
+		/// <summary>
+		/// Left in for older callers; it passes no connection string, so Dsn comes from whatever
+		/// BaseDB's parameterless constructor sets.
+		/// </summary>
+		[Obsolete("Don't use ReportDB( GS.Dsn ); use ReportDB( string Dsn ) instead")]
+		public ColorFunctionDB()	{ }
+		public ColorFunctionDB( string DSN ) : base( DSN ) { }
+
+		#endregion
+	
+		#region public Methods	
+
+		/// <summary>
+		/// Totals for the whole date range; groups is passed through as one string, so its format
+		/// is whatever the procedure expects.
+		/// </summary>
+		public IDataReader GetData(string groups, DateTime startDate, DateTime endDate){
+			SqlParameter[] sqlParams = new SqlParameter[3];
+			sqlParams[0] = new SqlParameter("@Groups", groups);
+			sqlParams[1] = new SqlParameter("@StartDate",startDate);
+			sqlParams[2] = new SqlParameter("@EndDate", endDate);
+
+			// Get the records for the specified query.
+			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction" , sqlParams);
+			return dr;
+		}
+
+		public IDataReader GetDataByDate(
+			string groups,
+			DateTime startDate, 
+			DateTime endDate, 
+			string interval ){
+			SqlParameter[] sqlParams = new SqlParameter[4];
+			sqlParams[0] = new SqlParameter("@Groups", groups);
+			sqlParams[1] = new SqlParameter("@StartDate",startDate);
+			sqlParams[2] = new SqlParameter("@EndDate", endDate);
+			sqlParams[3] = new SqlParameter("@IntervalType", interval);
+
+			// Parameter names must match the procedure's declared names, since SqlHelper binds
+			// them by name rather than by position.
+			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByDate" , sqlParams);
+			return dr;
+		}
+		
+		/// <summary>
+		/// The ByDevice, ByModel, ByManufacturer and ByPrinterType methods differ only in the
+		/// procedure name; keep their three parameters in step with each other.
+		/// </summary>
+		public IDataReader GetDataByDevice(string groups, DateTime startDate, DateTime endDate){
+			SqlParameter[] sqlParams = new SqlParameter[3];
+			sqlParams[0] = new SqlParameter("@Groups", groups);
+			sqlParams[1] = new SqlParameter("@StartDate",startDate);
+			sqlParams[2] = new SqlParameter("@EndDate", endDate);
+
+			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByDevice" , sqlParams);
+			return dr;
+		}
+		
+		public IDataReader GetDataByModel(string groups, DateTime startDate, DateTime endDate){
+			SqlParameter[] sqlParams = new SqlParameter[3];
+			sqlParams[0] = new SqlParameter("@Groups", groups);
+			sqlParams[1] = new SqlParameter("@StartDate",startDate);
+			sqlParams[2] = new SqlParameter("@EndDate", endDate);
+
+			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByModel" , sqlParams);
+			return dr;
+		}		
+		
+		public IDataReader GetDataByManufacturer(string groups, DateTime startDate, DateTime endDate){
+			SqlParameter[] sqlParams = new SqlParameter[3];
+			sqlParams[0] = new SqlParameter("@Groups", groups);
+			sqlParams[1] = new SqlParameter("@StartDate",startDate);
+			sqlParams[2] = new SqlParameter("@EndDate", endDate);
+
+			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByManufacturer" , sqlParams);
+			return dr;
+		}
+		
+		public IDataReader GetDataByPrinterType(string groups, DateTime startDate, DateTime endDate){
+			SqlParameter[] sqlParams = new SqlParameter[3];
+			sqlParams[0] = new SqlParameter("@Groups", groups);
+			sqlParams[1] = new SqlParameter("@StartDate",startDate);
+			sqlParams[2] = new SqlParameter("@EndDate", endDate);
+
+			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByPrinterType" , sqlParams);
+			return dr;
+		}		
+		#endregion
+	}
+}

@@ -1,0 +1,17 @@
+namespace Obrefen.CWW.CWWLib
+{
+    /// <summary>
+    /// This enumerator is used to reference the different pre-defined categories of printers
+    /// </summary>
+    public enum PrintPolicyPlanDefaultCategory
+    {
+        /// <summary>
+        /// Explicit values because they are stored.
+        /// </summary>
+        None = 0,
+        DirectPrinters = 1,
+        NetworkColorPrinters = 2,
+        NetworkBWPrinters = 3,
+        ProductionCenter = 4
+    }
+}

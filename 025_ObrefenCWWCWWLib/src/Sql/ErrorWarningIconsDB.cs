@@ -1,0 +1,16 @@
+    namespace Obrefen.CWW.CWWLib.Sql
+    {
+        /// <summary>
+        /// Provides easy access to the ErrorWarningIcons DB
+        /// </summary>
+        internal class ErrorWarningIconsDB : BaseDB, IErrorWarningIconsDB
+        {
+        #region Constructor
+
+        /// <summary>
+        /// Constructor gets passed the DSN
+        /// </summary>
+        public ErrorWarningIconsDB(string Dsn) : base(Dsn){}
+        #endregion
+    }
+}

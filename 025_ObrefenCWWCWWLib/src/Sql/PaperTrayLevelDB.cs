@@ -1,0 +1,17 @@
+using System.Data.SqlClient;
+
+namespace Obrefen.CWW.CWWLib.Sql
+{
+    /// <summary>
+    /// Summary description for PaperTrayLevelDB.
+    /// </summary>
+    class PaperTrayLevelDB : BaseDB, IPaperTrayLevelDB
+    {
+        #region Constructors/initializers
+
+		public PaperTrayLevelDB(string Dsn) : base(Dsn)
+		{  }
+
+        #endregion
+    }
+}

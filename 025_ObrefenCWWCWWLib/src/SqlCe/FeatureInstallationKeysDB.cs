@@ -1,0 +1,19 @@
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using System.Data.Common;
+using Obrefen.CWW.CWWLib.Sql;
+using Obrefen.Logger;
+using Obrefen.CWW.CWWLib.SqlUtility;
+using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
+using Obrefen.CWW.CWWLib.interfaces;
+
+namespace Obrefen.CWW.CWWLib.SqlCe
+{
+    /// <summary>
+    /// Adds no members beyond the constructor, so everything it offers to callers of
+    /// IFeatureInstallationKeysDB comes from BaseDB.
+    /// </summary>
+    class FeatureInstallationKeysDB : BaseDB, IFeatureInstallationKeysDB
+    {
+        public FeatureInstallationKeysDB(string Dsn) : base(Dsn) { }
+    }
+}

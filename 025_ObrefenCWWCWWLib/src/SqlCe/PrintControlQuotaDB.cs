@@ -1,0 +1,14 @@
+namespace Obrefen.CWW.CWWLib.SqlCe
+{
+    /// <summary>
+    /// Declares no members of its own. It only binds the quota interface to this Dsn.
+    /// </summary>
+    internal class PrintControlQuotaDB : BaseDB, IPrintControlQuotaDB
+    {
+        public PrintControlQuotaDB(string Dsn):
+            base(Dsn)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,14 @@
+using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
+using Obrefen.CWW.CWWLib.interfaces;
+using Obrefen.CWW.CWWLib.SqlUtility;
+
+namespace Obrefen.CWW.CWWLib.SqlCe
+{
+    /// <summary>
+    /// Adds only the constructor; IPrinterUpgradeFirmwarePolicyDB is served by BaseDB.
+    /// </summary>
+    class PrinterUpgradeFirmwarePolicyDB : BaseDB, IPrinterUpgradeFirmwarePolicyDB
+    {
+        public PrinterUpgradeFirmwarePolicyDB(string Dsn) : base(Dsn) { }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Data.Common;
+using Obrefen.Logger;
+using Obrefen.CWW.CWWLib.interfaces;
+using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
+using Obrefen.CWW.CWWLib.SqlUtility;
+using ObrefenDiscoveryConstDirs;
+
+namespace Obrefen.CWW.CWWLib.SqlCe
+{
+    /// <summary>
+    /// Returns fixed values: retries are off, with zero retries and zero hours between them, for
+    /// every task id.
+    /// </summary>
+    class PrinterUpgradeRetryDB : BaseDB ,IPrinterUpgradeRetryDB
+    {
+        public PrinterUpgradeRetryDB(string Dsn) : base(Dsn) { }
+
+        public bool getRetryEnabled(int taskId)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Always zero, whatever the task id.
+        /// </summary>
+        public int getNumberOfRetires(int taskId)
+        {
+            return 0;
+        }
+
+        public int getHoursBeforeRetry(int taskId)
+        {
+            return 0;
+        }
+
+        public bool getRetryWindowEnabled(int taskId)
+        {
+            return false;
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+using System.Data.OleDb;
+using Obrefen.CWW.CWWLib;
+
+namespace Obrefen.CWW.CWWLib.SqlCe
+{
+	internal partial class SystemUseNotifiactionMessageDB : BaseDB, ISystemUseNotifiactionMessageDB
+	{
+		public SystemUseNotifiactionMessageDB(string Dsn) : 
+			base( Dsn )
+		{
+		}
+    }
+}

@@ -1,0 +1,18 @@
+using Obrefen.CWW.CWWLib.DbHelper;
+using Obrefen.CWWLib.Resources;
+
+namespace Obrefen.CWW.CWWLib
+{
+    public enum SuppliesActivationActivity
+    {
+        /// <summary>
+        /// Stored by number, so the order must not change; add new members at the end.
+        /// </summary>
+        activation,              // database needs to know that activation occurred in this order for random tools
+        deactivation,
+        refresh,
+        deactivationSuccess,
+        noMonitoring,
+        deactivationAttempted
+    }
+}

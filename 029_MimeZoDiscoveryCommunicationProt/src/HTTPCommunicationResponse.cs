@@ -1,0 +1,19 @@
+namespace MimeZo.Discovery.CommunicationProtocol.Entities
+{
+  /// <summary>
+  /// Zero means success, so an unset Error reads as NoError.
+  /// </summary>
+  public enum ErrorStatus
+  {
+    NoError = 0,
+    GenError = 1,
+    GetFailed = 2,
+    SetFailed = 3
+  }
+
+  public class HTTPCommunicationResponse
+  {
+    public int StatusCode { get; set; }
+    public ErrorStatus Error { get; set; }
+  }
+}

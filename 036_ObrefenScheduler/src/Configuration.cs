@@ -1,0 +1,53 @@
+namespace Obrefen.Scheduler
+{
+    /// <summary>
+    /// Define the type or repeat action
+    /// </summary>
+    public enum IntervalEnum
+    {
+        /// <summary>
+        /// Dont repeat
+        /// </summary>
+        None = 0,
+        /// <summary>
+        /// Execute it once at the date &amp; time
+        /// </summary>
+        Once = 1,
+        /// <summary>
+        /// Repeat every x minutes
+        /// </summary>
+        Minutes = 2,
+        /// <summary>
+        /// Once an hour
+        /// </summary>
+        Hourly = 3,
+        /// <summary>
+        /// Once a day
+        /// </summary>
+        Daily = 4,
+        /// <summary>
+        /// Once a week
+        /// </summary>
+        Weekly = 5,
+        /// <summary>
+        /// Once a month
+        /// </summary>
+        Monthly = 6,
+        /// <summary>
+        /// Pause-based repeat; unlike Minutes, the code here does not show what the gap is measured
+        /// from.
+        /// </summary>
+        SleepMinutes = 7,
+        Now = 8
+    }
+
+    /// <summary>
+    /// Storage backend for schedule data; no member maps to 0, so default(ApplicationStore) matches
+    /// neither Registry nor Json.
+    /// </summary>
+    public enum ApplicationStore
+    {
+        Registry = 1,
+        Json = 2,
+    }
+}

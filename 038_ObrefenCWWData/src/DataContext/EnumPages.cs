@@ -1,0 +1,7 @@
+using System.Data.OleDb;
+
+using System.Data.SqlClient;
+
+namespace Obrefen.CWW.Data.DataContext
+{
+}

@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+
+namespace Obrefen.Workplace.IPP.CoreIPP
+{
+    internal class GetJobsBuilder : AttributesBuilderBase
+    {
+        private JobHistoryList m_HistoryList;
+        private string m_WhichJobs;
+        private string m_ReqUserName;
+        private string m_RequestedAttributes;
+        private bool m_MyJobs;
+        private IPPRequest m_IppRequest;
+        private IPPServiceManager m_serviceManager;
+
+        public GetJobsBuilder(
+          IPPRequest ippRequest,
+          JobHistoryList jobHistoryList,
+          IPPServiceManager serviceManager)
+        {
+            this.m_HistoryList = jobHistoryList;
+            this.m_IppRequest = ippRequest;
+            this.m_serviceManager = serviceManager;
+            foreach (IPPRequest.IPPAttribute operationAttribute in this.m_IppRequest.OperationAttributes)
+            {
+                if (operationAttribute.Name.Equals("which-jobs"))
+                    this.m_WhichJobs = operationAttribute.Value;
+                else if (operationAttribute.Name.Equals("requesting-user-name"))
+                    this.m_ReqUserName = operationAttribute.Value;
+                else if (operationAttribute.Name.Equals("requested-attributes"))
+                    this.m_RequestedAttributes = operationAttribute.Value;
+                else if (operationAttribute.Name.Equals("my-jobs"))
+                {
+                    try
+                    {
+                        this.m_MyJobs = bool.Parse(operationAttribute.Value);
+                    }
+                    catch (Exception ex)
+                    {
+                        ex.HelpLink = "";
+                    }
+                }
+            }
+        }
+
+        public override void Write(BinaryWriter bw)
+        {
+            for (int index = 0; index < this.m_HistoryList.GetItemCount(); ++index)
+            {
+                JobHistoryItem item = this.m_HistoryList.GetItem(index);
+                if (item != null)
+                {
+                    bool flag = true;
+                    if (this.m_WhichJobs != null)
+                    {
+                        flag = false;
+                        if (this.m_WhichJobs.Equals("completed"))
+                        {
+                            if (item.JobState == (short)9 || item.JobState == (short)7 || item.JobState == (short)8)
+                                flag = true;
+                        }
+                        else if (this.m_WhichJobs.Equals("not-completed"))
+                        {
+                            if (item.JobState == (short)3 || item.JobState == (short)4 || item.JobState == (short)5 || item.JobState == (short)6)
+                                flag = true;
+                        }
+                        else if (this.m_WhichJobs.Equals("my-jobs"))
+                        {
+                            if (item.JobOriginatingUserName != null && item.JobOriginatingUserName.Equals(this.m_ReqUserName))
+                                flag = true;
+                        }
+                    }
+                    if (flag & this.m_MyJobs)
+                    {
+                        flag = false;
+                        if (this.m_ReqUserName != null && this.m_ReqUserName.Equals(item.JobOriginatingUserName))
+                            flag = true;
+                    }
+                    if (flag)
+                    {
+                        string[] strArray = (string[])null;
+                        if (this.m_RequestedAttributes != null)
+                            strArray = this.m_RequestedAttributes.Split(',');
+                        else
+                            strArray = "job-uri,job-id".Split(',');
+                        bw.Write((byte)2);
+                        foreach (string requestedAttribute in strArray)
+                            this.WriteIPPAttribute(requestedAttribute, item, bw);
+                    }
+                }
+            }
+        }
+
+        private void WriteIPPAttribute(string requestedAttribute, JobHistoryItem item, BinaryWriter bw)
+        {
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("job-uri"))
+                this.WriteURIAttribute("job-uri", item.JobURI + "/" + item.IppJobId.ToString(), bw);
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("job-id"))
+                this.WriteIntAttribute("job-id", item.IppJobId, bw);
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("job-printer-uri"))
+                this.WriteURIAttribute("job-printer-uri", item.JobPrinterURI, bw);
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("job-name"))
+            {
+                if (item.JobName != null)
+                    this.WriteNameAttribute("job-name", item.JobName, bw);
+                else
+                    this.WriteNameAttribute("job-name", "unknown", bw);
+            }
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("job-impressions"))
+                this.WriteIntAttribute("job-impressions", item.JobImpressions, bw);
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("job-impressions-completed"))
+                this.WriteIntAttribute("job-impressions-completed", item.JobImpressionsCompleted, bw);
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("job-originating-user-name"))
+                this.WriteNameWithoutLanguageAttribute("job-originating-user-name", item.JobOriginatingUserName, bw);
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("job-state"))
+                this.WriteEnumAttribute("job-state", (int)item.JobState, bw);
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("job-state-reasons"))
+                this.WriteKeywordAttribute("job-state-reasons", item.JobStateReason, bw);
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("time-at-creation"))
+                this.WriteIntAttribute("time-at-creation", item.TimeAtCreation, bw);
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("time-at-processing"))
+                this.WriteIntAttribute("time-at-processing", item.TimeAtProcessing, bw);
+            if (requestedAttribute.Equals("all") || requestedAttribute.Equals("time-at-completed"))
+                this.WriteIntAttribute("time-at-completed", item.TimeAtCompleted, bw);
+            if (!requestedAttribute.Equals("all") && !requestedAttribute.Equals("job-printer-up-time"))
+                return;
+            this.WriteIntAttribute("job-printer-up-time", this.m_serviceManager.GetServiceUpTime(), bw);
+        }
+    }
+}

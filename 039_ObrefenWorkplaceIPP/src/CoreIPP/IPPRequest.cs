@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+
+namespace Obrefen.Workplace.IPP.CoreIPP
+{
+    public class IPPRequest
+    {
+        private int mJobId = -1;
+        public bool AttributeFidelity;
+        public List<IPPRequest.IPPAttribute> OperationAttributes = new List<IPPRequest.IPPAttribute>();
+        public List<IPPRequest.IPPAttribute> AdditionalAttributes = new List<IPPRequest.IPPAttribute>();
+        public List<IPPRequest.IPPAttribute> UnsupportedOperationAttributes = new List<IPPRequest.IPPAttribute>();
+        public List<IPPRequest.IPPAttribute> UnsupportedJobAttributes = new List<IPPRequest.IPPAttribute>();
+
+        public byte[] IPPVersion { get; set; }
+
+        public Operation Operation { get; set; }
+
+        public int RequestId { get; set; }
+
+        public int OperationAttrCount { get; set; }
+
+        public string targetPrinterUri { get; set; }
+
+        public PrinterInfo PrinterInfo { get; set; }
+
+        public PrinterStatus PrinterStatus { get; set; }
+
+        public short ParserStatusCode { get; set; }
+
+        public short ValidationStatusCode { get; set; }
+
+        public string BonjourPrinterURI { get; set; }
+
+        public Stream IPPRequestStream { get; set; }
+
+        public byte[] IppRawAttributes { get; set; }
+
+        public int SendDocumentItem { get; set; }
+
+        public HttpListenerBasicIdentity UserCredentials { get; set; }
+
+        public string JobSubmittedName { get; set; }
+
+        public string JobName
+        {
+            get
+            {
+                string str = (string)null;
+                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                {
+                    if (operationAttribute.Name.Equals("job-name"))
+                    {
+                        str = operationAttribute.Value;
+                        break;
+                    }
+                }
+                return str;
+            }
+        }
+
+        public string RequestingUserName
+        {
+            get
+            {
+                string str = (string)null;
+                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                {
+                    if (operationAttribute.Name.Equals("requesting-user-name"))
+                    {
+                        str = operationAttribute.Value;
+                        break;
+                    }
+                }
+                return str;
+            }
+        }
+
+        public string PrinterUri
+        {
+            get
+            {
+                string str = (string)null;
+                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                {
+                    if (operationAttribute.Name.Equals("printer-uri"))
+                    {
+                        str = operationAttribute.Value;
+                        break;
+                    }
+                }
+                if (str == null && this.Operation == Operation.SendDocument)
+                {
+                    foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                    {
+                        if (operationAttribute.Name.Equals("job-uri"))
+                        {
+                            str = operationAttribute.Value.Substring(0, operationAttribute.Value.LastIndexOf("/"));
+                            break;
+                        }
+                    }
+                }
+                return str;
+            }
+        }
+
+        public int JobId
+        {
+            get
+            {
+                if (this.mJobId > 0)
+                    return this.mJobId;
+                int result = -1;
+                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                {
+                    if (operationAttribute.Name.Equals("job-id"))
+                    {
+                        result = int.Parse(operationAttribute.Value);
+                        break;
+                    }
+                    if (operationAttribute.Name.Equals("job-uri"))
+                    {
+                        try
+                        {
+                            result = int.Parse(operationAttribute.Value.Substring(operationAttribute.Value.LastIndexOf("/") + 1));
+                            break;
+                        }
+                        catch (Exception ex)
+                        {
+                            ex.HelpLink = "";
+                            result = -1;
+                            break;
+                        }
+                    }
+                }
+                this.mJobId = result;
+                return result;
+            }
+            set => this.mJobId = value;
+        }
+
+        public bool LastDocumentExists
+        {
+            get
+            {
+                bool flag = false;
+                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                {
+                    if (operationAttribute.Name.Equals("last-document"))
+                    {
+                        flag = true;
+                        break;
+                    }
+                }
+                return flag;
+            }
+        }
+
+        public bool LastDocument
+        {
+            get
+            {
+                bool flag = false;
+                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                {
+                    if (operationAttribute.Name.Equals("last-document"))
+                    {
+                        flag = bool.Parse(operationAttribute.Value);
+                        break;
+                    }
+                }
+                return flag;
+            }
+        }
+
+        public string JobUUID { get; set; }
+
+        public string OriginalJobName { get; set; }
+
+        public class IPPAttribute
+        {
+            public IPPAttribute(string name, string value)
+            {
+                this.Name = name;
+                string str = value.ToString().Substring(2);
+                this.Value = str;
+                this.AttrType = (AttributeType)Convert.ToByte(value[0]);
+            }
+
+            public string Name { get; set; }
+
+            public string Value { get; set; }
+
+            public AttributeType AttrType { get; set; }
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.ComponentModel;
+using System.Data.Common;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using System.Data.SqlServerCe;
+using DataRepository = Obrefen.CWW.DiscoveryDb.Data.DataRepository;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
+
+namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
+{
+	///<summary>
+	///This class is the SqlCe provider for SweepSettings.
+	///</summary>
+	[CLSCompliant(true), DataObject]
+	public class SqlSweepSettingsProvider : SqlSweepSettingsProviderBase
+	{
+		public SqlSweepSettingsProvider(string connectionString, bool useStoredProcedure, string providerInvariantName) : base(connectionString, useStoredProcedure, providerInvariantName) {}
+
+		/// <summary>
+		/// Inserts a new item into the data source.
+		/// </summary>
+		/// <param name="transactionManager">The <see cref="TransactionManager"/> object.</param>
+		/// <param name="entity">The <see cref="SweepSettings"/> instance.</param>
+		public override bool Insert(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.SweepSettings entity)
+		{
+			ConvertOneQuoteToTwo(entity);
+			bool result = base.Insert (transactionManager, entity);
+			ConvertTwoQuoteToOne(entity);
+			return result;
+		}
+		
+		/// <summary>
+		/// Updates the data source.
+		/// </summary>
+		/// <param name="transactionManager">The <see cref="TransactionManager"/> object.</param>
+		/// <param name="entity">The <see cref="SweepSettings"/> instance.</param>
+		public override bool Update(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.SweepSettings entity)
+		{
+			ConvertOneQuoteToTwo(entity);
+			bool result = base.Update (transactionManager, entity);
+			ConvertTwoQuoteToOne(entity);
+			return result;
+		}
+		
+		private void ConvertOneQuoteToTwo(Obrefen.CWW.DiscoveryDb.Entities.SweepSettings entity)
+		{
+			entity.SuppressEntityEvents = true;			
+			entity.SwpComment = Obrefen.CWW.DiscoveryDb.Data.App_Code.ConvertString.ConvertOneQuoteToTwo(entity.SwpComment);
+			entity.AcceptChanges();
+			entity.SuppressEntityEvents = false;			
+		}
+		
+		private void ConvertTwoQuoteToOne(Obrefen.CWW.DiscoveryDb.Entities.SweepSettings entity)
+		{
+			entity.SuppressEntityEvents = true;			
+			entity.SwpComment = Obrefen.CWW.DiscoveryDb.Data.App_Code.ConvertString.ConvertTwoQuoteToOne(entity.SwpComment);
+			entity.AcceptChanges();
+			entity.SuppressEntityEvents = false;			
+		}
+		
+	} // end class
+} // end namespace

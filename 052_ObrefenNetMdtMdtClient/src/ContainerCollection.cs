@@ -1,0 +1,114 @@
+namespace Obrefen.Net.Mdt.MdtClient
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+
+    /// <summary>
+    /// Collection of containers.
+    /// </summary>
+    public class ContainerCollection : Collection<Container>
+	    {
+	        /// <summary>
+	        /// Initializes a new instance of the <see cref="ContainerCollection" /> class.
+	        /// </summary>
+	        public ContainerCollection()
+	        {
+	        }
+
+	        /// <summary>
+	        /// Initializes a new instance of the <see cref="ContainerCollection" /> class.
+	        /// </summary>
+	        /// <param name="items"> A collection of items. </param>
+	        public ContainerCollection(IList<Container> items)
+	            : base(items)
+	        {
+	            // Base constructor wraps the given list rather than copying it, so renaming here
+	            // changes the names of the caller's Container objects as well.
+	            this.SetUniqueNames();
+	        }
+
+	        /// <summary>
+        /// Adds an item to a collection.
+        /// </summary>
+        /// <param name="item"> The item to add. </param>
+        public new void Add(Container item)
+        {
+            base.Add(item);
+            // Every name is recomputed after each add, so a new item whose name clashes with an
+            // earlier one gets a numeric suffix, e.g. a second "A.xml" becomes "A1.xml".
+            this.SetUniqueNames();
+        }
+
+        /// <summary>
+        /// Adds a range of items to a collection.
+        /// </summary>
+        /// <param name="items"> A collection of items. </param>
+        public void AddRange(IEnumerable<Container> items)
+        {
+            if (items == null)
+            {
+                throw new ArgumentNullException("items");
+            }
+
+            foreach (var item in items)
+            {
+                // Items go through base.Add so names are rebuilt once after the whole range
+                // instead of once per item.
+                base.Add(item);
+            }
+
+            this.SetUniqueNames();
+        }
+
+        /// <summary>
+        /// Inserts an item into a collection.
+        /// </summary>
+        /// <param name="index"> The index for the item. </param>
+        /// <param name="item"> The item to insert. </param>
+        public new void Insert(int index, Container item)
+        {
+            base.Insert(index, item);
+            this.SetUniqueNames();
+        }
+
+        /// <summary>
+        /// Inserts a range of items into a collection.
+        /// </summary>
+        /// <param name="index"> Starting index of where to insert the items into a collection. </param>
+        /// <param name="items"> A collection of items. </param>
+        public void InsertRange(int index, IEnumerable<Container> items)
+        {
+            if (items == null)
+            {
+                throw new ArgumentNullException("items");
+            }
+
+            foreach (var item in items)
+            {
+                // The index is advanced per item so the range keeps its source order starting at
+                // the requested position.
+                base.Insert(index++, item);
+            }
+
+            this.SetUniqueNames();
+        }
+
+        /// <summary>
+        /// Ensures each item in the collection has a unique name.
+        /// </summary>
+        private void SetUniqueNames()
+        {
+            // Names are claimed in collection order, so earlier items keep their names and only
+            // later duplicates are renamed; a rename can shift when items are inserted before
+            // them.
+            var all = new List<string>();
+            foreach (var item in this)
+            {
+                var unique = GetUniqueFileName.Get(item.Name, all);
+                item.Name = unique;
+                all.Add(unique);
+            }
+        }
+    }
+}

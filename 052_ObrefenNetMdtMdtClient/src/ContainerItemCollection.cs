@@ -1,0 +1,113 @@
+namespace Obrefen.Net.Mdt.MdtClient
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+
+    /// <summary>
+    /// Collection of container items.
+    /// </summary>
+    public class ContainerItemCollection : Collection<ContainerItem>
+    {
+	        /// <summary>
+	        /// Initializes a new instance of the <see cref="ContainerItemCollection" /> class.
+	        /// </summary>
+	        public ContainerItemCollection()
+	        {
+	        }
+
+	        /// <summary>
+	        /// Initializes a new instance of the <see cref="ContainerItemCollection" /> class.
+	        /// </summary>
+	        /// <param name="items"> A collection of items. </param>
+	        public ContainerItemCollection(IList<ContainerItem> items)
+	            : base(items)
+	        {
+	            // Base constructor wraps the given list rather than copying it, so the caller's
+	            // ContainerItem objects are renamed in place.
+	            this.SetUniqueNames();
+	        }
+
+	        /// <summary>
+        /// Adds an item to a collection.
+        /// </summary>
+        /// <param name="item"> The item to add. </param>
+        public new void Add(ContainerItem item)
+        {
+            base.Add(item);
+            // Names are recomputed after each add so a clashing name gets a numeric suffix, e.g. a
+            // second "EIP7_Capability.xml" becomes "EIP7_Capability1.xml".
+            this.SetUniqueNames();
+        }
+
+        /// <summary>
+        /// Adds a range of items to a collection.
+        /// </summary>
+        /// <param name="items"> A collection of items. </param>
+        public void AddRange(IEnumerable<ContainerItem> items)
+        {
+            if (items == null)
+            {
+                throw new ArgumentNullException("items");
+            }
+
+            foreach (var item in items)
+            {
+                // Items go through base.Add so names are rebuilt once after the whole range
+                // instead of once per item.
+                base.Add(item);
+            }
+
+            this.SetUniqueNames();
+        }
+
+        /// <summary>
+        /// Inserts an item into a collection.
+        /// </summary>
+        /// <param name="index"> The index for the item. </param>
+        /// <param name="item"> The item to insert. </param>
+        public new void Insert(int index, ContainerItem item)
+        {
+            base.Insert(index, item);
+            this.SetUniqueNames();
+        }
+
+        /// <summary>
+        /// Inserts a range of items into a collection.
+        /// </summary>
+        /// <param name="index"> Starting index of where to insert the items into a collection. </param>
+        /// <param name="items"> A collection of items. </param>
+        public void InsertRange(int index, IEnumerable<ContainerItem> items)
+        {
+            if (items == null)
+            {
+                throw new ArgumentNullException("items");
+            }
+
+            foreach (var item in items)
+            {
+                // The index is advanced per item so the range keeps its source order starting at
+                // the requested position.
+                base.Insert(index++, item);
+            }
+
+            this.SetUniqueNames();
+        }
+
+        /// <summary>
+        /// Ensures each item in the collection has a unique name.
+        /// </summary>
+        private void SetUniqueNames()
+        {
+            // Names are claimed in collection order, so earlier items keep their names and only
+            // later duplicates are renamed; this throws if any item has a null or empty name.
+            var all = new List<string>();
+            foreach (var item in this)
+            {
+                var unique = GetUniqueFileName.Get(item.Name, all);
+                item.Name = unique;
+                all.Add(unique);
+            }
+        }
+    }
+}

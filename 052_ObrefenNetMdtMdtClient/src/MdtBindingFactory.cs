@@ -1,0 +1,30 @@
+using System.ServiceModel.Channels;
+using System.ServiceModel.Configuration;
+using System.Configuration;
+
+namespace Obrefen.Net.Mdt.MdtClient
+{
+    /// <summary>
+    /// This class is the MDT binding factory.
+    /// </summary>
+    internal static class MdtBindingFactory
+    {
+        /// <summary>
+        /// Creates the supported binding.
+        /// </summary>
+        /// <param name="endPointName">Name of the end point.</param>
+        /// <returns>The Binding to use.</returns>
+        public static Binding CreateSupportedBinding(string endPointName)
+        {
+            ChannelEndpointElement endPointElement = MdtEndPointAddressFactory.GetServiceEndPointElement(endPointName);
+            // The binding name from the endpoint element is passed to CustomBinding, so a matching
+            // custom binding must be configured.
+            if (endPointElement == null)
+            {
+                throw new ConfigurationErrorsException("EndPoint name not found in configuration file.");
+            }
+
+           return new CustomBinding(endPointElement.BindingConfiguration);
+        }
+    }
+}

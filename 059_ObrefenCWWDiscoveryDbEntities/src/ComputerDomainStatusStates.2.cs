@@ -1,0 +1,22 @@
+using System;
+
+namespace Obrefen.CWW.DiscoveryDb.Entities
+{
+	/// <summary>
+	/// Represents a single row of data in the 'ComputerDomainStatusStates' table.
+	/// </summary>
+	/// <remarks>
+	/// Use this class to represent a single row of data in the '{0}' table.
+	/// </remarks>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class ComputerDomainStatusStates : ComputerDomainStatusStatesBase
+	{		
+		#region Constructors
+		/// <summary>
+		/// Initializes a new instance of the <see cref="ComputerDomainStatusStates"/> class.
+		/// </summary>
+		public ComputerDomainStatusStates() : base() {}
+		#endregion
+	}
+}

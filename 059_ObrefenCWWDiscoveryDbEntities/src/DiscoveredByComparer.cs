@@ -1,0 +1,8 @@
+#region using directives
+
+
+#endregion
+
+namespace Obrefen.CWW.DiscoveryDb.Entities
+{
+}

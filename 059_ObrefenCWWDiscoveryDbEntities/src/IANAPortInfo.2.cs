@@ -1,0 +1,21 @@
+#region using directives
+
+using System;
+
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Entities.Validation;
+
+#endregion
+
+namespace Obrefen.CWW.DiscoveryDb.Entities
+{
+	/// <summary>
+	/// This class is used to represent rows in the IANAPortInfo.
+	/// </summary>
+	[CLSCompliant(true)]
+	[Serializable]
+	public partial class IANAPortInfo
+		: IANAPortInfoBase
+	{
+	}
+}

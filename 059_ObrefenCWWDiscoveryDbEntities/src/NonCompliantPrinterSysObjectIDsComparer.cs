@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.DiscoveryDb.Entities
+{
+	/// <summary>
+	/// Easy to use Entity Property Comparer.
+	/// </summary>
+	public class NonCompliantPrinterSysObjectIDsComparer : IComparer<NonCompliantPrinterSysObjectIDs>
+	{
+		#region Private Instance Variable
+
+			/// <summary>
+			/// Defaults to the column enum's default value when the parameterless constructor is
+			/// used.
+			/// </summary>
+			NonCompliantPrinterSysObjectIDsColumn whichComparison;
+
+		#endregion
+
+		#region Constructors
+		/// <summary>
+		/// Initializes a new instance of this class.
+		/// </summary>
+		public NonCompliantPrinterSysObjectIDsComparer()
+		{}
+
+		/// <summary>
+		/// Initializes a new instance of this class.
+		/// </summary>
+		/// <param name="column">The column on which to select the data from.</param>
+		public NonCompliantPrinterSysObjectIDsComparer(NonCompliantPrinterSysObjectIDsColumn column)
+		{
+			this.whichComparison = column;
+		}
+		#endregion
+		
+		#region IEqualityComparer<NonCompliantPrinterSysObjectIDsColumn> Members
+		
+		/// <summary>
+		/// Compares this to another object for equality.
+		/// </summary>
+		/// <param name="a">The first object to compare for equality.</param>
+		/// <param name="b">The second object to compare for equality.</param>
+		/// <returns>True if the given objects are equal; otherwise, false.</returns>
+		public bool CompareSettings(NonCompliantPrinterSysObjectIDs a, NonCompliantPrinterSysObjectIDs b)
+		{
+			return (this.Compare(a,b) == 0);
+		}
+		#endregion
+		#region IEqualityComparer<NonCompliantPrinterSysObjectIDsColumn> Members
+		
+		/// <summary>
+		/// Returns the hash code for the given object.
+		/// </summary>
+		/// <param name="entity">The object to return the hash code for.</param>
+		/// <returns>The hash code for the given object.</returns>
+		public int CompareSettings(NonCompliantPrinterSysObjectIDs entity)
+		{
+			// Returns the entity's own hash, which does not depend on the column chosen. Null
+			// throws NullReferenceException.
+			return entity.GetHashCode();
+		}
+		#endregion
+		
+		#region IComparer<NonCompliantPrinterSysObjectIDsColumn> Members
+		
+		/// <summary>
+		/// Compares two <see cref="NonCompliantPrinterSysObjectIDs"/> objects based on the given comparison type.
+		/// </summary>
+		/// <param name="a">The first object to compare.</param>
+		/// <param name="b">The second object to compare.</param>
+		/// <returns>The result of the comparison.</returns>
+		public int Compare(NonCompliantPrinterSysObjectIDs a, NonCompliantPrinterSysObjectIDs b)
+		{
+			// Compares by the property whose name matches the column enum's ToString, so enum
+			// member names must match the property names exactly.
+			EntityPropertyComparer comparer = new EntityPropertyComparer(whichComparison.ToString());
+			return comparer.Compare(a, b);
+		}
+		#endregion
+
+		#region public Properties 
+
+		/// <summary>
+		/// The column on which the comparison will be done on.
+		/// Set to NONE to do deep comparison on all properties.
+		/// </summary>	
+		public NonCompliantPrinterSysObjectIDsColumn WhichComparison
+		{
+			get {return whichComparison;}
+			set {whichComparison = value;}
+		}
+		#endregion
+	}
+}

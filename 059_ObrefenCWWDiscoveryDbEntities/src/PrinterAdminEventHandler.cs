@@ -1,0 +1,8 @@
+namespace Obrefen.CWW.DiscoveryDb.Entities
+{
+	/// <summary>
+	/// The delegate method for <see cref="Obrefen.CWW.DiscoveryDb.IEntity"/> editing events for <see cref="PrinterAdmin"/>. Refer to Enterprise
+	/// Library Documentation/Quickstarts for handling events triggered by business objects.
+	/// </summary>
+	public delegate void PrinterAdminEventHandler(object sender, PrinterAdminEventArgs e);
+}

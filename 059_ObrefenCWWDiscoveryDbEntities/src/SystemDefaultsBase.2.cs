@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Xml.Serialization;
+#region Using Directives
+ 
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Entities.Validation;
+using Obrefen.CWW.DiscoveryDb.Entities.ChangeTracking;
+using System.Collections;
+#endregion
+
+namespace Obrefen.CWW.DiscoveryDb.Entities
+{
+	#region SystemDefaultsColumn Enum
+	
+	/// <summary>
+	/// Enumerate the SystemDefaults columns.
+	/// </summary>
+	public enum SystemDefaultsColumn : int
+	{
+		/// <summary>
+		/// The text value is the database column name; the member name is the property name.
+		/// </summary>
+		[EnumTextValueAttribute("sd_id")]
+		Sd_id = 1,
+		[EnumTextValueAttribute("sd_name")]
+		Sd_name = 2,
+		[EnumTextValueAttribute("sd_value")]
+		Sd_value = 3,
+		[EnumTextValueAttribute("sd_type")]
+		Sd_type = 4
+	}
+	#endregion SystemDefaultsColumn Enum	
+	#region SystemDefaultsComparer
+	
+	/// <summary>
+	/// This class is an implementation of the 'IComparer' interface.
+	/// </summary>
+	public class SystemDefaultsComparer : System.Collections.Generic.IComparer<SystemDefaults>
+	{
+		/// <summary>
+		/// This defaults to 0, which is not a defined column, so the parameterless constructor
+		/// needs WhichComparison set before Compare is called.
+		/// </summary>
+		private SystemDefaultsColumn whichComparison;
+		
+		/// <summary>
+		/// Initializes a new instance of the SystemDefaultsComparer class.
+		/// </summary>
+		public SystemDefaultsComparer()
+		{
+		}
+		
+		/// <summary>
+		/// Initializes a new instance of the SystemDefaultsComparer class.
+		/// </summary>
+		public SystemDefaultsComparer(SystemDefaultsColumn column)
+		{
+			whichComparison = column;
+		}
+
+
+        /// <summary>
+        /// Determines whether the specified object instances are considered equal.
+        /// </summary>
+        /// <param name="a">The first object to compare.</param>
+        /// <param name="b">The second object to compare.</param>
+        /// <returns>
+        /// <c>true</c> if the specified object instances are considered equal; otherwise, <c>false</c>.
+        /// </returns>
+        public bool CompareSettings(Obrefen.CWW.DiscoveryDb.Entities.SystemDefaults a, Obrefen.CWW.DiscoveryDb.Entities.SystemDefaults b)
+        {
+            return this.Compare(a, b) == 0;
+        }
+
+        /// <summary>
+        /// Returns a hash code for this instance.
+        /// </summary>
+        /// <param name="entity"><see cref="Obrefen.CWW.DiscoveryDb.Entities.SystemDefaults"/> entity</param>
+        /// <returns>A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table. </returns>
+        public int CompareSettings(Obrefen.CWW.DiscoveryDb.Entities.SystemDefaults entity)
+        {
+            // This ignores the comparison column, so two entities that are equal by Compare may
+            // still have different hash codes.
+            return entity.GetHashCode();
+        }
+
+		/// <summary>
+		/// Compares two objects and returns a value indicating whether one is
+		/// less than, equal to or greater than the other.
+		/// </summary>
+		/// <param name="a">First object to compare.</param>
+		/// <param name="b">Second object to compare.</param>
+		/// <returns></returns>
+		public int Compare(Obrefen.CWW.DiscoveryDb.Entities.SystemDefaults a, Obrefen.CWW.DiscoveryDb.Entities.SystemDefaults b)
+		{
+			// The property is found by the enum member name, so members must keep the same names
+			// as the entity properties.
+			EntityPropertyComparer c = new EntityPropertyComparer(whichComparison.ToString());
+			return c.Compare(a, b);
+		}
+
+        /// <summary>
+        /// Gets or sets SystemDefaultsColumn
+        /// </summary>
+        /// <value></value>
+        public SystemDefaultsColumn WhichComparison
+        {
+            get
+            {
+                return whichComparison;
+            }
+            set
+            {
+                this.whichComparison = value;
+            }
+        }
+
+		#endregion SystemDefaultsComparer
+	}
+}

@@ -1,0 +1,16 @@
+namespace CaldaNex.Process.DDFF
+{
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=true)]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [GeneratedCodeAttribute("System.Xml", "4.0.30319.34283")]
+    public class EmptyType : EntityBase<EmptyType>
+    {
+    }
+}

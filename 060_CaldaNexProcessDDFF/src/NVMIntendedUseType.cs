@@ -1,0 +1,21 @@
+namespace CaldaNex.Process.DDFF {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34283")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public enum NVMIntendedUseType {
+        
+        ReadOnly,
+        
+        Write,
+        
+        Calibrate,
+        
+        OBS,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("E-Tag")]
+        ETag,
+    }
+}

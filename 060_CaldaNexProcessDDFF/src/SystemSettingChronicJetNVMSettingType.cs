@@ -1,0 +1,21 @@
+namespace CaldaNex.Process.DDFF {
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34283")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public enum SystemSettingChronicJetNVMSettingType {
+        
+        /// <remarks/>
+        unknown,
+        
+        /// <remarks/>
+        Substitute,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Do Not Substitute")]
+        DoNotSubstitute,
+    }
+}

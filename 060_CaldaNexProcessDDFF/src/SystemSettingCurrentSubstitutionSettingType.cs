@@ -1,0 +1,17 @@
+namespace CaldaNex.Process.DDFF {
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34283")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
+    public enum SystemSettingCurrentSubstitutionSettingType {
+        
+        /// <remarks/>
+        Never,
+        
+        /// <remarks/>
+        Immediate,
+    }
+}

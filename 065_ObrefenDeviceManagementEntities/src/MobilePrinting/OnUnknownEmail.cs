@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+
+namespace Obrefen.DeviceManagement.Entities.MobilePrinting
+{
+    /// <summary>
+    /// NotSpecified (0) is the default, so it differs from an explicit DoNotCreate.
+    /// </summary>
+    public enum OnUnknownEmail
+    {
+        NotSpecified = 0,
+        DoNotCreate = 1,
+        Create = 2,
+    }
+}

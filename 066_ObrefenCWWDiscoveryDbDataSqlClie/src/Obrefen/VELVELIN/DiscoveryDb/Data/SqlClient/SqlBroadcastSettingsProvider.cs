@@ -1,0 +1,100 @@
+using System;
+using System.Data.Common;
+using System.Data.SqlClient;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+using Obrefen.VELVELIN.DiscoveryDb.Entities;
+using Obrefen.VELVELIN.DiscoveryDb.Data; 
+using Obrefen.VELVELIN.DiscoveryDb.Data.Query;
+
+namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
+{
+	/// <summary>
+	/// SQL Server implementation of the DAL abstract class BroadcastSettingsProviderBase.
+	/// </summary>
+	[System.ComponentModel.DataObject]
+	[System.CLSCompliant(true)]
+	public class SqlBroadcastSettingsProvider : SqlBroadcastSettingsProviderBase
+	{
+        #region Constructors
+
+		public SqlBroadcastSettingsProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
+			: base(connectionString, useStoredProcedure, providerInvariantName)
+		{
+		}
+
+        #endregion
+
+        #region Insert Methods
+
+        /// <summary>
+        /// Inserts a Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings object into the datasource using a transaction.
+        /// </summary>
+        /// <param name="entity">Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings object.</param>
+        /// <param name="transactionManager">A Obrefen.VELVELIN.DiscoveryDb.Data.TransactionManager object.</param>
+        /// <returns>Returns true if operation is successful.</returns>
+        public override bool Insert(TransactionManager transactionManager, Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings entity)
+        {
+            // The comment is doubled only for the duration of base.Insert. The caller sees its own
+            // text once this method returns.
+            ConvertOneQuoteToTwo(entity);
+            bool returnValue = base.Insert(transactionManager, entity);
+            // This runs whatever base.Insert returned, so the text is restored on a false result
+            // too.
+            ConvertTwoQuoteToOne(entity);
+            return returnValue;
+        }
+
+        #endregion
+
+        #region Helper Methods
+
+        /// <summary>
+        /// Update a Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings object using a transaction.
+        /// </summary>
+        /// <param name="entity">Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings object.</param>
+        /// <param name="transactionManager">A Obrefen.VELVELIN.DiscoveryDb.Data.TransactionManager object.</param>
+        /// <returns>Returns true if operation is successful.</returns>
+        public override bool Update(TransactionManager transactionManager, Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings entity)
+        {
+            ConvertOneQuoteToTwo(entity);
+            bool returnValue = base.Update(transactionManager, entity);
+            // This mirrors Insert and restores BCComment whatever base.Update returned.
+            ConvertTwoQuoteToOne(entity);
+            return returnValue;
+        }
+
+        /// <summary>
+        /// Doubles single quotes in BCComment before the record is written. It must be paired with
+        /// ConvertTwoQuoteToOne so the caller gets its original text back.
+        /// </summary>
+        private void ConvertOneQuoteToTwo(Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings entity)
+        {
+            // Entity events are switched off for the rewrite and back on afterwards, so this
+            // internal change is made without raising them.
+            entity.SuppressEntityEvents = true;
+
+			entity.BCComment = Obrefen.VELVELIN.DiscoveryDb.Data.App_Code.ConvertString.ConvertOneQuoteToTwo(entity.BCComment);
+
+			// AcceptChanges runs while events are still suppressed, then suppression is lifted.
+			entity.AcceptChanges();
+			entity.SuppressEntityEvents = false;
+        }
+ 
+        /// <summary>
+        /// Reverses ConvertOneQuoteToTwo after the write. For example, "it''s" becomes "it's"
+        /// again.
+        /// </summary>
+        private void ConvertTwoQuoteToOne(Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings entity)
+        {
+            entity.SuppressEntityEvents = true;
+
+            entity.BCComment = Obrefen.VELVELIN.DiscoveryDb.Data.App_Code.ConvertString.ConvertTwoQuoteToOne(entity.BCComment);
+
+			entity.AcceptChanges();
+			entity.SuppressEntityEvents = false;
+        }
+
+        #endregion
+    }
+}

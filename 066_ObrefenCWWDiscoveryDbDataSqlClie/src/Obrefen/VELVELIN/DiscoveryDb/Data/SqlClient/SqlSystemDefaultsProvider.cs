@@ -1,0 +1,29 @@
+#region using
+
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using System;
+using System.Data.Common;
+using Obrefen.VELVELIN.DiscoveryDb.Entities;
+using Obrefen.VELVELIN.DiscoveryDb.Data;
+using System.ComponentModel;
+
+#endregion
+
+namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
+{
+    /// <summary>
+    /// This class is the Sql implementation of the Obrefen.VELVELIN.DiscoveryDb.Data.SqlSystemDefaultsProviderBase.
+    /// </summary>
+    [DataObject]
+    [CLSCompliant(true)]
+    public class SqlSystemDefaultsProvider : SqlSystemDefaultsProviderBase
+    {
+        /// <summary>
+        /// Passes all three settings straight to the base provider and does nothing else. The base
+        /// provider holds the connection and chooses between stored procedures and inline SQL.
+        /// </summary>
+        public SqlSystemDefaultsProvider(string connectionString, bool useStoredProcedure, string providerInvariantName): base (connectionString, useStoredProcedure, providerInvariantName) {}
+
+
+    }
+}

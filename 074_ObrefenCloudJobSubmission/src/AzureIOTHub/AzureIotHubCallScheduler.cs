@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Concurrent;
+using System.Threading.Tasks;
+using Obrefen.Cloud.CommonVPClient;
+using Obrefen.Cloud.CommonVPClient.Capi;
+using Obrefen.Cloud.CommonVPClient.Task;
+
+namespace Obrefen.Cloud.JobSubmission.AzureIOTHub
+{
+    /// <summary>
+    /// Runs single release jobs and batch messages on two separate background tasks, each draining
+    /// its own queue in arrival order, so a slow batch never holds up single jobs.
+    /// </summary>
+    public class AzureIotHubCallScheduler
+    {
+        private const string LOG_SOURCE = "AzureIoTHub";
+        private const string LOG_CATEGORY = "IoTHub";
+
+        private readonly ConcurrentQueue<JobReleaseContext> _taskQueue;
+        private Task _dequeueTask;
+
+        private readonly ConcurrentQueue<BatchJobReleaseMessage> _batchJobTaskQueue;
+        private Task _dequeueBatchJobTask;
+        private string _cloudWebServiceUrl;
+
+        public AzureIotHubCallScheduler()
+        {
+            _taskQueue = new ConcurrentQueue<JobReleaseContext>();
+            _batchJobTaskQueue = new ConcurrentQueue<BatchJobReleaseMessage>();
+        }
+
+        public void Run()
+        {
+            // The lock keeps two callers from both seeing a finished task and starting two drain
+            // loops over the same queue.
+            lock (_taskQueue)
+            {
+                // A new loop starts only when none exists or the last one has ended; while one is
+                // running, the item just queued is picked up by that loop.
+                if (IsTaskFinished())
+                {
+                    _dequeueTask = new Task(RunSchedule);
+                    _dequeueTask.Start();
+                }
+            }
+        }
+
+        public void Enqueue(JobReleaseContext workItem)
+        {
+            ClientLogger.Log($"Enqueue work item:{workItem.SerializeToLog()}",
+                LOG_SOURCE, ClientLogLevel.Debug, LOG_CATEGORY);
+            _taskQueue.Enqueue(workItem);
+            Run();
+        }
+
+        private bool IsTaskFinished()
+        {
+            return _dequeueTask == null ||
+                   _dequeueTask.Status == TaskStatus.Canceled ||
+                   _dequeueTask.Status == TaskStatus.Faulted ||
+                   _dequeueTask.Status == TaskStatus.RanToCompletion;
+        }
+
+        private void RunSchedule()
+        {
+            JobReleaseContext workItem;
+            // The loop ends as soon as the queue is empty, which is why every enqueue calls Run to
+            // restart it.
+            while (_taskQueue.TryDequeue(out workItem))
+            {
+
+                ClientLogger.Log($"Process work item:{workItem.SerializeToLog()}", 
+                    LOG_SOURCE, ClientLogLevel.Debug, LOG_CATEGORY);
+
+                // Catching here keeps one failing job from ending the loop and stranding the items
+                // behind it.
+                try
+                {
+                    JobReleaseTask.ReleaseJobToDevice(workItem);
+                }
+                catch (Exception e)
+                {
+                    ClientLogger.Log($"faile to process work item:{workItem.SerializeToLog()}" +
+                                     $" with error:{e.Message}-{e.StackTrace}", 
+                        LOG_SOURCE, ClientLogLevel.Error, LOG_CATEGORY);
+                }
+
+                // The returned task is not awaited, so this line adds no pause between items.
+                Task.Delay(10).ConfigureAwait(false);
+            }
+        }
+
+        public void RunBatchJob()
+        {
+            lock (_batchJobTaskQueue)
+            {
+                if (IsBatchJobTaskFinished())
+                {
+                    // The service URL is read once per drain loop and used for every batch that
+                    // loop handles.
+                    _cloudWebServiceUrl = LocalUser.GetCloudServiceUrl();
+                    _dequeueBatchJobTask = new Task(RunBatchJobSchedule);
+                    _dequeueBatchJobTask.Start();
+                }
+            }
+        }
+
+        private bool IsBatchJobTaskFinished()
+        {
+            return _dequeueBatchJobTask == null ||
+                   _dequeueBatchJobTask.Status == TaskStatus.Canceled ||
+                   _dequeueBatchJobTask.Status == TaskStatus.Faulted ||
+                   _dequeueBatchJobTask.Status == TaskStatus.RanToCompletion;
+        }
+
+        private void RunBatchJobSchedule()
+        {
+            BatchJobReleaseMessage batchJobMessage;
+            while (_batchJobTaskQueue.TryDequeue(out batchJobMessage))
+            {
+                // Assumes each batch holds at least one job; an empty Jobs array throws here,
+                // outside the try, and faults the loop.
+                ClientLogger.Log($"Start process batch message:[job1={batchJobMessage.Jobs[0].SerializeToLog()}][total={batchJobMessage.Jobs.Length}]",
+                    LOG_SOURCE, ClientLogLevel.Debug, LOG_CATEGORY);
+
+                try
+                {
+                    new BatchJobMessagePrintTask(batchJobMessage, _cloudWebServiceUrl).print();
+
+                    ClientLogger.Log($"Finish batch message:[job1={batchJobMessage.Jobs[0].SerializeToLog()}][total={batchJobMessage.Jobs.Length}]",
+                        LOG_SOURCE, ClientLogLevel.Debug, LOG_CATEGORY);
+                }
+                catch (Exception e)
+                {
+                    ClientLogger.LogExceptionWithPrefix(LoggerPrefixes.pl, e,
+                        $"failed to batch message:[job1={batchJobMessage.Jobs[0].SerializeToLog()}][total={batchJobMessage.Jobs.Length}]",
+                        LOG_CATEGORY);
+                }
+                
+                Task.Delay(10).ConfigureAwait(false);
+            }
+        }
+
+        public void EnqueueBatchJob(BatchJobReleaseMessage message)
+        {
+            // An empty Jobs array throws here, before the message is queued.
+            ClientLogger.Log("Enqueue batch message:[job1=" +
+                message.Jobs[0].SerializeToLog() +"]",
+                LOG_SOURCE, ClientLogLevel.Debug, LOG_CATEGORY);
+           
+            _batchJobTaskQueue.Enqueue(message);
+            RunBatchJob();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MimeZo.Controllers
+{
+    /// <summary>
+    /// PolicyDetailedView actions.
+    /// </summary>
+    public partial class PolicyDetailedViewController : DMBaseController
+    {
+    }
+}

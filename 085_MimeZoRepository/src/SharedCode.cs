@@ -1,0 +1,20 @@
+using System;
+using CWWLibSql = Obrefen.CWW.CWWLib.Sql;
+using CWWDBInterface = Obrefen.CWW.CWWLib.Common.IDatabase;
+using System.Data.SqlClient;
+using MimeZo.Models;
+using XDM_Utilities;
+
+namespace MimeZo.Repository
+{
+    public static class SharedCode
+    {
+        public static double ConvertToSecondsFromMilliseconds(int milliseconds, int decimals)
+        {
+            // Divides as a double so the fraction is kept, for example 1234 ms with 2 decimals
+            // gives 1.23 seconds.
+            var seconds = Math.Round(milliseconds / 1000d, decimals);
+            return seconds;
+        }
+    }
+}

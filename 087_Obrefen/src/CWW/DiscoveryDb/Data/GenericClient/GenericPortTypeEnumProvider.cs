@@ -1,0 +1,33 @@
+using System;
+using System.ComponentModel;
+
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using System.Data.SqlClient;
+using System.Data.Common;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
+{
+	///<summary>
+	/// Generic client implementation of the PortTypeEnumProviderBase class.
+	/// This is a connection string, stored procedure driven data provider, that is not specific to any particular provider
+	/// implementation.  You must provide a valid connection string to the database via the constructor. 
+	///</summary>
+	[CLSCompliant(true)]
+	[DataObject]
+	public class GenericPortTypeEnumProvider : GenericPortTypeEnumProviderBase
+	{	
+	#region Constructors
+		
+		/// <summary>
+		/// Creates a new <see cref="GenericPortTypeEnumProvider"/> instance.
+		/// </summary>
+		public GenericPortTypeEnumProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
+				: base(connectionString, useStoredProcedure, providerInvariantName)
+		{
+		}
+	
+		#endregion Constructors
+	}
+}

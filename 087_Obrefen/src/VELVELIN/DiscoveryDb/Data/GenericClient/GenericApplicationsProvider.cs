@@ -1,0 +1,30 @@
+using System;
+using System.Data.Common;
+using System.ComponentModel;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+using Obrefen.VELVELIN.DiscoveryDb.Entities;
+using Obrefen.VELVELIN.DiscoveryDb.Data;
+using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
+
+namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+{
+	///<summary>
+	/// This class is the GenericClient implementation of the Obrefen.VELVELIN.DiscoveryDb.Data.Bases.ApplicationsProviderBase class.
+	///</summary>
+	[CLSCompliant(true)]
+	[DataObject]
+	public class GenericApplicationsProvider : GenericApplicationsProviderBase
+	{
+		#region Constructors
+
+		///<summary>
+		/// Creates a new <see cref="GenericApplicationsProvider"/> instance.
+		///</summary>
+		public GenericApplicationsProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
+				: base(connectionString, useStoredProcedure, providerInvariantName)
+		{
+		}
+		#endregion
+	}
+}

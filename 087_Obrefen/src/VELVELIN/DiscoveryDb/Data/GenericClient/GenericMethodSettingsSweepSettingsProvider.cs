@@ -1,0 +1,28 @@
+#region Using Directives
+using System;
+using System.ComponentModel;
+using System.Data.Common;
+
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+using Obrefen.VELVELIN.DiscoveryDb.Entities;
+using Obrefen.VELVELIN.DiscoveryDb.Data;
+using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
+#endregion
+
+namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+{
+	///<summary>
+	/// This class is the Generic provider implementation for the MethodSettingsSweepSettings entity type.
+	///</summary>
+	[CLSCompliant(true)]
+	[DataObject]
+	public class GenericMethodSettingsSweepSettingsProvider : GenericMethodSettingsSweepSettingsProviderBase
+	{
+		/// <summary>
+		/// Only forwards its arguments, so the provider factory is resolved from
+		/// providerInvariantName here and an unknown name fails at construction.
+		/// </summary>
+		public GenericMethodSettingsSweepSettingsProvider (string connectionString, bool useStoredProcedure, string providerInvariantName) : base (connectionString, useStoredProcedure, providerInvariantName) { }
+	}
+}

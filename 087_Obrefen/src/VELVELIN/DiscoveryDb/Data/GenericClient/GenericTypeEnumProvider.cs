@@ -1,0 +1,28 @@
+#region Using Directives
+
+using System;
+using System.ComponentModel;
+using System.Data.SqlClient;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+
+using Obrefen.VELVELIN.DiscoveryDb.Entities;
+using Obrefen.VELVELIN.DiscoveryDb.Data;
+using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
+using Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient;
+#endregion
+
+namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+{
+	///<summary>
+	/// This class is the Generic ADO.NET 2.0 implementation of the TypeEnum object.
+	///</summary>
+	[CLSCompliant(true), DataObject]
+	public class GenericTypeEnumProvider : GenericTypeEnumProviderBase
+{
+	public GenericTypeEnumProvider(string connectionString, bool useStoredProcedure, string providerInvariantName) 
+			: base (connectionString, useStoredProcedure, providerInvariantName)
+	{
+	}
+}
+}

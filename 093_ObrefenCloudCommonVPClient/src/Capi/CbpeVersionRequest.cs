@@ -1,0 +1,12 @@
+namespace Obrefen.Cloud.CommonVPClient.Capi
+{
+    public class CbpeVersionRequest : BasicRequest
+    {
+        public CbpeVersionRequest(string authenticationToken) :
+            base("GET",
+                 "CbpeVersion", false, new JsonSerializer())
+        {
+            AuthenticationToken = authenticationToken;
+        }
+    }
+}

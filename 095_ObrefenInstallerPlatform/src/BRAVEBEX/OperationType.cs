@@ -1,0 +1,14 @@
+namespace BRAVEBEX
+{
+    /// <summary>
+    /// Kinds of operation for items in BRAVEBEX.
+    /// </summary>
+    public enum OperationType
+    {
+        Create,
+        Upgrade,
+        CheckExists,
+        Install,
+        Remove
+    }
+}

@@ -1,0 +1,8 @@
+namespace MimeZo.Domain
+{
+    public class FirmwareModelVersion
+    {
+        public string ModelName { get; set; }
+        public string FirmwareVersion { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+using MimeZo.Domain.Interfaces;
+using MimeZo.Repository;
+using MimeZo.Service.Interfaces;
+using MimeZo.Models;
+
+using Obrefen.Tools;
+using Obrefen.Logger;
+using Obrefen.CWW;
+
+
+namespace MimeZo.Domain
+{
+    /// <summary>
+    /// Holds only the database DSN given at construction; no members read it here.
+    /// </summary>
+    public class PrinterInfo : IPrinterInfo
+    {
+        private string m_Dsn;
+
+        #region Constructors & Destructor
+        /// <summary>
+        /// Class constructor
+        /// </summary>
+        /// <param name="dsn">Database dsn</param>
+        /// <returns>n/a</returns>
+        public PrinterInfo(string dsn)
+        {
+            // Stored as given, with no check for null or empty.
+            m_Dsn = dsn;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,84 @@
+using System.Web;
+using System.Web.UI;
+
+namespace Obrefen.Gardetra.WidgetsServerControls
+{
+    //==========================================================================
+    //==========================================================================
+
+    /// <summary>
+    /// 
+    ///     Synopsis:
+    ///         This class is used to determine whether one is running this
+    ///         control from within a designer or not.  This can be used to
+    ///         contextually turn on and off certian functionality (like download)
+    ///         statistics collection.
+    /// 
+    ///     Usage:
+    ///         if ( DesignerUtils.InDesignMode )
+    /// 
+    /// </summary>
+    /// 
+    public class DesignerUtils
+    {
+
+        //
+        // private members
+        //
+
+        private static bool _inDesignMode = false;
+
+
+
+        //
+        // static constructor
+        //
+
+        static DesignerUtils()
+        {
+            // Decided once, when the class is first used. If the current request cannot be read,
+            // the access throws and design mode is assumed. That result then holds for the whole
+            // AppDomain, even when later code runs inside a request.
+            _inDesignMode = false;
+
+            try
+            {
+                string s = HttpContext.Current.Request.PhysicalApplicationPath;
+            }
+            catch 
+            {
+                _inDesignMode = true;
+            }
+        }
+
+
+
+
+        //
+        // static properties
+        // 
+
+        public static bool InDesignMode
+        {
+            get { return _inDesignMode; }
+        }
+
+
+
+        //
+        // static methods
+        // 
+
+        public static bool IsIEBrowser(Control ctl)
+        {
+            // Design mode counts as IE, and the Page is not read in that case.
+            return InDesignMode || ctl.Page.Request.Browser.Browser == "IE";
+        }
+
+        public static string CurrentRequestFormGet(string name)
+        {
+            // Returns null in design mode, where there is no request to read.
+            return InDesignMode ? null : HttpContext.Current.Request.Form.Get(name);
+        }
+    }
+}

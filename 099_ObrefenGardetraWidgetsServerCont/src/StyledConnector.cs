@@ -1,0 +1,506 @@
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Drawing.Design;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing;
+
+
+namespace Obrefen.Gardetra.WidgetsServerControls
+{
+	/// <summary>
+	///		Server Control to render a Div connector box with text.
+	/// </summary>
+	[
+		DefaultProperty("Text"),
+		ToolboxData("<{0}:StyledConnector runat=server></{0}:StyledConnector>"),
+		ParseChildren(false),
+		ToolboxBitmap(typeof(IconFinder),"Obrefen.Gardetra.WidgetsServerControls.ToolBoxIcons.StyledConnector.bmp")
+	]
+	
+	public class StyledConnector : WidgetWithSkin_Text, 
+		IWidgetTextChangeByJavaScript, 
+		IWidgetHideByJavaScript, 
+		IWidgetVisibilityAware, 
+		IWidgetToolTipByJavaScript
+	{
+		private bool? _RightsGranted = null;
+		private bool? _VisibilityGranted = null;
+		protected bool useHiddenFormValue = true;
+
+		/*
+		 *  Constructors
+		 */
+
+		public StyledConnector () {}
+		public StyledConnector ( string text )
+		{
+			Text = text;
+		}
+		/*
+		 *  Properties
+		 */
+
+		// Appearance:
+
+		[
+		 Bindable(true),
+		 Category("Appearance"),
+		 DefaultValue(ButtonAlign.Left),
+		 Description("Text Horizontal Alignment. {Left, Center, Right}")
+		]
+		public virtual ButtonAlign Align
+		{
+			get
+			{
+				object o = ViewState["Align"];
+				if (o != null) return (ButtonAlign)o; else return ButtonAlign.Left;
+			}
+			set
+			{
+				ViewState["Align"] = value;
+			}
+		}
+
+		
+		// Behavior:
+
+		/// <summary>
+		/// The rights string passed to the rightsGranted function on the Page.
+		/// </summary>
+		[
+		 Bindable(true),
+		 Category("Behavior"),
+		 DefaultValue(""),
+		 Description("The rights string passed to the rightsGranted function on the Page."),
+		]
+		public string RightsString
+		{
+			get
+			{
+				string s = (string)ViewState["RightsString"];
+				return (s == null) ? string.Empty : s;
+			}
+			set
+			{
+				ViewState["RightsString"] = value;
+			}
+		}
+        /// <summary>
+        /// The method of disabling the control when rights are not granted.  Should be used for primary buttons with little content that will be generated repeatedly so the page size does not become too large.
+		/// </summary>
+		[
+		 Bindable(true),
+		 Category("Behavior"),
+		 DefaultValue(RightsBehaviorType.Disable),
+		 Description("The method of disabling the control when rights are not granted. {Disable, Remove, Hide, Ask}")
+		]
+		public RightsBehaviorType RightsBehavior
+		{
+			get
+			{
+				object o = ViewState["RightsBehavior"];
+				// An unset value reads as Ask.
+				return (o == null) ? RightsBehaviorType.Ask : (RightsBehaviorType)o;
+			}
+			set
+			{
+				ViewState["RightsBehavior"] = value;
+			}
+		}
+		public bool RightsOverrideSkip
+		{
+			get
+			{
+				object o = ViewState["RightsOverrideSkip"];
+				// Unset reads as false. Setting it true skips ReadRightsOverride.
+				return (bool)(o == null ? false : o);
+			}
+			set
+			{
+				ViewState["RightsOverrideSkip"] = value;
+			}
+		}
+
+		// Behavior:
+
+		/// <summary>
+		/// The visibility string passed to the visibilityGranted function on the Page.
+		/// </summary>
+		[
+		 Bindable(true),
+		 Category("Behavior"),
+		 DefaultValue(""),
+		 Description("The visibility string passed to the visibilityGranted function on the Page."),
+		]
+		public string VisibilityString
+		{
+			get
+			{
+				string s = (string)ViewState["VisibilityString"];
+				return (s == null) ? string.Empty : s;
+			}
+			set
+			{
+				ViewState["VisibilityString"] = value;
+			}
+		}
+        /// <summary>
+        /// The method of hiding the control when visibility is not granted.  Should be used for containers, such as a form that the user will fill out.  This way we don't have to send a lot of data to the client when visibility will not be granted.
+		/// </summary>
+		[
+		 Bindable(true),
+		 Category("Behavior"),
+		 DefaultValue(VisibilityBehaviorType.Remove),
+		 Description("The method of hiding the control when visibility is not granted. {Remove, Hide}")
+		]
+		public VisibilityBehaviorType VisibilityBehavior
+		{
+			get
+			{
+				object o = ViewState["VisibilityBehavior"];
+				return (o == null) ? VisibilityBehaviorType.Remove : (VisibilityBehaviorType)o;
+			}
+			set
+			{
+				ViewState["VisibilityBehavior"] = value;
+			}
+		}
+		public bool VisibilityOverrideSkip
+		{
+			get
+			{
+				object o = ViewState["VisibilityOverrideSkip"];
+				return (bool)(o == null ? false : o);
+			}
+			set
+			{
+				ViewState["VisibilityOverrideSkip"] = value;
+			}
+		}
+		/// <summary>
+		/// Get Rights Granted.
+		/// </summary>
+		[
+		 Bindable(true),
+		 Category("Behavior"),
+		 DefaultValue(true),
+		 Description("Are rights Granted {True, False}"),
+		]
+		internal virtual bool GetRightsGranted
+		{
+			get
+			{
+				if (RightsString == null || RightsString.Length == 0) 
+				{
+					return true;
+				}
+				else
+				{
+					if (_RightsGranted != null)
+						return (bool) _RightsGranted;
+
+					// Preset to true so the result stays granted when the page does not implement
+					// IRightsInfo, and so a re-entrant read during rightsGranted sees true. The
+					// result is then cached on this instance, so a different non-empty
+					// RightsString set later is not re-evaluated.
+					_RightsGranted = true;
+					IRightsInfo rightsPage = Page as IRightsInfo;
+
+					if (rightsPage != null)
+					{
+						if (! RightsOverrideSkip)
+							ReadRightsOverride();
+
+						// Tested again because ReadRightsOverride runs in between. Empty here
+						// grants rights without asking the page.
+						if (RightsString == null || RightsString.Length == 0) 
+							_RightsGranted = true;
+						else
+							_RightsGranted = rightsPage.rightsGranted(RightsString, this);
+					}
+
+					return (bool)_RightsGranted;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Get Visibility Granted.
+		/// </summary>
+		[
+		 Bindable(true),
+		 Category("Behavior"),
+		 DefaultValue(true),
+		 Description("Is visibility Granted {True, False}"),
+		]
+		internal virtual bool GetVisibilityGranted
+		{
+			get
+			{
+				if (VisibilityString == null || VisibilityString.Length == 0) 
+				{
+					return true;
+				}
+				else
+				{
+					if (_VisibilityGranted != null)
+						return (bool) _VisibilityGranted;
+
+					// Same rules as rights: granted when the page lacks IVisibilityInfo, and
+					// cached on this instance after the first evaluation.
+					_VisibilityGranted = true;
+					IVisibilityInfo visibilityPage = Page as IVisibilityInfo;
+
+					if (visibilityPage != null)
+					{
+						if (! VisibilityOverrideSkip)
+							ReadVisibilityOverride();
+
+						// Tested again because ReadVisibilityOverride runs in between. Empty here
+						// means granted.
+						if (VisibilityString == null || VisibilityString.Length == 0) 
+							_VisibilityGranted = true;
+						else
+							_VisibilityGranted = visibilityPage.visibilityGranted(VisibilityString, this);
+					}
+
+					return (bool)_VisibilityGranted;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Hidden or Shown on Page.
+		/// </summary>
+		[
+		 Bindable(true),
+		 Category("Behavior"),
+		 DefaultValue(false),
+		 Description("Hidden or Shown on Page. {false, true}.")
+		]
+		public virtual bool Hidden
+		{
+			get
+			{
+				bool rightsOk = true;
+				if (RightsString != null && RightsString.Length > 0)
+					rightsOk = GetRightsGranted;
+
+				bool visibilityOk = true;
+				if (VisibilityString != null && VisibilityString.Length > 0
+				    && VisibilityBehavior == VisibilityBehaviorType.Hide)
+					visibilityOk = GetVisibilityGranted;
+
+				// invisibility trumps visibility
+				object hiddenViewState = ViewState["Hidden"];
+				bool invisible = hiddenViewState != null && (bool)hiddenViewState;
+
+				// Denied rights always hide the connector. Denied visibility hides it only when
+				// VisibilityBehavior is Hide. A stored Hidden of false undoes neither: rights
+				// denied plus Hidden=false still returns true.
+				return (!rightsOk || visibilityOk == false || invisible == true);
+			}
+			set
+			{
+				ViewState["Hidden"] = value;  
+				// Once beforeInit is false, an explicit set stops OnLoad from replacing Hidden
+				// with the posted _hidden value.
+				if (! beforeInit) useHiddenFormValue = false;
+			}
+		}
+
+		/// <summary>
+		/// Every script method returns an empty string when not Visible, because Render then writes
+		/// nothing and no element with these ids exists.
+		/// </summary>
+		public virtual string JavaScript_setText(string s)
+		{
+			if (Visible)
+			{
+				string encodedSetTo = TranslateText.getEncodedTranslation(this, s);
+				return "Label.Text('" + this.ClientID + "_TXT','" + encodedSetTo + "');" ;
+			}
+			else return string.Empty;
+		}
+		public virtual string JavaScript_setTextFromJavascriptVariable(string varName)
+		{
+			// varName is inserted as a script expression, unquoted and unencoded. It must be valid
+			// script on the client.
+			if (Visible == true) return "Label.Text('" + this.ClientID + "_TXT'," + varName + ");"; else return string.Empty;
+		}
+		public virtual string JavaScript_getText()
+		{
+			if (Visible == true) return "Label.GetText('" + this.ClientID + "_TXT')"; else return string.Empty;
+		}
+		public virtual string JavaScript_setHide()
+		{
+			if ( Visible )
+			{
+				return "Label.Set('" + ClientID + "','hide');";
+			}
+			else return string.Empty;
+		}
+		public virtual string JavaScript_setShow()
+		{
+			if ( Visible )
+			{
+				return "Label.Set('" + ClientID + "','show');";
+			}
+			else return string.Empty;
+		}
+
+		public string JavaScript_setToolTip(string s)
+		{
+			if (Visible) 
+			{
+				string encodedSetTo = TranslateText.getTooltipTranslation(this, s);
+				return "ToolTip.ChangeToolTip('" + ClientID + "_TXT','" + encodedSetTo + "');";
+			} 
+			else return string.Empty;
+		}
+
+		public string JavaScript_setToolTipFromJavascriptVariable(string varName)
+		{
+			if (Visible) return "ToolTip.ChangeToolTip('" + this.ClientID + "_TXT'," + varName + ");"; else return string.Empty;
+		}
+
+
+
+		/*
+		* Event Handlers
+		*/
+
+		protected override void OnLoad( EventArgs e )
+		{
+			base.OnLoad(e);
+
+			// form structures for base classes are not passed down by derived classes.  Hence, data that is passed needs to be handled differently for each derived control.
+			if (Page.IsPostBack)
+			{
+				if (this != null && useHiddenFormValue)
+				{
+					// get the value from the form
+					string value = DesignerUtils.CurrentRequestFormGet(ClientID+"_hidden");
+
+					// convert the string to a bool, and a null if no value given
+					if (value != null)
+					{
+						// Only "true" or "false" change Hidden. Any other non-null value leaves
+						// Hidden as is, but still ends form reading once beforeInit is false. A
+						// missing field leaves ViewState untouched.
+						if (value == "true") ViewState["Hidden"] = true;
+						else if (value == "false") ViewState["Hidden"] = false;
+
+						if (! beforeInit) useHiddenFormValue = false;
+					}
+				}
+
+				if (this != null && useTextFormValue)
+				{
+					// get the value from the form
+					string value = DesignerUtils.CurrentRequestFormGet(ClientID+"_textset");
+
+					if (value != null)
+					{
+						// set the value
+						ViewState["Text"] = value;
+
+						if (! beforeInit) useTextFormValue = false;
+					}
+				}
+			}
+		}
+
+
+
+		/*
+		 *  Rendering Methods
+		 */
+		protected override void Render(HtmlTextWriter expandedwriter)
+		{
+#region Preconditions
+			//
+			// preconditions:  do not render if not visible
+			//
+			if (!Visible) return;
+#endregion
+			//
+			// automaticly remove diagnostic renderring
+			//
+			CustomCompressionWriter writer = (expandedwriter is CustomCompressionWriter) ? (CustomCompressionWriter)expandedwriter : new CustomCompressionWriter(expandedwriter);
+			if (HtmlComments)
+			{
+				writer.Write("\r\n\r\n<!-- Connector Start: ");
+				writer.Write(ClientID);
+				writer.Write("\r\n\t =============== -->");
+			}
+			RenderItem(writer);
+			if (HtmlComments)
+			{
+				writer.Write("\r\n\r\n<!-- Connector End: ");
+				writer.Write(ClientID);
+				writer.Write("\r\n\t ============= -->");
+			}
+		}
+
+		private void RenderHidden (HtmlTextWriter writer)
+		{
+			// Only display:none is written here. The connector has no width setting of its own.
+			if  (Hidden) writer.Write(" style=\"display:none;\"");
+		}
+		private void RenderHorizontalAlignment (HtmlTextWriter writer)
+		{
+			switch (Align)
+			{
+				case ButtonAlign.Left : writer.Write(" align=\"left\""); break;
+				case ButtonAlign.Center : writer.Write(" align=\"center\""); break;
+				case ButtonAlign.Right : writer.Write(" align=\"right\""); break;
+				// Unknown values fall back to left, the same as an unset Align.
+				default : writer.Write(" align=\"left\""); break;
+			}
+		}
+		private void RenderItem(HtmlTextWriter writer)
+		{
+			//
+			// Render
+			//
+			writer.Write ("<table class=\"ConnectorBackground\" cellpadding=\"0\" cellspacing=\"0\"");
+			RenderUtils.RenderIdentity(writer, this, GetRightsGranted, GetVisibilityGranted);
+			RenderHidden(writer);
+			writer.Write(">");
+	
+			// text row			
+			
+			writer.Write ("<tr>");
+			writer.Write ("<td valign=\"top\" class=\"ConnectorText\""); 
+			// The text cell gets ClientID + "_TXT", the id targeted by the JavaScript_ text and
+			// tooltip methods. The suffix must stay the same in both places.
+			RenderUtils.RenderId(writer, this, "_TXT");
+			RenderTooltipTitle(writer);
+			writer.Write(">");
+			// RenderText runs even when Text is empty, so the cell can be empty.
+			RenderText(writer);
+			writer.Write("</td>");
+			writer.Write ("</tr>");
+
+			// control row
+			
+			if (HasControls()) 
+			{
+				// The second row exists only when there are child controls. Without them the table
+				// has a single row.
+				writer.Write ("<tr>");
+				writer.Write ("<td valign=\"bottom\" style=\"height:100%;\""); 
+				RenderHorizontalAlignment(writer);
+				writer.Write(">");
+				RenderChildren(writer);
+				writer.Write ("</td>");
+				writer.Write ("</tr>");
+			}
+
+			writer.Write ("</table>") ;
+		}
+	}
+}

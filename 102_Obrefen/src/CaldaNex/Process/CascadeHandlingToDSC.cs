@@ -1,0 +1,7 @@
+using System;
+
+
+namespace CaldaNex.Process
+{
+    public delegate void CascadeHandlingToDSC(object sender, EventArgs e);
+}

@@ -1,0 +1,11 @@
+using System.Collections;
+
+
+namespace CaldaNex.Process
+{
+    public interface IApplicationDataExportADFF
+    {
+        bool SendDataToADFF(ArrayList applicationDataToExport);
+    }
+
+}

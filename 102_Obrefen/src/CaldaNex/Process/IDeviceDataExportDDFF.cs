@@ -1,0 +1,11 @@
+using System.Collections;
+
+
+namespace CaldaNex.Process
+{
+    public interface IDeviceDataExportDDFF
+    {
+        bool SendDataToDDFF(ArrayList devicesToExport);
+    }
+
+}

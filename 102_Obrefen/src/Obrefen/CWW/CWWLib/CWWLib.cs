@@ -1,0 +1,185 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Obrefen.CWW.CWWLib;
+
+/// <summary>
+/// Values start at 1, so a default-initialised field of this type holds 0, which matches no named
+/// status.
+/// </summary>
+public enum enumAMRDeviceRegistrationStatus
+{
+	DEV_NOT_REGISTERED = 1,
+	DEV_REGISTERED_BILLSVC_OFF,
+	DEV_REGISTERED_BILLSVC_ON,
+	DEV_ALREADY_REGISTERED_DIRECT_OR_OTHERCWW,
+	DEV_REJECTED,
+	DEV_REGISTRATION_TRANSFERRED
+}
+
+public enum enumAMRMode
+{
+	Enabled = 1,
+	DisabledTemp,
+	Disabled
+}
+
+public enum enumBasicDataStatusCodes
+{
+	Unknown = 0,
+	OK = 1,
+	DNSUnableToResolveNameNoIPAddress = 2,
+	PingFailed = 3,
+	DNSReverseLookupFailed = 4,
+	DNSForwardReverseNamesDiffer = 5
+}
+
+public enum enumBillingSvrLastCommAttemptStatus
+{
+	PASSED = 1,
+	FAILED
+}
+
+public enum enumBillingSvrRegStatus
+{
+	NOTREQUESTED = 1,
+	REGISTERED,
+	FAILED
+}
+
+/// <summary>
+/// Codes 0 and 1 are shared with both status enums; the rest are spaced into separate ranges
+/// (0xA-0xF and 0x14-0x17) so one field can carry either kind without collisions.
+/// </summary>
+public enum enumCombinedStatusCodes
+{
+	PendingDiscovery = 0,
+	OK = 1,
+	AccessDenied = 0xA,
+	ClassNotRegistered = 0xB,
+	RPCServerUnavailable = 0xC,
+	WMIFailedToConnect = 0xD,
+	/// <summary>
+	/// Same name as the basic DNS reverse-lookup code, but a different number (0xE here, 4 there);
+	/// convert by name, not by casting.
+	/// </summary>
+	DNSReverseLookupFailed = 0xE,
+	WMICallWasRejectedByCallee = 0xF,
+	/// <summary>
+	/// Unknown is 0x14 here but 0 in the basic and detailed enums, so a cast from either maps it to
+	/// PendingDiscovery.
+	/// </summary>
+	Unknown = 0x14,
+	DNSUnableToResolveNameNoIPAddress = 0x15,
+	PingFailed = 0x16,
+	DNSForwardReverseNamesDiffer = 0x17
+}
+
+public enum enumComputerDiscoveryMethods
+{
+	Managed,
+	Discovered,
+	ADQueueEnumAdded,
+	JTAAdded
+}
+
+public enum enumDetailedDataStatusCodes
+{
+	Unknown = 0,
+	OK = 1,
+	AccessDenied = 2,
+	ClassNotRegistered = 3,
+	RPCServerUnavailable = 4,
+	WMIFailedToConnect = 5,
+	WMICallWasRejectedByCallee = 6
+}
+
+public enum enumDomainDiscoveryMethods
+{
+	None,
+	ManagedAD,
+	ManagedDomain
+}
+
+/// <summary>
+/// Flag values are single bits so retrieval types can be OR-ed together, e.g. BasicStatus |
+/// InputTray = 0x402.
+/// </summary>
+[Flags]
+[ComVisible(false)]
+public enum enumPollingRetrievalType : long
+{
+	GeneralInfo = 1,
+	BasicStatus = 2,
+	DetailedStatus = 4,
+	BasicVolumeAndUsage = 8,
+	DetailedVolumeAndUsage = 0x10,
+	AlertTable = 0x20,
+	DeviceTable = 0x40,
+	SysLocation = 0x80,
+	ConsoleDisplayBuffer = 0x100,
+	MarkerSupply = 0x200,
+	InputTray = 0x400,
+	OutputTray = 0x800,
+	ChannelInfo = 0x1000,
+	LocalizationInfo = 0x2000,
+	SetSysLocation = 0x4000,
+	SetSysName = 0x8000,
+	SetReset = 0x10000,
+	SetLanguage = 0x20000,
+	ServiceInfo = 0x40000,
+	BasicStatusAndVolume = 0x80000,
+	SetSysContact = 0x100000,
+	LockConsole = 0x200000,
+	NetworkInfo = 0x400000,
+	TCPPortInfo = 0x800000,
+	ConsoleLangLock = 0x1000000,
+	/// <summary>
+	/// Bits 0x2000000-0x8000000 and 0x20000000 are unassigned; a new member must take a free single
+	/// bit.
+	/// </summary>
+	FaxScannerDescPhone = 0x10000000,
+	FaxScannerStatus = 0x40000000,
+	FinisherSuppliesInfo = 0x80000000L
+}
+
+public enum enumUserSelection
+{
+	UseParent,
+	UseSysDefault,
+	Never,
+	UserEntered
+}
+
+public enum resetPrintersTaskPrinterStatus
+{
+	NoResponse,
+	OkResponse,
+	MACAddrMismatch,
+	UnknownGetCommStr,
+	UnknownSetCommStr,
+	RequestNotSupported,
+	NoSysObjID,
+	SetFailed,
+	snmpV3WrongUserName,
+	snmpV3InvalidAuthKey,
+	snmpV3InvalidPrivacyKey,
+	snmpV3InvalidContextName,
+	snmpV3InternalError,
+	/// <summary>
+	/// Pending starts at 20, leaving room for more per-printer result codes below it.
+	/// </summary>
+	Pending = 20,
+	Resetting,
+	Stopped
+}
+
+public enum resetPrintersTaskStatus
+{
+	Pending,
+	Running,
+	Completed,
+	CompletedErrors,
+	UnhandledError,
+	Stopped
+}

@@ -1,0 +1,39 @@
+using System;
+
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
+{
+    /// <summary>
+    /// Settings for one device's web applications. It links to a weblet set through EIPWebletsID
+    /// and to the IEIPWSBase settings through EIPWSID.
+    /// </summary>
+    public interface IEIPBase
+    {
+        Guid EIPID { get; set; }
+        Guid EIPWebletsID { get; set; }
+        string Password { get; set; }
+        /// <summary>
+        /// Ints so they can hold enum values such as EIPMode; any value that is not a member must
+        /// be handled by the caller.
+        /// </summary>
+        int EIPAction { get; set; }
+        int EIPActionWeblet { get; set; }
+        Guid EIPProxyServerID { get; set; }
+        Guid EIPWSID { get; set; }
+        bool IsEIPActionEnabled { get; set; }
+        bool IsEIPWebletEnabled { get; set; }
+    }
+
+    /// <summary>
+    /// NoAction is -1 so that 0 is not a member, and an unset int does not map to any action.
+    /// </summary>
+    public enum EIPMode : int
+    {
+        NoAction = -1,
+        Delete = 1,
+        Disable = 2,
+        Enable = 3,
+        Edit = 4,
+        New = 5,
+        DeleteByName = 6
+    }
+}

@@ -1,0 +1,17 @@
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
+{
+    /// <summary>
+    /// Values are numbered explicitly so stored or sent codes stay stable. Add new codes at the end
+    /// rather than renumbering.
+    /// </summary>
+    public enum ConfigureJbaDeviceReturnCode
+    {
+        NoError = 0,
+        NotSupportedByXDM = 1,
+        JbaNotSupported = 2,
+        JbaInitializationFailed = 3,
+        SetAuthorizationUsersFailed = 4,
+        PurgeAuthorizationUsersFailed = 5,
+        UnexpectedError = 6
+    }
+}

@@ -1,0 +1,93 @@
+namespace Obrefen.CWW.CWWLib
+{
+    /// <summary>
+    /// Group IDs for special purpose built-in device groups.
+    /// </summary>
+    /// <remarks>
+    /// IMPORTANT!!! This enum must be kept in synch with CWWApp's CWWAppLib.GroupIDType enum. 
+    /// Must follow requirements of CSharpDisco.copyCwwLib() call in CSharpDisco.compileCode() which
+    /// calls CWWApp's copyEnumFile to copy source code of the enum to this project and embed it in the custom
+    /// discovery dll.
+    /// </remarks>
+    public enum GroupIDType
+    {
+        /// <summary>No parent</summary>
+        NoParent = -1,
+
+        /// <summary>New, unconfigured device group exists for brand new devices.</summary>
+        New = 0,
+
+        /// <summary>Built-in Error group, used with eventing.</summary>
+        Error = 1,
+
+        /// <summary>Special Unconfigured built-in device group exists for devices that were discovered, though not added via...</summary>
+        /// <remarks>the Add Device feature. Once the device has been configured, it is moved to the Normal group.</remarks>
+        Unconfigured = 2,
+
+        /// <summary>Built-in All device group that is all-inclusive for all discovered devices.</summary>
+        All = 3,
+
+        /// <summary>Newly discovered according to some discovery time range.</summary>
+        NewlyDiscovered = 4,
+
+        /// <summary>Obrefen Services Manager Groups</summary>
+        ObrefenServicesGroups = 5,
+
+        /// <summary>Possible Dispatch Opportunities Group</summary>
+        PossibleDispatch = 6,
+
+        /// <summary>Supplies Replenishment Group</summary>
+        SuppliesReplenishment = 7,
+
+        /// <summary>Communication Errors Group</summary>
+        CommunicationErrors = 8,
+
+        /// <summary>Non-Compliant Group</summary>
+        NonCompliant = 9,
+
+        /// <summary>External Print Servers Group</summary>
+        ExternalPrintServerBoxes = 10,
+
+        /// <summary>Dead Queues Group</summary>
+        DeadQueues = 11,
+
+        /// <summary>Automatic Meter Reads Group</summary>
+        AutomaticMeterRead = 12,
+
+        /// <summary>Direct Printers Group</summary>
+        DirectPrinters = 13,
+
+        /// <summary>Remote Management Group</summary>
+        RemoteManagement = 14,
+
+        /// <summary>In-scope Printers Group</summary>
+        InScope = 15,
+
+        /// <summary>Out-of-scope Printers Group</summary>
+        OutOfScope = 16,
+
+        /// <summary>Warning Group, used with eventing.</summary>
+        Warning = 17,
+
+        /// <summary>McAfee Enhanced Security subgroup of Non-Compliant. </summary>
+        McAfeeEnhancedSecurity = 18,
+
+        /// <summary>Up and Running subgroup of Obrefen Services Group. </summary>
+        UpandRunning = 19,
+
+        /// <summary>UnSupported subgroup of Obrefen Services Group. </summary>
+        UnSupported = 20,
+
+        /// <summary>Built-in Error group, used with eventing.</summary>
+        ErrorGroup = 21,
+
+        /// <summary>Built-in Warning group, used with eventing.</summary>
+        WarningGroup = 22,
+
+        /// <summary>links to the SNMP GetBranchGroups, returns obrefen devices</summary>
+        ObrefenDevices = 23,
+        
+        /// <summary>Last case and delimiter for the _GroupIDType, INVALID case</summary>
+        LastSpecial = 24
+    }
+}

@@ -1,0 +1,125 @@
+namespace Obrefen.CWW.CWWLib.PrinterClone
+{
+    /// <summary>
+    /// The integer values of these enums are stored in the database, so reordering or inserting
+    /// members changes the meaning of rows already saved.
+    /// </summary>
+    public class PrinterCloneEnums : Base
+    {
+        public enum PrinterCloneType
+        {
+            /// <summary>
+            /// Starts at 1, and the value is used as a type id in database lookups.
+            /// </summary>
+            DirectConnection = 1,
+            HttpM20,
+            HttpPhaser,
+            Tftp,
+        }
+
+        public enum PrinterClonePostStatus
+        {
+            /// <summary>
+            /// Explicit values. Later members follow on from 0, so NoCommuncation is 1 and
+            /// FirmwareDidNotChange is 2.
+            /// </summary>
+            Unknown = -1,
+            Communicated = 0,
+            NoCommuncation,
+            FirmwareDidNotChange,
+        }
+
+        public enum PrinterClonePreStatus
+        {
+            Pending = 0,
+            Ready,
+            Failed
+        }
+
+        /// <summary>
+        /// Values are implicit from Pending = 0, so Completed is 8 and WebServiceRequestTimeout is
+        /// 33. New members must go at the end.
+        /// </summary>
+        public enum PrinterCloneSendStatus
+        {
+            Pending = 0,
+            Sending,
+            Refused,
+            LoginFailed,
+            SocketConnectionError,
+            CommunicationsError,
+            FileIOError,
+            GeneralError,
+            Completed,
+            LoginFailBadUserData,
+            LoginFailNetworkError,
+            LoginFailProtocolError,
+            LoginFailConfigurationError,
+            LoginFailInternalError,
+            LoginFailNoDataError,
+            LoginFailClockSkewTimeError,
+            LoginFailKerberosProtocolUnavailable,
+            LoginFailSmbProtocolUnavailable,
+            LoginFailLdapProtocolUnavailable,
+            LoginFailUidDatabaseUnavailable,
+            LoginFailPamProtocolUnavailable,
+            LoginFailServerNotAuthorized,
+            LoginFailAuthorizationProcessUnavailable,
+            ValidateFailUsernameLengthError,
+            ValidateFailPasswordTooLong,
+            ValidateFailDescriptionTooLong,
+            ValidateFailDomainTooLong,
+            AuthFailRestrictedArea,
+            ValidateFailCloneFileNameEmptyLengthError,
+            ValidateFailUploadCloneFileError,
+            AuthFailInvalidAuthorization,
+            SubmitFailInvalidCloneFileError,
+            SubmitFailSubmitCloneFileError,
+            WebServiceRequestTimeout
+        }
+
+        public enum PrinterCloneStatus
+        {
+            Pending = 0,
+            Sending,
+            Verifying,
+            Stopped,
+            Warning,
+            Passed,
+            Failed,
+            Aborted
+        }
+
+        public enum PrinterPort
+        {
+            /// <summary>
+            /// Each value is the TCP port number itself, and LPR is 515.
+            /// </summary>
+            Port9100 = 9100,
+            Port2000 = 2000,
+            Port2501 = 2501,
+            Port80 = 80,
+            LPR = 515
+        }
+
+        public enum TaskStatus
+        {
+            Pending = 0,
+            Running,
+            Completed,
+            Stopped,
+            Error
+        }
+
+        /// <summary>
+        /// Only Error counts. Stopped does not.
+        /// </summary>
+        public static bool IsStatusError(TaskStatus status)
+        {
+            if (status == TaskStatus.Error)
+                return true;
+            else
+                return false;
+        }
+    }
+}

@@ -1,0 +1,95 @@
+namespace Obrefen.CWW.CWWLib.Reporting.Graphs
+{
+    /// <summary>
+    /// Numbering starts at 1, so 0 is no chart type.
+    /// </summary>
+    public enum GraphType
+    {
+        Pie = 1,
+        Bar,
+        Line
+    }
+
+    /// <summary>
+    /// Numbering starts at 0, so Saturated is the default value.
+    /// </summary>
+    public enum PaletteType
+    {
+        Saturated,
+        Pastel,
+        GrayScale
+    }
+
+    public enum ReportCategoryType
+    {
+        Predefined = 1,
+        Named
+    }
+
+    public enum ReportDataType
+    {
+        DeviceUsage = 1,
+        DeviceCount
+    }
+
+    /// <summary>
+    /// Year is 0 and Second is 5, so an unset value reads as Year.
+    /// </summary>
+    public enum DateUnit : int
+    {
+        Year = 0,
+        Month,
+        Day,
+        Hour,
+        Minute,
+        Second
+    }
+
+    /// <summary>
+    /// None is 0; PrinterType is 5.
+    /// </summary>
+    public enum XAxisDisplayType
+    {
+        None = 0,
+        TimeSpan,
+        Individual,
+        Model,
+        Manufacturer,
+        PrinterType
+    }
+
+    /// <summary>
+    /// allRecords is 0 and the default; specificRange is 7. Stored values depend on this order.
+    /// </summary>
+    public enum TimeSpanType
+    {
+        allRecords = 0,
+        latestRecordOnly,
+        previousHours,
+        previousDays,
+        previousWeeks,
+        previousMonths,
+        previousYears,
+        specificRange
+    }
+
+    /// <summary>
+    /// Implicit numbering from 1. DeviceCountSummaryCondition is 12, and reordering changes stored
+    /// numbers.
+    /// </summary>
+    public enum GraphReportType
+    {
+        ColorFunction = 1,
+        ColorUsage,
+        FunctionUsage,
+        ImageSent,
+        LargeImpressionUsage,
+        TwoSideUsage,
+        DeviceCountError,
+        DeviceCountManufacturer,
+        DeviceCountModel,
+        DeviceCountPrinterStatus,
+        DeviceCountPrinterType,
+        DeviceCountSummaryCondition
+    }
+}

@@ -1,0 +1,47 @@
+namespace Obrefen.DeviceManagement.PrintControl
+{
+    /// <summary>
+    /// None is 0 and the default; Rolloverlimited is 3.
+    /// </summary>
+    public enum PrintControlAllocationMode
+    {
+        None = 0,
+        Standard,
+        UnlimitedRollover,
+        Rolloverlimited
+    }
+
+    /// <summary>
+    /// Mixed is 3; None is 0 and the default.
+    /// </summary>
+    public enum PrintControlQuotaMode
+    {
+        None = 0,
+        User,
+        ChargebackCode,
+        Mixed
+    }
+
+    /// <summary>
+    /// The only enum here marked Serializable, though enums are serializable regardless.
+    /// </summary>
+    [System.Serializable]
+    public enum PrintControlQuotaRuleEvent
+    {
+        None = 0,
+        ExceedsQuota,
+        ExceedsQuotaBy,
+        RemainingQuotaUnder
+    }
+
+    /// <summary>
+    /// None is 0; Budget is 3. Stored numbers depend on this order.
+    /// </summary>
+    public enum PrintControlQuotaType
+    {
+        None = 0,
+        TotalImpressions,
+        ColorImpressions,
+        Budget
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Linq;
+using Obrefen.VELVELIN.Discovery.ConfigSet;
+using System.Xml.Serialization;
+using Obrefen.VELVELIN.ValviVik.ConfigurationSet.Security;
+
+namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.Security
+{
+    /// <summary>
+    /// The implentation of the McAfeeBase class
+    /// </summary>
+    [Serializable]
+    [XmlInclude(typeof(McAfee))]
+    public class McAfee : McAfeeBase
+    {
+        #region Private Members
+
+        /// <summary>
+        /// This member variable holds the encapsulated SecurityService (device object) in a ConfigurationSet.SecurityManager 
+        /// (ConfigurationSet object) object
+        /// </summary>
+        private Obrefen.VELVELIN.Discovery.ConfigSet.SecurityService _SecurityService;
+
+        #endregion
+            
+        #region Public Properties
+        public bool OnDemandLastPerformedEnabled;
+        public string OnDemandLastPerformedValue;
+        #endregion
+
+        #region Constructor and Destructor
+        /// <summary>
+        /// This constructor initializes the object with the communication system
+        /// </summary>
+        /// <param name="comm">
+        /// The communication system that will be used to communicate with the physical device
+        /// </param>
+        public McAfee(CommunicationSystem comm)
+        {
+            mCommunicationSystem = comm;
+        }
+
+        /// <summary>
+        /// This constructor initializes the object with an existing GUID
+        /// </summary>
+        /// <param name="McAfeeID">
+        /// The GUID for the specified template
+        /// </param>
+        /// <param name="comm">
+        /// Indicates the communication scheme being used to communicate with the device
+        /// </param>
+        public McAfee(System.Guid McAfeeID, CommunicationSystem comm)
+            : base(McAfeeID)
+        {
+            mCommunicationSystem = comm;
+        }
+
+        public McAfee(int policyId, CommunicationSystem comm)
+            : base(policyId)
+        {
+            mCommunicationSystem = comm;
+        }
+
+        /// <summary>
+        /// This constructor reads the device configuration and creates a new template based on it
+        /// </summary>
+        /// <param name="printerID">
+        /// The device to read the configuration from
+        /// </param>
+        /// <param name="comm">
+        /// Indicates the communication scheme being used to communicate with the device
+        /// </param>
+        public McAfee( long printerID, SecurityService securityService, CommunicationSystem comm )
+        {
+            // The communication system and PrinterID must be set before LoadFromDevice runs,
+            // because loading looks up the printer by that ID.
+            this.mCommunicationSystem = comm;
+            PrinterID = printerID;
+			_SecurityService = securityService;
+            LoadFromDevice();
+        }
+
+        #endregion
+        public override void Copy()
+        {
+
+            // A new key is assigned before the base copy so that the copy does not share the
+            // security record of the source template.
+            SecurityIDFK = Guid.NewGuid();
+            base.Copy();
+        }
+        #region DeviceCommunication
+        /// <summary>
+        /// This method loads the object with the configuration from the device that was specified in the constructor
+        /// </summary>
+        protected override void LoadFromDevice()
+        {
+            // PrinterID is a long but is narrowed to int here, so IDs above Int32.MaxValue would
+            // overflow.
+            Printer printer = new Printer(Convert.ToInt32(PrinterID));
+
+            string ipAddress = printer.p_ipAddress;
+
+            string registeredServserValue = "";
+            EmbedSecurityServiceConfig securityLevelValue = EmbedSecurityServiceConfig.SDE_UNKNOWN;
+            bool mcafeeAgentInstalled = false;
+            EPOServerStatus ePOServerStatus = EPOServerStatus.SDE_UNKNOWN;
+
+            bool status = false;
+            try
+            {
+                // Reads the embedded security settings through the printer's IP address. On any of
+                // the caught exceptions, status stays false.
+                status = SecurityAlert.GetEmbeddedSecurityConfiguration(ipAddress, ref securityLevelValue, ref ePOServerStatus, ref mcafeeAgentInstalled, ref registeredServserValue);
+            }
+            catch (ArgumentException Ex)
+            {
+                ErrorLog.getInstance().logInfo(Ex.Message);
+            }
+            catch (System.ServiceModel.EndpointNotFoundException Ex)
+            {
+                ErrorLog.getInstance().logInfo(Ex.Message);
+            }
+            catch (InvalidOperationException Ex)
+            {
+                ErrorLog.getInstance().logInfo(Ex.Message);
+            }
+            // If the values could not be read, than use stored values
+            if (status == true)
+            {
+                SecurityLevelValue = (Int32)securityLevelValue;
+                RegisteredServerValue = registeredServserValue;
+            }
+
+            if(SecurityService.AuditLogService!=null)
+            {
+                // Each *Enabled flag records whether the device supports the setting. The matching
+                // value is read only when it is supported, otherwise the existing value is kept.
+                _AuditLogOnEnabled = SecurityService.AuditLogService.IsAuditLogOnMachineSupported;
+                if (_AuditLogOnEnabled)
+                    _AuditLogOnValue = SecurityService.AuditLogService.AuditLogOnMachineEnabled;
+
+                _AuditLogRemoteTransferEnabled = SecurityService.AuditLogService.AuditLogRemoteTransferEnabledSupported;
+                if (_AuditLogRemoteTransferEnabled)
+                    _AuditLogRemoteTransferEnabledValue = Convert.ToBoolean(SecurityService.AuditLogService.AuditLogRemoteTransferEnabled);
+
+                _HostNameandPortEnabled = SecurityService.AuditLogService.HostNameandPortSupported;
+                if (_HostNameandPortEnabled)
+                    _HostNameandPortValue = SecurityService.AuditLogService.HostNameandPort;
+
+                _IPAddressandPortEnabled = SecurityService.AuditLogService.IPAddressandPortSupported;
+                if (_IPAddressandPortEnabled)
+                    IPAddressandPortValue = SecurityService.AuditLogService.IPAddressandPort;
+
+                _PathEnabled = SecurityService.AuditLogService.PathSupported;
+                if (_PathEnabled)
+                    _PathValue = SecurityService.AuditLogService.Path;
+
+                _LoginNameEnabled = SecurityService.AuditLogService.LoginNameSupported;
+                if (_LoginNameEnabled)
+                    _LoginNameValue = SecurityService.AuditLogService.LoginName;
+
+                _CodewordEnabled = SecurityService.AuditLogService.PasswordSupported;
+                if (_CodewordEnabled)
+                    _CodewordValue = SecurityService.AuditLogService.Password;
+
+                _AuditLogTransferScheduleEnabled = SecurityService.AuditLogService.AuditLogTransferScheduleEnableSupported;
+                if (_AuditLogTransferScheduleEnabled)
+                    _AuditLogTransferScheduleEnabledValue = Convert.ToBoolean(SecurityService.AuditLogService.AuditLogTransferScheduleEnabled);
+
+                _AuditLogTransferScheduleTimeEnabled = SecurityService.AuditLogService.AuditLogTransferScheduleSupported;
+                if (_AuditLogTransferScheduleTimeEnabled)
+                    _AuditLogTransferScheduleTimeValue = SecurityService.AuditLogService.AuditLogTransferSchedule;
+            }
+      
+        }
+        #endregion
+
+
+        #region SaveToDevice
+        /// <summary>
+        /// This method sends the configuration to the device which was specified in the constructor
+        /// </summary>
+        protected override void SaveToDevice()
+        {
+            // Falls back to the SecurityService property when no service was passed in at
+            // construction. The field is passed by ref, so the update may replace it.
+            if (_SecurityService == null)
+                _SecurityService = SecurityService;
+            ConfigSetApplyResult = SecurityManager.McAfeeUpdateDevice(this,
+                ref _SecurityService, false, false, (int)PrinterID, false);
+        }
+        #endregion
+
+    }
+}

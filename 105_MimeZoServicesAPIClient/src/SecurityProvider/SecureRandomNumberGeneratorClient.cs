@@ -1,0 +1,187 @@
+using System;
+using System.Net;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
+using Newtonsoft.Json;
+using MimeZo.Services.API.Common;
+using System.Net.Http;
+
+namespace MimeZo.Services.API.Client.SecurityProvider
+{
+   /// <summary>
+   /// Static client for random values from the remote service. Every method returns 0 when the call
+   /// fails, which is also a valid random result, so failures cannot be detected from the value
+   /// alone.
+   /// </summary>
+   public class SecureRandomNumberGeneratorClient
+    {
+        /// <summary>
+        /// Each request path is this base plus a configured suffix.
+        /// </summary>
+        static readonly string _apiUrl = ApiConfigurationManager.GetConfiguration(string.Empty, "apiurl");
+
+        #region Public methods
+
+        public SecureRandomNumberGeneratorClient() { }
+
+        public static double NextDouble()
+        {
+            double nextDouble = 0;
+            try
+            {
+                string key = string.Empty;
+
+                string apiUrlSuffix = ApiConfigurationManager.GetConfiguration(key, "nextDouble");
+                var completePath = _apiUrl + apiUrlSuffix;
+
+                // Replaces the process-wide certificate callback on every call, affecting all
+                // HTTPS traffic in the process.
+                ServicePointManager.ServerCertificateValidationCallback = delegate
+                (object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+                {
+                   return sslPolicyErrors == SslPolicyErrors.None;
+                };
+
+                    HttpResponseMessage response = ApiConfigurationManager.GetRequest(completePath);
+
+                if (response.IsSuccessStatusCode)
+                {
+                    var responseData = response.Content.ReadAsStringAsync().Result;
+                    nextDouble = Convert.ToDouble(responseData);
+                    return nextDouble;
+                }
+                else
+                {
+                    return nextDouble;
+                }
+            }
+            catch (Exception exception)
+            {
+                CommonLogger.LogErrors("Exception occurred at ConsumerLibrary.SecureRandomNumberGeneratorClient.NextDouble. \n", exception);
+                return nextDouble;
+            }
+        }
+
+        public static int Next()
+        {
+            int next = 0;
+            try
+            {
+                string key = string.Empty;
+
+                string apiUrlSuffix = ApiConfigurationManager.GetConfiguration(key, "next");
+                var completePath = _apiUrl + apiUrlSuffix;
+
+                ServicePointManager.ServerCertificateValidationCallback = delegate
+                (object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+                {
+                   return sslPolicyErrors == SslPolicyErrors.None;
+                };
+
+                    HttpResponseMessage response = ApiConfigurationManager.GetRequest(completePath);
+
+                if (response.IsSuccessStatusCode)
+                {
+                    var responseData = response.Content.ReadAsStringAsync().Result;
+                    // A reply that is not a plain integer, such as a JSON-quoted string, throws
+                    // here, and the method returns 0.
+                    next = Convert.ToInt32(responseData);
+                    return next;
+                }
+                else
+                {
+                    return next;
+                }
+            }
+            catch (Exception exception)
+            {
+                CommonLogger.LogErrors("Exception occurred at ConsumerLibrary.SecurityProvider.SecurityCommonDbClient.Next. \n", exception);
+                return next;
+            }
+        }
+
+        /// <summary>
+        /// maxValue is only formatted into the path; no range check happens here, so a negative
+        /// value is sent to the service unchanged.
+        /// </summary>
+        public static int Next(int maxValue)
+        {
+            int next = 0;
+            try
+            {
+                string key = string.Empty;
+
+                string apiUrlSuffix = ApiConfigurationManager.GetConfiguration(key, "nextWithinMaxValue");
+                apiUrlSuffix = string.Format(apiUrlSuffix, maxValue);
+                var completePath = _apiUrl + apiUrlSuffix;
+
+                ServicePointManager.ServerCertificateValidationCallback = delegate
+                (object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+                {
+                   return sslPolicyErrors == SslPolicyErrors.None;
+                };
+
+                    HttpResponseMessage response = ApiConfigurationManager.GetRequest(completePath);
+
+                if (response.IsSuccessStatusCode)
+                {
+                    var responseData = response.Content.ReadAsStringAsync().Result;
+                    next = Convert.ToInt32(responseData);
+                    return next;
+                }
+                else
+                {
+                    return next;
+                }
+            }
+            catch (Exception exception)
+            {
+                CommonLogger.LogErrors("Exception occurred at ConsumerLibrary.SecurityProvider.SecurityCommonDbClient.Next with Max. \n", exception);
+                return next;
+            }
+        }
+
+        /// <summary>
+        /// minvalue is not compared with maxValue here; an inverted range reaches the service, and
+        /// any error it returns becomes 0.
+        /// </summary>
+        public static int Next(int minvalue, int maxValue)
+        {
+            int next = 0;
+            try
+            {
+                string key = string.Empty;
+
+                string apiUrlSuffix = ApiConfigurationManager.GetConfiguration(key, "nextWithinMinMaxValue");
+                apiUrlSuffix = string.Format(apiUrlSuffix, minvalue, maxValue);
+               var completePath = _apiUrl + apiUrlSuffix;
+
+                ServicePointManager.ServerCertificateValidationCallback = delegate
+                (object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+                {
+                   return sslPolicyErrors == SslPolicyErrors.None;
+                };
+
+                    HttpResponseMessage response = ApiConfigurationManager.GetRequest(completePath);
+
+                if (response.IsSuccessStatusCode)
+                {
+                    var responseData = response.Content.ReadAsStringAsync().Result;
+                    next = Convert.ToInt32(responseData);
+                    return next;
+                }
+                else
+                {
+                    return next;
+                }
+            }
+            catch (Exception exception)
+            {
+                CommonLogger.LogErrors("Exception occurred at ConsumerLibrary.SecurityProvider.SecurityCommonDbClient.Next. \n", exception);
+                return next;
+            }
+        }
+
+        #endregion Public methods
+    }
+}
