@@ -5,7 +5,7 @@ namespace MimeZo
     /// <summary>
     /// Adds no behaviour; it only exposes the base toggle store under this namespace.
     /// </summary>
-    public class FeatureToggleDataAccess : FeatureToggle.FeatureToggle
+    public class FeatureToggleDataAccess : Obrefen.FeatureToggle.FeatureToggle
     {
         public FeatureToggleDataAccess(string Dsn) : base(Dsn) { }
     }

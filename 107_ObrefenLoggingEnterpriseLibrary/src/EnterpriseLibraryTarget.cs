@@ -25,7 +25,7 @@ namespace Obrefen.Logging.EnterpriseLibrary
                 logEntry.Message += exception.StackTrace;
             }
 
-            Logger.Write(logEntry);
+            Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(logEntry);
         }
 
         private System.Diagnostics.TraceEventType GetSeverityLevel(LogSeverity severity)

@@ -18,3 +18,26 @@ namespace RalveDex.Tests
     }
   }
 }
+
+namespace RalveDex.Tests
+{
+  public class ReflectObjectTests
+  {
+    [Fact]
+    public void InvokeMethod_PicksTheOverloadByTheArgumentsRuntimeTypes()
+    {
+      var sb = new ReflectObject("mscorlib", "System.Text.StringBuilder");
+      sb.InvokeMethod("Append", "ab");
+      sb.InvokeMethod("Append", 7);
+      Assert.Equal(3, sb.GetPropertyValue("Length"));
+      sb.InvokeMethod("Clear");
+      Assert.Equal(0, sb.GetPropertyValue("Length"));
+    }
+
+    [Fact]
+    public void AnUnknownClassInTheLibraryThrows_SoMainLetsTheUninstallGoOn()
+    {
+      Assert.ThrowsAny<Exception>(() => new ReflectObject("NoSuchClassInTheLibrary"));
+    }
+  }
+}
