@@ -70,7 +70,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
 
         private bool submissionTimeComparisonFieldSpecified;
 
-        private XdmDocumentType[] documentTypesField;
+        private PrintGovernance.XdmDocumentType[] documentTypesField;
 
         private RuleSpecified? documentTypesComparisonField;
 
@@ -411,7 +411,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("DocumentTypes", IsNullable=true)]
-        public XdmDocumentType[] DocumentTypes {
+        public PrintGovernance.XdmDocumentType[] DocumentTypes {
             get {
                 return this.documentTypesField;
             }

@@ -14,6 +14,7 @@ namespace Obrefen.DeviceManagement
     {
         DSC,
         XDMCWW,
+        SmartClient3,
     }
 
     /// <summary>

@@ -9,7 +9,6 @@ using System.Reflection;
 using Microsoft.Win32;
 using Obrefen.Security.Cryptography;
 using Obrefen.CWW.CWWLib;
-using MimeZo.ApplicationEntitlement;
 using Obrefen.GARDETRA.XDM.Utils;
 
 namespace Obrefen.DeviceManagement.Data

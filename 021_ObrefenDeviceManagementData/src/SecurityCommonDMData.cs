@@ -1,5 +1,4 @@
 using System;
-using MimeZo.ApplicationEntitlement;
 
 namespace Obrefen.DeviceManagement.Data
 {

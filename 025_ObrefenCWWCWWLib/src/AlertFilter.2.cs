@@ -6,10 +6,6 @@ namespace Obrefen.CWW.CWWLib
     /// </summary>
     public enum ADTestResult { NotActiveDirectory = 0, AccessDenied = 1, Verified = 2 };
     public enum CustomerImportStatus { Unknown = 0, InProgress = 1, Failed = 2, Successful = 3, SuccessfulWithErrors = 4, NoFilesFound = 5 };
-    /// <summary>
-    /// No member equals 0, so default(DataValidationType) matches no named value.
-    /// </summary>
-    public enum DataValidationType { Dsn = 1 };
     public enum ChargebackPriceType { Mono = 0, Color = 1 };
 
     /// <summary>

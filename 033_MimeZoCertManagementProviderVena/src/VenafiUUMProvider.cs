@@ -200,7 +200,7 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
             if (AuthToken != null && AuthToken!=string.Empty && ValidateToken(authRequest))
             {
                 objResponse.AuthToken = AuthToken;
-                objResponse.AuthResponseStatus = responsestatus.success;
+                objResponse.AuthResponseStatus = responsestatus.Success;
                 return objResponse;
             }
             string responseFromServer= string.Empty;
@@ -240,7 +240,7 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
                         JavaScriptSerializer js = new JavaScriptSerializer();
                         AuthenticationToken result = js.Deserialize<AuthenticationToken>(responseFromServer);
                         objResponse.AuthToken = result.access_token;
-                        objResponse.AuthResponseStatus = responsestatus.success;
+                        objResponse.AuthResponseStatus = responsestatus.Success;
                         // Storing the new token in the static cache lets later Authenticate calls
                         // validate and reuse it instead of asking for another.
                         AuthToken = result.access_token;
@@ -251,33 +251,33 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
             {
                 // Every caught failure marks the response as an error and logs it. The method
                 // itself never throws these exception types to the caller.
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (NotSupportedException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (ArgumentException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (System.Security.SecurityException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (UriFormatException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
 
             catch (ProtocolViolationException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
 
@@ -285,42 +285,42 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
 
             catch (InvalidOperationException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (InvalidCastException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (OutOfMemoryException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (IOException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (OverflowException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (ConfigurationErrorsException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (HttpRequestException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             catch (HttpException ex)
             {
-                objResponse.AuthResponseStatus = responsestatus.error;
+                objResponse.AuthResponseStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Authentication failed", ex);
             }
             return objResponse;
@@ -367,38 +367,38 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
                     // that the call completed. The body is not inspected at this point.
                     VenafiRequestResponse result = js.Deserialize<VenafiRequestResponse>(responseFromServer);
                     objResponse.Response = result;
-                    objResponse.RequestStatus = responsestatus.success;
+                    objResponse.RequestStatus = responsestatus.Success;
                 }
             }
             catch (WebException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
             catch (NotSupportedException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
             catch (ArgumentException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
             catch (System.Security.SecurityException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
             catch (UriFormatException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
 
             catch (ProtocolViolationException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
 
@@ -406,44 +406,44 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
 
             catch (InvalidOperationException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
             catch (InvalidCastException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
                 // Returning here gives the same result as falling through to the final return.
                 return objResponse;
             }
             catch (OutOfMemoryException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
             catch (IOException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
             catch (OverflowException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
             catch (ConfigurationErrorsException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
             catch (HttpRequestException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
             catch (HttpException ex)
             {
-                objResponse.RequestStatus = responsestatus.error;
+                objResponse.RequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Request certificate failed", ex);
             }
            
@@ -514,39 +514,39 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
                 // The result stored here comes from the last poll, the one whose code ended the
                 // loop.
                 objResponse.Response = result;
-                objResponse.DownloadRequestStatus = responsestatus.success;
+                objResponse.DownloadRequestStatus = responsestatus.Success;
             }
             catch (WebException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
             catch (NotSupportedException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
             catch (ArgumentException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
             catch (System.Security.SecurityException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
                 // Returning here gives the same result as falling through to the final return.
                 return objResponse;
             }
             catch (UriFormatException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
 
             catch (ProtocolViolationException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
 
@@ -554,42 +554,42 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
 
             catch (InvalidOperationException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
             catch (InvalidCastException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
             catch (OutOfMemoryException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
             catch (IOException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
             catch (OverflowException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
             catch (ConfigurationErrorsException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
             catch (HttpRequestException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
             catch (HttpException ex)
             {
-                objResponse.DownloadRequestStatus = responsestatus.error;
+                objResponse.DownloadRequestStatus = responsestatus.Failed;
                 ErrorLog.getInstance().logError("Download certificate failed", ex);
             }
            

@@ -219,8 +219,8 @@ namespace Obrefen.CWW.Discovery
             }
             if (useGetBulk && !m_OverrideGetBulk && !oidColl.DidBulkFail)
             {
-                oidColl.SnmpVersion = SNMPVERSION.V2;
-                oidColl.RequestType = PDUTYPE.GetBulk;
+                oidColl.SnmpVersion = SNMPVERSION.snmpV2;
+                oidColl.RequestType = PDUTYPE.SnmpBulk;
                 oidColl.SnmpErrorIndexOrMaxRepetitions = SnmpErrorIndexOrMaxRepetitions;
 
                 ///cwg4528:This flags tells the framework that deivce was checked with one or more GetBulk operations.
@@ -228,8 +228,8 @@ namespace Obrefen.CWW.Discovery
             }
             else
             {
-                oidColl.SnmpVersion = SNMPVERSION.V1;
-                oidColl.RequestType = PDUTYPE.GetNext;
+                oidColl.SnmpVersion = SNMPVERSION.snmpV1;
+                oidColl.RequestType = PDUTYPE.SnmpGetNext;
                 oidColl.SnmpErrorIndexOrMaxRepetitions = 0;
             }
         }
@@ -286,7 +286,7 @@ namespace Obrefen.CWW.Discovery
                             m_log.WriteEntry("empty address in PerformSnmpOPeration", EventLogEntryType.Information);
                             continue;
                         }
-                        IOidCollection oidColl = (IOidCollection)SocketComm.InputDevCollection.get_Item(Address);
+                        IOidCollection oidColl = (IOidCollection)SocketComm.InputDevCollection[Address];
                         ///CWG2367 : To prevent exception when there is no Address in ReverseLookupHashTable
                         if ((!m_RevLookupHT.Contains(Address)))
                         {
@@ -310,13 +310,13 @@ namespace Obrefen.CWW.Discovery
                         {
                             // Only table walks may use GetBulk. Every other PDU type is sent as
                             // SNMP V1.
-                            if (pduType == PDUTYPE.GetTable)
+                            if (pduType == PDUTYPE.snmpGetTableV1)
                             {
                                 SetOidCollWithGetBulkOrGetNext(oidColl, SnmpErrorIndexOrMaxRepetitions);
                             }
                             else
                             {
-                                oidColl.SnmpVersion = SNMPVERSION.V1;
+                                oidColl.SnmpVersion = SNMPVERSION.snmpV1;
                                 oidColl.SnmpErrorIndexOrMaxRepetitions = 0;
                                 oidColl.RequestType = pduType;
                             }
@@ -364,14 +364,14 @@ namespace Obrefen.CWW.Discovery
                 #endregion
 
                 #region Perform Snmp Operation.
-                if (pduType == PDUTYPE.GetTable)
+                if (pduType == PDUTYPE.snmpGetTableV1)
                 {
                     m_SockComm.SnmpGetTable();
                     //We are in the loop switch will slow 
                     for (int i = 0; i < SocketComm.OutputDevCollection.Count; i++)
                     {
                         string addr = (string)SocketComm.OutputDevCollection.get_Key(i);
-                        IOidCollection oidColl = SocketComm.OutputDevCollection.get_Item(addr);
+                        IOidCollection oidColl = SocketComm.OutputDevCollection[addr];
                         ///cwg4528:use getBulkEverWorked+DidBulkFail to indicate that device is incompatible with getbulk
                         if (oidColl.DidBulkFail)
                         {

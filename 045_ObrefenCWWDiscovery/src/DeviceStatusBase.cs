@@ -240,7 +240,7 @@ namespace Obrefen.CWW.Discovery
 						         	,	"1.3.6.1.2.1.43.5.1.1.10" //ConsoleLocalization
 							        	};
             // This overwrites OutputDevCollection, and the loop below reads the replies from it.
-            m_Comm.PerformSnmpOPeration(PDUTYPE.GetNext, locOIDs);
+            m_Comm.PerformSnmpOPeration(PDUTYPE.SnmpGetNext, locOIDs);
 
             for (int i = 0; i < m_Comm.SocketComm.OutputDevCollection.Count; i++)
             {
@@ -248,7 +248,7 @@ namespace Obrefen.CWW.Discovery
                 try
                 {
                     Address = (string)m_Comm.SocketComm.OutputDevCollection.get_Key(i);
-                    IOidCollection oidColl = m_Comm.SocketComm.OutputDevCollection.get_Item(Address);
+                    IOidCollection oidColl = m_Comm.SocketComm.OutputDevCollection[Address];
                     int currentLocIndex = -1;
                     int consoleLocIndex = -1;
 
@@ -258,13 +258,13 @@ namespace Obrefen.CWW.Discovery
                     }
 
                     //cwg2402
-                    IOidCollection inputOidCollForAddress = m_Comm.SocketComm.InputDevCollection.get_Item(Address);
+                    IOidCollection inputOidCollForAddress = m_Comm.SocketComm.InputDevCollection[Address];
                     // The input collection for this address is cleared and reused as the second
                     // request, so any earlier OIDs are dropped.
                     inputOidCollForAddress.Clear();
 
-                    inputOidCollForAddress.RequestType =PDUTYPE.GetRequest;
-                    inputOidCollForAddress.SnmpVersion = SNMPVERSION.V1;
+                    inputOidCollForAddress.RequestType =PDUTYPE.SnmpGet;
+                    inputOidCollForAddress.SnmpVersion = SNMPVERSION.snmpV1;
 
                     // The row OID is built as column, then ".1.", then the localization index. For
                     // index 3 the language OID is "1.3.6.1.2.1.43.7.1.1.2.1.3".
@@ -313,7 +313,7 @@ namespace Obrefen.CWW.Discovery
                 try
                 {
                     Address = (string)m_Comm.SocketComm.OutputDevCollection.get_Key(i);
-                    IOidCollection oidColl = m_Comm.SocketComm.OutputDevCollection.get_Item(Address);
+                    IOidCollection oidColl = m_Comm.SocketComm.OutputDevCollection[Address];
                     int lInd = (int)m_Comm.ReverseLookUpHashTable[Address];
                     ArrayList alResult = (ArrayList)m_Comm.ResultHashTable[lInd];
 
@@ -473,7 +473,7 @@ namespace Obrefen.CWW.Discovery
                     // outer handlers skips the restore.
                     m_Comm.SocketComm.InputDevCollection = v_Collection;
                     //get the device-tables
-                    m_Comm.PerformSnmpOPeration(PDUTYPE.GetTable, tableRequestOID);
+                    m_Comm.PerformSnmpOPeration(PDUTYPE.snmpGetTableV1, tableRequestOID);
                     for (int i = 0; i < m_Comm.SocketComm.OutputDevCollection.Count; i++)
                     {
                         //collect replies only if the query yielded "NO_tableIndex Found" or SO !
@@ -482,7 +482,7 @@ namespace Obrefen.CWW.Discovery
                         try
                         {
                             Address = (string)m_Comm.SocketComm.OutputDevCollection.get_Key(i);
-                            IOidCollection oidColl = m_Comm.SocketComm.OutputDevCollection.get_Item(Address);
+                            IOidCollection oidColl = m_Comm.SocketComm.OutputDevCollection[Address];
 
                             int nIndex = (int)m_Comm.ReverseLookUpHashTable[Address];
                             ArrayList alResult = (ArrayList)m_Comm.ResultHashTable[nIndex];

@@ -20,6 +20,9 @@ namespace Obrefen.Cloud.CommonVPClient
         private const string CAT_DEV_INSTALL = "DeviceInstallation";
         private const string LOG_LEVEL_SETTING_KEY = "LogLevel";
 
+        public const string TaskDispatcher = "TaskDispatcher";
+        public const string DirectPrint = "DirectPrint";
+
         private readonly string LogSource;
         private readonly string LogCategory;
 
@@ -159,7 +162,7 @@ namespace Obrefen.Cloud.CommonVPClient
             LogError(strBuilder.ToString(), prefix.ToString(), category);
         }
 
-        public static void Log(string entry, string source, ClientLogLevel logLevel = ClientLogLevel.Information, string category = null)
+        public static void Log(string entry, string source = null, ClientLogLevel logLevel = ClientLogLevel.Information, string category = null)
         {
             try
             {
@@ -249,7 +252,7 @@ namespace Obrefen.Cloud.CommonVPClient
                 case ClientLogLevel.Error:
                     return LogSeverity.Error;
                 case ClientLogLevel.Trace:
-                    return LogSeverity.Trace;
+                    return LogSeverity.Verbose;
                 default:
                     return LogSeverity.Information;
             }
@@ -291,6 +294,44 @@ namespace Obrefen.Cloud.CommonVPClient
         public void LogWarn(string messageFormat, params object[] args)
         {
             this.Log(ClientLogLevel.Warning, messageFormat, args);
+        }
+
+        public void Log(ELogType logType, String logMessage, params String[] tags)
+        {
+            this.Log(logType, logMessage, null, 0, tags);
+        }
+
+        public void Log(ELogType logType, System.Exception ex, params String[] tags)
+        {
+            this.Log(logType, null, ex, 0, tags);
+        }
+
+        public void Log(ELogType logType, String logMessage, System.Exception ex, params String[] tags)
+        {
+            this.Log(logType, logMessage, ex, 0, tags);
+        }
+
+        public void Log(ELogType logType, String logMessage, int stackLevel, params String[] tags)
+        {
+            this.Log(logType, logMessage, null, stackLevel, tags);
+        }
+
+        public void Log(ELogType logType, System.Exception ex, int stackLevel, params String[] tags)
+        {
+            this.Log(logType, null, ex, stackLevel, tags);
+        }
+
+        /// <summary>
+        /// Critical is logged as Error; the exception, if any, follows the message; tags are not kept.
+        /// </summary>
+        public void Log(ELogType logType, String logMessage, System.Exception ex, int stackLevel, params String[] tags)
+        {
+            ClientLogLevel level = logType == ELogType.Debug ? ClientLogLevel.Debug
+                : logType == ELogType.Info ? ClientLogLevel.Information
+                : logType == ELogType.Warning ? ClientLogLevel.Warning
+                : ClientLogLevel.Error;
+            string entry = ex == null ? logMessage : (string.IsNullOrEmpty(logMessage) ? ex.ToString() : logMessage + " " + ex);
+            ClientLogger.Log(entry, this.LogSource, level, this.LogCategory);
         }
 
         #endregion ILoggingInterface members

@@ -163,23 +163,23 @@ namespace SnmpBat
 			switch (valueTypeString.ToUpper())
 			{
 				case "BOOL":
-					return SNMPVALUE.BOOL;
+					return SNMPVALUE.boollean;
 				case "BYTESTRING":
-					return SNMPVALUE.BYTESTRING;
+					return SNMPVALUE.byteString;
 				case "HEXIFIEDSTRING":
-					return SNMPVALUE.HEXIFIEDSTRING;
+					return SNMPVALUE.hexifiedString;
 				case "INTEGER":
-					return SNMPVALUE.INTEGER;
+					return SNMPVALUE.integer;
 				case "IPADDRESS":
-					return SNMPVALUE.IPADDRESS;
+					return SNMPVALUE.ipAddress;
 				case "OID":
-					return SNMPVALUE.OID;
+					return SNMPVALUE.ObjectIdentifier;
 				case "OCTETSTRING":
-					return SNMPVALUE.OCTETSTRING;
+					return SNMPVALUE.OctateString;
 				case "NULL":
-					return SNMPVALUE.NULL;
+					return SNMPVALUE.snmpNull;
 				case "ULONG":
-					return SNMPVALUE.ULONG;
+					return SNMPVALUE.unsignedLong;
 				default:
 					throw new Exception("value type not UNKNOWN, OCTET_STRING, UINT, BYTE, TIME_TICK, OID, IPADDRESS, or IPXADDRESS. valueType=" + valueTypeString); 
 			}
@@ -192,23 +192,23 @@ namespace SnmpBat
 		static public object StringToSnmpValueType(string val, SNMPVALUE snmpType)
 		{
 			switch (snmpType) {
-				case SNMPVALUE.BOOL:
+				case SNMPVALUE.boollean:
 					return Convert.ToBoolean(val);
-				case SNMPVALUE.BYTESTRING:
+				case SNMPVALUE.byteString:
 					return val;
-				case SNMPVALUE.HEXIFIEDSTRING:
+				case SNMPVALUE.hexifiedString:
 					return val;
-				case SNMPVALUE.INTEGER:
+				case SNMPVALUE.integer:
 					return Convert.ToInt32(val);
-				case SNMPVALUE.IPADDRESS:
+				case SNMPVALUE.ipAddress:
 					return val;
-				case SNMPVALUE.OID:
+				case SNMPVALUE.ObjectIdentifier:
 					return val;
-				case SNMPVALUE.OCTETSTRING:
+				case SNMPVALUE.OctateString:
 					return val;
-				case SNMPVALUE.NULL:
+				case SNMPVALUE.snmpNull:
 					return null;
-				case SNMPVALUE.ULONG:
+				case SNMPVALUE.unsignedLong:
 					return Convert.ToUInt32(val);
 				default:
 					throw new Exception("value type incorrect. snmpType=" + snmpType.ToString()); 

@@ -7,10 +7,10 @@ using System.IO;
 
 using Obrefen.Infra;
 using Obrefen.Infra.Snmp;
-using Obrefen.MiscStuff;
+using Hex = Obrefen.Text.Ascii.HexStrings;
 using Obrefen.CWW;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.XrxDiscoveryConst;
+using Obrefen.Net.Utilities;
 
 namespace SnmpBat
 {
@@ -63,11 +63,11 @@ namespace SnmpBat
             // them, so they are only null when CommandsObject is set by some other caller.
             if (bool.Parse(m_commandsObject.BroadcastString))
             {
-                m_sockComm.CommunicationType = COMMUNICATIONTYPE.BROADCAST;
+                m_sockComm.CommunicationType = COMMUNICATIONTYPE.broadCast;
             }
             else
             {
-                m_sockComm.CommunicationType = COMMUNICATIONTYPE.UNICAST;
+                m_sockComm.CommunicationType = COMMUNICATIONTYPE.uniCast;
             }
             // The timeout is passed on as a plain integer. The usage text describes it in seconds
             // (default "3").
@@ -99,7 +99,7 @@ namespace SnmpBat
             m_sockComm.InterPacketDelay = 10;
 
             // interpret the lines as commands
-            if (ReadCommands(lines) == Obrefen.Infra.PDUTYPE.GETTABLE)
+            if (ReadCommands(lines) == Obrefen.Infra.PDUTYPE.snmpGetTableV1)
             {
                 m_sockComm.SnmpGetTable();
             }
@@ -165,7 +165,7 @@ namespace SnmpBat
         /// <param name="lines">collection of file input lines</param>
         public PDUTYPE ReadCommands(StringCollection lines)
         {
-            PDUTYPE returnType = PDUTYPE.GET;
+            PDUTYPE returnType = PDUTYPE.SnmpGet;
             // Fresh collections are created on every call, so responses from an earlier run can
             // never leak into this one.
             m_sockComm.InputDevCollection = DeviceCollection.DeviceCollectionFactory();
@@ -201,7 +201,7 @@ namespace SnmpBat
                 // the response address is marked by the ip address field of the recvFrom of
                 // the BaseCom.recieve function)
 
-                m_sockComm.AddressType = ADDRESSTYPE.IP;
+                m_sockComm.AddressType = ADDRESSTYPE.ipv4;
 
                 // gather v3 snmp params if specified in command string
                 IOidCollection oidObj = GetSnmpV3Info(argObj);
@@ -214,11 +214,11 @@ namespace SnmpBat
 
                     // This is a v1 device, make an oid collection that is v1
                     oidObj = OidCollection.OidCollectionFactory();
-                    oidObj.SnmpVersion = SNMPVERSION.SNMP_V1;
-                    m_sockComm.AddressType = ADDRESSTYPE.IP;
-                    if (!NetTools.IsIPAddressValid(address))
+                    oidObj.SnmpVersion = SNMPVERSION.snmpV1;
+                    m_sockComm.AddressType = ADDRESSTYPE.ipv4;
+                    if (!AddressUtil.IsIpAddressValid(address))
                     {
-                        m_sockComm.AddressType = ADDRESSTYPE.IPX;
+                        m_sockComm.AddressType = ADDRESSTYPE.ipx;
                     }
 
                     string communityName = null;
@@ -249,18 +249,18 @@ namespace SnmpBat
                 switch (requestType)
                 {
                     case "get":
-                        oidObj.RequestType = PDUTYPE.GET;
+                        oidObj.RequestType = PDUTYPE.SnmpGet;
                         break;
                     case "getnext":
-                        oidObj.RequestType = PDUTYPE.GETNEXT;
+                        oidObj.RequestType = PDUTYPE.SnmpGetNext;
                         break;
                     case "gettable":
-                        oidObj.RequestType = PDUTYPE.GETTABLE;
-                        returnType = PDUTYPE.GETTABLE;
+                        oidObj.RequestType = PDUTYPE.snmpGetTableV1;
+                        returnType = PDUTYPE.snmpGetTableV1;
                         break;
                     case "set":
-                        oidObj.RequestType = PDUTYPE.SET;
-                        returnType = PDUTYPE.SET;
+                        oidObj.RequestType = PDUTYPE.SnmpSet;
+                        returnType = PDUTYPE.SnmpSet;
                         break;
                     default:
                         throw new Exception("invalid request type, not get, getnext, gettable, walk, or set. Request=" +
@@ -284,7 +284,7 @@ namespace SnmpBat
                     // convert to decimal string always
                     string strOidDec = m_conv.ConvertOidStringToDottedDecimal(strOidString);
 
-                    if (oidObj.RequestType == PDUTYPE.SET)
+                    if (oidObj.RequestType == PDUTYPE.SnmpSet)
                     {
                         // find the value - either as octets or as hex
                         if (argObj.Find("HEXVALUE="))
@@ -311,7 +311,7 @@ namespace SnmpBat
                                     byteArray = Hex.StrToHex2(valueHex);
                                 }
 
-                                oidObj.Add(strOidDec, (int)SNMPVALUE.HEXIFIEDSTRING, byteArray);
+                                oidObj.Add(strOidDec, (int)SNMPVALUE.hexifiedString, byteArray);
                             }
                         }
                         else
@@ -336,7 +336,7 @@ namespace SnmpBat
                     {
                         // get and getnext carry no values. INVALID with null marks the varbind as
                         // empty.
-                        oidObj.Add(strOidDec, (int)SNMPVALUE.INVALID, null);
+                        oidObj.Add(strOidDec, (int)SNMPVALUE.snmpNull, null);
                     }
                 }
 
@@ -363,14 +363,14 @@ namespace SnmpBat
                 for (int i = 0; i < m_sockComm.InputDevCollection.Count; i++)
                 {
                     line.Length = 0;
-                    string address = (string)m_sockComm.InputDevCollection.GetKey(i);
+                    string address = (string)m_sockComm.InputDevCollection.get_Key(i);
                     IOidCollection workerobject = (IOidCollection)m_sockComm.InputDevCollection[address];
                     // The address and community name are written as given, so a comma in either
                     // would shift the CSV columns.
                     line.Append(address + ",");
 
                     // display the community name used (get or set)
-                    if (workerobject.RequestType == PDUTYPE.SET)
+                    if (workerobject.RequestType == PDUTYPE.SnmpSet)
                     {
                         line.Append(workerobject.SetCommunityName + ",");
                     }
@@ -395,7 +395,7 @@ namespace SnmpBat
                         {
                             try
                             {
-                                string strOidNames = (string)obj.GetKey(j);
+                                string strOidNames = (string)obj.get_Key(j);
 
                                 if (m_rawOids)
                                 {
@@ -409,19 +409,19 @@ namespace SnmpBat
                                     line.Append(m_conv.ConvertOidDec2OidName(strOidNames) + ",");
                                 }
 
-                                // get the value of the return packet
-                                int dataType = (int)SNMPVALUE.INVALID;
+                                // get the value of the return packet; octet strings come back as hex text ("41-42")
+                                int dataType = (int)SNMPVALUE.hexifiedString;
                                 object oidValue = obj.GetItem(j, ref dataType);
 
                                 // test OidValue = is null and boundary conditions of snmpdataayte
 
                                 // is null or not added always then show as a possible indicator of error
                                 // that we dont have a value for this oid
-                                if ((dataType == (int)SNMPVALUE.INVALID) || (oidValue == null))
+                                if ((dataType == (int)SNMPVALUE.snmpNull) || (oidValue == null))
                                 {
                                     line.Append("<<Null>>,");
                                 }
-                                else if (dataType == (int)(SNMPVALUE.OCTETSTRING))
+                                else if (dataType == (int)(SNMPVALUE.hexifiedString))
                                 {
                                     string resultString = "";
 
@@ -447,16 +447,10 @@ namespace SnmpBat
                                 }
                                 else
                                 {
-                                    // These asserts only run in Debug builds. In Release,
-                                    // exception and error types are written through their ToString
-                                    // like any other value.
-                                    Debug.Assert(dataType != (int)(SNMPVALUE.ACCESFAILURE));
-                                    Debug.Assert(dataType != 6); // skip "noSuchObject (6)"
-                                    Debug.Assert(dataType != 7); // skip "noSuchInstance (7)"
-                                    Debug.Assert(dataType != 8); // skip  "endOfMIBView (8)"
-                                    Debug.Assert(dataType != (int)(SNMPVALUE.SET));
-                                    Debug.Assert(dataType != 9); // skip "OpaqueFloat (9)"
-                                    Debug.Assert(dataType != 10); // skip "OpaqueDouble (10)"
+                                    // This assert only runs in Debug builds. Infra.Snmp reports
+                                    // device errors in ErrStat/ErrIndex, not as value types, so
+                                    // every value here is one of the SNMPVALUE types.
+                                    Debug.Assert(dataType <= (int)(SNMPVALUE.TimeTicks));
                                     line.Append(oidValue + ",");
                                 }
                             }

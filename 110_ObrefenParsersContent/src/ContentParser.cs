@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using System.Xml;
 using Obrefen.MobilePrint.DCEPlugins;
 using Obrefen.Parsers.Ghostscript;
+using Obrefen.Parsers.CBPE;
 
 namespace Obrefen.Parsers.Content
 {

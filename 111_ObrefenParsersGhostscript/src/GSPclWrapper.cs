@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Text;
 using Obrefen.MobilePrint.DCEPlugins;
+using Obrefen.Parsers.CBPE;
 
 namespace Obrefen.Parsers.Ghostscript
 {
@@ -33,7 +34,7 @@ namespace Obrefen.Parsers.Ghostscript
 
             // The interpreter path is resolved against the application base directory. Whether the
             // file exists is checked only when a run starts.
-            _gsInterpreterPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Ghostscript\gpcl6win64.exe");
+            _gsInterpreterPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.Combine("Ghostscript", "gpcl6win64.exe"));
         }
         public void ExtractText(GSPCLExtractTextConfig config)
         {

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Text;
 using Obrefen.MobilePrint.DCEPlugins;
+using Obrefen.Parsers.CBPE;
 
 namespace Obrefen.Parsers.Ghostscript
 {
@@ -34,7 +35,7 @@ namespace Obrefen.Parsers.Ghostscript
 
             // The interpreter path is resolved against the application base directory. Whether the
             // file exists is checked only when a run starts.
-            _gsInterpreterPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Ghostscript\gswin64c.exe");
+            _gsInterpreterPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.Combine("Ghostscript", "gswin64c.exe"));
         }
 
         public void ExtractText(GSExtractTextConfig config)

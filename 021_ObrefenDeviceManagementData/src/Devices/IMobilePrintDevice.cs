@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using Obrefen.DeviceManagement.Data.Base;
 
 
 namespace Obrefen.DeviceManagement.Data.Devices

@@ -369,7 +369,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 				mySQL.AppendLine("END");
 			}
 			string myCmd = "";
-			Obrefen.Security.Cryptography.SecurityCommonDMData.FormatString(out myCmd, mySQL.ToString(), true);
+			SecurityCommonDMData.FormatString(out myCmd, mySQL.ToString(), true);
 			using (IDbConnection connection = dbFractory.CreateConnection())
 			{
 				connection.ConnectionString = connectionString;

@@ -5,8 +5,6 @@ namespace Obrefen.DeviceManagement.Data.EIP
   using System.Runtime.Serialization;
   using System.Security.Cryptography;
   using System.Text;
-  using Obrefen.GARDETRA.XDM.DAO.DatabaseProvider;
-  using Obrefen.GARDETRA.XDM.DAO.ORMapping;
   using System.Collections.Generic;
   using System.Diagnostics.CodeAnalysis;
 

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using Obrefen.DeviceManagement.Data.Base;
 
 
 namespace Obrefen.DeviceManagement.Data.EIP

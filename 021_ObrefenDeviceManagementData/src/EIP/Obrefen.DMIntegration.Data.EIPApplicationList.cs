@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using System.Text;
 
 using Obrefen.Security.Cryptography;
-using MimeZo.ApplicationEntitlement;
 
 namespace Obrefen.DeviceManagement.Data.EIP
 {

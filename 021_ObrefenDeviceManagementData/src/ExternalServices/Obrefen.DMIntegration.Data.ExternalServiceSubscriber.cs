@@ -8,7 +8,6 @@ using System.Data.Linq;
 
 using System.Data.Common;
 using Obrefen.Security.Cryptography;
-using MimeZo.ApplicationEntitlement;
 
 namespace Obrefen.DeviceManagement.Data.ExternalServices
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Runtime.Serialization;
-using Obrefen.GARDETRA.Utilities;
 
 using System.Data.SqlClient;
 using System.Data;

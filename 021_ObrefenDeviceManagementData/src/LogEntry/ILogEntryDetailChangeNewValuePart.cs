@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using Obrefen.DeviceManagement.Data.Base;
 
 
 namespace Obrefen.DeviceManagement.Data.LogEntry

@@ -264,7 +264,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 				string sqlCommand = "";
 				// The command that runs is the output of this call, not the built text. Any change
 				// to the SQL above reaches the database only through it.
-				Obrefen.Security.Cryptography.SecurityCommonDMData.FormatString(out sqlCommand, command.ToString(), true);
+				SecurityCommonDMData.FormatString(out sqlCommand, command.ToString(), true);
 				using (System.Data.IDbConnection cn = _dbProviderFactory.CreateConnection()) {
 					cn.ConnectionString = _connectionString;
 					using (System.Data.IDbCommand cmd = cn.CreateCommand()) {

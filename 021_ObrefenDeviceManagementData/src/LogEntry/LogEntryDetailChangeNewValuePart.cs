@@ -252,7 +252,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 				string sqlCommand = "";
 				// The statement that executes is the output of this call. Changes to the text
 				// built above take effect only through it.
-				Obrefen.Security.Cryptography.SecurityCommonDMData.FormatString(out sqlCommand, command.ToString(), true);
+				SecurityCommonDMData.FormatString(out sqlCommand, command.ToString(), true);
 				using (System.Data.IDbConnection cn = _dbProviderFactory.CreateConnection()) {
 					cn.ConnectionString = _connectionString;
 					using (System.Data.IDbCommand cmd = cn.CreateCommand()) {

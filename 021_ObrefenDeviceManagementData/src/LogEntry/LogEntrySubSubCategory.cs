@@ -8,7 +8,6 @@ using System.Runtime.Serialization;
 using System.Data.Linq.Mapping;
 using System.Text;
 using Obrefen.Security.Cryptography;
-using MimeZo.ApplicationEntitlement;
 using Obrefen.GARDETRA.SOLLEVEL.Utils;
 
 

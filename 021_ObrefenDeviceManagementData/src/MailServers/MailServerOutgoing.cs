@@ -5,9 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Obrefen.DeviceManagement.Utilities.Database;
-using Obrefen.Security.Common;
-using Obrefen.DeviceManagement.Logging;
 using Obrefen.DeviceManagement.Data;
 
 

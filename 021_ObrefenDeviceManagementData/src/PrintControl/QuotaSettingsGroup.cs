@@ -425,7 +425,7 @@ namespace Obrefen.DeviceManagement.Data.PrintControl
 
             // The command text that runs is the output of FormatString, not sqlcmd itself. The
             // statement text should be edited in the builders above.
-            Obrefen.Security.Cryptography.SecurityCommonDMData.FormatString(out sql, sqlcmd.ToString(), true);
+            SecurityCommonDMData.FormatString(out sql, sqlcmd.ToString(), true);
             using (IDbConnection conn = providerfactory.CreateConnection())
             {
                 conn.ConnectionString = connectionstring;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Text;
-using Obrefen.GARDETRA.XDM.Utils.Data;
 using System.Runtime.Serialization;
 
 namespace Obrefen.DeviceManagement.Data.Subscriptions

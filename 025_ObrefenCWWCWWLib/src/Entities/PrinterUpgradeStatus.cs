@@ -1,5 +1,5 @@
 using System;
-using Obrefen.CWW.CWWLib.Enums.FirmwareEnums;
+using static Obrefen.CWW.CWWLib.Enums.FirmwareEnums;
 
 namespace Obrefen.CWW.CWWLib.Entities {
 	public class PrinterUpgradeStatus {

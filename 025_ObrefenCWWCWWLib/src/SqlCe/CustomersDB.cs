@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 
 using Obrefen.CWW.Discovery;
 
-using Obrefen.CWW.CWWLib.Customers;
+using static Obrefen.CWW.CWWLib.Customers;
 using System.Security.Cryptography;
 using System.Collections.Specialized;
 using System.Collections.Generic;

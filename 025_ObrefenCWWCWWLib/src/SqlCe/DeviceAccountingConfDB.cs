@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
-using Obrefen.CWW.CWWLib.DB;
 using Obrefen.CWW.CWWLib.DynamicSqlGenerator;
 using Obrefen.CWW.CWWLib.Data;
 using Obrefen.CWW.CWWLib.Objects.Accounting;

@@ -10,7 +10,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
     /// <summary>
     ///	Data accessor layer for the Discovery Database
     /// </summary>
-    class DiscoDB : Obrefen.CWW.CWWLib.Sql.DiscoDB, Obrefen.CWW.CWWLib.DB.IDiscoDB
+    class DiscoDB : Obrefen.CWW.CWWLib.Sql.DiscoDB, IDiscoDB
     {
         /// <summary>
         /// discoDB ctor

@@ -9,7 +9,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 	/// <summary>
 	/// Data accessor layer for the 'DocumentType' table in the database.
 	/// </summary>
-	class DocumentTypeDB : BaseDB, Obrefen.CWW.CWWLib.DB.IDocumentTypeDB
+	class DocumentTypeDB : BaseDB, IDocumentTypeDB
 	{
 		/// <summary>
 		/// DocumentTypeDB Contructor on a given connection string

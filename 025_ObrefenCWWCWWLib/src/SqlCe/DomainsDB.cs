@@ -9,7 +9,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
     /// <summary>
     /// Data layer accessor to the Discovery Domain Database
     /// </summary> 
-    class DomainsDB : BaseDB, Obrefen.CWW.CWWLib.DB.IDomainsDB
+    class DomainsDB : BaseDB, IDomainsDB
     {
         // Constants
         public const int COMPUTER_DOMAIN_NOT_DETERMINED = -1;

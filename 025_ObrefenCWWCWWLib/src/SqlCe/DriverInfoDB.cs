@@ -10,7 +10,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
     /// <summary>
     /// Data accessor layer for the 'driverinfo' table in the database.
     /// </summary>
-    class DriverInfoDB : BaseDB, Obrefen.CWW.CWWLib.DB.IDriverInfoDB
+    class DriverInfoDB : BaseDB, IDriverInfoDB
     {
 		public DriverInfoDB(string Dsn):base(Dsn)
 		{

@@ -9,7 +9,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
     /// <summary>
     /// Data accessor layer for the 'event' table in the database.
     /// </summary>
-    class EventDB : BaseDB, Obrefen.CWW.CWWLib.DB.IEventDB
+    class EventDB : BaseDB, IEventDB
     {
         /// <summary>
         /// Constructor

@@ -9,7 +9,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 	/// <summary>
 	/// Data accessor layer for the 'eventStats' table in the database.
 	/// </summary>
-	class EventStatsDB : BaseDB, Obrefen.CWW.CWWLib.DB.IEventStatsDB
+	class EventStatsDB : BaseDB, IEventStatsDB
 	{
         #region Contructor
 

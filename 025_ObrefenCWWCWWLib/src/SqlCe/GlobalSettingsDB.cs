@@ -9,7 +9,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
     /// <summary>
     /// Data accessor layer for the 'globalsettings' table in the OBREFEN-NET database.
     /// </summary>
-    class GlobalSettingsDB : BaseDB, Obrefen.CWW.CWWLib.DB.IGlobalSettingsDB
+    class GlobalSettingsDB : BaseDB, IGlobalSettingsDB
     {
         public GlobalSettingsDB(string DSN) : base(DSN)
         {

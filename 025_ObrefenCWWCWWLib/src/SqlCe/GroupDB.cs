@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
-using Obrefen.CWW.CWWLib.DeviceDB;
+using static Obrefen.CWW.CWWLib.DeviceDB;
 using System.Text;
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

@@ -9,7 +9,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
     /// <summary>
     /// Summary GroupFilterDB for CWWLibSQLCE.
     /// </summary>
-    class GroupFilterDB : BaseDB, Obrefen.CWW.CWWLib.DB.IGroupFilterDB
+    class GroupFilterDB : BaseDB, IGroupFilterDB
     {
         public GroupFilterDB(string Dsn) : base(Dsn)
         {

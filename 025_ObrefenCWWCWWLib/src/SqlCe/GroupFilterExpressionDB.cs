@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using Obrefen.CWW.CWWLib.DB;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 

@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.EnterpriseServices;
 
-using Obrefen.CWW.CWWLib.PagedQuery;
+using static Obrefen.CWW.CWWLib.PagedQuery;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

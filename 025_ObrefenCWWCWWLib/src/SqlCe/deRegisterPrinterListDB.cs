@@ -10,7 +10,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 	/// <summary>
 	/// Data accessor layer for the 'deRegisterPrinterList' table in the sqlCE database.
 	/// </summary>
-	class deRegisterPrinterListDB : BaseDB, Obrefen.CWW.CWWLib.DB.IdeRegisterPrinterListDB
+	class deRegisterPrinterListDB : BaseDB, IdeRegisterPrinterListDB
 	{
 		///<summary>
 		///Constructor

@@ -132,7 +132,7 @@ namespace MSIData
 		{
 			Log.CurrentLog.Output("PathFile="+PathFile.ToString());
 			Log.CurrentLog.Output("ReadOnly="+ReadOnly.ToString());
-			tIns = (MsiInterop.Installer)new Installer();
+			tIns = (MsiInterop.Installer)new MsiInterop.Installer();
 
 			try
 			{

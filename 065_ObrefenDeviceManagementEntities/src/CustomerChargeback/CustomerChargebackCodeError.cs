@@ -19,6 +19,9 @@ namespace Obrefen.DeviceManagement.Entities.CustomerChargeback
 		/// value 6.
 		/// </summary>
 		NUM_ERROR_TYPES			= 5,
-        INVALID_NAME            = 6
+        INVALID_NAME            = 6,
+        ChargebackPinTooLarge   = 7,
+        InvalidChargebackCode   = 8,
+        LocalChargebackCodeMaxLengthError = 9
 	}
 }

@@ -10,6 +10,9 @@ namespace Obrefen.DeviceManagement.Entities.CustomerImport
 		Failed				= 2,
 		Successful			= 3,
 		SuccessfulWithErrors = 4,
-		NoFilesFound		= 5
+		NoFilesFound		= 5,
+		InReview			= 6,
+		Success				= 7,
+		FailureWithErrors	= 8
 	}
 }

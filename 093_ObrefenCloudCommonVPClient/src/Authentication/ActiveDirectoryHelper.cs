@@ -376,7 +376,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
         /// <summary>
         /// Signs off the login from the using of MSAL APIs 
         /// </summary>
-        private async Task ClearMsalLoginDetails()
+        private async System.Threading.Tasks.Task ClearMsalLoginDetails()
         {
             IEnumerable<IAccount>? accounts;
             // When sign-out comes before any sign-in in this process, a client application is

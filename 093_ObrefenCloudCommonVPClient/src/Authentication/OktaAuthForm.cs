@@ -47,7 +47,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
         {
             // Clear the profile's stored data before disposing the control, since the profile
             // comes from its CoreWebView2.
-            await _webView2Environemnt.ClearUserDataFolder(_webView2?.CoreWebView2?.Profile);
+            await Obrefen.Cloud.CommonVPClient.XmlFile.WebView2Environment.ClearUserDataFolder(_webView2?.CoreWebView2?.Profile);
             _webView2.Dispose();
         }
 
@@ -58,7 +58,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
             this.Controls.Add(_webView2);
 
             _webView2Environemnt = new Obrefen.Cloud.CommonVPClient.XmlFile.WebView2Environment();
-            var webView2EnvironmentFolder = _webView2Environemnt.ResolvedUserDataFolder();
+            var webView2EnvironmentFolder = Obrefen.Cloud.CommonVPClient.XmlFile.WebView2Environment.ResolvedUserDataFolder();
             // The fourth argument allows single sign-on with the Windows primary account.
             var options = new CoreWebView2EnvironmentOptions(null, null, null, true, null);
             CoreWebView2Environment environment = await CoreWebView2Environment

@@ -48,7 +48,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
             if (_nativeApp == null)
             {
                 ClientLogger.Log($"Failed to get native App: {JsonConvert.SerializeObject(_authroizationServer)}", "CommonVPClient", ClientLogLevel.Error, null);
-                return Task.FromResult(_tokens);
+                return System.Threading.Tasks.Task.FromResult(_tokens);
             }
             ClientLogger.Log($"Native App: {JsonConvert.SerializeObject(_nativeApp)}", "CommonVPClient", ClientLogLevel.Information, null);
 
@@ -71,7 +71,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
                 _tokens.Add("id_token", _tokenResponse.id_token);
             }
 
-            return Task.FromResult(_tokens);
+            return System.Threading.Tasks.Task.FromResult(_tokens);
         }
         private void GetTokensInteratively()
         {

@@ -41,7 +41,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
             if (_nativeApp == null)
             {
                 ClientLogger.Log(string.Format("Failed to get native App: {0}", JsonConvert.SerializeObject(_authroizationServer)), "CommonVPClient", ClientLogLevel.Error);
-                return Task.FromResult(_tokens);
+                return System.Threading.Tasks.Task.FromResult(_tokens);
             }
             ClientLogger.Log(string.Format("Native App: {0}", JsonConvert.SerializeObject(_nativeApp)), "CommonVPClient", ClientLogLevel.Information);
             // Order matters: the cache or refresh is tried first, and the browser login runs only
@@ -60,7 +60,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
                 _tokens.Add("access_token", _openIdTokenResponse.access_token);
                 _tokens.Add("id_token", _openIdTokenResponse.id_token);
             }
-            return Task.FromResult(_tokens);
+            return System.Threading.Tasks.Task.FromResult(_tokens);
         }
 
         private void GetTokensInteratively()

@@ -47,7 +47,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
             _uiHost = uiHost;
         }
 
-        private async Task LoadAsync()
+        private async System.Threading.Tasks.Task LoadAsync()
         {
             // The control is recreated when null or disposed, so LoadAsync can run again after
             // Dispose has cleared the field.
@@ -85,7 +85,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
             }
         }
 
-        private async Task LogCookies()
+        private async System.Threading.Tasks.Task LogCookies()
         {
             var cookies = await _webView2.CoreWebView2.CookieManager.GetCookiesAsync(null);
 
@@ -100,7 +100,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
         /// Initiate SSO with browser pop up
         /// UI host is optional, if there is no uihost defined or open, browser won't be displayed
         /// </summary>
-        public async Task InitiateSSOAsync()
+        public async System.Threading.Tasks.Task InitiateSSOAsync()
         {
             await LoadAsync();
             RedirectToIDP();

@@ -258,7 +258,7 @@ namespace Obrefen.Cloud.CommonVPClient.Business
                 // A temporary file is created on disk now and is deleted in the finally block
                 // whether or not the download succeeds.
                 tempPath = Path.GetTempFileName();
-                var fileResult = new FileDownloadServiceProvider(LocalUser.GetCloudServiceUrl(), null, tempPath, downloadInCompressedMode:true);
+                var fileResult = new FileDownloadServiceProvider(LocalUser.GetCloudServiceUrl(), null, tempPath, true);
                 deviceMgr.SavePreInstallDriverFile(driverId, fileResult.Execute(request));
                 ClientLogger.LogDeviceInstall(this._taskName, "Successfully downloaded pre-install file");
             }
@@ -294,7 +294,7 @@ namespace Obrefen.Cloud.CommonVPClient.Business
                 tempPath = Path.GetTempFileName();
                 // Unlike the pre-install file, this download reports progress through the
                 // background worker.
-                var fileResult = new FileDownloadServiceProvider(LocalUser.GetCloudServiceUrl(), backgroundWorker, tempPath, downloadInCompressedMode: true);
+                var fileResult = new FileDownloadServiceProvider(LocalUser.GetCloudServiceUrl(), backgroundWorker, tempPath, true);
                 deviceMgr.SaveDriverFile(driverId, fileResult.Execute(request));
                 ClientLogger.LogDeviceInstall(this._taskName, "Successfully downloaded driver file");
             }

@@ -108,7 +108,7 @@ namespace Obrefen.Cloud.CommonVPClient.Business
                         }
                         catch (Exception killEx)
                         {
-                            ClientLogger.LogExceptionWithPrefix(Business.LoggerPrefixes.AutoInstallDevice, killEx, "IPPInstallation", null);
+                            ClientLogger.LogExceptionWithPrefix(LoggerPrefixes.AutoInstallDevice, killEx, "IPPInstallation", null);
                         }
                         return "";
                     }
@@ -132,7 +132,7 @@ namespace Obrefen.Cloud.CommonVPClient.Business
             {
                 ClientLogger.Log("Error executing command '" + fileName + " " + arguments + "': " + ex.Message, "DeviceIPPManager", ClientLogLevel.Error, "IPPInstallation");
 
-                ClientLogger.LogExceptionWithPrefix(Business.LoggerPrefixes.AutoInstallDevice, ex, "IPPInstallation", null);
+                ClientLogger.LogExceptionWithPrefix(LoggerPrefixes.AutoInstallDevice, ex, "IPPInstallation", null);
                 return "";
             }
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace Obrefen.Cloud.CommonVPClient.Capi
+namespace Obrefen.Cloud.CommonVPClient.ServiceClient
 {
     /// <summary>
     /// Auto install metadata.

@@ -13,7 +13,8 @@ namespace Obrefen.Cloud.CommonVPClient.Notification
         DirectPrint = 2,
         Ignore = 3,
         UploadJobInformationForHomeWorker = 4,
-        IgnoreForHomeWorker = 5
+        IgnoreForHomeWorker = 5,
+        PrintReportAndError = 6
     }
 
     /// <summary>

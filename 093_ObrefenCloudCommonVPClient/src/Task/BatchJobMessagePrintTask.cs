@@ -63,7 +63,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                     }
                     _message.Jobs[index].AssignPrintResult(result);
                     ClientLogger.LogInfo(String.Format("Batch job{0} print result={1}][total={2}]", index, result.SerializeToLog(), _message.Jobs.Length), LOG_SOURCE, LOG_CATEGORY);
-                    if (result.Error != PrintDirectError.Success)
+                    if (result.Error != PrintDirectError.OK)
                     {                        
                         ClientLogger.LogError(String.Format("Failed print job:[job{0}={1}][total={2}]", index, _message.Jobs[index].SerializeToLog(), _message.Jobs.Length), LOG_SOURCE, LOG_CATEGORY);
                         // The failing job and every job after it get the same error, so unreleased

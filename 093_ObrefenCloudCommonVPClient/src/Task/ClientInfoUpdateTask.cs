@@ -10,6 +10,7 @@ using Obrefen.Cloud.CommonVPClient.ClientService;
 using Obrefen.Cloud.CommonVPClient.ServiceClient;
 using Obrefen.Cloud.CommonVPClient.Utils;
 using Obrefen.Cloud.CommonVPClient.XmlFile;
+using InstallResult = Obrefen.Cloud.CommonVPClient.ServiceClient.InstallResult;
 
 namespace Obrefen.Cloud.CommonVPClient.Task
 {

@@ -212,14 +212,14 @@ namespace Obrefen.Cloud.CommonVPClient.Task
 
                             code = DirectPrint.SendJobToPrinter(printerSettings, out printMode);
 
-                            if (code == PrintDirectError.Succeeded)
+                            if (code == PrintDirectError.OK)
                             {
                                 //Updating job status in Cloud before returning
                                 UpdateJobStatus(jobSession, printMode, code);
                                 ClientLogger.Log(string.Format("Direct Print completed successfully "), "JobSubmitter", ClientLogLevel.Information, null);
                                 // code is Succeeded here, so this always sets uploadToCloud to
                                 // false and the job is not uploaded again.
-                                uploadToCloud = code != PrintDirectError.Succeeded;
+                                uploadToCloud = code != PrintDirectError.OK;
                                 ClientLogger.Log(string.Format("Job submitted to device directly, with status code: {0}", Enum.GetName(typeof(PrintDirectError), code)), "JobSubmitter", ClientLogLevel.Information, null);                                
                             }
                             else
@@ -242,7 +242,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                                     // uploadToCloud to true. The cloud path below then runs with
                                     // the same request, whose FileName AddJobInformationToCloud
                                     // has already reduced to a bare file name.
-                                    uploadToCloud = code != PrintDirectError.Succeeded;
+                                    uploadToCloud = code != PrintDirectError.OK;
                                     ClientLogger.Log("Direct Print failed code=" + code.ToString() + ", next trying to send via Cloud ", "JobSubmitter", ClientLogLevel.Information, null);
                                 }
                                 else
@@ -265,7 +265,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                             // example the status update), code is still Succeeded. In that case
                             // uploadToCloud becomes false and the job is not sent a second time
                             // through the cloud.
-                            uploadToCloud = code != PrintDirectError.Succeeded;
+                            uploadToCloud = code != PrintDirectError.OK;
                         }
                         break;
 
@@ -398,7 +398,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 ClientLogger.Log(string.Format("WebException. Exception: {0}", ex), "JobSubmitter", ClientLogLevel.Error, null);
                 // Network failures map to a connection error, kept separate for home-worker jobs
                 // so they report through their own status.
-                jobStatus.Status = _jobSubmitterParameter.IsHomeWorkerJob ? JobSubmissionStatusType.ConnectionErrorForHomeWorker : JobSubmissionStatusType.ConnectionError;
+                jobStatus.Status = _jobSubmitterParameter.IsHomeWorkerJob ? JobSubmissionStatusType.NetworkErrorForHomeWorker : JobSubmissionStatusType.NetworkError;
             }
 
             if(jobStatus != null)
@@ -431,7 +431,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
 
             if (!string.IsNullOrEmpty(ex.Message) && (ex.Message.Contains("The specified token is invalid") || ex.Message.Contains("Access Denied")))
             {
-                jobStatus.Status = _jobSubmitterParameter.IsHomeWorkerJob ? JobSubmissionStatusType.InvalidTokenForHomeWorker : JobSubmissionStatusType.InvalidToken;
+                jobStatus.Status = _jobSubmitterParameter.IsHomeWorkerJob ? JobSubmissionStatusType.AuthenticationErrorForHomeWorker : JobSubmissionStatusType.AuthenticationError;
             }
             else
             {

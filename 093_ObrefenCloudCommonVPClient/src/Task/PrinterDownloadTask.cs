@@ -13,6 +13,7 @@ using Obrefen.Cloud.CommonVPClient.Properties;
 using Obrefen.Cloud.CommonVPClient.ServiceClient;
 using DriverOperatingSystem = Obrefen.Cloud.CommonVPClient.Capi.DriverOperatingSystem;
 using DriverLanguage = Obrefen.Cloud.CommonVPClient.Capi.DriverLanguage;
+using DeviceInstallParameter = Obrefen.Cloud.CommonVPClient.Capi.DeviceInstallParameter;
 
 namespace Obrefen.Cloud.CommonVPClient.Task
 {

@@ -72,7 +72,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                         {   // Check if there are any definition files to install
                             // Definitions are matched to the client by comparing the enum names as
                             // strings, since the two OS values are different types.
-                            DesktopClientOperatingSystems clientOS = LocalUser.DesktopClientOperatingSystem;
+                            var clientOS = LocalUser.DesktopClientOperatingSystem;
                             AutoInstallDefinitionFileMetadata definition = installParams.Definitions.FirstOrDefault(d => d.OperatingSystem.ToString() == clientOS.ToString());
                             if (definition == null)
                             {

@@ -153,7 +153,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
             string target = null;
             FileDownloadServiceProvider fileDownloadProvider = null;
 
-            InstallDeviceData data = new InstallDeviceData() { Device = new DeviceInstallParameter() };
+            InstallDeviceData data = new InstallDeviceData() { Device = new ServiceClient.DeviceInstallParameter() };
 
             int progressStep = 0;
             // Grouping by FileId keeps devices that share one definition package next to each
@@ -184,7 +184,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                         fileDownloadProvider = new FileDownloadServiceProvider(CloudServiceUri, BackgroundWorker, target, true);
                         try
                         {
-                            Stream sz = fileDownloadProvider.Execute(request);
+                            var sz = fileDownloadProvider.Execute(request);
                             devManager.SavePackageFile(dev.FileId, dev.Version, sz);
                             needInstall = true;
                         }

@@ -12,7 +12,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
         {
         }
 
-        public TaskEventArgs(bool success, bool authenticationError, string message = null)
+        public TaskEventArgs(bool success, bool authenticationError = false, string message = null)
         {
             Succeed = success;
             IsAuthenticationError = authenticationError;

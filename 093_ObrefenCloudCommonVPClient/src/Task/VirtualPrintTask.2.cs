@@ -9,6 +9,10 @@ namespace Obrefen.Cloud.CommonVPClient.Task
     public enum JobPrintPath
     {
         /// <summary>
+        /// Not set: the job did not go through a print path.
+        /// </summary>
+        Unknown,
+        /// <summary>
         /// Driver-less direct print.
         /// </summary>
         DirectPrint,

@@ -44,7 +44,7 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
             }
             return folder;
         }
-        public static async Task ClearUserDataFolder(CoreWebView2Profile profile)
+        public static async System.Threading.Tasks.Task ClearUserDataFolder(CoreWebView2Profile profile)
         {
             try
             {
@@ -67,11 +67,11 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
             }
             catch (Exception e)
             {
-                Logger.LogException(e, "Failed to clear WebView2 UserDataFolder");
+                Obrefen.Logging.Core.Logger.LogException(e, "Failed to clear WebView2 UserDataFolder");
             }
             // Every failure is logged and swallowed, so callers never see an exception from the
             // clear.
-            await Task.FromResult(0);
+            await System.Threading.Tasks.Task.FromResult(0);
         }
 
         private static string DefaultUserDataFolder()

@@ -6,7 +6,6 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Web;
 using Newtonsoft.Json;
-using MimeZo.Services.API.Common;
 
 namespace MimeZo.Services.API.Client.SecurityProvider
 {

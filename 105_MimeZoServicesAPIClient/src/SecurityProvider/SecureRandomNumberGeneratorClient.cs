@@ -3,7 +3,6 @@ using System.Net;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json;
-using MimeZo.Services.API.Common;
 using System.Net.Http;
 
 namespace MimeZo.Services.API.Client.SecurityProvider

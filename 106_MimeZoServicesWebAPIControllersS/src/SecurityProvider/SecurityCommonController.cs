@@ -12,8 +12,8 @@ using Options = Microsoft.Extensions.Options;
 using MimeZo.SecurityProvider.Interfaces;
 using MimeZo.Services.WebAPI.Model;
 using static MimeZo.SecurityProvider.SecurityCommon;
-using Obrefen.SOLLEVEL.Logger;
-using Obrefen.SOLLEVEL.Logger.Interface;
+using Obrefen.XDM.Logger;
+using Obrefen.XDM.Logger.Interface;
 
 namespace MimeZo.Services.WebAPI.Controllers.Shared.SecurityProvider
 {
@@ -26,7 +26,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.SecurityProvider
         public SecurityCommonController(ISecurityCommon securityCommon,Options.IOptions<AppSettings> appSettings)
         {
             _securityCommon = securityCommon;
-            _logger = SOLLEVELLoggerFactory.CreateLogger("eventviewer", "Obrefen CentreWare Web", 0);
+            _logger = XDMLoggerFactory.CreateLogger("eventviewer", "Obrefen CentreWare Web", 0);
             _logger.CreateInstance("Error", "Obrefen CentreWare Web", 0, "");
             _appSettings = appSettings.Value;
         }

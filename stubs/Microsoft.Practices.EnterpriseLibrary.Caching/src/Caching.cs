@@ -37,28 +37,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Caching
 
 namespace Microsoft.Practices.EnterpriseLibrary.Caching.Expirations
 {
-    /// <summary>Expires at a fixed time.</summary>
-    [Serializable]
-    public class AbsoluteTime : ICacheItemExpiration
+    /// <summary>Marks the expirations namespace the entities import.</summary>
+    internal static class ExpirationsNamespace
     {
-        private readonly DateTime absoluteExpirationTime;
-
-        public AbsoluteTime(DateTime absoluteTime)
-        {
-            absoluteExpirationTime = absoluteTime.ToUniversalTime();
-        }
-
-        public AbsoluteTime(TimeSpan timeFromNow) : this(DateTime.Now + timeFromNow)
-        {
-        }
-
-        public bool HasExpired()
-        {
-            return DateTime.Now.ToUniversalTime() >= absoluteExpirationTime;
-        }
-
-        public void Notify()
-        {
-        }
     }
 }

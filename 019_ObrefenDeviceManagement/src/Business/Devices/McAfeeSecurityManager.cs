@@ -6,15 +6,10 @@ using System.Xml;
 using System.Xml.Serialization;
 using Obrefen.DeviceManagement.Entities.Security;
 using Obrefen.DeviceManagement.Data.SQL;
-using Obrefen.DeviceManagement.Business.Devices.ManagementModelLib;
-using Obrefen.DeviceManagement.Business.Logging;
 using System.Xml.Schema;
-using Obrefen.DeviceManagement.Business.Devices.Managers;
-using Obrefen.DeviceManagement.Business.Utilities;
 using System.IO.Compression;
 using Obrefen.DeviceManagement.Data.GlobalSettings;
 using System.Web;
-using Obrefen.DeviceManagement.Business.Devices.ManagementProtocolLib;
 
 namespace Obrefen.DeviceManagement.Business.Devices
 {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Obrefen.DeviceManagement.Entities.Users;
 using Obrefen.DeviceManagement.Data.SQL;
+using User = Obrefen.DeviceManagement.Entities.Users.User;
 using System.Diagnostics;
 using System.Data.Linq.SqlClient;
 

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Obrefen.DeviceManagement.Business;
-using Obrefen.DeviceManagement.Business.GlobalSettings;
 using Obrefen.DeviceManagement.Business.Users;
+using Obrefen.DeviceManagement.Business.GlobalSettings;
 using Obrefen.DeviceManagement.Entities.CustomerChargeback;
 using Obrefen.DeviceManagement.Enums.Users;
 

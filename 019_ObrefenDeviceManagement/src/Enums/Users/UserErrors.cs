@@ -21,6 +21,13 @@ namespace Obrefen.DeviceManagement.Enums.Users
 		UserNameRequired = 13,
 		UserNameTooLong = 14,
 		InvalidChargebackCode = 15,
-		EmailRejected = 16
+		EmailRejected = 16,
+		CantLookupCostCenter = 17,
+		CantLookupDepartment = 18,
+		AccountingFormat = 19,
+		AccountingLimit = 20,
+		InvalidDepartmentCombination = 21,
+		InvalidNetworkUserNameCharacters = 22,
+		InvalidAccountingUserNameCharacters = 23
 	}
 }

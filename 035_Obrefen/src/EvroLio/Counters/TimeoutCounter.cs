@@ -22,14 +22,14 @@ namespace EvroLio.Counters
 
         /// <summary>
         /// Raises the event once for each device key that is absent from repliedAddresses and whose
-        /// OperationStatus is not UNKNOWN. With no subscribers nothing is checked.
+        /// OperationStatus is not OperationCompleted. With no subscribers nothing is checked.
         /// </summary>
         public void IncrementTimeoutCount(List<string> repliedAddresses, IDeviceCollection devCollUsedBySock)
         {
             if (incrementTimeoutCountEvent != null)
 			{
 				foreach (string address in devCollUsedBySock.Keys)
-					if ((!repliedAddresses.Contains(address)) && (devCollUsedBySock[address].OperationStatus != PendingOperationStatus.UNKNOWN))
+					if ((!repliedAddresses.Contains(address)) && (devCollUsedBySock[address].OperationStatus != Obrefen.Infra.Snmp.OPERATION_STATUS.OperationCompleted))
 						incrementTimeoutCountEvent(address);
 			}
         }

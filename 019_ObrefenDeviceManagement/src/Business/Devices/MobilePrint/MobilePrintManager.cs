@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Obrefen.DeviceManagement.Business.Logging;
 
 using Obrefen.DeviceManagement.Entities.MobilePrinting;
 using Data_MobilePrinting = Obrefen.DeviceManagement.Data.MobilePrinting;
@@ -7,7 +8,6 @@ using Obrefen.DeviceManagement.Business.Users;
 using Obrefen.DeviceManagement.Entities.Users;
 using Obrefen.DeviceManagement.Data.GlobalSettings;
 using System.Diagnostics;
-using Obrefen.DeviceManagement.Business.Logging;
 
 namespace Obrefen.DeviceManagement.Business.Devices.MobilePrint
 {

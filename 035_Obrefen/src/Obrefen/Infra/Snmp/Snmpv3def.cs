@@ -13,7 +13,7 @@ namespace Obrefen.Infra.Snmp
     /// <summary>
     /// authentication encryption policy
     /// </summary>
-    public enum AuthProtocolType {SHA1,MD5,SHA256,NoProtocol}
+    public enum AuthProtocolType {SHA,MD5,SHA256,NoProtocol}
 
     /// <summary>
     /// privacy encryption policy

@@ -677,7 +677,9 @@ namespace Obrefen.Infra.Snmp
                 "\nCurrent Stack Trace:" + systemException.StackTrace, EventLogEntryType.Warning);
             }
 
-            if (result != null && CloseHandles)
+            // A receive still pending here completes when DoSnmp closes the socket, and it then
+            // sets its wait handle, so only the handle of a completed receive is closed.
+            if (result != null && CloseHandles && result.IsCompleted)
                 result.AsyncWaitHandle.Close();
 
             // This releases DoSnmp, which blocks on this event before it shuts the socket down.
@@ -950,10 +952,10 @@ namespace Obrefen.Infra.Snmp
             if (null == m_OutPutDevColl)
                 throw new System.Exception("OutPut Collection is not set.");
 
-            if (ADDRESSTYPE.notSet == m_AddType)
+            if (ADDRESSTYPE.invalid == m_AddType)
                 throw new System.Exception("AddressType property of ISocketCommunication object not set.");
 
-            if (COMMUNICATIONTYPE.none == m_CommType)
+            if (COMMUNICATIONTYPE.invalid == m_CommType)
                 throw new System.Exception("CommunicationType property of SocketCommunication object not set.");
         }
 
@@ -1514,7 +1516,7 @@ namespace Obrefen.Infra.Snmp
                     System.Collections.IDictionaryEnumerator Record = InputOids.UnderLineCollection.GetEnumerator();
                     while (Record.MoveNext())
                     {
-                        if (((_OidValue)Record.Value).OidType == OIDTYPE.responseOid)
+                        if (((_OidValue)Record.Value).OidType == OIDTYPE.FirstOid)
                         {
                             OutputOids.UnderLineCollection[Record.Key.ToString()] = (_OidValue)Record.Value;
                         }
@@ -1527,7 +1529,7 @@ namespace Obrefen.Infra.Snmp
                     System.Collections.IDictionaryEnumerator OutRecord = OutputOids.UnderLineCollection.GetEnumerator();
                     while (OutRecord.MoveNext())
                     {
-                        if (((_OidValue)OutRecord.Value).OidType == OIDTYPE.responseOid)
+                        if (((_OidValue)OutRecord.Value).OidType == OIDTYPE.FirstOid)
                         {
                             if (firstResponseOid == string.Empty)
                             {

@@ -93,7 +93,7 @@ namespace Obrefen.Infra.Snmp
 			MemoryStream memStr = new MemoryStream ();
 			unEncryptedScopedPDU.Send (memStr);
 			byte [] unEncryptedBytes = memStr.ToArray ();
-			EncryptedInfo encInfo=null;
+			EncryptedInfo encInfo=new EncryptedInfo();
 			if(privProto==PrivacyProtocolType.CBS_DEC)
 			{
 				encInfo = AuthenticationModule.GenerateDESEncription (privacyKey, unEncryptedBytes, unEncryptedBytes.Length, snmpEngineBoots, new SecureRandomNumberGenerator().Next(65351));

@@ -7,7 +7,7 @@ using System.Text;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.DataSet;
-using Obrefen.CWW.CWWLib.Reports;
+using static Obrefen.CWW.CWWLib.Reports;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Reports;
 using Obrefen.CWW.CWWLib.Discovery.DataSet;
 using Obrefen.CWW.Discovery.ConfigSet;

@@ -8,7 +8,6 @@ namespace Obrefen.CWW.CWWLib
     using System.Reflection;
     using System.Runtime.InteropServices;
     using Microsoft.Win32;
-    using Obrefen.CWW.CWWLib.DB;
     using Obrefen.CWW.Discovery;
     using Obrefen.CWW.Discovery.Meters;
     using Obrefen.Infra.Traps;

@@ -9,6 +9,7 @@ using Obrefen.CWW.SecurityReports;
 
 namespace Obrefen.CWW.CWWLib
 {
+#if false // left out: ReportType stands fuller in DynamicSqlGenerator/Enumerators.cs (025)
     /// <summary>
     /// Each member has an explicit number, so existing numbers should stay fixed and new types
     /// should take new numbers.
@@ -48,6 +49,7 @@ namespace Obrefen.CWW.CWWLib
         CAeTrainingAudit = 30,
         DFUGoPrintCodes = 31,
     }
+#endif
 
     /// <summary>
     /// Result of producing a report: an error code, the output bytes and the file names.
@@ -59,6 +61,7 @@ namespace Obrefen.CWW.CWWLib
         public ListDictionary fileNames { get; set; }
     }
 
+#if false // left out: ReportError stands fuller in Enum.cs
     /// <summary>
     /// Members have no explicit numbers, so their numbers follow declaration order. Inserting a
     /// member shifts every one after it.
@@ -72,4 +75,5 @@ namespace Obrefen.CWW.CWWLib
         InvalidRange,
         TooManyDevices
     }
+#endif
 }

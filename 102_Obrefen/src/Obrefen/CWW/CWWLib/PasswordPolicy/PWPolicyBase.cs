@@ -1,4 +1,4 @@
-using Obrefen.CWW.CWWLib.Utility;
+using static Obrefen.CWW.CWWLib.Utility;
 
 namespace Obrefen.CWW.CWWLib.PasswordPolicy
 {

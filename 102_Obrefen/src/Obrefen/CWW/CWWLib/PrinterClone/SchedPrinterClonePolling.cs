@@ -1,5 +1,5 @@
 using Obrefen.CWW.CWWLib.PasswordPolicy;
-using Obrefen.CWW.CWWLib.Utility;
+using static Obrefen.CWW.CWWLib.Utility;
 
 namespace Obrefen.CWW.CWWLib.PrinterClone
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.CWWLib.DB;
 
 namespace Obrefen.CWW.CWWLib.XLMFeatureAddOn
 {

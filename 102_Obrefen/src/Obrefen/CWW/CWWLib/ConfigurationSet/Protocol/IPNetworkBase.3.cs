@@ -3,9 +3,6 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
     using System;
     using System.Data;
     using System.Runtime.Serialization;
-    [Serializable]
-    [DataContract(Name = "_DataIPNetworkBase")]
-    [System.Xml.Serialization.XmlRoot("IPNetworkBase")]
     public partial class IPNetworkBase : ConfigSetBase, IIPNetworkBase
     {
         /// <summary>

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using Obrefen.CWW.CWWLib.CommandLogHelper;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.Utility;
+using static Obrefen.CWW.CWWLib.Utility;
 using Obrefen.CWW.Discovery.TalriraDiscovery;
 using Obrefen.GARDETRA.TypeDefLib;
 using Obrefen.CWW.Discovery.ConfigSet;

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.Utility;
+using static Obrefen.CWW.CWWLib.Utility;
 using Obrefen.GARDETRA.TypeDefLib;
 using MimeZo.SecurityProvider;
 

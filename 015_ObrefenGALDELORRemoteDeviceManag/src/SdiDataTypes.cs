@@ -1,0 +1,217 @@
+// Data types of the SDI schema (http://www.obrefen.com/sdi/100/): the device log export records, the
+// parameter and package bases, and the site settings types, with the members their callers use.
+namespace Obrefen.GALDELOR.RemoteDeviceManagement {
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public abstract class ParametersType {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public abstract class PackageType {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public abstract class CommandType {
+        public string id { get; set; }
+        public string version { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class CustomerIdentificationType {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class CustomerChargebackDataContainer {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class SupportedCommandType {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class DeviceManagementAutoUpdateOptionsType {
+        public System.DateTime lastCheck { get; set; }
+        public bool lastCheckSpecified { get; set; }
+        public System.DateTime lastUpdated { get; set; }
+        public bool lastUpdatedSpecified { get; set; }
+        public System.DateTime nextCheck { get; set; }
+        public bool nextCheckSpecified { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryType {
+        public System.Guid LogEntryID { get; set; }
+        public int LogEntryTypeID { get; set; }
+        public int LogEntryPriorityID { get; set; }
+        public int LogEntrySourceID { get; set; }
+        public int LogEntryCategoryID { get; set; }
+        public int LogEntrySubCategoryID { get; set; }
+        public int LogEntrySubSubCategoryID { get; set; }
+        public string LogEntryLiteralName { get; set; }
+        public System.DateTime Created { get; set; }
+        public string Username { get; set; }
+        public string SourceAddress { get; set; }
+        public string Description { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryCategoryType {
+        public int LogEntryCategoryID { get; set; }
+        public string EnumName { get; set; }
+        public string LocalizationEnumName { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryPriorityType {
+        public int LogEntryPriorityID { get; set; }
+        public string EnumName { get; set; }
+        public string LocalizationEnumName { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntrySourceType {
+        public int LogEntrySourceID { get; set; }
+        public string EnumName { get; set; }
+        public string LocalizationEnumName { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntrySubCategoryType {
+        public int LogEntrySubCategoryID { get; set; }
+        public string EnumName { get; set; }
+        public string LocalizationEnumName { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntrySubSubCategoryType {
+        public int LogEntrySubSubCategoryID { get; set; }
+        public string EnumName { get; set; }
+        public string LocalizationEnumName { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryTypeType {
+        public int LogEntryTypeID { get; set; }
+        public string EnumName { get; set; }
+        public string LocalizationEnumName { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryDetailChangeType {
+        public System.Guid LogEntryDetailChangeID { get; set; }
+        public System.Guid LogEntryID { get; set; }
+        public string NameFormatStringLocalizationEnum { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryDetailChangeNameType {
+        public System.Guid LogEntryDetailChangeNameID { get; set; }
+        public System.Guid LogEntryDetailChangeID { get; set; }
+        public int ValueType { get; set; }
+        public string Value { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryDetailChangeNewValueType {
+        public System.Guid LogEntryDetailChangeNewValueID { get; set; }
+        public System.Guid LogEntryDetailChangeID { get; set; }
+        public string FormatString { get; set; }
+        public int FormatStringType { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryDetailChangeNewValuePartType {
+        public System.Guid LogEntryDetailChangeNewValuePartID { get; set; }
+        public System.Guid LogEntryDetailChangeNewValueID { get; set; }
+        public string Value { get; set; }
+        public int ValueType { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryDetailChangeOldValueType {
+        public System.Guid LogEntryDetailChangeOldValueID { get; set; }
+        public System.Guid LogEntryDetailChangeID { get; set; }
+        public string FormatString { get; set; }
+        public int FormatStringType { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryDetailChangeOldValuePartType {
+        public System.Guid LogEntryDetailChangeOldValuePartID { get; set; }
+        public System.Guid LogEntryDetailChangeOldValueID { get; set; }
+        public string Value { get; set; }
+        public int ValueType { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryDetailMessageType {
+        public System.Guid LogEntryDetailMessageID { get; set; }
+        public System.Guid LogEntryID { get; set; }
+        public string Message { get; set; }
+        public string MessageFormatStringLocalizationEnum { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LogEntryDetailOperationType {
+        public System.Guid LogEntryDetailOperationID { get; set; }
+        public System.Guid LogEntryID { get; set; }
+        public string StatusLocalizationEnum { get; set; }
+        public System.DateTime Started { get; set; }
+        public System.DateTime Stopped { get; set; }
+        public string Message { get; set; }
+        public string MessageFormatStringLocalizationEnum { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class LdapChargebackFieldMapping {
+        public string ChargebackCodeFieldID { get; set; }
+        public string LdapField { get; set; }
+    }
+
+}

@@ -1,0 +1,3 @@
+namespace Obrefen.Cloud.CommonVPClient.ClientProxy
+{
+}

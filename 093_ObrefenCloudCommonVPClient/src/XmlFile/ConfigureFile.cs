@@ -1,0 +1,26 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization;
+
+namespace Obrefen.Cloud.CommonVPClient.XmlFile
+{
+    /// <summary>
+    /// The machine-wide configuration written at install time: the account the client belongs to.
+    /// </summary>
+    public class ConfigureFile : JsonFormatFile<AccountConfigure>
+    {
+        public const string FileName = "Configure.json";
+
+        public ConfigureFile(string folder)
+            : base(Path.Combine(folder, FileName))
+        {
+        }
+    }
+
+    [DataContract(Name = "AccountConfigure", Namespace = "")]
+    public class AccountConfigure
+    {
+        [DataMember]
+        public Guid? AccountId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Obrefen.Cloud.CommonVPClient.XmlFile
+{
+    public class ConvertedJob
+    {
+    }
+}
