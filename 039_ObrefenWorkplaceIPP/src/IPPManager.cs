@@ -6,7 +6,6 @@ using System.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using Obrefen.Workplace.IPP.Interfaces;
-using Obrefen.Workplace.IPP.ExceptionHandler;
 
 using Obrefen.Workplace.IPP.CoreIPP;
 

@@ -1,5 +1,4 @@
 using System;
-using Obrefen.Workplace.IPP.ExceptionHandler;
 using System.Linq;
 using System.Net;
 using System.Runtime.InteropServices;

@@ -51,7 +51,7 @@ namespace IxteLor
 
         /// <summary>
         /// Returns the trigger point as a fraction of the allowed usage: RemainingLessThan with 10
-        /// gives 0.9, ExceedsBy with 10 gives 1.1, and ExceedsOrEquals gives 1.0.
+        /// gives 0.9, ExceedsBy with 10 gives 1.1, and Exceeds gives 1.0.
         /// </summary>
         public double UsagePercentageRequiredToTrigger
         {
@@ -71,7 +71,7 @@ namespace IxteLor
                     percentValue = 100 + m_Percentage;
                     // eg if N is 10, If usage exceeds limit by 10 percent, this return value is 110.
                 }
-                else if (m_Setting == QuotaRuleSetting.ExceedsOrEquals)
+                else if (m_Setting == QuotaRuleSetting.Exceeds)
                 {
                     // Policy triggers when usage is equal to or exceeds quota
                     percentValue = 100;

@@ -4,7 +4,6 @@ using System.Xml.XPath;
 using System.Globalization;
 using System.Net;
 
-using XPA.AgentUtil;
 
 namespace IxteLor {
 /// <summary>

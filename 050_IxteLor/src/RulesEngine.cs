@@ -1272,7 +1272,7 @@ namespace IxteLor
         )
         {
             AnalyzePrintJobInfo jobInfo = new AnalyzePrintJobInfo(numberOfBWImpressions, numberOfColorImpressions, numberOfCopies,
-                sideValue == SideValue.Duplex, nUpValue, submissionDateTime, documentName, networkUserName, JobSource_SYRERO, jobTypeDetected);
+                sideValue == SideValue.Duplex, nUpValue, submissionDateTime, documentName, networkUserName, JobSource_XPA, jobTypeDetected);
 
             return AnalyzePrintJob(printerIdInfo, jobInfo, ref errorList, ref triggeredRules, ref policyInfo, ref currencySymbol, ref printJobPrice, 
                 PCM_Utils.StrResource.Language);
@@ -2455,9 +2455,9 @@ namespace IxteLor
 
                 SideValue sideSetting = rule.SidesCharacteristic.Setting;
 
-                if (sideSetting == SideValue.OneSided) 
+                if (sideSetting == SideValue.Simplex) 
                 {
-                    if (sideValue == SideValue.OneSided) 
+                    if (sideValue == SideValue.Simplex) 
                     {
                         if (ruleType == RuleBehavior.Reject)
                         {
@@ -2635,7 +2635,7 @@ namespace IxteLor
                         if (quotaCharacteristic.IsTriggeredByJob(printQuotaInfo.TotalImpressionQuotaUsage, (numberOfBWImpressions + numberOfColorImpressions), printQuotaInfo.TotalImpressionQuotaAvailable))
                         {
                             string errStr = string.Empty;
-                            if (quotaCharacteristic.Setting == QuotaRuleSetting.Exceeded)
+                            if (quotaCharacteristic.Setting == QuotaRuleSetting.Exceeds)
                             {
                                 errStr = GetLabel("LBL_SDE_TOTAL_IMPRESSIONS_QUOTA", language); 
                             }
@@ -2679,7 +2679,7 @@ namespace IxteLor
                         if (quotaCharacteristic.IsTriggeredByJob(printQuotaInfo.ColorImpressionQuotaUsage, numberOfColorImpressions, printQuotaInfo.ColorImpressionQuotaAvailable))
                         {
                             string errStr = string.Empty;
-                            if (quotaCharacteristic.Setting == QuotaRuleSetting.Exceeded)
+                            if (quotaCharacteristic.Setting == QuotaRuleSetting.Exceeds)
                             {
                                 errStr = GetLabel("LBL_SDE_COLOR_IMPRESSIONS_QUOTA", language);
                             }
@@ -2727,7 +2727,7 @@ namespace IxteLor
                         if (quotaCharacteristic.IsTriggeredByJob(printQuotaInfo.PriceQuotaUsage, jobPrice, printQuotaInfo.PriceQuotaAvailable))
                         {
                             string errStr = string.Empty;
-                            if (quotaCharacteristic.Setting == QuotaRuleSetting.Exceeded)
+                            if (quotaCharacteristic.Setting == QuotaRuleSetting.Exceeds)
                             {
                                 errStr = GetLabel("LBL_SDE_PRICE_QUOTA_EXCEEDED", language);
                             }
@@ -2810,17 +2810,17 @@ namespace IxteLor
                 // Masks the rule's job-type flags with the detected type. Specified triggers when
                 // the masked result equals one of the four known types. Otherwise it triggers only
                 // when it equals none of them, so a result of 0 triggers here.
-                return ((jobTypes & jobTypeDetected) != (int)PCUtil.ProcessUtil.JobTypes.Normal_Print)
-                    && ((jobTypes & jobTypeDetected) != (int)PCUtil.ProcessUtil.JobTypes.Block_And_Pull_Print)
-                    && ((jobTypes & jobTypeDetected) != (int)PCUtil.ProcessUtil.JobTypes.Delayed_Print)
-                    && ((jobTypes & jobTypeDetected) != (int)PCUtil.ProcessUtil.JobTypes.Sample_Print);
+                return ((jobTypes & jobTypeDetected) != (int)PCUtil.ProcessUtil.JobTypes.NORMAL)
+                    && ((jobTypes & jobTypeDetected) != (int)PCUtil.ProcessUtil.JobTypes.SECURE)
+                    && ((jobTypes & jobTypeDetected) != (int)PCUtil.ProcessUtil.JobTypes.DELAYED)
+                    && ((jobTypes & jobTypeDetected) != (int)PCUtil.ProcessUtil.JobTypes.SAMPLESET);
             }
             else
             {
-                return ((jobTypes & jobTypeDetected) == (int)PCUtil.ProcessUtil.JobTypes.Normal_Print)
-                    || ((jobTypes & jobTypeDetected) == (int)PCUtil.ProcessUtil.JobTypes.Block_And_Pull_Print)
-                    || ((jobTypes & jobTypeDetected) == (int)PCUtil.ProcessUtil.JobTypes.Delayed_Print)
-                    || ((jobTypes & jobTypeDetected) == (int)PCUtil.ProcessUtil.JobTypes.Sample_Print);
+                return ((jobTypes & jobTypeDetected) == (int)PCUtil.ProcessUtil.JobTypes.NORMAL)
+                    || ((jobTypes & jobTypeDetected) == (int)PCUtil.ProcessUtil.JobTypes.SECURE)
+                    || ((jobTypes & jobTypeDetected) == (int)PCUtil.ProcessUtil.JobTypes.DELAYED)
+                    || ((jobTypes & jobTypeDetected) == (int)PCUtil.ProcessUtil.JobTypes.SAMPLESET);
             }
         }
         
@@ -2833,16 +2833,16 @@ namespace IxteLor
             string str = String.Empty;
             switch ((PCUtil.ProcessUtil.JobTypes)jobTypeDetected)
             {
-                 case PCUtil.ProcessUtil.JobTypes.Normal_Print:
+                 case PCUtil.ProcessUtil.JobTypes.NORMAL:
                         str = String.Format(messge, GetLabel("LBL_SDE_NORMAL_PRINT", language));
                         break;
-                 case PCUtil.ProcessUtil.JobTypes.Block_And_Pull_Print:
+                 case PCUtil.ProcessUtil.JobTypes.SECURE:
                         str = String.Format(messge, GetLabel("LBL_SDE_SECURE_PRINT", language));
                         break;
-                 case PCUtil.ProcessUtil.JobTypes.Delayed_Print:
+                 case PCUtil.ProcessUtil.JobTypes.DELAYED:
                         str = String.Format(messge , GetLabel("LBL_SDE_DELAYED_PRINT", language));
                         break;
-                 case PCUtil.ProcessUtil.JobTypes.Sample_Print:
+                 case PCUtil.ProcessUtil.JobTypes.SAMPLESET:
                         str = String.Format(messge, GetLabel("LBL_SDE_DRAFT_PRINT_SAMPLE", language));
                         break;
             }

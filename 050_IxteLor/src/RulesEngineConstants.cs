@@ -5,8 +5,6 @@ using System.Xml.XPath;
 using System.Xml.Schema;
 using System.Linq; //.NET 3.5
 
-using AgentUtilities.Logging;
-using AgentUtilities.Constants;
 
 namespace IxteLor
 {

@@ -1,4 +1,5 @@
 using Obrefen.Security.Cryptography;
+using Unity;
 using System;
 using System.Linq;
 using System.Configuration;

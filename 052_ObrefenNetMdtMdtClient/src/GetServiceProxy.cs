@@ -7,6 +7,7 @@ namespace Obrefen.Net.Mdt.MdtClient
     using System.ServiceModel.Channels;
     using MdtServiceProxyInterfaces;
     using MdtUtilities;
+    using Unity;
 
     /// <summary>
     /// Used to get the IMdtServiceProxy instance from the IocContainer.

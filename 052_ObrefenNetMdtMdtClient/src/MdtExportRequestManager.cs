@@ -789,7 +789,7 @@ namespace Obrefen.Net.Mdt.MdtClient
                                                            containerStatus.BytesReceived);
                             }
 
-                            if (containerStatus.CheckSumStatus != CheckSumStatus.Passed)
+                            if (containerStatus.CheckSumStatus != CheckSumStatus.ok)
                             {
                                 // Each failing container overwrites the error fields, so only the
                                 // last failure is reported.

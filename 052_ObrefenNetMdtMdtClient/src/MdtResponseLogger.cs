@@ -111,7 +111,7 @@ namespace Obrefen.Net.Mdt.MdtClient
         /// </summary>
         /// <param name="messagePrefix">The message prefix is a grouping classification for messages.</param>
         /// <param name="responseStatus">The response status information</param>
-        public void LogResponseStatus(string messagePrefix, ResponseStatus responseStatus)
+        public void LogResponseStatus(string messagePrefix, MdtServiceProxy.MdtService.ResponseStatus responseStatus)
         {
             LogMessage(messagePrefix,
                 "Response Status: Code = {0}; Detail = {1}; Reason = {2}",

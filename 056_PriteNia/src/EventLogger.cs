@@ -9,7 +9,7 @@ public abstract class EventLogger
     {
         /// <summary>
         /// NONE is 0 and each following level adds one, so ERROR=1, WARNING=2, INFORMATION=3 and
-        /// DEBUG=4. The LogLevel setter relies on NUM_LOG_LEVELS staying last as the exclusive
+        /// DEBUG=4. The LogLevel setter relies on NUM_LOG_LEVELS being the highest value, the exclusive
         /// upper bound.
         /// </summary>
         NONE = 0,
@@ -21,7 +21,12 @@ public abstract class EventLogger
         /// This is the count of real levels (5) and is not itself a valid level. The setter rejects
         /// it.
         /// </summary>
-        NUM_LOG_LEVELS
+        NUM_LOG_LEVELS,
+
+        // The chargeback manager's names for the levels it writes at.
+        ERROR_CONDITION = ERROR,
+        LL_IMPORTANT = WARNING,
+        LL_HIGH = INFORMATION
     };
 
     public enum XPAEventLogEventId
@@ -725,6 +730,14 @@ public abstract class EventLogger
         /// inserted or removed.
         /// </summary>
         PROCESS_GET_ALL_PRINT_POLICY_NAMES_ERROR,                   // 2583
+
+        // Chargeback manager and its web service client - BEGIN
+        INITIAL_PCMWEBSERVICE_COMMUNICATION_EVENT,                  // 2584
+        FAILED_PCMWEBSERVICE_COMMUNICATION_EVENT,                   // 2585
+        PCMWEBCLIENT_EVENT,                                         // 2586
+        XPA_CHARGEBACK_MGR,                                         // 2587
+        XPA_CHARGEBACK_MGR_STORE,                                   // 2588
+        // Chargeback manager and its web service client - END
     }
 
     public enum XPAEventLogSourceType

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
-using Db=Obrefen.CWW.DiscoveryDb.Entities.DataAccessLayer.Obsolete;
 namespace Obrefen.CWW.DiscoveryDb.Entities
 {	
 	///<summary>

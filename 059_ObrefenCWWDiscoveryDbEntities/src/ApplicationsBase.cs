@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
-using Db=Obrefen.CWW.DiscoveryDb.Entities.DataAccessLayer.Obsolete;
 
 namespace Obrefen.CWW.DiscoveryDb.Entities
 {	

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections;
 using System.Collections.Generic;
-using Db=Obrefen.CWW.DiscoveryDb.Entities.DataAccessLayer.Obsolete;
 namespace Obrefen.CWW.DiscoveryDb.Entities
 {
 	/// <summary>

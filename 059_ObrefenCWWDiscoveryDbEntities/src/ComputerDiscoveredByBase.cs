@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.CWW.DiscoveryDb.Entities.Exceptions;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
 namespace Obrefen.CWW.DiscoveryDb.Entities
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Obrefen.CWW.DiscoveryDb.Tasks.Base;
 using Obrefen.CWW.DiscoveryDb.Entities;
 
 namespace Obrefen.CWW.DiscoveryDb.Entities

@@ -7,8 +7,6 @@ using System.Xml.Xsl;
 using System.Xml.Serialization;
 
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.CWW.DiscoveryDb.Entities.Design;
-using Obrefen.CWW.DiscoveryDb.Exceptions;
 using System.ComponentModel;
 
 namespace Obrefen.CWW.DiscoveryDb.Entities

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Obrefen.CWW.DiscoveryDb.Entities.Exceptions;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
 
 namespace Obrefen.CWW.DiscoveryDb.Entities

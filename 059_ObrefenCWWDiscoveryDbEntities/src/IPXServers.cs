@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using System.Xml.Serialization;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
-using Obrefen.CWW.DiscoveryDb.Entities.Common;
 
 namespace Obrefen.CWW.DiscoveryDb.Entities
 {	

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using System.Collections;
 using System.Collections.Generic;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
-using Obrefen.CWW.DiscoveryDb.Entities.Common;
 
 namespace Obrefen.CWW.DiscoveryDb.Entities
 {

@@ -1,5 +1,4 @@
 using System;
-using Obrefen.CWW.DiscoveryDb.Entities.Exceptions;
 using System.Data.SqlClient;
 
 namespace Obrefen.CWW.DiscoveryDb.Entities

@@ -4,7 +4,6 @@ using System;
 using System.Xml.Serialization;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
-using Obrefen.CWW.DiscoveryDb.Entities.Specialized;
 
 #endregion
 

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Obrefen.CWW.DiscoveryDb.Tasks.Base.BSettings;
 
 namespace Obrefen.CWW.DiscoveryDb.Entities
 {

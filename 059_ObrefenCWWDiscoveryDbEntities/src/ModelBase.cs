@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Xml.Serialization;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
-using Obrefen.CWW.Data;
 
 namespace Obrefen.CWW.DiscoveryDb.Entities
 {	

@@ -12,7 +12,6 @@ using Obrefen.CWW.DiscoveryDb.Entities;
 using System.ComponentModel.Design;
 
 
-using MimeZo.SecurityProvider;
 
 #endregion
 

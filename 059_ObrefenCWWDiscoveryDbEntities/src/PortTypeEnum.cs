@@ -1,7 +1,6 @@
 #region Using Directives
 using System;
 
-using Obrefen.CWW.DiscoveryDb.Entities.Data;
 #endregion
 
 namespace Obrefen.CWW.DiscoveryDb.Entities

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Caching;
 
-using Obrefen.CWW.DiscoveryDb.Common;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
 using EventArgs=System.EventArgs;
 

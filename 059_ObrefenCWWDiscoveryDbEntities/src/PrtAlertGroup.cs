@@ -7,8 +7,6 @@ using System.Data.SqlTypes;
 
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
-using Obrefen.CWW.DiscoveryDb.Entities.DynamicProperties;
-using Obrefen.CWW.DiscoveryDb.Entities.ChangeTracking;
 #endregion
 
 namespace Obrefen.CWW.DiscoveryDb.Entities

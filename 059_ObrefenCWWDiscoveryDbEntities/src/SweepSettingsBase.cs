@@ -6,9 +6,7 @@ using System.Data;
 using System.Globalization;
 using System.Xml.Serialization;
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.CWW.DiscoveryDb.Entities.Data;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
-using Obrefen.CWW.DiscoveryDb.Entities.Specialized;
 #endregion
 
 namespace Obrefen.CWW.DiscoveryDb.Entities

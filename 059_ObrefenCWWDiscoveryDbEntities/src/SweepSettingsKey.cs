@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.CWW.DiscoveryDb.Entities.Data;
 #endregion
 
 namespace Obrefen.CWW.DiscoveryDb.Entities

@@ -6,32 +6,12 @@ using System.Xml.Serialization;
  
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
-using Obrefen.CWW.DiscoveryDb.Entities.ChangeTracking;
 using System.Collections;
 #endregion
 
 namespace Obrefen.CWW.DiscoveryDb.Entities
 {
-	#region SystemDefaultsColumn Enum
-	
-	/// <summary>
-	/// Enumerate the SystemDefaults columns.
-	/// </summary>
-	public enum SystemDefaultsColumn : int
-	{
-		/// <summary>
-		/// The text value is the database column name; the member name is the property name.
-		/// </summary>
-		[EnumTextValueAttribute("sd_id")]
-		Sd_id = 1,
-		[EnumTextValueAttribute("sd_name")]
-		Sd_name = 2,
-		[EnumTextValueAttribute("sd_value")]
-		Sd_value = 3,
-		[EnumTextValueAttribute("sd_type")]
-		Sd_type = 4
-	}
-	#endregion SystemDefaultsColumn Enum	
+
 	#region SystemDefaultsComparer
 	
 	/// <summary>

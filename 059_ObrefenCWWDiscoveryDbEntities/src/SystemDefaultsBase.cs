@@ -5,17 +5,10 @@ using System.Xml.Serialization;
  
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
-using Obrefen.CWW.DiscoveryDb.Entities.ChangeTracking;
 #endregion
 
 namespace Obrefen.CWW.DiscoveryDb.Entities
 {
-	#region SystemDefaultsEventHandler Typed EventHandler
-	/// <summary>
-	/// Represents the method that will handle events raised by the SystemDefaults class.
-	/// </summary>
-	public delegate void SystemDefaultsEventHandler(object sender, SystemDefaultsEventArgs e);
-	#endregion SystemDefaultsEventHandler Typed EventHandler
 
 	#region SystemDefaultsBase Class
 	/// <summary>

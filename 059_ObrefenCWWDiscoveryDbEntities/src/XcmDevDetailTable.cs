@@ -8,8 +8,6 @@ using Microsoft.Practices.EnterpriseLibrary.Caching;
 using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
 
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.CWW.DiscoveryDb.Entities.Data;
-using Obrefen.CWW.DiscoveryDb.Entities.Data.SqlClient;
 
 #endregion
 

@@ -123,6 +123,7 @@ namespace SnmpAgent
             Str("1.3.6.1.2.1.1.6.0", "Lab", true);                                                  // sysLocation
             Int("1.3.6.1.2.1.1.7.0", 72, false);                                                    // sysServices
             Put("1.3.6.1.2.1.4.20.1.1.127.0.0.1", IpAddress, new byte[] { 127, 0, 0, 1 }, false);   // ipAdEntAddr
+            Put("1.3.6.1.2.1.25.3.2.1.2.1", ObjectId, BerNode.EncodeOid(ParseOid("1.3.6.1.2.1.25.3.1.5")), false); // hrDeviceType: hrDevicePrinter
             Str("1.3.6.1.2.1.25.3.2.1.3.1", "Stand-in Printer", false);                             // hrDeviceDescr
             Int("1.3.6.1.2.1.25.3.2.1.5.1", 2, false);                                              // hrDeviceStatus: running
             Int("1.3.6.1.2.1.25.3.5.1.1.1", 3, false);                                              // hrPrinterStatus: idle

@@ -15,6 +15,14 @@ namespace Obrefen.Workplace.IPP.CoreIPP
     public abstract class AttributesBuilderBase
     {
         /// <summary>
+        /// Group tag of the printer-attributes group in a response (RFC 8010 3.5.1).
+        /// </summary>
+        public enum AttributeGroupTags : byte
+        {
+            printerAttributesTag = 0x04
+        }
+
+        /// <summary>
         /// Each derived builder writes its complete attribute payload to the given writer.
         /// </summary>
         public abstract void Write(BinaryWriter bw);

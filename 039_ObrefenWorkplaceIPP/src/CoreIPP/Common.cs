@@ -36,15 +36,15 @@ namespace Obrefen.Workplace.IPP.CoreIPP
     /// <summary>
     ///  These are the simplified job states.  Matches jobStateTypeCode in 4.3.7.1 - JobState in  "IPP/1.1: Encoding and Transport" (RFC 2910).
     /// </summary>
-    internal enum JobStateCode
+    internal static class JobStateCode
     {
-        Pending = 3,
-        PendingHeld = 4,
-        Processing = 5,
-        ProcessingStopped = 6,
-        Canceled = 7,
-        Aborted = 8,
-        Completed = 9,
+        public const short Pending = 3;
+        public const short PendingHeld = 4;
+        public const short Processing = 5;
+        public const short ProcessingStopped = 6;
+        public const short Canceled = 7;
+        public const short Aborted = 8;
+        public const short Completed = 9;
     }
 
     /// <summary>
@@ -112,6 +112,11 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         Charset = 0x47,
         NaturalLanguage = 0x48,
         MimeMediaType = 0x49,
-        NewCollectionMember = 0x4A
+        NewCollectionMember = 0x4A,
+        // Names the attribute builders use for the same tags.
+        UnknownAttributeType = OctetString,
+        BEGIN_COLLECTION = Collection,
+        END_COLLECTION = EndCollection,
+        MemberAttrName = NewCollectionMember
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Obrefen.Common;
 using Obrefen.Workplace.IPP.Model.CoreIPP;
 
 namespace Obrefen.Workplace.IPP.CoreIPP

@@ -7,6 +7,14 @@ namespace Obrefen.Workplace.IPP.CoreIPP
 {
     public class IPPRequest
     {
+        /// <summary>
+        /// Group tag of the unsupported-attributes group in a response (RFC 8010 3.5.1).
+        /// </summary>
+        public enum DelimiterTag : byte
+        {
+            UNSUPPORTED_ATTRIBUTES_TAG = 0x05
+        }
+
         private int mJobId = -1;
         public bool AttributeFidelity;
         public List<IPPRequest.IPPAttribute> OperationAttributes = new List<IPPRequest.IPPAttribute>();

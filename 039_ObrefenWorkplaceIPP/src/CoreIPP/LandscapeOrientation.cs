@@ -8,5 +8,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         public const int CounterClockwise90Degrees = 0x4;
 
         public const int Clockwise90Degreees = 0x5;
+
+        public const int ReverseLanscape = Clockwise90Degreees;
     }
 }

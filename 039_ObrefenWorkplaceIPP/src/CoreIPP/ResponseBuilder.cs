@@ -1,6 +1,4 @@
 using Obrefen.Workplace.IPP.Interfaces;
-using Obrefen.Workplace.IPP.Infrastructure;
-using Obrefen.Workplace.IPP.ResponseBuilders;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -8,7 +8,6 @@ using System.Xml.XPath;
 using PrintClientMessenger;
 using PriteNia;
 using System.Diagnostics.Contracts;
-using EventLogger = PriteNia.EventLogger;
 
 namespace PCM_ChargebackMgr
 {

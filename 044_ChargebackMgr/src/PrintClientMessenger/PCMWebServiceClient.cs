@@ -1,6 +1,6 @@
 using System;
 using System.Net;
-using XDM.AgentInterop;
+using AgentUtilities;
 
 namespace PrintClientMessenger
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Xml;
-using Obrefen.Installer.Platform.Core.Utilities;
 using Obrefen.Installer.Platform.InfoLogging;
 
 namespace Obrefen.Installer.Platform.Core.ConfigFiles

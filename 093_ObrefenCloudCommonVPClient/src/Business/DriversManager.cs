@@ -71,28 +71,27 @@ namespace Obrefen.Cloud.CommonVPClient.Business
                 // A status with no case here leaves the result unsuccessful with no message.
                 switch (status)
                 {
-                    case Workplace.PrintUtil.PrintUtilStatusCodes.UnableToExtractZipFile:
+                    case Workplace.PrintUtil.PrintUtilStatusCodes.PackageExecutionFailed:
                         returnResult.InternalMessage = "Unable to unpackage the definition zip file.";
                         break;
-                    case Workplace.PrintUtil.PrintUtilStatusCodes.InvalidZipFile:
+                    case Workplace.PrintUtil.PrintUtilStatusCodes.InvalidMetadataFile:
                     case Workplace.PrintUtil.PrintUtilStatusCodes.InvalidDefinitionFile:
                         returnResult.InternalMessage = "Definition Package File is corrupted. You need to use the extractor tool to generate a new one.";
                         break;
-                    case Workplace.PrintUtil.PrintUtilStatusCodes.CreatePrinterError:
+                    case Workplace.PrintUtil.PrintUtilStatusCodes.PrinterCreationFailed:
                         returnResult.InternalMessage = "Unable to create device using Printer Restore tool.  Install the printer restore tool and try again.";
                         break;
-                    case Workplace.PrintUtil.PrintUtilStatusCodes.RestorePrinterError:
-                    case Workplace.PrintUtil.PrintUtilStatusCodes.FailedToRestorePrinter:
+                    case Workplace.PrintUtil.PrintUtilStatusCodes.InitFailed:
                         returnResult.InternalMessage = "Failed to restore printer. Check log file for more information.";
                         break;
-                    case Workplace.PrintUtil.PrintUtilStatusCodes.FailedToSetupPortMointorOrRenamePrinter:
-                    case Workplace.PrintUtil.PrintUtilStatusCodes.UnableToSetupPortMonitor:
+                    case Workplace.PrintUtil.PrintUtilStatusCodes.PortMonitorRenameFailed:
+                    case Workplace.PrintUtil.PrintUtilStatusCodes.PrinterRenameFailed:
                         returnResult.InternalMessage = "Failed to setup Obrefen Port Monitor and rename the printer. Check log file for more information.";
                         break;
-                    case Workplace.PrintUtil.PrintUtilStatusCodes.NoPermissionToInstallDevice:
+                    case Workplace.PrintUtil.PrintUtilStatusCodes.AccessDenied:
                         returnResult.InternalMessage = "Client Service Host doesn't have permission to install device.";
                         break;
-                    case Workplace.PrintUtil.PrintUtilStatusCodes.Success:
+                    case Workplace.PrintUtil.PrintUtilStatusCodes.None:
                         returnResult.Success = true;
                         returnResult.InternalMessage = "Successfully installed device using the definition file.";
                         break;

@@ -14,12 +14,6 @@ using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
 using Obrefen.Installer.Platform.Core;
 using Obrefen.Installer.Platform.InfoLogging;
-using Obrefen.Installer.Platform.TDS;
-using Obrefen.Installer.Platform.Service;
-using Obrefen.Installer.Platform.XpsLib.Printers;
-using Obrefen.Installer.Platform.Network;
-using Obrefen.Installer.Platform.Clients;
-using Obrefen.Installer.Platform.IIS;
 
 namespace Controller
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using Obrefen.Installer.Platform.Core;
-using Obrefen.Installer.Platform.Core.Localization;
-using Obrefen.Installer.Platform.Core.Process;
 using Microsoft.Win32;
 using System.ServiceProcess;
 using System.Runtime.InteropServices;
@@ -11,9 +9,6 @@ using Obrefen.Installer.Platform.Core.Prerequisites;
 using System.IO;
 using System.Management;
 using System.Reflection;
-using Obrefen.Installer.Platform.Core.Internationalization;
-using Obrefen.Installer.Platform.Base;
-using Obrefen.Installer.Platform.Exceptions;
 using Obrefen.Installer.Platform.InfoLogging; 
 
 namespace Controller

@@ -17,7 +17,6 @@ using System.Security.AccessControl;
 using System.Security.Permissions;
 using System.Runtime.ConstrainedExecution;
 using System.Windows.Forms;
-using Obrefen.Installer.Platform.Clients;
 using Microsoft.Web.Administration;
 
 namespace Controller

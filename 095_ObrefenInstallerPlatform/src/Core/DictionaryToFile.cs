@@ -5,8 +5,6 @@ using Obrefen.Installer.Platform.InfoLogging;
 using Obrefen.Installer.Platform.Parameters.SerializableTypes;
 using System.Xml.Serialization;
 using System.IO;
-using Obrefen.Installer.Platform.MachineHelpers;
-using Obrefen.Installer.Platform.Helpers;
 using Obrefen.Installer.Platform.Core;
 
 namespace Obrefen.Installer.Platform.Core

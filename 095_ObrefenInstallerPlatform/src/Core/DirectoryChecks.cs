@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Obrefen.Installer.Platform.Helpers;
 
 namespace Obrefen.Installer.Platform.Core
 {

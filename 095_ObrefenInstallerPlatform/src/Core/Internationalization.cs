@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Threading;
-using Obrefen.Installer.Platform.Common;
 using Obrefen.Installer.Platform.InfoLogging;
 
 namespace Obrefen.Installer.Platform.Core

@@ -1,13 +1,10 @@
 using System;
 using System.Threading;
 using Obrefen.Installer.Platform.InfoLogging;
-using Obrefen.Installer.Platform.Core.Gateway;
-using Obrefen.Installer.Platform.Core.Parsers;
 using Obrefen.Installer.Platform.Core.Threading;
 using System.Diagnostics;
 using Obrefen.Installer.Platform.Core.UI;
 using Obrefen.Installer.Platform.Core.StringResolver;
-using Obrefen.Installer.Platform.Core.NetworkFileManager;
 
 namespace Obrefen.Installer.Platform.Core.InstallActions
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Obrefen.Installer.Platform.Core.UI.Installer.Wizard;
 using Obrefen.Installer.Platform.Core.UI.Templates;
-using Obrefen.Installer.Platform.Language;
 
 namespace Obrefen.Installer.Platform.Core.UI.Installer.FilesInUse
 {

@@ -1,4 +1,3 @@
-using Obrefen.Installer.Platform.Language;
 
 namespace Obrefen.Installer.Platform.Core.UI.Installer.InstallDirectory
 {

@@ -3,12 +3,9 @@ using System.Threading;
 using System.Windows.Forms;
 using System.IO;
 using Microsoft.Win32;
-using Obrefen.Installer.Core;
 using Obrefen.Installer.Platform.Core.UI.Controls;
 using Obrefen.Installer.Platform.Core.UI.Installer.Base;
 using Obrefen.Installer.Platform.InfoLogging;
-using Obrefen.Installer.Platform.InstallEnvironment;
-using Obrefen.Installer.Platform.Language;
 using Obrefen.Installer.Platform.Core.UI.Installer.Wizard;
 
 namespace Obrefen.Installer.Platform.Core.UI.Installer.InstallDirectory

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Obrefen.Installer.Platform.Core.UI.Installer.Base;
 using Obrefen.Installer.Platform.Core.UI.Installer.SqlServerDatabase;
 using Obrefen.Installer.Platform.Core.UI.Installer.Wizard;
-using Obrefen.Installer.Platform.Core.UI.Result;
 namespace Obrefen.Installer.Platform.Core.UI.Installer.SqlServerSelect
 {
     public class SqlServerSelectControl : WizardPageBase

@@ -1,0 +1,345 @@
+// Stand-in for the cloud print service the client submits jobs to (the real service cannot be had).
+// An HTTP server on 127.0.0.1 that answers, from its own tables, the calls of the client's job
+// submission and job status notification: device lookup, converted document upload, job
+// registration without content, home worker job reports and print-completed notifications.
+// Requests must carry a token it issued (TalriraAuth header).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Web;
+using Newtonsoft.Json.Linq;
+
+namespace CloudPrintServices
+{
+    public class CloudPrintServiceHost : IDisposable
+    {
+        private readonly HttpListener _listener = new HttpListener();
+        private readonly Dictionary<string, User> _tokens = new Dictionary<string, User>();
+        private readonly Dictionary<Guid, JObject> _devices = new Dictionary<Guid, JObject>();
+        private readonly List<SubmittedJob> _jobs = new List<SubmittedJob>();
+        private readonly object _sync = new object();
+        private Thread _thread;
+
+        public CloudPrintServiceHost(int port)
+        {
+            Port = port;
+            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        }
+
+        public int Port { get; }
+
+        public string BaseUrl => "http://127.0.0.1:" + Port + "/";
+
+        public IList<SubmittedJob> Jobs
+        {
+            get { lock (_sync) { return _jobs.ToList(); } }
+        }
+
+        /// <summary>
+        /// Registers a user and returns the access token the service issues for it: URL-encoded
+        /// claims (HomeAccountID, emailaddress, ExpiresOn in Unix seconds) joined by '&amp;'.
+        /// </summary>
+        public string IssueToken(string email, Guid accountId, TimeSpan lifetime)
+        {
+            long expires = (long)(DateTime.UtcNow.Add(lifetime) - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+            string token = string.Join("&", new[]
+            {
+                HttpUtility.UrlEncode("http://schemas.example/claims/HomeAccountID") + "=" + accountId,
+                HttpUtility.UrlEncode("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/emailaddress") + "=" + HttpUtility.UrlEncode(email),
+                "ExpiresOn=" + expires,
+                "Signature=" + Guid.NewGuid().ToString("N")
+            });
+            lock (_sync)
+            {
+                _tokens[token] = new User { Email = email, AccountId = accountId, Expires = DateTime.UtcNow.Add(lifetime) };
+            }
+
+            return token;
+        }
+
+        /// <summary>
+        /// Adds a virtual print device to the service's table.
+        /// </summary>
+        public void AddDevice(Guid deviceId, string name, string ipAddress)
+        {
+            var device = new JObject
+            {
+                ["DeviceId"] = deviceId.ToString(),
+                ["Name"] = name,
+                ["IPAddressV4"] = ipAddress,
+                ["PrintMode"] = 0,
+                ["LastSuccessfulPrintMode"] = 0
+            };
+            lock (_sync)
+            {
+                _devices[deviceId] = device;
+            }
+        }
+
+        public void Start()
+        {
+            _listener.Start();
+            _thread = new Thread(Serve) { IsBackground = true, Name = "CloudPrintServices" };
+            _thread.Start();
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                _listener.Stop();
+                _listener.Close();
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+
+        private void Serve()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = _listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+
+                try
+                {
+                    Handle(context);
+                }
+                catch (Exception ex)
+                {
+                    Reply(context, 500, new JObject { ["Message"] = ex.Message });
+                }
+            }
+        }
+
+        private void Handle(HttpListenerContext context)
+        {
+            HttpListenerRequest request = context.Request;
+            string[] path = request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToArray();
+            string route = string.Join("/", path.Take(2)).ToLowerInvariant();
+
+            User user;
+            lock (_sync)
+            {
+                _tokens.TryGetValue(request.Headers["TalriraAuth"] ?? string.Empty, out user);
+            }
+
+            if (user == null || user.Expires < DateTime.UtcNow)
+            {
+                Reply(context, 401, new JObject { ["Message"] = "The specified token is invalid." });
+                return;
+            }
+
+            if (route == "device/getenableddevicebyidforvirtualprint" && path.Length == 3)
+            {
+                JObject device;
+                Guid id;
+                lock (_sync)
+                {
+                    device = Guid.TryParse(path[2], out id) && _devices.TryGetValue(id, out device) ? device : null;
+                }
+
+                if (device == null)
+                {
+                    Reply(context, 404, new JObject { ["Message"] = "Device not found." });
+                }
+                else
+                {
+                    Reply(context, 200, device);
+                }
+
+                return;
+            }
+
+            if (request.HttpMethod != "POST")
+            {
+                Reply(context, 404, new JObject { ["Message"] = "Not found." });
+                return;
+            }
+
+            byte[] body = ReadBody(request);
+            switch (route)
+            {
+                case "job/submitconverted":
+                {
+                    var spec = JObject.Parse(request.Headers["ConvertedJobSpecification"] ?? "{}");
+                    byte[] content = MultipartFile(request.ContentType, body);
+                    Reply(context, 200, Register(user, spec, content, HttpUtility.UrlDecode(request.Headers["filename"] ?? string.Empty)));
+                    return;
+                }
+                case "job/submitprocessing":
+                case "job/homeworker":
+                {
+                    var spec = body.Length == 0 ? new JObject() : JObject.Parse(Encoding.UTF8.GetString(body));
+                    Reply(context, 200, Register(user, spec, null, (string)spec["FileName"]));
+                    return;
+                }
+                case "job/printsessionpartcomplete":
+                case "job/printsessionpartcompletevp_ex":
+                {
+                    Guid sessionId, partId;
+                    if (path.Length < 5 || !Guid.TryParse(path[2], out sessionId) || !Guid.TryParse(path[3], out partId))
+                    {
+                        Reply(context, 400, new JObject { ["Message"] = "Bad job session part." });
+                        return;
+                    }
+
+                    SubmittedJob job;
+                    lock (_sync)
+                    {
+                        job = _jobs.FirstOrDefault(j => j.JobSessionId == sessionId && j.JobPartId == partId);
+                        if (job != null)
+                        {
+                            job.PrintResult = path[4];
+                        }
+                    }
+
+                    if (job == null)
+                    {
+                        Reply(context, 404, new JObject { ["Message"] = "Job session part not found." });
+                        return;
+                    }
+
+                    Reply(context, 200, new JObject { ["JobSessionId"] = sessionId.ToString(), ["JobPartId"] = partId.ToString() });
+                    return;
+                }
+            }
+
+            Reply(context, 404, new JObject { ["Message"] = "Not found." });
+        }
+
+        private JObject Register(User user, JObject spec, byte[] content, string fileName)
+        {
+            var job = new SubmittedJob
+            {
+                JobSessionId = Guid.NewGuid(),
+                JobId = Guid.NewGuid(),
+                JobPartId = Guid.NewGuid(),
+                Owner = user.Email,
+                FileName = string.IsNullOrEmpty(fileName) ? (string)spec["FileName"] : fileName,
+                DeviceId = (string)spec["DeviceId"],
+                Specification = spec.ToString(Newtonsoft.Json.Formatting.None),
+                Content = content
+            };
+            lock (_sync)
+            {
+                _jobs.Add(job);
+            }
+
+            var status = new JObject { ["Status"] = "Created", ["State"] = "Created" };
+            return new JObject
+            {
+                ["JobSessionId"] = job.JobSessionId.ToString(),
+                ["Job"] = new JObject
+                {
+                    ["JobId"] = job.JobId.ToString(),
+                    ["Name"] = job.FileName,
+                    ["JobParts"] = new JArray(new JObject
+                    {
+                        ["JobPartId"] = job.JobPartId.ToString(),
+                        ["FileName"] = job.FileName,
+                        ["OriginalFileSize"] = content == null ? 0 : content.Length
+                    })
+                },
+                ["JobSessionParts"] = new JArray(new JObject
+                {
+                    ["JobSessionId"] = job.JobSessionId.ToString(),
+                    ["JobPartId"] = job.JobPartId.ToString(),
+                    ["JobStatus"] = status.DeepClone()
+                }),
+                ["JobStatus"] = status
+            };
+        }
+
+        private static byte[] ReadBody(HttpListenerRequest request)
+        {
+            using (var buffer = new MemoryStream())
+            {
+                request.InputStream.CopyTo(buffer);
+                return buffer.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// The file of a multipart/form-data body (as WebClient.UploadFile sends it).
+        /// </summary>
+        private static byte[] MultipartFile(string contentType, byte[] body)
+        {
+            int at = contentType == null ? -1 : contentType.IndexOf("boundary=", StringComparison.OrdinalIgnoreCase);
+            if (at < 0)
+            {
+                return body;
+            }
+
+            byte[] boundary = Encoding.ASCII.GetBytes("--" + contentType.Substring(at + 9).Trim('"'));
+            int start = IndexOf(body, boundary, 0);
+            int headerEnd = start < 0 ? -1 : IndexOf(body, Encoding.ASCII.GetBytes("\r\n\r\n"), start);
+            if (headerEnd < 0)
+            {
+                return body;
+            }
+
+            int dataStart = headerEnd + 4;
+            int dataEnd = IndexOf(body, boundary, dataStart);
+            dataEnd = dataEnd < 0 ? body.Length : dataEnd - 2;
+            return body.Skip(dataStart).Take(Math.Max(0, dataEnd - dataStart)).ToArray();
+        }
+
+        private static int IndexOf(byte[] data, byte[] pattern, int from)
+        {
+            for (int i = from; i <= data.Length - pattern.Length; i++)
+            {
+                int k = 0;
+                while (k < pattern.Length && data[i + k] == pattern[k]) k++;
+                if (k == pattern.Length) return i;
+            }
+
+            return -1;
+        }
+
+        private static void Reply(HttpListenerContext context, int status, JObject body)
+        {
+            byte[] data = Encoding.UTF8.GetBytes(body.ToString(Newtonsoft.Json.Formatting.None));
+            context.Response.StatusCode = status;
+            context.Response.ContentType = "application/json";
+            context.Response.ContentLength64 = data.Length;
+            context.Response.OutputStream.Write(data, 0, data.Length);
+            context.Response.OutputStream.Close();
+        }
+
+        private class User
+        {
+            public string Email;
+            public Guid AccountId;
+            public DateTime Expires;
+        }
+    }
+
+    /// <summary>
+    /// A job the service received.
+    /// </summary>
+    public class SubmittedJob
+    {
+        public Guid JobSessionId { get; set; }
+        public Guid JobId { get; set; }
+        public Guid JobPartId { get; set; }
+        public string Owner { get; set; }
+        public string FileName { get; set; }
+        public string DeviceId { get; set; }
+        public string Specification { get; set; }
+        public byte[] Content { get; set; }
+        public string PrintResult { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+// Stand-in for the cloud print service: runs CloudPrintServiceHost on 127.0.0.1.
+// Usage: CloudPrintServices.exe <port> <user email> <device id> [device ip]
+// Prints the base URL and an access token for the user, then serves until Enter is pressed.
+using System;
+
+namespace CloudPrintServices
+{
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            if (args.Length < 3)
+            {
+                Console.Error.WriteLine("Usage: CloudPrintServices.exe <port> <user email> <device id> [device ip]");
+                return 1;
+            }
+
+            using (var host = new CloudPrintServiceHost(int.Parse(args[0])))
+            {
+                host.AddDevice(Guid.Parse(args[2]), "Virtual device", args.Length > 3 ? args[3] : "127.0.0.1");
+                string token = host.IssueToken(args[1], Guid.NewGuid(), TimeSpan.FromHours(8));
+                host.Start();
+                Console.WriteLine(host.BaseUrl);
+                Console.WriteLine(token);
+                Console.ReadLine();
+                foreach (SubmittedJob job in host.Jobs)
+                {
+                    Console.WriteLine("{0} {1} {2} bytes {3}", job.JobSessionId, job.FileName, job.Content == null ? 0 : job.Content.Length, job.PrintResult);
+                }
+            }
+
+            return 0;
+        }
+    }
+}
