@@ -4,7 +4,6 @@ namespace DBCreateNT.Business.WIX
     using System.Windows.Forms;
 
     using Obrefen.Installer.Platform.InfoLogging;
-    using Obrefen.Installer.Platform.ConstantsLibrary; 
 
 	/// <summary>
 	/// Implements the database delta exception handling.

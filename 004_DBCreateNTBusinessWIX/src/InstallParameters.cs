@@ -2,7 +2,7 @@ namespace DBCreateNT.Business.WIX
 {
     using System.Collections.Generic;
 
-    using Obrefen.Installer.Platform.Core.Parameters;
+    using static Obrefen.Installer.Platform.Core.Parameters;
     using Obrefen.Installer.Platform.InfoLogging;
 
     using DBCreateNT.Interfaces;

@@ -4,7 +4,7 @@ namespace DBCreateNT.Business.WIX
     using System.Data.SqlClient;
 
     using Obrefen.Installer.Platform.Core;
-    using Obrefen.Installer.Platform.Core.Parameters;
+    using static Obrefen.Installer.Platform.Core.Parameters;
     using Obrefen.Installer.Platform.InfoLogging;
 
     using DBCreateNT.Business.WIX.CWW;

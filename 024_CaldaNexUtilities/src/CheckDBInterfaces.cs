@@ -1,4 +1,3 @@
-using CaldaNex.Security;
 using System.Data.SqlTypes;
 using System.Data.SqlServerCe;
 using Microsoft.Practices.EnterpriseLibrary.Data;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using CaldaNex.Security;
 
 
 namespace CaldaNex.Utilities

@@ -1,6 +1,5 @@
 using Microsoft.Win32;
 using CaldaNex.Utilities;
-using CaldaNex.Security;
 using System.Collections.Specialized;
 
 namespace CaldaNex.Utilities

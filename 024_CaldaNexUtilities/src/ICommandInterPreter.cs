@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data.Common;
-using CaldaNex.Security;
 
 namespace CaldaNex.Utilities
 {

@@ -1,4 +1,3 @@
-using CaldaNex.Security;
 
 namespace CaldaNex.Utilities
 {

@@ -56,6 +56,14 @@ namespace CaldaNex.Utilities
 			Write (messageText, EventLogEntryType.Error, obj); 
 		}
 
+		/// <summary>
+		/// Logs under the application domain's name as event source, as a null obj does.
+		/// </summary>
+		public static void Error (string messageText)
+		{
+			Write (messageText, EventLogEntryType.Error, null); 
+		}
+
 		public static void Error (StringBuilder messageText, object obj)
 		{
 			Write (messageText, EventLogEntryType.Error, obj); 

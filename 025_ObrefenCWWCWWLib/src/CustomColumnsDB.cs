@@ -1,13 +1,8 @@
 using Obrefen.CWW.DiscoveryDb.Data;
 using XrxDiscoveryConst;
-using Obrefen.CWW.Discovery.Logger;
-using Obrefen.CWW.Discovery.DatabaseAPI;
-using Obrefen.CWW.Discovery.XrxLogger;
 using Obrefen.CWW.CWWLib.Sql;
 using Obrefen.CWW.CWWLib.SqlCe;
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.Discovery.XrxDiscovery;
-using Obrefen.CWW.Discovery.XrxDiscovery.TypeDef;
 
 
 namespace Obrefen.CWW.CWWLib

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using System.Text;
-using Obrefen.CWW.Discovery.XrxLogger;
 using Obrefen.GARDETRA.XDM.Utils;
 
 namespace Obrefen.CWW.CWWLib

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
-using Obrefen.CWW.Discovery.XrxLogger;
 using System.Linq;
 
 using User = System.Guid;

@@ -1,5 +1,4 @@
 using System.Collections.Specialized;
-using Obrefen.CWW.Discovery.XrxLogger;
 
 namespace Obrefen.CWW.CWWLib
 {

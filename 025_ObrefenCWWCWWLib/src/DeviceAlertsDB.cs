@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.CWWLib.Utils;
-using Obrefen.CWW.CWWLib.Factory;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 
 namespace Obrefen.CWW.CWWLib

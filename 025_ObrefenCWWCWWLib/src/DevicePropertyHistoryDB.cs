@@ -3,7 +3,6 @@ using System.Data.SqlServerCe;
 using System.Data;
 using System.Collections.Generic;
 
-using Obrefen.GARDETRA.TDL.Printer;
 using Obrefen.CWW.Discovery.ConfigSet;
 
 namespace Obrefen.CWW.CWWLib

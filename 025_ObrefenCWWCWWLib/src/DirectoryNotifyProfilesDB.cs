@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 
-using Obrefen.CWW.DataBase;
 using Obrefen.CWW.CWWLib.Sql;
 
 namespace Obrefen.CWW.CWWLib

@@ -8,12 +8,9 @@ using System.Text;
 using System.Data.SqlTypes;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using MimeZo.Data;
-using MimeZo.Data.ADO.SQLServerCE;
 using Obrefen.GARDETRA.XDM.Utils;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Services;
-using Obrefen.ReleaseStrings;
-using Obrefen.CWW.CWWLib.Entities.DiscoveryAlgorithms;
 
 namespace Obrefen.CWW.CWWLib
 {

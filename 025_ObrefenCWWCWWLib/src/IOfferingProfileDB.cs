@@ -1,6 +1,5 @@
 using System.Data;
 using System.Data.SqlClient;
-using Obrefen.CWW.CommonComponents;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Obrefen.CWW.CommonComponents;
 
 namespace Obrefen.CWW.CWWLib
 {

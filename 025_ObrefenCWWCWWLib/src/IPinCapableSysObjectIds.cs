@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using Obrefen.CWW.CommonComponents;
 
 namespace Obrefen.CWW.CWWLib
 {

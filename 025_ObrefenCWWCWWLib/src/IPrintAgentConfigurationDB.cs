@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Obrefen.CWW.CommonComponents;
 
 namespace Obrefen.CWW.CWWLib
 {

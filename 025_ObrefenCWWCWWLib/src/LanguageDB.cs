@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 
-using Obrefen.GARDETRA.TypeDefLib;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace Obrefen.CWW.CWWLib

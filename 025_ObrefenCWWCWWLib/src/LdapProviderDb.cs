@@ -5,7 +5,6 @@ using System.Text;
 using Obrefen.GARDETRA.XDM.Utils;
 using Obrefen.CWW.Discovery.IxdeLix;
 using Obrefen.CWW.Discovery.IxdeLix.DataTransferObjects;
-using Obrefen.CWW.Discovery.IxdeLix.General;
 using System.DirectoryServices;
 
 

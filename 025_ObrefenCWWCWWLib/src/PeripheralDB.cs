@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Text.RegularExpressions;
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.Server.logger;
 
 namespace Obrefen.CWW.CWWLib
 {

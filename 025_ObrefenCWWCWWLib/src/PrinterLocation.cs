@@ -1,5 +1,4 @@
 using System;
-using Obrefen.GARDETRA.TypeDefLib;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 
-using Obrefen.GARDETRA.TypeDefLib;
 
 
 namespace Obrefen.CWW.CWWLib

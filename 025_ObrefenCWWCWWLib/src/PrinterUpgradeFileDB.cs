@@ -5,7 +5,6 @@ using System.Data;
 
 using System.Data.SqlClient;
 
-using Obrefen.GARDETRA.TypeDefLib;
 
 
 

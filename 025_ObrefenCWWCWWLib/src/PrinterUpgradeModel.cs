@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 
-using Obrefen.GARDETRA.TypeDefLib;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 

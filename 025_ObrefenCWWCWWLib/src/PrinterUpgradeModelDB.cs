@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 
-using Obrefen.GARDETRA.TypeDefLib;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using System.Data.SqlClient;
 
-using Obrefen.GARDETRA.TypeDefLib;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 
 using System.Data.SqlClient;
 
-using Obrefen.GARDETRA.TypeDefLib;
 
 namespace Obrefen.CWW.CWWLib
 {

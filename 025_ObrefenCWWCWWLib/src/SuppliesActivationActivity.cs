@@ -1,5 +1,4 @@
 using Obrefen.CWW.CWWLib.DbHelper;
-using Obrefen.CWWLib.Resources;
 
 namespace Obrefen.CWW.CWWLib
 {

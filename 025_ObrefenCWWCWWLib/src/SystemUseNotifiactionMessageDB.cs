@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Obrefen.CWW.CWWLib.Sql;
 using Obrefen.CWW.CWWLib.SqlCe;
 using System.Data;
-using Obrefen.CWW.Discovery.XrxLogger;
 
 namespace Obrefen.CWW.CWWLib
 {

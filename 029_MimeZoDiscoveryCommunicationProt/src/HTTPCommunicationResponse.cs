@@ -8,7 +8,11 @@ namespace MimeZo.Discovery.CommunicationProtocol.Entities
     NoError = 0,
     GenError = 1,
     GetFailed = 2,
-    SetFailed = 3
+    SetFailed = 3,
+    // The names the HTTP protocol manager uses.
+    SUCCESS = NoError,
+    VALUE_NOT_APPLIED = SetFailed,
+    PROPERTY_VALUE_MAPPING_NOT_SUPPORTED = 4
   }
 
   public class HTTPCommunicationResponse

@@ -9,7 +9,12 @@ namespace MimeZo.Discovery.CommunicationProtocol.Entities
   public enum HTTPAccessMode
   {
     HttpClient = 1,
-    HttpSOAPClient = 2
+    HttpSOAPClient = 2,
+    // The names the HTTP protocol manager uses: plain web pages, or SOAP services.
+    WebClient = HttpClient,
+    HTML = HttpClient,
+    SOAPWebClient = HttpSOAPClient,
+    SOAP = HttpSOAPClient
   }
   /// <summary>
   /// Only Address is set on construction; ports, retry count and timeout default to zero and lists

@@ -12,7 +12,12 @@ namespace MimeZo.Discovery.CommunicationProtocol.Entities
     Hidden = 3,
     Select = 4,
     Radio = 5,
-    Password = 6
+    Password = 6,
+    // The names the HTTP protocol manager and the stored parser settings use.
+    Text = TextBox,
+    CHECKBOX = CheckBox,
+    RadioButton = Radio,
+    Label = 7
   }
   public enum HTMLParsingType
   {
@@ -30,7 +35,16 @@ namespace MimeZo.Discovery.CommunicationProtocol.Entities
     RegExUrlLookUp = 6,
     DirectAndMultipleControls = 7,
     RegExWithSingleLine = 8,
-    XmlXPath = 9
+    XmlXPath = 9,
+    // The names the HTTP protocol manager and the discovery data layer use.
+    None = 0,
+    ELEMENT_PARSING = Direct,
+    REGEX_PARSING = RegEx,
+    INDEXED_REGEX_PARSING = RegExWithIndex,
+    ARRAY_REGEX_PARSING = RegExLevel2,
+    CONCAT_ELEMENTS = DirectAndMultipleControls,
+    MULTILINE_REGEX_PARSING = RegExWithSingleLine,
+    XPATH_PARSING = XmlXPath
   }
 
   public enum DevicePropertyDataTypes

@@ -625,6 +625,8 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
                 }
                 sb.Append(read);
             }
+            // Closing the reader closes the response stream and frees its connection for the next call.
+            reader.Dispose();
             return sb.ToString();
         }
     }

@@ -6,7 +6,6 @@ using System.IO;
 using System.Threading;
 using Microsoft.Win32;
 
-using Obrefen.CWW.CWWLib;
 
 using MimeZo.SecurityProvider.Secure;
 

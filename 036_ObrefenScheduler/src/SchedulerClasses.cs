@@ -488,7 +488,7 @@ namespace Obrefen.Scheduler
                         if (!reader.IsDBNull(reader.GetOrdinal("UserDomain")))
                             UserDomain = reader.GetString(reader.GetOrdinal("UserDomain"));
                         if (!reader.IsDBNull(reader.GetOrdinal("UserPasswd")))
-                            UserCodeword = CWWLib.Crypt.decryptString(reader.GetString(reader.GetOrdinal("UserPasswd"))); ;
+                            UserCodeword = MimeZo.SecurityProvider.Secure.Crypt.decryptString(reader.GetString(reader.GetOrdinal("UserPasswd"))); ;
                     }
                 }
             }

@@ -24,7 +24,19 @@ namespace Obrefen.Net.Mdt.MdtClient
                 throw new ConfigurationErrorsException("EndPoint name not found in configuration file.");
             }
 
-           return new CustomBinding(endPointElement.BindingConfiguration);
+           var binding = new CustomBinding(endPointElement.BindingConfiguration);
+           // Mono's CustomBinding(string) leaves the binding empty instead of reading the named
+           // configuration, so the elements are then applied from that configuration here.
+           if (binding.Elements.Count == 0)
+           {
+               var serviceModel = ServiceModelSectionGroup.GetSectionGroup(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None));
+               if (serviceModel != null && serviceModel.Bindings.CustomBinding.Bindings.ContainsKey(endPointElement.BindingConfiguration))
+               {
+                   serviceModel.Bindings.CustomBinding.Bindings[endPointElement.BindingConfiguration].ApplyConfiguration(binding);
+               }
+           }
+
+           return binding;
         }
     }
 }

@@ -446,12 +446,18 @@ namespace MimeZo.SecurityProvider
         }
 
         /// <summary>
-        /// Returns the columns that are plain column names; the others are dropped.
+        /// Columns picked on a page come back in the query string or a cookie and end up in SQL, so
+        /// anything that is not a plain column name throws; callers rely on the throw.
         /// </summary>
         public static string[] IsValidColumns(string[] selectedColumns)
         {
             if (selectedColumns == null) return new string[0];
-            return selectedColumns.Where(c => !string.IsNullOrEmpty(c) && Regex.IsMatch(c, @"^[A-Za-z0-9_\.\[\] ]+$")).ToArray();
+            foreach (string c in selectedColumns)
+            {
+                if (string.IsNullOrEmpty(c) || !Regex.IsMatch(c, @"^[A-Za-z0-9_\.\[\] ]+$"))
+                    throw new ArgumentException(String.Format("Attempt to input untrusted data - {0}", c));
+            }
+            return selectedColumns;
         }
 
         public static bool ValidateGridRow(string columnName, string columnType)
@@ -489,10 +495,15 @@ namespace MimeZo.SecurityProvider
             return nonMatchingStrings.Length == 0;
         }
 
+        /// <summary>
+        /// Every selected column must be one of allColumns; otherwise this throws, as callers rely on.
+        /// </summary>
         public static bool ValidateColumns(string[] selectedColumns, string[] allColumns)
         {
             string[] nonMatching;
-            return ValidateStringArray(out nonMatching, selectedColumns, allColumns);
+            if (!ValidateStringArray(out nonMatching, selectedColumns, allColumns))
+                throw new ArgumentException(String.Format("Attempt to input untrusted data - {0}", string.Join(",", nonMatching)));
+            return true;
         }
 
         public static string ValidateLDAPpath(string selectedString)
@@ -713,8 +724,9 @@ namespace MimeZo.SecurityProvider
         public static T GetFromSessionContainer<T>(object container)
         {
             SessionContainer sc = container as SessionContainer;
-            if (sc == null || !(sc.Value is T)) return default(T);
-            return (T)sc.Value;
+            object value = sc != null ? sc.Value : container;
+            if (!(value is T)) return default(T);
+            return (T)value;
         }
 
         public static bool IsSessionContainerNull(object value)

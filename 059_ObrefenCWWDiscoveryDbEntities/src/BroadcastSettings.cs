@@ -26,18 +26,24 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	/// </summary>
 	public enum BroadcastSettingsColumn : int
 	{
-		///<summary>
-		/// PrimKey : 
-		///</summary>
-		PrimKey = 0,
-		///<summary>
-		/// Bs_Ip : 
-		///</summary>
-		Bs_Ip = 1,
-		///<summary>
-		/// Bs_SubnetMask : 
-		///</summary>
-		Bs_SubnetMask = 2,
+		[EnumTextValue("PrimKey")]
+		[ColumnEnum("PrimKey", typeof(System.Int32), System.Data.DbType.Int32, true, true, false)]
+		PrimKey = 1,
+		[EnumTextValue("MethodPK")]
+		[ColumnEnum("MethodPK", typeof(System.Int32), System.Data.DbType.Int32, false, false, false)]
+		MethodPK = 2,
+		[EnumTextValue("BCSubnetInt")]
+		[ColumnEnum("BCSubnetInt", typeof(System.Int64), System.Data.DbType.Int64, false, false, false)]
+		BCSubnetInt = 3,
+		[EnumTextValue("BCSubnet")]
+		[ColumnEnum("BCSubnet", typeof(System.String), System.Data.DbType.String, false, false, false, 15)]
+		BCSubnet = 4,
+		[EnumTextValue("BCSubnetMask")]
+		[ColumnEnum("BCSubnetMask", typeof(System.String), System.Data.DbType.String, false, false, false, 15)]
+		BCSubnetMask = 5,
+		[EnumTextValue("BCComment")]
+		[ColumnEnum("BCComment", typeof(System.String), System.Data.DbType.String, false, false, false, 255)]
+		BCComment = 6,
 	}//End enum
 
 	#endregion BroadcastSettingsColumn Enum

@@ -21,18 +21,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	/// <summary>
 	/// Encapsulates the 'DiscoveryData' table
 	/// </summary>
-	[Serializable]
-	[System.ComponentModel.DataObject]
-	[CLSCompliant(true)]
 	public abstract partial class DiscoveryDataBase : EntityBase, IEntityId<DiscoveryDataKey>	{
 	
-		#region Variable Declarations
-		/// <summary>
-		/// Every property reads and writes this one holder, so it must be assigned before any
-		/// property is used. Otherwise each getter and setter throws a NullReferenceException.
-		/// </summary>
-		private DiscoveryDataEntityData entityData;
-		#endregion
 
 		#region Properties	
 	

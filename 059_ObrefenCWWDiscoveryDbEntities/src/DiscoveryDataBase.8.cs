@@ -11,9 +11,6 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
     /// <summary>
     /// DiscoveryData base entity.
     /// </summary>
-    [Serializable]
-    [System.ComponentModel.DataObject]
-    [CLSCompliant(true)]
     public abstract partial class DiscoveryDataBase : EntityBase, IEntityId<DiscoveryDataKey>
     {
         /// <summary>

@@ -375,3 +375,30 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		#endregion
 	}
 }
+
+namespace Obrefen.CWW.DiscoveryDb.Entities
+{
+	/// <summary>
+	/// Compares two entities by the value of one of their properties, named by its column; null
+	/// sorts first.
+	/// </summary>
+	public class EntityPropertyComparer : IComparer
+	{
+		private readonly string propertyName;
+
+		public EntityPropertyComparer(string propertyName)
+		{
+			this.propertyName = propertyName;
+		}
+
+		public int Compare(object x, object y)
+		{
+			if (x == null || y == null)
+				return x == null ? (y == null ? 0 : -1) : 1;
+			PropertyDescriptor prop = TypeDescriptor.GetProperties(x).Find(propertyName, false);
+			if (prop == null)
+				throw new ArgumentException(string.Format("{0} has no property {1}.", x.GetType().Name, propertyName));
+			return Comparer.Default.Compare(prop.GetValue(x), prop.GetValue(y));
+		}
+	}
+}

@@ -99,9 +99,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			// change unless the manager is set to keep changed entities.
 			if (this.IsEntityTracked
 					&& this.EntityState != EntityState.Added
-					&& !(this.EntityManager.TrackChangedEntities))
+					&& !(EntityManager.TrackChangedEntities))
 				{
-				this.EntityManager.StopTracking(this.EntityTrackingKey);
+				EntityManager.StopTracking(this.EntityTrackingKey);
 				}
 			if (!SuppressEntityEvents)
 			{

@@ -1086,5 +1086,16 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// Orders the rows by their primary key.
+		/// </summary>
+		public int CompareTo(object obj)
+		{
+			XcmSvcMonServiceTableBase other = obj as XcmSvcMonServiceTableBase;
+			if (other == null)
+				return 1;
+			return this.PrimKey.CompareTo(other.PrimKey);
+		}
 	}
 }

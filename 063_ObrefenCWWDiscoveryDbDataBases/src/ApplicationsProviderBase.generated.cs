@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 
 using Obrefen.CWW.DiscoveryDb.Data;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 using Obrefen.CWW.DiscoveryDb.Entities;
 
 namespace Obrefen.CWW.DiscoveryDb.Data.Bases

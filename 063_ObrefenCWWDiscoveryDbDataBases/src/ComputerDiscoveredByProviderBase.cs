@@ -9,7 +9,6 @@ using System.Data.Common;
 
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 #endregion

@@ -9,7 +9,6 @@ using Obrefen.CWW.DiscoveryDb;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 {	
 	///<summary>

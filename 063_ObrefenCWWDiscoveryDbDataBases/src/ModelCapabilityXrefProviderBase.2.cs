@@ -374,8 +374,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				if (!DataRepository.Provider.EnableEntityTracking || // entity tracking is not turned on
 				c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Added || // we dont want to clobber a new entity
 				(DataRepository.Provider.EnableEntityTracking && // entity tracking is enabled
-				(DataRepository.Provider.CurrentLoadPolicy == Obrefen.CWW.DiscoveryDb.Data.LoadPolicy.PreserveChanges && c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Unchanged) || // unchanged entities are ok to overwrite when PreserveChanges set
-				(DataRepository.Provider.CurrentLoadPolicy == Obrefen.CWW.DiscoveryDb.Data.LoadPolicy.DiscardChanges && // we dont care about changes
+				(DataRepository.Provider.CurrentLoadPolicy == Obrefen.CWW.DiscoveryDb.Entities.LoadPolicy.PreserveChanges && c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Unchanged) || // unchanged entities are ok to overwrite when PreserveChanges set
+				(DataRepository.Provider.CurrentLoadPolicy == Obrefen.CWW.DiscoveryDb.Entities.LoadPolicy.DiscardChanges && // we dont care about changes
 				(c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Unchanged || // we dont care about changes if Unchanged
 				c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Deleted)))) // we dont care about changes if Deleted
 				{

@@ -7,7 +7,6 @@ using System.Data.SqlTypes;
 using System.Xml.Serialization;
 
 using Obrefen.CWW.DiscoveryDb.Data;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 using Obrefen.CWW.DiscoveryDb.Entities;
 
 #endregion

@@ -104,7 +104,7 @@ namespace Obrefen.DeviceManagement.Services
             List<Guid> mobilePrintUserIds = null;
             lock (_UserLock)
             {
-                mobilePrintUserIds = MobilePrintUser.ListAllIds();
+                mobilePrintUserIds = Data.Users.MobilePrintUser.ListAllIds();
             }
             return mobilePrintUserIds;
         }

@@ -437,18 +437,18 @@ namespace Obrefen.CWW.SolvaNex
             }
         }
         /// <summary>
-        /// The value is passed through Util.CleanTrimmedValidString before storing, so the table
+        /// The value is passed through AsciiTest.CleanTrimmedValidString before storing, so the table
         /// may hold a different string than the one given.
         /// </summary>
         public void AddOrUpdateCleanTrimmedValidString(string key, string val)
         {
             if(!OidData.Contains(key))
             {
-                OidData.Add(key, Util.CleanTrimmedValidString(val));
+                OidData.Add(key, Obrefen.Text.Ascii.AsciiTest.CleanTrimmedValidString(val));
             }
             else
             {
-                OidData[key] = Util.CleanTrimmedValidString(val);
+                OidData[key] = Obrefen.Text.Ascii.AsciiTest.CleanTrimmedValidString(val);
             }
         }
         /// <summary>

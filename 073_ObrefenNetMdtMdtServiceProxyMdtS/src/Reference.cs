@@ -112,7 +112,7 @@ namespace Obrefen.Net.Mdt.MdtServiceProxy.MdtService {
     [System.ServiceModel.ServiceContractAttribute(Namespace="urn:com.obrefen.dcs.mdt3.request", ConfigurationName="MdtService.Mdt33RefServerIF")]
     public interface Mdt33RefServerIF {
         
-        [System.ServiceModel.OperationContractAttribute(Action="urn:com.obrefen.dcs.mdt3.request/Mdt33RefServerIF/Ping", ReplyAction="*")]
+        [System.ServiceModel.OperationContractAttribute(Action="urn:com.obrefen.dcs.mdt3.request/Mdt33RefServerIF/BeginSession", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         Obrefen.Net.Mdt.MdtServiceProxy.MdtService.BeginSessionResponse1 BeginSession(Obrefen.Net.Mdt.MdtServiceProxy.MdtService.BeginSessionRequest request);
         

@@ -41,6 +41,7 @@ namespace Obrefen.Scheduler
 		/// nothing by default.
 		/// </summary>
 		private bool			verbose;							// verbose logging
+		private int			logType = (int)Obrefen.CWW.logger.LogType.Scheduler;	// log type for CWWLog
 
 		///////////////////////////////////////////////////////////////////////////
 		//
@@ -109,6 +110,8 @@ namespace Obrefen.Scheduler
 		*******************************************************************/
 		/// <summary>verbose flag</summary>
 		public bool Verbose { get { return verbose; } set { verbose = value; } }
+		/// <summary>log type handed to CWWLog; the Scheduler log unless set</summary>
+		public int LogType { get { return logType; } set { logType = value; } }
 
 		/// <summary>
 		/// Reads "SchedulerKey" from the embedded SchedulerTaskRes resources; returns null when the
@@ -129,10 +132,10 @@ namespace Obrefen.Scheduler
 		/// <param name="msg">error message</param>
 		public void LogError(string msg)
 		{
-			// All overloads below write through CWWLog with LogType.Scheduler; the two-argument
+			// All overloads below write through CWWLog with the LogType set on this logger; the two-argument
 			// forms take the source first, then the message, which is the reverse of the CWWLog
 			// argument order.
-			m_log.logError( msg, LogType.Scheduler );
+			m_log.logError( msg, logType );
 		}
 
 		/*
@@ -145,7 +148,7 @@ namespace Obrefen.Scheduler
 		*/
 		public void LogError(string source, string msg)
 		{
-			m_log.logError( msg, source, LogType.Scheduler );
+			m_log.logError( msg, source, logType );
 		}
 
 		/*
@@ -157,7 +160,7 @@ namespace Obrefen.Scheduler
 		*/
 		public void LogInfo(string msg)
 		{
-			m_log.logInfo( msg, LogType.Scheduler );
+			m_log.logInfo( msg, logType );
 		}
 
 		/*
@@ -170,7 +173,7 @@ namespace Obrefen.Scheduler
 		*/
 		public void LogInfo(string source, string msg)
 		{
-			m_log.logInfo( msg, source, LogType.Scheduler );
+			m_log.logInfo( msg, source, logType );
 		}
 
 		/*
@@ -182,7 +185,7 @@ namespace Obrefen.Scheduler
 		*/
 		public void LogWarning(string msg)
 		{
-			m_log.logWarning( msg, LogType.Scheduler );
+			m_log.logWarning( msg, logType );
 		}
 
 		/*
@@ -195,7 +198,7 @@ namespace Obrefen.Scheduler
 		*/
 		public void LogWarning(string source, string msg)
 		{
-			m_log.logWarning( msg, source, LogType.Scheduler );
+			m_log.logWarning( msg, source, logType );
 		}
 
 		/*
@@ -209,7 +212,7 @@ namespace Obrefen.Scheduler
 		{
 			// Only logs when verbose is set; otherwise the message is dropped without notice.
 			if (verbose)
-				m_log.logError( msg, LogType.Scheduler );
+				m_log.logError( msg, logType );
 		}
 
 		/*
@@ -223,7 +226,7 @@ namespace Obrefen.Scheduler
 		public void LogErrorVerbose(string source, string msg)
 		{
 			if (verbose)
-				m_log.logError( msg, source, LogType.Scheduler );
+				m_log.logError( msg, source, logType );
 		}
 
 
@@ -237,7 +240,7 @@ namespace Obrefen.Scheduler
 		public void LogInfoVerbose(string msg)
 		{
 			if (verbose)
-				m_log.logInfo( msg, LogType.Scheduler );
+				m_log.logInfo( msg, logType );
 		}
 
 		/*
@@ -251,7 +254,7 @@ namespace Obrefen.Scheduler
 		public void LogInfoVerbose(string source, string msg)
 		{
 			if (verbose)
-				m_log.logInfo( msg, source, LogType.Scheduler );
+				m_log.logInfo( msg, source, logType );
 		}
 
 		/*
@@ -263,7 +266,7 @@ namespace Obrefen.Scheduler
 		public void LogWarningVerbose(string msg)
 		{
 			if (verbose)
-				m_log.logWarning( msg, LogType.Scheduler );
+				m_log.logWarning( msg, logType );
 		}
 
 		/*
@@ -277,7 +280,7 @@ namespace Obrefen.Scheduler
 		public void LogWarningVerbose(string source, string msg)
 		{
 			if (verbose)
-				m_log.logWarning( msg, source, LogType.Scheduler );
+				m_log.logWarning( msg, source, logType );
 		}
 
 		/// <summary>
@@ -311,7 +314,7 @@ namespace Obrefen.Scheduler
 					try
 					{	// attempt to log the information				
 						// use CWWLog to ensure proper file size
-						m_log.logInfo(msg, source, LogType.Scheduler);
+						m_log.logInfo(msg, source, logType);
 					}
 					catch (Exception)
 					{  

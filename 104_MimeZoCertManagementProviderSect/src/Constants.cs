@@ -3,10 +3,11 @@ namespace MimeZo.CertManagement.Provider.Sectigo
     public static class Constants
     {
         /// <summary>
-        /// Formatted with customer URI first, then instance.
+        /// Formatted with customer URI first, then instance. The app settings SectigoBaseURL and
+        /// SectigoTokenURL, where given, name other service addresses.
         /// </summary>
-        public const string BaseURL = "https://{0}.enroll.{1}.sectigo.com/api/v1/certificates";
-        public const string TokenURL = "https://auth.sso.sectigo.com/auth/realms/apiclients/protocol/openid-connect/token";
+        public static readonly string BaseURL = System.Configuration.ConfigurationManager.AppSettings["SectigoBaseURL"] ?? "https://{0}.enroll.{1}.sectigo.com/api/v1/certificates";
+        public static readonly string TokenURL = System.Configuration.ConfigurationManager.AppSettings["SectigoTokenURL"] ?? "https://auth.sso.sectigo.com/auth/realms/apiclients/protocol/openid-connect/token";
         /// <summary>
         /// The id and secret are URL-encoded before insertion, since the body is form-encoded.
         /// </summary>

@@ -119,7 +119,7 @@ namespace CloudPrintServices
                 }
                 catch (Exception ex)
                 {
-                    Reply(context, 500, new JObject { ["Message"] = ex.Message });
+                    Fail(context, 500, ex.Message);
                 }
             }
         }
@@ -138,7 +138,7 @@ namespace CloudPrintServices
 
             if (user == null || user.Expires < DateTime.UtcNow)
             {
-                Reply(context, 401, new JObject { ["Message"] = "The specified token is invalid." });
+                Fail(context, 401, "The specified token is invalid.");
                 return;
             }
 
@@ -153,7 +153,7 @@ namespace CloudPrintServices
 
                 if (device == null)
                 {
-                    Reply(context, 404, new JObject { ["Message"] = "Device not found." });
+                    Fail(context, 404, "Device not found.");
                 }
                 else
                 {
@@ -165,7 +165,7 @@ namespace CloudPrintServices
 
             if (request.HttpMethod != "POST")
             {
-                Reply(context, 404, new JObject { ["Message"] = "Not found." });
+                Fail(context, 404, "Not found.");
                 return;
             }
 
@@ -192,7 +192,7 @@ namespace CloudPrintServices
                     Guid sessionId, partId;
                     if (path.Length < 5 || !Guid.TryParse(path[2], out sessionId) || !Guid.TryParse(path[3], out partId))
                     {
-                        Reply(context, 400, new JObject { ["Message"] = "Bad job session part." });
+                        Fail(context, 400, "Bad job session part.");
                         return;
                     }
 
@@ -208,7 +208,7 @@ namespace CloudPrintServices
 
                     if (job == null)
                     {
-                        Reply(context, 404, new JObject { ["Message"] = "Job session part not found." });
+                        Fail(context, 404, "Job session part not found.");
                         return;
                     }
 
@@ -217,7 +217,7 @@ namespace CloudPrintServices
                 }
             }
 
-            Reply(context, 404, new JObject { ["Message"] = "Not found." });
+            Fail(context, 404, "Not found.");
         }
 
         private JObject Register(User user, JObject spec, byte[] content, string fileName)
@@ -307,6 +307,14 @@ namespace CloudPrintServices
             }
 
             return -1;
+        }
+
+        /// <summary>
+        /// Errors go out in the service's error contract: Code, Detail and the error code marker.
+        /// </summary>
+        private static void Fail(HttpListenerContext context, int status, string detail)
+        {
+            Reply(context, status, new JObject { ["Code"] = status, ["Detail"] = detail, ["TalriraErrorCode"] = "E" + status });
         }
 
         private static void Reply(HttpListenerContext context, int status, JObject body)

@@ -490,9 +490,27 @@ namespace System.Data.SqlServerCe
     {
         private readonly object[] values;
 
+        private readonly string[] names;
+
         internal SqlCeUpdatableRecord(int fieldCount)
         {
             values = new object[fieldCount];
+        }
+
+        internal SqlCeUpdatableRecord(string[] names) : this(names.Length)
+        {
+            this.names = names;
+        }
+
+        /// <summary>The ordinal of the named column (names compare without case, as in the engine).</summary>
+        public int GetOrdinal(string name)
+        {
+            for (int i = 0; names != null && i < names.Length; i++)
+            {
+                if (string.Equals(names[i], name, StringComparison.OrdinalIgnoreCase))
+                    return i;
+            }
+            throw new IndexOutOfRangeException(name);
         }
 
         public void SetValue(int ordinal, object value)

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Security.Cryptography.X509Certificates;
 using System.Linq;
 using CertAuthorityServer;
 using MimeZo.CertManagement.Entity;
@@ -42,6 +44,31 @@ namespace MimeZo.CertManagement.Provider.Factory.Tests
                 Assert.Equal(responsestatus.Success, sign.RequestStatus);
                 Assert.Equal(200, sign.Response.responseCode);
                 Assert.Equal("\\VED\\Policy\\Devices\\printer-01.example.test", sign.Response.wsAttributes.Single(a => a.name == "certificateDN").values.Single());
+            }
+        }
+
+        [Fact]
+        public void VenafiUUM_certificate_is_downloaded_after_its_request()
+        {
+            using (var ca = new CaServer(0, new Dictionary<string, string> { { "cww", "s3cret" } }))
+            {
+                ca.Start();
+                BaseProviderFactory factory = new ProviderFactory().CreateFactory(provider.VenafiUUM);
+                IResponse signed = factory.GetSignedCertificate(AuthRequest(ca, "s3cret"), SignRequest(ca, "printer-03.example.test"));
+                string dn = ((VenafiUUMSignResponse)signed.RequestResponse).Response.wsAttributes.Single().values.Single();
+
+                // The provider waits ten seconds before it asks for the certificate.
+                IResponse downloaded = factory.DownloadCertificate(new VenafiUUMDownloadRequest
+                {
+                    URL = ca.BaseUrl,
+                    Request = new CertificateDownloadRequest { retrieveCert = new retrieveCert { certificateDN = dn, format = "Base64" } }
+                });
+
+                var download = (VenafiUUMDownloadResponse)downloaded.DownloadRequestResponse;
+                Assert.Equal(responsestatus.Success, download.DownloadRequestStatus);
+                var cert = new X509Certificate2(Convert.FromBase64String(download.Response.wsAttributes.Single().values.Single()));
+                Assert.Equal("printer-03.example.test", cert.GetNameInfo(X509NameType.SimpleName, false));
+                Assert.Contains("CN=Stand-in CA", cert.Issuer);
             }
         }
 

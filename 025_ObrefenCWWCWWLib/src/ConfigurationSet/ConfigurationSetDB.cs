@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using Obrefen.CWW.CWWLibDb.Sql;
 namespace Obrefen.CWW.CWWLib.ConfigurationSet
 {
     public class ConfigurationSetDB

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Obrefen.GARDETRA.TypeDefLib.ModelDefinition;
 
 namespace Obrefen.CWW.CWWLib.Entities
 {

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 
-using Obrefen.CWW.Logger;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 using Obrefen.CWW.CWWLib.Objects.Accounting;

@@ -1,5 +1,4 @@
 using System;
-using Obrefen.CWW.DeviceCompliance;
 using System.Data;
 using System.Data.SqlClient;
 

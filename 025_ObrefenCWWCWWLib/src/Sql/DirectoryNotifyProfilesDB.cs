@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 
-using Obrefen.CWW.Logger;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 namespace Obrefen.CWW.CWWLib.Sql

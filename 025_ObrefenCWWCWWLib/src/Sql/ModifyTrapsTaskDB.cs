@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
-using Obrefen.CWW.CWWLib.PrinterCmd;
 using Obrefen.DotNetServiced;
 using Obrefen.GARDETRA.XDM.Utils;
 

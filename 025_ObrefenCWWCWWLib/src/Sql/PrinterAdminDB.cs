@@ -4,7 +4,6 @@ using System.Data;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using Obrefen.CWW.Discovery.DataServices;
 using Obrefen.CWW.CWWLib.interfaces;
 
 namespace Obrefen.CWW.CWWLib.Sql

@@ -4,8 +4,6 @@ using Obrefen.CWW.CWWLib.Entities;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib.interfaces;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
-using Obrefen.CWW.Logger;
-using Obrefen.CWW.Logger.Interfaces;
 
 namespace Obrefen.CWW.CWWLib.Sql
 {

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
-using Obrefen.GARDETRA.Logger;
 
 namespace Obrefen.CWW.CWWLib.Sql
 {

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
-using Obrefen.GARDETRA.Logger;
 
 namespace Obrefen.CWW.CWWLib.Sql
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlCe;
 using System.Data.SqlServerCe;
-using MimeZo.Data.Sql;
 using Obrefen.GARDETRA.XDM.Utils;
 using System.Data.SqlTypes;
 

@@ -6,10 +6,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Obrefen.GARDETRA.XDM;
 using Obrefen.CWW.CWWLib.Objects.Accounting;
-using Obrefen.CWW.CWWLib.Objects.Device;
-using Obrefen.CWW.TypeDefLib;
 using System.Xml.Serialization;
-using Obrefen.CWW.DataCollection;
 
 namespace Obrefen.CWW.CWWLib.Sql
 {

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using Obrefen.CWW;
 using Obrefen.CWW.CWWLib;
-using CWW.SharedResources;
-using Obrefen.GARDETRA.XDM.Utils.DB;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using TalriraDiscoveryConst;
 using System.Data.SqlServerCe;
-using Obrefen.CWW.CWWLib.XDADBHelper;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Data;
 using TalriraDiscoveryConst;
 using System.Data.SqlServerCe;
-using Obrefen.CWW.CWWLib.XDADBHelper;
 using Obrefen.CWW.CWWLib.Sql;
 
 namespace Obrefen.CWW.CWWLib.SqlCe

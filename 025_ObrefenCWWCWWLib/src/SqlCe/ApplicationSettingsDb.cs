@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using Obrefen.CWW.CWWLib.SqlUtility;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Obrefen.CWW.CWWLib.interfaces;
-using Obrefen.CWW.CWWLib.Model;
 using Obrefen.CWW.CWWLib.Entities;
 
 namespace Obrefen.CWW.CWWLib.SqlCe

@@ -4,8 +4,6 @@ using System.Text;
 using System.Data;
 using System.Collections;
 
-using Obrefen.GALDELOR.Diagnostics;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.CWW.CWWLib;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
@@ -13,7 +11,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 
 using Obrefen.CWW.DiscoveryDb.Services;
 using Obrefen.CWW.DiscoveryDb.Data;
-using Obrefen.CWW.DiscoveryDb.Data.EntityFramework;
 using System.Data.Common;
 
 

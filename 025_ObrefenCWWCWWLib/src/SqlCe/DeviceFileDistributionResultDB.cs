@@ -1,5 +1,4 @@
 using System;
-using Obrefen.CWW.CWWLib.Xlm;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.interfaces;
 

@@ -1,5 +1,4 @@
 using System;
-using Obrefen.CWW.CWWLib.XDADBHelper;
 using Obrefen.CWW.CWWLib.interfaces;
 using Obrefen.CWW.CWWLib.Entities;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Obrefen.CWW.CWWLib.ApplicationStateDefinitions;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

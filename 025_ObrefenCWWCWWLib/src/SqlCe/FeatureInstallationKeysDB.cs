@@ -1,8 +1,6 @@
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using Obrefen.CWW.CWWLib.Sql;
-using Obrefen.Logger;
-using Obrefen.CWW.CWWLib.SqlUtility;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using Obrefen.CWW.CWWLib.interfaces;
 

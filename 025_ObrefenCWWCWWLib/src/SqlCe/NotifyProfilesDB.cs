@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Text;
 using System.Collections.Generic;
 
-using Obrefen.CWW.CWWLibDb.Sql;
 namespace Obrefen.CWW.CWWLib.SqlCe
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Data;
-using Obrefen.CWW.CWWLib.DataAccess;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

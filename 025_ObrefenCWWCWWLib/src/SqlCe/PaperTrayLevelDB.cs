@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Obrefen.dotnet.CWW;
-using Obrefen.GARDETRA.XDM.Utils.DataAccessLayer;
 using System.Text;
 using System.Data.SqlClient;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib.interfaces;
-using Obrefen.Logger;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;

@@ -1,9 +1,7 @@
 using System;
 using System.Text;
 using System.Data;
-using Obrefen.Logger;
 using Obrefen.CWW.CWWLib.interfaces;
-using Obrefen.CWW.CWWLib.SqlUtility;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

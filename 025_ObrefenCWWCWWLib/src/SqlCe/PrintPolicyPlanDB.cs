@@ -9,7 +9,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 
 using Obrefen.CWW;
-using Obrefen.CWW.PolicyProvider;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

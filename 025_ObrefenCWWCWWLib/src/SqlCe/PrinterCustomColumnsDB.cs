@@ -1,5 +1,4 @@
 using System;
-using Obrefen.CWW.CWWLib.DataAccess;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

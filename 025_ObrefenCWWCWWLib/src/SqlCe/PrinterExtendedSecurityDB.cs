@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using CaldaNex.Utilities;
-using Obrefen.GARDETRA.XDM.Utils.DataAccessLayer;
 using System.Data.SqlClient;
 
 namespace Obrefen.CWW.CWWLib.SqlCe

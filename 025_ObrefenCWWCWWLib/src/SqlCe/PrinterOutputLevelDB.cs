@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Obrefen.dotnet.CWW;
-using Obrefen.GARDETRA.XDM.Utils.DataAccessLayer;
 using System.Data.SqlClient;
 
 

@@ -1,6 +1,5 @@
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using Obrefen.CWW.CWWLib.interfaces;
-using Obrefen.CWW.CWWLib.SqlUtility;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

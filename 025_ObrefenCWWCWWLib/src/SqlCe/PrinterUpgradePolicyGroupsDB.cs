@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using Obrefen.CWW.CWWLib.interfaces;
-using Obrefen.CWW.CWWLib.SqlUtility;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

@@ -1,9 +1,6 @@
 using System.Data.Common;
-using Obrefen.Logger;
 using Obrefen.CWW.CWWLib.interfaces;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
-using Obrefen.CWW.CWWLib.SqlUtility;
-using ObrefenDiscoveryConstDirs;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Obrefen.CWW.CWWLib.Global;
 
 
 namespace Obrefen.CWW.CWWLib.SqlCe

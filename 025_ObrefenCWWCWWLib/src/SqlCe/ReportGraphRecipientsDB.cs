@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Obrefen.CWW.CWWLibDb.Sql;
 namespace Obrefen.CWW.CWWLib.SqlCe
 {
     /// <summary>

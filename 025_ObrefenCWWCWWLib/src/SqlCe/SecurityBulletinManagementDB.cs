@@ -1,5 +1,4 @@
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.CWWLib.Entities.Sql;
 using Obrefen.CWW.CWWLib.interfaces;
 
 namespace Obrefen.CWW.CWWLib.SqlCe

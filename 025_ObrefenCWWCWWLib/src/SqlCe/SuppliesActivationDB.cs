@@ -5,7 +5,6 @@ using System.Data.SqlTypes;
 using System.Text;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
-using Obrefen.CWWDiscoveryDB;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Obrefen.CWW.CWWLib.SqlUtility;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 
 namespace Obrefen.CWW.CWWLib.SqlCe

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.CWWLib.XDADBHelper;
 using System.Data;
 
 namespace Obrefen.CWW.CWWLib.SqlCe

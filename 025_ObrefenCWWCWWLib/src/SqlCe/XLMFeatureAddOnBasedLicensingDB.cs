@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib.interfaces;
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.CWWLib.Xlm;
-using Obrefen.CWW.CWWLib.SQL;
-using Obrefen.CWW.CWWLib.XDADBHelper;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

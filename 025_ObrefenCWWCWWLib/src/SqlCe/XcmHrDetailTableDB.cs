@@ -7,7 +7,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using System.Data.SqlServerCe;
 
 using Obrefen.CWW;
-using Obrefen.SupplyAnalysis.SupplyAnalysis_EBPM;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

@@ -6,7 +6,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 
 using Obrefen.CWW;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.agentBatchAccountingOperation;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

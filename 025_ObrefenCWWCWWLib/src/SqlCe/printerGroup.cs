@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Obrefen.CWW.CWWLib.DataAccess;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

@@ -25,7 +25,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
 
         public IPPRequest ProcessRequest(
           HttpListenerContext context,
-          HttpListenerBasicIdentity identity)
+          HttpListenerBasicIdentity identity = null)
         {
             IPPRequest ippRequest = (IPPRequest)null;
             try

@@ -139,6 +139,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                     m_ParsingError = true;
                     ippRequest.ParserStatusCode = PARSER_STATUS_CLIENT_ERROR_BAD_REQUEST;
                     m_Logger.LogInfo("\tDetected invalid Delimiter:  {0}", (int)ippAttributeDelimiter);
+                    ippRequest.PrinterInfo = m_PrintQueueInfo;
                     return;
                 }
 

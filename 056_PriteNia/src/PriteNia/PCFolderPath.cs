@@ -14,10 +14,10 @@ namespace PriteNia
     public class PCFolderPath
     {
         /// <summary>
-        /// The leading backslash is required because it is appended directly to the special-folder
+        /// The leading separator is required because it is appended directly to the special-folder
         /// path with no separator.
         /// </summary>
-        private static readonly string XPA_RELATIVE_APP_DIR = @"\Obrefen\Obrefen Print Agent";
+        private static readonly string XPA_RELATIVE_APP_DIR = Path.DirectorySeparatorChar + "Obrefen" + Path.DirectorySeparatorChar + "Obrefen Print Agent";
         private static readonly string PCM_ACTIVITY_FILE = "ActivityLog.xml";
         private static readonly string PCM_SUPPRESSED_MSG_FILE = "SMsgActivityLog.xml";
         private static readonly string PCM_CHARGEBACK_FILE = "Chargeback.xml";
@@ -43,7 +43,7 @@ namespace PriteNia
                 // folder already exists, so two callers racing past the Exists check do not fail.
                 Directory.CreateDirectory(sFilePath);
             }
-            return sFilePath + @"\" + PCM_ACTIVITY_FILE;
+            return sFilePath + Path.DirectorySeparatorChar + PCM_ACTIVITY_FILE;
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace PriteNia
             {
                 Directory.CreateDirectory(sFilePath);
             }
-            return sFilePath + @"\" + PCM_SUPPRESSED_MSG_FILE;
+            return sFilePath + Path.DirectorySeparatorChar + PCM_SUPPRESSED_MSG_FILE;
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace PriteNia
             {
                 Directory.CreateDirectory(sFilePath);
             }
-            return sFilePath + @"\" + PCM_CHARGEBACK_FILE;
+            return sFilePath + Path.DirectorySeparatorChar + PCM_CHARGEBACK_FILE;
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace PriteNia
             {
                 Directory.CreateDirectory(sFilePath);
             }
-            return sFilePath + @"\" + XPA_RULES_FILE;
+            return sFilePath + Path.DirectorySeparatorChar + XPA_RULES_FILE;
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace PriteNia
             {
                 Directory.CreateDirectory(sFilePath);
             }
-            return sFilePath + @"\" + XPA_QUOTAS_FILE;
+            return sFilePath + Path.DirectorySeparatorChar + XPA_QUOTAS_FILE;
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace PriteNia
             {
                 Directory.CreateDirectory(sFilePath);
             }
-            return sFilePath + @"\" + XPA_LOCAL_METER_ALERTS_FILE;
+            return sFilePath + Path.DirectorySeparatorChar + XPA_LOCAL_METER_ALERTS_FILE;
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace PriteNia
             {
                 Directory.CreateDirectory(sFilePath);
             }
-            return sFilePath + @"\" + XPA_MSG_REPLY_FILE;
+            return sFilePath + Path.DirectorySeparatorChar + XPA_MSG_REPLY_FILE;
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace PriteNia
             {
                 Directory.CreateDirectory(sFilePath);
             }
-            return sFilePath + @"\" + XPA_CLIENT_IP_MAPPINGS_FILE;
+            return sFilePath + Path.DirectorySeparatorChar + XPA_CLIENT_IP_MAPPINGS_FILE;
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace PriteNia
             }
             // This returns a folder path, not a file, and the TitleBarIcon subfolder itself is not
             // created here; only its parent is.
-            return sFilePath + @"\" + XPA_TITLE_BAR_ICON_FOLDER;
+            return sFilePath + Path.DirectorySeparatorChar + XPA_TITLE_BAR_ICON_FOLDER;
         }
     }
 }

@@ -273,6 +273,13 @@ namespace Obrefen.DotNetServiced.NonComPlus {
 
 
       /// <summary>
+      /// One-argument forms write with this object's logType field.
+      /// </summary>
+      public void logError (string msg) { logError (msg, logType); }
+      public void logWarning (string msg) { logWarning (msg, logType); }
+      public void logInfo (string msg) { logInfo (msg, logType); }
+
+      /// <summary>
       /// Like the other writers, failures of the caught kinds are swallowed.
       /// </summary>
       public void logWarning (string msg, int logType) {

@@ -11,8 +11,6 @@ using System.Diagnostics;
 using System.DirectoryServices;
 using System.Management;
 using Microsoft.Win32;
-using Obrefen.DotNetServiced.Contract;
-using Security;
 using Obrefen.GARDETRA.XDM.Utils;
 
 namespace Obrefen.DotNetServiced.NonComPlus

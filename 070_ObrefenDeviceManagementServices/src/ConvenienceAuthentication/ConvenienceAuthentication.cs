@@ -8,7 +8,6 @@ using System.ServiceModel.Channels;
 using System.Text.RegularExpressions;
 using Obrefen.DeviceManagement.Business;
 
-using Obrefen.DeviceManagement.Business.Configurations;
 using Obrefen.DeviceManagement.Business.Devices;
 using Obrefen.DeviceManagement.Business.GlobalSettings;
 using Obrefen.DeviceManagement.Business.Logging;
@@ -19,6 +18,7 @@ using MimeZo.SecurityProvider;
 
 namespace Obrefen.DeviceManagement.Services.ConvenienceAuthentication
 {
+    using Device = Obrefen.DeviceManagement.Entities.Devices.Device;
     [ServiceBehavior]
     public class ConvenienceAuthentication : SmartAuthenticationServerPort
     {

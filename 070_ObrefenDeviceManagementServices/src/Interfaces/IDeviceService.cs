@@ -7,6 +7,7 @@ using Obrefen.DeviceManagement.Services.ErrorHandling;
 
 namespace Obrefen.DeviceManagement.Services.Interfaces
 {
+    using Device = Obrefen.DeviceManagement.Entities.Devices.Device;
     /// <summary>
     /// WCF contract for device lookups; each operation may report failures to clients as a
     /// CustomFaultException fault.

@@ -6,6 +6,7 @@ using System;
 
 namespace Obrefen.DeviceManagement.Services.Interfaces
 {
+    using User = Obrefen.DeviceManagement.Entities.Users.User;
     /// <summary>
     /// WCF contract for user lookup and updates; failures reach clients as a CustomFaultException
     /// fault.

@@ -143,5 +143,13 @@ namespace Obrefen.DeviceManagement.Services.Interfaces {
             InitAuthenticationSessionResponse retVal = ((SmartAuthenticationServerPort)(this)).InitAuthenticationSession(inValue);
             return retVal.VoidResponse;
         }
+
+        public void UnrecognizedMessageHandler(System.ServiceModel.Channels.Message msg) {
+            base.Channel.UnrecognizedMessageHandler(msg);
+        }
+
+        public string SayHello(string msg) {
+            return base.Channel.SayHello(msg);
+        }
     }
 }

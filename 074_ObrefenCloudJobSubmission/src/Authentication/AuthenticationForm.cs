@@ -328,26 +328,26 @@ namespace Obrefen.Cloud.JobSubmission.Authentication {
         this.ShowError(ex.Message);
 
         // Just logging as the same message as displayed
-        ClientLogger.Log(string.Format("Authentication error {0}", ex), "JobSubmission", ClientLogLevel.Basic);
+        ClientLogger.Log(string.Format("Authentication error {0}", ex), "JobSubmission", ClientLogLevel.Information);
       }
       catch (AdalException ex)
       {
         this.ShowError(ex.Message);
 
         // Just logging as the same message as displayed
-        ClientLogger.Log(string.Format("Authentication error {0}", ex), "JobSubmission", ClientLogLevel.Basic);
+        ClientLogger.Log(string.Format("Authentication error {0}", ex), "JobSubmission", ClientLogLevel.Information);
       }
       catch (IgnorableException ex)
       {
         // These erorrs do not require any UI messaging as they are only made from interactive authentication
-        ClientLogger.Log(string.Format("Authentication error occurred as part of cancelling authentication flow {0}", ex), "JobSubmission", ClientLogLevel.Basic);
+        ClientLogger.Log(string.Format("Authentication error occurred as part of cancelling authentication flow {0}", ex), "JobSubmission", ClientLogLevel.Information);
       }
       catch (Exception ex)
       {
         this.ShowError(Obrefen.Cloud.CommonVPClient.Properties.Strings.SDE_UNEXPECTED_ERROR_OCCURRED);
 
         // Log failures for our review, but don't show to the user
-        ClientLogger.Log(string.Format("Authentication error {0}", ex), "JobSubmission", ClientLogLevel.Basic);
+        ClientLogger.Log(string.Format("Authentication error {0}", ex), "JobSubmission", ClientLogLevel.Information);
       }
       finally
       {
@@ -373,7 +373,7 @@ namespace Obrefen.Cloud.JobSubmission.Authentication {
         return false;
       }
 
-      if (this._authenticationResponse.SamlAuthRequest.IdpSsoBinding != SamlBinding.Post)
+      if (this._authenticationResponse.SamlAuthRequest.IdpSsoBinding != SamlBinding.HttpPost)
       {
         Logger.LogError($"Unsupported SAML IDP SSO Binding: {this._authenticationResponse.SamlAuthRequest.IdpSsoBinding}.  Falling back to standard login.");
         return false;

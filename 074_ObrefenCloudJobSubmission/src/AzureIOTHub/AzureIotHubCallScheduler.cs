@@ -17,10 +17,10 @@ namespace Obrefen.Cloud.JobSubmission.AzureIOTHub
         private const string LOG_CATEGORY = "IoTHub";
 
         private readonly ConcurrentQueue<JobReleaseContext> _taskQueue;
-        private Task _dequeueTask;
+        private System.Threading.Tasks.Task _dequeueTask;
 
         private readonly ConcurrentQueue<BatchJobReleaseMessage> _batchJobTaskQueue;
-        private Task _dequeueBatchJobTask;
+        private System.Threading.Tasks.Task _dequeueBatchJobTask;
         private string _cloudWebServiceUrl;
 
         public AzureIotHubCallScheduler()
@@ -39,7 +39,7 @@ namespace Obrefen.Cloud.JobSubmission.AzureIOTHub
                 // running, the item just queued is picked up by that loop.
                 if (IsTaskFinished())
                 {
-                    _dequeueTask = new Task(RunSchedule);
+                    _dequeueTask = new System.Threading.Tasks.Task(RunSchedule);
                     _dequeueTask.Start();
                 }
             }
@@ -86,7 +86,7 @@ namespace Obrefen.Cloud.JobSubmission.AzureIOTHub
                 }
 
                 // The returned task is not awaited, so this line adds no pause between items.
-                Task.Delay(10).ConfigureAwait(false);
+                System.Threading.Tasks.Task.Delay(10).ConfigureAwait(false);
             }
         }
 
@@ -99,7 +99,7 @@ namespace Obrefen.Cloud.JobSubmission.AzureIOTHub
                     // The service URL is read once per drain loop and used for every batch that
                     // loop handles.
                     _cloudWebServiceUrl = LocalUser.GetCloudServiceUrl();
-                    _dequeueBatchJobTask = new Task(RunBatchJobSchedule);
+                    _dequeueBatchJobTask = new System.Threading.Tasks.Task(RunBatchJobSchedule);
                     _dequeueBatchJobTask.Start();
                 }
             }
@@ -132,12 +132,12 @@ namespace Obrefen.Cloud.JobSubmission.AzureIOTHub
                 }
                 catch (Exception e)
                 {
-                    ClientLogger.LogExceptionWithPrefix(LoggerPrefixes.pl, e,
+                    ClientLogger.LogExceptionWithPrefix(LoggerPrefixes.AzureIotHub, e,
                         $"failed to batch message:[job1={batchJobMessage.Jobs[0].SerializeToLog()}][total={batchJobMessage.Jobs.Length}]",
                         LOG_CATEGORY);
                 }
                 
-                Task.Delay(10).ConfigureAwait(false);
+                System.Threading.Tasks.Task.Delay(10).ConfigureAwait(false);
             }
         }
 

@@ -55,7 +55,7 @@ namespace Obrefen.Cloud.JobSubmission.AzureIOTHub
             }
             catch(Exception e)
             {
-                ClientLogger.LogExceptionWithPrefix(CommonVPClient.LoggerPrefixes.pl, e,
+                ClientLogger.LogExceptionWithPrefix(CommonVPClient.LoggerPrefixes.AzureIotHub, e,
                                         "TryReleaseBatchJob [payload=" + _rawMessage.Payload + "]",
                                         LOG_CATEGORY);
 

@@ -22,7 +22,7 @@ namespace JobSubmission
                     var dirFiles = dirInfo.GetFiles();
                     foreach (var file in dirFiles)
                     {
-                        ClientLogger.Log(string.Format("File Name Moving to RoamingDirectory: -- {0}", file.Name), "Program", ClientLogLevel.Info);
+                        ClientLogger.Log(string.Format("File Name Moving to RoamingDirectory: -- {0}", file.Name), "Program", ClientLogLevel.Information);
                         // When roaming already holds a file of this name, the roaming copy wins
                         // and the local one is deleted, not merged.
                         if (!File.Exists(Path.Combine(LocalUser.GetRootRoamingDirectoryPath(), file.Name)))
@@ -34,7 +34,7 @@ namespace JobSubmission
                         }
                         else
                         {
-                            ClientLogger.Log(string.Format("Deleteing File Name from Local directory: -- {0}", file.Name), "Program", ClientLogLevel.Info);
+                            ClientLogger.Log(string.Format("Deleteing File Name from Local directory: -- {0}", file.Name), "Program", ClientLogLevel.Information);
                             File.SetAttributes(file.FullName, FileAttributes.Normal);
                             File.Delete(file.FullName);
                         }
@@ -49,12 +49,12 @@ namespace JobSubmission
                         // folder is deleted recursively.
                         if (!Directory.Exists(Path.Combine(LocalUser.GetRootRoamingDirectoryPath(), dir.Name)))
                         {
-                            ClientLogger.Log(string.Format("Folder Name Moving to RoamingDirectory: -- {0}", dir.Name), "Program", ClientLogLevel.Info);
+                            ClientLogger.Log(string.Format("Folder Name Moving to RoamingDirectory: -- {0}", dir.Name), "Program", ClientLogLevel.Information);
                             dir.MoveTo(Path.Combine(LocalUser.GetRootRoamingDirectoryPath(), dir.Name));
                         }
                         else
                         {
-                            ClientLogger.Log(string.Format("Deleteing Folder Name from Local directory: -- {0}", dir.Name), "Program", ClientLogLevel.Info);
+                            ClientLogger.Log(string.Format("Deleteing Folder Name from Local directory: -- {0}", dir.Name), "Program", ClientLogLevel.Information);
                             Directory.Delete(dir.FullName, true);
                         }
                     }

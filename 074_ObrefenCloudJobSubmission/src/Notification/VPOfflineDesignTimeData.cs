@@ -177,7 +177,7 @@ namespace Obrefen.Cloud.JobSubmission.Notification
             {
                 Thread.Sleep(5000);
                 // Any PrintCode other than Success is shown as failed.
-                if (value.PrintCode == PrintDirectError.Success)
+                if (value.PrintCode == PrintDirectError.OK)
                 {
                     PrintStatusImage = "../Resources/icon_success_48.png";
                     PrintStatusMessage = Strings.SDE_PRINTING + " " + Strings.SDE_COMPLETED;

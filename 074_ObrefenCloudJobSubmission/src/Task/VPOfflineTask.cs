@@ -111,7 +111,7 @@ namespace Obrefen.Cloud.JobSubmission.Task
 					// (PrintingProcessing) also counts as Print.
 					if (this.PrintingStatus != VPOfflinePrintingStatus.PrintingIgnored)
 					{
-						uploadResult = new JobOfflineActionResult() { Action = JobOfflineActionEnum.Print };
+						uploadResult = new JobOfflineActionResult() { Action = JobOfflineActionEnum.DirectPrint };
 					}
 					// Succeed is always true; a dialog failure only shows up as the Upload
 					// fallback above.
@@ -202,10 +202,10 @@ namespace Obrefen.Cloud.JobSubmission.Task
 			// ShowDialog.
 			if (usingTask == 0)
 			{
-				return VirtualPrintTaskState.Idle;
+				return VirtualPrintTaskState.Ready;
 			}
 
-			return VirtualPrintTaskState.Busy;
+			return VirtualPrintTaskState.Running;
 		}
 
 		public override void Dispose()
@@ -234,13 +234,13 @@ namespace Obrefen.Cloud.JobSubmission.Task
 			get
 			{
 				string unableInternet = string.Empty;
-				// Job statuses other than Failed and Successful give an empty label.
+				// Job statuses other than the two offline ones give an empty label.
 				switch (base.TaskData.JobStatus)
 				{
-					case JobSubmissionStatusType.Failed:
+					case JobSubmissionStatusType.OfflineCloud:
 						unableInternet = $"{JobDocumentName} - {string.Format(CommonVPClient.Properties.Strings.SDE_UNABLE_SEND_DOCUMENT, MainApplicationContext.ObrefenCloudServicesName)}";
 						break;
-					case JobSubmissionStatusType.Successful:
+					case JobSubmissionStatusType.OfflineWeb:
 						unableInternet = $"{JobDocumentName} - {CommonVPClient.Properties.Strings.SDE_UNABLE_SEND_DOCUMENT1}";
 						break;
 				}
@@ -314,7 +314,7 @@ namespace Obrefen.Cloud.JobSubmission.Task
 				// Image, message and status are updated before the value is stored and PrintResult
 				// is raised. Listeners of PrintResult therefore already see the final status. Any
 				// code other than Success counts as failed.
-				if (value.PrintCode == PrintDirectError.Success)
+				if (value.PrintCode == PrintDirectError.OK)
 				{
 					PrintStatusImage = "../Resources/icon_success_48.png";
 					PrintStatusMessage = CommonVPClient.Properties.Strings.SDE_PRINTING + " " + CommonVPClient.Properties.Strings.SDE_COMPLETE2;

@@ -27,7 +27,10 @@ namespace Obrefen.Cloud.CommonVPClient.Notification
         /// </summary>
         None = 0,
         Upload = 1,
-        Print = 2
+        Print = 2,
+        Show = 3,
+        OfflinePrinting = 4,
+        Ignored = 5
     }
 
     /// <summary>

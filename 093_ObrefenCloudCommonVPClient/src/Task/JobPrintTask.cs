@@ -11,10 +11,12 @@ namespace Obrefen.Cloud.CommonVPClient.Task
 {
     /// <summary>
     /// Submits one ready job folder through JobSubmitter and reports the outcome as its completed
-    /// event (the dispatcher passes it on as the job's notification). A submitted job's folder is
-    /// removed, unless it is held for later release (its content is then uploaded from it by another task). A job that could
-    /// not reach the cloud stays for the next poll; when the user has printers for direct print,
-    /// the offline dialog is offered for it.
+    /// event (the dispatcher passes it on as the job's notification). The folder is removed once
+    /// the job is done with: submitted, or failed for good. It stays when the job is to be tried
+    /// again (after the user signs in, or on a later poll when the cloud could not be reached) and
+    /// when it is held for later release (another task uploads its content from it). For a job that
+    /// could not reach the cloud, the offline dialog is offered when the user has printers for
+    /// direct print.
     /// </summary>
     public class JobPrintTask : VirtualPrintTask
     {
@@ -63,10 +65,22 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 {
                     JSON.Write(Path.Combine(jobFolder, DirectPrintDevicesFileName), forPrint);
                     File.WriteAllText(Path.Combine(jobFolder, ConvertedJob.OfflineLockFileName), string.Empty);
-                    _dispatcher.ShowOfflineDialog(new VPNotificationTaskData { Action = VPNotificationAction.Print, JobFolder = jobFolder, JobStatus = status.Status });
+                    _dispatcher.ShowOfflineDialog(new VPNotificationTaskData { Action = VPNotificationAction.Show, JobFolder = jobFolder, JobStatus = status.Status });
                 }
 
                 return;
+            }
+
+            switch (status.Status)
+            {
+                // Tried again after the user signs in, or on a later poll.
+                case JobSubmissionStatusType.AuthenticationError:
+                case JobSubmissionStatusType.AuthenticationErrorForHomeWorker:
+                case JobSubmissionStatusType.NetworkError:
+                case JobSubmissionStatusType.NetworkErrorForHomeWorker:
+                case JobSubmissionStatusType.OfflineCloudForHomeWorker:
+                case JobSubmissionStatusType.OfflineWebForHomeWorker:
+                    return;
             }
 
             // A retained job's content is uploaded later from this folder by its own task.

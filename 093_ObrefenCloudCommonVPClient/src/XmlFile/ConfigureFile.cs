@@ -5,7 +5,8 @@ using System.Runtime.Serialization;
 namespace Obrefen.Cloud.CommonVPClient.XmlFile
 {
     /// <summary>
-    /// The machine-wide configuration written at install time: the account the client belongs to.
+    /// The machine-wide configuration written at install time: the account the client belongs to and
+    /// whether sign-in is locked to it.
     /// </summary>
     public class ConfigureFile : JsonFormatFile<AccountConfigure>
     {
@@ -22,5 +23,11 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
     {
         [DataMember]
         public Guid? AccountId { get; set; }
+
+        /// <summary>
+        /// True when only users of this account may sign in on this machine.
+        /// </summary>
+        [DataMember]
+        public bool AccountLock { get; set; }
     }
 }

@@ -6,6 +6,7 @@ using System.ServiceProcess;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
 using Obrefen.Installer.Platform.Core.Prerequisites;
+using static Obrefen.Installer.Platform.Core.Internationalization;
 using System.IO;
 using System.Management;
 using System.Reflection;
@@ -191,7 +192,7 @@ namespace Controller
                 try
                 {
                     // get version of this machine
-                    MDACversionDetected = Helpers.VersionToLong(Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\DataAccess").GetValue("FullInstallVer").ToString());
+                    MDACversionDetected = Helpers.VersionToLong(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\DataAccess").GetValue("FullInstallVer").ToString());
                 }
                 catch (Exception ex)
                 {
@@ -278,7 +279,7 @@ namespace Controller
                     using (ManagementObject selectedObject = new ManagementObject(string.Format("Win32_Service.Name=\"{0}\"", "NetPipeActivator")))
                     {
                         // The service is stopped before its start mode is set to Disabled.
-                        Services.StopService(ServiceName);
+                        Services.StopService(ServiceName, 30);
 
                         //  change service's start key to disabled
                         selectedObject.InvokeMethod("ChangeStartMode", new object[] { "Disabled" });

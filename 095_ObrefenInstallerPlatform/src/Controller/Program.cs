@@ -127,7 +127,7 @@ namespace Controller
                 Log.OutputHeader("[Controller Start]");
 
                 //Attempt to determine parent window handle
-                System.Diagnostics.Process parent = Obrefen.Installer.Platform.Core.Process.GetParentProcess();
+                System.Diagnostics.Process parent = Obrefen.Installer.Platform.Core.ProcessHelper.GetParentProcess();
                 // The parent's window is used as owner only in a bootstrapped prereq check;
                 // otherwise dialogs have no owner window.
                 if (null != parent)
@@ -656,7 +656,7 @@ namespace Controller
                         // "C:\Apps\Tool\". The default folder below is given the same ending.
                         if (!InstallDir.EndsWith(@"\"))
                         {
-                            UiInputs["Installdir"] = UiInputs["Installdir"] + Path.DirectorySeparatorChar;
+                            UiInputs["Installdir"] = UiInputs["Installdir"] + Path.DirectorySeparatorChar.ToString();
                             InstallDir = InstallDir + Path.DirectorySeparatorChar;
                         }
                         Log.Output("Use passed in installdir: " + InstallDir);

@@ -90,7 +90,7 @@ namespace Obrefen.Installer.Platform.Core
                         {
                             // Kill is requested by process name, so any other process sharing that
                             // name can be affected.
-                            Process.KillWithLogging(process.ProcessName, (int)TimeSpan.FromMinutes(1).TotalMilliseconds);
+                            ProcessHelper.KillWithLogging(process.ProcessName, (int)TimeSpan.FromMinutes(1).TotalMilliseconds);
                         }
                         catch
                         {

@@ -37,13 +37,13 @@ namespace Obrefen.Installer.Platform.Core
 
             if (!matchingResources.Any())
             {
-                LoggingClass.logger.OutputWarning(string.Format("GetFullResourceName: No embedded resources of Assembly '{0}' have a name that contains '{1}'. Return empty string.", assembly.FullName, nameContains), callingMethod: 3);
+                LoggingClass.logger.OutputWarning(string.Format("GetFullResourceName: No embedded resources of Assembly '{0}' have a name that contains '{1}'. Return empty string.", assembly.FullName, nameContains), verbosity: 3);
                 return string.Empty;
             }
 
             if (matchingResources.Count > 1)
             {
-                LoggingClass.logger.OutputWarning(string.Format("GetFullResourceName: Multiple embedded resources of Assembly '{0}' have names that contain '{1}'. Return empty string.", assembly.FullName, nameContains), callingMethod: 3);
+                LoggingClass.logger.OutputWarning(string.Format("GetFullResourceName: Multiple embedded resources of Assembly '{0}' have names that contain '{1}'. Return empty string.", assembly.FullName, nameContains), verbosity: 3);
                 return string.Empty;
             }
 
@@ -70,7 +70,7 @@ namespace Obrefen.Installer.Platform.Core
             }
             catch (Exception ex)
             {
-                LoggingClass.logger.OutputError("[AssemblyHelper.GetResourceNames] Return empty list due to Exception: " + ex.Message, callingMethod: 3);
+                LoggingClass.logger.OutputError("[AssemblyHelper.GetResourceNames] Return empty list due to Exception: " + ex.Message, verbosity: 3);
                 return new List<string>();
             }
         }
@@ -95,7 +95,7 @@ namespace Obrefen.Installer.Platform.Core
             }
             catch (Exception ex)
             {
-                LoggingClass.logger.OutputError("[AssemblyHelper.GetResourceNames] Return empty list due to Exception: " + ex.Message, callingMethod: 3);
+                LoggingClass.logger.OutputError("[AssemblyHelper.GetResourceNames] Return empty list due to Exception: " + ex.Message, verbosity: 3);
                 return new List<string>();
             }
         }
@@ -138,11 +138,11 @@ namespace Obrefen.Installer.Platform.Core
         /// </summary>
         public static string ExtractFileResource(Assembly assembly, string resourceNameContains, string targetDirectory, string targetFileName)
         {
-            LoggingClass.logger.Output("[AssemblyHelper.ExtractResource]", callingMethod: 3);
-            LoggingClass.logger.Output(string.Format("{0} = {1}", nameof(assembly), assembly == null ? string.Empty : assembly.FullName), callingMethod: 3);
-            LoggingClass.logger.Output(string.Format("{0} = {1}", nameof(resourceNameContains), resourceNameContains), callingMethod: 3);
-            LoggingClass.logger.Output(string.Format("{0} = {1}", nameof(targetDirectory), targetDirectory), callingMethod: 3);
-            LoggingClass.logger.Output(string.Format("{0} = {1}", nameof(targetFileName), targetFileName), callingMethod: 3);
+            LoggingClass.logger.Output("[AssemblyHelper.ExtractResource]", verbosity: 3);
+            LoggingClass.logger.Output(string.Format("{0} = {1}", nameof(assembly), assembly == null ? string.Empty : assembly.FullName), verbosity: 3);
+            LoggingClass.logger.Output(string.Format("{0} = {1}", nameof(resourceNameContains), resourceNameContains), verbosity: 3);
+            LoggingClass.logger.Output(string.Format("{0} = {1}", nameof(targetDirectory), targetDirectory), verbosity: 3);
+            LoggingClass.logger.Output(string.Format("{0} = {1}", nameof(targetFileName), targetFileName), verbosity: 3);
 
             // expected scenario, event has not been raised so returned file path should be empty
             string resourceFilePath = string.Empty;
@@ -151,25 +151,25 @@ namespace Obrefen.Installer.Platform.Core
 
             if (assembly == null)
             {
-                LoggingClass.logger.OutputWarning("Cannot extract resource: Assembly not specified.", callingMethod: 3);
+                LoggingClass.logger.OutputWarning("Cannot extract resource: Assembly not specified.", verbosity: 3);
                 return resourceFilePath;
             }
 
             if (string.IsNullOrWhiteSpace(resourceNameContains))
             {
-                LoggingClass.logger.OutputWarning(string.Format("Cannot extract resource from assembly '{0}': Resource name not specified.", assembly.FullName), callingMethod: 3);
+                LoggingClass.logger.OutputWarning(string.Format("Cannot extract resource from assembly '{0}': Resource name not specified.", assembly.FullName), verbosity: 3);
                 return resourceFilePath;
             }
 
             if (string.IsNullOrWhiteSpace(targetDirectory))
             {
-                LoggingClass.logger.OutputWarning(string.Format("Cannot extract resource from assembly '{0}': Target directory not specified.", assembly.FullName), callingMethod: 3);
+                LoggingClass.logger.OutputWarning(string.Format("Cannot extract resource from assembly '{0}': Target directory not specified.", assembly.FullName), verbosity: 3);
                 return resourceFilePath;
             }
 
             if (string.IsNullOrWhiteSpace(targetFileName))
             {
-                LoggingClass.logger.OutputWarning(string.Format("Cannot extract resource from assembly '{0}': Target Filename not specified.", assembly.FullName), callingMethod: 3);
+                LoggingClass.logger.OutputWarning(string.Format("Cannot extract resource from assembly '{0}': Target Filename not specified.", assembly.FullName), verbosity: 3);
                 return resourceFilePath;
             }
             #endregion
@@ -179,7 +179,7 @@ namespace Obrefen.Installer.Platform.Core
 
             if (string.IsNullOrWhiteSpace(resourceName))
             {
-                LoggingClass.logger.OutputWarning(string.Format("Cannot extract resource from assembly '{0}': Invalid search term '{1}'.", assembly.FullName, resourceNameContains), callingMethod: 3);
+                LoggingClass.logger.OutputWarning(string.Format("Cannot extract resource from assembly '{0}': Invalid search term '{1}'.", assembly.FullName, resourceNameContains), verbosity: 3);
                 return resourceFilePath;
             }
 
@@ -187,7 +187,7 @@ namespace Obrefen.Installer.Platform.Core
             if (!Directory.Exists(targetDirectory))
             {
                 Directory.CreateDirectory(targetDirectory);
-                LoggingClass.logger.Output("Target extraction directory did not exist, was created: " + targetDirectory, callingMethod: 3);
+                LoggingClass.logger.Output("Target extraction directory did not exist, was created: " + targetDirectory, verbosity: 3);
             }
             #endregion
 
@@ -201,21 +201,21 @@ namespace Obrefen.Installer.Platform.Core
                 {
                     if (resource == null)
                     {
-                        LoggingClass.logger.OutputWarning(string.Format("Failed to stream embedded Embedded Assembly Resource '{0}'", resourceName), callingMethod: 3);
+                        LoggingClass.logger.OutputWarning(string.Format("Failed to stream embedded Embedded Assembly Resource '{0}'", resourceName), verbosity: 3);
                         throw new FileNotFoundException("Embedded Assembly Resource not found: " + resourceName);
                     }
 
                     using (var stream = new FileStream(targetFilePath, FileMode.Create, FileAccess.Write))
                     {
                         resource.CopyTo(stream);
-                        LoggingClass.logger.Output(string.Format("Successfully extracted embedded resource '{0}' to: {1}", resourceName, targetFilePath), callingMethod: 3);
+                        LoggingClass.logger.Output(string.Format("Successfully extracted embedded resource '{0}' to: {1}", resourceName, targetFilePath), verbosity: 3);
                         return targetFilePath;
                     }
                 }
             }
             catch (Exception ex)
             {
-                LoggingClass.logger.OutputWarning(string.Format("Failed to extract embedded resource '{0}' from Assembly '{1}' to '{2}'. Exception =  {3}", resourceName, assembly.FullName, targetFilePath, ex.Message), callingMethod: 3);
+                LoggingClass.logger.OutputWarning(string.Format("Failed to extract embedded resource '{0}' from Assembly '{1}' to '{2}'. Exception =  {3}", resourceName, assembly.FullName, targetFilePath, ex.Message), verbosity: 3);
                 return string.Empty;
             }
         }

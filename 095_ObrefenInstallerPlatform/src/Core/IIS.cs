@@ -1382,7 +1382,7 @@ namespace Obrefen.Installer.Platform.Core
             {
                 // A missing InetStp key gives a null key, and the GetValue call then throws. In
                 // that case the result stays empty.
-                RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\InetStp");
+                RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\InetStp");
                 string major = key.GetValue("MajorVersion").ToString();
                 logger.Output("IIS major = " + major);
                 string minor = key.GetValue("MinorVersion").ToString();

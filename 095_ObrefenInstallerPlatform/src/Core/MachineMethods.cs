@@ -32,7 +32,7 @@ namespace Obrefen.Installer.Platform.Core
                 // The trailing separator is trimmed so that a path given with or without a final
                 // backslash matches the same entry.
                 string keyToAdd = val.TrimEnd(Path.DirectorySeparatorChar);
-                RegistryKey reg = Registry.LocalMachine.OpenSubKey(keyPath, true);
+                RegistryKey reg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath, true);
                 // A missing key or value throws NullReferenceException here, which the catch turns
                 // into false.
                 oldVal = reg.GetValue(key).ToString();
@@ -100,7 +100,7 @@ namespace Obrefen.Installer.Platform.Core
                 //Set registry for all users
                 string newVal = "";
                 bool entryFound = false;
-                RegistryKey reg = Registry.LocalMachine.OpenSubKey(keyPath, true);
+                RegistryKey reg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath, true);
                 string[] oldEntries = reg.GetValue(key).ToString().Split(new char[] { ';' });
                 //remove the entry
                 for (int i = 0; i < oldEntries.Length; i++)

@@ -97,7 +97,7 @@ namespace Obrefen.Installer.Platform.Core
                             }
                             else
                             {
-                                logger.Output(string.Format("{0} is not enabled, do not process", p.Controls[index].Name), null, LoggingClass.Logger.LogLevel.DEBUG);
+                                logger.Output(string.Format("{0} is not enabled, do not process", p.Controls[index].Name), null, Logger.LogLevel.DEBUG);
                             }
                         }
                     }

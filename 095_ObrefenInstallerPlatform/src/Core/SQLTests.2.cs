@@ -87,7 +87,7 @@ namespace Obrefen.Installer.Platform.Core
 							// An existing fixed database continues only when upgradeResult is
 							// neither notallowed nor samegrade; those two ask the user and return
 							// the answer, and silent installs return false.
-							if(upgradeResult == SelectedDatabase.UpgradeType.notallowed)
+							if(upgradeResult == SelectedDatabase.UpgradeType.downgrade)
 							{
 								return MessageBox("SDE_FMTSTR_DATABASE_ALREADY", SilentInstall, DatabaseName);
 							}

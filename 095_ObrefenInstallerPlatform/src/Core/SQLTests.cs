@@ -280,7 +280,7 @@ namespace Obrefen.Installer.Platform.Core
                            // continue. Other upgrade types fall through to return true.
                            switch (upgradeResult)
                            {
-                               case (SelectedDatabase.UpgradeType.not_upgradeable):
+                               case (SelectedDatabase.UpgradeType.downgrade):
                                    return SqlDialogs.MessageBox("SDE_FMTSTR_DATABASE_ALREADY", SilentInstall, DatabaseName);
                                case (SelectedDatabase.UpgradeType.samegrade):
                                    return SqlDialogs.MessageBox("SDE_FMTSTR_DATABASE_ALREADY1", SilentInstall, DatabaseName);

@@ -4,12 +4,8 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using CaldaNex.Process.CommunicationProxy;
 
-using Obrefen.GALDELOR.RemoteDeviceManagement.AddressBook.Output;
-using Obrefen.GALDELOR.RemoteDeviceManagement.AddressBook.Input;
 
-using Obrefen.GALDELOR.RemoteDeviceManagement.AddressBook;
 
-using Obrefen.GALDELOR.RemoteDeviceManagement.Security;
 using Obrefen.GALDELOR.RemoteDeviceManagement.Incident;
 
 using System.Xml.Serialization;

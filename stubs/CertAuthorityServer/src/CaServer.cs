@@ -27,6 +27,7 @@ namespace CertAuthorityServer
         private readonly Dictionary<string, string> clients = new Dictionary<string, string>();
         private readonly Dictionary<string, DateTime> tokens = new Dictionary<string, DateTime>();
         private readonly Dictionary<string, IssuedCert> issued = new Dictionary<string, IssuedCert>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<int, X509Certificate> enrolled = new Dictionary<int, X509Certificate>();
         private readonly object sync = new object();
         private readonly SecureRandom random = new SecureRandom();
         private readonly AsymmetricCipherKeyPair caKey;
@@ -107,6 +108,10 @@ namespace CertAuthorityServer
                     body = RequestCert(input, out status);
                 else if (path == RetrievePath)
                     body = RetrieveCert(input, out status);
+                else if (path.StartsWith("ssl/v1/") || path.StartsWith("domain/v1"))
+                    body = InCommon(ctx.Request, path, input, out status);
+                else if (path.StartsWith("sectigo/"))
+                    body = Sectigo(ctx.Request, path, input, out status);
                 else if (path == "ca")
                     body = Convert.ToBase64String(caCert.GetEncoded());
                 else
@@ -239,6 +244,134 @@ namespace CertAuthorityServer
                 form[Uri.UnescapeDataString(k.Replace('+', ' '))] = Uri.UnescapeDataString(v.Replace('+', ' '));
             }
             return form;
+        }
+
+        // InCommon certificate manager API: the Login / Password headers name an API client of the
+        // table; a CSR is enrolled and signed at once, and collected by its ssl id.
+        private string InCommon(HttpListenerRequest request, string path, string input, out int status)
+        {
+            string known;
+            string login = request.Headers["Login"], password = request.Headers["Password"];
+            if (login == null || !clients.TryGetValue(login, out known) || known != password)
+            {
+                status = 401;
+                return "{\"code\":-16,\"description\":\"Unknown user or wrong password\"}";
+            }
+            var js = new JavaScriptSerializer();
+            status = 200;
+            if (path == "domain/v1/count")
+                return "{\"count\":0}";
+            if (path == "ssl/v1/enroll" && request.HttpMethod == "POST")
+            {
+                var req = js.Deserialize<Dictionary<string, object>>(input);
+                string csr = Str(req, "csr");
+                Pkcs10CertificationRequest pkcs10;
+                try
+                {
+                    pkcs10 = (Pkcs10CertificationRequest)new Org.BouncyCastle.OpenSsl.PemReader(new StringReader(csr ?? "")).ReadObject();
+                }
+                catch (Exception) { pkcs10 = null; }
+                if (pkcs10 == null || !pkcs10.Verify())
+                {
+                    status = 400;
+                    return "{\"code\":-3,\"description\":\"The CSR is not valid\"}";
+                }
+                var info = pkcs10.GetCertificationRequestInfo();
+                X509Certificate cert = Sign(info.Subject, pkcs10.GetPublicKey(), caCert.SubjectDN, caKey.Private, false);
+                int id;
+                lock (sync)
+                {
+                    id = enrolled.Count + 1001;
+                    enrolled[id] = cert;
+                }
+                return js.Serialize(new { sslId = id, renewId = Guid.NewGuid().ToString("N") });
+            }
+            int sslId;
+            string[] parts = path.Split('/');
+            X509Certificate found = null;
+            if (int.TryParse(parts[parts.Length - 1], out sslId))
+                lock (sync) enrolled.TryGetValue(sslId, out found);
+            if (found == null)
+            {
+                status = 404;
+                return "{\"code\":-1,\"description\":\"Unknown ssl id\"}";
+            }
+            if (parts.Length == 4 && parts[2] == "collect")
+            {
+                // "x509" gives the certificate with its issuer, "x509CO" the certificate only.
+                string pem = Pem(found);
+                if (request.QueryString["format"] == "x509") pem += Pem(caCert);
+                return pem;
+            }
+            return js.Serialize(new
+            {
+                sslId = sslId,
+                commonName = found.SubjectDN.GetValueList(X509Name.CN).Cast<object>().Select(Convert.ToString).FirstOrDefault(),
+                status = "Issued",
+                serialNumber = found.SerialNumber.ToString(16),
+                certificateDetails = new { issuer = found.IssuerDN.ToString(), subject = found.SubjectDN.ToString() }
+            });
+        }
+
+        // Sectigo enrollment API at sectigo/{customer}/{instance}/certificates: a bearer token from
+        // /token; a CSR is enrolled and signed at once, and downloaded by its certificate id.
+        private string Sectigo(HttpListenerRequest request, string path, string input, out int status)
+        {
+            string auth = request.Headers["Authorization"] ?? "";
+            string token = auth.StartsWith("Bearer ") ? auth.Substring(7) : "";
+            DateTime expiry;
+            lock (sync)
+            {
+                if (!tokens.TryGetValue(token, out expiry) || expiry < DateTime.UtcNow)
+                {
+                    status = 401;
+                    return "{\"code\":\"401\",\"description\":\"Invalid or expired token\"}";
+                }
+            }
+            string[] parts = path.Split('/');
+            status = 200;
+            if (parts.Length == 4 && request.HttpMethod == "POST")
+            {
+                var req = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(input);
+                Pkcs10CertificationRequest pkcs10;
+                try
+                {
+                    pkcs10 = (Pkcs10CertificationRequest)new Org.BouncyCastle.OpenSsl.PemReader(new StringReader(Str(req, "csr") ?? "")).ReadObject();
+                }
+                catch (Exception) { pkcs10 = null; }
+                if (pkcs10 == null || !pkcs10.Verify())
+                {
+                    status = 400;
+                    return "{\"code\":\"400\",\"description\":\"The CSR is not valid\"}";
+                }
+                X509Certificate cert = Sign(pkcs10.GetCertificationRequestInfo().Subject, pkcs10.GetPublicKey(), caCert.SubjectDN, caKey.Private, false);
+                int id;
+                lock (sync)
+                {
+                    id = enrolled.Count + 1001;
+                    enrolled[id] = cert;
+                }
+                return "{\"certId\":\"" + id + "\",\"code\":\"0\",\"description\":\"Issued\"}";
+            }
+            int certId;
+            X509Certificate found = null;
+            if (parts.Length == 5 && int.TryParse(parts[4], out certId))
+                lock (sync) enrolled.TryGetValue(certId, out found);
+            if (found == null)
+            {
+                status = 404;
+                return "{\"code\":\"404\",\"description\":\"Unknown certificate id\"}";
+            }
+            return Pem(found) + Pem(caCert);
+        }
+
+        private static string Pem(X509Certificate cert)
+        {
+            var sw = new StringWriter();
+            var writer = new Org.BouncyCastle.OpenSsl.PemWriter(sw);
+            writer.WriteObject(cert);
+            writer.Writer.Flush();
+            return sw.ToString();
         }
 
         private static string Result(int code, string message, string appCode, string attrName, string attrValue)

@@ -4,7 +4,6 @@ using System.Collections;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.DynamicSqlGenerator;
 using System.Data.SqlTypes;
-using Obrefen.CWW.CWWLib.ConfigSet;
 using System.Reflection;
 using Obrefen.CWW.CWWLib.Objects.ConfigSet;
 using System.Linq;

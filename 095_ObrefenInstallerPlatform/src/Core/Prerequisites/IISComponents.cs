@@ -75,7 +75,7 @@ namespace Obrefen.Installer.Platform.Core.Prerequisites
         {
             try
             {
-                String value = Registry.ReadValue(RegistryHive.LocalMachine, InstallerTeamLocation, ValueKeyName).ToString();
+                String value = Registry.ReadValue(RegistryHive.LocalMachine, InstallerTeamLocation, ValueKeyName, false).ToString();
                 // A null Value throws here as well and so also counts as no bypass.
                 if ((!String.IsNullOrEmpty(value)) && (value.ToLower() == Value.ToLower()))
                 {

@@ -92,7 +92,7 @@ namespace Obrefen.Installer.Platform.Core.Prerequisites
                 if (RequireSSIS2012(false))
                 {
                     //Registry: "SSIS_2012"
-                    using (RegistryKey myKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Microsoft SQL Server\\110\\SSIS\\Setup\\DeploymentWizardPath", false))
+                    using (RegistryKey myKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Microsoft SQL Server\\110\\SSIS\\Setup\\DeploymentWizardPath", false))
                     {
                         if (myKey != null)
                         {
@@ -113,7 +113,7 @@ namespace Obrefen.Installer.Platform.Core.Prerequisites
                 if (RequireSSIS2016(false))
                 {
                     //Registry: "SSIS_2016"
-                    using (RegistryKey myKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Microsoft SQL Server\\130\\SSIS\\Setup\\DeploymentWizardPath", false))
+                    using (RegistryKey myKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Microsoft SQL Server\\130\\SSIS\\Setup\\DeploymentWizardPath", false))
                     {
                         if (myKey != null)
                         {
@@ -130,7 +130,7 @@ namespace Obrefen.Installer.Platform.Core.Prerequisites
                 if (RequireSSIS2019(false))
                 {
                     //Registry: "SSIS_2019"
-                    using (RegistryKey myKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Microsoft SQL Server\\150\\SSIS\\Setup\\DeploymentWizardPath", false))
+                    using (RegistryKey myKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Microsoft SQL Server\\150\\SSIS\\Setup\\DeploymentWizardPath", false))
                     {
                         if (myKey != null)
                         {

@@ -1040,7 +1040,7 @@ namespace Obrefen.Installer.Platform.Core.Prerequisites
 								// The process is killed by its name, with a 30-second wait passed
 								// as the second argument. Any exception from this is only logged,
 								// because the method already reports the timeout as -1.
-								Process.KillWithLogging(proc.ProcessName, (int) TimeSpan.FromSeconds(30).TotalMilliseconds);
+								ProcessHelper.KillWithLogging(proc.ProcessName, (int) TimeSpan.FromSeconds(30).TotalMilliseconds);
 							}
 							catch(Exception ex)
 							{

@@ -620,7 +620,7 @@ namespace Obrefen.Installer.Platform.Core.UI
             // The form is mirrored when the UI culture's script runs right to left, and child
             // controls inherit RightToLeft.
             if (UICultureInfo.TextInfo.IsRightToLeft)
-                RightToLeft = RightToLeft.Yes;
+                RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 
             // This must come before the handler call below. The handler reads the button texts and
             // MessageBoxButtons, which stays null until this assigns it.

@@ -54,7 +54,9 @@ namespace Obrefen.Installer.Platform.Core.UI
         Violet,     // To be designed
         Orange,     // To be designed
         Charcoal,   // To be designed
-        XSUStyle    // The basic style currently in place.
+        XSUStyle,    // The basic style currently in place.
+        _undefined = -1,    // not set: inherit from the UIManager
+        NotSet = _undefined
     }
 
     /// <summary>
@@ -93,6 +95,8 @@ namespace Obrefen.Installer.Platform.Core.UI
         /// them.
         /// </summary>
         Basic = 3,
-        Silent = 4
+        Silent = 4,
+        _undefined = -1,    // not set: inherit from the UIManager
+        NotSet = _undefined
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Asset;
-using Microsoft.VisualStudio.TestTools.UnitTesting;
 
 namespace CWWService.Test
 {

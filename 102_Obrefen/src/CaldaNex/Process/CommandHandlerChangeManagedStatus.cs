@@ -10,7 +10,6 @@ using System.Security;
 using System.Security.Cryptography;
 using System.Management;
 using CaldaNex.Process.DeviceManager;
-using CaldaNex.ContstantsLib;
 using Obrefen.Net.Mdt.MdtClient;
 
 namespace CaldaNex.Process 

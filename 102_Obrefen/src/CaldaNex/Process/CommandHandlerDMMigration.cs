@@ -13,6 +13,7 @@ using MimeZo.Services.API.Client;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using CaldaNex.Process.CommunicationProxy;
 using CaldaNex.Utilities;
+using CommandType = Obrefen.GALDELOR.RemoteDeviceManagement.CommandType;
 
 namespace CaldaNex.Process
 {

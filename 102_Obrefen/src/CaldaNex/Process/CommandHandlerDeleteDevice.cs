@@ -6,8 +6,8 @@ using System.Data;
 using System.Data.SqlClient;
 using CaldaNex.Utilities;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
+using CommandType = Obrefen.GALDELOR.RemoteDeviceManagement.CommandType;
 
 namespace CaldaNex.Process
 {

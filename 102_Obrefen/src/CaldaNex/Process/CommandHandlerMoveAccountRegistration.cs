@@ -5,8 +5,8 @@ using System.Data;
 using System.ServiceModel;
 using System.Security.Cryptography;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
+using CommandType = Obrefen.GALDELOR.RemoteDeviceManagement.CommandType;
 
 namespace CaldaNex.Process
 {

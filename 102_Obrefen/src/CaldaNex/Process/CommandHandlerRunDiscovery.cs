@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Common;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using Obrefen.CWW.CWWLib;
-using Obrefen.GALDELOR.CWW.DataAccess;
 using Obrefen.CWW.Discovery;
 using System.Net.Sockets;
 using System.Web.Services.Protocols;
@@ -11,14 +10,11 @@ using System.Web;
 using System.Net;
 using System.Transactions;
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.CWW.Discovery.Interfaces.DataObjects;
-using Obrefen.GALDELOR.CWW.BusinessLogic;
 using CaldaNex.Utilities;
-using Obrefen.CWW.AssetManager;
-using Obrefen.Net.DiscoveryWebApp;
 using System.Runtime.Remoting;
 using System.Net.Http;
 using System.Security;
+using CommandType = Obrefen.GALDELOR.RemoteDeviceManagement.CommandType;
 
 namespace CaldaNex.Process
 {

@@ -5,6 +5,7 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using Obrefen.CWW.CWWLib;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
+using CommandType = Obrefen.GALDELOR.RemoteDeviceManagement.CommandType;
 
 namespace CaldaNex.Process
 {

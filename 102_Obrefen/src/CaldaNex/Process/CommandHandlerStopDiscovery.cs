@@ -5,21 +5,16 @@ using System.Data.SqlClient;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using Obrefen.CWW.CWWLib;
 
-using Obrefen.GALDELOR.CWW.DataAccess;
 
-using Obrefen.CWW.Discovery.Interfaces.DataObjects;
 
-using XrxEvent;
 using CaldaNex.Utilities;
 using System.Web.Services.Protocols;
 using System.Net.Sockets;
 using System.Net;
 using System.Transactions;
-using Obrefen.GALDELOR.CWW.BusinessLogic;
-using Obrefen.CWW.AssetManager;
-using Obrefen.Net.DiscoveryWebApp;
 using System.Runtime.Remoting;
 using System.Security;
+using CommandType = Obrefen.GALDELOR.RemoteDeviceManagement.CommandType;
 
 namespace CaldaNex.Process
 {

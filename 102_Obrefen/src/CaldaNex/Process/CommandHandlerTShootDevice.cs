@@ -10,7 +10,6 @@ using System.Xml;
 using System.Configuration;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Services;
 using CaldaNex.Utilities;

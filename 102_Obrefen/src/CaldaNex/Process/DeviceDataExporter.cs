@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using Obrefen.CWW.CWWLib;
-using Obrefen.GALDELOR.LoggerNS;
 using CaldaNex.ConstantsLib;
 using CaldaNex.Utilities;
 using System.Collections;

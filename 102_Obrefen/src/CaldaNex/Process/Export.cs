@@ -9,17 +9,14 @@ using Obrefen.Net.Address;
 using System.Collections;
 using System.Data;
 using CaldaNex.Utilities;
-using CaldaNex.ContstantsLib;
 using System.Data.SqlClient;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using System;
 using System.IO.Compression;
-using Obrefen.Net.Mdt.MdtClientInterfaces35;
 using CaldaNex.Process.DDFF;
 using Microsoft.Win32;
 using System.Transactions;
-using MimeZo.Business;
+using PrinterQueue = Obrefen.GALDELOR.RemoteDeviceManagement.PrinterQueue;
 
 namespace CaldaNex.Process
 {

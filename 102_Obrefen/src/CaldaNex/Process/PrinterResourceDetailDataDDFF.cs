@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using CaldaNex.Process.DDFF;
+using PrinterResourceDetailType = CaldaNex.Process.DDFF.PrinterResourceDetailType;
 
 namespace CaldaNex.Process
 {

@@ -7,8 +7,6 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.XrxDiscoveryConst;
-using Obrefen.CWW.Discovery.Meters;
-using Obrefen.CWW.Discovery.DiscoveryDBLib;
 using CaldaNex.Process.DeviceManager;
 using System.IO;
 

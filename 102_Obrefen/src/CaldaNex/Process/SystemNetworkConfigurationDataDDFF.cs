@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib;
-using Obrefen.GALDELOR.LoggerNS;
 using CaldaNex.Process.DDFF;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Reflection;
 using Obrefen.CWW.CWWLib;
-using Obrefen.GALDELOR.LoggerNS;
 using CaldaNex.Process.DDFF;
 using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.GALDELOR.RemoteDeviceManagement;

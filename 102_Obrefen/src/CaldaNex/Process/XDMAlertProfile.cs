@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using Obrefen.CWW.CWWLib;
-using Obrefen.MPM.Common;
-using Obrefen.GARDETRA.Core;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 
 namespace CaldaNex.Process

@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 using System.Runtime.Serialization.Json;
 using CaldaNex.Utilities;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
-using Obrefen.GALDELOR.RemoteDeviceManagement.Commands;
 
 namespace CaldaNex.Process
 {

@@ -2,7 +2,6 @@ using System.Data;
 using System.Collections.Generic;
 using System;
 using System.Data.SqlClient;
-using Obrefen.VELVELIN.VELVELINLib.interfaces;
 
 namespace Obrefen.VELVELIN.VELVELINLib;
 

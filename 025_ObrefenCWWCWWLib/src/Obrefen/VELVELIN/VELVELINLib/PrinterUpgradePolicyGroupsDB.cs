@@ -1,4 +1,3 @@
-using Obrefen.VELVELIN.VELVELINLib.interfaces;
 
 namespace Obrefen.VELVELIN.VELVELINLib;
 

@@ -1,5 +1,4 @@
 using System;
-using Obrefen.VELVELIN.VELVELINLib.interfaces;
 
 namespace Obrefen.VELVELIN.VELVELINLib;
 

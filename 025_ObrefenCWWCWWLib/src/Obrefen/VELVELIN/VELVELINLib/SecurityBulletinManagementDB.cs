@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using Obrefen.VELVELIN.VELVELINLib.Entities;
-using Obrefen.VELVELIN.VELVELINLib.interfaces;
 
 namespace Obrefen.VELVELIN.VELVELINLib
 {

@@ -25,10 +25,10 @@ namespace Obrefen.Installer.Platform.Core.UI.Controls
                 var parent = WinFormsUtilities.GetCoreFormParent(this);
                 if (parent != null)
                 {
-                    right = parent.RightToLeft == RightToLeft.Yes;
+                    right = parent.RightToLeft == System.Windows.Forms.RightToLeft.Yes;
                 }
             }
-            else right = coreParent.RightToLeft == RightToLeft.Yes;
+            else right = coreParent.RightToLeft == System.Windows.Forms.RightToLeft.Yes;
             if (right)
             {
                 TextRenderer.DrawText(e.Graphics, Text, Font, this.ClientRectangle, ForeColor, TextFormatFlags.Right | TextFormatFlags.RightToLeft | TextFormatFlags.TextBoxControl | TextFormatFlags.WordBreak);

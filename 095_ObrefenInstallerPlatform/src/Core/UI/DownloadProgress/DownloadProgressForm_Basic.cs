@@ -84,7 +84,7 @@ namespace Obrefen.Installer.Platform.Core.UI.DownloadProgress
             cts = new CancellationTokenSource();
             pts = new PauseTokenSource();
 
-            if (downloadProgressBar.RightToLeft == RightToLeft.Yes)
+            if (downloadProgressBar.RightToLeft == System.Windows.Forms.RightToLeft.Yes)
             {
                 this.downloadProgressBar.RightToLeftLayout = true;
             }

@@ -69,14 +69,14 @@ namespace Obrefen.Installer.Platform.Core.UI.Templates
             {
                 if (this.UIManager.IsRightToLeftCulture == true)
                 {
-                    this.RightToLeft = RightToLeft.Yes;
+                    this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
                 }
             }
             else
             {
                 if (UIManager.UseRightToLeftCulture() == true)
                 {
-                    this.RightToLeft = RightToLeft.Yes;
+                    this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
                 }
             }            
         }

@@ -33,12 +33,12 @@ namespace Obrefen.Installer.Platform.Core.UI.Templates
 			{
 				if (UIManager.IsRightToLeftCulture)
 				{
-					this.RightToLeft = RightToLeft.Yes;
+					this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 				}
 			}
 			else if (UIManager.UseRightToLeftCulture())
 			{
-				this.RightToLeft = RightToLeft.Yes;
+				this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			}
 		}
 

@@ -8,13 +8,11 @@ using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Services;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.TalriraDiscoveryConst;
 
 using Obrefen.Net.Address;
 
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 
-using CaldaNex.ContstantsLib;
 using CaldaNex.Utilities;
 
 

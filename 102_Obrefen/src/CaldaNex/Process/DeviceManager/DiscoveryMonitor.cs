@@ -2,7 +2,6 @@ using System;
 using System.Text;
 
 using CaldaNex.Utilities;
-using CaldaNex.Entities;
 
 namespace CaldaNex.Process.DeviceManager
 {

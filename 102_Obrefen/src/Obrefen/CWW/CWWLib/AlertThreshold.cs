@@ -12,13 +12,10 @@ using System.Threading;
 using CaldaNex.Utilities;
 using CaldaNex.ConstantsLib;
 using CaldaNex.Process;
-using CaldaNex.Process.AlertProfileMgmt;
 using CaldaNex.Process.CommunicationProxy;
-using CaldaNex.Process.DataRecoveryExports;
 using CaldaNex.Process.DeviceManager;
 using Obrefen.CWW.Discovery;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
-using CaldaNex.Process.XDMDeviceAlerts;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -1,12 +1,10 @@
 using System;
 using System.Text;
-using Obrefen.DotNetLib.Collections;
 using MimeZo.Services.API.Client;
 using Microsoft.Practices.Unity;
 using System.Transactions;
 using System.EnterpriseServices;
 using System.Diagnostics;
-using Obrefen.DotNetLib.Config;
 using Obrefen.DotNetLib.Data;
 using System.Data;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Threading;
 using Obrefen.CWW.Discovery;
-using CWWLibDb;
 using CaldaNex.Utilities;
 
 namespace Obrefen.CWW.CWWLib

@@ -5,7 +5,6 @@ using System.Data;
 using System.Text;
 using Obrefen.CWW.CWWLib.CertificateManagement;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Reports;
-using Obrefen.GARDETRA.Resource;
 using Obrefen.CWW.Discovery.ConfigSet;
 
 namespace Obrefen.CWW.CWWLib

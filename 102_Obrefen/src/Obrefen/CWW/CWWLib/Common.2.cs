@@ -19,19 +19,11 @@ using Microsoft.Win32;
 
 using MimeZo.Data;
 
-using Obrefen.GARDETRA.AutoCollateLib;
-using Obrefen.GARDETRA.TypeDefLib;
-using Obrefen.GARDETRA.Jobs.JobTypes;
-using Obrefen.GARDETRA.Jobs.Job;
-using Obrefen.GARDETRA.Jobs.JobBase;
 
 using MimeZo.SecurityProvider;
 
 
 using MimeZo.Services.API.Client;
-using MimeZo.Business;
-using MimeZo.Entities;
-using MimeZo.Entities.Helpers;
 
 using Obrefen.CWW.DiscoveryDb.Data;
 

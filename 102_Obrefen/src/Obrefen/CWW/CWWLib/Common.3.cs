@@ -14,18 +14,12 @@ using System.Security;
 using System.Threading;
 
 using Obrefen.DotNetLib.Print;
-using Obrefen.DotNetLib.Entities;
 
 using Obrefen.CWW.Discovery;
 using XrxDiscoveryConst = Obrefen.CWW.XrxDiscoveryConst;
-using Obrefen.CWW.Discovery.CSDynwDictionary;
-using Obrefen.CWW.Discovery.XrxAssetMgmtSeverity;
-using Obrefen.CWW.Discovery.ServiceProviders;
 using DS = Obrefen.CWW.Discovery.DeviceStatus;
 using Obrefen.CWW.CWWLib.DotNetServiced.NonComPlus;
-using Obrefen.CWW.Discovery.ModelCapabilities;
 using Obrefen.CWW.Discovery.WebProxyService;
-using MimeZo.Services.API.Interface;
 using US=MimeZo.Services.API.Client.UtilsServiceClient;
 namespace Obrefen.CWW.CWWLib
 {

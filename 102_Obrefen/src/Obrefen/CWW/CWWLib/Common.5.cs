@@ -6,21 +6,17 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Web;
-using Encryption;
 using System.Web.Services.Protocols;
 using System.Resources;
 using Obrefen.Net.Address;
 using System.Management;
 using System.Text.RegularExpressions;
-using Obrefen.GARDETRA.TypeDefLib;
 using Obrefen.CWW;
 using Obrefen.CWW.AssemblyLoader;
 using static System.Net.Mime.MediaTypeNames;
 using MimeZo.CertManagement.Entity;
-using Obrefen.CWW.Discovery.ModelCapabilities;
 using Obrefen.Scheduler;
 using MimeZo.SecurityProvider;
-using VmsLib;
 using System.Security.Cryptography.X509Certificates;
 
 namespace Obrefen.CWW.CWWLib

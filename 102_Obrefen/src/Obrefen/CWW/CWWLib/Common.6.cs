@@ -17,7 +17,6 @@ namespace Obrefen.CWW.CWWLib
     using System.Text;
     using System.Threading;
     using Obrefen.CWW.Discovery;
-    using Obrefen.CWW.Discovery.XrxSnmp;
     using MimeZo.SecurityProvider;
     using Obrefen.DotNetLib;
     using Obrefen.DotNetLib.Print;

@@ -15,7 +15,6 @@ using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Diagnostics;
 
-using MimeZo.Business;
 
 
 namespace Obrefen.CWW.CWWLib

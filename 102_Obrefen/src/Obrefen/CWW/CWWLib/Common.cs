@@ -13,15 +13,12 @@ using System.Security.Principal;
 using System.Text.RegularExpressions;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.DeviceBasedAccCfgFile;
-using Obrefen.CWW.Discovery.Meters;
 using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.CWW.XrxDiscoveryConst;
 using MimeZo.Data;
 using MimeZo.SecurityProvider;
 using MimeZo.Services.API.Client;
 using Obrefen.DotNetLib.Print;
-using XOALib;
 using static Obrefen.CWW.Discovery.ManagedService;
 using UnityContainerExtension = Microsoft.Practices.Unity.UnityContainerExtensions;
 

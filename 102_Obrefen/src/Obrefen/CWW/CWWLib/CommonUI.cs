@@ -1,10 +1,8 @@
 using System.Web;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using System.DirectoryServices;
 using System.Data.SqlClient;
 using System.ServiceModel;
-using CaldaNex.ContstantsLib;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -21,24 +21,12 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Xml.Schema;
 
-using Obrefen.Diag.Library;
-using Obrefen.Diag.Library.ParsingUtl;
 using Obrefen.CWW.CWWLib.Constants;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ComputerDiscovery;
-using Obrefen.CWW.Discovery.ModelCapabilities;
-using Obrefen.CWW.Marker;
-using Obrefen.CWW.Discovery.Meters;
 using Obrefen.CWW.Services;
-using Obrefen.CWW.Settings;
-using Obrefen.CWW.SMPLib.DB;
-using Obrefen.CWW.Utility;
 using Obrefen.DeviceManagement.Data.PrintControl; //quotauser
-using MimeZo.Business.Activities;
-using Obrefen.Licensing;
-using Obrefen.Diag.Library.DeviceConfig.Base;
 using MimeZo.Services.API.Client.DotNetServiced;
-using MimeZo.Services.API.Client.DotNetServiced.Exceptions;
 using Obrefen.CWW.XrxDiscoveryConst;
 using MimeZo.Data;
 

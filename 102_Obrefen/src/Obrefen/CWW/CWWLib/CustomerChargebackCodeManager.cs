@@ -6,8 +6,6 @@ using System.ServiceModel;
 using System.Text;
 
 using Obrefen.CWW.Discovery.WebProxyService;
-using Obrefen.CWW.Discovery.WebProxyService.Common;
-using MimeZo.Business;
 using Microsoft.Web.Services3.Messaging;
 using System.Net.Http;
 using System.Net.Http.Headers;

@@ -16,9 +16,7 @@ using MimeZo.SecurityProvider;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.CustomerData;
 using Obrefen.CWW.Discovery.ImportExportSettings;
-using Obrefen.CWW.Discovery.SqlServices;
 
 using CaldaNex.Process.CommunicationProxy;
 using CaldaNex.Utilities;
@@ -26,7 +24,6 @@ using Obrefen.DeviceManagement.Business.UserAccounts;
 using Obrefen.DeviceManagement.Data.Users;
 using Obrefen.DeviceManagement.Entities.UserAccounts;
 using Obrefen.DeviceManagement.Enums.UserAccounts;
-using MimeZo.Business;
 using MimeZo.SecurityProvider;
 using User = Obrefen.DeviceManagement.Entities.UserAccounts.User;
 

@@ -4,7 +4,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.Security;
 using System.Reflection;
-using CWWLibDb;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery;

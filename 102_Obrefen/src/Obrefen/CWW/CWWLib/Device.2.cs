@@ -13,10 +13,7 @@ using Obrefen.CWW.DiscoveryDb.Services;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Constants = MimeZo.Services.API.Client.Constants;
 using Obrefen.CWW.CWWLib.ConfigurationSet.DeviceInfo;
-using MimeZo.Rules;
-using MimeZo.Rules.Factory;
 using Obrefen.DeviceManagement.Data.Devices;
-using Obrefen.DeviceManagement.Data.Reports;
 using System.EnterpriseServices;
 using MimeZo.Services.API.Client;
 

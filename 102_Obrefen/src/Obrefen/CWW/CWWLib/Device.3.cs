@@ -7,23 +7,17 @@ using System.EnterpriseServices;
 using System.Linq;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.CWWDB;
-using Obrefen.CWW.Discovery.ModelCapabilities;
 using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.ConfigSet.JobAccounting;
 using Obrefen.CWW.XrxDiscoveryConst;
 using Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting;
-using Obrefen.CWW.CWWLib.EIPCommServices;
 using Obrefen.CWW.CWWLib.Objects.Accounting;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Services;
 using Obrefen.DotNetLib.Print;
 using MimeZo.Services.API.Client;
-using MimeZo.Services.API.Client.DeviceService.Helpers;
-using MimeZo.Services.API.Client.DeviceService.Helpers.DeviceInfo;
-using MimeZo.Services.API.Client.ModelService.Models;
 using Obrefen.EIP.CardReader;
-using MimeZo.Data.Settings;
 
 
 namespace Obrefen.CWW.CWWLib

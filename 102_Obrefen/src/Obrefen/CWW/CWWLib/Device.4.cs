@@ -8,12 +8,8 @@ using System.Management;
 using System.Net.Sockets;
 using System.Diagnostics;
 
-using XRXAddress;
-using CaldaNex.MdtClientInterfaces;
-using Obrefen.CWW.Utilities;
 using Obrefen.CWW.Discovery;
 
-using CaldaNex.Constants;
 using ADFFPROCESS = CaldaNex.Process.ADFF.ADFFPROCESS;
 using DDFFPROCESS = CaldaNex.Process.DDFF.DDFFPROCESS;
 
@@ -27,16 +23,11 @@ using Obrefen.CWW.DiscoveryDb.Entities;
 using System.EnterpriseServices;
 using Microsoft.Win32;
 using Obrefen.CWW.Discovery.ConfigSet;
-using XLMForwarding;
 using System.Collections.Concurrent;
 using System.ServiceProcess;
-using CaldaNex.ContstantsLib;
-using Obrefen.CWW.Discovery.Meters.Contracts;
-using CWWLibDb;
 using Microsoft.Practices.Unity;
 using Obrefen.CWW.CWWLib.Logging;
 using XrxDiscoveryConst;
-using MimeZo.Entities;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -9,7 +9,6 @@ using System.Web.Services;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.DiscoveryDb.Services;
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.CWW.Discovery.DeviceStatus;
 
 #endregion
 

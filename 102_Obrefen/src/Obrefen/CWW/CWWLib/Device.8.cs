@@ -1,5 +1,4 @@
 #if CCTXNSCOPE
-using Obrefen.Lib.TxnLib;
 #endif
 using System;
 using System.Collections;
@@ -11,22 +10,13 @@ using System.EnterpriseServices;
 using System.Windows.Forms;
 using System.Security;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.Discovery.Meters;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.DeviceStatus;
 using Obrefen.CWW.Discovery.Http;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.Net.Address;
-using MimeZo.Business.CTalriraDataTransfer;
-using MimeZo.Business;
 using System.Web;
-using Obrefen.CWW.TalriraDiscoveryConst;
-using Obrefen.CWW.Discovery.Debug;
 using Obrefen.CWW.DiscoveryDb.Services;
 using System.Net;
-using MimeZo.Services.Api.Client.Ws;
-using Obrefen.Gardetra.TypeDefDN3Lib;
-using Obrefen.Gardetra.PojLib.BasicScalarTypes;
 using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.CWW.CWWLib;
 using Obrefen.DotNetLib.Print;

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Collections;
 using System.Collections.Generic;
 using System.ServiceProcess;
-using Obrefen.Net.Mdt.Client;
 
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.DiscoveryDb.Entities;

@@ -3,31 +3,16 @@ using System.Collections;
 using System.Data;
 using System.Web;
 using System.Net.NetworkInformation;
-using Obrefen.Net.Snmp;
 using System.ServiceProcess;
 using Obrefen.Net.Utilities;
-using Obrefen.Security.Encryption;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.SNMPOperation;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using MimeZo.Services.API.Client.Constants;
 using MimeZo.Services.API.Client;
-using MimeZo.Data.Providers;
 using DataTable = System.Data.DataTable;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.DiscoveryDB.Services.ProcDevices;
-using MimeZo.Services.API.Client.Models.GeneralModel;
-using MimeZo.Services.API.Client.Models.Device;
-using MimeZo.Services.API.Client.Models.Status;
-using Obrefen.CWW.Discovery.ModelUtility;
-using Obrefen.CWW.Discovery.ModelCapabilities;
-using Obrefen.CWW.Discovery.DataBaseUtility;
 using log4net;
-using MimeZo.Services.API.Client.APIResource;
-using Obrefen.CWW.Discovery.CSPPrinterCapabilitiesImporterToDB;
 using System.Net.Http;
-using Obrefen.CWW.Discovery.DiscoveryDataBase;
-using Obrefen.CWW.Discovery.FirmwareData;
 
 namespace Obrefen.CWW.CWWLib
 {

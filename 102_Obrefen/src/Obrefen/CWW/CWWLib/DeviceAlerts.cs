@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib.Entities;
 using System.Globalization;
-using Obrefen.CBE.CertificateEnrollmentService53;
 
 namespace Obrefen.CWW.CWWLib
 {

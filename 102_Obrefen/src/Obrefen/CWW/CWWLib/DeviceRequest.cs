@@ -9,10 +9,7 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
 using CWWLib;
-using DotNetSysLogger;
-using Obrefen.Net.SystemV3;
 using MimeZo.Data;
-using MimeZo.Business;
 using Newtonsoft.Json;
 using System.Web;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.EnterpriseServices;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.CWWDB;
-using Obrefen.CWW.TalriraDiscoveryConst;
 using Obrefen.DotNetLib.Print;
 
 namespace Obrefen.CWW.CWWLib

@@ -5,15 +5,9 @@ using System.Text;
 using System.Data;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.DeviceManagement.Business.Devices;
 using Obrefen.DeviceManagement.Entities.Devices;
-using Obrefen.DeviceManagement.Utils;
 using Obrefen.DeviceManagement.Data.SQL;
-using Obrefen.DeviceManagement.Business.Common;
-using MimeZo.Utilities;
-using MimeZo.API.Client;
-using Obrefen.Utilities.TransportStates;
 using Obrefen.CWW.CWWLib.Entities;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.CWWLib.SecurityPolicy;

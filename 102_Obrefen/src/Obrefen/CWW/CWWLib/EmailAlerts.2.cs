@@ -13,7 +13,6 @@ using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.XrxDiscoveryConst;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.DeviceStatus;
 using MimeZo.FeatureLicensing.Lib;
 
 namespace Obrefen.CWW.CWWLib

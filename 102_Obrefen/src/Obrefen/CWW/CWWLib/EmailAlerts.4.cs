@@ -1,10 +1,6 @@
 using System;
-using CWWLibNew;
 using System.Data;
 using System.Text;
-using Obrefen.CWW.Discovery.XrxDiscovery;
-using Obrefen.Net.MdtClient;
-using XPAShared;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -1,6 +1,4 @@
 using CaldaNex.Utilities;
-using CaldaNex.Constants;
-using CaldaNex.QuickView;
 using System.Net.Mail;
 
 namespace Obrefen.CWW.CWWLib

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 
 namespace Obrefen.CWW.CWWLib
 {

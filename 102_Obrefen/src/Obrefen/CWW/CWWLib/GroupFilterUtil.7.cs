@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.DataAccess.Adapter.SqlClientAdapter;
 using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib

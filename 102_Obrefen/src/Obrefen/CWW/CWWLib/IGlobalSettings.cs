@@ -1,14 +1,10 @@
 using Microsoft.Win32;
 using MimeZo.CALaw;
-using MimeZo.Entities;
 using System;
 using System.Net.Http;
 using System.ServiceModel;
 using System.Data.SqlClient;
-using CWWLibDb;
 using Obrefen.Security.Cryptography;
-using Obrefen.CWW.Discovery.DeviceStatus;
-using Obrefen.CWW.Discovery.ModelCapabilities;
 using System.Runtime.InteropServices;
 using System.Timers;
 using System.Runtime.Remoting;
@@ -16,10 +12,8 @@ using System.Xml.XPath;
 using System.Management;
 using System.Web;
 using Newtonsoft.Json;
-using Caching;
 using System.Runtime.Caching;
 using System.Security;
-using MimeZo.CertManagement.Base;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 
 namespace Obrefen.CWW.CWWLib
 {

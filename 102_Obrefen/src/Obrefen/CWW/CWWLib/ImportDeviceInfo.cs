@@ -1,7 +1,5 @@
 using System;
 using Obrefen.CWW.DiscoveryDb.Services;
-using Obrefen.CWW.Discovery.XRXETC;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -5,10 +5,6 @@ using System.IO.Compression;
 using System.Linq;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ImportExportSettings;
-using Obrefen.CWW.Discovery.FamilyImportExportSettings;
-using Obrefen.CWW.Discovery.MethodExportImportQueue;
-using Obrefen.CWW.Discovery.DataAccess;
-using Obrefen.CWW.EventLogService;
 using Obrefen.DeviceManagement.Data.SQL;
 using XrxDiscoveryConst;
 namespace Obrefen.CWW.CWWLib

@@ -9,7 +9,6 @@ using System.Web;
 using System.Xml.Serialization;
 using Obrefen.DeviceManagement.Entities.UserAccounts;
 using MimeZo.SecurityProvider;
-using XRX.CWW.Logger;
 
 namespace Obrefen.CWW.CWWLib
 {

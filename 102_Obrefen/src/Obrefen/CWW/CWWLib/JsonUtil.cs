@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using CaldaNex.ContstantsLib;
 
 
 namespace Obrefen.CWW.CWWLib

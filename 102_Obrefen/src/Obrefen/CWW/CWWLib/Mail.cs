@@ -11,7 +11,6 @@ using Microsoft.Practices.Unity;
 using MimeZo.SecurityProvider;
 
 using CWWLib;
-using CWWLibDb;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Entities;
 

@@ -6,9 +6,7 @@ using System.Collections;
 
 using Obrefen.Net.Address;
 using Obrefen.Scheduler;
-using Obrefen.MDT.ClientInterface35;
 using Obrefen.GARDETRA;
-using Obrefen.XPA.TypeDef;
 using Obrefen.CWW.CWWLib.Entities;
 
 

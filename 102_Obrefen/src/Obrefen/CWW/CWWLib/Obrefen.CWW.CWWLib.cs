@@ -5,8 +5,6 @@ using System.Reflection;
 using CaldaNex;
 using System.Data.SqlClient;
 using System.Web.Mail;
-using Obrefen.DotNetLib.Collections;
-using Obrefen.DotNetLib.Config;
 using Obrefen.DotNetLib.Data;
 using Microsoft.Practices.Unity;
 

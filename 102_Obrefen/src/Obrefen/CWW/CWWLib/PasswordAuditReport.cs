@@ -10,7 +10,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Threading;
 using MimeZo.SecurityProvider;
-using Talrira.CWWLib;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Reports;
 using Obrefen.CWW.CWWLib.PasswordPolicy;

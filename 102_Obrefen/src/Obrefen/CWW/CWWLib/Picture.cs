@@ -10,7 +10,6 @@ using System.Xml.Schema;
 using System.Collections.Specialized;
 using System.Net.NetworkInformation;
 using Obrefen.DotNetLib.Net;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.CWW.Discovery.Http;
 using MimeZo.Data;
 

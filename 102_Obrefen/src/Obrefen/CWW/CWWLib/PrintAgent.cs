@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.ServiceProcess;
 using System.Data.SqlClient;
 using MimeZo.Data;
-using Obrefen.GARDETRA.TypeDefLib;
 
 using Obrefen.Net.Address;
 using System.Linq;

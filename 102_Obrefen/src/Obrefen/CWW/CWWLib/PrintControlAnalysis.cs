@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Schema;
 using System.Xml.XPath;
-using MimeZo.Entities;
 using MimeZo.SecurityProvider;
 using IxteLor;
 using System;

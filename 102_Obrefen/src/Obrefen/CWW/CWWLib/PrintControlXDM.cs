@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using Obrefen.DeviceManagement.Data;
 using Obrefen.DeviceManagement.Data.PrintControl;
 using Obrefen.DeviceManagement.PrintControl;
-using Obrefen.DeviceManagement.Business.Messaging;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections;
 using ICSharpCode.SharpZipLib.Zip;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
-using Datalayer.SQLServerCe;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using Datalayer.SQLServerCe;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 
 namespace Obrefen.CWW.CWWLib

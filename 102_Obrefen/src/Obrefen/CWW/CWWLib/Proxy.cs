@@ -5,7 +5,6 @@ using System.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using Obrefen.DotNetLib.Net;
-using Obrefen.GARDETRA.XrxDiscovery;
 
 using Obrefen.CWW.Discovery.ConfigSet;
 using MimeZo.SecurityProvider;

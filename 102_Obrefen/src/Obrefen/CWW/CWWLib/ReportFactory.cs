@@ -1,6 +1,4 @@
-using Obrefen.CWW.EntityTypes;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Security;
 
 namespace Obrefen.CWW.CWWLib
 {

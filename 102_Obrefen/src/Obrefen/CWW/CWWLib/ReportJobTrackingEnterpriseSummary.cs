@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Net;
 
-using Obrefen.GARDETRA.TypeDefLib;
 using Obrefen.CWW.Discovery.ConfigSet.JobAccounting;
 
 namespace Obrefen.CWW.CWWLib

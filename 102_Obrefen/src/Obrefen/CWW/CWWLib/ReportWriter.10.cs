@@ -8,12 +8,10 @@ using System.Windows.Forms;
 
 using System.IO;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.Discovery.DeviceStatus;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Services;
 using MimeZo.SecurityProvider;
 using Obrefen.Scheduler;
-using Obrefen.TypeDef;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -10,24 +10,12 @@ using System.Text;
 
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet.JobAccounting;
-using Obrefen.CWW.Discovery.SerialNumberDecode;
-using Obrefen.CWW.HPCapCollection;
-using Obrefen.CWWDb.Entities;
 using Obrefen.DotNetLib.Print;
-using Obrefen.DotNetLib.Exception;
-using Obrefen.DotNetLib.Log;
 using Obrefen.DotNetLib.Net;
-using Obrefen.DotNetLib.Xml;
 using Obrefen.Net.Address;
 using Obrefen.Net.Mdt.MdtClientInterfaces;
-using Obrefen.RemoteGroup.Snmp;
 using Obrefen.Security.Cryptography;
-using Obrefen.GARDETRA.TypeDef;
-using Obrefen.GARDETRA.ModelCapabilities;
-using Obrefen.CWW.Discovery.ModelCapabilities;
-using Obrefen.DMECA.Data.Utilities;
 using ICSharpCode.SharpZipLib.Zip;
-using XLMAUClient;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using System.IO;
 using System.Data.SqlTypes;
-using Obrefen.CWW.Discovery.DeviceStatus;
 using Obrefen.CWW.Discovery.ConfigSet;
 using DotNetLib;
 using System.Data.Common;
@@ -12,7 +11,6 @@ using System.Data.SqlClient;
 
 using System.Threading.Tasks;
 
-using EZLogManager;
 using Obrefen.CWW.CWWLib.Enums;
 
 namespace Obrefen.CWW.CWWLib

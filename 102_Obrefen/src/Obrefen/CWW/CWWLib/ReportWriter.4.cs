@@ -6,9 +6,7 @@ using System.Data;
 using System.IO;
  
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.ConfigurationSet.Policy;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
-using Obrefen.CWW.CWWLib.ReportManager;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Reports;
 using Obrefen.CWW.Discovery.ConfigSet;
 using MimeZo.SecurityProvider;

@@ -6,18 +6,11 @@ using System.Security;
 using System.Text;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.DataSet;
 using static Obrefen.CWW.CWWLib.Reports;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Reports;
-using Obrefen.CWW.CWWLib.Discovery.DataSet;
 using Obrefen.CWW.Discovery.ConfigSet;
-using MimeZo.Business;
 using MimeZo.CALaw;
-using MimeZo.Entities;
-using MimeZo.Entities.XDM.Control;
-using MimeZo.Entities.XDM.Reports;
 using MimeZo.SecurityProvider;
-using MimeZo.UserMgt;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -6,18 +6,10 @@ namespace Obrefen.CWW.CWWLib
     using System.Security.Cryptography;
     using Obrefen.CWW.Discovery;
     using Obrefen.CWW.Discovery.ComputerDiscovery;
-    using Obrefen.CWW.Discovery.PrinterDiscovery;
     using Obrefen.CWW.CWWLib.Entities;
     using Obrefen.CWW.CWWLib.Services;
-    using Obrefen.GARDETRA.TypeDefLib;
-    using CaldaNex.ContstantsLib;
     using Obrefen.Net.Address;
     using Obrefen.CWW.XrxDiscoveryConst;
-    using Obrefen.CWW.Discovery.MeterReadSchedule;
-    using Obrefen.CWW.Discovery.DataSendSchedule;
-    using Obrefen.CWW.Discovery.AgentMgt;
-    using Obrefen.CWW.Discovery.ConfigMapping;
-    using Obrefen.CWW.Discovery.XrxDscoveryAgents;
 
     /// <summary>
     /// Writes out reports

@@ -1,15 +1,10 @@
 using System;
 using System.Management;
-using Obrefen.CWW.Alerting;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Services;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.Process.ADFF;
-using Obrefen.Process.DDFF;
 using Obrefen.Scheduler;
-using Obrefen.GARDETRA.TypeDefLib;
-using Obrefen.XrxClient.XLMClientPool;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -5,15 +5,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Text;
-using RulesEngine;
 using MimeZo.SecurityProvider;
 using ConfigSetInfoCapabilities = Obrefen.CWW.Discovery.XrxDiscovery.ConfigSetInfoCapabilities;
 using ServiceEnablement = Obrefen.CWW.Discovery.XrxDiscovery.ServiceEnablement;
 using Obrefen.CWW.DiscoveryDb;
-using Obrefen.CWW.DiscoveryDb.ServiceImplementations;
-using Obrefen.CWW.CWWLIbDB;
-using Obrefen.CWW.Discovery.AddressValidation;
-using Obrefen.Solutions.CWW.CWWWebCCS;
 
 namespace Obrefen.CWW.CWWLib
 {

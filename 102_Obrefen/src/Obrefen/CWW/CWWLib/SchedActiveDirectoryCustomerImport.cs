@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.DirectoryServices;
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.CWWLib.HelperClasses;
 using Obrefen.CWW.CWWLib.Logging;
-using Obrefen.CWW.Discovery.Models.AddressBook;
 using Obrefen.DeviceManagement.Business.UserAccounts;
 using Obrefen.DeviceManagement.Entities.UserAccounts;
 using Obrefen.DeviceManagement.Enums.UserAccounts;
-using MimeZo.Business.UserAccounts;
-using MimeZo.CommonBusinessObjects.CommonClasses;
 using Obrefen.Scheduler;
 
 namespace Obrefen.CWW.CWWLib

@@ -4,8 +4,6 @@ using System.Data.SqlTypes;
 using System.EnterpriseServices;
 using System.Collections;
 
-using Obrefen.GARDETRA.TypeDefLib;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 
 
 namespace Obrefen.CWW.CWWLib

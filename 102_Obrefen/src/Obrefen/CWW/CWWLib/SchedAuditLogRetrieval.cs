@@ -14,7 +14,6 @@ namespace Obrefen.CWW.CWWLib
     using System.Threading;
     using Obrefen.DeviceManagement.Data.SQL;
     using MimeZo.Services.API.Client;
-    using Obrefen.Utility;
 
     public class SchedAuditLogRetrieval
     {

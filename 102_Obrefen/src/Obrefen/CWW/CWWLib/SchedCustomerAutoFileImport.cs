@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using Obrefen.Logger;
-using Obrefen.GARDETRA.ADFF.Utilities;
 
 using CaretInfo = Obrefen.GARDETRA.Utilities.TreeElement<Obrefen.GARDETRA.Utilities.FileSearcher.FileDirectory, System.Text.RegularExpressions.Regex>;
 using Obrefen.CWW.CWWLib.ConfigurationSet;

@@ -3,8 +3,6 @@ using System.DirectoryServices;
 using System.EnterpriseServices;
 
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.TalriraDiscoveryConst;
-using Obrefen.Net.Mdt.MdtClientInterfaces35.Client;
 
 namespace Obrefen.CWW.CWWLib
 {

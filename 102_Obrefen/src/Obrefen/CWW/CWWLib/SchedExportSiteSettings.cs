@@ -1,6 +1,5 @@
 using System;
 using MimeZo.FeatureLicensing.Lib;
-using Obrefen.CWW.CWWLibDb;
 using System.Web.Services.Protocols;
 using CaldaNex.ConstantsLib;
 using Obrefen.GALDELOR.RemoteDeviceManagement;

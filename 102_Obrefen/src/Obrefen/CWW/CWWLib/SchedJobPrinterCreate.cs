@@ -5,26 +5,10 @@ using System.Data;
 
 using Obrefen.DotNetLib;
 using Obrefen.DotNetLib.Print;
-using Obrefen.DotNetLib.Db;
-using Obrefen.DotNetLib.Trace;
 
-using UploadLogFile;
-using DashboardDB;
-using Obrefen.AS.General;
-using Obrefen.AS.Communication;
-using Obrefen.AS.Communication.ExternalAccounting;
-using Obrefen.AS.ProcessIntegration;
-using Obrefen.AS.ProcessIntegration.IPP;
-using Obrefen.AS.ProcessIntegration.ALA;
-using Obrefen.AS.ProcessIntegration.Entities;
-using Obrefen.AS.ProcessIntegration.Entities.Agent;
-using Obrefen.AS.ProcessIntegration.Printserver;
-using Obrefen.AS.ProcessIntegration.Printserver.Rules;
-using Obrefen.AS.XdmWebService;
 using Obrefen.CWW.CWWLib.Objects.Accounting;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.ConfigSet.JobAccounting;
-using Obrefen.CWW.Instrumentation;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -10,7 +10,6 @@ using System.EnterpriseServices;
 
 using Obrefen.DotNetLib.Print;
 
-using Obrefen.CWW.Discovery.ModelCapabilities;
 using CaldaNex.ConstantsLib;
 
 namespace Obrefen.CWW.CWWLib

@@ -8,9 +8,6 @@ using System.Configuration;
 
 using Obrefen.Scheduler;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.Discovery.Worker;
-using Obrefen.CWW.DiscPrintersSvr.WS.Compatibility.Devices;
-using MimeZo.Services.Model;
 
 namespace Obrefen.CWW.CWWLib
 {

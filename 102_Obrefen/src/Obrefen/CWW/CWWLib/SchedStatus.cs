@@ -13,8 +13,6 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.WebProxyService;
-using Obrefen.CWW.Discovery.DeviceStatus;
-using Obrefen.CWW.Discovery.Meters;
 
 using Obrefen.Infra.Snmp;
 

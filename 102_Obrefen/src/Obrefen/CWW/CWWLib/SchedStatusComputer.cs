@@ -8,8 +8,6 @@ using Obrefen.CWW.XrxDiscoveryConst;
 using System.EnterpriseServices;
 using System.Xml.XPath;
 
-using MimeZo.Business.devices;
-using MimeZo.Business.groups;
 
 namespace Obrefen.CWW.CWWLib
 {

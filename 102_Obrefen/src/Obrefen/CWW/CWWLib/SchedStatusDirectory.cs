@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.EnterpriseServices;
 
-using DotNetLib.Sql;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -14,7 +14,6 @@ namespace Obrefen.CWW.CWWLib
     using System.Xml.Serialization;
     using Obrefen.CWW.Discovery;
     using Obrefen.CWW.Discovery.ConfigSet;
-    using Obrefen.CWW.Discovery.XConfigSet.Shared;
     using Obrefen.CWW.Discovery.Http;
     using MimeZo.SecurityProvider;
     using CaldaNex.Process.CommunicationProxy;

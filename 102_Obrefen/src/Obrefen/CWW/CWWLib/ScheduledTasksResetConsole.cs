@@ -9,7 +9,6 @@ using System.Security;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.CWW.DiscoveryDb.Entities;
-using MimeZo.Services.Model;
 using Obrefen.Scheduler;
 
 namespace Obrefen.CWW.CWWLib

@@ -1,6 +1,4 @@
 using System.Data.SqlServerCe;
-using Obrefen.GARDETRA.TypeDefLib;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -15,16 +15,8 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 
 using CWWLib;
-using XrxSnmpGet;
-using XrxWmiGetSet;
-using DotNetSysLogger;
-using Obrefen.Net.SystemV3;
 using CaldaNex.Utilities;
-using CaldaNex.Constants;
 using MimeZo.Data;
-using FDIServicePoints;
-using MimeZo.Business;
-using MimeZo.Entities;
 using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib

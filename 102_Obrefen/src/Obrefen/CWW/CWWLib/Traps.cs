@@ -9,8 +9,6 @@ namespace Obrefen.CWW.CWWLib
     using System.Runtime.InteropServices;
     using Microsoft.Win32;
     using Obrefen.CWW.Discovery;
-    using Obrefen.CWW.Discovery.Meters;
-    using Obrefen.Infra.Traps;
     using Obrefen.CWW.Discovery.ConfigSet;
 
     /// <summary>

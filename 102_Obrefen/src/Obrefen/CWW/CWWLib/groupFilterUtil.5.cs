@@ -13,24 +13,10 @@ using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.AssemblyLoader;
-using Obrefen.CWW.Discovery.DeviceStatus;
 using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.CWW.DiscoveryDb;
-using Obrefen.CWW.DiscoveryDb.EntitiesV2;
-using Obrefen.CWW.Meters.Utils;
-using Obrefen.CWW.WebJPE.Engine;
-using Obrefen.CWWLib.CustomFolders;
-using Obrefen.DecisionInsight.Common;
 using MimeZo.FeatureLicensing;
 using MimeZo.Services.API.Client;
-using Obrefen.Print.Framework.ClientWeb.Common;
-using XLMClient;
-using XrxADFFWcfClient;
-using XrxCWWWebAccess;
-using XrxCWWWebAccess.XrxCWWWebService.Common;
-using XrxDiscovery.BD.WSDLHelper;
-using XrxDiscoveryCommon.Model;
-using XrxWSInputsOutputs;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -6,7 +6,6 @@ using Obrefen.CWW.CWWLib;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting;
-using Obrefen.CWW.Discovery.DeviceStatus;
 
 namespace Obrefen.CWW.CWWLib
 {

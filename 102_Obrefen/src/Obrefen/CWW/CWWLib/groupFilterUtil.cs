@@ -7,7 +7,6 @@ using System.Web.Services;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Data.SqlServerCe;
-using Obrefen.Discovery.NetApi;
 using System.Management;
 using System.IO.Compression;
 

@@ -4,8 +4,6 @@ using System.Collections.Specialized;
 using Obrefen.Security.Cryptography;
 using DCE = MimeZo.Entities.Common;
 using DCSE = MimeZo.Entities.ServerSettings;
-using MimeZo.Business.Commands.ServerSettings;
-using Obrefen.CWW.SecurityReports;
 
 namespace Obrefen.CWW.CWWLib
 {

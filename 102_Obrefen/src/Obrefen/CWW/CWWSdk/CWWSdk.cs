@@ -6,9 +6,6 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWSdk;
-using Obrefen.GARDETRA.TypeDefLib;
-using Obrefen.GARDETRA.TypeDefLib.MultiMode.Jmf.MDS;
-using XLMClient;
 
 namespace Obrefen.CWW.CWWSdk
 {

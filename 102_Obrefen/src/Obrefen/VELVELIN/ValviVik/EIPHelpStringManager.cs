@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Xml;
-using Obrefen.VELVELIN.ValviVik.EIP.CannedApps.Ews.Interface;
 using System.Web.Hosting;
 
 namespace Obrefen.VELVELIN.ValviVik

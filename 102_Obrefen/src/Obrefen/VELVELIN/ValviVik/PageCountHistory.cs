@@ -3,10 +3,7 @@ using System.Data;
 
 
 using Obrefen.VELVELIN.ValviVik;
-using MercuryWSClient;
-using MimeZo.Operations;
 
-using DbLib;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.ServiceProcess;
 using Obrefen.VELVELIN.Discovery;
-using Obrefen.VELVELIN.Discovery.DeviceStatus;
 using Obrefen.VELVELIN.Discovery.ConfigSet;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
 using Obrefen.VELVELIN.ValviVik.ConfigurationSet;
 using Obrefen.VELVELIN.ValviVik.EIP.Email;
 

@@ -196,7 +196,7 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.InstallDirectory
             }
             else
             {
-                installdirValidation.SetMessageAndStatus(message, ok ? ValidationLabel.ValidationLabelStatus.Success : ValidationLabel.ValidationLabelStatus.Error);
+                installdirValidation.SetMessageAndStatus(message, ok ? ValidationLabel.ValidationLabelStatus.Ok : ValidationLabel.ValidationLabelStatus.Error);
                 Invalidate();
             }
         }

@@ -34,7 +34,7 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.InstallProgress
         /// <summary>
         /// The installation result
         /// </summary>
-        private InstallationResult _InstallationResult;
+        private Obrefen.Installer.Platform.Core.InstallationResult _InstallationResult;
 
         /// <summary>
         /// List of install actions to be performed
@@ -823,7 +823,7 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.InstallProgress
         /// Sets the installation result
         /// </summary>
         /// <param name="installationResult"></param>
-        public void SetInstallationResult(InstallationResult installationResult)
+        public void SetInstallationResult(Obrefen.Installer.Platform.Core.InstallationResult installationResult)
         {
             // OnSetActive throws if this was never set. RunInstallActions passes the field by ref,
             // so the instance can be replaced there.
@@ -1047,8 +1047,8 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.InstallProgress
             _ProgressCompleted = false;
 
             // Prepare Labels
-            overallProgressBar.RightToLeftLayout = this.RightToLeft == RightToLeft.Yes;
-            actionProgressBar.RightToLeftLayout = this.RightToLeft == RightToLeft.Yes;
+            overallProgressBar.RightToLeftLayout = this.RightToLeft == System.Windows.Forms.RightToLeft.Yes;
+            actionProgressBar.RightToLeftLayout = this.RightToLeft == System.Windows.Forms.RightToLeft.Yes;
 
             // With one action the overall bar and its label are hidden, and UpdateProgressUI
             // drives the action bar with the overall progress.

@@ -76,11 +76,11 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.SqlServerDatabase {
                     // first entry comparing equal wins. With no match the index keeps its old
                     // value, -1 if none was ever found.
                     if (UsePreviousDBValues || !string.IsNullOrWhiteSpace(PreviousDatabaseName)) {
-                        logger.OutputImportant("Attempting to find previous database name in list: " + PreviousDatabaseName, printLogLevel: 3);
+                        logger.OutputImportant("Attempting to find previous database name in list: " + PreviousDatabaseName, verbosity: 3);
                         for (int i = 0; i < this.UpgradeableDBs.ValidDatabaseNames.Length; i++) {
                             if (this.UpgradeableDBs.ValidDatabaseNames[i].CompareTo(PreviousDatabaseName) == 0) {
                                 this.PreviousDatabaseIndex = i;
-                                logger.OutputImportant("Found db, settingPreviousDatabaseIndex to: " + i, printLogLevel: 3);
+                                logger.OutputImportant("Found db, settingPreviousDatabaseIndex to: " + i, verbosity: 3);
                                 break;
                             }
                         }
@@ -90,7 +90,7 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.SqlServerDatabase {
                     }
                 }
                 catch (Exception exception) {
-                    logger.OutputError("Find DB Exception: " + exception.Message, printLogLevel: 3); 
+                    logger.OutputError("Find DB Exception: " + exception.Message, verbosity: 3); 
                 }
 
                 // ValidDatabaseVersions is read in parallel with the names, so it needs at least
@@ -106,11 +106,11 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.SqlServerDatabase {
                 this.comboBoxSelectedDBs.Items.AddRange(names);
 
                 if (PreviousDatabaseIndex == -1) {
-                    logger.OutputImportant("BAU: Set SelectedIndex=0", printLogLevel: 3);
+                    logger.OutputImportant("BAU: Set SelectedIndex=0", verbosity: 3);
                     this.comboBoxSelectedDBs.SelectedIndex = 0;
                 }
                 else {
-                    logger.OutputImportant("Setting SelectedIndex to: " + PreviousDatabaseIndex, printLogLevel: 3);
+                    logger.OutputImportant("Setting SelectedIndex to: " + PreviousDatabaseIndex, verbosity: 3);
                     this.comboBoxSelectedDBs.SelectedIndex = PreviousDatabaseIndex;
                 }
 

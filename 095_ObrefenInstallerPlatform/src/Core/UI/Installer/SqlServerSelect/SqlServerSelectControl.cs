@@ -152,7 +152,7 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.SqlServerSelect
             // These are captured before the server test, so SqlIsAzureService and SqlServerVersion
             // reflect the last server tried even when the test fails.
             _SqlIsAzureService = _SqlServerInfo.AzureSqlService;
-            _SqlServerVersion = _SqlServerInfo.TalriraSqlServerVersion;
+            _SqlServerVersion = _SqlServerInfo.XrxSqlServerVersion;
 
 
             #region We can suppress the message about SqlServerPack before testing it, for instance in the HotFixAdmin

@@ -414,7 +414,7 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.Wizard
                 {
                     int right;
 
-                    if (this.RightToLeft == RightToLeft.Yes)
+                    if (this.RightToLeft == System.Windows.Forms.RightToLeft.Yes)
                     {
                         // Right-to-left puts the dot 16 px inside the flow panel's right edge;
                         // left-to-right puts it 10 px left of the label.

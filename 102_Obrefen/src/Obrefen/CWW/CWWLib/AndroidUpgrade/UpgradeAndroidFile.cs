@@ -1,5 +1,4 @@
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.CWWLibDb;
 
 namespace Obrefen.CWW.CWWLib.AndroidUpgrade
 {

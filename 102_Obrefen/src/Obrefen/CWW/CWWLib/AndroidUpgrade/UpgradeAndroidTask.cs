@@ -1,6 +1,5 @@
 using System;
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.CWWLibDb;
 
 namespace Obrefen.CWW.CWWLib.AndroidUpgrade
 {

@@ -7,7 +7,6 @@ using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceProcess;
 using Obrefen.Scheduler;
-using Obrefen.CWW.AutoUpgrade.Db.DIServices;
 using MimeZo.SecurityProvider;
 using CaldaNex.Utilities;
 using System.Security;

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Security.Principal;
 
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 
 namespace Obrefen.CWW.CWWLib.CWWLibService
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.ConfigSet.Security;
-using Obrefen.EIP.Security.Msgs;
 
 namespace Obrefen.CWW.CWWLib.CertificateManagement
 {

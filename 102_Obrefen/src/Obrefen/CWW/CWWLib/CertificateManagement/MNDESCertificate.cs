@@ -5,7 +5,6 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
-using DotNetLib.SystemEx;
 
 namespace Obrefen.CWW.CWWLib.CertificateManagement
 {

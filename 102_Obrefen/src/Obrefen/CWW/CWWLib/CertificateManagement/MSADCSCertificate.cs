@@ -4,12 +4,10 @@ using System.Linq;
 using System.Security.Cryptography;
 using CERTCLILib;
 using System.Runtime.InteropServices;
-using Obrefen.CWW.CWWLib.MDTWrapper;
 using System.Text.RegularExpressions;
 using System.Net.NetworkInformation;
 using MimeZo.Services.API.Client.Constants;
 using MimeZo.Services.API.Client;
-using MimeZo.Services.API.Client.Entities;
 
 namespace Obrefen.CWW.CWWLib.CertificateManagement
 {

@@ -4,25 +4,16 @@ using System.IO;
 using System.Timers;
 using System.Net;
 
-using Obrefen.Net.MDT;
 using Obrefen.Scheduler;
-using Obrefen.CWW.CWWLib.MDTWrapper;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.DeviceStatus;
 using Obrefen.CWW.Discovery.WebProxyService;
-using MimeZo.Entities;
-using MimeZo.Business.HttpsManagement;
-using MimeZo.Data.CertificateMgmt;
-using MimeZo.Entities.DTO;
-using Obrefen.CWW.CWWLib.ConfigurationSetting;
-using Obrefen.CWW.CWWLib.Properties;
 using MimeZo.Data;
 using System.Data;
 using System.Windows;
 using MimeZo.Services.API.Client.Constants;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using MimeZo.Services.API.Client;
-using MimeZo.Services.API.Client.Entities;
+using LogSource = MimeZo.Services.API.Client.Constants.LogSource;
 
 namespace Obrefen.CWW.CWWLib.CertificateManagement
 {

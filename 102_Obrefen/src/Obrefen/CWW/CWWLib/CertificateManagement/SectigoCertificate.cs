@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using MimeZo.CertManagement.Entity;
-using MimeZo.CertManagement.Entity.Sectigo;
 using MimeZo.CertManagement.Provider.Sectigo;
 using MimeZo.Services.API.Client.Constants;
 

@@ -8,12 +8,9 @@ using Obrefen.CWW.Discovery.ConfigSet.Security;
 using Obrefen.EIP.Security;
 using Services = Obrefen.CWW.Services.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Exceptions;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
-using Obrefen.CWW.Services.Discovery.Data;
 using System.IO;
 using MimeZo.Services.API.Client.Constants;
-using Obrefen.CWW.Services.Discovery;
 
 namespace Obrefen.CWW.CWWLib.CertificateManagement
 {

@@ -10,9 +10,7 @@ using Obrefen.CWW.CWWLib.ConfigurationSet.Other;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
 using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
-using Obrefen.CWW.CWWLib.ConfigurationSet.Servicesmgr;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Identity;
-using Obrefen.CWW.CWWLib.EnumSettings;
 using Obrefen.CWW.Discovery.ConfigSet;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet

@@ -1,7 +1,6 @@
 using System;
 
 using System.Security;
-using Obrefen.CWW.CWWLib.DatabaseAccess;
 using Obrefen.CWW.CWWLib.Entities;
 
 namespace Obrefen.CWW.CWWLib.EIP

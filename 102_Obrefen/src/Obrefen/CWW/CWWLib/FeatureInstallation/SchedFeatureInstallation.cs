@@ -1,5 +1,4 @@
 using System;
-using Obrefen.CWW.CWWLib.Periodic;
 using Obrefen.CWW.CWWLib.softwarelicensing;
 using Obrefen.Net.Address;
 using Obrefen.Scheduler;

@@ -18,7 +18,6 @@ using System.Xml.Serialization;
 using Obrefen.CWW.CWWLib.FirmwareUpgrade.DataAccess;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.ConfigSet.Security;
-using XLMClient;
 
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.CWW.DiscoveryDb;
 using Obrefen.CWW.Discovery.Firmware;
 

@@ -5,14 +5,9 @@ using System.Diagnostics;
 using System.Linq;
 using System.Data;
 using System.ServiceProcess;
-using Obrefen.CWW.CWWLib.EventLogging;
 using System.Data.SqlClient;
-using Obrefen.CWW.Discovery.ModelCapabilities;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.DeviceStatus;
-using Obrefen.CWW.Discovery.ModelCapabilities.Commands;
 using Obrefen.CWW.Models;
-using Obrefen.CWW.Models.PrinterObject;
 using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using MimeZo.Services.API.Client;
 
-using Obrefen.CWW.Discovery.TftpFirmwareUpgrade;
 using Obrefen.CWW.Discovery;
 
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade

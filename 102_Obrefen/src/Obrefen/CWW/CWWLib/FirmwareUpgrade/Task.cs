@@ -4,17 +4,9 @@ using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using Obrefen.TCC.Data;
-using Obrefen.CWW.Discovery.XrxDiscovery;
-using Obrefen.CWW.CWWLib.Trinity.Common;
-using Obrefen.CWW.CWWLib.Polling;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.TCC.Business.Alert;
-using MimeZo.Business;
-using MimeZo.Entities.Enums;
 using MimeZo.Services.API.Client;
-using DiscoverySvc;
-using DiscoverySvc.Injections;
 using Device = MimeZo.Entities.Device;
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {

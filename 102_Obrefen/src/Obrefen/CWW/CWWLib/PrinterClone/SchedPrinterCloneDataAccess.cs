@@ -1,8 +1,6 @@
 using System;
 using Obrefen.Scheduler;
 using System.Data.SqlClient;
-using Obrefen.CWWDb;
-using Obrefen.CWWDbEntities;
 using MimeZo.Data;
 
 using System.Transactions;

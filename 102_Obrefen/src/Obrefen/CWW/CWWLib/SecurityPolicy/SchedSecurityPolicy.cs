@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Logging;
-using Obrefen.CWW.CWWLib.Utilities;
 using MimeZo.Services.API.Client;
 using Obrefen.CWW.CWWLib.Services;
 using Obrefen.Scheduler;

@@ -1,5 +1,4 @@
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.CWWLib.Exceptions;
 using Obrefen.CWW.CWWLib.Logging;
 using System;
 using System.Collections.Generic;

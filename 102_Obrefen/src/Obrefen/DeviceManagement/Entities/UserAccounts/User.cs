@@ -8,7 +8,6 @@ using Obrefen.DeviceManagement.Enums.UserAccounts;
 using Obrefen.DeviceManagement.Data.CustomerChargeback;
 using System.Runtime.Serialization;
 using System.ServiceProcess;
-using Obrefen.DeviceManagement.Entities.Enums;
 
 
 namespace Obrefen.DeviceManagement.Entities.UserAccounts

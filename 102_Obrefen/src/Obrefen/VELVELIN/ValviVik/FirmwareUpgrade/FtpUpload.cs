@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System;
 using MimeZo.Services.API.Client;
 using MimeZo.SecurityProvider;
-using WcfEntitiesConstantsLib.ServiceConstants;
 
 namespace Obrefen.VELVELIN.ValviVik.FirmwareUpgrade
 {

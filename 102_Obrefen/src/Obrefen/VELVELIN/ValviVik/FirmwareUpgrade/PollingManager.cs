@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Timers;
-using Obrefen.VELVELIN.ValviVik.Enums;
 using CaldaNex.Process;
 using CaldaNex.Utilities;
 

@@ -1,4 +1,3 @@
-using XLMAUClient;
 using System.Collections.Generic;
 using System;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Threading;
 using Obrefen.VELVELIN.ValviVik.Entities;
-using Obrefen.VELVELIN.ValviVik.Utilities;
-using Obrefen.GARDETRA.TypeDefLib;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Obrefen.VELVELIN.ValviVik.Entities;
-using Obrefen.VELVELIN.ValviVik.Utilities;
-using Obrefen.GARDETRA.TypeDefLib;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 

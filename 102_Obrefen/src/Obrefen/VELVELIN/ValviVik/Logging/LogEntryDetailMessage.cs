@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using Obrefen.VELVELIN.ValviVik.Entities;
-using Obrefen.VELVELIN.ValviVik.Utilities;
-using Obrefen.GARDETRA.TypeDefLib;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 

@@ -1,5 +1,4 @@
 using System;
-using Obrefen.CWW.Discovery.MFPOS;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using Obrefen.CWW.Discovery.MFPOS;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib;
 

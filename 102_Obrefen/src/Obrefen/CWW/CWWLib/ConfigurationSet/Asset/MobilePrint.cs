@@ -5,9 +5,6 @@ using Obrefen.DeviceManagement.Data.ConfigurationSet.Asset;
 using Obrefen.DeviceManagement.Data.Devices;
 using Obrefen.DeviceManagement.Data.MobilePrinting;
 using Obrefen.DeviceManagement.Data;
-using Obrefen.DeviceManagement.Data.Printing;
-using MimeZo.Entities.ConfigurationSet;
-using Obrefen.CWW.Discovery.DeviceStatus;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.DeviceManagement.Data.Devices;
 using Obrefen.CWW.Discovery.WebProxyService.Access;
-using MimeZo.Entities.ConfigurationSet;
-using Obrefen.CWW.Discovery.DeviceStatus;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
 {

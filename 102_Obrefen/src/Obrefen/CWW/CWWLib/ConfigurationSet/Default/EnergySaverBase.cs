@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using Obrefen.CWW.CWWLib;
-using Obrefen.Net.Mdt.MdtClientInterfaces35;
 using System.Windows.Forms;
 using MimeZo.SecurityProvider; 
 

@@ -3,7 +3,6 @@ using System.Configuration;
 
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default

@@ -12,14 +12,12 @@ using System.Timers;
 
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using CaldaNex.Utilities;
 
 using CaldaNex.Process.ADFF;
 
 using System.Data.OleDb;
 
-using Obrefen.CWW.CWWLib.XDP;
 
 using MimeZo.SecurityProvider;
 

@@ -4,7 +4,6 @@ using System.Web;
 using System.Data.SqlClient;
 using System.IO;
 using Obrefen.CWW.Discovery.ConfigSet;
-using XLMClient;
 using System.ServiceModel.Security;
 
 

@@ -1,8 +1,6 @@
 using System;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.Discovery.ModelCapabilities;
-using Obrefen.CWW.Discovery.TalriraDiscoveryWMI;
 using System.CodeDom.Compiler;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol

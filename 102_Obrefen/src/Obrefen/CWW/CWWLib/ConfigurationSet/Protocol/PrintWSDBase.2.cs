@@ -1,25 +1,18 @@
 using System;
 using Obrefen.CWW.Discovery.ConfigSet;
-using CommonWebUtilities.clsUtilities;
-using Obrefen.GARDETRA.TypeDefLib;
 using CaldaNex.Utilities;
-using CaldaNex.Controller;
-using CaldaNex.ContstantsLib;
 using System.ServiceModel;
 using MimeZo.Data;
 using System.Security.Cryptography;
 
 using MimeZo.Services.API.Client;
 
-using Obrefen.CWW.CWWLib.DiscModel;
 
 using System.Web.Services.Protocols;
 
 using Newtonsoft.Json;
 
 using System.Xml.Serialization;
-using Obrefen.CWW.EDRShim.Proxy;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ExtendedFolder;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 {

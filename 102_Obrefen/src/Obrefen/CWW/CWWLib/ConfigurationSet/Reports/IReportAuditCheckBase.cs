@@ -1,8 +1,5 @@
 using Newtonsoft.Json;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.Interfaces;
-using Obrefen.CWW.Discovery.Model;
-using Obrefen.CWW.Discovery.Model.DiscoveryExtModel;
 using MimeZo.Data;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Reports

@@ -1,10 +1,6 @@
 using System;
 using Obrefen.CWW.Discovery.ConfigSet;
-using CommonWebUtilities.clsUtilities;
-using Obrefen.GARDETRA.TypeDefLib;
 using CaldaNex.Utilities;
-using CaldaNex.Controller;
-using CaldaNex.ContstantsLib;
 using System.ServiceModel;
 using System.Runtime.Serialization;
 

@@ -8,14 +8,11 @@ using System.Text;
 using System.Data.Common;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.ConstantsLib;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.Device;
 using Obrefen.CWW.Discovery.ConfigSet.Device;
 using Obrefen.CWW.Discovery.ConfigSet.Device.MDT;
 using Obrefen.CWW.Discovery.ConfigSet.XML;
 using Obrefen.CWW.Discovery.ConfigSet.Device.Embedded;
-using Obrefen.CWW.Discovery.DeviceSet.Preference;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 {

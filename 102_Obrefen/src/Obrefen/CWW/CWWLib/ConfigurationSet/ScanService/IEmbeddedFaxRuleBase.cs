@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 #if CLIENT_ENTITY || NEW_MDT
-using CWWClient.Framework;
 #endif
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService

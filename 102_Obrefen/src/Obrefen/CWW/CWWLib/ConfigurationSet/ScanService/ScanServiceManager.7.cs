@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.CWW.Discovery.ConfigSet;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService

@@ -1,6 +1,5 @@
 using System;
 using Obrefen.CWW.Discovery.ConfigSet;
-using MimeZo.Licensing;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 {

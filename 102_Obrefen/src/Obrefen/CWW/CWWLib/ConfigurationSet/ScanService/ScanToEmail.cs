@@ -6,9 +6,6 @@ using System.Net.NetworkInformation;
 using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.DeviceStatus;
-using Obrefen.CWW.Discovery.WebProxyService.Proxies;
-using Obrefen.Extensibility.EFBSettings;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 {

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 
 using Obrefen.CWW.Discovery.ConfigSet;
 
-using Obrefen.CWW.Discovery.ModelCapabilities;
 
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService

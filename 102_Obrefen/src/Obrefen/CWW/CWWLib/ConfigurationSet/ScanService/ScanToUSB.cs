@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.ConfigSetCommon;
-using Obrefen.CWW.Discovery.Printer;
 using static Obrefen.CWW.Discovery.Printer.StbUnifiedX;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService

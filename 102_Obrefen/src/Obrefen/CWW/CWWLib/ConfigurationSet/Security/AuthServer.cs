@@ -1,10 +1,8 @@
 using System;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.DeviceManagement;
 using System.Xml.Serialization;
 
 using MimeZo.Data;
-using MimeZo.Data.Sql;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 {

@@ -5,7 +5,6 @@ using System.Data;
 
 
 using MimeZo.Data;
-using MimeZo.Data.Sql;
 using Obrefen.CWW.Discovery.Common;
 using Obrefen.CWW.Discovery.ConfigSet;
 

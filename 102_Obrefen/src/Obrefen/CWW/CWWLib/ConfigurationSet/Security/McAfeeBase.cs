@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
-using IxdeLix;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 {

@@ -1,7 +1,6 @@
 using System;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.ConfigSet.Security;
-using Obrefen.CWW.CWWLib.Configuration;
 using Obrefen.CWW.CWWLib.Interfaces;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security

@@ -2,18 +2,10 @@ using System;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Services;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.ConfigurationSet.Models;
 using Obrefen.CWW.DiscoveryDb;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
-using Obrefen.CWW.CWWLib.Models;
-using Obrefen.CWW.CWWLib.Aggregator;
-using Obrefen.CWW.CWWLib.ConfigurationSet.Protocols;
-using Obrefen.CWW.CWWLib.ConfigurationSet.Metering;
-using Obrefen.CWW.CWWLib.ConfigurationSet.Tcp;
-using Obrefen.CWW.CWWLib.ConfigurationSet.General;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 {

@@ -1,13 +1,8 @@
 using System;
 using System.ServiceModel.Description;
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.CWW.CWWLib.DeviceProperty;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.SnmpProperty;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.TalriraDiscovery;
-using Obrefen.CWW.Discovery.TalriraDiscovery.Models.Snmp;
-using Obrefen.CWW.DiscoveryDb.Entities.Results;
 using System.Collections.Generic;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security

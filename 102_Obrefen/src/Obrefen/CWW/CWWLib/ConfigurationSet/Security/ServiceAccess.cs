@@ -1,14 +1,10 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
-using Obrefen.CWW.CWWLib.CommandLogHelper;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using static Obrefen.CWW.CWWLib.Utility;
-using Obrefen.CWW.Discovery.TalriraDiscovery;
-using Obrefen.GARDETRA.TypeDefLib;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.ConfigSet.Security;
-using Obrefen.CWW.CWWLib.ConfigurationSet.SmartCardAuth;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 {

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using Obrefen.CWW.CWWLib.CommandLogHelper;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using static Obrefen.CWW.CWWLib.Utility;
-using Obrefen.CWW.Discovery.TalriraDiscovery;
-using Obrefen.GARDETRA.TypeDefLib;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.CWWLib.ConfigurationSet.SmartCardAuth;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
 

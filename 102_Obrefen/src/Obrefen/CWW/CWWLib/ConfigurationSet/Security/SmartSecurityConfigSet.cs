@@ -1,14 +1,9 @@
 using System;
 
 using CaldaNex.Utilities;
-using CaldaNex.Constants;
-using MimeZo.Client.Model.Core.ProtocolCommunication;
-using CaldaNex.Device.FeatureLicensing.Lib;
 using Obrefen.CWW.CWWLib.Constants;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using CaldaNex.Process.Business.Device.Communication;
-using Obrefen.CWW.CWWLib.Communicator;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 {

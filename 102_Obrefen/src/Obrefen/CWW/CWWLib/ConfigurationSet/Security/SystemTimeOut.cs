@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using RulesEngine;
 using DM = MimeZo;
 using DataAccess = MimeZo.SecurityProvider;
 using Obrefen.CWW.Discovery.WebProxyService;

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using static Obrefen.CWW.CWWLib.Utility;
-using Obrefen.GARDETRA.TypeDefLib;
 using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.Data;
 using System.Data.SqlClient;
-using MimeZo.Entities;
 using Obrefen.CWW.Discovery.ConfigSet;
 using MimeZo.SecurityProvider;
 using System.Xml;

@@ -8,7 +8,6 @@ using System.Net.Mail;
 using CaldaNex.Process.CommunicationProxy;
 using CaldaNex.Utilities;
 
-using CaldaNex.ContstantsLib;
 
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using Obrefen.GALDELOR.RemoteDeviceManagement.Incident;
@@ -16,7 +15,6 @@ using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib.EIP.FindPrinter;
 using Obrefen.CWW.CWWLib.Entities;
 
-using Obrefen.CWW.CWWLib.EIP.CWWFindPrinter;
 using System.Web.Services.Protocols;
 
 using System.ServiceModel;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Logging;
-using Obrefen.CWW.CWWLib.Logging.UserAccessLogs;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using Obrefen.CWW.CWWLib.Entities;
 using System.Data.Linq;

@@ -4,15 +4,10 @@ using System.Security.Principal;
 using System.ServiceModel;
 
 using CaldaNex.Utilities;
-using CaldaNex.Business.ConfigurationRepository;
 using Obrefen.Net.Address;
-using Obrefen.VELVELIN.Discovery.TDEFLib;
-using Obrefen.VELVELIN.Discovery.DeviceModelCapabilities;
-using MimeZo.Business.Twain;
 using Obrefen.Net.Mdt;
 using Obrefen.VELVELIN.Discovery.ConfigSet;
 using System.Security.AccessControl;
-using MimeZo.Entities;
 
 namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.ScanService
 {

@@ -10,7 +10,6 @@ using CaldaNex.ConstantsLib;
 using CaldaNex.Utilities;
 using CaldaNex.Process.CommunicationProxy;
 using CaldaNex.Process.DeviceManager;
-using CaldaNex.Services.Client;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.SuppliesActivation;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Obrefen.CWW.CWWLib.Reporting.Graphs;
-using Obrefen.CWW.CWWLib.Reporting.Graphs.ColorPalettes;
 
 namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Data
 {

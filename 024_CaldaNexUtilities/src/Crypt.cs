@@ -1,0 +1,17 @@
+// Written from its callers (DBUtils, NetUtils): the folder's Crypt was not among the files. It
+// hands the stored secrets to the product's string cipher, Obrefen.Security.Cryptography.Crypt.
+namespace CaldaNex.Utilities
+{
+    public static class Crypt
+    {
+        public static string encryptString(string plain_text)
+        {
+            return new Obrefen.Security.Cryptography.Crypt().EncryptString(plain_text);
+        }
+
+        public static string decryptString(string cipher_text)
+        {
+            return new Obrefen.Security.Cryptography.Crypt().DecryptString(cipher_text);
+        }
+    }
+}
