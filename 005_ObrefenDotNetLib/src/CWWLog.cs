@@ -37,7 +37,7 @@ namespace Obrefen.DotNetLib
 				}
 				EventLog.WriteEntry(DefaultSource, msg ?? string.Empty, EventLogEntryType.Error);
 			}
-			catch (Exception ex) when (ex is System.Security.SecurityException || ex is InvalidOperationException || ex is ArgumentException || ex is System.ComponentModel.Win32Exception || ex is NotImplementedException)
+			catch (Exception ex) when (ex is System.Security.SecurityException || ex is InvalidOperationException || ex is ArgumentException || ex is System.ComponentModel.Win32Exception)
 			{
 				Trace.WriteLine(string.Format("{0} Error: {1}", DefaultSource, msg));
 			}

@@ -96,7 +96,7 @@ namespace Obrefen.Workplace.IPP
             ServiceConfiguration = new IPPServiceConfiguration
             {
                 UseSSL = useSsl,
-                Port = (short)uri.Port,
+                Port = uri.Port,
                 Uri = uri,
                 OutputDirectoryileFullPath = fullPathToOutputDirectory,
             };

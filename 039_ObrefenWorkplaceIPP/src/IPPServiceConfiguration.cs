@@ -11,7 +11,7 @@ namespace Obrefen.Workplace.IPP
     {
         private Uri uri;
 
-        public short Port { get; set; }
+        public int Port { get; set; }
 
         public bool UseSSL { get; set; }
 

@@ -576,7 +576,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					record.SetValue(resultSet.GetOrdinal("RequestDate"), entity.RequestDate);
 					record.SetValue(resultSet.GetOrdinal("RequestParam1"), entity.RequestParam1);
 					record.SetValue(resultSet.GetOrdinal("RequestParam2"), entity.RequestParam2);
-					resultSet.Insert(record, DbInsertOptions.KeyValuePropagation);
+					resultSet.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 					entity.PrimKey = (long)resultSet.GetValue(resultSet.GetOrdinal("PrimKey"));
 					results++;
 					

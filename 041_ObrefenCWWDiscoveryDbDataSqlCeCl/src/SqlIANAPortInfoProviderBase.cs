@@ -8,7 +8,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 
 
 namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient

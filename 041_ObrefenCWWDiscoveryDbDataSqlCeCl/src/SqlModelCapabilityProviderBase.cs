@@ -578,7 +578,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					record.SetValue(rdr.GetOrdinal("TypeEnumID"), ((ModelCapabilityBase)entity).TypeEnumID);
 				
 					// Execute the update to the db
-					rdr.Insert(record, DbInsertOptions.KeepCurrency);
+					rdr.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 				
 					((ModelCapabilityBase)entity).ModelCapabilityID = (int)rdr.GetValue(rdr.GetOrdinal("ModelCapabilityID"));
 					results++;

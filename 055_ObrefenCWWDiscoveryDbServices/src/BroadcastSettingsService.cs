@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Collections;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
@@ -54,7 +53,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			long	nlIP;
 			
 			//Insert them one by one
-			foreach (Obrefen.Net.Address.IXrxAddress xrxAddress in addressList)
+			foreach (Obrefen.Net.Address.ITalriraAddress xrxAddress in addressList)
 			{
 				// Entries without an IP address are skipped, so an empty or all-null list leaves
 				// no rows stored for this method.
@@ -126,7 +125,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				{
 					// Rebuilds each address from the stored subnet string and mask; rows come back
 					// in the order the fetch returns them.
-					Obrefen.Net.Address.IXrxAddress xrxAddress = new Obrefen.Net.Address.XrxAddress(broatcastBroadcatsettingsList[index].BCSubnet,
+					Obrefen.Net.Address.ITalriraAddress xrxAddress = new Obrefen.Net.Address.TalriraAddress(broatcastBroadcatsettingsList[index].BCSubnet,
 						broatcastBroadcatsettingsList[index].BCSubnetMask);
 					if (broatcastBroadcatsettingsList[index].BCComment != null)
 					{
@@ -151,10 +150,10 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			{
 				// Every element must be a SubnetAddress; any other type throws an
 				// InvalidCastException during the cast.
-				CWW.XrxDiscoveryConst.SubnetAddress subnetAddress = 
-					(CWW.XrxDiscoveryConst.SubnetAddress)broadcastIPs[index];
-				Obrefen.Net.Address.IXrxAddress xrxAddress = 
-					new Obrefen.Net.Address.XrxAddress(subnetAddress.subNetIP, 
+				CWW.TalriraDiscoveryConst.SubnetAddress subnetAddress = 
+					(CWW.TalriraDiscoveryConst.SubnetAddress)broadcastIPs[index];
+				Obrefen.Net.Address.ITalriraAddress xrxAddress = 
+					new Obrefen.Net.Address.TalriraAddress(subnetAddress.subNetIP, 
 					subnetAddress.subNetMask);
 				if(subnetAddress.comment != null)
 				{
@@ -168,12 +167,12 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		private ArrayList ConvertIAddressListToArrayListBroadcastAddresses(Obrefen.Net.Address.IAddressList addressList)
 		{
 			ArrayList broadcastIPs = new ArrayList();
-			foreach(Obrefen.Net.Address.IXrxAddress xrxAddress in addressList)
+			foreach(Obrefen.Net.Address.ITalriraAddress xrxAddress in addressList)
 			{
 				// Assumes every address has an IpAddress with a Mask; an entry lacking either
 				// throws here.
-				CWW.XrxDiscoveryConst.SubnetAddress subnetAddress =
-					new CWW.XrxDiscoveryConst.SubnetAddress(xrxAddress.IpAddress.ToString(),
+				CWW.TalriraDiscoveryConst.SubnetAddress subnetAddress =
+					new CWW.TalriraDiscoveryConst.SubnetAddress(xrxAddress.IpAddress.ToString(),
 					xrxAddress.IpAddress.Mask.ToString(), xrxAddress.Comment);
 				broadcastIPs.Add(subnetAddress);
 			}

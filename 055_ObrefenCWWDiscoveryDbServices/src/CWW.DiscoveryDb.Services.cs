@@ -1,4 +1,4 @@
-using System;using System.ComponentModel;using System.Collections.Generic;using System.Collections;using System.Runtime.CompilerServices;using System.Security.Principal;using Obrefen.CWW.DiscoveryDb.Entities;using Obrefen.CWW.DiscoveryDb.Data;using Obrefen.CWW.DiscoveryDb.Data.SqlClient;using Microsoft.Practices.EnterpriseLibrary.Logging; using Microsoft.Practices.EnterpriseLibrary.Security; using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;namespace Obrefen.CWW.DiscoveryDb.Services{
+using System;using System.ComponentModel;using System.Collections.Generic;using System.Collections;using System.Runtime.CompilerServices;using System.Security.Principal;using Obrefen.CWW.DiscoveryDb.Entities;using Obrefen.CWW.DiscoveryDb.Data;using Microsoft.Practices.EnterpriseLibrary.Logging; using Microsoft.Practices.EnterpriseLibrary.Security; using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;namespace Obrefen.CWW.DiscoveryDb.Services{
 	/// <summary>
 	///  Encapsulates access to data sources and  manages domain <see cref="XcmSvcMonServiceTable"/> objects.
 	/// </summary>

@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using Obrefen.CWW.DiscoveryDb.Data;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 using Obrefen.CWW.DiscoveryDb.Entities;
 
 namespace Obrefen.CWW.DiscoveryDb.Services

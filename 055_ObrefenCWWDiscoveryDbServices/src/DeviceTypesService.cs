@@ -1,4 +1,3 @@
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using System;
 using System.Data;
@@ -6,7 +5,7 @@ using System.Collections;
 using System.Web;
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using Obrefen.CWW.XrxDiscoveryConst;
+using Obrefen.CWW.TalriraDiscoveryConst;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
 using Obrefen.CWW.DiscoveryDb.Data;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;

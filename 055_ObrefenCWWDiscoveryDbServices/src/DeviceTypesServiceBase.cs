@@ -11,7 +11,6 @@ using Obrefen.GARDETRA.XDM.Utils;
 using Obrefen.Security;
 using MimeZo.SecurityProvider;
 
-using Config = Obrefen.CWW.DiscoveryDb.Data.Config;
 namespace Obrefen.CWW.DiscoveryDb.Services
 {
 	///<summary>

@@ -5,6 +5,7 @@ using System.Data;
 using Obrefen.CWW.DiscoveryDb.Entities;
 
 using Obrefen.CWW.TalriraDiscoveryConst;
+using Obrefen.CWW.SolvaNex;
 using Obrefen.CWW.Discovery.IxdeLix;
 using Obrefen.Net.Address;
 using System.Diagnostics;

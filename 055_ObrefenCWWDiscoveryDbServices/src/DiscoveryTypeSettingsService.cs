@@ -10,7 +10,7 @@ using Obrefen.CWW.DiscoveryDb.Data.Bases;
 using Obrefen.CWW.DiscoveryDb.Entities;
 
 using System.Collections;
-using Obrefen.CWW.XrxDiscoveryConst;
+using Obrefen.CWW.TalriraDiscoveryConst;
 using System.Collections.Generic;
 
 #endregion

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Security.Principal;
 
-using Obrefen.CWW.DiscoveryDb.Entities.Data;
 using Obrefen.CWW.DiscoveryDb.Data;
 
 using CnvData = Obrefen.CWW.DiscoveryDb.Data;

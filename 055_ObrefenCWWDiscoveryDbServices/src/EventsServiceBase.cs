@@ -7,7 +7,6 @@ using System.Web;
 using Obrefen.CWW.DiscoveryDb;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 #endregion
 
 namespace Obrefen.CWW.DiscoveryDb.Services

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
 
-using Obrefen.CWW.Data.Configuration;
 using Obrefen.CWW.Data;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.CWW.XrxDiscoveryConst;
+using Obrefen.CWW.TalriraDiscoveryConst;
 
 namespace Obrefen.CWW.DiscoveryDb.Services
 {

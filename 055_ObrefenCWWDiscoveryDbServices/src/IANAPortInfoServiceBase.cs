@@ -9,8 +9,6 @@ using System.ComponentModel.Design.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using Obrefen.CWW.DiscoveryDb.Data;
-using Obrefen.CWW.DiscoveryDb.Data.Configuration;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;

@@ -35,7 +35,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 
             foreach (IPSubnets subnetsObj in subnetsTList)
             {
-                subnetsArrayList.Add(new Obrefen.CWW.TalriraDiscoveryConst.IpSubnet(subnetsObj.Address, subnetsObj.Mask, subnetsObj.Hopcount));
+                subnetsArrayList.Add(new Obrefen.CWW.SolvaNex.IpSubnet(subnetsObj.Address, subnetsObj.Mask, subnetsObj.Hopcount));
             }
 
             return subnetsArrayList;
@@ -82,7 +82,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             uint ipAddrDW;
             for (int i = 0; i < subnets.Count; i++)
             {
-                Obrefen.CWW.TalriraDiscoveryConst.IpSubnet subnet = (Obrefen.CWW.TalriraDiscoveryConst.IpSubnet)subnets[i];
+                Obrefen.CWW.SolvaNex.IpSubnet subnet = (Obrefen.CWW.SolvaNex.IpSubnet)subnets[i];
                 if (Obrefen.CWW.TalriraDiscoveryConst.NetTools.ConvertStringIP2DW(subnet.subNetIP, out ipAddrDW))  // needed for compare using integer
                 {
                     // If the table holds duplicate addresses, only the first match is updated.
@@ -130,7 +130,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             TList<Entities.IPSubnets> subnetsTList = base.GetAll();
             foreach (Entities.IPSubnets ipSubnet in subnetsTList)
             {
-                Obrefen.CWW.TalriraDiscoveryConst.IpSubnet subnet = new Obrefen.CWW.TalriraDiscoveryConst.IpSubnet();
+                Obrefen.CWW.SolvaNex.IpSubnet subnet = new Obrefen.CWW.SolvaNex.IpSubnet();
                 subnet.subNetIP = ipSubnet.Address;
                 subnet.subNetMask = ipSubnet.Mask;
                 subnet.subNetHopCnt = ipSubnet.Hopcount;

@@ -1,5 +1,6 @@
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
 using Obrefen.CWW.TalriraDiscoveryConst;
+using Obrefen.CWW.SolvaNex;
 using System;
 using System.Data;
 using System.Data.SqlTypes;

@@ -1,7 +1,6 @@
 using System;
 
 using Obrefen.CWW.DiscoveryDb.Entities;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace Obrefen.CWW.DiscoveryDb.Services

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 
 namespace Obrefen.CWW.DiscoveryDb.Services
 {

@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using Obrefen.CWW.TalriraDiscoveryConst;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;

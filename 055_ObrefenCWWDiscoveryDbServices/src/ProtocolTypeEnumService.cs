@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient;
 
 namespace Obrefen.CWW.DiscoveryDb.Services
 {

@@ -11,7 +11,6 @@ using Obrefen.CWW.Data;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
-using Obrefen.CWW.DiscoveryDb.Entities.EventArgs;
 using Obrefen.CWW.DiscoveryDb.Services;
 
 #endregion

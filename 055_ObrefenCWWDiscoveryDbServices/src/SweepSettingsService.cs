@@ -13,6 +13,7 @@ using Obrefen.Security.Cryptography;
 using Obrefen.Net.Utilities;
 using Obrefen.CWW.Data.DataContext ;
 using Obrefen.CWW.Data.DataServices;
+using MethodSettingsSecurity = Obrefen.CWW.Data.DataContext.MethodSettingsSecurity;
 using System.Security;
 using Microsoft.Practices.EnterpriseLibrary.Security;
 
@@ -446,32 +447,32 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 
                 if (!string.IsNullOrEmpty(sweep.SwpDnsName))
                 {
-                    dnsNameMasks.Add(new TalriraDiscoveryConst.DnsNameMask(sweep.SwpDnsName, sweep.SwpRanIPMask, sweep.SwpComment));
+                    dnsNameMasks.Add(new SolvaNex.DnsNameMask(sweep.SwpDnsName, sweep.SwpRanIPMask, sweep.SwpComment));
                 }
                 else if (!string.IsNullOrEmpty(sweep.SwpRanIPEnd))
                 {
-                    TalriraDiscoveryConst.IpAddressRange range;
+                    SolvaNex.IpAddressRange range;
                     // For IPv6 the prefix length is passed as a string in the mask position.
                     if (AddressUtil.IsIPv6Address(sweep.SwpRanIPStart))
                     {
-                        range = new TalriraDiscoveryConst.IpAddressRange(sweep.SwpRanIPStart, sweep.SwpRanIPEnd, sweep.IPv6Prefix.ToString(), sweep.SwpComment);
+                        range = new SolvaNex.IpAddressRange(sweep.SwpRanIPStart, sweep.SwpRanIPEnd, sweep.IPv6Prefix.ToString(), sweep.SwpComment);
                     }
                     else
                     {
-                        range = new TalriraDiscoveryConst.IpAddressRange(sweep.SwpRanIPStart, sweep.SwpRanIPEnd, sweep.SwpRanIPMask, sweep.SwpComment);
+                        range = new SolvaNex.IpAddressRange(sweep.SwpRanIPStart, sweep.SwpRanIPEnd, sweep.SwpRanIPMask, sweep.SwpComment);
                     }
                     rangeIps.Add(range);
                 }
                 else
                 {
-                    TalriraDiscoveryConst.IpAddressMask ip;
+                    SolvaNex.IpAddressMask ip;
                     if (AddressUtil.IsIPv6Address(sweep.SwpRanIPStart))
                     {
-                        ip = new TalriraDiscoveryConst.IpAddressMask(sweep.SwpRanIPStart, sweep.IPv6Prefix.ToString(), sweep.SwpComment);
+                        ip = new SolvaNex.IpAddressMask(sweep.SwpRanIPStart, sweep.IPv6Prefix.ToString(), sweep.SwpComment);
                     }
                     else
                     {
-                        ip = new TalriraDiscoveryConst.IpAddressMask(sweep.SwpRanIPStart, sweep.SwpRanIPMask, sweep.SwpComment);
+                        ip = new SolvaNex.IpAddressMask(sweep.SwpRanIPStart, sweep.SwpRanIPMask, sweep.SwpComment);
                     }
                     individualIps.Add(ip);
                 }
@@ -691,16 +692,16 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             System.Net.IPAddress mask;
             for (int i = 0; i < individualIPs.Count; i++)
             {
-                if (individualIPs[i] is TalriraDiscoveryConst.IpAddressMask)
+                if (individualIPs[i] is SolvaNex.IpAddressMask)
                 {
 
-                    TalriraAddress addrEntry = new TalriraAddress(((TalriraDiscoveryConst.IpAddressMask)individualIPs[i]).ipAddress, ((TalriraDiscoveryConst.IpAddressMask)individualIPs[i]).mask);  
+                    TalriraAddress addrEntry = new TalriraAddress(((SolvaNex.IpAddressMask)individualIPs[i]).ipAddress, ((SolvaNex.IpAddressMask)individualIPs[i]).mask);  
 
-                    addrEntry.IpAddress.Comment = ((TalriraDiscoveryConst.IpAddressMask)individualIPs[i]).ipcomment;
+                    addrEntry.IpAddress.Comment = ((SolvaNex.IpAddressMask)individualIPs[i]).ipcomment;
 
-                    if (null != ((TalriraDiscoveryConst.IpAddressMask)individualIPs[i]).methodSettingsSecurity)
+                    if (null != ((SolvaNex.IpAddressMask)individualIPs[i]).methodSettingsSecurity)
                     {
-                        addrEntry.MethodSettingsSecurity = ((TalriraDiscoveryConst.IpAddressMask)individualIPs[i]).methodSettingsSecurity;
+                        addrEntry.MethodSettingsSecurity = ((SolvaNex.IpAddressMask)individualIPs[i]).methodSettingsSecurity;
                     }
 
                     addressList.Add(addrEntry);
@@ -709,13 +710,13 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 
             for (int i = 0; i < rangeIPs.Count; i++)
             {
-                if (rangeIPs[i] is TalriraDiscoveryConst.IpAddressRange)
+                if (rangeIPs[i] is SolvaNex.IpAddressRange)
                 {
-                    TalriraAddress addrEntry = new TalriraAddress(((TalriraDiscoveryConst.IpAddressRange)rangeIPs[i]).startIPAddress, ((TalriraDiscoveryConst.IpAddressRange)rangeIPs[i]).endIPAddress, ((TalriraDiscoveryConst.IpAddressRange)rangeIPs[i]).mask, ((TalriraDiscoveryConst.IpAddressRange)rangeIPs[i]).rangeComment);
+                    TalriraAddress addrEntry = new TalriraAddress(((SolvaNex.IpAddressRange)rangeIPs[i]).startIPAddress, ((SolvaNex.IpAddressRange)rangeIPs[i]).endIPAddress, ((SolvaNex.IpAddressRange)rangeIPs[i]).mask, ((SolvaNex.IpAddressRange)rangeIPs[i]).rangeComment);
 
-                    if (null != ((TalriraDiscoveryConst.IpAddressRange)rangeIPs[i]).methodSettingsSecurity)
+                    if (null != ((SolvaNex.IpAddressRange)rangeIPs[i]).methodSettingsSecurity)
                     {
-                        addrEntry.MethodSettingsSecurity = ((TalriraDiscoveryConst.IpAddressRange)rangeIPs[i]).methodSettingsSecurity;
+                        addrEntry.MethodSettingsSecurity = ((SolvaNex.IpAddressRange)rangeIPs[i]).methodSettingsSecurity;
                     }
 
                     addressList.Add(addrEntry);
@@ -725,18 +726,18 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             for (int i = 0; i < dnsNameMasks.Count; i++)
             {
                 TalriraAddress addrEntry = new TalriraAddress();
-                addrEntry.DnsAddress = new TalriraDnsAddress(((TalriraDiscoveryConst.DnsNameMask)dnsNameMasks[i]).DnsName);
+                addrEntry.DnsAddress = new TalriraDnsAddress(((SolvaNex.DnsNameMask)dnsNameMasks[i]).DnsName);
                 // A DNS mask that cannot be parsed leaves the entry without a mask.
-                if (System.Net.IPAddress.TryParse( ((TalriraDiscoveryConst.DnsNameMask)dnsNameMasks[i]).Mask, out mask))
+                if (System.Net.IPAddress.TryParse( ((SolvaNex.DnsNameMask)dnsNameMasks[i]).Mask, out mask))
                 {
                     addrEntry.DnsAddress.Mask = mask;
 
                 }
-                addrEntry.DnsAddress.Comment = ((TalriraDiscoveryConst.DnsNameMask)dnsNameMasks[i]).DnsComment;
+                addrEntry.DnsAddress.Comment = ((SolvaNex.DnsNameMask)dnsNameMasks[i]).DnsComment;
 
-                if (null != ((TalriraDiscoveryConst.DnsNameMask)dnsNameMasks[i]).methodSettingsSecurity)
+                if (null != ((SolvaNex.DnsNameMask)dnsNameMasks[i]).methodSettingsSecurity)
                 {
-                    addrEntry.MethodSettingsSecurity = ((TalriraDiscoveryConst.DnsNameMask)dnsNameMasks[i]).methodSettingsSecurity;
+                    addrEntry.MethodSettingsSecurity = ((SolvaNex.DnsNameMask)dnsNameMasks[i]).methodSettingsSecurity;
                 }
                 
                 addressList.Add(addrEntry);

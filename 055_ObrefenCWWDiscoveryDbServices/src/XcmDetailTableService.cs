@@ -1,7 +1,6 @@
 using System;
 using System.Data.Common;
 
-using Obrefen.CWW.DiscoveryDb.Services.ExportDataset;
 
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;

@@ -1,7 +1,7 @@
 namespace Obrefen.CWW.Discovery.IxdeLix
 {
 	// IXrxEventLog Interface 
-	public interface IXrxEventLog
+	public interface ITalriraEventLog
 	{
 		/// <summary>
 		/// This returns whether the source could be created on the named machine.

@@ -3,7 +3,7 @@ using System.Text;
 namespace Obrefen.CWW.Discovery.IxdeLix
 {
 	// Interface providing a Manged Datafile Access component , supporting a host of network file manipulations.
-	public interface IXrxFile
+	public interface ITalriraFile
 	{
 		/// <summary>
 		/// Creates all directories and subdirectories in the specified network path unless they already exist.

@@ -3,7 +3,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix
 	/// <summary>
 	/// These properties are read-only. Each one describes the host running the component.
 	/// </summary>
-	public interface IXrxNetConfig
+	public interface ITalriraNetConfig
 	{
 		string[] AllIPAddresses { get; }
 		string[] AllIPSubnetMasks { get; }

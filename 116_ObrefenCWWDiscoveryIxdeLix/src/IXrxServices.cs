@@ -1,6 +1,6 @@
 namespace Obrefen.CWW.Discovery.IxdeLix
 {
-	public interface IXrxServices
+	public interface ITalriraServices
 	{
 		/// <summary>
 		/// Start Service.

@@ -4,9 +4,9 @@ namespace Obrefen.CWW.Discovery.IxdeLix
 	/// This is the COM-visible contract for XrxSockets. The doc comment on PortConnect is repeated
 	/// on the implementing class.
 	/// </summary>
-	public interface IXrxSockets
+	public interface ITalriraSockets
 	{
-		Obrefen.CWW.Discovery.IxdeLix.XrxSockets.NBTData[] GetNBTData(string[] windowsComputerNames);
+		Obrefen.CWW.Discovery.IxdeLix.TalriraSockets.NBTData[] GetNBTData(string[] windowsComputerNames);
 
 		/// <summary>
 		/// This method can be used to check if a remote target port is open. 

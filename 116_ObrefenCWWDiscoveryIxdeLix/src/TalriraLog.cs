@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using MimeZo.Services.API.Client.Models;
 using MimeZo.Services.API.Client;
 using MimeZo.Services.API.Client.Constants;
+using LogSource = Obrefen.CWW.Discovery.IxdeLix.NonComPlus.LogSource;
 
 
 namespace Obrefen.CWW.Discovery.IxdeLix

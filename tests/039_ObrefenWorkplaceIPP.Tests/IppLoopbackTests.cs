@@ -50,8 +50,10 @@ namespace Obrefen.Workplace.IPP.Tests
 
         public IppServerFixture()
         {
-            // The service keeps its port as a short, so the port is taken below 32768.
-            Port = FreePortBelow32768();
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
 
             JobsFolder = Path.Combine(Path.GetTempPath(), "ipp-tests-" + Guid.NewGuid().ToString("N"));
             Configuration = new DefaultIPPConfiguration(new Uri("http://127.0.0.1:" + Port + "/"), JobsFolder,
@@ -60,28 +62,6 @@ namespace Obrefen.Workplace.IPP.Tests
             _manager = IPPManager.GetInstance(new TestLogger(Log), DocumentProcessor);
             Printer = _manager.Configure(Configuration, "127.0.0.1", "localdomain", "127.0.0.1");
             _manager.StartIPP("127.0.0.1", "localdomain", Printer, Configuration);
-        }
-
-        private static int FreePortBelow32768()
-        {
-            var random = new Random();
-            for (int attempt = 0; ; attempt++)
-            {
-                int port = random.Next(20000, 32767);
-                var probe = new TcpListener(IPAddress.Loopback, port);
-                try
-                {
-                    probe.Start();
-                    return port;
-                }
-                catch (SocketException) when (attempt < 50)
-                {
-                }
-                finally
-                {
-                    probe.Stop();
-                }
-            }
         }
 
         public void Dispose()
@@ -171,14 +151,19 @@ namespace Obrefen.Workplace.IPP.Tests
 
         [Theory]
         // A group tag the server does not know is a bad request.
-        [InlineData(0x0B, "application/pdf", 0x09, 0x0400)]
+        [InlineData(0x0B, "application/pdf", 0x09, 0, 0x0400)]
+        // So is a request that ends inside its attributes.
+        [InlineData(0x0B, "application/pdf", 0x01, 30, 0x0400)]
         // A document the queue can't store is refused by its format.
-        [InlineData(0x02, "text/plain", 0x01, 0x040A)]
+        [InlineData(0x02, "text/plain", 0x01, 0, 0x040A)]
         // The same request for a PDF is accepted.
-        [InlineData(0x02, "application/pdf", 0x01, 0x0000)]
-        public void Request_IsAnsweredWithTheStatusOfItsValidation(short operation, string documentFormat, byte groupTag, int expectedStatus)
+        [InlineData(0x02, "application/pdf", 0x01, 0, 0x0000)]
+        public void Request_IsAnsweredWithTheStatusOfItsValidation(short operation, string documentFormat, byte groupTag, int cutAfter, int expectedStatus)
         {
-            byte[] response = Post(Request(operation, documentFormat, groupTag));
+            byte[] request = Request(operation, documentFormat, groupTag);
+            if (cutAfter > 0) Array.Resize(ref request, cutAfter);
+
+            byte[] response = Post(request);
 
             Assert.Equal(expectedStatus, (short)new Obrefen.MobilePrint.IPPLib.IPP.Message(response).StatusCode.Value);
             Assert.Equal(42, (response[4] << 24) | (response[5] << 16) | (response[6] << 8) | response[7]);

@@ -39,6 +39,9 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.Tests
                 .ConfigureServices(services =>
                 {
                     services.AddSingleton<ISecurityCommon, SecurityCommon>();
+                    services.AddSingleton<Obrefen.DotNetServiced.IPing, Obrefen.DotNetServiced.Ping>();
+                    services.AddSingleton<Obrefen.DotNetServiced.ICWWUtil, Obrefen.DotNetServiced.CWWUtil>();
+                    services.AddSingleton<Obrefen.DotNetServiced.ICWWServices, Obrefen.DotNetServiced.CWWServices>();
                     services.Configure<AppSettings>(s => { });
                     services.AddMvc().AddApplicationPart(typeof(SecurityCommonController).Assembly);
                 })

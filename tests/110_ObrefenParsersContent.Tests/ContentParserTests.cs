@@ -71,13 +71,14 @@ namespace Obrefen.Parsers.Content.Tests
         }
 
         [Fact]
-        public void Pdf_IsNotTypedWithoutTheWindowsSniffer_AndIsLeftUnparsed()
+        public void Pdf_IsTypedByItsContent_ThenStopsAtTheAsposeLicence()
         {
             var result = Parse("report.pdf");
 
-            Assert.True(result.Success);
+            Assert.Contains("isPDF=True.  mimeType=application/pdf", _log.Text.ToString());
+            Assert.False(result.Success);
+            Assert.Contains("Obrefen.Parsers.Content.Aspose.Total.lic", Assert.IsType<FileNotFoundException>(result.Exception).Message);
             Assert.Equal(0, result.NumberOfPagesEvaluated);
-            Assert.Contains("mimeType=unknown/unknown", _log.Text.ToString());
         }
     
         [Theory]

@@ -10,6 +10,38 @@ namespace Obrefen.DotNetLib.Print
 	public class PrintServer
 	{
 		/// <summary>
+		/// An address lookup run asynchronously for a queue; PrintQueue.ReceiveQueueIP collects
+		/// its results.
+		/// </summary>
+		public delegate PrintErrorType GetIPDelegate(string queueName, out string ipAddress, out string networkAddress);
+
+		/// <summary>
+		/// This machine's name when serverName names it ("localhost", "127.0.0.1", ".", the
+		/// machine name or one of its addresses); an empty string for any other server.
+		/// </summary>
+		public static string CheckForLocalhost(string serverName)
+		{
+			string name = (serverName ?? "").TrimStart('\\');
+			if (name.Length == 0 || name == "." || string.Equals(name, "localhost", StringComparison.OrdinalIgnoreCase)
+				|| string.Equals(name, Environment.MachineName, StringComparison.OrdinalIgnoreCase))
+			{
+				return Environment.MachineName;
+			}
+			System.Net.IPAddress address;
+			if (System.Net.IPAddress.TryParse(name, out address))
+			{
+				if (System.Net.IPAddress.IsLoopback(address))
+					return Environment.MachineName;
+				foreach (var local in System.Net.Dns.GetHostAddresses(System.Net.Dns.GetHostName()))
+				{
+					if (local.Equals(address))
+						return Environment.MachineName;
+				}
+			}
+			return "";
+		}
+
+		/// <summary>
 		/// The status comes from the spooler; when it can't be read the status is
 		/// PRINTER_STATUS_SERVER_UNKNOWN. useComServer is kept for the callers' signature: both
 		/// paths read the same spooler.

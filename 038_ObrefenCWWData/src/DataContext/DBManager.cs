@@ -112,22 +112,22 @@ namespace Obrefen.CWW.Data.DataContext
                         }
                         catch (SecurityException e)
                         {
-                            XrxEventLog eventLog = new XrxEventLog();
+                            TalriraEventLog eventLog = new TalriraEventLog();
                             eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
                         }
                         catch (ObjectDisposedException e)
                         {
-                            XrxEventLog eventLog = new XrxEventLog();
+                            TalriraEventLog eventLog = new TalriraEventLog();
                             eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
                         }
                         catch (IOException e)
                         {
-                            XrxEventLog eventLog = new XrxEventLog();
+                            TalriraEventLog eventLog = new TalriraEventLog();
                             eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
                         }
                         catch (UnauthorizedAccessException e)
                         {
-                            XrxEventLog eventLog = new XrxEventLog();
+                            TalriraEventLog eventLog = new TalriraEventLog();
                             eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
                         }
 
@@ -160,43 +160,43 @@ namespace Obrefen.CWW.Data.DataContext
             catch (ArgumentException e)
             {
                 connString = DEFAULTDSN;
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (NotSupportedException e)
             {
                 connString = DEFAULTDSN;
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (InvalidOperationException e)
             {
                 connString = DEFAULTDSN;
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (SecurityException e)
             {
                 connString = DEFAULTDSN;
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (UnauthorizedAccessException e)
             {
                 connString = DEFAULTDSN;
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (IOException e)
             {
                 connString = DEFAULTDSN;
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (CryptographicException e)
             {
                 connString = DEFAULTDSN;
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             return connString;

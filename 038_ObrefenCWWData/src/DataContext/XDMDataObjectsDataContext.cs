@@ -4,7 +4,6 @@ using System.Data.Linq.Mapping;
 using System.Data.Odbc;
 using System.Linq.Expressions;
 using System.Transactions;
-using Obrefen.CWW.Data.BusinessObjects;
 
 namespace Obrefen.CWW.Data.DataContext
 {
@@ -25,7 +24,7 @@ namespace Obrefen.CWW.Data.DataContext
         /// supply a different connection or mapping instead.
         /// </summary>
         public XDMDataObjectsDataContext() :
-                base(global::Obrefen.CWW.Data.Properties.Settings.Default.TalriraDBCWWConnectionString, mappingSource)
+                base(global::Obrefen.CWW.Data.Properties.Settings.Default.XrxDBCWWConnectionString, mappingSource)
         {
         }
 

@@ -262,23 +262,23 @@ namespace Obrefen.CWW.Data.DataServices
             }
             catch (InvalidCastException invEx)
             {
-                new XrxEventLog().Log(invEx.Message.ToString(), EventLogEntryType.Error);
+                new TalriraEventLog().Log(invEx.Message.ToString(), EventLogEntryType.Error);
             }
             catch (SqlException sqlEx)
             {
-                new XrxEventLog().Log(sqlEx.Message.ToString(), EventLogEntryType.Error);
+                new TalriraEventLog().Log(sqlEx.Message.ToString(), EventLogEntryType.Error);
             }
             catch (ObjectDisposedException ObjDisE)
             {
-                new XrxEventLog().Log(ObjDisE.Message.ToString(), EventLogEntryType.Error);
+                new TalriraEventLog().Log(ObjDisE.Message.ToString(), EventLogEntryType.Error);
             }
             catch (InvalidOperationException invOpE)
             {
-                new XrxEventLog().Log(invOpE.Message.ToString(), EventLogEntryType.Error);
+                new TalriraEventLog().Log(invOpE.Message.ToString(), EventLogEntryType.Error);
             }
             catch (System.IO.IOException IOEx)
             {
-                new XrxEventLog().Log(IOEx.Message.ToString(), EventLogEntryType.Error);
+                new TalriraEventLog().Log(IOEx.Message.ToString(), EventLogEntryType.Error);
             }
 
             return methodSettingsSecurity;
@@ -416,7 +416,7 @@ namespace Obrefen.CWW.Data.DataServices
                     }
                     catch (ArgumentException argEx)
                     {
-                        new XrxEventLog().Log(string.Format("Exception occured on AddToDBSecurity. Exception is: {0}: ", argEx.Message.ToString()), EventLogEntryType.Error);
+                        new TalriraEventLog().Log(string.Format("Exception occured on AddToDBSecurity. Exception is: {0}: ", argEx.Message.ToString()), EventLogEntryType.Error);
                         throw;
                     }
                 }
@@ -430,7 +430,7 @@ namespace Obrefen.CWW.Data.DataServices
         /// that is set wins. Returns the first matching PrimKey, or -1 when nothing matches or a
         /// caught error occurs.
         /// </summary>
-        public int getMethodSweepCrossID(IXrxAddress address, string dsn)
+        public int getMethodSweepCrossID(ITalriraAddress address, string dsn)
         {
             int PrimKey = -1;
             try
@@ -482,23 +482,23 @@ namespace Obrefen.CWW.Data.DataServices
             }
             catch (InvalidCastException invEx)
             {
-                new XrxEventLog().Log(invEx.Message.ToString(), EventLogEntryType.Error);
+                new TalriraEventLog().Log(invEx.Message.ToString(), EventLogEntryType.Error);
             }
             catch (SqlException SqlEx)
             {
-                new XrxEventLog().Log(SqlEx.Message.ToString(), EventLogEntryType.Error);
+                new TalriraEventLog().Log(SqlEx.Message.ToString(), EventLogEntryType.Error);
             }
             catch (ObjectDisposedException ObjDisE)
             {
-                new XrxEventLog().Log(ObjDisE.Message.ToString(), EventLogEntryType.Error);
+                new TalriraEventLog().Log(ObjDisE.Message.ToString(), EventLogEntryType.Error);
             }
             catch (InvalidOperationException invOpE)
             {
-                new XrxEventLog().Log(invOpE.Message.ToString(), EventLogEntryType.Error);
+                new TalriraEventLog().Log(invOpE.Message.ToString(), EventLogEntryType.Error);
             }
             catch (System.IO.IOException IOEx)
             {
-                new XrxEventLog().Log(IOEx.Message.ToString(), EventLogEntryType.Error);
+                new TalriraEventLog().Log(IOEx.Message.ToString(), EventLogEntryType.Error);
             }
 
             return PrimKey;
@@ -535,7 +535,7 @@ namespace Obrefen.CWW.Data.DataServices
             }
             catch (Exception ex)
             {
-                new XrxEventLog().Log(string.Format("Exception occured on AddToDBSecurity. Exception is: {0}: ", ex.Message.ToString()), EventLogEntryType.Error);
+                new TalriraEventLog().Log(string.Format("Exception occured on AddToDBSecurity. Exception is: {0}: ", ex.Message.ToString()), EventLogEntryType.Error);
                 throw;
             }
         }

@@ -16,7 +16,7 @@ namespace Obrefen.CWW.Data.DataServices
         {
             // DiscoveryMethodXDA is returned only on EIP with IsSQLSupport false. Every other case
             // gets the SQL implementation.
-            if (ApplicationEntitlement.GetPlatformFamilyType() == PlatformFamily.EIP)
+            if (ApplicationEntitlement.GetPlatformFamilyType() == FamilyType.DSC)
                 if (IsSQLSupport)
                     return new DiscoveryMethod();
                 else

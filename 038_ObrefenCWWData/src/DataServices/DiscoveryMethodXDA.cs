@@ -294,27 +294,27 @@ namespace Obrefen.CWW.Data.DataServices
             }
             catch (InvalidCastException e)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (OleDbException e)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (ObjectDisposedException e)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (InvalidOperationException e)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (IOException e)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             return methodTypeOfProcess;
@@ -402,7 +402,7 @@ namespace Obrefen.CWW.Data.DataServices
                     }
                     catch (Exception ex)
                     {
-                        XrxEventLog eventLog = new XrxEventLog();
+                        TalriraEventLog eventLog = new TalriraEventLog();
                         eventLog.Log(String.Format("Exception For ConnectionString={0} exception occured on AddToDBSecurity. Exception is: {1}: ",
                         dsn,
                         ex.Message.ToString
@@ -427,7 +427,7 @@ namespace Obrefen.CWW.Data.DataServices
             }
             catch (Exception ex)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(String.Format("Exception For ConnectionString={0} exception occured on AddToDBSecurity. Exception is: {1}: ",
                 dsn,
                 ex.Message.ToString
@@ -442,7 +442,7 @@ namespace Obrefen.CWW.Data.DataServices
         /// Finds the cross-row key for an address by matching all four sweep columns exactly.
         /// Returns -1 when there is no match or when a logged error occurs.
         /// </summary>
-        public int getMethodSweepCrossID(IXrxAddress address, string dsn)
+        public int getMethodSweepCrossID(ITalriraAddress address, string dsn)
         {
             int MethodSettingId = -1;
 
@@ -501,27 +501,27 @@ namespace Obrefen.CWW.Data.DataServices
             }
             catch (InvalidCastException e)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (OleDbException e)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (ObjectDisposedException e)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (InvalidOperationException e)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             catch (IOException e)
             {
-                XrxEventLog eventLog = new XrxEventLog();
+                TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
             return MethodSettingId;

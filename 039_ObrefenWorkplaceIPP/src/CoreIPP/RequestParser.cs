@@ -852,6 +852,9 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                 filled = s.Read(tag, 0, 1);
                 bytesread += filled;
                 _ippRawAttributes.Write(tag, 0, filled);
+                // At the end of the data the last tag is left in place; the caller then finds no
+                // valid delimiter.
+                if (filled == 0) break;
                 ippAttributeValueType = (AttributeType)tag[0];
             }
 

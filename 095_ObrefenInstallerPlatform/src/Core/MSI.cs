@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using Microsoft.Deployment.WindowsInstaller;
 
 namespace Obrefen.Installer.Platform.Core
 {
     /// <summary>
-    /// Windows Installer (msi.dll) entry points and the helpers the installer builds on them.
+    /// Windows Installer entry points (in the shape of msi.dll's) and the helpers the installer
+    /// builds on them, carried out through the Windows Installer managed API.
     /// </summary>
     public static class MSI
     {
@@ -51,7 +53,7 @@ namespace Obrefen.Installer.Platform.Core
             INSTALLLOGMODE_SHOWDIALOG = 1 << 14,
             INSTALLLOGMODE_FILESINUSE = 1 << 5,
             INSTALLLOGMODE_RMFILESINUSE = 1 << 25,
-            INSTALLLOGMODE_PROPERTYDUMP = 1 << 10 | 1 << 15,
+            INSTALLLOGMODE_PROPERTYDUMP = 1 << 10,
             INSTALLLOGMODE_VERBOSE = 1 << 12
         }
 
@@ -133,50 +135,110 @@ namespace Obrefen.Installer.Platform.Core
 
         public delegate UIHANDLERRETURNVALUE MsiExternalUIRecordHandler(IntPtr context, UInt32 messageTypeInfo, IntPtr recordHandle);
 
-        [DllImport("msi.dll", CharSet = CharSet.Unicode)]
-        public static extern INSTALLSTATE MsiQueryProductState(string product);
+        private static readonly Dictionary<IntPtr, Record> records = new Dictionary<IntPtr, Record>();
+        private static int nextRecordHandle = 1;
+        private static MsiExternalUIRecordHandler externalHandler;
+        private static IntPtr externalContext;
 
-        [DllImport("msi.dll", CharSet = CharSet.Unicode)]
-        public static extern uint MsiEnableLog(INSTALLLOGMODE logMode, string logFile, INSTALLLOGATTRIBUTES logAttributes);
+        public static INSTALLSTATE MsiQueryProductState(string product)
+        {
+            return new ProductInstallation(product).IsInstalled ? INSTALLSTATE.INSTALLSTATE_DEFAULT : INSTALLSTATE.INSTALLSTATE_UNKNOWN;
+        }
 
-        [DllImport("msi.dll")]
-        public static extern int MsiSetInternalUI(int uiLevel, ref IntPtr window);
+        public static uint MsiEnableLog(INSTALLLOGMODE logMode, string logFile, INSTALLLOGATTRIBUTES logAttributes)
+        {
+            Microsoft.Deployment.WindowsInstaller.Installer.EnableLog((InstallLogModes)logMode, logFile,
+                (logAttributes & INSTALLLOGATTRIBUTES.INSTALLLOGATTRIBUTES_APPEND) != 0,
+                (logAttributes & INSTALLLOGATTRIBUTES.INSTALLLOGATTRIBUTES_FLUSHEACHLINE) != 0);
+            return ERROR_SUCCESS;
+        }
 
-        [DllImport("msi.dll")]
-        public static extern int MsiSetExternalUIRecord(MsiExternalUIRecordHandler handler, INSTALLLOGMODE messageFilter, IntPtr context, out MsiExternalUIRecordHandler previousHandler);
+        public static int MsiSetInternalUI(int uiLevel, ref IntPtr window)
+        {
+            return (int)Microsoft.Deployment.WindowsInstaller.Installer.SetInternalUI((InstallUIOptions)uiLevel);
+        }
 
-        [DllImport("msi.dll", CharSet = CharSet.Unicode)]
-        public static extern int MsiInstallProduct(string packagePath, string commandLine);
+        /// <summary>
+        /// Routes the installer's messages to handler. Each message record is lent to the handler
+        /// under a record handle that the MsiRecord*/MsiFormatRecord calls read during the call.
+        /// </summary>
+        public static int MsiSetExternalUIRecord(MsiExternalUIRecordHandler handler, INSTALLLOGMODE messageFilter, IntPtr context, out MsiExternalUIRecordHandler previousHandler)
+        {
+            previousHandler = externalHandler;
+            externalHandler = handler;
+            externalContext = context;
+            Microsoft.Deployment.WindowsInstaller.Installer.SetExternalUI(handler == null ? null : new ExternalUIRecordHandler(ForwardMessage), (InstallLogModes)messageFilter);
+            return ERROR_SUCCESS;
+        }
 
-        [DllImport("msi.dll", CharSet = CharSet.Unicode)]
-        public static extern int MsiFormatRecord(IntPtr install, IntPtr record, StringBuilder result, ref int resultSize);
+        private static MessageResult ForwardMessage(InstallMessage messageType, Record messageRecord, MessageButtons buttons, MessageIcon icon, MessageDefaultButton defaultButton)
+        {
+            IntPtr handle;
+            lock (records)
+            {
+                handle = new IntPtr(nextRecordHandle++);
+                records[handle] = messageRecord;
+            }
+            try
+            {
+                uint info = (uint)messageType | (uint)buttons | (uint)icon | (uint)defaultButton;
+                return (MessageResult)(int)externalHandler(externalContext, info, handle);
+            }
+            finally
+            {
+                lock (records) records.Remove(handle);
+            }
+        }
 
-        [DllImport("msi.dll")]
-        public static extern int MsiRecordGetFieldCount(IntPtr record);
+        private static Record GetRecord(IntPtr record)
+        {
+            lock (records) return records[record];
+        }
 
-        [DllImport("msi.dll")]
-        public static extern bool MsiRecordIsNull(IntPtr record, UInt32 field);
+        /// <summary>Installs (or, with REMOVE=ALL, removes) a package; returns the installer's exit code.</summary>
+        public static int MsiInstallProduct(string packagePath, string commandLine)
+        {
+            try
+            {
+                Microsoft.Deployment.WindowsInstaller.Installer.InstallProduct(packagePath, commandLine);
+                return ERROR_SUCCESS;
+            }
+            catch (InstallerException ex)
+            {
+                return ex.ErrorCode;
+            }
+        }
 
-        [DllImport("msi.dll")]
-        public static extern int MsiRecordDataSize(IntPtr record, int field);
+        public static int MsiFormatRecord(IntPtr install, IntPtr record, StringBuilder result, ref int resultSize)
+        {
+            string text = GetRecord(record).ToString();
+            result.Append(text);
+            resultSize = text.Length;
+            return ERROR_SUCCESS;
+        }
 
-        [DllImport("msi.dll", CharSet = CharSet.Unicode)]
-        public static extern int MsiRecordGetString(IntPtr record, int field, StringBuilder value, ref int valueSize);
+        public static int MsiRecordGetFieldCount(IntPtr record)
+        {
+            return GetRecord(record).FieldCount;
+        }
 
-        [DllImport("msi.dll", CharSet = CharSet.Unicode)]
-        private static extern int MsiEnumRelatedProducts(string upgradeCode, int reserved, int index, StringBuilder productCode);
+        public static bool MsiRecordIsNull(IntPtr record, UInt32 field)
+        {
+            return GetRecord(record).IsNull((int)field);
+        }
 
-        [DllImport("msi.dll", CharSet = CharSet.Unicode)]
-        private static extern int MsiGetProductInfo(string product, string property, StringBuilder value, ref int valueSize);
+        public static int MsiRecordDataSize(IntPtr record, int field)
+        {
+            return GetRecord(record).GetString(field).Length;
+        }
 
-        [DllImport("msi.dll", CharSet = CharSet.Unicode)]
-        private static extern int MsiOpenPackageEx(string packagePath, uint options, out IntPtr product);
-
-        [DllImport("msi.dll", CharSet = CharSet.Unicode)]
-        private static extern int MsiGetProperty(IntPtr install, string name, StringBuilder value, ref int valueSize);
-
-        [DllImport("msi.dll")]
-        private static extern int MsiCloseHandle(IntPtr handle);
+        public static int MsiRecordGetString(IntPtr record, int field, StringBuilder value, ref int valueSize)
+        {
+            string text = GetRecord(record).GetString(field);
+            value.Append(text);
+            valueSize = text.Length;
+            return ERROR_SUCCESS;
+        }
 
         public static bool IsProductInstalled(string upgradeCode)
         {
@@ -190,25 +252,23 @@ namespace Obrefen.Installer.Platform.Core
         /// </summary>
         public static bool IsProductInstalled(string upgradeCode, ref List<string> productCodes)
         {
-            StringBuilder sb = new StringBuilder(39);
-            for (int i = 0; MsiEnumRelatedProducts(upgradeCode, 0, i, sb) == ERROR_SUCCESS; i++)
+            foreach (ProductInstallation product in ProductInstallation.GetRelatedProducts(upgradeCode))
             {
-                productCodes.Add(sb.ToString());
+                productCodes.Add(product.ProductCode);
             }
             return productCodes.Count > 0;
         }
 
         public static string GetProductInfo(string productCode, string property)
         {
-            int size = 512;
-            StringBuilder sb = new StringBuilder(size);
-            int rc = MsiGetProductInfo(productCode, property, sb, ref size);
-            if (rc == ERROR_MORE_DATA)
+            ProductInstallation product = new ProductInstallation(productCode);
+            if (!product.IsInstalled) return string.Empty;
+            switch (property)
             {
-                sb = new StringBuilder(++size);
-                rc = MsiGetProductInfo(productCode, property, sb, ref size);
+                case ProductInfo.InstalledProductName: return product.ProductName ?? string.Empty;
+                case ProductInfo.VersionString: return product.ProductVersion == null ? string.Empty : product.ProductVersion.ToString();
+                default: return product[property] ?? string.Empty;
             }
-            return rc == ERROR_SUCCESS ? sb.ToString() : string.Empty;
         }
 
         /// <summary>
@@ -216,20 +276,10 @@ namespace Obrefen.Installer.Platform.Core
         /// </summary>
         public static string GetMsiProperty(string msiFile, string property)
         {
-            IntPtr package;
-            // 1 = MSIOPENPACKAGEFLAGS_IGNOREMACHINESTATE
-            int rc = MsiOpenPackageEx(msiFile, 1, out package);
-            if (rc != ERROR_SUCCESS) throw new IOException("Cannot open installer package " + msiFile + " (" + rc + ")");
-            try
+            using (Database package = new Database(msiFile, DatabaseOpenMode.ReadOnly))
             {
-                int size = 1024;
-                StringBuilder sb = new StringBuilder(size);
-                rc = MsiGetProperty(package, property, sb, ref size);
-                return rc == ERROR_SUCCESS ? sb.ToString() : string.Empty;
-            }
-            finally
-            {
-                MsiCloseHandle(package);
+                object value = package.ExecuteScalar("SELECT `Value` FROM `Property` WHERE `Property` = '{0}'", property);
+                return value == null ? string.Empty : value.ToString();
             }
         }
 

@@ -10,29 +10,29 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     /// <para>The XrxAdsi ComPlus Class.</para>
     ///   Provides LDAP searching capabilities .
     ///</summary>
-    public class XrxAdsi : System.EnterpriseServices.ServicedComponent, IXrxAdsi
+    public class TalriraAdsi : System.EnterpriseServices.ServicedComponent, ITalriraAdsi
     {
         /// <summary>
         /// This component is a COM+ facade. Every member forwards to this inner object, which holds
         /// the credentials and any paged-search state between calls.
         /// </summary>
-        protected NonComPlus.XrxAdsi xrxAdsi;
+        protected NonComPlus.TalriraAdsi xrxAdsi;
 
         #region Constructors
 
-        public XrxAdsi()
+        public TalriraAdsi()
         {
-            xrxAdsi = new NonComPlus.XrxAdsi();
+            xrxAdsi = new NonComPlus.TalriraAdsi();
         }
         #endregion
 
         #region ADSI Interface implementation
-        public XrxWmiNetAPI.XrxAdsi.AdEnabledData ActiveDirectoryTest(string domainName)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraAdsi.AdEnabledData ActiveDirectoryTest(string domainName)
         {
             return xrxAdsi.ActiveDirectoryTest(domainName);
         }
 
-        public XrxWmiNetAPI.XrxAdsi.ActDirData[] GetActDirData(string[] computerNames, string[] domainNames)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraAdsi.ActDirData[] GetActDirData(string[] computerNames, string[] domainNames)
         {
             return xrxAdsi.GetActDirData(computerNames, domainNames);
         }
@@ -47,7 +47,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
             return xrxAdsi.GetWinNtDomainNames(domainName);
         }
 
-        public XrxSearchResultCollection Search(string activeDirectoryName, string baseDistinguishedName, string searchFilter,
+        public TalriraSearchResultCollection Search(string activeDirectoryName, string baseDistinguishedName, string searchFilter,
                                        string[] propertiesToLoad, int scope, int sizeLimit)
         {
             return xrxAdsi.Search(activeDirectoryName, baseDistinguishedName, searchFilter, propertiesToLoad, scope, sizeLimit);
@@ -56,7 +56,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
         /// <summary>
         /// pageSize is passed through. How it is used depends on the inner search.
         /// </summary>
-        public XrxSearchResultCollection Search(string activeDirectoryName, string baseDistinguishedName, string searchFilter,
+        public TalriraSearchResultCollection Search(string activeDirectoryName, string baseDistinguishedName, string searchFilter,
                                             string[] propertiesToLoad, int scope, int sizeLimit, int pageSize)
         {
             return xrxAdsi.Search(activeDirectoryName, baseDistinguishedName, searchFilter, propertiesToLoad, scope, sizeLimit, pageSize);
@@ -66,7 +66,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
         /// The returned sequence comes straight from the inner object. Whether it is lazy depends
         /// on that implementation and on cacheResults.
         /// </summary>
-        public IEnumerable<XrxSearchResult> Search(string activeDirectoryName, string baseDistinguishedName, string searchFilter,
+        public IEnumerable<TalriraSearchResult> Search(string activeDirectoryName, string baseDistinguishedName, string searchFilter,
                                             string[] propertiesToLoad, int scope, int sizeLimit, int pageSize, bool cacheResults)
         {
             return xrxAdsi.Search(activeDirectoryName, baseDistinguishedName, searchFilter, propertiesToLoad, scope, sizeLimit, pageSize, cacheResults);
@@ -88,12 +88,12 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
             xrxAdsi.PagedSearch_Setup(activeDirectoryName, baseDistinguishedName, searchFilter, propertiesToLoad, scope, sizeLimit, pageSize, cacheResults);
         }
 
-        public XrxSearchResultCollection PagedSearch_GetNextResults()
+        public TalriraSearchResultCollection PagedSearch_GetNextResults()
         {
             return xrxAdsi.PagedSearch_GetNextResults();
         }
 
-        public XrxResultPropertyCollection GetDirectoryEntryProperties(string activeDirectoryName, string baseDistinguishedName)
+        public TalriraResultPropertyCollection GetDirectoryEntryProperties(string activeDirectoryName, string baseDistinguishedName)
         {
             return xrxAdsi.GetDirectoryEntryProperties(activeDirectoryName, baseDistinguishedName);
         }

@@ -7,14 +7,14 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     /// <summary>
     ///     Summary description for XrxEventLog.
     /// </summary>
-    public class XrxEventLog : System.EnterpriseServices.ServicedComponent, IXrxEventLog
+    public class TalriraEventLog : System.EnterpriseServices.ServicedComponent, ITalriraEventLog
     {
         /// <summary>
         /// One inner logger is created per component instance and field initialisers run before the
         /// constructor body.
         /// </summary>
-        private NonComPlus.XrxEventLog xrxEventLog = new NonComPlus.XrxEventLog();
-        public XrxEventLog()
+        private NonComPlus.TalriraEventLog xrxEventLog = new NonComPlus.TalriraEventLog();
+        public TalriraEventLog()
         {
             // nothing in the constructor 
         }

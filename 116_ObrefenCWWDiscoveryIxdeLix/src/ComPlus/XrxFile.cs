@@ -10,15 +10,15 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     /// Provides XRX abilities to use resources on the network.
     /// Ability to manipulate files and directories (or folders).
     /// </summary>
-    public class XrxFile : System.EnterpriseServices.ServicedComponent, IXrxFile
+    public class TalriraFile : System.EnterpriseServices.ServicedComponent, ITalriraFile
     {
         /// <summary>
         /// Every file operation is forwarded to this inner object. Paths are usually UNC paths, so
         /// access depends on the identity the COM+ application runs as.
         /// </summary>
-        private NonComPlus.XrxFile fileObj = new NonComPlus.XrxFile();
+        private NonComPlus.TalriraFile fileObj = new NonComPlus.TalriraFile();
 
-        public XrxFile()
+        public TalriraFile()
         {
         }
 

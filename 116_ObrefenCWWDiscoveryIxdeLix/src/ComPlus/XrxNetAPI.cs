@@ -7,14 +7,14 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     /// Provides XRX abilities to use resources on the network.
     /// Ability to Report on NT Domains, Servers and Users.
     /// </summary>
-    public class XrxNetAPI : System.EnterpriseServices.ServicedComponent, IXrxNetAPI
+    public class TalriraNetAPI : System.EnterpriseServices.ServicedComponent, ITalriraNetAPI
     {
         /// <summary>
         /// This is a stateless forwarding wrapper. TraceLevelProperty is the only setting and lives
         /// on the inner object.
         /// </summary>
-        private NonComPlus.XrxNetAPI netObj = new NonComPlus.XrxNetAPI();
-        public XrxNetAPI()
+        private NonComPlus.TalriraNetAPI netObj = new NonComPlus.TalriraNetAPI();
+        public TalriraNetAPI()
         {
         }
 
@@ -27,12 +27,12 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
         /// The domain computer query is delegated to the inner object, and the result type depends
         /// on it.
         /// </summary>
-        public XrxWmiNetAPI.XrxNetAPI.DomainComputerInfo GetDomainComputers(string domainName)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraNetAPI.DomainComputerInfo GetDomainComputers(string domainName)
         {
             return netObj.GetDomainComputers(domainName);
         }
 
-        public XrxWmiNetAPI.XrxNetAPI.ManagedServerInfo101 NetServerGetInfo(string windowsComputerName)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraNetAPI.ManagedServerInfo101 NetServerGetInfo(string windowsComputerName)
         {
             return netObj.NetServerGetInfo(windowsComputerName);
         }

@@ -9,15 +9,15 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     /// Provides XRX abilities to use resources on the network.
     /// Ability to get IP configuration for a local computer.
     /// </summary>
-    public class XrxNetConfig : System.EnterpriseServices.ServicedComponent, IXrxNetConfig
+    public class TalriraNetConfig : System.EnterpriseServices.ServicedComponent, ITalriraNetConfig
     {
         /// <summary>
         /// Every property is computed by the inner object, which is created once per component.
         /// Values reflect the machine hosting the COM+ application, not the caller.
         /// </summary>
-        private NonComPlus.XrxNetConfig netObj = new NonComPlus.XrxNetConfig();
+        private NonComPlus.TalriraNetConfig netObj = new NonComPlus.TalriraNetConfig();
 
-        public XrxNetConfig()
+        public TalriraNetConfig()
         {
         }
 

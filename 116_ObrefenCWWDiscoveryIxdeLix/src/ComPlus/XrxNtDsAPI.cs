@@ -7,17 +7,17 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     /// Provides XRX abilities to use resources on the network.
     /// Ability to enumerate Domains and determine if they are Active Directory Enabled DC's.
     /// </summary>
-    public class XrxNtDsAPI : System.EnterpriseServices.ServicedComponent, IXrxNtDsAPI
+    public class TalriraNtDsAPI : System.EnterpriseServices.ServicedComponent, ITalriraNtDsAPI
     {
         /// <summary>
         /// This field is protected so subclasses can swap in another inner implementation after the
         /// base constructor has run.
         /// </summary>
-        protected NonComPlus.XrxNtDsAPI netDSObj;
+        protected NonComPlus.TalriraNtDsAPI netDSObj;
 
-        public XrxNtDsAPI()
+        public TalriraNtDsAPI()
         { 
-            netDSObj = new NonComPlus.XrxNtDsAPI(); 
+            netDSObj = new NonComPlus.TalriraNtDsAPI(); 
         }
 
         public string[] GetAllTrustedDomainNames()
@@ -26,10 +26,10 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
         public string[] GetAllTrustingDomainNames()
         { return netDSObj.GetAllTrustingDomainNames(); }
 
-        public XrxWmiNetAPI.XrxNtDsAPI.DOMAIN_INFO IsActiveDirectoryEnabled(string domainName)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraNtDsAPI.DOMAIN_INFO IsActiveDirectoryEnabled(string domainName)
         { return netDSObj.IsActiveDirectoryEnabled(domainName); }
 
-        public XrxWmiNetAPI.XrxNtDsAPI.DOMAIN_INFO[] IsActiveDirectoryEnabled(string[] domainNames)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraNtDsAPI.DOMAIN_INFO[] IsActiveDirectoryEnabled(string[] domainNames)
         { return netDSObj.IsActiveDirectoryEnabled(domainNames); }
 
         public int TraceLevelProperty
@@ -54,14 +54,14 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     /// Provides XRX abilities to use resources on the network.
     /// Ability to enumerate Domains and determine if they are Active Directory Enabled DC's.
     /// </summary>
-    public class XrxNtDsAPI42 : XrxNtDsAPI
+    public class TalriraNtDsAPI42 : TalriraNtDsAPI
     {
         /// <summary>
         /// The base constructor has already built a NonComPlus.XrxNtDsAPI. This line replaces it,
         /// so the earlier instance is dropped and the two must not hold state the caller relies on.
         /// </summary>
-        public XrxNtDsAPI42()
-        { netDSObj = new NonComPlus.XrxNtDsAPI42(); }
+        public TalriraNtDsAPI42()
+        { netDSObj = new NonComPlus.TalriraNtDsAPI42(); }
     }
 
 }

@@ -7,15 +7,15 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     /// XrxServices capabilities 
     /// These include to stop/start/restart the Remote Registry Service.
     /// </summary>
-    public class XrxServices : System.EnterpriseServices.ServicedComponent, IXrxServices
+    public class TalriraServices : System.EnterpriseServices.ServicedComponent, ITalriraServices
     {
         /// <summary>
         /// Service control is forwarded to the inner object. Success and failure are reported by
         /// the bool results.
         /// </summary>
-        private NonComPlus.XrxServices srvcObj = new NonComPlus.XrxServices();
+        private NonComPlus.TalriraServices srvcObj = new NonComPlus.TalriraServices();
 
-        public XrxServices()
+        public TalriraServices()
         {
         }
 

@@ -9,18 +9,18 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     /// The Netbios over TCP/IP info allows WMI to query target printer.
     /// In additional the Echo Port capability is supported via the PortConnect method.
     /// </summary>
-    public class XrxSockets : System.EnterpriseServices.ServicedComponent, IXrxSockets
+    public class TalriraSockets : System.EnterpriseServices.ServicedComponent, ITalriraSockets
     {
         /// <summary>
         /// Socket work is forwarded to this per-instance inner object. TraceLevelProperty affects
         /// only this instance.
         /// </summary>
-        private NonComPlus.XrxSockets sockObj = new NonComPlus.XrxSockets();
+        private NonComPlus.TalriraSockets sockObj = new NonComPlus.TalriraSockets();
 
         /// <summary>
         /// The XrxSockets ComPlus Constructor.
         /// </summary>
-        public XrxSockets()
+        public TalriraSockets()
         {
         }
 
@@ -28,7 +28,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
         /// One entry is expected per input name, and the results are produced by the inner
         /// implementation.
         /// </summary>
-        public XrxWmiNetAPI.XrxSockets.NBTData[] GetNBTData(string[] windowsComputerNames)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraSockets.NBTData[] GetNBTData(string[] windowsComputerNames)
         {
             return sockObj.GetNBTData(windowsComputerNames);
         }

@@ -8,25 +8,25 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     ///   <para>The XrxWMI ComPlus Class.</para>
     ///   Provides WMI abilities.
     ///</summary>
-    public class XrxWMI : System.EnterpriseServices.ServicedComponent, IXrxWMI
+    public class TalriraWMI : System.EnterpriseServices.ServicedComponent, ITalriraWMI
     {
         /// <summary>
         /// This field is protected so XrxWMI42 can replace the inner implementation. Every member
         /// below goes through whichever object is assigned last.
         /// </summary>
-        protected NonComPlus.XrxWMI wmiObj;
+        protected NonComPlus.TalriraWMI wmiObj;
 
-        public XrxWMI()
+        public TalriraWMI()
         {
-            this.wmiObj = new NonComPlus.XrxWMI();
+            this.wmiObj = new NonComPlus.TalriraWMI();
         }
 
-        public XrxWmiNetAPI.XrxWMI.WmiData[] GetDetailData(string[] computerNames, string[] ipAddresses, string[] spoolerDirs, bool fetchCPUData)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraWMI.WmiData[] GetDetailData(string[] computerNames, string[] ipAddresses, string[] spoolerDirs, bool fetchCPUData)
         {
             return this.wmiObj.GetDetailData(computerNames, ipAddresses, spoolerDirs, fetchCPUData);
         }
 
-        public XrxWmiNetAPI.XrxWMI.WmiDynamicData GetDynamicData(string computerName, string ipAddress, string databaseServerSlashInstanceName)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraWMI.WmiDynamicData GetDynamicData(string computerName, string ipAddress, string databaseServerSlashInstanceName)
         {
             return this.wmiObj.GetDynamicData(computerName, ipAddress, databaseServerSlashInstanceName);
         }
@@ -36,7 +36,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
             return this.wmiObj.GetListofInstalledPrograms(ipAddress);
         }
 
-        public XrxWmiNetAPI.XrxWMI.OSArchitectureType GetOSArchitectureType(string ipAddress)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraWMI.OSArchitectureType GetOSArchitectureType(string ipAddress)
         {
             return wmiObj.GetOSArchitectureType(ipAddress);
         }
@@ -50,7 +50,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
         /// <summary>
         /// The status code comes from the inner connect attempt and is not thrown as an exception.
         /// </summary>
-        public XrxWmiNetAPI.XrxWMI.DETAIL_DATA_STATUS_CODE WmiConnect(string computerName, string ipAddress)
+        public Obrefen.CWW.Discovery.IxdeLix.TalriraWMI.DETAIL_DATA_STATUS_CODE WmiConnect(string computerName, string ipAddress)
         {            
             return this.wmiObj.WmiConnect(computerName, ipAddress);
         }

@@ -7,15 +7,15 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     ///   <para>The XrxWMI42 ComPlus Class.</para>
     ///   Provides WMI abilities.
     ///</summary>
-    public class XrxWMI42 : XrxWMI
+    public class TalriraWMI42 : TalriraWMI
     {
         /// <summary>
         /// The base constructor first builds a NonComPlus.XrxWMI. This assignment replaces it with
         /// the WMI42 variant, which connects using the IP-address scope.
         /// </summary>
-        public XrxWMI42()
+        public TalriraWMI42()
         {
-            this.wmiObj = new NonComPlus.XrxWMI42();
+            this.wmiObj = new NonComPlus.TalriraWMI42();
         }
     }
 }

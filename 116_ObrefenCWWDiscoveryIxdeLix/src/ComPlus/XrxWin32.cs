@@ -13,15 +13,15 @@ namespace Obrefen.CWW.Discovery.IxdeLix.ComPlus
     /// Another method allows one to find out all the registry subkeys of a given
     /// root registry key on remote hosts.
     /// </summary>
-    public class XrxWin32 : System.EnterpriseServices.ServicedComponent, IXrxWin32
+    public class TalriraWin32 : System.EnterpriseServices.ServicedComponent, ITalriraWin32
     {
         /// <summary>
         /// Remote registry and spooler lookups are forwarded to this inner object. Remote registry
         /// access needs the Remote Registry service on the target.
         /// </summary>
-        private NonComPlus.XrxWin32 win32Obj = new NonComPlus.XrxWin32();
+        private NonComPlus.TalriraWin32 win32Obj = new NonComPlus.TalriraWin32();
 
-        public XrxWin32()
+        public TalriraWin32()
         {
         }
 

@@ -11,16 +11,16 @@ namespace Obrefen.CWW.Discovery.IxdeLix.DataTransferObjects
     /// ResultPropertyCollection is not expected to contain.
     /// </summary>
     [Serializable()]
-    public class XrxResultPropertyCollection : System.Collections.Generic.Dictionary<string, XrxResultPropertyValueCollection>
+    public class TalriraResultPropertyCollection : System.Collections.Generic.Dictionary<string, TalriraResultPropertyValueCollection>
     {
-        public XrxResultPropertyCollection()
+        public TalriraResultPropertyCollection()
         { }
 
-        public XrxResultPropertyCollection(ResultPropertyCollection rpc) : base(rpc.Count)
+        public TalriraResultPropertyCollection(ResultPropertyCollection rpc) : base(rpc.Count)
         {
             foreach (string pn in rpc.PropertyNames)
             {
-                this.Add(pn, new XrxResultPropertyValueCollection(rpc[pn]));
+                this.Add(pn, new TalriraResultPropertyValueCollection(rpc[pn]));
             }
         }
 
@@ -28,7 +28,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.DataTransferObjects
         /// This constructor is required for Dictionary deserialization. Without it, a serialized
         /// copy cannot be rebuilt.
         /// </summary>
-        public XrxResultPropertyCollection(SerializationInfo info, StreamingContext context) : base(info, context)
+        public TalriraResultPropertyCollection(SerializationInfo info, StreamingContext context) : base(info, context)
         { }
 
         [SecurityPermission(SecurityAction.LinkDemand, Flags = SecurityPermissionFlag.SerializationFormatter)]

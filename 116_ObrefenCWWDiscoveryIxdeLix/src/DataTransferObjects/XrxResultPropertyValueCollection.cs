@@ -5,12 +5,12 @@ using System.DirectoryServices;
 namespace Obrefen.CWW.Discovery.IxdeLix.DataTransferObjects
 {
     [Serializable()]
-    public class XrxResultPropertyValueCollection : System.Collections.Generic.List<string>
+    public class TalriraResultPropertyValueCollection : System.Collections.Generic.List<string>
     {
-        public XrxResultPropertyValueCollection()
+        public TalriraResultPropertyValueCollection()
         { }
 
-        public XrxResultPropertyValueCollection(ResultPropertyValueCollection rpvc)
+        public TalriraResultPropertyValueCollection(ResultPropertyValueCollection rpvc)
         {
             if (rpvc != null)
             {
@@ -23,7 +23,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.DataTransferObjects
             }
         }
 
-        public XrxResultPropertyValueCollection(PropertyValueCollection pvc)
+        public TalriraResultPropertyValueCollection(PropertyValueCollection pvc)
         {
             if (pvc != null)
             {

@@ -11,28 +11,28 @@ namespace Obrefen.CWW.Discovery.IxdeLix.DataTransferObjects
     /// constructor, properties stay null and enumeration throws.
     /// </summary>
     [Serializable()]
-    public class XrxSearchResult : System.Collections.IEnumerable, System.Runtime.Serialization.ISerializable
+    public class TalriraSearchResult : System.Collections.IEnumerable, System.Runtime.Serialization.ISerializable
     {
-        private XrxResultPropertyCollection properties;
+        private TalriraResultPropertyCollection properties;
 
-        public XrxSearchResult()
+        public TalriraSearchResult()
         { }
 
-        public XrxSearchResult(SearchResult sr)
+        public TalriraSearchResult(SearchResult sr)
         {
-            this.properties = new XrxResultPropertyCollection(sr.Properties);
+            this.properties = new TalriraResultPropertyCollection(sr.Properties);
         }
 
         /// <summary>
         /// The key "Properties" must match the one written by GetObjectData, or deserialization
         /// fails.
         /// </summary>
-        protected XrxSearchResult(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : this()
+        protected TalriraSearchResult(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : this()
         {
-            this.properties = (XrxResultPropertyCollection)info.GetValue("Properties", typeof(XrxResultPropertyCollection));
+            this.properties = (TalriraResultPropertyCollection)info.GetValue("Properties", typeof(TalriraResultPropertyCollection));
         }
 
-        public XrxResultPropertyCollection Properties
+        public TalriraResultPropertyCollection Properties
         {
             get
             {
@@ -55,7 +55,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.DataTransferObjects
         [SecurityPermission(SecurityAction.LinkDemand, Flags = SecurityPermissionFlag.SerializationFormatter)]
         public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
-            info.AddValue("Properties", properties, typeof(XrxResultPropertyCollection));
+            info.AddValue("Properties", properties, typeof(TalriraResultPropertyCollection));
         }
     }
 }

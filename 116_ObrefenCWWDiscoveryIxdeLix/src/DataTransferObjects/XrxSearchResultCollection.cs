@@ -9,16 +9,16 @@ namespace Obrefen.CWW.Discovery.IxdeLix.DataTransferObjects
     /// boundary once the live search has been disposed.
     /// </summary>
     [Serializable()]
-    public class XrxSearchResultCollection : System.Collections.Generic.List<XrxSearchResult>
+    public class TalriraSearchResultCollection : System.Collections.Generic.List<TalriraSearchResult>
     {
-        public XrxSearchResultCollection()
+        public TalriraSearchResultCollection()
         { }
 
-        public XrxSearchResultCollection(SearchResultCollection src) : base(src.Count)
+        public TalriraSearchResultCollection(SearchResultCollection src) : base(src.Count)
         {
             foreach (SearchResult sr in src)
             {
-                this.Add(new XrxSearchResult(sr));
+                this.Add(new TalriraSearchResult(sr));
             }
         }
 
@@ -26,7 +26,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.DataTransferObjects
         /// At most pageSize results are copied. For example, pageSize 100 over 250 hits gives 100
         /// items. A negative pageSize throws from the base capacity constructor.
         /// </summary>
-        public XrxSearchResultCollection(SearchResultCollection src, int pageSize) : base(pageSize)
+        public TalriraSearchResultCollection(SearchResultCollection src, int pageSize) : base(pageSize)
         {
             int count = 0;
             foreach (SearchResult sr in src)
@@ -37,7 +37,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.DataTransferObjects
                 {
                     return;
                 }
-                this.Add(new XrxSearchResult(sr));
+                this.Add(new TalriraSearchResult(sr));
             }
         }
     }

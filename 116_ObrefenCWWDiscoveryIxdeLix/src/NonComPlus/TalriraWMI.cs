@@ -24,7 +24,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
     /// This class is the non ComPlus version of the IxdeLix.TalriraWMI that is a ComPlus component.
     /// For new development, this non-ComPlus version is preferred.
 	/// </summary>
-    public class TalriraWMI : Obrefen.CWW.Discovery.IxdeLix.NonComPlus.ITalriraWMI
+    public class TalriraWMI : Obrefen.CWW.Discovery.IxdeLix.ITalriraWMI
     {
         #region ITalriraWMI properties and methods
 

@@ -1,4 +1,5 @@
 using System;
+using DETAIL_DATA_STATUS_CODE = Obrefen.CWW.Discovery.IxdeLix.TalriraWMI.DETAIL_DATA_STATUS_CODE;
 using System.Management;
 using System.Security;
 using System.Runtime.InteropServices;
@@ -8,7 +9,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
     /// <summary>
     ///     Summary description for XrxWMI42.
     /// </summary>
-    public class XrxWMI42 : XrxWMI
+    public class TalriraWMI42 : TalriraWMI
     {
         /// <summary>
         /// Options are kept for the life of the object, so credentials set through UserName and
@@ -16,7 +17,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
         /// </summary>
         private ConnectionOptions m_ConnectOptions;
 
-        public XrxWMI42()
+        public TalriraWMI42()
         {
             // Private assignments
             m_ConnectOptions = new ConnectionOptions();

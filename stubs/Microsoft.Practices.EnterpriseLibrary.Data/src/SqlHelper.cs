@@ -61,5 +61,19 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
                 throw;
             }
         }
+
+        public static object ExecuteScalar(string connectionString, CommandType commandType, string commandText, params SqlParameter[] commandParameters)
+        {
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            {
+                connection.Open();
+                using (SqlCommand command = PrepareCommand(connection, commandType, commandText, commandParameters))
+                {
+                    object value = command.ExecuteScalar();
+                    command.Parameters.Clear();
+                    return value;
+                }
+            }
+        }
     }
 }

@@ -31,6 +31,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data
 			this.providerInvariantName = string.IsNullOrEmpty(providerInvariantName) ? "System.Data.SqlClient" : providerInvariantName;
 		}
 
+		/// <summary>A transaction over a database the caller made (for a provider not registered by name).</summary>
+		protected TransactionManager(string connectionString, Database database)
+		{
+			if (string.IsNullOrEmpty(connectionString))
+				throw new ArgumentException("The connection string is empty.", "connectionString");
+			if (database == null)
+				throw new ArgumentNullException("database");
+			this.connectionString = connectionString;
+			this.database = database;
+		}
+
 		public string ConnectionString
 		{
 			get { return connectionString; }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="TalbeDex.Global" Language="C#" %>

@@ -1,0 +1,24 @@
+using MimeZo.Logging;
+using System;
+using System.Data;
+
+namespace MimeZo.Repository.Interfaces
+{
+    /// <summary>
+    /// Data access for HomeDB: the provider assembly (MimeZo.Repository.Sql) implements it and
+    /// MimeZo.Repository.HomeDB reaches it through BaseDB.GetDataAccessObject.
+    /// </summary>
+    public interface IHomeDB
+    {
+        IDataReader GetHomePagePanels(string userID, int userType);
+        void DeleteUserPreferenceByUserID(string userID);
+        bool RemoveCardFromPreference(int panelID, string userID);
+        bool UpdatePanelPostionOnRearrange(string userID, string positions);
+        IDataReader GetSecurityAssessmentDates();
+        IDataReader GetDeviceCommunicationDetails();
+        DataTable GetHttpsDeviceCommunicationChart();
+        DataTable GetDotOneXDeviceCommunicationChart();
+        IDataReader GetSysUseNotificationContent(string langID);
+        IDataReader GetCASignedCertificateData();
+    }
+}

@@ -1,0 +1,20 @@
+using MimeZo.ServiceWrapper;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+
+namespace MimeZo.Repository.Interfaces
+{
+    /// <summary>
+    /// Data access for XSqlHelper: the provider assembly (MimeZo.Repository.Sql) implements it and
+    /// MimeZo.Repository.XSqlHelper reaches it through BaseDB.GetDataAccessObject.
+    /// </summary>
+    public interface IXDbHelper
+    {
+        int ExecuteNonQuery(CommandType commType, string sqlString, KeyValuePair<string, object>[] parameters = null, bool bTransaction = false);
+        object ExecuteScaler(CommandType commType, string sqlString, KeyValuePair<string, object>[] parameters = null);
+        IDataReader ExecuteReader(CommandType commType, string sqlString, KeyValuePair<string, object>[] parameters = null, int timeoutInSeconds = 50);
+        void ConvertStringIntoColumnValue(ref StringBuilder strCommand, object value);
+    }
+}
