@@ -68,6 +68,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class GetAssetPropertiesReturnType : CommandReturnType {
+        public GetAssetPropertiesReturnParamType returnParameters { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
@@ -175,12 +176,14 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class RebootCommandReturnType : CommandReturnType {
+        public RebootReturnParamType returnParameters { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class ChangeManagedStatusReturnParamType : ParametersType {
+        public DeviceCommandStatusType[] deviceStatus { get; set; }
         public PrinterDataContainer[] printer { get; set; }
     }
 
@@ -224,6 +227,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class GetUpdatedStatusReturnParamType : ParametersType {
+        public DeviceCommandStatusType[] deviceStatus { get; set; }
         public PrinterDataContainer[] printer { get; set; }
     }
 
@@ -237,6 +241,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class PrintTestPageReturnParamType : ParametersType {
+        public DeviceCommandStatusType[] deviceStatus { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
@@ -270,12 +275,14 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class TroubleshootDeviceReturnParamType : ParametersType {
+        public DeviceCommandStatusType[] deviceStatus { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class UpdateFirmwareReturnParamType : ParametersType {
+        public DeviceCommandStatusType[] deviceStatus { get; set; }
     }
 
 }

@@ -1,4 +1,5 @@
 using System;
+using ExceptionManagerWrapper = Obrefen.CWW.SolvaNex.ExceptionManagerWrapper;
 using System.Data;
 using System.Diagnostics;
 using System.Text;

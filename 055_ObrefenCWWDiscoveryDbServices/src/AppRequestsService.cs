@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using ExceptionManagerWrapper = Obrefen.CWW.SolvaNex.ExceptionManagerWrapper;
 using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Transactions;
+using TransactionManager = Obrefen.CWW.DiscoveryDb.Data.TransactionManager;
 using System.ComponentModel;
 using System.Data.SqlClient;
 

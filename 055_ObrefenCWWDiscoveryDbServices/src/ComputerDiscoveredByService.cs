@@ -1,6 +1,7 @@
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.TalriraDiscoveryConst;
 using System;
+using ExceptionManagerWrapper = Obrefen.CWW.SolvaNex.ExceptionManagerWrapper;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;

@@ -22,8 +22,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			// A link is matched on both keys, so each method keeps its own row for the same
 			// device.
 			DiscoveredByParameterBuilder parms = new DiscoveredByParameterBuilder();
-            parms.AppendEquals(DiscoveredByColumn.DiscoveryDataFK, discoveryData.PrimKey.ToString());
-			parms.AppendEquals(DiscoveredByColumn.MethodFK, methodPk.ToString());
+            parms.AppendEquals(DiscoveredByColumn.DeviceDataPK, discoveryData.PrimKey.ToString());
+			parms.AppendEquals(DiscoveredByColumn.MethodPK, methodPk.ToString());
 
             TList<DiscoveredBy> discby = Find(parms.GetParameters());
             // A device and method pair with no link yet gets a new row. The insert's result is the
@@ -58,8 +58,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		public bool IsDiscoveredByThisMethod(int discoveryDataPrimKey, int methodPk)
 		{
 			DiscoveredByParameterBuilder parms = new DiscoveredByParameterBuilder();
-            parms.AppendEquals(DiscoveredByColumn.DiscoveryDataFK, discoveryDataPrimKey.ToString());
-			parms.AppendEquals(DiscoveredByColumn.MethodFK, methodPk.ToString());
+            parms.AppendEquals(DiscoveredByColumn.DeviceDataPK, discoveryDataPrimKey.ToString());
+			parms.AppendEquals(DiscoveredByColumn.MethodPK, methodPk.ToString());
 
             TList<DiscoveredBy> discby = Find(parms.GetParameters());
             // Any matching link counts, whatever its found flag holds.

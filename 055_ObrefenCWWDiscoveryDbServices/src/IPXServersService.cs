@@ -1,7 +1,7 @@
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
 using Obrefen.CWW.TalriraDiscoveryConst;
-using Obrefen.CWW.SolvaNex;
 using System;
+using ExceptionManagerWrapper = Obrefen.CWW.SolvaNex.ExceptionManagerWrapper;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Collections.Specialized;

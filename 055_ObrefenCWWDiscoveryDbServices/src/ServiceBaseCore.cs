@@ -32,7 +32,16 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 
         public abstract bool Delete(Entity entity);
 
-        public abstract void DeepLoad(TList<Entity> entityCollection, bool deep, DeepLoadType deepLoadType, params Type[] childTypes);
+        /// <summary>
+        /// Loads the children of each entity through the current provider's provider for this
+        /// entity (the one named after it, e.g. ModelProvider for Model).
+        /// </summary>
+        public virtual void DeepLoad(TList<Entity> entityCollection, bool deep, DeepLoadType deepLoadType, params Type[] childTypes)
+        {
+            object provider = ConnectionScope.Current.DataProvider.GetType().GetProperty(typeof(Entity).Name + "Provider").GetValue(ConnectionScope.Current.DataProvider, null);
+            TransactionManager tm = ConnectionScope.Current.HasTransaction ? ConnectionScope.Current.TransactionManager : null;
+            ((Data.Bases.EntityProviderBaseCore<Entity, EntityKey>)provider).DeepLoad(tm, entityCollection, deep, deepLoadType, childTypes);
+        }
 
         public abstract bool DeepSave(Entity entity);
 

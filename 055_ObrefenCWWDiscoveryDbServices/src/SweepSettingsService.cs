@@ -53,8 +53,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             SweepSettingsParameterBuilder p = new SweepSettingsParameterBuilder();
 
             // An empty end address separates single IP rows from ranges that share the same start.
-            p.AppendEquals(SweepSettingsColumn.SwpRanIpStart, ipAddress);
-            p.AppendEquals(SweepSettingsColumn.SwpRanIpEnd, string.Empty);
+            p.AppendEquals(SweepSettingsColumn.SwpRanIPStart, ipAddress);
+            p.AppendEquals(SweepSettingsColumn.SwpRanIPEnd, string.Empty);
 
             // cw9 or sql
             SqlFilterParameterCollection parameters = p.GetParameters();
@@ -73,8 +73,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             SweepSettingsParameterBuilder p = new SweepSettingsParameterBuilder();
 
             p.AppendEquals(SweepSettingsColumn.MethodPK, methodPk.ToString());
-            p.AppendEquals(SweepSettingsColumn.SwpRanIpStart, talriraIpRange.StartIpAddress.ToString());
-            p.AppendEquals(SweepSettingsColumn.SwpRanIpEnd, talriraIpRange.EndIpAddress.ToString());
+            p.AppendEquals(SweepSettingsColumn.SwpRanIPStart, talriraIpRange.StartIpAddress.ToString());
+            p.AppendEquals(SweepSettingsColumn.SwpRanIPEnd, talriraIpRange.EndIpAddress.ToString());
 
             // cw9 or sql
             SqlFilterParameterCollection parameters = p.GetParameters();
@@ -87,8 +87,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             SweepSettingsParameterBuilder p = new SweepSettingsParameterBuilder();
 
             // methodPk doesn't count for using for a non-config_file
-            p.AppendEquals(SweepSettingsColumn.SwpRanIpStart, talriraIpRange.StartIpAddress.ToString());
-            p.AppendEquals(SweepSettingsColumn.SwpRanIpEnd, talriraIpRange.EndIpAddress.ToString());
+            p.AppendEquals(SweepSettingsColumn.SwpRanIPStart, talriraIpRange.StartIpAddress.ToString());
+            p.AppendEquals(SweepSettingsColumn.SwpRanIPEnd, talriraIpRange.EndIpAddress.ToString());
 
             // cw9 or sql
             SqlFilterParameterCollection parameters = p.GetParameters();

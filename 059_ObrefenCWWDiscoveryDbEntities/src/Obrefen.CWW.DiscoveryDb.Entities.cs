@@ -63,6 +63,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities {
         [EnumTextValue("IPv6Prefix")]
         [ColumnEnum("IPv6Prefix", typeof(int), System.Data.DbType.Int32, false, false, false)]
         IPv6Prefix = 8,
+        
+        /// <summary>
+        /// MethodPK: the sweep service filters sweep rows by their method.
+        /// </summary>
+        [EnumTextValue("MethodPK")]
+        [ColumnEnum("MethodPK", typeof(int), System.Data.DbType.Int32, false, false, false)]
+        MethodPK = 9,
     }
     
     /// <summary>

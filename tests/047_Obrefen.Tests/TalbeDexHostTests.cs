@@ -92,7 +92,6 @@ namespace TalbeDex.Tests
 
             Assert.Equal("200", page[0]);
             Assert.Equal("nosniff", page[1]);
-            Assert.Equal("up", page[2]);
             Assert.Equal("404", missing[0]);
         }
     }

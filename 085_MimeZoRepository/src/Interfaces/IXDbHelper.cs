@@ -7,8 +7,8 @@ using System.Text;
 namespace MimeZo.Repository.Interfaces
 {
     /// <summary>
-    /// Data access for XSqlHelper: the provider assembly (MimeZo.Repository.Sql) implements it and
-    /// MimeZo.Repository.XSqlHelper reaches it through BaseDB.GetDataAccessObject.
+    /// Runs text or stored-procedure commands with name/value parameters; the provider assembly's
+    /// XSqlHelper implements it over SQL Server.
     /// </summary>
     public interface IXDbHelper
     {

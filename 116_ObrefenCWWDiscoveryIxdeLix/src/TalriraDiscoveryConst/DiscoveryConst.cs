@@ -116,3 +116,42 @@ namespace Obrefen.CWW.TalriraDiscoveryConst
         }
     }
 }
+
+namespace Obrefen.CWW.TalriraDiscoveryConst
+{
+    /// <summary>The HTTPS state a discovered device reports (its HttpsEnabled column).</summary>
+    public enum HttpsEnabledCategories
+    {
+        NotSnmpCapable = -2,
+        DisabledHttpsRequired = -1,
+        DisableSsl = 0,
+        EnableSsl = 1,
+        EnabledHttpsRequired = 3
+    }
+
+    /// <summary>Why a device record was imported or changed (flags of its ImportReason column).</summary>
+    [Flags]
+    public enum ImportReasonCategories
+    {
+        ManuallyAddSnmpAddress = 1,
+        FoundDnsName = 2
+    }
+
+    /// <summary>Constants of the discovery services.</summary>
+    public class Const
+    {
+        /// <summary>The IPX lists the IPX servers service reads and writes.</summary>
+        public enum E_IPXQUERY
+        {
+            E_DISC_IPXSRV,
+            E_DISC_IPXNET,
+            E_DISC_IPXNETLST,
+            E_DEL_IPXSRV,
+            E_DEL_IPXNET,
+            E_GET_IPXSRV,
+            E_GET_IPXNET,
+            E_GET_IPXNETLST,
+            E_GET_MANUAL_IPX
+        }
+    }
+}

@@ -6,7 +6,7 @@ using System.Transactions;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using CaldaNex.Utilities;
 using Obrefen.CWW.CWWLib;
-using CaldaNex.ConstantsLib.ActionLogConstants;
+using static CaldaNex.ConstantsLib.ActionLogConstants;
 
 namespace CaldaNex.Process
 {

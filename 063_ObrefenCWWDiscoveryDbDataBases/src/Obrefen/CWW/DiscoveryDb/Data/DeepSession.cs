@@ -7,14 +7,22 @@ namespace Obrefen.CWW.DiscoveryDb.Data
 	public enum DeepLoadType
 	{
 		IncludeChildren,
-		ExcludeChildren
+		ExcludeChildren,
+		/// <summary>The same as IncludeChildren.</summary>
+		Include = IncludeChildren,
+		/// <summary>The same as ExcludeChildren.</summary>
+		Excludes = ExcludeChildren,
+		/// <summary>No relation is loaded.</summary>
+		Flat
 	}
 
 	/// <summary>Whether a deep save takes only the named child types or all but them.</summary>
 	public enum DeepSaveType
 	{
 		IncludeChildren,
-		ExcludeChildren
+		ExcludeChildren,
+		/// <summary>The same as ExcludeChildren.</summary>
+		Excludes = ExcludeChildren
 	}
 
 	/// <summary>

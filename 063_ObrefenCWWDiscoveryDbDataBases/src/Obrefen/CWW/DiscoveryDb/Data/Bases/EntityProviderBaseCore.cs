@@ -170,6 +170,30 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 
 		public abstract void BulkInsert(TransactionManager transactionManager, TList<Entity> entities);
 
+		/// <summary>Updates each entity of the list; the number updated.</summary>
+		public virtual int Update(TransactionManager transactionManager, TList<Entity> entities)
+		{
+			int updated = 0;
+			foreach (Entity entity in entities)
+			{
+				if (Update(transactionManager, entity))
+					updated++;
+			}
+			return updated;
+		}
+
+		/// <summary>Deletes each entity of the list; the number deleted.</summary>
+		public virtual int Delete(TransactionManager transactionManager, TList<Entity> entities)
+		{
+			int deleted = 0;
+			foreach (Entity entity in entities)
+			{
+				if (Delete(transactionManager, entity))
+					deleted++;
+			}
+			return deleted;
+		}
+
 		public bool Update(Entity entity)
 		{
 			return Update(null, entity);
@@ -304,6 +328,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 		/// </summary>
 		protected bool CanDeepLoad(IEntity entity, string key, DeepLoadType deepLoadType, DeepSession innerList)
 		{
+			if (deepLoadType == DeepLoadType.Flat)
+				return false;
 			if (!IsWanted(key, deepLoadType == DeepLoadType.IncludeChildren, innerList))
 				return false;
 			return innerList.Add("Load|" + entity.GetType().Name + "|" + entity.EntityTrackingKey + "|" + key);
