@@ -9,7 +9,7 @@ namespace Config_Utility {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class language {
+    internal partial class language {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -5,7 +5,7 @@ namespace MimeZo.Repository.Sql
     using System.Data;
     using System.Data.SqlClient;
     using MimeZo.Models;
-    using MimeZo.Models.FirmwareEnums;
+    using static MimeZo.Models.FirmwareEnums;
     using MimeZo.Repository.Interfaces;
     using MimeZo.Internationalization;
 

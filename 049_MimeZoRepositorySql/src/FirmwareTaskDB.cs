@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using MimeZo.Models;
-using MimeZo.Models.FirmwareEnums;
+using static MimeZo.Models.FirmwareEnums;
 using MimeZo.Repository.Interfaces;
 
 namespace MimeZo.Repository.Sql

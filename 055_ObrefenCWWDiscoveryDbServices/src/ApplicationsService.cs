@@ -1,6 +1,7 @@
 namespace Obrefen.CWW.DiscoveryDb.Services
 {
 	using System;
+	using ExceptionManagerWrapper = Obrefen.CWW.SolvaNex.ExceptionManagerWrapper;
 	using System.Data;
 	using Obrefen.CWW.DiscoveryDb.Data;
 	using Obrefen.CWW.DiscoveryDb.Data.Bases;

@@ -66,7 +66,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 					// The numeric form is built from the address alone, without the mask or
 					// comment that BCSubnet may carry; the out value is stored whether or not the
 					// conversion succeeds.
-					Obrefen.Net.Utilities.AddressUtil.ConvertStringIp2Dword(xrxAddress.IpAddress.ToString(),out nlIP);
+					TalriraDiscoveryConst.NetTools.ConvertStringIp2Dword(xrxAddress.IpAddress.ToString(),out nlIP);
 					broatcastBroadcastEntity.BCSubnetInt = nlIP;
 					if (xrxAddress.Comment != null)
 					{

@@ -31,7 +31,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
         {
             ComputerDomainsParameterBuilder parms = new ComputerDomainsParameterBuilder();
             //where DomainName is not null
-            parms.AppendIsNotNull(ComputerDomainsColumn.DomainName);
+            parms.AppendIsNotNull(ComputerDomainsColumn.Do_DomName);
             // Rows whose DomainName is null are left out, so callers get only domains that carry a
             // name.
             return Find(parms.GetParameters() );

@@ -29,7 +29,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             DiscoveryTypeSettingsParameterBuilder parameters = new DiscoveryTypeSettingsParameterBuilder();
 
             // The enum is matched by its numeric value as text, not by its name.
-            parameters.AppendEquals(DiscoveryTypeSettingsColumn.DtDiscoveryType, ((int)type).ToString());
+            parameters.AppendEquals(DiscoveryTypeSettingsColumn.Dt_DiscoveryType, ((int)type).ToString());
 
             SqlFilterParameterCollection param = parameters.GetParameters();
 

@@ -1,6 +1,7 @@
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
 using Obrefen.CWW.TalriraDiscoveryConst;
 using System;
+using IpxListEntry = Obrefen.CWW.SolvaNex.IpxListEntry;
 using ExceptionManagerWrapper = Obrefen.CWW.SolvaNex.ExceptionManagerWrapper;
 using System.Data;
 using System.Data.SqlTypes;

@@ -75,7 +75,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             mfgNameOutput = "?";
 
             ManufacturerParameterBuilder parameterBuilder = new ManufacturerParameterBuilder();
-            parameterBuilder.AppendEquals(ManufacturerColumn.ManufacturerName, mfgNameInput);
+            parameterBuilder.AppendEquals(ManufacturerColumn.M_manufacturerName, mfgNameInput);
             SqlFilterParameterCollection parameters = parameterBuilder.GetParameters();
 
             // Find runs a filtered query instead of loading the whole table the way FindLikeName
@@ -114,7 +114,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             ManufacturerParameterBuilder parameterBuilder = new ManufacturerParameterBuilder();
             // The builder takes string values, so the ID is converted to text for the equality
             // filter.
-            parameterBuilder.AppendEquals(ManufacturerColumn.ManufacturerID, mfgIdInput.ToString());
+            parameterBuilder.AppendEquals(ManufacturerColumn.M_manufacturerID, mfgIdInput.ToString());
             SqlFilterParameterCollection parameters = parameterBuilder.GetParameters();
 
             TList<Manufacturer> manufacturers = Find(parameters);

@@ -13,7 +13,7 @@ using Obrefen.Security.Cryptography;
 using Obrefen.Net.Utilities;
 using Obrefen.CWW.Data.DataContext ;
 using Obrefen.CWW.Data.DataServices;
-using MethodSettingsSecurity = Obrefen.CWW.Data.DataContext.MethodSettingsSecurity;
+using MethodSettingsSecurity = Obrefen.Net.Address.MethodSettingsSecurity;
 using System.Security;
 using Microsoft.Practices.EnterpriseLibrary.Security;
 
@@ -344,7 +344,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
                             encryption = "AES256";
                         }
                         liveAddr.Address = entry;
-                        liveAddr.DiscoveryProtocol = E_DiscoveryProtocol.DP_SNMPV3;
+                        liveAddr.DiscoveryProtocol = E_DiscoveryProtocol.SNMP_V3;
                         // A null context name becomes an empty string. The boolean argument is
                         // true for any nonzero AccessMethod, which matches the password branch
                         // above.

@@ -19,7 +19,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
         public SystemDefaults Find(string sd_name)
         {
             DiscoveryDb.Data.Bases.SystemDefaultsParameterBuilder sb1 = new DiscoveryDb.Data.Bases.SystemDefaultsParameterBuilder();
-            sb1.AppendEquals(SystemDefaultsColumn.SdName, sd_name);
+            sb1.AppendEquals(SystemDefaultsColumn.Sd_name, sd_name);
             var parms = sb1.GetParameters();
             var defaults = Find(parms);
             // When several rows share the name, only the first one the query returns is used; no

@@ -66,6 +66,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			sortProperty = null;
 		}
 
+		/// <summary>Sorts by a property in the given direction.</summary>
+		public void ApplySort(PropertyDescriptor property, ListSortDirection direction)
+		{
+			ApplySortCore(property, direction);
+		}
+
 		/// <summary>Sorts by a property: "Name" or "Name DESC".</summary>
 		public virtual void Sort(string sortExpression)
 		{

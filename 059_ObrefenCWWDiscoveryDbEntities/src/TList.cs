@@ -116,18 +116,24 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			deletedItems.Clear();
 		}
 
-		/// <summary>The first entity whose column holds <paramref name="value"/>.</summary>
+		/// <summary>The first entity whose column holds <paramref name="value"/>; text compared ignoring case.</summary>
 		public T Find(Enum column, object value)
 		{
+			return Find(column, value, true);
+		}
+
+		/// <summary>The first entity whose column holds <paramref name="value"/>.</summary>
+		public T Find(Enum column, object value, bool ignoreCase)
+		{
 			System.Reflection.PropertyInfo property = PropertyOf(column);
-			return Find(delegate(T item) { return ValueEquals(property.GetValue(item, null), value); });
+			return Find(delegate(T item) { return ValueEquals(property.GetValue(item, null), value, ignoreCase); });
 		}
 
 		/// <summary>Every entity whose column holds <paramref name="value"/>.</summary>
 		public TList<T> FindAll(Enum column, object value)
 		{
 			System.Reflection.PropertyInfo property = PropertyOf(column);
-			return FindAll(delegate(T item) { return ValueEquals(property.GetValue(item, null), value); });
+			return FindAll(delegate(T item) { return ValueEquals(property.GetValue(item, null), value, true); });
 		}
 
 		/// <summary>Every entity that matches.</summary>
@@ -173,12 +179,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			return property;
 		}
 
-		private static bool ValueEquals(object actual, object value)
+		private static bool ValueEquals(object actual, object value, bool ignoreCase)
 		{
 			if (actual == null || value == null)
 				return actual == null && value == null;
 			if (actual is string && value is string)
-				return string.Equals((string)actual, (string)value, StringComparison.OrdinalIgnoreCase);
+				return string.Equals((string)actual, (string)value, ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal);
 			if (actual.GetType() != value.GetType())
 			{
 				try

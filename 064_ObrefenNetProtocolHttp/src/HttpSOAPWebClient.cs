@@ -165,8 +165,8 @@ namespace Obrefen.Net.Protocol.Http
         private void Initialize(HttpClient client, HttpRequest requestParams)
         {
             client.DefaultRequestHeaders.Clear();
-            if (client.Timeout != TimeSpan.FromMilliseconds(requestParams.TimeOutInSeconds))
-                client.Timeout = TimeSpan.FromMilliseconds(requestParams.TimeOutInSeconds);
+            if (client.Timeout != TimeSpan.FromSeconds(requestParams.TimeOutInSeconds))
+                client.Timeout = TimeSpan.FromSeconds(requestParams.TimeOutInSeconds);
 
             if (requestParams.Headers != null && requestParams.Headers.Count > 0)
             {

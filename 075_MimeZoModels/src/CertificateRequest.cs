@@ -1,5 +1,6 @@
 using MimeZo.Models.Devices;
 using MimeZo.Models;
+using DM = MimeZo;
 
 namespace MimeZo.Models
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
 using Obrefen.CWW.CWWLib;
+using DM = MimeZo;
 
 namespace MimeZo.Models
 {

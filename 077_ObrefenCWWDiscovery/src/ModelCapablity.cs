@@ -291,7 +291,7 @@ namespace Obrefen.CWW.Discovery
             // Capability name lookup passes true to Find, so the name comparison is
             // case-insensitive if that flag means ignore-case.
             ModelCapability capability = Capabilities.Find(
-                ModelCapabilityColumn.ModelCapabilityName, CapabilityName, true);
+                ModelCapabilityColumn.Name, CapabilityName, true);
             if (capability == null)
                 return listReturnObjects;
 
@@ -367,7 +367,7 @@ namespace Obrefen.CWW.Discovery
                 {
                     // An xfer is added once per matching xref, so one linked to two found models
                     // appears twice and its values are returned twice.
-                    if (listModels.Find(ModelColumn.ModelId, xref.ModelID) != null)
+                    if (listModels.Find(ModelColumn.ModelID, xref.ModelID) != null)
                         //found one keep this xref in order to
                         // get the data or .....
                         returnXferList.Add(dataXfer);

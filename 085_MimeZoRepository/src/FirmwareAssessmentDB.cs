@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MimeZo.Repository.Interfaces;
+using DM = MimeZo;
 
 namespace MimeZo.Repository
 {

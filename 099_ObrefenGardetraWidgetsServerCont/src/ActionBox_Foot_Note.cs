@@ -8,8 +8,6 @@ using System.Web.UI.HtmlControls;
 using System.ComponentModel;
 using System.Drawing;
 using System.Web.Services;
-using Obrefen.Gardetra.WidgetsServerControls.Designers;
-using Obrefen.Gardetra.WidgetsServerControls.Designers.ActionBox_Foot_NoteDesignerFiles;
 
 namespace Obrefen.Gardetra.WidgetsServerControls
 {

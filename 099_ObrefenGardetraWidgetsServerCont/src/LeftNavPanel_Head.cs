@@ -52,7 +52,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 	/// </summary>
 	[DefaultProperty("Text"), ToolboxData("<{0}:LeftNavPanel_Head runat=server></{0}:LeftNavPanel_Head>")]
 	[ParseChildren(false)]
-	[System.Drawing.ToolboxBitmap(typeof(Obrefen.Gardetra.WidgetsServerControls.Internal.IconFinder), "Obrefen.Gardetra.WidgetsServerControls.ToolBoxIcons.LeftNavPanel_Head.bmp")]	
+	[System.Drawing.ToolboxBitmap(typeof(Obrefen.Gardetra.WidgetsServerControls.IconFinder), "Obrefen.Gardetra.WidgetsServerControls.ToolBoxIcons.LeftNavPanel_Head.bmp")]	
 	public class LeftNavPanel_Head : WidgetWithSkin_TextButton, IWidgetTextChangeByJavaScript
 	{
 

@@ -42,8 +42,7 @@ namespace MimeZo.Discovery.CommunicationProtocol.Tests
                     UserName = "admin",
                     CodeWord = "",
                     RetryCount = 1,
-                    // HttpWebClient (064) passes this to TimeSpan.FromMilliseconds.
-                    TimeOutSeconds = 10000,
+                    TimeOutSeconds = 10,
                     CommunicationMode = HTTPAccessMode.WebClient,
                     DeviceAuthInfo = new HTTPAuthInfo(),
                     ProtocolMap = new List<DevicePropertyHTTPProtocolMap>

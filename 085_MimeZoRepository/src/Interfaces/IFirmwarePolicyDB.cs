@@ -1,9 +1,9 @@
 using MimeZo.Internationalization;
 using MimeZo.Models;
-using MimeZo.Models.FirmwareEnums;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using static MimeZo.Models.FirmwareEnums;
 
 namespace MimeZo.Repository.Interfaces
 {

@@ -1,8 +1,8 @@
 using MimeZo.Models;
-using MimeZo.Models.FirmwareEnums;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using static MimeZo.Models.FirmwareEnums;
 
 namespace MimeZo.Repository.Interfaces
 {

@@ -1,8 +1,10 @@
 using MimeZo.Models;
-using MimeZo.Models.FirmwareEnums;
+using PrinterUpgradePostStatus = MimeZo.Models.PrinterUpgradePostStatus;
+using PrinterUpgradeStatus = MimeZo.Models.PrinterUpgradeStatus;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using static MimeZo.Models.FirmwareEnums;
 
 namespace MimeZo.Repository.Interfaces
 {

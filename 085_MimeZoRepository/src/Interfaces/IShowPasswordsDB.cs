@@ -1,4 +1,5 @@
 using MimeZo.Models;
+using Model= MimeZo.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using MimeZo.Models;
 using static MimeZo.Models.FirmwareEnums;
+using PrinterUpgradeStatus = MimeZo.Models.PrinterUpgradeStatus;
 
 namespace MimeZo.Domain.Interfaces
 {

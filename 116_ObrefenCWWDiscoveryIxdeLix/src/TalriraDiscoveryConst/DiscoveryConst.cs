@@ -79,6 +79,15 @@ namespace Obrefen.CWW.TalriraDiscoveryConst
             return true;
         }
 
+        /// <summary>The IPv4 address as a number (see ConvertStringIP2DW); 0 and false if not IPv4.</summary>
+        public static bool ConvertStringIp2Dword(string ipAddress, out long value)
+        {
+            uint dword;
+            bool converted = ConvertStringIP2DW(ipAddress, out dword);
+            value = dword;
+            return converted;
+        }
+
         private static bool IsHex(string text, int length)
         {
             if (text.Length != length)

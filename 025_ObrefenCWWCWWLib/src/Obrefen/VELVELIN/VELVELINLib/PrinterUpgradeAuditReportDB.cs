@@ -1,6 +1,6 @@
 using System.Data;
 
-namespace Obrefen.VELVELIN.VELVELINLib;
+namespace Obrefen.CWW.CWWLib;
 
 /// <summary>
 /// Summary description for PrinterUpgradeAuditReportDB.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System;
 using System.Data.SqlClient;
 
-namespace Obrefen.VELVELIN.VELVELINLib;
+namespace Obrefen.CWW.CWWLib;
 
 /// <summary>
 /// Summary description for PrinterUpgradeFirmwarePolicyDB.

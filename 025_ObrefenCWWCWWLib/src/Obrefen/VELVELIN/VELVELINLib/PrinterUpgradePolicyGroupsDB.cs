@@ -1,5 +1,5 @@
 
-namespace Obrefen.VELVELIN.VELVELINLib;
+namespace Obrefen.CWW.CWWLib;
 
 /// <summary>
 /// Summary description for PrinterUpgradePolicyGroupsDB.

@@ -1,6 +1,6 @@
 using System;
 
-namespace Obrefen.VELVELIN.VELVELINLib;
+namespace Obrefen.CWW.CWWLib;
 
 /// <summary>
 /// Summary description for PrinterUpgradeRetryDB.

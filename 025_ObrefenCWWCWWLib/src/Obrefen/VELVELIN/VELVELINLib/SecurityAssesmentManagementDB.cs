@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 
-namespace Obrefen.VELVELIN.VELVELINLib
+namespace Obrefen.CWW.CWWLib
 {
     public class SecurityAssesmentManagementDB : BaseDB, ISecurityAssesmentManagementDB
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-namespace Obrefen.VELVELIN.VELVELINLib
+namespace Obrefen.CWW.CWWLib
 {
     public class SecurityBulletinManagementDB : BaseDB, ISecurityBulletinManagementDB
     {

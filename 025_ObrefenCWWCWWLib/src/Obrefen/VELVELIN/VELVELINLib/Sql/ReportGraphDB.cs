@@ -10,7 +10,7 @@ using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using System.Collections;
 
 
-namespace Obrefen.VELVELIN.VELVELINLib.Sql
+namespace Obrefen.CWW.CWWLib.Sql
 {
     /// <summary>
     /// Data access for saved report and graph definitions. Every call opens its own connection

@@ -9,7 +9,7 @@ using System.Data.Sql;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 
-namespace Obrefen.VELVELIN.VELVELINLib.Sql
+namespace Obrefen.CWW.CWWLib.Sql
 {
     /// <summary>
     /// Data access for email recipients attached to a report or graph definition.

@@ -11,7 +11,7 @@ using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 
 
-namespace Obrefen.VELVELIN.VELVELINLib.Sql
+namespace Obrefen.CWW.CWWLib.Sql
 {
 	/// <summary>
 	/// Data access for the report recipients table (rr_ columns).

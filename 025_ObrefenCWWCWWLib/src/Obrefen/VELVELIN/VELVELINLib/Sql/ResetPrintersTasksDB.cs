@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
-namespace Obrefen.VELVELIN.VELVELINLib.Sql
+namespace Obrefen.CWW.CWWLib.Sql
 {
 	/// <summary>
 	/// Schedules printer reset jobs and tracks each printer's status within a job. Jobs with

@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 
-namespace Obrefen.VELVELIN.VELVELINLib.SqlCe
+namespace Obrefen.CWW.CWWLib.SqlCe
 {
 	/// <summary>
 	/// Data access for the [queue] table in the embedded database. Each call runs its SQL through
