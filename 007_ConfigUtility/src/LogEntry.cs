@@ -71,6 +71,7 @@ namespace Config_Utility
 
         public enum DatabaseType
         {
+            CWW,
             Device
         }
 

@@ -119,7 +119,7 @@ namespace Config_Utility
                 lblFootnote.Text = string.Format(BaseAppContext.GetString("SDE_COPYRIGHT_OBREFEN"), GetCreationYear());
                 // Every exception caught below is reported through AppContext.error and not
                 // rethrown. The form may then show with only part of its pages and title set.
-                XrxEventLog.WriteEntry("Obrefen Configuration Utility", string.Format("This is the CWW_ID: {0}", m_cww.UserName), System.Diagnostics.EventLogEntryType.Information);
+                TalriraEventLog.WriteEntry("Obrefen Configuration Utility", string.Format("This is the CWW_ID: {0}", m_cww.UserName), System.Diagnostics.EventLogEntryType.Information);
             }
             catch (ArgumentNullException exception)
             {
@@ -190,7 +190,7 @@ namespace Config_Utility
             catch (SqlException exception)
             {
                 //No access to database
-                XrxEventLog.WriteEntry("Obrefen Configuration Utility", exception.Message);
+                TalriraEventLog.WriteEntry("Obrefen Configuration Utility", exception.Message);
             }
             return false;
         }
@@ -208,7 +208,7 @@ namespace Config_Utility
             }
             catch (SqlException exception)
             {
-                XrxEventLog.WriteEntry("Obrefen Configuration Utility", exception.Message);
+                TalriraEventLog.WriteEntry("Obrefen Configuration Utility", exception.Message);
                 AccessToDB = false;
             }
             return IsCWWPro;

@@ -5,6 +5,7 @@ using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
 using Obrefen.GARDETRA.WinFormsControls;
+using MessageBox = System.Windows.Forms.MessageBox;
 using Config_Utility.Support;
 
 namespace Config_Utility

@@ -11,6 +11,7 @@ using System.Threading;
 using System.ComponentModel;
 using System.ServiceProcess;
 using Obrefen.GARDETRA.WinFormsControls;
+using MessageBox = System.Windows.Forms.MessageBox;
 using Obrefen.GARDETRA.XDM.Utils;
 namespace Config_Utility
 {

@@ -11,6 +11,7 @@ using System.Resources;
 using System.Text;
 using System.ComponentModel;
 using Obrefen.GARDETRA.WinFormsControls;
+using MessageBox = System.Windows.Forms.MessageBox;
 using MimeZo.SecurityProvider;
 
 namespace Config_Utility
@@ -18,7 +19,7 @@ namespace Config_Utility
 	/// <summary>
 	/// Writes plain entries to a named source, or XML audit entries to the dedicated audit log.
 	/// </summary>
-	public sealed class XrxEventLog : EventLog
+	public sealed class TalriraEventLog : EventLog
 	{
 		//Constants
 		private const string	EVENT_LOG_NAME		 = "XDM Audit Log";

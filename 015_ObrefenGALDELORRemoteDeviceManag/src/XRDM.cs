@@ -70,7 +70,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
 
         private bool submissionTimeComparisonFieldSpecified;
 
-        private PrintGovernance.XdmDocumentType[] documentTypesField;
+        private XdmDocumentType[] documentTypesField;
 
         private RuleSpecified? documentTypesComparisonField;
 
@@ -411,7 +411,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("DocumentTypes", IsNullable=true)]
-        public PrintGovernance.XdmDocumentType[] DocumentTypes {
+        public XdmDocumentType[] DocumentTypes {
             get {
                 return this.documentTypesField;
             }

@@ -99,7 +99,7 @@ namespace Obrefen.CWW.CWWLib
         /// Each type passed in must have a public constructor taking a single connection string.
         /// The third argument is never read.
         /// </summary>
-        protected object CreateDatabaseObject(Type sqlDatabaseObjectType, Type sqlCeDatabaseObjectType, Type sqlAccessDatabaseObjectType)
+        protected object CreateDatabaseObject(Type sqlDatabaseObjectType, Type sqlCeDatabaseObjectType, Type sqlAccessDatabaseObjectType = null)
         {
             object obj = null;
 

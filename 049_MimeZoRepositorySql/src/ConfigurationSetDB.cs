@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
 using MimeZo.Repository.Interfaces;
-using MimeZo.ServiceWrapper.Interfaces;
 using MimeZo.SecurityProvider;
 
 namespace MimeZo.Repository.Sql

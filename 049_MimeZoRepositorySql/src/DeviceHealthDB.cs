@@ -4,9 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using MimeZo.Repository.Interfaces;
 using MimeZo.Models;
-using MimeZo.ScheduleTask.Models;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.CRG;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace MimeZo.Repository.Sql

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using MimeZo.Repository.Interfaces;
-using MimeZo.Repository.Interfaces.Exceptions;
 using MimeZo.Models;
 
 namespace MimeZo.Repository.Sql

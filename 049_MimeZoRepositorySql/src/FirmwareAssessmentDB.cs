@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.CodeDom;
 using MimeZo.Repository.Interfaces;
-using MimeZo.Repository.Interfaces.Exceptions;
 using MimeZo.Models;
 namespace MimeZo.Repository.Sql
 {

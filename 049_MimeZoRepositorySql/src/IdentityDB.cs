@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using MimeZo.Repository.Interfaces;
-using MimeZo.ServiceWrapper.Interfaces;
 using MimeZo.SecurityProvider;
 
 namespace MimeZo.Repository.Sql

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Collections;
-using Obrefen.Infra.DeviceDiscovery.Exception;
 using Obrefen.CWW.DiscoveryDb.Services;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using System.Globalization;

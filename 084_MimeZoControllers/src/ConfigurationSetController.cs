@@ -42,7 +42,7 @@ namespace MimeZo.Controllers
         int myflag;
         public ConfigurationSetController() : base()
         {
-            _iMenu = new Menu();
+            _iMenu = new Domain.Menu();
             oIConfigurationSet = new ConfigurationSetManager();
             ViewBag.MenuEnum = "SDE_POLICIES";
         }

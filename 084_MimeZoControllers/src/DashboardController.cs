@@ -14,8 +14,6 @@ using MimeZo.SecurityProvider;
 using Obrefen.CWW.CWWLib;
 using System.Collections;
 using System.IO;
-using BradaVia;
-using MimeZo.Models.Constants;
 
 using MimeZo.Controllers.Filters;
 

@@ -22,6 +22,7 @@ using Obrefen.CWW.CWWLib;
 using System.Configuration;
 using Newtonsoft.Json;
 using MimeZo.CertManagement.Provider.InCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace MimeZo.Controllers
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Web.Mvc;
 using MimeZo.Models;
 using MimeZo.Domain;
-using MimeZo.Models.Base;
 using System.Text;
 using System.Collections.Specialized;
 using MimeZo.Internationalization;
@@ -16,6 +15,7 @@ using MimeZo.Logging;
 using System.Linq.Expressions;
 using MimeZo.Domain.Interfaces;
 using Obrefen.CWW.CWWLib;
+using ErrorLog = MimeZo.Logging.ErrorLog;
 
 namespace MimeZo.Controllers
 {

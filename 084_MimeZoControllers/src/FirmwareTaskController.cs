@@ -7,7 +7,6 @@ using System.Web.Mvc;
 using MimeZo.Domain;
 using MimeZo.Domain.Interfaces;
 using MimeZo.Models;
-using MimeZo.Models.Base;
 
 using MimeZo.Internationalization;
 using MimeZo.Controllers.Filters;

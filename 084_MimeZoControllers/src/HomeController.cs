@@ -15,6 +15,8 @@ using Kendo.Mvc.UI;
 using MimeZo.Domain.Interfaces;
 using MimeZo.SecurityProvider;
 using MimeZo.Logging;
+using ErrorLog = MimeZo.Logging.ErrorLog;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace MimeZo.Controllers
 {
@@ -254,7 +256,7 @@ namespace MimeZo.Controllers
         /// <returns></returns>
         public PartialViewResult DeviceCommunication()
         {
-            Models.DeviceCommunicationModel deviceComm = iHome.GetDeviceCommunicationDetails();
+            Models.DeviceCommunication deviceComm = iHome.GetDeviceCommunicationDetails();
 
             return PartialView("../../Home/_DeviceCommunication", deviceComm);
         }

@@ -12,6 +12,7 @@ using MimeZo.Logging;
 using MimeZo.Models;
 using Obrefen.CWW.CWWLib;
 using static MimeZo.Models.FirmwareEnums;
+using ErrorLog = MimeZo.Logging.ErrorLog;
 
 namespace MimeZo.Controllers
 {

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 using MimeZo.Models;
-using MimeZo.Domain.ReportEngineService;
 using MimeZo.Controllers.Filters;
 using Obrefen.CWW;
 using System.Reflection.Emit;
@@ -10,15 +9,11 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Web.Configuration;
 using MimeZo.Domain;
-using MimeZo.Domain.Entities;
-using MimeZo.Domain.Dashboard;
 using stringLocalize = MimeZo.Internationalization.StringLocalizer;
 using MimeZo.SecurityProvider;
 using MimeZo.CertManagement.Provider.InCommon;
 using MimeZo.Logging;
 using System.Security.Cryptography.X509Certificates;
-using MimeZo.Models.CorpUserLoginHistory;
-using Obrefen.DMFeatureToggle;
 
 namespace MimeZo.Controllers
 {

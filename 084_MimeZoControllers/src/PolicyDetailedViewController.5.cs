@@ -8,7 +8,6 @@ using System.Dynamic;
 using Kendo.Mvc.UI;
 using MimeZo.Domain.Interfaces;
 using Kendo.Mvc.Extensions;
-using Kendo.Mvc.UI.Fluent;
 using MimeZo.Controllers.Filters;
 using MimeZo.Internationalization;
 

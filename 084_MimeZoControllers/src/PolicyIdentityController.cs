@@ -5,7 +5,6 @@ using MimeZo.Controllers.Filters;
 using MimeZo.Domain;
 using MimeZo.Domain.Interfaces;
 using MimeZo.Models;
-using MimeZo.Models.Base;
 using MimeZo.ServiceWrapper;
 
 namespace MimeZo.Controllers

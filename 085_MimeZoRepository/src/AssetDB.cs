@@ -4,7 +4,6 @@ using MimeZo.Internationalization;
 using MimeZo.Models;
 using MimeZo.Models.Devices;
 using MimeZo.Repository.Interfaces;
-using MimeZo.ServiceWrapper.RecognitionService;
 using MimeZo.SecurityProvider;
 
 namespace MimeZo.Repository

@@ -10,6 +10,7 @@ using MimeZo.Repository.Interfaces;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.CWWLib;
 using MimeZo.Internationalization;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 
 namespace MimeZo.Repository

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using MimeZo.Models.Devices;
 using MimeZo.Repository.Interfaces.Devices;
 using MimeZo.SecurityProvider;
-using MimeZo.Models.Connection.Devices;
 
 namespace MimeZo.Repository
 {

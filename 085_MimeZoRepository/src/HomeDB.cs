@@ -10,6 +10,7 @@ using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
 using MimeZo.Internationalization;
 using System.Net.Http;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace MimeZo.Repository
 {

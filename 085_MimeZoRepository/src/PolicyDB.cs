@@ -1,4 +1,3 @@
-using CWWLibDb;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,6 +12,7 @@ using MimeZo.Models;
 using MimeZo.Models.Devices;
 using MimeZo.Repository.Interfaces;
 using MimeZo.SecurityProvider;
+using static MimeZo.SecurityProvider.CommonDB;
 using MimeZo.ServiceWrapper;
 
 namespace MimeZo.Repository

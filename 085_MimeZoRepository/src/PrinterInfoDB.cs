@@ -1,6 +1,5 @@
 using MimeZo.Models;
 using MimeZo.Repository.Interfaces;
-using MimeZo.ServiceWrapper.RecognitionService;
 
 
 namespace MimeZo.Repository

@@ -1,9 +1,7 @@
 using System;
 using CWWLibSql = Obrefen.CWW.CWWLib.Sql;
-using CWWDBInterface = Obrefen.CWW.CWWLib.Common.IDatabase;
 using System.Data.SqlClient;
 using MimeZo.Models;
-using XDM_Utilities;
 
 namespace MimeZo.Repository
 {

@@ -5,11 +5,8 @@ using System.Collections.Specialized;
 
 using MimeZo.Domain.Interfaces;
 using MimeZo.Repository;
-using MimeZo.Service.Interfaces;
 using MimeZo.Models;
 
-using Obrefen.Tools;
-using Obrefen.Logger;
 using Obrefen.CWW;
 
 namespace MimeZo.Domain

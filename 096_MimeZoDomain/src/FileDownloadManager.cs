@@ -12,6 +12,7 @@ using System.Xml.Serialization;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 using MimeZo.Logging;
+using ErrorLog = MimeZo.Logging.ErrorLog;
 using MimeZo.Models;
 using MimeZo.Repository;
 using MimeZo.SecurityProvider;

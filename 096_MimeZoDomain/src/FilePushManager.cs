@@ -10,6 +10,7 @@ using System.Xml;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 using MimeZo.Logging;
+using ErrorLog = MimeZo.Logging.ErrorLog;
 using MimeZo.Models;
 using MimeZo.Repository;
 using Obrefen.DotNetLib.Print;

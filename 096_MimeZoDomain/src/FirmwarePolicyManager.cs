@@ -12,10 +12,10 @@ namespace MimeZo.Domain
     using MimeZo.Internationalization;
     using MimeZo.Logging;
     using MimeZo.Models;
-    using MimeZo.Models.Tasks;
     using MimeZo.Repository;
     using MimeZo.ServiceWrapper;
     using Obrefen.GARDETRA.XDM.Utils;
+    using ErrorLog = MimeZo.Logging.ErrorLog;
 
     /// <summary>
     /// Coordinates policy rows, their child tables and the scheduler queues for firmware policies.

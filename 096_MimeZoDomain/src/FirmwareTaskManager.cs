@@ -10,6 +10,7 @@ using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 using MimeZo.ServiceWrapper;
 using MimeZo.Logging;
 using MimeZo.Internationalization;
+using ErrorLog = MimeZo.Logging.ErrorLog;
 
 namespace MimeZo.Domain
 {

@@ -2,6 +2,7 @@ using Obrefen.CWW.CWWLib;
 using MimeZo.Domain.Interfaces;
 using MimeZo.Internationalization;
 using MimeZo.Logging;
+using ErrorLog = MimeZo.Logging.ErrorLog;
 using MimeZo.Models;
 using MimeZo.Models.Home;
 using MimeZo.Repository;

@@ -1,14 +1,10 @@
-using Interop.TaskScheduler;
 using System.IO;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.DataAccessLayer;
-using Obrefen.DeviceManagement.PrinterCommunication.Helpers;
-using Obrefen.DeviceManagement.PrinterCommunication.Infrastructure;
-using Obrefen.DeviceManagement.Services.Common;
 using Obrefen.DeviceManagement.Services.Interfaces;
 using MimeZo.Domain.Interfaces;
 using MimeZo.Internationalization;
 using MimeZo.Logging;
+using ErrorLog = MimeZo.Logging.ErrorLog;
 using MimeZo.Models;
 using MimeZo.Repository;
 using MimeZo.ServiceWrapper;
@@ -24,9 +20,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using MimeZo.Services;
-using Obrefen.DMFeature;
-using DiscoveryScheduleLib;
-using MimeZo.Services.Utility;
 
 namespace MimeZo.Domain
 {

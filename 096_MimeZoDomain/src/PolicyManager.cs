@@ -1,4 +1,3 @@
-using DotNetLib;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,6 +15,7 @@ using MimeZo.Models.Devices;
 using MimeZo.Repository;
 using MimeZo.ServiceWrapper;
 using Obrefen.Security.Cryptography;
+using Group = MimeZo.Models.Devices.Group;
 
 namespace MimeZo.Domain
 {

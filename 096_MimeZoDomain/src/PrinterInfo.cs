@@ -1,10 +1,7 @@
 using MimeZo.Domain.Interfaces;
 using MimeZo.Repository;
-using MimeZo.Service.Interfaces;
 using MimeZo.Models;
 
-using Obrefen.Tools;
-using Obrefen.Logger;
 using Obrefen.CWW;
 
 

@@ -6,6 +6,7 @@ using MimeZo.Models;
 using MimeZo.Repository;
 using static MimeZo.Models.FirmwareEnums;
 using PrinterUpgradeStatus = MimeZo.Models.PrinterUpgradeStatus;
+using PrinterUpgradePostStatus = MimeZo.Models.PrinterUpgradePostStatus;
 
 namespace MimeZo.Domain
 {

@@ -193,7 +193,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			if (HtmlComments) writer.Write("\r\n\t\t<!-- Title Start -->\r\n");
 			
 			// Normal Type or Collapsible Type
-			if ( ((BoundBox)Parent).Type != BoundBox.BoundBoxType.Normal ) 
+			if ( ((BoundBox)Parent).Type != CollapseType.NonCollapsible ) 
 				RenderHeader_Collapsible(writer);
 			else
 				RenderHeader_Fixed(writer);
@@ -365,7 +365,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
             // expanded and no Action. Otherwise the attribute is written empty, as class="".
             writer.Write(" class=\"");
 
-            if (((BoundBox)Parent).Type != BoundBox.BoundBoxType.Normal)
+            if (((BoundBox)Parent).Type != CollapseType.NonCollapsible)
             {
                 if (!Internal_ExpandHtcBehaviors && DesignerUtils.IsIEBrowser(this) && Action == ButtonAction.None)
                 {

@@ -192,7 +192,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			CheckParentsAndChildren();
 			if (HtmlComments == true)
 				writer.Write("\r\n\t\t<!-- Title Start -->\r\n");
-			if (((LeftNavPanel) Parent).Type != LeftNavPanel.TypeValues.Fixed)
+			if (((LeftNavPanel) Parent).Type != CollapseType.NonCollapsible)
 				RenderHeader_Collapsible(writer);
 			else
 				RenderHeader_Fixed(writer);
@@ -211,7 +211,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		private void RenderId(HtmlTextWriter writer)
 		{
 			writer.Write("<span"); // Begin Span
-			Obrefen.Gardetra.WidgetsServerControls.Internal.RenderUtils.RenderIdentity(writer, this, GetRightsGranted, GetVisibilityGranted);
+			RenderUtils.RenderIdentity(writer, this, GetRightsGranted, GetVisibilityGranted);
 			writer.Write("/>"); // End Span
 		}
 
@@ -349,7 +349,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		private void RenderHeaderClass(HtmlTextWriter writer)
 		{
 			writer.Write(" class=\"");
-			if (((LeftNavPanel) Parent).Type != LeftNavPanel.TypeValues.Fixed)
+			if (((LeftNavPanel) Parent).Type != CollapseType.NonCollapsible)
 			{
 				// Fixed headers, and headers with an Action, never get a behaviour class. In those
 				// cases the attribute is written as class="".
@@ -445,19 +445,19 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			writer.Write("\r\n\t\t\t\t<table");
 			// All header element ids are formed from the parent panel's ClientID plus a suffix,
 			// the same id passed to the BoundBox calls.
-			Obrefen.Gardetra.WidgetsServerControls.Internal.RenderUtils.RenderId(writer, (WebControl) Parent, "_hdtab");
+			RenderUtils.RenderId(writer, (WebControl) Parent, "_hdtab");
 			RenderEventHandlers(writer);
 			RenderHeaderClass(writer);
 			writer.Write(" border=\"0\" cellpadding=\"0\" cellspacing=\"0\">\r\n");
 			writer.Write("\t\t\t\t<tr><td");
 			RenderIconClass(writer);
-			Obrefen.Gardetra.WidgetsServerControls.Internal.RenderUtils.RenderId(writer, (WebControl) Parent, "_hdtr");
+			RenderUtils.RenderId(writer, (WebControl) Parent, "_hdtr");
 			writer.Write("><img alt=\"\" src=\"");
 			writer.Write(Internal_CommonImagePath);
 			writer.Write("s.gif\" width=\"11px\" height=\"14px\"/></td>");
 			writer.Write("\r\n\t\t\t\t\t<td style=\"padding-left:3px; white-space:nowrap;cursor:pointer;\"");
 			RenderTextClass(writer);
-			Obrefen.Gardetra.WidgetsServerControls.Internal.RenderUtils.RenderId(writer, (WebControl) Parent, "_head");
+			RenderUtils.RenderId(writer, (WebControl) Parent, "_head");
 			writer.Write(">");
 			RenderText(writer);
 			RenderNbsp(writer);
@@ -514,12 +514,12 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			{
 				writer.Write("\r\n\t\t\t\t<table");
 			}
-			Obrefen.Gardetra.WidgetsServerControls.Internal.RenderUtils.RenderId(writer, (WebControl) Parent, "_hdtab");
+			RenderUtils.RenderId(writer, (WebControl) Parent, "_hdtab");
 			RenderHeaderClass(writer);
 			writer.Write(" border=\"0\" cellpadding=\"0\" cellspacing=\"0\">\r\n");
 			writer.Write("\t\t\t\t<tr><td style=\"white-space:nowrap;\"");
 			RenderTextClass(writer);
-			Obrefen.Gardetra.WidgetsServerControls.Internal.RenderUtils.RenderId(writer, (WebControl) Parent, "_head");
+			RenderUtils.RenderId(writer, (WebControl) Parent, "_head");
 			writer.Write(">");
 			RenderText(writer);
 			RenderNbsp(writer);

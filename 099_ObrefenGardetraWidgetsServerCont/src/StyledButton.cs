@@ -2209,7 +2209,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			if (InternalSettings_RegionDark) writer.Write("Dark");
 			// Icons ordered before BlankStd are drawn as an image pair, and their left cell gets
 			// the Double class. This relies on the member order of ButtonTypeIconImage.
-			if (TypeIconImage<ButtonTypeIconImage.BlankStd && s=="L") writer.Write("Double");
+			if (TypeIconImage<ButtonTypeIconImage.Blank && s=="L") writer.Write("Double");
 			// Under Auto, Icon32 text gets the Large class and Icon text does not.
 			if (s=="R" && (TextSize==ButtonTextSizeType.Large || (TextSize==ButtonTextSizeType.Auto && Type==ButtonType.Icon32))) writer.Write("Large");
 			if (Enabled) writer.Write("Enabled"); else writer.Write("Disabled");
@@ -2224,7 +2224,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		private void RenderIconButtonImage(HtmlTextWriter writer) {
 			// Icons before BlankStd get the normal or disabled image plus an Over image. Later
 			// values get a single image with the id _Icon.
-			if (TypeIconImage<ButtonTypeIconImage.BlankStd) {
+			if (TypeIconImage<ButtonTypeIconImage.Blank) {
 				writer.Write("<img");
 				RenderUtils.RenderId(writer, this, "_Icon1");
 				Icons.RenderIcon(writer,	this, TypeIconImage, (Enabled)?Icons.State.Enabled:Icons.State.Disabled, ((Type==ButtonType.Icon32)?Icons.Pixels.px32:Icons.Pixels.px16), ((InternalSettings_RegionDark)&&(Type!=ButtonType.IconBoxed))?Icons.Matte.Dark:Icons.Matte.Light, IconSet);

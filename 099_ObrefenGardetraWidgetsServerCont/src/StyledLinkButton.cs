@@ -363,7 +363,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
             {
                 writer.Write("\r\n\t<a");
                 RenderUtils.RenderId(writer,this,"_Tip");
-                if (HrefPlaceholderOnAnchorTags == GARDETRA.Tools.HrefPlaceholderType.HashGardetra)
+                if (HrefPlaceholderOnAnchorTags == HrefPlaceholderType.HashGardetra)
                     writer.Write(" href=\"#gardetra\"");
                 else
                     writer.Write(" href=\"#\"");
@@ -380,7 +380,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
             {
                 writer.Write("\r\n\t<a");
                 RenderUtils.RenderId(writer,this,"_Tip");
-                if (HrefPlaceholderOnAnchorTags == GARDETRA.Tools.HrefPlaceholderType.HashGardetra)
+                if (HrefPlaceholderOnAnchorTags == HrefPlaceholderType.HashGardetra)
                     writer.Write(" href=\"#gardetra\"");
                 else
                     writer.Write(" href=\"#\"");

@@ -128,7 +128,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 							for (int c2 = 0; c2 < Controls[c1].Controls.Count; c2++)
 								if (Controls[c1].Controls[c2].HasControls())
 									for (int c3 = 0; c3 < Controls[c1].Controls[c2].Controls.Count; c3++)
-										if (Controls[c1].Controls[c2].Controls[c3] is TabNav_DynamicLoader && ((TabNav_DynamicLoader) Controls[c1].Controls[c2].Controls[c3]).Type != DynamicLoadType.None) {
+										if (Controls[c1].Controls[c2].Controls[c3] is TabNav_DynamicLoader && ((TabNav_DynamicLoader) Controls[c1].Controls[c2].Controls[c3]).Type != DynamicLoaderType.None) {
 											usesDynamicLoading = true;
 											retainStatusAfterLoad = ((TabNav_DynamicLoader) Controls[c1].Controls[c2].Controls[c3]).RemainVisibleAfterPostback;
 											break;
@@ -234,8 +234,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			if (!ctl.HasControls()) return false;
 			for (int i = 0; i < ctl.Controls.Count; i++) {
 				if (ctl.Controls[i] is SliderContinuous || ctl.Controls[i] is SliderDiscreet) return true;
-				if (InternalSettings_BoundBoxShadow && ctl.Controls[i] is BoundBox && (((BoundBox) ctl.Controls[i]).BoxType == BoxSurroundType.Box || ((BoundBox) ctl.Controls[i]).BoxType == BoxSurroundType.AllBoxedForGrid)) return true;
-				if (InternalSettings_BoundBoxShadow && ctl.Controls[i] is LeftNavPanel && (((LeftNavPanel) ctl.Controls[i]).BoxType == BoxSurroundType.Box || ((LeftNavPanel) ctl.Controls[i]).BoxType == BoxSurroundType.AllBoxedForGrid)) return true;
+				if (InternalSettings_BoundBoxShadow && ctl.Controls[i] is BoundBox && (((BoundBox) ctl.Controls[i]).BoxType == BoxSurroundType.AllBoxed || ((BoundBox) ctl.Controls[i]).BoxType == BoxSurroundType.AllBoxedForGrid)) return true;
+				if (InternalSettings_BoundBoxShadow && ctl.Controls[i] is LeftNavPanel && (((LeftNavPanel) ctl.Controls[i]).BoxType == BoxSurroundType.AllBoxed || ((LeftNavPanel) ctl.Controls[i]).BoxType == BoxSurroundType.AllBoxedForGrid)) return true;
 				// This matches a scrollable child whose height or width is a percentage. Such
 				// sizes depend on the panel being visible.
 				bool scrollTest = (ctl.Controls[i] is IWidgetScrollable) && ((IWidgetScrollable) ctl.Controls[i]).Scrollable != ScrollType.Off && (

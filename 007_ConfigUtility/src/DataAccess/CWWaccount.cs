@@ -7,6 +7,7 @@ namespace Config_Utility.DataAccess
     using System.Security.Principal;
     using System.DirectoryServices;
     using Dialogs;
+    using AppContext = Config_Utility.AppContext;
     using System.Threading;
     using React = Obrefen.GARDETRA.WinFormsControls.BaseAppContext;
     using System.IO;

@@ -4,6 +4,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Obrefen.GARDETRA.WinFormsControls;
+using MessageBox = System.Windows.Forms.MessageBox;
 using Config_Utility.DataAccess;
 
 namespace Config_Utility.Dialogs
@@ -129,7 +130,7 @@ namespace Config_Utility.Dialogs
             }
             catch (Exception ex)
             {
-                XrxEventLog.WriteEntry("Obrefen Configuration Utility", ex.Message, System.Diagnostics.EventLogEntryType.Error);
+                TalriraEventLog.WriteEntry("Obrefen Configuration Utility", ex.Message, System.Diagnostics.EventLogEntryType.Error);
                 AppContext.error(ex);
             }
         }

@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using Config_Utility.DataAccess;
 using Obrefen.GARDETRA.WinFormsControls;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace Config_Utility.Dialogs
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Obrefen.CWW.CWWLib;
 using Obrefen.FeatureToggle;
 using Obrefen.GARDETRA.WinFormsControls;
+using MessageBox = System.Windows.Forms.MessageBox;
 using Obrefen.GARDETRA.XDM.Utils;
 
 namespace Config_Utility.Pages

@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Obrefen.GARDETRA.WinFormsControls;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace Config_Utility.Pages
 {

@@ -264,7 +264,7 @@ namespace Config_Utility.Validation
 			}
 			catch (DMException ex)
 			{
-				XrxEventLog.WriteEntry("Obrefen Configuration Utility",ex.Message);
+				TalriraEventLog.WriteEntry("Obrefen Configuration Utility",ex.Message);
 			}
 			
 			return flag;

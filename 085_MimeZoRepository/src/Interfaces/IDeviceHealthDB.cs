@@ -1,8 +1,6 @@
 using MimeZo.Logging;
 using MimeZo.Models;
-using MimeZo.ScheduleTask.Models;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.CRG;
 using System;
 using System.Data;
 

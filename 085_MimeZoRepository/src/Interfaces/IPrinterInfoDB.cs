@@ -1,5 +1,4 @@
 using MimeZo.SecurityProvider;
-using MimeZo.ServiceWrapper.Interfaces;
 using System;
 using System.Data;
 

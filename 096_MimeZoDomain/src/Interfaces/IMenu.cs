@@ -13,7 +13,7 @@ namespace MimeZo.Domain.Interfaces
         /// To retrieve the menu
         /// </summary>
         /// <returns></returns>
-        List<Menu> GetMenu();
+        List<MimeZo.Models.Menu> GetMenu();
         /// <summary>
         /// To retrieve tree menu
         /// </summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MimeZo.Models;
 using MimeZo.Models.Devices;
-using MimeZo.Models.Logger;
 using Obrefen.GARDETRA.XDM.Utils;
 
 namespace MimeZo.Domain.Interfaces

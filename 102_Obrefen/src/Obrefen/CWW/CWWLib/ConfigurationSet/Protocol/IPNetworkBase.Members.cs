@@ -6,6 +6,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
     public partial class IPNetworkBase
     {
         private bool _Changed;
+        private int _wifiInstalled;
         private string _AdditionalSearchDomainValue1;
         private string _AdditionalSearchDomainValue2;
         private string _AdditionalSearchDomainValue3;
@@ -56,7 +57,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
         private int _HttpsPortValue;
         private bool _IPDefaultGatewayEnabled;
         private string _IPDefaultGatewayValue;
-        private Guid _IPNetworkID;
+        private System.Guid _IPNetworkID;
         private bool _IPV4DNSConnectionTimeoutEnabled;
         private int _IPV4DNSConnectionTimeoutValue;
         private bool _IPV4ShowHideEnabled;
@@ -187,7 +188,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 
         [System.Runtime.Serialization.DataMemberAttribute]
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public virtual Guid IPNetworkID
+        public virtual System.Guid IPNetworkID
         {
             get { return _IPNetworkID; }
             set

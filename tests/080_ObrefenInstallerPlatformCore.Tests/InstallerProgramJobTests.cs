@@ -1,0 +1,124 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+using Microsoft.Win32;
+using Xunit;
+
+namespace ObrefenInstallerPlatformCore.Tests
+{
+    /// <summary>
+    /// The installer program started with its command line, as the bootstrapper starts it. Needs
+    /// an X display (the suite runs under xvfb-run). The Windows Installer, IIS and user32 calls go
+    /// to the stand-ins in stubs/.
+    /// </summary>
+    public class InstallerProgramJobTests : IDisposable
+    {
+        private const string InstallerTeamKey = @"SOFTWARE\Obrefen\InstallerTeam";
+        private const string PrereqBypassValue = "7733FCEAE6F5414992EDEA9DAD8333A1";
+        private readonly string products = Path.Combine(Path.GetTempPath(), "odm-products-" + Guid.NewGuid().ToString("N") + ".xml");
+
+        private static string LogFile
+        {
+            get
+            {
+                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                    "Obrefen", "InstallLogs", "Obrefen_ODM_7.0.0.0.html");
+            }
+        }
+
+        private static void SetPrereqBypass(bool on)
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(InstallerTeamKey))
+            {
+                if (on) key.SetValue(PrereqBypassValue, "true");
+                else key.DeleteValue(PrereqBypassValue, false);
+                // Mono keeps registry changes in memory for a moment; the program reads them from disk.
+                key.Flush();
+            }
+        }
+
+        private Process Start(string arguments)
+        {
+            if (File.Exists(LogFile)) File.Delete(LogFile);
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Obrefen.Installer.Platform.exe");
+            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
+            };
+            psi.EnvironmentVariables["LANG"] = "en_US.UTF-8";
+            psi.EnvironmentVariables["DTF_STANDIN_PRODUCTS"] = products;
+            Process p = Process.Start(psi);
+            p.OutputDataReceived += (s, e) => { };
+            p.ErrorDataReceived += (s, e) => { };
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            return p;
+        }
+
+        private static string LogText()
+        {
+            return Regex.Replace(File.ReadAllText(LogFile), "<[^>]*>", " ");
+        }
+
+        // Silent (/S) so that a refused prerequisite is logged instead of shown in a dialog.
+        [Theory]
+        [InlineData(false, 1603, "Prerequisites failed, exiting installation")]
+        [InlineData(true, 0, "Prereqs are bypassed")]
+        public void PrereqCheck_RefusesAMachineWithoutTheRequiredComponents(bool bypass, int exitCode, string logged)
+        {
+            SetPrereqBypass(bypass);
+
+            using (Process p = Start("/prereqcheck /S"))
+            {
+                bool exited = p.WaitForExit(60000);
+                if (!exited) p.Kill();
+                Assert.True(exited);
+                Assert.Equal(exitCode & 0xFF, p.ExitCode & 0xFF);
+            }
+
+            Assert.Contains(logged, LogText());
+        }
+
+        [Fact]
+        public void NormalRun_ShowsTheWizardWindow()
+        {
+            SetPrereqBypass(true);
+
+            using (Process p = Start(""))
+            {
+                // The wizard is modal for the whole run: it is still up after the start-up work.
+                Assert.False(p.WaitForExit(8000), "the installer ended instead of showing its wizard");
+                p.Kill();
+                p.WaitForExit(10000);
+            }
+        }
+
+        [Fact]
+        public void SilentRun_RefusesAMissingExistingAccount()
+        {
+            SetPrereqBypass(true);
+
+            using (Process p = Start("/S BYPASS_COM=true NEWCOMUSER=false"))
+            {
+                bool exited = p.WaitForExit(90000);
+                if (!exited) p.Kill();
+                Assert.True(exited);
+                Assert.Equal(1602 & 0xFF, p.ExitCode & 0xFF);
+            }
+
+            string log = LogText();
+            Assert.Contains("'EXISTINGUSER' was not provided", log);
+            Assert.Contains("Silent validations failed, exiting with error code 1602", log);
+        }
+
+        public void Dispose()
+        {
+            SetPrereqBypass(false);
+            if (File.Exists(products)) File.Delete(products);
+        }
+    }
+}
