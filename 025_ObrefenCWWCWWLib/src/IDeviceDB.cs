@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlTypes;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using MimeZo.Data;
 using Obrefen.GARDETRA.XDM.Utils;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Services;

@@ -10,6 +10,10 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		public static void RenderId(HtmlTextWriter writer, Control ctl, string suffix) {
 			RenderId(writer, ctl.ClientID + suffix);
 		}
+		/// <summary>Writes id="{ClientID}".</summary>
+		public static void RenderId(HtmlTextWriter writer, Control ctl) {
+			RenderId(writer, ctl.ClientID);
+		}
 		/// <summary>Writes id="{id}".</summary>
 		public static void RenderId(HtmlTextWriter writer, string id) {
 			writer.Write(" id=\"");

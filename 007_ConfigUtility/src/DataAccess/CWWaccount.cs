@@ -179,8 +179,8 @@ namespace Config_Utility.DataAccess
             try
             {
                 //Retrieve COM+ components.
-                // This line uses the known CLSID for the Component Services Administration catalog. 
-                cat = (COMAdmin.COMAdminCatalog)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("F618C514-DFB8-11D1-A2CF-00805FC79235")));
+                // The catalog coclass is created through the COMAdmin library (CLSID F618C514-DFB8-11D1-A2CF-00805FC79235).
+                cat = new COMAdmin.COMAdminCatalog();
                 //retrieve a collection of the applications installed on the local machine
 
                 apps = (COMAdmin.ICatalogCollection)(cat.GetCollection(APPS));
@@ -395,8 +395,8 @@ namespace Config_Utility.DataAccess
                 try
                 {
                     //Retrieve COM+ components.
-                    // This line uses the known CLSID for the Component Services Administration catalog. 
-                    cat = (COMAdmin.COMAdminCatalog)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("F618C514-DFB8-11D1-A2CF-00805FC79235")));
+                    // The catalog coclass is created through the COMAdmin library (CLSID F618C514-DFB8-11D1-A2CF-00805FC79235).
+                    cat = new COMAdmin.COMAdminCatalog();
                     //retrieve a collection of the applications installed on the local machine
 
                     apps = (COMAdmin.ICatalogCollection)(cat.GetCollection(APPS));

@@ -69,8 +69,18 @@ namespace Config_Utility.Pages
 
 
             // A result above zero counts as enabled. Only then are the stored destination paths
-            // shown; otherwise both path labels are cleared.
-            if (FleetSettings.IsFleetEnabled() > 0)
+            // shown; otherwise both path labels are cleared. Without database access the page
+            // opens empty, like the rest of the main form, and the failure is logged.
+            int fleetEnabled = 0;
+            try
+            {
+                fleetEnabled = FleetSettings.IsFleetEnabled();
+            }
+            catch (System.Data.SqlClient.SqlException exception)
+            {
+                TalriraEventLog.WriteEntry("Obrefen Configuration Utility", exception.Message);
+            }
+            if (fleetEnabled > 0)
             {
                 string DestinationRootCertPath, DestinationSslCertPath, sslCertPath, rootCertPath;
                 FleetSettings.GetCertificates(out DestinationSslCertPath, out sslCertPath, out DestinationRootCertPath, out rootCertPath);

@@ -3,7 +3,6 @@ namespace Obrefen.CWW.CWWLib.Sql
     using System;
     using System.Data;
     using System.Data.SqlClient;
-    using Obrefen.FD;
 
     /// <summary>
     /// Provides easy access to the EasyScanJobs Table. 

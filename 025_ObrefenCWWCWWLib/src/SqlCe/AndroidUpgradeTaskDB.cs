@@ -3,7 +3,7 @@ using System;
 using Obrefen.CWW.CWWLib.Entities;
 using System.Collections.Specialized;
 using System.Data;
-using TalriraDiscoveryConst;
+using Obrefen.CWW.TalriraDiscoveryConst;
 using System.Data.SqlServerCe;
 using Obrefen.CWW.CWWLib.Sql;
 

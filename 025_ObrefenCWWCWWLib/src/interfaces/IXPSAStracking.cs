@@ -1,4 +1,4 @@
-using TalriraDiscoveryConst;
+using Obrefen.CWW.TalriraDiscoveryConst;
 namespace Obrefen.CWW.CWWLib.interfaces
 {
     /// <summary>

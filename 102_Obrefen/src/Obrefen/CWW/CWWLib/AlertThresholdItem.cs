@@ -5,8 +5,6 @@ using System.DirectoryServices;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using XrxDiscovery;
-using MimeZo.CALaw;
-using MimeZo.Data;
 using System.Data;
 using ADFF = CaldaNex.Process.ADFF;
 using System.Threading;

@@ -17,7 +17,6 @@ using System.Configuration;
 
 using Microsoft.Win32;
 
-using MimeZo.Data;
 
 
 using MimeZo.SecurityProvider;

@@ -1,4 +1,4 @@
-using DotNetLib;
+using Obrefen.DotNetLib;
 using Microsoft.Practices.Unity;
 using Microsoft.Win32;
 using System;
@@ -15,7 +15,6 @@ using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.CWW.XrxDiscoveryConst;
-using MimeZo.Data;
 using MimeZo.SecurityProvider;
 using MimeZo.Services.API.Client;
 using Obrefen.DotNetLib.Print;

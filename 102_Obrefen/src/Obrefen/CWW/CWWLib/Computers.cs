@@ -21,14 +21,11 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Xml.Schema;
 
-using Obrefen.CWW.CWWLib.Constants;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ComputerDiscovery;
-using Obrefen.CWW.Services;
 using Obrefen.DeviceManagement.Data.PrintControl; //quotauser
 using MimeZo.Services.API.Client.DotNetServiced;
 using Obrefen.CWW.XrxDiscoveryConst;
-using MimeZo.Data;
 
 
 
@@ -633,7 +630,7 @@ namespace Obrefen.CWW.CWWLib
 		/// basic status is OK. With basic OK, an Unknown or unlisted detail code still gives OK.
 		/// Basic Unknown gives Unknown, and any unlisted basic code gives OK.
 		/// </summary>
-		public Obrefen.CWW.CWWLib.Constants.enumCombinedStatusCodes getCombinedStatus( enumBasicDataStatusCodes enumBasicStatus, enumDetailedDataStatusCodes enumDetailedStatus )
+		public enumCombinedStatusCodes getCombinedStatus( enumBasicDataStatusCodes enumBasicStatus, enumDetailedDataStatusCodes enumDetailedStatus )
 		{
 			enumCombinedStatusCodes enumCombined;
 			switch( enumBasicStatus )
@@ -747,7 +744,7 @@ namespace Obrefen.CWW.CWWLib
 
 			return rtnVal;
 		}
-		public static string getStatusString( Obrefen.CWW.CWWLib.Constants.enumCombinedStatusCodes enumStatus )
+		public static string getStatusString( enumCombinedStatusCodes enumStatus )
 		{
 			string rtnString = "";
 

@@ -6,7 +6,6 @@ using System.ServiceModel;
 using System.Text;
 
 using Obrefen.CWW.Discovery.WebProxyService;
-using Microsoft.Web.Services3.Messaging;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

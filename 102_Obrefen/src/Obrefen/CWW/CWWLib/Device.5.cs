@@ -13,7 +13,6 @@ namespace Obrefen.CWW.CWWLib
     using System.Collections.Generic;
     using System.EnterpriseServices;
     using System.Runtime.Remoting.Messaging;
-    using Microsoft.Web.Services3.Messaging;
     using Obrefen.Security.Cryptography;
     using Microsoft.Practices.Unity;
     using PrinterObject = Obrefen.DeviceManager.Interface.PrinterObject;

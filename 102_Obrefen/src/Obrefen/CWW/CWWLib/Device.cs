@@ -11,7 +11,6 @@ using MimeZo.Services.API.Client.Constants;
 using MimeZo.Services.API.Client;
 using DataTable = System.Data.DataTable;
 using Obrefen.CWW.Discovery.ConfigSet;
-using log4net;
 using System.Net.Http;
 
 namespace Obrefen.CWW.CWWLib

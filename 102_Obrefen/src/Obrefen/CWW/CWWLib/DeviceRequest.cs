@@ -8,8 +8,7 @@ using System.Transactions;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
-using CWWLib;
-using MimeZo.Data;
+using Obrefen.CWW.CWWLib;
 using Newtonsoft.Json;
 using System.Web;
 

@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using MimeZo.CALaw;
 using System;
 using System.Net.Http;
 using System.ServiceModel;

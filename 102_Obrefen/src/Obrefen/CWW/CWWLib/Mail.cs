@@ -10,7 +10,7 @@ using Microsoft.Practices.Unity;
 
 using MimeZo.SecurityProvider;
 
-using CWWLib;
+using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Entities;
 

@@ -9,9 +9,7 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Collections.Specialized;
 using System.Net.NetworkInformation;
-using Obrefen.DotNetLib.Net;
 using Obrefen.CWW.Discovery.Http;
-using MimeZo.Data;
 
 namespace Obrefen.CWW.CWWLib
 {

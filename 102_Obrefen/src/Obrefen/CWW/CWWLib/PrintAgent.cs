@@ -4,7 +4,6 @@ using System.IO;
 using System.Diagnostics;
 using System.ServiceProcess;
 using System.Data.SqlClient;
-using MimeZo.Data;
 
 using Obrefen.Net.Address;
 using System.Linq;

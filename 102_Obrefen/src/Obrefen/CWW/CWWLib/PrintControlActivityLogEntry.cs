@@ -1,5 +1,5 @@
 using System;
-using CWWLib;
+using Obrefen.CWW.CWWLib;
 
 namespace Obrefen.CWW.CWWLib
 {

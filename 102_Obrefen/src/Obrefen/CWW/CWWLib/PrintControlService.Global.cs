@@ -13,7 +13,6 @@ using AccountingDB = Obrefen.CWW.CWWLib.AccountingDB;
 using Obrefen.CWW.Discovery.ConfigSet.JobAccounting;
 using MimeZo.CertManagement.Entity;
 using MimeZo.Services.API;
-using MimeZo.Data;
 using MimeZo.FeatureLicensing.Lib;
 using System.Data.Linq;
 using IxteLor;

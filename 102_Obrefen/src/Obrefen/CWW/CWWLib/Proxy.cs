@@ -4,7 +4,6 @@ using System.Net.Security;
 using System.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
-using Obrefen.DotNetLib.Net;
 
 using Obrefen.CWW.Discovery.ConfigSet;
 using MimeZo.SecurityProvider;

@@ -11,7 +11,6 @@ using System.Text;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet.JobAccounting;
 using Obrefen.DotNetLib.Print;
-using Obrefen.DotNetLib.Net;
 using Obrefen.Net.Address;
 using Obrefen.Net.Mdt.MdtClientInterfaces;
 using Obrefen.Security.Cryptography;

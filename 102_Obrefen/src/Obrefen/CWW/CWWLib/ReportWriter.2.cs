@@ -5,7 +5,7 @@ using System.Data;
 using System.IO;
 using System.Data.SqlTypes;
 using Obrefen.CWW.Discovery.ConfigSet;
-using DotNetLib;
+using Obrefen.DotNetLib;
 using System.Data.Common;
 using System.Data.SqlClient;
 

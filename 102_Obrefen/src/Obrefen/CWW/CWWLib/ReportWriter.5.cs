@@ -9,7 +9,6 @@ using Obrefen.CWW.CWWLib;
 using static Obrefen.CWW.CWWLib.Reports;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Reports;
 using Obrefen.CWW.Discovery.ConfigSet;
-using MimeZo.CALaw;
 using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib

@@ -3,7 +3,7 @@ using System.Net.Http;
 using System.Collections;
 using System.Collections.Generic;
 using System.Threading;
-using DotNetLib;
+using Obrefen.DotNetLib;
 using Obrefen.CWW.XrxDiscoveryConst;
 using System.EnterpriseServices;
 using System.Xml.XPath;

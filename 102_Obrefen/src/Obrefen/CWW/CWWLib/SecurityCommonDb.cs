@@ -14,9 +14,8 @@ using System.Transactions;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 
-using CWWLib;
+using Obrefen.CWW.CWWLib;
 using CaldaNex.Utilities;
-using MimeZo.Data;
 using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib

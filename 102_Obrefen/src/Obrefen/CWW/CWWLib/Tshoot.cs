@@ -2,7 +2,6 @@ namespace Obrefen.CWW.CWWLib {
 	using System;
 	using System.Net;
 	using Obrefen.CWW.Discovery.ConfigSet;
-	using Obrefen.DotNetLib.Net;
 
 	/// <summary>
 	/// Performs TShoot operations.

@@ -1,6 +1,6 @@
 using System;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
-namespace Obrefen.VELVELIN.ValviVik
+using Obrefen.CWW.Discovery.ConfigSet;
+namespace Obrefen.CWW.CWWLib
 {
 	#region Usage Enums
 	public enum UsageCounterType
@@ -9,157 +9,157 @@ namespace Obrefen.VELVELIN.ValviVik
 		/// Each member carries a resource key for its display text; the numeric values below are
 		/// the stored setting values, so renumbering changes what existing settings mean.
 		/// </summary>
-		[VelvelinEnumField("SDE_UNKNOWN")]
+		[CwwEnumField("SDE_UNKNOWN")]
 		Unknown =-1,
-		[VelvelinEnumField("SDE_TARGET_VOLUME_PER")]
+		[CwwEnumField("SDE_TARGET_VOLUME_PER")]
 		TargetVolume = 0,
-		[VelvelinEnumField("SDE_UTILIZATION_PERCENTAGE")]
+		[CwwEnumField("SDE_UTILIZATION_PERCENTAGE")]
 		UtilizationPercentage = 1,
-		[VelvelinEnumField("SDE_2_SIDED_PERCENTAGE")]
+		[CwwEnumField("SDE_2_SIDED_PERCENTAGE")]
 		DuplexPercentage = 2,
-		[VelvelinEnumField("SDE_PAGE_COUNT")]
+		[CwwEnumField("SDE_PAGE_COUNT")]
 		PageCount = 3,
 		/// <summary>
 		/// The resource key does not follow the member name here; the key controls the shown text,
 		/// and the member name controls the code.
 		/// </summary>
-		[VelvelinEnumField("SDE_PAGE_COUNT_SINCE")]
+		[CwwEnumField("SDE_PAGE_COUNT_SINCE")]
 		PowerOnCount = 4,
-		[VelvelinEnumField("SDE_TOTAL_IMPRESSIONS")]
+		[CwwEnumField("SDE_TOTAL_IMPRESSIONS")]
 		TotalImpressionsCount = 5,
-		[VelvelinEnumField("SDE_BLACK_IMPRESSIONS")]
+		[CwwEnumField("SDE_BLACK_IMPRESSIONS")]
 		PageCountMono = 6,
-		[VelvelinEnumField("SDE_BLACK_COPIED_IMPRESSIONS")]
+		[CwwEnumField("SDE_BLACK_COPIED_IMPRESSIONS")]
 		CopyCountMono = 7,
-		[VelvelinEnumField("SDE_BLACK_PRINTED_IMPRESSIONS")]
+		[CwwEnumField("SDE_BLACK_PRINTED_IMPRESSIONS")]
 		PrintCountMono = 8,
-		[VelvelinEnumField("SDE_COLOR_IMPRESSIONS")]
+		[CwwEnumField("SDE_COLOR_IMPRESSIONS")]
 		PageCountColor = 9,
-		[VelvelinEnumField("SDE_COLOR_PRINTED_IMPRESSIONS")]
+		[CwwEnumField("SDE_COLOR_PRINTED_IMPRESSIONS")]
 		PrintCountColor = 10,
-		[VelvelinEnumField("SDE_LARGE_IMPRESSIONS")]
+		[CwwEnumField("SDE_LARGE_IMPRESSIONS")]
 		LargePageCount = 11,
-		[VelvelinEnumField("SDE_BLACK_LARGE_IMPRESSIONS")]
+		[CwwEnumField("SDE_BLACK_LARGE_IMPRESSIONS")]
 		LargePageCountMono = 12,
-		[VelvelinEnumField("SDE_COLOR_LARGE_IMPRESSIONS")]
+		[CwwEnumField("SDE_COLOR_LARGE_IMPRESSIONS")]
 		LargePageCountColor = 13,
-		[VelvelinEnumField("SDE_SHEETS")]
+		[CwwEnumField("SDE_SHEETS")]
 		SheetCount = 14,
 		/// <summary>
 		/// Several keys do not line up with the member numbering: FxMeter1 uses the key without a
 		/// suffix, FxMeter2 uses suffix 1, and so on. Keep each key with its value when editing.
 		/// </summary>
-		[VelvelinEnumField("SDE_2_SIDED_SHEETS")]
+		[CwwEnumField("SDE_2_SIDED_SHEETS")]
 		PageCountDuplex = 15,
-		[VelvelinEnumField("SDE_COPIED_IMPRESSIONS")]
+		[CwwEnumField("SDE_COPIED_IMPRESSIONS")]
 		CopyCount = 16,
-		[VelvelinEnumField("SDE_COLOR_COPIED_IMPRESSIONS")]
+		[CwwEnumField("SDE_COLOR_COPIED_IMPRESSIONS")]
 		CopyCountColor = 17,
-		[VelvelinEnumField("SDE_COPIED_LARGE_SHEETS")]
+		[CwwEnumField("SDE_COPIED_LARGE_SHEETS")]
 		CopiedLargeSheets = 18,
-		[VelvelinEnumField("SDE_BLACK_COPIED_LARGE")]
+		[CwwEnumField("SDE_BLACK_COPIED_LARGE")]
 		LargeCopyCountMono = 19,
-		[VelvelinEnumField("SDE_COLOR_COPIED_LARGE")]
+		[CwwEnumField("SDE_COLOR_COPIED_LARGE")]
 		LargeCopyCountColor = 20,
-		[VelvelinEnumField("SDE_COPIED_2_SIDED")]
+		[CwwEnumField("SDE_COPIED_2_SIDED")]
 		CopyCountDuplex = 21,
-		[VelvelinEnumField("SDE_PRINTED_IMPRESSIONS")]
+		[CwwEnumField("SDE_PRINTED_IMPRESSIONS")]
 		PrintCount = 22,
-		[VelvelinEnumField("SDE_PRINTED_LARGE_SHEETS")]
+		[CwwEnumField("SDE_PRINTED_LARGE_SHEETS")]
 		PrintedLargeSheets =23,
-		[VelvelinEnumField("SDE_BLACK_PRINTED_LARGE")]
+		[CwwEnumField("SDE_BLACK_PRINTED_LARGE")]
 		LargePrintCountMono = 24,
-		[VelvelinEnumField("SDE_COLOR_PRINTED_LARGE")]
+		[CwwEnumField("SDE_COLOR_PRINTED_LARGE")]
 		LargePrintCountColor = 25,
-		[VelvelinEnumField("SDE_PRINTED_2_SIDED1")]
+		[CwwEnumField("SDE_PRINTED_2_SIDED1")]
 		PrintCountDuplex = 26,
-		[VelvelinEnumField("SDE_FAX_IMPRESSIONS")]
+		[CwwEnumField("SDE_FAX_IMPRESSIONS")]
 		FaxImpressions = 27,
-		[VelvelinEnumField("SDE_EMBEDDED_FAX_IMPRESSIONS")]
+		[CwwEnumField("SDE_EMBEDDED_FAX_IMPRESSIONS")]
 		EmbeddedFaxImpressions = 28,
-		[VelvelinEnumField("SDE_INTERNET_FAX_IMPRESSIONS")]
+		[CwwEnumField("SDE_INTERNET_FAX_IMPRESSIONS")]
 		InternetFaxImpressions = 29, 
-		[VelvelinEnumField("SDE_SERVER_FAX_IMPRESSIONS")]
+		[CwwEnumField("SDE_SERVER_FAX_IMPRESSIONS")]
 		ServerFaxImpressions = 30,
-		[VelvelinEnumField("SDE_FAX_IMAGES_RECEIVED")]
+		[CwwEnumField("SDE_FAX_IMAGES_RECEIVED")]
 		FaxImagesReceived = 31,
-		[VelvelinEnumField("SDE_EMBEDDED_FAX_IMAGES2")]
+		[CwwEnumField("SDE_EMBEDDED_FAX_IMAGES2")]
 		EmbeddedFaxImagesReceived = 32,
-		[VelvelinEnumField("SDE_INTERNET_FAX_IMAGES2")]
+		[CwwEnumField("SDE_INTERNET_FAX_IMAGES2")]
 		InternetFaxImagesReceived = 33,
-		[VelvelinEnumField("SDE_SERVER_FAX_IMAGES2")]
+		[CwwEnumField("SDE_SERVER_FAX_IMAGES2")]
 		ServerFaxImagesReceived = 34,
-		[VelvelinEnumField("SDE_EMBEDDED_FAX_LARGE")]
+		[CwwEnumField("SDE_EMBEDDED_FAX_LARGE")]
 		LargeAnalogFaxCount = 35,
-		[VelvelinEnumField("SDE_EMBEDDED_FAX_2")]
+		[CwwEnumField("SDE_EMBEDDED_FAX_2")]
 		EmbeddedFax2SidedSheets = 36,
-		[VelvelinEnumField("SDE_IMAGES_SENT")]
+		[CwwEnumField("SDE_IMAGES_SENT")]
 		ScanCount = 37,
-		[VelvelinEnumField("SDE_EMBEDDED_FAX_IMAGES")]
+		[CwwEnumField("SDE_EMBEDDED_FAX_IMAGES")]
 		FaxSentCount = 38,
-		[VelvelinEnumField("SDE_INTERNET_FAX_IMAGES")]
+		[CwwEnumField("SDE_INTERNET_FAX_IMAGES")]
 		ScanToIFaxCount = 39,
-		[VelvelinEnumField("SDE_SERVER_FAX_IMAGES")]
+		[CwwEnumField("SDE_SERVER_FAX_IMAGES")]
 		ScanToFaxCount = 40,
-		[VelvelinEnumField("SDE_EMAIL_IMAGES_SENT")]
+		[CwwEnumField("SDE_EMAIL_IMAGES_SENT")]
 		ScanToEmailCount = 41,
-		[VelvelinEnumField("SDE_NETWORK_SCANNING_IMAGES")]
+		[CwwEnumField("SDE_NETWORK_SCANNING_IMAGES")]
 		ScanToFileCount = 42,
-		[VelvelinEnumField("SDE_SCANNED_IMAGES_STORED")]
+		[CwwEnumField("SDE_SCANNED_IMAGES_STORED")]
 		ScannedImagesStored = 43,
-		[VelvelinEnumField("SDE_TALVITEC_METER")]
+		[CwwEnumField("SDE_TALVITEC_METER")]
 		FxMeter1 = 44,
-		[VelvelinEnumField("SDE_TALVITEC_METER1")]
+		[CwwEnumField("SDE_TALVITEC_METER1")]
 		FxMeter2 = 45,
-		[VelvelinEnumField("SDE_TALVITEC_METER2")]
+		[CwwEnumField("SDE_TALVITEC_METER2")]
 		FxMeter3=46,
-		[VelvelinEnumField("SDE_TALVITEC_METER3")]
+		[CwwEnumField("SDE_TALVITEC_METER3")]
 		FxMeter4=47,
-		[VelvelinEnumField("SDE_BLACK_COLOR_LEVEL")]
+		[CwwEnumField("SDE_BLACK_COLOR_LEVEL")]
 		ThreeTieredBlackPlusColorLevel1Meter = 48,
-		[VelvelinEnumField("SDE_COLOR_LEVEL_2")]
+		[CwwEnumField("SDE_COLOR_LEVEL_2")]
 		ThreeTieredColorLevel2Meter = 49,
-		[VelvelinEnumField("SDE_COLOR_LEVEL_3")]
+		[CwwEnumField("SDE_COLOR_LEVEL_3")]
 		ThreeTieredColorLevel3Meter = 50,
-		[VelvelinEnumField("SDE_LEVEL_1_IMPRESSIONS")]
+		[CwwEnumField("SDE_LEVEL_1_IMPRESSIONS")]
 		ThreeTieredLevel1Meter = 51,
-		[VelvelinEnumField("SDE_LEVEL_2_IMPRESSIONS")]
+		[CwwEnumField("SDE_LEVEL_2_IMPRESSIONS")]
 		ThreeTieredLevel2Meter = 52,
-		[VelvelinEnumField("SDE_LEVEL_3_IMPRESSIONS")]
+		[CwwEnumField("SDE_LEVEL_3_IMPRESSIONS")]
 		ThreeTieredLevel3Meter = 53,
-		[VelvelinEnumField("SDE_BLACK_COPIED_21")]
+		[CwwEnumField("SDE_BLACK_COPIED_21")]
 		CopiesMonoDuplexCount =54,
-		[VelvelinEnumField("SDE_COLOR_COPIED_21")]
+		[CwwEnumField("SDE_COLOR_COPIED_21")]
 		CopiesColorDuplexCount = 55,
-		[VelvelinEnumField("SDE_BLACK_PRINTED_21")]
+		[CwwEnumField("SDE_BLACK_PRINTED_21")]
 		PrintsMonoDuplexCount = 56,
-		[VelvelinEnumField("SDE_COLOR_PRINTED_21")]
+		[CwwEnumField("SDE_COLOR_PRINTED_21")]
 		PrintsColorDuplexCount = 57,
-		[VelvelinEnumField("SDE_COLOR_FAX_IMPRESSIONS")]
+		[CwwEnumField("SDE_COLOR_FAX_IMPRESSIONS")]
 		ColorFaxImpressions = 58,
-		[VelvelinEnumField("SDE_BLACK_FAX_IMPRESSIONS")]
+		[CwwEnumField("SDE_BLACK_FAX_IMPRESSIONS")]
 		BlackFaxImpressions = 59,
-		[VelvelinEnumField("SDE_EXTRA_LONG_IMPRESSIONS")]
+		[CwwEnumField("SDE_EXTRA_LONG_IMPRESSIONS")]
 		ExtraLongImpressions = 60,
-		[VelvelinEnumField("SDE_COLOR_EXTRA_LONG2")]
+		[CwwEnumField("SDE_COLOR_EXTRA_LONG2")]
 		ColorExtraLongImpressions = 61,
-		[VelvelinEnumField("SDE_BLACK_EXTRA_LONG2")]
+		[CwwEnumField("SDE_BLACK_EXTRA_LONG2")]
 		BlackExtraLongImpressions = 62,
-		[VelvelinEnumField("SDE_EXTRA_LONG_SHEETS")]
+		[CwwEnumField("SDE_EXTRA_LONG_SHEETS")]
 		ExtraLongSheets = 63,
-		[VelvelinEnumField("SDE_BLACK_EXTRA_LONG")]
+		[CwwEnumField("SDE_BLACK_EXTRA_LONG")]
 		BlackExtraLongSheets = 64,
-		[VelvelinEnumField("SDE_COLOR_EXTRA_LONG")]
+		[CwwEnumField("SDE_COLOR_EXTRA_LONG")]
 		ColorExtraLongSheets = 65,
-		[VelvelinEnumField("SDE_BLACK_PRINTED_EXTRA")]
+		[CwwEnumField("SDE_BLACK_PRINTED_EXTRA")]
 		BlackPrintedExtraLongSheets = 66,
-		[VelvelinEnumField("SDE_COLOR_PRINTED_EXTRA")]
+		[CwwEnumField("SDE_COLOR_PRINTED_EXTRA")]
 		ColorPrintedExtraLongSheets = 67,
-		[VelvelinEnumField("SDE_3XA4_LONG_IMPRESSIONS")]
+		[CwwEnumField("SDE_3XA4_LONG_IMPRESSIONS")]
 		T3xA4LongImpressions = 68,
-		[VelvelinEnumField("SDE_BLACK_3XA4_LONG")]
+		[CwwEnumField("SDE_BLACK_3XA4_LONG")]
 		Black3xA4LongImpressions= 69,
-		[VelvelinEnumField("SDE_COLOR_3XA4_LONG")]
+		[CwwEnumField("SDE_COLOR_3XA4_LONG")]
 		Color3xA4LongImpressions = 70
 	}
 	#endregion
@@ -183,9 +183,9 @@ namespace Obrefen.VELVELIN.ValviVik
 	/// </summary>
 	public enum YesNoEnum2
 	{
-		[VelvelinEnumField("SDE_NO")]
+		[CwwEnumField("SDE_NO")]
 		No = -1,
-		[VelvelinEnumField("SDE_YES")]
+		[CwwEnumField("SDE_YES")]
 		Yes = 1
 	}
 
@@ -235,187 +235,187 @@ namespace Obrefen.VELVELIN.ValviVik
 		/// Both minus one and zero show the same "not set" text, so an unset offset can arrive as
 		/// either value. Code testing for "not set" must accept both.
 		/// </summary>
-		[VelvelinEnumField("SDE_NOT_SET")]
+		[CwwEnumField("SDE_NOT_SET")]
 		SDE_NOT_SET = -1,
-		[VelvelinEnumField("SDE_NOT_SET")]
+		[CwwEnumField("SDE_NOT_SET")]
 		SDE_NOT_SET2 = 0,
-		[VelvelinEnumField("SDE_INTERNATIONAL_DATE_LINE")]
+		[CwwEnumField("SDE_INTERNATIONAL_DATE_LINE")]
 		SDE_INTERNATIONAL_DATE_LINE = 5,
-		[VelvelinEnumField("SDE_MIDWAY_ISLAND_SAMOA")]
+		[CwwEnumField("SDE_MIDWAY_ISLAND_SAMOA")]
 		SDE_MIDWAY_ISLAND_SAMOA = 10,
-		[VelvelinEnumField("SDE_HAWAII")]
+		[CwwEnumField("SDE_HAWAII")]
 		SDE_HAWAII = 20,
-		[VelvelinEnumField("SDE_ALASKA")]
+		[CwwEnumField("SDE_ALASKA")]
 		SDE_ALASKA = 30,
-		[VelvelinEnumField("SDE_PACIFIC_TIME_US1")]
+		[CwwEnumField("SDE_PACIFIC_TIME_US1")]
 		SDE_PACIFIC_TIME_US1 = 40,
-		[VelvelinEnumField("SDE_TIJUANA_BAJA_CALIFORNIA")]
+		[CwwEnumField("SDE_TIJUANA_BAJA_CALIFORNIA")]
 		SDE_TIJUANA_BAJA_CALIFORNIA = 45,
-		[VelvelinEnumField("SDE_MOUNTAIN_TIME_US")]
+		[CwwEnumField("SDE_MOUNTAIN_TIME_US")]
 		SDE_MOUNTAIN_TIME_US = 50,
-		[VelvelinEnumField("SDE_CHIHUAHUA_LA_PAZ2")]
+		[CwwEnumField("SDE_CHIHUAHUA_LA_PAZ2")]
 		SDE_CHIHUAHUA_LA_PAZ2 = 60,
-		[VelvelinEnumField("SDE_CHIHUAHUA_LA_PAZ1")]
+		[CwwEnumField("SDE_CHIHUAHUA_LA_PAZ1")]
 		SDE_CHIHUAHUA_LA_PAZ1 = 66,
-		[VelvelinEnumField("SDE_ARIZONA")]
+		[CwwEnumField("SDE_ARIZONA")]
 		SDE_ARIZONA = 70,
-		[VelvelinEnumField("SDE_SASKATCHEWAN")]
+		[CwwEnumField("SDE_SASKATCHEWAN")]
 		SDE_SASKATCHEWAN = 80,
-		[VelvelinEnumField("SDE_GUADALAJARA_MEXICO_CITY2")]
+		[CwwEnumField("SDE_GUADALAJARA_MEXICO_CITY2")]
 		SDE_GUADALAJARA_MEXICO_CITY2 = 90,
-		[VelvelinEnumField("SDE_GUADALAJARA_MEXICO_CITY1")]
+		[CwwEnumField("SDE_GUADALAJARA_MEXICO_CITY1")]
 		SDE_GUADALAJARA_MEXICO_CITY1 = 95,
-		[VelvelinEnumField("SDE_CENTRAL_TIME_US")]
+		[CwwEnumField("SDE_CENTRAL_TIME_US")]
 		SDE_CENTRAL_TIME_US = 100,
-		[VelvelinEnumField("SDE_CENTRAL_AMERICA")]
+		[CwwEnumField("SDE_CENTRAL_AMERICA")]
 		SDE_CENTRAL_AMERICA = 110,
-		[VelvelinEnumField("SDE_INDIANA_EAST")]
+		[CwwEnumField("SDE_INDIANA_EAST")]
 		SDE_INDIANA_EAST = 120,
-		[VelvelinEnumField("SDE_EASTERN_TIME_US")]
+		[CwwEnumField("SDE_EASTERN_TIME_US")]
 		SDE_EASTERN_TIME_US = 130,
-		[VelvelinEnumField("SDE_BOGOTA_LIMA_QUITO1")]
+		[CwwEnumField("SDE_BOGOTA_LIMA_QUITO1")]
 		SDE_BOGOTA_LIMA_QUITO1 = 140,
-		[VelvelinEnumField("SDE_CARACAS")]
+		[CwwEnumField("SDE_CARACAS")]
 		SDE_CARACAS = 145,
-		[VelvelinEnumField("SDE_SANTIAGO")]
+		[CwwEnumField("SDE_SANTIAGO")]
 		SDE_SANTIAGO = 150,
-		[VelvelinEnumField("SDE_LA_PAZ")]
+		[CwwEnumField("SDE_LA_PAZ")]
 		SDE_LA_PAZ = 160,
-		[VelvelinEnumField("SDE_MANAUS")]
+		[CwwEnumField("SDE_MANAUS")]
 		SDE_MANAUS = 165,
-		[VelvelinEnumField("SDE_ATLANTIC_TIME_CANADA")]
+		[CwwEnumField("SDE_ATLANTIC_TIME_CANADA")]
 		SDE_ATLANTIC_TIME_CANADA = 170,
-		[VelvelinEnumField("SDE_NEWFOUNDLAND")]
+		[CwwEnumField("SDE_NEWFOUNDLAND")]
 		SDE_NEWFOUNDLAND = 180,
-		[VelvelinEnumField("SDE_GREENLAND")]
+		[CwwEnumField("SDE_GREENLAND")]
 		SDE_GREENLAND = 190,
-		[VelvelinEnumField("SDE_MONTEVIDEO")]
+		[CwwEnumField("SDE_MONTEVIDEO")]
 		SDE_MONTEVIDEO = 195,
-		[VelvelinEnumField("SDE_BUENOS_AIRES_GEORGETOWN")]
+		[CwwEnumField("SDE_BUENOS_AIRES_GEORGETOWN")]
 		SDE_BUENOS_AIRES_GEORGETOWN = 200,
-		[VelvelinEnumField("SDE_BRASILIA")]
+		[CwwEnumField("SDE_BRASILIA")]
 		SDE_BRASILIA = 210,
-		[VelvelinEnumField("SDE_MIDATLANTIC")]
+		[CwwEnumField("SDE_MIDATLANTIC")]
 		SDE_MIDATLANTIC = 220,
-		[VelvelinEnumField("SDE_CAPE_VERDE_IS")]
+		[CwwEnumField("SDE_CAPE_VERDE_IS")]
 		SDE_CAPE_VERDE_IS = 230,
-		[VelvelinEnumField("SDE_AZORES")]
+		[CwwEnumField("SDE_AZORES")]
 		SDE_AZORES = 240,
-		[VelvelinEnumField("SDE_CASABLANCA_MONROVIA_REYKJAVIK")]
+		[CwwEnumField("SDE_CASABLANCA_MONROVIA_REYKJAVIK")]
 		SDE_CASABLANCA_MONROVIA_REYKJAVIK = 250,
-		[VelvelinEnumField("SDE_GREENWICH_MEAN_TIME")]
+		[CwwEnumField("SDE_GREENWICH_MEAN_TIME")]
 		SDE_GREENWICH_MEAN_TIME = 260,
-		[VelvelinEnumField("SDE_AMSTERDAM_BERLIN_BERN")]
+		[CwwEnumField("SDE_AMSTERDAM_BERLIN_BERN")]
 		SDE_AMSTERDAM_BERLIN_BERN = 270,
-		[VelvelinEnumField("SDE_BELGRADE_BRATISLAVA_BUDAPEST")]
+		[CwwEnumField("SDE_BELGRADE_BRATISLAVA_BUDAPEST")]
 		SDE_BELGRADE_BRATISLAVA_BUDAPEST = 280,
-		[VelvelinEnumField("SDE_BRUSSELS_COPENHAGEN_MADRID")]
+		[CwwEnumField("SDE_BRUSSELS_COPENHAGEN_MADRID")]
 		SDE_BRUSSELS_COPENHAGEN_MADRID = 290,
-		[VelvelinEnumField("SDE_SARAJEVO_SKOPJE_WARSAW")]
+		[CwwEnumField("SDE_SARAJEVO_SKOPJE_WARSAW")]
 		SDE_SARAJEVO_SKOPJE_WARSAW = 300,
-		[VelvelinEnumField("SDE_WEST_CENTRAL_AFRICA")]
+		[CwwEnumField("SDE_WEST_CENTRAL_AFRICA")]
 		SDE_WEST_CENTRAL_AFRICA = 310,
-		[VelvelinEnumField("SDE_AMMAN")]
+		[CwwEnumField("SDE_AMMAN")]
 		SDE_AMMAN = 315,
-		[VelvelinEnumField("SDE_ATHENS_BUCHAREST_ISTANBUL")]
+		[CwwEnumField("SDE_ATHENS_BUCHAREST_ISTANBUL")]
 		SDE_ATHENS_BUCHAREST_ISTANBUL = 320,
-		[VelvelinEnumField("SDE_BEIRUT")]
+		[CwwEnumField("SDE_BEIRUT")]
 		SDE_BEIRUT = 325,
-		[VelvelinEnumField("SDE_BUCHAREST")]
+		[CwwEnumField("SDE_BUCHAREST")]
 		SDE_BUCHAREST = 330,
-		[VelvelinEnumField("SDE_CAIRO")]
+		[CwwEnumField("SDE_CAIRO")]
 		SDE_CAIRO = 340,
-		[VelvelinEnumField("SDE_HARARE_PRETORIA")]
+		[CwwEnumField("SDE_HARARE_PRETORIA")]
 		SDE_HARARE_PRETORIA = 350,
-		[VelvelinEnumField("SDE_HELSINKI_KYIV_RIGA")]
+		[CwwEnumField("SDE_HELSINKI_KYIV_RIGA")]
 		SDE_HELSINKI_KYIV_RIGA = 360,
-		[VelvelinEnumField("SDE_JERUSALEM")]
+		[CwwEnumField("SDE_JERUSALEM")]
 		SDE_JERUSALEM = 370,
-		[VelvelinEnumField("SDE_WINDHOEK")]
+		[CwwEnumField("SDE_WINDHOEK")]
 		SDE_WINDHOEK = 373,
-		[VelvelinEnumField("SDE_MINSK")]
+		[CwwEnumField("SDE_MINSK")]
 		SDE_MINSK = 375,
-		[VelvelinEnumField("SDE_BAGHDAD")]
+		[CwwEnumField("SDE_BAGHDAD")]
 		SDE_BAGHDAD = 380,
-		[VelvelinEnumField("SDE_KUWAIT_RIYADH")]
+		[CwwEnumField("SDE_KUWAIT_RIYADH")]
 		SDE_KUWAIT_RIYADH = 390,
-		[VelvelinEnumField("SDE_MOSCOW_ST_PETERSBURG")]
+		[CwwEnumField("SDE_MOSCOW_ST_PETERSBURG")]
 		SDE_MOSCOW_ST_PETERSBURG = 400,
-		[VelvelinEnumField("SDE_NAIROBI")]
+		[CwwEnumField("SDE_NAIROBI")]
 		SDE_NAIROBI = 410,
-		[VelvelinEnumField("SDE_TBILISI")]
+		[CwwEnumField("SDE_TBILISI")]
 		SDE_TBILISI = 415,
-		[VelvelinEnumField("SDE_TEHRAN")]
+		[CwwEnumField("SDE_TEHRAN")]
 		SDE_TEHRAN = 420,
-		[VelvelinEnumField("SDE_ABU_DHABI_MUSCAT")]
+		[CwwEnumField("SDE_ABU_DHABI_MUSCAT")]
 		SDE_ABU_DHABI_MUSCAT = 430,
-		[VelvelinEnumField("SDE_BAKU")]
+		[CwwEnumField("SDE_BAKU")]
 		SDE_BAKU = 440,
-		[VelvelinEnumField("SDE_YEREVAN")]
+		[CwwEnumField("SDE_YEREVAN")]
 		SDE_YEREVAN = 445,
-		[VelvelinEnumField("SDE_KABUL")]
+		[CwwEnumField("SDE_KABUL")]
 		SDE_KABUL = 450,
-		[VelvelinEnumField("SDE_EKATERINBURG")]
+		[CwwEnumField("SDE_EKATERINBURG")]
 		SDE_EKATERINBURG = 460,
-		[VelvelinEnumField("SDE_ISLAMABAD_KARACHI_TASHKENT")]
+		[CwwEnumField("SDE_ISLAMABAD_KARACHI_TASHKENT")]
 		SDE_ISLAMABAD_KARACHI_TASHKENT = 470,
-		[VelvelinEnumField("SDE_CHENNAI_KOLKATA_MUMBAI")]
+		[CwwEnumField("SDE_CHENNAI_KOLKATA_MUMBAI")]
 		SDE_CHENNAI_KOLKATA_MUMBAI = 480,
 		/// <summary>
 		/// This value is out of ascending order with the members around it. Anything that relies on
 		/// the declaration order differs from anything that sorts by value.
 		/// </summary>
-		[VelvelinEnumField("SDE_SRI_JAYAWARDENEPURA")]
+		[CwwEnumField("SDE_SRI_JAYAWARDENEPURA")]
 		SDE_SRI_JAYAWARDENEPURA = 520,
-		[VelvelinEnumField("SDE_KATHMANDU")]
+		[CwwEnumField("SDE_KATHMANDU")]
 		SDE_KATHMANDU = 490,
-		[VelvelinEnumField("SDE_ALMATY_NOVOSIBIRSK")]
+		[CwwEnumField("SDE_ALMATY_NOVOSIBIRSK")]
 		SDE_ALMATY_NOVOSIBIRSK = 500,
-		[VelvelinEnumField("SDE_ASTANA_DHAKA")]
+		[CwwEnumField("SDE_ASTANA_DHAKA")]
 		SDE_ASTANA_DHAKA = 510,
-		[VelvelinEnumField("SDE_YANGON_RANGOON")]
+		[CwwEnumField("SDE_YANGON_RANGOON")]
 		SDE_YANGON_RANGOON = 530,
-		[VelvelinEnumField("SDE_BANGKOK_HANOI_JAKARTA")]
+		[CwwEnumField("SDE_BANGKOK_HANOI_JAKARTA")]
 		SDE_BANGKOK_HANOI_JAKARTA = 540,
-		[VelvelinEnumField("SDE_KRASNOYARSK")]
+		[CwwEnumField("SDE_KRASNOYARSK")]
 		SDE_KRASNOYARSK = 550,
-		[VelvelinEnumField("SDE_BEIJING_CHONGQING_HONG")]
+		[CwwEnumField("SDE_BEIJING_CHONGQING_HONG")]
 		SDE_BEIJING_CHONGQING_HONG = 560,
-		[VelvelinEnumField("SDE_IRKUTSK_ULAAN_BATAAR")]
+		[CwwEnumField("SDE_IRKUTSK_ULAAN_BATAAR")]
 		SDE_IRKUTSK_ULAAN_BATAAR = 570,
-		[VelvelinEnumField("SDE_KUALA_LUMPUR_SINGAPORE")]
+		[CwwEnumField("SDE_KUALA_LUMPUR_SINGAPORE")]
 		SDE_KUALA_LUMPUR_SINGAPORE = 580,
-		[VelvelinEnumField("SDE_PERTH")]
+		[CwwEnumField("SDE_PERTH")]
 		SDE_PERTH = 590,
-		[VelvelinEnumField("SDE_TAIPEI")]
+		[CwwEnumField("SDE_TAIPEI")]
 		SDE_TAIPEI = 600,
-		[VelvelinEnumField("SDE_OSAKA_SAPPORO_TOKYO")]
+		[CwwEnumField("SDE_OSAKA_SAPPORO_TOKYO")]
 		SDE_OSAKA_SAPPORO_TOKYO = 610,
-		[VelvelinEnumField("SDE_SEOUL")]
+		[CwwEnumField("SDE_SEOUL")]
 		SDE_SEOUL = 620,
-		[VelvelinEnumField("SDE_YAKUTSK")]
+		[CwwEnumField("SDE_YAKUTSK")]
 		SDE_YAKUTSK = 630,
-		[VelvelinEnumField("SDE_ADELAIDE")]
+		[CwwEnumField("SDE_ADELAIDE")]
 		SDE_ADELAIDE = 640,
-		[VelvelinEnumField("SDE_DARWIN")]
+		[CwwEnumField("SDE_DARWIN")]
 		SDE_DARWIN = 650,
-		[VelvelinEnumField("SDE_BRISBANE")]
+		[CwwEnumField("SDE_BRISBANE")]
 		SDE_BRISBANE = 660,
-		[VelvelinEnumField("SDE_CANBERRA_MELBOURNE_SYDNEY")]
+		[CwwEnumField("SDE_CANBERRA_MELBOURNE_SYDNEY")]
 		SDE_CANBERRA_MELBOURNE_SYDNEY = 670,
-		[VelvelinEnumField("SDE_GUAM_PORT_MORESBY")]
+		[CwwEnumField("SDE_GUAM_PORT_MORESBY")]
 		SDE_GUAM_PORT_MORESBY = 680,
-		[VelvelinEnumField("SDE_HOBART")]
+		[CwwEnumField("SDE_HOBART")]
 		SDE_HOBART = 690,
-		[VelvelinEnumField("SDE_VLADIVOSTOK")]
+		[CwwEnumField("SDE_VLADIVOSTOK")]
 		SDE_VLADIVOSTOK = 700,
-		[VelvelinEnumField("SDE_MAGADAN_SOLOMON_IS")]
+		[CwwEnumField("SDE_MAGADAN_SOLOMON_IS")]
 		SDE_MAGADAN_SOLOMON_IS = 710,
-		[VelvelinEnumField("SDE_AUCKLAND_WELLINGTON")]
+		[CwwEnumField("SDE_AUCKLAND_WELLINGTON")]
 		SDE_AUCKLAND_WELLINGTON = 720,
-		[VelvelinEnumField("SDE_FIJI_KAMCHATKA_MARSHALL")]
+		[CwwEnumField("SDE_FIJI_KAMCHATKA_MARSHALL")]
 		SDE_FIJI_KAMCHATKA_MARSHALL = 730,
-		[VelvelinEnumField("SDE_NUKUALOFA")]
+		[CwwEnumField("SDE_NUKUALOFA")]
 		SDE_NUKUALOFA = 740
 	}
 	#endregion UncOffset
@@ -425,9 +425,9 @@ namespace Obrefen.VELVELIN.ValviVik
 	/// </summary>
 	public enum YesNoEnum1
 	{
-		[VelvelinEnumField("SDE_NO")]
+		[CwwEnumField("SDE_NO")]
 		No = 0,
-		[VelvelinEnumField("SDE_YES")]
+		[CwwEnumField("SDE_YES")]
 		Yes = 1
 	}
 	
@@ -464,13 +464,13 @@ namespace Obrefen.VELVELIN.ValviVik
 	/// </summary>
 	public enum ValidationServerUsernameTypes
 	{
-		[VelvelinEnumField("SDE_HOSTHOSTNAME")]
+		[CwwEnumField("SDE_HOSTHOSTNAME")]
 		HostHostName=1,
 
-		[VelvelinEnumField("SDE_HOSTHOSTNAMEDOMAINNAME")]
+		[CwwEnumField("SDE_HOSTHOSTNAMEDOMAINNAME")]
 		HostHostNameDomainName=2,
 
-		[VelvelinEnumField("SDE_HOSTHOSTNAMELOCAL")]
+		[CwwEnumField("SDE_HOSTHOSTNAMELOCAL")]
 		HostHostNameLocal=3
 	}
 	#endregion

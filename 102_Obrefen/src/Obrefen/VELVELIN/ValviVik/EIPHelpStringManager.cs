@@ -4,7 +4,7 @@ using System.IO;
 using System.Xml;
 using System.Web.Hosting;
 
-namespace Obrefen.VELVELIN.ValviVik
+namespace Obrefen.CWW.CWWLib
 {
     /// <summary>
     /// A class to load the EIP help titles and definitions by language.

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 
-namespace Obrefen.VELVELIN.ValviVik
+namespace Obrefen.CWW.CWWLib
 {
 	/// <summary>
 	/// Database service encapsulation for GroupFilter

@@ -6,7 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Obrefen.DotNetLib.Print;
 
-namespace Obrefen.VELVELIN.ValviVik
+namespace Obrefen.CWW.CWWLib
 {
     /// <summary>
     /// Caches installed printer drivers per manufacturer and model in the ntPrintInfo table and

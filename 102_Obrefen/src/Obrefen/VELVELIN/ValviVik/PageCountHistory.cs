@@ -2,14 +2,14 @@ using System;
 using System.Data;
 
 
-using Obrefen.VELVELIN.ValviVik;
+using Obrefen.CWW.CWWLib;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 
 
-namespace Obrefen.VELVELIN.ValviVik
+namespace Obrefen.CWW.CWWLib
 {
     [System.EnterpriseServices.Transaction(System.EnterpriseServices.TransactionOption.Required,Isolation=System.EnterpriseServices.TransactionIsolationLevel.ReadCommitted)]
 	public class PageCountHistory : Base

@@ -1,6 +1,6 @@
 using Microsoft.Web.Services3.Security.Tokens;
 
-namespace Obrefen.VELVELIN.ValviVik
+namespace Obrefen.CWW.CWWLib
 {
 	/// <summary>
 	/// Helps authenticate the client with TCP 9000.  Necessary to add this to our Obrefen_MD service

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
-namespace Obrefen.VELVELIN.ValviVik
+namespace Obrefen.CWW.CWWLib
 {
     public class PrintControlActivityLogManager
     {

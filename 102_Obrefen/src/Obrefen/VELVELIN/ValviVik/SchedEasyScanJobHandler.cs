@@ -1,12 +1,12 @@
 using System;
 using System.Collections;
 using System.ServiceProcess;
-using Obrefen.VELVELIN.Discovery;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
-using Obrefen.VELVELIN.ValviVik.ConfigurationSet;
-using Obrefen.VELVELIN.ValviVik.EIP.Email;
+using Obrefen.CWW.Discovery;
+using Obrefen.CWW.Discovery.ConfigSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Obrefen.CWW.CWWLib.EIP.Email;
 
-namespace Obrefen.VELVELIN.ValviVik
+namespace Obrefen.CWW.CWWLib
 {
     /// <summary>
     /// Class that polls for EasyScan Jobs and sends an email once they complete.
@@ -62,7 +62,7 @@ namespace Obrefen.VELVELIN.ValviVik
             EasyScanJobs easyScanJobQueue = new EasyScanJobs(GS);
 
             // prepare comm system settings
-            Obrefen.VELVELIN.Discovery.ConfigSet.CommunicationSystem comm = new Discovery.ConfigSet.CommunicationSystem();
+            Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem comm = new Discovery.ConfigSet.CommunicationSystem();
             
             // get all the jobs from the queue
             ArrayList jobList = easyScanJobQueue.GetAllJobs();
@@ -110,7 +110,7 @@ namespace Obrefen.VELVELIN.ValviVik
         /// <param name="scanOptions"></param>
         /// <param name="printBrowserLanguage"></param>
         /// <param name="comm"></param>
-        public bool IfJobCompleteSendEmail(IGlobalSettings gs, string userPK, string printerPK, string jobID, string scanLocation, string scanOptions, string printBrowserLanguage, Obrefen.VELVELIN.Discovery.ConfigSet.CommunicationSystem comm)
+        public bool IfJobCompleteSendEmail(IGlobalSettings gs, string userPK, string printerPK, string jobID, string scanLocation, string scanOptions, string printBrowserLanguage, Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem comm)
         {
             bool result = false;
 
@@ -219,14 +219,14 @@ namespace Obrefen.VELVELIN.ValviVik
 
                     try
                     {
-                        Obrefen.VELVELIN.ValviVik.EIP.Email.SendMailError emailSendResult = objSendMail.SendMail(emailAddress, subjectText, emailbodyText + scanOptionsText, emptyList, false,
-                                                Obrefen.VELVELIN.ValviVik.Entities.LogEntryCategories.EIP,
-                                                Obrefen.VELVELIN.ValviVik.Entities.LogEntrySubCategories.EIP_SCAN_TEMPLATE,
-                                                Obrefen.VELVELIN.ValviVik.Entities.LogEntrySubSubCategories.EIP_SCAN_COMPLETION);
+                        Obrefen.CWW.CWWLib.EIP.Email.SendMailError emailSendResult = objSendMail.SendMail(emailAddress, subjectText, emailbodyText + scanOptionsText, emptyList, false,
+                                                Obrefen.CWW.CWWLib.Entities.LogEntryCategories.EIP,
+                                                Obrefen.CWW.CWWLib.Entities.LogEntrySubCategories.EIP_SCAN_TEMPLATE,
+                                                Obrefen.CWW.CWWLib.Entities.LogEntrySubSubCategories.EIP_SCAN_COMPLETION);
 
                         // Only OK counts as sent; other error codes leave result false and the job
                         // is retried.
-                        if (emailSendResult == Obrefen.VELVELIN.ValviVik.EIP.Email.SendMailError.OK)
+                        if (emailSendResult == Obrefen.CWW.CWWLib.EIP.Email.SendMailError.OK)
                         {
                             result = true;
                         }

@@ -13,7 +13,7 @@ using Obrefen.Scheduler;
 using CaldaNex.ConstantsLib;
 using Obrefen.GALDELOR;
 
-namespace Obrefen.VELVELIN.ValviVik
+namespace Obrefen.CWW.CWWLib
 {
     public class SchedUpdateAssetManager : SchedulerEvent
     {
@@ -349,7 +349,7 @@ namespace Obrefen.VELVELIN.ValviVik
             // web-service switches are on. Empty GUIDs are stored as empty strings, so they fail
             // the length test.
             if (!(
-                ((VELVELINPro) && (StrSiteGUID.Length > 0) && (BoolAssetMgrPushEnabled)) &&
+                ((CWWPro) && (StrSiteGUID.Length > 0) && (BoolAssetMgrPushEnabled)) &&
                 ((StrAssetMgrCompanyGUID.Length > 0) && (BoolAssetMgrWebService) && (StrAssetMgrURL.Length > 0))
                 ))
             {
@@ -368,7 +368,7 @@ namespace Obrefen.VELVELIN.ValviVik
             localGS.Refresh();
 
             // Bail if push is turned off or the Pro edition is not installed
-            if (!((localGS.gs_trafficSwitches & 0x0010) > 0 && BoolAssetMgrPushEnabled) || !VELVELINPro)
+            if (!((localGS.gs_trafficSwitches & 0x0010) > 0 && BoolAssetMgrPushEnabled) || !CWWPro)
                 return;
 
             // Bail if push turned off in settings uploaded from XAM

@@ -4,7 +4,6 @@ using System.Data;
 using Microsoft.Practices.EnterpriseLibrary;
 using Microsoft.Practices.EnterpriseLibrary.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Exceptions;
 using System.Data.Sql;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 

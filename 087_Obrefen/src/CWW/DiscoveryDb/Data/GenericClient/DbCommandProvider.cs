@@ -104,7 +104,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             return procedureByName.Body;
         }
 
-        public static DbCommand GetCommandWrapper(GenericDatabase database, string commandName, bool useStoredProcedure, string providerInvariantName)
+        public static DbCommand GetCommandWrapper(Database database, string commandName, bool useStoredProcedure, string providerInvariantName)
         {
             string procedureBodyFromEmbeddedResource = DbCommandProvider.GetInstance(providerInvariantName).GetProcedureBodyFromEmbeddedResource(commandName);
 
@@ -112,7 +112,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             return database.GetSqlStringCommand(procedureBodyFromEmbeddedResource);
         }
 
-        public static DbCommand GetCommandWrapper(GenericDatabase database, string commandName, bool useStoredProcedure, string providerInvariantName, string whereClause, string orderBy)
+        public static DbCommand GetCommandWrapper(Database database, string commandName, bool useStoredProcedure, string providerInvariantName, string whereClause, string orderBy)
         {
             string procedureBodyFromEmbeddedResource = DbCommandProvider.GetInstance(providerInvariantName).GetProcedureBodyFromEmbeddedResource(commandName);
             // Handle order by
@@ -139,7 +139,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             return database.GetSqlStringCommand(procedureBodyFromEmbeddedResource);
         }
 
-        public static DbCommand GetCommandWrapper(GenericDatabase database, string commandName, Type columnEnum, SqlFilterParameterCollection parameters, string orderBy, int start, int pageLength, string providerInvariantName)
+        public static DbCommand GetCommandWrapper(Database database, string commandName, Type columnEnum, SqlFilterParameterCollection parameters, string orderBy, int start, int pageLength, string providerInvariantName)
         {
             string procedureBodyFromEmbeddedResource = DbCommandProvider.GetInstance(providerInvariantName).GetProcedureBodyFromEmbeddedResource(commandName);
             string str1 = Utility.ParseSortExpression(columnEnum, orderBy);

@@ -10,7 +10,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 	///<summary>
 	/// This class is the base class for any <see cref="DiscoveryDataProviderBase"/> class iplementation and is optimized for the .NET Generic providers.
 	///</summary>
-	public class GenericDiscoveryDataProviderBase : DiscoveryDataProviderBase
+	public partial class GenericDiscoveryDataProviderBase : DiscoveryDataProviderBase
 	{
 		#region Update
 		

@@ -8,7 +8,7 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Entities.Validation;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
-using SqlFilterParameter=Obrefen.CWW.DiscoveryDb.Entities.SqlFilterParameter;
+using SqlFilterParameter=Obrefen.CWW.DiscoveryDb.Data.SqlFilterParameter;
 
 namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {

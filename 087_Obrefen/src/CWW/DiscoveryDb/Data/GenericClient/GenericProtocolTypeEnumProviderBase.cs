@@ -87,11 +87,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			int results = 0;
 			if(transactionManager != null)
 			{
-				results = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+				results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			}
 			else
 			{
-				results = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteNonQuery(database, commandWrapper);
+				results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			if (DataRepository.Provider.EnableEntityTracking) EntityManager.StopTracking(EntityLocator.ConstructKeyFromPkItems(typeof(ProtocolTypeEnum), protocolTypeEnumID));
 			
@@ -159,11 +159,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				if (transactionManager != null)
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				else
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteReader(database, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(database, commandWrapper);
 				}
 					
 				Fill(reader, entityList, start, pageLength);
@@ -204,7 +204,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				if (transactionManager != null)
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				else
 				{
@@ -254,11 +254,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				// we execute a query here to avoid the overhead of the .NET framework's reflection mechanism
 				if (transactionManager != null)
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				else
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteReader(database, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(database, commandWrapper);
 				}
 					
 				Fill(reader, entityList, start, pageLength);
@@ -316,7 +316,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			try
 			{
 				// we execute a query here to avoid the overhead of the .NET framework's reflection mechanism
-				reader = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+				reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 				
 				Fill(reader, entityList, 0, int.MaxValue);
 			}
@@ -377,11 +377,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				// we execute a query here to avoid the overhead of the .NET framework's reflection mechanism
 				if (transactionManager != null)
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				else
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteReader(database, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(database, commandWrapper);
 				}
 					
 				Fill(reader, entityList, start, pageLength);
@@ -492,12 +492,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
-			results = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+			results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			//get the Inserted ProtocolTypeEnumID
 			System.Data.Common.DbCommand cmd = DbCommandProvider.GetCommandWrapper(database,"dbo.ProtocolTypeEnumLast_Insert", _useStoredProcedure, _providerInvariantName);
 			
-			DbDataReader rdr = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteReader(transactionManager, cmd);
+			DbDataReader rdr = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, cmd);
 			
 
 			if(rdr.HasRows==true)
@@ -543,14 +543,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
-			results = Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+			results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			if (DataRepository.Provider.EnableEntityTracking) EntityManager.StopTracking(entity.EntityTrackingKey);
 			
 			System.Data.Common.DbCommand cmd = DbCommandProvider.GetCommandWrapper(database, "ProtocolTypeEnum_GetByProtocolTypeEnumID", _useStoredProcedure, _providerInvariantName);
 			
 			database.AddInParameter(cmd, "@ProtocolTypeEnumID", DbType.Int32, entity.ProtocolTypeEnumID);
 			
-			DbDataReader rdr = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.GenericClient.Utility.ExecuteReader(transactionManager, cmd);
+			DbDataReader rdr = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, cmd);
 			
 			if(rdr.HasRows==true)
 			{

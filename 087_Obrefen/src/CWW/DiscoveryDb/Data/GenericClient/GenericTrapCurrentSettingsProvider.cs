@@ -1,7 +1,6 @@
 namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	using Obrefen.CWW.DiscoveryDb.Data;
-	using Obrefen.CWW.DiscoveryDb.Data.Combined;
 	using Obrefen.CWW.DiscoveryDb.Data.Bases;
 	using Obrefen.CWW.DiscoveryDb.Entities;
 	using Obrefen.CWW.DiscoveryDb.Entities.Validation;

@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	/// <summary>
 	/// This class is the DAO implementation for the generic data provider.
@@ -15,7 +15,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 	{
 		#region Constructors
 		/// <summary>
-		///  Initializes a new instance of the <see cref="Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient.GenericAppRequestsProvider"/> class with the specified settings.
+		///  Initializes a new instance of the <see cref="Obrefen.CWW.DiscoveryDb.Data.GenericClient.GenericAppRequestsProvider"/> class with the specified settings.
 		/// </summary>
 		public GenericAppRequestsProvider(string connectionString, bool useStoredProcedure, string providerInvariantName) : base(connectionString, useStoredProcedure, providerInvariantName) { }
 		#endregion

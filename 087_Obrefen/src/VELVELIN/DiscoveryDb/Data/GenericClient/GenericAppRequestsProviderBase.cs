@@ -4,14 +4,14 @@ using System.Data;
 using System.Data.Common;
 
 
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 #endregion
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	///<summary>
 	/// This class is the base generic provider  for the GenericProvider Provider.

@@ -3,14 +3,14 @@ using System.Data.Common;
 using System.ComponentModel;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	///<summary>
-	/// This class is the GenericClient implementation of the Obrefen.VELVELIN.DiscoveryDb.Data.Bases.ApplicationsProviderBase class.
+	/// This class is the GenericClient implementation of the Obrefen.CWW.DiscoveryDb.Data.Bases.ApplicationsProviderBase class.
 	///</summary>
 	[CLSCompliant(true)]
 	[DataObject]

@@ -3,11 +3,11 @@ using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	///<summary>
 	/// This class is the GenericClient implementation of the ApplicationsProviderBase class.
@@ -83,7 +83,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		///</summary>
 		///<remarks>
 		/// Use the <see cref="TransactionManager"/> object to perform this operation in a transaction.
-		/// This method is also used in <see cref="Obrefen.VELVELIN.DiscoveryDb.Entities.Applications"/> object's <c>Delete</c> and <c>Save</c> methods.
+		/// This method is also used in <see cref="Obrefen.CWW.DiscoveryDb.Entities.Applications"/> object's <c>Delete</c> and <c>Save</c> methods.
 		/// </remarks>
 		/// <param name="transactionManager">A <see cref="TransactionManager"/> instance to use. Pass null if the call is not part of a Transaction.</param>
 		/// <param name="primKey"></param>
@@ -628,14 +628,14 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		#region Insert Methods
 	
 		/// <summary>
-		///	Inserts a Obrefen.VELVELIN.DiscoveryDb.Entities.Applications object into the datasource using a transaction.
+		///	Inserts a Obrefen.CWW.DiscoveryDb.Entities.Applications object into the datasource using a transaction.
 		/// </summary>
 		/// <remarks>
-		///	After inserting into the datasource, the Obrefen.VELVELIN.DiscoveryDb.Entities.Applications object will be updated
+		///	After inserting into the datasource, the Obrefen.CWW.DiscoveryDb.Entities.Applications object will be updated
 		///	along with any auto-generated Primary Key.
 		/// </remarks>
 		/// <param name="transactionManager">A <see cref="TransactionManager"/> instance to use. Pass null if the call is not part of a Transaction.</param>
-		/// <param name="entity">An Obrefen.VELVELIN.DiscoveryDb.Entities.Applications object to insert into the datasource.</param>
+		/// <param name="entity">An Obrefen.CWW.DiscoveryDb.Entities.Applications object to insert into the datasource.</param>
 		/// <returns>True on success, False on failure.</returns>
 		public override bool Insert(TransactionManager transactionManager, Applications entity)
 		{	
@@ -695,7 +695,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		///	Updates an existing row in the datasource.
 		/// </summary>
 		/// <param name="transactionManager">A <see cref="TransactionManager"/> instance to use. Pass null if the call is not part of a Transaction.</param>
-		/// <param name="entity">An Obrefen.VELVELIN.DiscoveryDb.Entities.Applications object to update.</param>
+		/// <param name="entity">An Obrefen.CWW.DiscoveryDb.Entities.Applications object to update.</param>
 		/// <returns>True on success, False on failure.</returns>
 		public override bool Update(TransactionManager transactionManager, Applications entity)
 		{

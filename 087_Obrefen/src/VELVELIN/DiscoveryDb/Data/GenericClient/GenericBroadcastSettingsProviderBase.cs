@@ -3,10 +3,10 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	/// <summary>
 	/// This class is the base Data Access Object (DAO) for the DataProvider that uses the Microsoft Enterprise Library Data Access Application Block for .NET.
@@ -26,14 +26,14 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		
 		#region Constructors
 		/// <summary>
-		///  Initializes a new instance of the <see cref="Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient.GenericBroadcastSettingsProvider"/> class.
+		///  Initializes a new instance of the <see cref="Obrefen.CWW.DiscoveryDb.Data.GenericClient.GenericBroadcastSettingsProvider"/> class.
 		/// </summary>
 		public GenericBroadcastSettingsProviderBase()
 		{
 		}
 	
 		/// <summary>
-		///  Initializes a new instance of the <see cref="Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient.GenericBroadcastSettingsProvider"/> class with the specified settings.
+		///  Initializes a new instance of the <see cref="Obrefen.CWW.DiscoveryDb.Data.GenericClient.GenericBroadcastSettingsProvider"/> class with the specified settings.
 		/// </summary>
 		/// <param name="connectionString">The connection string.</param>
 		/// <param name="useStoredProcedure">True to use stored procedures.</param>
@@ -484,8 +484,8 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
 		/// <param name="primKey"></param>
 		/// <param name="count">The number of rows in the DataSource which match the where clause.</param>
-		/// <returns>Returns an instance of the <see cref="Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings"/> class.</returns>
-		public override Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings GetByPrimKey(TransactionManager transactionManager, System.Int32 primKey, int start, int pageLength, out int count)
+		/// <returns>Returns an instance of the <see cref="Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings"/> class.</returns>
+		public override Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings GetByPrimKey(TransactionManager transactionManager, System.Int32 primKey, int start, int pageLength, out int count)
 		{			
 			GenericDatabase database = new GenericDatabase(_connectionString, _providerFactory);
 			
@@ -608,15 +608,15 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		}
 
 		/// <summary>
-		///		Inserts a <see cref="Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings"/> object into the datasource.
+		///		Inserts a <see cref="Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings"/> object into the datasource.
 		/// </summary>		
 		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
-		/// <param name="entity">The <see cref="Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings"/> object to insert.</param>
+		/// <param name="entity">The <see cref="Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings"/> object to insert.</param>
 		/// <returns>
 		/// <para>	The PrimKey property of the instance is updated with the key of the last inserted row.</para>
 		/// <para>If the object was inserted into the DataSource then the method will return true else false</para>
 		/// </returns>
-		public override bool Insert(TransactionManager transactionManager, Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings entity)
+		public override bool Insert(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings entity)
 		{
             GenericDatabase database = new GenericDatabase(_connectionString, _providerFactory);
 			
@@ -680,12 +680,12 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		
 		
 		/// <summary>
-		/// Updates the specified <see cref="Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings"/> object.
+		/// Updates the specified <see cref="Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings"/> object.
 		/// </summary>		
 		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
-		/// <param name="entity">The <see cref="Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings"/> object to update.</param>
+		/// <param name="entity">The <see cref="Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings"/> object to update.</param>
 		/// <returns>Returns true if the entity was saved.</returns>
-		public override bool Update(TransactionManager transactionManager, Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings entity)
+		public override bool Update(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings entity)
 		{
             GenericDatabase database = new GenericDatabase(_connectionString, _providerFactory);
 			

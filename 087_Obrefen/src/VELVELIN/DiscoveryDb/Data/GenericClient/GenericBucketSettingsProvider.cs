@@ -5,12 +5,12 @@ using System.Data.Common;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
 #endregion
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	///<summary>
 	/// This class is the Generic provider implementation for the BucketSettings entity type.

@@ -4,12 +4,12 @@ using System.Data.Common;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities;
 
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	/// <summary>
 	/// This class is the Generic custom provider for ComputerDomainStatusStates.	
@@ -112,7 +112,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		/// <param name="start">Specifies the first row to return, with row 1 being the first row in table</param>
 		/// <param name="pageLength">Specifies how many rows to return in result, starting with start parameter</param>
 		/// <param name="count">Returns the total count of rows returned</param>
-		/// <returns>Returns an instance of the <see cref="Obrefen.VELVELIN.DiscoveryDb.Entities.TList"/> class.</returns>
+		/// <returns>Returns an instance of the <see cref="Obrefen.CWW.DiscoveryDb.Entities.TList"/> class.</returns>
 		public override TList<ComputerDomainStatusStates> Find(TransactionManager transactionManager, string whereClause, int start, int pageLength, out int count)
 		{			
 			count = -1;
@@ -233,7 +233,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		/// <param name="start">Specifies the first row to return, with row 1 being the first row in table</param>
 		/// <param name="pageLength">Specifies how many rows to return in result, starting with start parameter</param>
 		/// <param name="count">Returns the total count of rows returned</param>
-		/// <returns>Returns an instance of the <see cref="Obrefen.VELVELIN.DiscoveryDb.Entities.TList"/> class.</returns>
+		/// <returns>Returns an instance of the <see cref="Obrefen.CWW.DiscoveryDb.Entities.TList"/> class.</returns>
 		public override TList<ComputerDomainStatusStates> Find(TransactionManager transactionManager, SqlFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
 		{
 			GenericDatabase database = new GenericDatabase(this._connectionString, this._providerFactory);

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	/// <summary>
 	/// This class is the Generic Data Access Layer for DataRepository.ComputerOSTypesProvider.

@@ -7,11 +7,11 @@ using System.Xml.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 // VELVELIN Custom namespace
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	///<summary>
 	/// This class is the GenericClient implementation of the ProviderBase class.
@@ -113,7 +113,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 			// is dropped either way.
 			if ( DataRepository.Provider.EnableEntityTracking )
 			{
-				Obrefen.VELVELIN.DiscoveryDb.Entities.EntityManager.StopTracking(Obrefen.VELVELIN.DiscoveryDb.Entities.EntityLocator.ConstructKeyFromPkItems(typeof(Obrefen.VELVELIN.DiscoveryDb.Entities.DiscoveredBy),primKey));
+				Obrefen.CWW.DiscoveryDb.Entities.EntityManager.StopTracking(Obrefen.CWW.DiscoveryDb.Entities.EntityLocator.ConstructKeyFromPkItems(typeof(Obrefen.CWW.DiscoveryDb.Entities.DiscoveredBy),primKey));
 			}
 		
 			// return value
@@ -288,7 +288,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 	
 			// Filtering, ordering and paging are built into the command from parameters, so Fill
 			// below reads every returned row.
-			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(_database, "dbo.DiscoveredBy_Find_Dynamic", typeof(Obrefen.VELVELIN.DiscoveryDb.Entities.DiscoveredByColumn), parameters, orderBy, start, pageLength, _providerInvariantName);
+			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(_database, "dbo.DiscoveredBy_Find_Dynamic", typeof(Obrefen.CWW.DiscoveryDb.Entities.DiscoveredByColumn), parameters, orderBy, start, pageLength, _providerInvariantName);
 		    // Each filter value is bound as a parameter, and a null collection adds none.
 		    if (parameters != null)
 		    {
@@ -634,7 +634,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		/// </summary>
 		/// <param name="transactionManager"><see cref="TransactionManager"/>.</param>
 		/// <param name="entities">The entities to insert.</param>
-		public override void BulkInsert(Obrefen.VELVELIN.DiscoveryDb.Data.TransactionManager transactionManager, Obrefen.VELVELIN.DiscoveryDb.Entities.TList<DiscoveredBy> entities)
+		public override void BulkInsert(Obrefen.CWW.DiscoveryDb.Data.TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.TList<DiscoveredBy> entities)
 		{			
 			SqlBulkCopy bulkCopy = null;
 			// The bulk copy joins the caller's transaction only when it is open. The casts give
@@ -829,7 +829,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 			// not the cached ones.
 			if ( DataRepository.Provider.EnableEntityTracking )
 			{
-				Obrefen.VELVELIN.DiscoveryDb.Entities.EntityManager.StopTracking(entity.EntityTrackingKey);
+				Obrefen.CWW.DiscoveryDb.Entities.EntityManager.StopTracking(entity.EntityTrackingKey);
 			}
 			
   			// The row is re-read but its values are not copied back into the entity. The procedure

@@ -1,6 +1,6 @@
-using Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient;
+using Obrefen.CWW.DiscoveryDb.Data.GenericClient;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	#region GenericDiscoveryComputersProvider
 

@@ -7,12 +7,12 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
 #endregion
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	///<summary>
 	/// This class is the base class for any <see cref="DiscoveryTypeSettingsProviderBase"/> implementation.

@@ -1,13 +1,13 @@
 using System;
 using System.Data.Common;
 
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.GenericClient;
+using Obrefen.CWW.DiscoveryDb.Entities;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	/// <summary>
 	/// This class is the Provider for MaintenanceAssistantGeneric Provider. 

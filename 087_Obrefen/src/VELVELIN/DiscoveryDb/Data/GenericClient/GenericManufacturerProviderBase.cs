@@ -4,12 +4,12 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
-using Obrefen.VELVELIN.DiscoveryDb.Entities.Validation;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities.Validation;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {	
 	///<summary>
 	/// This class is the 'Data Access Logic Component' for the DiscoveryDb ManufacturerProviderBase. 
@@ -108,7 +108,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		
 		#region Find Methods
 		
-		/// <summary cref="Obrefen.VELVELIN.DiscoveryDb.Data.Bases.ManufacturerProviderBase.Find"/>	
+		/// <summary cref="Obrefen.CWW.DiscoveryDb.Data.Bases.ManufacturerProviderBase.Find"/>	
 		public override TList<Manufacturer> Find(TransactionManager transactionManager, string whereClause, int start, int pageLength, out int count)
 		{
 			count = -1;
@@ -199,7 +199,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		}
 		
 		
-		/// <summary cref="Obrefen.VELVELIN.DiscoveryDb.Data.Bases.ManufacturerProviderBase.Find"/>
+		/// <summary cref="Obrefen.CWW.DiscoveryDb.Data.Bases.ManufacturerProviderBase.Find"/>
 		public override TList<Manufacturer> Find(TransactionManager transactionManager, SqlFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
 		{
 			Database database = new GenericDatabase(_connectionString, _providerFactory);
@@ -242,7 +242,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 		
 		#region Get By Index Methods
 		
-		///<summary cref="Obrefen.VELVELIN.DiscoveryDb.Data.Bases.ManufacturerProviderBase.GetAll"/>
+		///<summary cref="Obrefen.CWW.DiscoveryDb.Data.Bases.ManufacturerProviderBase.GetAll"/>
 		public override TList<Manufacturer> GetAll(TransactionManager transactionManager, int start, int pageLength, out int count)
 		{
 			Database database = new GenericDatabase(_connectionString, _providerFactory);
@@ -277,7 +277,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 			return rows;
 		}
 		
-		///<summary cref="Obrefen.VELVELIN.DiscoveryDb.Data.Bases.ManufacturerProviderBase.GetPaged"/>
+		///<summary cref="Obrefen.CWW.DiscoveryDb.Data.Bases.ManufacturerProviderBase.GetPaged"/>
 		public override TList<Manufacturer> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count)
 		{
 			Database database = new GenericDatabase(_connectionString, _providerFactory);
@@ -384,7 +384,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
 				
 
 		#region BulkInsert
-		/// <summary cref="Obrefen.VELVELIN.DiscoveryDb.Data.Bases.ManufacturerProviderBase.BulkInsert"/> 
+		/// <summary cref="Obrefen.CWW.DiscoveryDb.Data.Bases.ManufacturerProviderBase.BulkInsert"/> 
 		public override void BulkInsert(TransactionManager transactionManager, TList<Manufacturer> entities)
 		{	
 			SqlBulkCopy SBC = null;		

@@ -1,6 +1,6 @@
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
     using System.ComponentModel;
     using System.Data.Common;

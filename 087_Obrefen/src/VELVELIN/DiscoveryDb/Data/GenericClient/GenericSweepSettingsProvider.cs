@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
     /// <summary>
     /// Generic provider for sweep settings operations.

@@ -6,14 +6,13 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Common;
 using System.Configuration;
 using System.Collections.Generic;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
 #region CYRETIA Using Statements 
-using Obrefen.VELVELIN.DiscoveryDb.Entities.Extended;
 #endregion CYRETIA Using Statements
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.GenericClient
+namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 {
 	///<summary>
 	/// This class is the base class for any <see cref="TypeEnumProviderBase"/> implementation.

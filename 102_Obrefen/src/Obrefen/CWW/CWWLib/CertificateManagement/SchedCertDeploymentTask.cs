@@ -7,7 +7,6 @@ using System.Net;
 using Obrefen.Scheduler;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.WebProxyService;
-using MimeZo.Data;
 using System.Data;
 using System.Windows;
 using MimeZo.Services.API.Client.Constants;

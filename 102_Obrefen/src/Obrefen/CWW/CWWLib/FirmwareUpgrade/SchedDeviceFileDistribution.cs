@@ -7,7 +7,6 @@ using System.Data;
 using System.ServiceProcess;
 using System.Data.SqlClient;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Models;
 using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
@@ -514,13 +513,13 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
         /// <summary>
         /// Remove all printers that had been sucesssfully upgrade.  Used when restarting only failed tasks
         /// </summary>
-        private void RemoveSuccesfullyUpgradedDFDPrinters(Obrefen.CWW.Models.RemoteServicesDeviceCollection collection)
+        private void RemoveSuccesfullyUpgradedDFDPrinters(RemoteServicesDeviceCollection collection)
         {
             int removeCnt;
             this.RemoveSuccesfullyUpgradedDFDPrintersWCount(collection, out removeCnt);
         }
 
-        private void RemoveSuccesfullyUpgradedDFDPrintersWCount(Obrefen.CWW.Models.RemoteServicesDeviceCollection collection, out int removeCnt)
+        private void RemoveSuccesfullyUpgradedDFDPrintersWCount(RemoteServicesDeviceCollection collection, out int removeCnt)
         {
             removeCnt = 0;
             // Walks backwards so RemoveAt(i) never shifts an item that has not been checked yet; a

@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
-using Obrefen.TCC.Data;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using MimeZo.Services.API.Client;

@@ -1,7 +1,6 @@
 using System;
 using Obrefen.Scheduler;
 using System.Data.SqlClient;
-using MimeZo.Data;
 
 using System.Transactions;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
-using MimeZo.Data;
 
 namespace Obrefen.CWW.CWWLib.Services
 {

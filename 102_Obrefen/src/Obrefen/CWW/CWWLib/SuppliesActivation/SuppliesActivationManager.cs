@@ -10,7 +10,6 @@ using System.Threading;
 using System.Runtime.InteropServices;
 using Obrefen.Scheduler;
 using MimeZo.SecurityProvider;
-using MimeZo.Data;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.CWWLib.SuppliesActivation;
 

@@ -1,6 +1,5 @@
-using PrintAnywhere;
 
-namespace Obrefen.VELVELIN.ValviVik.FirmwareUpgrade
+namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {
     public class FirmwareUpgradeBase : Base
     {

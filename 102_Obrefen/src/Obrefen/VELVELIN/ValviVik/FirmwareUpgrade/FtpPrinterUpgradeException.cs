@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace Obrefen.VELVELIN.ValviVik.FirmwareUpgrade
+namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {
     /// <summary>
     /// Serializable, with the protected constructor below, so instances can be serialized and

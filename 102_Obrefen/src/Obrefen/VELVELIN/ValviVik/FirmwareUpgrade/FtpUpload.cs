@@ -4,7 +4,7 @@ using System;
 using MimeZo.Services.API.Client;
 using MimeZo.SecurityProvider;
 
-namespace Obrefen.VELVELIN.ValviVik.FirmwareUpgrade
+namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {
     /// <summary>
     /// Drives one firmware upload by writing an FTP script and a batch file, running them, and
@@ -14,7 +14,7 @@ namespace Obrefen.VELVELIN.ValviVik.FirmwareUpgrade
     {
         private bool _success = false;
 
-        private Constants.LogSource logSource = Constants.LogSource.VELVELIN;
+        private Constants.LogSource logSource = Constants.LogSource.CWW;
         private string _hostName = string.Empty;
         private string _subFolder = string.Empty;
         private string _username = string.Empty;
@@ -132,7 +132,7 @@ namespace Obrefen.VELVELIN.ValviVik.FirmwareUpgrade
         /// </summary>
         public void UploadFile(out string resultEnum)
         {
-            Constants.LogSource logSource = Constants.LogSource.VELVELIN;
+            Constants.LogSource logSource = Constants.LogSource.CWW;
             CreateFTPFile();
             ErrorLog.getVerboseInstance().logVerboseInfo(string.Format("FtpPrinterUpgrade -> UploadFile >  Completed Create FTP File"), logSource);
             CreateBatchFile();

@@ -13,7 +13,7 @@ using System.Timers;
 using CaldaNex.Process;
 using CaldaNex.Utilities;
 
-namespace Obrefen.VELVELIN.ValviVik.FirmwareUpgrade
+namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {
     /// <summary>
     /// This is a scheduled event named "PrinterPoll". Each wake-up polls upgraded printers that are
@@ -547,7 +547,7 @@ namespace Obrefen.VELVELIN.ValviVik.FirmwareUpgrade
                                                         (!notifiction.DevicesAreOutOfCompliance))
                         {
                             // New logic to use CommunicationSystem object to send email.
-                            Obrefen.VELVELIN.Discovery.ConfigSet.CommunicationSystem system = new Obrefen.VELVELIN.Discovery.ConfigSet.CommunicationSystem();
+                            Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem system = new Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem();
                             FirmwareAuditReport report = new FirmwareAuditReport(new List<int>() { printerUpgradeCollection[0].Parent.TaskID }, Convert.ToInt32(ReportType.FirmwareUpgradeAuditCheck), system);
                             // The policy-enabled flag is passed as a constant true here, because
                             // isPolicyEnabled was already checked above.
@@ -562,7 +562,7 @@ namespace Obrefen.VELVELIN.ValviVik.FirmwareUpgrade
                 if (isPolicyEnabled)
                 {
                     // New logic to use CommunicationSystem object to send email.
-                    Obrefen.VELVELIN.Discovery.ConfigSet.CommunicationSystem system = new Obrefen.VELVELIN.Discovery.ConfigSet.CommunicationSystem();
+                    Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem system = new Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem();
                     fref = new FirmwareAuditNotificationCheckReport(new List<int>() { printerUpgradeCollection[0].Parent.TaskID }, reportType, system);
 
                     DataTable dtAuditNotification = printerFU_DB.GetAuditNotificationByPolicyID(policyId);

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System;
 
-namespace Obrefen.VELVELIN.ValviVik.FirmwareUpgrade
+namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {
     public class PrinterUpgradeFactory
     {

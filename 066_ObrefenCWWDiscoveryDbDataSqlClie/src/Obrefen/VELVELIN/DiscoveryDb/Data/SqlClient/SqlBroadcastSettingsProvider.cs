@@ -3,11 +3,11 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data; 
-using Obrefen.VELVELIN.DiscoveryDb.Data.Query;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data; 
+using Obrefen.CWW.DiscoveryDb.Data.Query;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
+namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 {
 	/// <summary>
 	/// SQL Server implementation of the DAL abstract class BroadcastSettingsProviderBase.
@@ -28,12 +28,12 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
         #region Insert Methods
 
         /// <summary>
-        /// Inserts a Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings object into the datasource using a transaction.
+        /// Inserts a Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings object into the datasource using a transaction.
         /// </summary>
-        /// <param name="entity">Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings object.</param>
-        /// <param name="transactionManager">A Obrefen.VELVELIN.DiscoveryDb.Data.TransactionManager object.</param>
+        /// <param name="entity">Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings object.</param>
+        /// <param name="transactionManager">A Obrefen.CWW.DiscoveryDb.Data.TransactionManager object.</param>
         /// <returns>Returns true if operation is successful.</returns>
-        public override bool Insert(TransactionManager transactionManager, Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings entity)
+        public override bool Insert(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings entity)
         {
             // The comment is doubled only for the duration of base.Insert. The caller sees its own
             // text once this method returns.
@@ -50,12 +50,12 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
         #region Helper Methods
 
         /// <summary>
-        /// Update a Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings object using a transaction.
+        /// Update a Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings object using a transaction.
         /// </summary>
-        /// <param name="entity">Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings object.</param>
-        /// <param name="transactionManager">A Obrefen.VELVELIN.DiscoveryDb.Data.TransactionManager object.</param>
+        /// <param name="entity">Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings object.</param>
+        /// <param name="transactionManager">A Obrefen.CWW.DiscoveryDb.Data.TransactionManager object.</param>
         /// <returns>Returns true if operation is successful.</returns>
-        public override bool Update(TransactionManager transactionManager, Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings entity)
+        public override bool Update(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings entity)
         {
             ConvertOneQuoteToTwo(entity);
             bool returnValue = base.Update(transactionManager, entity);
@@ -68,13 +68,13 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
         /// Doubles single quotes in BCComment before the record is written. It must be paired with
         /// ConvertTwoQuoteToOne so the caller gets its original text back.
         /// </summary>
-        private void ConvertOneQuoteToTwo(Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings entity)
+        private void ConvertOneQuoteToTwo(Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings entity)
         {
             // Entity events are switched off for the rewrite and back on afterwards, so this
             // internal change is made without raising them.
             entity.SuppressEntityEvents = true;
 
-			entity.BCComment = Obrefen.VELVELIN.DiscoveryDb.Data.App_Code.ConvertString.ConvertOneQuoteToTwo(entity.BCComment);
+			entity.BCComment = Obrefen.CWW.DiscoveryDb.Data.App_Code.ConvertString.ConvertOneQuoteToTwo(entity.BCComment);
 
 			// AcceptChanges runs while events are still suppressed, then suppression is lifted.
 			entity.AcceptChanges();
@@ -85,11 +85,11 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
         /// Reverses ConvertOneQuoteToTwo after the write. For example, "it''s" becomes "it's"
         /// again.
         /// </summary>
-        private void ConvertTwoQuoteToOne(Obrefen.VELVELIN.DiscoveryDb.Entities.BroadcastSettings entity)
+        private void ConvertTwoQuoteToOne(Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings entity)
         {
             entity.SuppressEntityEvents = true;
 
-            entity.BCComment = Obrefen.VELVELIN.DiscoveryDb.Data.App_Code.ConvertString.ConvertTwoQuoteToOne(entity.BCComment);
+            entity.BCComment = Obrefen.CWW.DiscoveryDb.Data.App_Code.ConvertString.ConvertTwoQuoteToOne(entity.BCComment);
 
 			entity.AcceptChanges();
 			entity.SuppressEntityEvents = false;

@@ -1,4 +1,4 @@
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
+namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 {
     /// <summary>
     /// BucketSettings DataObject suitable for DataBinding.

@@ -6,10 +6,10 @@ using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
+namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 {
 	/// <summary>
 	/// This class is the Sql implementation of the Provider.

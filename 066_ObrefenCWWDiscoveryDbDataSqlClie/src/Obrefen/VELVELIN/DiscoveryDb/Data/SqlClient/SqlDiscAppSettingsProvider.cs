@@ -7,10 +7,10 @@ using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
+namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 {
 	/// <summary>
 	/// This class is the Sql implementation of the Provider.
@@ -180,7 +180,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
 			/// <param name="start">Row number at which to start reading.</param>
 			/// <param name="pageLength">Number of rows to return.</param>
 			/// <param name="count">Number of rows in the DataSource that met the criteria.</param>
-			/// <returns>Returns a typed collection of Obrefen.VELVELIN.DiscoveryDb.Entities.DiscAppSettings class.</returns>
+			/// <returns>Returns a typed collection of Obrefen.CWW.DiscoveryDb.Entities.DiscAppSettings class.</returns>
 			public override TList<DiscAppSettings> Find(TransactionManager transactionManager, string whereClause, int start, int pageLength, out int count)
 			{
 				// Count stays -1 when the where clause is rejected or when the procedure returns
@@ -316,7 +316,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
 			/// <param name="start">Gets or sets the starting item in the results to return.</param>
 			/// <param name="pageLength">Gets or sets the number of results to return</param>
 			/// <param name="count">Gets the total number of records found from the defined filters</param>
-			/// <returns>Returns a typed collection of Obrefen.VELVELIN.DiscoveryDb.Entities.DiscAppSettings class.</returns>
+			/// <returns>Returns a typed collection of Obrefen.CWW.DiscoveryDb.Entities.DiscAppSettings class.</returns>
 			public override TList<DiscAppSettings> Find(TransactionManager transactionManager, SqlFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
 			{
 				
@@ -385,7 +385,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
 			/// <param name="pageLength">Number of rows to return.</param>
 			/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
 			/// <param name="count">Number of rows in the DataSource.</param>
-			/// <returns>Returns a typed collection of Obrefen.VELVELIN.DiscoveryDb.Entities.DiscAppSettings class.</returns>
+			/// <returns>Returns a typed collection of Obrefen.CWW.DiscoveryDb.Entities.DiscAppSettings class.</returns>
 			public override TList<DiscAppSettings> GetAll(TransactionManager transactionManager, int start, int pageLength, out int count)
 			{
 				
@@ -438,7 +438,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
 			/// <param name="pageLength">Number of rows to return.</param>
 			/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
 			/// <param name="count">Number of rows in the DataSource.</param>
-			/// <returns>Returns a typed collection of Obrefen.VELVELIN.DiscoveryDb.Entities.DiscAppSettings class.</returns>
+			/// <returns>Returns a typed collection of Obrefen.CWW.DiscoveryDb.Entities.DiscAppSettings class.</returns>
 			public override TList<DiscAppSettings> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count)
 			{
 				
@@ -504,7 +504,7 @@ namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
 			/// <param name="count">Number of rows in the DataSource.</param>
 			/// <param name="da_primKey">. Primary Key.</param>
 			/// <returns>Returns an instance of the Entity class.</returns>
-			public override Obrefen.VELVELIN.DiscoveryDb.Entities.DiscAppSettings GetByDa_primKey(TransactionManager transactionManager, System.Int32 da_primKey, int start, int pageLength, out int count)
+			public override Obrefen.CWW.DiscoveryDb.Entities.DiscAppSettings GetByDa_primKey(TransactionManager transactionManager, System.Int32 da_primKey, int start, int pageLength, out int count)
 			{
 
 				Database database = new SqlDatabase(_connectionString);

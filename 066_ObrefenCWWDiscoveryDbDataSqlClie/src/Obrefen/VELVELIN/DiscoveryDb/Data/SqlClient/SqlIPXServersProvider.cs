@@ -6,9 +6,9 @@ using System;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-using Obrefen.VELVELIN.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data;
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
+namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 {
 /// <summary>
 /// Exposes the provider to design-time data-source tooling; all data work comes from the shared

@@ -4,10 +4,10 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
-using Obrefen.VELVELIN.DiscoveryDb.Data.Bases;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
+using Obrefen.CWW.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Data.Bases;
+using Obrefen.CWW.DiscoveryDb.Entities;
+namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 {
 	/// <summary>
 	/// This class is the datasource for MethodSettings.

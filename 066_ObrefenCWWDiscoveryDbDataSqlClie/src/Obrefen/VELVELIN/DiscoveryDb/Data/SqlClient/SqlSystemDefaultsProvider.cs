@@ -3,16 +3,16 @@
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data.Common;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.DiscoveryDb.Data;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Data;
 using System.ComponentModel;
 
 #endregion
 
-namespace Obrefen.VELVELIN.DiscoveryDb.Data.SqlClient
+namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 {
     /// <summary>
-    /// This class is the Sql implementation of the Obrefen.VELVELIN.DiscoveryDb.Data.SqlSystemDefaultsProviderBase.
+    /// This class is the Sql implementation of the Obrefen.CWW.DiscoveryDb.Data.SqlSystemDefaultsProviderBase.
     /// </summary>
     [DataObject]
     [CLSCompliant(true)]

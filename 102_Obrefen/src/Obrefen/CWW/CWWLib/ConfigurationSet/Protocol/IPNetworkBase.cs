@@ -10,7 +10,7 @@ using System.Xml;
 using System.Security.AccessControl;
 using System.ServiceModel.Description;
 
-using ConfigurationSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
 
 
 

@@ -3,7 +3,6 @@ using Obrefen.CWW.Discovery.ConfigSet;
 using CaldaNex.Utilities;
 using System.ServiceModel;
 using System.Runtime.Serialization;
-using MimeZo.Data;
 using System.Security.Cryptography;
 
 using MimeZo.Services.API.Client;

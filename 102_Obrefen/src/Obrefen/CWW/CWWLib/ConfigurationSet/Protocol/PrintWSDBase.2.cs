@@ -2,7 +2,6 @@ using System;
 using Obrefen.CWW.Discovery.ConfigSet;
 using CaldaNex.Utilities;
 using System.ServiceModel;
-using MimeZo.Data;
 using System.Security.Cryptography;
 
 using MimeZo.Services.API.Client;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Obrefen.CWW.Discovery.ConfigSet;
-using MimeZo.Data;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Reports
 {

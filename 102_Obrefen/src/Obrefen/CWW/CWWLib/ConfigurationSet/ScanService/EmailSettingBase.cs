@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.Runtime.Serialization;
 
 using System.Data;
-using MimeZo.Data;
 using System.Security.Cryptography;
 using System.Web.Services.Protocols;
 using System.IO;

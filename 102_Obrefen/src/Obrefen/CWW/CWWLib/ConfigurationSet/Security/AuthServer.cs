@@ -2,7 +2,6 @@ using System;
 using Obrefen.CWW.Discovery.ConfigSet;
 using System.Xml.Serialization;
 
-using MimeZo.Data;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 {

@@ -1,7 +1,6 @@
 using System;
 
 using CaldaNex.Utilities;
-using Obrefen.CWW.CWWLib.Constants;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 

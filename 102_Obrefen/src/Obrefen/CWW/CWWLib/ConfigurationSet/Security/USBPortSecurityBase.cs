@@ -7,7 +7,6 @@ using Obrefen.CWW.Discovery.ConfigSet;
 using MimeZo.SecurityProvider;
 using System.Xml;
 using System.Text;
-using MimeZo.Data;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 {

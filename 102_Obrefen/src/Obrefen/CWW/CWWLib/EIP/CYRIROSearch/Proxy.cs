@@ -4,7 +4,6 @@ using System.Net;
 using System.IO;
 using System.Web;
 using System.Text.RegularExpressions;
-using DataAccess;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.CWWLib;
 

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Text;
 using MimeZo.SecurityProvider;
 
-namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.Asset
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
 {
 
     /// <summary>

@@ -1,8 +1,8 @@
 using System;
 using System.Data.SqlClient;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
+using Obrefen.CWW.Discovery.ConfigSet;
 
-namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.Asset
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
 {
     /// <summary>
     /// Extensible web service settings that can also be read from and written to a live printer

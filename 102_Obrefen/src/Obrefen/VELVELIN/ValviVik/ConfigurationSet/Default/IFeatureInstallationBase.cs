@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.Default
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
 {
     /// <summary>
     /// IFeatureInstallationBase  

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.Protocol
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 {
     /// <summary>
     /// Protocol settings for one configuration set or one printer. Each setting comes as a pair: an

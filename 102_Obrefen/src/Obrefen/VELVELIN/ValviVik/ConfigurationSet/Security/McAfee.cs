@@ -1,10 +1,10 @@
 using System;
 using System.Linq;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
+using Obrefen.CWW.Discovery.ConfigSet;
 using System.Xml.Serialization;
-using Obrefen.VELVELIN.ValviVik.ConfigurationSet.Security;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
 
-namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.Security
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 {
     /// <summary>
     /// The implentation of the McAfeeBase class
@@ -19,7 +19,7 @@ namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.Security
         /// This member variable holds the encapsulated SecurityService (device object) in a ConfigurationSet.SecurityManager 
         /// (ConfigurationSet object) object
         /// </summary>
-        private Obrefen.VELVELIN.Discovery.ConfigSet.SecurityService _SecurityService;
+        private Obrefen.CWW.Discovery.ConfigSet.SecurityService _SecurityService;
 
         #endregion
             

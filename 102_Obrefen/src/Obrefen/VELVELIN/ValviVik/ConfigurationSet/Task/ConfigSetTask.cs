@@ -5,11 +5,11 @@ using System.Collections;
 using System.Collections.Generic;
 
 using System.Data.SqlTypes;
-using Obrefen.VELVELIN.ValviVik.ConfigurationSet.Security;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
+using Obrefen.CWW.Discovery.ConfigSet;
 
 
-namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.Task
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
 {
 	[Serializable()]	
 	public class ConfigSetTask : ConfigSetTaskBase

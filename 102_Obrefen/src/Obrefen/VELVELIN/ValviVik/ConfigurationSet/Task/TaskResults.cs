@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
+using Obrefen.CWW.Discovery.ConfigSet;
 
-namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.Task
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
 {
     /// <summary>
     /// This class take care of the results of Tasks.

@@ -1,6 +1,6 @@
 namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Data
 {
-    using CWWLib;
+    using Obrefen.CWW.CWWLib;
     using System;
     using System.Data;
 
