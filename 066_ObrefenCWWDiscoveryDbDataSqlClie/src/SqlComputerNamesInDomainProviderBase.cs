@@ -201,7 +201,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			return tmp;
 		}
 		
-		public override TList<ComputerNamesInDomain> Find(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Data.SqlClient.SqlFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
+		public override TList<ComputerNamesInDomain> Find(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Data.SqlFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
 		{
 			// get _database using the connectionString
 			SqlDatabase database = new SqlDatabase(_connectionString);

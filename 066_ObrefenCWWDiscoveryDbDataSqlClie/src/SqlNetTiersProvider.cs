@@ -1694,33 +1694,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			get {return DiscoveredByProvider as SqlDiscoveredByProvider;}
 		}
 
-		/// <summary>
-		/// Unlike the other table providers, this one is built from the connection string alone, so
-		/// the stored-procedure flag and the invariant name never reach it. It also has no
-		/// SQL-typed companion property.
-		/// </summary>
-		SqlDevicePropertyProtocolInfoProvider innerDevicePropertyProtocolInfoProvider;
-		/// <summary>
-		/// Gets the current SqlDevicePropertyProtocolInfoProvider
-		/// </summary>
-		public override DevicePropertyProtocolInfoProviderBase DevicePropertyProtocolInfoProvider
-		{
-			get
-			{
-				if (innerDevicePropertyProtocolInfoProvider == null)
-				{
-
-					lock (syncRoot)
-					{
-						// The same double-checked creation under the shared static lock applies
-						// here.
-						if (innerDevicePropertyProtocolInfoProvider == null)
-							innerDevicePropertyProtocolInfoProvider = new SqlDevicePropertyProtocolInfoProvider(_connectionString);
-					}
-				}
-				return innerDevicePropertyProtocolInfoProvider;
-			}
-		}
 		#endregion
 		
 		#region Get generic Data functions

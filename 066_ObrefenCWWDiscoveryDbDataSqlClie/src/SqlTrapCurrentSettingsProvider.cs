@@ -4,7 +4,6 @@ using System.ComponentModel;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using Obrefen.CWW.DiscoveryDb.Data;
-using Obrefen.CWW.DiscoveryDb.Data.SqlClient.Entities;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data.App_Code;
 

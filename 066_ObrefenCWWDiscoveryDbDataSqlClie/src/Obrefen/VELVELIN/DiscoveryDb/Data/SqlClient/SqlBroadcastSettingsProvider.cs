@@ -5,7 +5,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data; 
-using Obrefen.CWW.DiscoveryDb.Data.Query;
 
 namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 {
