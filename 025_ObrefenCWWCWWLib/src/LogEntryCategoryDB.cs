@@ -4,6 +4,7 @@ using System.Text;
 using System.Data;
 
 using Obrefen.CWW.CWWLib.Entities;
+using Obrefen.CWW.CWWLib.Data;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -1,3 +1,4 @@
+using Obrefen.CWW.CWWLib.Data;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,6 +2,7 @@
 // the same procedures and parameters, run as SQL Server stored procedures.
 #region Using Directives
 using System;
+using System.Data.SqlClient;
 using System.Data;
 using System.Data.Common;
 

@@ -87,7 +87,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@PrimKey", DbType.Int32, primKey);
 			// The Requesting and Requested events fire around execution, so handlers can inspect
 			// or change the command before it runs.
-			OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "Delete"));
+			OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "Delete"));
 			
 			int results = 0;
 			
@@ -106,7 +106,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			if ( DataRepository.Provider.EnableEntityTracking )
 				EntityManager.StopTracking(EntityLocator.ConstructKeyFromPkItems(typeof(BroadcastSettings),primKey));
   
-       		    OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "Delete"));
+       		    OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "Delete"));
 
 			// Zero affected rows means nothing matched the key, for example when the row was
 			// already deleted. This is reported as false, not as an error.
@@ -216,7 +216,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			TList<BroadcastSettings> rows = new TList<BroadcastSettings>();
 			try
 			{
-				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "Find", rows));
+				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "Find", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -236,7 +236,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 					count = reader.GetInt32(0);
 				}
 
-				OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "Find", rows));
+				OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
@@ -274,7 +274,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			IDataReader reader = null;
 			try
 			{
-				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "Find", rows));
+				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "Find", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -291,7 +291,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				if (reader.NextResult() && reader.Read()) {
 					count = reader.GetInt32(0);
 				}
-				OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "Find", rows));
+				OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
@@ -323,7 +323,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 			try
 			{
-				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "GetAll", rows));
+				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "GetAll", rows));
 
 				if (transactionManager != null)
 				{
@@ -340,7 +340,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					count = reader.GetInt32(0);
 				}
-				OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "GetAll", rows));
+				OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "GetAll", rows));
 			}
 			finally
 			{
@@ -377,7 +377,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			TList<BroadcastSettings> rows = new TList<BroadcastSettings>();
 			try
 			{
-				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "GetPaged", rows));
+				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "GetPaged", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -393,7 +393,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				if (reader.NextResult() && reader.Read()) {
 					count  = reader.GetInt32(0);
 				}
-			    OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "GetPaged", rows));
+			    OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "GetPaged", rows));
 			}
 			catch(Exception)
 			{
@@ -429,7 +429,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			TList<BroadcastSettings> rows = new TList<BroadcastSettings>();
 			try
 			{
-				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "GetByMethodPK", rows));
+				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "GetByMethodPK", rows));
 				
 				if (transactionManager != null)
 				{
@@ -447,7 +447,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					count = reader.GetInt32(0);
 				}
-				OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "GetByMethodPK", rows));
+				OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "GetByMethodPK", rows));
 			}
 			finally
 			{
@@ -478,7 +478,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			TList<BroadcastSettings> rows = new TList<BroadcastSettings>();
 			try
 			{
-				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "GetByPrimKey", rows));
+				OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "GetByPrimKey", rows));
 				
 				if (transactionManager != null)
 				{
@@ -497,7 +497,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					count = reader.GetInt32(0);
 				}
-				OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "GetByPrimKey", rows));
+				OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "GetByPrimKey", rows));
 			}
 			finally
 			{
@@ -616,7 +616,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@BCSubnetMask", DbType.AnsiString, entity.BCSubnetMask);
 			database.AddInParameter(commandWrapper, "@BCComment", DbType.String, entity.BCComment);
 			int results = 0;
-			OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "Insert", entity));
+			OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "Insert", entity));
 			
 			if (transactionManager != null)
 			{
@@ -632,7 +632,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			
 			// Reset the flag so the same entity can be saved again.
 			entity.AcceptChanges();
-			OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "Insert", entity));
+			OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "Insert", entity));
 			// The return value is true whenever at least one row was affected, as counted by the
 			// procedure.
 			return Convert.ToBoolean(results);
@@ -661,7 +661,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@BCSubnetMask", DbType.AnsiString, entity.BCSubnetMask);
 			database.AddInParameter(commandWrapper, "@BCComment", DbType.String, entity.BCComment);
 			int results = 0;
-			OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "Update", entity)); 
+			OnDataRequesting(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "Update", entity)); 
 			if (transactionManager != null)
 			{
 				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -679,7 +679,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			// AcceptChanges runs even when no row matched the key, so the entity looks saved while
 			// the return value is false.
 			entity.AcceptChanges();
-			OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.Bases.CommandEventArgs(commandWrapper, "Update", entity));
+			OnDataRequested(new Obrefen.CWW.DiscoveryDb.Data.CommandEventArgs(commandWrapper, "Update", entity));
 			return Convert.ToBoolean(results);
 		}
 		#endregion

@@ -92,11 +92,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			int results = 0;
 			if (transactionManager != null)
 			{
-				results = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+				results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			}
 			else
 			{
-				results = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteNonQuery(database, commandWrapper);
+				results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			#region EntityTracking
 		
@@ -195,11 +195,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", tmp));
 				if (transactionManager != null)
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				else
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(database, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(database, commandWrapper);
 				}	
 				Fill(reader, tmp, start, pageLength);
 
@@ -248,11 +248,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
                 this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", tmp));
                 if (transactionManager != null)
                 {
-                    reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+                    reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
                 }
                 else
                 {
-                    reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(database, commandWrapper);
+                    reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(database, commandWrapper);
                 }
 
                 // Paging for this overload is built into the command from start and pageLength, so
@@ -295,11 +295,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		        this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", tmp));
 		        if (transactionManager != null)
 		        {
-		            reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+		            reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 		        }
 		        else
 		        {
-		            reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(database, commandWrapper);
+		            reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(database, commandWrapper);
 		        }
 
 		        Fill(reader, tmp, start, pageLength);
@@ -345,11 +345,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				
 				if (transactionManager != null)
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				else
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(database, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(database, commandWrapper);
 				}
 
 				// @PageIndex and @PageSize page on the server, so all returned rows are kept. Here
@@ -399,11 +399,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		        this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByDeviceDataPK", tmp));
 		        if (transactionManager != null)
 		        {
-		            reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+		            reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 		        }
 		        else
 		        {
-		            reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(database, commandWrapper);
+		            reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(database, commandWrapper);
 		        }
 
 		        Fill(reader, tmp, start, pageLength);
@@ -443,11 +443,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		        this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByMethodPK", tmp));
 		        if (transactionManager != null)
 		        {
-		            reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+		            reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 		        }
 		        else
 		        {
-		            reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(database, commandWrapper);
+		            reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(database, commandWrapper);
 		        }
 
 		        Fill(reader, tmp, start, pageLength);
@@ -486,11 +486,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByPrimKey", tmp));
 				if (transactionManager != null)
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(transactionManager, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				else
 				{
-					reader = Obrefen.CWW.DiscoveryDb.Data.SqlClient.Utility.ExecuteReader(database, commandWrapper);
+					reader = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(database, commandWrapper);
 				}
 
 				Fill(reader, tmp, start, pageLength);

@@ -1,6 +1,7 @@
 // The SQL Server provider base for MethodSettingsSweepSettings, written after its generic client sibling (GenericMethodSettingsSweepSettingsProviderBase.cs):
 // the same procedures and parameters, run as SQL Server stored procedures.
 using System;
+using System.Data.SqlClient;
 using System.Data;
 using System.Data.Common;
 

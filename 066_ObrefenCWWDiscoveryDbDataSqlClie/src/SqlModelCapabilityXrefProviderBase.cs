@@ -1,6 +1,7 @@
 // The SQL Server provider base for ModelCapabilityXref, written after its generic client sibling (GenericModelCapabilityXrefProviderBase.apq.cs):
 // the same procedures and parameters, run as SQL Server stored procedures.
 using System;
+using System.Data.SqlClient;
 using System.Data;
 using System.Collections.Generic;
 

@@ -1,6 +1,7 @@
 // The SQL Server provider base for NonCompliantPrinterSysObjectIDs, written after its generic client sibling (GenericNonCompliantPrinterSysObjectIDsProviderBase.cs):
 // the same procedures and parameters, run as SQL Server stored procedures.
 using System;
+using System.Data.SqlClient;
 using System.Data;
 using System.ComponentModel;
 using Microsoft.Practices.EnterpriseLibrary.Data;

@@ -1,6 +1,7 @@
 // The SQL Server provider base for PortScanSettings, written after its generic client sibling (GenericPortScanSettingsProviderBase.cs):
 // the same procedures and parameters, run as SQL Server stored procedures.
 using System;
+using System.Data.SqlClient;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Data;

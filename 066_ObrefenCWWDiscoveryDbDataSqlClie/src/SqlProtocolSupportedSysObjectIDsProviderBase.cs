@@ -1,6 +1,8 @@
 // The SQL Server provider base for ProtocolSupportedSysObjectIDs, written after its generic client sibling (GenericProtocolSupportedSysObjectIDsProviderBase.cs):
 // the same procedures and parameters, run as SQL Server stored procedures.
 using System;
+using System.Data.SqlClient;
+using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
 using Obrefen.CWW.DiscoveryDb.Data;
 using Obrefen.CWW.DiscoveryDb.Entities;

@@ -253,8 +253,8 @@ namespace Config_Utility.Validation
 				// reached.
 				if(field.Length == 0 || field == "" || field == null)
 				{
-					// This exception is caught below and written to the event log, so a blank
-					// field returns false instead of throwing.
+					// The blank field is written to the event log below and the exception goes on
+					// to validate, whose callers show its message.
 					throw new DMException(errorLabel);
 				}
 				else
@@ -265,6 +265,7 @@ namespace Config_Utility.Validation
 			catch (DMException ex)
 			{
 				TalriraEventLog.WriteEntry("Obrefen Configuration Utility",ex.Message);
+				throw;
 			}
 			
 			return flag;

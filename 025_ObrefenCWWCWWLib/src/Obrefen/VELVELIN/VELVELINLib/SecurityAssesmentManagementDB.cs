@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using Obrefen.CWW.CWWLib.interfaces;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Obrefen.CWW.CWWLib.interfaces;
 
 namespace Obrefen.CWW.CWWLib
 {

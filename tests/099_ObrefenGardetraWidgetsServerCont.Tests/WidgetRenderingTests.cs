@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Web;
+using System.Web.Hosting;
+using System.Web.UI;
+using Obrefen.Gardetra.WidgetsServerControls;
+using Xunit;
+
+namespace WidgetsServerControls.Tests
+{
+    /// <summary>
+    /// A page of the site: it translates the widgets' SDE_ string ids (ILangInfo) and refuses the
+    /// "admin" right (IRightsInfo), as the web application's base pages do.
+    /// </summary>
+    public class TranslatingPage : Page, ILangInfo, IRightsInfo
+    {
+        public string getString(string enumName)
+        {
+            return enumName == "SDE_DEVICE_NAME" ? "Device <name> & model" : null;
+        }
+
+        public bool rightsGranted(string RightsString, Control control)
+        {
+            return RightsString != "admin";
+        }
+    }
+
+    /// <summary>Runs in the site's domain and hands a request to the ASP.NET runtime.</summary>
+    public class SiteHost : MarshalByRefObject
+    {
+        public string Get(string page)
+        {
+            StringWriter body = new StringWriter();
+            HttpRuntime.ProcessRequest(new SimpleWorkerRequest(page, string.Empty, body));
+            return body.ToString();
+        }
+    }
+
+    public class WidgetRenderingTests : IDisposable
+    {
+        private readonly string site = Path.Combine(Path.GetTempPath(), "widgets-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            try { Directory.Delete(site, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void StyledLabelsRenderTranslatedEncodedTextAndTheRightsOutcome()
+        {
+            Directory.CreateDirectory(Path.Combine(site, "bin"));
+            foreach (Type t in new[] { typeof(StyledLabel), typeof(SiteHost) })
+                File.Copy(t.Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(t.Assembly.Location)));
+            File.WriteAllText(Path.Combine(site, "Web.config"),
+                "<?xml version=\"1.0\"?><configuration><system.web><compilation debug=\"true\"/></system.web></configuration>");
+            File.WriteAllText(Path.Combine(site, "label.aspx"),
+                "<%@ Page Language=\"C#\" Inherits=\"WidgetsServerControls.Tests.TranslatingPage\" %>\n" +
+                "<%@ Register Assembly=\"WidgetsServerControls\" Namespace=\"Obrefen.Gardetra.WidgetsServerControls\" TagPrefix=\"sdi\" %>\n" +
+                "<html><body><form id=\"form1\" runat=\"server\">\n" +
+                "<sdi:StyledLabel ID=\"deviceName\" runat=\"server\" Type=\"bodyBold\" Text=\"SDE_DEVICE_NAME\" HtmlEncodeText=\"true\" />\n" +
+                "<sdi:StyledLabel ID=\"adminOnly\" runat=\"server\" Text=\"Reset\" RightsString=\"admin\" />\n" +
+                "</form></body></html>");
+
+            SiteHost host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
+            string html = host.Get("label.aspx");
+
+            Assert.Contains("<span id=\"deviceName\" class=\"bodyBold noDecoration\">Device &lt;name&gt; &amp; model</span>", html);
+            Assert.Contains("<span id=\"adminOnly\" rights=\"false\"", html);
+        }
+    }
+}
