@@ -3,6 +3,7 @@
 // parameters, run as SQL Server stored procedures.
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;

@@ -87,7 +87,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override bool Delete(TransactionManager transactionManager, System.Int32 primKey)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			System.Data.Common.DbCommand commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Delete", _useStoredProcedure);
+			System.Data.Common.DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Delete", _useStoredProcedure);
 
 			database.AddInParameter(commandWrapper, "@PrimKey", System.Data.DbType.Int32, primKey);
 			int results = 0;
@@ -133,7 +133,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			}
 
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			System.Data.Common.DbCommand commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Find", _useStoredProcedure);
+			System.Data.Common.DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Find", _useStoredProcedure);
 			// if we apparently have a by OR clause convert it accordingly
 			bool searchUsingOR = false;
 			if (whereClause.IndexOf("OR") > 0)
@@ -296,7 +296,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override TList<ProtocolSupportedSysObjectIDs> Find(TransactionManager transactionManager, SqlFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			System.Data.Common.DbCommand commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Find_Dynamic", typeof(ProtocolSupportedSysObjectIDsColumn), parameters, orderBy, start, pageLength); 
+			System.Data.Common.DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Find_Dynamic", typeof(ProtocolSupportedSysObjectIDsColumn), parameters, orderBy, start, pageLength); 
 
 			if (parameters != null)
 			{
@@ -351,7 +351,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override TList<ProtocolSupportedSysObjectIDs> GetAll(TransactionManager transactionManager, System.Int32 start, System.Int32 pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			System.Data.Common.DbCommand commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Get_List", _useStoredProcedure);
+			System.Data.Common.DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Get_List", _useStoredProcedure);
 			
 			System.Data.IDataReader reader = null;
 			TList<ProtocolSupportedSysObjectIDs> rows = new TList<ProtocolSupportedSysObjectIDs>();
@@ -399,7 +399,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override TList<ProtocolSupportedSysObjectIDs> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, System.Int32 start, System.Int32 pageLength, out int count)
 		{ 
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			System.Data.Common.DbCommand commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_GetPaged", _useStoredProcedure, whereClause, orderBy);
+			System.Data.Common.DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_GetPaged", _useStoredProcedure, whereClause, orderBy);
 			database.AddInParameter(commandWrapper, "@WhereClause", System.Data.DbType.String, whereClause);
 			database.AddInParameter(commandWrapper, "@OrderBy", System.Data.DbType.String, orderBy);
 			database.AddInParameter(commandWrapper, "@PageIndex", System.Data.DbType.Int32, start);
@@ -429,7 +429,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				if (reader != null) reader.Close();
 			}
 
-			commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_GetPagedCount", _useStoredProcedure, whereClause, orderBy);
+			commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_GetPagedCount", _useStoredProcedure, whereClause, orderBy);
 			database.AddInParameter(commandWrapper, "@WhereClause", System.Data.DbType.String, whereClause);
 			database.AddInParameter(commandWrapper, "@OrderBy", System.Data.DbType.String, orderBy);
 		    
@@ -457,7 +457,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override ProtocolSupportedSysObjectIDs GetBySysObjectID(TransactionManager transactionManager, System.String sysObjectID, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			System.Data.Common.DbCommand commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_GetBySysObjectID", _useStoredProcedure);
+			System.Data.Common.DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_GetBySysObjectID", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@SysObjectID", System.Data.DbType.String, sysObjectID);
 			System.Data.IDataReader reader = null;
 			TList<ProtocolSupportedSysObjectIDs> rows = new TList<ProtocolSupportedSysObjectIDs>();
@@ -515,7 +515,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override ProtocolSupportedSysObjectIDs GetByPrimKey(TransactionManager transactionManager, System.Int32 primKey, int start, int pageLength, out int count)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			System.Data.Common.DbCommand commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_GetByPrimKey", _useStoredProcedure);
+			System.Data.Common.DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_GetByPrimKey", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@PrimKey", System.Data.DbType.Int32, primKey);
 			System.Data.IDataReader reader = null;
 			TList<ProtocolSupportedSysObjectIDs> rows = new TList<ProtocolSupportedSysObjectIDs>();
@@ -668,7 +668,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override bool Insert(TransactionManager transactionManager, ProtocolSupportedSysObjectIDs entity)
 		{
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			System.Data.Common.DbCommand commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Insert", _useStoredProcedure);
+			System.Data.Common.DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Insert", _useStoredProcedure);
 
 			database.AddInParameter(commandWrapper, "@SysObjectID", System.Data.DbType.String, entity.SysObjectID);
 			database.AddInParameter(commandWrapper, "@ImplementationType", System.Data.DbType.String, entity.ImplementationType);
@@ -697,7 +697,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			int results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// Get the new PrimKey
-			commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDsLast_Insert", _useStoredProcedure);
+			commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDsLast_Insert", _useStoredProcedure);
 			System.Data.Common.DbDataReader returnValues = (System.Data.Common.DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 			
 			if (returnValues.HasRows)
@@ -729,7 +729,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override bool Update(TransactionManager transactionManager, ProtocolSupportedSysObjectIDs entity)
 		{ 	
 			SqlDatabase database = new SqlDatabase(_connectionString);
-			System.Data.Common.DbCommand commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Update", _useStoredProcedure);
+			System.Data.Common.DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Update", _useStoredProcedure);
 			
 			database.AddInParameter(commandWrapper, "@PrimKey", System.Data.DbType.Int32, entity.PrimKey);
 			database.AddInParameter(commandWrapper, "@SysObjectID", System.Data.DbType.String, entity.SysObjectID);
@@ -762,7 +762,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			{
 				Entities.EntityManager.StopTracking(entity.EntityTrackingKey);
 			}
-			commandWrapper = Data.GenericClient.StoredProcedureProvider.GetCommandWrapper(database, "ProtocolSupportedSysObjectIDs_GetByPrimKey", _useStoredProcedure);
+			commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "ProtocolSupportedSysObjectIDs_GetByPrimKey", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@PrimKey", System.Data.DbType.Int32, entity.PrimKey);
 			System.Data.Common.DbDataReader returnValues = (System.Data.Common.DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 			if (returnValues.HasRows)
