@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using Obrefen.DotNetServiced;
-using XDADbHelper = CaldaNex.Utilities.SqlHelper;
+using XDADbHelper = Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlHelper;
 
 namespace Obrefen.CWW.CWWLib
 {

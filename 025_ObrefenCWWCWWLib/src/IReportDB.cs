@@ -74,7 +74,7 @@ namespace Obrefen.CWW.CWWLib
         DataSet getXdmConfiguration();
         DataSet getPasswordAuditReport(string policyName, DateTime startDate, DateTime endDate, bool bAllRecords, bool bLatestRecord);
         DataTable GetSecurityEmailReport(int PolicyId);
-        List<PrinterUpgradeStatus> GetPrinterUpgradeScheduleOnlyReport(int taskID);
+        List<Entities.PrinterUpgradeStatus> GetPrinterUpgradeScheduleOnlyReport(int taskID);
         DataTable GetPrinterUpgradeMonitorOnlyReport(int policyId);
         DataTable GetPrinterUpgradeMonitorAndUpgradeReport(int policyId);
         DataTable GetPrinterUpgradeScheduleReport(int policyId);

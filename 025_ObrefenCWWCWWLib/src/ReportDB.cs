@@ -287,7 +287,7 @@ string groups, DateTime startDate, DateTime endDate, bool bAllRecords, bool bLat
             return reportDB.GetSecurityEmailReport(PolicyId);
         }
 
-        public List<PrinterUpgradeStatus> GetPrinterUpgradeScheduleOnlyReport(int taskID)
+        public List<Entities.PrinterUpgradeStatus> GetPrinterUpgradeScheduleOnlyReport(int taskID)
         {
             return reportDB.GetPrinterUpgradeScheduleOnlyReport(taskID);
         }

@@ -4,6 +4,7 @@ using System.Collections;
 using Obrefen.Infra;
 using Obrefen.Infra.Snmp;
 using Obrefen.CWW.Discovery;
+using Obrefen.CWW.Discovery.ModelCapabilities;
 using Obrefen.CWW.Discovery.IxdeLix;
 using Obrefen.CWW.logger;
 

@@ -3,7 +3,10 @@ using System;
 using System.Linq;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Services;
+using Obrefen.Infra.DeviceDiscovery.Exception;
+using Obrefen.Infra.Logger;
 using Obrefen.Infra.Snmp;
+using Obrefen.Infra.XDMDiscovery;
 
 namespace Obrefen.CWW.Discovery
 {

@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
+using Obrefen.CWW.Discovery.ModelCapabilities;
+using Obrefen.CWW.Discovery.DeviceStatus;
 using Obrefen.Infra;
 using System.Linq;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Collections;
+using Obrefen.Infra.DeviceDiscovery.Exception;
 using Obrefen.CWW.DiscoveryDb.Services;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using System.Globalization;

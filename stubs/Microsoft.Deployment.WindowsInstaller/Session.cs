@@ -55,6 +55,15 @@ namespace Microsoft.Deployment.WindowsInstaller
 
         public CustomActionData CustomActionData { get; private set; }
 
+        private readonly Dictionary<string, string> properties = new Dictionary<string, string>(StringComparer.Ordinal);
+
+        /// <summary>An installer property; an unset one reads as an empty string.</summary>
+        public string this[string property]
+        {
+            get { string v; return properties.TryGetValue(property, out v) ? v : string.Empty; }
+            set { properties[property] = value ?? string.Empty; }
+        }
+
         /// <summary>Every message sent through Message, in order.</summary>
         public List<KeyValuePair<InstallMessage, string>> Messages { get; private set; }
 

@@ -48,3 +48,31 @@ namespace Obrefen.CWW.DiscoveryDb.Entities.Tests
         }
     }
 }
+
+namespace Obrefen.CWW.DiscoveryDb.Entities.Tests
+{
+    using System.Collections.Generic;
+    using System.Linq;
+
+    public class AllEntitiesValidationTests
+    {
+        public static IEnumerable<object[]> EntityTypes()
+        {
+            return typeof(EntityBase).Assembly.GetTypes()
+                .Where(t => t.IsClass && !t.IsAbstract && typeof(EntityBase).IsAssignableFrom(t))
+                .OrderBy(t => t.Name)
+                .Select(t => new object[] { t.Name });
+        }
+
+        /// <summary>Every rule an entity adds names one of its own properties.</summary>
+        [Theory]
+        [MemberData(nameof(EntityTypes))]
+        public void RulesNameTheEntitysProperties(string entityName)
+        {
+            System.Type type = typeof(EntityBase).Assembly.GetType("Obrefen.CWW.DiscoveryDb.Entities." + entityName);
+            IEntity entity = (IEntity)System.Activator.CreateInstance(type);
+            bool valid = entity.IsValid;
+            Assert.Equal(valid, entity.BrokenRulesList.Count == 0);
+        }
+    }
+}

@@ -63,10 +63,9 @@ namespace WidgetsServerControls.Tests
 
             SiteHost host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
             string html = host.Get("label.aspx");
-            File.WriteAllText("/tmp/widget.html", html);
 
-            Assert.Contains("<span id=\"deviceName\" class=\"bodyBold noDecoration\">Device &lt;name&gt; &amp; model</span>", html);
-            Assert.Contains("<span id=\"adminOnly\" rights=\"false\"", html);
+            Assert.Contains("<span id=\"deviceName\" class=\"bodyBold\">Device &lt;name&gt; &amp; model</span>", html);
+            Assert.Contains("<span id=\"adminOnly\" rights=\"false\" class=\"bodyReg StyledLabelDisabled\">Reset</span>", html);
         }
     }
 }

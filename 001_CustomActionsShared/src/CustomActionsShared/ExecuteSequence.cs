@@ -69,7 +69,7 @@ namespace CustomActionsShared
 					bool secureBinding = false;
 					// The site ID is looked up a second time here. secureBinding is filled by
 					// GetBestPort but never used afterwards.
-					string webAppPort = IIS.GetBestPort(IIS.GetSiteIDByWebSiteName(paramDictionary["WebSiteName"].ToString()), false, out secureBinding);
+					string webAppPort = IIS.GetBestPort(IIS.GetSiteIDByWebSiteName(paramDictionary["WebSiteName"].ToString()), false, ref secureBinding);
 
 					logger.Output("Dictionary Count: " + paramDictionary.Count);
 					foreach (var key in paramDictionary)
@@ -133,7 +133,7 @@ namespace CustomActionsShared
                         
                         // Existing IIS modules for the site are removed after the database is
                         // created and before permissions and services are set up.
-                        Uninstall.DeleteIISModules(paramDictionary["WebSiteName"].ToString());
+                        ExecuteSequenceActions.Uninstall.DeleteIISModules(paramDictionary["WebSiteName"].ToString());
 
                         Install.SetRegistryPermissions();
 
@@ -254,7 +254,7 @@ namespace CustomActionsShared
                 ExecuteSequenceActions.Uninstall.RemoveSystemPathVariable(session.CustomActionData["INSTALLDIR"]);
 
 				// Services are stopped before they are uninstalled.
-				ExecuteSequenceActions.StopServices();
+				ExecuteSequenceActions.Uninstall.StopServices();
 
 				ExecuteSequenceActions.Uninstall.UnInstallServices(session.CustomActionData["INSTALLDIR"]);
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Reflection;
-using Obrefen.CWW.CWWLib.PrintersBLO; //using statement for the list enumeation for SimplePrinter and FullPrinter Types
 
 namespace Obrefen.CWW.CWWLib.DynamicSqlGenerator
 {

@@ -3,7 +3,7 @@
         /// <summary>
         /// Provides easy access to the ErrorWarningIcons DB
         /// </summary>
-        internal class ErrorWarningIconsDB : BaseDB, IErrorWarningIconsDB
+        internal class ErrorWarningIconsDB : SqlCe.ErrorWarningIconsDB, IErrorWarningIconsDB
         {
         #region Constructor
 

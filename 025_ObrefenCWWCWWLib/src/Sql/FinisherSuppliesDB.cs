@@ -5,7 +5,7 @@ namespace Obrefen.CWW.CWWLib.Sql
     /// <summary>
     /// Summary description for FinisherSuppliesDB.
     /// </summary>
-    class FinisherSuppliesDB : BaseDB, IFinisherSuppliesDB
+    class FinisherSuppliesDB : SqlCe.FinisherSuppliesDB, IFinisherSuppliesDB
     {
         #region Constructors/initializers
 

@@ -5,7 +5,7 @@ namespace Obrefen.CWW.CWWLib.Sql
     /// <summary>
     /// Summary description for PaperTrayLevelDB.
     /// </summary>
-    class PaperTrayLevelDB : BaseDB, IPaperTrayLevelDB
+    class PaperTrayLevelDB : SqlCe.PaperTrayLevelDB, IPaperTrayLevelDB
     {
         #region Constructors/initializers
 

@@ -6,7 +6,7 @@ namespace Obrefen.CWW.CWWLib.Sql
     /// This class contains methods for creating, updating and deleting
     /// a row in the PrtMonPrintOutputLevels table.  
     /// </summary>
-    internal class PrinterOutputLevelDB : BaseDB, IPrinterOutputLevelDB
+    internal class PrinterOutputLevelDB : SqlCe.PrinterOutputLevelDB, IPrinterOutputLevelDB
     {
         /// <summary>
         /// Constructor

@@ -13,7 +13,7 @@ namespace Obrefen.CWW.CWWLib.Sql
     /// <summary>
     /// Summary description for RecordUpdater.
     /// </summary>
-    internal class RecordUpdater : Obrefen.CWW.CWWLib.Sql.IRecordUpdater
+    internal class RecordUpdater : Obrefen.CWW.CWWLib.IRecordUpdater
     {
         #region Member variables
 

@@ -761,6 +761,45 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             // No implementation required
         }
+        public DateTime getWindowStartTime(int taskId)
+        {
+            return GetWindowTime("pt_windowStartTime", taskId);
+        }
+
+        public void setWindowStartTime(int taskId, DateTime nextStartTime)
+        {
+            SetWindowTime("pt_windowStartTime", taskId, nextStartTime);
+        }
+
+        public DateTime getWindowEndTime(int taskId)
+        {
+            return GetWindowTime("pt_windowEndTime", taskId);
+        }
+
+        public void setWindowEndTime(int taskId, DateTime nextEndTime)
+        {
+            SetWindowTime("pt_windowEndTime", taskId, nextEndTime);
+        }
+
+        /// <summary>
+        /// DateTime.MinValue when the task has no row or no value, as for the start and end times.
+        /// </summary>
+        private DateTime GetWindowTime(string column, int taskId)
+        {
+            object retValue = XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, "SELECT " + column + " FROM printerUpgradeTasks WHERE pt_id = @pt_id",
+                new KeyValuePair<string, object>("@pt_id", taskId));
+            if (retValue != null && !Convert.IsDBNull(retValue))
+            {
+                return (DateTime)retValue;
+            }
+            return DateTime.MinValue;
+        }
+
+        private void SetWindowTime(string column, int taskId, DateTime value)
+        {
+            XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, "UPDATE printerUpgradeTasks SET " + column + " = @value WHERE pt_id = @pt_id",
+                new KeyValuePair<string, object>("@value", value), new KeyValuePair<string, object>("@pt_id", taskId));
+        }
     }    
     #endregion
 
@@ -810,6 +849,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             }
             return string.Empty;
         }
+
     }
     #endregion
 }

@@ -3,7 +3,6 @@ using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Obrefen.CWW.CWWLib.Data;
-using DBConstEnum = Obrefen.CWW.CWWLib.ApplicationStateDefinitions.DBConstEnum;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {

@@ -41,12 +41,12 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public Obrefen.CWW.CWWLib.Data.DocumentTypeData GetData(int ID)
+		public DocumentTypeData GetData(int ID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public bool SetData(int ID, Obrefen.CWW.CWWLib.Data.DocumentTypeData data)
+		public bool SetData(int ID, DocumentTypeData data)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -56,12 +56,12 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public bool EntryExists(Obrefen.CWW.CWWLib.Data.DocumentTypeData data, int id)
+		public bool EntryExists(DocumentTypeData data, int id)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public int AddDocumentType(Obrefen.CWW.CWWLib.Data.DocumentTypeData data)
+		public int AddDocumentType(DocumentTypeData data)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}

@@ -8,9 +8,9 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 {
     /// <summary>
     /// Adds no members beyond the constructor, so everything it offers to callers of
-    /// IFeatureInstallationKeysDB comes from BaseDB.
+    /// IFeatureInstallationKeysDB comes from the Sql class it derives from.
     /// </summary>
-    class FeatureInstallationKeysDB : BaseDB, IFeatureInstallationKeysDB
+    class FeatureInstallationKeysDB : Sql.FeatureInstallationKeysDB, IFeatureInstallationKeysDB
     {
         public FeatureInstallationKeysDB(string Dsn) : base(Dsn) { }
     }

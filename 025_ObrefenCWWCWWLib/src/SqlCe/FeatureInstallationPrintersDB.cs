@@ -1,6 +1,6 @@
 namespace Obrefen.CWW.CWWLib.SqlCe
 {
-    internal partial class FeatureInstallationPrintersDB : BaseDB, IFeatureInstallationPrintersDB
+    internal partial class FeatureInstallationPrintersDB : Sql.FeatureInstallationPrintersDB, IFeatureInstallationPrintersDB
     {
         public FeatureInstallationPrintersDB(string Dsn)
             : base(Dsn)

@@ -1,6 +1,6 @@
 namespace Obrefen.CWW.CWWLib.SqlCe
 {
-    internal partial class FeatureInstallationSettingsDB: BaseDB, IFeatureInstallationSettingsDB
+    internal partial class FeatureInstallationSettingsDB: Sql.FeatureInstallationSettingsDB, IFeatureInstallationSettingsDB
     {
         public FeatureInstallationSettingsDB( string Dsn ) : 
             base( Dsn )

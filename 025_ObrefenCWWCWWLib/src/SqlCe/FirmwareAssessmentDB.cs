@@ -3,9 +3,9 @@ using Obrefen.CWW.CWWLib.Sql;
 namespace Obrefen.CWW.CWWLib.SqlCe
 {
     /// <summary>
-    /// Adds only the constructor; IFirmwareAssessmentDB is served by BaseDB.
+    /// Adds only the constructor; IFirmwareAssessmentDB is served by the Sql class it derives from.
     /// </summary>
-    class FirmwareAssessmentDB : BaseDB, IFirmwareAssessmentDB
+    class FirmwareAssessmentDB : Sql.FirmwareAssessmentDB, IFirmwareAssessmentDB
     {
         public FirmwareAssessmentDB(string Dsn) : base(Dsn) { }
     }

@@ -7,7 +7,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
     /// <summary>
     /// Certificate calls always throw on this edition.
     /// </summary>
-    class FleetOrchDB : BaseDB, Obrefen.CWW.CWWLib.interfaces.IFleetOrchDB
+    class FleetOrchDB : BaseDB, Obrefen.CWW.CWWLib.IFleetOrchDB
     {
 
         public FleetOrchDB(string Dsn)

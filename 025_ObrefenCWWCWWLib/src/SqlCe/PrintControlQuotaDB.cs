@@ -3,7 +3,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
     /// <summary>
     /// Declares no members of its own. It only binds the quota interface to this Dsn.
     /// </summary>
-    internal class PrintControlQuotaDB : BaseDB, IPrintControlQuotaDB
+    internal class PrintControlQuotaDB : Sql.PrintControlQuotaDB, IPrintControlQuotaDB
     {
         public PrintControlQuotaDB(string Dsn):
             base(Dsn)

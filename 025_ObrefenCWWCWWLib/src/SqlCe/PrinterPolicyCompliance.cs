@@ -5,9 +5,9 @@ using Obrefen.CWW.CWWLib.interfaces;
 namespace Obrefen.CWW.CWWLib.SqlCe
 {
     /// <summary>
-    /// Adds only the constructor; IPrinterPolicyCompliance is served by BaseDB.
+    /// Adds only the constructor; IPrinterPolicyCompliance is served by the Sql class it derives from.
     /// </summary>
-    class PrinterPolicyCompliance : BaseDB, IPrinterPolicyCompliance
+    class PrinterPolicyCompliance : Sql.PrinterPolicyCompliance, IPrinterPolicyCompliance
     {
         public PrinterPolicyCompliance(string Dsn) : base(Dsn) { }
     }

@@ -4,9 +4,9 @@ using Obrefen.CWW.CWWLib.interfaces;
 namespace Obrefen.CWW.CWWLib.SqlCe
 {
     /// <summary>
-    /// Adds only the constructor; IPrinterUpgradeFirmwarePolicyDB is served by BaseDB.
+    /// Adds only the constructor; IPrinterUpgradeFirmwarePolicyDB is served by the Sql class it derives from.
     /// </summary>
-    class PrinterUpgradeFirmwarePolicyDB : BaseDB, IPrinterUpgradeFirmwarePolicyDB
+    class PrinterUpgradeFirmwarePolicyDB : Sql.PrinterUpgradeFirmwarePolicyDB, IPrinterUpgradeFirmwarePolicyDB
     {
         public PrinterUpgradeFirmwarePolicyDB(string Dsn) : base(Dsn) { }
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Data.Common;
 using Obrefen.CWW.CWWLib.interfaces;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
@@ -33,6 +34,34 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         public bool getRetryWindowEnabled(int taskId)
         {
             return false;
+        }
+
+        /// <summary>
+        /// Nothing is kept: on this edition every task reads back with retries off.
+        /// </summary>
+        public void addRetry(int taskId, bool retryEnabled, int retries, int hoursBeforeRetry, bool retryWindowEnabled, DateTime windowStart, DateTime windowEnd)
+        {
+        }
+
+        /// <summary>
+        /// No retry window is kept, so both ends read as DateTime.MinValue, as for a task without one.
+        /// </summary>
+        public DateTime getWindowStartTime(int taskId)
+        {
+            return DateTime.MinValue;
+        }
+
+        public DateTime getWindowEndTime(int taskId)
+        {
+            return DateTime.MinValue;
+        }
+
+        public void setWindowStartTime(int taskId, DateTime windowStart)
+        {
+        }
+
+        public void setWindowEndTime(int taskId, DateTime windowEnd)
+        {
         }
 
     }

@@ -4,9 +4,9 @@ using Obrefen.CWW.CWWLib.interfaces;
 namespace Obrefen.CWW.CWWLib.SqlCe
 {
     /// <summary>
-    /// Adds only the constructor; ISecurityBulletinManagementDB is served by BaseDB.
+    /// Adds only the constructor; ISecurityBulletinManagementDB is served by the Sql class it derives from.
     /// </summary>
-    class SecurityBulletinManagementDB : BaseDB, ISecurityBulletinManagementDB
+    class SecurityBulletinManagementDB : Sql.SecurityBulletinManagementDB, ISecurityBulletinManagementDB
     {
         public SecurityBulletinManagementDB(string Dsn) : base(Dsn) { }
     }

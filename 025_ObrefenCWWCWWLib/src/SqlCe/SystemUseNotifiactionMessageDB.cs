@@ -3,7 +3,7 @@ using Obrefen.CWW.CWWLib;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {
-	internal partial class SystemUseNotifiactionMessageDB : BaseDB, ISystemUseNotifiactionMessageDB
+	internal partial class SystemUseNotifiactionMessageDB : Sql.SystemUseNotifiactionMessageDB, ISystemUseNotifiactionMessageDB
 	{
 		public SystemUseNotifiactionMessageDB(string Dsn) : 
 			base( Dsn )

@@ -5,7 +5,7 @@ using System.Data;
 
 namespace Obrefen.CWW.CWWLib.SqlCe
 {
-    class UsageStatusSettingsDB : BaseDB, Obrefen.CWW.CWWLib.interfaces.IUsageStatusSettingsDB
+    class UsageStatusSettingsDB : BaseDB, Obrefen.CWW.CWWLib.IUsageStatusSettingsDB
     {
         /// <summary>
         /// Constructor takes the dataase connection string.

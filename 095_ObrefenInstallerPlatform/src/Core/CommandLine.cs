@@ -17,7 +17,7 @@ namespace Obrefen.Installer.Platform.Core
         /// nonzero exit code throws when throwException is true; otherwise it is logged and -1 or
         /// the exit code is returned.
         /// </summary>
-        public static int RunDOSCommand(string pvCmd, string pvArgs, string pvDirectory, int pvTimeOutSeconds, bool throwException=true)
+        public static int RunDOSCommand(string pvCmd, string pvArgs, string pvDirectory, int pvTimeOutSeconds = 60, bool throwException=true)
         {
             try
             {

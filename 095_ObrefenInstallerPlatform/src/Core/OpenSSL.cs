@@ -96,7 +96,7 @@ namespace Obrefen.Installer.Platform.Core
         /// <param name="pvArgs">arguments</param>
         /// <param name="pvWorkingDir">The initial directory for the process to be created</param>
         /// <param name="pvTimeOut">Timeout to wait for finish</param>
-        public static void LaunchOpenSSLExe(string pvOpenSSLExe, string pvArgs, string pvWorkingDir, int pvTimeOut)
+        public static void LaunchOpenSSLExe(string pvOpenSSLExe, string pvArgs, string pvWorkingDir, int pvTimeOut = 60 * 2)
         {
             // Runs the tool, waits up to pvTimeOut seconds and throws if it is still running. A
             // nonzero exit code is only logged, so callers check for their output file to judge

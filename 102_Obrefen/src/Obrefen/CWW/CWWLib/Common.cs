@@ -19,7 +19,6 @@ using MimeZo.SecurityProvider;
 using MimeZo.Services.API.Client;
 using Obrefen.DotNetLib.Print;
 using static Obrefen.CWW.Discovery.ManagedService;
-using UnityContainerExtension = Microsoft.Practices.Unity.UnityContainerExtensions;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -10,11 +10,8 @@ using System.Diagnostics;
 
 using Obrefen.CWW.Discovery;
 
-using ADFFPROCESS = CaldaNex.Process.ADFF.ADFFPROCESS;
-using DDFFPROCESS = CaldaNex.Process.DDFF.DDFFPROCESS;
 
 using XrxDiscovery = Obrefen.CWW.Discovery.XrxDiscovery;
-using XRXDevSNMP = CaldaNex.Constants.SNMPSOCKET;
 using Obrefen.CWW.AssemblyLoader;
 using System.Web;
 using System.Transactions;

@@ -10,7 +10,6 @@ using Obrefen.CWW.DiscoveryDb.Services;
 
 using Obrefen.Net.Address;
 using Obrefen.Net.Mdt;
-using DirectoryService = Obrefen.CWW.DirectoryServices.IService;
 using System.EnterpriseServices;
 using System.Net;
 

@@ -202,7 +202,7 @@ namespace Obrefen.CWW.CWWLib
                 else if (Convert.ToInt32(dtPolicyInfo.Rows[0]["pufp_policyType"]) == Convert.ToInt32(FirmwareUpgradeEnums.FirmwarePolicyType.Upgrade))
                 {
                     ReportDB tempReport = new ReportDB(GS.Dsn);
-                    List<PrinterUpgradeStatus> myreportList = tempReport.GetPrinterUpgradeScheduleOnlyReport(taskID);
+                    List<Entities.PrinterUpgradeStatus> myreportList = tempReport.GetPrinterUpgradeScheduleOnlyReport(taskID);
                     // For Upgrade-only policies, the total is the number of scheduled-report
                     // entries and the compliance counts stay zero.
                     numTotalDevicesInPolicy = myreportList.Count;

@@ -1,3 +1,4 @@
+using Obrefen.CWW.SolvaNex;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,6 +19,7 @@ using Obrefen.CWW.Discovery.ComputerDiscovery;
 
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Entities;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 
 

@@ -14,7 +14,6 @@ using Obrefen.CWW.CWWLib;
 using System.Data.OleDb;
 using System.Data.SqlServerCe;
 using System.Linq;
-using TLib = Obrefen.GARDETRA.TypeDefLib;
 using XPATypeDefLib;
 using Obrefen.Net.Address;
 using Microsoft.Practices.Unity.Configuration;

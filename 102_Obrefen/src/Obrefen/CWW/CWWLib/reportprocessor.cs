@@ -2,8 +2,6 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Collections.Specialized;
 using Obrefen.Security.Cryptography;
-using DCE = MimeZo.Entities.Common;
-using DCSE = MimeZo.Entities.ServerSettings;
 
 namespace Obrefen.CWW.CWWLib
 {

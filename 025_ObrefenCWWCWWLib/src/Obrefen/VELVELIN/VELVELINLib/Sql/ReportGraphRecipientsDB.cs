@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary;
-using Microsoft.Practices.EnterpriseLibrary.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Sql;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;

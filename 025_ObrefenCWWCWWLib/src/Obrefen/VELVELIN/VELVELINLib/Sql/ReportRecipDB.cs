@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Linq;
 using Microsoft.Practices.EnterpriseLibrary;
-using Microsoft.Practices.EnterpriseLibrary.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Sql;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;

@@ -149,7 +149,7 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.EnableFeatures
                 tableLayoutPanelFeatures.RowCount = IISFeatures.Length;
                 // Reserves room for the vertical scrollbar on the side where it appears for the
                 // current reading direction.
-                tableLayoutPanelFeatures.Padding = RightToLeft == System.Windows.Forms.RightToLeft.No
+                tableLayoutPanelFeatures.Padding = RightToLeft == RightToLeft.No
                     ? new Padding(0, 3, SystemInformation.VerticalScrollBarWidth, 0)
                     : new Padding(SystemInformation.VerticalScrollBarWidth, 3, 0, 0);
 
@@ -184,7 +184,7 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.EnableFeatures
                             Visible = false
                         }, 2, i);
                 }
-                if (RightToLeft == System.Windows.Forms.RightToLeft.Yes)
+                if (RightToLeft == RightToLeft.Yes)
                 {
                     var stateSize = TextRenderer.MeasureText(labelState.Text, labelState.Font);
                     // Controls[2] is row 0's icon, because each row adds its three controls in

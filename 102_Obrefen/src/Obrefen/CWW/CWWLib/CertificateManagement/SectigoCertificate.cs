@@ -1,3 +1,4 @@
+using MimeZo.CertManagement.Entity.Sectigo;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using Obrefen.DeviceManagement.Data.Devices;
 using System;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib;

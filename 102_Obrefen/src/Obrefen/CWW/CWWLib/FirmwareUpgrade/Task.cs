@@ -6,7 +6,6 @@ using System.Linq;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using MimeZo.Services.API.Client;
-using Device = MimeZo.Entities.Device;
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {
     /// <summary>

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using Obrefen.CWW.Discovery;
 using System.Security.Principal;
 using Obrefen.CWW.CWWLib.Entities;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW.CWWLib.Services
 {

@@ -15,6 +15,7 @@ using Obrefen.CWW.CWWLib.Data.Comparison;
 using Obrefen.CWW.CWWLib.Data.Conversion;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW.CWWLib.Services
 {

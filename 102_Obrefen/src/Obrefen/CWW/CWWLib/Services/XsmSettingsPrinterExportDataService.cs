@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW.CWWLib.Services
 {

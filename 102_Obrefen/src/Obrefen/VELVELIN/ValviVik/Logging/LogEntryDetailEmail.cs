@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Obrefen.VELVELIN.ValviVik.Entities;
+using Obrefen.CWW.CWWLib.Entities;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 
 
-namespace Obrefen.VELVELIN.ValviVik.Logging
+namespace Obrefen.CWW.CWWLib.Logging
 {
     /// <summary>
     /// This class represents objects that describe details of an email. This gets logged to the database

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using Obrefen.VELVELIN.ValviVik.Entities;
+using Obrefen.CWW.CWWLib.Entities;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 
 
-namespace Obrefen.VELVELIN.ValviVik.Logging
+namespace Obrefen.CWW.CWWLib.Logging
 {
     /// <summary>
     /// This class represents objects that describe field value differences. This gets logged to the database

@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Web;
+using System.Web.Hosting;
+
+namespace WelriVex.Tests
+{
+    /// <summary>A request as a web server hands it to the ASP.NET runtime: verb, query, cookie and form body, keeping the response status and headers.</summary>
+    public class SiteRequest : SimpleWorkerRequest
+    {
+        private readonly string verb;
+        private readonly string cookie;
+        private readonly byte[] body;
+        public readonly Dictionary<string, string> Headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public readonly List<string> SetCookies = new List<string>();
+        public int Status = 200;
+
+        public SiteRequest(string page, string query, string verb, string cookie, string form, TextWriter output)
+            : base(page, query ?? string.Empty, output)
+        {
+            this.verb = verb;
+            this.cookie = cookie;
+            this.body = form == null ? new byte[0] : Encoding.UTF8.GetBytes(form);
+        }
+
+        public override string GetHttpVerbName() { return verb; }
+
+        public override string GetKnownRequestHeader(int index)
+        {
+            if (index == HeaderCookie) return cookie;
+            if (index == HeaderContentType && body.Length > 0) return "application/x-www-form-urlencoded";
+            if (index == HeaderContentLength) return body.Length.ToString();
+            return base.GetKnownRequestHeader(index);
+        }
+
+        public override byte[] GetPreloadedEntityBody() { return body; }
+        public override bool IsEntireEntityBodyIsPreloaded() { return true; }
+
+        public override void SendStatus(int statusCode, string statusDescription)
+        {
+            Status = statusCode;
+            base.SendStatus(statusCode, statusDescription);
+        }
+
+        public override void SendKnownResponseHeader(int index, string value)
+        {
+            string name = GetKnownResponseHeaderName(index);
+            if (name.Equals("Set-Cookie", StringComparison.OrdinalIgnoreCase)) SetCookies.Add(value);
+            Headers[name] = value;
+        }
+
+        public override void SendUnknownResponseHeader(string name, string value)
+        {
+            if (name.Equals("Set-Cookie", StringComparison.OrdinalIgnoreCase)) SetCookies.Add(value);
+            Headers[name] = value;
+        }
+    }
+
+    [Serializable]
+    public class SiteResponse
+    {
+        public int Status;
+        public string Body;
+        public Dictionary<string, string> Headers;
+        public List<string> SetCookies;
+    }
+
+    /// <summary>Runs in the web application's domain and passes requests to the ASP.NET runtime.</summary>
+    public class SiteHost : MarshalByRefObject
+    {
+        public SiteResponse Send(string page, string query, string verb = "GET", string cookie = null, string form = null)
+        {
+            StringWriter output = new StringWriter();
+            SiteRequest request = new SiteRequest(page, query, verb, cookie, form, output);
+            HttpRuntime.ProcessRequest(request);
+            return new SiteResponse { Status = request.Status, Body = output.ToString(), Headers = request.Headers, SetCookies = request.SetCookies };
+        }
+
+        public override object InitializeLifetimeService() { return null; }
+
+        /// <summary>
+        /// A copy of the site (002_Obrefen's pages and Web.config, the application's bin and the
+        /// test pages) started by the ASP.NET hosting runtime.
+        /// </summary>
+        public static SiteHost Start(string site)
+        {
+            string testBin = AppDomain.CurrentDomain.BaseDirectory;
+            DirectoryInfo dir = new DirectoryInfo(testBin);
+            while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "002_Obrefen"))) dir = dir.Parent;
+            string app = Path.Combine(dir.FullName, "002_Obrefen");
+
+            Directory.CreateDirectory(Path.Combine(site, "bin"));
+            foreach (string file in Directory.GetFiles(app, "*.aspx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
+            File.Copy(Path.Combine(app, "Web.config"), Path.Combine(site, "Web.config"));
+            foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
+            foreach (string file in Directory.GetFiles(Path.Combine(testBin, "site"))) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
+            File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(typeof(SiteHost).Assembly.Location)), true);
+            return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
+        }
+    }
+}
