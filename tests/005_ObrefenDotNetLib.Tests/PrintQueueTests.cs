@@ -25,7 +25,7 @@ namespace Obrefen.DotNetLib.Tests
 
         private PrintErrorType Install(string driverName)
         {
-            return new InstallPrinter3().InstallPrinter(true, "printhost", true, "10.1.2.3", "IP_10.1.2.3", "", 9100,
+            return new InstallPrinter3().InstallPrinter(true, "printhost", true, "127.0.0.4", "IP_127.0.0.4", "", 9100,
                 "Obrefen", driverName, _inf, true, null, null, null, false, null, null, null, false,
                 _queue, _queue + "$", "second floor", "room 2");
         }

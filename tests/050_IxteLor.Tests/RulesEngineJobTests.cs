@@ -13,7 +13,7 @@ namespace IxteLor.Tests
     /// </summary>
     public class RulesEngineJobTests
     {
-        private const string PrinterIp = "10.1.2.3";
+        private const string PrinterIp = "127.0.0.4";
 
         private static string BuildRules(Action<RulesEngine> addCharacteristics, C.RuleBehavior behavior)
         {

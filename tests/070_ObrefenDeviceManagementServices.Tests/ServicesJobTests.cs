@@ -108,7 +108,7 @@ namespace DeviceManagementServices.Tests
         public void DeviceServiceAnswersTrayDataFromTheLibraryService()
         {
             LibraryDeviceServiceStandIn library = new LibraryDeviceServiceStandIn();
-            library.Trays["10.1.2.3"] = new TrayInfo
+            library.Trays["127.0.0.4"] = new TrayInfo
             {
                 IsValid = true,
                 TrayEntries = new[] { new TrayEntry { TrayName = "Tray 1", MediaType = "Plain", PaperLevel = EPaperLevel.Full, xSize = 8.5f, ySize = 11f, MediaUnit = EMediaUnit.Inches } }
@@ -126,8 +126,8 @@ namespace DeviceManagementServices.Tests
                     deviceHost.Start(deviceAddress.ToString());
                     IDeviceService devices = Client<IDeviceService>(deviceAddress);
 
-                    TrayInfo trays = devices.GetTrayInfoByIP("10.1.2.3");
-                    TrayInfo unknown = devices.GetTrayInfoByIP("10.9.9.9");
+                    TrayInfo trays = devices.GetTrayInfoByIP("127.0.0.4");
+                    TrayInfo unknown = devices.GetTrayInfoByIP("127.0.0.9");
                     TrayInfo notAnAddress = devices.GetTrayInfoByIP("not an address");
                     deviceHost.Stop();
 

@@ -40,7 +40,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
             File.WriteAllText(Path.Combine(clientFolder, "ClientCode.info"), "{\"SerialNumber\":\"7A3F-19C2-00155D010203\"}");
 
             _service = new CloudPrintServiceHost(FreePort());
-            _service.AddDevice(_deviceId, "Floor 2", "192.0.2.10");
+            _service.AddDevice(_deviceId, "Floor 2", "127.0.0.3");
             _token = _service.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
             _service.Start();
         }
