@@ -1,5 +1,5 @@
 using Obrefen.CWW.DiscoveryDb.Data;
-using XrxDiscoveryConst;
+using Obrefen.CWW.XrxDiscoveryConst;
 using Obrefen.CWW.CWWLib.Sql;
 using Obrefen.CWW.CWWLib.SqlCe;
 using Obrefen.CWW.CWWLib.Entities;

@@ -150,14 +150,14 @@ namespace Obrefen.CWW.CWWLib
             { log.logInfo( msg, source, logType ); }
         }
 
-        public void logVerboseInfo( string msg, Obrefen.CWW.logger.CWWLog.LogSource source )
+        public void logVerboseInfo( string msg, MimeZo.Services.API.Client.Constants.LogSource source )
         {
             // Verbose output always uses the MSG log type, whatever logType holds on this
             // instance.
             verboselog.logVerboseInfo( msg, Convert.ToString( source ), ( int )Obrefen.CWW.logger.CWWLog.LogType.MSG );
         }
 
-        public void logVerboseError( string msg, Obrefen.CWW.logger.CWWLog.LogSource source )
+        public void logVerboseError( string msg, MimeZo.Services.API.Client.Constants.LogSource source )
         {
             verboselog.logVerboseError( msg, Convert.ToString( source ), ( int )Obrefen.CWW.logger.CWWLog.LogType.MSG );
         }

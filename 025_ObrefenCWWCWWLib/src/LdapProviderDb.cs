@@ -16,7 +16,7 @@ namespace Obrefen.CWW.CWWLib
     /// </summary>
     public class LdapProviderDb
     {
-        private Obrefen.CWW.Discovery.IxdeLix.XrxAdsi mAD = null;
+        private Obrefen.CWW.Discovery.IxdeLix.TalriraAdsi mAD = null;
 
         private string mLdapServer;
         private string mUsername;
@@ -31,13 +31,13 @@ namespace Obrefen.CWW.CWWLib
         /// <summary>
         /// Gets the Active Directory utility class.
         /// </summary>
-        private Obrefen.CWW.Discovery.IxdeLix.XrxAdsi ActiveDirectory
+        private Obrefen.CWW.Discovery.IxdeLix.TalriraAdsi ActiveDirectory
         {
             get
             {
                if (mAD == null)
                 {
-                    mAD = new Obrefen.CWW.Discovery.IxdeLix.XrxAdsi();
+                    mAD = new Obrefen.CWW.Discovery.IxdeLix.TalriraAdsi();
                 }
                 return mAD;
             }
@@ -187,7 +187,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     return ADTestResult.NotActiveDirectory;
                 }
-                XrxResultPropertyCollection results = null;
+                TalriraResultPropertyCollection results = null;
                 try
                 {
                     results = ActiveDirectory.GetDirectoryEntryProperties(serverName, "rootDSE");
@@ -238,7 +238,7 @@ namespace Obrefen.CWW.CWWLib
                 }
 
                 //Get the domain root DN and the Root Domain Naming Context
-                XrxResultPropertyCollection rootDSEProps = ActiveDirectory.GetDirectoryEntryProperties(domainController, "rootDSE");
+                TalriraResultPropertyCollection rootDSEProps = ActiveDirectory.GetDirectoryEntryProperties(domainController, "rootDSE");
                 string rootDomainNamingContextDN = "";
                 string defaultNamingContextDN = "";
                 if (rootDSEProps.ContainsKey("rootDomainNamingContext") && rootDSEProps["rootDomainNamingContext"].Count > 0)
@@ -256,7 +256,7 @@ namespace Obrefen.CWW.CWWLib
                     string searchDir = string.Format("CN=Partitions,CN=Configuration,{0}", rootDomainNamingContextDN);
                     string searchFilter = string.Format("(nCName={0})", defaultNamingContextDN);
                     string[] props = new string[] { "NetBIOSName" };
-                    XrxSearchResultCollection searchResults = ActiveDirectory.Search(domainController, searchDir, searchFilter, props, (int)SearchScope.Subtree, 1);
+                    TalriraSearchResultCollection searchResults = ActiveDirectory.Search(domainController, searchDir, searchFilter, props, (int)SearchScope.Subtree, 1);
                     if (searchResults != null && searchResults.Count > 0)
                     {
                         if (searchResults[0].Properties.ContainsKey("netbiosname") && searchResults[0].Properties["netbiosname"].Count > 0)
@@ -278,12 +278,12 @@ namespace Obrefen.CWW.CWWLib
                 List<string> allAttribNames = new List<string>();
 
                 string[] props = new string[] { "subschemaSubentry" };
-                XrxSearchResultCollection rcoll = ActiveDirectory.Search(mLdapServer, null, "", props, (int)SearchScope.Base, 0);
+                TalriraSearchResultCollection rcoll = ActiveDirectory.Search(mLdapServer, null, "", props, (int)SearchScope.Base, 0);
                 if (rcoll != null && rcoll.Count > 0)
                 {
                     foreach (string schemaDN in rcoll[0].Properties["subschemasubentry"])
                     {
-                        XrxSearchResultCollection rcoll2 = ActiveDirectory.Search(mLdapServer, schemaDN, "(objectclass=subSchema)", new string[] { "attributeTypes" }, (int)SearchScope.Base, 0);
+                        TalriraSearchResultCollection rcoll2 = ActiveDirectory.Search(mLdapServer, schemaDN, "(objectclass=subSchema)", new string[] { "attributeTypes" }, (int)SearchScope.Base, 0);
                         if (rcoll2 == null || rcoll2.Count == 0) return allAttribNames;
 
                         foreach (string attribType in rcoll2[0].Properties["attributetypes"])
@@ -310,7 +310,7 @@ namespace Obrefen.CWW.CWWLib
             {
                 List<string> allAttribNames = new List<string>();
 
-                XrxSearchResultCollection rcoll = ActiveDirectory.Search(mLdapServer, null, "(objectCategory=person)", null, (int)SearchScope.Subtree, 1);
+                TalriraSearchResultCollection rcoll = ActiveDirectory.Search(mLdapServer, null, "(objectCategory=person)", null, (int)SearchScope.Subtree, 1);
                 if (rcoll == null || rcoll.Count == 0) return allAttribNames;
 
                 foreach (string s in rcoll[0].Properties.Keys)
@@ -334,10 +334,10 @@ namespace Obrefen.CWW.CWWLib
 
                 List<string> allAttribNames = new List<string>();
                 string filter = CreateLdapSearchString(searchName, searchNameOrder);
-                XrxSearchResultCollection rcoll = ActiveDirectory.Search(mLdapServer, searchDir, filter, null, (int)SearchScope.Subtree, 0);
+                TalriraSearchResultCollection rcoll = ActiveDirectory.Search(mLdapServer, searchDir, filter, null, (int)SearchScope.Subtree, 0);
                 if (rcoll == null || rcoll.Count == 0) return allAttribNames;
 
-                foreach (KeyValuePair<string, XrxResultPropertyValueCollection> prop in rcoll[0].Properties)
+                foreach (KeyValuePair<string, TalriraResultPropertyValueCollection> prop in rcoll[0].Properties)
                 {
                     try
                     {
@@ -427,7 +427,7 @@ namespace Obrefen.CWW.CWWLib
                 try
                 {
                     ActiveDirectory.PagedSearch_Setup(mLdapServer, null, ldapFilter, propertiesToLoad, (int)System.DirectoryServices.SearchScope.Subtree, maxUserCount, searchPageSize, false);
-                    XrxSearchResultCollection results = null;
+                    TalriraSearchResultCollection results = null;
 
                     do
                     {
@@ -538,7 +538,7 @@ namespace Obrefen.CWW.CWWLib
             }
 
             #region ConvertAllUserResults
-            private List<StringDictionary> ConvertUserResults(XrxSearchResultCollection resultsToConvert, string[] propertiesToLoad)
+            private List<StringDictionary> ConvertUserResults(TalriraSearchResultCollection resultsToConvert, string[] propertiesToLoad)
             {
                 List<StringDictionary> userList = new List<StringDictionary>(resultsToConvert.Count);
                 foreach (var prop in resultsToConvert)
@@ -548,7 +548,7 @@ namespace Obrefen.CWW.CWWLib
                 return userList;
             }
 
-            private StringDictionary ConvertUserResults(XrxSearchResult resultsToConvert, string[] propertiesToLoad)
+            private StringDictionary ConvertUserResults(TalriraSearchResult resultsToConvert, string[] propertiesToLoad)
             {
                 StringDictionary dict = new StringDictionary();
                 foreach (var prop in propertiesToLoad)
@@ -562,10 +562,10 @@ namespace Obrefen.CWW.CWWLib
                 return dict;
             }
 
-            private string GetPropertyStringValue(XrxResultPropertyCollection props, string propName)
+            private string GetPropertyStringValue(TalriraResultPropertyCollection props, string propName)
             {
                 if (!props.ContainsKey(propName)) return null;
-                XrxResultPropertyValueCollection values = props[propName];
+                TalriraResultPropertyValueCollection values = props[propName];
                 if (values != null)
                 {
                     if (values.Count > 0)

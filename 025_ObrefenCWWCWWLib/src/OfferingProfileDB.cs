@@ -1,6 +1,6 @@
 using System.Data;
 using Obrefen.CWW.DiscoveryDb.Data;
-using XrxDiscoveryConst;
+using Obrefen.CWW.XrxDiscoveryConst;
 using Obrefen.CWW.CWWLib.Sql;
 using Obrefen.CWW.CWWLib.SqlCe;
 

@@ -4,7 +4,6 @@ using System.Collections;
 using Obrefen.Infra;
 using Obrefen.Infra.Snmp;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.Discovery.ModelCapabilities;
 using Obrefen.CWW.Discovery.IxdeLix;
 using Obrefen.CWW.logger;
 
@@ -71,8 +70,8 @@ namespace Obrefen.CWW.Discovery
                 String l_Address = null;
                 try
                 {
-                    l_Address = m_Comm.SocketComm.OutputDevCollection.GetKey(l_Count);
-                    IOidCollection l_Collection = m_Comm.SocketComm.OutputDevCollection.GetItem(l_Address);
+                    l_Address = m_Comm.SocketComm.OutputDevCollection.get_Key(l_Count);
+                    IOidCollection l_Collection = m_Comm.SocketComm.OutputDevCollection[l_Address];
                     // ResultHashTable is keyed by the index found in ReverseLookUpHashTable for
                     // the address. Slot 0 always holds the DiscoveryInfo, and meters are appended
                     // after it.
@@ -108,9 +107,9 @@ namespace Obrefen.CWW.Discovery
                     //other 1, unknown 2, running 3, warning 4, testing 5 and down 6
                     l_Type = 5;
                     obj = l_Collection.GetItem("1.3.6.1.2.1.25.3.5.1.2.1", ref l_Type);
-                    // l_Type is preset to 5, so the octet-string check only passes if GetItem
-                    // reports a type.
-                    if (obj != null && l_Type == (int)SnmpOidType.eSAMI_OCTET_STRING)
+                    // l_Type is preset to 5 (hexifiedString): an octet string comes back as hex
+                    // text ("00-20") and keeps that type.
+                    if (obj != null && l_Type == (int)SNMPVALUE.hexifiedString)
                     {
                         String hrPrinterState = (string)obj;
                         if (hrPrinterState != "" && hrPrinterState != null)
@@ -244,7 +243,7 @@ namespace Obrefen.CWW.Discovery
         public void Get_BasicVolumeAndUsage()
         {
             int l_Type = 0; //Stores the OID type. 
-            CWWLog.LogSource l_Src = CWWLog.LogSource.eService;
+            Obrefen.CWW.Discovery.IxdeLix.NonComPlus.LogSource l_Src = Obrefen.CWW.Discovery.IxdeLix.NonComPlus.LogSource.Meters;
             IDeviceCollection l_TempDevColl = m_Comm.SocketComm.InputDevCollection; // Input Device By Address is Type
             IDeviceCollection l_Type_1_Coll = DeviceCollection.DeviceCollectionFactory();
             IDeviceCollection l_Type_2_Coll = DeviceCollection.DeviceCollectionFactory();
@@ -258,8 +257,8 @@ namespace Obrefen.CWW.Discovery
                 String l_Address = null;
                 try
                 {
-                    l_Address = m_Comm.SocketComm.InputDevCollection.GetKey(l_Count);
-                    IOidCollection l_Collection = m_Comm.SocketComm.InputDevCollection.GetItem(l_Address);
+                    l_Address = m_Comm.SocketComm.InputDevCollection.get_Key(l_Count);
+                    IOidCollection l_Collection = m_Comm.SocketComm.InputDevCollection[l_Address];
                     DiscoveryInfo objInfo = (DiscoveryInfo)((ArrayList)m_Comm.ResultHashTable[(int)m_Comm.ReverseLookUpHashTable[l_Address]])[0];
                     // Devices without a sysObjectID are left out of every vendor subset, but the
                     // standard walk still includes them.
@@ -284,11 +283,11 @@ namespace Obrefen.CWW.Discovery
                         //read total impressions or total sheets for Apples
                         else if (objInfo.SysObjID.StartsWith("1.3.6.1.4.1.18334.") || objInfo.SysObjID.Equals("1.3.6.1.4.1.18334"))
                         {
-                            l_Type_Xeb_Coll.Add(l_Address, m_Comm.SocketComm.InputDevCollection.GetItem(l_Address));
+                            l_Type_Xeb_Coll.Add(l_Address, m_Comm.SocketComm.InputDevCollection[l_Address]);
                         }
                         else if (objInfo.SysObjID.StartsWith("1.3.6.1.4.1.20998.") || objInfo.SysObjID.Equals("1.3.6.1.4.1.20998"))
                         {
-                            l_Type_Minosse_Coll.Add(l_Address, m_Comm.SocketComm.InputDevCollection.GetItem(l_Address));
+                            l_Type_Minosse_Coll.Add(l_Address, m_Comm.SocketComm.InputDevCollection[l_Address]);
                         }
 
                     }
@@ -353,8 +352,8 @@ namespace Obrefen.CWW.Discovery
                 String l_Address = null;
                 try
                 {
-                    l_Address = m_Comm.SocketComm.OutputDevCollection.GetKey(l_Count);
-                    IOidCollection l_Collection = m_Comm.SocketComm.OutputDevCollection.GetItem(l_Address);
+                    l_Address = m_Comm.SocketComm.OutputDevCollection.get_Key(l_Count);
+                    IOidCollection l_Collection = m_Comm.SocketComm.OutputDevCollection[l_Address];
                     ArrayList l_Result = ((ArrayList)m_Comm.ResultHashTable[(int)m_Comm.ReverseLookUpHashTable[l_Address]]);
                     DiscoveryInfo objInfo = (DiscoveryInfo)l_Result[0];
                     BasicVolumeAndUsage l_VolUsage = new BasicVolumeAndUsage();
@@ -501,7 +500,7 @@ namespace Obrefen.CWW.Discovery
                                     TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+", Impressions Below And Equal To Set Number N : " + l_VolUsage.ImpressionsBelowAndEqualToSetNumberN, l_Src);
 
                                     obj = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.8.1.20.104", ref l_Type);
-                                    if (obj != null && l_Type == (int)SnmpOidType.eSAMI_OCTET_STRING)
+                                    if (obj != null && l_Type == (int)SNMPVALUE.OctateString)
                                     {
                                         String strDescriptionValue = obj.ToString();
                                         // The description is capped at 255 characters. A
@@ -544,7 +543,7 @@ namespace Obrefen.CWW.Discovery
                         {
                             //Office jet specific checks on var-bind below
                             obj = l_Collection.GetItem("1.3.6.1.2.1.25.3.2.1.3.1", ref l_Type);
-                            if (obj != null && l_Type == (int)SnmpOidType.eSAMI_OCTET_STRING)
+                            if (obj != null && l_Type == (int)SNMPVALUE.OctateString)
                             {
                                 String objString = obj.ToString().ToLower();
                                 if (objString.Contains("officejet"))

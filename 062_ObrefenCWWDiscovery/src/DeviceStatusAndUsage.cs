@@ -3,10 +3,7 @@ using System;
 using System.Linq;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Services;
-using Obrefen.Infra.DeviceDiscovery.Exception;
-using Obrefen.Infra.Logger;
 using Obrefen.Infra.Snmp;
-using Obrefen.Infra.XDMDiscovery;
 
 namespace Obrefen.CWW.Discovery
 {
@@ -124,7 +121,13 @@ namespace Obrefen.CWW.Discovery
         Feet = 36,
         Meters = 37,
         Documents = 68,
-        Lines = 69
+        Lines = 69,
+        /// <summary>SNMP's other(1).</summary>
+        Other = 1,
+        // Units the meter code names that have no number in the device tables here.
+        FdrFitMeters = 70,
+        ColorPageMeters = 71,
+        MonoPageMeters = 72
     }
 
     public enum eMarkerCounterUnit

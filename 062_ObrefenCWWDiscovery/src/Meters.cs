@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
-using Obrefen.CWW.Discovery.ModelCapabilities;
-using Obrefen.CWW.Discovery.DeviceStatus;
 using Obrefen.Infra;
 using System.Linq;
 
@@ -146,7 +144,7 @@ namespace Obrefen.CWW.Discovery
                 string address = String.Empty;
                 try
                 {
-                    address = m_deviceStatusBase.DevStatusCommunicator.SocketComm.OutputDevCollection.GetKey(ii);
+                    address = m_deviceStatusBase.DevStatusCommunicator.SocketComm.OutputDevCollection.get_Key(ii);
                     // The result list for each address is expected to hold the DiscoveryInfo at
                     // index 0. A missing address or a wrong cast escapes the two catches and ends
                     // the whole loop.
@@ -229,7 +227,7 @@ namespace Obrefen.CWW.Discovery
                         // the OID text itself in EnumLookup, so they need no network call.
                         if (modelCapDto.SnmpOperation == ModelCapablitySnmpOperation_SnmpGet)
                         {
-                            m_deviceStatusBase.DevStatusCommunicator.PerformSnmpOPeration(PDUTYPE.SNMP_PDU_GET, new string[] { modelCapDto.Value });
+                            m_deviceStatusBase.DevStatusCommunicator.PerformSnmpOPeration(PDUTYPE.SnmpGet, new string[] { modelCapDto.Value });
                             // extErrorStatus is passed by reference but never read. A null result
                             // leaves DeviceData unchanged, so later steps treat it as having no
                             // data.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Collections;
-using Obrefen.Infra.DeviceDiscovery.Exception;
 using Obrefen.CWW.DiscoveryDb.Services;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using System.Globalization;
@@ -26,7 +25,7 @@ namespace Obrefen.CWW.Discovery
 
             // The second argument is passed as 50 to the bulk request; all later reads come from
             // the collections this call fills.
-            m_Comm.PerformSnmpOPeration(Obrefen.Infra.PDUTYPE.bulkget, 50, strOids);
+            m_Comm.PerformSnmpOPeration(Obrefen.Infra.PDUTYPE.SnmpBulk, 50, strOids);
 
             // Shared out value for every GetItem call; it is overwritten on each read, so each
             // check reads the syntax of the value just fetched.
@@ -40,7 +39,7 @@ namespace Obrefen.CWW.Discovery
                 try
                 {
                     strIP = (string)m_Comm.SocketComm.OutputDevCollection.get_Key(deviceCounter);
-                    Obrefen.Infra.Snmp.IOidCollection collData = (Obrefen.Infra.Snmp.IOidCollection)m_Comm.SocketComm.OutputDevCollection.get_Item(strIP);
+                    Obrefen.Infra.Snmp.IOidCollection collData = (Obrefen.Infra.Snmp.IOidCollection)m_Comm.SocketComm.OutputDevCollection[strIP];
                     // The IP maps to an index in the result table; element 0 of that list must be
                     // the DiscoveryInfo for the device.
                     ArrayList deviceArraylist = (ArrayList)m_Comm.ResultHashTable[(int)m_Comm.ReverseLookUpHashTable[strIP]];

@@ -123,15 +123,18 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			}
 		}
 
-		public static string Static_CommonImagePath(Control ctl) { return PathUtils.ApplicationAssetPath() + "common/images/"; }
-		public static string Static_CommonIconPath(Control ctl) { return PathUtils.ApplicationAssetPath() + "common/icons/"; }
-		public static string Static_IconBasePath(Control ctl) { return PathUtils.ApplicationAssetPath() + "icons/"; }
+		// The widgets' images are resources of this assembly, served by the application's ld.aspx
+		// (in the asset folder) as "?x=<resource name>", e.g. all.images.icon_Fault.gif.
+		private static string ResourcePath(string folder) { return PathUtils.ApplicationAssetPath() + "ld.aspx?x=" + folder; }
+		public static string Static_CommonImagePath(Control ctl) { return ResourcePath("all.images."); }
+		public static string Static_CommonIconPath(Control ctl) { return ResourcePath("all.images."); }
+		public static string Static_IconBasePath(Control ctl) { return ResourcePath("all.images."); }
 
 		public string Internal_CommonImagePath { get { return Static_CommonImagePath(this); } }
 		public string Internal_IconBasePath { get { return Static_IconBasePath(this); } }
 		public string Internal_Icon16Path { get { return Static_CommonIconPath(this); } }
-		public string Internal_IndicatorPath { get { return PathUtils.ApplicationAssetPath() + "common/indicators/"; } }
-		public string Internal_ImagePath { get { return PathUtils.ApplicationAssetPath() + "skins/" + Skin + "/images/"; } }
+		public string Internal_IndicatorPath { get { return ResourcePath("all.images."); } }
+		public string Internal_ImagePath { get { return ResourcePath(Skin + ".images."); } }
 		#endregion
 
 		#region Rights and visibility overrides

@@ -12,7 +12,28 @@ using System.Xml.Linq;
 
 namespace COMAdmin
 {
-    public class COMAdminCatalog
+    public interface ICOMAdminCatalog
+    {
+        object GetCollection(string bstrCollName);
+        void ShutdownApplication(string bstrAppIdOrName);
+        void StartApplication(string bstrAppIdOrName);
+    }
+
+    public interface ICatalogCollection
+    {
+        object this[int lIndex] { get; }
+        int Count { get; }
+        void Populate();
+        int SaveChanges();
+    }
+
+    public interface ICatalogObject
+    {
+        object this[string bstrPropName] { get; set; }
+        object Name { get; }
+    }
+
+    public class COMAdminCatalog : ICOMAdminCatalog
     {
         internal static string CatalogPath
         {
@@ -32,9 +53,18 @@ namespace COMAdmin
                 throw new COMException("ShutdownApplication: no COM+ application '" + bstrAppIdOrName + "'", unchecked((int)0x80110401));
             Console.WriteLine("[COMAdmin stand-in] ShutdownApplication {0}", bstrAppIdOrName);
         }
+
+        public void StartApplication(string bstrAppIdOrName)
+        {
+            COMAdminCatalogCollection apps = new COMAdminCatalogCollection("Applications");
+            apps.Populate();
+            if (!apps.Cast<COMAdminCatalogObject>().Any(a => string.Equals(Convert.ToString(a.get_Value("Name")), bstrAppIdOrName, StringComparison.OrdinalIgnoreCase)))
+                throw new COMException("StartApplication: no COM+ application '" + bstrAppIdOrName + "'", unchecked((int)0x80110401));
+            Console.WriteLine("[COMAdmin stand-in] StartApplication {0}", bstrAppIdOrName);
+        }
     }
 
-    public class COMAdminCatalogCollection : IEnumerable
+    public class COMAdminCatalogCollection : ICatalogCollection, IEnumerable
     {
         private readonly string name;
         private readonly List<COMAdminCatalogObject> items = new List<COMAdminCatalogObject>();
@@ -43,6 +73,7 @@ namespace COMAdmin
 
         public string Name { get { return name; } }
         public int Count { get { return items.Count; } }
+        public object this[int lIndex] { get { return items[lIndex]; } }
 
         public void Populate()
         {
@@ -75,10 +106,18 @@ namespace COMAdmin
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
-    public class COMAdminCatalogObject
+    public class COMAdminCatalogObject : ICatalogObject
     {
         internal readonly Dictionary<string, object> Values = new Dictionary<string, object>();
         internal bool Changed;
+
+        public object this[string bstrPropName]
+        {
+            get { return get_Value(bstrPropName); }
+            set { set_Value(bstrPropName, value); }
+        }
+
+        public object Name { get { return get_Value("Name"); } }
 
         public object get_Value(string bstrPropName)
         {

@@ -5,6 +5,10 @@ using Xunit;
 
 namespace WelriVex.Tests
 {
+    /// <summary>
+    /// The web application's HTTP modules and request validator (registered in 002_Obrefen's
+    /// Web.config) acting on requests that Mono's ASP.NET runtime serves from a copy of the site.
+    /// </summary>
     public class ModuleTests : IDisposable
     {
         private readonly string site = Path.Combine(Path.GetTempPath(), "welrivex-" + Guid.NewGuid().ToString("N"));
@@ -15,22 +19,34 @@ namespace WelriVex.Tests
         }
 
         [Fact]
-        public void Probe()
+        public void ModulesDecodeTheQueryStringValidateRequestsAndReissueTheAntiForgeryCookie()
         {
             SiteHost host = SiteHost.Start(site);
-            SiteResponse r = host.Send("echo.aspx", "a=1");
-            File.WriteAllText("/tmp/probe1.txt", r.Status + "\n" + string.Join("\n", r.Headers.Select(h => h.Key + ": " + h.Value)) + "\n" + r.Body);
-            string encrypted = EncodeQueryStringModule.Encrypt("http://127.0.0.1/echo.aspx?id=5&name=printer");
-            r = host.Send("echo.aspx", encrypted.Substring(encrypted.IndexOf('?') + 1));
-            File.WriteAllText("/tmp/probe2.txt", encrypted + "\n" + r.Status + "\n" + r.Body);
-            r = host.Send("token.aspx", null);
-            File.WriteAllText("/tmp/probe3.txt", r.Status + "\n" + string.Join("\n", r.SetCookies) + "\n" + r.Body);
-            r = host.Send("echo.aspx", "q=%3Cscript%3Ealert(1)");
-            File.WriteAllText("/tmp/probe4.txt", r.Status + "\n" + r.Body.Substring(0, Math.Min(600, r.Body.Length)));
-            r = host.Send("box.aspx", null);
-            File.WriteAllText("/tmp/probe6.txt", r.Status + "\n" + r.Body);
-            r = host.Send("ApplicationError.aspx", null);
-            File.WriteAllText("/tmp/probe5.txt", r.Status + "\n" + string.Join("\n", r.Headers.Select(h => h.Key + ": " + h.Value)) + "\n" + r.Body);
+
+            // Query-string encoding: a link made by Encrypt reaches the page with its own query.
+            string link = EncodeQueryStringModule.Encrypt("http://127.0.0.1/echo.aspx?id=5&name=printer");
+            Assert.DoesNotContain("id=5", link);
+            SiteResponse page = host.Send("echo.aspx", link.Substring(link.IndexOf('?') + 1));
+            Assert.Equal(200, page.Status);
+            Assert.Contains("q:id=5;q:name=printer;", page.Body);
+
+            // Request validation: the application's validator refuses a spreadsheet formula.
+            SiteResponse formula = host.Send("echo.aspx", "cell=%3DSUM(A1)");
+            Assert.Equal(500, formula.Status);
+            Assert.Contains("HttpRequestValidationException", formula.Body);
+
+            // Anti-CSRF: a POST whose form token matches its cookie token gets the cookie back
+            // (escaped, HttpOnly); one with a foreign form token does not.
+            string[] tokens = host.Send("token.aspx", null).Body.Trim().Split('|');
+            string cookie = "__RequestVerificationToken_Lw__=" + tokens[0];
+            SiteResponse valid = host.Send("echo.aspx", null, "POST", cookie, "__RequestVerificationToken=" + tokens[1] + "&x=1");
+            Assert.Equal(200, valid.Status);
+            Assert.Contains("f:x=1;", valid.Body);
+            Assert.Contains(valid.SetCookies, c => c.StartsWith("__RequestVerificationToken_Lw__=" + Uri.EscapeDataString(tokens[0])) && c.Contains("HttpOnly"));
+
+            string[] otherTokens = host.Send("token.aspx", null).Body.Trim().Split('|');
+            SiteResponse forged = host.Send("echo.aspx", null, "POST", cookie, "__RequestVerificationToken=" + otherTokens[1] + "&x=1");
+            Assert.DoesNotContain(forged.SetCookies, c => c.StartsWith("__RequestVerificationToken_Lw__="));
         }
     }
 }

@@ -81,7 +81,7 @@ namespace WelriVex.Tests
         public override object InitializeLifetimeService() { return null; }
 
         /// <summary>
-        /// A copy of the site (002_Obrefen's pages and Web.config, the application's bin and the
+        /// A copy of the site (002_Obrefen's Web.config, the application's bin and the
         /// test pages) started by the ASP.NET hosting runtime.
         /// </summary>
         public static SiteHost Start(string site)
@@ -92,7 +92,6 @@ namespace WelriVex.Tests
             string app = Path.Combine(dir.FullName, "002_Obrefen");
 
             Directory.CreateDirectory(Path.Combine(site, "bin"));
-            foreach (string file in Directory.GetFiles(app, "*.aspx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
             File.Copy(Path.Combine(app, "Web.config"), Path.Combine(site, "Web.config"));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(Path.Combine(testBin, "site"))) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));

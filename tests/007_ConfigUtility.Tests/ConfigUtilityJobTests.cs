@@ -68,6 +68,28 @@ namespace Config_Utility.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(ChangeRunAccount), "rbtn_Local_Account", typeof(LocalRunPassword))]
+        [InlineData(typeof(ChangeRunAccount), "rbtn_Existing", typeof(SpecificRunAccount))]
+        [InlineData(typeof(ChangeDBAccount), "rbtn_Existing_Account", typeof(ExistingDBUser))]
+        [InlineData(typeof(ChangeDBAccount), "rbtn_New_Account", typeof(CreateDBAccount))]
+        public void TheAccountDialogs_OpenTheDialogOfTheChosenOption(Type first, string option, Type second)
+        {
+            using (BaseDialog dialog = (BaseDialog)Activator.CreateInstance(first))
+            using (ModalWatcher watcher = new ModalWatcher())
+            {
+                dialog.Show();
+                TestHost.Find<RadioButton>(dialog, option).Checked = true;
+
+                dialog.onOK(null, EventArgs.Empty);
+
+                Assert.Contains(watcher.Seen, f => f.GetType() == second);
+                // The follow-up dialog was cancelled, so the first one does not report OK.
+                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                dialog.Close();
+            }
+        }
+
         /// <summary>
         /// The backup and restore dialogs read the server's backup folder through SMO when they
         /// load; SMO's SQL client is Windows-only, so here they are built as the page's handlers

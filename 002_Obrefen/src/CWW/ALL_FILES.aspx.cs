@@ -6,27 +6,27 @@ namespace Obrefen.CWW
     public class addDirectory2 : CWWBasePage
     {
         protected MasterPageDevices MasterPage;
-        protected Sdi.WidgetsServerControls.StyledLabel displayMessage;
+        protected Gardetra.WidgetsServerControls.StyledLabel displayMessage;
         protected uc_UserCredentials m_userCredentials;
         protected System.Web.UI.WebControls.Table tblAddDirectory;
         protected System.Web.UI.WebControls.CustomValidator validIncludedDirectories;
         protected System.Web.UI.WebControls.TextBox txtManualDirectoryEntry;
         protected System.Web.UI.WebControls.CustomValidator validManualDirectoryEntry;
-        protected Sdi.WidgetsServerControls.StyledButton imageButtonManual;
+        protected Gardetra.WidgetsServerControls.StyledButton imageButtonManual;
         protected System.Web.UI.WebControls.CustomValidator validButtonManual;
         protected System.Web.UI.WebControls.ListBox lstIncludedDirectories;
         protected System.Web.UI.WebControls.CustomValidator validAvailableDirectories;
         protected System.Web.UI.WebControls.ListBox lstAvailableDirectories;
-        protected Sdi.WidgetsServerControls.StyledButton imageButtonAvailableAdd;
+        protected Gardetra.WidgetsServerControls.StyledButton imageButtonAvailableAdd;
         protected System.Web.UI.WebControls.CustomValidator validButtonAvailableAdd;
-        protected Sdi.WidgetsServerControls.StyledButton imageButtonIncludedDelete;
-        protected Sdi.WidgetsServerControls.BoundBox_Foot_Note note_ADQueryInProgressNote;
-        protected Sdi.WidgetsServerControls.ButtonContainer bcAddBack;
-        protected Sdi.WidgetsServerControls.StyledButton btnBack;
+        protected Gardetra.WidgetsServerControls.StyledButton imageButtonIncludedDelete;
+        protected Gardetra.WidgetsServerControls.BoundBox_Foot_Note note_ADQueryInProgressNote;
+        protected Gardetra.WidgetsServerControls.ButtonContainer bcAddBack;
+        protected Gardetra.WidgetsServerControls.StyledButton btnBack;
         protected System.Web.UI.WebControls.Table tblDeleteDirectory;
-        protected Sdi.WidgetsServerControls.StyledLabel labelDeleteMessage1;
-        protected Sdi.WidgetsServerControls.StyledButton btnConfirmDelete;
-        protected Sdi.WidgetsServerControls.StyledButton btnCancel;
+        protected Gardetra.WidgetsServerControls.StyledLabel labelDeleteMessage1;
+        protected Gardetra.WidgetsServerControls.StyledButton btnConfirmDelete;
+        protected Gardetra.WidgetsServerControls.StyledButton btnCancel;
 
         Discovery.IDiscovery m_objDisc;
         protected bool m_blDelete;

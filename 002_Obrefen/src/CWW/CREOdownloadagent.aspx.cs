@@ -24,8 +24,8 @@ namespace Obrefen.CWW
 		protected System.Web.UI.HtmlControls.HtmlInputHidden hid_location_exe;
 		protected System.Web.UI.HtmlControls.HtmlInputHidden hid_location_exe_64;
 		protected System.Web.UI.HtmlControls.HtmlInputHidden hid_return_to;
-		protected Sdi.WidgetsServerControls.StyledLabel ErrorReport;
-		protected Sdi.WidgetsServerControls.StyledButton DownloadBtn;
+		protected Gardetra.WidgetsServerControls.StyledLabel ErrorReport;
+		protected Gardetra.WidgetsServerControls.StyledButton DownloadBtn;
 		protected CustomValidator genericValidator;
 		protected CustomValidator genericValidator1;
 

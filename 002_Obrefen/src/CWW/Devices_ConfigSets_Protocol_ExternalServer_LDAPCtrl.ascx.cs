@@ -260,8 +260,8 @@ namespace Obrefen.CWW
             _RetrieveMappings.AddCtrlToCustomControl(_RetrieveMappingsButtonTable);
             _RetrieveMappings.IsEnabled = true;
             _RetrieveMappings.HideCheckBox = true;
-            _BtnRetrieveMappings.Type = Sdi.WidgetsServerControls.ButtonType.General;
-            _BtnRetrieveMappings.Action = Sdi.WidgetsServerControls.ButtonAction.Go;
+            _BtnRetrieveMappings.Type = Gardetra.WidgetsServerControls.ButtonType.General;
+            _BtnRetrieveMappings.Action = Gardetra.WidgetsServerControls.ButtonAction.Go;
             // The warning image starts with zero width.
             _RetrieveMappingsWarning.Width = Unit.Pixel(0);
         }

@@ -116,7 +116,7 @@ namespace Obrefen.CWW
 
             // bAllowNoneSelected lets the box post back with no groups selected. The rule of at
             // least one group is enforced in ValidateGroups instead.
-            dataFieldsControl.collapseType = Sdi.WidgetsServerControls.CollapseType.Invisible;
+            dataFieldsControl.collapseType = Gardetra.WidgetsServerControls.CollapseType.Invisible;
 
             dataFieldsControl.bAllowNoneSelected = true;
 

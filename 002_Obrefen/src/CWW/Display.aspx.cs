@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.WidgetsServerControls.FormServer;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 

@@ -14,70 +14,70 @@ namespace Obrefen.CWW
     public class Devices_ConfigSets_Protocol_ExternalServer_LDAPMultipleServerCtrl : CWWConfigSetBaseCtrl, System.Web.UI.INamingContainer
     {
         #region Widgets
-        public Sdi.WidgetsServerControls.BoundBox _boxLdap;
+        public Gardetra.WidgetsServerControls.BoundBox _boxLdap;
         #endregion
 
         #region Table Servers 1-8
         protected Table _tblLdapServers;
         protected Obrefen.CWW.Controls.ConfigSetItemCtrl _DdEnableSASLBindstoLDAP;
         protected Obrefen.CWW.Controls.ConfigSetItemCtrl _DdNumOfServer;
-        protected Sdi.WidgetsServerControls.BoundBox _boxPrimaryServer;
-        protected Sdi.WidgetsServerControls.BoundBox_Head _boxPrimaryServerHeader;
+        protected Gardetra.WidgetsServerControls.BoundBox _boxPrimaryServer;
+        protected Gardetra.WidgetsServerControls.BoundBox_Head _boxPrimaryServerHeader;
         protected Obrefen.CWW.Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl _LdapPrimaryServer;
         protected TableRow TableRow1;
         protected TableCell TableCell1;
         protected System.Web.UI.WebControls.Panel _panAlternateServer1;
-        protected Sdi.WidgetsServerControls.BoundBox _boxAlternateServer1;
-        protected Sdi.WidgetsServerControls.BoundBox_Head _boxAlternateServer1Header;
+        protected Gardetra.WidgetsServerControls.BoundBox _boxAlternateServer1;
+        protected Gardetra.WidgetsServerControls.BoundBox_Head _boxAlternateServer1Header;
         protected Obrefen.CWW.Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl _LdapAlternateServer1;
         protected TableRow TableRow2;
         protected TableCell TableCell2;
         protected System.Web.UI.WebControls.Panel _panAlternateServer2;
-        protected Sdi.WidgetsServerControls.BoundBox BoundBox1;
-        protected Sdi.WidgetsServerControls.BoundBox_Head _boxAlternateServer2Header;
-        protected Sdi.WidgetsServerControls.BoundBox_Body BoundBox_Body1;
+        protected Gardetra.WidgetsServerControls.BoundBox BoundBox1;
+        protected Gardetra.WidgetsServerControls.BoundBox_Head _boxAlternateServer2Header;
+        protected Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body1;
         protected Obrefen.CWW.Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl _LdapAlternateServer2;
         protected TableRow TableRow3;
         protected TableCell TableCell3;
         protected System.Web.UI.WebControls.Panel _panAlternateServer3;
-        protected Sdi.WidgetsServerControls.BoundBox BoundBox2;
-        protected Sdi.WidgetsServerControls.BoundBox_Head _boxAlternateServer3Header;
-        protected Sdi.WidgetsServerControls.BoundBox_Body BoundBox_Body2;
+        protected Gardetra.WidgetsServerControls.BoundBox BoundBox2;
+        protected Gardetra.WidgetsServerControls.BoundBox_Head _boxAlternateServer3Header;
+        protected Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body2;
         protected Obrefen.CWW.Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl _LdapAlternateServer3;
         protected TableRow TableRow4;
         protected TableCell TableCell4;
         protected System.Web.UI.WebControls.Panel _panAlternateServer4;
-        protected Sdi.WidgetsServerControls.BoundBox BoundBox3;
-        protected Sdi.WidgetsServerControls.BoundBox_Head _boxAlternateServer4Header;
-        protected Sdi.WidgetsServerControls.BoundBox_Body BoundBox_Body3;
+        protected Gardetra.WidgetsServerControls.BoundBox BoundBox3;
+        protected Gardetra.WidgetsServerControls.BoundBox_Head _boxAlternateServer4Header;
+        protected Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body3;
         protected Obrefen.CWW.Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl _LdapAlternateServer4;
         protected TableRow TableRow5;
         protected TableCell TableCell5;
         protected System.Web.UI.WebControls.Panel _panAlternateServer5;
-        protected Sdi.WidgetsServerControls.BoundBox BoundBox4;
-        protected Sdi.WidgetsServerControls.BoundBox_Head _boxAlternateServer5Header;
-        protected Sdi.WidgetsServerControls.BoundBox_Body BoundBox_Body4;
+        protected Gardetra.WidgetsServerControls.BoundBox BoundBox4;
+        protected Gardetra.WidgetsServerControls.BoundBox_Head _boxAlternateServer5Header;
+        protected Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body4;
         protected Obrefen.CWW.Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl _LdapAlternateServer5;
         protected TableRow TableRow6;
         protected TableCell TableCell6;
         protected System.Web.UI.WebControls.Panel _panAlternateServer6;
-        protected Sdi.WidgetsServerControls.BoundBox BoundBox5;
-        protected Sdi.WidgetsServerControls.BoundBox_Head _boxAlternateServer6Header;
-        protected Sdi.WidgetsServerControls.BoundBox_Body BoundBox_Body5;
+        protected Gardetra.WidgetsServerControls.BoundBox BoundBox5;
+        protected Gardetra.WidgetsServerControls.BoundBox_Head _boxAlternateServer6Header;
+        protected Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body5;
         protected Obrefen.CWW.Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl _LdapAlternateServer6;
         protected TableRow TableRow7;
         protected TableCell TableCell7;
         protected System.Web.UI.WebControls.Panel _panAlternateServer7;
-        protected Sdi.WidgetsServerControls.BoundBox BoundBox6;
-        protected Sdi.WidgetsServerControls.BoundBox_Head _boxAlternateServer7Header;
-        protected Sdi.WidgetsServerControls.BoundBox_Body BoundBox_Body6;
+        protected Gardetra.WidgetsServerControls.BoundBox BoundBox6;
+        protected Gardetra.WidgetsServerControls.BoundBox_Head _boxAlternateServer7Header;
+        protected Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body6;
         protected Obrefen.CWW.Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl _LdapAlternateServer7;
         protected TableRow TableRow8;
         protected TableCell TableCell8;
         protected System.Web.UI.WebControls.Panel _panAlternateServer8;
-        protected Sdi.WidgetsServerControls.BoundBox BoundBox7;
-        protected Sdi.WidgetsServerControls.BoundBox_Head _boxAlternateServer8Header;
-        protected Sdi.WidgetsServerControls.BoundBox_Body BoundBox_Body7;
+        protected Gardetra.WidgetsServerControls.BoundBox BoundBox7;
+        protected Gardetra.WidgetsServerControls.BoundBox_Head _boxAlternateServer8Header;
+        protected Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body7;
         protected Obrefen.CWW.Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl _LdapAlternateServer8;
         #endregion
 

@@ -27,10 +27,10 @@ namespace Obrefen.CWW
                 // Front Panel tab. Group ids 1, 2 and 3 map in order to the front panel, keyboard
                 // and display show/hide boxes.
                 case 1:
-                    ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)SubTabFrontPanel).Selected = true;
-                    ((Sdi.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxFrontPanel")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy; 
-                    ((Sdi.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxKeyBoard")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;                   
-                    ((Sdi.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxDisplayShowHide")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)SubTabFrontPanel).Selected = true;
+                    ((Gardetra.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxFrontPanel")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy; 
+                    ((Gardetra.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxKeyBoard")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;                   
+                    ((Gardetra.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxDisplayShowHide")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
                     // The search list is read from session on each call. The filter only reads it,
                     // so the stored collection is left as it was.
                     var searchCollection = SecurityCommon.GetFromSessionContainer<List<MimeZo.Models.TreeMenu>>(Session["searchCollection"]);
@@ -45,43 +45,43 @@ namespace Obrefen.CWW
                     // nothing, because Exists only asks whether one is present.
                     if (menuIdList.Exists(p => p.Equals(1)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxFrontPanel")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxFrontPanel")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxFrontPanel")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxFrontPanel")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuIdList.Exists(p => p.Equals(2)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxKeyBoard")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxKeyBoard")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxKeyBoard")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxKeyBoard")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuIdList.Exists(p => p.Equals(3)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxDisplayShowHide")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxDisplayShowHide")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxDisplayShowHide")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FrontPanelCtrl1.FindControl("boxDisplayShowHide")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     break;
                 // Time tab, which has a single panel. Group id 1 controls the time box.
                 case 2:
 
-                    ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)SubTabTime).Selected = true;
-                    ((Sdi.WidgetsServerControls.BoundBox)TimeCtrl1.FindControl("boxTime")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)SubTabTime).Selected = true;
+                    ((Gardetra.WidgetsServerControls.BoundBox)TimeCtrl1.FindControl("boxTime")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
                     // The list is filtered on ParentId 17, which pairs with sub-tab 2.
                     var menIdlList = SecurityCommon.GetFromSessionContainer<List<MimeZo.Models.TreeMenu>>(Session["searchCollection"]).Where(sCol => sCol.ParentId == 17).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (menIdlList.Exists(p => p.Equals(1)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)TimeCtrl1.FindControl("boxTime")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)TimeCtrl1.FindControl("boxTime")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)TimeCtrl1.FindControl("boxTime")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)TimeCtrl1.FindControl("boxTime")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     break;
 
@@ -89,80 +89,80 @@ namespace Obrefen.CWW
                 // links, secure print, hold all jobs and display network settings.
                 case 3:
 
-                    ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)SubTabFeatures).Selected = true;
-                    ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxGeneralPrintSettings")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxDriverLinks")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxSecureprint")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxHoldalljobs")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxDisplayNetworkSettings")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)SubTabFeatures).Selected = true;
+                    ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxGeneralPrintSettings")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxDriverLinks")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxSecureprint")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxHoldalljobs")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxDisplayNetworkSettings")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
                     // The list is filtered on ParentId 18, which pairs with sub-tab 3.
                     var menuLst = SecurityCommon.GetFromSessionContainer<List<MimeZo.Models.TreeMenu>>(Session["searchCollection"]).Where(sCol => sCol.ParentId == 18).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (menuLst.Exists(p => p.Equals(1)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxGeneralPrintSettings")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxGeneralPrintSettings")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxGeneralPrintSettings")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxGeneralPrintSettings")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuLst.Exists(p => p.Equals(2)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxDriverLinks")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxDriverLinks")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxDriverLinks")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("boxDriverLinks")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuLst.Exists(p => p.Equals(3)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxSecureprint")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxSecureprint")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxSecureprint")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxSecureprint")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuLst.Exists(p => p.Equals(4)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxHoldalljobs")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxHoldalljobs")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxHoldalljobs")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxHoldalljobs")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuLst.Exists(p => p.Equals(5)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxDisplayNetworkSettings")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxDisplayNetworkSettings")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxDisplayNetworkSettings")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureCtrl1.FindControl("BoundBoxDisplayNetworkSettings")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     break;
 
                 // Capabilities tab. Group id 1 maps to printer info and group id 2 maps to
                 // finishing.
                 case 4:
-                    ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)SubTabCapabilities).Selected = true;
-                    ((Sdi.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxPrinterInfo")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxFinishing")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)SubTabCapabilities).Selected = true;
+                    ((Gardetra.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxPrinterInfo")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxFinishing")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
 
                     // The list is filtered on ParentId 19, which pairs with sub-tab 4.
                     var menuList = SecurityCommon.GetFromSessionContainer<List<MimeZo.Models.TreeMenu>>(Session["searchCollection"]).Where(sCol => sCol.ParentId == 19).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (menuList.Exists(p => p.Equals(1)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxPrinterInfo")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxPrinterInfo")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxPrinterInfo")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxPrinterInfo")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuList.Exists(p => p.Equals(2)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxFinishing")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxFinishing")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxFinishing")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)CapabilityCtrl1.FindControl("boxFinishing")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     break;
 
@@ -170,9 +170,9 @@ namespace Obrefen.CWW
                 // searches only the current naming container, so the box must be reached through
                 // InternationalizationCtrl1 first.
                 case 5:
-                    ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNavMultinational).Selected = true;
-                    ((Sdi.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("InternationalizationCtrl1").FindControl("boxInternationalization")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("boxMultinational")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNavMultinational).Selected = true;
+                    ((Gardetra.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("InternationalizationCtrl1").FindControl("boxInternationalization")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("boxMultinational")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
 
                     // The list is filtered on ParentId 20, which pairs with sub-tab 5.
                     var lstMenu = SecurityCommon.GetFromSessionContainer<List<MimeZo.Models.TreeMenu>>(Session["searchCollection"]).Where(sCol => sCol.ParentId == 20).Select(sCol => sCol.SubTabGroupId).ToList();
@@ -181,63 +181,63 @@ namespace Obrefen.CWW
                     // box.
                     if (lstMenu.Exists(p => p.Equals(1)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("boxMultinational")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("boxMultinational")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("boxMultinational")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("boxMultinational")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (lstMenu.Exists(p => p.Equals(2)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("InternationalizationCtrl1").FindControl("boxInternationalization")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("InternationalizationCtrl1").FindControl("boxInternationalization")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("InternationalizationCtrl1").FindControl("boxInternationalization")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)MultinationalCtrl1.FindControl("InternationalizationCtrl1").FindControl("boxInternationalization")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     break;
 
                 // Energy Saver tab. Group ids 1 to 4 map in order to boxEnergySaver, BoundBox1,
                 // BoundBox3 and BoundBox4.
                 case 6:
-                    ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNavEnergySaver).Selected = true;
-                    ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("boxEnergySaver")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox1")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox3")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox4")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNavEnergySaver).Selected = true;
+                    ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("boxEnergySaver")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox1")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox3")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox4")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
                     // The list is filtered on ParentId 21, which pairs with sub-tab 6.
                     var menu = SecurityCommon.GetFromSessionContainer<List<MimeZo.Models.TreeMenu>>(Session["searchCollection"]).Where(sCol => sCol.ParentId == 21).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (menu.Exists(p => p.Equals(1)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("boxEnergySaver")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("boxEnergySaver")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("boxEnergySaver")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("boxEnergySaver")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menu.Exists(p => p.Equals(2)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox1")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox1")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox1")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox1")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menu.Exists(p => p.Equals(3)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox3")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox3")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox3")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox3")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menu.Exists(p => p.Equals(4)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox4")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox4")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox4")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)EnergySaverCtrl1.FindControl("BoundBox4")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     break;
 
@@ -245,17 +245,17 @@ namespace Obrefen.CWW
                 // inside FeatureInstallationKeyCtrl1, so it is a different control from the one in
                 // case 5.
                 case 7:
-                    ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNavFeatureInstallation).Selected = true;
-                    ((Sdi.WidgetsServerControls.BoundBox)FeatureInstallationKeyCtrl1.FindControl("boxMultinational")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNavFeatureInstallation).Selected = true;
+                    ((Gardetra.WidgetsServerControls.BoundBox)FeatureInstallationKeyCtrl1.FindControl("boxMultinational")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
                     // The list is filtered on ParentId 22, which pairs with sub-tab 7.
                     var lst = SecurityCommon.GetFromSessionContainer<List<MimeZo.Models.TreeMenu>>(Session["searchCollection"]).Where(sCol => sCol.ParentId == 22).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (lst.Exists(p => p.Equals(0)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureInstallationKeyCtrl1.FindControl("boxMultinational")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureInstallationKeyCtrl1.FindControl("boxMultinational")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)FeatureInstallationKeyCtrl1.FindControl("boxMultinational")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)FeatureInstallationKeyCtrl1.FindControl("boxMultinational")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     break;             
 
@@ -263,63 +263,63 @@ namespace Obrefen.CWW
                 // BoundBox1, BoundBox9, BoundBox8, boxSMTP and boxTrayConfirmation. The lookup ids
                 // are not in numeric order, so the group id decides which box a search hit opens.
                 case 8:
-                    ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNavPaperManagement).Selected = true;
-                    ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxPaperManagement")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox1")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox9")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox8")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxSMTP")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNavPaperManagement).Selected = true;
+                    ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxPaperManagement")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox1")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox9")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox8")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxSMTP")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
 
                     // The list is filtered on ParentId 23, which pairs with sub-tab 8.
                     var menuPaper = SecurityCommon.GetFromSessionContainer<List<MimeZo.Models.TreeMenu>>(Session["searchCollection"]).Where(sCol => sCol.ParentId == 23).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (menuPaper.Exists(p => p.Equals(1)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxPaperManagement")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxPaperManagement")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxPaperManagement")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxPaperManagement")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuPaper.Exists(p => p.Equals(2)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox1")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox1")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox1")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox1")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuPaper.Exists(p => p.Equals(3)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox9")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox9")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox9")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox9")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuPaper.Exists(p => p.Equals(4)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox8")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox8")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox8")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("BoundBox8")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuPaper.Exists(p => p.Equals(5)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"])) 
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxSMTP")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxSMTP")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxSMTP")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxSMTP")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     // The sixth group id controls boxTrayConfirmation.
                     if(menuPaper.Exists(p => p.Equals(6)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxTrayConfirmation")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxTrayConfirmation")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxTrayConfirmation")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)PaperManagementCtrl1.FindControl("boxTrayConfirmation")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     break;
                 // Alert notification tab. Group ids 1 to 6 map in order to the alert notification,
@@ -327,13 +327,13 @@ namespace Obrefen.CWW
                 // and sound, and SU e-mail notification boxes.
                 case 9:
 
-                    ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNavAlertNotification).Selected = true;
-                    ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxAlertNotification")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxDisplayLowTonerWarnings")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxScanDiskMemoryWarning")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxEMailNotification")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxStatusLEDAndSound")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
-                    ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxSUEmailNotification")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNavAlertNotification).Selected = true;
+                    ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxAlertNotification")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxDisplayLowTonerWarnings")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxScanDiskMemoryWarning")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxEMailNotification")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxStatusLEDAndSound")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxSUEmailNotification")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
 
                     
                     // The list is filtered on ParentId 24, which pairs with sub-tab 9.
@@ -341,68 +341,68 @@ namespace Obrefen.CWW
 
                     if (menuAlert.Exists(p => p.Equals(1)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxAlertNotification")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxAlertNotification")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxAlertNotification")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxAlertNotification")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuAlert.Exists(p => p.Equals(2)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxDisplayLowTonerWarnings")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxDisplayLowTonerWarnings")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxDisplayLowTonerWarnings")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxDisplayLowTonerWarnings")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuAlert.Exists(p => p.Equals(3)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxScanDiskMemoryWarning")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxScanDiskMemoryWarning")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxScanDiskMemoryWarning")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxScanDiskMemoryWarning")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuAlert.Exists(p => p.Equals(4)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxEMailNotification")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxEMailNotification")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxEMailNotification")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxEMailNotification")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuAlert.Exists(p => p.Equals(5)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxStatusLEDAndSound")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxStatusLEDAndSound")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxStatusLEDAndSound")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxStatusLEDAndSound")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     if (menuAlert.Exists(p => p.Equals(6)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxSUEmailNotification")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxSUEmailNotification")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxSUEmailNotification")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)AlertNotification1.FindControl("boxSUEmailNotification")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     break;
 
                 // Tenth sub-tab, which has one panel. Group id 1 controls the boxSmartEsolution
                 // box.
                 case (10):
-                    ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNav_SubTab3).Selected = true;
-                    ((Sdi.WidgetsServerControls.BoundBox)SmartESolutionsCtrl1.FindControl("boxSmartEsolution")).BoxType = Sdi.WidgetsServerControls.BoxSurroundType.Fancy;
+                    ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButtonSelectable)TabNav_SubTab3).Selected = true;
+                    ((Gardetra.WidgetsServerControls.BoundBox)SmartESolutionsCtrl1.FindControl("boxSmartEsolution")).BoxType = Gardetra.WidgetsServerControls.BoxSurroundType.Fancy;
                     // The list is filtered on ParentId 25, which pairs with sub-tab 10.
                     var lstsmatEsolution = SecurityCommon.GetFromSessionContainer<List<MimeZo.Models.TreeMenu>>(Session["searchCollection"]).Where(sCol => sCol.ParentId == 25).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (lstsmatEsolution.Exists(p => p.Equals(1)) || SecurityCommon.GetFromSessionContainer<Boolean>(Session["UnfoldPanel"]))
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)SmartESolutionsCtrl1.FindControl("boxSmartEsolution")).Type = Sdi.WidgetsServerControls.CollapseType.Expanded;
+                        ((Gardetra.WidgetsServerControls.BoundBox)SmartESolutionsCtrl1.FindControl("boxSmartEsolution")).Type = Gardetra.WidgetsServerControls.CollapseType.Expanded;
                     }
                     else
                     {
-                        ((Sdi.WidgetsServerControls.BoundBox)SmartESolutionsCtrl1.FindControl("boxSmartEsolution")).Type = Sdi.WidgetsServerControls.CollapseType.Collapsed;
+                        ((Gardetra.WidgetsServerControls.BoundBox)SmartESolutionsCtrl1.FindControl("boxSmartEsolution")).Type = Gardetra.WidgetsServerControls.CollapseType.Collapsed;
                     }
                     break;
                 default:

@@ -10,7 +10,6 @@ using SDIBoundBox_Body = Obrefen.Gardetra.WidgetsServerControls.BoundBox_Body;
 using SDIBoundBox_Foot = Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot;
 using SDIBoundBox_Foot_Note = Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot_Note;
 using SDIStyledLabel = Obrefen.Gardetra.WidgetsServerControls.StyledLabel;
-using SDITextBox = Obrefen.Gardetra.WidgetsServerControls.TextBox;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Asset;

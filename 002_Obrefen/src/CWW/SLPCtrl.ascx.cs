@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.WidgetsServerControls.TagLibrary.CustomControls;
 using Obrefen.Net.Utilities;
 using Obrefen.CWW.Controls;
 

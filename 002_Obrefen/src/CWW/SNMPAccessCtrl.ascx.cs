@@ -11,7 +11,7 @@ namespace Obrefen.CWW
     using CWWLib.ConfigurationSet.Security;
     using Controls;
     using Discovery.ConfigSet;
-    using Sdi.WidgetsServerControls;
+    using Gardetra.WidgetsServerControls;
 
     /// <summary>
     /// User Control class for the SNMP access control

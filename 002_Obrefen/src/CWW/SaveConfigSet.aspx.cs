@@ -9,7 +9,7 @@ namespace Obrefen.CWW
     public class Devices_ConfigSets_SaveConfigSet : CWWBasePage
     {
         protected MasterPageTitleMainFrameCS MasterPage;
-        protected Sdi.WidgetsServerControls.StyledLabel _Header;
+        protected Gardetra.WidgetsServerControls.StyledLabel _Header;
         protected Devices_ConfigSets_SaveConfigSetCtrl SaveConfigSetCtrl1;
         protected void Page_Load(object sender, EventArgs e)
         {

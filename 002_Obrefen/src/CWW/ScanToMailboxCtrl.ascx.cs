@@ -282,7 +282,7 @@ namespace Obrefen.CWW
                     // selections.
                     _CleanupTimeTable.Visible = false;
                     StyledLabel labelStr = new StyledLabel();
-                    labelStr.Type = Sdi.WidgetsServerControls.LabelType.Type8;
+                    labelStr.Type = Gardetra.WidgetsServerControls.LabelType.Type8;
                     if (_RdoCleanupTime.SelectedValue == "0") // Daily
                     {
                         labelStr.Text = SecurityCommon.DecodeHTML(getString("SDE_DAILY") + "&nbsp;" + getString("SDE_AT") + "&nbsp;" + SmartConfigSet.SmartScanService.ScanToMailbox.FolderFilesCleanupTimeDailyValue.ToString("hh:mm tt").ToUpper());

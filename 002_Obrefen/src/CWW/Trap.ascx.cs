@@ -58,7 +58,7 @@ namespace Obrefen.CWW
                 if (this.ModeType == Controls.ModeType.DeviceEdit)
                 {
                     _RdoTrapAction.Items.Add(new ListItem(getString("SDE_CLEAR_SELECTED_TRAPS") + "<sup>[1]</sup>", 2.ToString()));
-                    BoundBox_Foot1.Controls.Add(new Sdi.WidgetsServerControls.BoundBox_Foot_Note("[1] " + getString("SDE_CLEARING_SELECTED_TRAPS")));
+                    BoundBox_Foot1.Controls.Add(new Gardetra.WidgetsServerControls.BoundBox_Foot_Note("[1] " + getString("SDE_CLEARING_SELECTED_TRAPS")));
                 }
                 // These labels are resource keys. OnPreRender translates them together with the
                 // first item.
@@ -158,8 +158,8 @@ namespace Obrefen.CWW
                 // Translate protocol
                 ADDRESSTYPE trapclientaddtype = ((TrapClientInformation)e.Row.DataItem).TrapClientAddType;
 
-                Sdi.WidgetsServerControls.StyledLabel lblTraps = (Sdi.WidgetsServerControls.StyledLabel)e.Row.FindControl("_LblTraps");
-                Sdi.WidgetsServerControls.StyledLabel lblProtocol = (Sdi.WidgetsServerControls.StyledLabel)e.Row.FindControl("_LblProtocol");
+                Gardetra.WidgetsServerControls.StyledLabel lblTraps = (Gardetra.WidgetsServerControls.StyledLabel)e.Row.FindControl("_LblTraps");
+                Gardetra.WidgetsServerControls.StyledLabel lblProtocol = (Gardetra.WidgetsServerControls.StyledLabel)e.Row.FindControl("_LblProtocol");
 
                 lblTraps.Text = Common.getTrapsTypeString(traptype, traptype_manuftype, LangObject, LangID);
                 lblProtocol.Text = Common.getTrapsProtocolString(trapclientaddtype, LangObject, LangID);

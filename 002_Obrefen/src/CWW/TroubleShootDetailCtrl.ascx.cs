@@ -29,9 +29,9 @@ using Obrefen.DotNetLib.Net;
 	{
 		#region Declarations
         protected System.Web.UI.WebControls.Table Table5;
-        protected Sdi.WidgetsServerControls.StyledLabel StyledLabel2;
-        protected Sdi.WidgetsServerControls.StyledLabel slPrinterNameTitle;
-        protected Sdi.WidgetsServerControls.StyledLabel slPrinterModelTitle;
+        protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel2;
+        protected Gardetra.WidgetsServerControls.StyledLabel slPrinterNameTitle;
+        protected Gardetra.WidgetsServerControls.StyledLabel slPrinterModelTitle;
         protected System.Web.UI.WebControls.TextBox historyBackValue;
         private const string phaserSmartPage = "/obrefen_upr_tech_post";
         private string phaserSmartLink = "http://";
@@ -51,10 +51,10 @@ using Obrefen.DotNetLib.Net;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledButton_SubMenuItem auditLogDownload;
         protected System.Web.UI.WebControls.Table Table1;
         protected System.Web.UI.WebControls.Table Table2;
-        protected Sdi.WidgetsServerControls.StyledLabel devPingResultLabel;
-        protected Sdi.WidgetsServerControls.StyledLabel devStatusLabel;
-        protected Sdi.WidgetsServerControls.StyledLabel StyledLabel1;
-        protected Sdi.WidgetsServerControls.StyledLabel extendedWarningsLabel;
+        protected Gardetra.WidgetsServerControls.StyledLabel devPingResultLabel;
+        protected Gardetra.WidgetsServerControls.StyledLabel devStatusLabel;
+        protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel1;
+        protected Gardetra.WidgetsServerControls.StyledLabel extendedWarningsLabel;
         protected System.Web.UI.WebControls.Table Table3;
         protected System.Web.UI.WebControls.TableRow rowNoAlerts;
         protected System.Web.UI.WebControls.Image Image1;
@@ -139,8 +139,8 @@ using Obrefen.DotNetLib.Net;
                 // the download buttons stay disabled until the client callback enables them.
                 Page.ClientScript.RegisterStartupScript(this.GetType(), "LogDownloadSupported", cbReference, true);
 
-                ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButton)downloadDiagLogs).Enabled = false;
-                ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButton)downloadAuditLog).Enabled = false;
+                ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButton)downloadDiagLogs).Enabled = false;
+                ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButton)downloadAuditLog).Enabled = false;
             }
             else
             {

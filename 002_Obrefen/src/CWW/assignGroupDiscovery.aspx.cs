@@ -23,10 +23,10 @@ namespace Obrefen.CWW {
             "~/Administration/Discovery/assignGroupDiscovery.aspx?methodID={0}";
 
         protected MasterPageTitleMainFrame MasterPage;
-        protected Sdi.WidgetsServerControls.BoundBox assignGroupFileSection;
+        protected Gardetra.WidgetsServerControls.BoundBox assignGroupFileSection;
         protected FileUpload importFile;
         protected CustomValidator importFileValidator;
-        protected Sdi.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note1;
+        protected Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note1;
         protected HtmlTableRow tr8;
         protected HtmlGenericControl Span7;
         protected HtmlTableRow tr9;
@@ -59,16 +59,16 @@ namespace Obrefen.CWW {
         protected HtmlGenericControl Li3;
         protected HtmlGenericControl Li4;
         protected HtmlGenericControl Li5;
-        protected Sdi.WidgetsServerControls.StyledButton btnAssignGroupsSide;
-        protected Sdi.WidgetsServerControls.BoundBox boxProgress;
+        protected Gardetra.WidgetsServerControls.StyledButton btnAssignGroupsSide;
+        protected Gardetra.WidgetsServerControls.BoundBox boxProgress;
         protected Image displayImage;
-        protected Sdi.WidgetsServerControls.StyledLabel displayLabel;
-        protected Sdi.WidgetsServerControls.ButtonContainer Buttons;
-        protected Sdi.WidgetsServerControls.StyledButton btnSave;
-        protected Sdi.WidgetsServerControls.StyledButton btnCancel;
-        protected Sdi.WidgetsServerControls.BoundBox resultsSection;
-        protected Sdi.WidgetsServerControls.ButtonContainer ButtonContainer1;
-        protected Sdi.WidgetsServerControls.StyledButton StyledButton2;
+        protected Gardetra.WidgetsServerControls.StyledLabel displayLabel;
+        protected Gardetra.WidgetsServerControls.ButtonContainer Buttons;
+        protected Gardetra.WidgetsServerControls.StyledButton btnSave;
+        protected Gardetra.WidgetsServerControls.StyledButton btnCancel;
+        protected Gardetra.WidgetsServerControls.BoundBox resultsSection;
+        protected Gardetra.WidgetsServerControls.ButtonContainer ButtonContainer1;
+        protected Gardetra.WidgetsServerControls.StyledButton StyledButton2;
 
         private bool mergeImportData = true;
 

@@ -23,10 +23,10 @@ namespace Obrefen.CWW
 	{
         #region Variable Declarations
         protected MasterPageTitleMainFrame MasterPage;
-        protected Sdi.WidgetsServerControls.StyledLabel pageInfo;
+        protected Gardetra.WidgetsServerControls.StyledLabel pageInfo;
         protected uc_userPass uc_userPass;
         protected TableControl printerList;
-        protected Sdi.WidgetsServerControls.StyledButton continueButton;
+        protected Gardetra.WidgetsServerControls.StyledButton continueButton;
         protected CustomValidator noSelectedPrinter;
         #endregion
 

@@ -26,16 +26,16 @@ namespace Obrefen.CWW
 		protected System.Web.UI.HtmlControls.HtmlInputHidden saveValue;
 
 		// Currency Symbol Box
-		protected Sdi.WidgetsServerControls.BoundBox _CurrencySymbolBox;
-		protected Sdi.WidgetsServerControls.BoundBox_Head BoundBox_Head2;
-		protected Sdi.WidgetsServerControls.BoundBox_Body BoundBox_Body2;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel5;
+		protected Gardetra.WidgetsServerControls.BoundBox _CurrencySymbolBox;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head BoundBox_Head2;
+		protected Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body2;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel5;
 		protected TextBox _TxtSymbol;
 
 		// Debug and Help client machines
-		protected Sdi.WidgetsServerControls.BoundBox Boundbox1;
-		protected Sdi.WidgetsServerControls.BoundBox_Head Boundbox_head1;
-		protected Sdi.WidgetsServerControls.BoundBox_Body Boundbox_body1;
+		protected Gardetra.WidgetsServerControls.BoundBox Boundbox1;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head Boundbox_head1;
+		protected Gardetra.WidgetsServerControls.BoundBox_Body Boundbox_body1;
 		protected Table Table1;
 		protected RadioButton radioDetailsEvery;
 		protected StyledLabel Styledlabel2;
@@ -43,77 +43,77 @@ namespace Obrefen.CWW
 		protected DropDownList ddlDetailsMinutes;
 
 		// Customer View
-		protected Sdi.WidgetsServerControls.BoundBox customerViewBoundBox;
-		protected Sdi.WidgetsServerControls.BoundBox_Head Boundbox_head3;
-		protected Sdi.WidgetsServerControls.BoundBox_Body Boundbox_body3;
-		protected Sdi.WidgetsServerControls.StyledHyperLink customerViewLink;
+		protected Gardetra.WidgetsServerControls.BoundBox customerViewBoundBox;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head Boundbox_head3;
+		protected Gardetra.WidgetsServerControls.BoundBox_Body Boundbox_body3;
+		protected Gardetra.WidgetsServerControls.StyledHyperLink customerViewLink;
 
-		protected Sdi.WidgetsServerControls.StyledLabel LblDisplayUnmanaged;
+		protected Gardetra.WidgetsServerControls.StyledLabel LblDisplayUnmanaged;
 		protected CheckBox _ChkCustomerViewDisplayUnmanaged;
 
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel6;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel6;
 		protected CheckBox _ChkCustomerViewUpgradePrinters;
 
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel7;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel7;
 		protected CheckBox _ChkCustomerViewTroubleshootPrinters;
 
 		//Group Level Permission
-		protected Sdi.WidgetsServerControls.BoundBox groupLevelPermissionBoundBox;
-		protected Sdi.WidgetsServerControls.BoundBox_Head groupLevelPermissionHead;
-		protected Sdi.WidgetsServerControls.BoundBox_Body groupLevelPermissionBody;
-		protected Sdi.WidgetsServerControls.StyledLabel slableGroupLevelPermission;
+		protected Gardetra.WidgetsServerControls.BoundBox groupLevelPermissionBoundBox;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head groupLevelPermissionHead;
+		protected Gardetra.WidgetsServerControls.BoundBox_Body groupLevelPermissionBody;
+		protected Gardetra.WidgetsServerControls.StyledLabel slableGroupLevelPermission;
 		protected CheckBox _chkGroupLevelPermission;
 		
 		//Cloning
 		protected CheckBox checkClone;
 
-		protected Sdi.WidgetsServerControls.StyledLabel lblUpgradeAndroidTablet;
+		protected Gardetra.WidgetsServerControls.StyledLabel lblUpgradeAndroidTablet;
 		protected CheckBox checkUpgradeAndroidTablet;
 
 		//Firmware Assessment Enabled flag
-		protected Sdi.WidgetsServerControls.BoundBox FirmwareAssessmentWindow;
-		protected Sdi.WidgetsServerControls.BoundBox_Head FirmwareAssessmentHead;
+		protected Gardetra.WidgetsServerControls.BoundBox FirmwareAssessmentWindow;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head FirmwareAssessmentHead;
 		protected CheckBox _FirmwareAssessmentCheckbox;
 		protected DropDownList _DdFirmwareAssessmentStartTimeHour;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel20;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel20;
 		protected DropDownList _DdFirmwareAssessmentStartTimeMinute;
 
 		//Firmware Upgrade Window Enabled flag
-		protected Sdi.WidgetsServerControls.BoundBox_Head FirmwareUpgradeHead;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head FirmwareUpgradeHead;
 		protected CheckBox _FirmwareUpgradeCheckbox;
 		protected DropDownList _DdStartTimeHour;
-		protected Sdi.WidgetsServerControls.StyledLabel _LblStartTimeColon;
+		protected Gardetra.WidgetsServerControls.StyledLabel _LblStartTimeColon;
 		protected DropDownList _DdStartTimeMinute;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel18;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel18;
 		protected DropDownList _DdEndTimeHour;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel19;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel19;
 		protected DropDownList _DdEndTimeMinute;
 		
 		//Firmware
 		protected CustomValidator firmwareInvalidField;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel9;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel9;
 		protected CWWTextBox firmwareTextBox;
 		protected CustomValidator CustomValidator2;
 
 		//Spokes
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel10;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel16;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel10;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel16;
 		protected CWWTextBox maxSpokesTextBox;
 		protected CustomValidator maxSpokesValidator;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel17;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel17;
 
 		//Device Password Check History Limit
-		protected Sdi.WidgetsServerControls.BoundBox_Head BoundBox_Head4;
-		protected Sdi.WidgetsServerControls.StyledLabel passLabel;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head BoundBox_Head4;
+		protected Gardetra.WidgetsServerControls.StyledLabel passLabel;
 		protected CWWTextBox passBox;
 		protected CustomValidator passBoxValidator;
-		protected Sdi.WidgetsServerControls.StyledLabel passInfo;
+		protected Gardetra.WidgetsServerControls.StyledLabel passInfo;
 
 		//Device List Icon Section
 		protected RadioButton device_default_icon_radio;
 		protected RadioButton specified_icon_radio;
-		protected Sdi.WidgetsServerControls.BoundBox boxRadioButtons;
-		protected Sdi.WidgetsServerControls.StyledButton restore_button;
+		protected Gardetra.WidgetsServerControls.BoundBox boxRadioButtons;
+		protected Gardetra.WidgetsServerControls.StyledButton restore_button;
 
 		protected RadioButton no_response_error;
 		protected RadioButton no_response_warn;
@@ -142,7 +142,7 @@ namespace Obrefen.CWW
 		protected RadioButton door_open_error;
 		protected RadioButton door_open_warn;
 		protected RadioButton door_open_ok;
-		protected Sdi.WidgetsServerControls.StyledLabel slIntervReq;
+		protected Gardetra.WidgetsServerControls.StyledLabel slIntervReq;
 		protected RadioButton service_error;
 		protected RadioButton service_warn;
 		protected RadioButton service_ok;
@@ -157,11 +157,11 @@ namespace Obrefen.CWW
 		protected RadioButton offline_error;
 		protected RadioButton offline_warn;
 		protected RadioButton offline_ok;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel3;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel3;
 		protected RadioButton offline_only_error;
 		protected RadioButton offline_only_warn;
 		protected RadioButton offline_only_ok;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel4;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel4;
 		protected RadioButton offline_intervention_error;
 		protected RadioButton offline_intervention_warn;
 		protected RadioButton offline_intervention_ok;
@@ -232,23 +232,23 @@ namespace Obrefen.CWW
 		protected RadioButton radPagePuntWarning;
 		protected RadioButton radPagePuntOkay;
 
-		protected Sdi.WidgetsServerControls.BoundBox_Foot_Note noteSupportedItems;
+		protected Gardetra.WidgetsServerControls.BoundBox_Foot_Note noteSupportedItems;
 
 		//Icon Status Section
-		protected Sdi.WidgetsServerControls.StyledButton restoreOrderButton;
+		protected Gardetra.WidgetsServerControls.StyledButton restoreOrderButton;
 		protected ListBox StatusList;
 
 		//Custom Fields
-		protected Sdi.WidgetsServerControls.BoundBox_Head headCustom_1;
-		protected Sdi.WidgetsServerControls.StyledButton clear_button1;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head headCustom_1;
+		protected Gardetra.WidgetsServerControls.StyledButton clear_button1;
 		protected CheckBox custom1_enable_checkbox;
 		protected TextBox customfield1_name_textbox;
 		protected CheckBox customfield1_filter_checkbox;
 		protected CheckBox customfield1_unique_checkbox;
 		protected CustomValidator invalidFields1;
 
-		protected Sdi.WidgetsServerControls.BoundBox_Head headCustom_2;
-		protected Sdi.WidgetsServerControls.StyledButton clear_button2;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head headCustom_2;
+		protected Gardetra.WidgetsServerControls.StyledButton clear_button2;
 		protected Table tblCustom;
 		protected CheckBox custom2_enable_checkbox;
 		protected TextBox customfield2_name_textbox;
@@ -256,25 +256,25 @@ namespace Obrefen.CWW
 		protected CheckBox customfield2_unique_checkbox;
 		protected CustomValidator invalidFields2;
 
-		protected Sdi.WidgetsServerControls.BoundBox_Head headCustom_3;
-		protected Sdi.WidgetsServerControls.StyledButton clear_button3;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head headCustom_3;
+		protected Gardetra.WidgetsServerControls.StyledButton clear_button3;
 		protected CheckBox custom3_enable_checkbox;
 		protected TextBox customfield3_name_textbox;
 		protected CheckBox customfield3_filter_checkbox;
 		protected CheckBox customfield3_unique_checkbox;
 		protected CustomValidator invalidFields3;
 
-		protected Sdi.WidgetsServerControls.BoundBox_Head headCustom_4;
-		protected Sdi.WidgetsServerControls.StyledButton clear_button4;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head headCustom_4;
+		protected Gardetra.WidgetsServerControls.StyledButton clear_button4;
 		protected CheckBox custom4_enable_checkbox;
 		protected TextBox customfield4_name_textbox;
 		protected CheckBox customfield4_filter_checkbox;
 		protected CheckBox customfield4_unique_checkbox;
 		protected CustomValidator invalidFields4;
 
-		protected Sdi.WidgetsServerControls.BoundBox_Head headCustom_5;
-		protected Sdi.WidgetsServerControls.StyledButton clear_button5;
-		protected Sdi.WidgetsServerControls.StyledLabel Styledlabel1;
+		protected Gardetra.WidgetsServerControls.BoundBox_Head headCustom_5;
+		protected Gardetra.WidgetsServerControls.StyledButton clear_button5;
+		protected Gardetra.WidgetsServerControls.StyledLabel Styledlabel1;
 		protected CheckBox custom5_enable_checkbox;
 		protected TextBox customfield5_name_textbox;
 		protected CheckBox customfield5_filter_checkbox;
@@ -284,28 +284,28 @@ namespace Obrefen.CWW
 		/// <summary>
 		/// Audit Policy Expiration controls
 		/// </summary>
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel8;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel8;
 		protected CWWTextBox _PolicyDuration;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel11;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel11;
 
 		/// <summary>
 		/// Firmware File Transfer Rate controls
 		/// </summary>
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel12;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel12;
 		protected CWWTextBox _FirmwareFileTransfer;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel13;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel13;
 
 		/// <summary>
 		/// Password Management Policy Expiration controls
 		/// </summary>
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel14;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel14;
 		protected CWWTextBox _PswdPolicyDuration;
-		protected Sdi.WidgetsServerControls.StyledLabel StyledLabel15;
+		protected Gardetra.WidgetsServerControls.StyledLabel StyledLabel15;
 
-		protected Sdi.WidgetsServerControls.StyledButton save_button;
+		protected Gardetra.WidgetsServerControls.StyledButton save_button;
 		protected CustomValidator invalidFields;
-		protected Sdi.WidgetsServerControls.StyledButton apply_button;
-		protected Sdi.WidgetsServerControls.StyledButton cancel_button;
+		protected Gardetra.WidgetsServerControls.StyledButton apply_button;
+		protected Gardetra.WidgetsServerControls.StyledButton cancel_button;
 
 		/// <summary>
 		/// These three values are captured from the global settings on the first, non-postback load
@@ -738,7 +738,7 @@ namespace Obrefen.CWW
 
 			// Collapse the custom icon mapping section if using the default icon mapping.
 			if(bUseDefaultIconMapping == true)
-					boxRadioButtons.Type = Sdi.WidgetsServerControls.CollapseType.Hide;
+					boxRadioButtons.Type = Gardetra.WidgetsServerControls.CollapseType.Hide;
 
 			// Set the password history device limit on the textbox.
 			passBox.Text = Convert.ToString(GS.gs_DevicePasswordHistoryCheckLimit);
@@ -2438,7 +2438,7 @@ namespace Obrefen.CWW
 		/// <param name="e"></param>
 		private void OnBoundBoxErrorPreRender(Object sender, EventArgs e) 
 		{
-			Sdi.WidgetsServerControls.BoundBox_Head boundBoxOnPreRender = sender as Sdi.WidgetsServerControls.BoundBox_Head;
+			Gardetra.WidgetsServerControls.BoundBox_Head boundBoxOnPreRender = sender as Gardetra.WidgetsServerControls.BoundBox_Head;
 
 			if(boundBoxOnPreRender != null)
 			{

@@ -23,15 +23,15 @@ namespace Obrefen.CWW
 /// </summary>
 public class Devices_ConfigSets_Asset_BillingMeterCtrl : CWWConfigSetBaseCtrl
 {
-    protected Sdi.WidgetsServerControls.BoundBox BoundBox1;
-    protected Sdi.WidgetsServerControls.BoundBox_Head BoundBox_Head1;
-    protected Sdi.WidgetsServerControls.BoundBox_Body BoundBox_Body1;
+    protected Gardetra.WidgetsServerControls.BoundBox BoundBox1;
+    protected Gardetra.WidgetsServerControls.BoundBox_Head BoundBox_Head1;
+    protected Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body1;
     protected DataList _BillingMetersDataList;
-    protected Sdi.WidgetsServerControls.BoundBox_Foot BoundBox_Foot1;
-    protected Sdi.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note1;
-    protected Sdi.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note2;
-    protected Sdi.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note3;
-    protected Sdi.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note4;
+    protected Gardetra.WidgetsServerControls.BoundBox_Foot BoundBox_Foot1;
+    protected Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note1;
+    protected Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note2;
+    protected Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note3;
+    protected Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note4;
 
     protected override void OnInit(EventArgs e)
     {
@@ -77,12 +77,12 @@ public class Devices_ConfigSets_Asset_BillingMeterCtrl : CWWConfigSetBaseCtrl
 
                     if (counter.CounterTotalType == UsageCounter.TotalType.MAIN_TYPE)
                     {
-                        cscr.LabelType = Sdi.WidgetsServerControls.LabelType.badLabel;
+                        cscr.LabelType = Gardetra.WidgetsServerControls.LabelType.badLabel;
                     }
                     else
                     {
                         cscr.Indent = true;
-                        cscr.LabelType = Sdi.WidgetsServerControls.LabelType.namevalueLabel;
+                        cscr.LabelType = Gardetra.WidgetsServerControls.LabelType.namevalueLabel;
                         if (counter.CounterTotalType == UsageCounter.TotalType.TOTAL_TYPE)
                         {
                             cscr.IndentCount = 2;
@@ -125,7 +125,7 @@ public class Devices_ConfigSets_Asset_BillingMeterCtrl : CWWConfigSetBaseCtrl
                             if (ModeType == ModeType.DeviceEdit)
                             {
                                 Obrefen.Gardetra.WidgetsServerControls.StyledLabel _slComment = new Obrefen.Gardetra.WidgetsServerControls.StyledLabel("SDE_ENTERED_ABOVE");
-                                _slComment.Type = Sdi.WidgetsServerControls.LabelType.namevalueLabel;
+                                _slComment.Type = Gardetra.WidgetsServerControls.LabelType.namevalueLabel;
                                 cscr.ControlType = ControlType.CustomControl;
                                 cscr.ControlHint = "";
                                 cscr.AddCtrlToCustomControl(_slComment);

@@ -16,10 +16,10 @@ namespace Obrefen.CWW
     {
         protected MasterPageTitleMainFrame MasterPage;
         protected Label selectedPrinterList;
-        protected Sdi.WidgetsServerControls.StyledLabel labelQueueEnumerationStatus;
+        protected Gardetra.WidgetsServerControls.StyledLabel labelQueueEnumerationStatus;
         protected uc_actions_generic uc_actions_generic1;
-        protected Sdi.WidgetsServerControls.StyledLabel slComment;
-        protected Sdi.WidgetsServerControls.StyledLabel label_server_status;
+        protected Gardetra.WidgetsServerControls.StyledLabel slComment;
+        protected Gardetra.WidgetsServerControls.StyledLabel label_server_status;
         protected TableControl JITQueuesAndPrintersList;
 
         public displayComputer()

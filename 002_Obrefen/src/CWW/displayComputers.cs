@@ -18,10 +18,10 @@ namespace Obrefen.CWW
 	{
         protected MasterPageCollapseTitleMainFrame MasterPage;
         protected uc_actions_generic uc_actions1;
-        protected Sdi.WidgetsServerControls.Spacer Spacer1;
-        protected Sdi.WidgetsServerControls.Subsection sectionComment;
-        protected Sdi.WidgetsServerControls.StyledLabel slComment;
-        protected Sdi.WidgetsServerControls.StyledLabel permissionWarn;
+        protected Gardetra.WidgetsServerControls.Spacer Spacer1;
+        protected Gardetra.WidgetsServerControls.Subsection sectionComment;
+        protected Gardetra.WidgetsServerControls.StyledLabel slComment;
+        protected Gardetra.WidgetsServerControls.StyledLabel permissionWarn;
         protected TableControl computersList;
 
         public string SelectedItems

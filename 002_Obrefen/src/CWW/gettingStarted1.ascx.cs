@@ -19,7 +19,7 @@ namespace Obrefen.CWW
 
         protected string _strNextUrlKey = "strNextUrl";
 
-        protected Sdi.WidgetsServerControls.StyledLabel WelcomeNote;
+        protected Gardetra.WidgetsServerControls.StyledLabel WelcomeNote;
 
 
         protected void Page_Load(object sender, System.EventArgs e)

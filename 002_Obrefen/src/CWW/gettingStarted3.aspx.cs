@@ -15,7 +15,7 @@ namespace Obrefen.CWW
     {
 
         protected MasterPageGettingStarted masterPage;
-        protected Sdi.WidgetsServerControls.StyledLabel OutgoingEmailSpecify;
+        protected Gardetra.WidgetsServerControls.StyledLabel OutgoingEmailSpecify;
         protected emailServer emailServer; // set by ascx file;
 
 

@@ -14,7 +14,7 @@ namespace Obrefen.CWW
     {
 
         protected MasterPageGettingStarted masterPage;
-        protected Sdi.WidgetsServerControls.StyledLabel lblNeededBy;
+        protected Gardetra.WidgetsServerControls.StyledLabel lblNeededBy;
 
         protected proxyServer proxyServer;  // set by ascx file;
 

@@ -22,7 +22,7 @@ namespace Obrefen.CWW
 	{
 		#region Download
 		// Control Declarations
-		protected Obrefen.Gardetra.WidgetsServerControls.MasterPageTitleMainFrame MasterPage;
+		protected Obrefen.CWW.MasterPageTitleMainFrame MasterPage;
 		// Hidden Box Declarations
 		protected HtmlInputHidden HiddenPrinterIDList;
 		protected HtmlInputHidden HiddenQueueNames;

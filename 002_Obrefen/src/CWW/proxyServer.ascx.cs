@@ -90,7 +90,7 @@ namespace Obrefen.CWW
         protected void Page_Load(object sender, EventArgs e)
         {
             if (m_noCollapse)
-                boxMain.Type = Sdi.WidgetsServerControls.CollapseType.none;
+                boxMain.Type = Gardetra.WidgetsServerControls.CollapseType.none;
 
             if (!Page.IsPostBack)
             {

@@ -1585,7 +1585,7 @@ namespace Obrefen.CWW
 			if (m_startHidden)
 			{
 				// When StartHidden is set, the box is rendered collapsed and locked.
-				this.boxMain.Type = Sdi.WidgetsServerControls.CollapseType.CollapsedLocked;
+				this.boxMain.Type = Gardetra.WidgetsServerControls.CollapseType.CollapsedLocked;
 			}
 
 		}	//end method setControlValues

@@ -14,13 +14,13 @@ namespace Obrefen.CWW
     {
 
         protected MasterPageTitleMainFrame MasterPage;
-        protected Sdi.WidgetsServerControls.StyledLabel selectedPrinterList;
+        protected Gardetra.WidgetsServerControls.StyledLabel selectedPrinterList;
         protected TableControl printerList;
 
-        protected Sdi.WidgetsServerControls.StyledButton continueButton;
+        protected Gardetra.WidgetsServerControls.StyledButton continueButton;
         protected CustomValidator noSelectedPrinter;
 
-        protected Sdi.WidgetsServerControls.StyledButton cancelButton;
+        protected Gardetra.WidgetsServerControls.StyledButton cancelButton;
 
         public string selectedPrinters
         {

@@ -27,7 +27,7 @@ namespace Obrefen.VELVELIN
    public class EditCustomerGroup : Obrefen.VELVELIN.VELVELINBasePage
     {
         protected MasterPageAdmin MasterPage;
-        protected Sdi.WidgetsServerControls.TopNavPanel EditCustomerGroupTabs;
+        protected Gardetra.WidgetsServerControls.TopNavPanel EditCustomerGroupTabs;
         protected System.Web.UI.WebControls.TableCell detailsTab;
         protected CustomerGroupDetailsTabPage detailsPage;
         protected System.Web.UI.WebControls.TableCell customersTab;
@@ -81,7 +81,7 @@ namespace Obrefen.VELVELIN
                 // Tab switching happens on the client; on postback the active tab is found again
                 // from SelectedItemId in SetCurrentTabPage.
                 m_TabButtons[nIndex] = new TopNavPanel_Item(m_TabButtonLabels[nIndex]);
-                m_TabButtons[nIndex].Action = Sdi.WidgetsServerControls.ButtonAction.ClientSide;
+                m_TabButtons[nIndex].Action = Gardetra.WidgetsServerControls.ButtonAction.ClientSide;
                 m_TabButtons[nIndex].JavaScript = "tabClickedHandler(id);";
                 this.EditCustomerGroupTabs.Controls.Add(this.m_TabButtons[nIndex]);
             }

@@ -21,13 +21,13 @@ namespace Obrefen.VELVELIN
         protected string ChargeBackMode = "";
         protected Guid userId = Guid.Empty;
         #endregion
-        protected Sdi.WidgetsServerControls.StyledLabel _LblTitle;
+        protected Gardetra.WidgetsServerControls.StyledLabel _LblTitle;
         protected System.Web.UI.WebControls.CustomValidator btnGridValidator;
         protected Administration_UserMngt_Controls_BulkChargeBackCtrl ChargeBackCtrl1;
-        protected Sdi.WidgetsServerControls.ButtonContainer ButtonContainer1;
-        protected Sdi.WidgetsServerControls.StyledButton _BtnSave;
+        protected Gardetra.WidgetsServerControls.ButtonContainer ButtonContainer1;
+        protected Gardetra.WidgetsServerControls.StyledButton _BtnSave;
         protected System.Web.UI.WebControls.CustomValidator btnAddValidator;
-        protected Sdi.WidgetsServerControls.StyledButton _BtnCancel;
+        protected Gardetra.WidgetsServerControls.StyledButton _BtnCancel;
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -79,8 +79,8 @@ namespace Obrefen.VELVELIN
             base.OnInit(e);
             ((MasterPages_MasterContent)Master).SelectedTopButton = "Admin";
             ((MasterPages_MasterContent)Master).SelectedLeftNodeData = "linkCustomersEndUsers";
-            ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnSave).Click  += new EventHandler(BtnSave_Click);
-            ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnCancel).Click  += new EventHandler(BtnCancel_Click);
+            ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnSave).Click  += new EventHandler(BtnSave_Click);
+            ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnCancel).Click  += new EventHandler(BtnCancel_Click);
         }
 
         /// <summary>

@@ -16,10 +16,10 @@ namespace Obrefen.VELVELIN
     /// </summary>
     public class Administration_UserMngt_customersSetPrintQuota : Obrefen.VELVELIN.VELVELINBasePage
     {
-        protected Sdi.WidgetsServerControls.StyledLabel _LblTitle;
-        protected Sdi.WidgetsServerControls.ButtonContainer ButtonContainer1;
-        protected Sdi.WidgetsServerControls.StyledButton _BtnSave;
-        protected Sdi.WidgetsServerControls.StyledButton _BtnCancel;
+        protected Gardetra.WidgetsServerControls.StyledLabel _LblTitle;
+        protected Gardetra.WidgetsServerControls.ButtonContainer ButtonContainer1;
+        protected Gardetra.WidgetsServerControls.StyledButton _BtnSave;
+        protected Gardetra.WidgetsServerControls.StyledButton _BtnCancel;
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -31,8 +31,8 @@ namespace Obrefen.VELVELIN
             this._LblTitle.Text = getString("SDE_SET_PRINT_QUOTAS1");
             ((MasterPages_MasterContent)Master).SelectedTopButton = "Admin";
             ((MasterPages_MasterContent)Master).SelectedLeftNodeData = "linkCustomersEndUsers";
-            ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnSave).Click += new EventHandler(BtnSave_Click);
-            ((Sdi.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnCancel).Click += new EventHandler(BtnCancel_Click);
+            ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnSave).Click += new EventHandler(BtnSave_Click);
+            ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnCancel).Click += new EventHandler(BtnCancel_Click);
         }
 
         private void BtnCancel_Click(object sender, EventArgs e)

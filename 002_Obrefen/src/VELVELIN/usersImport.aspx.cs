@@ -1,6 +1,6 @@
 namespace Obrefen.VELVELIN
 {
-    using Sdi.WidgetsServerControls;
+    using Gardetra.WidgetsServerControls;
     using System;
     using System.Data.SqlClient;
     using System.Web.UI;

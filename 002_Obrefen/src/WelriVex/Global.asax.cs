@@ -341,7 +341,7 @@ namespace Obrefen.CWW
 
             NameValueCollection appSettings = (NameValueCollection)Context.GetSection("appSettings");
             // This shared setting is rewritten on every request in the current language.
-            appSettings["Obrefen.Sdi.WidgetsServerControls.TextforStopInstructions"] = SecurityCommon.DecodeHTML(GS.LangObject.getString(Obrefen.CWW.CWWLib.Common.LangID, "SDE_TO_CANCEL_REQUEST3"));
+            appSettings["Obrefen.Gardetra.WidgetsServerControls.TextforStopInstructions"] = SecurityCommon.DecodeHTML(GS.LangObject.getString(Obrefen.CWW.CWWLib.Common.LangID, "SDE_TO_CANCEL_REQUEST3"));
 
             HttpApplication app = sender as HttpApplication;
             if (app != null && app.Context != null)
@@ -351,7 +351,7 @@ namespace Obrefen.CWW
 
             // The skin cookie is always expired: its date is set ten days back and its value is
             // cleared.
-            HttpCookie cookie = System.Web.HttpContext.Current.Request.Cookies[Context.Request.ApplicationPath + "_SdiSkin"];
+            HttpCookie cookie = System.Web.HttpContext.Current.Request.Cookies[Context.Request.ApplicationPath + "_GardetraSkin"];
             if (cookie != null)
             {
                 System.Web.HttpContext.Current.Response.Cookies.Remove(cookie.Value);

@@ -83,11 +83,4 @@ namespace WelriVex
                 Response.Redirect("~/homeold.aspx");
         }
     }
-
-    public class SessionInfo
-    {
-        internal string UserName;
-        internal DateTime Expires;
-        internal bool IsExpired;
-    }
 }

@@ -52,11 +52,20 @@ namespace Config_Utility.Pages
 			btn_Save.Text = BaseAppContext.GetString("SDE_SAVE");
 			cxb_Enable.Text = string.Empty;
 			txt_CertificatePassword.PasswordChar = '*';
-			XSMSettings settings = XSMSettings.getInstance();
-			lbl_XSM_Url.Text = settings.XSMUrl;
-			cxb_Enable.Checked = settings.gs_EnableCertificateBasedAuthentication;
-			txt_CertificateName.Text = settings.gs_CertificateName;
 			txt_CertificatePassword.Text = string.Empty;
+			// Without database access the page still opens (MainForm then disables it); the
+			// failure is logged as MainForm logs its own.
+			try
+			{
+				XSMSettings settings = XSMSettings.getInstance();
+				lbl_XSM_Url.Text = settings.XSMUrl;
+				cxb_Enable.Checked = settings.gs_EnableCertificateBasedAuthentication;
+				txt_CertificateName.Text = settings.gs_CertificateName;
+			}
+			catch (System.Data.SqlClient.SqlException exception)
+			{
+				TalriraEventLog.WriteEntry("Obrefen Configuration Utility", exception.Message);
+			}
 		}
 
 		public void btn_Save_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
@@ -154,6 +155,141 @@ namespace Obrefen.CWW.CWWLib.Sql
                                     ) > 0 ? true : false;
         }
 
+        #endregion
+    
+
+        #region Printer-upgrade-status members
+        // As in the SQL Server Compact edition, the Android upgrade keeps no per-row attempt, poll or
+        // firmware state; these members of the shared interface are not available for it.
+        public void AddPrinterUpgradePostStatus(int printerUpgradeStatusID, int checkEveryTotal, int status)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int GetPrinterUpgradePostStatusByCheckEveryTotal(int printerStatusUpgradeID, int checkEveryTotal)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UpdatePrinterUpgradePostStatusByCheckEveryTotal(int printerStatusUpgradeID, int checkEveryTotal, int status)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void addUpgradePrinters(string printerList, int taskId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<int> getAllVerifyingPrinterUpgrades()
+        {
+            throw new NotImplementedException();
+        }
+
+        public int getAttempts(int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DataSet getDataSetByPrinterUpgradeStatusId(int printerUpgradeStatusID)
+        {
+            throw new NotImplementedException();
+        }
+
+        public string getFinalFirmware(int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int getOperationStatus(int pusId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public string getOriginalFirmware(int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int getPollCount(int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public DateTime getPollDate(int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int getPrinterId(int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<int> getPrinterIdsByTaskId(int taskId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int getPrinterUpgradeStatusId(int printerId, int taskId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int getSendStatus(int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int getTaskId(int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int getUpgradeTypeByPrinterId(int printerId, int manufacturerID, int taskId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void setAttempts(int attempt, int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public string setFinalFirmware(int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void setOperationStatus(int status, int pusId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public string setOriginalFirmware(int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void setPollCount(int count, int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void setPollDate(DateTime time, int pus_id)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void setPreStatus(int status, int pusId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void setSendStatus(int status, int pusId)
+        {
+            throw new NotImplementedException();
+        }
         #endregion
     }
 }

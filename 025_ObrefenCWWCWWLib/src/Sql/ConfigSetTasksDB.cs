@@ -10,7 +10,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 	/// Provides the access to the SQL Server database. Contains methods that wrap
 	/// all of the CwwConfigSetsTask table stored procedures.
 	/// </summary>
-	internal class ConfigSetTasksDB : BaseDB, DM.DB.IConfigSetTasksDB
+	internal class ConfigSetTasksDB : BaseDB, Obrefen.CWW.CWWLib.IConfigSetTasksDB
 	{
 		#region Constructor
 		/// <summary>

@@ -7,7 +7,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 	/// <summary>
 	/// Contains methods that wrap all of the ConfigSetTaskssDetail table stored procedures.
 	/// </summary>
-	internal class ConfigSetTasksDetailDB : BaseDB, DM.DB.IConfigSetTasksDetailDB
+	internal class ConfigSetTasksDetailDB : BaseDB, Obrefen.CWW.CWWLib.IConfigSetTasksDetailDB
 	{
 		#region Constructor
 		/// <summary>

@@ -8,7 +8,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 	/// <summary>
 	/// Contains methods that wrap all of the ConfigSetTasksStatus table stored procedures.
 	/// </summary>
-	internal class ConfigSetTasksStatusDB : BaseDB, DM.DB.IConfigSetTasksStatusDB
+	internal class ConfigSetTasksStatusDB : BaseDB, Obrefen.CWW.CWWLib.IConfigSetTasksStatusDB
 	{
 		/// <summary>
 		/// Caches the first nonzero count for the lifetime of this instance, whatever task id is

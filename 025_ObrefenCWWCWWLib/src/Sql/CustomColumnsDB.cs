@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 
 namespace Obrefen.CWW.CWWLib.Sql
 {
-	internal class CustomColumnsDB : BaseDB, DM.DB.ICustomColumnsDB
+	internal class CustomColumnsDB : BaseDB, Obrefen.CWW.CWWLib.ICustomColumnsDB
 	{
 
 		#region Constructor

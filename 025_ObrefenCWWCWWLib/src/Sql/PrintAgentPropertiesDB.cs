@@ -64,5 +64,78 @@ namespace Obrefen.CWW.CWWLib.Sql
       return true;
     }
 
+		/// <summary>
+		/// -1 when the table has no row. The setter writes every row, as the table holds one.
+		/// </summary>
+		public int ReportingTimeHour
+		{
+			get
+			{
+				object value = getAgentDefault("ad_agentReportingTimeHour");
+				return value == null ? -1 : (int)value;
+			}
+			set
+			{
+				using (SqlConnection con = new SqlConnection(this.Dsn))
+				{
+					using (SqlCommand cmd = new SqlCommand("UPDATE [agentInstallationDefaults] set ad_agentReportingTimeHour = @hour", con))
+					{
+						cmd.Parameters.AddWithValue("@hour", value);
+						con.Open();
+						cmd.ExecuteNonQuery();
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// -1 when the table has no row.
+		/// </summary>
+		public int ReportingTimeInterval
+		{
+			get
+			{
+				object value = getAgentDefault("ad_agentReportingTimeInterval");
+				return value == null ? -1 : (int)value;
+			}
+		}
+
+		/// <summary>
+		/// False when the table has no row.
+		/// </summary>
+		public bool ReportImmediate
+		{
+			get { return Convert.ToBoolean(getAgentDefault("ad_agentReportImmediate")); }
+		}
+
+		/// <summary>
+		/// The current local time when the table has no row.
+		/// </summary>
+		public DateTime HandshakePeriod
+		{
+			get
+			{
+				object value = getAgentDefault("ad_agentHandshakeInterval");
+				return value == null ? DateTime.Now : (DateTime)value;
+			}
+		}
+
+		/// <summary>
+		/// The named column of the agent installation defaults row; null when there is no row.
+		/// </summary>
+		private object getAgentDefault(string column)
+		{
+			using (SqlConnection con = new SqlConnection(this.Dsn))
+			{
+				using (SqlCommand cmd = new SqlCommand("SELECT " + column + " from [agentInstallationDefaults]", con))
+				{
+					con.Open();
+					using (SqlDataReader reader = cmd.ExecuteReader())
+					{
+						return reader.Read() ? reader[0] : null;
+					}
+				}
+			}
+		}
 	}
 }

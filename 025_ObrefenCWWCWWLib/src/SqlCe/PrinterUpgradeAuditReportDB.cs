@@ -18,6 +18,16 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             throw new Exception("The method or operation is not implemented.");
         }
 
+        public DataTable GetPrinterUpgradeFirmwareAuditCheckDataByPolicyID(int policyID)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public DataTable GetPrinterUpgradeFirmwareAuditCheckDataByPolicyIDForMU(int policyID)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
         public List<PrinterUpgradeStatus> GetPrinterUpgradeStatusByTaskId(int Id)
         {
             throw new Exception("The method or operation is not implemented.");

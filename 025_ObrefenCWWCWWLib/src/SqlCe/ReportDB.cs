@@ -220,6 +220,31 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             throw new Exception("The method or operation is not implemented.");
         }
 
+        public System.Data.DataTable GetPrinterUpgradeMonitorOnlyReport(int policyId)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public System.Data.DataTable GetPrinterUpgradeMonitorAndUpgradeReport(int policyId)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public System.Data.DataTable GetPrinterUpgradeScheduleReport(int policyId)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public System.Data.DataTable GetResultAttachmentByPolicyId(int PolicyId, int PolicyType)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public System.Data.DataSet getCertificateAuditReport(int taskID, string LangId, out int type)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
         #endregion
     }
 }

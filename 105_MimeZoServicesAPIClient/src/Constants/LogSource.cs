@@ -17,5 +17,18 @@ namespace MimeZo.Services.API.Client.Constants
         RemoteCommandVerbose = 9,
         EIPConfigurationVerbose = 10,
         SedonaInfoVerbose = 11,
+        // The sources the core library (CWWLib) logs under.
+        CWW = 12,
+        Core = 13,
+        COMPONENT = 14,
+        Schedule = 15,
+        ImportManager = 16,
+        PrinterUpgrade = 17,
+        FIRMWARE_UPGRADE = 18,
+        FIRMWARE_UPGRADE_SEND = 19,
+        CWWLIBFWUpgradeMASSbot = 20,
+        PASSWORD_POLICY = 21,
+        MDTRIP = 22,
+        OBREFEN_SERVICES_MANAGER = 23,
     }
 }

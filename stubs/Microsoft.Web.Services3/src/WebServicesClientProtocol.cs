@@ -6,7 +6,7 @@ using System.Web.Services.Protocols;
 
 namespace Microsoft.Web.Services3
 {
-    public class WebServicesClientProtocol : SoapHttpClientProtocol
+    public partial class WebServicesClientProtocol : SoapHttpClientProtocol
     {
     }
 }
@@ -14,7 +14,7 @@ namespace Microsoft.Web.Services3
 namespace Microsoft.Web.Services3.Security.Tokens
 {
     /// <summary>A user name with its password, as WS-Security carries it.</summary>
-    public class UsernameToken
+    public partial class UsernameToken
     {
         public UsernameToken(string username, string password)
         {

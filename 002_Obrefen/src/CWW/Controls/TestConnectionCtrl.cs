@@ -3,11 +3,8 @@ using System;
 using System.Text;
 using System.Web.UI;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.WidgetsServerControls.Implementations;
-using Obrefen.Gardetra.WidgetsServerControls.Interfaces;
 using Obrefen.CWW.CWWLib;
 using System.Web.UI.WebControls;
-using Obrefen.Gardetra.WidgetsServerControls.Containers;
 
 namespace Obrefen.CWW.Controls
 {

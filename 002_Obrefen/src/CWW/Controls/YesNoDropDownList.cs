@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults;
-using Obrefen.Gardetra.WidgetsServerControls.Implementations;
 
 namespace Obrefen.CWW.Controls
 {

@@ -40,7 +40,7 @@ namespace Obrefen.Gardetra.WidgetsWeb
                     WidgetAssembly = Assembly.Load("WidgetsServerControls, Version=1.*.*.*, Culture=neutral, PublicKeyToken=null");
                     // The version string comes from the widgets assembly and is compared with the
                     // "v" parameter to decide whether long-term caching applies.
-                    WidgetAssemblyVersion = (string)WidgetAssembly.GetType("Obrefen.Sdi.WidgetsServerControls.PathUtils").GetMethod("VersionNumber", BindingFlags.Public | BindingFlags.Static).Invoke(null, null);
+                    WidgetAssemblyVersion = (string)WidgetAssembly.GetType("Obrefen.Gardetra.WidgetsServerControls.PathUtils").GetMethod("VersionNumber", BindingFlags.Public | BindingFlags.Static).Invoke(null, null);
                 }
 
                 // If no resource is named but the client sent the matching page version,
@@ -138,7 +138,7 @@ namespace Obrefen.Gardetra.WidgetsWeb
                 Page.Response.Headers.Remove("Server");
 
                 // Fetch the resource with the specified name.
-                string FQResource = String.Format("Obrefen.Sdi.WidgetsServerControls.Resources.Internal.{0}", Resource);
+                string FQResource = String.Format("Obrefen.Gardetra.WidgetsServerControls.Resources.Internal.{0}", Resource);
                 // The resource name comes straight from the query string; a name with no matching
                 // resource gives a null stream and the fault image is served instead.
                 Stream resourceStream = WidgetAssembly.GetManifestResourceStream(FQResource);
@@ -190,7 +190,7 @@ namespace Obrefen.Gardetra.WidgetsWeb
                     if (WidgetAssembly == null)
                     {
                         WidgetAssembly = Assembly.Load("WidgetsServerControls, Version=1.*.*.*, Culture=neutral, PublicKeyToken=null");
-                        WidgetAssemblyVersion = (string)WidgetAssembly.GetType("Obrefen.Sdi.WidgetsServerControls.PathUtils").GetMethod("VersionNumber", BindingFlags.Public | BindingFlags.Static).Invoke(null, null);
+                        WidgetAssemblyVersion = (string)WidgetAssembly.GetType("Obrefen.Gardetra.WidgetsServerControls.PathUtils").GetMethod("VersionNumber", BindingFlags.Public | BindingFlags.Static).Invoke(null, null);
                     }
 
                     Page.Response.Clear();
@@ -204,7 +204,7 @@ namespace Obrefen.Gardetra.WidgetsWeb
                     // Remove the "Server: Microsoft IIS w/ ASP.Net" bit 
                     Page.Response.Headers.Remove("Server");
 
-                    string FQResource = "Obrefen.Sdi.WidgetsServerControls.Resources.Internal.all.images.icon_Fault.gif";
+                    string FQResource = "Obrefen.Gardetra.WidgetsServerControls.Resources.Internal.all.images.icon_Fault.gif";
                     Stream resourceStream = WidgetAssembly.GetManifestResourceStream(FQResource);
                     using (BinaryReader reader = new BinaryReader(resourceStream))
                     {

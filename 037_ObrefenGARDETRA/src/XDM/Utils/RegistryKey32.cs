@@ -29,6 +29,12 @@ namespace Obrefen.GARDETRA.XDM.Utils {
             Version VistaVersion = new Version("5.1");
 
             FieldInfo fi = GetHkeyField();
+            if (fi == null) {
+                // No native registry handle (Mono): the runtime's own registry serves the key.
+                RegistryKey key = regKey.OpenSubKey(subkey, writable);
+                if (key == null) throw new DMException("Opening the sub key failed with error: 2");
+                return key;
+            }
             regKeyHandle = (SafeHandle)fi.GetValue(regKey);
 
             regAccess = KEY_QUERY_VALUE;

@@ -14,7 +14,7 @@ using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Services;
 using CaldaNex.Utilities;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
-using XrxDiscoveryConst;
+using Obrefen.CWW.XrxDiscoveryConst;
 
 namespace CaldaNex.Process
 {

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 using Obrefen.CWW.CWWLib;
 using CaldaNex.Process.DDFF;
-using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using System.Linq;
 

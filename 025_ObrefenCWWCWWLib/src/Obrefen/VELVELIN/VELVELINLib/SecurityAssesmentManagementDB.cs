@@ -1,3 +1,4 @@
+using Obrefen.CWW.CWWLib.Entities;
 using System.Collections.Generic;
 using System.Data;
 using Obrefen.CWW.CWWLib.interfaces;

@@ -19,7 +19,6 @@ using Obrefen.CWW.Discovery;
 using XrxDiscoveryConst = Obrefen.CWW.XrxDiscoveryConst;
 using DS = Obrefen.CWW.Discovery.DeviceStatus;
 using Obrefen.CWW.CWWLib.DotNetServiced.NonComPlus;
-using Obrefen.CWW.Discovery.WebProxyService;
 using US=MimeZo.Services.API.Client.UtilsServiceClient;
 namespace Obrefen.CWW.CWWLib
 {

@@ -216,7 +216,7 @@ namespace Obrefen.CWW.CWWLib
 		/// <param name="lInterval"></param>
 		/// <param name="enumSchedulerInterval"></param>
 		/// <returns></returns>
-		public static SchedulerEvent CreateSchedulerEvent(IGlobalSettings GS, string eventName, Common.EventType eventType, long lInterval, Obrefen.Scheduler.IntervalEnum enumSchedulerInterval, System.DateTime dtNextScheduledDateTime)
+		public static SchedulerEvent CreateSchedulerEvent(IGlobalSettings GS, string eventName, EventType eventType, long lInterval, Obrefen.Scheduler.IntervalEnum enumSchedulerInterval, System.DateTime dtNextScheduledDateTime)
         {
             SchedulerEvent event1 = null;
 
@@ -230,7 +230,7 @@ namespace Obrefen.CWW.CWWLib
             // prefix. Otherwise a saved event cannot be found and removed.
             switch (eventType)
             {
-                case Common.EventType.Status: //Legacy.
+                case EventType.Status: //Legacy.
                     // For Status, the name becomes "Status", or empty when eventName already
                     // contains "Status". The incoming name is not kept.
                     strMainName = strMainName.Contains("Status") ? string.Empty : "Status";
@@ -241,7 +241,7 @@ namespace Obrefen.CWW.CWWLib
                         paramValue = paramArray[0];
                     }
                     break;
-                case Common.EventType.GroupStatus:
+                case EventType.GroupStatus:
                     // The suffix is appended only when absent, so passing an already-suffixed name
                     // such as "12-GroupStatus" does not double it.
                     strMainName += strMainName.Contains("-GroupStatus") ? string.Empty : "-GroupStatus";
@@ -254,37 +254,37 @@ namespace Obrefen.CWW.CWWLib
                         paramValue = paramArray[0];
                     }
                     break;
-                case Common.EventType.GroupStatistics:
+                case EventType.GroupStatistics:
                     strMainName += strMainName.Contains("-GroupStatistics") ? string.Empty : "-GroupStatistics";
                     className += "SchedHistoryGroup";
                     break;
 
-                case Common.EventType.ComputerStatus:
+                case EventType.ComputerStatus:
                     strMainName += strMainName.Contains("-ComputerStatus") ? string.Empty : "-ComputerStatus";
                     className += "SchedStatusComputer";
                     break;
 
-                case Common.EventType.ComputerStatistics:
+                case EventType.ComputerStatistics:
                     strMainName += strMainName.Contains("-ComputerStatistics") ? string.Empty : "-ComputerStatistics";
                     className += "SchedHistoryComputer";
                     break;
 
-                case Common.EventType.DirectoryStatus:
+                case EventType.DirectoryStatus:
                     strMainName += strMainName.Contains("-DirectoryStatus") ? string.Empty : "-DirectoryStatus";
                     className += "SchedStatusDirectory";
                     break;
 
-                case Common.EventType.DirectoryStatistics:
+                case EventType.DirectoryStatistics:
                     strMainName += strMainName.Contains("-DirectoryStatistics") ? string.Empty : "-DirectoryStatistics";
                     className += "SchedHistoryDirectory";
                     break;
 
-                case Common.EventType.Discovery:
+                case EventType.Discovery:
                     strMainName += "-Discovery";
                     className += "SchedDiscovery";
                     includeInSummary = false;
                     break;
-                case Common.EventType.PrinterExtendedDataGroup:
+                case EventType.PrinterExtendedDataGroup:
                     // The prefix is added only when missing, so after this line the StartsWith
                     // check below is always true.
                     strMainName = strMainName.StartsWith("PrinterExtendedData-") == true ?
@@ -306,7 +306,7 @@ namespace Obrefen.CWW.CWWLib
                         paramValue = eventName;
                     }
                     break;
-                case Common.EventType.PrinterExtendedSecurityData:
+                case EventType.PrinterExtendedSecurityData:
                     strMainName = strMainName.StartsWith("PrinterExtendedSecurityData-") == true ?
                         strMainName : "PrinterExtendedSecurityData-" + strMainName;
                     className = "SchedDeviceExtendedSecurity";
@@ -323,7 +323,7 @@ namespace Obrefen.CWW.CWWLib
                         paramValue = eventName;
                     }
                     break;
-                case Common.EventType.AuditLogRetrieval:
+                case EventType.AuditLogRetrieval:
                     strMainName = strMainName.StartsWith("PrinterAuditlogRetrievalData-") == true ?
                         strMainName : "PrinterAuditlogRetrievalData-" + strMainName;
                     className = "SchedAuditLogRetrievalGroup";
@@ -340,7 +340,7 @@ namespace Obrefen.CWW.CWWLib
                         paramValue = eventName;
                     }
                     break;
-                case Common.EventType.CertificateStatusAudit:
+                case EventType.CertificateStatusAudit:
                     // This prefix has no dash, so it is joined directly to eventName. The
                     // two-piece split below applies only when eventName itself contributes exactly
                     // one dash.

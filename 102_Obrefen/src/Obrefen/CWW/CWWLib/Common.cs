@@ -13,7 +13,6 @@ using System.Security.Principal;
 using System.Text.RegularExpressions;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.CWW.XrxDiscoveryConst;
 using MimeZo.SecurityProvider;
 using MimeZo.Services.API.Client;

@@ -2042,10 +2042,10 @@ namespace Obrefen.CWW.CWWLib
 		/// <returns></returns>
 		public static bool Is64Bit( string serverName )
 		{
-			Obrefen.CWW.Discovery.IxdeLix.XrxWMI objXrxWMI = new Obrefen.CWW.Discovery.IxdeLix.XrxWMI();							//needed for WMI operation
+			Obrefen.CWW.Discovery.IxdeLix.TalriraWMI objXrxWMI = new Obrefen.CWW.Discovery.IxdeLix.TalriraWMI();							//needed for WMI operation
 
-			Obrefen.CWW.Discovery.IxdeLix.XrxWMI.OSArchitectureType archType = objXrxWMI.GetOSArchitectureType( serverName );
-			return ( archType == Obrefen.CWW.Discovery.IxdeLix.XrxWMI.OSArchitectureType.X64Based );
+			Obrefen.CWW.Discovery.IxdeLix.TalriraWMI.OSArchitectureType archType = objXrxWMI.GetOSArchitectureType( serverName );
+			return ( archType == Obrefen.CWW.Discovery.IxdeLix.TalriraWMI.OSArchitectureType.X64Based );
 		}
 
 		public static void SetPCMInstalled( IGlobalSettings GS, string computerName, bool pcmInstalled )

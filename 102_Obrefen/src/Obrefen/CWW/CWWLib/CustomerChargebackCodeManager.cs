@@ -5,7 +5,6 @@ using System.IO;
 using System.ServiceModel;
 using System.Text;
 
-using Obrefen.CWW.Discovery.WebProxyService;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

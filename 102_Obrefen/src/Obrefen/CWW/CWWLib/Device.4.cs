@@ -24,7 +24,7 @@ using System.Collections.Concurrent;
 using System.ServiceProcess;
 using Microsoft.Practices.Unity;
 using Obrefen.CWW.CWWLib.Logging;
-using XrxDiscoveryConst;
+using Obrefen.CWW.XrxDiscoveryConst;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -17,7 +17,6 @@ using Obrefen.Net.Address;
 using System.Web;
 using Obrefen.CWW.DiscoveryDb.Services;
 using System.Net;
-using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.CWW.CWWLib;
 using Obrefen.DotNetLib.Print;
 

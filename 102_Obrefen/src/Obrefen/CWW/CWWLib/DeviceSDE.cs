@@ -1,3 +1,4 @@
+using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.DeviceManagement.Data.Devices;
 using System;
 using System.Data.SqlClient;

@@ -222,7 +222,7 @@ namespace Obrefen.CWW.CWWLib
                     return retval;
                 }
 
-                XrxFile newobject = new XrxFile();
+                TalriraFile newobject = new TalriraFile();
 
                 if (null == newobject)
                 {

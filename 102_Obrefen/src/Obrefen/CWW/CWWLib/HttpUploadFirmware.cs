@@ -6,6 +6,7 @@ using System.Threading;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.Discovery.Http;
 using Obrefen.DotNetLib.Print;
+using ProgressEventHandler = Obrefen.DotNetLib.Print.ProgressEventHandler;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ImportExportSettings;
 using Obrefen.DeviceManagement.Data.SQL;
-using XrxDiscoveryConst;
+using Obrefen.CWW.XrxDiscoveryConst;
 namespace Obrefen.CWW.CWWLib
 {
     public class ImportDiscoveryMethod : Import

@@ -12,7 +12,6 @@ using System.Threading;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.WebProxyService;
 
 using Obrefen.Infra.Snmp;
 

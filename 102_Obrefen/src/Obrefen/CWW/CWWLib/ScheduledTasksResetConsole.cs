@@ -7,7 +7,6 @@ using System.Net;
 using Microsoft.Win32;
 using System.Security;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.Scheduler;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using MimeZo.SecurityProvider;
-using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.DotNetLib.Print;
 
 namespace Obrefen.CWW.CWWLib

@@ -13,7 +13,6 @@ using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.AssemblyLoader;
-using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.CWW.DiscoveryDb;
 using MimeZo.FeatureLicensing;
 using MimeZo.Services.API.Client;

@@ -651,14 +651,15 @@ namespace Obrefen.CWW.Discovery.WebProxyService
         /// </summary>
         /// <param name="deviceAddress">Device IP</param>
         /// <param name="useSSL">If secured connection is needed</param>
-        public static Obrefen.CWW.Discovery.WebProxyService.CardReader.CardReaderClient GetCardReaderConfigurationService(string deviceAddress, bool useSSL)
+        public static Obrefen.EIP.CardReader.CardReaderServiceHelper GetCardReaderConfigurationService(string deviceAddress, bool useSSL)
         {
             //Set up the server
             SetUpServicePoint();
 
-            Obrefen.CWW.Discovery.WebProxyService.CardReader.CardReaderClient cardReaderclient = new Obrefen.CWW.Discovery.WebProxyService.CardReader.CardReaderClient();
-            cardReaderclient.SoapVersion = System.Web.Services.Protocols.SoapProtocolVersion.Soap12;
-            cardReaderclient.Destination = CreateUriDestination("webservices/CardReader/1/", deviceAddress, useSSL);
+            Obrefen.EIP.CardReader.CardReaderServiceHelper cardReaderclient = new Obrefen.EIP.CardReader.CardReaderServiceHelper();
+            cardReaderclient.Device = deviceAddress;
+            cardReaderclient.Secured = useSSL;
+            cardReaderclient.SetupService();
 
             return cardReaderclient;
         }

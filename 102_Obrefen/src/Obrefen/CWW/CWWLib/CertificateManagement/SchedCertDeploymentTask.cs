@@ -6,7 +6,6 @@ using System.Net;
 
 using Obrefen.Scheduler;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.WebProxyService;
 using System.Data;
 using System.Windows;
 using MimeZo.Services.API.Client.Constants;
@@ -19,7 +18,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
     /// <summary>
     /// Scheduler event delegated by XLMScheduler for adding certificate to printer(s).
     /// </summary>
-    public class SchedCertDeploymentTask : BradaVia.SchedulerEvent
+    public class SchedCertDeploymentTask : SchedulerEvent
     {
         #region Fields
         private LogSource logSource = LogSource.CWW;

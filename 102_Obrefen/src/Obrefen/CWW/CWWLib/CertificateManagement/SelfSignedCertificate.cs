@@ -5,8 +5,6 @@ using System.Linq;
 using System.Threading;
 using Obrefen.CWW.CWWLib.CertificateManagement;
 using Obrefen.CWW.Discovery.ConfigSet.Security;
-using Obrefen.EIP.Security;
-using Services = Obrefen.CWW.Services.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
 using System.IO;

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using DM = MimeZo;
 using DataAccess = MimeZo.SecurityProvider;
-using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.Security.Cryptography;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security

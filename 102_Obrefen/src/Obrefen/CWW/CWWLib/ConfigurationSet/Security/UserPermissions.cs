@@ -1,7 +1,6 @@
 using System;
 using DM = MimeZo;
 using DataAccess = MimeZo.SecurityProvider;
-using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.Security.Cryptography;
 using System.Data.SqlClient;
 using System.Xml.Serialization;

@@ -7,7 +7,6 @@ using System.Data;
 using System.Xml.Serialization;
 using DM = MimeZo;
 using DataAccess = MimeZo.SecurityProvider;
-using Obrefen.CWW.Discovery.WebProxyService;
 using Obrefen.Security.Cryptography;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security

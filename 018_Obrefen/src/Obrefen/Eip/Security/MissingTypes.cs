@@ -1,0 +1,372 @@
+// Types the generated proxies beside this file exchange, written from their callers: the generated originals are not in the tree.
+namespace Obrefen.EIP.Security {
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetInterfaceVersionResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetSSLStatusResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class SetSSLStatusResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetFIPSModeResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetFIPSCapabilityResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class CreateSelfSignedCertificateResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class CreateSelfSignedCertificateRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetServerCertificateResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class AddCertificateResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class AddCertificateRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class CertificateInfoResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class CertificateInfoRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class RemoveCertificateResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetEmbeddedSecurityConfigResponseArgs {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class SetEmbeddedSecurityConfigRequestArgs {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class CreateCSRResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class CreateCSRRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class RetrieveCSRResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class UploadSignedServerCertificateResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class UploadSignedServerCertificateRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class AddRootCertificateResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class AddRootCertificateRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class ListRootCertificatesResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetRootCertificateResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetRootCertificateRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class RemoveRootCertificateResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class RemoveRootCertificateRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetDeviceCACertificateResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class SetCORSTrustedDomainsResponseArgsType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class SetCORSTrustedDomainsRequestArgsType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetCORSStatusResponseArgsType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class SetCORSStatusResponseArgsType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class SetCORSStatusRequestArgsType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetCORSTrustedDomainsResponseArgsType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class TrustedHostsByHostType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class TrustedHostsByServiceType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class VoidResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetTrustedHostConfigResponseArgsType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class MessageIdType : System.Web.Services.Protocols.SoapHeader {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class Relationship : System.Web.Services.Protocols.SoapHeader {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class SecurityHeaderType : System.Web.Services.Protocols.SoapHeader {
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
+        public System.Xml.XmlElement[] Any { get; set; }
+    }
+
+    public delegate void GetInterfaceVersionCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetInterfaceVersionClientCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetSSLStatusCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void SetSSLStatusCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetFIPSCapabilityCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetFIPSModeCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class EndpointReferenceType {
+    }
+
+    public delegate void SetEmbeddedSecurityConfigurationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetEmbeddedSecurityConfigurationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetTrustedHostListByHostCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetTrustedHostListByServiceCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void ClearTrustedHostListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetTrustedHostConfigCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void AddTrustedHostsByHostCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void AddTrustedHostsByServiceCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void RemoveTrustedHostsByHostCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void RemoveTrustedHostsByServiceCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class ToType : System.Web.Services.Protocols.SoapHeader {
+    }
+
+    public delegate void GetAuditLogCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetCORSStatusCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void SetCORSStatusCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetCORSTrustedDomainsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void SetCORSTrustedDomainsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetInterfaceVersionRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class ReplyToType : System.Web.Services.Protocols.SoapHeader {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class ActionType : System.Web.Services.Protocols.SoapHeader {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetSSLStatusRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class SetSSLStatusRequestType {
+        public bool ProvidedData { get; set; }
+
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetFIPSCapabilityRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetFIPSModeRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class VoidRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetAuditLogResponseType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetAuditLogRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetCORSStatusRequestArgsType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetCORSTrustedDomainsRequestArgsType {
+    }
+
+    public delegate void CreateSelfSignedCertificateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void CreateCSRCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void RetrieveCurrentCSRCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void UploadSignedServerCertificateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetServerCertificateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void AddRootCertificateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void AddCertificateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void ListRootCertificatesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetRootCertificateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void RemoveRootCertificateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void ListCertificatesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetCertificateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void RemoveCertificateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    public delegate void GetDeviceCACertificateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class RetrieveCSRRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetServerCertificateRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class ListRootCertificatesRequestType {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-Security/1")]
+    public partial class GetDeviceCACertificateRequestType {
+    }
+}

@@ -1,0 +1,18 @@
+// GENERATED-SKELETON
+// AuthTypesEnum: part of the device configuration library (Obrefen.CWW.Discovery.CWWDB) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.CWWDB
+{
+    public enum AuthTypesEnum
+    {
+        Explicit,
+        CurrentUser,
+        User,
+        DEFAULT,
+        MANAGED_LDAP,
+        USER
+    }
+}

@@ -1,0 +1,28 @@
+// GENERATED-SKELETON
+// UserCredentialsDB: part of the device configuration library (Obrefen.CWW.Discovery.CWWDB) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.CWWDB
+{
+    public class UserCredentialsDB
+    {
+        public UserCredentialsDB() { }
+
+        public UserCredentialsDB(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.CWWDB.UserCredentialsInfo GetUserCredentials(int p0, int p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetUserCredentials(Obrefen.CWW.Discovery.CWWDB.UserCredentialsInfo p0, int p1, int p2)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// GENERATED-SKELETON
+// Computer: part of the device configuration library (Obrefen.CWW.Discovery.ComputerDiscovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ComputerDiscovery
+{
+    public class Computer
+    {
+        public string DomainName { get; set; }
+
+        public object DomainNameFQDN { get; set; }
+
+        public static object OS_TYPE_ENUM { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+// GENERATED-SKELETON
+// ComputerEx: part of the device configuration library (Obrefen.CWW.Discovery.ComputerDiscovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ComputerDiscovery
+{
+    public enum ComputerEx
+    {
+        Service,
+        CPUType,
+        HDiskFreeMB,
+        HDiskTotalMB,
+        OsArchitectureType,
+        OsTypeString,
+        PhysMemFreeMB,
+        PhysMemTotalMB,
+        Services
+    }
+}

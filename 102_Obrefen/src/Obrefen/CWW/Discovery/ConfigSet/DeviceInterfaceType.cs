@@ -1,0 +1,26 @@
+// GENERATED-SKELETON
+// DeviceInterfaceType: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public enum DeviceInterfaceType
+    {
+        StandardJBA_InterfaceType,
+        PhaserJBA_InterfaceType,
+        EFI_InterfaceType,
+        DocuSP_InterfaceType,
+        NA_InterfaceType,
+        NONDBA_InterfaceType,
+        PDL,
+        Undefined,
+        Unsupported,
+        Std,
+        DocuSP,
+        EFI,
+        Mirror,
+        EIP
+    }
+}

@@ -1,0 +1,27 @@
+// GENERATED-SKELETON
+// DisabledServices: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class DisabledServices
+    {
+        public object Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public object CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public object DisabledEmailAlertService { get; set; }
+
+        public object DisabledProtocolService { get; set; }
+
+        public object DisabledScanService { get; set; }
+    }
+}

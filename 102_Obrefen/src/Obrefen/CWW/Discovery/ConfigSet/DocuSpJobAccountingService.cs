@@ -1,0 +1,23 @@
+// GENERATED-SKELETON
+// DocuSpJobAccountingService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class DocuSpJobAccountingService
+    {
+        public DocuSpJobAccountingService() { }
+
+        public DocuSpJobAccountingService(string p0, Obrefen.CWW.Discovery.ConfigSet.DocuSPCommunicationProtocol p1, int p2, System.DateTime p3)
+        {
+            throw new NotImplementedException();
+        }
+
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job> GetJobs()
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// GENERATED-SKELETON
+// DuplicateEipServiceException: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class DuplicateEipServiceException : Exception
+    {
+        public DuplicateEipServiceException() { }
+
+        public DuplicateEipServiceException(string message) : base(message) { }
+
+        public DuplicateEipServiceException(string message, Exception inner) : base(message, inner) { }
+    }
+}

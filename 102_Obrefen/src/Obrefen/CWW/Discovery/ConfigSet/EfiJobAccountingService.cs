@@ -1,0 +1,23 @@
+// GENERATED-SKELETON
+// EfiJobAccountingService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class EfiJobAccountingService
+    {
+        public EfiJobAccountingService() { }
+
+        public EfiJobAccountingService(string p0, int p1, bool p2)
+        {
+            throw new NotImplementedException();
+        }
+
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job> GetJobs()
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,28 @@
+// GENERATED-SKELETON
+// EipRegisteredAppList: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class EipRegisteredAppList
+    {
+        public void Add(Obrefen.CWW.Discovery.ConfigSet.EipRegisteredApp p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void Clear()
+        {
+            throw new NotImplementedException();
+        }
+
+        public int Count { get; set; }
+
+        public object Where(object p0)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

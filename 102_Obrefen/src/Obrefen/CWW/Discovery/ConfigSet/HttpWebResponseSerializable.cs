@@ -1,0 +1,21 @@
+// GENERATED-SKELETON
+// HttpWebResponseSerializable: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class HttpWebResponseSerializable
+    {
+        public static Obrefen.CWW.Discovery.ConfigSet.HttpWebResponseSerializable Create(System.Uri p0, string p1, System.Net.HttpStatusCode p2, string p3)
+        {
+            throw new NotImplementedException();
+        }
+
+        public System.IO.Stream GetResponseStream()
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

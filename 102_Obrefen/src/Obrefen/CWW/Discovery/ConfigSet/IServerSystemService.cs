@@ -1,0 +1,47 @@
+// GENERATED-SKELETON
+// IServerSystemService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public interface IServerSystemService
+    {
+        bool EmailNotification { get; set; }
+        bool EmailNotificationIsReadOnly { get; set; }
+        bool Enabled { get; set; }
+        bool EnabledIsReadOnly { get; set; }
+        string FileName { get; set; }
+        bool FileNameIsReadOnly { get; set; }
+        string FriendlyName { get; set; }
+        bool FriendlyNameIsReadOnly { get; set; }
+        bool IsSecureCertificateRequired { get; set; }
+        bool IsSecureCertificateRequiredIsReadOnly { get; set; }
+        Obrefen.CWW.Discovery.ConfigSet.LoginCredentialSource LoginCredentialSource { get; set; }
+        bool LoginCredentialSourceIsReadOnly { get; set; }
+        string LoginName { get; set; }
+        bool LoginNameIsReadOnly { get; set; }
+        string NotificationAddress { get; set; }
+        bool NotificationAddressIsReadOnly { get; set; }
+        string Password { get; set; }
+        bool PasswordIsReadOnly { get; set; }
+        string ScriptName { get; set; }
+        bool ScriptNameIsReadOnly { get; set; }
+        string ShareName { get; set; }
+        bool ShareNameIsReadOnly { get; set; }
+        string SystemContext { get; set; }
+        bool SystemContextIsReadOnly { get; set; }
+        string SystemNameOrAddress { get; set; }
+        bool SystemNameOrAddressIsReadOnly { get; set; }
+        int SystemNameOrAddressPort { get; set; }
+        string SystemPath { get; set; }
+        bool SystemPathIsReadOnly { get; set; }
+        string SystemTree { get; set; }
+        bool SystemTreeIsReadOnly { get; set; }
+        string SystemVolume { get; set; }
+        bool SystemVolumeIsReadOnly { get; set; }
+        Obrefen.CWW.Discovery.ConfigSet.TemplateLoginCredentialSource TemplateLoginCredentialSource { get; set; }
+        bool TemplateLoginCredentialSourceIsReadOnly { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+// GENERATED-SKELETON
+// FaxJob: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet.JobAccounting) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
+{
+    public class FaxJob
+    {
+        public FaxJob() { }
+
+        public FaxJob(bool p0)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+// GENERATED-SKELETON
+// NetworkAuthenticationServerType: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public enum NetworkAuthenticationServerType
+    {
+        ADS,
+        KERBEROS,
+        KERBEROS_ACTIVE_DIRECTORY,
+        LDAP,
+        KERBEROS_MIT,
+        KERBEROS_MICROSOFT,
+        NDS
+    }
+}

@@ -1,0 +1,17 @@
+// GENERATED-SKELETON
+// OutputTrayDefaultCollection: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class OutputTrayDefaultCollection
+    {
+        public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, Obrefen.CWW.Discovery.ConfigSet.OutputTrayDefault>> DefaultOutPutTrays { get; set; }
+
+        public bool DefaultOutPutTraysSupported { get; set; }
+
+        public object SupportedMediaTypeCollection { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+// GENERATED-SKELETON
+// PaperColor: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults
+{
+    public enum PaperColor
+    {
+        NONE,
+        WHITE,
+        BLUE,
+        GOLD,
+        GREEN,
+        IVORY,
+        LIME,
+        ORANGE,
+        PINK,
+        RED,
+        SILVER,
+        YELLOW,
+        GRAY,
+        DARKGRAY,
+        LIGHTGRAY,
+        MAGENTA,
+        STONEBROWN,
+        TEAL,
+        MULTI_COLOR,
+        CLEAR
+    }
+}

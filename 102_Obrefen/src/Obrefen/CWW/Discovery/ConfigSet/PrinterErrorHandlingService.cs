@@ -1,0 +1,33 @@
+// GENERATED-SKELETON
+// PrinterErrorHandlingService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public enum PrinterErrorHandlingService
+    {
+        AutoContinueAfterNonCriticalErrorIsReadOnly,
+        AutoContinueAfterNonCriticalError,
+        CriticalErrorHandlingIsReadOnly,
+        CriticalErrorHandling,
+        AutoContinueTimeOutWaitInMinutesIsReadOnly,
+        AutoContinueTimeOutWaitInMinutes,
+        AutoContinueTimeOutActionIsReadOnly,
+        AutoContinueTimeOutAction,
+        SuppliesReplacementActionIsReadOnly,
+        SuppliesReplacementAction,
+        JobJoldHoldTimeoutInHoursIsReadOnly,
+        JobJoldHoldTimeoutInHours,
+        JamRecoveryIsReadOnly,
+        JamRecovery,
+        AutoContinueAfterNonCriticalErrorIsSupported,
+        AutoContinueTimeOutActionIsSupported,
+        AutoContinueTimeOutWaitInMinutesIsSupported,
+        CriticalErrorHandlingIsSupported,
+        JamRecoveryIsSupported,
+        JobJoldHoldTimeoutInHoursIsSupported,
+        SuppliesReplacementActionIsSupported
+    }
+}

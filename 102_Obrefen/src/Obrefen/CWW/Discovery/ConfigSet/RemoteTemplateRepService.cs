@@ -1,0 +1,67 @@
+// GENERATED-SKELETON
+// RemoteTemplateRepService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class RemoteTemplateRepService
+    {
+        public bool IsSecureCertificateRequired { get; set; }
+
+        public bool IsSecureCertificateRequiredIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public object LoginCredentialSource { get; set; }
+
+        public bool LoginCredentialSourceIsSupported { get; set; }
+
+        public string LoginName { get; set; }
+
+        public bool LoginNameIsSupported { get; set; }
+
+        public bool PasswordIsSupported { get; set; }
+
+        public int RepositoryProtocolType { get; set; }
+
+        public bool RepositoryProtocolTypeIsSupported { get; set; }
+
+        public string ScriptName { get; set; }
+
+        public bool ScriptNameIsSupported { get; set; }
+
+        public string ShareName { get; set; }
+
+        public bool ShareNameIsSupported { get; set; }
+
+        public string SystemContext { get; set; }
+
+        public bool SystemContextIsSupported { get; set; }
+
+        public string SystemNameOrAddress { get; set; }
+
+        public bool SystemNameOrAddressIsSupported { get; set; }
+
+        public int SystemNameOrAddressPort { get; set; }
+
+        public bool SystemNameOrAddressPortIsSupported { get; set; }
+
+        public string SystemPath { get; set; }
+
+        public bool SystemPathIsSupported { get; set; }
+
+        public string SystemTree { get; set; }
+
+        public bool SystemTreeIsSupported { get; set; }
+
+        public string SystemVolume { get; set; }
+
+        public bool SystemVolumeIsSupported { get; set; }
+
+        public object TemplateLoginCredentialSource { get; set; }
+
+        public bool TemplateLoginCredentialSourceIsSupported { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+// GENERATED-SKELETON
+// TRiState1: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public enum TRiState1
+    {
+        TRiState1_ENABLED,
+        Enabled,
+        Disabled,
+        enable,
+        enabled,
+        disabled,
+        Enable,
+        Disable,
+        True,
+        On,
+        _true,
+        _false,
+        Yes,
+        No
+    }
+}

@@ -1,0 +1,15 @@
+// GENERATED-SKELETON
+// DiscoveryStatisticsDisc: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery
+{
+    public class DiscoveryStatisticsDisc
+    {
+        public int CountDevicesAnswered { get; set; }
+
+        public int CountNewPrinters { get; set; }
+    }
+}

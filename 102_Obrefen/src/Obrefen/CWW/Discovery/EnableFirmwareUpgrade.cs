@@ -1,0 +1,23 @@
+// GENERATED-SKELETON
+// EnableFirmwareUpgrade: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery
+{
+    public class EnableFirmwareUpgrade
+    {
+        public EnableFirmwareUpgrade() { }
+
+        public EnableFirmwareUpgrade(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetEnableFirmwareUpgrade()
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

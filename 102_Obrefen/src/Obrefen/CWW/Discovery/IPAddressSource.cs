@@ -1,0 +1,27 @@
+// GENERATED-SKELETON
+// IPAddressSource: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery
+{
+    public enum IPAddressSource
+    {
+        nonneworked,
+        staticRarp,
+        bootp,
+        rarp,
+        dhcp,
+        other,
+        dhcpautoip,
+        autoipv6,
+        staticBootp,
+        stateless,
+        unknown,
+        DHCPV4,
+        StaticIP,
+        RARP,
+        BOOTP
+    }
+}

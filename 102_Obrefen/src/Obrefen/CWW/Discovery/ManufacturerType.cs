@@ -1,0 +1,29 @@
+// GENERATED-SKELETON
+// ManufacturerType: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery
+{
+    public enum ManufacturerType
+    {
+        OBREFEN,
+        TALRIRA_WORKSTATION,
+        SUN_MICRO,
+        HP,
+        GENERIC,
+        CANON,
+        KYOCERA,
+        BRIVOTIX,
+        EFI,
+        ELM,
+        Unknown,
+        hp,
+        Hewlett_Packard,
+        Obrefen,
+        Hp,
+        Other,
+        Brivotix
+    }
+}

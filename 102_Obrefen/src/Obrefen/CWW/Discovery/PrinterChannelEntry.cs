@@ -1,0 +1,19 @@
+// GENERATED-SKELETON
+// PrinterChannelEntry: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery
+{
+    public class PrinterChannelEntry
+    {
+        public string prtChannelInformation { get; set; }
+
+        public string prtChannelProtocolVersion { get; set; }
+
+        public Obrefen.CWW.Discovery.eChannelState prtChannelState { get; set; }
+
+        public Obrefen.CWW.Discovery.eChannelType prtChannelType { get; set; }
+    }
+}

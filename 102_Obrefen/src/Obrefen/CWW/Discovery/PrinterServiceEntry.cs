@@ -1,0 +1,17 @@
+// GENERATED-SKELETON
+// PrinterServiceEntry: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery
+{
+    public class PrinterServiceEntry
+    {
+        public string xcmSvcMonServiceName { get; set; }
+
+        public Obrefen.CWW.Discovery.eServiceStatus xcmSvcMonServiceStatus { get; set; }
+
+        public Obrefen.CWW.Discovery.eServiceDetailStatus xcmSvcMonServiceStatusNew { get; set; }
+    }
+}

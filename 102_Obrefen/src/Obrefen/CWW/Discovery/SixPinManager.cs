@@ -1,0 +1,16 @@
+// GENERATED-SKELETON
+// SixPinManager: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery
+{
+    public class SixPinManager
+    {
+        public string GeneratePIN(string p0, int p1, long p2)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

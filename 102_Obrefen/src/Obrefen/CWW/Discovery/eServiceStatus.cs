@@ -1,0 +1,21 @@
+// GENERATED-SKELETON
+// eServiceStatus: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery
+{
+    public enum eServiceStatus
+    {
+        Down,
+        Idle,
+        Active,
+        SERVICE_UNKNOWN,
+        SERVICE_CONFIGURED,
+        SERVICE_NOT_CONFIGURED,
+        unknown,
+        configured,
+        notConfigured
+    }
+}

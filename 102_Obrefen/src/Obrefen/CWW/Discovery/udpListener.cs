@@ -1,0 +1,17 @@
+// GENERATED-SKELETON
+// udpListener: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery
+{
+    public class udpListener
+    {
+        public void UDPServer(string p0, out string p1)
+        {
+            p1 = default;
+            throw new NotImplementedException();
+        }
+    }
+}
