@@ -5,6 +5,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using CaldaNex.Utilities;
 using Microsoft.Practices.Unity;
+using Unity;
 using CommandType = Obrefen.GALDELOR.RemoteDeviceManagement.CommandType;
 
 namespace CaldaNex.Process

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using MimeZo.Services.API.Client;
 using Microsoft.Practices.Unity;
+using Unity;
 using System.Transactions;
 using System.EnterpriseServices;
 using System.Diagnostics;

@@ -1,5 +1,6 @@
 using Obrefen.DotNetLib;
 using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Win32;
 using System;
 using System.Data.SqlClient;

@@ -23,6 +23,7 @@ using Obrefen.CWW.Discovery.ConfigSet;
 using System.Collections.Concurrent;
 using System.ServiceProcess;
 using Microsoft.Practices.Unity;
+using Unity;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.XrxDiscoveryConst;
 

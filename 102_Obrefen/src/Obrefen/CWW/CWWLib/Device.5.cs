@@ -15,6 +15,7 @@ namespace Obrefen.CWW.CWWLib
     using System.Runtime.Remoting.Messaging;
     using Obrefen.Security.Cryptography;
     using Microsoft.Practices.Unity;
+    using Unity;
     using PrinterObject = Obrefen.DeviceManager.Interface.PrinterObject;
     using MeterRead = Obrefen.DeviceManager.Interface.MeterRead;
     using MeterNames = Obrefen.DeviceManager.Interface.MeterNames;

@@ -1,5 +1,6 @@
 #if CCTXNSCOPE
 #endif
+using Obrefen.CWW.XrxDiscoveryConst;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -6,6 +6,7 @@ using System.Text;
 using System.Threading;
 using Obrefen.CWW.CWWLib.Entities;
 using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Obrefen.CWW.CWWLib
 {

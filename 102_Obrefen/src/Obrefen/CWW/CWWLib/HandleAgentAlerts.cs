@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using Microsoft.Practices.Unity;
+using Unity;
 using Obrefen.CWW.DiscoveryDb.Services;
 using Obrefen.CWW.CWWLib.Entities;
 

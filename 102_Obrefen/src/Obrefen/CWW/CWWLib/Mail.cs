@@ -7,6 +7,7 @@ using System.Text;
 using System.Configuration;
 
 using Microsoft.Practices.Unity;
+using Unity;
 
 using MimeZo.SecurityProvider;
 

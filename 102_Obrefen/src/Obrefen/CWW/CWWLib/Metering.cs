@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Web;
 using Microsoft.Practices.Unity;
+using Unity;
 using System.Collections;
 
 using Obrefen.Net.Address;

@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using System.Web.Mail;
 using Obrefen.DotNetLib.Data;
 using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Obrefen.CWW.CWWLib
 {

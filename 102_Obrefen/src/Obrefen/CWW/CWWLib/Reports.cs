@@ -1,4 +1,5 @@
 using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Linq;
 using System.IO;

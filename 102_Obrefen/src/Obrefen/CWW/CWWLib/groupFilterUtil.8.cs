@@ -10,6 +10,7 @@ using Obrefen.CWW.DiscoveryDb.Services;
 using MimeZo.CertManagement.Provider.Factory;
 using MimeZo.CertManagement.Entity;
 using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Obrefen.CWW.CWWLib
 {

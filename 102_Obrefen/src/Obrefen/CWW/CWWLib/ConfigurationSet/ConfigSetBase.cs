@@ -1,3 +1,4 @@
+using Obrefen.CWW.Discovery;
 using System;
 using System.Data;
 using System.Reflection;

@@ -40,8 +40,8 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
         /// times = 3 and a 2 s delay, two failures wait 4 s in total and the third failure is
         /// rethrown. If times is zero or less, the operation never runs.
         /// </summary>
-        public async Task RetryOnExceptionAsync<TException>(
-            int times, TimeSpan delay, Func<Task> operation)
+        public async System.Threading.Tasks.Task RetryOnExceptionAsync<TException>(
+            int times, TimeSpan delay, Func<System.Threading.Tasks.Task> operation)
             where TException : Exception
         {
             for (int i = 0; i < times; i++)
