@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum ColorRatedPPM
+    public class ColorRatedPPM
     {
-        colorPPM
+        public object colorPPM { get; set; }
     }
 }

@@ -6,11 +6,14 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum ConsoleDisplayBuffer
+    public class ConsoleDisplayBuffer
     {
-        prtConsoleDisplayBuffer,
-        prtConsoleLocalization,
-        prtConsoleNumberOfDisplayChars,
-        prtConsoleNumberOfDisplayLines
+        public System.Collections.Generic.List<string> prtConsoleDisplayBuffer { get; set; }
+
+        public int prtConsoleLocalization { get; set; }
+
+        public int prtConsoleNumberOfDisplayChars { get; set; }
+
+        public int prtConsoleNumberOfDisplayLines { get; set; }
     }
 }

@@ -6,21 +6,34 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum DiscoveryProtocol
+    public class DiscoveryProtocol
     {
-        eDiscoveryMethod,
-        IDRGENERATED,
-        IPX_ADDRESSES,
-        IPX_SERVERS,
-        IP_ARP_CACHE,
-        IP_BROADCAST_WITHOUT_SNMP,
-        IP_DOMAIN_SCAN,
-        IP_SWEEP,
-        IP_SWEEP_EASY_DISCOVERY,
-        IP_SWEEP_WITHOUT_SNMP,
-        JOB_ACCOUNTING,
-        MANUALLY,
-        QUEUE_ENUMERATION,
-        UNKNOWN
+        public object IDRGENERATED { get; set; }
+
+        public object IPX_ADDRESSES { get; set; }
+
+        public object IPX_SERVERS { get; set; }
+
+        public object IP_ARP_CACHE { get; set; }
+
+        public object IP_BROADCAST_WITHOUT_SNMP { get; set; }
+
+        public object IP_DOMAIN_SCAN { get; set; }
+
+        public object IP_SWEEP { get; set; }
+
+        public object IP_SWEEP_EASY_DISCOVERY { get; set; }
+
+        public object IP_SWEEP_WITHOUT_SNMP { get; set; }
+
+        public object JOB_ACCOUNTING { get; set; }
+
+        public object MANUALLY { get; set; }
+
+        public object QUEUE_ENUMERATION { get; set; }
+
+        public object UNKNOWN { get; set; }
+
+        public static object eDiscoveryMethod { get; set; }
     }
 }

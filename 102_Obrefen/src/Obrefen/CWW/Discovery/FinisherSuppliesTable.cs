@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum FinisherSuppliesTable
+    public class FinisherSuppliesTable
     {
-        finSuppliesTable
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.FinishingDeviceSupplyEntry> finSuppliesTable { get; set; }
     }
 }

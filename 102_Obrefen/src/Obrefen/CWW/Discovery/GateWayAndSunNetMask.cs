@@ -6,9 +6,10 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum GateWayAndSunNetMask
+    public class GateWayAndSunNetMask
     {
-        GateWayAddress,
-        subNetMask
+        public object GateWayAddress { get; set; }
+
+        public object subNetMask { get; set; }
     }
 }

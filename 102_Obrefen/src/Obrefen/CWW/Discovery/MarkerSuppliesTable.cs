@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum MarkerSuppliesTable
+    public class MarkerSuppliesTable
     {
-        MarkerEntries
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.MarkerSuppliesEntry> MarkerEntries { get; set; }
     }
 }

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum NetworkInterfaceTable
+    public class NetworkInterfaceTable
     {
-        NetworkInterfaces
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.NetworkInterfaceEntries> NetworkInterfaces { get; set; }
     }
 }

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum PrinterAlertTable
+    public class PrinterAlertTable
     {
-        PrinterAlerts
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.PrinterAlertEntry> PrinterAlerts { get; set; }
     }
 }

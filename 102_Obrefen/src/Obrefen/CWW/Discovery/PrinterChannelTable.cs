@@ -6,9 +6,10 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum PrinterChannelTable
+    public class PrinterChannelTable
     {
-        ChannelEntries,
-        ChannelEntriesHW
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.PrinterChannelEntry> ChannelEntries { get; set; }
+
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.PrinterChannelEntry> ChannelEntriesHW { get; set; }
     }
 }

@@ -6,10 +6,12 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum PrinterConsoleLocalizationAndLockConsole
+    public class PrinterConsoleLocalizationAndLockConsole
     {
-        consoleCountry,
-        consoleLanguage,
-        lckVal
+        public string consoleCountry { get; set; }
+
+        public string consoleLanguage { get; set; }
+
+        public Obrefen.CWW.Discovery.lockConsole lckVal { get; set; }
     }
 }

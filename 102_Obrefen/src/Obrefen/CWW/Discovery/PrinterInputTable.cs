@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum PrinterInputTable
+    public class PrinterInputTable
     {
-        InputEntries
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.PrinterInputEntry> InputEntries { get; set; }
     }
 }

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum PrinterInterpreterTable
+    public class PrinterInterpreterTable
     {
-        printerInterpreterEntries
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.PrinterInterpreterEntry> printerInterpreterEntries { get; set; }
     }
 }

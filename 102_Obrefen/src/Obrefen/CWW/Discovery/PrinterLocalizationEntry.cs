@@ -6,10 +6,12 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum PrinterLocalizationEntry
+    public class PrinterLocalizationEntry
     {
-        prtLocalizationCountry,
-        prtLocalizationIndex,
-        prtLocalizationLanguage
+        public string prtLocalizationCountry { get; set; }
+
+        public int prtLocalizationIndex { get; set; }
+
+        public string prtLocalizationLanguage { get; set; }
     }
 }

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum PrinterOutputTable
+    public class PrinterOutputTable
     {
-        OutputEntries
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.PrinterOutputEntry> OutputEntries { get; set; }
     }
 }

@@ -6,9 +6,10 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum SnmpTrap
+    public class SnmpTrap
     {
-        TrapsErrorCode,
-        NEED_COMMUNITY_ACCESS
+        public object NEED_COMMUNITY_ACCESS { get; set; }
+
+        public static int TrapsErrorCode { get; set; }
     }
 }

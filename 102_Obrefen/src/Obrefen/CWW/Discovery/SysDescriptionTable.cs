@@ -6,11 +6,14 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum SysDescriptionTable
+    public class SysDescriptionTable
     {
-        sysContact,
-        sysLocation,
-        sysName,
-        sysObjectID
+        public object sysContact { get; set; }
+
+        public object sysLocation { get; set; }
+
+        public object sysName { get; set; }
+
+        public int sysObjectID { get; set; }
     }
 }

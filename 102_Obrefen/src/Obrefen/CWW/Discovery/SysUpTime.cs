@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum SysUpTime
+    public class SysUpTime
     {
-        formattedSysUpTime
+        public object formattedSysUpTime { get; set; }
     }
 }

@@ -6,11 +6,17 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum SystemDefaultsDisc
+    public class SystemDefaultsDisc
     {
-        GetInstance,
-        ReadInt,
-        Retry,
-        TimeOut
+        public static object GetInstance { get; set; }
+
+        public int? ReadInt(string p0, int p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int Retry { get; set; }
+
+        public int TimeOut { get; set; }
     }
 }

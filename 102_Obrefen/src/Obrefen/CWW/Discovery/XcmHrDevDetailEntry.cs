@@ -6,10 +6,12 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum XcmHrDevDetailEntry
+    public class XcmHrDevDetailEntry
     {
-        prtXcmHrDevDetailIndex,
-        prtXcmHrDevDetailLevel,
-        prtXcmHrDevDetailType
+        public int prtXcmHrDevDetailIndex { get; set; }
+
+        public object prtXcmHrDevDetailLevel { get; set; }
+
+        public int prtXcmHrDevDetailType { get; set; }
     }
 }

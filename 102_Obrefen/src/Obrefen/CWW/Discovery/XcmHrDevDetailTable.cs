@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum XcmHrDevDetailTable
+    public class XcmHrDevDetailTable
     {
-        XcmHrDevDetailEntries
+        public object XcmHrDevDetailEntries { get; set; }
     }
 }

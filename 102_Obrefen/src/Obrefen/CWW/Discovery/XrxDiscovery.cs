@@ -6,10 +6,16 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public enum XrxDiscovery
+    public class XrxDiscovery
     {
-        ConfigSetInfoCapabilities,
-        ServiceEnablement,
-        dll
+        public class ConfigSetInfoCapabilities
+        {
+
+        }
+
+        public class ServiceEnablement
+        {
+
+        }
     }
 }

@@ -6,16 +6,37 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ComputerDiscovery
 {
-    public enum ComputerEx
+    public class ComputerEx
     {
-        Service,
-        CPUType,
-        HDiskFreeMB,
-        HDiskTotalMB,
-        OsArchitectureType,
-        OsTypeString,
-        PhysMemFreeMB,
-        PhysMemTotalMB,
-        Services
+        public class Service
+        {
+            public string Description { get; set; }
+
+            public string LogOn { get; set; }
+
+            public string Name { get; set; }
+
+            public string StartUpType { get; set; }
+
+            public string Status { get; set; }
+
+            public bool XdmRequiredService { get; set; }
+        }
+
+        public string CPUType { get; set; }
+
+        public int HDiskFreeMB { get; set; }
+
+        public int HDiskTotalMB { get; set; }
+
+        public string OsArchitectureType { get; set; }
+
+        public string OsTypeString { get; set; }
+
+        public int PhysMemFreeMB { get; set; }
+
+        public int PhysMemTotalMB { get; set; }
+
+        public Obrefen.CWW.Discovery.ComputerDiscovery.ComputerEx.Service[] Services { get; set; }
     }
 }

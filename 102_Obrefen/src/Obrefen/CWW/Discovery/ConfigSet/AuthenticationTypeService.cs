@@ -6,14 +6,20 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum AuthenticationTypeService
+    public class AuthenticationTypeService
     {
-        AuthenticationTypeIsReadOnly,
-        AuthenticationType,
-        DefaultServerIsReadOnly,
-        DefaultServer,
-        IsSupported,
-        AuthenticationTypeIsSupported,
-        DefaultServerIsSupported
+        public int AuthenticationType { get; set; }
+
+        public bool AuthenticationTypeIsReadOnly { get; set; }
+
+        public bool AuthenticationTypeIsSupported { get; set; }
+
+        public int DefaultServer { get; set; }
+
+        public bool DefaultServerIsReadOnly { get; set; }
+
+        public bool DefaultServerIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
     }
 }

@@ -8,6 +8,23 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class CertificateManager
     {
+        public class SignRequest
+        {
+            public string DNSName { get; set; }
+
+            public string IPAddress { get; set; }
+
+            public string MACAddress { get; set; }
+
+            public int PrinterID { get; set; }
+
+            public int TaskDetailID { get; set; }
+
+            public int ValidationServerUsername { get; set; }
+
+            public string cdt_adminaccessid { get; set; }
+        }
+
         public static void AddCertificate(int p0, int p1)
         {
             throw new NotImplementedException();

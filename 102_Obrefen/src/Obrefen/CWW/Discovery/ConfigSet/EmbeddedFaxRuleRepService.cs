@@ -24,7 +24,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool IsSecureCertificateRequiredIsSupported { get; set; }
 
-        public object LoginCredentialSource { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.LoginCredentialSource LoginCredentialSource { get; set; }
 
         public bool LoginCredentialSourceIsSupported { get; set; }
 

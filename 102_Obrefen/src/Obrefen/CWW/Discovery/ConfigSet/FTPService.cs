@@ -6,11 +6,14 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum FTPService
+    public class FTPService
     {
-        IsFtpEnabledIsReadOnly,
-        IsFtpEnabled,
-        IsSupported,
-        IsFtpEnabledIsSupported
+        public bool IsFtpEnabled { get; set; }
+
+        public bool IsFtpEnabledIsReadOnly { get; set; }
+
+        public bool IsFtpEnabledIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
     }
 }

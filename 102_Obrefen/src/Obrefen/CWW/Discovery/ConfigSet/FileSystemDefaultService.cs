@@ -6,13 +6,18 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum FileSystemDefaultService
+    public class FileSystemDefaultService
     {
-        ExternalAccessMethodIsReadOnly,
-        ExternalAccessMethod,
-        SecureFileEraseModeIsReadOnly,
-        SecureFileEraseMode,
-        ExternalAccessMethodIsSupported,
-        SecureFileEraseModeIsSupported
+        public Obrefen.CWW.Discovery.ConfigSet.FileSystemDefaultAccessMethod ExternalAccessMethod { get; set; }
+
+        public bool ExternalAccessMethodIsReadOnly { get; set; }
+
+        public bool ExternalAccessMethodIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.FileSystemSecureErase SecureFileEraseMode { get; set; }
+
+        public bool SecureFileEraseModeIsReadOnly { get; set; }
+
+        public bool SecureFileEraseModeIsSupported { get; set; }
     }
 }

@@ -6,24 +6,40 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum HttpProxyService
+    public class HttpProxyService
     {
-        ProxyAutoDetectIsReadOnly,
-        ProxyAutoDetect,
-        HTTPProxyEnableAuthenticationValue,
-        HTTPProxyPasswordValue,
-        HTTPProxyPortNumberValue,
-        HTTPProxyServerNameOrIPValue,
-        HTTPProxyUserNameValue,
-        HTTPProxyValue,
-        HTTPSProxyEnableAuthenticationValue,
-        HTTPSProxyPasswordValue,
-        HTTPSProxyPortNumberValue,
-        HTTPSProxyServerNameOrIPValue,
-        HTTPSProxyUserNameValue,
-        ProxyApplyConfigurationScriptValue,
-        ProxyExceptionsListValue,
-        ProxyIsConfigurationScriptValue,
-        ProxyShareSettingsValue
+        public string HTTPProxyEnableAuthenticationValue { get; set; }
+
+        public string HTTPProxyPasswordValue { get; set; }
+
+        public string HTTPProxyPortNumberValue { get; set; }
+
+        public string HTTPProxyServerNameOrIPValue { get; set; }
+
+        public string HTTPProxyUserNameValue { get; set; }
+
+        public string HTTPProxyValue { get; set; }
+
+        public string HTTPSProxyEnableAuthenticationValue { get; set; }
+
+        public string HTTPSProxyPasswordValue { get; set; }
+
+        public string HTTPSProxyPortNumberValue { get; set; }
+
+        public string HTTPSProxyServerNameOrIPValue { get; set; }
+
+        public string HTTPSProxyUserNameValue { get; set; }
+
+        public string ProxyApplyConfigurationScriptValue { get; set; }
+
+        public bool ProxyAutoDetect { get; set; }
+
+        public bool ProxyAutoDetectIsReadOnly { get; set; }
+
+        public string ProxyExceptionsListValue { get; set; }
+
+        public string ProxyIsConfigurationScriptValue { get; set; }
+
+        public string ProxyShareSettingsValue { get; set; }
     }
 }

@@ -6,17 +6,26 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum IPPService
+    public class IPPService
     {
-        EnabledIsReadOnly,
-        Enabled,
-        IdentifyPrinterIsReadOnly,
-        IdentifyPrinter,
-        RemoteIPPFaxOutLogDisplayIsReadOnly,
-        RemoteIPPFaxOutLogDisplay,
-        IsSupported,
-        EnabledIsSupported,
-        IdentifyPrinterIsSupported,
-        RemoteIPPFaxOutLogDisplayIsSupported
+        public bool Enabled { get; set; }
+
+        public bool EnabledIsReadOnly { get; set; }
+
+        public bool EnabledIsSupported { get; set; }
+
+        public bool IdentifyPrinter { get; set; }
+
+        public bool IdentifyPrinterIsReadOnly { get; set; }
+
+        public bool IdentifyPrinterIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public bool RemoteIPPFaxOutLogDisplay { get; set; }
+
+        public bool RemoteIPPFaxOutLogDisplayIsReadOnly { get; set; }
+
+        public bool RemoteIPPFaxOutLogDisplayIsSupported { get; set; }
     }
 }

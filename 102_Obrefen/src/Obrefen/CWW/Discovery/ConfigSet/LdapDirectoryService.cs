@@ -6,9 +6,10 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum LdapDirectoryService
+    public class LdapDirectoryService
     {
-        LdapAttributeService,
-        LdapMultipleMappingsService
+        public object LdapAttributeService { get; set; }
+
+        public object LdapMultipleMappingsService { get; set; }
     }
 }

@@ -6,17 +6,26 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum LprService
+    public class LprService
     {
-        IsLprEnabledIsReadOnly,
-        IsLprEnabled,
-        ListenSocketIsReadOnly,
-        ListenSocket,
-        MaxClientsIsReadOnly,
-        MaxClients,
-        IsSupported,
-        IsLprEnabledIsSupported,
-        ListenSocketIsSupported,
-        MaxClientsIsSupported
+        public bool IsLprEnabled { get; set; }
+
+        public bool IsLprEnabledIsReadOnly { get; set; }
+
+        public bool IsLprEnabledIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public int ListenSocket { get; set; }
+
+        public bool ListenSocketIsReadOnly { get; set; }
+
+        public bool ListenSocketIsSupported { get; set; }
+
+        public int MaxClients { get; set; }
+
+        public bool MaxClientsIsReadOnly { get; set; }
+
+        public bool MaxClientsIsSupported { get; set; }
     }
 }

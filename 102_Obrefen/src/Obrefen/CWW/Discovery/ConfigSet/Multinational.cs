@@ -6,23 +6,35 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum Multinational
+    public class Multinational
     {
-        SelectedLocaleEnabled,
-        SelectedLocaleValue,
-        EncPriorityValue,
-        EncPriorityEnabled,
-        PrinterMibLanguageEnabled,
-        ConsoleLanguageEnabled,
-        LanguageCollection,
-        LocalUIKeyboardLanguageEnabled,
-        KeyBoardUILanguageCollection,
-        LanguageOptiononHomeScreenEnabled,
-        PrinterMibLanguageValue,
-        ConsoleLanguageValue,
-        LocalUIKeyboardLanguageValue,
-        LanguageOptiononHomeScreenValue,
-        ConfigSetApplyResult,
-        Split
+        public bool ConsoleLanguageEnabled { get; set; }
+
+        public string ConsoleLanguageValue { get; set; }
+
+        public bool EncPriorityEnabled { get; set; }
+
+        public string EncPriorityValue { get; set; }
+
+        public bool LanguageOptiononHomeScreenEnabled { get; set; }
+
+        public string LanguageOptiononHomeScreenValue { get; set; }
+
+        public bool LocalUIKeyboardLanguageEnabled { get; set; }
+
+        public object LocalUIKeyboardLanguageValue { get; set; }
+
+        public bool PrinterMibLanguageEnabled { get; set; }
+
+        public string PrinterMibLanguageValue { get; set; }
+
+        public bool SelectedLocaleEnabled { get; set; }
+
+        public string SelectedLocaleValue { get; set; }
+
+        public string[] Split(char p0)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -6,32 +6,56 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum NetwareApplicationService
+    public class NetwareApplicationService
     {
-        IsSapEnabledIsReadOnly,
-        IsSapEnabled,
-        SapIntervalIsReadOnly,
-        SapInterval,
-        ServerNameIsReadOnly,
-        ServerName,
-        ServerName1IsReadOnly,
-        ServerName1,
-        ServerName2IsReadOnly,
-        ServerName2,
-        ServerName3IsReadOnly,
-        ServerName3,
-        NdsTreeNameIsReadOnly,
-        NdsTreeName,
-        NdsContextIsReadOnly,
-        NdsContext,
-        IsSupported,
-        IsSapEnabledIsSupported,
-        NdsContextIsSupported,
-        NdsTreeNameIsSupported,
-        SapIntervalIsSupported,
-        ServerName1IsSupported,
-        ServerName2IsSupported,
-        ServerName3IsSupported,
-        ServerNameIsSupported
+        public bool IsSapEnabled { get; set; }
+
+        public bool IsSapEnabledIsReadOnly { get; set; }
+
+        public bool IsSapEnabledIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public string NdsContext { get; set; }
+
+        public bool NdsContextIsReadOnly { get; set; }
+
+        public bool NdsContextIsSupported { get; set; }
+
+        public string NdsTreeName { get; set; }
+
+        public bool NdsTreeNameIsReadOnly { get; set; }
+
+        public bool NdsTreeNameIsSupported { get; set; }
+
+        public int SapInterval { get; set; }
+
+        public bool SapIntervalIsReadOnly { get; set; }
+
+        public bool SapIntervalIsSupported { get; set; }
+
+        public string ServerName { get; set; }
+
+        public string ServerName1 { get; set; }
+
+        public bool ServerName1IsReadOnly { get; set; }
+
+        public bool ServerName1IsSupported { get; set; }
+
+        public string ServerName2 { get; set; }
+
+        public bool ServerName2IsReadOnly { get; set; }
+
+        public bool ServerName2IsSupported { get; set; }
+
+        public string ServerName3 { get; set; }
+
+        public bool ServerName3IsReadOnly { get; set; }
+
+        public bool ServerName3IsSupported { get; set; }
+
+        public bool ServerNameIsReadOnly { get; set; }
+
+        public bool ServerNameIsSupported { get; set; }
     }
 }

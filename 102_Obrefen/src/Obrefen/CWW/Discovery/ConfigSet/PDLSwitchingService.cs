@@ -6,11 +6,14 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum PDLSwitchingService
+    public class PDLSwitchingService
     {
-        IsPDLSwitchingEnabledIsReadOnly,
-        IsPDLSwitchingEnabled,
-        IsSupported,
-        IsPDLSwitchingIsSupported
+        public bool IsPDLSwitchingEnabled { get; set; }
+
+        public bool IsPDLSwitchingEnabledIsReadOnly { get; set; }
+
+        public bool IsPDLSwitchingIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
     }
 }

@@ -6,11 +6,14 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum PlaceTemporaryHoldonWhichJobsService
+    public class PlaceTemporaryHoldonWhichJobsService
     {
-        IsPlaceTemporaryHoldonWhichJobsIsReadOnly,
-        placeTemporaryHoldonWhichJobs,
-        IsSupported,
-        IsPlaceTemporaryHoldonWhichJobsIsSupported
+        public bool IsPlaceTemporaryHoldonWhichJobsIsReadOnly { get; set; }
+
+        public bool IsPlaceTemporaryHoldonWhichJobsIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public int placeTemporaryHoldonWhichJobs { get; set; }
     }
 }

@@ -6,13 +6,18 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum PrintFromUSBService
+    public class PrintFromUSBService
     {
-        USBConnectionModeIsReadOnly,
-        USBConnectionModeValue,
-        PrintTimeOutIsReadOnly,
-        PrintTimeOut,
-        PrintTimeOutIsSupported,
-        USBConnectionModeIsSupported
+        public int PrintTimeOut { get; set; }
+
+        public bool PrintTimeOutIsReadOnly { get; set; }
+
+        public bool PrintTimeOutIsSupported { get; set; }
+
+        public bool USBConnectionModeIsReadOnly { get; set; }
+
+        public bool USBConnectionModeIsSupported { get; set; }
+
+        public int USBConnectionModeValue { get; set; }
     }
 }

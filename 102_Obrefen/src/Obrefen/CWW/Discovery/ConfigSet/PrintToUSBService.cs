@@ -6,11 +6,14 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum PrintToUSBService
+    public class PrintToUSBService
     {
-        PrintFromUSBEnabledScoreRating,
-        IsPrintFromUSBEnabledIsReadOnly,
-        IsPrintFromUSBEnabled,
-        IsPrintFromUSBEnabledIsSupported
+        public bool IsPrintFromUSBEnabled { get; set; }
+
+        public bool IsPrintFromUSBEnabledIsReadOnly { get; set; }
+
+        public bool IsPrintFromUSBEnabledIsSupported { get; set; }
+
+        public int PrintFromUSBEnabledScoreRating { get; set; }
     }
 }

@@ -6,28 +6,48 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum PrinterErrorHandlingService
+    public class PrinterErrorHandlingService
     {
-        AutoContinueAfterNonCriticalErrorIsReadOnly,
-        AutoContinueAfterNonCriticalError,
-        CriticalErrorHandlingIsReadOnly,
-        CriticalErrorHandling,
-        AutoContinueTimeOutWaitInMinutesIsReadOnly,
-        AutoContinueTimeOutWaitInMinutes,
-        AutoContinueTimeOutActionIsReadOnly,
-        AutoContinueTimeOutAction,
-        SuppliesReplacementActionIsReadOnly,
-        SuppliesReplacementAction,
-        JobJoldHoldTimeoutInHoursIsReadOnly,
-        JobJoldHoldTimeoutInHours,
-        JamRecoveryIsReadOnly,
-        JamRecovery,
-        AutoContinueAfterNonCriticalErrorIsSupported,
-        AutoContinueTimeOutActionIsSupported,
-        AutoContinueTimeOutWaitInMinutesIsSupported,
-        CriticalErrorHandlingIsSupported,
-        JamRecoveryIsSupported,
-        JobJoldHoldTimeoutInHoursIsSupported,
-        SuppliesReplacementActionIsSupported
+        public bool AutoContinueAfterNonCriticalError { get; set; }
+
+        public bool AutoContinueAfterNonCriticalErrorIsReadOnly { get; set; }
+
+        public bool AutoContinueAfterNonCriticalErrorIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ErrorHandlingAutoContinueAction AutoContinueTimeOutAction { get; set; }
+
+        public bool AutoContinueTimeOutActionIsReadOnly { get; set; }
+
+        public bool AutoContinueTimeOutActionIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.AutoContinueTimeOut AutoContinueTimeOutWaitInMinutes { get; set; }
+
+        public bool AutoContinueTimeOutWaitInMinutesIsReadOnly { get; set; }
+
+        public bool AutoContinueTimeOutWaitInMinutesIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ErrorHandlingAction CriticalErrorHandling { get; set; }
+
+        public bool CriticalErrorHandlingIsReadOnly { get; set; }
+
+        public bool CriticalErrorHandlingIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ErrorHandlingJamRecovery JamRecovery { get; set; }
+
+        public bool JamRecoveryIsReadOnly { get; set; }
+
+        public bool JamRecoveryIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.JobHoldHoldTimeout JobJoldHoldTimeoutInHours { get; set; }
+
+        public bool JobJoldHoldTimeoutInHoursIsReadOnly { get; set; }
+
+        public bool JobJoldHoldTimeoutInHoursIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ErrorHandlingSuppReplenishment SuppliesReplacementAction { get; set; }
+
+        public bool SuppliesReplacementActionIsReadOnly { get; set; }
+
+        public bool SuppliesReplacementActionIsSupported { get; set; }
     }
 }

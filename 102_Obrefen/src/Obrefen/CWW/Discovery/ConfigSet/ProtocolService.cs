@@ -37,7 +37,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public Obrefen.CWW.Discovery.ConfigSet.HttpProxyService HttpEthernetProxyService { get; set; }
 
-        public object HttpProxyService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.HttpProxyService HttpProxyService { get; set; }
 
         public object HttpService { get; set; }
 

@@ -18,7 +18,15 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool IsSupported { get; set; }
 
-        public object LoginCredentialSource { get; set; }
+        public object JobConfirmationSheet { get; set; }
+
+        public bool JobConfirmationSheetIsSupported { get; set; }
+
+        public object JobLogInformation { get; set; }
+
+        public bool JobLogInformationIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.LoginCredentialSource LoginCredentialSource { get; set; }
 
         public bool LoginCredentialSourceIsSupported { get; set; }
 
@@ -29,6 +37,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         public bool PasswordIsSupported { get; set; }
 
         public int RepProtocolType { get; set; }
+
+        public bool RepProtocolTypeIsReadOnly { get; set; }
 
         public bool RepProtocolTypeIsSupported { get; set; }
 

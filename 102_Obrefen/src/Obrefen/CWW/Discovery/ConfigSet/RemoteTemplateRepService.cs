@@ -8,13 +8,17 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class RemoteTemplateRepService
     {
+        public object DistributionLoginCredentialSource { get; set; }
+
+        public bool DistributionLoginCredentialSourceIsSupported { get; set; }
+
         public bool IsSecureCertificateRequired { get; set; }
 
         public bool IsSecureCertificateRequiredIsSupported { get; set; }
 
         public bool IsSupported { get; set; }
 
-        public object LoginCredentialSource { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.LoginCredentialSource LoginCredentialSource { get; set; }
 
         public bool LoginCredentialSourceIsSupported { get; set; }
 
@@ -24,7 +28,9 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool PasswordIsSupported { get; set; }
 
-        public int RepositoryProtocolType { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.RepositoryProtocolType RepositoryProtocolType { get; set; }
+
+        public bool RepositoryProtocolTypeIsReadOnly { get; set; }
 
         public bool RepositoryProtocolTypeIsSupported { get; set; }
 
@@ -60,7 +66,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool SystemVolumeIsSupported { get; set; }
 
-        public object TemplateLoginCredentialSource { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.TemplateLoginCredentialSource TemplateLoginCredentialSource { get; set; }
 
         public bool TemplateLoginCredentialSourceIsSupported { get; set; }
     }

@@ -6,11 +6,14 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum RequireAuthenticationService
+    public class RequireAuthenticationService
     {
-        RequireAuthenticationIsReadOnly,
-        requireAuthentication,
-        IsSupported,
-        RequireAuthenticationIsSupported
+        public bool IsSupported { get; set; }
+
+        public bool RequireAuthenticationIsReadOnly { get; set; }
+
+        public bool RequireAuthenticationIsSupported { get; set; }
+
+        public int requireAuthentication { get; set; }
     }
 }

@@ -6,11 +6,14 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum SFTPFillingService
+    public class SFTPFillingService
     {
-        IsSFTPFillingIsReadOnly,
-        SFTPFilling,
-        IsSupported,
-        IsSFTPFillingIsSupported
+        public bool IsSFTPFillingIsReadOnly { get; set; }
+
+        public bool IsSFTPFillingIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.sftpfilling SFTPFilling { get; set; }
     }
 }

@@ -6,34 +6,60 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum ServerFaxService
+    public class ServerFaxService
     {
-        RepProtocolTypeIsReadOnly,
-        RepProtocolType,
-        IsSecureCertificateRequired,
-        IsSecureCertificateRequiredIsSupported,
-        IsSupported,
-        LoginCredentialSource,
-        LoginCredentialSourceIsSupported,
-        LoginName,
-        LoginNameIsSupported,
-        PasswordIsSupported,
-        RepProtocolTypeIsSupported,
-        ScriptName,
-        ScriptNameIsSupported,
-        ShareName,
-        ShareNameIsSupported,
-        SystemContext,
-        SystemContextIsSupported,
-        SystemNameOrAddress,
-        SystemNameOrAddressIsSupported,
-        SystemNameOrAddressPort,
-        SystemNameOrAddressPortIsSupported,
-        SystemPath,
-        SystemPathIsSupported,
-        SystemTree,
-        SystemTreeIsSupported,
-        SystemVolume,
-        SystemVolumeIsSupported
+        public bool IsSecureCertificateRequired { get; set; }
+
+        public bool IsSecureCertificateRequiredIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.LoginCredentialSource LoginCredentialSource { get; set; }
+
+        public bool LoginCredentialSourceIsSupported { get; set; }
+
+        public string LoginName { get; set; }
+
+        public bool LoginNameIsSupported { get; set; }
+
+        public bool PasswordIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.RepositoryProtocolType RepProtocolType { get; set; }
+
+        public bool RepProtocolTypeIsReadOnly { get; set; }
+
+        public bool RepProtocolTypeIsSupported { get; set; }
+
+        public string ScriptName { get; set; }
+
+        public bool ScriptNameIsSupported { get; set; }
+
+        public string ShareName { get; set; }
+
+        public bool ShareNameIsSupported { get; set; }
+
+        public string SystemContext { get; set; }
+
+        public bool SystemContextIsSupported { get; set; }
+
+        public string SystemNameOrAddress { get; set; }
+
+        public bool SystemNameOrAddressIsSupported { get; set; }
+
+        public int SystemNameOrAddressPort { get; set; }
+
+        public bool SystemNameOrAddressPortIsSupported { get; set; }
+
+        public string SystemPath { get; set; }
+
+        public bool SystemPathIsSupported { get; set; }
+
+        public string SystemTree { get; set; }
+
+        public bool SystemTreeIsSupported { get; set; }
+
+        public string SystemVolume { get; set; }
+
+        public bool SystemVolumeIsSupported { get; set; }
     }
 }

@@ -15,6 +15,30 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
+        public class DeviceHttpConfigurations
+        {
+            public Obrefen.CWW.Discovery.Http.HttpConfiguration DbConfig { get; set; }
+
+            public Obrefen.CWW.Discovery.Http.HttpConfiguration DeviceConfig { get; set; }
+        }
+
+        public class GetDeviceHttpConfigurations
+        {
+            public GetDeviceHttpConfigurations() { }
+
+            public GetDeviceHttpConfigurations(object p0)
+            {
+                throw new NotImplementedException();
+            }
+        }
+
+        public enum JbaReturnCode
+        {
+            nsro_AbnormalFailure,
+            nsro_CommunicationFailure,
+            nsro_Success
+        }
+
         public string AuthorizationServer { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.JobAccounting.JbaDeviceSettings GetConfigAttributes()
@@ -31,8 +55,6 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         {
             throw new NotImplementedException();
         }
-
-        public static int JbaReturnCode { get; set; }
 
         public object PurgeJobsAlreadyGot()
         {

@@ -6,18 +6,28 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum TemplateDocumentService
+    public class TemplateDocumentService
     {
-        Resolution,
-        DocumentFormat,
-        PageOption,
-        SearchableOption,
-        RotationMethod,
-        DocumentObjectName,
-        DocumentName,
-        FilingFormatIsReadOnly,
-        FilingPageOptionIsReadOnly,
-        FilingRotationMethodIsReadOnly,
-        FilingSearchableOptionIsReadOnly
+        public Obrefen.CWW.Discovery.ConfigSet.OutputDocumentFormat DocumentFormat { get; set; }
+
+        public string DocumentName { get; set; }
+
+        public string DocumentObjectName { get; set; }
+
+        public bool FilingFormatIsReadOnly { get; set; }
+
+        public bool FilingPageOptionIsReadOnly { get; set; }
+
+        public bool FilingRotationMethodIsReadOnly { get; set; }
+
+        public bool FilingSearchableOptionIsReadOnly { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.FilingPageOption PageOption { get; set; }
+
+        public Obrefen.CWW.CWWLib.ScanResolution Resolution { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.FilingRotationMethod RotationMethod { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.FilingSearchableOption SearchableOption { get; set; }
     }
 }

@@ -6,10 +6,12 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum UsbProtocolService
+    public class UsbProtocolService
     {
-        PoweredDuringSleepModeIsReadOnly,
-        IsPoweredDuringSleepModeEnable,
-        IsPoweredDuringSleepModeSupported
+        public bool IsPoweredDuringSleepModeEnable { get; set; }
+
+        public bool IsPoweredDuringSleepModeSupported { get; set; }
+
+        public bool PoweredDuringSleepModeIsReadOnly { get; set; }
     }
 }

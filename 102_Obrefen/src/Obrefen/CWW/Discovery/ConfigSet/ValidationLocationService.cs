@@ -6,11 +6,14 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum ValidationLocationService
+    public class ValidationLocationService
     {
-        ValidationLocationIsReadOnly,
-        ValidationLocation,
-        IsSupported,
-        ValidationLocationIsSupported
+        public bool IsSupported { get; set; }
+
+        public int ValidationLocation { get; set; }
+
+        public bool ValidationLocationIsReadOnly { get; set; }
+
+        public bool ValidationLocationIsSupported { get; set; }
     }
 }

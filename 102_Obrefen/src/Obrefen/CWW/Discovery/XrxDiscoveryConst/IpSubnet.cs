@@ -8,6 +8,10 @@ namespace Obrefen.CWW.XrxDiscoveryConst
 {
     public class IpSubnet
     {
+        public int subNetHopCnt { get; set; }
 
+        public object subNetIP { get; set; }
+
+        public object subNetMask { get; set; }
     }
 }

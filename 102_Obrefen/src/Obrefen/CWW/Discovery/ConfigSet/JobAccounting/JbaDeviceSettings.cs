@@ -6,24 +6,63 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 {
-    public enum JbaDeviceSettings
+    public class JbaDeviceSettings
     {
-        JbaDeviceTypeEnum,
-        AuthorizationFailurePolicyAcceptJob,
-        AuthorizationOffBox,
-        AuthorizationServer,
-        IsPrintAuthorizationBypassSupported,
-        NotJba,
-        PrintAuthorizationBypass,
-        RemoveAccountingSettings,
-        RemoveOffBoxSettings,
-        RemoveOffBoxValidationSettings,
-        RemoveValidationScopeSettings,
-        RemoveValidationSettings,
-        deviceAttributesList,
-        jbaDeviceType,
-        jbaLong,
-        jbaShort,
-        jobAttributesList
+        public enum JbaDeviceTypeEnum
+        {
+            NotJba,
+            jbaLong,
+            jbaShort
+        }
+
+        public bool AuthorizationFailurePolicyAcceptJob { get; set; }
+
+        public bool AuthorizationOffBox { get; set; }
+
+        public string AuthorizationServer { get; set; }
+
+        public bool IsPrintAuthorizationBypassSupported()
+        {
+            throw new NotImplementedException();
+        }
+
+        public object NotJba { get; set; }
+
+        public bool PrintAuthorizationBypass { get; set; }
+
+        public void RemoveAccountingSettings()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RemoveOffBoxSettings()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RemoveOffBoxValidationSettings()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RemoveValidationScopeSettings()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RemoveValidationSettings()
+        {
+            throw new NotImplementedException();
+        }
+
+        public object deviceAttributesList { get; set; }
+
+        public int jbaDeviceType { get; set; }
+
+        public object jbaLong { get; set; }
+
+        public object jbaShort { get; set; }
+
+        public object jobAttributesList { get; set; }
     }
 }

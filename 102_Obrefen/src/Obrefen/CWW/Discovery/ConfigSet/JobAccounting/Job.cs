@@ -8,6 +8,20 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 {
     public class Job
     {
+        public enum JobTypes
+        {
+            COPY,
+            Copy,
+            FAX_RECEIVED,
+            FAX_SENT,
+            Invalid,
+            Netbil,
+            OutputFromScan,
+            PRINT,
+            Printjob,
+            SCAN
+        }
+
         public static string AcctSourceJTA { get; set; }
 
         public static string AcctSourceXPA { get; set; }
@@ -33,8 +47,6 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
         public long JobPK { get; set; }
 
         public int JobType { get; set; }
-
-        public static object JobTypes { get; set; }
 
         public static int ParseColorMode(string p0)
         {

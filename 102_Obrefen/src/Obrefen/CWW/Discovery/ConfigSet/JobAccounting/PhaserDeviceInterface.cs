@@ -6,10 +6,16 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 {
-    public enum PhaserDeviceInterface
+    public class PhaserDeviceInterface
     {
-        PhaserAccountingRetCode,
-        PartialFailure,
-        Success
+        public enum PhaserAccountingRetCode
+        {
+            PartialFailure,
+            Success
+        }
+
+        public object PartialFailure { get; set; }
+
+        public object Success { get; set; }
     }
 }

@@ -6,14 +6,20 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults
 {
-    public enum MediaPath
+    public class MediaPath
     {
-        PrtMediaPathTypeType,
-        PrtMediaPathType,
-        prtDuplexLongEdgeBinding,
-        prtDuplexShortEdgeBinding,
-        prtOtherMediaPath,
-        prtSimplex,
-        prtUnknownMediaPath
+        public int PrtMediaPathType { get; set; }
+
+        public static int PrtMediaPathTypeType { get; set; }
+
+        public object prtDuplexLongEdgeBinding { get; set; }
+
+        public object prtDuplexShortEdgeBinding { get; set; }
+
+        public string prtOtherMediaPath { get; set; }
+
+        public object prtSimplex { get; set; }
+
+        public string prtUnknownMediaPath { get; set; }
     }
 }
