@@ -144,7 +144,7 @@ namespace BRITERIO
                     break;
                 default:
                     Log.CurrentLog.Output("BRITERIOException.BRITERIOErrorType.LicenseSchemeInValid");
-                    throw new BRITERIOException(BRITERIOException.BRITERIOErrorType.LicenseSchemeInValid);
+                    throw new XLMException(XLMException.XLMErrorType.LicenseSchemeInValid);
             }
             switch (ClientKey.LimitType2)
             {
@@ -172,7 +172,7 @@ namespace BRITERIO
                     break;
                 default:
                     Log.CurrentLog.Output("BRITERIOException.BRITERIOErrorType.LicenseSchemeInValid");
-                    throw new BRITERIOException(BRITERIOException.BRITERIOErrorType.LicenseSchemeInValid);
+                    throw new XLMException(XLMException.XLMErrorType.LicenseSchemeInValid);
             }
 			if (ClientKey.Conditional1) {
                 Log.CurrentLog.Output("BRITERIO_OR");
@@ -230,7 +230,7 @@ namespace BRITERIO
             Log.CurrentLog.Output("Key=" + key);
             string path = LicensePath(upgradeGuid);
 			if (CurHWID == null) {
-                throw new BRITERIOException(BRITERIOException.BRITERIOErrorType.CannotBeCallWithoutFetchLock1st);
+                throw new XLMException(XLMException.XLMErrorType.CannotBeCallWithoutFetchLock1st);
             }
 			//The key returned from the server contains the LockHash0 and LockHash1 of the LockCode
 			// that was fetched first. If the user fetches a new LockCode, and then tries to
@@ -242,13 +242,13 @@ namespace BRITERIO
             Log.CurrentLog.Output("ClientKey.LockHash0=" + key1.LockHash0);
 
             if (key1.LockHash0 != LockHash0) {
-                throw new BRITERIOException(BRITERIOException.BRITERIOErrorType.LockKeyMismatch);
+                throw new XLMException(XLMException.XLMErrorType.LockKeyMismatch);
             }
 			
             Log.CurrentLog.Output("LockHash1=" + LockHash1);
             Log.CurrentLog.Output("ClientKey.LockHash1=" + key1.LockHash1);
             if (key1.LockHash1 != LockHash1) {
-                throw new BRITERIOException(BRITERIOException.BRITERIOErrorType.LockKeyMismatch);
+                throw new XLMException(XLMException.XLMErrorType.LockKeyMismatch);
             }
 			
             Log.CurrentLog.Output("CreateCounterFiles");
@@ -347,7 +347,7 @@ namespace BRITERIO
 				default:
 					cond1 = false;
                     Log.CurrentLog.Output("default=" + cond1);
-				    throw new BRITERIOException(BRITERIOException.BRITERIOErrorType.LicenseSchemeInValid);
+				    throw new XLMException(XLMException.XLMErrorType.LicenseSchemeInValid);
 			}
 			if (key.Conditional1) {
                 Log.CurrentLog.Output("RegistryOrFilePath=" + path);
@@ -398,7 +398,7 @@ namespace BRITERIO
 				default:
 					cond2 = false;
                     Log.CurrentLog.Output("default=" + cond2);
-					throw new BRITERIOException(BRITERIOException.BRITERIOErrorType.LicenseSchemeInValid);
+					throw new XLMException(XLMException.XLMErrorType.LicenseSchemeInValid);
 			}
 
             Log.CurrentLog.Output("cond1=" + cond1);
@@ -569,7 +569,7 @@ namespace BRITERIO
             Log.CurrentLog.Output("CPFPath=" + cpfPath);
             if (!Directory.Exists(cpfPath + Path.DirectorySeparatorChar + @"Obrefen"))
             {
-                throw new BRITERIOException(BRITERIOException.BRITERIOErrorType.ObrefenApplicationDirMissing);    
+                throw new XLMException(XLMException.XLMErrorType.ObrefenApplicationDirMissing);    
             }
 			string licensePath = cpfPath+Path.DirectorySeparatorChar+@"Obrefen"+Path.DirectorySeparatorChar+normalizedUpgradeGuid;
 			

@@ -65,8 +65,8 @@ namespace BRITERIO
                 {
                     UpgradeRegBinder<ObrefenCRMID>("21EFE3D1923D41919EE7001161D8F1");
                     UpgradeRegBinder<ObrefenV2CRMID>("421E6D0077774b20B396BF92688A38");
-                    UpgradeRegBinder<ClientLicense.XLMCounter>("62F130A7846845970EA49059C16404");
-                    UpgradeRegBinder<ClientLicense.XLMCounter>("8111D7475674418F5EDF5FE7E06177");
+                    UpgradeRegBinder<ClientLicense.BRITERIOCounter>("62F130A7846845970EA49059C16404");
+                    UpgradeRegBinder<ClientLicense.BRITERIOCounter>("8111D7475674418F5EDF5FE7E06177");
                     UpgradeRegBinder<Key>("F152EF288C12028E88CC9726FC4EC");
                     UpgradeRegBinder<ClientLicense.LockKeyPairBinder>("ULK543425345344325D94B98B398082");
 

@@ -123,5 +123,24 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             throw new Exception("The method or operation is not implemented.");
 		}
+            public void DeleteUnAssignedToCustomers(Guid ID)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public bool NameExists(string chargeBackName)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public bool GetIDByName(string chargebackName, out Guid Id)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public DataTable CheckChargebackCodeNameExist(DataTable chargebackTable)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
     }
 }

@@ -2351,6 +2351,21 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 		
+		public bool UpdatePrinterFirmwareLevelForPrinter(int printerID, string printerSoftwareLevel)
+		{
+			throw new Exception("The method or operation is not implemented.");
+		}
+
+		public int UpdatePrinterFirmwarePatchVersionFromDiscoveryData(string printerIP)
+		{
+			throw new Exception("The method or operation is not implemented.");
+		}
+
+		public void UpdateImportUNCPath(string methodName)
+		{
+			throw new Exception("The method or operation is not implemented.");
+		}
+
 		public bool CleanSN(String strSerialNumber, String strSysObjectID, ref String strSerialNumberFinal, bool verbose)
 		{
 			throw new Exception("The method or operation is not implemented.");

@@ -38,5 +38,17 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 				CommandType.Text,
 				strSQL	) != null;
 		}
+    		public void AssignDomainGroup(Guid DomainGroupID, int PrinterGroupID)
+		{
+			throw new Exception("The method or operation is not implemented.");
+		}
+		public void UnassignDomainGroup(int PrinterGroupID)
+		{
+			throw new Exception("The method or operation is not implemented.");
+		}
+		public System.Collections.ArrayList GetAssignedDomainGroupIDs(int groupID)
+		{
+			throw new Exception("The method or operation is not implemented.");
+		}
     }
 }

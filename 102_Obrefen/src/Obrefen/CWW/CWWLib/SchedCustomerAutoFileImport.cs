@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 
-using CaretInfo = Obrefen.GARDETRA.Utilities.TreeElement<Obrefen.GARDETRA.Utilities.FileSearcher.FileDirectory, System.Text.RegularExpressions.Regex>;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 
 namespace Obrefen.CWW.CWWLib

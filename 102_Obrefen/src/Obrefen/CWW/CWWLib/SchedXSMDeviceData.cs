@@ -14,20 +14,20 @@ namespace Obrefen.CWW.CWWLib
     /// </summary>
     public class SchedXSMDeviceData : SchedulerEvent
     {
-        internal Obrefen.CWW.CWWLib.XSMController.XDMConnection _connection;
+        internal XSMController.XDMConnection _connection;
                 
        public SchedXSMDeviceData():base()
         {
             // The handler is attached in both constructors so that each wake-up of the scheduler
             // runs the refresh.
             WakeUpEvent += new SchedulerEvent.wakeUpDelegate(SchedXSMDeviceData_WakeUpEvent);
-            _connection = Obrefen.CWW.CWWLib.XSMController.XDMConnection.CreateConnection();
+            _connection = XSMController.XDMConnection.CreateConnection();
         }
 
         public SchedXSMDeviceData(GlobalSettings GS):base(GS, false)
         {
             WakeUpEvent += new SchedulerEvent.wakeUpDelegate(SchedXSMDeviceData_WakeUpEvent);
-            _connection = Obrefen.CWW.CWWLib.XSMController.XDMConnection.CreateConnection();
+            _connection = XSMController.XDMConnection.CreateConnection();
         }
 
         public enum XSMDDataType : int
@@ -170,7 +170,7 @@ namespace Obrefen.CWW.CWWLib
         /// true. If the remote call throws, the device is left with no rows and its flag stays
         /// false, so readers do not treat empty tables as a valid cache.
         /// </summary>
-        public static void UpdateXSMDeviceData(int printerID, string devAssociationID, Obrefen.CWW.CWWLib.XSMController.XDMConnection connection, 
+        public static void UpdateXSMDeviceData(int printerID, string devAssociationID, XSMController.XDMConnection connection, 
                                      DeviceDB objDeviceDB, bool updateIncidents, bool updateServices)
         {
             if (updateIncidents)

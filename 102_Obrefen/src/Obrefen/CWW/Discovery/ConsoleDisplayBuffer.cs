@@ -8,7 +8,7 @@ namespace Obrefen.CWW.Discovery
 {
     public class ConsoleDisplayBuffer
     {
-        public System.Collections.Generic.List<string> prtConsoleDisplayBuffer { get; set; }
+        public string[] prtConsoleDisplayBuffer { get; set; }
 
         public int prtConsoleLocalization { get; set; }
 

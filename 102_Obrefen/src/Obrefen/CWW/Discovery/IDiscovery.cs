@@ -11,7 +11,7 @@ namespace Obrefen.CWW.Discovery
         void AddComputerAsync(bool p0, string p1, string p2);
         void AddComputerAsync(bool p0, string p1, string p2, string p3, object p4);
         void AddDeviceSnmpV3(Obrefen.CWW.Discovery.IXrxAddress p0, object p1, string p2, string p3, string p4, string p5, bool p6, string p7, string p8, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p9, out Obrefen.CWW.Discovery.E_AddDeviceStatus p10);
-        bool AddDeviceSyncViaSnmpV1V2(string p0, object p1, object p2, object p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6);
+        bool AddDeviceSyncViaSnmpV1V2(Obrefen.CWW.Discovery.IXrxAddress p0, object p1, object p2, object p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6);
         void AddDeviceViaIPP(Obrefen.CWW.Discovery.IXrxAddress p0, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p1, out Obrefen.CWW.Discovery.E_AddDeviceStatus p2);
         void AddDevices(System.Collections.ArrayList p0, System.Collections.ArrayList p1, object p2, bool p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4);
         void ChangeMethodComment(int p0, string p1);
@@ -54,7 +54,7 @@ namespace Obrefen.CWW.Discovery
         void GetMethodSettings(int p0, ref Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p1, out string p2, out int p3, out int p4, out int p5, out Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p6, out bool p7, out bool p8, out bool p9, out bool p10, out bool p11);
         bool GetPrinterDiscoveryProtocol(string p0, string p1, string p2, string p3, out Obrefen.Net.Address.E_DiscoveryProtocol p4);
         bool GetSnmpDependency(int p0);
-        Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.DiscoveryStatistics> GetStatistics(string p0);
+        Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.DiscoveryStatistics> GetStatistics(int p0);
         void GetSubnetProperties(out System.Collections.ArrayList p0);
         Obrefen.Net.Address.IAddressList GetSweepAddressList(int p0);
         bool GetSystemDefaultObrefenPrintersOnly();

@@ -8,6 +8,6 @@ namespace Obrefen.CWW.Discovery
 {
     public class MarkerSuppliesTable
     {
-        public System.Collections.Generic.List<Obrefen.CWW.Discovery.MarkerSuppliesEntry> MarkerEntries { get; set; }
+        public System.Collections.ArrayList MarkerEntries { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace Obrefen.CWW.Discovery
     {
         public Obrefen.CWW.Discovery.ePaperLevel PaperLevel { get; set; }
 
-        public Obrefen.CWW.Discovery.ePaperTypes PaperTypeLoaded { get; set; }
+        public object PaperTypeLoaded { get; set; }
 
         public object customPaperLoaded { get; set; }
 

@@ -8,6 +8,6 @@ namespace Obrefen.CWW.Discovery
 {
     public class XcmHrDevDetailTable
     {
-        public object XcmHrDevDetailEntries { get; set; }
+        public Obrefen.CWW.Discovery.XcmHrDevDetailEntries XcmHrDevDetailEntries { get; set; }
     }
 }

@@ -23,7 +23,7 @@ namespace Obrefen.CWW.CWWLib.AndroidUpgrade
             return taskId;
         }
 
-        static public string TaskStatusToString(int intStatus, cwwLanguagesCommon.LanguageDictionary LangObject, string LangID) // XD1-5982
+        static public string TaskStatusToString(int intStatus, LanguageDictionary LangObject, string LangID) // XD1-5982
         {
             string strStatus = string.Empty;
             switch ((AndroidTaskStatusType)intStatus)

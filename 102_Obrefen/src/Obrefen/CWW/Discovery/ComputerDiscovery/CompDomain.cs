@@ -8,6 +8,12 @@ namespace Obrefen.CWW.Discovery.ComputerDiscovery
 {
     public class CompDomain
     {
+        public bool ActiveDirectoryEnabled { get; set; }
+
+        public string DomainName { get; set; }
+
+        public string FQDNSDomName { get; set; }
+
         public object ManagedDomain { get; set; }
 
         public static object TRISTATE { get; set; }

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ComputerDiscovery
 {
-    public class CompDomainsCollection
+    public class CompDomainsCollection : List<Obrefen.CWW.Discovery.ComputerDiscovery.CompDomain>
     {
-        public int Count { get; set; }
+
     }
 }

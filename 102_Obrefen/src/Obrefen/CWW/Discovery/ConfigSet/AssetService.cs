@@ -15,22 +15,22 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object AssetConfigSetSystemService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.AssetConfigSetSystemService AssetConfigSetSystemService { get; set; }
 
-        public object CustomerAssetNumberService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.CustomerAssetNumberService CustomerAssetNumberService { get; set; }
 
-        public object EIPCorsService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EIPCorsService EIPCorsService { get; set; }
 
-        public object EIPWebServices { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EIPWebServices EIPWebServices { get; set; }
 
-        public object EipProxyService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EipProxyService EipProxyService { get; set; }
 
-        public object EipService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EipService EipService { get; set; }
 
-        public object ObrefenAssetNumberService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ObrefenAssetNumberService ObrefenAssetNumberService { get; set; }
 
-        public object ObrefenSupportInformationService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ObrefenSupportInformationService ObrefenSupportInformationService { get; set; }
 
-        public object PrintControlService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.PrintControlService PrintControlService { get; set; }
     }
 }

@@ -1,6 +1,6 @@
-// GENERATED-SKELETON
-// ConfigSetResult: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
-// the files; written from its callers, with only the members they use.
+// ConfigSetResult: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on,
+// which is not among the files; written from its callers. One result of applying (or auditing) one device property:
+// what was there, what was asked for, how the device answered, and when.
 using System;
 using System.Collections.Generic;
 
@@ -8,63 +8,139 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ConfigSetResult
     {
-        public ConfigSetResult() { }
+        private object _OldValue;
+        private object _NewValue;
+        private string _OldValueString;
+        private string _NewValueString;
 
-        public ConfigSetResult(Obrefen.CWW.Discovery.ConfigSet.DeviceProperty p0)
+        public ConfigSetResult()
         {
-            throw new NotImplementedException();
+            TransactionDate = DateTime.Now;
         }
 
-        public ConfigSetResult(Obrefen.CWW.Discovery.ConfigSet.DeviceProperty p0, Obrefen.CWW.Discovery.ConfigSet.ConfigurationResult p1, Obrefen.CWW.Discovery.ConfigSet.CommunicationResponse p2, Obrefen.CWW.Discovery.ConfigSet.SnmpResponse p3)
+        public ConfigSetResult(DeviceProperty deviceProperty) : this()
         {
-            throw new NotImplementedException();
+            DeviceProperty = deviceProperty;
         }
 
-        public ConfigSetResult(Obrefen.CWW.Discovery.ConfigSet.DeviceProperty p0, Obrefen.CWW.Discovery.ConfigSet.ConfigurationResult p1, bool p2, bool p3, System.DateTime p4, Obrefen.CWW.Discovery.ConfigSet.CommunicationResponse p5, Obrefen.CWW.Discovery.ConfigSet.SnmpResponse p6)
+        public ConfigSetResult(DeviceProperty deviceProperty, ConfigurationResult configurationResult,
+            CommunicationResponse communicationResponse, SnmpResponse snmpResponse) : this(deviceProperty)
         {
-            throw new NotImplementedException();
+            ConfigurationResult = configurationResult;
+            CommunicationResponse = communicationResponse;
+            SnmpResponse = snmpResponse;
         }
 
-        public ConfigSetResult(Obrefen.CWW.Discovery.ConfigSet.DeviceProperty p0, Obrefen.CWW.Discovery.ConfigSet.ConfigurationResult p1, object p2, object p3, System.DateTime p4, Obrefen.CWW.Discovery.ConfigSet.CommunicationResponse p5, Obrefen.CWW.Discovery.ConfigSet.SnmpResponse p6, int p7)
+        /// <summary>A result that carries only a text (the value read, or the reason) besides the SNMP answer.</summary>
+        public ConfigSetResult(DeviceProperty deviceProperty, ConfigurationResult configurationResult,
+            string value, SnmpResponse snmpResponse) : this(deviceProperty)
         {
-            throw new NotImplementedException();
+            ConfigurationResult = configurationResult;
+            NewValue = value;
+            SnmpResponse = snmpResponse;
         }
 
-        public ConfigSetResult(Obrefen.CWW.Discovery.ConfigSet.DeviceProperty p0, Obrefen.CWW.Discovery.ConfigSet.ConfigurationResult p1, string p2, Obrefen.CWW.Discovery.ConfigSet.PrinterInfo p3, System.DateTime p4, Obrefen.CWW.Discovery.ConfigSet.CommunicationResponse p5, Obrefen.CWW.Discovery.ConfigSet.SnmpResponse p6, int p7, object p8, object p9)
+        public ConfigSetResult(DeviceProperty deviceProperty, ConfigurationResult configurationResult,
+            object oldValue, object newValue, DateTime lastAttemptTime,
+            CommunicationResponse communicationResponse, SnmpResponse snmpResponse)
+            : this(deviceProperty, configurationResult, communicationResponse, snmpResponse)
         {
-            throw new NotImplementedException();
+            OldValue = oldValue;
+            NewValue = newValue;
+            LastAttemptTime = lastAttemptTime;
+            if (IsSuccessful)
+                LastSuccessAttemptTime = lastAttemptTime;
+        }
+
+        public ConfigSetResult(DeviceProperty deviceProperty, ConfigurationResult configurationResult,
+            object oldValue, object newValue, DateTime lastAttemptTime,
+            CommunicationResponse communicationResponse, SnmpResponse snmpResponse, int turnAroundTime)
+            : this(deviceProperty, configurationResult, oldValue, newValue, lastAttemptTime, communicationResponse, snmpResponse)
+        {
+            TurnAroundTime = turnAroundTime;
+        }
+
+        /// <summary>As above, with the display forms of the old and new value (null: taken from the values).</summary>
+        public ConfigSetResult(DeviceProperty deviceProperty, ConfigurationResult configurationResult,
+            object oldValue, object newValue, DateTime lastAttemptTime,
+            CommunicationResponse communicationResponse, SnmpResponse snmpResponse, int turnAroundTime,
+            string oldValueString, string newValueString)
+            : this(deviceProperty, configurationResult, oldValue, newValue, lastAttemptTime, communicationResponse, snmpResponse, turnAroundTime)
+        {
+            _OldValueString = oldValueString;
+            _NewValueString = newValueString;
         }
 
         public string AppName { get; set; }
 
-        public Obrefen.CWW.Discovery.ConfigSet.CommunicationResponse CommunicationResponse { get; set; }
+        public CommunicationResponse CommunicationResponse { get; set; }
 
-        public Obrefen.CWW.Discovery.ConfigSet.ConfigurationResult ConfigurationResult { get; set; }
+        public ConfigurationResult ConfigurationResult { get; set; }
 
-        public int ConfigurationResultID { get; set; }
+        /// <summary>The numeric form of ConfigurationResult, as stored in the database.</summary>
+        public int ConfigurationResultID
+        {
+            get { return (int)ConfigurationResult; }
+            set { ConfigurationResult = (ConfigurationResult)value; }
+        }
 
-        public Obrefen.CWW.Discovery.ConfigSet.DeviceProperty DeviceProperty { get; set; }
+        public DeviceProperty DeviceProperty { get; set; }
 
-        public int DevicePropertyID { get; set; }
+        /// <summary>The numeric form of DeviceProperty, as stored in the database.</summary>
+        public int DevicePropertyID
+        {
+            get { return (int)DeviceProperty; }
+            set { DeviceProperty = (DeviceProperty)value; }
+        }
 
-        public System.DateTime LastAttemptTime { get; set; }
+        public DateTime LastAttemptTime { get; set; }
 
-        public System.DateTime LastSuccessAttemptTime { get; set; }
+        public DateTime LastSuccessAttemptTime { get; set; }
 
-        public string NewValue { get; set; }
+        public object OldValue
+        {
+            get { return _OldValue; }
+            set { _OldValue = value; }
+        }
 
-        public string NewValueString { get; set; }
+        public object NewValue
+        {
+            get { return _NewValue; }
+            set { _NewValue = value; }
+        }
 
-        public string OldValue { get; set; }
+        /// <summary>The old value as text: the one given, else the value's own text.</summary>
+        public string OldValueString
+        {
+            get { return _OldValueString ?? (_OldValue == null ? string.Empty : Convert.ToString(_OldValue)); }
+            set { _OldValueString = value; }
+        }
 
-        public string OldValueString { get; set; }
+        /// <summary>The new value as text: the one given, else the value's own text.</summary>
+        public string NewValueString
+        {
+            get { return _NewValueString ?? (_NewValue == null ? string.Empty : Convert.ToString(_NewValue)); }
+            set { _NewValueString = value; }
+        }
 
-        public int ResponseStatusID { get; set; }
+        /// <summary>The numeric form of CommunicationResponse, as stored in the database.</summary>
+        public int ResponseStatusID
+        {
+            get { return (int)CommunicationResponse; }
+            set { CommunicationResponse = (CommunicationResponse)value; }
+        }
 
-        public Obrefen.CWW.Discovery.ConfigSet.SnmpResponse SnmpResponse { get; set; }
+        public SnmpResponse SnmpResponse { get; set; }
 
-        public System.DateTime TransactionDate { get; set; }
+        public DateTime TransactionDate { get; set; }
 
-        public object TurnAroundTime { get; set; }
+        /// <summary>How long the device took to answer, in milliseconds.</summary>
+        public int TurnAroundTime { get; set; }
+
+        /// <summary>True for the results that say the setting was applied or already matched.</summary>
+        public bool IsSuccessful
+        {
+            get { return ConfigSetResults.IsSuccess(ConfigurationResult); }
+        }
     }
 }

@@ -8,20 +8,20 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class DisabledServices
     {
-        public object Apply()
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
         {
             throw new NotImplementedException();
         }
 
-        public object CheckCompliance()
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
         {
             throw new NotImplementedException();
         }
 
-        public object DisabledEmailAlertService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DisabledEmailAlertService DisabledEmailAlertService { get; set; }
 
-        public object DisabledProtocolService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DisabledProtocolService DisabledProtocolService { get; set; }
 
-        public object DisabledScanService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DisabledScanService DisabledScanService { get; set; }
     }
 }

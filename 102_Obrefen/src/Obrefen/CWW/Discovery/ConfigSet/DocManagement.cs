@@ -14,7 +14,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public System.Guid EntityID { get; set; }
 
-        public object FieldLabel { get; set; }
+        public string FieldLabel { get; set; }
 
         public string FieldName { get; set; }
 

@@ -14,6 +14,6 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public EIPException(string message, Exception inner) : base(message, inner) { }
 
-        public string CommunicationResponse { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.CommunicationResponse CommunicationResponse { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class EipRegisteredApp
     {
-        public object EipAction { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EipAction EipAction { get; set; }
 
         public object entry { get; set; }
     }

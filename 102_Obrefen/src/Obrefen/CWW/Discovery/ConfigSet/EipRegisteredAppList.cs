@@ -6,20 +6,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public class EipRegisteredAppList
+    public class EipRegisteredAppList : List<Obrefen.CWW.Discovery.ConfigSet.EipRegisteredApp>
     {
-        public void Add(Obrefen.CWW.Discovery.ConfigSet.EipRegisteredApp p0)
-        {
-            throw new NotImplementedException();
-        }
-
-        public void Clear()
-        {
-            throw new NotImplementedException();
-        }
-
-        public int Count { get; set; }
-
         public object Where(object p0)
         {
             throw new NotImplementedException();

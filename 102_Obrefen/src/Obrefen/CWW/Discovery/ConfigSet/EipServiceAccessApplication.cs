@@ -8,7 +8,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class EipServiceAccessApplication
     {
-        public int EipServiceAccessType { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EipServiceAccessType EipServiceAccessType { get; set; }
 
         public string UserList { get; set; }
     }

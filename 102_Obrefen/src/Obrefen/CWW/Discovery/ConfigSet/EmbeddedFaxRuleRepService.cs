@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public class EmbeddedFaxRuleRepService
+    public class EmbeddedFaxRuleRepService : Obrefen.CWW.Discovery.ConfigSet.IServerSystemService
     {
         public bool EmailNotification { get; set; }
 
@@ -53,5 +53,73 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         public string SystemPath { get; set; }
 
         public bool SystemPathIsSupported { get; set; }
+
+        public object DistributionLoginCredentialSource { get; set; }
+
+        public bool DistributionLoginCredentialSourceIsSupported { get; set; }
+
+        public bool EmailNotificationIsReadOnly { get; set; }
+
+        public bool EnabledIsReadOnly { get; set; }
+
+        public bool FileNameIsReadOnly { get; set; }
+
+        public string FriendlyName { get; set; }
+
+        public bool FriendlyNameIsReadOnly { get; set; }
+
+        public bool IsSecureCertificateRequiredIsReadOnly { get; set; }
+
+        public object JobConfirmationSheet { get; set; }
+
+        public bool JobConfirmationSheetIsSupported { get; set; }
+
+        public object JobLogInformation { get; set; }
+
+        public bool JobLogInformationIsSupported { get; set; }
+
+        public bool LoginCredentialSourceIsReadOnly { get; set; }
+
+        public bool LoginNameIsReadOnly { get; set; }
+
+        public bool NotificationAddressIsReadOnly { get; set; }
+
+        public string Password { get; set; }
+
+        public bool PasswordIsReadOnly { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.RepositoryProtocolType RepProtocolType { get; set; }
+
+        public bool RepProtocolTypeIsReadOnly { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.RepositoryProtocolType RepositoryProtocolType { get; set; }
+
+        public bool RepositoryProtocolTypeIsReadOnly { get; set; }
+
+        public string ScriptName { get; set; }
+
+        public bool ScriptNameIsReadOnly { get; set; }
+
+        public bool ShareNameIsReadOnly { get; set; }
+
+        public string SystemContext { get; set; }
+
+        public bool SystemContextIsReadOnly { get; set; }
+
+        public bool SystemNameOrAddressIsReadOnly { get; set; }
+
+        public bool SystemPathIsReadOnly { get; set; }
+
+        public string SystemTree { get; set; }
+
+        public bool SystemTreeIsReadOnly { get; set; }
+
+        public string SystemVolume { get; set; }
+
+        public bool SystemVolumeIsReadOnly { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.TemplateLoginCredentialSource TemplateLoginCredentialSource { get; set; }
+
+        public bool TemplateLoginCredentialSourceIsReadOnly { get; set; }
     }
 }

@@ -8,12 +8,12 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class EmbeddedFaxRuleService
     {
-        public object Apply()
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
         {
             throw new NotImplementedException();
         }
 
-        public object CheckCompliance()
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
         {
             throw new NotImplementedException();
         }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public class HoldAllJobs
+    public enum HoldAllJobs
     {
 
     }

@@ -8,7 +8,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public interface IConfigSetService
     {
-        object Apply();
-        object CheckCompliance();
+        Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply();
+        Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance();
     }
 }

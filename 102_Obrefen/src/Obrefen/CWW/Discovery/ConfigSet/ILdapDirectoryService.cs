@@ -8,9 +8,9 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public interface ILdapDirectoryService
     {
-        object LdapAlternateServerService { get; set; }
-        object LdapAttributeService { get; set; }
+        Obrefen.CWW.Discovery.ConfigSet.LdapAlternateServerService LdapAlternateServerService { get; set; }
+        Obrefen.CWW.Discovery.ConfigSet.LdapAttributeService LdapAttributeService { get; set; }
         Obrefen.CWW.Discovery.ConfigSet.ILdapMappingsService LdapMappingsService { get; set; }
-        object LdapPrimaryServerService { get; set; }
+        Obrefen.CWW.Discovery.ConfigSet.LdapPrimaryServerService LdapPrimaryServerService { get; set; }
     }
 }

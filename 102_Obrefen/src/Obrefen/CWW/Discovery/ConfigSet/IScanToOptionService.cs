@@ -8,8 +8,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public interface IScanToOptionService
     {
-        object Apply();
-        object CheckCompliance();
+        Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply();
+        Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance();
         Obrefen.CWW.Discovery.ConfigSet.ScanColorMode ColorMode { get; set; }
         bool ColorModeIsReadOnly { get; set; }
         bool ColorModeIsSupported { get; set; }

@@ -8,8 +8,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public interface IScanToSrvService
     {
-        object Apply();
-        object CheckCompliance();
+        Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply();
+        Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance();
         Obrefen.CWW.Discovery.ConfigSet.TRiState1 ClearToFieldSetting { get; set; }
         bool ClearToFieldSettingIsReadOnly { get; set; }
         bool ClearToFieldSettingIsSupported { get; set; }

@@ -8,6 +8,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public interface IServerSystemService
     {
+        object DistributionLoginCredentialSource { get; set; }
+        bool DistributionLoginCredentialSourceIsSupported { get; set; }
         bool EmailNotification { get; set; }
         bool EmailNotificationIsReadOnly { get; set; }
         bool Enabled { get; set; }
@@ -18,14 +20,23 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         bool FriendlyNameIsReadOnly { get; set; }
         bool IsSecureCertificateRequired { get; set; }
         bool IsSecureCertificateRequiredIsReadOnly { get; set; }
+        object JobConfirmationSheet { get; set; }
+        bool JobConfirmationSheetIsSupported { get; set; }
+        object JobLogInformation { get; set; }
+        bool JobLogInformationIsSupported { get; set; }
         Obrefen.CWW.Discovery.ConfigSet.LoginCredentialSource LoginCredentialSource { get; set; }
         bool LoginCredentialSourceIsReadOnly { get; set; }
+        bool LoginCredentialSourceIsSupported { get; set; }
         string LoginName { get; set; }
         bool LoginNameIsReadOnly { get; set; }
         string NotificationAddress { get; set; }
         bool NotificationAddressIsReadOnly { get; set; }
         string Password { get; set; }
         bool PasswordIsReadOnly { get; set; }
+        Obrefen.CWW.Discovery.ConfigSet.RepositoryProtocolType RepProtocolType { get; set; }
+        bool RepProtocolTypeIsReadOnly { get; set; }
+        Obrefen.CWW.Discovery.ConfigSet.RepositoryProtocolType RepositoryProtocolType { get; set; }
+        bool RepositoryProtocolTypeIsReadOnly { get; set; }
         string ScriptName { get; set; }
         bool ScriptNameIsReadOnly { get; set; }
         string ShareName { get; set; }

@@ -15,7 +15,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public Obrefen.CWW.Discovery.ConfigSet.JobAccountingSettings GetUserAccountingPromptOptions()
+        public object GetUserAccountingPromptOptions()
         {
             throw new NotImplementedException();
         }

@@ -8,8 +8,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class LdapDirectoryService
     {
-        public object LdapAttributeService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.LdapAttributeService LdapAttributeService { get; set; }
 
-        public object LdapMultipleMappingsService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.LdapMultipleMappingsService LdapMultipleMappingsService { get; set; }
     }
 }

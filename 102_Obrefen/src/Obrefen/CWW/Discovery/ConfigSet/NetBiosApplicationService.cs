@@ -6,29 +6,50 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum NetBiosApplicationService
+    public class NetBiosApplicationService
     {
-        GroupNameIsReadOnly,
-        GroupName,
-        ServiceIsReadOnly,
-        Service,
-        ShareNameCommentIsReadOnly,
-        ShareNameComment,
-        NameIsReadOnly,
-        Name,
-        HostNameCommentIsReadOnly,
-        HostNameComment,
-        MaxConnectionsIsReadOnly,
-        MaximumConnections,
-        JobTimeoutIsReadOnly,
-        JobTimeout,
-        IsSupported,
-        GroupNameIsSupported,
-        ServiceIsSupported,
-        ShareNameCommentIsSupported,
-        NameIsSupported,
-        HostNameCommentIsSupported,
-        MaximumConnectionsIsSupported,
-        JobTimeoutIsSupported
+        public string GroupName { get; set; }
+
+        public bool GroupNameIsReadOnly { get; set; }
+
+        public bool GroupNameIsSupported { get; set; }
+
+        public string HostNameComment { get; set; }
+
+        public bool HostNameCommentIsReadOnly { get; set; }
+
+        public bool HostNameCommentIsSupported { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public int JobTimeout { get; set; }
+
+        public bool JobTimeoutIsReadOnly { get; set; }
+
+        public bool JobTimeoutIsSupported { get; set; }
+
+        public bool MaxConnectionsIsReadOnly { get; set; }
+
+        public int MaximumConnections { get; set; }
+
+        public bool MaximumConnectionsIsSupported { get; set; }
+
+        public string Name { get; set; }
+
+        public bool NameIsReadOnly { get; set; }
+
+        public bool NameIsSupported { get; set; }
+
+        public string Service { get; set; }
+
+        public bool ServiceIsReadOnly { get; set; }
+
+        public bool ServiceIsSupported { get; set; }
+
+        public string ShareNameComment { get; set; }
+
+        public bool ShareNameCommentIsReadOnly { get; set; }
+
+        public bool ShareNameCommentIsSupported { get; set; }
     }
 }

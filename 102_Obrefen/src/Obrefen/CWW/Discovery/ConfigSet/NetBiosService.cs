@@ -6,14 +6,20 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum NetBiosService
+    public class NetBiosService
     {
-        IsNetBiosEnabledIsReadOnly,
-        IsNetBiosEnabled,
-        IsNetBiosOverInternetEnabledIsReadOnly,
-        IsNetBiosOverInternetEnabled,
-        IsNetBiosOverNetBeuiEnabled,
-        IsSupported,
-        IsNetBiosEnabledIsSupported
+        public bool IsNetBiosEnabled { get; set; }
+
+        public bool IsNetBiosEnabledIsReadOnly { get; set; }
+
+        public bool IsNetBiosEnabledIsSupported { get; set; }
+
+        public bool IsNetBiosOverInternetEnabled { get; set; }
+
+        public bool IsNetBiosOverInternetEnabledIsReadOnly { get; set; }
+
+        public bool IsNetBiosOverNetBeuiEnabled { get; set; }
+
+        public bool IsSupported { get; set; }
     }
 }

@@ -12,6 +12,6 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool DefaultOutPutTraysSupported { get; set; }
 
-        public object SupportedMediaTypeCollection { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.SupportedMediaTypeCollection SupportedMediaTypeCollection { get; set; }
     }
 }

@@ -6,10 +6,12 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum PDLBannerPageService
+    public class PDLBannerPageService
     {
-        IsPDLBannerPageIsReadOnly,
-        IsPDLBannerPageEnabled,
-        IsPDLBannerPageIsSupported
+        public bool IsPDLBannerPageEnabled { get; set; }
+
+        public bool IsPDLBannerPageIsReadOnly { get; set; }
+
+        public bool IsPDLBannerPageIsSupported { get; set; }
     }
 }

@@ -8,6 +8,12 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class PathwayServices
     {
+        public int Count { get; set; }
 
+        public string DefaultApplicationName { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.DefaultPathway DefaultPathway { get; set; }
+
+        public string DefaultServiceName { get; set; }
     }
 }

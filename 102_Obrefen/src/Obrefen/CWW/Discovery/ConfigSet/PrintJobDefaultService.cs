@@ -26,7 +26,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool DuplexBlankPagesIsSupported { get; set; }
 
-        public int EconoMode { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EnumEconoMode EconoMode { get; set; }
 
         public bool EconoModeIsReadOnly { get; set; }
 

@@ -15,59 +15,59 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object AlertNotificationService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.AlertNotificationService AlertNotificationService { get; set; }
 
-        public object Apply()
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
         {
             throw new NotImplementedException();
         }
 
-        public object BannerPageInfoService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.BannerPageInfoService BannerPageInfoService { get; set; }
 
-        public object BannerSheetDetailsService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.BannerSheetDetailsService BannerSheetDetailsService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
         {
             throw new NotImplementedException();
         }
 
-        public object ConfigCopiesService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigCopiesService ConfigCopiesService { get; set; }
 
-        public object ConfigDefaultCollateService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigDefaultCollateService ConfigDefaultCollateService { get; set; }
 
-        public object ConfigFinisherHolePunchService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigFinisherHolePunchService ConfigFinisherHolePunchService { get; set; }
 
-        public object ConfigReportRestrictToSAService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigReportRestrictToSAService ConfigReportRestrictToSAService { get; set; }
 
-        public object ConfigStaplesService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigStaplesService ConfigStaplesService { get; set; }
 
-        public object ConsoleMessageInfoService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ConsoleMessageInfoService ConsoleMessageInfoService { get; set; }
 
-        public object CopySetupColorService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.CopySetupColorService CopySetupColorService { get; set; }
 
-        public object DateTimeFormatService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DateTimeFormatService DateTimeFormatService { get; set; }
 
-        public object DefaultsFeatureHoldAllJobsService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DefaultsFeatureHoldAllJobsService DefaultsFeatureHoldAllJobsService { get; set; }
 
-        public object DefaultsFeaturePIIService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DefaultsFeaturePIIService DefaultsFeaturePIIService { get; set; }
 
-        public object DeleteHeldJobsAfterService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DeleteHeldJobsAfterService DeleteHeldJobsAfterService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.DeviceDateTimeService DeviceDateTimeService { get; set; }
 
-        public object DisplayPopupRequiredService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DisplayPopupRequiredService DisplayPopupRequiredService { get; set; }
 
-        public object DisplayServicesManagerService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DisplayServicesManagerService DisplayServicesManagerService { get; set; }
 
-        public object EnergySaverService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EnergySaverService EnergySaverService { get; set; }
 
-        public object EntryDefaultScreenService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EntryDefaultScreenService EntryDefaultScreenService { get; set; }
 
-        public object FeatureInstallationService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.FeatureInstallationService FeatureInstallationService { get; set; }
 
-        public object FeaturesService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.FeaturesService FeaturesService { get; set; }
 
-        public object FinishingDeviceOptionsService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.FinishingDeviceOptionsService FinishingDeviceOptionsService { get; set; }
 
         public static System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults.TimeZoneUncOffset> GetTimeZoneUncOffsets()
         {
@@ -79,56 +79,56 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object HeldJobPolicyService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.HeldJobPolicyService HeldJobPolicyService { get; set; }
 
-        public object InputEntryService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.InputEntryService InputEntryService { get; set; }
 
-        public object InternationalizationService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.InternationalizationService InternationalizationService { get; set; }
 
-        public object InterpreterTableService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.InterpreterTableService InterpreterTableService { get; set; }
 
-        public object InterruptPrintingService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.InterruptPrintingService InterruptPrintingService { get; set; }
 
-        public object LanguageOptiononHomeScreenService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.LanguageOptiononHomeScreenService LanguageOptiononHomeScreenService { get; set; }
 
-        public object LoginUserPIIService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.LoginUserPIIService LoginUserPIIService { get; set; }
 
-        public object MediaPathService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.MediaPathService MediaPathService { get; set; }
 
-        public object OffsetCatchTrayOffsetModeEnabledService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.OffsetCatchTrayOffsetModeEnabledService OffsetCatchTrayOffsetModeEnabledService { get; set; }
 
-        public object OutputEntryService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.OutputEntryService OutputEntryService { get; set; }
 
-        public object OutputSpeedOptimizeForService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.OutputSpeedOptimizeForService OutputSpeedOptimizeForService { get; set; }
 
-        public object PaperManagementService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.PaperManagementService PaperManagementService { get; set; }
 
-        public object PdfFitAndCenterService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.PdfFitAndCenterService PdfFitAndCenterService { get; set; }
 
-        public object PowerManagementService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.PowerManagementService PowerManagementService { get; set; }
 
-        public object PrinterLocalizationService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.PrinterLocalizationService PrinterLocalizationService { get; set; }
 
-        public object ProximitySensorService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ProximitySensorService ProximitySensorService { get; set; }
 
-        public object RemoteManagementServerSetupService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.RemoteManagementServerSetupService RemoteManagementServerSetupService { get; set; }
 
-        public object ScalePostScriptPCLService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ScalePostScriptPCLService ScalePostScriptPCLService { get; set; }
 
-        public object SecurePrintEIPService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.SecurePrintEIPService SecurePrintEIPService { get; set; }
 
-        public object SecurePrintService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.SecurePrintService SecurePrintService { get; set; }
 
-        public object SmartESolutionService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.SmartESolutionService SmartESolutionService { get; set; }
 
-        public object TiffJpgFitAndCenterService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.TiffJpgFitAndCenterService TiffJpgFitAndCenterService { get; set; }
 
-        public object TimeService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.TimeService TimeService { get; set; }
 
-        public object TwoSidedCopyService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.TwoSidedCopyService TwoSidedCopyService { get; set; }
 
-        public object UnitsOfMeasureService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.UnitsOfMeasureService UnitsOfMeasureService { get; set; }
 
-        public object WhenOriginalsAreDetectedService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.WhenOriginalsAreDetectedService WhenOriginalsAreDetectedService { get; set; }
     }
 }

@@ -15,49 +15,49 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object AddressBookService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.AddressBookService AddressBookService { get; set; }
 
-        public object AirprintIBeaconService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.AirprintIBeaconService AirprintIBeaconService { get; set; }
 
-        public object AirprintMopriaService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.AirprintMopriaService AirprintMopriaService { get; set; }
 
-        public object AppleTalkService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.AppleTalkService AppleTalkService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.AuthenticationTypeService AuthenticationTypeService { get; set; }
 
-        public object CloudBrowsingServices { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.CloudBrowsingServices CloudBrowsingServices { get; set; }
 
-        public object CompressService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.CompressService CompressService { get; set; }
 
-        public object EthernetService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EthernetService EthernetService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.FTPService FTPService { get; set; }
 
-        public object GoogleCloudPrintService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.GoogleCloudPrintService GoogleCloudPrintService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.HttpProxyService HttpEthernetProxyService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.HttpProxyService HttpProxyService { get; set; }
 
-        public object HttpService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.HttpService HttpService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.HttpProxyService HttpWifiInfraProxyService { get; set; }
 
-        public object HttpsService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.HttpsService HttpsService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.IPPService IPPService { get; set; }
 
         public string IpAddress { get; set; }
 
-        public object IpSuiteService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.IpSuiteService IpSuiteService { get; set; }
 
-        public object IpV6SuiteService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.IpV6SuiteService IpV6SuiteService { get; set; }
 
-        public object LdapDirectoryServices { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.LdapDirectoryServices LdapDirectoryServices { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.LprService LprService { get; set; }
 
-        public object NFCService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.NFCService NFCService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.NetBiosApplicationService NetBiosApplicationService { get; set; }
 
@@ -73,7 +73,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public Obrefen.CWW.Discovery.ConfigSet.PlaceTemporaryHoldonWhichJobsService PlaceTemporaryHoldonWhichJobsService { get; set; }
 
-        public object Pop3Service { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.Pop3Service Pop3Service { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.Port9100Service Port9100Service { get; set; }
 
@@ -85,30 +85,30 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public Obrefen.CWW.Discovery.ConfigSet.SFTPFillingService SFTPFillingService { get; set; }
 
-        public object SMBFilingService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.SMBFilingService SMBFilingService { get; set; }
 
-        public object SlpService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.SlpService SlpService { get; set; }
 
-        public object SmtpServerService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.SmtpServerService SmtpServerService { get; set; }
 
-        public object TelnetService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.TelnetService TelnetService { get; set; }
 
-        public object TrapsService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.TrapsService TrapsService { get; set; }
 
-        public object UpnpService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.UpnpService UpnpService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.UsbProtocolService UsbProtocolService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.ValidationLocationService ValidationLocationService { get; set; }
 
-        public object WSDPrintService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.WSDPrintService WSDPrintService { get; set; }
 
-        public object WSDService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.WSDService WSDService { get; set; }
 
-        public object WifiService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.WifiService WifiService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.WinsService WinsService { get; set; }
 
-        public object WirelessService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.WirelessService WirelessService { get; set; }
     }
 }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public class RemoteTemplateRepService
+    public class RemoteTemplateRepService : Obrefen.CWW.Discovery.ConfigSet.IServerSystemService
     {
         public object DistributionLoginCredentialSource { get; set; }
 
@@ -69,5 +69,63 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         public Obrefen.CWW.Discovery.ConfigSet.TemplateLoginCredentialSource TemplateLoginCredentialSource { get; set; }
 
         public bool TemplateLoginCredentialSourceIsSupported { get; set; }
+
+        public bool EmailNotification { get; set; }
+
+        public bool EmailNotificationIsReadOnly { get; set; }
+
+        public bool Enabled { get; set; }
+
+        public bool EnabledIsReadOnly { get; set; }
+
+        public string FileName { get; set; }
+
+        public bool FileNameIsReadOnly { get; set; }
+
+        public string FriendlyName { get; set; }
+
+        public bool FriendlyNameIsReadOnly { get; set; }
+
+        public bool IsSecureCertificateRequiredIsReadOnly { get; set; }
+
+        public object JobConfirmationSheet { get; set; }
+
+        public bool JobConfirmationSheetIsSupported { get; set; }
+
+        public object JobLogInformation { get; set; }
+
+        public bool JobLogInformationIsSupported { get; set; }
+
+        public bool LoginCredentialSourceIsReadOnly { get; set; }
+
+        public bool LoginNameIsReadOnly { get; set; }
+
+        public string NotificationAddress { get; set; }
+
+        public bool NotificationAddressIsReadOnly { get; set; }
+
+        public string Password { get; set; }
+
+        public bool PasswordIsReadOnly { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.RepositoryProtocolType RepProtocolType { get; set; }
+
+        public bool RepProtocolTypeIsReadOnly { get; set; }
+
+        public bool ScriptNameIsReadOnly { get; set; }
+
+        public bool ShareNameIsReadOnly { get; set; }
+
+        public bool SystemContextIsReadOnly { get; set; }
+
+        public bool SystemNameOrAddressIsReadOnly { get; set; }
+
+        public bool SystemPathIsReadOnly { get; set; }
+
+        public bool SystemTreeIsReadOnly { get; set; }
+
+        public bool SystemVolumeIsReadOnly { get; set; }
+
+        public bool TemplateLoginCredentialSourceIsReadOnly { get; set; }
     }
 }

@@ -15,21 +15,21 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object DefaultTemplateFileNameExtension { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DefaultTemplateFileNameExtension DefaultTemplateFileNameExtension { get; set; }
 
-        public object EmbeddedFaxService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EmbeddedFaxService EmbeddedFaxService { get; set; }
 
-        public object InternetFaxFilenameExtension { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.InternetFaxFilenameExtension InternetFaxFilenameExtension { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.RepositoryService RepositoryServices { get; set; }
 
-        public object S2FGeneralSettingsService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.S2FGeneralSettingsService S2FGeneralSettingsService { get; set; }
 
-        public object ScanDefaultTemplateService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ScanDefaultTemplateService ScanDefaultTemplateService { get; set; }
 
-        public object ScanToCompressionService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ScanToCompressionService ScanToCompressionService { get; set; }
 
-        public object ScanToEmailDefaultsService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ScanToEmailDefaultsService ScanToEmailDefaultsService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.IScanToOptionService ScanToEmailOptionService { get; set; }
 
@@ -37,22 +37,22 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public Obrefen.CWW.Discovery.ConfigSet.IScanToSrvService ScanToFaxService { get; set; }
 
-        public object ScanToFileCompressionService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ScanToFileCompressionService ScanToFileCompressionService { get; set; }
 
-        public object ScanToHomeService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ScanToHomeService ScanToHomeService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.IScanToOptionService ScanToIFaxOptionService { get; set; }
 
-        public object ScanToMailBoxService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ScanToMailBoxService ScanToMailBoxService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.IScanToOptionService ScanToServerFaxOptionService { get; set; }
 
-        public object ScanToUSBService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ScanToUSBService ScanToUSBService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.ServerFaxService ServerFaxService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.RemoteTemplateRepService TemplatePoolService { get; set; }
 
-        public object ValidationServerServices { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ValidationServerServices ValidationServerServices { get; set; }
     }
 }

@@ -22,11 +22,11 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public Obrefen.CWW.Discovery.ConfigSet.TemplateDocumentService TemplateDocumentService { get; set; }
 
-        public object TemplateFileDestinationServiceList { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.TemplateFileDestinationServiceList TemplateFileDestinationServiceList { get; set; }
 
-        public object TemplateGeneralService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.TemplateGeneralService TemplateGeneralService { get; set; }
 
-        public object TemplateMetaDataServiceList { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.TemplateMetaDataServiceList TemplateMetaDataServiceList { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.TemplateScanSettingService TemplateScanSettingService { get; set; }
     }

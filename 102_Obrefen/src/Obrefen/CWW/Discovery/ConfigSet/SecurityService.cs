@@ -15,62 +15,62 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object AuditLogService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.AuditLogService AuditLogService { get; set; }
 
-        public object AuthenticationServiceManagerService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationServiceManagerService AuthenticationServiceManagerService { get; set; }
 
-        public object AuthenticationServices { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationServices AuthenticationServices { get; set; }
 
-        public object AuthenticationSrv802_1Service { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSrv802_1Service AuthenticationSrv802_1Service { get; set; }
 
-        public object CardReaderFirmwareUpdateEnableService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.CardReaderFirmwareUpdateEnableService CardReaderFirmwareUpdateEnableService { get; set; }
 
-        public object CloneFileEnableService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.CloneFileEnableService CloneFileEnableService { get; set; }
 
-        public object DevicePasswordService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DevicePasswordService DevicePasswordService { get; set; }
 
-        public object DigitalCertificateLenService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DigitalCertificateLenService DigitalCertificateLenService { get; set; }
 
-        public object DigitalCertificateService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DigitalCertificateService DigitalCertificateService { get; set; }
 
-        public object DisableInstallwizardDisplayService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DisableInstallwizardDisplayService DisableInstallwizardDisplayService { get; set; }
 
-        public object DisablePromptToChngDefaultAdminPswdService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.DisablePromptToChngDefaultAdminPswdService DisablePromptToChngDefaultAdminPswdService { get; set; }
 
-        public object EipServiceAccessService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.EipServiceAccessService EipServiceAccessService { get; set; }
 
-        public object FirmwareUpgradeEnableService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.FirmwareUpgradeEnableService FirmwareUpgradeEnableService { get; set; }
 
-        public object HPFileSystemDefaultService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.HPFileSystemDefaultService HPFileSystemDefaultService { get; set; }
 
-        public object HPFileSystemJobOverwriteDefaultService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.HPFileSystemJobOverwriteDefaultService HPFileSystemJobOverwriteDefaultService { get; set; }
 
-        public object HPPWJobOverwriteService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.HPPWJobOverwriteService HPPWJobOverwriteService { get; set; }
 
-        public object ImageOverwritePassesService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ImageOverwritePassesService ImageOverwritePassesService { get; set; }
 
-        public object ImageOverwriteService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ImageOverwriteService ImageOverwriteService { get; set; }
 
-        public object LockDownSecurityService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.LockDownSecurityService LockDownSecurityService { get; set; }
 
-        public object ObrefenSecureAccessService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ObrefenSecureAccessService ObrefenSecureAccessService { get; set; }
 
-        public object PasswordMinLenService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.PasswordMinLenService PasswordMinLenService { get; set; }
 
-        public object PasswordResetPolicyService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.PasswordResetPolicyService PasswordResetPolicyService { get; set; }
 
-        public object Personalizationservice { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.Personalizationservice Personalizationservice { get; set; }
 
-        public object PrintControlAccessService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.PrintControlAccessService PrintControlAccessService { get; set; }
 
-        public object PrinterConsoleService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.PrinterConsoleService PrinterConsoleService { get; set; }
 
-        public object ProximityCardLDAPAuthService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ProximityCardLDAPAuthService ProximityCardLDAPAuthService { get; set; }
 
-        public object RemoteConsolePanel { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.RemoteConsolePanel RemoteConsolePanel { get; set; }
 
-        public object SystemTimeOutService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.SystemTimeOutService SystemTimeOutService { get; set; }
 
-        public object UsbService { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.UsbService UsbService { get; set; }
     }
 }

@@ -6,17 +6,26 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum WinsService
+    public class WinsService
     {
-        IsWinsEnabledIsReadOnly,
-        IsWinsEnabled,
-        PrimaryServerAddressIsReadOnly,
-        PrimaryServerAddress,
-        SecondaryServerAddressIsReadOnly,
-        SecondaryServerAddress,
-        IsSupported,
-        IsWinsEnabledIsSupported,
-        PrimaryServerAddressIsSupported,
-        SecondaryServerAddressIsSupported
+        public bool IsSupported { get; set; }
+
+        public bool IsWinsEnabled { get; set; }
+
+        public bool IsWinsEnabledIsReadOnly { get; set; }
+
+        public bool IsWinsEnabledIsSupported { get; set; }
+
+        public string PrimaryServerAddress { get; set; }
+
+        public bool PrimaryServerAddressIsReadOnly { get; set; }
+
+        public bool PrimaryServerAddressIsSupported { get; set; }
+
+        public string SecondaryServerAddress { get; set; }
+
+        public bool SecondaryServerAddressIsReadOnly { get; set; }
+
+        public bool SecondaryServerAddressIsSupported { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 using System.IO;
 using System.Diagnostics;
 using System;
-using MimeZo.Services.API.Client;
+using Constants = MimeZo.Services.API.Client.Constants;
 using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade

@@ -11,6 +11,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
     public partial class AccessControlBase : ConfigSetBase, IAccessControlBase
     {
         protected bool _Changed;
+
+        public AccessControlBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public AccessControlBase(System.Guid id)
+        {
+            _AccessControlID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public AccessControlBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected System.Guid _AccessControlID;
         protected bool _TCPIPRestricted;

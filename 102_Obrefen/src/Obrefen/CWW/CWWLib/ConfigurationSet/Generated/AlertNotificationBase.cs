@@ -11,6 +11,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
     public partial class AlertNotificationBase : ConfigSetBase, IAlertNotificationBase
     {
         protected bool _Changed;
+
+        public AlertNotificationBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public AlertNotificationBase(System.Guid id)
+        {
+            _AlertNotificationID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public AlertNotificationBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected Boolean _IsNew;
         protected Guid _AlertNotificationID;
         protected Boolean _TonerEnabled;

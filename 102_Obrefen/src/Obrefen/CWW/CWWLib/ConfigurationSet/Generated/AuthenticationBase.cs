@@ -12,6 +12,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
     public partial class AuthenticationBase : ConfigSetBase, IAuthenticationBase
     {
         protected bool _Changed;
+
+        public AuthenticationBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public AuthenticationBase(System.Guid id)
+        {
+            _AuthenticationID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public AuthenticationBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected System.Guid _AuthenticationID;
         protected bool _DeviceInterfaceAuthEnabled;

@@ -17,6 +17,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
     public partial class ConfigSetTaskBase : ConfigSetBase, IConfigSetTaskBase
     {
         protected bool _Changed;
+
+        public ConfigSetTaskBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public ConfigSetTaskBase(System.Guid id)
+        {
+            _cst_adminAccessID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public ConfigSetTaskBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected int _cst_id;
         protected string _cst_name;

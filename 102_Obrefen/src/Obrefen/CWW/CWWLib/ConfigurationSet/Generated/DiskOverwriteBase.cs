@@ -11,6 +11,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
     public partial class DiskOverwriteBase : ConfigSetBase, IDiskOverwriteBase
     {
         protected bool _Changed;
+
+        public DiskOverwriteBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public DiskOverwriteBase(System.Guid id)
+        {
+            _DiskOverwriteID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public DiskOverwriteBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected Guid _DiskOverwriteID;
         protected bool _FrequencyTypeEnabled;

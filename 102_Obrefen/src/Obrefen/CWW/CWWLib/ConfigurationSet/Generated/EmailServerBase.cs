@@ -11,6 +11,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
     public partial class EmailServerBase : ConfigSetBase, IEmailServerBase
     {
         protected bool _Changed;
+
+        public EmailServerBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public EmailServerBase(System.Guid id)
+        {
+            _EmailServerID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public EmailServerBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected System.Guid _EmailServerID;
         protected bool _SMTPEnabled;

@@ -12,6 +12,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
     public partial class ExternalServerLdapBase : ConfigSetBase, IExternalServerLdapBase
     {
         protected bool _Changed;
+
+        public ExternalServerLdapBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public ExternalServerLdapBase(System.Guid id)
+        {
+            _LdapID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public ExternalServerLdapBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected Guid _LdapID;
         protected Guid _EntityID;

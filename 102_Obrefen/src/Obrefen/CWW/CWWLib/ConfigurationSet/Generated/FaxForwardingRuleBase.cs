@@ -11,6 +11,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
     public partial class FaxForwardingRuleBase : ConfigSetBase, IFaxForwardingRuleBase
     {
         protected bool _Changed;
+
+        public FaxForwardingRuleBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public FaxForwardingRuleBase(System.Guid id)
+        {
+            _FaxForwardingRuleID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public FaxForwardingRuleBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected Guid _FaxForwardingRuleID;
         protected Guid _EntityID;

@@ -14,6 +14,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
     public partial class FeatureBase : ConfigSetBase
     {
         protected bool _Changed;
+
+        public FeatureBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public FeatureBase(System.Guid id)
+        {
+            _FeatureID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public FeatureBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected Guid _FeatureID;
         protected bool _BannerSheetEnabled;

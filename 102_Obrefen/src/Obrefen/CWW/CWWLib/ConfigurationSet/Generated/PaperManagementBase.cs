@@ -14,6 +14,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
     public partial class PaperManagementBase : ConfigSetBase
     {
         protected bool _Changed;
+
+        public PaperManagementBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public PaperManagementBase(System.Guid id)
+        {
+            _PaperManagementID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public PaperManagementBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected Guid _PaperManagementID;
         protected bool _PaperTypeEnabled;

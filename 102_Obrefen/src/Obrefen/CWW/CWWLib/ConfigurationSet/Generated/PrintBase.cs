@@ -19,6 +19,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
     public partial class PrintBase : ConfigSetBase, IPrintBase
     {
         protected bool _Changed;
+
+        public PrintBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public PrintBase(System.Guid id)
+        {
+            _PrintID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public PrintBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected Guid _PrintID;
         protected bool _LPREnabled;

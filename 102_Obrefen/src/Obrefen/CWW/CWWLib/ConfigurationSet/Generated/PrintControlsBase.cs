@@ -13,6 +13,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
     public partial class PrintControlsBase : ConfigSetBase, IPrintControlsBase
     {
         protected bool _Changed;
+
+        public PrintControlsBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public PrintControlsBase(System.Guid id)
+        {
+            _PrintControlsID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public PrintControlsBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected Boolean _IsNew;
         protected Guid _PrintControlsID;
         protected Boolean _PrintPolicyPlanEnabled;

@@ -13,6 +13,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
     public partial class ScanDefaultsBase : ConfigSetBase, IScanDefaultsBase
     {
         protected bool _Changed;
+
+        public ScanDefaultsBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public ScanDefaultsBase(System.Guid id)
+        {
+            _ScanDefaultsID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public ScanDefaultsBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected Guid _ScanDefaultsID;
         protected Guid _ScanServiceID;

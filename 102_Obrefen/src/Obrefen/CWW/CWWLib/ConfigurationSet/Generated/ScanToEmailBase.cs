@@ -15,6 +15,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
     public partial class ScanToEmailBase : ConfigSetBase, IScanToEmailBase
     {
         protected bool _Changed;
+
+        public ScanToEmailBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public ScanToEmailBase(System.Guid id)
+        {
+            _ScanToEmailID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public ScanToEmailBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected Guid _ScanToEmailID;
         protected Guid _ImageSettingID;

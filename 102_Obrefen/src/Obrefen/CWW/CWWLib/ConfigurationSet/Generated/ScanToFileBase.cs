@@ -14,6 +14,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
     public partial class ScanToFileBase : ConfigSetBase, IScanToFileBase
     {
         protected bool _Changed;
+
+        public ScanToFileBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public ScanToFileBase(System.Guid id)
+        {
+            _ScanToFileID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public ScanToFileBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected Guid _ScanToFileID;
         protected int _RepoCnt;

@@ -12,6 +12,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
     public partial class SmartScanServiceConfigSetBase : ConfigSetBase, ISmartScanServiceConfigSetBase
     {
         protected bool _Changed;
+
+        public SmartScanServiceConfigSetBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public SmartScanServiceConfigSetBase(System.Guid id)
+        {
+            _ScanServiceID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public SmartScanServiceConfigSetBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected Guid _ScanServiceID;
         protected Guid _InternetFaxID;

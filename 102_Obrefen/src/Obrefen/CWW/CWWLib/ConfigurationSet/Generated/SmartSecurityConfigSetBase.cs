@@ -13,6 +13,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
     public partial class SmartSecurityConfigSetBase : ConfigSetBase, ISmartSecurityConfigSetBase
     {
         protected bool _Changed;
+
+        public SmartSecurityConfigSetBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public SmartSecurityConfigSetBase(System.Guid id)
+        {
+            _SecurityID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public SmartSecurityConfigSetBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected System.Guid _SecurityID;
         protected System.Guid _AdminAccessID;

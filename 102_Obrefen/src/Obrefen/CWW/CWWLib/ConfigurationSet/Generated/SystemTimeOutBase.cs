@@ -12,6 +12,22 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
     public partial class SystemTimeOutBase : ConfigSetBase, ISystemTimeOutBase
     {
         protected bool _Changed;
+
+        public SystemTimeOutBase()
+        {
+        }
+
+        /// <summary>A settings record read by its identity.</summary>
+        public SystemTimeOutBase(System.Guid id)
+        {
+            _SystemTimeOutID = id;
+        }
+
+        /// <summary>The settings record of a policy.</summary>
+        public SystemTimeOutBase(int policyId)
+        {
+            PolicyID = policyId;
+        }
         protected bool _IsNew;
         protected System.Guid _SystemTimeOutID;
         protected System.Guid _NewCSSecurityID;

@@ -18,7 +18,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public object NumberOfJobsPerDay { get; set; }
 
-        public string NumberOfJobsPerUser { get; set; }
+        public int NumberOfJobsPerUser { get; set; }
 
         public object NumberOfJobsPerUserPerDay { get; set; }
 
@@ -26,7 +26,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public object NumberOfPagesPerDay { get; set; }
 
-        public string NumberOfPagesPerUser { get; set; }
+        public int NumberOfPagesPerUser { get; set; }
 
         public object NumberOfPagesPerUserPerDay { get; set; }
 

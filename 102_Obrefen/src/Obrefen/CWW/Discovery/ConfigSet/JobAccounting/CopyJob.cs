@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 {
-    public class CopyJob
+    public class CopyJob : Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job
     {
 
     }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 {
-    public class FaxJob
+    public class FaxJob : Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job
     {
         public FaxJob() { }
 

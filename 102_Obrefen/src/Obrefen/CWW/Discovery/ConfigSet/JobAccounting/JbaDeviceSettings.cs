@@ -57,7 +57,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public object deviceAttributesList { get; set; }
 
-        public int jbaDeviceType { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.JobAccounting.JbaDeviceSettings.JbaDeviceTypeEnum jbaDeviceType { get; set; }
 
         public object jbaLong { get; set; }
 

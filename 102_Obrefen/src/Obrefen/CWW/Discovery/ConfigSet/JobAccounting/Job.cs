@@ -46,7 +46,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public long JobPK { get; set; }
 
-        public int JobType { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job.JobTypes JobType { get; set; }
 
         public static int ParseColorMode(string p0)
         {
@@ -81,7 +81,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public object intPageCount { get; set; }
 
-        public System.Guid jobUniqueID { get; set; }
+        public int jobUniqueID { get; set; }
 
         public string strAcctSource { get; set; }
 

@@ -1,0 +1,15 @@
+// Members of the generated base ExternalServerLdapBase that ExternalServerLdap uses beyond what its interface declares
+// (settings added to the device after the interface was generated), in the same generated form.
+using System;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using System.Collections.Generic;
+using Obrefen.CWW.Discovery.ConfigSet;
+
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
+{
+    public partial class ExternalServerLdapBase
+    {
+        protected bool _PrependDomainNameFilterEnabled;
+    }
+}

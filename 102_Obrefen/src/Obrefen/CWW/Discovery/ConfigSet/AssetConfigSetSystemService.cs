@@ -1,0 +1,33 @@
+// GENERATED-SKELETON
+// AssetConfigSetSystemService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class AssetConfigSetSystemService
+    {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public string MachineLocation { get; set; }
+
+        public bool MachineLocationIsReadOnly { get; set; }
+
+        public string SystemContact { get; set; }
+
+        public bool SystemContactIsReadOnly { get; set; }
+
+        public string SystemName { get; set; }
+
+        public bool SystemNameIsReadOnly { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+// GENERATED-SKELETON
+// AuthenticationServiceManagerService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class AuthenticationServiceManagerService
+    {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.UserPermission JobDeletionEnabled { get; set; }
+
+        public bool JobDeletionIsReadOnly { get; set; }
+
+        public bool JobDeletionSupported { get; set; }
+
+        public bool UserEmailEnabled { get; set; }
+
+        public bool UserEmailSupported { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// GENERATED-SKELETON
+// ConfigCopiesService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class ConfigCopiesService
+    {
+        public object ConfigCopies { get; set; }
+
+        public bool ConfigCopiesIsReadOnly { get; set; }
+
+        public bool ConfigCopiesIsSupported { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// GENERATED-SKELETON
+// ConfigFinisherHolePunchService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class ConfigFinisherHolePunchService
+    {
+        public bool ConfigFinisherHolePunchIsReadOnly { get; set; }
+
+        public bool ConfigFinisherHolePunchIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.FinisherHolePunchMode ConfigFinisherHolePunchMode { get; set; }
+    }
+}

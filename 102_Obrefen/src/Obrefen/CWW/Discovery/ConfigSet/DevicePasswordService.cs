@@ -1,0 +1,17 @@
+// GENERATED-SKELETON
+// DevicePasswordService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class DevicePasswordService
+    {
+        public int DevAdminUserAccessMode { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public string UserName { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+// GENERATED-SKELETON
+// DisableInstallwizardDisplayService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class DisableInstallwizardDisplayService
+    {
+        public bool InstallWizardDisplay { get; set; }
+
+        public bool InstallWizardDisplayIsSupported { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+// GENERATED-SKELETON
+// DisplayServicesManagerService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class DisplayServicesManagerService
+    {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.ShowHide> ShowHideServiceList { get; set; }
+
+        public bool ShowHideServiceSupported { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+// GENERATED-SKELETON
+// EIPCorsService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class EIPCorsService
+    {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool EIPCorsEnable { get; set; }
+
+        public bool EIPCorsEnableIsSupported { get; set; }
+
+        public bool EIPCorsIsReadOnly { get; set; }
+
+        public bool ValidDomainIsReadOnly { get; set; }
+
+        public bool ValidDomainIsSupported { get; set; }
+
+        public string ValidDomains { get; set; }
+    }
+}

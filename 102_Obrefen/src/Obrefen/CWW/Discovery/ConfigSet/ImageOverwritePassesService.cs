@@ -1,0 +1,19 @@
+// GENERATED-SKELETON
+// ImageOverwritePassesService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class ImageOverwritePassesService
+    {
+        public int ImmediateOverwritePasses { get; set; }
+
+        public bool ImmediateOverwritePassesIsSupported { get; set; }
+
+        public int JobDataRemovalOverwritePasses { get; set; }
+
+        public bool JobDataRemovalOverwritePassesIsSupported { get; set; }
+    }
+}

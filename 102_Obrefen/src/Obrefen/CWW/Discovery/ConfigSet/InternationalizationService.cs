@@ -1,0 +1,20 @@
+// GENERATED-SKELETON
+// InternationalizationService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class InternationalizationService
+    {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public object EncPriority { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.SelectedLocaleEnum SelectedLocale { get; set; }
+    }
+}

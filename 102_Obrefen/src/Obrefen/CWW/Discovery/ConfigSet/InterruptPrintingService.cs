@@ -1,0 +1,17 @@
+// GENERATED-SKELETON
+// InterruptPrintingService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class InterruptPrintingService
+    {
+        public bool InterruptPrintingIsReadOnly { get; set; }
+
+        public bool InterruptPrintingIsSupported { get; set; }
+
+        public bool interruptPrinting { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+// GENERATED-SKELETON
+// LDAPServerMappings: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public enum LDAPServerMappings
+    {
+        ADS,
+        Domino,
+        Exchange,
+        Netscape,
+        Netware,
+        Unknown,
+        LDAPServerMappingsADS,
+        LDAPServerMappingsDomino,
+        LDAPServerMappingsExchange,
+        LDAPServerMappingsNetscape,
+        LDAPServerMappingsNetware
+    }
+}

@@ -1,0 +1,18 @@
+// GENERATED-SKELETON
+// LanguageOptiononHomeScreenService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class LanguageOptiononHomeScreenService
+    {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.EnabledDisabledEnum LanguageOptiononHomeScreen { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+// GENERATED-SKELETON
+// LdapAlternateServerService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class LdapAlternateServerService
+    {
+        public string SystemNameOrAddress { get; set; }
+
+        public bool SystemNameOrAddressIsReadOnly { get; set; }
+
+        public bool SystemNameOrAddressIsSupported { get; set; }
+
+        public int SystemNameOrAddressPort { get; set; }
+
+        public bool SystemNameOrAddressPortIsReadOnly { get; set; }
+
+        public bool SystemNameOrAddressPortIsSupported { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+// GENERATED-SKELETON
+// LoginUserPIIService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class LoginUserPIIService
+    {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool IsReadOnly { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ShowOrHide LoginUserPIIInCompletedJobsEnablement { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// GENERATED-SKELETON
+// EnableNearest: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults
+{
+    public enum EnableNearest
+    {
+
+    }
+}

@@ -1,0 +1,33 @@
+// GENERATED-SKELETON
+// ProximityCardLDAPAuthService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class ProximityCardLDAPAuthService
+    {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool IsProximityCardLDAPAuthSupported { get; set; }
+
+        public bool IsProximityLDAPAttributeSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.TRiState1 ProximityCardServerAuth { get; set; }
+
+        public bool ProximityCardServerAuthIsReadOnly { get; set; }
+
+        public object ProximityLDAPAttribute { get; set; }
+
+        public bool ProximityLDAPAttributeIsReadOnly { get; set; }
+    }
+}

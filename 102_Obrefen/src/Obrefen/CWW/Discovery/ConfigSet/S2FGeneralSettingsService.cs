@@ -1,0 +1,23 @@
+// GENERATED-SKELETON
+// S2FGeneralSettingsService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class S2FGeneralSettingsService
+    {
+        public object DefaultTemplateDisplay { get; set; }
+
+        public bool DefaultTemplateDisplayIsSupported { get; set; }
+
+        public bool ManualEntryOfFileDest { get; set; }
+
+        public bool ManualEntryOfFileDestIsSupported { get; set; }
+
+        public object TemplateSelection { get; set; }
+
+        public bool TemplateSelectionIsSupported { get; set; }
+    }
+}

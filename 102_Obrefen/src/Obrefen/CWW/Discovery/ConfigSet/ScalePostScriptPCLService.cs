@@ -1,0 +1,15 @@
+// GENERATED-SKELETON
+// ScalePostScriptPCLService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class ScalePostScriptPCLService
+    {
+        public bool IsScalePostScriptPCLSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.TRiState4 ScalePostScriptPCL { get; set; }
+    }
+}

@@ -1,0 +1,63 @@
+// GENERATED-SKELETON
+// ScanDefaultTemplateService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class ScanDefaultTemplateService
+    {
+        public object BackGroundSuppression { get; set; }
+
+        public bool BackGroundSuppressionIsSupported { get; set; }
+
+        public object ConfirmationSheet { get; set; }
+
+        public bool ConfirmationSheetIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.Contrast Contrast { get; set; }
+
+        public bool ContrastIsSupported { get; set; }
+
+        public string DocumentName { get; set; }
+
+        public bool DocumentNameIsSupported { get; set; }
+
+        public object HowOriginalProduced { get; set; }
+
+        public bool HowOriginalProducedIsSupported { get; set; }
+
+        public object LightenDarken { get; set; }
+
+        public bool LightenDarkenIsSupported { get; set; }
+
+        public int OriginalType { get; set; }
+
+        public bool OriginalTypeIsSupported { get; set; }
+
+        public object OutputColor { get; set; }
+
+        public bool OutputColorIsSupported { get; set; }
+
+        public Obrefen.CWW.Discovery.ConfigSet.QualityFileSize QualityFileSize { get; set; }
+
+        public bool QualityFileSizeIsSupported { get; set; }
+
+        public object Saturation { get; set; }
+
+        public bool SaturationIsSupported { get; set; }
+
+        public object SaveJobLogInRepository { get; set; }
+
+        public bool SaveJobLogInRepositoryIsSupported { get; set; }
+
+        public object Sharpness { get; set; }
+
+        public bool SharpnessIsSupported { get; set; }
+
+        public object TwoSidedScanning { get; set; }
+
+        public bool TwoSidedScanningIsSupported { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// GENERATED-SKELETON
+// TemplateFileDestinationServiceList: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class TemplateFileDestinationServiceList
+    {
+        public void Add(Obrefen.CWW.Discovery.ConfigSet.TemplateFileDestinationService p0)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+// GENERATED-SKELETON
+// ValidationServerIndexType: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public enum ValidationServerIndexType
+    {
+        Default,
+        Repository1,
+        Repository2,
+        Repository3,
+        Repository4,
+        Repository5
+    }
+}

@@ -1,0 +1,29 @@
+// GENERATED-SKELETON
+// WhenOriginalsAreDetectedService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public class WhenOriginalsAreDetectedService
+    {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool WhenOriginalsAreDetectedIsReadOnly { get; set; }
+
+        public bool WhenOriginalsAreDetectedIsSupported { get; set; }
+
+        public object WhenOriginalsAreDetectedList { get; set; }
+
+        public string WhenOriginalsAreDetectedName { get; set; }
+    }
+}
