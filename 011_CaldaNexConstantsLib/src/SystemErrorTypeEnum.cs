@@ -8,6 +8,11 @@ namespace CaldaNex.ConstantsLib
         GALDELOR_COMMUNICATION_FAILED,
         DB_DISCO_SIZE_CRITICAL,
         DB_XDM_SIZE_CRITICAL,
-        DB_CHECK_FAILED
+        DB_CHECK_FAILED,
+        // The names CaldaNex.Process's SystemErrorManager raises and looks up the same errors under.
+        GALDELORComm = GALDELOR_COMMUNICATION_FAILED,
+        DiscoDBTooBig = DB_DISCO_SIZE_CRITICAL,
+        DBTooBig = DB_XDM_SIZE_CRITICAL,
+        DBCorrupt = DB_CHECK_FAILED
     }    
 }

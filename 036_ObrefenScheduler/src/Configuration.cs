@@ -38,7 +38,19 @@ namespace Obrefen.Scheduler
         /// from.
         /// </summary>
         SleepMinutes = 7,
-        Now = 8
+        Now = 8,
+        /// <summary>
+        /// Run once, at the given time (CWWLib's remote discovery defers itself with it)
+        /// </summary>
+        OnceAfter = 9,
+        /// <summary>
+        /// Schedule cancelled
+        /// </summary>
+        Cancel = 10,
+        /// <summary>
+        /// Monday to Friday (CWWLib's status-poll schedules)
+        /// </summary>
+        Weekdays = 11
     }
 
     /// <summary>

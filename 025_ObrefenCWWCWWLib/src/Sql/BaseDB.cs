@@ -7,6 +7,9 @@ namespace Obrefen.CWW.CWWLib.Sql
     internal class BaseDB
     {
         private string m_dsn;
+        /// <summary>Command timeouts in seconds: ADO.NET's default for ordinary calls, 90 for the heavy reads.</summary>
+        protected const int WORKLOAD_STANDARD_TIMEOUT = 30;
+        protected const int WORKLOAD_HEAVY_DUTY_TIMEOUT = 90;
         [Obsolete("Don't use BaseDB(); use BaseDB( GlobalSettings GS ) instead")]
         public BaseDB()
         {

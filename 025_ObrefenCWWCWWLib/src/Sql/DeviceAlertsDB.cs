@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Sql;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
+using CommandType = System.Data.CommandType;
 
 namespace Obrefen.CWW.CWWLib.Sql
 {

@@ -54,15 +54,15 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             catch (SqlException e1)
             {
-                Obrefen.FD.Logger.logError(e1);
+                Logger.logError(e1);
             }
             catch (System.ObjectDisposedException e1s)
             {
-                Obrefen.FD.Logger.logError(e1s);
+                Logger.logError(e1s);
             }
             catch (System.InvalidCastException e1i)
             {
-                Obrefen.FD.Logger.logError(e1i);
+                Logger.logError(e1i);
             }
 
             return retval;
@@ -100,11 +100,11 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             catch (SqlException e1)
             {
-                Obrefen.FD.Logger.logError(e1);
+                Logger.logError(e1);
             }
             catch (System.ArgumentException e1)
             {
-                Obrefen.FD.Logger.logError(e1);
+                Logger.logError(e1);
             }
 
             return retval;
@@ -157,12 +157,12 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             catch (SqlException e1)
             {
-                Obrefen.FD.Logger.logError(e1);
+                Logger.logError(e1);
                 return false;
             }
             catch (System.InvalidOperationException e1)
             {
-                Obrefen.FD.Logger.logError(e1);
+                Logger.logError(e1);
                 return false;
             }
         }
@@ -198,12 +198,12 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             catch (SqlException e1)
             {
-                Obrefen.FD.Logger.logError(e1);
+                Logger.logError(e1);
                 return false;
             }
             catch (System.InvalidOperationException e1)
             {
-                Obrefen.FD.Logger.logError(e1);
+                Logger.logError(e1);
                 return false;
             }
         }
@@ -303,7 +303,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             catch (SqlException e1)
             {
-                Obrefen.FD.Logger.logError(e1);
+                Logger.logError(e1);
             }
 
             return result;

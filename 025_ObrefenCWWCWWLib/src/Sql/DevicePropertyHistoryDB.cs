@@ -40,11 +40,11 @@ namespace Obrefen.CWW.CWWLib.Sql
             {
                 // SQL and argument failures are logged and swallowed, so results logged before the
                 // failure stay written and the limit is not applied.
-                Obrefen.FD.ErrorLog.getInstance().logInfo(ae.Message);
+                ErrorLog.getInstance().logInfo(ae.Message);
             }
             catch (SqlException se)
             {
-                Obrefen.FD.ErrorLog.getInstance().logInfo(se.Message);
+                ErrorLog.getInstance().logInfo(se.Message);
             }
         }
 
@@ -87,7 +87,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                 }
                 catch (SqlException se)
                 {
-                    Obrefen.FD.ErrorLog.getInstance().logInfo(se.Message);
+                    ErrorLog.getInstance().logInfo(se.Message);
                 }
                 command.Connection.Close();
             }

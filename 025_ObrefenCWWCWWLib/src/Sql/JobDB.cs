@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Obrefen.CWW.Discovery.ConfigSet.JobAccounting;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
+using CommandType = System.Data.CommandType;
 using System.Xml.Linq;
 using System.Linq;
 

@@ -19,7 +19,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             // We don't want to have two messages with the same text. It gets annoying on the client side.
             string sqlQryStr = string.Format("select count(*) from [PopupQueue] where [Message] like'{0}'", formatSQLCEEmbeddedString(Message));
-            int count = (int)MimeZo.Data.XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, sqlQryStr);
+            int count = (int)XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, sqlQryStr);
             // Inserts only when no queued row has the same Message text. Titles are not compared,
             // so a repeat message under a new title is still dropped.
             if (count == 0)
@@ -29,7 +29,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 // TimeOccurred is stamped with local time, not UTC.
                 sqlQryStr = string.Format(sqlQryStr, formatSQLCEEmbeddedString(Title), formatSQLCEEmbeddedString(Message), IconFlag, BaloonAction, formatCanonicalDate(DateTime.Now));
 
-                MimeZo.Data.XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, sqlQryStr);
+                XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, sqlQryStr);
             }
         }
 
@@ -40,7 +40,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             get
             {
-                int count = (int)MimeZo.Data.XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, "select count(*) from PopupQueue");
+                int count = (int)XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, "select count(*) from PopupQueue");
                 return count;
             }
         }
@@ -54,14 +54,14 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             // Newest first, because rows are ordered by PopupQueueID descending. The caller
             // disposes the reader and then calls DeleteAll.
-            IDataReader dr = MimeZo.Data.XDADbHelper.ExecuteReader(Dsn, CommandType.Text, "SELECT * FROM PopupQueue ORDER BY PopupQueueID DESC");
+            IDataReader dr = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, "SELECT * FROM PopupQueue ORDER BY PopupQueueID DESC");
             return dr;
         }
 
         public void DeleteAll()
         {
             // Empties the whole queue, including any rows queued after GetAll was read.
-            MimeZo.Data.XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, "delete from PopupQueue");
+            XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, "delete from PopupQueue");
         }
 
         public void DeleteSpecific(string title)
@@ -71,7 +71,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             title = title.Replace("'", "''");
 
             string sqlQryStr = "DELETE FROM [PopupQueue] WHERE Title = '" + title + "'";
-            MimeZo.Data.XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, sqlQryStr);
+            XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, sqlQryStr);
         }
 
         public void Delete(string ipAddress)
@@ -82,7 +82,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 ipAddress = ipAddress.Replace("'", "''");
 
             string sqlQryStr = "DELETE FROM [PopupQueue] WHERE Message LIKE '%" + ipAddress + "%'";
-            MimeZo.Data.XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, sqlQryStr);
+            XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, sqlQryStr);
         }
 
 

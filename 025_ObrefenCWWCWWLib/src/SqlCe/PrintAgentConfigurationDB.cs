@@ -26,7 +26,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             PrintAgentConfigurationData configData = null;
             string sqlQryStr = "select *\tfrom AgentConfiguration";
 
-            using (IDataReader reader = DataAccessLayer.XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sqlQryStr))
+            using (IDataReader reader = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sqlQryStr))
             {
                 if (reader.Read() == true)
                 {

@@ -23,7 +23,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             // The caller owns and must dispose the returned reader.
             string sqlQryStr = "Select * from [agentInstallationDefaults]";
-            return DataAccessLayer.XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sqlQryStr);
+            return XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sqlQryStr);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 // -1 is returned when the table has no row.
                 int ReportingTimeHour = -1;
                 string sqlQryStr = "SELECT ad_agentReportingTimeHour from [agentInstallationDefaults]";
-                IDataReader reader =  DataAccessLayer.XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sqlQryStr);
+                IDataReader reader =  XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sqlQryStr);
 
                 if (reader != null && reader.Read())
                 {
@@ -69,7 +69,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             {
                 // There is no WHERE clause, so every row in the table gets the new hour.
                 string sqlQryStr = "UPDATE [agentInstallationDefaults] set ad_agentReportingTimeHour='" + value + "'";
-                DataAccessLayer.XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, sqlQryStr);
+                XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, sqlQryStr);
             }
         }
 
@@ -84,7 +84,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 // below.
                 int ReportingTimeInterval = -1;
                 string sqlQryStr = "SELECT ad_agentReportingTimeInterval from [agentInstallationDefaults]";
-                IDataReader reader = DataAccessLayer.XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sqlQryStr);
+                IDataReader reader = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sqlQryStr);
 
                 if (reader != null && reader.Read())
                 {
@@ -105,7 +105,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 // false and any non-zero number into true.
                 bool ReportImmediate = false;
                 string sqlQryStr = "SELECT ad_agentReportImmediate from [agentInstallationDefaults]";
-                IDataReader reader = DataAccessLayer.XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sqlQryStr);
+                IDataReader reader = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sqlQryStr);
 
                 if (reader != null && reader.Read())
                 {
@@ -126,7 +126,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 // value cannot be told apart from a real one.
                 DateTime HandshakePeriod = DateTime.Now;
                 string sqlQryStr = "SELECT ad_agentHandshakeInterval from [agentInstallationDefaults]";
-                IDataReader reader = DataAccessLayer.XDADbHelper.ExecuteReader(Dsn,CommandType.Text, sqlQryStr);
+                IDataReader reader = XDADbHelper.ExecuteReader(Dsn,CommandType.Text, sqlQryStr);
 
                 if (reader != null && reader.Read())
                 {

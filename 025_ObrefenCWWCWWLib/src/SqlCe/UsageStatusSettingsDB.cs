@@ -32,10 +32,10 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             }
             #endregion
             // The update must come first so an existing name is never inserted twice.
-            if (XDADbHelper.XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, update_query, new KeyValuePair<String, object>("@Name", name), new KeyValuePair<String, object>("@Value", val)) < 1)
+            if (XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, update_query, new KeyValuePair<String, object>("@Name", name), new KeyValuePair<String, object>("@Value", val)) < 1)
             {
                 // No rows updated, let's insert
-                if (XDADbHelper.XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, insert_query, new KeyValuePair<String, object>("@Name", name), new KeyValuePair<String, object>("@Value", val)) < 1)
+                if (XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, insert_query, new KeyValuePair<String, object>("@Name", name), new KeyValuePair<String, object>("@Value", val)) < 1)
                 {
                     return false;
                 }
@@ -51,7 +51,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             // string.Format has no placeholders here; the name is bound as a parameter.
             String query = string.Format("SELECT us_value FROM UsageStatusSettings WHERE us_name = @Name");
-            return XDADbHelper.XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, query, new KeyValuePair<String, object>("@Name", name));
+            return XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, query, new KeyValuePair<String, object>("@Name", name));
         }
         
 

@@ -36,7 +36,20 @@ namespace CaldaNex.Process
             PrintTestPage = 0x80,
             ManageDevice = 0x100,
             SetLicense = 0x200,
-            DeleteDevice = 0x400
+            DeleteDevice = 0x400,
+            // The names the command interpreter and the settings service test the same bits under.
+            License = SetLicense,
+            DISABLE_DISCOVERY = Discoveries,
+            DISABLE_EXPORT_DATA = DeviceExport,
+            DISABLE_GET_SETTINGS = NetworkSettings,
+            DISABLE_UPDATE_FIRMWARE = Upgrade,
+            DISABLE_GET_UPDATE_STATUS = GetDeviceStatus,
+            DISABLE_REBOOT = Reboot,
+            DISABLE_TROUBLESHOOT_DEVICE = Troubleshoot,
+            DISABLE_PRINT_TEST_PAGE = PrintTestPage,
+            DISABLE_CHANGE_MANAGED_STATUS = ManageDevice,
+            DISABLE_SET_LICENSE = SetLicense,
+            DISABLE_UNMANAGE_DEVICE = DeleteDevice
         };
 
         #region Data members

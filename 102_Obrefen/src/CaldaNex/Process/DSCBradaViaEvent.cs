@@ -32,7 +32,7 @@ namespace CaldaNex.Process
             enumUserSelection enableFlag = enumUserSelection.Never;
             int generalSettings = 0;
 
-            if ((eventDisabled == true) || (IntervalType == IntervalEnum.onDemand))
+            if ((eventDisabled == true) || (IntervalType == IntervalEnum.None))
                 enableFlag = enumUserSelection.Never;
             else
                 enableFlag = enumUserSelection.UserEntered;//this means, managed status poll

@@ -12,6 +12,7 @@ namespace CaldaNex.Process
     using Obrefen.Net.Mdt.MdtClientInterfaces;
     using Obrefen.GALDELOR.RemoteDeviceManagement;
     using CaldaNex.Process.DDFF;
+    using DeviceData = CaldaNex.Process.DDFF.DeviceData;
     using System.ServiceModel.Configuration;
     using System.Text;
     using Obrefen.CWW.CWWLib;

@@ -35,7 +35,7 @@ namespace CaldaNex.Process
 
             // A disabled event or an on-demand interval both switch group polling off (Never);
             // anything else marks it UserEntered.
-            if((eventDisabled== true) || (IntervalType== IntervalEnum.onDemand))
+            if((eventDisabled== true) || (IntervalType== IntervalEnum.None))
                 enableFlag = enumUserSelection.Never;
             else
                 enableFlag = enumUserSelection.UserEntered;//this means, managed status poll
@@ -89,12 +89,12 @@ namespace CaldaNex.Process
         {
 
             long l_intervalMinutes = 0;            
-            Obrefen.Scheduler.IntervalEnum l_IntervalType = Obrefen.Scheduler.IntervalEnum.onDemand;
+            Obrefen.Scheduler.IntervalEnum l_IntervalType = Obrefen.Scheduler.IntervalEnum.None;
             DateTime l_NextScheduledTime = DateTime.MinValue;
 
             SchedEventData eventData = new SchedEventData();
             // Treated as disabled unless the scheduler has an entry with an interval other than
-            // onDemand.
+            // None (on demand).
             eventData.EventDisabled = true; //default setting to true
 
             bool enteryFound = m_SchedulerManager.GetScheduleForEvent(appSpecificScheduleEventName, ref l_IntervalType, ref l_intervalMinutes, ref l_NextScheduledTime);
@@ -107,7 +107,7 @@ namespace CaldaNex.Process
                 // Kind is reset to Unspecified so the time is treated as wall-clock time with no
                 // UTC or local conversion.
                 eventData.NextScheduledTime = DateTime.SpecifyKind(eventData.NextScheduledTime, DateTimeKind.Unspecified);
-                if (l_IntervalType == Obrefen.Scheduler.IntervalEnum.onDemand)
+                if (l_IntervalType == Obrefen.Scheduler.IntervalEnum.None)
                     eventData.EventDisabled = true;
                 else
                     eventData.EventDisabled = false;
@@ -153,20 +153,20 @@ namespace CaldaNex.Process
             switch (type)
             {
                 case Obrefen.GALDELOR.RemoteDeviceManagement.IntervalType.Monthly: //monthly
-                    return Obrefen.Scheduler.IntervalEnum.monthly; //monthly
+                    return Obrefen.Scheduler.IntervalEnum.Monthly; //monthly
                 case Obrefen.GALDELOR.RemoteDeviceManagement.IntervalType.Weekly: //weekly:
-                    return Obrefen.Scheduler.IntervalEnum.weekly; //weekly
+                    return Obrefen.Scheduler.IntervalEnum.Weekly; //weekly
                 case Obrefen.GALDELOR.RemoteDeviceManagement.IntervalType.Daily: //daily:
-                    return Obrefen.Scheduler.IntervalEnum.daily; //daily
+                    return Obrefen.Scheduler.IntervalEnum.Daily; //daily
                 case Obrefen.GALDELOR.RemoteDeviceManagement.IntervalType.Other: //Other:
                     // "Other" maps to a minute-based interval; UpdateEventData turns this into
                     // weekdays for the status-poll schedules.
-                    return Obrefen.Scheduler.IntervalEnum.minutes;
+                    return Obrefen.Scheduler.IntervalEnum.Minutes;
                 case Obrefen.GALDELOR.RemoteDeviceManagement.IntervalType.Hourly: //hourly:
-                    return Obrefen.Scheduler.IntervalEnum.hourly; //hourly
+                    return Obrefen.Scheduler.IntervalEnum.Hourly; //hourly
                 // Any unlisted remote interval falls back to daily.
                 default:
-                    return Obrefen.Scheduler.IntervalEnum.daily;
+                    return Obrefen.Scheduler.IntervalEnum.Daily;
             }
         }
         /// <summary>
@@ -185,10 +185,10 @@ namespace CaldaNex.Process
                                                             //do not use CiM settings if event is enabled
                 bool ifDisable = eventType.eventDisabled;
                 int iInterval = eventType.eventInterval;
-                // A disabled remote event is stored as onDemand, so
+                // A disabled remote event is stored as None (on demand), so
                 // GetEventDataBySchedulerEventName reports it as disabled again.
                 if (ifDisable == true)
-                    l_IntervalType = Obrefen.Scheduler.IntervalEnum.onDemand;
+                    l_IntervalType = Obrefen.Scheduler.IntervalEnum.None;
 
                 // Intervals of zero or less are clamped to 1.
                 if (iInterval <= 0)
@@ -214,11 +214,11 @@ namespace CaldaNex.Process
 
                     // For the out-of-scope status event the next run is reset to now plus the
                     // interval; types other than daily or hourly give 0 hours, which means now.
-                    if (l_IntervalType == Obrefen.Scheduler.IntervalEnum.daily)
+                    if (l_IntervalType == Obrefen.Scheduler.IntervalEnum.Daily)
                     {
                         hours = 24 * iInterval;
                     }
-                    else if (l_IntervalType == Obrefen.Scheduler.IntervalEnum.hourly)
+                    else if (l_IntervalType == Obrefen.Scheduler.IntervalEnum.Hourly)
                     {
                         hours = 1 * iInterval;
                     }
@@ -288,9 +288,9 @@ namespace CaldaNex.Process
             Obrefen.Scheduler.IntervalEnum l_IntervalType = ConvertToLocalIntervalType(eventType.eventIntervalType);
             // Minute intervals are not kept for status polling; both poll schedules switch to
             // weekdays instead.
-            if ((scheduleName.Equals(SchedulerConstants.ManagedStatusPollScheduleName) || scheduleName.Equals(SchedulerConstants.UnmanagedStatusPollScheduleName)) && l_IntervalType == Obrefen.Scheduler.IntervalEnum.minutes)
+            if ((scheduleName.Equals(SchedulerConstants.ManagedStatusPollScheduleName) || scheduleName.Equals(SchedulerConstants.UnmanagedStatusPollScheduleName)) && l_IntervalType == Obrefen.Scheduler.IntervalEnum.Minutes)
             {
-                l_IntervalType = Obrefen.Scheduler.IntervalEnum.weekdays;
+                l_IntervalType = Obrefen.Scheduler.IntervalEnum.Weekdays;
             }
 
             string appSpecificScheduleEventName = Common.GetDeviceManagerScheduleName(scheduleName);
@@ -304,10 +304,10 @@ namespace CaldaNex.Process
                 // which is never later, so they keep the requested time.
                 switch (l_IntervalType)
                 {
-                    case IntervalEnum.minutes:
+                    case IntervalEnum.Minutes:
                         dateTimeToCompare = DateTime.Now.AddMinutes(eventType.eventInterval);
                         break;
-                    case IntervalEnum.hourly:
+                    case IntervalEnum.Hourly:
                         dateTimeToCompare = DateTime.Now.AddHours(eventType.eventInterval);
                         break;
                 }

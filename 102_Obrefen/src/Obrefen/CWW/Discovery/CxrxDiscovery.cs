@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // CxrxDiscovery: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -28,7 +27,7 @@ namespace Obrefen.CWW.Discovery
             throw new NotImplementedException();
         }
 
-        public bool AddDeviceSyncViaSnmpV1V2(Obrefen.CWW.Discovery.IXrxAddress p0, object p1, object p2, object p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6)
+        public bool AddDeviceSyncViaSnmpV1V2(Obrefen.CWW.Discovery.IXrxAddress p0, string p1, string p2, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6)
         {
             throw new NotImplementedException();
         }
@@ -73,17 +72,17 @@ namespace Obrefen.CWW.Discovery
             throw new NotImplementedException();
         }
 
-        public void DiscoverNow(object p0)
+        public void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0)
         {
             throw new NotImplementedException();
         }
 
-        public void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0, string p1)
+        public void DiscoverNow(string p0, string p1)
         {
             throw new NotImplementedException();
         }
 
-        public void DiscoverNow(string p0, string p1, bool p2)
+        public void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0, string p1, bool p2)
         {
             throw new NotImplementedException();
         }

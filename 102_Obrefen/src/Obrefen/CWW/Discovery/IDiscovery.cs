@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // IDiscovery: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -11,7 +10,7 @@ namespace Obrefen.CWW.Discovery
         void AddComputerAsync(bool p0, string p1, string p2);
         void AddComputerAsync(bool p0, string p1, string p2, string p3, object p4);
         void AddDeviceSnmpV3(Obrefen.CWW.Discovery.IXrxAddress p0, object p1, string p2, string p3, string p4, string p5, bool p6, string p7, string p8, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p9, out Obrefen.CWW.Discovery.E_AddDeviceStatus p10);
-        bool AddDeviceSyncViaSnmpV1V2(Obrefen.CWW.Discovery.IXrxAddress p0, object p1, object p2, object p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6);
+        bool AddDeviceSyncViaSnmpV1V2(Obrefen.CWW.Discovery.IXrxAddress p0, string p1, string p2, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6);
         void AddDeviceViaIPP(Obrefen.CWW.Discovery.IXrxAddress p0, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p1, out Obrefen.CWW.Discovery.E_AddDeviceStatus p2);
         void AddDevices(System.Collections.ArrayList p0, System.Collections.ArrayList p1, object p2, bool p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4);
         void ChangeMethodComment(int p0, string p1);
@@ -20,9 +19,9 @@ namespace Obrefen.CWW.Discovery
         int CreateMethod(string p0, object p1);
         void DeleteDevice(string p0);
         void DeleteDevice(string p0, string p1, bool p2, out Obrefen.CWW.Discovery.DEVICESTATUS p3, out Obrefen.CWW.Discovery.E_TRISTATE p4);
-        void DiscoverNow(object p0);
-        void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0, string p1);
-        void DiscoverNow(string p0, string p1, bool p2);
+        void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0);
+        void DiscoverNow(string p0, string p1);
+        void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0, string p1, bool p2);
         void FindSNMPv3SettingsByIPAddress(string p0, out bool p1, out string p2, out string p3, out string p4, out string p5, out string p6, out string p7, out bool p8);
         void FindSNMPv3SettingsByIpxAddress(string p0, string p1, out bool p2, out string p3, out string p4, out string p5, out string p6, out string p7, out string p8, out bool p9);
         bool FindSNMPv3SettingsByMacAddress(string p0, out bool p1, out string p2, out string p3, out string p4, out string p5, out string p6, out string p7, out bool p8);

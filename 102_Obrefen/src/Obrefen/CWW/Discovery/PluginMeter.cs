@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // PluginMeter: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,16 +7,35 @@ namespace Obrefen.CWW.Discovery
 {
     public class PluginMeter
     {
+        private readonly object _ctorArg4_3;
+
+        private readonly string _ctorArg4_2;
+
+        private readonly string _ctorArg4_1;
+
+        private readonly string _ctorArg4_0;
+
+        private readonly string _ctorArg3_2;
+
+        private readonly string _ctorArg3_1;
+
+        private readonly string _ctorArg3_0;
+
         public PluginMeter() { }
 
         public PluginMeter(string p0, string p1, string p2)
         {
-            throw new NotImplementedException();
+            _ctorArg3_0 = p0;
+            _ctorArg3_1 = p1;
+            _ctorArg3_2 = p2;
         }
 
         public PluginMeter(string p0, string p1, string p2, object p3)
         {
-            throw new NotImplementedException();
+            _ctorArg4_0 = p0;
+            _ctorArg4_1 = p1;
+            _ctorArg4_2 = p2;
+            _ctorArg4_3 = p3;
         }
 
         public Obrefen.DeviceManager.Interface.MeterRead[] getMeterReads(Obrefen.DeviceManager.Interface.PrinterObject p0, System.DateTime p1)

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // PrinterLocalizationTable: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -10,8 +9,8 @@ namespace Obrefen.CWW.Discovery
     {
         public System.Collections.ArrayList LocalizationEntries { get; set; }
 
-        public object prtConsoleLocalization { get; set; }
+        public int prtConsoleLocalization { get; set; }
 
-        public object prtGeneralCurrentLocalization { get; set; }
+        public int prtGeneralCurrentLocalization { get; set; }
     }
 }

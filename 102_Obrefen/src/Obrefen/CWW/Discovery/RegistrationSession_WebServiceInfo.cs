@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // RegistrationSession_WebServiceInfo: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,11 +7,16 @@ namespace Obrefen.CWW.Discovery
 {
     public class RegistrationSession_WebServiceInfo
     {
+        private readonly int _ctorArg2_1;
+
+        private readonly int _ctorArg2_0;
+
         public RegistrationSession_WebServiceInfo() { }
 
         public RegistrationSession_WebServiceInfo(int p0, int p1)
         {
-            throw new NotImplementedException();
+            _ctorArg2_0 = p0;
+            _ctorArg2_1 = p1;
         }
 
         public bool RegistrationEnabled { get; set; }

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // UserCredentialsDB: part of the device configuration library (Obrefen.CWW.Discovery.CWWDB) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,11 +7,13 @@ namespace Obrefen.CWW.Discovery.CWWDB
 {
     public class UserCredentialsDB
     {
+        private readonly string _ctorArg1_0;
+
         public UserCredentialsDB() { }
 
         public UserCredentialsDB(string p0)
         {
-            throw new NotImplementedException();
+            _ctorArg1_0 = p0;
         }
 
         public Obrefen.CWW.Discovery.CWWDB.UserCredentialsInfo GetUserCredentials(int p0, int p1)

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // SubnetAddress: part of the device configuration library (Obrefen.CWW.Discovery.ComputerDiscovery) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,11 +7,19 @@ namespace Obrefen.CWW.Discovery.ComputerDiscovery
 {
     public class SubnetAddress
     {
+        private readonly object _ctorArg3_2;
+
+        private readonly object _ctorArg3_1;
+
+        private readonly object _ctorArg3_0;
+
         public SubnetAddress() { }
 
         public SubnetAddress(object p0, object p1, object p2)
         {
-            throw new NotImplementedException();
+            _ctorArg3_0 = p0;
+            _ctorArg3_1 = p1;
+            _ctorArg3_2 = p2;
         }
 
         public object subNetIP { get; set; }

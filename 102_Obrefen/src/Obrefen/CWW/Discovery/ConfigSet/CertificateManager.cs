@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // CertificateManager: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -58,7 +57,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public static bool GetNetworkConfigForStatus(int p0, object p1, out string p2, out bool p3, out System.DateTime? p4, out string p5, out bool p6, out System.DateTime? p7, out bool p8)
+        public static bool GetNetworkConfigForStatus(int p0, string p1, out string p2, out bool p3, out System.DateTime? p4, out string p5, out bool p6, out System.DateTime? p7, out bool p8)
         {
             p2 = default;
             p3 = default;

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // ConfigSetService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,11 +7,16 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ConfigSetService
     {
+        private readonly Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem _ctorArg2_1;
+
+        private readonly string _ctorArg2_0;
+
         public ConfigSetService() { }
 
-        public ConfigSetService(object p0, Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem p1)
+        public ConfigSetService(string p0, Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem p1)
         {
-            throw new NotImplementedException();
+            _ctorArg2_0 = p0;
+            _ctorArg2_1 = p1;
         }
 
         public Obrefen.CWW.Discovery.ConfigSet.DisabledServices DisabledServices { get; set; }

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // CustomColumn: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -12,7 +11,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public CustomColumn(int p0)
         {
-            throw new NotImplementedException();
+            cc_id = p0;
         }
 
         public bool cc_enabled { get; set; }

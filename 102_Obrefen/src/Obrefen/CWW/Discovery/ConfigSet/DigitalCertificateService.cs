@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // DigitalCertificateService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -20,17 +19,17 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public int CountryCode { get; set; }
 
-        public object DaysOfValidity { get; set; }
+        public string DaysOfValidity { get; set; }
 
         public string EmailAddress { get; set; }
 
         public bool IsEnforce { get; set; }
 
-        public object Locality { get; set; }
+        public string Locality { get; set; }
 
         public string OrganizationName { get; set; }
 
-        public object OrganizationUnit { get; set; }
+        public string OrganizationUnit { get; set; }
 
         public string StateName { get; set; }
     }

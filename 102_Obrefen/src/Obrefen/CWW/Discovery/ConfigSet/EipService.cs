@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // EipService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,7 +7,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class EipService
     {
-        public Obrefen.CWW.Discovery.ConfigSet.DeviceProperty DeleteEIPWeblets(Obrefen.CWW.Discovery.ConfigSet.EipRegisteredWebletList p0)
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults DeleteEIPWeblets(Obrefen.CWW.Discovery.ConfigSet.EipRegisteredWebletList p0)
         {
             throw new NotImplementedException();
         }
@@ -23,12 +22,12 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public Obrefen.CWW.Discovery.ConfigSet.DeviceProperty updateCustomEIPWeblet(Obrefen.CWW.Discovery.ConfigSet.EipRegisteredWeblet p0)
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults updateCustomEIPWeblet(Obrefen.CWW.Discovery.ConfigSet.EipRegisteredWeblet p0)
         {
             throw new NotImplementedException();
         }
 
-        public Obrefen.CWW.Discovery.ConfigSet.DeviceProperty updateCustomEIPWeblets(Obrefen.CWW.Discovery.ConfigSet.EipRegisteredWebletList p0)
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults updateCustomEIPWeblets(Obrefen.CWW.Discovery.ConfigSet.EipRegisteredWebletList p0)
         {
             throw new NotImplementedException();
         }

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // EnergySaverService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -17,7 +16,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool AutoOffTimeEnableIsReadOnly { get; set; }
 
-        public string AutoOffTimeValue { get; set; }
+        public int AutoOffTimeValue { get; set; }
 
         public bool AutoOffTimeValueIsReadOnly { get; set; }
 
@@ -37,11 +36,11 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public Obrefen.CWW.Discovery.ConfigSet.EnergySaverScheduleServiceList EnergySaverScheduleServiceList { get; set; }
 
-        public object FastResume { get; set; }
+        public bool FastResume { get; set; }
 
         public bool FastResumeIsReadOnly { get; set; }
 
-        public object LowToSleep { get; set; }
+        public int LowToSleep { get; set; }
 
         public bool LowToSleepIsReadOnly { get; set; }
 
@@ -49,7 +48,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool PowerSaverModeIsReadOnly { get; set; }
 
-        public object StandbyToLow { get; set; }
+        public int StandbyToLow { get; set; }
 
         public bool StandbyToLowIsReadOnly { get; set; }
     }

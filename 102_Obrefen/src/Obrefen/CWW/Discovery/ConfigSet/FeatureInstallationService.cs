@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // FeatureInstallationService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,7 +7,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class FeatureInstallationService
     {
-        public object AllowPrinteFileUpdate { get; set; }
+        public int AllowPrinteFileUpdate { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
         {

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // HttpProxyService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,23 +7,23 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class HttpProxyService
     {
-        public string HTTPProxyEnableAuthenticationValue { get; set; }
+        public bool HTTPProxyEnableAuthenticationValue { get; set; }
 
         public string HTTPProxyPasswordValue { get; set; }
 
-        public string HTTPProxyPortNumberValue { get; set; }
+        public int HTTPProxyPortNumberValue { get; set; }
 
         public string HTTPProxyServerNameOrIPValue { get; set; }
 
         public string HTTPProxyUserNameValue { get; set; }
 
-        public string HTTPProxyValue { get; set; }
+        public bool HTTPProxyValue { get; set; }
 
-        public string HTTPSProxyEnableAuthenticationValue { get; set; }
+        public bool HTTPSProxyEnableAuthenticationValue { get; set; }
 
         public string HTTPSProxyPasswordValue { get; set; }
 
-        public string HTTPSProxyPortNumberValue { get; set; }
+        public int HTTPSProxyPortNumberValue { get; set; }
 
         public string HTTPSProxyServerNameOrIPValue { get; set; }
 
@@ -38,8 +37,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public string ProxyExceptionsListValue { get; set; }
 
-        public string ProxyIsConfigurationScriptValue { get; set; }
+        public bool ProxyIsConfigurationScriptValue { get; set; }
 
-        public string ProxyShareSettingsValue { get; set; }
+        public bool ProxyShareSettingsValue { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // IScanToOptionService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -46,7 +45,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         bool IsBackGroundSuppressionEnabledIsSupported { get; set; }
         Obrefen.CWW.Discovery.ConfigSet.JobConfirmation JobConfirmationSheet { get; set; }
         bool JobConfirmationSheetIsReadOnly { get; set; }
-        object Minimumvalue { get; set; }
+        int Minimumvalue { get; set; }
         bool MinimumvalueIsReadOnly { get; set; }
         Obrefen.CWW.Discovery.ConfigSet.PageOrientation Orientation { get; set; }
         bool OrientationIsReadOnly { get; set; }

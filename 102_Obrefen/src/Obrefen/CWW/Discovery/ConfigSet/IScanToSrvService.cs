@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // IScanToSrvService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -102,21 +101,21 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         string S2EFromAddress { get; set; }
         bool S2EFromAddressIsReadOnly { get; set; }
         bool S2EFromAddressIsSupported { get; set; }
-        object S2EMessageBody { get; set; }
+        string S2EMessageBody { get; set; }
         bool S2EMessageBodyIsReadOnly { get; set; }
-        object S2ESignature1 { get; set; }
+        string S2ESignature1 { get; set; }
         bool S2ESignature1IsReadOnly { get; set; }
-        object S2ESignature2 { get; set; }
+        string S2ESignature2 { get; set; }
         bool S2ESignature2IsReadOnly { get; set; }
-        object S2ESignature3 { get; set; }
+        string S2ESignature3 { get; set; }
         bool S2ESignature3IsReadOnly { get; set; }
-        object S2ESignature4 { get; set; }
+        string S2ESignature4 { get; set; }
         bool S2ESignature4IsReadOnly { get; set; }
-        object S2ESignature5 { get; set; }
+        string S2ESignature5 { get; set; }
         bool S2ESignature5IsReadOnly { get; set; }
-        object S2ESignature6 { get; set; }
+        string S2ESignature6 { get; set; }
         bool S2ESignature6IsReadOnly { get; set; }
-        object S2ESubjetLine { get; set; }
+        string S2ESubjetLine { get; set; }
         bool S2ESubjetLineIsReadOnly { get; set; }
         string S2FaxActivityReportEnabled { get; set; }
         string S2MailFeatureReplyEnabled { get; set; }

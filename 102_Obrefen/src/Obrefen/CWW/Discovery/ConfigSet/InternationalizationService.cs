@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // InternationalizationService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -13,7 +12,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object EncPriority { get; set; }
+        public string EncPriority { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.SelectedLocaleEnum SelectedLocale { get; set; }
     }

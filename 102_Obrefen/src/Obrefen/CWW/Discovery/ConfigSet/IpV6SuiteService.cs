@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // IpV6SuiteService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,7 +7,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class IpV6SuiteService
     {
-        public string DHCPAddress { get; set; }
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.IpV6Address> DHCPAddress { get; set; }
 
         public bool DHCPAddressIsSupported { get; set; }
 
@@ -106,7 +105,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool SecondaryDNSNameIsSupported { get; set; }
 
-        public string StatelessAddress { get; set; }
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.IpV6Address> StatelessAddress { get; set; }
 
         public bool StatelessAddressIsSupported { get; set; }
     }

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // JobConfirmation: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -6,7 +5,7 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public class JobConfirmation
+    public enum JobConfirmation
     {
 
     }

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // ObrefenSupportInformationService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -18,15 +17,15 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public int CustomerSupportPhoneNumber { get; set; }
+        public string CustomerSupportPhoneNumber { get; set; }
 
         public bool CustomerSupportPhoneNumberIsReadOnly { get; set; }
 
-        public int ServicePhoneNumber { get; set; }
+        public string ServicePhoneNumber { get; set; }
 
         public bool ServicePhoneNumberIsReadOnly { get; set; }
 
-        public int SuppliesPhoneNumber { get; set; }
+        public string SuppliesPhoneNumber { get; set; }
 
         public bool SuppliesPhoneNumberIsReadOnly { get; set; }
     }

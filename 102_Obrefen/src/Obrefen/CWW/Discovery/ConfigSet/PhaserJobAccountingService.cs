@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // PhaserJobAccountingService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,11 +7,13 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class PhaserJobAccountingService
     {
+        private readonly string _ctorArg1_0;
+
         public PhaserJobAccountingService() { }
 
         public PhaserJobAccountingService(string p0)
         {
-            throw new NotImplementedException();
+            _ctorArg1_0 = p0;
         }
 
         public object GetJobs(ref System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job> p0)

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // PowerManagementService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -26,11 +25,11 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool SAPIntervalDuringSleepModeIsReadOnly { get; set; }
 
-        public object SleepModeSettingForNovellPrintQueue { get; set; }
+        public bool SleepModeSettingForNovellPrintQueue { get; set; }
 
         public bool SleepModeSettingForNovellPrintQueueIsReadOnly { get; set; }
 
-        public object SleepModeSettingForSAP { get; set; }
+        public bool SleepModeSettingForSAP { get; set; }
 
         public bool SleepModeSettingForSAPIsReadOnly { get; set; }
     }

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // PrinterConsoleService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -20,7 +19,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool IsSupported { get; set; }
 
-        public object LockConsole { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.PrinterConsoleLock LockConsole { get; set; }
 
         public bool LockConsoleIsReadOnly { get; set; }
     }

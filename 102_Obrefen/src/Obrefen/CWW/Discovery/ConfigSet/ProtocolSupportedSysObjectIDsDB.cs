@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // ProtocolSupportedSysObjectIDsDB: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,14 +7,16 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ProtocolSupportedSysObjectIDsDB
     {
+        private readonly string _ctorArg1_0;
+
         public ProtocolSupportedSysObjectIDsDB() { }
 
         public ProtocolSupportedSysObjectIDsDB(string p0)
         {
-            throw new NotImplementedException();
+            _ctorArg1_0 = p0;
         }
 
-        public Obrefen.CWW.Discovery.ConfigSet.ProtocolSupportedSysObjectIDs GetBySysObjectID(string p0)
+        public int GetBySysObjectID(string p0)
         {
             throw new NotImplementedException();
         }

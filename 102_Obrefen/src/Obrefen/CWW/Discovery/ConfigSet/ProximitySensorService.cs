@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // ProximitySensorService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -24,10 +23,10 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool IsSensorWakeArrivalReadOnly { get; set; }
 
-        public string SensorMaxDetectionEnabledValue { get; set; }
+        public bool SensorMaxDetectionEnabledValue { get; set; }
 
-        public string SensorSleepDepartureEnabledValue { get; set; }
+        public bool SensorSleepDepartureEnabledValue { get; set; }
 
-        public string SensorWakeArrivalEnabledValue { get; set; }
+        public bool SensorWakeArrivalEnabledValue { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // SearchableLanguage: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,9 +7,9 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class SearchableLanguage
     {
-        public object SearchLanguage { get; set; }
+        public string SearchLanguage { get; set; }
 
-        public object SearchLanguageCountry { get; set; }
+        public string SearchLanguageCountry { get; set; }
 
         public bool UseDeviceLanguage { get; set; }
     }

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // StandardJobAccountingService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,11 +7,23 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class StandardJobAccountingService
     {
+        private readonly Obrefen.CWW.Discovery.ConfigSet.StandardJobAccountingService.GetDeviceHttpConfigurations _ctorArg5_4;
+
+        private readonly int _ctorArg5_3;
+
+        private readonly bool _ctorArg5_2;
+
+        private readonly Obrefen.CWW.Discovery.ConfigSet.JobAccounting.JbaDeviceSettings.JbaDeviceTypeEnum _ctorArg5_1;
+
         public StandardJobAccountingService() { }
 
-        public StandardJobAccountingService(string p0, object p1, object p2, object p3, object p4)
+        public StandardJobAccountingService(string p0, Obrefen.CWW.Discovery.ConfigSet.JobAccounting.JbaDeviceSettings.JbaDeviceTypeEnum p1, bool p2, int p3, Obrefen.CWW.Discovery.ConfigSet.StandardJobAccountingService.GetDeviceHttpConfigurations p4)
         {
-            throw new NotImplementedException();
+            AuthorizationServer = p0;
+            _ctorArg5_1 = p1;
+            _ctorArg5_2 = p2;
+            _ctorArg5_3 = p3;
+            _ctorArg5_4 = p4;
         }
 
         public class DeviceHttpConfigurations
@@ -22,15 +33,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             public Obrefen.CWW.Discovery.Http.HttpConfiguration DeviceConfig { get; set; }
         }
 
-        public class GetDeviceHttpConfigurations
-        {
-            public GetDeviceHttpConfigurations() { }
-
-            public GetDeviceHttpConfigurations(object p0)
-            {
-                throw new NotImplementedException();
-            }
-        }
+        /// <summary>Supplies the HTTP settings held for a device and read from it, by name or address.</summary>
+        public delegate DeviceHttpConfigurations GetDeviceHttpConfigurations(string deviceNameOrIP);
 
         public enum JbaReturnCode
         {

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // TimeService: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -19,9 +18,9 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object Host { get; set; }
+        public string Host { get; set; }
 
-        public object HostAlternative { get; set; }
+        public string HostAlternative { get; set; }
 
         public bool HostAlternativeIsReadOnly { get; set; }
 
@@ -29,7 +28,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool IsNtpSupported { get; set; }
 
-        public int LegacyMode { get; set; }
+        public bool LegacyMode { get; set; }
 
         public bool LegacyModeIsReadOnly { get; set; }
 

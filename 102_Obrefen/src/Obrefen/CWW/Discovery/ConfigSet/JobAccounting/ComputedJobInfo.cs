@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // ComputedJobInfo: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet.JobAccounting) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,7 +7,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 {
     public class ComputedJobInfo
     {
-        public object NumberOfBWPages { get; set; }
+        public int NumberOfBWPages { get; set; }
 
         public int NumberOfColorPages { get; set; }
 
@@ -16,36 +15,36 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public int NumberOfJobs { get; set; }
 
-        public object NumberOfJobsPerDay { get; set; }
+        public int NumberOfJobsPerDay { get; set; }
 
         public int NumberOfJobsPerUser { get; set; }
 
-        public object NumberOfJobsPerUserPerDay { get; set; }
+        public int NumberOfJobsPerUserPerDay { get; set; }
 
         public int NumberOfPages { get; set; }
 
-        public object NumberOfPagesPerDay { get; set; }
+        public int NumberOfPagesPerDay { get; set; }
 
         public int NumberOfPagesPerUser { get; set; }
 
-        public object NumberOfPagesPerUserPerDay { get; set; }
+        public int NumberOfPagesPerUserPerDay { get; set; }
 
         public int NumberOfPrintServers { get; set; }
 
         public int NumberOfPrinters { get; set; }
 
-        public object NumberOfSimplexPages { get; set; }
+        public int NumberOfSimplexPages { get; set; }
 
         public int NumberOfUsers { get; set; }
 
-        public object NumeberOfPagesPerJob { get; set; }
+        public int NumeberOfPagesPerJob { get; set; }
 
-        public object PercentOfBWPages { get; set; }
+        public decimal PercentOfBWPages { get; set; }
 
         public decimal PercentOfColorPages { get; set; }
 
         public decimal PercentOfDuplexPages { get; set; }
 
-        public object PercentOfSimplexPages { get; set; }
+        public decimal PercentOfSimplexPages { get; set; }
     }
 }

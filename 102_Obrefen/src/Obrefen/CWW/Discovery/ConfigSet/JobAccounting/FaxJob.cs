@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // FaxJob: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet.JobAccounting) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -8,11 +7,13 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 {
     public class FaxJob : Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job
     {
+        private readonly bool _ctorArg1_0;
+
         public FaxJob() { }
 
         public FaxJob(bool p0)
         {
-            throw new NotImplementedException();
+            _ctorArg1_0 = p0;
         }
     }
 }

@@ -1,4 +1,3 @@
-// GENERATED-SKELETON
 // Job: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet.JobAccounting) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
@@ -22,9 +21,11 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
             SCAN
         }
 
-        public static string AcctSourceJTA { get; set; }
+        /// <summary>Accounting source of jobs reported by the job tracking agent.</summary>
+        public static string AcctSourceJTA = "JTA";
 
-        public static string AcctSourceXPA { get; set; }
+        /// <summary>Accounting source of jobs reported by the print agent.</summary>
+        public static string AcctSourceXPA = "XPA";
 
         public double ChargebackPrice { get; set; }
 
@@ -32,32 +33,80 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public double ChargebackPriceColor { get; set; }
 
-        public object ColorMode { get; set; }
+        public int ColorMode { get; set; }
 
+        /// <summary>
+        /// A key built from the job's own values (device, queue, user, document, times and counts), so the same job
+        /// reported twice gets the same key. FNV-1a over the values' invariant text: the same on every run and machine.
+        /// </summary>
         public int GenerateJobGUID()
         {
-            throw new NotImplementedException();
+            string key = string.Join("|", new string[] {
+                strDeviceIP, strDeviceDnsName, strDeviceMacAddress, strDeviceSerialNumber, strQueueName, strPortName,
+                strPrintSvrName, strClientMachineName, strUser, strUserID, strDocumentName, strAcctSource,
+                intJobID.ToString(System.Globalization.CultureInfo.InvariantCulture),
+                datSubmissionTime.ToString("o", System.Globalization.CultureInfo.InvariantCulture),
+                datCompletionTime.ToString("o", System.Globalization.CultureInfo.InvariantCulture),
+                intPageCount.ToString(System.Globalization.CultureInfo.InvariantCulture),
+                intColorPageCount.ToString(System.Globalization.CultureInfo.InvariantCulture),
+                intCopies.ToString(System.Globalization.CultureInfo.InvariantCulture) });
+            unchecked
+            {
+                uint hash = 2166136261;
+                foreach (char c in key)
+                {
+                    hash ^= c;
+                    hash *= 16777619;
+                }
+                return (int)hash;
+            }
         }
 
+        /// <summary>
+        /// A job can be stored when it names its device (address or name), carries a submission or completion time,
+        /// and none of its counts is negative.
+        /// </summary>
         public bool IsValidObject()
         {
-            throw new NotImplementedException();
+            if (string.IsNullOrEmpty(strDeviceIP) && string.IsNullOrEmpty(strDeviceDnsName))
+                return false;
+            if (datSubmissionTime == DateTime.MinValue && datCompletionTime == DateTime.MinValue)
+                return false;
+            if (intPageCount < 0 || intBWPageCount < 0 || intColorPageCount < 0 || intCopies < 0 || intNUp < 0)
+                return false;
+            return true;
         }
 
         public long JobPK { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job.JobTypes JobType { get; set; }
 
-        public static int ParseColorMode(string p0)
+        /// <summary>
+        /// The colour mode of an imported job: a number as stored, or the mode's name (spaces or dashes for
+        /// underscores, any case) from the device-management colour modes. Anything else is Unspecified (0).
+        /// </summary>
+        public static int ParseColorMode(string value)
         {
-            throw new NotImplementedException();
+            if (string.IsNullOrEmpty(value))
+                return 0;
+            string text = value.Trim();
+            int number;
+            if (int.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out number))
+                return number;
+            string name = text.Replace(' ', '_').Replace('-', '_');
+            foreach (string mode in Enum.GetNames(typeof(Obrefen.DeviceManagement.Entities.MobilePrinting.ColorModeEnum)))
+            {
+                if (string.Equals(mode, name, StringComparison.OrdinalIgnoreCase))
+                    return (int)Enum.Parse(typeof(Obrefen.DeviceManagement.Entities.MobilePrinting.ColorModeEnum), mode);
+            }
+            return 0;
         }
 
         public bool blnColorPrint { get; set; }
 
         public bool blnDuplexPrint { get; set; }
 
-        public object blnOverflowOccured { get; set; }
+        public bool blnOverflowOccured { get; set; }
 
         public System.DateTime datCompletionTime { get; set; }
 
@@ -79,7 +128,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public int intNUp { get; set; }
 
-        public object intPageCount { get; set; }
+        public int intPageCount { get; set; }
 
         public int jobUniqueID { get; set; }
 
@@ -101,17 +150,17 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public string strInputTrayIndex { get; set; }
 
-        public object strJobTypeSelection { get; set; }
+        public string strJobTypeSelection { get; set; }
 
         public string strMediaSize { get; set; }
 
-        public object strMediaType { get; set; }
+        public string strMediaType { get; set; }
 
-        public object strPdlType { get; set; }
+        public string strPdlType { get; set; }
 
         public string strPortName { get; set; }
 
-        public object strPrintSvrMacAddress { get; set; }
+        public string strPrintSvrMacAddress { get; set; }
 
         public string strPrintSvrName { get; set; }
 

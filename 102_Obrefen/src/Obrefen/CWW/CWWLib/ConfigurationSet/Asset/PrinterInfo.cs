@@ -1,0 +1,185 @@
+// CWWLib's printer-info primitive (not among the files), written from its callers: location, contact and support numbers; written to the device by AssetManager.PrinterInfoUpdateDevice.
+using System;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using Obrefen.CWW.Discovery.ConfigSet;
+
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
+{
+    /// <summary>Generated-style base of PrinterInfo: a backing field and a change-tracking property per setting.</summary>
+    public class PrinterInfoBase : ConfigSetBase
+    {
+        protected bool _Changed;
+
+        public PrinterInfoBase() { }
+
+        public PrinterInfoBase(Guid id)
+        {
+            _PrinterInfoID = id;
+        }
+
+        public PrinterInfoBase(int policyID)
+        {
+            PolicyID = policyID;
+        }
+
+        protected Boolean _IsNew;
+        [DataMember]
+        public virtual Boolean IsNew
+        {
+            get { return _IsNew; }
+            set { _Changed = _Changed || !Equals(value, _IsNew); _IsNew = value; }
+        }
+
+        protected Guid _PrinterInfoID;
+        [DataMember]
+        public virtual Guid PrinterInfoID
+        {
+            get { return _PrinterInfoID; }
+            set { _Changed = _Changed || !Equals(value, _PrinterInfoID); _PrinterInfoID = value; }
+        }
+
+        protected Boolean _PrinterLocationEnabled;
+        [DataMember]
+        public virtual Boolean PrinterLocationEnabled
+        {
+            get { return _PrinterLocationEnabled; }
+            set { _Changed = _Changed || !Equals(value, _PrinterLocationEnabled); _PrinterLocationEnabled = value; }
+        }
+
+        protected String _PrinterLocationValue = "";
+        [DataMember]
+        public virtual String PrinterLocationValue
+        {
+            get { return _PrinterLocationValue; }
+            set { _Changed = _Changed || !Equals(value, _PrinterLocationValue); _PrinterLocationValue = value; }
+        }
+
+        protected Boolean _SystemContactEnabled;
+        [DataMember]
+        public virtual Boolean SystemContactEnabled
+        {
+            get { return _SystemContactEnabled; }
+            set { _Changed = _Changed || !Equals(value, _SystemContactEnabled); _SystemContactEnabled = value; }
+        }
+
+        protected String _SystemContactValue = "";
+        [DataMember]
+        public virtual String SystemContactValue
+        {
+            get { return _SystemContactValue; }
+            set { _Changed = _Changed || !Equals(value, _SystemContactValue); _SystemContactValue = value; }
+        }
+
+        protected Int32 _SecurePrintAccountingEnabled;
+        [DataMember]
+        public virtual Int32 SecurePrintAccountingEnabled
+        {
+            get { return _SecurePrintAccountingEnabled; }
+            set { _Changed = _Changed || !Equals(value, _SecurePrintAccountingEnabled); _SecurePrintAccountingEnabled = value; }
+        }
+
+        protected Boolean _IsSecurePrintAccountingEnabled;
+        [DataMember]
+        public virtual Boolean IsSecurePrintAccountingEnabled
+        {
+            get { return _IsSecurePrintAccountingEnabled; }
+            set { _Changed = _Changed || !Equals(value, _IsSecurePrintAccountingEnabled); _IsSecurePrintAccountingEnabled = value; }
+        }
+
+        protected Boolean _CustomerSupportPhoneNumberEnabled;
+        [DataMember]
+        public virtual Boolean CustomerSupportPhoneNumberEnabled
+        {
+            get { return _CustomerSupportPhoneNumberEnabled; }
+            set { _Changed = _Changed || !Equals(value, _CustomerSupportPhoneNumberEnabled); _CustomerSupportPhoneNumberEnabled = value; }
+        }
+
+        protected String _CustomerSupportPhoneNumberValue = "";
+        [DataMember]
+        public virtual String CustomerSupportPhoneNumberValue
+        {
+            get { return _CustomerSupportPhoneNumberValue; }
+            set { _Changed = _Changed || !Equals(value, _CustomerSupportPhoneNumberValue); _CustomerSupportPhoneNumberValue = value; }
+        }
+
+        protected Boolean _ServicePhoneNumberEnabled;
+        [DataMember]
+        public virtual Boolean ServicePhoneNumberEnabled
+        {
+            get { return _ServicePhoneNumberEnabled; }
+            set { _Changed = _Changed || !Equals(value, _ServicePhoneNumberEnabled); _ServicePhoneNumberEnabled = value; }
+        }
+
+        protected String _ServicePhoneNumberValue = "";
+        [DataMember]
+        public virtual String ServicePhoneNumberValue
+        {
+            get { return _ServicePhoneNumberValue; }
+            set { _Changed = _Changed || !Equals(value, _ServicePhoneNumberValue); _ServicePhoneNumberValue = value; }
+        }
+
+        protected Boolean _SuppliesPhoneNumberEnabled;
+        [DataMember]
+        public virtual Boolean SuppliesPhoneNumberEnabled
+        {
+            get { return _SuppliesPhoneNumberEnabled; }
+            set { _Changed = _Changed || !Equals(value, _SuppliesPhoneNumberEnabled); _SuppliesPhoneNumberEnabled = value; }
+        }
+
+        protected String _SuppliesPhoneNumberValue = "";
+        [DataMember]
+        public virtual String SuppliesPhoneNumberValue
+        {
+            get { return _SuppliesPhoneNumberValue; }
+            set { _Changed = _Changed || !Equals(value, _SuppliesPhoneNumberValue); _SuppliesPhoneNumberValue = value; }
+        }
+
+        /// <summary>Writes the settings to the printer when they changed.</summary>
+        public override void Save()
+        {
+            if (_Changed && IsPrinter)
+                SaveToDevice();
+            _Changed = false;
+        }
+
+        public override void Copy()
+        {
+            _PrinterInfoID = Guid.NewGuid();
+            base.Copy();
+        }
+
+        protected override void LoadFromDevice() { }
+
+        protected virtual void SaveToDevice() { }
+    }
+
+    [Serializable, XmlInclude(typeof(PrinterInfo))]
+    public class PrinterInfo : PrinterInfoBase
+    {
+        private AssetService _AssetService;
+
+        public PrinterInfo(Guid id, CommunicationSystem comm) : base(id)
+        {
+            mCommunicationSystem = comm;
+        }
+
+        public PrinterInfo(CommunicationSystem comm, int policyID) : base(policyID)
+        {
+            mCommunicationSystem = comm;
+        }
+
+        public PrinterInfo(long printerID, AssetService service, CommunicationSystem comm)
+        {
+            mCommunicationSystem = comm;
+            PrinterID = printerID;
+            _AssetService = service;
+            LoadFromDevice();
+        }
+
+        protected override void SaveToDevice()
+        {
+            ConfigSetApplyResult = AssetManager.PrinterInfoUpdateDevice(this, ref _AssetService, Convert.ToInt32(PrinterID), false, false);
+        }
+    }
+}
