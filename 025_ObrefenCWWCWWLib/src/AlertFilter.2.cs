@@ -4,7 +4,7 @@ namespace Obrefen.CWW.CWWLib
     /// Each enum value is pinned to an explicit number. Renumbering changes any value that has been
     /// persisted or compared as an int.
     /// </summary>
-    public enum ADTestResult { NotActiveDirectory = 0, AccessDenied = 1, Verified = 2 };
+    public enum ADTestResult { NotActiveDirectory = 0, AccessDenied = 1, Verified = 2, Bad = NotActiveDirectory, Good = Verified };
     public enum CustomerImportStatus { Unknown = 0, InProgress = 1, Failed = 2, Successful = 3, SuccessfulWithErrors = 4, NoFilesFound = 5 };
     public enum ChargebackPriceType { Mono = 0, Color = 1 };
 

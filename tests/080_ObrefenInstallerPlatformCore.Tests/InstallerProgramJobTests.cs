@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
 using Microsoft.Win32;
+using Obrefen.Installer.Platform.Parameters.SerializableTypes;
 using Xunit;
 
 namespace ObrefenInstallerPlatformCore.Tests
@@ -27,6 +28,16 @@ namespace ObrefenInstallerPlatformCore.Tests
             }
         }
 
+        // The earlier run's inputs, where the installer looks for them (ProgramData\Obrefen\Installer\<product>\<upgrade code>.prp).
+        private static string PropertiesFile
+        {
+            get
+            {
+                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                    "Obrefen", "Installer", "Obrefen Device Manager", "{9EA45A3F-9341-4D1B-8A40-A1CAB3AF68C5}.prp");
+            }
+        }
+
         private static void SetPrereqBypass(bool on)
         {
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(InstallerTeamKey))
@@ -41,6 +52,7 @@ namespace ObrefenInstallerPlatformCore.Tests
         private Process Start(string arguments)
         {
             if (File.Exists(LogFile)) File.Delete(LogFile);
+            if (File.Exists(Path.ChangeExtension(LogFile, ".ldhtml"))) File.Delete(Path.ChangeExtension(LogFile, ".ldhtml"));
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Obrefen.Installer.Platform.exe");
             var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments)
             {
@@ -50,6 +62,8 @@ namespace ObrefenInstallerPlatformCore.Tests
                 WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
             };
             psi.EnvironmentVariables["LANG"] = "en_US.UTF-8";
+            // The installer builds its properties-file path with Windows separators, as the README runs it.
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             psi.EnvironmentVariables["DTF_STANDIN_PRODUCTS"] = products;
             Process p = Process.Start(psi);
             p.OutputDataReceived += (s, e) => { };
@@ -84,9 +98,12 @@ namespace ObrefenInstallerPlatformCore.Tests
         }
 
         [Fact]
-        public void NormalRun_ShowsTheWizardWindow()
+        public void NormalRun_ReadsTheEarlierPropertiesFileAndShowsTheWizard()
         {
             SetPrereqBypass(true);
+            var earlier = new XmlParametersDictionary();
+            earlier.SetParameter("DatabaseName", "EarlierDB");
+            Assert.True(Obrefen.Installer.Platform.Core.DictionaryToFile.Write(PropertiesFile, earlier, true));
 
             using (Process p = Start(""))
             {
@@ -95,6 +112,13 @@ namespace ObrefenInstallerPlatformCore.Tests
                 p.Kill();
                 p.WaitForExit(10000);
             }
+
+            // The entries wait in the side dump file until the run ends; the run was stopped in the wizard.
+            string log = File.ReadAllText(Path.ChangeExtension(LogFile, ".ldhtml"));
+            Assert.Contains("Interactive used installation", log);
+            Assert.DoesNotContain("[Get]exception", log);
+            // Kept as read for the rollback of "Putting down UI inputs"; nothing is written before the wizard ends.
+            Assert.Equal("EarlierDB", Obrefen.Installer.Platform.Core.DictionaryToFile.Get(PropertiesFile, true).GetParameter("DatabaseName"));
         }
 
         [Fact]
@@ -119,6 +143,7 @@ namespace ObrefenInstallerPlatformCore.Tests
         {
             SetPrereqBypass(false);
             if (File.Exists(products)) File.Delete(products);
+            if (File.Exists(PropertiesFile)) File.Delete(PropertiesFile);
         }
     }
 }

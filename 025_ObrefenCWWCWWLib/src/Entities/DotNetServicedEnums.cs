@@ -9,7 +9,18 @@ namespace Obrefen.CWW.CWWLib.Entities
         Default,
         Parent,
         Instant,
-        Scheduled
+        Scheduled,
+        // The names the services and the logging code use for the same values:
+        UseSystemDefault = Default,
+        GroupDefault = Default,
+        UseParent = Parent,
+        UserEntered = Scheduled,
+        GroupSpecific = Scheduled,
+        Interval = Scheduled,
+        Off = Never,
+        // A printer's own schedule, and a command schedule run once.
+        Individual = 5,
+        OneTimeExecution = 6
     }
 
     /// <summary>
@@ -26,7 +37,15 @@ namespace Obrefen.CWW.CWWLib.Entities
         Monthly,
 
         // next are not supported by XDM UI
-        SleepMinutes
+        SleepMinutes,
+        Second,
+        // The names the services and the logging code use for the same values:
+        Minute = Minutes,
+        Minutely = Minutes,
+        Hour = Hourly,
+        Day = Daily,
+        Week = Weekly,
+        Month = Monthly
     }
 
     public enum PrinterStatusRetrievalTypes
@@ -40,7 +59,11 @@ namespace Obrefen.CWW.CWWLib.Entities
     {
         Specified,
         Default,
-        Parent
+        Parent,
+        // The names the services and the logging code use for the same values:
+        UserEntered = Specified,
+        UseSystemDefault = Default,
+        UseParent = Parent
     }
 
     //I know these are duplicated but there is reference in both .dll and .svc files to these types
@@ -110,14 +133,21 @@ namespace Obrefen.CWW.CWWLib.Entities
         Completed = 2,
         Stopped = 3,
         Error = 4,
-        CompletedWithErrors = 5
+        CompletedWithErrors = 5,
+        CompletedWithError = CompletedWithErrors
     }
 
     public enum LogEntrySources
     {
         None,
         Local,
-        Remote
+        Remote,
+        Admin,
+        Agent,
+        CCAApplication,
+        CWW,
+        PrintControl,
+        WEBTOOL
     }
 
     public enum LogEntryCategories
@@ -133,7 +163,25 @@ namespace Obrefen.CWW.CWWLib.Entities
         Policies,
         Devices,
         Discovery,
-        OTHER
+        OTHER,
+        ApplicationNotification,
+        Configuration,
+        DeviceSettingsChanges,
+        EIP,
+        HealthCheck,
+        Metering,
+        Queues,
+        SDEFOLLOWME,
+        Security,
+        ServerActivity,
+        System,
+        Upgrade,
+        UpgradeCenter,
+        // The names the services and the logging code use for the same values:
+        Computer = Computers,
+        Device = Devices,
+        Groups = DeviceGroups,
+        Reporting = Reports
     }
 
     /// <summary>
@@ -167,7 +215,35 @@ namespace Obrefen.CWW.CWWLib.Entities
         FirmwarePolicy,
         DevicePasswords,
         // Discovery
-        AutoDiscovery
+        AutoDiscovery,
+        AMRSEND,
+        Addition,
+        AppDevelop,
+        ClonePrinter,
+        ConfigurationTasks,
+        DataAdmin,
+        DeviceBasedJobAccounting,
+        DiscoveredPolicies,
+        EIP_SCAN_TEMPLATE,
+        Email,
+        EmailAlert,
+        EmailReport,
+        GroupConfigurations,
+        InitialPolicies,
+        MailCommands,
+        Notifications,
+        ObrefenServicesManager,
+        ServerSettings,
+        Status,
+        StatusAlertProfiles,
+        UpgradeTasks,
+        // The names the services and the logging code use for the same values:
+        AutoDiscoverySettings = AutoDiscovery,
+        DiscoverySettings = Discovery,
+        DeviceAccounting = JobAccounting,
+        EMAIL = Email,
+        MCAfee = McAfeeEmbeddedControl,
+        MCafeeEmbeddedControl = McAfeeEmbeddedControl
     }
 
     /// <summary>
@@ -209,7 +285,29 @@ namespace Obrefen.CWW.CWWLib.Entities
         NewConfigurationPolicy,
         EditConfigurationPolicy,
         DeviceCheckIn,
-        PrinterUpgradeTaskExecuting
+        PrinterUpgradeTaskExecuting,
+        Addition,
+        AppMaintenance,
+        EIP_SCAN_COMPLETION,
+        EMAIL,
+        Info,
+        JobDataDownload,
+        NoEmailCategory,
+        PolicyCreated,
+        PolicyUpdated,
+        SmtpTest,
+        SoftwarePolicy,
+        UpgradePrinters,
+        // The names the services and the logging code use for the same values:
+        ActiveDirectoryCustomerImport_CustomerImportToXDM = ActiveDirectoryCustomerImport,
+        ConfigurationSets = ConfigurationSet,
+        Customers = CustomersEndUsers,
+        CustomersAuto = AutoImportCustomers,
+        EmailandExternalServerSettings = EmailAndExternalServers,
+        Exclusions = DiscoveryExclusions,
+        NetworkUsageSettings = NetworkUsageConfiguration,
+        NoSubSubCategory = None,
+        Printer = Printers
     }
 
     public enum LogEntryTypes
@@ -226,7 +324,18 @@ namespace Obrefen.CWW.CWWLib.Entities
         Edit,
         New,
         Request,
-        Response
+        Response,
+        StatusSuccess,
+        SystemEvent,
+        // The names the services and the logging code use for the same values:
+        Add = ChangeAdd,
+        Delete = ChangeDelete,
+        Update = Change,
+        Configuration = Change,
+        Create = New,
+        Information = Message,
+        Informational = Message,
+        Operations = Operation
     }
 
     /// <summary>
@@ -237,14 +346,19 @@ namespace Obrefen.CWW.CWWLib.Entities
         None = 0,
         Information = 100,
         Warning = 200,
-        Error = 300
+        Error = 300,
+        // The name callers give the lowest level.
+        Low = Information
     }
 
     public enum LogEntryDetailEmailBodyTypes
     {
         None,
         Text,
-        Html
+        Html,
+        // The names the services and the logging code use for the same values:
+        PlainText = Text,
+        HtmlText = Html
     }
 
 
@@ -252,7 +366,13 @@ namespace Obrefen.CWW.CWWLib.Entities
     {
         None,
         Literal,
-        LocalizationEnumeration
+        LocalizationEnumeration,
+        ResourceKey,
+        StringFormatted,
+        FormatsForOneOrderedValue,
+        // The names the services and the logging code use for the same values:
+        StringLiteral = Literal,
+        LocalizationEnum = LocalizationEnumeration
     }
 
     public enum LogEntryValueTypes
@@ -260,7 +380,13 @@ namespace Obrefen.CWW.CWWLib.Entities
         None,
         Literal,
         LocalizationEnum,
-        ListOfLocalizationEnums
+        ListOfLocalizationEnums,
+        StringFormattedGroupOfParameters,
+        // The names the services and the logging code use for the same values:
+        String = Literal,
+        StringLiteral = Literal,
+        StringLocalizationEnum = LocalizationEnum,
+        IntegerStringLocalizationEnumCommaList = ListOfLocalizationEnums
     }
     /// <summary>
     /// Description holds a resource key, not display text.

@@ -281,7 +281,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             else
             {
-                XrxAddress ipAddress = new XrxAddress(strIPAddress);
+                TalriraAddress ipAddress = new TalriraAddress(strIPAddress);
                 // The sort key is the address as padded IPv6 hex with no colons. This lets the
                 // database order IPv4 and IPv6 addresses by comparing strings.
                 cmAdd.Parameters.Add("@ipSort", ipAddress.IpAddress.ToIPv6PaddedHexStringNoColons());
@@ -1141,7 +1141,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             else
             {
-                XrxAddress ipAddress = new XrxAddress(strBestIPAddress);
+                TalriraAddress ipAddress = new TalriraAddress(strBestIPAddress);
                 cmUpdate.Parameters.Add("@IPSort", ipAddress.IpAddress.ToIPv6PaddedHexStringNoColons());
             }
 
@@ -1197,9 +1197,9 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             else
             {
-                // An address that XrxAddress cannot parse throws here, before the command is
+                // An address that TalriraAddress cannot parse throws here, before the command is
                 // opened, so the update never runs.
-                XrxAddress ipAddress = new XrxAddress(strIPAddress);
+                TalriraAddress ipAddress = new TalriraAddress(strIPAddress);
                 cmUpdate.Parameters.Add("@IPSort", ipAddress.IpAddress.ToIPv6PaddedHexStringNoColons());
             }
 

@@ -1453,7 +1453,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                     modifiedCol = modifiedCol.Substring(first, last - first);
                 }
 
-                validCol = SecurityCommonDb.ValidateColumnInSuperSetColumnList(modifiedCol, type);
+                validCol = SecurityCommonDb.ValidateColumnInSuperSetColumnList(modifiedCol, (int)type);
                 if (!validCol)
                 {
                     invalidColumn = modifiedCol;

@@ -154,7 +154,7 @@ namespace CaldaNex.Process
 
                 if (AppGlobalSettingsUtils.GetValueForKey("gs_exportLogging") != null)
                 {
-                    return bool.Parse(AppGlobalSettingsUtils.GetValueForKey("gs_exportLogging"));
+                    return bool.Parse((string)AppGlobalSettingsUtils.GetValueForKey("gs_exportLogging"));
                 }
                 else return false;
             }

@@ -31,7 +31,7 @@ namespace CaldaNex.Process
                 // A ManufacturerDB is opened per call and disposed right after the single lookup.
                 using (ManufacturerDB mfDB = new ManufacturerDB(GS.Dsn))
                 {
-                    mfNum = mfDB.getManufacturerID(id.manufacturerName, out isKnownMfType);
+                    mfNum = mfDB.getManufacturerID(id.manufacturerName, ref isKnownMfType);
                 }
                 PublicationData pubData = new PublicationData();
                 #region Publication Object
@@ -101,7 +101,7 @@ namespace CaldaNex.Process
                 // connection is closed before the record is built.
                 using (ManufacturerDB mfDB = new ManufacturerDB(GS.Dsn))
                 {
-                    mfNum = mfDB.getManufacturerID(id.manufacturerName, out isKnownMfType);
+                    mfNum = mfDB.getManufacturerID(id.manufacturerName, ref isKnownMfType);
                 }
                 PublicationData pubData = new PublicationData();
                 #region Publication Object

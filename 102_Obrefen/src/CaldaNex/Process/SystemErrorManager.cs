@@ -160,7 +160,7 @@ namespace CaldaNex.Process
 				SendAlert(SystemErrorTypeEnum.DBCorrupt);
 				ServiceControllerFacade.StopCaldaNexService();
 			}
-			long dBFileSize = ProcessStatus.CalcDBFileSize(connString);
+			long dBFileSize = (long)ProcessStatus.CalcDBFileSize(connString);
 			int dbThreshold = SystemErrorManagerDB.GetAlertThreshold(errorType);
 			// Size is in MB; a missing threshold reads as -1, so any size exceeds it.
 			if (dBFileSize > dbThreshold)

@@ -8,6 +8,7 @@ using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Services;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
+using Obrefen.CWW.XrxDiscoveryConst;
 
 using Obrefen.Net.Address;
 

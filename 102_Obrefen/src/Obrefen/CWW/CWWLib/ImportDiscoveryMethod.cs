@@ -11,11 +11,11 @@ namespace Obrefen.CWW.CWWLib
 {
     public class ImportDiscoveryMethod : Import
     {
-        Util m_util;
+        global::Obrefen.CWW.Util m_util;
         MethodSettingsDisc m_methodSettingsService;
         public ImportDiscoveryMethod()
         {
-            m_util= new Util();
+            m_util= new global::Obrefen.CWW.Util();
             m_methodSettingsService = new MethodSettingsDisc();
         }
 

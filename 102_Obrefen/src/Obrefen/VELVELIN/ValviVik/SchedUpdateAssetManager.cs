@@ -15,6 +15,8 @@ using Obrefen.GALDELOR;
 
 namespace Obrefen.CWW.CWWLib
 {
+    using RemoteDeviceManagement = Obrefen.GALDELOR.RemoteDeviceManagement;
+    using CommunicationProxy = CaldaNex.Process.CommunicationProxy;
     public class SchedUpdateAssetManager : SchedulerEvent
     {
         /// VII.D.7.

@@ -4,6 +4,7 @@ using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib;
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
 {
+    using PrinterDefaults = Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults;
 
     /// <summary>
     /// Marked [Serializable] and XmlInclude'd on itself so XML serialization can handle this type

@@ -7,6 +7,7 @@ using Obrefen.CWW.Discovery.ConfigSet;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
 {
+    using PrinterDefaults = Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults;
     /// <summary>
     /// Utility class for Printer Defaults feature.
     /// </summary>
@@ -100,7 +101,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
                 if (time.DeviceTimeZoneIDEnabled)
                     timeZoneResult = GetTimeZoneResult(printer.p2_DevUNCOffsetEnum, time.DeviceTimeZoneID);
                 // This object is never read later in the method.
-                PrinterDefaults PrinterDefaults = new PrinterDefaults(new GlobalSettings());
+                CWWLib.PrinterDefaults PrinterDefaults = new CWWLib.PrinterDefaults(new GlobalSettings());
 
               // A SyncTimeZoneValue of 1 is cast straight to TimeSource, so the numeric values
               // must stay aligned with that enum. The source is only set when the device supports

@@ -5,6 +5,7 @@ using System.Data.Common;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 {
+    using PrinterDefaults = Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults;
     public partial class ScanServiceManager
     {
         #region EmailSetting

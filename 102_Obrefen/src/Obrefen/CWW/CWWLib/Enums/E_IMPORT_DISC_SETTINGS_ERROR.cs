@@ -1,0 +1,32 @@
+namespace Obrefen.CWW.Discovery
+{
+	/// <summary>
+	/// Why a line of a discovery-settings import file was refused (DiscoveryUI.GetImportErrorString
+	/// turns it into text; the import pages keep -1 for no error).
+	/// </summary>
+	public enum E_IMPORT_DISC_SETTINGS_ERROR
+	{
+		ILLEGAL_IP,
+		ILLEGAL_SUBNET,
+		ILLEGAL_IP_MASK,
+		INVALID_SYNTAX1,
+		INVALID_SYNTAX2,
+		NO_STARTING_IP,
+		DUPLICATE_START_ADDRESS,
+		IP_WITHIN_PREVIOUS1,
+		IP_WITHIN_CURRENT1,
+		OVERLAP_PREVIOUS1,
+		GATEWAY_MATCH,
+		OVERLAP_SWEEPENTRY1,
+		IP_WITHIN_SWEEPENTRY1,
+		BAD_ENTRY,
+		UNABLE_RESOLVE_DNS,
+		DUPLICATE_DNS_RECORD,
+		READING_FILE_ERROR,
+		NO_V3_CREDENTIALS,
+		IPV6_PREFIX_SPECIFIED,
+		IPV6_BAD_ENTRY,
+		NAME_NO_ADDRESS,
+		INVALID_MAC_ADDRESS
+	}
+}
