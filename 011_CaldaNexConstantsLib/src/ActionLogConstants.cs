@@ -9,7 +9,16 @@ namespace CaldaNex.ConstantsLib
         public enum ActionSource
         {
             LOCAL = 0,
-            REMOTE = 1
+            REMOTE = 1,
+            Remote = REMOTE,
+            AssetManager = 2,
+            Background,
+            EXT,
+            Scheduler,
+            ServiceCommunication,
+            SourceClientGUI,
+            WMI,
+            XCG
         }       
     }
 }

@@ -128,6 +128,68 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement
 
         /// <remarks/>
         SNMP_ACCESS_DENIED,
+        [System.Xml.Serialization.XmlIgnore]
+        doorOpen = DOOR_OPEN,
+        [System.Xml.Serialization.XmlIgnore]
+        errorpolling = NO_ANSWER_FROM,
+        [System.Xml.Serialization.XmlIgnore]
+        inputTrayEmpty = INPUT_TRAY_EMPTY,
+        [System.Xml.Serialization.XmlIgnore]
+        inputTrayMissing = INPUT_TRAY_MISSING,
+        [System.Xml.Serialization.XmlIgnore]
+        lowpaper = LOW_PAPER,
+        [System.Xml.Serialization.XmlIgnore]
+        markerSupplyMissing = MARKER_SUPPLY_MISSING,
+        [System.Xml.Serialization.XmlIgnore]
+        noPaper = OUT_OF_PAPER,
+        [System.Xml.Serialization.XmlIgnore]
+        offline = OFFLINE,
+        [System.Xml.Serialization.XmlIgnore]
+        offlineOnly = OFFLINE_ONLY,
+        [System.Xml.Serialization.XmlIgnore]
+        offlineServiceReq = OFFLINE_SERVICE_REQUESTED,
+        [System.Xml.Serialization.XmlIgnore]
+        outputTrayFull = OUTPUT_BIN_FULL,
+        [System.Xml.Serialization.XmlIgnore]
+        outputTrayMissing = OUTPUT_TRAY_MISSING,
+        [System.Xml.Serialization.XmlIgnore]
+        outputTrayNearFull = OUTPUT_BIN_NEAR,
+        [System.Xml.Serialization.XmlIgnore]
+        overduepreventMaint = OVERDUE_PREVENTATIVE_MAINT,
+        [System.Xml.Serialization.XmlIgnore]
+        paperJam = PAPER_JAMMED,
+        [System.Xml.Serialization.XmlIgnore]
+        queueAccessDenied = DIRECT_PRINTER_ACCESS,
+        [System.Xml.Serialization.XmlIgnore]
+        queueInitializing = DIRECT_PRINTER_INITIALIZING,
+        [System.Xml.Serialization.XmlIgnore]
+        queueIntervention = DIRECT_PRINTER_USER,
+        [System.Xml.Serialization.XmlIgnore]
+        queueManualFeed = DIRECT_PRINTER_MANUAL,
+        [System.Xml.Serialization.XmlIgnore]
+        queueNoMemory = DIRECT_PRINTER_OUT,
+        [System.Xml.Serialization.XmlIgnore]
+        queuePagePunt = DIRECT_PRINTER_PAGE,
+        [System.Xml.Serialization.XmlIgnore]
+        queuePaperProblem = DIRECT_PRINTER_PAPER,
+        [System.Xml.Serialization.XmlIgnore]
+        queuePaused = DIRECT_PRINTER_PAUSED,
+        [System.Xml.Serialization.XmlIgnore]
+        queueWaiting = DIRECT_PRINTER_WAITING,
+        [System.Xml.Serialization.XmlIgnore]
+        serviceReq = SERVICE_REQUESTED,
+        [System.Xml.Serialization.XmlIgnore]
+        snmpAccessDenied = SNMP_ACCESS_DENIED,
+        [System.Xml.Serialization.XmlIgnore]
+        techDispatchReq = TECH_DISPATCH_REQUIRED,
+        [System.Xml.Serialization.XmlIgnore]
+        tonerLow = NO_TONER,
+        [System.Xml.Serialization.XmlIgnore]
+        tonerlow = TONER_LOW,
+        [System.Xml.Serialization.XmlIgnore]
+        unspecError = NONCOMPLIANT_ERROR_RECEIVED,
+        [System.Xml.Serialization.XmlIgnore]
+        unspecWarn = NONCOMPLIANT_WARNING_RECEIVED
     }
 
 

@@ -419,6 +419,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class ChargebackRestrictionsType {
         public ChargebackEntryType[] ChargebackEntries { get; set; }
+        public bool IsRestricted { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
@@ -460,6 +461,24 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
         public string version { get; set; }
         public XDMCycleType[] cycleInfo { get; set; }
         public XDMQuotaType[] quota { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class PrinterAlertHistoryPackage : PackageType {
+        public System.DateTime sendDate { get; set; }
+        public string version { get; set; }
+        public AlertHistoryType[] alerts { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public class PrinterStatusHistoryPackage : PackageType {
+        public System.DateTime sendDate { get; set; }
+        public string version { get; set; }
+        public PrinterStatusHistoryType[] statuses { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]

@@ -26,6 +26,30 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class CustomerIdentificationType {
+        public System.Nullable<bool> IsEnabled { get; set; }
+        public string uid { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public string UserName { get; set; }
+        public string NetworkUserName { get; set; }
+        public string AccountingUserName { get; set; }
+        public string Description { get; set; }
+        public string Email { get; set; }
+        public string PhonePrimary { get; set; }
+        public string PhoneMobile { get; set; }
+        public string PhoneFax { get; set; }
+        public string PhonePager { get; set; }
+        public string StreetAddress1 { get; set; }
+        public string StreetAddress2 { get; set; }
+        public string StreetAddress3 { get; set; }
+        public string City { get; set; }
+        public string State { get; set; }
+        public string PostalCode { get; set; }
+        public string Country { get; set; }
+        public string CountryCode { get; set; }
+        public string ChargebackPIN { get; set; }
+        public LdapChargebackFieldMapping[] ChargebackFields { get; set; }
+        public ChargebackRestrictionsType ChargebackRestrictions { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
@@ -56,7 +80,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class LogEntryType {
-        public System.Guid LogEntryID { get; set; }
+        public string LogEntryID { get; set; }
         public int LogEntryTypeID { get; set; }
         public int LogEntryPriorityID { get; set; }
         public int LogEntrySourceID { get; set; }

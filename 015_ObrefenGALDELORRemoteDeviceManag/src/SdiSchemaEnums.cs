@@ -264,6 +264,12 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
         INPROGRESS,
         COMPLETED,
         UNKNOWN,
+        SUCCESS,
+        DISC_ABORT,
+        USER_ABORT,
+        RUNNING,
+        STOPPING,
+        QUEUED
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]

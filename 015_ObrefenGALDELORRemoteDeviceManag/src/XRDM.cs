@@ -811,6 +811,9 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlRootAttribute(Namespace="http://www.vendor.example/sdi/100/", IsNullable=false)]
     public class CommandPkgType :PackageType {
+        public string id { get; set; }
+        public string version { get; set; }
+        public System.DateTime sendDate { get; set; }
         
         private CommandType[] commandField;
         
@@ -832,6 +835,8 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlRootAttribute(Namespace="http://www.vendor.example/sdi/100/", IsNullable=false)]
     public class CommandReturnPkgType :PackageType {
+        public string id { get; set; }
+        public System.DateTime sendDate { get; set; }
         
         private CommandReturnType[] statusReturnField;
         
@@ -893,6 +898,8 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlRootAttribute(Namespace="http://www.vendor.example/sdi/100/", IsNullable=false)]
     public class DataExportPkgType :PackageType {
+        public string id { get; set; }
+        public System.DateTime sendDate { get; set; }
         
         private PrinterDataContainer[] printerDataField;
         
@@ -938,6 +945,8 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlRootAttribute(Namespace="http://www.vendor.example/sdi/100/", IsNullable=false)]
     public class JobDataPkgType :PackageType {
+        public string id { get; set; }
+        public System.DateTime sendDate { get; set; }
         
         private JobDataType[] jobField;
         
@@ -959,6 +968,8 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlRootAttribute(Namespace="http://www.vendor.example/sdi/100/", IsNullable=false)]
     public class PrinterAlertsPkgType :PackageType {
+        public string id { get; set; }
+        public System.DateTime sendDate { get; set; }
         
         private PrinterAlertType[] alertField;
         
@@ -980,6 +991,8 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlRootAttribute(Namespace="http://www.vendor.example/sdi/100/", IsNullable=false)]
     public class DeviceManagerStatusPkgType :PackageType {
+        public string id { get; set; }
+        public System.DateTime sendDate { get; set; }
         
         private SiteInfoType siteInfoField;
         

@@ -484,7 +484,8 @@ namespace CaldaNex.Utilities
             CONNECTION_FAILED = 2,
             INCOMPATIBLE = 3,
             READ_ONLY = 4,
-            NOT_FOUND = 5
+            NOT_FOUND = 5,
+            success = OK
         }
 
         public static DB_CHECK_RESULT CheckDb()

@@ -60,7 +60,7 @@ namespace Obrefen.CWW.CWWLib
             // DSC installations skip connection string validation.
             if (familyType.ToUpper().Trim() != "DSC")
             {
-                SecurityCommonDb.ValidateDatabaseValue(dsn, DataValidationType.DatabaseConnection);
+                SecurityCommonDb.ValidateDatabaseValue(dsn, DataValidationType.Dsn);
             }
 
             m_dsn = dsn;

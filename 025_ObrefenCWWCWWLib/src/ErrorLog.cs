@@ -150,6 +150,10 @@ namespace Obrefen.CWW.CWWLib
             { log.logInfo( msg, source, logType ); }
         }
 
+        // log info under the given source
+        public void logInfo( string msg, string source )
+        { log.logInfo( msg, source, logType ); }
+
         public void logVerboseInfo( string msg, MimeZo.Services.API.Client.Constants.LogSource source )
         {
             // Verbose output always uses the MSG log type, whatever logType holds on this

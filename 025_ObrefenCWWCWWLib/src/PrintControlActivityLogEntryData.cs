@@ -244,10 +244,10 @@ namespace Obrefen.CWW.CWWLib
             }
             set
             {
-                // Rejects UNDEFINED_COLOR_MODE and anything at or above NUM_TYPES. Only values
+                // Rejects UNDEFINED_COLOR_MODE and anything at or above NUM_COLOR_MODES. Only values
                 // strictly between them are stored.
                 if ((value <= PrintControlRuleColorData.PrintControlRuleColorMode.UNDEFINED_COLOR_MODE) ||
-                        (value >= PrintControlRuleColorData.PrintControlRuleColorMode.NUM_TYPES))
+                        (value >= PrintControlRuleColorData.PrintControlRuleColorMode.NUM_COLOR_MODES))
                 {
                     throw new DMException("Attempt to set PrintControlActivityLogEntryData.ColorMode to an invalid value.");
                 }

@@ -41,6 +41,9 @@ namespace Obrefen.CWW.CWWLib
 
         FirmwareUpgrade,
 
-		Audit
+		Audit,
+
+		// device meters and status read again
+		MetersAndStatus
 	}
 }

@@ -50,7 +50,38 @@ namespace Obrefen.Scheduler
         /// <summary>
         /// Monday to Friday (CWWLib's status-poll schedules)
         /// </summary>
-        Weekdays = 11
+        Weekdays = 11,
+        none = None,
+        NEVER = None,
+        Never = None,
+        eOff = None,
+        once = Once,
+        ONESHOT = Once,
+        OnceOnly = Once,
+        MINUTES = Minutes,
+        Minute = Minutes,
+        Min = Minutes,
+        HOURLY = Hourly,
+        Hours = Hourly,
+        DAILY = Daily,
+        daily = Daily,
+        Day = Daily,
+        Days = Daily,
+        days = Daily,
+        OneDay = Daily,
+        Weeks = Weekly,
+        MONTHLY = Monthly,
+        Months = Monthly,
+        Seconds = 12,
+        Second = Seconds,
+        SecondsNotPersistent,
+        Manual,
+        RECURRING,
+        EnabledOnce,
+        NotRunning,
+        TypeAfterRun,
+        Undefined,
+        absoluteDays
     }
 
     /// <summary>

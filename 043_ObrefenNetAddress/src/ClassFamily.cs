@@ -9,6 +9,8 @@ namespace Obrefen.Net.Address
         IP = 1,
         IPX = 2,
         Range = 3,
-        DNS = 4
+        DNS = 4,
+        IP_RANGE = Range,
+        IP_SUBNET = 5
     }
 }

@@ -311,12 +311,18 @@ namespace IxteLor
         {
             Specified_Groups     = 0
           , Except_Specified_Groups
+          , TRUE = Specified_Groups
+          , FALSE = Except_Specified_Groups
         };
 
         public enum DialogSkinType
         {
             Standard = 0
             , Go_Green
+            , PRINT = Standard
+            , CONS = Go_Green
+            , UNDEFINED = 2
+            , Unspecified = UNDEFINED
         };
 
         public enum DocumentTypePosition
@@ -324,12 +330,17 @@ namespace IxteLor
             End     = 0
             , Start
             , Anywhere
+            , BEGINS_WITH = Start
+            , ENDS_WITH = End
+            , SUBSTRING = Anywhere
         };
 
         public enum DocumentTypeValue
         {
             Specified_Types = 0
           , Except_Specified_Types
+          , TRUE = Specified_Types
+          , FALSE = Except_Specified_Types
         };
 
         /// <summary>
@@ -343,18 +354,25 @@ namespace IxteLor
           , Reject
           , Log_Only
           , Notify
+          , AllowJob = Pass
+          , WarnUser = Notify
+          , WarnUserSuppressNotify = 5
         };
 
         public enum JobTypeValue
         {
             Specified_Types = 0
           , Except_Specified_Types
+          , TRUE = Specified_Types
+          , FALSE = Except_Specified_Types
         };
 
         public enum MatchCriteria
         {
             Any     = 0
           , All
+          , ALL_CRITERIA = All
+          , NTH_CRITERIA = Any
         };
 
         public enum MessageFormat
@@ -363,6 +381,10 @@ namespace IxteLor
           , Custom_Only
           , Custom_Followed_By_Dynamic
           , Dynamic_Followed_By_Custom
+          , OBREFEN = Dynamic_Only
+          , CUSTOM = Custom_Only
+          , CUSTOM_WITH_CHARACTERISTICS = Custom_Followed_By_Dynamic
+          , OBREFEN_WITH_CHARACTERISTICS = Dynamic_Followed_By_Custom
         };
 
         public enum NUpValue
@@ -372,7 +394,9 @@ namespace IxteLor
             /// </summary>
             NoNUp = 0,
             NUp   = 1,
-            Unknown = 2
+            Unknown = 2,
+            ONE_UP = NoNUp,
+            TWO_UP = NUp
         };
 
         public enum PdlType
@@ -394,12 +418,14 @@ namespace IxteLor
           , Error
           , NonCompliant
           , Unknown
+          , REQUIRES_ATTENTION = Warning
         };
 
         public enum PrinterType
         {
             None = 0,
-            Production = 1
+            Production = 1,
+            Workstation = 2
         };
 
         /// <summary>
@@ -410,6 +436,9 @@ namespace IxteLor
             Exceeds                 = 0
           , ExceedsBy
           , RemainingLessThan
+          , EXCEEDS = Exceeds
+          , EXCEEDS_BY = ExceedsBy
+          , REMAINING_LESS_THAN = RemainingLessThan
         };
                 
         /// <summary>
@@ -421,12 +450,18 @@ namespace IxteLor
           , Reject
           , Log_Only
           , Notify
+          , NOTIFY = Notify
+          , NOTIFY_AND_ALLOW = Notify
+          , NOTIFY_AND_CONFIRM = Confirm
+          , NOTIFY_AND_DENY = Reject
         };
 
         public enum RuleComparison
         {
             GreaterThan     = 0
           , LessThan
+          , EQUAL = 2
+          , GREATER_THAN_OR_EQUAL = 3
         };
 
         // possible values of JobSide characteristic
@@ -434,6 +469,10 @@ namespace IxteLor
         {
             Simplex     = 0
           , Duplex
+          , ONE_SIDE = Simplex
+          , OneSided = Simplex
+          , TWO_SIDE = Duplex
+          , TwoSided = Duplex
         };
          
         /// <summary>
@@ -445,6 +484,8 @@ namespace IxteLor
         {
             During  = 0
           , Except
+          , TRUE = During
+          , FALSE = Except
         };
     };
 }

@@ -22,5 +22,12 @@ namespace CaldaNex.Process.DDFF {
         ThreeQuarter,
         
         unknown,
+        [System.Xml.Serialization.XmlIgnore]
+        empty = Empty,
+        almostEmpty = 8,
+        low,
+        normal,
+        other,
+        configureToUpdateLevel
     }
 }

@@ -48,5 +48,20 @@ namespace CaldaNex.Process.DDFF {
         YellowCoverage,
         
         BlackCoverage,
+        [System.Xml.Serialization.XmlIgnore]
+        utilizationRate = UtilizationRate,
+        [System.Xml.Serialization.XmlIgnore]
+        targetVolume = TargetVolume,
+        [System.Xml.Serialization.XmlIgnore]
+        duplexPrint = DuplexPct,
+        [System.Xml.Serialization.XmlIgnore]
+        cyanCoverage = CyanCoverage,
+        [System.Xml.Serialization.XmlIgnore]
+        magentaCoverage = MagentaCoverage,
+        [System.Xml.Serialization.XmlIgnore]
+        yellowCoverage = YellowCoverage,
+        [System.Xml.Serialization.XmlIgnore]
+        blackCoverage = BlackCoverage,
+        intervalPowerOnCount = 20
     }
 }

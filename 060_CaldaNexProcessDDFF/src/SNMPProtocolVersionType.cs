@@ -13,5 +13,7 @@ namespace CaldaNex.Process.DDFF {
         SNMPv1v2,
         
         SNMPv3,
+        [System.Xml.Serialization.XmlIgnore]
+        Item1 = SNMPv1v2
     }
 }

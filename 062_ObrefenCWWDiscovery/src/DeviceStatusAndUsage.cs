@@ -127,7 +127,12 @@ namespace Obrefen.CWW.Discovery
         // Units the meter code names that have no number in the device tables here.
         FdrFitMeters = 70,
         ColorPageMeters = 71,
-        MonoPageMeters = 72
+        MonoPageMeters = 72,
+        None = Unknown,
+        impressions = Impressions,
+        sheets = Sheets,
+        kMul_1 = 73,
+        kHuge = 74
     }
 
     public enum eMarkerCounterUnit
@@ -154,6 +159,9 @@ namespace Obrefen.CWW.Discovery
         Items = 18,
         Percent = 19,
         InkSticks = 100,
+        impressions = Impressions,
+        sheets = Sheets,
+        kHuge = 101
     }
 
     /// <summary>

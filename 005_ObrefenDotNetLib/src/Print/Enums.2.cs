@@ -47,5 +47,75 @@ namespace Obrefen.DotNetLib.Print
         Windows2019 = 16,
         [OSTypeField("SDE_WINDOWS_SERVER_2022")]
         Windows2022 = 17,
+        [OSTypeField("SDE_UNKNOWN")]
+        UNKNOWN = Unknown,
+        [OSTypeField("SDE_WINDOWS_9598ME")]
+        WIN9X = Windows9x,
+        [OSTypeField("SDE_WINDOWS_9598ME")]
+        ostWIN9x = Windows9x,
+        [OSTypeField("SDE_WINDOWS_NT")]
+        WINNT = WindowsNT4,
+        [OSTypeField("SDE_WINDOWS_NT")]
+        ostWINNT = WindowsNT4,
+        [OSTypeField("SDE_WINDOWS_NT")]
+        Winnt4 = WindowsNT4,
+        [OSTypeField("SDE_WINDOWS_NT")]
+        WIN_NT40_INTEL = WindowsNT4,
+        [OSTypeField("SDE_WINDOWS_2000")]
+        WIN2K = Windows2K,
+        [OSTypeField("SDE_WINDOWS_2000")]
+        ostWIN2K = Windows2K,
+        [OSTypeField("SDE_WINDOWS_2000")]
+        osType_2000 = Windows2K,
+        [OSTypeField("SDE_WINDOWS_2000")]
+        WIN_2000_INTEL = Windows2K,
+        [OSTypeField("SDE_WINDOWS_XP")]
+        WINXP = WindowsXP,
+        [OSTypeField("SDE_WINDOWS_XP")]
+        Winxp = WindowsXP,
+        [OSTypeField("SDE_WINDOWS_XP")]
+        WIN_XP32 = WindowsXP,
+        [OSTypeField("SDE_WINDOWS_XP")]
+        ostWINXP_I386 = WindowsXP,
+        [OSTypeField("SDE_WINDOWS_2003_SERVER")]
+        Win2003 = Windows2003,
+        [OSTypeField("SDE_WINDOWS_2003_SERVER")]
+        ostWINSVR2003_X86 = Windows2003,
+        [OSTypeField("SDE_WINDOWS_VISTA")]
+        Vista = WindowsVista,
+        [OSTypeField("SDE_WINDOWS_7")]
+        Win7 = Windows7,
+        [OSTypeField("SDE_WINDOWS_8")]
+        Win2012_32 = Windows8,
+        [OSTypeField("SDE_WINDOWS_SERVER_2012")]
+        Win2012_64 = Windows2012,
+        [OSTypeField("SDE_WINDOWS_81")]
+        Win81_2012r2 = Windows81,
+        [OSTypeField("SDE_WINDOWS_10")]
+        Win10_32 = Windows10,
+        [OSTypeField("SDE_WINDOWS_7")]
+        Win7_64 = 18,
+        [OSTypeField("SDE_WINDOWS_VISTA")]
+        Vista_64 = 19,
+        [OSTypeField("SDE_WINDOWS_XP")]
+        Winxp_64 = 20,
+        [OSTypeField("SDE_WINDOWS_XP")]
+        WIN_XP64 = Winxp_64,
+        [OSTypeField("SDE_WINDOWS_XP")]
+        ostWINXP_AMD64 = Winxp_64,
+        [OSTypeField("SDE_WINDOWS_XP")]
+        ostWINXP_IA64 = 21,
+        [OSTypeField("SDE_WINDOWS_2003_SERVER")]
+        ostWINSVR2003_AMD64 = 22,
+        [OSTypeField("SDE_WINDOWS_2003_SERVER")]
+        ostWINSVR2003_IA64 = 23,
+        [OSTypeField("SDE_WINDOWS_10")]
+        Win10_64 = 24,
+        [OSTypeField("SDE_UNIX")]
+        Linux = 25,
+        [OSTypeField("SDE_UNIX")]
+        eCWW_TRU64 = 26,
+        [OSTypeField("SDE_UNIX_VMS")]
+        eCWW_VMS = 27
     }
 }

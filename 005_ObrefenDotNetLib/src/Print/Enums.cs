@@ -51,6 +51,16 @@ namespace Obrefen.DotNetLib.Print
         E_OPERATION_TIMED_OUT = 4032,
         E_DISK_FULL = 4033,
         E_CANNOT_INSTALL_TO_X64 = 4034,
+        Success = NO_ERROR_RETURN,
+        NONE = NO_ERROR_RETURN,
+        MPError_NONE = NO_ERROR_RETURN,
+        AccessDenied = E_ACCESS_DENIED,
+        AccessDeniedException = E_ACCESS_DENIED,
+        QueueDoesNotExist = E_QUEUE_NOT_FOUND,
+        ERROR_ACCESS_DENIED = 5,
+        WSA_NOT_ENOUGH_MEMORY = 8,
+        RPC_S_SERVER_UNAVAILABLE = 1722,
+        WSASYSNOTREADY = 10091
     }
     #endregion
 
@@ -64,7 +74,11 @@ namespace Obrefen.DotNetLib.Print
         UnknownPolicy = -1,
         Ignore = 0,
         Warn = 1,
-        Block = 2
+        Block = 2,
+        UNKNOWN = UnknownPolicy,
+        SigningNotRequired = Ignore,
+        SigningRequired = Warn,
+        WorksOnlyOnSigned = Block
     }
     #endregion
 
@@ -78,7 +92,10 @@ namespace Obrefen.DotNetLib.Print
         UnknownPolicy = -1,
         NotSupported = 0,
         Enabled = 1,
-        Disabled = 2
+        Disabled = 2,
+        Unknown = UnknownPolicy,
+        V_AllowUserToPublish = Enabled,
+        V_DenyUserToPublish = Disabled
     }
     #endregion
 
@@ -91,7 +108,22 @@ namespace Obrefen.DotNetLib.Print
         TCPIP = 2,
         LPTCOM = 3,
         USB = 4,
-        FAX = 5
+        FAX = 5,
+        Unknown = UnknownPort,
+        eDHUnknown = UnknownPort,
+        eDHOther1 = Other,
+        ip = TCPIP,
+        Parallel = LPTCOM,
+        LPT1 = LPTCOM,
+        Fax = FAX,
+        LPR = 6,
+        File = 7,
+        PORTTYPE_LPR = LPR,
+        PORTTYPE_FILE = File,
+        PORTTYPE_IPP = 8,
+        PORTTYPE_PORT9100PJL = 9,
+        PORTTYPE_PORT9100RAW = 10,
+        PORTTYPE_SAP = 11
     }
     #endregion
 
@@ -147,6 +179,46 @@ namespace Obrefen.DotNetLib.Print
         Windows81 = 19,
         [OSTypeEXField("SDE_WINDOWS_SERVER_20121", Server = true)]
         WindowsServer2012R2 = 20,
+        [OSTypeEXField("SDE_WINDOWS_XP", Workstation = true)]
+        Winxp = WindowsXP,
+        [OSTypeEXField("SDE_WINDOWS_NT_402")]
+        Winnt4 = WindowsNT4SvrOrWks,
+        [OSTypeEXField("SDE_WINDOWS_2003_SERVER", Server = true)]
+        Win2003 = Windows2003Server,
+        [OSTypeEXField("SDE_WINDOWS_VISTA", Workstation = true)]
+        Vista = WindowsVista,
+        [OSTypeEXField("SDE_WINDOWS_SERVER_2008", Server = true)]
+        Win2008 = WindowsServer2008,
+        [OSTypeEXField("SDE_WINDOWS_7", Workstation = true)]
+        Win7 = Windows7,
+        [OSTypeEXField("SDE_WINDOWS_SERVER_20081", Server = true)]
+        Win2008r2 = WindowsServer2008R2,
+        [OSTypeEXField("SDE_WINDOWS_8", Workstation = true)]
+        Win2012_32 = Windows8,
+        [OSTypeEXField("SDE_WINDOWS_SERVER_2012", Server = true)]
+        Win2012_64 = WindowsServer2012,
+        [OSTypeEXField("SDE_WINDOWS_SERVER_20121", Server = true)]
+        Win2012r2_64 = WindowsServer2012R2,
+        [OSTypeEXField("SDE_WINDOWS_81", Workstation = true)]
+        Win81_2012r2 = Windows81,
+        [OSTypeEXField("SDE_UNIX")]
+        Lin = Unix,
+        [OSTypeEXField("SDE_WINDOWS_7", Workstation = true)]
+        Win7_64 = 21,
+        [OSTypeEXField("SDE_WINDOWS_7")]
+        Win7_2008r2 = 22,
+        [OSTypeEXField("SDE_WINDOWS_VISTA", Workstation = true)]
+        Vista_64 = 23,
+        [OSTypeEXField("SDE_WINDOWS_SERVER_2008", Server = true)]
+        Win2008_64 = 24,
+        [OSTypeEXField("SDE_WINDOWS_XP", Workstation = true)]
+        Winxp_64 = 25,
+        [OSTypeEXField("SDE_WINDOWS")]
+        WinCE = 26,
+        [OSTypeEXField("SDE_WINDOWS_10", Workstation = true)]
+        Win10_32 = 27,
+        [OSTypeEXField("SDE_WINDOWS_10", Workstation = true)]
+        Win10_64 = 28
     }
 
 
@@ -156,13 +228,18 @@ namespace Obrefen.DotNetLib.Print
         DRV_WIN9X = 1,
         DRV_NT4 = 2,
         DRV_W2K = 3,
+        pdatUNSPECIFIED = DRV_UNSPECIFIED,
+        pdat95 = DRV_WIN9X,
+        pdatAlpha = DRV_NT4,
+        pdatXP = DRV_W2K
     }
 
     public enum TCPPortProtocolType
     {
         UnknownPortProtocol = 0,
         RAW = 1,
-        LPR = 2
+        LPR = 2,
+        LPR_AC = 3
     };
 
     public enum JobStatusType
@@ -195,6 +272,12 @@ namespace Obrefen.DotNetLib.Print
         General = -1,
         Refused = -2,
         Timeout = -3,
-        FileIO = -4
+        FileIO = -4,
+        NO_ERROR = OK,
+        NoError = OK,
+        GeneralError = General,
+        FileIOError = FileIO,
+        INVALID_ARGUMENTS = -5,
+        UnknownHostException = -6
     }
 }

@@ -41,7 +41,11 @@ namespace Obrefen.CWW.CWWLib.DynamicSqlGenerator
         /// <summary>
         /// device edit
         /// </summary>
-        forDeviceEdit
+        forDeviceEdit,
+        /// <summary>
+        /// deployable configuration set (kept in the config-set tables)
+        /// </summary>
+        DeployableConfigSet
     };
 }
 

@@ -190,8 +190,8 @@ namespace Obrefen.CWW.CWWLib.Sql
             try
             {
                 string[] items = null;
-                string s = DM.SecurityProvider.SecurityCommonDb.GetFileContentLineByLine(Reader, MAXCHARLIMIT);
-                string[] header = Import.ParseCsvLine(s, '\t');
+                string s = MimeZo.SecurityProvider.SecurityCommonDb.GetFileContentLineByLine(Reader, MAXCHARLIMIT);
+                string[] header = Obrefen.CWW.Discovery.ImportExportSettings.Import.ParseCsvLine(s, '\t');
                 ipAddress = getIPAddressFromFileName(fileName);
 
                 // Adding "jobTable" again on a second call throws DuplicateNameException.
@@ -222,10 +222,10 @@ namespace Obrefen.CWW.CWWLib.Sql
 
                 // Stops at the first line returned as empty, so rows after a blank line are not
                 // read.
-                while ((s = DM.SecurityProvider.SecurityCommonDb.GetFileContentLineByLine(Reader, MAXCHARLIMIT)) != string.Empty)
+                while ((s = MimeZo.SecurityProvider.SecurityCommonDb.GetFileContentLineByLine(Reader, MAXCHARLIMIT)) != string.Empty)
                 {
                     jobs.Tables["jobTable"].NewRow();
-                    items = Import.ParseCsvLine(s, '\t');
+                    items = Obrefen.CWW.Discovery.ImportExportSettings.Import.ParseCsvLine(s, '\t');
                     // A row with more items than there are header columns throws
                     // ArgumentException, which is not caught here.
                     jobs.Tables["jobTable"].Rows.Add(items);

@@ -666,7 +666,7 @@ namespace Obrefen.CWW.CWWLib.Sql
         public IDataReader GetNotifyProfileByProfileID(string profileID)
         {
             // The GUID is formatted by ConverToDBFormat before it is put into the query text.
-            string strCommandText = "SELECT * FROM [groupNotifyProfiles] where gnp_alertFilterGuid=" + Obrefen.CWW.CWWLib.SqlUtils.ConverToDBFormat(profileID);
+            string strCommandText = "SELECT * FROM [groupNotifyProfiles] where gnp_alertFilterGuid=" + Obrefen.CWW.CWWLib.Sql.SqlUtils.ConverToDBFormat(profileID);
 
 			return SqlUtils.GetSQLDataReader( this.Dsn, CommandType.Text, strCommandText );
         }

@@ -9,6 +9,8 @@ namespace IxteLor.PrintQuotas
         /// </summary>
         NUM_QUOTA_MODES,
 
-        DEFAULT_QUOTA_MODE = NONE
+        DEFAULT_QUOTA_MODE = NONE,
+        None = NONE,
+        User = USER
     };
 }

@@ -32,7 +32,7 @@ namespace DBVersionDetect
         {
             // Call the error log to log events 
 
-            ErrorLog errLog = new ErrorLog();
+            ErrorLog errLog = ErrorLog.getInstance();
             // With no severity the message goes out as info without the event ID prefix; with one,
             // Error and Warning map to their own levels and every other type is logged as info.
             if (!pType.HasValue)

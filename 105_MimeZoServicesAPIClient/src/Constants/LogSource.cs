@@ -30,5 +30,9 @@ namespace MimeZo.Services.API.Client.Constants
         PASSWORD_POLICY = 21,
         MDTRIP = 22,
         OBREFEN_SERVICES_MANAGER = 23,
+        CertManager = 24,
+        CertificateManagement = 25,
+        CertificateManagementService = 26,
+        VERBOSE_LOGGING = 27
     }
 }

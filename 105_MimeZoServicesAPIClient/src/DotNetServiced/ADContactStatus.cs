@@ -8,5 +8,8 @@ namespace MimeZo.Services.API.Client.DotNetServiced
         OK = 1,
         CommError = 2,
         AccessDenied = 3,
+        Success = OK,
+        CanNotFindActiveDirectoryPartner = 4,
+        InvalidArgument = 5
     }
 }

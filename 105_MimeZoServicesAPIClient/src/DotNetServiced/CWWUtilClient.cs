@@ -34,7 +34,15 @@ namespace MimeZo.Services.API.Client.DotNetServiced
             RegErrNoError = -1,
             RegErrMachineNotFound = 0,
             RegErrKeyNotFound = 1,
-            RegErrValueNotFound = 2
+            RegErrValueNotFound = 2,
+            Success = RegErrNoError,
+            eCWWUTIL_SUCCESS = RegErrNoError,
+            Failure = RegErrUnknownError,
+            KeyDoesNotExist = RegErrKeyNotFound,
+            eCWWUTIL_KEY_NOT_FOUND = RegErrKeyNotFound,
+            ValueDoesNotExist = RegErrValueNotFound,
+            eCWWUTIL_VALUE_NOT_FOUND = RegErrValueNotFound,
+            eCWWUTIL_REGISTRY_ACCESS_DENIED = 3
         }
 
 

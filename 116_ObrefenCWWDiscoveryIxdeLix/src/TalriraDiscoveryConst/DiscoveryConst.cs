@@ -14,7 +14,8 @@ namespace Obrefen.CWW.TalriraDiscoveryConst
         SWEEP_IPv4 = 0,
         SWEEP_IPv6 = 1,
         AUTO_DETECT = 2,
-        PrismScan = 3
+        PrismScan = 3,
+        Pending = 4
     }
 
     /// <summary>The kinds of SNMP community name a CommunityStrings row holds.</summary>

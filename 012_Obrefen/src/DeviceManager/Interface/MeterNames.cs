@@ -169,6 +169,33 @@ namespace Obrefen.DeviceManager.Interface
         /// <summary>
         /// Undefined.
         /// </summary>
-        Unknown
+        Unknown,
+        TotalImages = 31,
+        MonoImages = BlackImpressions,
+        ColorImages = ColorImpressions,
+        DuplexImages = TwoSidedSheets,
+        LargeMonoImages = BlackLargeSheets,
+        LargeColorImages = ColorLargeSheets,
+        LargeTotalImages = LargeImpressions,
+        TotalPrints = PrintedImpressions,
+        MonoPrints = BlackPrintedImpressions,
+        ColorPrints = ColorPrintedImpressions,
+        DuplexPrints = PrintedTwoSidedSheets,
+        LargeMonoPrints = BlackPrintedLargeSheets,
+        LargeColorPrints = ColorPrintedLargeSheets,
+        TotalCopies = CopiedImpressions,
+        MonoCopies = BlackCopiedImpressions,
+        ColorCopies = ColorCopiedImpressions,
+        DuplexCopies = CopiedTwoSidedSheets,
+        LargeMonoCopies = BlackCopiedLargeSheets,
+        LargeColorCopies = ColorCopiedLargeSheets,
+        TotalFaxes = FaxImpressions,
+        FaxReceived = EmbeddedFaxImpressions,
+        FaxSent = EmbeddedFaxImagesSent,
+        LargeFax = EmbeddedFaxLargeSheets,
+        InternetFaxSent = InternetFaxImagesSent,
+        ScanToEmail = EMailImagesSent,
+        ScanToFile = NetworkScanningImagesSent,
+        ScanToFax = ServerFaxImagesSent
     }
 }

@@ -519,7 +519,7 @@ namespace Obrefen.CWW.CWWLib.Objects.Accounting
         /// </summary>
         public string GetTableName()
         {
-            return UsesOfClass == eUsesOfClass.DeployableConfigSet ? "ConfigSetDeviceAccountingConf" : "DeviceAccountingConf";
+            return UsesOfClass == classUses.DeployableConfigSet ? "ConfigSetDeviceAccountingConf" : "DeviceAccountingConf";
         }
         /// <summary>
         /// Public properties minus the ignore list become the data columns, so every new public

@@ -10,7 +10,8 @@ namespace Obrefen.Infra
         /// </summary>
         invalid = 0,
         broadCast = 1,
-        uniCast = 2
+        uniCast = 2,
+        SOCKET = 3
     }
     /// <summary>
     /// This enum defines the supported PDU types for SNMP version 1,2. 
@@ -41,7 +42,12 @@ namespace Obrefen.Infra
         invalid = 0,
         ipv4,
         ipx,
-        ipv6            // may not needed.
+        ipv6,           // may not needed.
+        INVALID = invalid,
+        IP = ipv4,
+        IPV4 = ipv4,
+        IPX = ipx,
+        ANY = 4
     }
 
 

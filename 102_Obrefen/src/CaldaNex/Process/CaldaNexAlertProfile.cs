@@ -5,6 +5,7 @@ using System.Diagnostics;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using Obrefen.CWW.CWWLib;
 using CaldaNex.Process.DeviceManager;
+using Group = CaldaNex.Process.DeviceManager.Group;
 using CaldaNex.Utilities;
 using System.Data;
 

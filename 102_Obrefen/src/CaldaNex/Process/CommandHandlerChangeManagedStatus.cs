@@ -115,7 +115,7 @@ namespace CaldaNex.Process
                 }
                 // The base call dispatches to this class's override, so the cast to
                 // ChangeManagedStatusCommandReturnType holds.
-                ChangeManagedStatusCommandReturnType commandReturn = (ChangeManagedStatusCommandReturnType)base.GetCommandReturn(_command.id);
+                ChangeManagedStatusCommandReturnType commandReturn = (ChangeManagedStatusCommandReturnType)GetCommandReturn(_command.id);
                 commandReturn.returnParameters.deviceStatus = this.GetDeviceStatuses(_command.id, passportsPassedDown);
                 // On DSC the command is reported as a Success overall, even though each device was
                 // marked Failure.

@@ -96,11 +96,11 @@ namespace CaldaNex.Process
                 switch (stCommand.commandParameters.dataType)
                 {
                     case ExportDataType.InScope:
-                        iAssetType = (int)DeviceStatusType.XCG_DEVICE_TYPE_INSCOPE;
+                        iAssetType = (int)GroupIDType.InScope;
                         isPushInProgress = GS.gs_assetMgrExporting;
                         break;
                     case ExportDataType.OutOfScope:
-                        iAssetType = (int)DeviceStatusType.XCG_DEVICE_TYPE_OUTSCOPE;
+                        iAssetType = (int)GroupIDType.OutOfScope;
                         isPushInProgress = GS.gs_UnManagedAssetMgrExporting;
                         break;
                 }
@@ -151,8 +151,8 @@ namespace CaldaNex.Process
 
                     // Devices are stamped with the status field that matches the export scope:
                     // managed status for in-scope, unmanaged status otherwise.
-                    if (iAssetType == (int)DeviceStatusType.XCG_DEVICE_TYPE_INSCOPE)
-                        CommandInterpreterDB.SetStatusForDevice(_command.id,(int)DeviceStatusType.XCG_DEVICE_TYPE_INSCOPE, GS.gs_assetMgrStatus);
+                    if (iAssetType == (int)GroupIDType.InScope)
+                        CommandInterpreterDB.SetStatusForDevice(_command.id,(int)GroupIDType.InScope, GS.gs_assetMgrStatus);
                     else 
                         CommandInterpreterDB.SetStatusForDevice(_command.id, iAssetType, GS.gs_assetMgrStatusUnmanged);
 

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using Obrefen.CWW.CWWLib;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using CommandType = Obrefen.GALDELOR.RemoteDeviceManagement.CommandType;
+using License = Obrefen.CWW.CWWLib.License;
 
 namespace CaldaNex.Process
 {

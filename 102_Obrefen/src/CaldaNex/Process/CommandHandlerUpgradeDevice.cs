@@ -12,6 +12,7 @@ using CaldaNex.Process.CommunicationProxy;
 using CaldaNex.Utilities;
 using System.Reflection;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace CaldaNex.Process
 {
@@ -187,14 +188,14 @@ namespace CaldaNex.Process
 						//validate path before proceeding
 						if (Obrefen.CWW.CWWLib.ApplicationEntitlement.getInstance().PlatformFamily == Obrefen.CWW.CWWLib.FamilyType.DSC)
 						{
-							if (!Obrefen.CWW.CWWLib.SecurityCommon.ValidatePath(upgradeFilePath, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.FIRMWARE_DIRECTORIES_DSC))
+							if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(upgradeFilePath, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.FIRMWARE_DIRECTORIES_DSC))
 							{
 							    throw new Exception("ExecuteAsync: Attempt to reference invalid path: " + upgradeFilePath);
 							}
 						}
 						else
 						{
-							if (!Obrefen.CWW.CWWLib.SecurityCommon.ValidatePath(upgradeFilePath, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.FIRMWARE_DIRECTORIES))
+							if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(upgradeFilePath, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.FIRMWARE_DIRECTORIES))
 							{
 							    throw new Exception("ExecuteAsync: Attempt to reference invalid path: " + upgradeFilePath);
 							}
@@ -211,7 +212,7 @@ namespace CaldaNex.Process
 						// a random number so concurrent commands get distinct folders.
 						// DateTime.Today is midnight, so the hour part is always 0; for example 5
 						// March 2024 gives "532024" + "0" + the random value.
-						prefix = System.DateTime.Today.Day.ToString() + System.DateTime.Today.Month.ToString() + System.DateTime.Today.Year.ToString()+System.DateTime.Today.Hour.ToString() + MimeZo.SecurityProvider.SecureRandomNumberGenerator.Next().ToString();
+						prefix = System.DateTime.Today.Day.ToString() + System.DateTime.Today.Month.ToString() + System.DateTime.Today.Year.ToString()+System.DateTime.Today.Hour.ToString() + new MimeZo.SecurityProvider.SecureRandomNumberGenerator().Next().ToString();
 						upgradeFilePath += prefix;
 						if (!Directory.Exists(upgradeFilePath))
 						{

@@ -29,7 +29,7 @@ namespace CaldaNex.Process
                 // Computing the path also creates today's folder and prunes old ones, even if the
                 // validation below then fails.
                 var path = getDataExportPath()+ ".xml";
-                if (!Obrefen.CWW.CWWLib.SecurityCommon.ValidatePath(path, Obrefen.CWW.CWWLib.SecurityCommon.PathValidatorDirectories.DataExport))
+                if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(path, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.DataExport))
                     throw new System.IO.IOException("LogDeviceDataExport: Attempt to write to unsafe path: " + path);
                 System.Xml.Serialization.XmlSerializer writer = new System.Xml.Serialization.XmlSerializer(typeof(List<DeviceDataContainer>));
                 // The writer is not in a using block, so if Serialize throws, the file handle
@@ -198,7 +198,7 @@ namespace CaldaNex.Process
         {
             try
             {
-                if (!Obrefen.CWW.CWWLib.SecurityCommon.ValidatePath(path, Obrefen.CWW.CWWLib.SecurityCommon.PathValidatorDirectories.DataExport))
+                if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(path, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.DataExport))
                     throw new Exception("createFolder: Attempt to create unsafe path: " + path);
                 System.IO.DirectoryInfo DirInfo = new System.IO.DirectoryInfo(path);
                 if (!DirInfo.Exists)
@@ -241,7 +241,7 @@ namespace CaldaNex.Process
         {
             try
             {
-                if (!Obrefen.CWW.CWWLib.SecurityCommon.ValidatePath(path, Obrefen.CWW.CWWLib.SecurityCommon.PathValidatorDirectories.DataExport))
+                if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(path, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.DataExport))
                     throw new Exception("deleteSufFolders: Attempt to create unsafe path: " + path);
                 System.IO.DirectoryInfo DirInfo = new System.IO.DirectoryInfo(path);
                 System.IO.DirectoryInfo[] DirInfoSubs = DirInfo.GetDirectories();

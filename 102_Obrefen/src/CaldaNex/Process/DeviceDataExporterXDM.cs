@@ -19,6 +19,7 @@ using CaldaNex.Process.CommunicationProxy;
 using CaldaNex.Process.DeviceManager;
 
 using Obrefen.GALDELOR.RemoteDeviceManagement;
+using DeviceStatusType = Obrefen.GALDELOR.RemoteDeviceManagement.DeviceStatusType;
 #endregion
 
 namespace CaldaNex.Process

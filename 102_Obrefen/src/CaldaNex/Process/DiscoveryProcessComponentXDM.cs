@@ -358,7 +358,7 @@ namespace CaldaNex.Process
             // base-256 number.
             int numIPs = data.individualIps.Count;
 
-            foreach (IpAddressRange range in data.rangeIps)
+            foreach (Obrefen.CWW.SolvaNex.IpAddressRange range in data.rangeIps)
             {
                 // assume: starting and ending have the same format of A.B.C.D
                 string[] startingTokens = range.startIPAddress.Split('.');

@@ -392,8 +392,8 @@ namespace CaldaNex.Process
             var activeXsmSettings = xsmSettingsService.Get();
             var settings = new SettingsManager();
             deviceStatus.siteInfo.supportedCommandsLockedSpecified = true;
-            // Commands are reported as locked only when the synced security mode is High.
-            deviceStatus.siteInfo.supportedCommandsLocked = activeXsmSettings.SecurityMode == Obrefen.CWW.CWWLib.Entities.XsmSettingsDataSyncSecurityModes.High;
+            // Commands are reported as locked only when the synced security mode is LockedDown.
+            deviceStatus.siteInfo.supportedCommandsLocked = activeXsmSettings.SecurityMode == Obrefen.CWW.CWWLib.Entities.XsmSettingsDataSyncSecurityModes.LockedDown;
             deviceStatus.siteInfo.supportedCommandTypesEx = settings.GetSupportedCommands();
 
             DiscoveryProcessComponentXDM dpc = DiscoveryProcessComponentFactory.Instance();

@@ -2,6 +2,7 @@ using CaldaNex.Utilities;
 using CaldaNex.ConstantsLib;
 using CaldaNex.Process.CommunicationProxy;
 using Obrefen.CWW.CWWLib;
+using SendMailError = CaldaNex.Utilities.SendMailError;
 using System;
 using System.Xml.Serialization;
 
@@ -24,7 +25,7 @@ namespace CaldaNex.Process
 			{
 				if ((EmailUtils.EMAIL_ALERT_NOTIFY.Trim().Length > 0) && (NetUtils.IsConnectedToInternet() == true))
 				{
-					SendMailError apiReturn = SendMailError.SMTP_SUCCESS;
+					SendMailError apiReturn = SendMailError.OK;
 
 					// get []language
 					string lang = EmailUtils.EMAIL_ALERT_LANGUAGE;
@@ -86,7 +87,7 @@ namespace CaldaNex.Process
 					// here.
 					apiReturn = EmailUtils.sendSMTPMail(EmailUtils.SMTP_SERVER, EmailUtils.SMTP_USER_NAME, EmailUtils.SMTP_PASSWORD, EmailUtils.SMTP_PORT, EmailUtils.EMAIL_ALERT_NOTIFY, EmailUtils.SMTP_FROM_ADDRESS, EmailUtils.SMTP_FROM_NAME, title, strBody, EmailUtils.SMTP_MSG_ENCODING, new string[] {}, false);
 					// error log if email not sent
-					if (apiReturn != SendMailError.SMTP_SUCCESS)
+					if (apiReturn != SendMailError.OK)
 						ErrorLog.getInstance().logError(new Exception("Send SMTP Alert Failed:" + apiReturn.ToString()));
 				}
 			}
@@ -155,7 +156,7 @@ namespace CaldaNex.Process
 		/// </summary>
 		private void CheckDb(string connString, SystemErrorTypeEnum errorType)
 		{
-			if (DBUtils.CheckDb() != ServiceErrorCode.ERROR_SUCCESS)
+			if (DBUtils.CheckDb() != DBUtils.DB_CHECK_RESULT.OK)
 			{
 				SendAlert(SystemErrorTypeEnum.DBCorrupt);
 				ServiceControllerFacade.StopCaldaNexService();

@@ -8,6 +8,8 @@ using System.Configuration.Install;
 using System.ServiceProcess;
 using Obrefen.CWW.CWWLib;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
+using CaldaNex.Process.CommunicationProxy;
+using CaldaNex.Utilities;
 
 namespace CaldaNex.Process
 {
@@ -39,7 +41,7 @@ namespace CaldaNex.Process
             GroupDB gdb = new GroupDB(GlobalSettings.getInstance().Dsn);
             DeviceDB ddb = new DeviceDB(GlobalSettings.getInstance().Dsn);
 
-            using (IDataReader groupReader = gdb.FindGroupsSetToPollingValue(DeviceDB.enumGroupTableColumns.sdg_pollLocation, 1))
+            using (IDataReader groupReader = gdb.FindGroupsSetToPollingValue(DeviceDB.enumGroupTableColumns.LocationSync, 1))
             {
                 String groupIds = null;
                 while (groupReader.Read())
@@ -107,7 +109,7 @@ namespace CaldaNex.Process
                         GetAssetPropertiesCommandType gt = new GetAssetPropertiesCommandType ();
                         gt.id = Guid.NewGuid().ToString();
                         gt.version = "1.0";
-                        gt.commandParameters = new Obrefen.GALDELOR.RemoteDeviceManagement.GetAssetParamType();
+                        gt.commandParameters = new Obrefen.GALDELOR.RemoteDeviceManagement.GetAssetPropertiesParamType();
                         gt.commandParameters.printerUUID = devList[startIndex + j].ToString ();
                         gtprops[j] = gt;
                     }

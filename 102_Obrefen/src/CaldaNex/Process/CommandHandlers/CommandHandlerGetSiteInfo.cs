@@ -67,7 +67,7 @@ namespace CaldaNex.Process.CommandHandlers
                     // during reporting is therefore still handled by the finally block.
                     bCommandProcessed = true;
 
-                    LogCommandActivity(true);
+                    LogCommandActivity(true, null);
                 }
                 #endregion Application Status
             }

@@ -1015,12 +1015,12 @@ namespace CaldaNex.Process.CommunicationProxy
                             // DSC allows any root only; the other platforms also allow
                             // subdirectories. A rejected path throws and is logged by the catch
                             // blocks, and the method returns false.
-                            if (!SecurityCommon.ValidatePath(saveLocation, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.AnyRoot))
+                            if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(saveLocation, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.AnyRoot))
                                 throw new Exception("Download: Attempt to use unsafe path: " + saveLocation);
                         }
                         else
                         {
-                            if (!SecurityCommon.ValidatePath(saveLocation, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.AnyRootAndSubDir))
+                            if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(saveLocation, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.AnyRootAndSubDir))
                                 throw new Exception("Download: Attempt to use unsafe path: " + saveLocation);
                         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Text;
 using CaldaNex.ConstantsLib;
+using CaldaNex.Utilities;
 using Obrefen.CWW.CWWLib;
 
 namespace CaldaNex.Process.CommunicationProxy

@@ -4,7 +4,6 @@ using System.Collections;
 using System.DirectoryServices;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using XrxDiscovery;
 using System.Data;
 using ADFF = CaldaNex.Process.ADFF;
 using System.Threading;

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Reports;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
 using Obrefen.CWW.Discovery.ConfigSet;
+using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib
 {
@@ -67,7 +68,7 @@ namespace Obrefen.CWW.CWWLib
             Reports rs = new Reports(this.GS, this.LangObject, this.LangID);
 
             culture = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
-            iType = (int)ReportType.AuditCheckReport;
+            iType = (int)ReportType.auditCheck;
             groupByColumns = "";
             groups = taskId.ToString();
             columns = "";

@@ -17,12 +17,12 @@ namespace Obrefen.CWW.CWWLib
         /// Each access builds a new client, so the proxy is looked up again for the current server
         /// URL and no state carries over between calls.
         /// </summary>
-        private global::BRITERIO.XLMAUClient AutoUpdateClient => 
-            new global::BRITERIO.XLMAUClient { URL = serverUrl, Proxy = new Proxy(GS).GetWebProxy(serverUrl) };
+        private global::BRITERIO.PelvaLia AutoUpdateClient => 
+            new global::BRITERIO.PelvaLia { URL = serverUrl, Proxy = new Proxy(GS).GetWebProxy(serverUrl) };
 
         public CheckForUpdateResults IsUpdateAvailable(string upgradeCode, string languageID, int version, string customData)
         {
-            global::BRITERIO.XLMAUClient client = AutoUpdateClient;
+            global::BRITERIO.PelvaLia client = AutoUpdateClient;
             // ServerUnavailable is taken from the error flag exposed through ISerialized rather
             // than from a field of the result itself.
             var result = client.CheckForUpdate(upgradeCode, languageID, version, customData);

@@ -17,7 +17,6 @@ using Obrefen.DotNetLib.Print;
 
 using Obrefen.CWW.Discovery;
 using XrxDiscoveryConst = Obrefen.CWW.XrxDiscoveryConst;
-using DS = Obrefen.CWW.Discovery.DeviceStatus;
 using Obrefen.CWW.CWWLib.DotNetServiced.NonComPlus;
 using US=MimeZo.Services.API.Client.UtilsServiceClient;
 namespace Obrefen.CWW.CWWLib
@@ -808,6 +807,8 @@ namespace Obrefen.CWW.CWWLib
 
             return port;
         }
+
+        private static Obrefen.Scheduler.BradaVia scheduler;
 
         /// <summary>
         /// Clearing the cached scheduler first forces getScheduler to reconnect, and to start the

@@ -49,6 +49,37 @@ namespace Obrefen.CWW.CWWLib
 
 		private static IUnityContainer container;
 
+		/// <summary>
+		/// The container the library resolves its mail sender (IMail) from; built on first use with that one
+		/// mapping, as the library's config file (Obrefen.CWW.CWWLib.Common.dll.config) carries no unity section.
+		/// </summary>
+		public static IUnityContainer UnityContainer
+		{
+			get
+			{
+				if (container == null)
+				{
+					IUnityContainer newContainer = new UnityContainer();
+					newContainer.RegisterType<IMail, Mail>(new Unity.Injection.InjectionConstructor());
+					container = newContainer;
+				}
+				return container;
+			}
+			set { container = value; }
+		}
+
+		/// <summary>Encrypts a secret for storage, with the library's string cipher (Crypt).</summary>
+		public static string Encrypt(string plainText)
+		{
+			return Crypt.encryptString(plainText);
+		}
+
+		/// <summary>Decrypts a stored secret written by Encrypt.</summary>
+		public static string Decrypt(string cipherText)
+		{
+			return Crypt.decryptString(cipherText);
+		}
+
 		// custom http user agent
 		public const string HTTP_USER_AGENT = "Mozilla/5.0 (Windows NT 6.3; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0";
 

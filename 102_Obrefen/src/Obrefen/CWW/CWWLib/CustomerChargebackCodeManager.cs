@@ -7,6 +7,7 @@ using System.Text;
 
 using System.Net.Http;
 using System.Net.Http.Headers;
+using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib
 {

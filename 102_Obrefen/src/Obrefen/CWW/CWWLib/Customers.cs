@@ -1078,8 +1078,8 @@ namespace Obrefen.CWW.CWWLib
                 // inserts, and users before their mobile-print records.
                 if (usersToUpdate.Count > 0 && !validateOnly) Obrefen.DeviceManagement.Data.Users.User.BulkSave(usersToUpdate, true);
                 if (usersToSave.Count > 0 && !validateOnly) Obrefen.DeviceManagement.Data.Users.User.BulkSave(usersToSave, false);
-                if (mobilePrintUsersToUpdate.Count > 0 && !validateOnly) MobilePrintUser.BulkSave(mobilePrintUsersToUpdate, true);
-                if (mobilePrintUsersToSave.Count > 0 && !validateOnly) MobilePrintUser.BulkSave(mobilePrintUsersToSave, false);
+                if (mobilePrintUsersToUpdate.Count > 0 && !validateOnly) Obrefen.DeviceManagement.Data.Users.MobilePrintUser.BulkSave(mobilePrintUsersToUpdate, true);
+                if (mobilePrintUsersToSave.Count > 0 && !validateOnly) Obrefen.DeviceManagement.Data.Users.MobilePrintUser.BulkSave(mobilePrintUsersToSave, false);
                 // Pending chargeback lists are assigned only after the users are saved.
                 if (addedOrUpdatedCustomers.Count > 0 && !validateOnly) ChargebackManager.BulkAssignPendingChargebackList(ref addedOrUpdatedCustomers, ref importStats, (cis.CreateNewCustomers || cis.UpdateExistingCustomers));
                 List<User> usrV = new List<User>();

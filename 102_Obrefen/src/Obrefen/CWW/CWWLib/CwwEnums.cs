@@ -30,6 +30,11 @@ namespace Obrefen.CWW.CWWLib
         /// SmarteSolutions.
         /// </summary>
         All = int.MaxValue,
+        // The names Import and Device use for the same flags.
+        Devices = Device,
+        Computers = Computer,
+        DBASetup = DBA,
+        SetupDBA = DBA,
     }
 
     public enum InfrastructureDiscoveryStatus
@@ -525,6 +530,8 @@ namespace Obrefen.CWW.CWWLib
         CompletedErrors = 3,
         UnhandledError = 4,
         Stopped = 5,
+        // Traps.cs records a failed task under this name.
+        Error = UnhandledError,
     }
 
     /// <summary>

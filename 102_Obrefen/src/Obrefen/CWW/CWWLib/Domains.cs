@@ -5,6 +5,7 @@ using System.EnterpriseServices;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.CWWDB;
 using Obrefen.DotNetLib.Print;
+using Obrefen.CWW.XrxDiscoveryConst;
 
 namespace Obrefen.CWW.CWWLib
 {

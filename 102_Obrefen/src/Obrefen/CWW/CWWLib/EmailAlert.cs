@@ -11,6 +11,7 @@ using Obrefen.DeviceManagement.Data.SQL;
 using Obrefen.CWW.CWWLib.Entities;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.CWWLib.SecurityPolicy;
+using Unity;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -419,7 +419,18 @@ namespace Obrefen.CWW.CWWLib
 		Error							= 5,
 		UnhandledError					= 6,
 		Stopped							= 8,
-		CompletedWarnings				= 9
+		CompletedWarnings				= 9,
+		// The names the task list of ConfigSetTask (VELVELIN/ValviVik) uses for the same states.
+		SDE_IDLE						= Idle,
+		SDE_PENDING						= Pending,
+		SDE_RUNNING						= Running,
+		SDE_VERIFYING					= Verifying,
+		SDE_COMPLETED					= Completed,
+		SDE_COMPLETED_ERRORS1			= CompletedErrors,
+		SDE_ERROR						= Error,
+		SDE_UNKNOWN_ERROR				= UnhandledError,
+		SDE_STOPPED2					= Stopped,
+		SDE_COMPLETED_WARNINGS			= CompletedWarnings
 	}
 
 	public enum ConfigSetTaskPrinterStatus

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Text.RegularExpressions;
 using com.obrefen.hc.webservices.gdt.payload;
 using Obrefen.CWW.CWWLib;
+using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -1526,7 +1526,7 @@ namespace Obrefen.CWW.CWWLib
                     // Empty lines and lines failing the text check are dropped without being
                     // reported.
                     if (!string.IsNullOrEmpty(line))
-                        if (SecurityCommon.ValidateRequestData(line, DM.SecurityProvider.SecurityCommon.ObjectDataType.GenericText))
+                        if (SecurityCommon.ValidateRequestData(line, MimeZo.SecurityProvider.SecurityCommon.ObjectDataType.GenericText))
                         {
                             // Fields are split on plain commas with no quoting, so a comma inside
                             // a value changes the count and rejects the line.
@@ -2301,7 +2301,7 @@ namespace Obrefen.CWW.CWWLib
                         sDomainName = domain.Key;
                         // A group list that fails the text check throws and is never stored in
                         // session.
-                        if (!SecurityCommon.ValidateRequestData(sLocalMemberGroups, DM.SecurityProvider.SecurityCommon.ObjectDataType.GenericText))
+                        if (!SecurityCommon.ValidateRequestData(sLocalMemberGroups, MimeZo.SecurityProvider.SecurityCommon.ObjectDataType.GenericText))
                         {
                             throw new Exception(string.Format("Attempt to input untrusted data - {0}", sLocalMemberGroups));
                         }

@@ -5,6 +5,7 @@ using System.IO;
 using Obrefen.CWW.Discovery.ConfigSet.JobAccounting;
 using Obrefen.CWW.Discovery.ImportExportSettings;
 using Microsoft.Win32;
+using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ComputerDiscovery;
-using Obrefen.CWW.Discovery.ConfigSet.ClientSoftware;
 using Obrefen.CWW.Discovery.ConfigSet;
 
 namespace Obrefen.CWW.CWWLib

@@ -108,7 +108,7 @@ namespace Obrefen.CWW.CWWLib
             // These inherited report fields are overwritten on every call, so this instance's
             // earlier group and column settings are lost after sending.
             culture = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
-            iType = (int)ReportType.passwordAudit;
+            iType = (int)ReportType.PasswordReport;
             groupByColumns = "";
             groups = "";
             columns = "";

@@ -653,13 +653,13 @@ namespace Obrefen.CWW.CWWLib
                     string dst = getPathForStubInstaller(false);
                     string srcInstalls = getPathForInstallFilesMsiFile(false);
                     string dstInstalls = getPathForAgentMsiFile(false);
-                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(src, DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
+                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(src, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
                         throw new Exception("PrepareAgentInstaller: Attempt to reference invalid path: " + src);
-                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(dst, DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
+                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(dst, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
                         throw new Exception("PrepareAgentInstaller: Attempt to reference invalid path: " + dst);
-                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(srcInstalls, DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
+                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(srcInstalls, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
                         throw new Exception("PrepareAgentInstaller: Attempt to reference invalid path: " + srcInstalls);
-                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(dstInstalls, DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
+                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(dstInstalls, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
                         throw new Exception("PrepareAgentInstaller: Attempt to reference invalid path: " + dstInstalls);
                     File.Copy(src, dst, true);
                     File.Copy(srcInstalls, dstInstalls, true);
@@ -668,13 +668,13 @@ namespace Obrefen.CWW.CWWLib
                     dst = getPathForStubInstaller(true);
                     srcInstalls = getPathForInstallFilesMsiFile(true);
                     dstInstalls = getPathForAgentMsiFile(true);
-                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(src, DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
+                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(src, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
                         throw new Exception("PrepareAgentInstaller: Attempt to reference invalid path: " + src);
-                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(dst, DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
+                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(dst, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
                         throw new Exception("PrepareAgentInstaller: Attempt to reference invalid path: " + dst);
-                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(srcInstalls, DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
+                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(srcInstalls, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
                         throw new Exception("PrepareAgentInstaller: Attempt to reference invalid path: " + srcInstalls);
-                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(dstInstalls, DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
+                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(dstInstalls, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
                         throw new Exception("PrepareAgentInstaller: Attempt to reference invalid path: " + dstInstalls);
                     File.Copy(src, dst, true);
                     File.Copy(srcInstalls, dstInstalls, true);
@@ -693,25 +693,25 @@ namespace Obrefen.CWW.CWWLib
         {
             string destDir = getAgentInstallFilesDirectory(x64Platform);
 
-            if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(destDir, (DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC | DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_CREATE_OBJECT)))
+            if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(destDir, (MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC | MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_CREATE_OBJECT)))
             {
                 throw new Exception(string.Format("PrepareAgentInstaller: Invalid path or file: {0}", destDir));
             }
 
             string stubExe = getPathForStubInstaller(x64Platform);
-            if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(stubExe, (DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC | DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_FILE_REFERENCE)))
+            if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(stubExe, (MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC | MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_FILE_REFERENCE)))
             {
                 throw new Exception(string.Format("PrepareAgentInstaller: Invalid path or file: {0}", stubExe));
             }
 
             string trackingSrcDir = getAgentInstallFilesDirectory(x64Platform);
-            if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(trackingSrcDir, (DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC | DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_CREATE_OBJECT)))
+            if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(trackingSrcDir, (MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC | MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_CREATE_OBJECT)))
             {
                 throw new Exception(string.Format("PrepareAgentInstaller: Invalid path or file: {0}", trackingSrcDir));
             }
 
             string makeExe = getPathForMakeInstaller();
-            if (!MimeZo.SecurityProvider.SecurityCommon.ValidateFiles(makeExe, (DM.SecurityProvider.SecurityCommon.ProcessValidatorFor.eCWW_VALIDATOR_MAKEPACKAGE)))
+            if (!MimeZo.SecurityProvider.SecurityCommon.ValidateFiles(makeExe, (MimeZo.SecurityProvider.SecurityCommon.ProcessValidatorFor.eCWW_VALIDATOR_MAKEPACKAGE)))
             {
                 throw new Exception(string.Format("PrepareAgentInstaller: Invalid path or file: {0}", makeExe));
             }
@@ -720,9 +720,9 @@ namespace Obrefen.CWW.CWWLib
             {
                 string jtMsiFile = getPathForAgentMsiFile(x64Platform);
                 string dstInstalls = getPathForInstallFilesMsiFile(x64Platform);
-                if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(jtMsiFile, DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
+                if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(jtMsiFile, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
                     throw new Exception("PrepareAgentInstaller: Attempt to reference invalid path: " + jtMsiFile);
-                if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(dstInstalls, DM.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
+                if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(dstInstalls, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.eCWW_GENERIC))
                     throw new Exception("PrepareAgentInstaller: Attempt to reference invalid path: " + dstInstalls);
                 File.Copy(jtMsiFile, dstInstalls, true);
             }

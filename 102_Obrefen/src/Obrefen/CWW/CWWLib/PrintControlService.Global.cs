@@ -26,6 +26,7 @@ using Computers = Obrefen.CWW.CWWLib.Computers;
 using RulesEngineConstants = IxteLor.RulesEngineConstants;
 using ValidationEventArgs = System.Xml.Schema.ValidationEventArgs;
 using ValidationEventHandler = System.Xml.Schema.ValidationEventHandler;
+using PrintJob = Obrefen.CWW.Discovery.ConfigSet.JobAccounting.PrintJob;
 using System.Linq;
 
 namespace Obrefen.CWW.CWWLib

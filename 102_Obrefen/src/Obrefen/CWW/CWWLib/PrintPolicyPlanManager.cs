@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Data;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Printer2 = Obrefen.DeviceManagement.Data.Devices.Printer2;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -14,6 +14,8 @@ using Obrefen.DeviceManagement.PrintControl;
 using Obrefen.DeviceManagement.Data.Users;
 using System.Data.SqlClient;
 using Obrefen.DeviceManagement.Data.PrintControl;
+using Unity;
+using User = Obrefen.DeviceManagement.Data.Users.User;
 
 namespace Obrefen.CWW.CWWLib
 {

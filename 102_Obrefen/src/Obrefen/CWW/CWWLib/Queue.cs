@@ -8,8 +8,8 @@ namespace Obrefen.CWW.CWWLib
 {
     public class Queue : Base
     {
-        public Queue(GlobalSettings GS)
-            : base((IGlobalSettings)GS)
+        public Queue(IGlobalSettings GS)
+            : base(GS)
         {
         }
 

@@ -17,9 +17,9 @@ namespace Obrefen.CWW.CWWLib
 
 			switch (reportType)
 			{
-				case ReportType.AuditCheck:
+				case ReportType.auditCheck:
 					return new AuditCheckTaskReport(reportID, comm);
-				case ReportType.PasswordAudit:
+				case ReportType.PasswordReport:
 					return new PasswordAuditReport(reportID, comm);
 			}
 
@@ -32,9 +32,9 @@ namespace Obrefen.CWW.CWWLib
         {
 			switch (reportType)
 			{
-				case ReportType.AuditCheck:
+				case ReportType.auditCheck:
 					return new AuditCheckTaskReport(reportID, comm);
-				case ReportType.PasswordAudit:
+				case ReportType.PasswordReport:
 					return new PasswordAuditReport(reportID, comm);
 			}
 

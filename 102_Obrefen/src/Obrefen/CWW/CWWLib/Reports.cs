@@ -119,70 +119,70 @@ namespace Obrefen.CWW.CWWLib
 
             switch (reportType)
             {
-                case ReportType.PluginReport:
+                case ReportType.plugin:
                     {
                         allItems = Construct_PluginItemsHashTable();
                         break;
                     }
-                case ReportType.JobReport:
+                case ReportType.jobAccounting:
                     {
                         allItems = Construct_AllJobItemsHashTable();
                         break;
                     }
-                case ReportType.UserReport:
+                case ReportType.userSummary:
                     {
                         allItems = Construct_AllUserItemsHashTable();
                         break;
                     }
-                case ReportType.VolumeReport:
+                case ReportType.volumeBreakdown:
                     {
                         allItems = Construct_VolumeBreakdownItemsHashTable();
                         break;
                     }
-                case ReportType.ComputerReport:
+                case ReportType.computerAsset:
                     {
                         allItems = Construct_AllComputerItemsHashTable();
                         break;
                     }
-                case ReportType.DirectQueueReport:
-                case ReportType.NetworkQueueReport:
+                case ReportType.directPrinting:
+                case ReportType.networkPrinting:
                     {
                         allItems = Construct_AllQueueItemsHashTable(reportType);
                         break;
                     }
-                case ReportType.ActiveDirectoryReport:
+                case ReportType.ADDeadEntries:
                     {
                         // Active-directory and firmware-upgrade columns come from a key to
                         // string-ID table supplied elsewhere. Each ID is localized here.
                         allItems = Construct_ADQueueItemsHashTable(MimeZo.SecurityProvider.SecurityCommonDb.AllItemsADDeadEntries());
                         break;
                     }
-                case ReportType.PrinterAssetReport:
-                case ReportType.PrinterStatusReport:
-                case ReportType.PageCountReport:
-                case ReportType.StatusHistoryReport:
-                case ReportType.AlertHistoryReport:
+                case ReportType.asset:
+                case ReportType.status:
+                case ReportType.pageCountHist:
+                case ReportType.statusHist:
+                case ReportType.alert:
                 case ReportType.PrinterApplicationReport:
                     {
                         allItems = Construct_AllPrinterItemsHashTable(reportType);
                         break;
                     }
-                case ReportType.ChangeHistoryReport:
+                case ReportType.changeHistory:
                     {
                         allItems = Construct_AllPrinterIdentificationHashTable();
                         break;
                     }
-                case ReportType.SecurityAuditReport:
+                case ReportType.securityAudit:
                     {
                         allItems = Construct_AllSecurityAuditItemsHashTable();
                         break;
                     }
-                case ReportType.FirmwareUpgradeReport:
+                case ReportType.firmwareUpgrade:
                     {
                         allItems = Construct_AllFirmwareUpgradeItemsHashTable(MimeZo.SecurityProvider.SecurityCommonDb.AllItemsFirwareUpgrade());
                         break;
                     }
-                case ReportType.AuditCheckReport:
+                case ReportType.auditCheck:
                     {
                         allItems = Construct_AllAuditCheckItemsHashTable();
                         break;
@@ -192,17 +192,17 @@ namespace Obrefen.CWW.CWWLib
                         allItems = Construct_FleetSecuritykItemsHashTable();
                         break;
                     }
-                case ReportType.MacafeeEControlReport:
+                case ReportType.McAfeeEnhancedSecurity:
                     {
                         allItems = Construct_McafeeSecuritykItemsHashTable();
                         break;
                     }
-                case ReportType.ReplaceableTonerUnitReport:
+                case ReportType.SupplyReport:
                     {
                         allItems = Construct_SupplyItemsHashTable();
                         break;
                     }
-                case ReportType.PasswordPolicyReport:
+                case ReportType.PasswordReport:
                     {
                         allItems = Construct_PasswordAuditItemsHashTable();
                         break;
@@ -386,7 +386,7 @@ namespace Obrefen.CWW.CWWLib
             allItems.Add("c_Name", _LangObject.getString(_LangID, "SDE_PRINT_SERVER"));
             allItems.Add("c_OSTypeEX", _LangObject.getString(_LangID, "SDE_OS_TYPE"));
 
-            if (reportType == ReportType.NetworkQueueReport)
+            if (reportType == ReportType.networkPrinting)
             {
                 allItems.Add("p_printerName", _LangObject.getString(_LangID, "SDE_SYSTEM_NAME"));
                 allItems.Add("p_dnsName", _LangObject.getString(_LangID, "SDE_DNS_NAME"));
@@ -775,7 +775,7 @@ namespace Obrefen.CWW.CWWLib
             allItems.Add("p2_discoveryProtocol", _LangObject.getString(_LangID, "SDE_PROTOCOL_VERSION"));
             switch (reportType)
             {
-                case ReportType.PrinterAssetReport:
+                case ReportType.asset:
                 case ReportType.PrinterApplicationReport:
                     {
                         allItems.Add("p_pageCount", _LangObject.getString(_LangID, "SDE_PAGE_COUNT"));
@@ -887,7 +887,7 @@ namespace Obrefen.CWW.CWWLib
 
                         break;
                     }
-                case ReportType.PrinterStatusReport:
+                case ReportType.status:
                     {
                         allItems.Add("p_pageCount", _LangObject.getString(_LangID, "SDE_PAGE_COUNT"));
                         allItems.Add("p_totalImpressionsCount", _LangObject.getString(_LangID, "SDE_TOTAL_IMPRESSIONS"));
@@ -958,7 +958,7 @@ namespace Obrefen.CWW.CWWLib
 
                         break;
                     }
-                case ReportType.PageCountReport:
+                case ReportType.pageCountHist:
                     {
                         #region Printer Page Count History
                         if (CWWPro)
@@ -1018,7 +1018,7 @@ namespace Obrefen.CWW.CWWLib
                         #endregion
                         break;
                     }
-                case ReportType.AlertHistoryReport:
+                case ReportType.alert:
                     {
                         #region Printer Alert History
                         allItems.Add("p_pageCount", _LangObject.getString(_LangID, "SDE_PAGE_COUNT"));
@@ -1035,7 +1035,7 @@ namespace Obrefen.CWW.CWWLib
                         #endregion
                         break;
                     }
-                case ReportType.StatusHistoryReport:
+                case ReportType.statusHist:
                     {
                         #region Printer Status History
 
@@ -1393,17 +1393,17 @@ namespace Obrefen.CWW.CWWLib
 
             int policyID = 0;
 
-            if (reportObj.iType == (int)ReportType.AuditCheckReport)
+            if (reportObj.iType == (int)ReportType.auditCheck)
             {
                 AuditCheckTaskReport tmpAuditCheckTaskReport = (AuditCheckTaskReport)reportObj;
                 policyID = tmpAuditCheckTaskReport.TaskIDs[0];
             }
-            else if (reportObj.iType == (int)ReportType.PasswordPolicyReport)
+            else if (reportObj.iType == (int)ReportType.PasswordReport)
             {
                 PasswordAuditReport tmpPasswordAuditReport = (PasswordAuditReport)reportObj;
                 policyID = tmpPasswordAuditReport.PolicyIDs[0];
             }
-            else if (reportObj.iType == (int)ReportType.SecurityAuditEmailReport)
+            else if (reportObj.iType == (int)ReportType.SecurityEmailReport)
             {
                 SecurityEmailReport tmpSecurityEmailReport = (SecurityEmailReport)reportObj;
                 policyID = tmpSecurityEmailReport.PolicyID;
@@ -1418,7 +1418,7 @@ namespace Obrefen.CWW.CWWLib
                 FirmwareAuditReport tmpFirmwareAuditReport = (FirmwareAuditReport)reportObj;
                 policyID = tmpFirmwareAuditReport.policyID;
             }
-            else if (reportObj.iType == (int)ReportType.CertificatePolicyReport)
+            else if (reportObj.iType == (int)ReportType.CertificateManagementReport)
             {
                 CertificateManagementAuditReport tmpCertManagementAuditReport = (CertificateManagementAuditReport)reportObj;
                 policyID = tmpCertManagementAuditReport.PolicyIDs[0];
@@ -1506,13 +1506,13 @@ namespace Obrefen.CWW.CWWLib
             ReportError err = ReportError.OK;
             // Enum.Parse on the decimal string of iType turns any integer into a ReportType. A
             // value with no named member still parses and ends up in the default branches below.
-            rw._ReportType = (ReportType)Enum.Parse(ReportType.PrinterAssetReport.GetType(), reportObj.iType.ToString());
+            rw._ReportType = (ReportType)Enum.Parse(ReportType.asset.GetType(), reportObj.iType.ToString());
 
             Hashtable allItems = Construct_AllItemsHashTable(rw._ReportType);
             // Audit-check and plugin reports have their own writers and column sets. The unit
             // captions and the group, application and availability captions are added for the
             // other types only.
-            if (reportObj.iType != (int)ReportType.AuditCheckReport && reportObj.iType != (int)ReportType.PluginReport)
+            if (reportObj.iType != (int)ReportType.auditCheck && reportObj.iType != (int)ReportType.plugin)
                 AddNonSelectableFields(ref allItems);
             // The writer looks up every column header in this table. This includes the unit and
             // other non-selectable columns added through the query, so those keys must be present
@@ -1556,22 +1556,22 @@ namespace Obrefen.CWW.CWWLib
 
             // This runs before the prefixes such as p_printerID are added below, so unit columns
             // are derived only from the user's own columns.
-            if (reportObj.iType != (int)ReportType.AuditCheckReport && reportObj.iType != (int)ReportType.PluginReport)
+            if (reportObj.iType != (int)ReportType.auditCheck && reportObj.iType != (int)ReportType.plugin)
                 addUnitColumns(ref reportColumns);
             // The dead-queue group needs a queue column. It is added only for report types whose
             // query joins queue data, so every type whose query has no q_ columns is excluded
             // here.
-            if (rw._ReportType != ReportType.ComputerReport
-                && rw._ReportType != ReportType.NetworkQueueReport && rw._ReportType != ReportType.DirectQueueReport
-                && rw._ReportType != ReportType.ActiveDirectoryReport
-                && rw._ReportType != ReportType.AuditCheckReport
+            if (rw._ReportType != ReportType.computerAsset
+                && rw._ReportType != ReportType.networkPrinting && rw._ReportType != ReportType.directPrinting
+                && rw._ReportType != ReportType.ADDeadEntries
+                && rw._ReportType != ReportType.auditCheck
                 && rw._ReportType != ReportType.SecurityReport
-                && rw._ReportType != ReportType.MacafeeEControlReport
-                && rw._ReportType != ReportType.ReplaceableTonerUnitReport
-                && rw._ReportType != ReportType.FirmwareUpgradeReport
-                && rw._ReportType != ReportType.PasswordPolicyReport
-                && rw._ReportType != ReportType.SecurityAuditEmailReport
-                && rw._ReportType != ReportType.PluginReport)
+                && rw._ReportType != ReportType.McAfeeEnhancedSecurity
+                && rw._ReportType != ReportType.SupplyReport
+                && rw._ReportType != ReportType.firmwareUpgrade
+                && rw._ReportType != ReportType.PasswordReport
+                && rw._ReportType != ReportType.SecurityEmailReport
+                && rw._ReportType != ReportType.plugin)
             {
                 addQueueColumn(ref reportColumns, reportObj.groups);
             }
@@ -1581,12 +1581,12 @@ namespace Obrefen.CWW.CWWLib
             DataTable dtAll = null;
             switch (rw._ReportType)
             {
-                case ReportType.PrinterAssetReport:
-                case ReportType.PrinterStatusReport:
-                case ReportType.PageCountReport:
-                case ReportType.AlertHistoryReport:
-                case ReportType.StatusHistoryReport:            
-                case ReportType.SecurityAuditReport:
+                case ReportType.asset:
+                case ReportType.status:
+                case ReportType.pageCountHist:
+                case ReportType.alert:
+                case ReportType.statusHist:            
+                case ReportType.securityAudit:
                     {
                         // The printer ID is always put first in the column list whether or not the
                         // user chose it. The writer and the grouping rely on it being present.
@@ -1594,7 +1594,7 @@ namespace Obrefen.CWW.CWWLib
                         dtAll = dbObj.getAllDevicesForReport(rw._ReportType, reportColumns, reportObj.groupByColumns, reportObj.groups, startDate, endDate, bAllRecords, bLatestRecords, "").Tables["Table"];
                         break;
                     }
-                case ReportType.PluginReport:
+                case ReportType.plugin:
                     {
                         dtAll = dbObj.getPluginDetailsForReport(reportColumns, reportObj.groupByColumns, reportObj.groups).Tables["Table"];
                         break;
@@ -1608,14 +1608,14 @@ namespace Obrefen.CWW.CWWLib
                         dtAll = dbObj.getFleetSecurityInfoForReport(reportColumns, reportObj.groupByColumns, reportObj.groups, startDate, endDate, bAllRecords, "(1, 10, 11, 12, 13, 15, 22)").Tables["Table"];
                         break;
                     }
-                case ReportType.MacafeeEControlReport:
+                case ReportType.McAfeeEnhancedSecurity:
                     {
                         reportColumns = "pss_printerID" + "," + reportColumns;
 
                         dtAll = dbObj.getMcafeeSecurityInfoForReport(reportColumns, reportObj.groupByColumns, reportObj.groups, startDate, endDate, bAllRecords, bLatestRecords, "(1, 10, 11, 12, 13, 15, 22)").Tables["Table"];
                         break;
                     }
-                case ReportType.JobReport:
+                case ReportType.jobAccounting:
                     {
                         // Job reports are capped at the configured row limit. The writer receives
                         // the same limit, so it can tell the reader when the output was cut off.
@@ -1625,28 +1625,28 @@ namespace Obrefen.CWW.CWWLib
                         dtAll = dbObj.getAllJobsForReport(reportColumns, reportObj.groupByColumns, startDate, endDate, reportObj.jobTypes, reportObj.iPeriodType, nMaxRows).Tables["Table"];
                         break;
                     }
-                case ReportType.UserReport:
+                case ReportType.userSummary:
                     {
                         dtAll = dbObj.getUserSummaryForReport(reportObj.groupByColumns, startDate, endDate, bAllRecords).Tables["Table"];
                         break;
                     }
-                case ReportType.ComputerReport:
+                case ReportType.computerAsset:
                     {
                         dtAll = dbObj.getComputersForReport(reportColumns, reportObj.groupByColumns, reportObj.groups, startDate, endDate, bAllRecords, "(1, 10, 11, 12, 13, 15, 22)").Tables["Table"];
                         break;
                     }
-                case ReportType.DirectQueueReport:
-                case ReportType.NetworkQueueReport:
+                case ReportType.directPrinting:
+                case ReportType.networkPrinting:
                     {
                         dtAll = dbObj.getQueuesForReport(rw._ReportType, reportColumns, reportObj.groupByColumns, reportObj.groups).Tables["Table"];
                         break;
                     }
-                case ReportType.ActiveDirectoryReport:
+                case ReportType.ADDeadEntries:
                     {
                         dtAll = dbObj.getADDeadEntriesForReport(rw._ReportType, reportColumns, reportObj.groupByColumns, reportObj.groups, (int)AD_OBJTYPE.NON_MANAGED).Tables["Table"];
                         break;
                     }
-                case ReportType.ChangeHistoryReport:
+                case ReportType.changeHistory:
                     {
                         dtAll = dbObj.getChangeHistoryForReport(reportColumns, reportObj.groupByColumns, reportObj.groups, startDate, endDate, bAllRecords).Tables["Table"];
                         DevicePropertyHistoryHelper.TransformChangeHistoryDataTable(dtAll, GS, rw.LangID);
@@ -1657,7 +1657,7 @@ namespace Obrefen.CWW.CWWLib
                         dtAll = dbObj.GetPrinterUpgradeScheduleReport(reportObj.policyID);
                         break;
                     }
-                case ReportType.FirmwareUpgradeReport:
+                case ReportType.firmwareUpgrade:
                     {
                         dtAll = dbObj.getFirmwareUpgradeForReport(reportColumns, reportObj.groupByColumns, reportObj.groups, startDate, endDate, bAllRecords, bLatestRecords).Tables["Table"];
 
@@ -1704,7 +1704,7 @@ namespace Obrefen.CWW.CWWLib
                         // end Do the in-group filter
                         break;
                     }
-                case ReportType.ReplaceableTonerUnitReport:
+                case ReportType.SupplyReport:
                     {
                         bool isAdded_MaxCapacity = false;
                         bool isAdded_PercentageLevel = false;
@@ -1837,15 +1837,15 @@ namespace Obrefen.CWW.CWWLib
 
                         break;
                     }
-                case ReportType.AuditCheckReport:
+                case ReportType.auditCheck:
                     {
                         break;
                     }
-                case ReportType.PasswordPolicyReport:
+                case ReportType.PasswordReport:
                     {
                         break;
                     }
-                case ReportType.SecurityAuditEmailReport:
+                case ReportType.SecurityEmailReport:
                     {
                         break;
                     }
@@ -1881,50 +1881,50 @@ namespace Obrefen.CWW.CWWLib
                 tempError = ReportError.Unspecified;
                 switch (rw._ReportType)
                 {
-                    case ReportType.PrinterAssetReport:
-                    case ReportType.PrinterStatusReport:
-                    case ReportType.PageCountReport:
-                    case ReportType.AlertHistoryReport:
-                    case ReportType.StatusHistoryReport:
-                    case ReportType.JobReport:
-                    case ReportType.ComputerReport:
-                    case ReportType.NetworkQueueReport:
-                    case ReportType.DirectQueueReport:
-                    case ReportType.ActiveDirectoryReport:
-                    case ReportType.SecurityAuditReport:
-                    case ReportType.FirmwareUpgradeReport:
+                    case ReportType.asset:
+                    case ReportType.status:
+                    case ReportType.pageCountHist:
+                    case ReportType.alert:
+                    case ReportType.statusHist:
+                    case ReportType.jobAccounting:
+                    case ReportType.computerAsset:
+                    case ReportType.networkPrinting:
+                    case ReportType.directPrinting:
+                    case ReportType.ADDeadEntries:
+                    case ReportType.securityAudit:
+                    case ReportType.firmwareUpgrade:
                     case ReportType.SecurityReport:
-                    case ReportType.MacafeeEControlReport:
+                    case ReportType.McAfeeEnhancedSecurity:
                     case ReportType.PrinterApplicationReport:
                         // Every format looks up its file by format key in the map. The map must
                         // hold a path for every format that reportFormat asks for, and the send
                         // and export paths build it the same way.
                         tempError = rw.WriteHTML((string)fileNames[REPORT_FORMAT_HTML]);
                         break;
-                    case ReportType.UserReport:
+                    case ReportType.userSummary:
                         tempError = rw.WriteUserSummaryData((string)fileNames[REPORT_FORMAT_HTML]);
 
                         break;
-                    case ReportType.EnterpriseSummaryReport:
+                    case ReportType.enterpriseSummary:
                         tempError = rw.WriteEnterpriseSummaryHTML((string)fileNames[REPORT_FORMAT_HTML]);
                         break;
-                    case ReportType.VolumeReport:
+                    case ReportType.volumeBreakdown:
                         tempError = rw.WriteVolumeBreakdownHTML(reportColumns, (string)fileNames[REPORT_FORMAT_HTML]);
                         break;
-                    case ReportType.ChangeHistoryReport:
+                    case ReportType.changeHistory:
                         tempError = rw.WriteHtmlChangeHistoryData((string)fileNames[REPORT_FORMAT_HTML]);
                         break;
-                    case ReportType.AuditCheckReport:
+                    case ReportType.auditCheck:
                         tempError = rw.WriteHtmlConfigTask((string)fileNames[REPORT_FORMAT_HTML], (AuditCheckTaskReport)reportObj, comm, startDate, endDate, bAllRecords, bLatestRecords);
                         break;
                     case ReportType.PluginDiscoveryReport:
                         rw.Comment = "";
                         tempError = rw.WriteHtmlXdmConfiguration((string)fileNames[REPORT_FORMAT_HTML], reportObj);
                         break;
-                    case ReportType.PasswordPolicyReport:
+                    case ReportType.PasswordReport:
                         tempError = rw.WriteHtmlPasswordPolicy((string)fileNames[REPORT_FORMAT_HTML], (PasswordAuditReport)reportObj, comm, startDate, endDate, bAllRecords, bLatestRecords);
                         break;
-                    case ReportType.SecurityAuditEmailReport:
+                    case ReportType.SecurityEmailReport:
                         tempError = rw.WriteHtmlSecurityAudit((string)fileNames[REPORT_FORMAT_HTML], (SecurityEmailReport)reportObj);
                         break;
                     case ReportType.FirmwareReport:
@@ -1936,7 +1936,7 @@ namespace Obrefen.CWW.CWWLib
                     case ReportType.FirmwareUpgradeNotificationCheckReport:
                         tempError = rw.WriteHtmlUpgradeScheduleOnly((string)fileNames[REPORT_FORMAT_HTML], (FirmwareAuditNotificationCheckReport)reportObj);
                         break;
-                    case ReportType.CertificatePolicyReport:
+                    case ReportType.CertificateManagementReport:
                         tempError = rw.WriteHtmlCertificatePolicy((string)fileNames[REPORT_FORMAT_HTML], (CertificateManagementAuditReport)reportObj);
                         break;
                     default:
@@ -1950,20 +1950,20 @@ namespace Obrefen.CWW.CWWLib
             {
                 tempError = ReportError.Unspecified;
 
-                if (rw._ReportType == ReportType.VolumeReport)
+                if (rw._ReportType == ReportType.volumeBreakdown)
                 {
                     tempError = rw.WriteVolumeBreakDownCSV(reportColumns, (string)fileNames[REPORT_FORMAT_CSV]);
                     
                 }
-                else if (rw._ReportType == ReportType.AuditCheckReport)
+                else if (rw._ReportType == ReportType.auditCheck)
                 {
                     tempError = rw.WriteCSVConfigTask((string)fileNames[REPORT_FORMAT_CSV], (AuditCheckTaskReport)reportObj, comm, startDate, endDate, bAllRecords, bLatestRecords);                    
                 }
-                else if (rw._ReportType == ReportType.SecurityAuditEmailReport)
+                else if (rw._ReportType == ReportType.SecurityEmailReport)
                 {
                     tempError = rw.WriteCSVSecurityAudit((string)fileNames[REPORT_FORMAT_CSV], (SecurityEmailReport)reportObj);
                 }
-                else if (rw._ReportType == ReportType.PasswordPolicyReport)
+                else if (rw._ReportType == ReportType.PasswordReport)
                 {
                     tempError = rw.WriteCSVPasswordPolicy((string)fileNames[REPORT_FORMAT_CSV], (PasswordAuditReport)reportObj, comm, startDate, endDate, bAllRecords, bLatestRecords);                    
                 }
@@ -1979,7 +1979,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     tempError = rw.WriteCSVUpgradeScheduleOnly((string)fileNames[REPORT_FORMAT_CSV], (FirmwareAuditNotificationCheckReport)reportObj);
                 }
-                else if (rw._ReportType == ReportType.CertificatePolicyReport)
+                else if (rw._ReportType == ReportType.CertificateManagementReport)
                 {
                     tempError = rw.WriteCSVCertificatePolicy((string)fileNames[REPORT_FORMAT_CSV], (CertificateManagementAuditReport)reportObj);
                 }
@@ -1994,8 +1994,8 @@ namespace Obrefen.CWW.CWWLib
             }
 
             //(bug) CR#503007734: The job accounting report has the same name as the job report in the exported XML file
-            if ((reportFormat == REPORT_FORMAT_ALL || reportFormat == REPORT_FORMAT_XML) && rw._ReportType != ReportType.VolumeReport &&
-                rw._ReportType != ReportType.AuditCheckReport && rw._ReportType != ReportType.PasswordPolicyReport)
+            if ((reportFormat == REPORT_FORMAT_ALL || reportFormat == REPORT_FORMAT_XML) && rw._ReportType != ReportType.volumeBreakdown &&
+                rw._ReportType != ReportType.auditCheck && rw._ReportType != ReportType.PasswordReport)
             {
                 tempError = ReportError.Unspecified;
                 tempError = rw.WriteXML((string)fileNames[REPORT_FORMAT_XML]);
@@ -2150,7 +2150,7 @@ namespace Obrefen.CWW.CWWLib
         public static string getReportTypeTitle(ReportType reportType, LanguageDictionary LangObject, string LangID, bool isNewTextRequired = false)
         {
             string rtnStr = "";
-            if (ReportType.PluginReport == reportType && !isNewTextRequired)
+            if (ReportType.plugin == reportType && !isNewTextRequired)
             {
                 rtnStr = LangObject.getString(LangID, "SDE_PLUGIN_AUDIT_REPORT1");
             }
@@ -2167,71 +2167,71 @@ namespace Obrefen.CWW.CWWLib
         {
             switch (reportType)
             {
-                case ReportType.PluginReport:
+                case ReportType.plugin:
                     {
                         return LangObject.getString(LangID, "SDE_PLUGIN_AUDIT_REPORT1");
                     }
-                case ReportType.PrinterAssetReport:
+                case ReportType.asset:
                     {
                         return LangObject.getString(LangID, "SDE_PRINTER_ASSET"); // "Printer Asset Report";
                     }
-                case ReportType.PrinterStatusReport:
+                case ReportType.status:
                     {
                         return LangObject.getString(LangID, "SDE_PRINTER_STATUS"); //"Printer Status Report";
                     }
-                case ReportType.PageCountReport:
+                case ReportType.pageCountHist:
                     {
                         return  LangObject.getString(LangID, "SDE_USAGE_COUNTER_HISTORY");//"Printer Page Count Report";
                     }
-                case ReportType.AlertHistoryReport:
+                case ReportType.alert:
                     {
                         return LangObject.getString(LangID, "SDE_ALERT_HISTORY1");//"Printer Alert History Report";
                     }
-                case ReportType.StatusHistoryReport:
+                case ReportType.statusHist:
                     {
                         return LangObject.getString(LangID, "SDE_STATUS_HISTORY1");//"Printer Status History Report";
                     }
-                case ReportType.JobReport:
+                case ReportType.jobAccounting:
                     {
                         return LangObject.getString(LangID, "SDE_JOB_ACCOUNTING");//"Job Accounting Report";
                     }
-                case ReportType.EnterpriseSummaryReport:
+                case ReportType.enterpriseSummary:
                     {
                         return LangObject.getString(LangID, "SDE_ENTERPRISE_SUMMARY");//"Enterprise Summary Report";
                     }
-                case ReportType.UserReport:
+                case ReportType.userSummary:
                     {
                         return LangObject.getString(LangID, "SDE_USER_SUMMARY");//"User Summary Report";
                     }
-                case ReportType.VolumeReport:
+                case ReportType.volumeBreakdown:
                     {
                         return LangObject.getString(LangID, "SDE_VOLUME_BREAKDOWN");//"Volume Breakdown Report";
                     }
-                case ReportType.ComputerReport:
+                case ReportType.computerAsset:
                     {
                         return LangObject.getString(LangID, "SDE_COMPUTER_ASSET");//"Computer Asset Report";
                     }
-                case ReportType.DirectQueueReport:
+                case ReportType.directPrinting:
                     {
                         return LangObject.getString(LangID, "SDE_UNMANAGED_DIRECTLY_CONNECTED1");//"Unmanaged Directly Connected Printer Report"; 
                     }
-                case ReportType.NetworkQueueReport:
+                case ReportType.networkPrinting:
                     {
                         return LangObject.getString(LangID, "SDE_UNMANAGED_NETWORK_PRINTERS2");//"Unmanaged Network Printer Report";
                     }
-                case ReportType.ActiveDirectoryReport:
+                case ReportType.ADDeadEntries:
                     {
                         return LangObject.getString(LangID, "SDE_ACTIVE_DIRECTORY_DEAD1");//"Active Directory Dead Objects Report";
                     }
-                case ReportType.ChangeHistoryReport:
+                case ReportType.changeHistory:
                     {
                         return LangObject.getString(LangID, "SDE_CHANGE_HISTORY_2");//"Change History Plug-in Report";
                     }
-                 case ReportType.SecurityAuditReport:
+                 case ReportType.securityAudit:
                     {
                         return LangObject.getString(LangID, "SDE_SECURITY_AUDIT");//"Security Audit Report";
                     }
-                  case ReportType.FirmwareUpgradeReport:
+                  case ReportType.firmwareUpgrade:
                     {
                         return LangObject.getString(LangID, "SDE_FIRMWARE_UPGRADE");//"Firmware Upgrade Report";
                     }
@@ -2241,7 +2241,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         return LangObject.getString(LangID, "SDE_FIRMWARE_POLICY_REPORT");
                     }
-                  case ReportType.AuditCheckReport:
+                  case ReportType.auditCheck:
                     {
                         return LangObject.getString(LangID, "SDE_AUDIT_CHECK_REPORT");//"Audit Check Report";
                     }                                    
@@ -2249,15 +2249,15 @@ namespace Obrefen.CWW.CWWLib
                     {
                         return LangObject.getString(LangID, "SDE_FLEET_SECURITY_REPORT");//"Fleet Security Report";
                     }                    
-                   case ReportType.MacafeeEControlReport:
+                   case ReportType.McAfeeEnhancedSecurity:
                     {
                         return LangObject.getString(LangID, "SDE_TRELLIX_EMBEDDED_CONTROL2");//"McAfee EControl Report";
                     }                     
-                   case ReportType.SecurityAuditEmailReport:
+                   case ReportType.SecurityEmailReport:
                     {
                         return LangObject.getString(LangID, "SDE_AUDIT_LOG");
                     }
-                    case ReportType.ReplaceableTonerUnitReport:
+                    case ReportType.SupplyReport:
                     {
                         return LangObject.getString(LangID, "SDE_SUPPLY_STATUS_REPORT");
                     }
@@ -2265,7 +2265,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         return LangObject.getString(LangID, "SDE_APPLICATION_CONFIGURATION_AUDIT");
                     }
-                    case ReportType.PasswordPolicyReport:
+                    case ReportType.PasswordReport:
                     {
                         return LangObject.getString(LangID, "SDE_PASSWORD_AUDIT_REPORT");
                     }
@@ -2273,7 +2273,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         return LangObject.getString(LangID, "SDE_WORKPLACE_APP_DISTRIBUTION1");
                     }
-                  case ReportType.CertificatePolicyReport:
+                  case ReportType.CertificateManagementReport:
                     {
                         return LangObject.getString(LangID, "SDE_CERTIFICATE_POLICY_REPORT");
                     }
@@ -2334,71 +2334,71 @@ namespace Obrefen.CWW.CWWLib
 
             switch ((ReportType)reportID)
             {
-                case ReportType.PrinterAssetReport:
+                case ReportType.asset:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_ALL_PRINTERS");
                     }
-                case ReportType.PrinterStatusReport:
+                case ReportType.status:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_ALL_PRINTERS1");
                     }
-                case ReportType.PageCountReport:
+                case ReportType.pageCountHist:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_PAGE_COUNT");
                     }
-                case ReportType.AlertHistoryReport:
+                case ReportType.alert:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_STATUS_DETAILED");
                     }
-                case ReportType.StatusHistoryReport:
+                case ReportType.statusHist:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_STATUS_HISTORIES");
                     }
-                case ReportType.JobReport:
+                case ReportType.jobAccounting:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_JOB_TRACKING");
                     }
-                case ReportType.EnterpriseSummaryReport:
+                case ReportType.enterpriseSummary:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_SUMMARIZES_USAGE");
                     }
-                case ReportType.UserReport:
+                case ReportType.userSummary:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_JOB_TRACKING1");
                     }
-                case ReportType.VolumeReport:
+                case ReportType.volumeBreakdown:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_PRINT_ACCOUNT");
                     }
-                case ReportType.ComputerReport:
+                case ReportType.computerAsset:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_COMPUTERS_ROW");
                     }
-                case ReportType.DirectQueueReport:
+                case ReportType.directPrinting:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_BY_COMPUTER");
                     }
-                case ReportType.NetworkQueueReport:
+                case ReportType.networkPrinting:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_BY_COMPUTER1");
                     }
-                case ReportType.ActiveDirectoryReport:
+                case ReportType.ADDeadEntries:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_ACTIVE_DIRECTORY");
                     }
-                case ReportType.SecurityAuditReport:
+                case ReportType.securityAudit:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_AUDITING_COMMON");
                     }
-                case ReportType.FirmwareUpgradeReport:
+                case ReportType.firmwareUpgrade:
                     {
                         return LangObject.getString(LangID, "SDE_REPORT_AUDITING_PRINTER");
                     }
-                case ReportType.MacafeeEControlReport:
+                case ReportType.McAfeeEnhancedSecurity:
                     {
                         return LangObject.getString(LangID, "SDE_TRELLIX_EMBEDDED_CONTROL2");
                     }
-                case ReportType.ReplaceableTonerUnitReport:
+                case ReportType.SupplyReport:
                     {
                         return LangObject.getString(LangID, "SDE_SUPPLY_STATUS_REPORT");
                     }
@@ -2406,7 +2406,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         return LangObject.getString(LangID, "SDE_WORKPLACE_APPS_AVAILABILITY");
                     }
-                case ReportType.PluginReport:
+                case ReportType.plugin:
                     {
                         return LangObject.getString(LangID, "SDE_PLUGIN_AUDIT_REPORT1");
                     }
@@ -2653,8 +2653,8 @@ namespace Obrefen.CWW.CWWLib
                     formatToFileMap.Add(REPORT_FORMAT_CSV, fileName);
                 }
                 //(bug) CR#503007734: The job accounting report has the same name as the job report in the exported XML file 
-                if ((format == REPORT_FORMAT_ALL || format == REPORT_FORMAT_XML) && reportType != ReportType.VolumeReport &&
-                    reportType != ReportType.AuditCheckReport && reportType != ReportType.PasswordPolicyReport)
+                if ((format == REPORT_FORMAT_ALL || format == REPORT_FORMAT_XML) && reportType != ReportType.volumeBreakdown &&
+                    reportType != ReportType.auditCheck && reportType != ReportType.PasswordReport)
                 {
                     fileName = string.Format("{0}\\{1}.xml", dataPath, fileNameSafe);
                     formatToFileMap.Add(REPORT_FORMAT_XML, fileName);
@@ -2690,7 +2690,7 @@ namespace Obrefen.CWW.CWWLib
                 // Single-task and single-policy reports, security audit mails and firmware policy
                 // reports go through the audit-details mail. The result of that call is not
                 // assigned, so these paths return OK once the report has been written.
-                if (reportType == ReportType.AuditCheckReport)
+                if (reportType == ReportType.auditCheck)
                 {
                     AuditCheckTaskReport tmpAuditCheckTaskReport = (AuditCheckTaskReport)reportObj;
                     if (tmpAuditCheckTaskReport.IsSingleTask)
@@ -2702,7 +2702,7 @@ namespace Obrefen.CWW.CWWLib
                         sreRes = emailReports(reportObj, attachments, attachmentFileNames, recipients, sendURLs);
                     }
                 }
-                else if (reportType == ReportType.PasswordPolicyReport)
+                else if (reportType == ReportType.PasswordReport)
                 {
                     PasswordAuditReport tmpPasswordAuditReport = (PasswordAuditReport)reportObj;
                     if (tmpPasswordAuditReport.IsSinglePolicy)
@@ -2714,7 +2714,7 @@ namespace Obrefen.CWW.CWWLib
                         sreRes = emailReports(reportObj, attachments, attachmentFileNames, recipients, sendURLs);
                     }
                 }
-                else if (reportType == ReportType.SecurityAuditEmailReport)
+                else if (reportType == ReportType.SecurityEmailReport)
                 {
                     emailAuditDetails(reportObj, attachments, attachmentFileNames, recipients, sendURLs);
                 }
@@ -2724,7 +2724,7 @@ namespace Obrefen.CWW.CWWLib
                 {                    
                     emailAuditDetails(reportObj, attachments, attachmentFileNames, recipients, sendURLs);
                 }
-                else if (reportType == ReportType.CertificatePolicyReport)
+                else if (reportType == ReportType.CertificateManagementReport)
                 {
                     CertificateManagementAuditReport tmpCertManagementAuditReport = (CertificateManagementAuditReport)reportObj;
                     if (tmpCertManagementAuditReport.IsSinglePolicy)
@@ -2817,8 +2817,8 @@ namespace Obrefen.CWW.CWWLib
                     formatToFileMap.Add(REPORT_FORMAT_CSV, fileName);
                 }
                 //(bug) CR#503007734: The job accounting report has the same name as the job report in the exported XML file 
-                if ((format == REPORT_FORMAT_ALL || format == REPORT_FORMAT_XML) && reportType != ReportType.VolumeReport &&
-                    reportType != ReportType.AuditCheckReport && reportType != ReportType.PasswordPolicyReport)
+                if ((format == REPORT_FORMAT_ALL || format == REPORT_FORMAT_XML) && reportType != ReportType.volumeBreakdown &&
+                    reportType != ReportType.auditCheck && reportType != ReportType.PasswordReport)
                 {
                     fileName = string.Format("{0}\\{1}.xml", dataPath, fileNameSafe);
                     formatToFileMap.Add(REPORT_FORMAT_XML, fileName);

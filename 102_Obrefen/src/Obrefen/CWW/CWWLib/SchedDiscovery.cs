@@ -3,6 +3,7 @@ using System.DirectoryServices;
 using System.EnterpriseServices;
 
 using Obrefen.CWW.Discovery;
+using Obrefen.CWW.XrxDiscoveryConst;
 
 namespace Obrefen.CWW.CWWLib
 {

@@ -421,7 +421,7 @@ namespace Obrefen.CWW.CWWLib
 				// An unreachable device has its IP address cleared and no history written.
 				if(info.Status == CTalriraDevStatus.Unreachable)
 				{
-					baseDevice.clearIPAddress(devID);
+					baseDevice.clearIPAddress(devID, null);
 					continue;
 				}
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using Obrefen.CWW.CWWLib.Entities;
+using Unity;
 
 namespace Obrefen.CWW.CWWLib
 {

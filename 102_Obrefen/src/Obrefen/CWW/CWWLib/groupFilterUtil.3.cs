@@ -383,7 +383,7 @@ namespace Obrefen.CWW.CWWLib
 
                 // The negated forms are offered only when Base.CWWPro is set, so without it the
                 // AND/OR list holds only values 0 and 1.
-                if (Base.CWWPro)
+                if (base.CWWPro)
                 {
                     dr = tbl.NewRow();
                     dr["DisplayIdentifier"] = "SDE_AND_NOT";

@@ -32,6 +32,11 @@ namespace Obrefen.CWW.Discovery
             throw new NotImplementedException();
         }
 
+        public bool AddDeviceSyncViaSnmpV1V2(string p0, string p1, string p2, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6)
+        {
+            throw new NotImplementedException();
+        }
+
         public void AddDeviceViaIPP(Obrefen.CWW.Discovery.IXrxAddress p0, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p1, out Obrefen.CWW.Discovery.E_AddDeviceStatus p2)
         {
             throw new NotImplementedException();
@@ -82,7 +87,12 @@ namespace Obrefen.CWW.Discovery
             throw new NotImplementedException();
         }
 
-        public void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0, string p1, bool p2)
+        public void DiscoverNow(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0, string p1, bool p2 = false)
         {
             throw new NotImplementedException();
         }
@@ -162,7 +172,7 @@ namespace Obrefen.CWW.Discovery
             throw new NotImplementedException();
         }
 
-        public object GetExclusionListObject()
+        public Obrefen.CWW.Discovery.DiscoveryExclusionList GetExclusionListObject()
         {
             throw new NotImplementedException();
         }
@@ -243,6 +253,11 @@ namespace Obrefen.CWW.Discovery
         }
 
         public Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.DiscoveryStatistics> GetStatistics(int p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.DiscoveryStatistics> GetStatistics(string p0)
         {
             throw new NotImplementedException();
         }

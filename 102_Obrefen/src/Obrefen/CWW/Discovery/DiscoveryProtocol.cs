@@ -1,38 +1,28 @@
 // DiscoveryProtocol: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
-using System;
-using System.Collections.Generic;
-
 namespace Obrefen.CWW.Discovery
 {
     public class DiscoveryProtocol
     {
-        public object IDRGENERATED { get; set; }
-
-        public object IPX_ADDRESSES { get; set; }
-
-        public object IPX_SERVERS { get; set; }
-
-        public object IP_ARP_CACHE { get; set; }
-
-        public object IP_BROADCAST_WITHOUT_SNMP { get; set; }
-
-        public object IP_DOMAIN_SCAN { get; set; }
-
-        public object IP_SWEEP { get; set; }
-
-        public object IP_SWEEP_EASY_DISCOVERY { get; set; }
-
-        public object IP_SWEEP_WITHOUT_SNMP { get; set; }
-
-        public object JOB_ACCOUNTING { get; set; }
-
-        public object MANUALLY { get; set; }
-
-        public object QUEUE_ENUMERATION { get; set; }
-
-        public object UNKNOWN { get; set; }
-
-        public static object eDiscoveryMethod { get; set; }
+        /// <summary>
+        /// How a device was found; the number is the stored discovery-method code (groupFilterUtil lists them in this order
+        /// for the device filter).
+        /// </summary>
+        public enum eDiscoveryMethod
+        {
+            UNKNOWN = 0,
+            IP_BROADCAST_WITHOUT_SNMP,
+            IP_SWEEP_WITHOUT_SNMP,
+            IP_SWEEP,
+            IPX_SERVERS,
+            IPX_ADDRESSES,
+            IP_ARP_CACHE,
+            IDRGENERATED,
+            IP_SWEEP_EASY_DISCOVERY,
+            IP_DOMAIN_SCAN,
+            JOB_ACCOUNTING,
+            MANUALLY,
+            QUEUE_ENUMERATION
+        }
     }
 }

@@ -11,6 +11,7 @@ namespace Obrefen.CWW.Discovery
         void AddComputerAsync(bool p0, string p1, string p2, string p3, object p4);
         void AddDeviceSnmpV3(Obrefen.CWW.Discovery.IXrxAddress p0, object p1, string p2, string p3, string p4, string p5, bool p6, string p7, string p8, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p9, out Obrefen.CWW.Discovery.E_AddDeviceStatus p10);
         bool AddDeviceSyncViaSnmpV1V2(Obrefen.CWW.Discovery.IXrxAddress p0, string p1, string p2, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6);
+        bool AddDeviceSyncViaSnmpV1V2(string p0, string p1, string p2, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6);
         void AddDeviceViaIPP(Obrefen.CWW.Discovery.IXrxAddress p0, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p1, out Obrefen.CWW.Discovery.E_AddDeviceStatus p2);
         void AddDevices(System.Collections.ArrayList p0, System.Collections.ArrayList p1, object p2, bool p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4);
         void ChangeMethodComment(int p0, string p1);
@@ -21,7 +22,8 @@ namespace Obrefen.CWW.Discovery
         void DeleteDevice(string p0, string p1, bool p2, out Obrefen.CWW.Discovery.DEVICESTATUS p3, out Obrefen.CWW.Discovery.E_TRISTATE p4);
         void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0);
         void DiscoverNow(string p0, string p1);
-        void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0, string p1, bool p2);
+        void DiscoverNow(string p0);
+        void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0, string p1, bool p2 = false);
         void FindSNMPv3SettingsByIPAddress(string p0, out bool p1, out string p2, out string p3, out string p4, out string p5, out string p6, out string p7, out bool p8);
         void FindSNMPv3SettingsByIpxAddress(string p0, string p1, out bool p2, out string p3, out string p4, out string p5, out string p6, out string p7, out string p8, out bool p9);
         bool FindSNMPv3SettingsByMacAddress(string p0, out bool p1, out string p2, out string p3, out string p4, out string p5, out string p6, out string p7, out bool p8);
@@ -37,7 +39,7 @@ namespace Obrefen.CWW.Discovery
         int GetDefaultSimpleMethodPk();
         bool GetDetailedComputerProperties(int p0);
         int GetDiscoveryPort();
-        object GetExclusionListObject();
+        Obrefen.CWW.Discovery.DiscoveryExclusionList GetExclusionListObject();
         Obrefen.Net.Address.IAddressList GetExclusionsAddressList();
         int GetHopCount(int p0);
         void GetIPXAddressProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2);
@@ -54,6 +56,7 @@ namespace Obrefen.CWW.Discovery
         bool GetPrinterDiscoveryProtocol(string p0, string p1, string p2, string p3, out Obrefen.Net.Address.E_DiscoveryProtocol p4);
         bool GetSnmpDependency(int p0);
         Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.DiscoveryStatistics> GetStatistics(int p0);
+        Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.DiscoveryStatistics> GetStatistics(string p0);
         void GetSubnetProperties(out System.Collections.ArrayList p0);
         Obrefen.Net.Address.IAddressList GetSweepAddressList(int p0);
         bool GetSystemDefaultObrefenPrintersOnly();

@@ -9,9 +9,9 @@ namespace Obrefen.CWW.Discovery
     {
         public Obrefen.CWW.Discovery.ePaperLevel PaperLevel { get; set; }
 
-        public object PaperTypeLoaded { get; set; }
+        public Obrefen.CWW.Discovery.ePaperTypes PaperTypeLoaded { get; set; }
 
-        public object customPaperLoaded { get; set; }
+        public float[] customPaperLoaded { get; set; }
 
         public int originalPaperSize { get; set; }
 

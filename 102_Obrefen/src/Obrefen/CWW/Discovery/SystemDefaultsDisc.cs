@@ -7,9 +7,9 @@ namespace Obrefen.CWW.Discovery
 {
     public class SystemDefaultsDisc
     {
-        public static object GetInstance { get; set; }
+        public static SystemDefaultsDisc GetInstance { get; } = new SystemDefaultsDisc();
 
-        public int? ReadInt(string p0, int p1)
+        public int ReadInt(string p0, int p1)
         {
             throw new NotImplementedException();
         }

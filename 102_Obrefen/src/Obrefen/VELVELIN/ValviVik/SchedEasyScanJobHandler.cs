@@ -5,6 +5,7 @@ using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib.EIP.Email;
+using Unity;
 
 namespace Obrefen.CWW.CWWLib
 {

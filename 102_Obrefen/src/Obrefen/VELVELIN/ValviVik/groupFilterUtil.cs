@@ -2,7 +2,7 @@ using System;
 using System.Data;
 
 
-namespace Obrefen.VELVELIN.ValviVik
+namespace Obrefen.CWW.CWWLib
 {
 	public partial class groupFilterUtil : Base
 	{

@@ -1,6 +1,7 @@
 using Obrefen.CWW.CWWLib.Entities;
 using System;
 using System.Text;
+using Unity;
 
 namespace Obrefen.CWW.CWWLib.AutoUpgrade
 {

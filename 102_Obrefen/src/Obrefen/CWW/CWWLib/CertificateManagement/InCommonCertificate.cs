@@ -191,7 +191,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                     // before each UpdateProgress call.
                     if (db.GetTaskStatus(deploymentTaskID) != (int)DeploymentTaskStatus.Stopped)
                     {
-                        db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.Failed_NoCAServerConfigured, DateTime.Now);
+                        db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.CertServerNotConfigured, DateTime.Now);
                     }
                 }
                 else if (printerStatus.All(q => q.Key == (int)CertificateDeploymentStatus.CertServerNotResponding))
@@ -199,7 +199,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
 
                     if (db.GetTaskStatus(deploymentTaskID) != (int)DeploymentTaskStatus.Stopped)
                     {
-                        db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.Failed_CannotConnectToCAServer, DateTime.Now);
+                        db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.CertServerNotResponding, DateTime.Now);
                     }
                 }
                 else
@@ -207,7 +207,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
 
                     if (db.GetTaskStatus(deploymentTaskID) != (int)DeploymentTaskStatus.Stopped)
                     {
-                        db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.Failed_NoPrintersReceiveCertificates, DateTime.Now);
+                        db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.CompletedError, DateTime.Now);
                     }
 
                 }

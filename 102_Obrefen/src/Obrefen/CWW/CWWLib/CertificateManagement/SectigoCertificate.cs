@@ -220,14 +220,14 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                 {
                     if (db.GetTaskStatus(deploymentTaskID) != Convert.ToInt32(DeploymentTaskStatus.Stopped))
                     {
-                        db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.ServerNotConfigured, DateTime.Now);
+                        db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.CertServerNotConfigured, DateTime.Now);
                     }
                 }
                 else if (printerStatus.All(q => q.Key == Convert.ToInt32(CertificateDeploymentStatus.CertServerNotResponding)))
                 {
                     if (db.GetTaskStatus(deploymentTaskID) != Convert.ToInt32(DeploymentTaskStatus.Stopped))
                     {
-                        db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.ServerNotResponding, DateTime.Now);
+                        db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.CertServerNotResponding, DateTime.Now);
                     }
                 }
                 else

@@ -146,7 +146,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                             Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem commSystem = new Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem();
                             Obrefen.CWW.Discovery.ConfigSet.SecurityService securitySvc = new Obrefen.CWW.Discovery.ConfigSet.SecurityService(Convert.ToString(signRequest.IPAddress), commSystem);
                             // Generic on/off for EIP (V2 JRE96+) based device certificate provisioning
-                            SecurityAdminAccess.AdminAccessUpdateDevice(new Obrefen.CWW.CWWLib.ConfigurationSet.Security.AdminAccess(Guid.Parse(signRequest.cdt_adminaccessid), commSystem), ref securitySvc, true, false, true);
+                            SecurityManager.AdminAccessUpdateDevice(new Obrefen.CWW.CWWLib.ConfigurationSet.Security.AdminAccess(Guid.Parse(signRequest.cdt_adminaccessid), commSystem), ref securitySvc, true, false, true);
                         }
 
                         // if the InstallCertIn is "DevicecertificateExpireIn", then process the device which will expire in given number of days

@@ -8,7 +8,6 @@ using System.Text;
 using Obrefen.Net.Utilities;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.ConfigSet.ProtocolTests;
 using Web = Obrefen.CWW.Discovery.ConfigSet.ScanServices;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet

@@ -103,8 +103,8 @@ namespace Obrefen.CWW.CWWLib.EIP
             // The account codeword is stored encrypted. An empty or missing value becomes an empty
             // SecureString, so the property is never null after construction.
             var pass = _XssConfigDB.GetByID(XSS_3RD_PARTY_CODEWORD);
-            if (string.IsNullOrEmpty(pass)) _ThirdPartyPassword = DM.SecurityProvider.SecurityCommon.ConvertToSecureString(string.Empty);
-            else _ThirdPartyPassword = DM.SecurityProvider.SecurityCommon.ConvertToSecureString(Crypt.decryptString(pass));
+            if (string.IsNullOrEmpty(pass)) _ThirdPartyPassword = MimeZo.SecurityProvider.SecurityCommon.ConvertToSecureString(string.Empty);
+            else _ThirdPartyPassword = MimeZo.SecurityProvider.SecurityCommon.ConvertToSecureString(Crypt.decryptString(pass));
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Obrefen.CWW.CWWLib.EIP
             _XssConfigDB.Update(XSS_3RD_PARTY_EMAIL_ACKNOWLEDGMENT, _Allow3rdPartyEmailAcknowledgment.ToString());
             // The codeword is always re-encrypted and written, even when unchanged. A null
             // SecureString assigned through the property reaches ConvertToUnsecureString here.
-            _XssConfigDB.Update(XSS_3RD_PARTY_CODEWORD, Crypt.encryptString(DM.SecurityProvider.SecurityCommon.ConvertToUnsecureString(_ThirdPartyPassword)));
+            _XssConfigDB.Update(XSS_3RD_PARTY_CODEWORD, Crypt.encryptString(MimeZo.SecurityProvider.SecurityCommon.ConvertToUnsecureString(_ThirdPartyPassword)));
         }
 
 

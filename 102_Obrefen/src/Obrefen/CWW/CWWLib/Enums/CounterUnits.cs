@@ -11,6 +11,6 @@ namespace Obrefen.CWW.CWWLib
 		Images = 26,
 		Impressions = 27,
 		Sheets = 28,
-		DuplexSheets = 73
+		DuplexSheets = 75
 	}
 }

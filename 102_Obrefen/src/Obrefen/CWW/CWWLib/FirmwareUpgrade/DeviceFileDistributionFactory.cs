@@ -22,7 +22,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
         /// <returns>A RemoteServicesDeviceCollection</returns>
         public static RemoteServicesDeviceCollection getRemoteServicesDeviceCollection(int taskId)
         {
-            Obrefen.CWW.CWWLib.Task task = new Obrefen.CWW.CWWLib.Task(taskId, false);
+            Obrefen.CWW.CWWLib.FirmwareUpgrade.Task task = new Obrefen.CWW.CWWLib.FirmwareUpgrade.Task(taskId, false);
             RemoteServicesDeviceCollection retVal = new RemoteServicesDeviceCollection();
             List<Int32> printerIdList = null;
             // Under the EngFleet5 platform family, policy-based selection is skipped and the
@@ -32,7 +32,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                 // A task without a policy falls back to the printer ids stored for the task.
                 if (task.PolicyId != null)
                 {
-                    Obrefen.CWW.CWWLib.FirmwareUpgrade.FirmwarePolicy fp =
+                    Obrefen.CWW.CWWLib.FirmwarePolicy fp =
                         task.m_pufpDb.GetFirmwarePolicyById((int)task.PolicyId);
                     if (fp.BindPolicyWithGroups)
                     {
@@ -41,12 +41,12 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                         // type yields no devices.
                         if (fp.PolicyType == 2)
                         {
-                            CWWLib.FirmwareUpgrade.PrinterUpgradeAuditCheckDB printerUpgradeAuditCheckDB = new CWWLib.FirmwareUpgrade.PrinterUpgradeAuditCheckDB(task.Dsn);
+                            CWWLib.PrinterUpgradeAuditCheckDB printerUpgradeAuditCheckDB = new CWWLib.PrinterUpgradeAuditCheckDB(task.Dsn);
                             printerIdList = printerUpgradeAuditCheckDB.GetNonCompliantPrinters((int)task.PolicyId);
                         }
                         else if (fp.PolicyType == 1)
                         {
-                            CWWLib.FirmwareUpgrade.PrinterUpgradePolicyGroupsDB policyGroupsDB = new CWWLib.FirmwareUpgrade.PrinterUpgradePolicyGroupsDB(task.Dsn);
+                            CWWLib.PrinterUpgradePolicyGroupsDB policyGroupsDB = new CWWLib.PrinterUpgradePolicyGroupsDB(task.Dsn);
                             List<Int32> groupids = policyGroupsDB.GetByPolicyId((int)task.PolicyId);
                             printerIdList = SchedDeviceFileDistribution.GetPrinterIdList(fp.ModelSelectString, groupids, task.Dsn);
                         }
@@ -110,7 +110,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                 // pair.
                 Obrefen.CWW.CWWLib.FirmwareUpgrade.RemoteServicesDevice rsd = new CWWLib.FirmwareUpgrade.RemoteServicesDevice(Obrefen.CWW.CWWLib.FirmwareUpgrade.DeviceFileDistributionDataAccess.getPrinterUpgradeStatusId(printerId, taskId), printerId);
                 // A separate Task is loaded for each device, even when devices share a task.
-                rsd.Parent = new Obrefen.CWW.CWWLib.Task(taskId, false);
+                rsd.Parent = new Obrefen.CWW.CWWLib.FirmwareUpgrade.Task(taskId, false);
                 retVal.Add(rsd);
             }
 

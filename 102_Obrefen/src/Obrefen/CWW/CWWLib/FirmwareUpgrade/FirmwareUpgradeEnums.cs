@@ -260,5 +260,18 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 			Success                     = 1,
 			AuthenticationError         = 2
 		}
+
+        /// <summary>
+        /// The policy status a firmware monitor run writes (SetPolicyStatus takes the number), in
+        /// FirmwarePolicyStatus's numbering: running while it polls, then on hold, released for
+        /// upgrade, or back to monitoring.
+        /// </summary>
+        public static class FirmwarePolicyComplianceStatus
+        {
+            public const int MONITOR_STARTED                = (int)FirmwarePolicyStatus.Running;
+            public const int MONITORED                      = (int)FirmwarePolicyStatus.Monitoring;
+            public const int MONITORING_UPGRADE_HOLD        = (int)FirmwarePolicyStatus.Hold;
+            public const int MONITORING_UPGRADE_IN_PROGRESS = (int)FirmwarePolicyStatus.Released;
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                 // shows as Sending before the upload starts.
                 string ftuResult = string.Empty;
                 LogSource logSource = LogSource.VERBOSE_LOGGING;
-                OperationStatus = PrinterUpgradeStatus.Sending;
+                OperationStatus = FirmwareUpgradeEnums.PrinterUpgradeStatus.Sending;
                 SendStatus = PrinterUpgradeSendStatus.Sending;
                 string filePath = Path.GetDirectoryName(Parent.PathAndFileName);
                 FtpUpload thisFtpUpload = new FtpUpload
@@ -46,27 +46,27 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                     if (ftuResult.Contains("transfer complete"))
                     {
                         SendStatus = PrinterUpgradeSendStatus.Completed;
-                        OperationStatus = PrinterUpgradeStatus.Verifying;
+                        OperationStatus = FirmwareUpgradeEnums.PrinterUpgradeStatus.Verifying;
                     }
                     else if (ftuResult.Contains("login incorrect"))
                     {
                         SendStatus = PrinterUpgradeSendStatus.LoginFailed;
-                        OperationStatus = PrinterUpgradeStatus.Failed;
+                        OperationStatus = FirmwareUpgradeEnums.PrinterUpgradeStatus.Failed;
                     }
                     else if (ftuResult.Contains("failed to establish connection"))
                     {
                         SendStatus = PrinterUpgradeSendStatus.CommunicationsError;
-                        OperationStatus = PrinterUpgradeStatus.Failed;
+                        OperationStatus = FirmwareUpgradeEnums.PrinterUpgradeStatus.Failed;
                     }
                     else if (ftuResult.Contains("not connected."))
                     {
                         SendStatus = PrinterUpgradeSendStatus.CommunicationsError;
-                        OperationStatus = PrinterUpgradeStatus.Failed;
+                        OperationStatus = FirmwareUpgradeEnums.PrinterUpgradeStatus.Failed;
                     }
                     else
                     {
                         SendStatus = PrinterUpgradeSendStatus.GeneralError;
-                        OperationStatus = PrinterUpgradeStatus.Failed;
+                        OperationStatus = FirmwareUpgradeEnums.PrinterUpgradeStatus.Failed;
                     }
                     thisFtpUpload.WriteIntoEventviewer(SendStatus.ToString(), OperationStatus.ToString());
                     VerboseLogger.logVerboseInfo($"FtpPrinterUpgrade -> upgrade >  Completed Upload File through FTP for the Device - {IPAddress} with Status - {ftuResult} ", logSource);

@@ -38,7 +38,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
         {
             // A placeholder Task is created only when the platform family is not the default
             // value; otherwise Parent stays null until set, and PollCountMaximum would fail on it.
-            if (ApplicationEntitlement.getInstance().PlatformFamily != default(Enums.PlatformFamilyCode))
+            if (ApplicationEntitlement.getInstance().PlatformFamily != default(FamilyType))
             {
                 m_parentTask = new Task(); // pretend parent
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using MimeZo.Services.API.Client;
+using Constants = MimeZo.Services.API.Client.Constants;
 
 using Obrefen.CWW.Discovery;
 

@@ -6,6 +6,7 @@ using System.Linq;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using MimeZo.Services.API.Client;
+using Constants = MimeZo.Services.API.Client.Constants;
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {
     /// <summary>
@@ -858,7 +859,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                     // has been handled. This applies to non-Pending printers too.
                     if (!RemoteCommandID.Equals(Guid.Empty))
                     {
-                        Obrefen.CaldaNex.Process.CommandInterpreterDB.SetStatusForDevice(RemoteCommandID.ToString(), upgrade.PrinterId, (int)ConvertStatus(upgrade.SendStatus));
+                        CaldaNex.Process.CommandInterpreterDB.SetStatusForDevice(RemoteCommandID.ToString(), upgrade.PrinterId, (int)ConvertStatus(upgrade.SendStatus));
                         VerboseLogger.logVerboseInfo($"Task -> start - Completed  SetStatusForDevice with Printer ID - {upgrade.PrinterId} & RemoteCommand ID - {RemoteCommandID.ToString()} & Send Status - {upgrade.SendStatus}" , Constants.LogSource.FIRMWARE_UPGRADE_SEND);
                     }
                 }
@@ -890,13 +891,13 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                             percentDone++;
                             // SetStatusForDevice is called on every pass for each finished
                             // printer, including when RemoteCommandID is Guid.Empty.
-                            Obrefen.CaldaNex.Process.CommandInterpreterDB.SetStatusForDevice(RemoteCommandID.ToString(), upgrade.PrinterId, (int)ConvertStatus(upgrade.SendStatus));
+                            CaldaNex.Process.CommandInterpreterDB.SetStatusForDevice(RemoteCommandID.ToString(), upgrade.PrinterId, (int)ConvertStatus(upgrade.SendStatus));
                             VerboseLogger.logVerboseInfo($"Task -> start - Completed  SetStatusForDevice with Printer ID - {upgrade.PrinterId} , RemoteCommand ID - {RemoteCommandID.ToString()} , Send Status - {upgrade.SendStatus} , Operation Status - {upgrade.OperationStatus} & isStopped - {isStopped()} " , Constants.LogSource.FIRMWARE_UPGRADE_SEND);
                         }
                         if (!outputVerifyMessage && upgrade.OperationStatus == FirmwareUpgradeEnums.PrinterUpgradeStatus.Verifying)
                         {
                             outputVerifyMessage = true;
-                            Obrefen.CaldaNex.Process.CommandInterpreterDB.SetStatusForDevice(RemoteCommandID.ToString(), upgrade.PrinterId, (int)ConvertStatus(upgrade.SendStatus));
+                            CaldaNex.Process.CommandInterpreterDB.SetStatusForDevice(RemoteCommandID.ToString(), upgrade.PrinterId, (int)ConvertStatus(upgrade.SendStatus));
                             VerboseLogger.logVerboseInfo($"Task -> start - Completed  SetStatusForDevice with Printer ID - {upgrade.PrinterId} , RemoteCommand ID - {RemoteCommandID.ToString()} , Send Status - {upgrade.SendStatus} , Operation Status - {upgrade.OperationStatus} " , Constants.LogSource.FIRMWARE_UPGRADE_SEND);
                         }
                     }
@@ -919,7 +920,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                     Status = FirmwareUpgradeEnums.TaskStatus.Error;
 
                     if (!RemoteCommandID.Equals(Guid.Empty))
-                        Obrefen.CaldaNex.Process.CommandInterpreterDB.UpdateCommandStatus(RemoteCommandID.ToString(), Obrefen.GALDELOR.RemoteDeviceManagement.CommandStatusDesc.Rejected);
+                        CaldaNex.Process.CommandInterpreterDB.UpdateCommandStatus(RemoteCommandID.ToString(), Obrefen.GALDELOR.RemoteDeviceManagement.CommandStatusDesc.Rejected);
 
                     // Automatic retries are scheduled only when neither restart option is set.
                     // ScheduleRetryUpgrades increments Retries first, so the check below sees the
@@ -940,7 +941,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 
                 if (!RemoteCommandID.Equals(Guid.Empty))
                 {
-                    Obrefen.CaldaNex.Process.CommandHandlerUpgradeDevice.ReportCommandStatusToXsm(RemoteCommandID);
+                    CaldaNex.Process.CommandHandlerUpgradeDevice.ReportCommandStatusToXsm(RemoteCommandID);
                     VerboseLogger.logVerboseInfo($"Task -> start - Completed  ReportCommandStatusToXsm for Remote CommandID - {RemoteCommandID} " , Constants.LogSource.FIRMWARE_UPGRADE_SEND);
                     // For a remote command, the upgrade file is deleted once the command has been
                     // reported. The path must validate against the platform's allowed directory,
@@ -984,19 +985,19 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
         {
             switch (status)
             {
-                case Obrefen.TCC.Data.FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SocketConnectionError:
-                case Obrefen.TCC.Data.FirmwareUpgradeEnums.PrinterUpgradeSendStatus.CommunicationsError:
+                case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SocketConnectionError:
+                case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.CommunicationsError:
                     return Obrefen.GALDELOR.RemoteDeviceManagement.CommandStatusDesc.ServiceCommunicationEstablishedButServiceNotResponding;
-                case Obrefen.TCC.Data.FirmwareUpgradeEnums.PrinterUpgradeSendStatus.FileIOError:
+                case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.FileIOError:
                     return Obrefen.GALDELOR.RemoteDeviceManagement.CommandStatusDesc.FileDoesNotExist;
-                case Obrefen.TCC.Data.FirmwareUpgradeEnums.PrinterUpgradeSendStatus.GeneralError:
+                case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.GeneralError:
                     return Obrefen.GALDELOR.RemoteDeviceManagement.CommandStatusDesc.InternalCWWSystemError;
-                case Obrefen.TCC.Data.FirmwareUpgradeEnums.PrinterUpgradeSendStatus.LoginFailed:
+                case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.LoginFailed:
                     return Obrefen.GALDELOR.RemoteDeviceManagement.CommandStatusDesc.LoginFailed;
-                case Obrefen.TCC.Data.FirmwareUpgradeEnums.PrinterUpgradeSendStatus.Pending:
-                case Obrefen.TCC.Data.FirmwareUpgradeEnums.PrinterUpgradeSendStatus.Sending:
+                case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.Pending:
+                case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.Sending:
                     return Obrefen.GALDELOR.RemoteDeviceManagement.CommandStatusDesc.StillInProgress;
-                case Obrefen.TCC.Data.FirmwareUpgradeEnums.PrinterUpgradeSendStatus.Refused:
+                case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.Refused:
                     return Obrefen.GALDELOR.RemoteDeviceManagement.CommandStatusDesc.NonAuthoritativeDevice;
                 default:
                     break;

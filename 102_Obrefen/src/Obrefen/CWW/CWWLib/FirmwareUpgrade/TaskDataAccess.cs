@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.ServiceProcess;
+using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {/// <summary>

@@ -1,6 +1,7 @@
 using System;
 using Obrefen.CWW.CWWLib.FeatureInstallation;
 using MimeZo.Services.API.Client;
+using Constants = MimeZo.Services.API.Client.Constants;
 
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {

@@ -124,7 +124,7 @@ namespace Obrefen.CWW.CWWLib.Logging
             // A null message still writes the email entry, just without an email detail row.
             if (emailMessage != null)
             {
-                LogEntryDetailEmail detail = new LogEntryDetailEmail();
+                Entities.LogEntryDetailEmail detail = new Entities.LogEntryDetailEmail();
                 // Several attachments, and below several addresses, are joined into one string
                 // separated by ", ".
                 detail.AttachmentNames = Data.Conversion.Collections.ToStringOf<Attachment>(emailMessage.Attachments, ", ", new Data.Conversion.Lists.MemberToStringOf<Attachment>(Data.Conversion.Mail.AttachmentToStringForAddress));
@@ -146,7 +146,7 @@ namespace Obrefen.CWW.CWWLib.Logging
 
             // Email entries do not pass through LogAChange, so its exception handling does not
             // cover them, and an exception from this write reaches the caller.
-            Logger.Write(emailLogEntry);
+            Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(emailLogEntry);
         }
 
         #region Printer Group Specific Activity Logging
@@ -740,7 +740,7 @@ namespace Obrefen.CWW.CWWLib.Logging
             // same listeners.
             customLogEntry.Categories.Add("Activity");
             customLogEntry.LogEntry = logEntry.Entity;
-            customLogEntry.EmailDetails = new List<LogEntryDetailEmail>();
+            customLogEntry.EmailDetails = new List<Entities.LogEntryDetailEmail>();
 
             return customLogEntry;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Obrefen.CWW.CWWLib.Logging;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.Net.Address;

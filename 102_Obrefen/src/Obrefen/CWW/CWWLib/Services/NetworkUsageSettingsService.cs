@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW.CWWLib.Services
 {

@@ -16,6 +16,7 @@ using Obrefen.CWW.CWWLib.Data.Conversion;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
 using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
+using Lists = Obrefen.CWW.CWWLib.Data.Comparison.Lists;
 
 namespace Obrefen.CWW.CWWLib.Services
 {
@@ -290,7 +291,7 @@ namespace Obrefen.CWW.CWWLib.Services
 
             // Email - Recipients
             if ((oldValues == null) ||
-                !Lists.ListsAreEqualOf<MailAddress>(oldValues.EmailRecipients, newValues.EmailRecipients, new Lists.ListMemberComparerOf<MailAddress>(Mail.MailAddressComparerForAddress)))
+                !Lists.ListsAreEqualOf<MailAddress>(oldValues.EmailRecipients, newValues.EmailRecipients, new Lists.ListMemberComparerOf<MailAddress>(Data.Comparison.Mail.MailAddressComparerForAddress)))
             {
                 // Recipients are compared by address only, through
                 // Mail.MailAddressComparerForAddress. A change only in display name is not logged.

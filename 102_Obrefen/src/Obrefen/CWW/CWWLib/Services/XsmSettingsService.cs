@@ -1,5 +1,6 @@
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;

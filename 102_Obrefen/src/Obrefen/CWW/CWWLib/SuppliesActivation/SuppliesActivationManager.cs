@@ -319,7 +319,7 @@ namespace Obrefen.CWW.CWWLib.SuppliesActivation
                 switch (activationStatus)
                 {
                     case ActivationStatus.Activated:
-                        suppliesActivationDB.UpdateActivityWithCleanup(printerID, Obrefen.CWW.CWWLib.SuppliesActivation.SuppliesActivationActivity.PinActivated);
+                        suppliesActivationDB.UpdateActivityWithCleanup(printerID, Obrefen.CWW.CWWLib.SuppliesActivationActivity.PinActivated);
                         thisSyncLog.LogNow(Obrefen.CWW.CWWLib.SyncLog._Severity.Information, Obrefen.CWW.CWWLib.SyncLog._Category.PagePackSupplies, logActivated, Environment.UserName, Environment.MachineName, null);
                         ErrorLog.getInstance().logInfo(logActivated, Verbosity.MIN, typeof(SuppliesActivationManager).Name);
                         break;
@@ -464,7 +464,7 @@ namespace Obrefen.CWW.CWWLib.SuppliesActivation
                         string logDeactivated = "";
                         if (successfulOperations[printerID])
                         {
-                            suppliesActivationDB.UpdateActivity(printerID, Obrefen.CWW.CWWLib.SuppliesActivation.SuppliesActivationActivity.PinDeactivated);
+                            suppliesActivationDB.UpdateActivity(printerID, Obrefen.CWW.CWWLib.SuppliesActivationActivity.PinDeactivated);
 
                             logDeactivated = string.Format(LangObject.getString(LangID, "SDE_PIN_DEACTIVATED_PRINTER"), ipAddress, serialNumber);
                             thisSyncLog.LogNow(Obrefen.CWW.CWWLib.SyncLog._Severity.Warning, Obrefen.CWW.CWWLib.SyncLog._Category.PagePackSupplies, logDeactivated, Environment.UserName, Environment.MachineName, null);

@@ -33,6 +33,6 @@ namespace Obrefen.CWW.Discovery.ComputerDiscovery
 
         public string DomainName { get; set; }
 
-        public object DomainNameFQDN { get; set; }
+        public string DomainNameFQDN { get; set; }
     }
 }

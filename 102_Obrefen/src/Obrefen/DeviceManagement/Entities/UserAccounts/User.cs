@@ -41,7 +41,7 @@ namespace Obrefen.DeviceManagement.Entities.UserAccounts
                 // Read from global settings once and then cached for this instance's lifetime.
                 if (_IsConnectedMode == null)
                 {
-                    _IsConnectedMode = GlobalSettings.getInstance().gs_SynchCustomersAndChargebackCodesWithXSM;
+                    _IsConnectedMode = Obrefen.CWW.CWWLib.GlobalSettings.getInstance().gs_SynchCustomersAndChargebackCodesWithXSM;
                 }
                 return _IsConnectedMode.Value;
             }

@@ -59,9 +59,18 @@ namespace Obrefen.DeviceManagement.Enums.UserAccounts
         [CwwEnumFieldAttribute("SDE_GROUP_NAME_DOES1")]
         GroupNameDoesNotExists,
         /// <summary>
-        /// Last member, numbered 21.
+        /// Numbered 21.
         /// </summary>
         [CwwEnumFieldAttribute("SDE_NOT_IMPORTED_DUE")]
-        UncheckupdateNotImported
+        UncheckupdateNotImported,
+        // Validation errors that stop a user import (UserManager.CheckForImportErrors).
+        InvalidEmail,
+        InvalidPIN,
+        NetworkUserNameTooShort,
+        AccountingUserNameTooShort,
+        FirstNameTooShort,
+        LastNameTooShort,
+        PINExceedsMaxLength,
+        PINTooShort
     }
 }

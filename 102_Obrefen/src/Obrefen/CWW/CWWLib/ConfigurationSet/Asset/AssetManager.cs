@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Obrefen.CWW.Discovery.ConfigSet;
+using Printer2 = Obrefen.DeviceManagement.Data.Devices.Printer2;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Obrefen.CWW.CWWLib;
+using Printer2 = Obrefen.DeviceManagement.Data.Devices.Printer2;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
 {

@@ -29,6 +29,59 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             LoadFromDevice();
         }
 
+        private System.Collections.Generic.List<EIPWeblets> _EIPWebletsList;
+        private System.Collections.Generic.List<EIPApplication> _EIPApplicationList;
+
+        /// <summary>The weblets stored under this EIP set (EntityID = EIPID), read on first use.</summary>
+        public System.Collections.Generic.List<EIPWeblets> EIPWebletsList
+        {
+            get
+            {
+                if (_EIPWebletsList == null)
+                {
+                    _EIPWebletsList = new System.Collections.Generic.List<EIPWeblets>();
+                    foreach (Guid id in GetChildIDs("select EIPWebletsID from NewCSAssetEIPWeblets where EntityID = @EntityID"))
+                        _EIPWebletsList.Add(new EIPWeblets(id, mCommunicationSystem));
+                }
+                return _EIPWebletsList;
+            }
+            set { _EIPWebletsList = value; }
+        }
+
+        /// <summary>The applications stored under this EIP set (EntityID = EIPID), read on first use.</summary>
+        public System.Collections.Generic.List<EIPApplication> EIPApplicationList
+        {
+            get
+            {
+                if (_EIPApplicationList == null)
+                {
+                    _EIPApplicationList = new System.Collections.Generic.List<EIPApplication>();
+                    foreach (Guid id in GetChildIDs("select EIPAppID from NewCSAssetEIPApplication where EntityID = @EntityID"))
+                        _EIPApplicationList.Add(new EIPApplication(id, mCommunicationSystem));
+                }
+                return _EIPApplicationList;
+            }
+            set { _EIPApplicationList = value; }
+        }
+
+        private System.Collections.Generic.List<Guid> GetChildIDs(string query)
+        {
+            System.Collections.Generic.List<Guid> ids = new System.Collections.Generic.List<Guid>();
+            if (EIPID == Guid.Empty)
+                return ids;
+            using (System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(query, new System.Data.SqlClient.SqlConnection(Common.getDSN())))
+            {
+                command.Parameters.Add("@EntityID", System.Data.SqlDbType.UniqueIdentifier).Value = EIPID;
+                command.Connection.Open();
+                using (System.Data.SqlClient.SqlDataReader reader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection))
+                {
+                    while (reader.Read())
+                        ids.Add(reader.GetGuid(0));
+                }
+            }
+            return ids;
+        }
+
         protected override void SaveToDevice()
         {
             ConfigSetApplyResult = AssetManager.EIPUpdateDevice(this, ref _AssetService, Convert.ToInt32(PrinterID), false, false);

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery.ConfigSet;
+using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
 {

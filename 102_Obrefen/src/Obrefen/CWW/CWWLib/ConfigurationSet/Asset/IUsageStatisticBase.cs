@@ -26,6 +26,11 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         EIPConfigTemplate = 1,       
         AddWeblet = 2,        
         RemoveWeblet = 3,        
-        EnableDisableWeblet = 4        
+        EnableDisableWeblet = 4,
+        // The names AssetManager applies the EIP weblet actions under.
+        Overwrite_Configuration = EIPConfigTemplate,
+        Add_only_new = AddWeblet,
+        Remove = RemoveWeblet,
+        Enable_Disable = EnableDisableWeblet
     }
 }

@@ -135,6 +135,118 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             set { _Changed = _Changed || !Equals(value, _SuppliesPhoneNumberValue); _SuppliesPhoneNumberValue = value; }
         }
 
+        protected bool _SystemNameEnabled;
+        [DataMember]
+        public virtual bool SystemNameEnabled
+        {
+            get { return _SystemNameEnabled; }
+            set { _Changed = _Changed || !Equals(value, _SystemNameEnabled); _SystemNameEnabled = value; }
+        }
+
+        protected string _SystemNameValue = "";
+        [DataMember]
+        public virtual string SystemNameValue
+        {
+            get { return _SystemNameValue; }
+            set { _Changed = _Changed || !Equals(value, _SystemNameValue); _SystemNameValue = value; }
+        }
+
+        protected bool _SerialNumberEnabled;
+        [DataMember]
+        public virtual bool SerialNumberEnabled
+        {
+            get { return _SerialNumberEnabled; }
+            set { _Changed = _Changed || !Equals(value, _SerialNumberEnabled); _SerialNumberEnabled = value; }
+        }
+
+        protected string _SerialNumberValue = "";
+        [DataMember]
+        public virtual string SerialNumberValue
+        {
+            get { return _SerialNumberValue; }
+            set { _Changed = _Changed || !Equals(value, _SerialNumberValue); _SerialNumberValue = value; }
+        }
+
+        protected bool _FirmwareLevelEnabled;
+        [DataMember]
+        public virtual bool FirmwareLevelEnabled
+        {
+            get { return _FirmwareLevelEnabled; }
+            set { _Changed = _Changed || !Equals(value, _FirmwareLevelEnabled); _FirmwareLevelEnabled = value; }
+        }
+
+        protected string _FirmwareLevelValue = "";
+        [DataMember]
+        public virtual string FirmwareLevelValue
+        {
+            get { return _FirmwareLevelValue; }
+            set { _Changed = _Changed || !Equals(value, _FirmwareLevelValue); _FirmwareLevelValue = value; }
+        }
+
+        protected bool _CustomerAssetNumberEnabled;
+        [DataMember]
+        public virtual bool CustomerAssetNumberEnabled
+        {
+            get { return _CustomerAssetNumberEnabled; }
+            set { _Changed = _Changed || !Equals(value, _CustomerAssetNumberEnabled); _CustomerAssetNumberEnabled = value; }
+        }
+
+        protected string _CustomerAssetNumberValue = "";
+        [DataMember]
+        public virtual string CustomerAssetNumberValue
+        {
+            get { return _CustomerAssetNumberValue; }
+            set { _Changed = _Changed || !Equals(value, _CustomerAssetNumberValue); _CustomerAssetNumberValue = value; }
+        }
+
+        protected bool _ObrefenAssetNumberEnabled;
+        [DataMember]
+        public virtual bool ObrefenAssetNumberEnabled
+        {
+            get { return _ObrefenAssetNumberEnabled; }
+            set { _Changed = _Changed || !Equals(value, _ObrefenAssetNumberEnabled); _ObrefenAssetNumberEnabled = value; }
+        }
+
+        protected string _ObrefenAssetNumberValue = "";
+        [DataMember]
+        public virtual string ObrefenAssetNumberValue
+        {
+            get { return _ObrefenAssetNumberValue; }
+            set { _Changed = _Changed || !Equals(value, _ObrefenAssetNumberValue); _ObrefenAssetNumberValue = value; }
+        }
+
+        protected string _PrinterModelValue = "";
+        [DataMember]
+        public virtual string PrinterModelValue
+        {
+            get { return _PrinterModelValue; }
+            set { _Changed = _Changed || !Equals(value, _PrinterModelValue); _PrinterModelValue = value; }
+        }
+
+        protected string _ManufacturerValue = "";
+        [DataMember]
+        public virtual string ManufacturerValue
+        {
+            get { return _ManufacturerValue; }
+            set { _Changed = _Changed || !Equals(value, _ManufacturerValue); _ManufacturerValue = value; }
+        }
+
+        protected bool _SerialNumberOverride;
+        [DataMember]
+        public virtual bool SerialNumberOverride
+        {
+            get { return _SerialNumberOverride; }
+            set { _Changed = _Changed || !Equals(value, _SerialNumberOverride); _SerialNumberOverride = value; }
+        }
+
+        protected bool _FirmwareLevelOverride;
+        [DataMember]
+        public virtual bool FirmwareLevelOverride
+        {
+            get { return _FirmwareLevelOverride; }
+            set { _Changed = _Changed || !Equals(value, _FirmwareLevelOverride); _FirmwareLevelOverride = value; }
+        }
+
         /// <summary>Writes the settings to the printer when they changed.</summary>
         public override void Save()
         {

@@ -29,6 +29,20 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             LoadFromDevice();
         }
 
+        private System.Collections.Generic.List<EnergySaverSchedule> _ScheduleList;
+
+        /// <summary>The energy-saver schedules stored under this energy saver, read on first use.</summary>
+        public System.Collections.Generic.List<EnergySaverSchedule> ScheduleList
+        {
+            get
+            {
+                if (_ScheduleList == null && EnergySaverID != Guid.Empty)
+                    _ScheduleList = EnergySaverSchedule.GetListByEnergySaverID(EnergySaverID);
+                return _ScheduleList;
+            }
+            set { _ScheduleList = value; }
+        }
+
         protected override void SaveToDevice()
         {
             ConfigSetApplyResult = PrinterDefaultManager.EnergySaverUpdateDevice(this, ref _PrinterDefaultService, false, false);

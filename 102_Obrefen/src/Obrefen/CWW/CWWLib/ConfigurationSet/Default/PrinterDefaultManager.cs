@@ -3,6 +3,7 @@ using System.Configuration;
 
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery.ConfigSet;
+using Printer2 = Obrefen.DeviceManagement.Data.Devices.Printer2;
 
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default

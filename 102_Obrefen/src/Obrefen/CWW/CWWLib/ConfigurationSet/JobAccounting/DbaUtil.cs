@@ -8,6 +8,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
     using Obrefen.CWW.CWWLib;
     using Obrefen.CWW.CWWLib.Objects.Accounting;
     using Obrefen.CWW.DiscoveryDb.Services;
+    using Obrefen.CWW.TalriraDiscoveryConst;
     using Config = Obrefen.CWW.Discovery.ConfigSet;
     using Config_JBA = Obrefen.CWW.Discovery.ConfigSet.JobAccounting;
     using Config_Service = Obrefen.CWW.Discovery.ConfigSet.StandardJobAccountingService;

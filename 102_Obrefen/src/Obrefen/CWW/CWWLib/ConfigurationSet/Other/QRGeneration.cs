@@ -96,6 +96,25 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Other
         protected override void LoadFromDevice() { }
 
         protected virtual void SaveToDevice() { }
+
+        /// <summary>Removes the QR generation rows of an Other set (the set's QR action was cleared).</summary>
+        public static void DeleteByOtherID(Guid otherID)
+        {
+            using (System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(
+                "delete from NewCSOtherQRGeneration where OtherID = @OtherID", new System.Data.SqlClient.SqlConnection(Common.getDSN())))
+            {
+                command.Parameters.Add("@OtherID", System.Data.SqlDbType.UniqueIdentifier).Value = otherID;
+                command.Connection.Open();
+                try
+                {
+                    command.ExecuteNonQuery();
+                }
+                finally
+                {
+                    command.Connection.Close();
+                }
+            }
+        }
     }
 
     [Serializable, XmlInclude(typeof(QRGeneration))]

@@ -38,6 +38,12 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             LoadFromDevice();
         }
 
+        /// <summary>True once a setting was changed; ExternalServer saves its proxies when either changed.</summary>
+        public bool IsChanged
+        {
+            get { return _Changed; }
+        }
+
         protected override void LoadFromDevice()
         {
             if (_HttpProxyService == null)

@@ -9,10 +9,6 @@ using System.Data.Common;
 
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.ConfigSet.Device;
-using Obrefen.CWW.Discovery.ConfigSet.Device.MDT;
-using Obrefen.CWW.Discovery.ConfigSet.XML;
-using Obrefen.CWW.Discovery.ConfigSet.Device.Embedded;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 {

@@ -232,6 +232,57 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             LoadFromDevice();
         }
 
+        private ImageSetting _ImageSetting;
+        private EmailSetting _EmailSetting;
+
+        /// <summary>The internet-fax image settings, built like the parts of SmartScanServiceConfigSet.</summary>
+        public ImageSetting ImageSetting
+        {
+            get
+            {
+                if (_ImageSetting == null)
+                {
+                    if (!IsPrinter)
+                    {
+                        if (ImageSettingID == Guid.Empty) ImageSettingID = Guid.NewGuid();
+                        _ImageSetting = PolicyID > 0
+                            ? new ImageSetting(mCommunicationSystem, ImageSettingType.InternetFax, PolicyID)
+                            : new ImageSetting(ImageSettingID, ImageSettingType.InternetFax, mCommunicationSystem);
+                    }
+                    else
+                        _ImageSetting = new ImageSetting(PrinterID, ImageSettingType.InternetFax, mCommunicationSystem);
+                }
+                return _ImageSetting;
+            }
+            set { _ImageSetting = value; }
+        }
+
+        /// <summary>The internet-fax e-mail settings.</summary>
+        public EmailSetting EmailSetting
+        {
+            get
+            {
+                if (_EmailSetting == null)
+                {
+                    if (!IsPrinter)
+                    {
+                        if (EmailSettingID == Guid.Empty) EmailSettingID = Guid.NewGuid();
+                        _EmailSetting = PolicyID > 0
+                            ? new EmailSetting(mCommunicationSystem, EmailSettingType.InternetFax, PolicyID)
+                            : new EmailSetting(EmailSettingID, EmailSettingType.InternetFax, mCommunicationSystem);
+                    }
+                    else
+                        _EmailSetting = new EmailSetting(PrinterID, ScanServiceServices, EmailSettingType.InternetFax, mCommunicationSystem);
+                }
+                return _EmailSetting;
+            }
+            set { _EmailSetting = value; }
+        }
+
+        public Guid ImageSettingID { get; set; }
+
+        public Guid EmailSettingID { get; set; }
+
         protected override void SaveToDevice()
         {
             if (_ScanServiceServices == null)

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.ConfigSetCommon;
-using static Obrefen.CWW.Discovery.Printer.StbUnifiedX;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 {

@@ -6,6 +6,7 @@ using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.DiscoveryDb;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
+using Printer2 = Obrefen.DeviceManagement.Data.Devices.Printer2;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 {

@@ -18,6 +18,9 @@ using Obrefen.CWW.CWWLib.Entities;
 using System.Web.Services.Protocols;
 
 using System.ServiceModel;
+using Printer2 = Obrefen.DeviceManagement.Data.Devices.Printer2;
+using Unity;
+using CommandType = Obrefen.GALDELOR.RemoteDeviceManagement.CommandType;
 
 namespace Obrefen.CWW.CWWLib.EIP.Email
 {

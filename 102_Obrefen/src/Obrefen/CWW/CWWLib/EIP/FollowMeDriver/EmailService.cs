@@ -9,6 +9,7 @@ using System.Text;
 using System.IO;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.GARDETRA.XDM.Utils;
+using Unity;
 
 namespace Obrefen.CWW.CWWLib.EIP.FollowMeDriver
 {

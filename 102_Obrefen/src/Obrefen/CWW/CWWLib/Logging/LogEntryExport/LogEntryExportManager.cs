@@ -188,11 +188,11 @@ namespace Obrefen.CWW.CWWLib.Logging.LogEntryExport
                 // The lookup IDs are assigned after the clone, several cast to int to fit the
                 // package type. Each related lookup object must be loaded, or this throws
                 // NullReferenceException.
-                logEntryDevice.LogEntryCategoryID = logEntryList[i].LogEntryCategory.LogEntryCategoryID;
+                logEntryDevice.LogEntryCategoryID = (int)logEntryList[i].LogEntryCategory.LogEntryCategoryID;
                 logEntryDevice.LogEntryPriorityID = (int)logEntryList[i].LogEntryPriority.LogEntryPriorityID;
                 logEntryDevice.LogEntrySourceID = (int)logEntryList[i].LogEntrySource.LogEntrySourceID;
-                logEntryDevice.LogEntrySubCategoryID = logEntryList[i].LogEntrySubCategory.LogEntrySubCategoryID;
-                logEntryDevice.LogEntrySubSubCategoryID = logEntryList[i].LogEntrySubSubCategory.LogEntrySubSubCategoryID;
+                logEntryDevice.LogEntrySubCategoryID = (int)logEntryList[i].LogEntrySubCategory.LogEntrySubCategoryID;
+                logEntryDevice.LogEntrySubSubCategoryID = (int)logEntryList[i].LogEntrySubSubCategory.LogEntrySubSubCategoryID;
                 logEntryDevice.LogEntryTypeID = (int)logEntryList[i].LogEntryType.LogEntryTypeID;
 
                 // Contains relies on the package type's Equals. Rows shared by several entries are

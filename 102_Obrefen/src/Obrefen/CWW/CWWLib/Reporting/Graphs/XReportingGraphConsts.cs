@@ -42,7 +42,14 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
         Day,
         Hour,
         Minute,
-        Second
+        Second,
+        // The names Interval.cs steps a graph's time axis by; a week has no unit of its own above.
+        Yearly = Year,
+        Monthly = Month,
+        Daily = Day,
+        Hourly = Hour,
+        Minutes = Minute,
+        Weekly
     }
 
     /// <summary>

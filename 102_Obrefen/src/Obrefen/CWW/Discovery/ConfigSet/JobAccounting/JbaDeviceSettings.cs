@@ -54,7 +54,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
             throw new NotImplementedException();
         }
 
-        public object deviceAttributesList { get; set; }
+        public System.Collections.Hashtable deviceAttributesList { get; set; } = new System.Collections.Hashtable();
 
         public Obrefen.CWW.Discovery.ConfigSet.JobAccounting.JbaDeviceSettings.JbaDeviceTypeEnum jbaDeviceType { get; set; }
 
@@ -62,6 +62,6 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public object jbaShort { get; set; }
 
-        public object jobAttributesList { get; set; }
+        public System.Collections.ArrayList jobAttributesList { get; set; } = new System.Collections.ArrayList();
     }
 }

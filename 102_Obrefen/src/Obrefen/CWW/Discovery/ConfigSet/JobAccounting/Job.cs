@@ -27,7 +27,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
         /// <summary>Accounting source of jobs reported by the print agent.</summary>
         public static string AcctSourceXPA = "XPA";
 
-        public double ChargebackPrice { get; set; }
+        public double? ChargebackPrice { get; set; }
 
         public double ChargebackPriceBlack { get; set; }
 

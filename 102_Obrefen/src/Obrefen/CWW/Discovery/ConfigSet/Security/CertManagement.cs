@@ -48,7 +48,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.Security
             throw new NotImplementedException();
         }
 
-        public object ListAllCertificates(string p0, out bool p1)
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.CTCertificateInfoType> ListAllCertificates(string p0, out bool p1)
         {
             p1 = default;
             throw new NotImplementedException();

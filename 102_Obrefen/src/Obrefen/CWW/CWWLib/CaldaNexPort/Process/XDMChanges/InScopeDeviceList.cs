@@ -13,6 +13,7 @@ using CaldaNex.Process.DeviceManager;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.SuppliesActivation;
 using System.Linq;
+using CommandType = Obrefen.GALDELOR.RemoteDeviceManagement.CommandType;
 
 namespace Obrefen.CWW.CWWLib.CaldaNexPort.Process.XDMChanges
 {

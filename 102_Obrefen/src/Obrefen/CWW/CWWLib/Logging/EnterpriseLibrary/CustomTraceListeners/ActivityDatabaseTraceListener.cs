@@ -50,7 +50,7 @@ namespace Obrefen.CWW.CWWLib.Logging.EnterpriseLibrary.CustomTraceListeners
                 if(changeLogEntry != null)
                 {
                     // set the ID for each change to allow the save to insert all of the change entries
-                    foreach (LogEntryDetailChange change in changeLogEntry.ChangeDetails)
+                    foreach (Entities.LogEntryDetailChange change in changeLogEntry.ChangeDetails)
                     {
                         // This relies on LogEntryDB.Save having already set LogEntryID on the
                         // parent entry. The details are saved after it so each row can point at
@@ -75,7 +75,7 @@ namespace Obrefen.CWW.CWWLib.Logging.EnterpriseLibrary.CustomTraceListeners
                 if(emailLogEntry != null)
                 {
                     // set the ID for each change to allow the save to insert all of the change entries
-                    foreach (LogEntryDetailEmail email in emailLogEntry.EmailDetails)
+                    foreach (Entities.LogEntryDetailEmail email in emailLogEntry.EmailDetails)
                     {
                         email.LogEntryID = emailLogEntry.LogEntry.LogEntryID;
                     }
@@ -95,7 +95,7 @@ namespace Obrefen.CWW.CWWLib.Logging.EnterpriseLibrary.CustomTraceListeners
 
                 if(messageLogEntry != null)
                 {
-                    foreach (LogEntryDetailMessage message in messageLogEntry.MessageDetails)
+                    foreach (Entities.LogEntryDetailMessage message in messageLogEntry.MessageDetails)
                     {
                         message.LogEntryID = messageLogEntry.LogEntry.LogEntryID;
                     }
@@ -114,7 +114,7 @@ namespace Obrefen.CWW.CWWLib.Logging.EnterpriseLibrary.CustomTraceListeners
 
                 if(operationLogEntry != null)
                 {
-                    foreach (LogEntryDetailOperation operationDetail in operationLogEntry.OperationDetails)
+                    foreach (Entities.LogEntryDetailOperation operationDetail in operationLogEntry.OperationDetails)
                     {
                         operationDetail.LogEntryID = operationLogEntry.LogEntry.LogEntryID;
                     }
