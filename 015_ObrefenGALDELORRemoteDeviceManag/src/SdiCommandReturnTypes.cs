@@ -48,6 +48,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class GetInScopeAssetsCommandReturnType : CommandReturnType {
+        public PrinterDataContainer[] returnParameters { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
@@ -203,6 +204,14 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class DeviceWebRequestReturnParamType : ParametersType {
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
+        public byte[] httpWebResponse { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
+        public byte[] responseStream { get; set; }
+        public WebRequestResponseStatusType status { get; set; }
+        public string exceptionMessage { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
+        public byte[] cookieCollection { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]

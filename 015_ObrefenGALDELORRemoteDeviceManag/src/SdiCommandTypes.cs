@@ -305,6 +305,9 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public class GetCustomerDataCommandType : CommandType {
+        public bool includeChargebackData { get; set; }
+        public string pageSize { get; set; }
+        public string pageNumber { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]

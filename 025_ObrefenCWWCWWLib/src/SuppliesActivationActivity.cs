@@ -12,6 +12,17 @@ namespace Obrefen.CWW.CWWLib
         refresh,
         deactivationSuccess,
         noMonitoring,
-        deactivationAttempted
+        deactivationAttempted,
+
+        // The same activities under the names the scope sync (InScopeDeviceList) and the PIN
+        // activation manager use; they add no stored numbers.
+        activate = activation,
+        deactivation_success = deactivationSuccess,
+        none = noMonitoring,
+        PinActivation = activation,
+        PinPreDeactivation = deactivation,
+        PinActivated = refresh,
+        PinDeactivated = deactivationSuccess,
+        PostDeactivationTimer = deactivationSuccess
     }
 }

@@ -10,5 +10,11 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         public string FriendlyName { get; set; }
 
         public object Validity { get; set; }
+
+        // Expiry as the device reports it, "yyyyMMddHHmmss" with an optional trailing "Z".
+        public string ExpirationDate { get; set; }
+
+        // Certificate type name, compared with a CertificateTypes member name.
+        public string Type { get; set; }
     }
 }
