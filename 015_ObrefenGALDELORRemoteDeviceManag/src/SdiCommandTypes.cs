@@ -238,10 +238,10 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     public class FindSimilarPrinterParamType : ParametersType {
         public string printerUUID { get; set; }
         public TriStateValues IsColor { get; set; }
-        public TriStateValues IsPrintCapable { get; set; }
-        public TriStateValues IsCopyCapable { get; set; }
-        public TriStateValues IsScanCapable { get; set; }
-        public TriStateValues IsFaxCapable { get; set; }
+        public bool IsPrintCapable { get; set; }
+        public bool IsCopyCapable { get; set; }
+        public bool IsScanCapable { get; set; }
+        public bool IsFaxCapable { get; set; }
         public int LocationType { get; set; }
     }
 
