@@ -242,7 +242,7 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
         public bool IsCopyCapable { get; set; }
         public bool IsScanCapable { get; set; }
         public bool IsFaxCapable { get; set; }
-        public int LocationType { get; set; }
+        public LocationType LocationType { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]

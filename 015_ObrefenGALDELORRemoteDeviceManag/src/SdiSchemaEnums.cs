@@ -750,6 +750,16 @@ namespace Obrefen.GALDELOR.RemoteDeviceManagement {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
+    public enum LocationType {
+        Site,
+        WorkArea,
+        Floor,
+        Building,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/sdi/100/")]
     public enum XdmRuleApplicability {
         EJ,
         HPClient,

@@ -5,8 +5,10 @@ namespace Obrefen.CWW.CWWLib
     /// persisted or compared as an int.
     /// </summary>
     public enum ADTestResult { NotActiveDirectory = 0, AccessDenied = 1, Verified = 2, Bad = NotActiveDirectory, Good = Verified };
-    public enum CustomerImportStatus { Unknown = 0, InProgress = 1, Failed = 2, Successful = 3, SuccessfulWithErrors = 4, NoFilesFound = 5 };
-    public enum ChargebackPriceType { Mono = 0, Color = 1 };
+    public enum CustomerImportStatus { Unknown = 0, InProgress = 1, Failed = 2, Successful = 3, SuccessfulWithErrors = 4, NoFilesFound = 5,
+        // the same states under the names the import schedulers and the user manager use
+        Processing = InProgress, Error = Failed, Imported = Successful, Completed = Successful, CompletedWithErrors = SuccessfulWithErrors, NoneFound = NoFilesFound };
+    public enum ChargebackPriceType { Mono = 0, Color = 1, Black = Mono };
 
     /// <summary>
     /// A device filter field and whether it is included.

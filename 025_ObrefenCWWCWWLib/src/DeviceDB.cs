@@ -35,7 +35,8 @@ namespace Obrefen.CWW.CWWLib
             LocationSync,
             AssetMgrExportSched,
             AssetMgrExportEvent,
-            ExtendedData
+            ExtendedData,
+            PollingSettings = Polling
         }
 
         #endregion

@@ -145,7 +145,9 @@ namespace Obrefen.CWW.CWWLib
             /// <summary>State value is false</summary>
             FALSE = 0,
             /// <summary>State value is true</summary>
-            TRUE = 1
+            TRUE = 1,
+            /// <summary>the same values under the names the print-control service uses</summary>
+            Unknown = UNKNOWN, False = FALSE, True = TRUE
         };
         #endregion
 

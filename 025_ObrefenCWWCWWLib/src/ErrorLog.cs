@@ -107,7 +107,7 @@ namespace Obrefen.CWW.CWWLib
                         string familyType = configObj.AppSettings.Settings[ "FamilyType" ].Value;
                         if ( familyType == "DSC" )
                         {
-                            logObj.logType = ( int )Obrefen.CWW.logger.CWWLog.LogType.DSC;
+                            logObj.logType = ( int )Obrefen.CWW.logger.LogType.DSC;
                         }
 
                         // This is skipped when an earlier step throws, which leaves VerbositySet
@@ -117,7 +117,7 @@ namespace Obrefen.CWW.CWWLib
                     catch ( Exception )
                     {
                         // if we get exception, set to DEBUG standard logging to local dir
-                        logObj.logType = ( int )Obrefen.CWW.logger.CWWLog.LogType.DEBUG;
+                        logObj.logType = ( int )Obrefen.CWW.logger.LogType.DEBUG;
                     }
                 }
 
@@ -158,12 +158,12 @@ namespace Obrefen.CWW.CWWLib
         {
             // Verbose output always uses the MSG log type, whatever logType holds on this
             // instance.
-            verboselog.logVerboseInfo( msg, Convert.ToString( source ), ( int )Obrefen.CWW.logger.CWWLog.LogType.MSG );
+            verboselog.logVerboseInfo( msg, Convert.ToString( source ), ( int )Obrefen.CWW.logger.LogType.MSG );
         }
 
         public void logVerboseError( string msg, MimeZo.Services.API.Client.Constants.LogSource source )
         {
-            verboselog.logVerboseError( msg, Convert.ToString( source ), ( int )Obrefen.CWW.logger.CWWLog.LogType.MSG );
+            verboselog.logVerboseError( msg, Convert.ToString( source ), ( int )Obrefen.CWW.logger.LogType.MSG );
         }
 
         public void logInfoWithURL( string msg, string URL )

@@ -49,6 +49,12 @@ namespace Obrefen.CWW.CWWLib
             NOTIFY,
             NUM_BEHAVIOR_TYPES,
             DEFAULT_BEHAVIOR_TYPE = CONFIRM,
+            // the same behaviours under the names the activity log and the table views use
+            Confirm = CONFIRM,
+            Reject = REJECT,
+            LogOnly = LOG_ONLY,
+            Log = LOG_ONLY,
+            Notify = NOTIFY,
         }
 
         #endregion
@@ -63,6 +69,9 @@ namespace Obrefen.CWW.CWWLib
             ALL_CHARACTERISTICS,
             NUM_MATCH_CRITERIA_TYPES,
             DEFAULT_MATCH_CRITERIA_TYPE = ANY_CHARACTERISTIC,
+            // the same criteria under the names the table views use
+            MatchAnyOne = ANY_CHARACTERISTIC,
+            MatchAll = ALL_CHARACTERISTICS,
         }
 
         #endregion

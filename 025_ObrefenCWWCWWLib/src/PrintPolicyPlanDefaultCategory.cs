@@ -12,6 +12,11 @@ namespace Obrefen.CWW.CWWLib
         DirectPrinters = 1,
         NetworkColorPrinters = 2,
         NetworkBWPrinters = 3,
-        ProductionCenter = 4
+        ProductionCenter = 4,
+        // the same categories under the names the print-control service and the default plans use
+        LocalPrinter = DirectPrinters,
+        NetworkColor = NetworkColorPrinters,
+        NetworkMono = NetworkBWPrinters,
+        ObrefenProductionPrinterDevice = ProductionCenter
     }
 }

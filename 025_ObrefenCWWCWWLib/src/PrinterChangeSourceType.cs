@@ -44,6 +44,16 @@ namespace Obrefen.CWW.CWWLib
 		Audit,
 
 		// device meters and status read again
-		MetersAndStatus
+		MetersAndStatus,
+
+		// location sync, web page edits, bulk edits and traps (appended, so the numbers above stay)
+		LocSync,
+		Web,
+		CoreWeb,
+		Bulk,
+		Trap,
+		eFlowIntegration,
+
+		DISCOVERY = Discovery
 	}
 }

@@ -681,6 +681,14 @@ namespace MimeZo.SecurityProvider
             return content.Replace("\r\n", "\n");
         }
 
+        public static string GetFileContent_welvania(TextReader reader)
+        {
+            // Driver catalogue files (NIModels.cfg, the driver repository page): the content with
+            // its line ends made uniform, as the model parser splits on '\n'.
+            string content = SecurityCommonDb.GetFileContent(reader);
+            return content.Replace("\r\n", "\n");
+        }
+
         public static string GetFileContentLineByLine(TextReader reader, int limit)
         {
             return SecurityCommonDb.GetFileContentLineByLine(reader, limit);

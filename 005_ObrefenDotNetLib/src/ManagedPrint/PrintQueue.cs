@@ -88,6 +88,40 @@ namespace Obrefen.DotNetLib.ManagedPrint
 
 		private const int ERROR_INSUFFICIENT_BUFFER = 122;
 
+		[DllImport("winspool.drv", CharSet = CharSet.Auto, SetLastError = true)]
+		private static extern bool EnumPrinterDrivers(string pName, string pEnvironment, int Level, IntPtr pDriverInfo, int cbBuf, out int pcbNeeded, out int pcReturned);
+
+		/// <summary>
+		/// The names of the printer drivers installed on the server (this machine for an empty
+		/// name) for the environment ("Windows NT x86", "Windows x64", "Windows 4.0").
+		/// </summary>
+		public string[] GetInstalledDriverNames(string serverName, string environment)
+		{
+			string server = string.IsNullOrEmpty(serverName) ? null : serverName;
+			int needed, returned;
+			if (EnumPrinterDrivers(server, environment, 1, IntPtr.Zero, 0, out needed, out returned))
+				return new string[0];
+			if (Marshal.GetLastWin32Error() != ERROR_INSUFFICIENT_BUFFER)
+				throw new Win32Exception(Marshal.GetLastWin32Error());
+			IntPtr buffer = Marshal.AllocHGlobal(needed);
+			try
+			{
+				if (!EnumPrinterDrivers(server, environment, 1, buffer, needed, out needed, out returned))
+					throw new Win32Exception(Marshal.GetLastWin32Error());
+				string[] names = new string[returned];
+				for (int i = 0; i < returned; i++)
+				{
+					// DRIVER_INFO_1 holds just the name pointer.
+					names[i] = Marshal.PtrToStringAuto(Marshal.ReadIntPtr(buffer, i * IntPtr.Size));
+				}
+				return names;
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(buffer);
+			}
+		}
+
 		public PRINTER_INFO2 GetQueueInfo(string queueName)
 		{
 			IntPtr hPrinter;

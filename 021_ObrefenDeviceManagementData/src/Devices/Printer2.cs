@@ -347,6 +347,27 @@ namespace Obrefen.DeviceManagement.Data.Devices
             get { return _p2_FaxImpressions;}
             set { _Changed |= !value.Equals(_p2_FaxImpressions); _p2_FaxImpressions = value;}
         }
+        protected long _p2_ColorFaxImpressions = -1;
+        [DataMember]
+        public virtual long p2_ColorFaxImpressions
+        {
+            get { return _p2_ColorFaxImpressions;}
+            set { _Changed |= !value.Equals(_p2_ColorFaxImpressions); _p2_ColorFaxImpressions = value;}
+        }
+        protected long _p2_BlackFaxImpressions = -1;
+        [DataMember]
+        public virtual long p2_BlackFaxImpressions
+        {
+            get { return _p2_BlackFaxImpressions;}
+            set { _Changed |= !value.Equals(_p2_BlackFaxImpressions); _p2_BlackFaxImpressions = value;}
+        }
+        protected bool _p2_AllwaysRecommendPrinter = false;
+        [DataMember]
+        public virtual bool p2_AllwaysRecommendPrinter
+        {
+            get { return _p2_AllwaysRecommendPrinter;}
+            set { _Changed |= !value.Equals(_p2_AllwaysRecommendPrinter); _p2_AllwaysRecommendPrinter = value;}
+        }
         [DataMember]
         public virtual int p2_FaxImpressionsUnit
         {
@@ -936,6 +957,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
                                 if (dr["p2_SheetCount"] != System.DBNull.Value) { p2._p2_SheetCount = (System.Int64)dr["p2_SheetCount"];}
                                 if (dr["p2_SheetCountUnit"] != System.DBNull.Value) { p2._p2_SheetCountUnit = (System.Int32)dr["p2_SheetCountUnit"];}
                                 if (dr["p2_FaxImpressions"] != System.DBNull.Value) { p2._p2_FaxImpressions = (System.Int64)dr["p2_FaxImpressions"];}
+                                if (dr["p2_AllwaysRecommendPrinter"] != System.DBNull.Value) { p2._p2_AllwaysRecommendPrinter = (System.Boolean)dr["p2_AllwaysRecommendPrinter"];}
                                 if (dr["p2_FaxImpressionsUnit"] != System.DBNull.Value) { p2._p2_FaxImpressionsUnit = (System.Int32)dr["p2_FaxImpressionsUnit"];}
                                 if (dr["p2_FaxImagesReceived"] != System.DBNull.Value) { p2._p2_FaxImagesReceived = (System.Int64)dr["p2_FaxImagesReceived"];}
                                 if (dr["p2_FaxImagesReceivedUnit"] != System.DBNull.Value) { p2._p2_FaxImagesReceivedUnit = (System.Int32)dr["p2_FaxImagesReceivedUnit"];}

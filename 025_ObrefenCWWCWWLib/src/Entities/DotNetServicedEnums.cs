@@ -75,26 +75,39 @@ namespace Obrefen.CWW.CWWLib.Entities
         /// members and order must stay in step.
         /// </summary>
         None,
-        WebService
+        WebService,
+        // the same methods under the names the registration service and the XSM report use
+        Disabled = None,
+        WebServiceCall = WebService,
+        FileCabinet = WebService
     }
 
     public enum XsmSettingsDataSyncCustomersAndChargebackCodesSources
     {
         Local,
-        ObrefenServicesManager
+        ObrefenServicesManager,
+        // the same sources under the names the data-sync service uses
+        DoNotSynchronize = Local,
+        AssetManager = ObrefenServicesManager
     }
 
     public enum XsmSettingsDataSyncPrinterPropertySources
     {
         None,
         ObrefenServicesManager,
-        Printer
+        Printer,
+        // the same sources under the names the data-sync service and the XSM report use
+        DoNotSynchronize = None,
+        AssetManager = ObrefenServicesManager,
+        SynchronizeFromObrefen = ObrefenServicesManager,
+        SynchronizeFromPrinter = Printer
     }
 
     public enum XsmSettingsDataSyncSecurityModes
     {
         Normal,
-        LockedDown
+        LockedDown,
+        NormalRecommended = Normal
     }
 
     /// <summary>

@@ -45,7 +45,9 @@ namespace Obrefen.CWW.CWWLib.Objects.Accounting
         {
             Auto = 0,
             HTTP = 1,
-            HTTPS = 2
+            HTTPS = 2,
+            Http = HTTP,
+            Https = HTTPS
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using Obrefen.CWW.Discovery;
 using System;
 using System.Net;
 using System.IO;
+using SnmpV3Wrapper = Obrefen.Infra.Snmp.SnmpV3Wrapper;
 using System.Management;
 using System.Configuration;
 using System.Collections.Generic;

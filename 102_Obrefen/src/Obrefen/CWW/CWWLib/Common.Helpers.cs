@@ -10,6 +10,18 @@ namespace Obrefen.CWW.CWWLib
 {
     public partial class Common
     {
+        // Caches of getCWWInstallDirectory (escaped install folder) and GetOSName (the entry assembly's configuration).
+        private static string m_CWWInstallDirectory;
+        private static System.Configuration.Configuration appConfig;
+        // getDiscovery's cached discovery object and the port getScheduler last connected to.
+        private static Obrefen.CWW.Discovery.IDiscovery discObj;
+        private static int schedulerPort;
+        // Common logs under the trace switch of all CWW classes (Base's).
+        private static System.Diagnostics.TraceSwitch m_traceLevel { get { return Base.m_traceLevel; } }
+        // The usual GUID string form IsGuid accepts: 8-4-4-4-12 hex digits, optionally in braces.
+        private static readonly System.Text.RegularExpressions.Regex isGuid = new System.Text.RegularExpressions.Regex(
+            @"^(\{[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12}\}|[0-9a-fA-F]{8}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{4}-[0-9a-fA-F]{12})$");
+
         /// <summary>
         /// Copies each public readable property of source onto the public writable property of the same name
         /// and a compatible type on target; properties the other object lacks are left alone.

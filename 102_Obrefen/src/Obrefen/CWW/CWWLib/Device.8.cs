@@ -20,6 +20,7 @@ using Obrefen.CWW.DiscoveryDb.Services;
 using System.Net;
 using Obrefen.CWW.CWWLib;
 using Obrefen.DotNetLib.Print;
+using Const = Obrefen.CWW.SolvaNex.Const;
 
 namespace Obrefen.CWW.CWWLib
 {

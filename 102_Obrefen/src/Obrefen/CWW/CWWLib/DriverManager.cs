@@ -312,13 +312,13 @@ namespace Obrefen.CWW.CWWLib
             {
                 System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e14}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
-                CaldaNex.Utilities.ErrorLog.getInstance().logError(e14);
+                ErrorLog.getInstance().logError(e14);
             }
             catch (WebException e15)
             {
                 System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e15}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
-                CaldaNex.Utilities.ErrorLog.getInstance().logError(e15);
+                ErrorLog.getInstance().logError(e15);
             }
             catch (InvalidOperationException e16)
             {
@@ -543,7 +543,7 @@ namespace Obrefen.CWW.CWWLib
             {
                 downloadPath = null;
                 System.Diagnostics.Debug.WriteLine($"DriverManager::downloadFile: Exception: {e6}");
-                CaldaNex.Utilities.ErrorLog.getInstance().logError(e6);
+                ErrorLog.getInstance().logError(e6);
             }
             finally
             {
@@ -593,12 +593,12 @@ namespace Obrefen.CWW.CWWLib
             }
             catch (IOException e2)
             {
-                CaldaNex.Utilities.ErrorLog.getInstance().logError("Auto Driver Download: " + e2);
+                ErrorLog.getInstance().logError("Auto Driver Download: " + e2);
                 return false;
             }
             catch (ArgumentException e3)
             {
-                CaldaNex.Utilities.ErrorLog.getInstance().logError("Auto Driver Download: " + e3);
+                ErrorLog.getInstance().logError("Auto Driver Download: " + e3);
                 return false;
             }
         }
@@ -776,7 +776,7 @@ namespace Obrefen.CWW.CWWLib
             }
             catch (InvalidOperationException e3)
             {
-                CaldaNex.Utilities.ErrorLog.getInstance().logError("Auto Driver Download failed with exception.", e3);
+                ErrorLog.getInstance().logError("Auto Driver Download failed with exception.", e3);
                 if (addStatus == ADDStatus.Successful)
                 {
                     addStatus = ADDStatus.Error;
@@ -1046,7 +1046,7 @@ namespace Obrefen.CWW.CWWLib
             catch (WebException e12)
             {
                 canConnectToOPB = false;
-                CaldaNex.Utilities.ErrorLog.getInstance().logError(e12);
+                ErrorLog.getInstance().logError(e12);
             }
             catch (InvalidOperationException)
             {

@@ -381,6 +381,30 @@ namespace Obrefen.CWW.CWWLib
             set { setValue("gs_agentPageCountRule", value, typeof(string)); }
         }
 
+        public int gs_FirmwareUpgradeMaxThreads
+        {
+            get { return getInt("gs_FirmwareUpgradeMaxThreads"); }
+            set { setValue("gs_FirmwareUpgradeMaxThreads", value.ToString(CultureInfo.InvariantCulture), typeof(int)); }
+        }
+
+        public int gs_PrinterCloneMaxThreads
+        {
+            get { return getInt("gs_PrinterCloneMaxThreads"); }
+            set { setValue("gs_PrinterCloneMaxThreads", value.ToString(CultureInfo.InvariantCulture), typeof(int)); }
+        }
+
+        public int gs_MaxNumberOfSpokesPerHub
+        {
+            get { return getInt("gs_MaxNumberOfSpokesPerHub"); }
+            set { setValue("gs_MaxNumberOfSpokesPerHub", value.ToString(CultureInfo.InvariantCulture), typeof(int)); }
+        }
+
+        /// <summary>A value of the application's appSettings (null when the key is absent).</summary>
+        public static string GetAppSettingsValue(string key)
+        {
+            return System.Configuration.ConfigurationManager.AppSettings[key];
+        }
+
         public int gs_alertThresholdThreadTimeoutAD
         {
             get { return getInt("gs_alertThresholdThreadTimeoutAD"); }

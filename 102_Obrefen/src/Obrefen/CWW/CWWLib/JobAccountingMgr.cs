@@ -15,6 +15,12 @@ namespace Obrefen.CWW.CWWLib
 	/// </summary>
 	public class JobAccountingMgr: Base
 	{
+		// Bits of gs_jobAccountingOptionalProperties: a set bit keeps that job field (see jobManipulating).
+		public const int DOCUMENT_NAME = 1;
+		public const int USER_NAME = 2;
+		public const int CLIENT_MACHINE = 4;
+		public const int SERVER_NAME = 8;
+
 		/// <summary>
 		/// The parameterless constructor leaves the settings to the base class; prefer the one that
 		/// takes IGlobalSettings so GS is set.

@@ -25,6 +25,49 @@ namespace Obrefen.CWW.CWWLib
                 lastComm, lastCommAttempt, accounting);
         }
 
+        /// <summary>Rewrites a queue row with what its print server reports (Domains' refresh of a known queue).</summary>
+        public bool UpdateQueueInfo(int queueID, string queueName, string shareName, bool shared, bool published,
+            string location, string comment, string driverName, string portName, int portType, string networkAddress,
+            string ipAddress, string portMonitorName)
+        {
+            QueueDB queueDB = new QueueDB(GS.Dsn);
+            return queueDB.updateQueueInfo(queueID, queueName, shareName, shared, published, location, comment, driverName,
+                portName, portType, networkAddress, ipAddress, portMonitorName);
+        }
+
+        /// <summary>
+        /// Asks the queue's print server (\\computer\queue) for the queue's current status and stores it with its
+        /// status string; false when the queue row is not found or the server does not answer.
+        /// </summary>
+        public bool updateQueueStatusNow(int queueID)
+        {
+            QueueDB queueDB = new QueueDB(GS.Dsn);
+            string queueUNC = null;
+            using (IDataReader reader = queueDB.getQueueAndComputerInfoByQueueID(queueID))
+            {
+                if (reader.Read())
+                    queueUNC = string.Format(@"\\{0}\{1}", getDBString(reader, "c_Name"), getDBString(reader, "q_queueName"));
+            }
+            if (queueUNC == null)
+                return false;
+            Obrefen.DotNetLib.Print.PrintQueue printQueue = new Obrefen.DotNetLib.Print.PrintQueue();
+            if (printQueue.InitializeFromUNC(null, queueUNC, false, true) != Obrefen.DotNetLib.Print.PrintErrorType.NONE)
+                return false;
+            long statusID = Convert.ToInt64(printQueue.Status);
+            return queueDB.updateStatusByQueueID(queueID, statusID, new TShoot(GS).getQueueStatusStringID(statusID));
+        }
+
+        /// <summary>
+        /// Links queues to the printers they print to (by IP address / port), after a discovery or a status poll.
+        /// The database's queue_MapQueuesToPrinters maps networked and non-networked queues in one pass, so the
+        /// printer and discovery type the callers name do not narrow it.
+        /// </summary>
+        public bool mapQueuesToPrinters(bool networked, int printerID, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType discoveryType)
+        {
+            QueueDB queueDB = new QueueDB(GS.Dsn);
+            return queueDB.mapQueuesToPrintersNetworked();
+        }
+
         /// <summary>
         /// The ID of the known manufacturer whose name the driver (or model) name starts with, e.g.
         /// "Xerox WorkCentre 7855 PS" gives Xerox's ID; 0 when none matches.

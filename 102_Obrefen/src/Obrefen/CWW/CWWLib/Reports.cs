@@ -162,7 +162,7 @@ namespace Obrefen.CWW.CWWLib
                 case ReportType.pageCountHist:
                 case ReportType.statusHist:
                 case ReportType.alert:
-                case ReportType.PrinterApplicationReport:
+                case ReportType.GalleryAppDistributionReport:
                     {
                         allItems = Construct_AllPrinterItemsHashTable(reportType);
                         break;
@@ -187,7 +187,7 @@ namespace Obrefen.CWW.CWWLib
                         allItems = Construct_AllAuditCheckItemsHashTable();
                         break;
                     }
-                case ReportType.SecurityReport:
+                case ReportType.FleetSecurity:
                     {
                         allItems = Construct_FleetSecuritykItemsHashTable();
                         break;
@@ -776,7 +776,7 @@ namespace Obrefen.CWW.CWWLib
             switch (reportType)
             {
                 case ReportType.asset:
-                case ReportType.PrinterApplicationReport:
+                case ReportType.GalleryAppDistributionReport:
                     {
                         allItems.Add("p_pageCount", _LangObject.getString(_LangID, "SDE_PAGE_COUNT"));
                         allItems.Add("p_totalImpressionsCount", _LangObject.getString(_LangID, "SDE_TOTAL_IMPRESSIONS"));
@@ -1408,12 +1408,12 @@ namespace Obrefen.CWW.CWWLib
                 SecurityEmailReport tmpSecurityEmailReport = (SecurityEmailReport)reportObj;
                 policyID = tmpSecurityEmailReport.PolicyID;
             }
-            else if (reportObj.iType == (int)ReportType.FirmwareUpgradeNotificationCheckReport)
+            else if (reportObj.iType == (int)ReportType.firmwareUpgradeScheduleOnlyReport)
             {
                 FirmwareAuditNotificationCheckReport tmpFirmwareAuditNotificationCheckReport = (FirmwareAuditNotificationCheckReport)reportObj;
                 policyID = tmpFirmwareAuditNotificationCheckReport.policyID;
             }
-            else if (reportObj.iType == (int)ReportType.FirmwareMonitorAndUpgradeReport || reportObj.iType == (int)ReportType.FirmwareReport)
+            else if (reportObj.iType == (int)ReportType.FirmwareMonitorAndUpgradeReport || reportObj.iType == (int)ReportType.FirmwareMonitorOnlyReport)
             {
                 FirmwareAuditReport tmpFirmwareAuditReport = (FirmwareAuditReport)reportObj;
                 policyID = tmpFirmwareAuditReport.policyID;
@@ -1565,7 +1565,7 @@ namespace Obrefen.CWW.CWWLib
                 && rw._ReportType != ReportType.networkPrinting && rw._ReportType != ReportType.directPrinting
                 && rw._ReportType != ReportType.ADDeadEntries
                 && rw._ReportType != ReportType.auditCheck
-                && rw._ReportType != ReportType.SecurityReport
+                && rw._ReportType != ReportType.FleetSecurity
                 && rw._ReportType != ReportType.McAfeeEnhancedSecurity
                 && rw._ReportType != ReportType.SupplyReport
                 && rw._ReportType != ReportType.firmwareUpgrade
@@ -1599,7 +1599,7 @@ namespace Obrefen.CWW.CWWLib
                         dtAll = dbObj.getPluginDetailsForReport(reportColumns, reportObj.groupByColumns, reportObj.groups).Tables["Table"];
                         break;
                     }
-                case ReportType.SecurityReport:
+                case ReportType.FleetSecurity:
                     {
                         reportColumns = "pss_printerID" + "," + reportColumns;
                         // The parenthesised list is passed through verbatim to the database layer
@@ -1652,7 +1652,7 @@ namespace Obrefen.CWW.CWWLib
                         DevicePropertyHistoryHelper.TransformChangeHistoryDataTable(dtAll, GS, rw.LangID);
                         break;
                     }
-                case ReportType.FirmwareUpgradeNotificationCheckReport:
+                case ReportType.firmwareUpgradeScheduleOnlyReport:
                     {
                         dtAll = dbObj.GetPrinterUpgradeScheduleReport(reportObj.policyID);
                         break;
@@ -1849,13 +1849,13 @@ namespace Obrefen.CWW.CWWLib
                     {
                         break;
                     }
-                 case ReportType.PrinterApplicationReport:
+                 case ReportType.GalleryAppDistributionReport:
                     {
                         reportColumns = "p_printerID" + "," + reportColumns +",IsAppAvail";
                         dtAll = dbObj.getAllDevicesForReport(rw._ReportType, reportColumns, reportObj.groupByColumns, reportObj.groups, startDate, endDate, bAllRecords, bLatestRecords, reportObj.apps).Tables["Table"];
                         break;
                     }
-                case ReportType.FirmwareReport:
+                case ReportType.FirmwareMonitorOnlyReport:
                     {
                         dtAll = dbObj.GetPrinterUpgradeMonitorOnlyReport(reportObj.policyID);
                         break;
@@ -1893,9 +1893,9 @@ namespace Obrefen.CWW.CWWLib
                     case ReportType.ADDeadEntries:
                     case ReportType.securityAudit:
                     case ReportType.firmwareUpgrade:
-                    case ReportType.SecurityReport:
+                    case ReportType.FleetSecurity:
                     case ReportType.McAfeeEnhancedSecurity:
-                    case ReportType.PrinterApplicationReport:
+                    case ReportType.GalleryAppDistributionReport:
                         // Every format looks up its file by format key in the map. The map must
                         // hold a path for every format that reportFormat asks for, and the send
                         // and export paths build it the same way.
@@ -1917,7 +1917,7 @@ namespace Obrefen.CWW.CWWLib
                     case ReportType.auditCheck:
                         tempError = rw.WriteHtmlConfigTask((string)fileNames[REPORT_FORMAT_HTML], (AuditCheckTaskReport)reportObj, comm, startDate, endDate, bAllRecords, bLatestRecords);
                         break;
-                    case ReportType.PluginDiscoveryReport:
+                    case ReportType.xdmConfiguration:
                         rw.Comment = "";
                         tempError = rw.WriteHtmlXdmConfiguration((string)fileNames[REPORT_FORMAT_HTML], reportObj);
                         break;
@@ -1927,13 +1927,13 @@ namespace Obrefen.CWW.CWWLib
                     case ReportType.SecurityEmailReport:
                         tempError = rw.WriteHtmlSecurityAudit((string)fileNames[REPORT_FORMAT_HTML], (SecurityEmailReport)reportObj);
                         break;
-                    case ReportType.FirmwareReport:
+                    case ReportType.FirmwareMonitorOnlyReport:
                         tempError = rw.WriteHtmlirmwareMonitor((string)fileNames[REPORT_FORMAT_HTML], (FirmwareAuditReport)reportObj);
                         break;
                     case ReportType.FirmwareMonitorAndUpgradeReport:
                         tempError = rw.WriteHtmlFirmwareMonitorAndUpgrade((string)fileNames[REPORT_FORMAT_HTML], (FirmwareAuditReport)reportObj);
                         break;
-                    case ReportType.FirmwareUpgradeNotificationCheckReport:
+                    case ReportType.firmwareUpgradeScheduleOnlyReport:
                         tempError = rw.WriteHtmlUpgradeScheduleOnly((string)fileNames[REPORT_FORMAT_HTML], (FirmwareAuditNotificationCheckReport)reportObj);
                         break;
                     case ReportType.CertificateManagementReport:
@@ -1967,7 +1967,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     tempError = rw.WriteCSVPasswordPolicy((string)fileNames[REPORT_FORMAT_CSV], (PasswordAuditReport)reportObj, comm, startDate, endDate, bAllRecords, bLatestRecords);                    
                 }
-                else if (rw._ReportType == ReportType.FirmwareReport)
+                else if (rw._ReportType == ReportType.FirmwareMonitorOnlyReport)
                 {
                     tempError = rw.WriteCSVFirmwareMonitor((string)fileNames[REPORT_FORMAT_CSV], (FirmwareAuditReport)reportObj);                    
                 }
@@ -1975,7 +1975,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     tempError = rw.WriteCSVFirmwareMonitorAndUpgrade((string)fileNames[REPORT_FORMAT_CSV], (FirmwareAuditReport)reportObj);
                 }
-                else if (rw._ReportType == ReportType.FirmwareUpgradeNotificationCheckReport)
+                else if (rw._ReportType == ReportType.firmwareUpgradeScheduleOnlyReport)
                 {
                     tempError = rw.WriteCSVUpgradeScheduleOnly((string)fileNames[REPORT_FORMAT_CSV], (FirmwareAuditNotificationCheckReport)reportObj);
                 }
@@ -2235,8 +2235,8 @@ namespace Obrefen.CWW.CWWLib
                     {
                         return LangObject.getString(LangID, "SDE_FIRMWARE_UPGRADE");//"Firmware Upgrade Report";
                     }
-                  case ReportType.FirmwareUpgradeNotificationCheckReport:
-                  case ReportType.FirmwareReport:
+                  case ReportType.firmwareUpgradeScheduleOnlyReport:
+                  case ReportType.FirmwareMonitorOnlyReport:
                   case ReportType.FirmwareMonitorAndUpgradeReport:
                     {
                         return LangObject.getString(LangID, "SDE_FIRMWARE_POLICY_REPORT");
@@ -2245,7 +2245,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         return LangObject.getString(LangID, "SDE_AUDIT_CHECK_REPORT");//"Audit Check Report";
                     }                                    
-                  case ReportType.SecurityReport:
+                  case ReportType.FleetSecurity:
                     {
                         return LangObject.getString(LangID, "SDE_FLEET_SECURITY_REPORT");//"Fleet Security Report";
                     }                    
@@ -2261,7 +2261,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         return LangObject.getString(LangID, "SDE_SUPPLY_STATUS_REPORT");
                     }
-                    case ReportType.PluginDiscoveryReport:
+                    case ReportType.xdmConfiguration:
                     {
                         return LangObject.getString(LangID, "SDE_APPLICATION_CONFIGURATION_AUDIT");
                     }
@@ -2269,7 +2269,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         return LangObject.getString(LangID, "SDE_PASSWORD_AUDIT_REPORT");
                     }
-                  case ReportType.PrinterApplicationReport:
+                  case ReportType.GalleryAppDistributionReport:
                     {
                         return LangObject.getString(LangID, "SDE_WORKPLACE_APP_DISTRIBUTION1");
                     }
@@ -2402,7 +2402,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         return LangObject.getString(LangID, "SDE_SUPPLY_STATUS_REPORT");
                     }
-                case ReportType.PrinterApplicationReport:
+                case ReportType.GalleryAppDistributionReport:
                     {
                         return LangObject.getString(LangID, "SDE_WORKPLACE_APPS_AVAILABILITY");
                     }
@@ -2718,8 +2718,8 @@ namespace Obrefen.CWW.CWWLib
                 {
                     emailAuditDetails(reportObj, attachments, attachmentFileNames, recipients, sendURLs);
                 }
-                else if (reportType == ReportType.FirmwareUpgradeNotificationCheckReport ||
-                         reportType == ReportType.FirmwareReport ||
+                else if (reportType == ReportType.firmwareUpgradeScheduleOnlyReport ||
+                         reportType == ReportType.FirmwareMonitorOnlyReport ||
                          reportType == ReportType.FirmwareMonitorAndUpgradeReport)
                 {                    
                     emailAuditDetails(reportObj, attachments, attachmentFileNames, recipients, sendURLs);

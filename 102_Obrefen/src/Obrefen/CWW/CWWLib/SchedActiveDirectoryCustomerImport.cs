@@ -7,6 +7,7 @@ using Obrefen.DeviceManagement.Business.UserAccounts;
 using Obrefen.DeviceManagement.Entities.UserAccounts;
 using Obrefen.DeviceManagement.Enums.UserAccounts;
 using Obrefen.Scheduler;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW.CWWLib
 {

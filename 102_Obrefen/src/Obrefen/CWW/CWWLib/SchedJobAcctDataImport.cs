@@ -6,6 +6,7 @@ using Obrefen.Scheduler;
 using Obrefen.CWW.Discovery.IxdeLix;
 using Obrefen.CWW.Discovery.IxdeLix.NonComPlus;
 using MimeZo.SecurityProvider;
+using TalriraFile = Obrefen.CWW.Discovery.IxdeLix.NonComPlus.TalriraFile;
 
 namespace Obrefen.CWW.CWWLib
 {

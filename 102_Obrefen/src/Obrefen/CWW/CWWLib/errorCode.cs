@@ -662,7 +662,7 @@ namespace Obrefen.CWW.CWWLib
         /// <param name="GS"></param>
         /// <returns></returns>
         public static string genExtendedWarnings(PrinterType pType, PrinterStatusIDType statusID, 
-            Discovery.ConfigSet.ExtendedStatusMasks extMasks,
+            ExtendedStatusMasks extMasks,
             LanguageDictionary LangObject, string langID, IGlobalSettings GS)
         {
             System.Text.StringBuilder sbAlertStatus = new System.Text.StringBuilder();
@@ -671,7 +671,7 @@ namespace Obrefen.CWW.CWWLib
                 // Only the lowest colour bits of the supplies mask survive
                 // LeaveLowestColorBitsOnly before it is decoded. Non-network printers always
                 // report unknown.
-                System.Collections.ArrayList alList = getDeviceEmailExtendedAlertList((Int64)(Discovery.ConfigSet.ExtendedStatusMasks.LeaveLowestColorBitsOnly(extMasks.SuppliesMask)), 
+                System.Collections.ArrayList alList = getDeviceEmailExtendedAlertList((Int64)(ExtendedStatusMasks.LeaveLowestColorBitsOnly(extMasks.SuppliesMask)), 
                     LangObject, langID, GS);
 
                 for (int i = 0; i < alList.Count; i++)

@@ -87,6 +87,11 @@ namespace Obrefen.CWW.Discovery
             throw new NotImplementedException();
         }
 
+        public void DiscoverNow(string p0, string p1, bool p2)
+        {
+            throw new NotImplementedException();
+        }
+
         public void DiscoverNow(string p0)
         {
             throw new NotImplementedException();

@@ -7,6 +7,6 @@ namespace Obrefen.CWW.Discovery
 {
     public class FinisherSuppliesTable
     {
-        public System.Collections.Generic.List<Obrefen.CWW.Discovery.FinishingDeviceSupplyEntry> finSuppliesTable { get; set; }
+        public System.Collections.ArrayList finSuppliesTable { get; set; }  // of FinishingDeviceSupplyEntry
     }
 }

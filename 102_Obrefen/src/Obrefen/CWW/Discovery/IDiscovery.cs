@@ -22,6 +22,7 @@ namespace Obrefen.CWW.Discovery
         void DeleteDevice(string p0, string p1, bool p2, out Obrefen.CWW.Discovery.DEVICESTATUS p3, out Obrefen.CWW.Discovery.E_TRISTATE p4);
         void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0);
         void DiscoverNow(string p0, string p1);
+        void DiscoverNow(string p0, string p1, bool p2);
         void DiscoverNow(string p0);
         void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0, string p1, bool p2 = false);
         void FindSNMPv3SettingsByIPAddress(string p0, out bool p1, out string p2, out string p3, out string p4, out string p5, out string p6, out string p7, out bool p8);

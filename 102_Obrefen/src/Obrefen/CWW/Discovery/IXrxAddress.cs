@@ -5,12 +5,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public interface IXrxAddress
+    // The discovery engine's name for a device address: the address of 043 (IP, range, DNS name or IPX).
+    public interface IXrxAddress : Obrefen.Net.Address.ITalriraAddress
     {
-        Obrefen.Net.Address.ClassFamily ClassFamily { get; set; }
-        object Comment { get; set; }
-        string DnsAddress { get; set; }
-        string IpAddress { get; set; }
-        object IpRange { get; set; }
     }
 }

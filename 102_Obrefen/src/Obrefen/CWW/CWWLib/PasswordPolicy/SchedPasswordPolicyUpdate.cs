@@ -9,6 +9,7 @@ using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib.PasswordPolicy;
 using Obrefen.CWW.Discovery.ConfigSet;
 using MimeZo.Services.API.Client;
+using Constants = MimeZo.Services.API.Client.Constants;
 using Obrefen.Scheduler;
 
 namespace Obrefen.CWW.CWWLib.PasswordPolicy

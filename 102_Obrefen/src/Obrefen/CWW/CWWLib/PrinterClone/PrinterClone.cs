@@ -4,6 +4,7 @@ using System.Data;
 using System.Threading.Tasks;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW.CWWLib.PrinterClone
 {

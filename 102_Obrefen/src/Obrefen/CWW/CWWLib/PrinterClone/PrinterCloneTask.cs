@@ -17,6 +17,7 @@ using MimeZo.SecurityProvider;
 using System.Security;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using ThreadPool = System.Threading.ThreadPool;
 
 namespace Obrefen.CWW.CWWLib.PrinterClone
 {

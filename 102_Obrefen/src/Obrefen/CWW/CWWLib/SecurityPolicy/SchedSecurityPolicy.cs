@@ -4,6 +4,7 @@ using System.Data.SqlTypes;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Logging;
 using MimeZo.Services.API.Client;
+using Constants = MimeZo.Services.API.Client.Constants;
 using Obrefen.CWW.CWWLib.Services;
 using Obrefen.Scheduler;
 

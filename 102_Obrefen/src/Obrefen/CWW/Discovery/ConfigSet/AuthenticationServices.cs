@@ -5,7 +5,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public class AuthenticationServices
+    // The authentication servers (SMB, NDS, Kerberos) and their type are the AuthenticationSvrService part, which AuthServer reads.
+    public class AuthenticationServices : Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrService
     {
         public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
         {
@@ -23,53 +24,9 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public Obrefen.CWW.Discovery.ConfigSet.IPsecEnablementService IPsecEnablementService { get; set; }
 
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrKerberosService KerberosAlternate1 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrKerberosService KerberosAlternate2 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrKerberosService KerberosAlternate3 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrKerberosService KerberosAlternate4 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrKerberosService KerberosAlternate5 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrKerberosService KerberosAlternate6 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrKerberosService KerberosAlternate7 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrKerberosService KerberosAlternate8 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrKerberosService KerberosPrimary { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrNdsService NdsAlternate1 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrNdsService NdsAlternate2 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrNdsService NdsPrimary { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.NetworkAuthenticationServerType NetworkAuthenticationServerType { get; set; }
-
         public bool NetworkAuthenticationServerTypeIsSupported { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.NonAuthServiceAccessService NonAuthServiceAccessService { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrSmbService SmbAlternate1 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrSmbService SmbAlternate2 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrSmbService SmbAlternate3 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrSmbService SmbAlternate4 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrSmbService SmbAlternate5 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrSmbService SmbAlternate6 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrSmbService SmbAlternate7 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrSmbService SmbAlternate8 { get; set; }
-
-        public Obrefen.CWW.Discovery.ConfigSet.AuthenticationSvrSmbService SmbPrimary { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.TLSEncryptionService TLSEncryptionService { get; set; }
     }

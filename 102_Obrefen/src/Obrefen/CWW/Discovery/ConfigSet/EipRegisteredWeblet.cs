@@ -9,6 +9,6 @@ namespace Obrefen.CWW.Discovery.ConfigSet
     {
         public Obrefen.CWW.Discovery.ConfigSet.EipAction EipAction { get; set; }
 
-        public object entry { get; set; }
+        public Obrefen.CWW.Discovery.WebProxyService.Weblet entry { get; set; } = new Obrefen.CWW.Discovery.WebProxyService.Weblet();
     }
 }

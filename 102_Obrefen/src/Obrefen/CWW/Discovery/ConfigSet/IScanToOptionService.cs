@@ -33,7 +33,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         Obrefen.CWW.Discovery.ConfigSet.ImageQuality ImageQualityType { get; set; }
         bool ImageQualityTypeIsReadOnly { get; set; }
         bool ImageQualityTypeIsSupported { get; set; }
-        object InputEdgeErase { get; set; }
+        Obrefen.CWW.Discovery.ConfigSet.InputEdgeErase InputEdgeErase { get; set; }
         Obrefen.CWW.Discovery.ConfigSet.ScanMediaSize InputMediaSize { get; set; }
         bool InputMediaSizeIsReadOnly { get; set; }
         bool InputMediaSizeIsSupported { get; set; }

@@ -7,6 +7,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class IpV6Address
     {
+        public string Address { get; set; }
 
+        public int AddressPrefixLength { get; set; }
     }
 }

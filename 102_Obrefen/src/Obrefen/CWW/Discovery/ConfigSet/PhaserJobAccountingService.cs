@@ -16,7 +16,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             _ctorArg1_0 = p0;
         }
 
-        public object GetJobs(ref System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job> p0)
+        public Obrefen.CWW.Discovery.ConfigSet.JobAccounting.PhaserDeviceInterface.PhaserAccountingRetCode GetJobs(ref System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job> p0)
         {
             throw new NotImplementedException();
         }

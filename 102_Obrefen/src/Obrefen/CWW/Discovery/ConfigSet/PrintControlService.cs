@@ -9,7 +9,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
     {
         public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults ConfigSetResults { get; set; }
 
-        public object GetPrintControlUrlAndTimeOut()
+        public Obrefen.CWW.Discovery.WebProxyService.Access.JobLimitsSettings GetPrintControlUrlAndTimeOut()
         {
             throw new NotImplementedException();
         }

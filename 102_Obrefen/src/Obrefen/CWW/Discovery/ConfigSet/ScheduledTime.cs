@@ -7,8 +7,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ScheduledTime
     {
-        public object Hour { get; set; }
+        public int Hour { get; set; }
 
-        public object Minute { get; set; }
+        public int Minute { get; set; }
     }
 }

@@ -50,7 +50,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object GetJobs(ref System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job> p0)
+        public JbaReturnCode GetJobs(ref System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.JobAccounting.Job> p0)
         {
             throw new NotImplementedException();
         }
@@ -60,7 +60,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object PurgeJobsAlreadyGot()
+        public JbaReturnCode PurgeJobsAlreadyGot()
         {
             throw new NotImplementedException();
         }

@@ -12,6 +12,7 @@ using System.Threading;
 using System.Timers;
 using CaldaNex.Process;
 using CaldaNex.Utilities;
+using FirmwareEnums = Obrefen.CWW.CWWLib.Enums.FirmwareEnums;
 
 namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 {

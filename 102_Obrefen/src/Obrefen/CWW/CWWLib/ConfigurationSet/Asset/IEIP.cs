@@ -34,6 +34,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         Enable = 3,
         Edit = 4,
         New = 5,
-        DeleteByName = 6
+        DeleteByName = 6,
+        // The name AssetManager checks for "leave the applications as they are".
+        No_Change = NoAction
     }
 }

@@ -31,6 +31,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         Overwrite_Configuration = EIPConfigTemplate,
         Add_only_new = AddWeblet,
         Remove = RemoveWeblet,
-        Enable_Disable = EnableDisableWeblet
+        Enable_Disable = EnableDisableWeblet,
+        No_change_Mode = NoAction
     }
 }

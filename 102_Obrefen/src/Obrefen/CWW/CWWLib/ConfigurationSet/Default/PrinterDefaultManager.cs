@@ -9,6 +9,8 @@ using Printer2 = Obrefen.DeviceManagement.Data.Devices.Printer2;
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
 {
     using PrinterDefaults = Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults;
+    using TRiState = Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults.TRiState;
+    using EnergySaverModeType = Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults.EnergySaverModeType;
     /// <summary>
     /// Utility class for Printer Defaults feature.
     /// </summary>

@@ -11,5 +11,24 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
     public partial class ExternalServerLdapBase
     {
         protected bool _PrependDomainNameFilterEnabled;
+
+        /// <summary>The settings record of one LDAP server (by index) of a policy.</summary>
+        public ExternalServerLdapBase(int policyId, int serverIndex)
+        {
+            PolicyID = policyId;
+            _LdapServerIndex = serverIndex;
+        }
+
+        [DataMember]
+        [XmlAttribute]
+        public virtual bool PrependDomainNameFilterEnabled
+        {
+            get { return _PrependDomainNameFilterEnabled; }
+            set
+            {
+                _Changed = _Changed || !Equals(value, _PrependDomainNameFilterEnabled);
+                _PrependDomainNameFilterEnabled = value;
+            }
+        }
     }
 }

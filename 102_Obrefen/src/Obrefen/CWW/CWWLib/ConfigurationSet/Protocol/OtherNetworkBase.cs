@@ -1659,7 +1659,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 
       // The connection is created inline and closed explicitly below, not by the using block. Only
       // the command is disposed here.
-      using (SqlCommand _Cmd = new SqlCommand(sql, new SqlConnection(Common.getDSN())))
+      using (SqlCommand _Cmd = new SqlCommand(sql, new SqlConnection(CWWLib.Common.getDSN())))
       {
         // The parameter set must match the command kind: @PolicyID for the procedure,
         // @OtherNetworkID for the text query.
@@ -2344,7 +2344,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
       // the builder text itself.
       SecurityCommonDb.FormatString(out _sqlCode, _tmpCode.ToString(), true);
 
-      using (SqlCommand _Cmd = new SqlCommand(_sqlCode, new SqlConnection(Common.getDSN())))
+      using (SqlCommand _Cmd = new SqlCommand(_sqlCode, new SqlConnection(CWWLib.Common.getDSN())))
       {
         _Cmd.CommandType = CommandType.Text;
 

@@ -865,7 +865,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 						break;
 				}
 			}
-			using (var cmd = new SqlCommand(sql, new SqlConnection(Common.getDSN()))) 
+			using (var cmd = new SqlCommand(sql, new SqlConnection(CWWLib.Common.getDSN()))) 
 			{
 				// This repeats the PolicyID test used to choose the SQL, so a procedure name
 				// always gets CommandType.StoredProcedure with @PolicyID. Plain text always gets
@@ -1197,7 +1197,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 			// The command text used below is the output s, not the builder text itself.
 			SecurityCommonDb.FormatString(out string s, sql.ToString(), true, new string[] { });
 
-			using (var cmd = new SqlCommand(s, new SqlConnection(Common.getDSN()))) 
+			using (var cmd = new SqlCommand(s, new SqlConnection(CWWLib.Common.getDSN()))) 
 			{
 				cmd.CommandType = System.Data.CommandType.Text;
 				// The SqlDbType of each parameter matches the cast used when loading:

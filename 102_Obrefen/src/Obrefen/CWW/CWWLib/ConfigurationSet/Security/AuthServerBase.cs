@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 
 
-using Obrefen.CWW.Discovery.Common;
 using Obrefen.CWW.Discovery.ConfigSet;
 
 

@@ -1,0 +1,91 @@
+// CWWLib's configuration-set manager (not among the files), written from its callers: the run bookkeeping
+// SchedConfigSet opens and closes around an apply (over ConfigSetRunManager), a config set's name for the
+// reports, the discovery record a config-set section reads its device from, and the reboot of devices after
+// an apply (through SetDeviceProperties.RebootPrinters).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
+using Obrefen.CWW.Discovery;
+using CommunicationSystem = Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem;
+
+namespace Obrefen.CWW.CWWLib.ConfigurationSet
+{
+    public static partial class ConfigSetManager
+    {
+        /// <summary>Opens the in-memory data of one run of a task (a fresh one when the run ID is reused).</summary>
+        public static ConfigSetRunData InitializeRun(Guid runId, ConfigSetTask task, bool bFirstRun, CommunicationSystem comm)
+        {
+            ConfigSetRunData data = ConfigSetRunManager.InitializeRun(runId);
+            data.Task = task;
+            return data;
+        }
+
+        /// <summary>Marks a run whose printers have all been processed as complete.</summary>
+        public static void CompleteRun(Guid runId, bool bFirstRun, CommunicationSystem comm)
+        {
+            ConfigSetRunData data = ConfigSetRunManager.GetDataByRunID(runId);
+            if (data != null)
+                data.Complete = true;
+        }
+
+        /// <summary>Policy form of CompleteRun (the task ID is the policy's).</summary>
+        public static void CompleteRun(Guid runId, int taskId, bool bFirstRun, CommunicationSystem comm)
+        {
+            CompleteRun(runId, bFirstRun, comm);
+        }
+
+        /// <summary>Drops the run's in-memory data once the run has ended (also after an error).</summary>
+        public static void CleanRun(Guid runId, bool bFirstRun, CommunicationSystem comm)
+        {
+            ConfigSetRunManager.CleanRun(runId);
+        }
+
+        /// <summary>Policy form of CleanRun.</summary>
+        public static void CleanRun(Guid runId, int taskId, bool bFirstRun, CommunicationSystem comm)
+        {
+            CleanRun(runId, bFirstRun, comm);
+        }
+
+        /// <summary>The name (identity section) of the config set with this number; "" when there is none.</summary>
+        public static string GetNameByID(int configSetID)
+        {
+            List<ConfigSet> configSets = ConfigSet.GetListBycs_configsetID(configSetID);
+            if (configSets == null || configSets.Count == 0 || configSets[0].IdentityID == Guid.Empty)
+                return string.Empty;
+            Identity.IdentityConfigSet identity = new Identity.IdentityConfigSet(configSets[0].IdentityID, new CommunicationSystem());
+            return identity.cs_Name ?? string.Empty;
+        }
+
+        /// <summary>The device's addresses from the database, as discovery knows it; null when the printer is not found.</summary>
+        public static DiscoveryInfo GetDeviceByPrinterID(long printerID)
+        {
+            DeviceDB db = new DeviceDB(Common.getDSN());
+            using (IDataReader dr = db.getDeviceByPrinterID((int)printerID))
+            {
+                if (dr == null || !dr.Read())
+                    return null;
+                DiscoveryInfo di = new DiscoveryInfo();
+                di.PrinterID = (int)printerID;
+                di.IPAddress = Common.getDBString(dr, "p_ipAddress");
+                di.IPXAddress = Common.getIPXAddressString(Common.getDBString(dr, "p_ipxNetwork"), Common.getDBString(dr, "p_ipxAddress"));
+                di.MACAddr = Common.getDBString(dr, "p_macAddress");
+                di.SysObjID = Common.getDBString(dr, "p_sysObjectID");
+                return di;
+            }
+        }
+
+        /// <summary>Resets (reboots) the given printers; false when the reset request failed.</summary>
+        public static bool RebootDevice(List<int> printerIDs)
+        {
+            List<SetDeviceProperties.PrinterReboot> printers = new List<SetDeviceProperties.PrinterReboot>();
+            foreach (int printerID in printerIDs)
+            {
+                SetDeviceProperties.PrinterReboot printer = new SetDeviceProperties.PrinterReboot();
+                printer.printerID = printerID;
+                printers.Add(printer);
+            }
+            return SetDeviceProperties.RebootPrinters(new GlobalSettings(), printers);
+        }
+    }
+}
