@@ -87,7 +87,7 @@ namespace Obrefen.CWW.CWWLib
                             // compares equal and reports compliant.
                             bulletinFirmware = string.IsNullOrEmpty(latestFirmware) && string.IsNullOrEmpty(model.FirmwareFromREM) ? model.DeviceFirmware : (string.IsNullOrEmpty(latestFirmware) && !string.IsNullOrEmpty(model.FirmwareFromREM) ? model.FirmwareFromREM : latestFirmware);
                             //Compare the firmware from REM service and device firmware
-                            FirmwareAssessmentEnum = (assessmentLogic.FirmwareAssessmentCheck(model.DeviceFirmware, bulletinFirmware, FirmwareAssessmentModelFamily.AltaLink) == true) ? DeviceFirmwareAssessmentStatus.Compliant : DeviceFirmwareAssessmentStatus.NonCompliant;
+                            FirmwareAssessmentEnum = (assessmentLogic.FirmwareAssessmentCheck(model.DeviceFirmware, bulletinFirmware, FirmwareAssessmentModelFamily.AltaLink) == true) ? DeviceFirmwareAssessmentStatus.FirmwareCurrent : DeviceFirmwareAssessmentStatus.FirmwareOutdated;
 
                         }
                         else if (model.ModelName.ToUpper().Contains("VERSALINK"))
@@ -97,7 +97,7 @@ namespace Obrefen.CWW.CWWLib
                             //use the latestvalue either from REM or DB, to determine the Firmware Assessment status
                             bulletinFirmware = string.IsNullOrEmpty(latestFirmware) && string.IsNullOrEmpty(model.FirmwareFromREM) ? model.DeviceFirmware : (string.IsNullOrEmpty(latestFirmware) && !string.IsNullOrEmpty(model.FirmwareFromREM) ? model.FirmwareFromREM : firmObj.AddLeadingZeroes(latestFirmware));
                             //Compare the firmware from REM service and device firmware
-                            FirmwareAssessmentEnum = (assessmentLogic.FirmwareAssessmentCheck(model.DeviceFirmware, bulletinFirmware, FirmwareAssessmentModelFamily.VersaLink) == true) ? DeviceFirmwareAssessmentStatus.Compliant : DeviceFirmwareAssessmentStatus.NonCompliant;
+                            FirmwareAssessmentEnum = (assessmentLogic.FirmwareAssessmentCheck(model.DeviceFirmware, bulletinFirmware, FirmwareAssessmentModelFamily.VersaLink) == true) ? DeviceFirmwareAssessmentStatus.FirmwareCurrent : DeviceFirmwareAssessmentStatus.FirmwareOutdated;
                         }
                         model.FirmwareAssessmentStatus = (int)(FirmwareAssessmentEnum);
                         // Assigned even when neither family matched, in which case the value
@@ -112,7 +112,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     foreach (FirmwareAssessment model in avidModelList)
                     {
-                        FirmwareAssessmentEnum = (assessmentLogic.FirmwareAssessmentCheck(model.DeviceFirmware, model.FirmwareFromREM, FirmwareAssessmentModelFamily.AltaLink) == true) ? DeviceFirmwareAssessmentStatus.Compliant : DeviceFirmwareAssessmentStatus.NonCompliant;
+                        FirmwareAssessmentEnum = (assessmentLogic.FirmwareAssessmentCheck(model.DeviceFirmware, model.FirmwareFromREM, FirmwareAssessmentModelFamily.AltaLink) == true) ? DeviceFirmwareAssessmentStatus.FirmwareCurrent : DeviceFirmwareAssessmentStatus.FirmwareOutdated;
                         model.FirmwareAssessmentStatus = (int)(FirmwareAssessmentEnum);
                         model.LatestFirmware = model.FirmwareFromREM;
                     }

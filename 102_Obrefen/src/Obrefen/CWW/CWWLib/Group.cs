@@ -1475,7 +1475,7 @@ namespace Obrefen.CWW.CWWLib
         /// </summary>
         public void AssignDomainGroup(List<Guid> lstDomainGroup_id, int groupID)
         {
-            DB.printerGroup objDb = new DB.printerGroup(GlobalSettings.getInstance().Dsn);
+            printerGroup objDb = new printerGroup(GlobalSettings.getInstance().Dsn);
             objDb.UnassignDomainGroup(groupID);
             for (int i = 0; i < lstDomainGroup_id.Count; i++)
             {
@@ -1485,7 +1485,7 @@ namespace Obrefen.CWW.CWWLib
 
         public ArrayList GetAssignedDomainGroupIDs(int groupID)
         {
-            DB.printerGroup objDb = new DB.printerGroup(GlobalSettings.getInstance().Dsn);
+            printerGroup objDb = new printerGroup(GlobalSettings.getInstance().Dsn);
             return objDb.GetAssignedDomainGroupIDs(groupID);
         }
 

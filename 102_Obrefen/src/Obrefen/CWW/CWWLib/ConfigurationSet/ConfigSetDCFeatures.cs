@@ -37,9 +37,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
             Printer printer = new Printer(printerID);
             DeviceComplianceDB cww = new DeviceComplianceDB(dsn);
             // Score is looked up by the printer's sysObjectID and firmware, not by its ID, so
-            // printers sharing model and firmware get the same score. The int is cast to the enum
-            // without a range check.
-            int score = cww.GetDeviceCompliancePropertyScore(printer.p_sysObjectID, printer.p_firmware, (Properties.DEVICE_SIMPLE_PROPERTIES)deviceProperty, selectedValue);
+            // printers sharing model and firmware get the same score.
+            int score = cww.GetDeviceCompliancePropertyScore(printer.p_sysObjectID, printer.p_firmware, deviceProperty, selectedValue);
             return score;
         }
 

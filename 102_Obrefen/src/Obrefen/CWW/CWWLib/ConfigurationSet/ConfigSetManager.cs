@@ -1,6 +1,6 @@
 // CWWLib's configuration-set manager (not among the files), written from its callers: the run bookkeeping
 // SchedConfigSet opens and closes around an apply (over ConfigSetRunManager), a config set's name for the
-// reports, the discovery record a config-set section reads its device from, and the reboot of devices after
+// reports (one, or a policy's list from PolicyConfigSets), the discovery record a config-set section reads its device from, and the reboot of devices after
 // an apply (through SetDeviceProperties.RebootPrinters).
 using System;
 using System.Collections.Generic;
@@ -55,6 +55,32 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
                 return string.Empty;
             Identity.IdentityConfigSet identity = new Identity.IdentityConfigSet(configSets[0].IdentityID, new CommunicationSystem());
             return identity.cs_Name ?? string.Empty;
+        }
+
+        /// <summary>
+        /// For a policy (a task whose config sets are listed in PolicyConfigSets): the names of its config sets,
+        /// comma-separated, as the reports show them.
+        /// </summary>
+        public static string GetConfigSetIDs(int policyID)
+        {
+            List<int> configSetIDs = new List<int>();
+            using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Common.getDSN()))
+            using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
+                "select ConfigSet_id from PolicyConfigSets where PolicyID = @PolicyID", conn))
+            {
+                cmd.Parameters.Add("@PolicyID", SqlDbType.Int).Value = policyID;
+                conn.Open();
+                using (IDataReader dr = cmd.ExecuteReader())
+                {
+                    while (dr.Read())
+                        if (dr["ConfigSet_id"] != DBNull.Value)
+                            configSetIDs.Add(Convert.ToInt32(dr["ConfigSet_id"]));
+                }
+            }
+            List<string> names = new List<string>();
+            foreach (int configSetID in configSetIDs)
+                names.Add(GetNameByID(configSetID));
+            return string.Join(", ", names.ToArray());
         }
 
         /// <summary>The device's addresses from the database, as discovery knows it; null when the printer is not found.</summary>
