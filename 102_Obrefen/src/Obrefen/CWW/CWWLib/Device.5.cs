@@ -727,7 +727,7 @@ namespace Obrefen.CWW.CWWLib
                                 // logging is capped by m_infoLogCounter.
                                 if (alert.prtAlertDateTime < SqlDateTime.MinValue.Value || alert.prtAlertDateTime >= SqlDateTime.MaxValue.Value)
                                 {
-                                    if (++m_infoLogCounter < Base.MAX_INFO_LOG_MESSAGES)
+                                    if (++m_infoLogCounter < MAX_INFO_LOG_MESSAGES)
                                     {
                                         ErrorLog.getInstance().logInfo(
                                             String.Format("Obrefen CWW retrieved Bad AlertDate from PrinterID = {0} Date = {1}",
@@ -764,7 +764,7 @@ namespace Obrefen.CWW.CWWLib
                                     }
                                     catch (Exception ex)
                                     {
-                                        if (++m_infoLogCounter < Base.MAX_INFO_LOG_MESSAGES)
+                                        if (++m_infoLogCounter < MAX_INFO_LOG_MESSAGES)
                                         {
                                             ErrorLog.getInstance().logInfo("Obrefen addDeviceAlerts exception=" + ex.ToString());
                                         }

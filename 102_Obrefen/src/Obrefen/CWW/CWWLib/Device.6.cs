@@ -455,7 +455,7 @@ namespace Obrefen.CWW.CWWLib
                         // A new alert history store is opened for each alert table in the batch.
                         // Each alert with a description becomes one row. Alerts with a null
                         // description are skipped entirely.
-                        historyDB = new HistoricalAlertsDB(CWWLib.GS.Dsn);
+                        historyDB = new HistoricalAlertsDB(GS.Dsn);
 
                         foreach (Obrefen.CWW.Discovery.PrinterAlertEntry alert in alertTable.PrinterAlerts)
                         {
@@ -649,7 +649,7 @@ namespace Obrefen.CWW.CWWLib
         /// <returns></returns>
         public bool clearDevices(DateTime datLastComm, Boolean blnClearEntireDB)
         {
-            DeviceDB deviceDB = new DeviceDB(CWWLib.GS.Dsn);
+            DeviceDB deviceDB = new DeviceDB(GS.Dsn);
 
             // if clear entire db, then simply delete all records in device table 
             if (blnClearEntireDB == true)

@@ -387,6 +387,24 @@ namespace Obrefen.CWW.CWWLib
             set { setValue("gs_FirmwareUpgradeMaxThreads", value.ToString(CultureInfo.InvariantCulture), typeof(int)); }
         }
 
+        public int gs_DevicePasswordHistoryCheckLimit
+        {
+            get { return getInt("gs_DevicePasswordHistoryCheckLimit"); }
+            set { setValue("gs_DevicePasswordHistoryCheckLimit", value.ToString(CultureInfo.InvariantCulture), typeof(int)); }
+        }
+
+        public int gs_DevicePasswordHistoryLimit
+        {
+            get { return getInt("gs_DevicePasswordHistoryLimit"); }
+            set { setValue("gs_DevicePasswordHistoryLimit", value.ToString(CultureInfo.InvariantCulture), typeof(int)); }
+        }
+
+        public bool gs_AllowApplyOnlyConfigTasks
+        {
+            get { return getBool("gs_AllowApplyOnlyConfigTasks"); }
+            set { setValue("gs_AllowApplyOnlyConfigTasks", value.ToString(), typeof(bool)); }
+        }
+
         public int gs_PrinterCloneMaxThreads
         {
             get { return getInt("gs_PrinterCloneMaxThreads"); }

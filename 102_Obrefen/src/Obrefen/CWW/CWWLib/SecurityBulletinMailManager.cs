@@ -43,7 +43,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     // Bulletins are marked notified only after SMTP success; any other result
                     // leaves them pending, so the next run includes them again.
-                    case SendMailError.SMTP_SUCCESS_CODE:
+                    case SendMailError.OK:
                         _securityBulletinManagementDB.UpdateNotifiedBulletins();
                         Logger.logInfo("Security Bulletin alert email sent successfully ");
                         break;

@@ -63,7 +63,7 @@ namespace Obrefen.CWW.CWWLib
                 }
                 alertDB.DeleteAll();
                 SendMailError rc = ea.SendSystemStatusForNewPrinters(profiles[0].EmailAddress, System.DateTime.Now, GS.gs_EmailAlertLangID, newPrinters);
-                if (rc != SendMailError.SENDMAIL_SUCCESS)
+                if (rc != SendMailError.OK)
                 {
                     foreach (int printerid in newPrinters)
                         alertDB.Add(printerid, true, false); // add them back to the db since they were removed regardless if they're sent or not

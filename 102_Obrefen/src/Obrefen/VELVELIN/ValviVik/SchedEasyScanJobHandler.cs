@@ -220,14 +220,14 @@ namespace Obrefen.CWW.CWWLib
 
                     try
                     {
-                        Obrefen.CWW.CWWLib.EIP.Email.SendMailError emailSendResult = objSendMail.SendMail(emailAddress, subjectText, emailbodyText + scanOptionsText, emptyList, false,
+                        Obrefen.CWW.CWWLib.SendMailError emailSendResult = objSendMail.SendMail(emailAddress, subjectText, emailbodyText + scanOptionsText, emptyList, false,
                                                 Obrefen.CWW.CWWLib.Entities.LogEntryCategories.EIP,
                                                 Obrefen.CWW.CWWLib.Entities.LogEntrySubCategories.EIP_SCAN_TEMPLATE,
                                                 Obrefen.CWW.CWWLib.Entities.LogEntrySubSubCategories.EIP_SCAN_COMPLETION);
 
                         // Only OK counts as sent; other error codes leave result false and the job
                         // is retried.
-                        if (emailSendResult == Obrefen.CWW.CWWLib.EIP.Email.SendMailError.OK)
+                        if (emailSendResult == Obrefen.CWW.CWWLib.SendMailError.OK)
                         {
                             result = true;
                         }

@@ -175,7 +175,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
                     string sysObjectID = deviceReader["p_sysObjectID"].ToString();
                     // use sysObjectID to determine if the device is a LONG/SHORT device
                     Config.ProtocolSupportedSysObjectIDsDB ppjumpDSN = new Config.ProtocolSupportedSysObjectIDsDB(gs.DiscoDsn);
-                    Config.ProtocolSupportedSysObjectIDs ppjump = ppjumpDSN.GetBySysObjectID(sysObjectID);
+                    Obrefen.CWW.DiscoveryDb.Entities.ProtocolSupportedSysObjectIDs ppjump = ppjumpDSN.GetBySysObjectID(sysObjectID);
 
                     if (ppjump.JBASupported)
                     {
@@ -217,7 +217,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
                 if (!string.IsNullOrEmpty(sysObjectID))
                 {
                     Config.ProtocolSupportedSysObjectIDsDB ppjumpDSN = new Config.ProtocolSupportedSysObjectIDsDB(gs.Dsn);
-                    Config.ProtocolSupportedSysObjectIDs ppjump = ppjumpDSN.GetBySysObjectID(sysObjectID);
+                    Obrefen.CWW.DiscoveryDb.Entities.ProtocolSupportedSysObjectIDs ppjump = ppjumpDSN.GetBySysObjectID(sysObjectID);
                     if (ppjump.JBASupported)
                     {
                         // Writes back only when the table reports at least one of offbox or onbox.

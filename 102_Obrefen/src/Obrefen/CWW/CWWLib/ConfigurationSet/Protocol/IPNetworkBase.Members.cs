@@ -5,6 +5,24 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 {
     public partial class IPNetworkBase
     {
+        // Constructors as in the other product's copy of this class (VELVELIN/ValviVik, left out of the build):
+        // the ID or policy is set before LoadFromDB, which keys off it.
+        public IPNetworkBase()
+        {
+        }
+
+        public IPNetworkBase(System.Guid ipnetworkid)
+        {
+            _IPNetworkID = ipnetworkid;
+            LoadFromDB();
+        }
+
+        public IPNetworkBase(int policyID)
+        {
+            PolicyID = policyID;
+            LoadFromDB();
+        }
+
         protected bool _Changed;
         protected int _wifiInstalled;
         protected string _AdditionalSearchDomainValue1;

@@ -299,7 +299,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
                 {
                     // The printer record supplies the IP address used for both the read and the
                     // write.
-                    Obrefen.CWW.CWWLib.Printer myPrinter = new Obrefen.CWW.CWWLib.Printer(Convert.ToInt32(printerID));
+                    Obrefen.CWW.CWWLib.ConfigurationSet.Printer myPrinter = new Obrefen.CWW.CWWLib.ConfigurationSet.Printer(Convert.ToInt32(printerID));
 
                     string printerIP = myPrinter.p_ipAddress;
                     // These locals are overwritten by the read below. If the read fails they keep

@@ -184,7 +184,7 @@ namespace Obrefen.CWW.CWWLib.EIP.FollowMeDriver
                     // with the smtpServer read above.
                     SendMailError err = XMedEmailServiceSendMail.SendEmail(message2, language);
 
-                    if (err != SendMailError.SendMailSuccess)
+                    if (err != SendMailError.OK)
                     {
                         throw new EmailNotSentException();
                     }
