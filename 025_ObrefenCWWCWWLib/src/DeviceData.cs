@@ -22,7 +22,10 @@ namespace Obrefen.CWW.CWWLib
             /// <summary>black price</summary>
             BLACK = 1,
             /// <summary>number of types of chargebacks</summary>
-            NUM_TYPES = 2
+            NUM_TYPES = 2,
+            // the same types under the names the print-control service uses
+            Color = COLOR,
+            Black = BLACK
         }
 
         /// <summary>

@@ -38,6 +38,24 @@ namespace Obrefen.CWW.CWWLib
             NOTIFY_COMMUNICATION_ERROR = 14,
             SUPPRESSED = 15,
             DEFAULT_MESSAGE_TYPE = REJECT_CANCELLED,
+            // the same message types under the names the activity log entry and the print agent's log use
+            RejectedNotPrinted = REJECT_CANCELLED,
+            ConfirmedNotPrinted = CONFIRM_CANCELLED,
+            ConfirmedPrinted = CONFIRM_ACCEPTED,
+            NotConfirmedNotPrinted = CONFIRM_TIMED_OUT,
+            ConfirmedPrintedCommFail = CONFIRM_COMMUNICATION_ERROR,
+            RejectedNotPrintedCommFail = REJECT_COMMUNICATION_ERROR,
+            ModifiedRejectedNotPrintedYes = REJECT_ACCEPTED_MODIFIED,
+            ModifiedConfirmedPrintedYes = CONFIRM_ACCEPTED_MODIFIED,
+            LogCancelNotNotified = LOG_ONLY_CANCELLED,
+            NotifyPrintedYes = NOTIFY_ACCEPTED,
+            NotifyCancelledYes = NOTIFY_CANCELLED,
+            NotifyPrintedCommFail = NOTIFY_COMMUNICATION_ERROR,
+            SuppressedConfirmation = SUPPRESSED,
+            REJECTED = REJECT_CANCELLED,
+            CONFIRM_TIMEOUT = CONFIRM_TIMED_OUT,
+            REJECTED_COMMUNICATION_ERROR = REJECT_COMMUNICATION_ERROR,
+            LOG_ONLY = LOG_ONLY_ACCEPTED,
         }
 
         public enum ActionTypes
@@ -47,7 +65,13 @@ namespace Obrefen.CWW.CWWLib
             CONFIRM_CANCELLED = 1,
             CONFIRM_PRINTED = 2,
             LOG_ONLY_PRINTED = 3,
-            NUM_ACTION_TYPES = 4
+            NUM_ACTION_TYPES = 4,
+            // the same actions under the names the display strings use (in the same order: reject-cancelled,
+            // confirm-cancelled, confirm-printed, log-only-printed)
+            ConfirmCancelled = REJECT_CANCELLED,
+            ConfirmConfirmed = CONFIRM_CANCELLED,
+            ConfirmPrinted = CONFIRM_PRINTED,
+            Printed = LOG_ONLY_PRINTED
         }
 
         public enum ActionTypesNew
@@ -56,7 +80,10 @@ namespace Obrefen.CWW.CWWLib
             CANCELLED = 0,
             PRINTED = 1,
             PRINTED_MODIFIED = 2,
-            NUM_ACTION_TYPES = 3
+            NUM_ACTION_TYPES = 3,
+            Cancelled = CANCELLED,
+            Printed = PRINTED,
+            Printed_Modified = PRINTED_MODIFIED
         }
 
         public enum CustomerNotifiedTypes
@@ -67,7 +94,12 @@ namespace Obrefen.CWW.CWWLib
             NO_COMMUNICATION_FAILURE = 2,
             NO = 3,
             NUM_CUSTOMER_NOTIFIED_TYPES = 4,
-            SUPPRESSED = 5
+            SUPPRESSED = 5,
+            Yes = YES,
+            YesTimeout = YES_TIMEOUT,
+            NoCommFailure = NO_COMMUNICATION_FAILURE,
+            No = NO,
+            Suppressed = SUPPRESSED
         }
 
         public enum NotificationErrorTypes

@@ -22,6 +22,10 @@ namespace Obrefen.CWW.CWWLib
             BLACK_WHITE,
             NUM_COLOR_MODES,
             DEFAULT_COLOR_MODE = COLOR,
+            // the same modes under the names the rule display and the print agent's log use
+            COLOR_MODE = COLOR,
+            BLACK_MODE = BLACK_WHITE,
+            BLACK = BLACK_WHITE,
         }
 
         #region Methods for accessing data

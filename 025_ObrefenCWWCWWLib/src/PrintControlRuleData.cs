@@ -16,7 +16,11 @@ namespace Obrefen.CWW.CWWLib
             UNDEFINED_APPLICABILITY_TYPE = 0x00,
             XPA = 0x01,
             MOBILE_PRINT = 0x02,
-            COPY = 0x04
+            COPY = 0x04,
+            // job-type applicabilities of device rules, matched by name (ToString) only; their flag values are new (0x08-0x20)
+            JOBTYPE_APP_EJ = 0x08,
+            JOBTYPE_APP_HP_CLIENT = 0x10,
+            JOBTYPE_APP_PCAUX = 0x20
         }
 
         /// <summary>
@@ -55,6 +59,17 @@ namespace Obrefen.CWW.CWWLib
             LogOnly = LOG_ONLY,
             Log = LOG_ONLY,
             Notify = NOTIFY,
+            // the rules engine's names (050's RuleBehavior: NOTIFY = Notify, NOTIFY_AND_CONFIRM = Confirm, NOTIFY_AND_DENY = Reject)
+            NOTIFY_ONLY = NOTIFY,
+            NOTIFY_AND_REQUIRE_CONFIRM = CONFIRM,
+            NOTIFY_AND_DENY = REJECT,
+            // behaviours with no stored value among the existing ones: new values 5-9, past NUM_BEHAVIOR_TYPES
+            // (NOTIFY_AND_ALLOW can't share NOTIFY's value: both stand as cases of one switch)
+            NOTIFY_AND_ALLOW = 5,
+            HOLD_OR_SHIFT = 6,
+            HOLD_OR_SHIFT_APP_PASS_THROUGH = 7,
+            HOLD_OR_SHIFT_CHARGEBACK = 8,
+            HOLD_OR_SHIFT_PASS_THROUGH = 9,
         }
 
         #endregion
@@ -72,6 +87,11 @@ namespace Obrefen.CWW.CWWLib
             // the same criteria under the names the table views use
             MatchAnyOne = ANY_CHARACTERISTIC,
             MatchAll = ALL_CHARACTERISTICS,
+            // the rules engine's and device rules' names (050's MatchCriteria: ALL_CRITERIA = All, NTH_CRITERIA = Any)
+            ALL_CRITERIA = ALL_CHARACTERISTICS,
+            NTH_CRITERIA = ANY_CHARACTERISTIC,
+            ALL = ALL_CHARACTERISTICS,
+            ANY = ANY_CHARACTERISTIC,
         }
 
         #endregion
@@ -88,6 +108,12 @@ namespace Obrefen.CWW.CWWLib
             CUSTOM_FOLLOWED_BY_STANDARD,
             NUM_MESSAGE_FORMAT_TYPES,
             DEFAULT_MESSAGE_FORMAT_TYPE = STANDARD_ONLY,
+            // the rules engine's names (050's MessageFormat: OBREFEN = Dynamic_Only, CUSTOM = Custom_Only,
+            // CUSTOM_WITH_CHARACTERISTICS = Custom_Followed_By_Dynamic, OBREFEN_WITH_CHARACTERISTICS = Dynamic_Followed_By_Custom)
+            DEFAULT = STANDARD_ONLY,
+            CUSTOM = CUSTOM_ONLY,
+            CUSTOM_WITH_CUES = CUSTOM_FOLLOWED_BY_STANDARD,
+            DEFAULT_WITH_CUES = STANDARD_FOLLOWED_BY_CUSTOM,
         }
 
         #endregion
@@ -102,6 +128,11 @@ namespace Obrefen.CWW.CWWLib
             LESS_THAN,
             NUM_COMPARISON_TYPES,
             DEFAULT_COMPARISON_TYPE = GREATER_THAN,
+            // comparisons with no stored value among the existing ones: EQUALS and GREATER_THAN_OR_EQUAL take the
+            // rules engine's values (050's RuleComparison: EQUAL = 2, GREATER_THAN_OR_EQUAL = 3); WITHIN is new (4)
+            EQUALS = 2,
+            GREATER_THAN_OR_EQUAL = 3,
+            WITHIN = 4,
         }
 
         #endregion

@@ -29,7 +29,20 @@ namespace Obrefen.CWW.CWWLib
             /// This alias shares the value of STANDARD_SKIN (1), so a switch cannot list both of
             /// them as separate cases.
             /// </summary>
-            DEFAULT_SKIN_TYPE = PrintPolicyPlanData.DialogSkinType.STANDARD_SKIN
+            DEFAULT_SKIN_TYPE = PrintPolicyPlanData.DialogSkinType.STANDARD_SKIN,
+            // the rules engine's names for the two skins (050's RulesEngineConstants.DialogSkinType: PRINT = Standard, CONS = Go_Green)
+            PRINT_CONFIRMATION = STANDARD_SKIN,
+            CONFIRMATION = GO_GREEN_SKIN
+        }
+
+        /// <summary>
+        /// The values RequestChargebackCode holds: 0 asks for no chargeback code; 2 requires one (050's RulesEngine.StartPolicy
+        /// marks only 2 as required); 1, between them, makes it optional.
+        /// </summary>
+        public enum ChargebackCodeRequestType
+        {
+            OPTIONAL = 1,
+            REQUIRED = 2
         }
 
         /// <summary>

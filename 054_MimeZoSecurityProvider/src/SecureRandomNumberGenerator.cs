@@ -19,27 +19,36 @@ namespace MimeZo.SecurityProvider
         {
             rngNumber.GetNonZeroBytes(data);
         }
-        public double NextDouble()
+        public static double NextDouble()
         {
             byte[] randomBytes = new byte[4];
             rngNumber.GetBytes(randomBytes);
             // Divides by uint.MaxValue, so 1.0 is returned when all four bytes are 0xFF.
             return BitConverter.ToUInt32(randomBytes, 0) / 4294967295.0;
         }
-        public int Next()
+        public static int Next()
         {
             return Next(0, int.MaxValue);
         }
-        public int Next(int MaxValue)
+        public static int Next(int MaxValue)
         {
             return Next(0, MaxValue);
         }
-        public int Next(int MinValue, int MaxValue)
+        public static int Next(int MinValue, int MaxValue)
         {
             // The result lies in MinValue..MaxValue-1. For example, Next(0, 10) rounds
             // NextDouble()*9 to 0..9.
             return (int)Math.Round(NextDouble() * (MaxValue - MinValue - 1))
                 + MinValue;
         }
+    }
+
+    /// <summary>
+    /// The generator's methods are static; these let callers that hold an instance use them as before.
+    /// </summary>
+    public static class SecureRandomNumberGeneratorExtensions
+    {
+        public static int Next(this SecureRandomNumberGenerator generator) { return SecureRandomNumberGenerator.Next(); }
+        public static int Next(this SecureRandomNumberGenerator generator, int MaxValue) { return SecureRandomNumberGenerator.Next(MaxValue); }
     }
 }

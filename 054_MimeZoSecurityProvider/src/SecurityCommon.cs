@@ -591,6 +591,14 @@ namespace MimeZo.SecurityProvider
         }
 
         /// <summary>
+        /// With no folder kind given, only the general rules hold: valid characters, no parent folder.
+        /// </summary>
+        public static bool ValidatePath(string directory)
+        {
+            return ValidatePath(directory, PathValidatorDirectories.no_traversal);
+        }
+
+        /// <summary>
         /// A path is valid when it names no parent folder and, where the app setting named after
         /// dirEnum gives a root, lies in that root (flag true: or below it).
         /// </summary>

@@ -36,6 +36,15 @@ namespace Obrefen.CWW.logger
     {
         public const string DefaultSource = "Obrefen CentreWare Web";
 
+        /// <summary>
+        /// True for the verbose log: only such an instance writes logVerboseInfo/logVerboseError messages.
+        /// </summary>
+        private readonly bool m_isVerbose;
+
+        public CWWLog() { }
+
+        public CWWLog(bool isverbose) { m_isVerbose = isverbose; }
+
         private static string LogName(int logType)
         {
             switch ((LogType)logType)
@@ -66,6 +75,8 @@ namespace Obrefen.CWW.logger
 
         public void logInfo(String msg, int logType) { write(msg, null, EventLogEntryType.Information, logType); }
         public void logInfo(String msg, String source, int logType) { write(msg, source, EventLogEntryType.Information, logType); }
+        public void logVerboseInfo(String msg, String source, int logType) { if (m_isVerbose) write(msg, source, EventLogEntryType.Information, logType); }
+        public void logVerboseError(String msg, String source, int logType) { if (m_isVerbose) write(msg, source, EventLogEntryType.Error, logType); }
         public void logWarning(String msg, int logType) { write(msg, null, EventLogEntryType.Warning, logType); }
         public void logWarning(String msg, String source, int logType) { write(msg, source, EventLogEntryType.Warning, logType); }
         public void logError(String msg, int logType) { write(msg, null, EventLogEntryType.Error, logType); }

@@ -310,7 +310,7 @@ namespace Obrefen.CWW.CWWLib
             // All codes are returned only when the lookup reported SUCCESSFUL and the user is not
             // restricted. Every other outcome, including an unknown user, falls through to the
             // assigned codes only.
-            if (userRC == UserBusiness.ReturnCode.SUCCESSFUL && (!user.IsChargebackEntryRestricted))
+            if (userRC == UserBusiness.ReturnCode.Success && (!user.IsChargebackEntryRestricted))
 			{
                 return GetAllChargebackCodes();
 			}

@@ -514,7 +514,7 @@ namespace Obrefen.CWW.CWWLib
                 bool usePrintServer = false;
 
                 // Check if the entry is for printserver or print queue for the subsequent service call to initialize the device
-                if (Obrefen.CWW.Discovery.Common.IsValidIPAddressOctets(strPrintServerName))
+                if (Obrefen.CWW.CWWLib.Common.IsValidIPAddressOctets(strPrintServerName))
                 {
                         usePrintServer = true;
                 }
@@ -612,7 +612,7 @@ namespace Obrefen.CWW.CWWLib
                                 // IP. A host name is resolved through DNS and only the first
                                 // address is used. That address also replaces the host name stored
                                 // on the queue.
-                                if (Obrefen.CWW.Discovery.Common.isIPAddress(qinfo.ipAddress))
+                                if (Obrefen.CWW.CWWLib.Common.isIPAddress(qinfo.ipAddress))
                                 {
                                     arPrintersToDiscover.Add(qinfo.ipAddress);
                                 }

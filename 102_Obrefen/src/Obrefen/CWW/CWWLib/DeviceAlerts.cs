@@ -90,7 +90,7 @@ namespace Obrefen.CWW.CWWLib
                         else
                         {
                             // Culture info determines the formatting
-                            if (PlatformFamily == FamilyType.XDMCWW)
+                            if (AppCapabilities.PlatformFamily == FamilyType.XDMCWW)
                             {
                                 // The culture comes from LangID. An unknown culture name makes
                                 // GetCultureInfo throw.

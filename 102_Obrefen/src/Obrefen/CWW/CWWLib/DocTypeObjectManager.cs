@@ -57,7 +57,7 @@ namespace Obrefen.CWW.CWWLib
             int id = 0;
             DocTypeObject retval = null;
             DocumentTypeDB dto  = new DocumentTypeDB(GlobalSettings.getInstance().Dsn);
-            if (dto.GetID(name, ref id))
+            if (dto.GetID(name, out id))
             {
                 retval = new DocTypeObject(id);
             }

@@ -49,7 +49,7 @@ namespace Obrefen.CWW.CWWLib
 
 			// The local server's bitness and the target server's bitness are both checked, so the
 			// installer knows both ends.
-			return ( oInstallPrinter3.InstallPrinterDriver( MimeZo.SecurityProvider.Computers.Is64Bit( GS.gs_localServerDNSName ), serverName, MimeZo.SecurityProvider.Computers.Is64Bit( serverName ), manufacturer, driverName, infFileName, driverOSType ));
+			return ( oInstallPrinter3.InstallPrinterDriver( Obrefen.CWW.CWWLib.Computers.Is64Bit( GS.gs_localServerDNSName ), serverName, Obrefen.CWW.CWWLib.Computers.Is64Bit( serverName ), manufacturer, driverName, infFileName, driverOSType ));
 		}
 
 		public PrintErrorType updateDriver( string queueName, string serverName, string driverName )

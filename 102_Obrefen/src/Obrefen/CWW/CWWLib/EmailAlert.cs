@@ -132,7 +132,7 @@ namespace Obrefen.CWW.CWWLib
             // Colons are stripped from the MAC before lookup, so "00:11:22:33:44:55" is searched
             // as "001122334455". If no device matches, the IP, model and location rows are left
             // out but the heading stays.
-            Device device = DeviceManager.GetDeviceByMACAddress(itemPayLoad.MACAddress.Replace(":", ""));
+            Obrefen.DeviceManagement.Entities.Devices.Device device = Obrefen.DeviceManagement.Business.Devices.DeviceManager.GetDeviceByMACAddress(itemPayLoad.MACAddress.Replace(":", ""));
             if (device != null)
             {
                 StandardMessage.Append("<tr><td>");

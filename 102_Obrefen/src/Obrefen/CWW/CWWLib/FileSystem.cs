@@ -65,7 +65,7 @@ namespace Obrefen.CWW.CWWLib
 			bool result;
 			try
 			{
-				DotNetServiced.CWWUtilClient.TestFileAccess(dirPath);
+				MimeZo.Services.API.Client.DotNetServiced.CWWUtilClient.TestFileAccess(dirPath);
 				result = true;
 			}
 			catch (ObjectDisposedException ex)

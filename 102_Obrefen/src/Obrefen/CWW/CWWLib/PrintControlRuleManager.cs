@@ -59,7 +59,7 @@ namespace Obrefen.CWW.CWWLib
             PrintControlRuleDB db = new PrintControlRuleDB(GlobalSettings.getInstance().Dsn);
             // If the name is not found, id is left at 0 and null is returned, so callers must
             // check for null.
-            if (db.GetID(name, ref id))
+            if (db.GetID(name, out id))
             {
                 printControlRule = new PrintControlRule(id);
             }            

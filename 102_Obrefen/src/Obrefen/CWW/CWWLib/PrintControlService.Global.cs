@@ -2034,7 +2034,7 @@ namespace Obrefen.CWW.CWWLib
             Obrefen.CWW.CWWLib.Objects.Accounting.User user = new Obrefen.CWW.CWWLib.Objects.Accounting.User();
 
             UserBusiness.ReturnCode uBusinessReturnCode = userBusiness.Get(quotaValueUser.UserID, ref user);
-            if (uBusinessReturnCode == UserBusiness.ReturnCode.SUCCESS && user != (Obrefen.CWW.CWWLib.Objects.Accounting.User)null)
+            if (uBusinessReturnCode == UserBusiness.ReturnCode.Success && user != (Obrefen.CWW.CWWLib.Objects.Accounting.User)null)
             {
                 returnUserPrintQuotaInfo = MapToUserPrintQuotaInfo(user.NetworkUserName, quotaValueUser);
             }

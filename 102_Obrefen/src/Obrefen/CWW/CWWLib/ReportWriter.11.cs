@@ -199,7 +199,7 @@ namespace Obrefen.CWW.CWWLib
 
 								// This produces a single quoted field such as "\"Sales: Floor 2\""
 								// from the group name and comment.
-								groupStr.AppendFormat("\"{0}: {1}\"", getGroupName(_LangID, groupID, true), getGroupComment(groupID));
+								groupStr.AppendFormat("\"{0}: {1}\"", getGroupName(_LangID, groupID, true), getGroupComment(_LangID, groupID));
 
 								dataValue = groupStr.ToString();
 							}
@@ -759,7 +759,7 @@ namespace Obrefen.CWW.CWWLib
 							{
 								dataValue = LangObject.getString(LangID, "SDE_REQUEST_SENT");
 							}
-							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.LocallyDownloaded) //Downloaded Locally
+							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.Downloaded) //Downloaded Locally
 							{
 								dataValue = LangObject.getString(LangID, "SDE_SITE_DOWNLOADED_LOCALLY");
 							}
@@ -779,7 +779,7 @@ namespace Obrefen.CWW.CWWLib
 							{
 								dataValue = LangObject.getString(LangID, "SDE_INSTALL_FAILED");
 							}
-							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.Authenticate) //Authenticate
+							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.Authenticated) //Authenticate
 							{
 								dataValue = LangObject.getString(LangID, "SDE_AUTHENTICATED");
 							}
@@ -787,11 +787,11 @@ namespace Obrefen.CWW.CWWLib
 							{
 								dataValue = LangObject.getString(LangID, "SDE_AUTHENTICATION_FAILED");
 							}
-							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.Configure) //Configured
+							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.Configured802Dot1x) //Configured
 							{
 								dataValue = LangObject.getString(LangID, "SDE_CONFIGURED");
 							}
-							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.ConfigureFailed) //Configuration Failed
+							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.ConfigurationFailed802Dot1x) //Configuration Failed
 							{
 								dataValue = LangObject.getString(LangID, "SDE_CONFIGURATION_FAILED");
 							}

@@ -731,7 +731,7 @@ namespace Obrefen.CWW.CWWLib
 
                 discInfo = (Obrefen.CWW.Discovery.DiscoveryInfo) al[0];
 
-                if (discInfo.Status == Obrefen.CWW.Discovery.CXrxDevStatus.Online)
+                if (discInfo.Status == Obrefen.CWW.Discovery.CTalriraDevStatus.Stat_OkResponse)
                 {
                     for(int cnt = 0; cnt < al.Count; cnt++)
                     {

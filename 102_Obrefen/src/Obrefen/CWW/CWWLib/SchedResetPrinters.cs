@@ -132,7 +132,7 @@ namespace Obrefen.CWW.CWWLib
             {
                 try
                 {
-                    prtRestTasksDB.UpdateTaskStatus(taskId, (int)resetPrintersTaskStatus.InProcess);
+                    prtRestTasksDB.UpdateTaskStatus(taskId, (int)resetPrintersTaskStatus.Running);
                     prtRestTasksDB.UpdateTaskStartTime(taskId, DateTime.Now);
 
                     // taskId is an integer read from the database, so it is concatenated into the
@@ -162,7 +162,7 @@ namespace Obrefen.CWW.CWWLib
                 }
                 catch (Exception e)
                 {
-                    prtRestTasksDB.UpdateTaskStatus(taskId, (int)resetPrintersTaskStatus.Failed);
+                    prtRestTasksDB.UpdateTaskStatus(taskId, (int)resetPrintersTaskStatus.UnhandledError);
                     success = false;
                     // "throw e" resets the stack trace. The finally block still runs afterwards
                     // and marks the task Complete, replacing the Failed status written just above.
@@ -172,7 +172,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     // Runs on every path, so a task never stays InProcess and the loop cannot pick
                     // it up a second time.
-                    prtRestTasksDB.UpdateTaskStatus(taskId, (int)resetPrintersTaskStatus.Complete);
+                    prtRestTasksDB.UpdateTaskStatus(taskId, (int)resetPrintersTaskStatus.Completed);
                     prtRestTasksDB.UpdateTaskEndTime(taskId, DateTime.Now);
                 }
 

@@ -599,7 +599,7 @@ namespace Obrefen.CWW.CWWLib
 
             string languageCode = gs.gs_EmailAlertLangID;
             SyncLog logit = new SyncLog(gs, languageCode);
-            logit.LogNow(status ? SyncLog._Severity.Info : SyncLog._Severity.Error, SyncLog._Category.RemoteCommand,
+            logit.LogNow(status ? SyncLog._Severity.Information : SyncLog._Severity.Error, SyncLog._Category.RemoteCommand,
                 descriptor, Environment.MachineName, Environment.UserName, subtext);
         }
 

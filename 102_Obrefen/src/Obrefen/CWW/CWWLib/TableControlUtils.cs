@@ -846,17 +846,17 @@ namespace Obrefen.CWW.CWWLib
 				case CUE_PROP.PollingServiceAddressRegistrationStatus:
 					int ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.Unknown;
 					if( string.Compare( displayValue, LangObject.getString( LangID, "SDE_REGISTERED_BILLING_SERVICE1" ), true ) == 0 )
-						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.RegisteredWithBillingService;
+						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.DEV_REGISTERED_BILLSVC_ON;
 					if( string.Compare( displayValue, LangObject.getString( LangID, "SDE_REGISTERED_BILLING_SERVICE" ), true ) == 0 )
-						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.RegistrationRequestedBillingService;
+						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.DEV_REGISTERED_BILLSVC_OFF;
 					if( string.Compare( displayValue, LangObject.getString( LangID, "SDE_REGISTRATION_NOT_REQUESTED" ), true ) == 0 )
-						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.RegistrationNotRequested;
+						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.DEV_NOT_REGISTERED;
 					if( string.Compare( displayValue, LangObject.getString( LangID, "SDE_ALREADY_REGISTERED_DIRECTLY" ), true ) == 0 )
-						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.AlreadyRegisteredDirectly;
+						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.DEV_ALREADY_REGISTERED_DIRECT_OR_OTHERCWW;
 					if( string.Compare( displayValue, LangObject.getString( LangID, "SDE_REJECTED" ), true ) == 0 )
-						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.Rejected;
+						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.DEV_REJECTED;
 					if( string.Compare( displayValue, LangObject.getString( LangID, "SDE_REGISTRATION_TRANSFERRED" ), true ) == 0 )
-						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.RegistrationTransferred;
+						ps_RegistrationStatus = (int)enumAMRDeviceRegistrationStatus.DEV_REGISTRATION_TRANSFERRED;
 					returnValue = ps_RegistrationStatus.ToString();
 					break;
 

@@ -384,7 +384,7 @@ namespace Obrefen.CWW.CWWLib
 							DiscoveryInfo info = (DiscoveryInfo)infoList[j];
 							// Reaching the device only downgrades the default to Text. The
 							// interpreter flags below raise it again if any PDL is reported.
-							if (info.Status == CXrxDevStatus.cxrxOK) commonPDL = CommonPDL.Text;
+							if (info.Status == CTalriraDevStatus.Stat_OkResponse) commonPDL = CommonPDL.Text;
 							break;
 						case "PrinterInterpreterTable":
 							prInterpTable = (PrinterInterpreterTable)infoList[j];

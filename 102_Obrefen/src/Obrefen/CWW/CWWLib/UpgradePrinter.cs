@@ -55,14 +55,14 @@ namespace Obrefen.CWW.CWWLib
             PrintDirectError error = PrintDirectError.OK;
 
             // It's a shot in the dark cuz we don't know what's running.  Try 1 at a time.
-            error = prnDirect.sendFileRaw(strIPAddress, strUpgradeFile, 9100);
+            error = (PrintDirectError)prnDirect.sendFileRaw(strIPAddress, strUpgradeFile, 9100);
             if (error == PrintDirectError.Refused)
             {
-                error = prnDirect.sendFileRaw(strIPAddress, strUpgradeFile, 2501);
+                error = (PrintDirectError)prnDirect.sendFileRaw(strIPAddress, strUpgradeFile, 2501);
                 if (error == PrintDirectError.Refused)
-                    error = prnDirect.sendFileRaw(strIPAddress, strUpgradeFile, 2000);
+                    error = (PrintDirectError)prnDirect.sendFileRaw(strIPAddress, strUpgradeFile, 2000);
                 if (error == PrintDirectError.Refused)
-                    error = prnDirect.sendFileRaw(strIPAddress, strUpgradeFile, 515);
+                    error = (PrintDirectError)prnDirect.sendFileRaw(strIPAddress, strUpgradeFile, 515);
             }
             // When every port refuses, the result is Refused from the last attempt on 515.
             return error;

@@ -106,7 +106,7 @@ namespace Obrefen.CWW.CWWLib {
 				hc.Values.Add( NameofItem, valueOfObject );
 				// Unless the session flag is true the cookie persists for one day; with the flag
 				// true it stays a session cookie.
-				if( !Obrefen.CWW.CWWLib.SecurityCommon.GetFromSessionContainer<bool>( System.Web.HttpContext.Current.Session[ "HttpCookieSSL" ] ) )
+				if( !MimeZo.SecurityProvider.SecurityCommon.GetFromSessionContainer<bool>( System.Web.HttpContext.Current.Session[ "HttpCookieSSL" ] ) )
 					hc.Expires = DateTime.Now.AddDays( 1 );
                 hc.Secure = HttpContext.Current.Request.IsSecureConnection;
                 hc.HttpOnly = true;
@@ -117,7 +117,7 @@ namespace Obrefen.CWW.CWWLib {
 				// leaves the expiry as it was.
 				if( hc.Values.Get( NameofItem ) == null ) {
 					hc.Values.Add( NameofItem, valueOfObject );
-					if( !Obrefen.CWW.CWWLib.SecurityCommon.GetFromSessionContainer<bool>( System.Web.HttpContext.Current.Session[ "HttpCookieSSL" ] ) )
+					if( !MimeZo.SecurityProvider.SecurityCommon.GetFromSessionContainer<bool>( System.Web.HttpContext.Current.Session[ "HttpCookieSSL" ] ) )
 						hc.Expires = DateTime.Now.AddDays( 1 );
 				} else {
 					hc.Values[ NameofItem ] = valueOfObject;

@@ -64,7 +64,7 @@ namespace Obrefen.CWW.CWWLib
         /// Joins the arguments with no separator, so {"ab","c"} and {"a","bc"} give the same
         /// signature; null elements append nothing.
         /// </summary>
-        public static string createSignature(string[] args)
+        public static string createSignature(params string[] args)
         {
             if (args == null)
             {

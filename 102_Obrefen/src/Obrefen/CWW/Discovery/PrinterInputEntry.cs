@@ -13,7 +13,7 @@ namespace Obrefen.CWW.Discovery
 
         public float[] customPaperLoaded { get; set; }
 
-        public int originalPaperSize { get; set; }
+        public float[] originalPaperSize { get; set; }
 
         public int prtInputCapacityUnit { get; set; }
 

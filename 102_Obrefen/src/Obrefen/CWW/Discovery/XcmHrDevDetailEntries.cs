@@ -5,8 +5,8 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public class XcmHrDevDetailEntries
+    // The rows of the device detail table (XcmHrDevDetailEntry), read by index and Count.
+    public class XcmHrDevDetailEntries : System.Collections.ArrayList
     {
-        public int Count { get; set; }
     }
 }

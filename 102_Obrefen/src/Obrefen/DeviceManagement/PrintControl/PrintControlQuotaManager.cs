@@ -47,7 +47,7 @@ namespace Obrefen.DeviceManagement.PrintControl
             Obrefen.CWW.CWWLib.Objects.Accounting.User user;
             Obrefen.CWW.CWWLib.UserBusiness _UserBusiness = new Obrefen.CWW.CWWLib.UserBusiness(Obrefen.CWW.CWWLib.GlobalSettings.getInstance());
             Obrefen.CWW.CWWLib.UserBusiness.ReturnCode userReturnCode = _UserBusiness.GetByNetworkUserName(networkUserName, out user);
-            if (userReturnCode == Obrefen.CWW.CWWLib.UserBusiness.ReturnCode.SUCCESS && user != null)
+            if (userReturnCode == Obrefen.CWW.CWWLib.UserBusiness.ReturnCode.Success && user != null)
             {
                 quotaValueUser =  GetUserQuotaValueByUserID(user.UserID);
             }

@@ -132,7 +132,7 @@ namespace Obrefen.CWW.CWWLib.AutoUpgrade
                     string json = JsonConvert.SerializeObject(siteInfo);
                     // The body is the encrypted form of the JSON, sent as text, so the service
                     // must decrypt it before parsing.
-                    json = MimeZo.SecurityProvider.Crypt.encryptString(json);
+                    json = MimeZo.SecurityProvider.Secure.Crypt.encryptString(json);
                     var requestData = new StringContent(json, Encoding.UTF8, "application/text");
                     // string.Format gets an already-joined string with no placeholders, so the URL
                     // is just gs_AutoUpgradeServiceUrl followed by "RegisterDM". That base URL

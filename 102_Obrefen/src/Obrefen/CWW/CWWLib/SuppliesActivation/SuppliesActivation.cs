@@ -257,7 +257,7 @@ namespace Obrefen.CWW.CWWLib.SuppliesActivation
                         if (deviceInfoType == typeof(DiscoveryInfo).Name)
                         {
                             DiscoveryInfo di = (DiscoveryInfo)deviceInformation[i];
-                            if (di.Status == CXrxDevStatus.CXrxDevSuccess)
+                            if (di.Status == CTalriraDevStatus.Stat_OkResponse)
                             {
                                 success = true;
                             }
@@ -358,7 +358,7 @@ namespace Obrefen.CWW.CWWLib.SuppliesActivation
                         if (deviceInfoType == "DiscoveryInfo")
                         {
                             DiscoveryInfo di = (DiscoveryInfo)deviceInformation[i];
-                            if (di.Status == CXrxDevStatus.CXrxDevSuccess)
+                            if (di.Status == CTalriraDevStatus.Stat_OkResponse)
                             {
                                 success = true;
                             }
@@ -413,7 +413,7 @@ namespace Obrefen.CWW.CWWLib.SuppliesActivation
                         if (deviceInfoType == typeof(DiscoveryInfo).Name)
                         {
                             DiscoveryInfo di = (DiscoveryInfo)deviceInformation[i];
-                            if (di.Status == CXrxDevStatus.CXrxDevSuccess)
+                            if (di.Status == CTalriraDevStatus.Stat_OkResponse)
                             {
                                 success = true;
                             }

@@ -7,14 +7,24 @@ namespace Obrefen.CWW.Discovery.ComputerDiscovery
 {
     public class CompDomain
     {
-        public bool ActiveDirectoryEnabled { get; set; }
+        public TRISTATE ActiveDirectoryEnabled { get; set; }
 
         public string DomainName { get; set; }
 
         public string FQDNSDomName { get; set; }
 
-        public object ManagedDomain { get; set; }
+        public TRISTATE ManagedDomain { get; set; }
 
-        public static object TRISTATE { get; set; }
+        // A domain's three-state flags (managed, Active Directory): not yet known, yes, no; CHECK marks a domain still to be checked.
+        // ENABLED and TriState_True are the callers' other names for TRUE.
+        public enum TRISTATE
+        {
+            UNKNOWN,
+            TRUE,
+            FALSE,
+            CHECK,
+            ENABLED = TRUE,
+            TriState_True = TRUE
+        }
     }
 }

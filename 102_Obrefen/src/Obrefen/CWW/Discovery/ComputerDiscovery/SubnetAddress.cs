@@ -22,8 +22,8 @@ namespace Obrefen.CWW.Discovery.ComputerDiscovery
             _ctorArg3_2 = p2;
         }
 
-        public object subNetIP { get; set; }
+        public string subNetIP { get; set; }
 
-        public object subNetMask { get; set; }
+        public string subNetMask { get; set; }
     }
 }

@@ -23,7 +23,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool JobDeletionSupported { get; set; }
 
-        public bool UserEmailEnabled { get; set; }
+        public int UserEmailEnabled { get; set; }
 
         public bool UserEmailSupported { get; set; }
     }

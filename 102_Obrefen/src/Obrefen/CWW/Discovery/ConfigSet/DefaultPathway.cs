@@ -7,6 +7,6 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class DefaultPathway
     {
-        public object Applications { get; set; }
+        public System.Collections.Generic.List<PathwayApplication> Applications { get; set; }
     }
 }

@@ -37,7 +37,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public Obrefen.CWW.Discovery.ConfigSet.DeviceProperty updateEIPWeblets(Obrefen.CWW.Discovery.ConfigSet.EipRegisteredAppList p0)
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults updateEIPWeblets(Obrefen.CWW.Discovery.ConfigSet.EipRegisteredAppList p0)
         {
             throw new NotImplementedException();
         }

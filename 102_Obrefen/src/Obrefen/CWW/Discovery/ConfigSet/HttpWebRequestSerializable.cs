@@ -30,15 +30,15 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public object Headers { get; set; }
+        public System.Net.WebHeaderCollection Headers { get; set; }
 
         public bool KeepAlive { get; set; }
 
         public string Method { get; set; }
 
-        public object Referer { get; set; }
+        public string Referer { get; set; }
 
-        public object RequestUri { get; set; }
+        public System.Uri RequestUri { get; set; }
 
         public string UserAgent { get; set; }
     }

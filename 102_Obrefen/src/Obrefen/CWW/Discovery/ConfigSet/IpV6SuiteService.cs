@@ -61,7 +61,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool IsSupported { get; set; }
 
-        public string LinkLocalAddress { get; set; }
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.IpV6Address> LinkLocalAddress { get; set; }
 
         public bool LinkLocalAddressIsSupported { get; set; }
 

@@ -17,7 +17,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public int Number { get; set; }
+        public string Number { get; set; }
 
         public bool NumberIsReadOnly { get; set; }
 

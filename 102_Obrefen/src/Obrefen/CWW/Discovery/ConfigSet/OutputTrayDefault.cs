@@ -7,7 +7,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class OutputTrayDefault
     {
-        public int DefaultMediaSize { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.HPSupportedMediaSizes DefaultMediaSize { get; set; }
 
         public string DefaultMediaType { get; set; }
 

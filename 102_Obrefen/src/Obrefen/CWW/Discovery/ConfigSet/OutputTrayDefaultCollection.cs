@@ -7,7 +7,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class OutputTrayDefaultCollection
     {
-        public System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, Obrefen.CWW.Discovery.ConfigSet.OutputTrayDefault>> DefaultOutPutTrays { get; set; }
+        public System.Collections.Generic.Dictionary<int, Obrefen.CWW.Discovery.ConfigSet.OutputTrayDefault> DefaultOutPutTrays { get; set; }
 
         public bool DefaultOutPutTraysSupported { get; set; }
 

@@ -16,7 +16,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             _ctorArg1_0 = p0;
         }
 
-        public int GetBySysObjectID(string p0)
+        public Obrefen.CWW.DiscoveryDb.Entities.ProtocolSupportedSysObjectIDs GetBySysObjectID(string p0)
         {
             throw new NotImplementedException();
         }

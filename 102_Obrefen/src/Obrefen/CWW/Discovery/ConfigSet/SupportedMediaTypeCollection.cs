@@ -7,6 +7,6 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class SupportedMediaTypeCollection
     {
-        public object SupportedMediaTypes { get; set; }
+        public System.Collections.Generic.Dictionary<string, SupportedMediaType> SupportedMediaTypes { get; set; }
     }
 }

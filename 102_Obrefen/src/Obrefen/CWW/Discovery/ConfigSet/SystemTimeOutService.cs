@@ -12,7 +12,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public bool AutoResumeEnabled { get; set; }
+        public int AutoResumeEnabled { get; set; }
 
         public bool AutoResumeEnabledIsSupported { get; set; }
 

@@ -478,7 +478,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
         /// </summary>
         protected override void SaveToDevice()
         {
-            ConfigSetApplyResult = PrinterDefaultManager.FeatureUpdateDevice(this, ref _PrinterDefaultService, ref _SecurityService);
+            ConfigSetApplyResult = PrinterDefaultManager.FeatureUpdateDevice(this, ref _PrinterDefaultService, ref _SecurityService, false, false);
         }
 
         public string ConvertWhenOriginalsAreDetectedValueToName(int iWhenOriginalsAreDetectedValue)

@@ -20,25 +20,25 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
             // be set by the caller. An unmatched TimeSpanType leaves dates and DateUnit untouched.
             switch (reportGraph.TimeSpanType)
             {
-                case GraphTimeSpan.All:
+                case TimeSpanType.allRecords:
                     SetAllRecords(reportGraph);
                     break;
-                case GraphTimeSpan.Hours:
+                case TimeSpanType.previousHours:
                     SetPreviousHours(reportGraph);
                     break;
-                case GraphTimeSpan.Days:
+                case TimeSpanType.previousDays:
                     GetPreviousDays(reportGraph);
                     break;
-                case GraphTimeSpan.Weeks:
+                case TimeSpanType.previousWeeks:
                     GetPreviousWeeks(reportGraph);
                     break;
-                case GraphTimeSpan.Months:
+                case TimeSpanType.previousMonths:
                     GetPreviousMonths(reportGraph);
                     break;
-                case GraphTimeSpan.Years:
+                case TimeSpanType.previousYears:
                     GetPreviousYears(reportGraph);
                     break;
-                case GraphTimeSpan.Ranges:
+                case TimeSpanType.specificRange:
                     // Ranges keeps the caller's StartDate and EndDate and only picks the axis unit
                     // from their distance.
                     reportGraph.Interval.DateUnit = GetCorrectUnitType(reportGraph.StartDate, reportGraph.EndDate);

@@ -7,9 +7,17 @@ namespace Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults
 {
     public class MediaPath
     {
-        public int PrtMediaPathType { get; set; }
+        public PrtMediaPathTypeType PrtMediaPathType { get; set; }
 
-        public static int PrtMediaPathTypeType { get; set; }
+        // A media path's type, with the values of the Printer MIB's prtMediaPathType (RFC 1759 PrtMediaPathTypeTC).
+        public enum PrtMediaPathTypeType
+        {
+            prtOtherMediaPath = 1,
+            prtUnknownMediaPath = 2,
+            prtDuplexLongEdgeBinding = 3,
+            prtDuplexShortEdgeBinding = 4,
+            prtSimplex = 5
+        }
 
         public object prtDuplexLongEdgeBinding { get; set; }
 
