@@ -106,6 +106,10 @@ namespace Obrefen.CWW.CWWLib
         {
             certMgmtDB.UpdateCertificateSslId(deploymentTaskDetailID, value);
         }
+        public void UpdateCertificateId(int deploymentTaskDetailID, string certId)
+        {
+            certMgmtDB.UpdateCertificateId(deploymentTaskDetailID, certId);
+        }
     }
 
 }

@@ -50,7 +50,8 @@ namespace Obrefen.CWW.CWWLib
             // The result is cast with "as", so a type that does not implement IDeviceDB leaves
             // deviceDB null, and every delegating member then throws NullReferenceException on
             // first use.
-            this.deviceDB = base.CreateDatabaseObject(typeof(CWWLib.Sql.DeviceDB), typeof(CWWLib.SqlCe.DeviceDB), null) as IDeviceDB;
+            // The SQL Server DeviceDB is not among the files: the embedded-database one serves both.
+            this.deviceDB = base.CreateDatabaseObject(typeof(CWWLib.SqlCe.DeviceDB), typeof(CWWLib.SqlCe.DeviceDB), null) as IDeviceDB;
         }
 
         #region IDeviceDB Members
@@ -1608,7 +1609,7 @@ namespace Obrefen.CWW.CWWLib
             try
             {
                 // First add the device to the printer tables
-                int intPrinterType = (int)Obrefen.CWW.CWWLib.PrinterTypes.XEROXTCP;
+                int intPrinterType = (int)Obrefen.CWW.CWWLib.PrinterType.Network;
 
                 // Only the values the agent reports are filled in: type, manufacturer, model,
                 // description, queue name as printer name, serial number, location, status, icon,

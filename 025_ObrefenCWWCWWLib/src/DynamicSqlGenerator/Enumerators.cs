@@ -64,7 +64,10 @@ namespace Obrefen.CWW.CWWLib
         /// <summary>
         /// Specify the Impression Type is ColorImpression
         /// </summary>
-        ColorImpression
+        ColorImpression,
+
+        // the same two types under the names the print-control rule code uses
+        Total = TotalImpression, BLACK = TotalImpression, Color = ColorImpression, COLOR = ColorImpression
     }
 
 	/// <summary>
@@ -206,6 +209,15 @@ namespace Obrefen.CWW.CWWLib
         /// Report on Certificate Management
         /// </summary>
         [ReportTypeField("SDE_SECURITY_CERTIFICATE_POLICY5")] CertificateManagementReport = 29,
+
+        /// <summary>
+        /// Report types of other report sets that ReportWriter's header and XML code still tests
+        /// for. No built-in report row carries them; they are numbered from 100 so they never meet
+        /// a built-in report id (below 100) and leave the numbers above unchanged.
+        /// </summary>
+        ErrorLogs_Users = 100, ErrorLogs_Jobs, ErrorLogs_Printer, HopperData, Inventory, Inventory_Configuration,
+        DiscoveryReport, DCA1, DCA2, ProxyAgentHistory, AccountHistory, JobHistory, ProxyApplicationSummary,
+        CurrentCost, Device, IP,
     }
 }
 

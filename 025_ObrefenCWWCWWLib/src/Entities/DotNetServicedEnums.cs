@@ -86,9 +86,10 @@ namespace Obrefen.CWW.CWWLib.Entities
     {
         Local,
         ObrefenServicesManager,
-        // the same sources under the names the data-sync service uses
+        // the same sources under the names the data-sync service and the XSM report use
         DoNotSynchronize = Local,
-        AssetManager = ObrefenServicesManager
+        AssetManager = ObrefenServicesManager,
+        SynchronizeFromObrefen = ObrefenServicesManager
     }
 
     public enum XsmSettingsDataSyncPrinterPropertySources
@@ -107,7 +108,9 @@ namespace Obrefen.CWW.CWWLib.Entities
     {
         Normal,
         LockedDown,
-        NormalRecommended = Normal
+        NormalRecommended = Normal,
+        // the locked-down mode under the name the audit log export checks: configuration only, no log export
+        CondigOnly = LockedDown
     }
 
     /// <summary>

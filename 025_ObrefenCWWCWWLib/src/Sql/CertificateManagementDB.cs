@@ -466,5 +466,24 @@ namespace Obrefen.CWW.CWWLib.Sql
                 }
             }
         }
+
+        /// <summary>
+        /// Stores the certificate id a Sectigo request returned (the InCommon sslId's counterpart).
+        /// </summary>
+        public void UpdateCertificateId(int deploymentTaskDetailID, string certId)
+        {
+            using (SqlConnection sqlConn = new SqlConnection(Dsn))
+            {
+                using (SqlCommand sqlCmd = new SqlCommand("Certificate_UpdateCertificateId", sqlConn))
+                {
+                    sqlCmd.Parameters.Add("@TaskId", SqlDbType.Int).Value = deploymentTaskDetailID;
+                    sqlCmd.Parameters.Add("@CertId", SqlDbType.NVarChar).Value = certId;
+                    sqlCmd.CommandTimeout = 90;
+                    sqlCmd.CommandType = System.Data.CommandType.StoredProcedure;
+                    sqlCmd.Connection.Open();
+                    sqlCmd.ExecuteNonQuery();
+                }
+            }
+        }
     }
 }

@@ -609,9 +609,9 @@ namespace Obrefen.CWW.CWWLib.Sql
                 List<int> ids = new List<int>();
                 SqlCommand cmd = new SqlCommand( "printerCloneStatus_GetAllVerifyingPrinterClones", sqlConn );
                 // The status filter is passed in from the enum, so the procedure only sees the
-                // number given to VERIFYING_STATUS. If that enum member is renumbered, this query
+                // number given to Verifying. If that enum member is renumbered, this query
                 // selects different rows.
-                cmd.Parameters.AddWithValue( "@pcs_operationStatus", (int)VCC.PrinterCloneStatusRecord.PrinterCloneStatusRecordOperationStatus.VERIFYING_STATUS );
+                cmd.Parameters.AddWithValue( "@pcs_operationStatus", (int)Obrefen.CWW.CWWLib.PrinterClone.PrinterCloneEnums.PrinterCloneStatus.Verifying );
                 cmd.CommandTimeout = 90;
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Connection.Open();

@@ -489,7 +489,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
             // Network alerts use the system profiles and type 4, and no processed flags or delay
             // are applied to them.
-            if( intType == (int)SystemAlerts.SystemAlertType.Network )
+            if( intType == (int)AlertThresholdType.System )
             {
                 strSql = "select * from alertThreshold A inner join SystemNotifyProfiles S on A.at_notifyProfileID = S.ProfileID where A.at_type = 4";
             }
@@ -615,7 +615,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
             // Network alerts take their profiles and masks from systemNotifyProfiles; all other
             // alert types use groupNotifyProfiles.
-            if (intType != (int)SystemAlerts.SystemAlertType.Network)
+            if (intType != (int)AlertThresholdType.System)
             {
 
                 // Currently get the profile IDs that care about the bits passed in

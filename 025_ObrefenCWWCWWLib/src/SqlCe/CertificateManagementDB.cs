@@ -120,5 +120,10 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             throw new NotImplementedException();
         }
+
+        public void UpdateCertificateId(int deploymentTaskDetailID, string certId)
+        {
+            throw new NotImplementedException();
+        }
     }
 }

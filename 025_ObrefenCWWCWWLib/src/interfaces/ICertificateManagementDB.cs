@@ -43,5 +43,6 @@ namespace Obrefen.CWW.CWWLib.interfaces
         bool SendOnWarningsError(int taskId, out int warningFailureCount);
         string GetCertificateAuthority(int taskID, out bool isDefault, out int providerID);
         void UpdateCertificateSslId(int deploymentTaskDetailID, int value);
+        void UpdateCertificateId(int deploymentTaskDetailID, string certId);
     }
 }

@@ -27,6 +27,13 @@ namespace Obrefen.CWW.CWWLib.Objects.Accounting
             Disabled = 0, //"SDE_DISABLE"
             QueueBasedAccounting = 1, //"SDE_QUEUE_BASED_ACCOUNT"
             DeviceBasedAccounting = 2, //"SDE_DEVICE_BASED_ACCOUNT"
+            // The names the device import and print-control code use: accounting the device
+            // enforces after the user's ID check is device based, the optional form is queue based.
+            None = Disabled,
+            NotSupported = Disabled,
+            AuthenticatedAccountingOptional = QueueBasedAccounting,
+            AuthenticatedAccountingRequired = DeviceBasedAccounting,
+            AfterIdCheck = DeviceBasedAccounting,
         };
         /// <summary>
         /// -1 sits outside the values a config set carries, so it can flag "keep what was shown
@@ -37,6 +44,26 @@ namespace Obrefen.CWW.CWWLib.Objects.Accounting
             Invalid = -1, // User will see the last valid used value or the default value (in settings dialog) - values other than -1 are indicated in the config set
             Disabled = 0,
             DeviceBasedAccounting = 1, //"SDE_DEVICE_BASED_ACCOUNTING"
+            None = Disabled,
+            Required = DeviceBasedAccounting,
+        };
+        /// <summary>
+        /// JobAccountingOpts.PrintJobAccountingValue as DbaUtil tests it: enable is device-based
+        /// accounting (2 on the config-set list; 1 there is queue based).
+        /// </summary>
+        public enum ePrintJobAccounting
+        {
+            disable = 0,
+            enable = 2
+        };
+        /// <summary>
+        /// JobAccountingOpts.WalkUpJobAccountingValue as DbaUtil tests it: disable means walk-up jobs
+        /// are refused without an account, i.e. device-based walk-up accounting (1 on the list).
+        /// </summary>
+        public enum eWalkupJobAccounting
+        {
+            enable = 0,
+            disable = 1
         };
 
         

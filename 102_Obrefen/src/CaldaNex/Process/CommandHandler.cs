@@ -235,7 +235,7 @@ namespace CaldaNex.Process
             // Messages are logged in the language configured for email alerts.
             SyncLog log = new SyncLog(gs, langId);
             log.LogNow(
-                status ? SyncLog._Severity.INFO : SyncLog._Severity.ERROR,
+                status ? SyncLog._Severity.Information : SyncLog._Severity.Error,
                 SyncLog._Category.RemoteCommand,
                 eventDescriptor,
                 System.Environment.MachineName,

@@ -208,11 +208,11 @@ namespace CaldaNex.Process
                     // a wait before data arrives, not only between waits.
                     while (!AbortWaitForData())
                     {
-                        if (CommunicationManager.Instance().WaitForData(Constants.REMOTE_COMMANDS_SERVICE_NAME, AbortWaitForData))
+                        if (CommunicationManager.Instance().WaitForData(XCGProxyConstants.RemoteCommandsServiceName, AbortWaitForData))
                         {
-                            CommunicationManager.Instance().PollForData(Constants.REMOTE_COMMANDS_SERVICE_NAME, new XcgDataDelegate(HandleCommand), null);
+                            CommunicationManager.Instance().PollForData(XCGProxyConstants.RemoteCommandsServiceName, new XcgDataDelegate(HandleCommand), null);
                             if (ApplicationEntitlement.getInstance().PlatformFamily == FamilyType.DSC)
-                            { ErrorLog.getInstance().logInfo(Constants.REMOTE_COMMANDS_SERVICE_NAME + "-InstantRemoteCommand-" + DateTime.Now.ToString()); }
+                            { ErrorLog.getInstance().logInfo(XCGProxyConstants.RemoteCommandsServiceName + "-InstantRemoteCommand-" + DateTime.Now.ToString()); }
                         }
 
                         // The last-check date is written after each wait, whether or not data
@@ -225,10 +225,10 @@ namespace CaldaNex.Process
                 {
                     // In scheduled mode there is a single poll per call, and the next check
                     // happens only when the caller runs this again.
-                    CommunicationManager.Instance().PollForData(Constants.REMOTE_COMMANDS_SERVICE_NAME, new XcgDataDelegate(HandleCommand), null);
+                    CommunicationManager.Instance().PollForData(XCGProxyConstants.RemoteCommandsServiceName, new XcgDataDelegate(HandleCommand), null);
                     AppGlobalSettingsUtils.UpdateValue("gs_assetMgrRemoteCmdLastCheckDate", DateTime.Now.ToString("s"));
                     if (ApplicationEntitlement.getInstance().PlatformFamily == FamilyType.DSC)
-                    { ErrorLog.getInstance().logInfo(Constants.REMOTE_COMMANDS_SERVICE_NAME + "-InstantRemoteCommand-" + DateTime.Now.ToString()); }
+                    { ErrorLog.getInstance().logInfo(XCGProxyConstants.RemoteCommandsServiceName + "-InstantRemoteCommand-" + DateTime.Now.ToString()); }
                 }
             }
             catch (System.Net.WebException e)

@@ -13,6 +13,20 @@ namespace CaldaNex.Process
         COMMAND_STATUS_DISCOVERY_STOP_FAIL = AMTaskStatus.XDMDiscoveryStopFailure
     }
 
+    // Operation-log statuses of CommunicationManager.RegisterWithANewAccout (the re-registration of a move/migration).
+    public enum LogApplication
+    {
+        XSM_STATUS_REGISTRATION_COMPLETED = AMTaskStatus.MoveAccountRegistrationSuccess,
+        XSM_STATUS_REGISTRATION_REJECT = AMTaskStatus.MoveAccountRegistrationFailure
+    }
+
+    // Last-command statuses of the device upgrade command (CommandHandlerUpgradeDevice).
+    public enum ServicesAgentStatusType
+    {
+        SuccessfullyCompleted = AMTaskStatus.XDMUpgradeDeviceSuccess,
+        UnSuccessfullyCompleted = AMTaskStatus.XDMUpgradeDevicefailure
+    }
+
     public enum AssetMgrRemoteCmdLastStatus
     {
         ALS_DEV_INFO_SUCCEEDED = AMTaskStatus.XDMTroubleShootSuccess,

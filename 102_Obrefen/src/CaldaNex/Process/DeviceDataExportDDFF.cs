@@ -303,7 +303,7 @@ namespace CaldaNex.Process
                         deviceDataConfiguration3.PublicationData = publicationData;
 
                         //SMart eSolutions PrintBack collection must be enabled to transmit these data objects
-                        if ((ApplicationEntitlement.getInstance().PlatformFamily == PlatformFamilyEnum.XDM) &&
+                        if ((ApplicationEntitlement.getInstance().PlatformFamily == FamilyType.XDMCWW) &&
                             GlobalSettings.getInstance().gs_RetrieveAdvancedPrinterInfo)
                         {
                             deviceDataUsage3.PublicationData = publicationData; //Usage.FinisherSupply
@@ -329,7 +329,7 @@ namespace CaldaNex.Process
                         { deviceDataUsage.Usage.MarkerSupplyCollection = markerSupplyDataDDFF.PrepareMarkerSupplyObject(deviceDataContainer); }
                        
                         // note: consoleeffort and featurelicense per CST leads to no finisher and output bins for main device
-                        if ((ApplicationEntitlement.getInstance().PlatformFamily == PlatformFamilyEnum.XDM) &&
+                        if ((ApplicationEntitlement.getInstance().PlatformFamily == FamilyType.XDMCWW) &&
                             GlobalSettings.getInstance().gs_RetrieveAdvancedPrinterInfo)
                         {
                             using (FinisherSupplyDataDDFF finisherSupplyDataDDFF = new FinisherSupplyDataDDFF())
@@ -832,6 +832,20 @@ namespace CaldaNex.Process
                     break;
             }
             return markerSupplyClass;
+        }
+
+        /// <summary>
+        /// The feed's enum value of the same name (case ignored) as a device value, else notFound;
+        /// used where the device schema and the feed schema name their values alike.
+        /// </summary>
+        protected static T GetDDFFValueByName<T>(string name, T notFound) where T : struct
+        {
+            T value;
+            if (!String.IsNullOrEmpty(name) && Enum.TryParse(name.Trim(), true, out value) && String.Equals(value.ToString(), name.Trim(), StringComparison.OrdinalIgnoreCase))
+            {
+                return value;
+            }
+            return notFound;
         }
 
         #endregion

@@ -64,7 +64,7 @@ namespace CaldaNex.Process
                         m_group.Status = LanguageUtil.GetString("SDE_PROCESSING");
                         m_group.Source = 0;
 
-                        if (groupId == (int)DataBaseFacade.SpecialGroups.Managed)
+                        if (groupId == (int)GroupIDType.InScope)
                         {
                             m_group.Description = LanguageUtil.GetString("SDE_DATA_EXPORT_MANAGED");
                             // The log row is inserted before exporting so the Update at the end
@@ -78,7 +78,7 @@ namespace CaldaNex.Process
                                 AppGlobalSettingsUtils.SetKeyValue(mngdLog, System.DateTime.Now, true);
                             }
                         }
-                        else if (groupId == (int)DataBaseFacade.SpecialGroups.Unmanaged)
+                        else if (groupId == (int)GroupIDType.OutOfScope)
                         {
                             m_group.Description = LanguageUtil.GetString("SDE_DATA_EXPORT_UNMANAGED");
                             ActionLogGroup.Insert(m_group);

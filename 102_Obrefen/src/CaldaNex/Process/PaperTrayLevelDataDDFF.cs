@@ -87,7 +87,7 @@ namespace CaldaNex.Process
                             item.MediaType = paperTrayLevel.mediaType;
 
                         // PaperTrayLevelOT element 'MediaUnit'
-                        MarkerSupplyUnitType mediaUnitType = paperTrayLevel.mediaUnit;
+                        MediaUnitType mediaUnitType = GetDDFFValueByName(paperTrayLevel.mediaUnit.ToString(), MediaUnitType.unknown);
                         // MediaUnit and PaperType are always sent with their Specified flags set,
                         // even when the device value is the enum default.
                         item.MediaUnit = mediaUnitType;
@@ -106,7 +106,7 @@ namespace CaldaNex.Process
                         item.PaperLevelEnumSpecified = true;
 
                         // PaperTrayLevelOT element 'PaperType'
-                        MarkerSupplyPaperType paperTrayLevelType = paperTrayLevel.paperType;
+                        PaperTypeType paperTrayLevelType = GetDDFFValueByName(paperTrayLevel.paperType.ToString(), PaperTypeType.unknown);
                         item.PaperType = paperTrayLevelType;
                         item.PaperTypeSpecified = true;
 
@@ -193,7 +193,7 @@ namespace CaldaNex.Process
                             item.MediaType = paperTrayLevel.mediaType;
 
                         // PaperTrayLevelOT element 'MediaUnit'
-                        MarkerSupplyUnitType mediaUnitType = paperTrayLevel.mediaUnit;
+                        MediaUnitType mediaUnitType = GetDDFFValueByName(paperTrayLevel.mediaUnit.ToString(), MediaUnitType.unknown);
                         item.MediaUnit = mediaUnitType;
                         item.MediaUnitSpecified = true;
 
@@ -206,7 +206,7 @@ namespace CaldaNex.Process
                         item.PaperLevelEnumSpecified = true;
 
                         // PaperTrayLevelOT element 'PaperType'
-                        MarkerSupplyPaperType paperTrayLevelType = paperTrayLevel.paperType;
+                        PaperTypeType paperTrayLevelType = GetDDFFValueByName(paperTrayLevel.paperType.ToString(), PaperTypeType.unknown);
                         item.PaperType = paperTrayLevelType;
                         item.PaperTypeSpecified = true;
 

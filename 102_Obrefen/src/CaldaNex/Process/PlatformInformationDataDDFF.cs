@@ -148,7 +148,7 @@ namespace CaldaNex.Process
 
                     if (deviceToExport.device.deviceInformation.discoveryTypeSpecified)
                     {
-                        o.DiscoveryType = deviceToExport.device.deviceInformation.discoveryType;
+                        o.DiscoveryType = GetDDFFValueByName(deviceToExport.device.deviceInformation.discoveryType.ToString(), DiscoveryTypeType.UNDEFINED);
                         o.DiscoveryTypeSpecified = true;
                     }
                     
@@ -299,7 +299,7 @@ namespace CaldaNex.Process
 
                     if (deviceToExport.printer.printerInformation.discoveryTypeSpecified)
                     {
-                        o.DiscoveryType = deviceToExport.printer.printerInformation.discoveryType;
+                        o.DiscoveryType = GetDDFFValueByName(deviceToExport.printer.printerInformation.discoveryType.ToString(), DiscoveryTypeType.UNDEFINED);
                         o.DiscoveryTypeSpecified = true;
                     }
                     

@@ -1663,7 +1663,7 @@ namespace Obrefen.CWW.CWWLib
                             {
                                 if (reader.Read())
                                 {
-                                    enumUserSelection commSelection = (enumUserSelection)Common.getDBInt32(reader, "g_commSelection", (int)enumUserSelection.Use_Default);
+                                    enumUserSelection commSelection = (enumUserSelection)Common.getDBInt32(reader, "g_commSelection", (int)enumUserSelection.UseSysDefault);
 
                                     if (commSelection == enumUserSelection.UserEntered)
                                     {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using MimeZo.FeatureLicensing.Lib;
 using XLM = Obrefen.CWW.CWWLib.Entities;
+using LicFeature = MimeZo.FeatureLicensing.Lib.Feature;
 
 namespace Obrefen.CWW.CWWLib
 {
@@ -47,19 +48,19 @@ namespace Obrefen.CWW.CWWLib
 
         public static int GetLicensedCertProvider()
         {
-            // A free license for add-on 1 returns ObrefenAppFromDevice without checking the
+            // A free license for add-on 1 returns CertificateManagement without checking the
             // database.
             bool isFreeLicensed = License.AreFeatureAddonsLicensed( new List<int> { 1 } );
             if ( isFreeLicensed )
-                return Convert.ToInt32( Feature.ObrefenAppFromDevice ); // 5
+                return Convert.ToInt32( LicFeature.CertificateManagement ); // 5
             AppFeatureBasedLicensing certmanageLicensing = new AppFeatureBasedLicensing( gs );
             int featureID = certmanageLicensing.CheckCertManagementFeatureLicense();
-            // Only feature IDs greater than AdminService count as licensable add-ons. Anything
+            // Only feature IDs greater than InvalidFeature count as licensable add-ons. Anything
             // else returns 0.
-            if (featureID > Convert.ToInt32(Feature.AdminService))
+            if (featureID > Convert.ToInt32(LicFeature.InvalidFeature))
             {
                 string licSoftKey = certmanageLicensing.GetLicenseKey( featureID );
-                LicenseStatus licenseStatus = certmanageLicensing.ValidateLicense( licSoftKey, featureID, Feature.ObrefenAppFromDevice ); // Certificate management
+                LicenseStatus licenseStatus = certmanageLicensing.ValidateLicense( licSoftKey, featureID, LicFeature.CertificateManagement ); // Certificate management
                 // Returns the feature ID on success and 0 when the key fails validation.
                 if (licenseStatus.IsLicenceValid)
                     return featureID;
@@ -71,7 +72,7 @@ namespace Obrefen.CWW.CWWLib
             }
         }
 
-        private LicenseStatus ValidateLicense( string LicenseKey, int featureID, Feature feature)
+        private LicenseStatus ValidateLicense( string LicenseKey, int featureID, LicFeature feature)
         {
             string LicenseGuid = GetLicenseGuidByID( featureID );
             LicenseInfo licInfo = new LicenseInfo();
@@ -107,7 +108,7 @@ namespace Obrefen.CWW.CWWLib
             int featureID = GetFeatureIDByName( featureName );
 
             // Returns null for unknown or non-add-on features, so callers must check for null.
-            if ( featureID > Convert.ToInt32( Feature.AdminService ) )
+            if ( featureID > Convert.ToInt32( LicFeature.InvalidFeature ) )
             {
                 string licSoftKey = GetLicenseKey( featureID );
                 // An unknown feature name maps to the default Feature value.
@@ -137,10 +138,10 @@ namespace Obrefen.CWW.CWWLib
             {
                 AppFeatureBasedLicensing appLicensing = new AppFeatureBasedLicensing( gs );
                 int featureID = appLicensing.CheckSecurityMonitoringFeatureLicense();
-                if ( featureID > Convert.ToInt32( Feature.AdminService ) )
+                if ( featureID > Convert.ToInt32( LicFeature.InvalidFeature ) )
                 {
                     string licSoftKey = appLicensing.GetLicenseKey( featureID );
-                    LicenseStatus licenseStatus = appLicensing.ValidateLicense( licSoftKey, featureID, Feature.ObrefenSecurityMonitoring ); // Fleet Security
+                    LicenseStatus licenseStatus = appLicensing.ValidateLicense( licSoftKey, featureID, LicFeature.SecurityMonitoring ); // Fleet Security
                     if ( licenseStatus.IsLicenceValid )
                         bLicensed = true;
                 }
@@ -148,19 +149,19 @@ namespace Obrefen.CWW.CWWLib
             return bLicensed;
         }
 
-        private Feature GetFeatureNameEnum(string featureName)
+        private LicFeature GetFeatureNameEnum(string featureName)
         {
-            Feature featureEnum;
+            LicFeature featureEnum;
             // The result of TryGetValue is ignored, so unmapped names give default(Feature).
             FeaturesMapping.TryGetValue( featureName, out featureEnum );
 
             return featureEnum;
         }
 
-        protected static Dictionary<string, Feature> FeaturesMapping = new Dictionary<string, Feature>()
+        protected static Dictionary<string, LicFeature> FeaturesMapping = new Dictionary<string, LicFeature>()
         {
-            {"SDE_CERTIFICATE_MANAGEMENT", Feature.ObrefenAppFromDevice},
-            {"SDE_SECURITY_MONITORING", Feature.ObrefenSecurityMonitoring}
+            {"SDE_CERTIFICATE_MANAGEMENT", LicFeature.CertificateManagement},
+            {"SDE_SECURITY_MONITORING", LicFeature.SecurityMonitoring}
         };
     }
 }

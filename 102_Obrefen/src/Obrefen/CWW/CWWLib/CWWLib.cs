@@ -4,11 +4,11 @@ using System.Runtime.InteropServices;
 namespace Obrefen.CWW.CWWLib;
 
 /// <summary>
-/// Values start at 1, so a default-initialised field of this type holds 0, which matches no named
-/// status.
+/// Values start at 1; 0 (a default-initialised field) is Unknown, no status read from a device.
 /// </summary>
 public enum enumAMRDeviceRegistrationStatus
 {
+	Unknown = 0,
 	DEV_NOT_REGISTERED = 1,
 	DEV_REGISTERED_BILLSVC_OFF,
 	DEV_REGISTERED_BILLSVC_ON,
@@ -148,7 +148,8 @@ public enum enumUserSelection
 	UseParent,
 	UseSysDefault,
 	Never,
-	UserEntered
+	UserEntered,
+	NotApplicable
 }
 
 public enum resetPrintersTaskPrinterStatus

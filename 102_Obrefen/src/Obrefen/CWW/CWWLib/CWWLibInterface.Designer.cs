@@ -168,6 +168,20 @@ namespace Obrefen.CWW.CWWLib
         DSC,
 
         XDMCWW,
+
+        // Further platform families the firmware, import and command code tells apart; the
+        // entitlement reads only DSC and XDMCWW from its configuration.
+        GENERIC,
+
+        XDA,
+
+        RMA,
+
+        SSM,
+
+        NA,
+
+        CUPS,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
@@ -613,6 +627,9 @@ namespace Obrefen.CWW.CWWLib
 
         [CwwEnumField("SDE_IMAGE_DISK_ERROR", CWWPro = false, AddText="[2]")]
         ImageDiskError = 4611686018427387904,
+
+        // The top bit: the supplies loops in NotifyProfiles run up to it.
+        DrumCleanerUsageLife80 = 9223372036854775808,
     }
 
     [System.SerializableAttribute()]
@@ -714,6 +731,9 @@ namespace Obrefen.CWW.CWWLib
 
     public enum EmailFromEditable
     {
+
+        [CwwEnumField("SDE_INVALID")]
+        Invalid = -1,
 
         [CwwEnumField("SDE_DO_NOT_ALLOW")]
         NotEditable = 1,

@@ -366,6 +366,18 @@ namespace Obrefen.CWW.CWWLib
         }
 
         /// <summary>
+        /// The registry DSN is parsed with the OLE DB builder, but the string goes to SqlClient,
+        /// which refuses an OLE DB "Provider" keyword; it is dropped, the rest is kept.
+        /// </summary>
+        private static string FixDsn(string dsn)
+        {
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+            builder.ConnectionString = dsn;
+            builder.Remove("Provider");
+            return builder.ConnectionString;
+        }
+
+        /// <summary>
         /// Works like getDSN. The DSC branch reads "sqlCeConnectionString" from DataRepository, and
         /// the other families read the same newCwwDSN registry value, with the same fallbacks to
         /// DEFAULT_DSC_DISCODSN.

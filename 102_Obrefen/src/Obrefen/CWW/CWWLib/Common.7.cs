@@ -227,7 +227,7 @@ namespace Obrefen.CWW.CWWLib
                 // protocols stay enabled unless the DSC branch below narrows them. This setting is
                 // process-wide and affects every later request, not just this one.
                 ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
-                if (ApplicationEntitlement.getInstance().PlatformFamily == MimeZo.CALaw.FamilyType.DSC)
+                if (ApplicationEntitlement.getInstance().PlatformFamily == FamilyType.DSC)
                 {
                     //D59984 - Windows Proxy2.0 Requirements Phase1_Integration with TLS 1.2 support                  
                     if (ConfigurationManager.AppSettings["EnforceTlsV12"].ToString() == "True")

@@ -353,7 +353,7 @@ namespace Obrefen.CWW.CWWLib
                     // state, which overrides the two values just written.
                     if (discoveryData.TrapsErrorCode == (int)Obrefen.CWW.Discovery.SnmpTrap.TrapsErrorCode.NEED_COMMUNITY_ACCESS)
                     {
-                        printerRow["p_trapsCapable"] = (int)TSEnum.tsTrue;
+                        printerRow["p_trapsCapable"] = (int)TriStateType.Yes;
                         printerRow["p_trapsInstalled"] = (int)TrapsEnabled.teErrorTrapsNeedCommunity;                        
                     }
 
@@ -551,7 +551,7 @@ namespace Obrefen.CWW.CWWLib
                     }
 
                     // 3. Update trap auto-enable list
-                    if (trapsCapable != (int)TSEnum.tsTrue)
+                    if (trapsCapable != (int)TriStateType.Yes)
                     {
                         // trap state might just have been discovered, or it might be "ready to enable"
                         int trapsCapableNew = discoveryData.TrapsCapable;
@@ -915,7 +915,7 @@ namespace Obrefen.CWW.CWWLib
             // uses resultPrinterID, which can be 0.
             if (AppCapabilities.PlatformFamily != FamilyType.RMA)
             {
-                bool bCheckCalawForddedDevice = MimeZo.DMFeatureToggle.Instance.GetFeatureToggleStatus(Dsn, MimeZo.DMFeatureToggle.Feature.CheckCalawStatusAfterDeviceImport, (GS.CWWPro ? 1 : 0));
+                bool bCheckCalawForddedDevice = MimeZo.DMFeatureToggle.Instance.GetFeatureToggleStatus(Dsn, MimeZo.DMFeatureToggle.Feature.CALawWorkflow, (GS.CWWPro ? 1 : 0));
                 if (bCheckCalawForddedDevice)
                 {
                     // Invoke CA Law check to see if CA Law configuration needs to be changed

@@ -230,7 +230,7 @@ namespace Obrefen.CWW.CWWLib
                 // The device counts as already capable when DbaUtil says so. Otherwise a device
                 // that supports JBA in JBA retrieve mode is queried over HTTP further down.
                 bool doManualDBASetup = DbaUtil.IsJbaCapable(devAccountiingConf);
-                if (!doManualDBASetup && deviceCapabilities.JBASupported && deviceCapabilities.PhaserAccountingDataRetrieveMode == enumPhaserAccountingDataRetrieveMode.JBA)
+                if (!doManualDBASetup && deviceCapabilities.JBASupported && deviceCapabilities.PhaserAccountingDataRetrieveMode == (int)enumPhaserAccountingDataRetrieveMode.JBA)
                 {
                     //Unable to tell if Registered, still lets do a manual DBA Setup just to make sure nothing is wrong.
                     devSettings = jbaService.GetConfigAttributes();
@@ -292,13 +292,13 @@ namespace Obrefen.CWW.CWWLib
                             {
                                 //Only available in products with JBA Delta-4 Service Pack enhancements.			
                                 if (devSettings.PrintAuthorizationBypass)
-                                    devAccountiingConf.ValidateWalkUpUsersOnly = DeviceAccountingConf.ePrintAuthorizationBypass.Enabled;
+                                    devAccountiingConf.ValidateWalkUpUsersOnly = DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupUsersOnly;
                                 else
-                                    devAccountiingConf.ValidateWalkUpUsersOnly = DeviceAccountingConf.ePrintAuthorizationBypass.Disabled;
+                                    devAccountiingConf.ValidateWalkUpUsersOnly = DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupAndPrintUsers;
                             }
                             else
                             {
-                                devAccountiingConf.ValidateWalkUpUsersOnly = DeviceAccountingConf.ePrintAuthorizationBypass.Undefined;
+                                devAccountiingConf.ValidateWalkUpUsersOnly = DeviceAccountingConf.ePrintAuthorizationBypass.NotSupported;
                             }
                         }
                         // This applies to an off-box-only device whose off-box authorization is
@@ -319,7 +319,7 @@ namespace Obrefen.CWW.CWWLib
                         }
                     }
                 }
-                else if (deviceCapabilities.JBASupported && deviceCapabilities.PhaserAccountingDataRetrieveMode != enumPhaserAccountingDataRetrieveMode.JBA)
+                else if (deviceCapabilities.JBASupported && deviceCapabilities.PhaserAccountingDataRetrieveMode != (int)enumPhaserAccountingDataRetrieveMode.JBA)
                 {
                     //JBA Capable but csn't store accounting data. Phases 6.1+
                     devAccountiingConf.IsOffboxSupported = wasOffBoxSupported;

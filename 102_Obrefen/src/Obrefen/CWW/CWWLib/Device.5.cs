@@ -905,7 +905,7 @@ namespace Obrefen.CWW.CWWLib
                         }
                     case "PrinterOutputTable":
                         {
-                            if (ApplicationEntitlement.getInstance().PlatformFamily == PlatformFamily.GRAND_CANYON)
+                            if (ApplicationEntitlement.getInstance().PlatformFamily == FamilyType.DSC)
                             {
                                 printerOutputTable = (PrinterOutputTable)alPrinterInfo[ii];
                                 // Stored tray, output and finisher rows are kept when the device
@@ -927,7 +927,7 @@ namespace Obrefen.CWW.CWWLib
                         break;
                     case "PrinterInputTable":
                         {
-                            if (ApplicationEntitlement.getInstance().PlatformFamily == PlatformFamily.GRAND_CANYON)
+                            if (ApplicationEntitlement.getInstance().PlatformFamily == FamilyType.DSC)
                             {
                                 printerInputTable = (PrinterInputTable)alPrinterInfo[ii];
                                 if (printerStatusID != PrinterStatusIDType.NoResponse)
@@ -948,7 +948,7 @@ namespace Obrefen.CWW.CWWLib
                         break;
                     case "FinisherSuppliesTable":
                         {
-                            if (ApplicationEntitlement.getInstance().PlatformFamily == PlatformFamily.GRAND_CANYON)
+                            if (ApplicationEntitlement.getInstance().PlatformFamily == FamilyType.DSC)
                             {
                                 finisherSuppliesTable = (FinisherSuppliesTable)alPrinterInfo[ii];
                                 if (printerStatusID != PrinterStatusIDType.NoResponse)

@@ -79,7 +79,7 @@ namespace Obrefen.CWW.CWWLib
 
             // Only the status of the DiscoveryInfo is checked, so a single status covers all three
             // writes together.
-            if (di.Status != CXrxDevStatus.ATR_FOUND)
+            if ((CXrxDevStatus)di.Status != CXrxDevStatus.ATR_FOUND)
                 retVal = false;
 
             return retVal;
@@ -657,7 +657,7 @@ namespace Obrefen.CWW.CWWLib
                     return false;
                 di = (DiscoveryInfo)al[0];
 
-                if (di.Status != CXrxDevStatus.ATR_FOUND)
+                if ((CXrxDevStatus)di.Status != CXrxDevStatus.ATR_FOUND)
                     retVal = false;
                 else
                 {
@@ -937,7 +937,7 @@ namespace Obrefen.CWW.CWWLib
                 return false;
 
             discoveryInfo = (DiscoveryInfo)arrayList[0];
-            if (discoveryInfo.Status != CXrxDevStatus.ATR_FOUND)
+            if ((CXrxDevStatus)discoveryInfo.Status != CXrxDevStatus.ATR_FOUND)
                 return false;
 
             // update database

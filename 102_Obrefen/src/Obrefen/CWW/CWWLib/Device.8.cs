@@ -20,7 +20,7 @@ using Obrefen.CWW.DiscoveryDb.Services;
 using System.Net;
 using Obrefen.CWW.CWWLib;
 using Obrefen.DotNetLib.Print;
-using Const = Obrefen.CWW.SolvaNex.Const;
+using Const = Obrefen.CWW.XrxDiscoveryConst.Const;
 
 namespace Obrefen.CWW.CWWLib
 {
@@ -152,7 +152,7 @@ namespace Obrefen.CWW.CWWLib
         public ManfType getManufactureType(int deviceIP)
         {
             DeviceDB db = new DeviceDB(GS.Dsn);
-            int manufacturerID = (int)ManfType.OTHER;
+            int manufacturerID = (int)ManfType.Other;
             using (IDataReader dr = db.getDeviceByPrinterID(deviceIP))
             {
                 if (dr.Read())
@@ -566,7 +566,7 @@ namespace Obrefen.CWW.CWWLib
             Group GroupLib = new Group(GS);
 
             GroupLib.PerformCopyToGroups((new string[] { printerIDNew.ToString() }),
-                    (new string[] { DeviceGroupType.WINDOWS_PRINTER_QUEUE.ToString() }), GroupConstants.OPERATION_ADD,
+                    (new string[] { ((int)GroupIDType.AutomaticMeterRead).ToString() }), (int)GroupIDType.NoParent,
                      GS, GS.LangObject, null, null, -1, null, true);
         }
 

@@ -54,7 +54,7 @@ namespace Obrefen.CWW.CWWLib
     private void putDeviceInNewlyDiscoveredGroup(int printerID)
     {
       GroupDB groupDB = new GroupDB(GS.Dsn);
-      groupDB.addGroupDevice((int)GroupType.NewlyDiscovered, printerID);
+      groupDB.addGroupDevice((int)GroupIDType.NewlyDiscovered, printerID);
     }
 
     /// <summary>

@@ -95,12 +95,12 @@ namespace Obrefen.CWW.CWWLib
                                 // The culture comes from LangID. An unknown culture name makes
                                 // GetCultureInfo throw.
                                 newRow["alertTime"] = string.Format(CultureInfo.GetCultureInfo(LangID), "{0:G}<BR>({1})", alertDate,
-                                  Common.getStatusAge(alertDate, LangObject, LangID, GlobalSettings.GetAppSettingsValue("RPTDateTimeFormat")));
+                                  Common.getStatusAge(alertDate, LangObject, LangID));
                             }
                             else
                             {
                                 newRow["alertTime"] = string.Format(CultureInfo.GetCultureInfo(LangID), "{0:G}, ({1})", alertDate,
-                                  Common.getStatusAge(alertDate, LangObject, LangID, GlobalSettings.GetAppSettingsValue("RPTDateTimeFormat")));
+                                  Common.getStatusAge(alertDate, LangObject, LangID));
                             }
                         }
                         alertTable.Rows.Add(newRow);

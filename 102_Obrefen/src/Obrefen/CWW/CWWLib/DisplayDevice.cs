@@ -121,10 +121,10 @@ namespace Obrefen.CWW.CWWLib
 				{
 					case "DiscoveryInfo":
 						DiscoveryInfo DIM = (DiscoveryInfo)deviceModels[i];
-						if ( DIM.Status == Obrefen.CWW.Discovery.CXrxDevStatus.OFFLINE )
+						if ( (Obrefen.CWW.Discovery.CXrxDevStatus)DIM.Status == Obrefen.CWW.Discovery.CXrxDevStatus.OFFLINE )
 						{
 						}
-						else if ( DIM.Status == Obrefen.CWW.Discovery.CXrxDevStatus.NON_OBREFEN )
+						else if ( (Obrefen.CWW.Discovery.CXrxDevStatus)DIM.Status == Obrefen.CWW.Discovery.CXrxDevStatus.NON_OBREFEN )
 						{
 						}
 						break;
@@ -731,7 +731,7 @@ namespace Obrefen.CWW.CWWLib
 				{
 					case "DiscoveryInfo":
 						DiscoveryInfo DIM = (DiscoveryInfo)deviceModels[i];
-						if ( DIM.Status == Obrefen.CWW.Discovery.CXrxDevStatus.OFFLINE )
+						if ( (Obrefen.CWW.Discovery.CXrxDevStatus)DIM.Status == Obrefen.CWW.Discovery.CXrxDevStatus.OFFLINE )
 						{
 							// Both branches only leave the switch. An offline device simply yields
 							// no further answers to render.
@@ -1282,7 +1282,7 @@ namespace Obrefen.CWW.CWWLib
 				{
 					case "DiscoveryInfo":
 						DiscoveryInfo DIM = (DiscoveryInfo)deviceModels[i];
-						if ( DIM.Status == Obrefen.CWW.Discovery.CXrxDevStatus.OFFLINE )
+						if ( (Obrefen.CWW.Discovery.CXrxDevStatus)DIM.Status == Obrefen.CWW.Discovery.CXrxDevStatus.OFFLINE )
 						{
 						}
 						else

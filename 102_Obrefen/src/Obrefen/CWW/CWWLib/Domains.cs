@@ -546,7 +546,7 @@ namespace Obrefen.CWW.CWWLib
                                         else
                                         {
                                             Boolean boolAdministratorsIfUncAccessDenied = false;
-                                            if (GS.gs_ProductType == (int)ProductType.serviced)
+                                            if (GS.gs_ProductType == (int)ProductType.XDM)
                                                 boolAdministratorsIfUncAccessDenied = true;
                                             try
                                             {
@@ -732,8 +732,8 @@ namespace Obrefen.CWW.CWWLib
                                         // also keeps a brand-new queue, which starts as Unknown in
                                         // addDirectory, from alerting on its first poll.
                                         if (
-                                            (i64StatusIDOld != Convert.ToInt64(QueueStatusType.PowerSaveSleepModePaused)) &&
-                                            (i64StatusIDOld != Convert.ToInt64(QueueStatusType.ServiceCallRequired)) &&
+                                            (i64StatusIDOld != Convert.ToInt64(QueueStatusType.PowerSave)) &&
+                                            (i64StatusIDOld != Convert.ToInt64(QueueStatusType.TechDispReq)) &&
                                             (i64StatusIDOld != Convert.ToInt64(QueueStatusType.AccessDenied)) &&
                                             (i64StatusIDOld != Convert.ToInt64(QueueStatusType.UnKnown))
                                            )

@@ -23,7 +23,7 @@ namespace Obrefen.CWW.CWWLib
 		/// </summary>
 		public void Subscribe(McAfeeSecurityManager manager)
 		{
-            if (AppCapabilities.PlatformFamily != PlatformFamilyEnum.Controller)
+            if (AppCapabilities.PlatformFamily != FamilyType.DSC)
             {
                 manager.OnSecurityBreach += new McAfeeSecurityManager.SecurityBreachHandler(McAfeeSecurityManager_OnSecurityBreach);
             }
@@ -34,7 +34,7 @@ namespace Obrefen.CWW.CWWLib
 		{
             // The same platform check is repeated here, so a handler attached some other way still
             // sends nothing on a Controller.
-            if (AppCapabilities.PlatformFamily != PlatformFamilyEnum.Controller)
+            if (AppCapabilities.PlatformFamily != FamilyType.DSC)
             {
                 // Both paths run for every breach: the device's policy mail first, then the global
                 // notification mail. One event can therefore produce two e-mails when both are
@@ -49,10 +49,10 @@ namespace Obrefen.CWW.CWWLib
         /// </summary>
 		private void SentAlert(Obrefen.DeviceManagement.Entities.Security.SecurityEventItemPayload itemPayLoad)
 		{
-            // A new data context is built for each alert; only the first McAfeeScan notification
+            // A new data context is built for each alert; only the first McAfee embedded security notification
             // row is used, and a missing or disabled row stops the global path with no mail sent.
             XDMObjectsDataContext ALERTsData = new XDMObjectsDataContext();
-            EmailNotification notification = ALERTsData.EmailNotifications.Where(c => c.en_NotificationType == (int)EmailNotificationType.McAfeeScan).FirstOrDefault();
+            EmailNotification notification = ALERTsData.EmailNotifications.Where(c => c.en_NotificationType == (int)EmailNotificationType.McAfeeEmbeddedSecurity).FirstOrDefault();
 
 			if(notification == null || !notification.en_EmailEnabled.GetValueOrDefault())
 				return;

@@ -939,7 +939,7 @@ namespace Obrefen.CWW.CWWLib
                                                     // An unknown type with a custom size gets the custom
                                                     // dimensions. Otherwise the size text comes from the
                                                     // helper for the unknown type.
-                                                    if (entry.PaperTypeLoaded != MediaType.mediaTypeUnknown)
+                                                    if (entry.PaperTypeLoaded != ePaperTypes.Unknown)
                                                     {
                                                         strSize = dd.getSizeString(LangID, entry.PaperTypeLoaded);
                                                     }

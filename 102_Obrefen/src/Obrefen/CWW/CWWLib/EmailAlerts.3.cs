@@ -350,7 +350,7 @@ namespace Obrefen.CWW.CWWLib
                                                             // with custom dimensions is shown as "Custom(w X h)"
                                                             // from the first two values. Otherwise the size
                                                             // string for unknown is used.
-                                                            if (myPrtInputEntry.PaperTypeLoaded != E_MediaSizeTypes.MS_unknown)
+                                                            if (myPrtInputEntry.PaperTypeLoaded != Obrefen.CWW.Discovery.ePaperTypes.Unknown)
                                                             {
                                                                 sizeString = DD.getSizeString(LangID, myPrtInputEntry.PaperTypeLoaded);
                                                             }

@@ -806,7 +806,7 @@ namespace Obrefen.CWW.CWWLib
                                                         trayName = paperTray.prtInputDescription;
                                                     }
 
-                                                    if (paperTray.PaperTypeLoaded != Common.PaperSize.Unknown)
+                                                    if (paperTray.PaperTypeLoaded != ePaperTypes.Unknown)
                                                     {
                                                         paperSize = dispDev.getSizeString(LangID, paperTray.PaperTypeLoaded);
                                                     }

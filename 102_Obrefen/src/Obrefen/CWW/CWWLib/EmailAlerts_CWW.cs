@@ -889,8 +889,8 @@ namespace Obrefen.CWW.CWWLib
 
         /// <summary>
         /// Wraps the given body with the do-not-reply header. This uses the object's LangID, since
-        /// the method takes no language parameter, and sends with the logError and crashed flags
-        /// set.
+        /// the method takes no language parameter; a failure to send is logged as an error (the
+        /// mailer's default entry type).
         /// </summary>
         public SendMailError SendUsageStatusEmailNotification(string DestinationEmail, string subject, string body)
         {
@@ -904,7 +904,7 @@ namespace Obrefen.CWW.CWWLib
             sb.AppendLine();
             sb.AppendLine();
 
-            retVal = Mail.SendMail(DestinationEmail, subject, sb.ToString(), null, false, logError: true, category: LogEntryCategories.System, sub_cat: LogEntrySubCategories.Status, sub_sub_cat: LogEntrySubSubCategories.Addition, crashed: true);
+            retVal = Mail.SendMail(DestinationEmail, subject, sb.ToString(), null, false, LogEntryCategories.System, LogEntrySubCategories.Status, LogEntrySubSubCategories.Addition);
 
             return retVal;
         }
@@ -998,7 +998,7 @@ namespace Obrefen.CWW.CWWLib
                 }
             }
 
-            retVal = Mail.SendMail(DestinationEmail, GS.gs_productName + ": " + LangObject.getString(LangID, "SDE_APPLICATION_STATUS"), sb.ToString(), null, false, category: LogEntryCategories.System, sub_cat: LogEntrySubCategories.Addition);
+            retVal = Mail.SendMail(DestinationEmail, GS.gs_productName + ": " + LangObject.getString(LangID, "SDE_APPLICATION_STATUS"), sb.ToString(), null, false, LogEntryCategories.System, LogEntrySubCategories.Addition, LogEntrySubSubCategories.None);
 
             return retVal;
         }

@@ -569,7 +569,9 @@ namespace Obrefen.CWW.CWWLib
     {
         DoNotRegister,
         RegisterForAll,
-        RegisterForSelected
+        RegisterForSelected,
+        // The CaldaNex device manager's name: traps are registered on each device it manages.
+        Managed = RegisterForAll
     }
 
     public enum TrapsEnabled
@@ -577,7 +579,9 @@ namespace Obrefen.CWW.CWWLib
         [CwwEnumField("SDE_UNKNOWN")] Unknown = -1, // 0xFFFFFFFF
         [CwwEnumField("SDE_NO")] No = 0,
         [CwwEnumField("SDE_YES")] Yes = 1,
-        [CwwEnumField("SDE_ONLY_ENABLED_VIA")] ViaLocalUIOnly = 2
+        [CwwEnumField("SDE_ONLY_ENABLED_VIA")] ViaLocalUIOnly = 2,
+        // Discovery found the device trap capable, but registering needs its SNMP community name.
+        [CwwEnumField("SDE_PRINTERS_SNMP_COMMUNITY")] teErrorTrapsNeedCommunity = 3
     }
 
     /// <summary>

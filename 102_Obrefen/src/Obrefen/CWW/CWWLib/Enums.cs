@@ -705,7 +705,15 @@ namespace Obrefen.CWW.CWWLib
 		/// <summary>
 		/// Rejected takes the implicit value 6, one after NotAvailable.
 		/// </summary>
-		Rejected
+		Rejected,
+		// Names used by the CaldaNex process and the XDM exporter for the same states.
+		END = REGISTERED,
+		WAITING = REGISTRATION_PENDING,
+		INIT = NOT_REGISTERED,
+		DUPLICATED_WITH_OTHER = DUPLICATE_REGISTRATION,
+		REJECT = Rejected,
+		CONFIGURED = REGISTERED,
+		UNCONFIGURED = NOT_REGISTERED
 	}
 
 	/// <summary>
@@ -769,7 +777,11 @@ namespace Obrefen.CWW.CWWLib
 		COMPRESS_PRINTERS = 29,
 		REGISTRATION_IN_PROGRESS_IN_HIGHSECURITY_MODE = 30,
 		REGISTRATION_NULL_POLICYXML_RETURNED = 31,
-		REGISTRATION_WRONG_CHARGEBACK_SPECIFIED = 32
+		REGISTRATION_WRONG_CHARGEBACK_SPECIFIED = 32,
+		// Names used by the XDM exporter for the same errors.
+		DATABASE_ERROR = EXPORT_DB,
+		INVALID_ASSET_MANAGER_URL = INVALID_URL,
+		CONNECTION_FAILURE_XAM = COULD_NOT_COMMUNICATE
 	}
 
 	/// <summary>

@@ -16,6 +16,19 @@ namespace Obrefen.CWW.CWWLib
             ErrorRows = new List<string>();
         }
 
+        /// <summary>The counts in the order the properties are declared.</summary>
+        public FileImportStats(FileImportStatus status, int percentCompleted, int recordsTotal, int recordsAdded, int recordsUpdated, int recordsDeleted, int recordsErrorCount)
+            : this()
+        {
+            Status = status;
+            PercentCompleted = percentCompleted;
+            RecordsTotal = recordsTotal;
+            RecordsAdded = recordsAdded;
+            RecordsUpdated = recordsUpdated;
+            RecordsDeleted = recordsDeleted;
+            RecordsErrorCount = recordsErrorCount;
+        }
+
         public FileImportStatus Status { get; set; }
 
         public int PercentCompleted { get; set; }

@@ -105,7 +105,7 @@ namespace Obrefen.CWW.CWWLib
             // Report settings are reset on this instance before sending, which makes reusing the
             // object across emails overwrite earlier values.
             culture = Thread.CurrentThread.CurrentCulture.Name;
-            iType = (int)ReportTypes.task_firmware_audit;
+            iType = (int)ReportType.FirmwareMonitorOnlyReport;
 
             groupByColumns = "";
             groups = "";

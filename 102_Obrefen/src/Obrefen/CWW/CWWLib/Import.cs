@@ -57,6 +57,16 @@ namespace Obrefen.CWW.CWWLib
             logSource = MimeZo.Services.API.Client.Constants.LogSource.COMPONENT;
         }
 
+        /// <summary>The lines of an import file; null when the file is not there.</summary>
+        public System.Collections.Specialized.StringCollection ReadFile(string fileName)
+        {
+            if (!System.IO.File.Exists(fileName))
+                return null;
+            System.Collections.Specialized.StringCollection lines = new System.Collections.Specialized.StringCollection();
+            lines.AddRange(System.IO.File.ReadAllLines(fileName));
+            return lines;
+        }
+
         /// <summary>
         /// Registers the counter category with both counters in one call. A category cannot get new
         /// counters later, so adding one means deleting the category and creating it again.
@@ -327,7 +337,7 @@ namespace Obrefen.CWW.CWWLib
                                 //Updating the Trap details of the printer
                                 //Register the traps for the printers installed
                                 //The Default is to turn on traps
-                                if (printerrecordTraps != (int)TriStateType.TriStateUnsupported)
+                                if (printerrecordTraps != (int)TriStateType.No)
                                 {
                                     // A null manufacturer becomes -1 before the auto-enable check.
                                     if (devCls.checkAutoTrapEnable(currTrapsCapable, currTrapsInstalled, data.Manufacturer ?? -1))

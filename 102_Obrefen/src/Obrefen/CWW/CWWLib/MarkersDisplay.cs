@@ -135,6 +135,66 @@ namespace Obrefen.CWW.CWWLib
             return PrepareMarkersForDisplay(alMarkerEntries, true);
         }
 
+        /// <summary>
+        /// One row per marker supply with a description: the list holds supply entries, or device
+        /// answers among which the MarkerSuppliesTables are read (other answers, such as the hr
+        /// detail tables DisplayDevice collects for ink-stick usage, add no marker rows).
+        /// </summary>
+        public DataTable PrepareMarkersForDisplay(ArrayList alMarkerEntries, bool getInkStickUsage)
+        {
+            DataTable dtMarkers = createMarkerTable();
+            ArrayList entries = new ArrayList();
+            foreach (object item in alMarkerEntries)
+            {
+                if (item is MarkerSuppliesEntry)
+                    entries.Add(item);
+                else if (item is MarkerSuppliesTable && ((MarkerSuppliesTable)item).MarkerEntries != null)
+                    entries.AddRange(((MarkerSuppliesTable)item).MarkerEntries);
+            }
+
+            foreach (MarkerSuppliesEntry mse in entries)
+            {
+                if (string.IsNullOrEmpty(mse.prtMarkersSuppliesDescription))
+                    continue;
+
+                DataRow newRow = dtMarkers.NewRow();
+                newRow["consumable"] = mse.prtMarkersSuppliesDescription;
+                newRow["tonerSerialNumber"] = mse.TonerSerialNumber;
+                if (mse.prtMarkersSuppliesMaxCapacity > 0)
+                    newRow["maxCapacity"] = mse.prtMarkersSuppliesMaxCapacity + " " + Common.getMarkerUnitString(LangObject, LangID, mse.prtMarkersSuppliesSupplyUnit);
+                else if (mse.prtMarkersSuppliesMaxCapacity == -1)
+                    newRow["maxCapacity"] = LangObject.getString(LangID, "SDE_NONE");
+                else
+                    newRow["maxCapacity"] = LangObject.getString(LangID, "SDE_UNKNOWN");
+
+                // A level of -3 means "at least some left"; other negative levels are unknown.
+                if (mse.prtMarkersSuppliesLevel >= 0 && mse.prtMarkersSuppliesLevel <= mse.prtMarkersSuppliesMaxCapacity)
+                {
+                    int iPercentRemaining = calcPercentage(mse.prtMarkersSuppliesMaxCapacity, mse.prtMarkersSuppliesLevel);
+                    newRow["status"] = iPercentRemaining + "% " + LangObject.getString(LangID, "SDE_REMAINING");
+                    newRow["levelPercent"] = iPercentRemaining;
+                    newRow["meter"] = genMeter(iPercentRemaining);
+                }
+                else
+                {
+                    newRow["status"] = LangObject.getString(LangID, mse.prtMarkersSuppliesLevel == -3 ? "SDE_OK" :
+                        (mse.prtMarkersSuppliesLevel >= 0 ? "SDE_INVALID_DATA_RETURNED" : "SDE_UNKNOWN"));
+                    newRow["levelPercent"] = -1;
+                    newRow["meter"] = "&nbsp;";
+                }
+
+                eCMYK colorant = mse.NormalizedColorantIndex;
+                if (colorant == eCMYK.UNKNOWN)
+                    colorant = FixupColorantForBrokenDevices(mse);
+                newRow["consumableType"] = colorant.ToString();
+                newRow["markerSupplyType"] = mse.prtMarkerSuppliesType.ToString();
+                if (dtMarkers.Columns.Contains("markerSupplyIndex"))
+                    newRow["markerSupplyIndex"] = mse.prtMarkerSuppliesIndex;
+                dtMarkers.Rows.Add(newRow);
+            }
+            return dtMarkers;
+        }
+
         public DataTable getMarkerDetails(
             int printerID,
             String LangID,

@@ -813,7 +813,7 @@ namespace Obrefen.CWW.CWWLib
                     (DeviceAccountingConf.ePrintAccouningType.AfterIdCheck == (DeviceAccountingConf.ePrintAccouningType)
                         device.PrintActype)
                  &&
-                    (DeviceAccountingConf.ePrintAuthorizationBypass.BypassForWalkUsers == (DeviceAccountingConf.ePrintAuthorizationBypass)
+                    (DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupUsersOnly == (DeviceAccountingConf.ePrintAuthorizationBypass)
                         device.ValidateWalkUpUsersOnly);
 
                 printerCost = "";

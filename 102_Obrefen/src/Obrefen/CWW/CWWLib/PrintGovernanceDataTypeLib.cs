@@ -521,7 +521,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     // No end day is copied; each entry carries a start day with start and end
                     // times only.
-                    ruleEntryData.StartDay = entryData.StartDay;
+                    ruleEntryData.StartDay = (DayOfWeekCriteria)entryData.StartDay;
                     ruleEntryData.StartDaySpecified = true;
                     ruleEntryData.StartHour = entryData.StartHour;
                     ruleEntryData.StartHourSpecified = true;

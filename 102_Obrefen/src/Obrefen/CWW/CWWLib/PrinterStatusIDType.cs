@@ -132,6 +132,12 @@ namespace Obrefen.CWW.CWWLib
 		/// </summary>
 		[CwwEnumField("SDE_SNMP_ACCESS_DENIED", CWWPro = true)]
 		SnmpAccessDenied             = 0x200000000000,
+		// States read and set by the alert and notify-profile code (storage failure, forced upgrade
+		// from a training-level-5 alert, a DSC jam); PrinterDown is the top bit the flag loops run to.
+		StorageFails                 = 0x400000000000,
+		PRINTER_STATUS_FORCED_UPGRADE = 0x800000000000,
+		PRINTER_STATUS_JAMMED        = 0x1000000000000,
+		PrinterDown                  = 0x2000000000000,
 	}
 	#endregion
 }

@@ -43,6 +43,18 @@ namespace Obrefen.CWW.CWWLib
 
         [CwwEnumField("SDE_OBREFEN_MOBILE_PRINTER", CWWPro = false)]
         MobilPM,
+
+        [CwwEnumField("SDE_SCAN", CWWPro = false)]
+        PullScan,
+
+        [CwwEnumField("SDE_FAX", CWWPro = false)]
+        FaxOut,
+
+        [CwwEnumField("SDE_PARALLEL_PORT", CWWPro = false)]
+        Parallel,
+
+        [CwwEnumField("SDE_USB", CWWPro = false)]
+        USB,
     }
 
     #endregion

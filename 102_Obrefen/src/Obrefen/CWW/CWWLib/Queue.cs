@@ -69,6 +69,37 @@ namespace Obrefen.CWW.CWWLib
         }
 
         /// <summary>
+        /// Refreshes the queues stored for print server serverID from the server and maps them to their printers, as
+        /// Device.doPendingDiscDevices does for pending queues (discovering printers at unknown addresses with
+        /// discoveryType). numQueuesExamined counts the server's queues, numQueuesUpdated the database entries
+        /// updated. False, with errorStringID set, when the server is not known.
+        /// </summary>
+        public bool updateServerQueues(int serverID, bool useThreads, bool managedQueues, out string errorStringID,
+            out int numQueuesExamined, out int numQueuesUpdated, int printerID = -1,
+            Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType discoveryType = Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType.ComputerStatus)
+        {
+            errorStringID = "";
+            numQueuesExamined = 0;
+            numQueuesUpdated = 0;
+            if (string.IsNullOrEmpty(new ComputersDB(GS.Dsn).getComputerNameByID(serverID)))
+            {
+                errorStringID = "SDE_UNABLE_DETERMINE_SERVER";
+                return false;
+            }
+            QueueDB queueDB = new QueueDB(GS.Dsn);
+            using (IDataReader reader = queueDB.getByServerID(serverID))
+            {
+                while (reader.Read())
+                    numQueuesExamined++;
+            }
+            using (IDataReader reader = queueDB.getByServerID(serverID))
+            {
+                numQueuesUpdated = (int)new Device(GS).doPendingDiscDevices(reader, managedQueues, discoveryType);
+            }
+            return true;
+        }
+
+        /// <summary>
         /// The ID of the known manufacturer whose name the driver (or model) name starts with, e.g.
         /// "Xerox WorkCentre 7855 PS" gives Xerox's ID; 0 when none matches.
         /// </summary>

@@ -721,15 +721,15 @@ namespace Obrefen.CWW.CWWLib
 						{
 							// Values other than Unknown, Active and Inactive are written as the
 							// raw number.
-							if (int.Parse(dataValue) == (int)CertificateConfigurationStatus.Unknown)
+							if (int.Parse(dataValue) == (int)HttpsConfiguredType.NA)
 							{
 								dataValue = LangObject.getString(LangID, "SDE_NA");
 							}
-							else if (int.Parse(dataValue) == (int)CertificateConfigurationStatus.Active)
+							else if (int.Parse(dataValue) == (int)HttpsConfiguredType.Yes)
 							{
 								dataValue = LangObject.getString(LangID, "SDE_YES");
 							}
-							else if (int.Parse(dataValue) == (int)CertificateConfigurationStatus.Inactive)
+							else if (int.Parse(dataValue) == (int)HttpsConfiguredType.No)
 							{
 								dataValue = LangObject.getString(LangID, "SDE_NO");
 							}
@@ -763,7 +763,7 @@ namespace Obrefen.CWW.CWWLib
 							{
 								dataValue = LangObject.getString(LangID, "SDE_SITE_DOWNLOADED_LOCALLY");
 							}
-							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.InstallAttempt) //Install Attempt
+							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.Installed) //Install Attempt
 							{
 								dataValue = LangObject.getString(LangID, "SDE_INSTALL");
 							}
@@ -771,7 +771,7 @@ namespace Obrefen.CWW.CWWLib
 							{
 								dataValue = LangObject.getString(LangID, "SDE_REQUEST_FAILED");
 							}
-							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.DownloadedFromPrinter) //Downloaded From Printer
+							else if (int.Parse(dataValue) == (int)CertificateDeploymentStatus.DownloadFailed) //Downloaded From Printer
 							{
 								dataValue = LangObject.getString(LangID, "SDE_DOWNLOAD_FAILED");
 							}

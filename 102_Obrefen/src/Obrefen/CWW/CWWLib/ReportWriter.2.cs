@@ -869,7 +869,7 @@ namespace Obrefen.CWW.CWWLib
             if (!string.IsNullOrEmpty(_GroupName) && (_GroupName.Length > 0))
             {
                 // Error log and hopper reports label the group value as a domain. Because the
-                // ConfigurationData test below has its own else branch, these reports also get a
+                // xdmConfiguration test below has its own else branch, these reports also get a
                 // group line with the same value.
                 if (reportType == ReportType.ErrorLogs_Users
                   || reportType == ReportType.ErrorLogs_Jobs
@@ -883,7 +883,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     Header.AppendFormat("{0}: {1}\n", _LangObject.getString(_LangID, "SDE_JOB_TYPE"), _GroupName);
                 }
-                if (reportType == ReportType.ConfigurationData)
+                if (reportType == ReportType.xdmConfiguration)
                 {
                     Header.AppendFormat("{0}: {1}\n", _LangObject.getString(_LangID, "SDE_XDM_SETTINGS"), _GroupName);
 
@@ -896,7 +896,7 @@ namespace Obrefen.CWW.CWWLib
 
             // Password policy reports escape the comment with AddEscapeSequenceInCsvData. All
             // other reports use fixSpecialChars.
-            if (!string.IsNullOrEmpty(_Comment) && _Comment.Length > 0 && reportType == ReportType.AuditReport_PasswordPolicy)
+            if (!string.IsNullOrEmpty(_Comment) && _Comment.Length > 0 && reportType == ReportType.PasswordReport)
             {
                 Header.AppendFormat("{0}\n", AddEscapeSequenceInCsvData(_Comment));
             }

@@ -169,12 +169,12 @@ namespace Obrefen.CWW.CWWLib
             }
             if (_GroupName != null && _GroupName.Length > 0)
             {
-                if (reportType == ReportType.JobQueue || reportType == ReportType.ProxyAgent || reportType == ReportType.LocalPrintQueue || reportType == ReportType.DCA1)
+                if (reportType == ReportType.networkPrinting || reportType == ReportType.computerAsset || reportType == ReportType.directPrinting || reportType == ReportType.DCA1)
                 {
                     strings.AppendFormat(" domain=\"{0}\"", fixSpecialXMLChars(_GroupName));
                 }
                 // Job reports label the group name as jobtype.
-                if (reportType == ReportType.Job)
+                if (reportType == ReportType.jobAccounting)
                 {
                     strings.AppendFormat(" jobtype=\"{0}\"", fixSpecialXMLChars(_GroupName));
                 }
@@ -200,11 +200,11 @@ namespace Obrefen.CWW.CWWLib
             StringBuilder strings = new StringBuilder();
             // Some branches write the record tag at once and others build it in strings, which is
             // flushed below. Either way, the record tag comes before any field.
-            if (reportType == ReportType.Job)
+            if (reportType == ReportType.jobAccounting)
             {
                 strings.AppendFormat("    <record id=\"{0}\">\n", row["j_jobID"]);
             }
-            else if (reportType == ReportType.ProxyAgent)
+            else if (reportType == ReportType.computerAsset)
             {
                 strings.AppendFormat("    <record id=\"{0}\">\n", row["c_computersID"]);
 
@@ -213,7 +213,7 @@ namespace Obrefen.CWW.CWWLib
             {
                 objXMLWriter.WriteLine("    <record>");
             }
-            else if (reportType == ReportType.JobQueue || reportType == ReportType.LocalPrintQueue)
+            else if (reportType == ReportType.networkPrinting || reportType == ReportType.directPrinting)
             {
                 objXMLWriter.WriteLine("    <record id=\"{0}\">\n", row["q_queueID"]);
             }
@@ -397,12 +397,12 @@ namespace Obrefen.CWW.CWWLib
             }
             if (!string.IsNullOrEmpty(_GroupName) && _GroupName.Length > 0)
             {
-                if (reportType == ReportType.JobQueue || reportType == ReportType.ProxyAgent || reportType == ReportType.LocalPrintQueue || reportType == ReportType.DCA1)
+                if (reportType == ReportType.networkPrinting || reportType == ReportType.computerAsset || reportType == ReportType.directPrinting || reportType == ReportType.DCA1)
                 {
                     strings.AppendFormat("<span class=\"title\">{0}: {1}<br>\n", getString("SDE_DOMAIN"), fixSpecialChars(_GroupName));
                 }
                 //10.15.2015 - Added override so that job 'group name' column does not display '({jobType})
-                else if (reportType == ReportType.Job)
+                else if (reportType == ReportType.jobAccounting)
                 {
                     strings.AppendFormat("<span class=\"title\">{0}: {1}<br>\n", getString("SDE_JOB_TYPE"), fixSpecialChars(_GroupName));
                 }
@@ -410,7 +410,7 @@ namespace Obrefen.CWW.CWWLib
                 {
 
                 }
-                else if (reportType == ReportType.DeviceApplicationSettings)
+                else if (reportType == ReportType.xdmConfiguration)
                 {
                     strings.AppendFormat("{0}: {1}\n", _LangObject.getString(_LangID, "SDE_XDM_SETTINGS"), fixSpecialChars(_GroupName));
                 }
@@ -430,7 +430,7 @@ namespace Obrefen.CWW.CWWLib
 
 
             // These report types show no time-span line.
-            if (reportType != ReportType.CurrentCost && reportType != ReportType.Device && reportType != ReportType.LocalPrintQueue && reportType != ReportType.IP && reportType != ReportType.DeviceApplicationSettings && reportType != ReportType.ProxyApplicationSummary)
+            if (reportType != ReportType.CurrentCost && reportType != ReportType.Device && reportType != ReportType.directPrinting && reportType != ReportType.IP && reportType != ReportType.xdmConfiguration && reportType != ReportType.ProxyApplicationSummary)
             {
                 if (_StartDate > SqlDateTime.MinValue)
                 {

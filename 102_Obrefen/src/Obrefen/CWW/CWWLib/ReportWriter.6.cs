@@ -558,7 +558,7 @@ namespace Obrefen.CWW.CWWLib
             System.Text.StringBuilder dnsnameStrBuilder = new System.Text.StringBuilder();
             for (int i = 0; i < objDiscoveryIPExclusionSettings.ExcludedAddresses.Count; i++)
             {
-                IXrxAddress objIXrxAddress = objDiscoveryIPExclusionSettings.ExcludedAddresses[i];
+                Obrefen.Net.Address.ITalriraAddress objIXrxAddress = objDiscoveryIPExclusionSettings.ExcludedAddresses[i];
                 if (objIXrxAddress.ClassFamily == ClassFamily.IP_SUBNET)
                 {
                     if (objIXrxAddress.IpAddress != null)

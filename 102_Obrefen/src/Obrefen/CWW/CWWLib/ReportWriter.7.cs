@@ -212,7 +212,7 @@ namespace Obrefen.CWW.CWWLib
                 // The stored value is a bit set with one flag per maker. Each row tests its own
                 // flag. For example, if only the Obrefen and HP flags are set, those two rows read
                 // Enabled and the other four read Disabled.
-                if ((iTrapME & (int)TrapManf.Obrefen) > 0)
+                if ((iTrapME & (int)TrapManufacturerType.Obrefen) > 0)
                     strManfEnabled = LangObject.getString(LangID, "SDE_ENABLED");
                 else
                     strManfEnabled = LangObject.getString(LangID, "SDE_DISABLED");
@@ -220,7 +220,7 @@ namespace Obrefen.CWW.CWWLib
                 WriteXdmSecurityDataValue("SDE_OBREFEN", strManfEnabled);
 
 
-                if ((iTrapME & (int)TrapManf.Dell) > 0)
+                if ((iTrapME & (int)TrapManufacturerType.Dell) > 0)
                     strManfEnabled = LangObject.getString(LangID, "SDE_ENABLED");
                 else
                     strManfEnabled = LangObject.getString(LangID, "SDE_DISABLED");
@@ -228,7 +228,7 @@ namespace Obrefen.CWW.CWWLib
                 WriteXdmSecurityDataValue("SDE_DELL", strManfEnabled);
 
 
-                if ((iTrapME & (int)TrapManf.EFI) > 0)
+                if ((iTrapME & (int)TrapManufacturerType.EFI) > 0)
                     strManfEnabled = LangObject.getString(LangID, "SDE_ENABLED");
                 else
                     strManfEnabled = LangObject.getString(LangID, "SDE_DISABLED");
@@ -237,7 +237,7 @@ namespace Obrefen.CWW.CWWLib
 
 
 
-                if ((iTrapME & (int)TrapManf.HP) > 0)
+                if ((iTrapME & (int)TrapManufacturerType.HP) > 0)
                     strManfEnabled = LangObject.getString(LangID, "SDE_ENABLED");
                 else
                     strManfEnabled = LangObject.getString(LangID, "SDE_DISABLED");
@@ -245,14 +245,14 @@ namespace Obrefen.CWW.CWWLib
                 WriteXdmSecurityDataValue("SDE_HEWLETTPACKARD", strManfEnabled);
 
 
-                if ((iTrapME & (int)TrapManf.Brivotix) > 0)
+                if ((iTrapME & (int)TrapManufacturerType.Brivotix) > 0)
                     strManfEnabled = LangObject.getString(LangID, "SDE_ENABLED");
                 else
                     strManfEnabled = LangObject.getString(LangID, "SDE_DISABLED");
 
                 WriteXdmSecurityDataValue("SDE_BRIVOTIX", strManfEnabled);
 
-                if ((iTrapME & (int)TrapManf.Ricoh) > 0)
+                if ((iTrapME & (int)TrapManufacturerType.Ricoh) > 0)
                     strManfEnabled = LangObject.getString(LangID, "SDE_ENABLED");
                 else
                     strManfEnabled = LangObject.getString(LangID, "SDE_DISABLED");

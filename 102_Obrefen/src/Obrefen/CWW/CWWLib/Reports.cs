@@ -1643,7 +1643,7 @@ namespace Obrefen.CWW.CWWLib
                     }
                 case ReportType.ADDeadEntries:
                     {
-                        dtAll = dbObj.getADDeadEntriesForReport(rw._ReportType, reportColumns, reportObj.groupByColumns, reportObj.groups, (int)AD_OBJTYPE.NON_MANAGED).Tables["Table"];
+                        dtAll = dbObj.getADDeadEntriesForReport(rw._ReportType, reportColumns, reportObj.groupByColumns, reportObj.groups, (int)QueueStatusType.NoLongerExists).Tables["Table"];
                         break;
                     }
                 case ReportType.changeHistory:

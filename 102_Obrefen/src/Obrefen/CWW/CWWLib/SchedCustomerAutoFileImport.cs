@@ -52,7 +52,7 @@ namespace Obrefen.CWW.CWWLib
                 // directory does not fail the event.
                 success = (stats.Status == FileImportStatus.Successful || stats.Status == FileImportStatus.SuccessfulWithErrors || stats.Status == FileImportStatus.NoFilesFound);
                 importStats = new CustomerImportStats();
-                importStats.Status = stats.Status;
+                importStats.Status = (CustomerImportStatus)stats.Status;
                 importStats.CustomersTotal = stats.RecordsTotal;
                 importStats.CustomersAdded = stats.RecordsAdded;
                 importStats.CustomersUpdated = stats.RecordsUpdated;

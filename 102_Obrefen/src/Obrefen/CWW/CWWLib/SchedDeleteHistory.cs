@@ -63,20 +63,20 @@ namespace Obrefen.CWW.CWWLib
                 // then remove everything dated before the current moment.
                 switch (historyRetainIntervalType)
                 {
-                    case (int)Constants.XDM_RETAIN_MENU.Day:
+                    case (int)HistoryRetainIntervalType.Days:
                         nowLessHistoryRetainInterval = DateTime.Now.AddDays(-historyRetainInterval);
                         break;
-                    case (int)Constants.XDM_RETAIN_MENU.Week:
+                    case (int)HistoryRetainIntervalType.Weeks:
                         // Weeks become days. For example, 3 weeks gives 21 days back.
                         historyRetainInterval = historyRetainInterval * 7;
                         nowLessHistoryRetainInterval = DateTime.Now.AddDays(-historyRetainInterval);
                         break;
-                    case (int)Constants.XDM_RETAIN_MENU.Month:
+                    case (int)HistoryRetainIntervalType.Months:
                         // AddMonths clamps to the last valid day. For example, March 31 less one
                         // month gives February 28 or 29, not an invalid date.
                         nowLessHistoryRetainInterval = DateTime.Now.AddMonths(-historyRetainInterval);
                         break;
-                    case (int)Constants.XDM_RETAIN_MENU.Year:
+                    case (int)HistoryRetainIntervalType.Years:
                         nowLessHistoryRetainInterval = DateTime.Now.AddYears(-historyRetainInterval);
                         break;
                 }

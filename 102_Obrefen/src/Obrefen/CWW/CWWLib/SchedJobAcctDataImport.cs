@@ -217,7 +217,7 @@ namespace Obrefen.CWW.CWWLib
 			// succeeded and any error occurred.
 			if (importJobAccountingData.numOfSuccesses > 0)
 			{
-				fileImportStats.Status = (importJobAccountingData.numOfFailures > 0 ? FileImportStatus.PartiallySuccessful : FileImportStatus.Successful);
+				fileImportStats.Status = (importJobAccountingData.numOfFailures > 0 ? FileImportStatus.SuccessfulWithErrors : FileImportStatus.Successful);
 			}
 			else if (importJobAccountingData.numOfFailures > 0 || importJobAccountingData.AnyDatabaseInsertError || importJobAccountingData.AnyErrorRecordInsertError)
 			{

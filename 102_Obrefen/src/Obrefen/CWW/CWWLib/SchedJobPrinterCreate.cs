@@ -522,7 +522,7 @@ namespace Obrefen.CWW.CWWLib
                 device.DiscoverOneDevice( PrinterChangeSourceType.eFlowIntegration, 
                     null, ipAddress, null,
                     false, false, false, true, 
-                    Base.E_DiscoverSource.JTA, comm, out returnPrinterID );
+                    XrxDiscoveryConst.E_DiscoveryType.XDT_JA_ENUMERATOR, comm, out returnPrinterID );
             }
 
             return ( returnPrinterID );
@@ -587,11 +587,11 @@ namespace Obrefen.CWW.CWWLib
 
                 if( printerType == PrinterType.LocalPrinter )
                 {
-                    returnPrinterID = device.addDeviceLocal( modelName, ( long )printerStatusID, ( long )printerStatusID, statusIconID, statusString, location, uniqueID, E_DiscoverSource.JTA, mfgID );
+                    returnPrinterID = device.addDeviceLocal( modelName, ( long )printerStatusID, ( long )printerStatusID, statusIconID, statusString, location, uniqueID, XrxDiscoveryConst.E_DiscoveryType.XDT_JA_ENUMERATOR, mfgID );
                 }
                 else
                 {
-                    returnPrinterID = device.addDeviceUnknown( modelName, ( long )printerStatusID, ( long )printerStatusID, statusIconID, statusString, location, uniqueID, E_DiscoverSource.JTA, mfgID );
+                    returnPrinterID = device.addDeviceUnknown( modelName, ( long )printerStatusID, ( long )printerStatusID, statusIconID, statusString, location, uniqueID, XrxDiscoveryConst.E_DiscoveryType.XDT_JA_ENUMERATOR, mfgID );
                 }
             }
 

@@ -22,7 +22,7 @@ namespace Obrefen.CWW.CWWLib
 			Device d = new Device( GS );
 			try
 			{
-				d.discoverPendingDiscDevices( TalriraDiscoveryConst.E_DiscoveryType.Pending );
+				d.discoverPendingDiscDevices( XrxDiscoveryConst.E_DiscoveryType.Pending );
 			}
 			catch ( System.Data.SqlClient.SqlException sqle )
 			{

@@ -50,7 +50,7 @@ namespace Obrefen.CWW.CWWLib
                         // Bulletins are read and stored before the alert mail, so the mail goes
                         // out after the store step.
                         StartReceivingSecurityBulletins();
-                        SecurityBulletinMailManager securityBulletinMailMgr = new SecurityBulletinMailManager(Convert.ToInt32(ReportType.NewSecurityBulletins));
+                        SecurityBulletinMailManager securityBulletinMailMgr = new SecurityBulletinMailManager(Convert.ToInt32(ReportType.SecurityBulletinReport));
                         securityBulletinMailMgr.SendAlertMail();
                     }
                     

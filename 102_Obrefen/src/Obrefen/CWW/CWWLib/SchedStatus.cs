@@ -1046,7 +1046,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         case "DiscoveryInfo":
                             DiscoveryInfo d = (DiscoveryInfo)al[i];
-                            switch (d.Status)
+                            switch ((CXrxDevStatus)d.Status)
                             {
                                 case CXrxDevStatus.SUCCESS:
                                     numOK++;

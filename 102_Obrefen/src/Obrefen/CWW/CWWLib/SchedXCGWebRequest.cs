@@ -660,7 +660,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         me.m_inSessionPrinters.Add(g.ToString(), new Printer(printerID, ipAddress));
                         status = WebRequestResponseStatusType.Success;
-                        if (ApplicationEntitlement.getInstance().PlatformFamily == ModelCapabilities.FamilyType.DSC) LogCommandActivity(true, ipAddress);
+                        if (ApplicationEntitlement.getInstance().PlatformFamily == FamilyType.DSC) LogCommandActivity(true, ipAddress);
                         return true;
                     }
                     return false;

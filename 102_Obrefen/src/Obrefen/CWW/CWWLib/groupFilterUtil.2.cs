@@ -608,8 +608,8 @@ namespace Obrefen.CWW.CWWLib
             {
                 sqlCondition = sqlCondition + markingTechs[i] + ",";
 
-                // Treat old and new unknown DUPLEX as one
-                if (Convert.ToInt32(markingTechs[i]) == (int)MarkingTechType.Duplex) sqlCondition += "-1,";
+                // Treat old and new unknown marking technology as one
+                if (Convert.ToInt32(markingTechs[i]) == (int)MarkingTechType.Unknown) sqlCondition += "-1,";
             }
 
             sqlCondition = sqlCondition.Remove(sqlCondition.Length - 1, 1);

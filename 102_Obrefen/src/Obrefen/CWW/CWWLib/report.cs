@@ -152,11 +152,11 @@ namespace Obrefen.CWW.CWWLib
         {
             get
             {
-                ReportType rt = ReportType.UsageByReportAppAll;
+                ReportType rt = ReportType.plugin;
                 // Enum.Parse accepts any numeric string, including IDs with no named member. A
-                // report counts as a default when its ID orders at or below ReportUsage.
+                // report counts as a default when its ID orders at or below the last built-in report type.
                 rt = (ReportType)Enum.Parse(rt.GetType(), this.reportID.ToString());
-                return (rt <= ReportType.ReportUsage);
+                return (rt <= ReportType.CertificateManagementReport);
             }
 
         }
@@ -493,9 +493,9 @@ namespace Obrefen.CWW.CWWLib
             foreach (string group in arrGroups)
             {
                 int gid = int.Parse(group);
-                // A group is kept when its ID lies outside Copies..UniformityTemperature, or when
-                // it is UniformityCurve even though that falls inside the range.
-                if (!(gid >= (int)JobTypes.Copies && gid <= (int)JobTypes.UniformityTemperature) || (gid == (int)JobTypes.UniformityCurve))
+                // A group is kept when its ID lies outside the pro groups ObrefenServicesGroups..LastSpecial,
+                // or when it is AutomaticMeterRead, which the standard edition has too.
+                if (!(gid >= (int)GroupIDType.ObrefenServicesGroups && gid <= (int)GroupIDType.LastSpecial) || (gid == (int)GroupIDType.AutomaticMeterRead))
                 {
                     sb.AppendFormat("{0},", group);
                 }

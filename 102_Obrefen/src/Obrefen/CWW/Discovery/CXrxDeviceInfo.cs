@@ -7,21 +7,7 @@ namespace Obrefen.CWW.Discovery
 {
     public class CXrxDeviceInfo : Obrefen.CWW.Discovery.CTalriraDeviceInfo
     {
-        public void Cleanup()
-        {
-            throw new NotImplementedException();
-        }
-
-        public void GetDeviceInfo(ref System.Collections.Hashtable p0, long p1)
-        {
-            throw new NotImplementedException();
-        }
-
-        public int Retries { get; set; }
-
-        public bool SkipCommunityNameGuessing { get; set; }
-
-        public int Timeout { get; set; }
+        // GetDeviceInfo, Cleanup, Timeout, Retries and SkipCommunityNameGuessing are CTalriraDeviceInfo's.
 
         public void VerifyHttpHttpsIsComplete()
         {

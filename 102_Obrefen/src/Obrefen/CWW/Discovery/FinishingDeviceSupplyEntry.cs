@@ -15,7 +15,7 @@ namespace Obrefen.CWW.Discovery
 
         public int finisherSuppliesSuppliesLevel { get; set; }
 
-        public object finisherSuppliesSupplyUnit { get; set; }
+        public eFinihserSuppliesUnit finisherSuppliesSupplyUnit { get; set; }
 
         public int finisherSuppliesType { get; set; }
     }

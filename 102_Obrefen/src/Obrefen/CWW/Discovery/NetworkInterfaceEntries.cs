@@ -10,5 +10,7 @@ namespace Obrefen.CWW.Discovery
         public string ifDescription { get; set; }
 
         public object ifSpeed { get; set; }
+
+        public string macAddress { get; set; }
     }
 }

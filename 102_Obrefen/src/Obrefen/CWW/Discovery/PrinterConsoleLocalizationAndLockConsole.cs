@@ -11,6 +11,8 @@ namespace Obrefen.CWW.Discovery
 
         public string consoleLanguage { get; set; }
 
+        public string charCode { get; set; }
+
         public Obrefen.CWW.Discovery.lockConsole lckVal { get; set; }
     }
 }

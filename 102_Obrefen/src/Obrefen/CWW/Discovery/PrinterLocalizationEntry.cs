@@ -12,5 +12,7 @@ namespace Obrefen.CWW.Discovery
         public int prtLocalizationIndex { get; set; }
 
         public string prtLocalizationLanguage { get; set; }
+
+        public int prtLocalizationCharacterSet { get; set; }
     }
 }

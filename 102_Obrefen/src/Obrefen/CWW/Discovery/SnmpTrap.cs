@@ -7,8 +7,11 @@ namespace Obrefen.CWW.Discovery
 {
     public class SnmpTrap
     {
-        public object NEED_COMMUNITY_ACCESS { get; set; }
-
-        public static int TrapsErrorCode { get; set; }
+        /// <summary>Why trap registration failed (DiscoveryData.TrapsErrorCode); 0 is no error.</summary>
+        public enum TrapsErrorCode
+        {
+            NONE = 0,
+            NEED_COMMUNITY_ACCESS = 1
+        }
     }
 }

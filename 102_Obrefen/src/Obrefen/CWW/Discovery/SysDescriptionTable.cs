@@ -7,12 +7,20 @@ namespace Obrefen.CWW.Discovery
 {
     public class SysDescriptionTable
     {
-        public object sysContact { get; set; }
+        public string sysContact { get; set; }
 
-        public object sysLocation { get; set; }
+        public string sysDescr { get; set; }
 
-        public object sysName { get; set; }
+        public string sysLocation { get; set; }
 
-        public int sysObjectID { get; set; }
+        public string sysName { get; set; }
+
+        /// <summary>Null when the device did not give it (the system group was not read).</summary>
+        public string sysObjectID { get; set; }
+
+        public string sysServices { get; set; }
+
+        /// <summary>In TimeTicks (hundredths of a second).</summary>
+        public long sysUpTime { get; set; }
     }
 }

@@ -12,5 +12,11 @@ namespace Obrefen.CWW.Discovery
         public object prtXcmHrDevDetailLevel { get; set; }
 
         public int prtXcmHrDevDetailType { get; set; }
+
+        public int prtXcmHrDevDetailClass { get; set; }
+
+        public object prtXcmHrDevDetailMaxCapacity { get; set; }
+
+        public string prtXcmHrDevDetailDescription { get; set; }
     }
 }

@@ -7,11 +7,13 @@ namespace Obrefen.CWW.Discovery
 {
     public enum eCMYK
     {
-        None,
-        Cyan,
-        Black,
-        Magenta,
-        Yellow,
-        UNKNOWN
+        // As its callers index by it: 0 is no known colorant, Black (4) the last; MarkersDisplay
+        // and ExtendedStatusMasks size their colour arrays 5 and read 0 as unknown.
+        UNKNOWN = 0,
+        None = UNKNOWN,
+        Cyan = 1,
+        Magenta = 2,
+        Yellow = 3,
+        Black = 4
     }
 }

@@ -68,6 +68,28 @@ namespace Obrefen.CWW.Discovery
         JBA_UNKNOWN_DBA_DEVICE,
         notSupported,
         CXrxServiceStatus_NewActivated,
-        CXrxServiceStatus_Update
+        CXrxServiceStatus_Update,
+        // The detail-status bits of a service (TestDDI tests them with &); None is no bit.
+        None = 0,
+        ChargeMod = 1 << 7,
+        CoverInter = 1 << 8,
+        Down = 1 << 9,
+        InputTrayMissing = 1 << 10,
+        MarkerSupplyEmpty = 1 << 11,
+        MarkerSupplyLow = 1 << 12,
+        MediaEmpty = 1 << 13,
+        MediaJam = 1 << 14,
+        Other = 1 << 15,
+        OutputFull = 1 << 16,
+        OutputNearFull = 1 << 17,
+        Paused = 1 << 18,
+        Pending = 1 << 19,
+        Ready = 1 << 20,
+        ScanBusy = 1 << 21,
+        Standby = 1 << 22,
+        UnknownDetailStatus = 1 << 23,
+        Warming = 1 << 24,
+        Warmup = 1 << 25,
+        FaxJam = 1 << 26
     }
 }

@@ -1,4 +1,3 @@
-using Obrefen.VELVELIN.ValviVik;
 using System;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -8,7 +7,7 @@ using System.EnterpriseServices;
 using System.Net.Mail;
 using System.Net.Sockets;
 
-namespace Obrefen.VELVELIN.ValviVik
+namespace Obrefen.CWW.CWWLib
 {
     public partial class EmailAlerts : Base
     {

@@ -398,10 +398,10 @@ namespace Obrefen.CWW.CWWLib
 			row["EnumValue"] = "S-0x40000000";
 			tbl.Rows.Add(row);
 			
-			// Every row from here to the final blank row is added only when VELVELINPro is true,
+			// Every row from here to the final blank row is added only when CWWPro is true,
 			// so the standard edition gets a shorter table. Code that reads rows by position must
 			// not assume the same count or indexes in both editions.
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_PAUSED";
@@ -411,7 +411,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_DELETING";
@@ -422,7 +422,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_MANUAL";
@@ -430,7 +430,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_PAPER";
@@ -438,7 +438,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_IO";
@@ -446,7 +446,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_BUSY";
@@ -454,7 +454,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_WAITING";
@@ -462,7 +462,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_INITIALIZING";
@@ -470,7 +470,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_PAGE";
@@ -478,7 +478,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_USER";
@@ -486,7 +486,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_OUT";
@@ -494,7 +494,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_DIRECT_PRINTER_ACCESS";
@@ -502,7 +502,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_TECHNICIAN_DISPATCH_REQUIRED";
@@ -510,7 +510,7 @@ namespace Obrefen.CWW.CWWLib
 				tbl.Rows.Add(row);
 			}
 			
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_ACCESS_DENIED";
@@ -708,9 +708,9 @@ namespace Obrefen.CWW.CWWLib
 			row["EnumValue"] = "0x8000000";
 			tbl.Rows.Add(row);
 			
-			// This row is included only when VELVELINPro is true, so the standard edition's table
+			// This row is included only when CWWPro is true, so the standard edition's table
 			// stops at 0x8000000.
-			if(VELVELINPro)
+			if(CWWPro)
 			{
 				row = tbl.NewRow();
 				row["DisplayIdentifier"] = "SDE_TECHNICIAN_DISPATCH_REQUIRED";

@@ -63,20 +63,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
         /// </summary>
         public static string GetConfigSetIDs(int policyID)
         {
-            List<int> configSetIDs = new List<int>();
-            using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Common.getDSN()))
-            using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
-                "select ConfigSet_id from PolicyConfigSets where PolicyID = @PolicyID", conn))
-            {
-                cmd.Parameters.Add("@PolicyID", SqlDbType.Int).Value = policyID;
-                conn.Open();
-                using (IDataReader dr = cmd.ExecuteReader())
-                {
-                    while (dr.Read())
-                        if (dr["ConfigSet_id"] != DBNull.Value)
-                            configSetIDs.Add(Convert.ToInt32(dr["ConfigSet_id"]));
-                }
-            }
+            List<int> configSetIDs = GetPolicyConfigSetNumbers(policyID);
             List<string> names = new List<string>();
             foreach (int configSetID in configSetIDs)
                 names.Add(GetNameByID(configSetID));

@@ -25,9 +25,9 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             Obrefen.CWW.CWWLib.FirmwareUpgrade.Task task = new Obrefen.CWW.CWWLib.FirmwareUpgrade.Task(taskId, false);
             RemoteServicesDeviceCollection retVal = new RemoteServicesDeviceCollection();
             List<Int32> printerIdList = null;
-            // Under the EngFleet5 platform family, policy-based selection is skipped and the
+            // Under the DSC platform family, policy-based selection is skipped and the
             // task's own printer list is always used.
-            if (ApplicationEntitlement.getInstance().PlatformFamily != SI.Entitlements.ProductPlatformFamily.EngFleet5)
+            if (ApplicationEntitlement.getInstance().PlatformFamily != FamilyType.DSC)
             {
                 // A task without a policy falls back to the printer ids stored for the task.
                 if (task.PolicyId != null)

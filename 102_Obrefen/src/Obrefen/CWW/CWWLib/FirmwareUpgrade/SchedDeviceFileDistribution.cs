@@ -383,7 +383,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                                     if ((policyAuditSetting.DevicesAreOutOfCompliance && dataSelect.Length != 0) || !policyAuditSetting.DevicesAreOutOfCompliance)
                                     {
                                         CommunicationSystem cSys = new CommunicationSystem();
-                                        FirmwareAuditReport fAuditReport = new FirmwareAuditReport(new List<int>() { taskId }, Convert.ToInt32(ReportType.FirmwareUpgradeAuditReport), cSys);
+                                        FirmwareAuditReport fAuditReport = new FirmwareAuditReport(new List<int>() { taskId }, Convert.ToInt32(ReportType.FirmwareMonitorAndUpgradeReport), cSys);
                                         fAuditReport.EmailAuditReport(taskId, FirmwareUpgradeEnums.FirmwarePolicyType.MonitorAndUpgrade, true, cSys, policyAuditSetting.DevicesAreOutOfCompliance, false, policy.FirmwarePolicyID);
                                     }
                                 }
@@ -561,7 +561,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             // When the group list includes the all-queues id, no ids are passed, and an empty
             // @groupIds is sent. Otherwise the ids are joined with commas, and the trailing comma
             // is removed. Example: groups 3 and 7 become "3,7".
-            if (!groups.Contains((int)DeviceStatus.EDeviceMenuID.eAllQueues))
+            if (!groups.Contains((int)PrinterUpgradePolicyGroup.ALL))
                 foreach (int grp in groups)
                     sGroupIds += grp.ToString() + ",";
             if (!String.IsNullOrEmpty(sGroupIds))

@@ -283,7 +283,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                                     if ((data.DevicesAreOutOfCompliance && rows.Length > 0) || !data.DevicesAreOutOfCompliance)
                                     {
                                         Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem convert = new Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem();
-                                        FirmwareAuditReport fReport = new FirmwareAuditReport(new List<int>() { taskId }, Convert.ToInt32(ReportType.PollResults), convert);
+                                        FirmwareAuditReport fReport = new FirmwareAuditReport(new List<int>() { taskId }, Convert.ToInt32(ReportType.FirmwareMonitorAndUpgradeReport), convert);
                                         fReport.EmailAuditReport(taskId, FirmwareUpgradeEnums.FirmwarePolicyType.MonitorAndUpgrade, true, convert, data.DevicesAreOutOfCompliance, false, policy.FirmwarePolicyID);
                                     }
                                 }
@@ -308,7 +308,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                     if (policy.Enabled == true && data.EmailNotificationEnabled == true)
                     {
                          Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem convert = new Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem();
-                         FirmwareAuditReport fReport = new FirmwareAuditReport(new List<int>() { taskId }, Convert.ToInt32(ReportType.MonitorPolicyAudit), convert);
+                         FirmwareAuditReport fReport = new FirmwareAuditReport(new List<int>() { taskId }, Convert.ToInt32(ReportType.FirmwareMonitorOnlyReport), convert);
                          // The monitor report is emailed with task id 0, though the report itself
                          // is built with the real task id.
                          fReport.EmailAuditReport(0, FirmwareUpgradeEnums.FirmwarePolicyType.Monitor, true, convert, data.DevicesAreOutOfCompliance, false, policy.FirmwarePolicyID);

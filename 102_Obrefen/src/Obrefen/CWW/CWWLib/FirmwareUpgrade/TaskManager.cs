@@ -144,7 +144,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
 
                 // The original start date is recorded only on non-CUPS platforms and only on the
                 // first attempt, so retries keep the first attempt's date.
-                if (ApplicationEntitlement.getInstance().PlatformFamily != AppEntitlement.AppEntitlementRequest.PlatformSizeEnum.CUPS)
+                if (ApplicationEntitlement.getInstance().PlatformFamily != FamilyType.CUPS)
                 {
                     if (tmpTask.Retries <= 0)
                     {
@@ -227,7 +227,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                 puStatusDB.addUpgradePrinters(printerIdList, taskId);
 
                 // Retry settings are stored only on non-CUPS platforms.
-                if (ApplicationEntitlement.getInstance().PlatformFamily != AppEntitlement.AppEntitlementRequest.PlatformSizeEnum.CUPS)
+                if (ApplicationEntitlement.getInstance().PlatformFamily != FamilyType.CUPS)
                 {
                     puRetryDB.addRetry(taskId, retryEnabled, retries, hoursBeforeRetry, retryWindowEnabled, windowStart, windowEnd);
                 }

@@ -25,5 +25,11 @@ namespace Obrefen.CWW.Discovery.ComputerDiscovery
         public string subNetIP { get; set; }
 
         public string subNetMask { get; set; }
+
+        /// <summary>"UI": the subnet as entered, address then mask (as the net addresses show theirs); else ToString().</summary>
+        public string ToString(string format)
+        {
+            return format == "UI" ? (subNetIP + " " + subNetMask).Trim() : ToString();
+        }
     }
 }

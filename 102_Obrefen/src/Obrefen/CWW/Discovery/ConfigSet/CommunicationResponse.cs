@@ -121,6 +121,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         WebServiceConnectionFailed,
         WebServiceError,
         WebServiceRequestFailed,
-        WebServiceUnableToConnectServer
+        WebServiceUnableToConnectServer,
+        SkipByCollectionFeature,
+        SkipByCollectionField
     }
 }

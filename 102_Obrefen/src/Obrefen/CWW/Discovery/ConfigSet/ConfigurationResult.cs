@@ -35,6 +35,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         ConnectionFailed,
         Skipped,
         Unsupported,
-        Unchanged
+        Unchanged,
+        NotConfigured
     }
 }

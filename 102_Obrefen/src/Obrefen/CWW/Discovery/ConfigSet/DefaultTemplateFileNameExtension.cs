@@ -7,6 +7,18 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class DefaultTemplateFileNameExtension
     {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool FileNameExtensionsIsReadOnly { get; set; }
+
         public Obrefen.CWW.Discovery.ConfigSet.FileNameExtensions FileNameExtensions { get; set; }
 
         public bool FileNameExtensionsIsSupported { get; set; }

@@ -7,9 +7,21 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class DevicePasswordService
     {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
         public int DevAdminUserAccessMode { get; set; }
 
         public bool IsSupported { get; set; }
+
+        public string Password { get; set; }
 
         public string UserName { get; set; }
     }

@@ -295,6 +295,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         IPV6AddressScheme,
         ResetDefault_FormSetting_ScanToEmail,
         ResetDefault_FormSetting_InternetFax,
-        Asset
+        Asset,
+        SCAN_SCANTOUSBPORT
     }
 }

@@ -7,17 +7,18 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class DisabledProtocolService
     {
-        public bool AirprintLockedDCIsScored { get; set; }
+        // A lock counts as scored (DCIsScored true) until SecurityManager's score lookup clears the flag.
+        public bool AirprintLockedDCIsScored { get; set; } = true;
 
-        public bool AppleTalkLockedDCIsScored { get; set; }
+        public bool AppleTalkLockedDCIsScored { get; set; } = true;
 
-        public bool GoogleCloudAccessLockedDCIsScored { get; set; }
+        public bool GoogleCloudAccessLockedDCIsScored { get; set; } = true;
 
-        public bool HttpLockedDCIsScored { get; set; }
+        public bool HttpLockedDCIsScored { get; set; } = true;
 
-        public bool IPPLockedDCIsScored { get; set; }
+        public bool IPPLockedDCIsScored { get; set; } = true;
 
-        public bool IPv6LockedDCIsScored { get; set; }
+        public bool IPv6LockedDCIsScored { get; set; } = true;
 
         public bool LockAirprintService { get; set; }
 
@@ -95,32 +96,32 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool LockWSDServiceIsSupported { get; set; }
 
-        public bool LprLockedDCIsScored { get; set; }
+        public bool LprLockedDCIsScored { get; set; } = true;
 
-        public bool MSNLockedDCIsScored { get; set; }
+        public bool MSNLockedDCIsScored { get; set; } = true;
 
-        public bool MopriaDiscoveryLockedDCIsScored { get; set; }
+        public bool MopriaDiscoveryLockedDCIsScored { get; set; } = true;
 
-        public bool NFCLockedDCIsScored { get; set; }
+        public bool NFCLockedDCIsScored { get; set; } = true;
 
-        public bool NTPLockedDCIsScored { get; set; }
+        public bool NTPLockedDCIsScored { get; set; } = true;
 
-        public bool NetWareLockedDCIsScored { get; set; }
+        public bool NetWareLockedDCIsScored { get; set; } = true;
 
-        public bool Pop3LockedDCIsScored { get; set; }
+        public bool Pop3LockedDCIsScored { get; set; } = true;
 
-        public bool Port9100LockedDCIsScored { get; set; }
+        public bool Port9100LockedDCIsScored { get; set; } = true;
 
-        public bool ProxyServerLockedDCIsScored { get; set; }
+        public bool ProxyServerLockedDCIsScored { get; set; } = true;
 
         public bool? SkipNonCompliantSettingsEnabled { get; set; }
 
-        public bool SlpLockedDCIsScored { get; set; }
+        public bool SlpLockedDCIsScored { get; set; } = true;
 
-        public bool SmtpLockedDCIsScored { get; set; }
+        public bool SmtpLockedDCIsScored { get; set; } = true;
 
-        public bool UPnPLockedDCIsScored { get; set; }
+        public bool UPnPLockedDCIsScored { get; set; } = true;
 
-        public bool WSDLockedDCIsScored { get; set; }
+        public bool WSDLockedDCIsScored { get; set; } = true;
     }
 }

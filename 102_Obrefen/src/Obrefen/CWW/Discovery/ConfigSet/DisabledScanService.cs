@@ -7,7 +7,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class DisabledScanService
     {
-        public bool IFaxRecLockedDCIsScored { get; set; }
+        // A lock counts as scored (DCIsScored true) until SecurityManager's score lookup clears the flag.
+        public bool IFaxRecLockedDCIsScored { get; set; } = true;
 
         public bool LockScanToEmail { get; set; }
 
@@ -29,11 +30,11 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool LockScanToServerFax { get; set; }
 
-        public bool ScanToFaxLockedDCIsScored { get; set; }
+        public bool ScanToFaxLockedDCIsScored { get; set; } = true;
 
-        public bool ScanToHomeLockedDCIsScored { get; set; }
+        public bool ScanToHomeLockedDCIsScored { get; set; } = true;
 
-        public bool ScanToMailboxLockedDCIsScored { get; set; }
+        public bool ScanToMailboxLockedDCIsScored { get; set; } = true;
 
         public bool? SkipNonCompliantSettingsEnabled { get; set; }
     }

@@ -7,6 +7,16 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class HPFileSystemDefaultService
     {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
         public int SecureFileEraseMode { get; set; }
 
         public bool SecureFileEraseModeIsSupported { get; set; }

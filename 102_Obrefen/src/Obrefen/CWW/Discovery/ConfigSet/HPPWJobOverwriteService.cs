@@ -7,6 +7,16 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class HPPWJobOverwriteService
     {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
         public string CurrentCW { get; set; }
 
         public bool IsPWSet { get; set; }

@@ -5,15 +5,11 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public class HttpWebRequestSerializable
+    // A System.Net.HttpWebRequest that can be carried in a command package (the XCG remote web request passes it as one).
+    [Serializable]
+    public class HttpWebRequestSerializable : System.Net.HttpWebRequest
     {
-        public string Accept { get; set; }
-
-        public bool AllowAutoRedirect { get; set; }
-
-        public long ContentLength { get; set; }
-
-        public string ContentType { get; set; }
+        protected HttpWebRequestSerializable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
         public static Obrefen.CWW.Discovery.ConfigSet.HttpWebRequestSerializable Create(System.Uri p0)
         {
@@ -22,24 +18,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public static System.Net.HttpWebRequest Deserialize(byte[] p0)
         {
-            throw new NotImplementedException();
+            return (System.Net.HttpWebRequest)BinarySerializer.Deserialize(p0);
         }
-
-        public System.IO.Stream GetRequestStream()
-        {
-            throw new NotImplementedException();
-        }
-
-        public System.Net.WebHeaderCollection Headers { get; set; }
-
-        public bool KeepAlive { get; set; }
-
-        public string Method { get; set; }
-
-        public string Referer { get; set; }
-
-        public System.Uri RequestUri { get; set; }
-
-        public string UserAgent { get; set; }
     }
 }

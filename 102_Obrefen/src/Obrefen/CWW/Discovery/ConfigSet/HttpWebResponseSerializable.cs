@@ -5,14 +5,13 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public class HttpWebResponseSerializable
+    // A System.Net.HttpWebResponse that can be carried in a command package (the XCG remote web request passes it as one).
+    [Serializable]
+    public class HttpWebResponseSerializable : System.Net.HttpWebResponse
     {
-        public static Obrefen.CWW.Discovery.ConfigSet.HttpWebResponseSerializable Create(System.Uri p0, string p1, System.Net.HttpStatusCode p2, string p3)
-        {
-            throw new NotImplementedException();
-        }
+        protected HttpWebResponseSerializable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
-        public System.IO.Stream GetResponseStream()
+        public static Obrefen.CWW.Discovery.ConfigSet.HttpWebResponseSerializable Create(System.Uri p0, string p1, System.Net.HttpStatusCode p2, string p3)
         {
             throw new NotImplementedException();
         }

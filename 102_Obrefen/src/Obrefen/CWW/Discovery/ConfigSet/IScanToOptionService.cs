@@ -7,6 +7,18 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public interface IScanToOptionService
     {
+        bool JobLogInformationIsReadOnly { get; set; }
+
+        bool EnableDelayedSendIsReadOnly { get; set; }
+
+        bool EnableDelayedSend { get; set; }
+
+        bool DelayedSendTimeIsReadOnly { get; set; }
+
+        object JobLogInformation { get; set; }
+
+        DateTime DelayedSendTime { get; set; }
+
         Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply();
         Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance();
         Obrefen.CWW.Discovery.ConfigSet.ScanColorMode ColorMode { get; set; }
@@ -27,7 +39,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         Obrefen.CWW.Discovery.ConfigSet.DocumentLevel Darkness { get; set; }
         bool DarknessIsReadOnly { get; set; }
         bool DarknessIsSupported { get; set; }
-        Obrefen.CWW.CWWLib.ScanResolution DefaultResolution { get; set; }
+        Obrefen.CWW.Discovery.ConfigSet.ScanResolution DefaultResolution { get; set; }
         bool DefaultResolutionIsReadOnly { get; set; }
         bool DefaultResolutionIsSupported { get; set; }
         Obrefen.CWW.Discovery.ConfigSet.ImageQuality ImageQualityType { get; set; }

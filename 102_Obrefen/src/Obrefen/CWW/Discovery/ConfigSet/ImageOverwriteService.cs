@@ -7,6 +7,16 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ImageOverwriteService
     {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
         public object ConfirmationReport { get; set; }
 
         public bool ConfirmationReportIsSupported { get; set; }

@@ -19,7 +19,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             _ctorArg2_1 = p1;
         }
 
-        public object GetUserAccountingPromptOptions()
+        public JobAccountingSettings GetUserAccountingPromptOptions()
         {
             throw new NotImplementedException();
         }

@@ -7,6 +7,20 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class JobAccountingServices
     {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public int PrintJobAccounting { get; set; }
+
+        public int WalkUpJobAccounting { get; set; }
+
         private readonly Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem _ctorArg2_1;
 
         private readonly object _ctorArg2_0;

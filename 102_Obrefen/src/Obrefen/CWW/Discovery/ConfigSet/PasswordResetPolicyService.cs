@@ -7,6 +7,16 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class PasswordResetPolicyService
     {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
         public bool PasswordResetIsEnabled { get; set; }
 
         public bool PasswordResetIsEnabledIsSupported { get; set; }

@@ -78,7 +78,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.WalkUpPathwayApplication> GetWalkUpPathApplications(string p0, string p1, Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem p2)
+        public static System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.WalkUpPathwayApplication> GetWalkUpPathApplications(string p0, string p1, Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem p2)
         {
             throw new NotImplementedException();
         }

@@ -7,6 +7,10 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class RemoteDocRepService : Obrefen.CWW.Discovery.ConfigSet.IServerSystemService
     {
+        public bool JobLogInformationIsReadOnly { get; set; }
+
+        public bool JobConfirmationSheetIsReadOnly { get; set; }
+
         public string FriendlyName { get; set; }
 
         public bool FriendlyNameIsSupported { get; set; }

@@ -7,6 +7,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class RemoteTemplateRepService : Obrefen.CWW.Discovery.ConfigSet.IServerSystemService
     {
+        public bool DistributionLoginCredentialSourceIsReadOnly { get; set; }
+
         public object DistributionLoginCredentialSource { get; set; }
 
         public bool DistributionLoginCredentialSourceIsSupported { get; set; }

@@ -7,6 +7,12 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class S2FGeneralSettingsService
     {
+        public bool DefaultTemplateDisplayIsReadOnly { get; set; }
+
+        public bool TemplateSelectionIsReadOnly { get; set; }
+
+        public bool ManualEntryOfFileDestIsReadOnly { get; set; }
+
         public object DefaultTemplateDisplay { get; set; }
 
         public bool DefaultTemplateDisplayIsSupported { get; set; }

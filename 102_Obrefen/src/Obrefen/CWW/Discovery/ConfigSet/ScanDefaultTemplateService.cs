@@ -7,6 +7,68 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ScanDefaultTemplateService
     {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool BackGroundSuppressionIsReadOnly { get; set; }
+
+        public bool BackGroundSuppressionEnabled { get; set; }
+
+        public bool QualityFileSizeIsReadOnly { get; set; }
+
+        public bool QualityFileSizeEnabled { get; set; }
+
+        public bool OriginalTypeIsReadOnly { get; set; }
+
+        public bool OriginalTypeEnabled { get; set; }
+
+        public bool OutputColorReadOnly { get; set; }
+
+        public bool OutputColorEnabled { get; set; }
+
+        public bool TwoSidedScanningReadOnly { get; set; }
+
+        public bool TwoSidedScanningEnabled { get; set; }
+
+        public bool HowOriginalProducedIsReadOnly { get; set; }
+
+        public bool HowOriginalProducedTypeEnabled { get; set; }
+
+        public bool DocumentNameIsReadOnly { get; set; }
+
+        public bool DocumentNameEnabled { get; set; }
+
+        public bool SaturationIsReadOnly { get; set; }
+
+        public bool SaturationEnabled { get; set; }
+
+        public bool LightenDarkenIsReadOnly { get; set; }
+
+        public bool LightenDarkenEnabled { get; set; }
+
+        public bool SharpnessIsReadOnly { get; set; }
+
+        public bool SharpnessEnabled { get; set; }
+
+        public bool ContrastIsReadOnly { get; set; }
+
+        public bool ContrastEnabled { get; set; }
+
+        public bool ConfirmationSheetIsReadOnly { get; set; }
+
+        public bool ConfirmationSheetEnabled { get; set; }
+
+        public bool SaveJobLogInRepositoryIsReadOnly { get; set; }
+
+        public bool SaveJobLogInRepositoryEnabled { get; set; }
+
         public object BackGroundSuppression { get; set; }
 
         public bool BackGroundSuppressionIsSupported { get; set; }
@@ -31,7 +93,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool LightenDarkenIsSupported { get; set; }
 
-        public int OriginalType { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.OriginalType OriginalType { get; set; }
 
         public bool OriginalTypeIsSupported { get; set; }
 

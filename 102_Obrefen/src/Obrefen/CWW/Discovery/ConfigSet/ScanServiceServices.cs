@@ -7,6 +7,16 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ScanServiceServices
     {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
         private readonly Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem _ctorArg2_1;
 
         private readonly object _ctorArg2_0;

@@ -7,6 +7,14 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ScanToCompressionService
     {
+        public bool ArithmeticEncodingIsReadOnly { get; set; }
+
+        public bool HuffmanEncodingIsReadOnly { get; set; }
+
+        public bool MRCCompressionEnabledIsReadOnly { get; set; }
+
+        public bool MRCCompressionFormatIsReadOnly { get; set; }
+
         public int ArithmeticEncoding { get; set; }
 
         public bool ArithmeticEncodingIsSupported { get; set; }

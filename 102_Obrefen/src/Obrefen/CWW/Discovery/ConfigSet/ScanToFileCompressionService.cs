@@ -7,6 +7,10 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ScanToFileCompressionService
     {
+        public bool ArithmeticEncodingIsReadOnly { get; set; }
+
+        public bool HuffmanEncodingIsReadOnly { get; set; }
+
         public int ArithmeticEncoding { get; set; }
 
         public bool ArithmeticEncodingIsSupported { get; set; }

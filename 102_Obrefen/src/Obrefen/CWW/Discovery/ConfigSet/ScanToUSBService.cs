@@ -7,6 +7,18 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ScanToUSBService
     {
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults Apply()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool IsScanToUSBEnabledIsReadOnly { get; set; }
+
         public bool IsScanToUSBEnabled { get; set; }
 
         public bool IsScanToUSBEnabledIsSupported { get; set; }

@@ -20,6 +20,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         _true,
         _false,
         Yes,
-        No
+        No,
+        Off
     }
 }

@@ -23,7 +23,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public Obrefen.CWW.Discovery.ConfigSet.FilingPageOption PageOption { get; set; }
 
-        public Obrefen.CWW.CWWLib.ScanResolution Resolution { get; set; }
+        public Obrefen.CWW.Discovery.ConfigSet.ScanResolution Resolution { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.FilingRotationMethod RotationMethod { get; set; }
 

@@ -9,10 +9,10 @@ namespace Obrefen.CWW.Discovery.Http
     {
         public int HttpPortNumber { get; set; }
 
-        public int HttpPortStatus { get; set; }
+        public Obrefen.CWW.XrxDiscoveryConst.Const.PortAvailability HttpPortStatus { get; set; }
 
         public int HttpsPortNumber { get; set; }
 
-        public int HttpsPortStatus { get; set; }
+        public Obrefen.CWW.XrxDiscoveryConst.Const.PortAvailability HttpsPortStatus { get; set; }
     }
 }

@@ -516,7 +516,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             int policyId = Convert.ToInt32(printerUpgradeCollection[0].Parent.PolicyId);
             bool isPolicyEnabled = false;
             FirmwareEnums.FirmwarePolicyType firmwarePolicyType = FirmwareEnums.FirmwarePolicyType.Monitor;
-            int reportType = (int)(ReportType.MonitorFirmwareAudit);
+            int reportType = (int)(ReportType.FirmwareMonitorOnlyReport);
             FirmwareAuditNotificationCheckReport fref = null;
             PrinterUpgradeAuditReportDB printerFU_DB = new PrinterUpgradeAuditReportDB(GS.Dsn);
             PrinterUpgradeFirmwarePolicyDB pufp_DB = new PrinterUpgradeFirmwarePolicyDB(GS.Dsn);
@@ -549,7 +549,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                         {
                             // New logic to use CommunicationSystem object to send email.
                             Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem system = new Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem();
-                            FirmwareAuditReport report = new FirmwareAuditReport(new List<int>() { printerUpgradeCollection[0].Parent.TaskID }, Convert.ToInt32(ReportType.FirmwareUpgradeAuditCheck), system);
+                            FirmwareAuditReport report = new FirmwareAuditReport(new List<int>() { printerUpgradeCollection[0].Parent.TaskID }, Convert.ToInt32(ReportType.FirmwareMonitorAndUpgradeReport), system);
                             // The policy-enabled flag is passed as a constant true here, because
                             // isPolicyEnabled was already checked above.
                             report.EmailAuditReport(printerUpgradeCollection[0].Parent.TaskID, FirmwareUpgradeEnums.FirmwarePolicyType.MonitorAndUpgrade, true/*bPolicyEnabled*/, system, notifiction.DevicesAreOutOfCompliance, false/*auditTriggeredByUI*/, policyId);
@@ -559,7 +559,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             }
             else if (firmwarePolicyType == FirmwareEnums.FirmwarePolicyType.Monitor)
             {
-                reportType = (int)ReportType.MonitorFirmwareAudit;
+                reportType = (int)ReportType.FirmwareMonitorOnlyReport;
                 if (isPolicyEnabled)
                 {
                     // New logic to use CommunicationSystem object to send email.

@@ -32,13 +32,13 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                     {
                         aTask.VerifyFPPrinterUpgradeGroupChanges(Convert.ToInt32(aTask.PolicyId), policy);
 
-                        if (policy.PolicyType == (int)FwPolicyType.Compliancy)
+                        if (policy.PolicyType == (int)FirmwareUpgradeEnums.FirmwarePolicyType.MonitorAndUpgrade)
                         {
                             // Firmware Audit Policy: use FirmwareUpgradeAuditCheck.Status to setup upgrade task
                             PrinterUpgradeAuditCheckDB upgradeAuditCheckDB = new PrinterUpgradeAuditCheckDB(aTask.Dsn);
                             printerIds = upgradeAuditCheckDB.GetNonCompliantPrinters(aTask.PolicyId.Value);
                         }
-                        else if (policy.PolicyType == (int)FwPolicyType.AutoUpgrade)
+                        else if (policy.PolicyType == (int)FirmwareUpgradeEnums.FirmwarePolicyType.Upgrade)
                         {
                             // Firmware Upgrade Policy: use PrinterUpgradePolicyGroups to setup upgrade task
                             PrinterUpgradePolicyGroupsDB upgradePolicyGroupsDB = new PrinterUpgradePolicyGroupsDB(aTask.Dsn);

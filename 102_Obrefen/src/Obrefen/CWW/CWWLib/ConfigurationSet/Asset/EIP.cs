@@ -82,6 +82,26 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             return ids;
         }
 
+        /// <summary>
+        /// The "%%" header lines at the head of a .weblet file (as WebletToZipUtil skips them), each "name: value" or
+        /// "name=value"; "_Encrypted" (false) and "_DLMName" (empty) are there even when the file names none.
+        /// </summary>
+        public System.Collections.Generic.Dictionary<string, string> GetWebletHeaders(string filePath)
+        {
+            var headers = new System.Collections.Generic.Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) { { "_Encrypted", "false" }, { "_DLMName", "" } };
+            using (var reader = new System.IO.StreamReader(filePath, System.Text.Encoding.Default))
+            {
+                string line;
+                while ((line = reader.ReadLine()) != null && line.StartsWith("%%"))
+                {
+                    int sep = line.IndexOfAny(new[] { ':', '=' });
+                    if (sep > 2)
+                        headers[line.Substring(2, sep - 2).Trim()] = line.Substring(sep + 1).Trim();
+                }
+            }
+            return headers;
+        }
+
         protected override void SaveToDevice()
         {
             ConfigSetApplyResult = AssetManager.EIPUpdateDevice(this, ref _AssetService, Convert.ToInt32(PrinterID), false, false);

@@ -35,6 +35,11 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         Edit = 4,
         New = 5,
         DeleteByName = 6,
+        // The whole-list actions AssetManager.EIPUpdateDevice applies to every registered app (Remove: those named in EIPApplicationList).
+        Enable_all = 7,
+        Disable_all = 8,
+        Delete_all = 9,
+        Remove = 10,
         // The name AssetManager checks for "leave the applications as they are".
         No_Change = NoAction
     }

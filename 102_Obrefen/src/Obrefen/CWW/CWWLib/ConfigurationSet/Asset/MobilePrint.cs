@@ -69,6 +69,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         public bool EmbedFontsValue { get; set; }
         private string _Alias = "";
         private bool _AliasEnabled = false;
+        /// <summary>False when the values come from the stored record (the asset-ID constructor) rather than from the device.</summary>
+        private bool isDeviceLoaded = true;
         protected override void LoadFromDevice()
         {
             IMobilePrintDevice mp = MobilePrintDevice.GetByPrinterID(Convert.ToInt32(PrinterID));

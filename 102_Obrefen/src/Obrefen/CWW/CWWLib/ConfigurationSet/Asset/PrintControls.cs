@@ -53,6 +53,14 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
                 _JobLimitsServerTimeoutValue = 30;
         }
 
+        /// <summary>One entry of PrintPolicyPlanList: a stored plan's ID and name, as the policy dropdown binds them.</summary>
+        [Serializable]
+        public class PrintPolicyPlan
+        {
+            public int ID { get; set; }
+            public string Name { get; set; }
+        }
+
         private PrintPolicyPlanType _PolicyPlanType = PrintPolicyPlanType.NoPlan;
         public PrintPolicyPlanType PolicyPlanType
         {

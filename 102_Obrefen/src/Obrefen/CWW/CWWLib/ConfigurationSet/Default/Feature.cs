@@ -521,7 +521,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             // Live devices supply their own application list; for a configuration set the built-in
             // defaults for the named service are used instead.
             if (!isConfig)
-                apps = PrinterDefaultService.GetWalkUpPathApplications(address, serviceName, comm);
+                apps = Obrefen.CWW.Discovery.ConfigSet.PrinterDefaultService.GetWalkUpPathApplications(address, serviceName, comm);
             else
                 apps = CreateDefaultWalkUpApplications(gs, langId, serviceName);
 

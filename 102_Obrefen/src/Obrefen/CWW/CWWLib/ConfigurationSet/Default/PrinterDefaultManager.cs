@@ -570,12 +570,12 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
                 if (feature.BannerSheetPrinterDriverOverrideEnabled &&
                     (!printerDefaultService.BannerSheetDetailsService.BannerSheetPrinterDriverOverRideIsReadOnly || bConfigset))
                 {
-                    // The bool maps onto TRiState: true gives TRiState_1, false gives TRiState_2.
+                    // The bool maps onto the service's TRiState1: true gives enabled (what Feature reads back), false disabled.
                     if (feature.BannerSheetPrinterDriverOverrideValue)
-                    { printerDefaultService.BannerSheetDetailsService.BannerSheetPrinterDriverOverRide = TRiState.TRiState_1; }
+                    { printerDefaultService.BannerSheetDetailsService.BannerSheetPrinterDriverOverRide = TRiState1.enabled; }
                     else
                     {
-                        printerDefaultService.BannerSheetDetailsService.BannerSheetPrinterDriverOverRide = TRiState.TRiState_2;
+                        printerDefaultService.BannerSheetDetailsService.BannerSheetPrinterDriverOverRide = TRiState1.disabled;
                     }
                     bPrinterDefaultSupported = true;
                 }
@@ -2051,7 +2051,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
         #region SmartESolution
 
         /// <summary>
-        /// Each bool maps to TRiState: true gives TRiState_1 and false gives TRiState_2.
+        /// Each bool maps to the service's TRiState1: true gives On (what SmartESolutions reads back) and false Off.
         /// </summary>
         public static ConfigSetResults SmartESolutionUpdateDevice(SmartESolutions smartESolutions, int printerID, ref PrinterDefaultService printerDefaultService, bool bConfigset, bool bCompCheck)
         {
@@ -2063,7 +2063,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             {
                 if (!printerDefaultService.SmartESolutionService.ESolutionsEnrollmentIsReadOnly || bConfigset)
                     printerDefaultService.SmartESolutionService.ESolutionsEnrollment =
-                    smartESolutions.EnrolledValue == true ? PrinterDefaults.TRiState.TRiState_1 : PrinterDefaults.TRiState.TRiState_2;
+                    smartESolutions.EnrolledValue == true ? TRiState1.On : TRiState1.Off;
                 bPrinterDefaultSupported = true;
             }
 
@@ -2071,7 +2071,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             {
                 if (!printerDefaultService.SmartESolutionService.RemoteSoftwareDownloadIsReadOnly || bConfigset)
                     printerDefaultService.SmartESolutionService.RemoteSoftwareDownloadEnabled =
-                    smartESolutions.RemoteSoftwareDownloadValue == true ? PrinterDefaults.TRiState.TRiState_1 : PrinterDefaults.TRiState.TRiState_2;
+                    smartESolutions.RemoteSoftwareDownloadValue == true ? TRiState1.On : TRiState1.Off;
                 bPrinterDefaultSupported = true;
             }
 
@@ -2079,7 +2079,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             {
                 if (!printerDefaultService.SmartESolutionService.RemoteNVMWriteIsReadOnly || bConfigset)
                     printerDefaultService.SmartESolutionService.RemoteNVMWrite =
-                    smartESolutions.RemoteNVMWriteValue == true ? PrinterDefaults.TRiState.TRiState_1 : PrinterDefaults.TRiState.TRiState_2;
+                    smartESolutions.RemoteNVMWriteValue == true ? TRiState1.On : TRiState1.Off;
                 bPrinterDefaultSupported = true;
             }
 
@@ -2087,7 +2087,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             {
                 if (!printerDefaultService.SmartESolutionService.RemoteFeatureActivationIsReadOnly || bConfigset)
                     printerDefaultService.SmartESolutionService.RemoteFeatureActivation =
-                    smartESolutions.RemoteFeatureActivationValue == true ? PrinterDefaults.TRiState.TRiState_1 : PrinterDefaults.TRiState.TRiState_2;
+                    smartESolutions.RemoteFeatureActivationValue == true ? TRiState1.On : TRiState1.Off;
                 bPrinterDefaultSupported = true;
             }
 
@@ -2095,7 +2095,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             {
                 if (!printerDefaultService.SmartESolutionService.AutoSendDiagnosticInfoIsReadOnly || bConfigset)
                     printerDefaultService.SmartESolutionService.AutoSendDiagnosticInfo =
-                    smartESolutions.AutoSendDiagnosticInfoValue == true ? PrinterDefaults.TRiState.TRiState_1 : PrinterDefaults.TRiState.TRiState_2;
+                    smartESolutions.AutoSendDiagnosticInfoValue == true ? TRiState1.On : TRiState1.Off;
                 bPrinterDefaultSupported = true;
             }
 

@@ -28,10 +28,11 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
             _cst_adminAccessID = id;
         }
 
-        /// <summary>The settings record of a policy.</summary>
-        public ConfigSetTaskBase(int policyId)
+        /// <summary>The task stored under this ID (cst_id), as OrderTasks and the task pages open it.</summary>
+        public ConfigSetTaskBase(int configSetTaskID)
         {
-            PolicyID = policyId;
+            _cst_id = configSetTaskID;
+            LoadFromDB();
         }
         protected bool _IsNew;
         protected int _cst_id;
@@ -437,11 +438,13 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
             }
         }
 
-        /// <summary>Persists the settings when they changed: a printer is written to directly.</summary>
+        /// <summary>Persists the settings: a printer is written to when they changed; a task row is written to configSetTasks (a new one gets its cst_id).</summary>
         public override void Save()
         {
             if (_Changed && IsPrinter)
                 SaveToDevice();
+            else if (!IsPrinter)
+                ConfigSetRecord.Save(this, typeof(ConfigSetTaskBase), "configSetTasks", "cst_id", true);
         }
 
         protected override void LoadFromDevice()

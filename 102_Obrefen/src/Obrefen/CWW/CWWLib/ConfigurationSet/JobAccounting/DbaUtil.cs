@@ -91,11 +91,11 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
             // Part 2 - User Validation Settings
 
             // Which type of jobs should require validation.
-            if (desiredDeviceConfig.ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.enable)
+            if (desiredDeviceConfig.ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupUsersOnly)
             {
                 jbaDeviceSettings.PrintAuthorizationBypass = true;     //  37  - true - validate Walkups only
             }
-            else if (desiredDeviceConfig.ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.disable)
+            else if (desiredDeviceConfig.ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupAndPrintUsers)
             {
                 jbaDeviceSettings.PrintAuthorizationBypass = false;    //  37  - false - validate both walkup AND print jobs
             }
@@ -179,7 +179,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
 
                     if (ppjump.JBASupported)
                     {
-                        if (ppjump.JBAValidationServerAttributeSyntax == Config.enumJBAValidationServerAttributeSyntax.Long)
+                        if (ppjump.JBAValidationServerAttributeSyntax == (int)Config.enumJBAValidationServerAttributeSyntax.Long)
                             jbaDeviceType = Config_JBA.JbaDeviceSettings.JbaDeviceTypeEnum.jbaLong;
                         else
                             jbaDeviceType = Config_JBA.JbaDeviceSettings.JbaDeviceTypeEnum.jbaShort;

@@ -55,9 +55,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
             set { _Changed = _Changed || !Equals(value, _PrintJobAccountingEnabled); _PrintJobAccountingEnabled = value; }
         }
 
-        protected string _PrintJobAccountingValue = "";
+        protected int _PrintJobAccountingValue = -1;
         [DataMember]
-        public virtual string PrintJobAccountingValue
+        public virtual int PrintJobAccountingValue
         {
             get { return _PrintJobAccountingValue; }
             set { _Changed = _Changed || !Equals(value, _PrintJobAccountingValue); _PrintJobAccountingValue = value; }
@@ -79,9 +79,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
             set { _Changed = _Changed || !Equals(value, _WalkUpJobAccountingEnabled); _WalkUpJobAccountingEnabled = value; }
         }
 
-        protected string _WalkUpJobAccountingValue = "";
+        protected int _WalkUpJobAccountingValue = -1;
         [DataMember]
-        public virtual string WalkUpJobAccountingValue
+        public virtual int WalkUpJobAccountingValue
         {
             get { return _WalkUpJobAccountingValue; }
             set { _Changed = _Changed || !Equals(value, _WalkUpJobAccountingValue); _WalkUpJobAccountingValue = value; }

@@ -136,5 +136,35 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Other
         {
             ConfigSetApplyResult = OtherManager.QRGenerationUpdateDevice(this, Convert.ToInt32(PrinterID), false, false, Guid.NewGuid());
         }
+
+        /// <summary>
+        /// Generate action: writes the printer's QR code image into OutputFilePath, in the chosen file type, named by the chosen
+        /// identifier (serial number, MAC or IP address), which is also what the code holds. Any other action writes nothing.
+        /// </summary>
+        public static ConfigSetResults ApplyConfigSet(QRGeneration qrGen, int printerId, Guid runId)
+        {
+            ConfigSetResults results = new ConfigSetResults();
+            if (qrGen.QRGenAction != (int)QRCodesActions.Generate)
+                return results;
+
+            Printer printer = new Printer(printerId);
+            string identifier = qrGen.OutputFileIdentifier == (int)QRFileNameIdentifier.MACAddress ? printer.p_macAddress
+                : qrGen.OutputFileIdentifier == (int)QRFileNameIdentifier.IPAddress ? printer.p_ipAddress : printer.p_serialNumber;
+            System.Drawing.Imaging.ImageFormat format = qrGen.OutputFileType == (int)QRFileTypes.GIF ? System.Drawing.Imaging.ImageFormat.Gif
+                : qrGen.OutputFileType == (int)QRFileTypes.PNG ? System.Drawing.Imaging.ImageFormat.Png : System.Drawing.Imaging.ImageFormat.Jpeg;
+            string file = System.IO.Path.Combine(qrGen.OutputFilePath, string.Join("_", identifier.Split(System.IO.Path.GetInvalidFileNameChars()))
+                + "." + ((QRFileTypes)qrGen.OutputFileType).ToString().ToLowerInvariant());
+
+            using (QRCoder.QRCodeGenerator generator = new QRCoder.QRCodeGenerator())
+            using (QRCoder.QRCodeData data = generator.CreateQrCode(identifier, QRCoder.QRCodeGenerator.ECCLevel.Q))
+            using (QRCoder.QRCode code = new QRCoder.QRCode(data))
+            using (System.Drawing.Bitmap image = code.GetGraphic(10))
+                image.Save(file, format);
+
+            ConfigSetResult result = new ConfigSetResult(DeviceProperty.QRGeneration, ConfigurationResult.Successful, CommunicationResponse.Success, SnmpResponse.NotAvailable);
+            result.NewValue = file;
+            results.Add(result);
+            return results;
+        }
     }
 }

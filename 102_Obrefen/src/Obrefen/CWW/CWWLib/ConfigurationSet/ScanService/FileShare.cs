@@ -94,7 +94,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
     {
         _FileShareType = (int)fileshareType;
         
-        if (fileshareType == FileShareType.ScanTemplateDistribution)
+        if (fileshareType == Obrefen.CWW.CWWLib.ConfigurationSet.ScanService.FileShareType.ScanTemplateDistribution)
         {
             _AliasNameEnabled = true;
             _ProtocolEnabled = true;
@@ -150,23 +150,23 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
         
         switch (_FileShareType)
         {
-            case (int)FileShareType.FileDestinationRepository:
+            case (int)Obrefen.CWW.CWWLib.ConfigurationSet.ScanService.FileShareType.ScanToFileRepository:
                 LoadRepository();
                 break;
                 
-            case (int)FileShareType.ValidationServer:
+            case (int)Obrefen.CWW.CWWLib.ConfigurationSet.ScanService.FileShareType.ScanToFileValidationServer:
                 LoadValidationServer();
                 break;
             
-            case (int)FileShareType.ServerFax:
+            case (int)Obrefen.CWW.CWWLib.ConfigurationSet.ScanService.FileShareType.FaxServer:
                 LoadFaxServer();
                 break;
             
-            case (int)FileShareType.ScanTemplateDistribution:
+            case (int)Obrefen.CWW.CWWLib.ConfigurationSet.ScanService.FileShareType.ScanTemplateDistribution:
                 LoadTemplatePool();
                 break;
 
-            case (int)FileShareType.EmbeddedFaxRuleSheetRepository:
+            case (int)Obrefen.CWW.CWWLib.ConfigurationSet.ScanService.FileShareType.EmbeddedFaxRule:
                 LoadEmbeddedFaxRepository();
                 break;
             // Any other type loads nothing from the device and keeps its current values.

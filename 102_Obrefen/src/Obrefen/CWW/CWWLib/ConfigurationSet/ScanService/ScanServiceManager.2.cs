@@ -9,6 +9,8 @@ using Obrefen.CWW.DiscoveryDb.Entities;
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 
 {
+    // The device library's enums (values the device takes), not CWWLib's like-named display lists.
+    using ScanResolution = Obrefen.CWW.Discovery.ConfigSet.ScanResolution;
 	/// <summary>
 	/// The ScanServiceManager is used to do get and set operations on the ImageSetting,
 	/// ImageQualitySetting, InternetFax, EmailSetting

@@ -3,6 +3,8 @@ using Obrefen.CWW.Discovery.ConfigSet;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 {
+    // The device library's enums (values the device takes), not CWWLib's like-named display lists.
+    using ScanResolution = Obrefen.CWW.Discovery.ConfigSet.ScanResolution;
     public partial class ScanServiceManager
     {
         #region private methods

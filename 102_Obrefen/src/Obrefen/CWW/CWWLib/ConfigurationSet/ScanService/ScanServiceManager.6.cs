@@ -4,6 +4,9 @@ using Obrefen.CWW.Discovery.ConfigSet;
 
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 {
+  // The device library's enums (values the device takes), not CWWLib's like-named display lists.
+  using ScanResolution = Obrefen.CWW.Discovery.ConfigSet.ScanResolution;
+  using ScanAutoExposure = Obrefen.CWW.Discovery.ConfigSet.ScanAutoExposure;
   /// <summary>
   /// Provides common methods to configurating Scan Service in the CWW Framework
   /// </summary>

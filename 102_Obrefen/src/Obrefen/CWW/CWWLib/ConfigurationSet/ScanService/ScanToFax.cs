@@ -1,5 +1,6 @@
 // CWWLib's scan-to-fax primitive (not among the files), written from its callers: job confirmation, delay start and job-log settings.
 using System;
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Obrefen.CWW.Discovery.ConfigSet;
@@ -31,17 +32,17 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             set { _Changed = _Changed || !Equals(value, _DelayStartEnabled); _DelayStartEnabled = value; }
         }
 
-        protected string _DelayStartTime = "";
+        protected DateTime _DelayStartTime;
         [DataMember]
-        public virtual string DelayStartTime
+        public virtual DateTime DelayStartTime
         {
             get { return _DelayStartTime; }
             set { _Changed = _Changed || !Equals(value, _DelayStartTime); _DelayStartTime = value; }
         }
 
-        protected string _DelayStartValue = "";
+        protected bool _DelayStartValue;
         [DataMember]
-        public virtual string DelayStartValue
+        public virtual bool DelayStartValue
         {
             get { return _DelayStartValue; }
             set { _Changed = _Changed || !Equals(value, _DelayStartValue); _DelayStartValue = value; }
@@ -145,10 +146,57 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             LoadFromDevice();
         }
 
+        private FileShare _FaxServer;
+        private ImageSetting _ImageSetting;
+
+        /// <summary>The fax server destination (FileShareType.FaxServer): stored under this set (EntityID), or the device's first.</summary>
+        public FileShare FaxServer
+        {
+            get
+            {
+                if (_FaxServer == null)
+                {
+                    if (IsPrinter)
+                        _FaxServer = new FileShare(PrinterID, FileShareType.FaxServer, 0, -1, ScanServiceServices, mCommunicationSystem);
+                    else
+                    {
+                        List<FileShare> stored = PolicyID > 0 ? FileShare.GetByPolicyID(mCommunicationSystem, PolicyID, FileShareType.FaxServer)
+                            : FileShare.GetByEntityID(ScanToFaxID, FileShareType.FaxServer, mCommunicationSystem);
+                        _FaxServer = stored.Count > 0 ? stored[0] : new FileShare(Guid.NewGuid(), FileShareType.FaxServer, mCommunicationSystem) { EntityID = ScanToFaxID };
+                    }
+                }
+                return _FaxServer;
+            }
+            set { _FaxServer = value; }
+        }
+
+        /// <summary>The fax image settings (ImageSettingType.ScanToFax), in the form of ScanToEmail.ImageSetting.</summary>
+        public ImageSetting ImageSetting
+        {
+            get
+            {
+                if (_ImageSetting == null)
+                {
+                    if (IsPrinter)
+                        _ImageSetting = new ImageSetting(PrinterID, ImageSettingType.ScanToFax, mCommunicationSystem);
+                    else if (PolicyID > 0)
+                        _ImageSetting = new ImageSetting(mCommunicationSystem, ImageSettingType.ScanToFax, PolicyID);
+                    else
+                    {
+                        _ImageSetting = new ImageSetting(ScanToFaxID, ImageSettingType.ScanToFax, mCommunicationSystem);
+                        _ImageSetting.EntityID = ScanToFaxID;
+                    }
+                }
+                return _ImageSetting;
+            }
+            set { _ImageSetting = value; }
+        }
+
         protected override void SaveToDevice()
         {
             if (_ScanServiceServices == null)
                 _ScanServiceServices = ScanServiceServices;
+            ConfigSetApplyResult = ScanServiceManager.ScanToFaxUpdateDevice(this, ref _ScanServiceServices, false, false);
         }
     }
 }

@@ -111,7 +111,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             // The services object is passed by reference, so the manager may hand back a different
             // instance. It is stored in the field for later calls, and the outcome goes to
             // ConfigSetApplyResult.
-            ConfigSetApplyResult = base.ScanServiceManager.ScanToHomeUpdateDevice(this, ref _ScanServiceServices, false, false);
+            ConfigSetApplyResult = ScanServiceManager.ScanToHomeUpdateDevice(this, ref _ScanServiceServices, false, false);
         }
 
         private void LoadFromDevice()

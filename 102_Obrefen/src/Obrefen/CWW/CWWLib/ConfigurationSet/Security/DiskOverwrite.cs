@@ -169,7 +169,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
                 _SecurityService = this.SecurityService;
             // The cached service is passed by ref, so DiskOverwriteUpdateDevice may replace it.
             // Its result is kept in ConfigSetApplyResult.
-            ConfigSetApplyResult = Obrefen.CWW.CWWLib.SecurityManager.DiskOverwriteUpdateDevice(this, ref _SecurityService, false, false, -1, null);
+            ConfigSetApplyResult = SecurityManager.DiskOverwriteUpdateDevice(this, ref _SecurityService, false, false, -1, null);
         }
     }
 }

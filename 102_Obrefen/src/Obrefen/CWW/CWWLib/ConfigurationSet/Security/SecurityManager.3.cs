@@ -959,5 +959,25 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             }
             return configSetResults;
         }
+
+        /// <summary>True when a protocol lock set above is still scored, i.e. no score lookup cleared its DCIsScored flag.</summary>
+        private static bool AProtocolServiceSettingIsScored(DisabledProtocolService p)
+        {
+            return (p.LockAppleTalk && p.AppleTalkLockedDCIsScored) || (p.LockGooglecloudAccess && p.GoogleCloudAccessLockedDCIsScored)
+                || (p.LockHTTP && p.HttpLockedDCIsScored) || (p.LockLPR && p.LprLockedDCIsScored) || (p.LockMicrosoftNetworking && p.MSNLockedDCIsScored)
+                || (p.LockNetware && p.NetWareLockedDCIsScored) || (p.LockPort9100 && p.Port9100LockedDCIsScored) || (p.LockIPP && p.IPPLockedDCIsScored)
+                || (p.LockSLP && p.SlpLockedDCIsScored) || (p.LockUPnp && p.UPnPLockedDCIsScored) || (p.LockIPV6 && p.IPv6LockedDCIsScored)
+                || (p.LockAirprintService && p.AirprintLockedDCIsScored) || (p.LockMoperiaDiscovery && p.MopriaDiscoveryLockedDCIsScored)
+                || (p.LockNFCService && p.NFCLockedDCIsScored) || (p.LockNTPService && p.NTPLockedDCIsScored) || (p.LockPOP3 && p.Pop3LockedDCIsScored)
+                || (p.LockProxyServer && p.ProxyServerLockedDCIsScored) || (p.LockSMTP && p.SmtpLockedDCIsScored) || (p.LockWSDService && p.WSDLockedDCIsScored);
+        }
+
+        /// <summary>True when a scan lock set above is still scored; the file, e-mail and i-fax send locks are never scored, so they always count.</summary>
+        private static bool AScanServiceSettingIsScored(DisabledScanService s)
+        {
+            return s.LockScanToFile || s.LockScanToEmail || s.LockScanToIFaxSend || (s.LockScanToServerFax && s.ScanToFaxLockedDCIsScored)
+                || (s.LockScanToIFaxRecieve && s.IFaxRecLockedDCIsScored) || (s.LockScanToHome && s.ScanToHomeLockedDCIsScored)
+                || (s.LockScanToMailBox && s.ScanToMailboxLockedDCIsScored);
+        }
     }
 }

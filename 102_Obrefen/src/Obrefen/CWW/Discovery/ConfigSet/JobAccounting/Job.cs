@@ -37,9 +37,10 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         /// <summary>
         /// A key built from the job's own values (device, queue, user, document, times and counts), so the same job
-        /// reported twice gets the same key. FNV-1a over the values' invariant text: the same on every run and machine.
+        /// reported twice gets the same key: the MD5 of the values' invariant text as a GUID (the j_jobUniqueID
+        /// uniqueidentifier), the same on every run and machine.
         /// </summary>
-        public int GenerateJobGUID()
+        public Guid GenerateJobGUID()
         {
             string key = string.Join("|", new string[] {
                 strDeviceIP, strDeviceDnsName, strDeviceMacAddress, strDeviceSerialNumber, strQueueName, strPortName,
@@ -50,16 +51,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
                 intPageCount.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 intColorPageCount.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 intCopies.ToString(System.Globalization.CultureInfo.InvariantCulture) });
-            unchecked
-            {
-                uint hash = 2166136261;
-                foreach (char c in key)
-                {
-                    hash ^= c;
-                    hash *= 16777619;
-                }
-                return (int)hash;
-            }
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                return new Guid(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(key)));
         }
 
         /// <summary>
@@ -130,7 +123,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
 
         public int intPageCount { get; set; }
 
-        public int jobUniqueID { get; set; }
+        public Guid jobUniqueID { get; set; }
 
         public string strAcctSource { get; set; }
 

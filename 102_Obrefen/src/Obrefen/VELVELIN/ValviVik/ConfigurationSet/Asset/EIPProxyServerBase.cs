@@ -314,7 +314,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             // The connection is created inline and is not in its own using block, so it is only
             // closed by the explicit Close call below; an exception before that call leaves it
             // open.
-            using (SqlCommand sqlCmd = new SqlCommand(sql, new SqlConnection(ValviVik.Common.getDSN())))
+            using (SqlCommand sqlCmd = new SqlCommand(sql, new SqlConnection(Common.getDSN())))
             {
                 if (PolicyID > 0)
                 {
@@ -453,7 +453,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             // runs the formatted output, not sbQuery directly.
             SecurityCommonDb.FormatString(out sql, sbQuery.ToString(), true);
 
-            using (SqlCommand sqlCmd = new SqlCommand(sql, new SqlConnection(ValviVik.Common.getDSN())))
+            using (SqlCommand sqlCmd = new SqlCommand(sql, new SqlConnection(Common.getDSN())))
             {
                 sqlCmd.CommandType = CommandType.Text;
                 sqlCmd.Parameters.Add("@EIPProxyServerID", SqlDbType.UniqueIdentifier).Value = _EIPProxyServerID;

@@ -121,7 +121,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             if (_assetService == null) _assetService = this.AssetService;
             // The service is passed by ref, so the update call may replace the cached instance;
             // the outcome is kept in ConfigSetApplyResult rather than thrown.
-            this.ConfigSetApplyResult = this.AssetManager.EIPWebServiceUpdateDevice(this, ref _assetService, false, false);
+            this.ConfigSetApplyResult = AssetManager.EIPWebServiceUpdateDevice(this, ref _assetService, false, false);
         }
         #endregion
         #endregion

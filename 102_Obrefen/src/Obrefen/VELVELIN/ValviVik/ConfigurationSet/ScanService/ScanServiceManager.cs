@@ -6,10 +6,10 @@ using System.ServiceModel;
 using CaldaNex.Utilities;
 using Obrefen.Net.Address;
 using Obrefen.Net.Mdt;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
+using Obrefen.CWW.Discovery.ConfigSet;
 using System.Security.AccessControl;
 
-namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.ScanService
+namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 {
     public partial class ScanServiceManager
     {
@@ -31,7 +31,7 @@ namespace Obrefen.VELVELIN.ValviVik.ConfigurationSet.ScanService
             // away, separate from the template settings gathered below.
             if (scanDefaults.FileNameExtensionsEnabled)
             {
-                FileNameExtensionService fileNameExtensionService = scanService.DefaultTemplateFileNameExtension;
+                DefaultTemplateFileNameExtension fileNameExtensionService = scanService.DefaultTemplateFileNameExtension;
                 if (!fileNameExtensionService.FileNameExtensionsIsReadOnly || bConfigset)
                     fileNameExtensionService.FileNameExtensions = (FileNameExtensions)scanDefaults.FileNameExtensionsValue;
                 if (bCompCheck)

@@ -1,0 +1,11 @@
+// MRCCompressionFormats: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use.
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public enum MRCCompressionFormats
+    {
+    }
+}

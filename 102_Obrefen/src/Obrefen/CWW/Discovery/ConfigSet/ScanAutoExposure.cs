@@ -1,0 +1,13 @@
+// ScanAutoExposure: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// the files; written from its callers, with only the members they use (ScanServiceManager sets a template's auto exposure on or off).
+using System;
+using System.Collections.Generic;
+
+namespace Obrefen.CWW.Discovery.ConfigSet
+{
+    public enum ScanAutoExposure
+    {
+        Disabled = 0,
+        EnabledPhoto = 1
+    }
+}
