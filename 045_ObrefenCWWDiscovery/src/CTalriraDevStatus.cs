@@ -9,12 +9,8 @@ namespace Obrefen.CWW.Discovery
     {
         XRXDEV_UNKNOWN = 0,
         Stat_OkResponse,
-        eSuccess,
         Unreachable,
         READY,
-        DEVICE_STATUS_OK,
-        DEVICE_NO_RESPONSE,
-        DISCOVERY_SUCCESSFUL,
         DISCOVERY_FAILURE,
         NOT_QUALIFIED_DEVICE,
         DEVICE_CWW_STANDBY,
@@ -29,6 +25,11 @@ namespace Obrefen.CWW.Discovery
         XRXDEV_SERVICE,
         XRXDEV_RUNNING,
         XRXDEV_WARMING,
-        XRXDEV_BUSY
+        XRXDEV_BUSY,
+        // The answered and unanswered states under the names the other callers give them.
+        eSuccess = Stat_OkResponse,
+        DISCOVERY_SUCCESSFUL = Stat_OkResponse,
+        DEVICE_STATUS_OK = Stat_OkResponse,
+        DEVICE_NO_RESPONSE = XRXDEV_UNKNOWN
     }
 }
