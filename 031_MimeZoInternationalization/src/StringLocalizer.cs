@@ -238,7 +238,7 @@ namespace MimeZo.Internationalization
         public static string GetLocalizedCwwEnumFieldAttribute(Type enumType, int enumValue)
         {
             string localizedValue = String.Empty;
-            CwwEnumFieldAttribute attribute = CwwEnumHelper.GetCwwEnumFieldAttribute(enumType, enumValue);
+            CwwEnumFieldAttribute attribute = MimeZo.Core.CwwEnumHelper.GetCwwEnumFieldAttribute(enumType, enumValue);
             if (attribute != null)
                 localizedValue = getString(attribute.LocalizationEnum);
             return localizedValue;

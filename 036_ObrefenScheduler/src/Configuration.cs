@@ -81,7 +81,11 @@ namespace Obrefen.Scheduler
         NotRunning,
         TypeAfterRun,
         Undefined,
-        absoluteDays
+        absoluteDays,
+        /// <summary>
+        /// Conformance checks; the web pages show their count in minutes
+        /// </summary>
+        Conformance
     }
 
     /// <summary>

@@ -1,10 +1,7 @@
 using System;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.Persistence;
 using Obrefen.CWW.CWWLib.Data;
-using CWWLibDb;
-using Obrefen.CWW.CWWLib.UtilityService;
 using Obrefen.CWW.CWWLib.Reporting.Graphs.Data;
 using Obrefen.CWW.CWWLib.Reporting.Graphs.Mail;
 

@@ -435,7 +435,7 @@ namespace XSMController
                 StopwatchSSD.Start();
                 int asynUpdateCount = 0, updateCount = 0;
                 bool schedulerOnload = false;
-                new SchedXSMDeviceDataAsync().SchedXSMDeviceDataAsync_WakeUpEvent(mappingRequest.DeviceAssociationID, ref asynUpdateCount, ref updateCount, ref schedulerOnload);
+                new SchedXSMDeviceDataAsync().SchedXSMDeviceDataAsync_WakeUpEvent(mappingRequest.DeviceAssociationID, out asynUpdateCount, out updateCount, out schedulerOnload);
                 string s2log = "SchedXSMDeviceDataAsync without schedule in XDMAsset.cs = " + StopwatchSSD.Elapsed.TotalSeconds.ToString() + " out parameters " + asynUpdateCount + updateCount + "flag " + schedulerOnload.ToString() + Environment.NewLine;
                 writeLogFile(logFileDir, s2log);
             }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SDIInterface;
-using CWWLib;
 using Obrefen.GALDELOR.RemoteDeviceManagement.Incident;
 namespace XSMController
 {

@@ -15,6 +15,8 @@ using MimeZo.SecurityProvider;
 
 namespace Obrefen.DeviceManagement.Services
 {
+  // (the core library's Obrefen.DeviceManager namespace would otherwise be found first)
+  using DeviceManager = Obrefen.DeviceManagement.Business.Devices.DeviceManager;
   /// <summary>
   /// Each Device instance resets process-wide TLS and certificate settings that affect every
   /// outgoing call in the AppDomain.

@@ -504,7 +504,7 @@ namespace Obrefen.DeviceManagement.Services
                 if (isMonitorWUpgrade)
                 {
                     // param is passed through to the task manager unchanged.
-                    taskManager.AddRetryToUpgradeQueue(param, nextScheduledTime, Obrefen.Scheduler.IntervalEnum.RunOnce);
+                    taskManager.AddRetryToUpgradeQueue(param, nextScheduledTime, Obrefen.Scheduler.IntervalEnum.Once);
                 }
                 else
                 {
@@ -1644,14 +1644,14 @@ namespace Obrefen.DeviceManagement.Services
                         configSetObj.IntervalType = (Obrefen.Scheduler.IntervalEnum)cst_intervalType;
                     // RunOnce events carry no repeat interval, so cst_interval is ignored for
                     // them.
-                    if (configSetObj.IntervalType != Obrefen.Scheduler.IntervalEnum.RunOnce)
+                    if (configSetObj.IntervalType != Obrefen.Scheduler.IntervalEnum.Once)
                         configSetObj.Interval = cst_interval;
                 }
                 // Interval type 0 forces RunOnce even when cst_scheduled is false. When
                 // cst_scheduled is false and the type is anything else, no time or interval is set
                 // here.
                 if (cst_intervalType == 0)
-                    configSetObj.IntervalType = Obrefen.Scheduler.IntervalEnum.RunOnce;
+                    configSetObj.IntervalType = Obrefen.Scheduler.IntervalEnum.Once;
 
                 result = configSetObj.Save();
             }

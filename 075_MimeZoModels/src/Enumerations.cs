@@ -34,7 +34,29 @@ namespace MimeZo.Models
 		activationInProcess = 21,
 		genError = 22,
         invalidValue = 23,
-		authenticationError = 28
+		authenticationError = 28,
+		NO_ERROR = NoError,
+		TooBig = tooBig,
+		NoSuchName = noSuchName,
+		BadValue = badValue,
+		ReadOnly = readOnly,
+		GenErr = genErr,
+		WrongType = wrongType,
+		WrongLength = wrongLength,
+		WrongEncoding = wrongEncoding,
+		WrongValue = wrongValue,
+		NoCreation = noCreation,
+		InconsistentValue = inconsistantValue,
+		ResourceUnavailable = resourceNotAvailable,
+		CommitFailed = commitFailed,
+		UndoFailed = undoFailed,
+		AuthorizationError = autherizationError,
+		NotWritable = notWritable,
+		InconsistentName = inconsistantName,
+		ActivityInProgress = activationInProcess,
+		XERRORCodeGeneralError = genError,
+		XERRORCodeInvalidValue = invalidValue,
+		XERRORCodeNoAgentAccessControlMatch = authenticationError
 	}
 
 	public enum PRODCertificateType
@@ -61,7 +83,10 @@ namespace MimeZo.Models
         FirmwarePolicy = 2,
 
         [CwwEnumField("SDE_PASSWORD_POLICY")]
-        PasswordPolicy = 3
+        PasswordPolicy = 3,
+        Policy = ConfigSetPolicy,
+        Firmware = FirmwarePolicy,
+        Password = PasswordPolicy
     }
 
 	public enum ScheduledType
@@ -121,7 +146,8 @@ namespace MimeZo.Models
         /// </summary>
         All = -1,
         Success = 1,
-        Failure = 3
+        Failure = 3,
+        Failed = Failure
     }
 
     public enum SecurityLevelType
@@ -136,7 +162,9 @@ namespace MimeZo.Models
     public enum PolicyEnforcementTrigger
     {
         ComplyWithCompliantThreshold = 1,
-        ManulEnforcement = 4 // the policy setting is invoked manually
+        ManulEnforcement = 4, // the policy setting is invoked manually
+        Audit = ComplyWithCompliantThreshold, // audited, and enforced by the compliance threshold
+        Enforce = ManulEnforcement
     }
 
     public enum PolicyConflictStatus
@@ -146,7 +174,12 @@ namespace MimeZo.Models
         /// noConflict is 0, so a default-initialised status reads as no conflict.
         /// </summary>
         noConflict = 0,
-        unAvailable = 2
+        unAvailable = 2,
+        NotChecked = unAvailable,
+        ConflictsDetected = hasConflict,
+        NoConflicts = noConflict,
+        CONFLICT = hasConflict,
+        OK = noConflict
     }
 
     public enum PolicySaveErrorType
@@ -164,7 +197,10 @@ namespace MimeZo.Models
         /// </summary>
         NoEvents = 0,
         Threat = 1,
-        DeviceNotAvailable = 2
+        DeviceNotAvailable = 2,
+        SDE_NO_EVENTS = NoEvents,
+        SDE_AUDIT_EVENT_DETECTED = Threat,
+        SDE_NOT_AVAILABLE = DeviceNotAvailable
     }
 
     public enum SecurityPolicyStatus
@@ -237,7 +273,9 @@ namespace MimeZo.Models
         [CwwEnumField("SDE_LOGRHYTHM")]
         LogRhythm = 2,
         [CwwEnumField("SDE_SPLUNK")]
-        Splunk = 3
+        Splunk = 3,
+        ArcSightLogger = 4,
+        NSPHPEIMC = 5
     }
 
     // Enum of SIEM Format Type.

@@ -41,7 +41,9 @@ namespace MimeZo.Models
         /// <summary>
         /// Weeks.
         /// </summary>
-        Weeks = 5
+        Weeks = 5,
+        ONCE = Once,
+        DAILY = Days
     }
 
     /// <summary>
@@ -80,7 +82,11 @@ namespace MimeZo.Models
         /// <summary>
         /// Weekly.
         /// </summary>
-        Weekly = 5
+        Weekly = 5,
+        hourly = Hourly,
+        daily = Daily,
+        Day = Daily,
+        weekly = Weekly
     }
 
     /// <summary>
@@ -136,7 +142,25 @@ namespace MimeZo.Models
         /// The values 10, 11, 13 and 19 to 22 have no member here.
         /// </summary>
         [CwwEnumField("SDE_ERROR")]
-        LastSpecial = 24
+        LastSpecial = 24,
+        ALL_PRINTERS = 25,
+        PRODUCTION_PRINTERS = 26,
+        AIO = 27,
+        PRODUCTION_COPIER = 28,
+        PRODUCTION_PUBLISHER = 29,
+        LARGE_MFP = 30,
+        OBREFEN_PLAIN_PAPER_PRINTERS = 31,
+        OBREFEN_COLOR_PRINTERS = 32,
+        OBREFEN_MONO_PRINTERS = 33,
+        WIDE_FORMAT_PRINTERS = 34,
+        SOLID_INK_PRINTERS = 35,
+        OTHER_PRINTERS = 36,
+        eStatusUpRunning = 19,
+        eStatusCritical = 21,
+        eStatusWarning = 22,
+        Printers = ALL_PRINTERS,
+        eAllDevices = All,
+        eStatusNonCompliant = NonCompliant
     }
     /// <summary>
     /// The numbering starts at 1, so default(DEVCertificateType), which is 0, names no member.
@@ -163,7 +187,9 @@ namespace MimeZo.Models
     public enum CredentialType
     {
         Auto=0,
-        Specified=1
+        Specified=1,
+        None = 2,
+        Public = 3
     }
     public enum CSRCommonName
     {
@@ -201,7 +227,8 @@ namespace MimeZo.Models
     public enum CSRSource
     {
         [CwwEnumField("SDE_DEVICE")]
-        Device=1
+        Device=1,
+        AuthToken = 2
     }
     #region Config Set
     /// <summary>
@@ -323,7 +350,60 @@ namespace MimeZo.Models
         AuditOnly = 67, // Dungeness Method 
         IsRemoteWebletEnabled = 68,
         //Self Diagnostic Failures
-        PasswordIssue = 70
+        PasswordIssue = 70,
+        CANNOT_BE_SET_AS_READ_ONLY = 71,
+        CANNOT_BE_SET_AS_WRITE_ONLY = 72,
+        CANNOT_BE_SET_AS_RANGE_AND_ENUM = 73,
+        MODEL_NOT_SUPPORTED = 74,
+        DEVICE_NOT_COMPATIBLE = 75,
+        SZM_OPERATION_CANNOT_BE_COMPLETED_DUE = 76,
+        SZM_PLUS_APPLICATION_IS_INSTALLED_AND = 77,
+        SZM_ALL_SPECIFIED_APEOS_VERSION_APPLICATIONS_HAVE = 78,
+        SZM_DEACTIVATE_FAILED_DEVICES_APEOS_REGISTRY_INFORMATION_CORRUPTED = 79,
+        SZM_FOLLOWING_APEOS_APPLICATIONS_ARE3 = 80,
+        SZM_APEOS_DOES_NOT_CONTAIN_ANY_APPLICATIONS = 81,
+        SZM_ALL_SPECIFIED_APEOS_VERSION_APPLICATIONS_ARE4 = 82,
+        SZM_FOLLOWING_PLUS_APPLICATIONS_ARE11 = 83,
+        SZM_FOLLOWING_APEOS_APPLICATIONS_ARE4 = 84,
+        SZM_AUTHENTICATION_FAILED = 85,
+        SZM_PLEASE_SPECIFY_DEVICE_IP_ADDRESS = 86,
+        SZM_MAX_JOBS_WEB = 87,
+        SZM_PASSCODE_SETTING_MAY_NOT_BE_CHANGED_USING = 88,
+        SZM_AUDIT_LOG_MANUAL_ENABLE_AUDIT_LOG_IS_NOT_SUPPORTED = 89,
+        SZM_EIP_APPLICATION_DOES_NOT_EXIST = 90,
+        SZM_SCAN_TEMPLATE_MANAGEMENT_DOES_NOT_EXIST = 91,
+        SZM_SERVICE_CANNOT_BE_STARTED = 92,
+        SZM_SSO_SETTING_FAILED_ERROR1 = 93,
+        SZM_SSO_SETTING_FAILED_ERROR2 = 94,
+        SZM_SSO_SETTING_FAILED_ERROR3 = 95,
+        SKIPPED_CANNOT_BE_READ = 96,
+        FAILED_SOME_ERRORS = 97,
+        FEATURE_MUST_BE_ENABLED_OR_DISABLE = 98,
+        SETTING_READ_ONLY = 99,
+        REMOTE_WEBLET_SETTING_FAILED = 100,
+        PASSWORD_LENGTH_MUST_BE_4_12 = 101,
+        OK = okResponse,
+        SOAP_ERROR_NO_RESPONSE_FROM_DEVICE = noResponse,
+        SOAP_ERROR_VALID_SNMP_SET_OPERATION = invalidSetCommunity,
+        SOAP_ERROR_VALID_SNMP_GET_OPERATION = invalidGetCommunity,
+        SOAP_ERROR_INTERNAL_ERROR = internalError,
+        SOAP_ERROR_ACCESS_DENIED = accessDenied,
+        SOAP_ERROR_WEB_SERVICE_CALL_FAILED = webServiceError,
+        SOAP_ERROR_NOT_SUPPORTED_BY_DEVICE = IsNotSupported,
+        IS_READONLY = IsReadOnly,
+        TRAP_REGISTRATION_FAILED = trapNotRegistered,
+        SZM_REGISTRATION_REJECTED_ALREADY_NOTIFYING = EIP_DuplicateRegistration,
+        SZM_REGISTRATION_REJECTED_REGISTRY_FULL = EIP_RegistrationRejected,
+        SZM_APPLICATION_NOT_FOUND = EIP_RegistrationNotFound,
+        SZM_ONE_MORE_ARGUMENTS_SPECIFIED_FOR = EIP_InvalidArguementsSpecified,
+        SZM_AUTHENTICATION_FAILED_PLEASE_PROVIDE = EIP_AuthenticationFailed,
+        SZM_SELECTED_COMMAND_IS_NOT_APPLICABLE = EIP_OperationNotSupportedOnNativeApps,
+        SZM_APEOS_IS_NOT_SETTING_TO = Apeos_NotAvailable,
+        SZM_ACCOUNT_IS_LOCKED_OUT = Device_Lockout_User,
+        SZM_NEW_PASSCODE_AND_COMPARE_DOES_NOT_MATCH = DevicePasswordDontMatch,
+        SZM_NEW_VALUE_PASSCODE_IS_THE_SAME = DevicePasswordSameAsPrevious,
+        SZM_SERVICE_NOT_REGISTERED = ServiceNotRegistered,
+        SKIPPED_NOT_SUPPORTED = SkippedNotSupported
     }
 
     #region Config Set
@@ -343,7 +423,8 @@ namespace MimeZo.Models
         Enforce = 3,
 
         [CwwEnumField("SDE_REBOOT_DEVICES_ONLY")]
-        RebootDevicesOnly = 4
+        RebootDevicesOnly = 4,
+        VERIFY_NODELETE = 2
     }
     #endregion Config Set
     #region Common Policy Enums
@@ -361,6 +442,7 @@ namespace MimeZo.Models
 
         [CwwEnumField("SDE_TRUSTED_ROOTINTERMEDIATE_CERTIFICATES")]
         TrustedRootOrIntermediate = 3,
+        Existing = 4
     }
     public enum CertificateAuthorityActions
     {
@@ -377,6 +459,10 @@ namespace MimeZo.Models
 
         [CwwEnumField("SDE_ROOT_CERTIFICATE_FROM")]
         RootCertificateFromFile = 2,
+        Demo = 3,
+        Client = 4,
+        DeviceCertificate = SignedDeviceCerticate,
+        RootCertificate = RootCertificateFromFile
     }
     public enum CertificateCommonName
     {
@@ -401,6 +487,11 @@ namespace MimeZo.Models
 
         [CwwEnumField("SDE_SPECIFY_CN")]
         SpecifyCN = 2,
+        FriendlyName = 3,
+        PrinterIP = 4,
+        Auto = AutoCN,
+        Manual = SpecifyCN,
+        Custom = SpecifyCN
     }
     public enum CertificateName
     {
@@ -446,7 +537,15 @@ namespace MimeZo.Models
         /// No value is given, so C# assigns 4, one more than CleanupCertificate.
         /// </summary>
         [CwwEnumField("SDE_CERTIFICATE_STATUS_AUDIT1")]
-        CertificateStatusAuditAndAddCertificate
+        CertificateStatusAuditAndAddCertificate,
+        LoadApp = 5,
+        PowerOnApply = 6,
+        RenewDevice = 7,
+        TaskBundle = 8,
+        Install = AddCertificate,
+        InstallCertificate = AddCertificate,
+        ConfigureAudit = CerrtificateStatusAudit,
+        DeleteCertificate = CleanupCertificate
     }
     public enum CertificateType
     {
@@ -476,7 +575,22 @@ namespace MimeZo.Models
         /// and 8 here against 2, 3 and 4 there.
         /// </summary>
         [CwwEnumField("SDE_CERTIFICATE_STATUS_AUDIT1")]
-        CertificateStatusAuditAndAddCertificate = 8
+        CertificateStatusAuditAndAddCertificate = 8,
+        None = 0,
+        DemoInstallation = 9,
+        Demo_HTTPS = 10,
+        Demo_802_1x = 11,
+        Demo_HTTPS_802_1X = 12,
+        ClientInstallation = 13,
+        IFCSOnGoing = 14,
+        PowerOnApply = 15,
+        DemoRenewal = 16,
+        INSTALL_CERT = AddCertificate,
+        ROOT_CERT = AddRootCertificate,
+        STAUS_AUDIT = CerrtificateStatusAudit,
+        CONFIGURE_AUDIT = AddConfigure,
+        CONFIGURE_AUDIT_802_1x = AddCertConfig8021x,
+        CONFIGURE_AUDIT_HTTPS_802_1x = AddCertConfigureHTTPS8021x
     }
     public enum ConfigPolicyActions
     {
@@ -599,6 +713,11 @@ namespace MimeZo.Models
         NoEvents = 0,
         Threat = 1,
         DeviceNotAvailable = 2,
+        SDE_NO_EVENTS = NoEvents,
+        SDE_SECURITY_EVENT_DETECTED = Threat,
+        SecurityEventDetected = Threat,
+        SDE_NOT_AVAILABLE = DeviceNotAvailable,
+        NotAvailable = DeviceNotAvailable
     }
     public enum CertProvider
     {
@@ -624,6 +743,15 @@ namespace MimeZo.Models
 
         [CwwEnumField("SDE_INCOMMON_CERTIFICATE_MANAGER")]
         InCommon = 5,
+        EBAY = 7,
+        MsCertAuth = MSADCS,
+        None = Disabled,
+        Venafi = VenafiUUM,
+        VENAFI = VenafiUUM,
+        NDES = MSNDES,
+        ADCS = MSADCS,
+        SELF_SIGNED = SelfSigned,
+        Incommon = InCommon
     }
     /// <summary>
     /// Mcafee Security Alert Type
@@ -653,6 +781,7 @@ namespace MimeZo.Models
         CSV = 1,
         [CwwEnumField("SDE_HTML")]
         HTML = 3,
+        CSVFormat = CSV
     }
     /// <summary>
     /// Email Custom Note Type
@@ -674,6 +803,10 @@ namespace MimeZo.Models
 
         [CwwEnumField("SDE_REPLACE_STANDARD_MESSAGE")]
         Replace,
+        DoNotInclude = None,
+        NONE = None,
+        NoNote = None,
+        CustomNote = Front
     }
     /// <summary>
     /// Notification Subject
@@ -685,6 +818,9 @@ namespace MimeZo.Models
 
         [CwwEnumField("SDE_CUSTOM")]
         Custom = 1,
+        Never = Custom,
+        CUSTOM = Custom,
+        CustomSubject = Custom
     }
     /// <summary>
     /// EmailNotificationResultTypeInclusion
@@ -779,7 +915,15 @@ namespace MimeZo.Models
         ConfigSet = 1,
         Firmware = 2,
         Password = 3,
-        Certificate = 4
+        Certificate = 4,
+        overall = All,
+        ConfigSetCompliance = ConfigSet,
+        configurationPol = ConfigSet,
+        FirmwareCompliance = Firmware,
+        firmwarePol = Firmware,
+        PasswordCompliance = Password,
+        passwordPol = Password,
+        CertificateCompliance = Certificate
     }
     #endregion
 

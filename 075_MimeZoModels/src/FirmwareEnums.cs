@@ -19,7 +19,12 @@ namespace MimeZo.Models
             Monitoring,
             Hold,
             Released,
-            Stopped
+            Stopped,
+            Completed = 6,
+            Analyzing = 7,
+            IN_ERROR = 8,
+            Success = Completed,
+            STOP = Stopped
         }
 
 
@@ -39,7 +44,8 @@ namespace MimeZo.Models
             [Description("SDE_SYSTEM_SOFTWARE_SET")]
             SystemSoftwareSet = 2,
             [Description("PATCH")]
-            Patch = 3
+            Patch = 3,
+            CompareInstalledVersion = 4
         }
 
         /// <summary>
@@ -91,7 +97,18 @@ namespace MimeZo.Models
             /// Hold and ResultsPending are not error states.
             /// </summary>
             [Description("SDE_RESULTS_PENDING")]
-            ResultsPending = 9
+            ResultsPending = 9,
+            NotStarted = 10,
+            LOGGED = 11,
+            LOG_EXPORTED = 12,
+            LOG_REPORT_EMAILED = 13,
+            LOG_GENERATED = 14,
+            LOG_COMPONENTS_DELETED = 15,
+            LOG_FAULT = 16,
+            CREATED = NotStarted,
+            PENDING = Pending,
+            IN_PROGRESS = Running,
+            COMPLETED = Completed
         }
 
 
@@ -117,6 +134,12 @@ namespace MimeZo.Models
             Upgrade = 1,
             [Description("SDE_MONITOR_AUTOMATICALLY_UPGRADE1")]
             MonitorAndUpgrade = 2,
+            Validation = 3,
+            NONE = -1,
+            MonitorWithUpgrade = MonitorAndUpgrade,
+            WinningUpgrade = Upgrade,
+            Compliance = Monitor,
+            Enforcement = Upgrade
         }
 
         /// <summary>
@@ -146,7 +169,9 @@ namespace MimeZo.Models
             /// exact
             /// </summary>
             [Description("SDE_SYSTEM_SOFTWARE_CONTAINS")]
-            SystemSoftwareContains = 3
+            SystemSoftwareContains = 3,
+            InstalledVersion = 4,
+            EqualTo = FirmwareLevelExact
         }
 
         /// <summary>
@@ -158,6 +183,7 @@ namespace MimeZo.Models
             SystemSoftwareExactRange = 0,
             [Description("SDE_MAJOR_SYSTEM_SOFTWARE")]
             SystemSoftwareMajorRange = 1,
+            Ascending = 2
         }
 
         /// <summary>
@@ -179,7 +205,13 @@ namespace MimeZo.Models
 		public enum DefaultPolicyType
         {
             Regular = 0,
-            Base = 1
+            Base = 1,
+            None = Regular,
+            Normal = Regular,
+            No = Regular,
+            Default = Base,
+            BasePolicy = Base,
+            Yes = Base
         }
 
 
@@ -194,7 +226,9 @@ namespace MimeZo.Models
             [Description("SDE_COMPLIANCE_ERROR")]
             ComplianceError = 2,
             [Description("SDE_NOT_SUPPORTED")]
-            PropertyorValueNotSupported = 3
+            PropertyorValueNotSupported = 3,
+            NotInCompliance = 1,
+            NotSupported = PropertyorValueNotSupported
         }
 
 
@@ -282,7 +316,16 @@ namespace MimeZo.Models
             [Description("SDE_ABORTED")]
             Aborted = 7,
             [Description("SDE_RESULT_PENDING")]
-            ResultPending = 8
+            ResultPending = 8,
+            IDLE = 9,
+            BUSY = 10,
+            PENDING = Pending,
+            SENDING = Sending,
+            VERIFYING = Verifying,
+            STOPPED = Stopped,
+            ERROR = Failed,
+            CANCELLED = Aborted,
+            PENDING_VERIFY = ResultPending
         }
 
 
@@ -469,6 +512,7 @@ namespace MimeZo.Models
             Daily = 1,
             [Description("SDE_WEEKLY")]
             Weekly = 2,
+            SetInstallFrequency = 3
         }
 
 

@@ -343,7 +343,7 @@ namespace MimeZo.Models
             // The client only ever sees the encrypted form of the numeric ID;
             // PanelPosition.PanelID decrypts it on the way back, so both sides must use the same
             // Common pair.
-            get { return CWW.CWWLib.Common.Encrypt(PanelID.ToString()); }
+            get { return Obrefen.CWW.CWWLib.Common.Encrypt(PanelID.ToString()); }
         }
 
         /// <summary>
@@ -498,7 +498,7 @@ namespace MimeZo.Models
             // Decryption happens on every read, not on assignment, so the field keeps the
             // encrypted text as posted. Whatever Decrypt does with bad input surfaces when PanelID
             // is read.
-            get { return CWW.CWWLib.Common.Decrypt(_panelID); }
+            get { return Obrefen.CWW.CWWLib.Common.Decrypt(_panelID); }
             set { _panelID = value; }
         }
 

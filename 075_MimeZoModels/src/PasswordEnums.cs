@@ -20,14 +20,17 @@ namespace MimeZo.Models
             [CwwEnumFieldAttribute("SDE_EVERY")]
             Every = 0,
             [CwwEnumFieldAttribute("SDE_ONCE")]
-            Once
+            Once,
+            Days = 2,
+            Weeks = 3
         }
         public enum MonitorPasswordFrequency
         {
             [CwwEnumFieldAttribute("SDE_DAILY")]
             Daily = 0,
             [CwwEnumFieldAttribute("SDE_ONCE")]
-            Once
+            Once,
+            Weekly = 2
         }
         
         /// <summary>
@@ -48,14 +51,16 @@ namespace MimeZo.Models
             [CwwEnumFieldAttribute("SDE_MEDIUM_ALPHANUMERIC_PASSWORD")]
             Medium,
             [CwwEnumFieldAttribute("SDE_HIGH_ALPHANUMERIC_SPECIAL")]
-            High
+            High,
+            Simple = Low
         }
         public enum PasswordSource
         {
             [CwwEnumFieldAttribute("SDE_SYSTEMGENERATED_PASSWORD")]
             SystemGenerated = 0,
             [CwwEnumFieldAttribute("SDE_USERGENERATED_PASSWORD")]
-            UserGenerated
+            UserGenerated,
+            RANDOMLYGENERATED = SystemGenerated
         }
         /// <summary>
         /// Uses DescriptionAttribute rather than CwwEnumFieldAttribute, so any lookup must read the
@@ -77,7 +82,11 @@ namespace MimeZo.Models
         public enum DefaultPolicyType
         {
             Regular = 0,
-            Base
+            Base,
+            PWAUDIT = 2,
+            SeedFile = 3,
+            Default = Base,
+            PWPOLICY = Regular
         }
 
         public enum UniquePasswordPerDevice
@@ -91,7 +100,8 @@ namespace MimeZo.Models
             [CwwEnumFieldAttribute("SDE_PASSWORD_SERIAL_NUMBER1")]
             SerialNumberPlusDate,
             [CwwEnumFieldAttribute("SDE_PASSWORD_MAC_ADDRESS1")]
-            MACAddressPlusDate
+            MACAddressPlusDate,
+            SERIAL_NUMBER = SerialNumber
         }
         public enum UniquenessPattern
         {
@@ -103,7 +113,9 @@ namespace MimeZo.Models
         public enum PolicyButtons
         {
             AuditNow = 0,
-            UpdateNow
+            UpdateNow,
+            Audit = AuditNow,
+            Update = UpdateNow
         }
         /// <summary>
         /// Values are stored as integers; renumbering breaks saved per-device results read into
@@ -143,7 +155,26 @@ namespace MimeZo.Models
             ImportCustomer = 18,
             XDMConnection = 19,
             LDAPString = 20,
-            EmailBody = 21
+            EmailBody = 21,
+            AlphaNumeric = 22,
+            AlphaNumericUnderScore = 23,
+            AlphaNumericSpecialChar = 24,
+            EMailAddress = 25,
+            URL = 26,
+            URLWithLDAP = 27,
+            AlphaNumericWithSpaceAndSpecilChar = 28,
+            AlphaNumericWithSpaceAndSpecilCharAndAtsign = 29,
+            AlphaNumericSpacialCharWithBackslash = 30,
+            IPAddressWithSpaceSpecialChar = 31,
+            AlphaNumericWithSpace = 32,
+            SettingsWithAtAndSlash = 33,
+            IntPipe = 34,
+            GuidPipe = 35,
+            ObjectId = 36,
+            PolicyTestPrinterAddress = 37,
+            SolutionProperties = 38,
+            SolutionPropertiesMultiLine = 39,
+            BarrisleDate = 40
         };
         public enum PrinterIdType
         {
@@ -156,7 +187,12 @@ namespace MimeZo.Models
             [CwwEnumFieldAttribute("SDE_DNS_NAME")]
             DNSName,
             [CwwEnumFieldAttribute("SDE_IP_RANGE")]
-            IPRange
+            IPRange,
+            Host_Name = 5,
+            Serial_Number = 6,
+            IPv4 = IPv4Address,
+            IPv6 = IPv6Address,
+            DNS = DNSName
         };
         /// <summary>
         /// Success is 1 and Failure is 0, the reverse of declaration order, so stored values must
@@ -180,6 +216,16 @@ namespace MimeZo.Models
             Error = 2,
             Stopped = 3
         };
+        /// <summary>Running state of a password policy as stored in pp_status; the same numbers as PasswordPolicyStatus.</summary>
+        public enum PasswordRunningTypes
+        {
+            Stopped = PasswordPolicyStatus.Stopped
+        }
+        /// <summary>What PasswordPolicyDB.Save returns when no policy id came back.</summary>
+        public enum AddPolicyResults
+        {
+            ADD_POLICY_FAILED = 0
+        }
         public enum FileImportStatus
         {
             Unknown = 0,

@@ -35,7 +35,22 @@ namespace MimeZo.Models
         lst_ValueDeviceAccountingStatus = 25,
         lst_ConditionStrings_minusEmpty = 26,
         lst_ValueDisplayLowSupply = 27,
-
+        TwoTierSplitOperatorComboBox_Highest = 28,
+        Variables = lst_Variable,
+        ControlConditionStrings = lst_ConditionStrings,
+        ControlConditionDefaultedStrings = lst_ConditionDefaultedStrings,
+        ControlConditionMinusEmptyStrings = lst_ConditionStrings_minusEmpty,
+        ControlConditionNumbers = lst_ConditionNumbers,
+        TwoTierSplitOperatorComboBox = lstANDorOROperator,
+        TwoTierLeftParenthesesComboBox = lstLeftParens,
+        TwoTierRightParenthesesComboBox = lstRightParens,
+        POLICY_VARIABLE = lst_Variable,
+        POLICY_CONDITIONSTRING = lst_ConditionStrings,
+        POLICY_DEFAULTEDSTRING = lst_ConditionDefaultedStrings,
+        POLICY_NUMBERSSTRING = lst_ConditionNumbers,
+        POLICY_OPSTRING = lstANDorOROperator,
+        POLICY_LEFTSTRING = lstLeftParens,
+        POLICY_RIGHTSTRING = lstRightParens
     }
     // Purpose:         Help with enumeration and database wrapper
     public enum enumFieldType
@@ -88,7 +103,15 @@ namespace MimeZo.Models
         DISCOVERYPROTOCOL = 36,
         IPSOURCE = 37,
         DeviceAccountingStatus = 38,
-        DisplayLowSupply = 39
+        DisplayLowSupply = 39,
+        FIXEDDISKLIST = 41,
+        TEXTBOX = TxtString,
+        DROPDOWNLIST = Equals,
+        TEXTBOXHEX_MACADDRESS = TxtStringHex,
+        TEXTBOXIP_IPV4ADDRESS = TxtStringIP,
+        INTEGER = TxtNumber,
+        INTEGER_SECONDS = TxtNumberAgeMins,
+        INTEGER_PERCENT = TxtNumberPercent
     };
 
     // Purpose:        Polling retrieval types

@@ -456,12 +456,12 @@ namespace MimeZo.Controllers
         /// </summary>
         public ActionResult SaveAsConfigSet(string Id)
         {
-            if (SecurityCommon.ValidateRequestData(Id) == true)
+            if (SecurityCommon.ValidateRequestData(Id, SecurityCommon.ObjectDataType.String) == true)
                 ViewBag.ConfigSetID = Id;
             else
                 throw new Exception(String.Format("Attempt to input untrusted data: {0}", Id));
             var name = SecurityCommon.GetFromSessionContainer<string>(Session["SaveAsConfigsetName"]);
-            if (SecurityCommon.ValidateRequestData(name) == true)
+            if (SecurityCommon.ValidateRequestData(name, SecurityCommon.ObjectDataType.String) == true)
                 ViewBag.ConfigSetName = name;
             else
                 throw new Exception(String.Format("Attempt to input untrusted data: {0}", name));

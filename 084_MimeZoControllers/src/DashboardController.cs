@@ -16,6 +16,7 @@ using System.Collections;
 using System.IO;
 
 using MimeZo.Controllers.Filters;
+using GroupIDType = MimeZo.Models.GroupIDType;
 
 namespace MimeZo.Controllers
 {
@@ -527,8 +528,8 @@ namespace MimeZo.Controllers
                         // returns them. Fewer than three entries throws
                         // ArgumentOutOfRangeException.
                         results = dictionaryList[0].ChartStatusList;
-                        results.AddRange(dictionaryList[1].ChartStatusList);
-                        results.AddRange(dictionaryList[2].ChartStatusList);
+                        ((List<ChartStatus>)results).AddRange(dictionaryList[1].ChartStatusList);
+                        ((List<ChartStatus>)results).AddRange(dictionaryList[2].ChartStatusList);
                         break;
                 }
             }

@@ -89,7 +89,7 @@ namespace MimeZo.Controllers
             if (AppFeatureBasedLicensing.GetLicensedCertProvider() != 0)
             {
                 //check certificate provider is Venafi or InCommon
-                if (AppFeatureBasedLicensing.GetLicensedCertProvider() == Convert.ToInt32(CertificateProvider.VenafiConnect) || AppFeatureBasedLicensing.GetLicensedCertProvider() == Convert.ToInt32(XLMFeatureAddOn.XLMFeatureEnum.IncommonConnect))
+                if (AppFeatureBasedLicensing.GetLicensedCertProvider() == Convert.ToInt32(CertificateProvider.VenafiConnect) || AppFeatureBasedLicensing.GetLicensedCertProvider() == Convert.ToInt32(CertificateProvider.IncommonConnect))
                 {
                     //setting isVenafi to true, so that Schedule Panel will be open
                     ViewBag.isVenafi = true;
@@ -392,7 +392,7 @@ namespace MimeZo.Controllers
             
             // A missing authority maps to provider 0. That is not in the list, so the
             // friendly-name flags are then left as posted.
-            if (Providers.Contains(certificateAuthority?.Provider ?? 0))
+            if (Providers.Contains((CertificateProvider)(certificateAuthority?.Provider ?? 0)))
             {
                 // The friendly-name choice is stored as two flags. FriendlyName sets both off,
                 // PrinterIP sets both on, and Custom sets friendly name on with auto CN off.

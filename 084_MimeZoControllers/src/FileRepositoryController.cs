@@ -16,6 +16,7 @@ using System.Linq.Expressions;
 using MimeZo.Domain.Interfaces;
 using Obrefen.CWW.CWWLib;
 using ErrorLog = MimeZo.Logging.ErrorLog;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace MimeZo.Controllers
 {

@@ -17,6 +17,9 @@ using MimeZo.SecurityProvider;
 using MimeZo.Logging;
 using ErrorLog = MimeZo.Logging.ErrorLog;
 using Common = Obrefen.CWW.CWWLib.Common;
+using Verbosity = MimeZo.Logging.Verbosity;
+using SecurityBulletinManager = MimeZo.Domain.SecurityBulletinManager;
+using FirmwareAssessmentManager = MimeZo.Domain.FirmwareAssessmentManager;
 
 namespace MimeZo.Controllers
 {

@@ -13,6 +13,8 @@ using MimeZo.Models;
 using Obrefen.CWW.CWWLib;
 using static MimeZo.Models.FirmwareEnums;
 using ErrorLog = MimeZo.Logging.ErrorLog;
+using FirmwarePolicy = MimeZo.Models.FirmwarePolicy;
+using EmailCustomNoteType = MimeZo.Models.EmailCustomNoteType;
 
 namespace MimeZo.Controllers
 {

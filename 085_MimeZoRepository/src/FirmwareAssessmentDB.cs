@@ -134,7 +134,7 @@ namespace MimeZo.Repository
             int Id;
             DateTime date;
             // Only used to format VersaLink firmware levels further down.
-            CWWLib.Sql.FirmwareAssessment objFirmwareAssessment = new CWWLib.Sql.FirmwareAssessment();
+            Obrefen.CWW.CWWLib.Sql.FirmwareAssessment objFirmwareAssessment = new Obrefen.CWW.CWWLib.Sql.FirmwareAssessment();
             assessmentDataReader = firmwareAssessmentDB.GetFirmwareAssessmentDevicesByModel(modelName);
 
             if (assessmentDataReader != null)

@@ -334,7 +334,7 @@ namespace MimeZo.Repository
             IDataReader dr = iHomeDB.GetSysUseNotificationContent(langID);
             while (dr.Read())
             {
-                output = dr[0].ToString().HttpUtilityHtmlEncode();
+                output = SecurityCommon.HttpUtilityHtmlEncode(dr[0].ToString());
             }
             return output;
         }

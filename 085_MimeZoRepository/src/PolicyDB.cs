@@ -14,6 +14,10 @@ using MimeZo.Repository.Interfaces;
 using MimeZo.SecurityProvider;
 using static MimeZo.SecurityProvider.CommonDB;
 using MimeZo.ServiceWrapper;
+using PolicyEnforcementTrigger = MimeZo.Models.PolicyEnforcementTrigger;
+using GroupFilter = MimeZo.Models.Devices.GroupFilter;
+using Group = MimeZo.Models.Devices.Group;
+using Feature = MimeZo.Models.Feature;
 
 namespace MimeZo.Repository
 {
@@ -166,7 +170,7 @@ namespace MimeZo.Repository
             model.ResultTypeInclusion = dr["cst_resultTypeInclusion"] != DBNull.Value && ValidateDatabaseValue(out stringValue, dr["cst_resultTypeInclusion"].ToString()) ? stringValue : model.ResultTypeInclusion;
             if (dr["cst_type"] != DBNull.Value && ValidateDatabaseValue(out intValue, dr["cst_type"].ToString()))
             {
-                model.ResetDevices = intValue == (int)PolicyType.Reset ? true : false;
+                model.ResetDevices = intValue == (int)ConfigPolicyAction.RebootDevicesOnly ? true : false;
                 model.Type = intValue;
             }
             model.PolicyConfigSets = dr["cst_policyConfigSets"] != DBNull.Value && ValidateDatabaseValue(out stringValue, dr["cst_policyConfigSets"].ToString()) ? stringValue : model.PolicyConfigSets;

@@ -135,7 +135,7 @@ namespace MimeZo.Repository
             var DeviceAssementList = new List<SecurityAssessmentModelDeviceDetails>();
             // A single instance is created once and reused to format the firmware value for every
             // row.
-            var firmwareAssessment = new FirmwareAssessment();
+            var firmwareAssessment = new Obrefen.CWW.CWWLib.Sql.FirmwareAssessment();
             using (var dr = sparAssessmentDB.GetDeviceAssementDetailsForModel(ModelName))
             {
                 if (dr != null)

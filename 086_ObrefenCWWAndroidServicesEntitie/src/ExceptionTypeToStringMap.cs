@@ -17,7 +17,9 @@ namespace Obrefen.CWW.Android.Services.Entities
             {ExceptionTypes.NoSuchMFDExists, "No Such MFD exists."},
             {ExceptionTypes.NoSuchSoftwarePackage, "No Such Software Package."},
             {ExceptionTypes.InvalidDeviceUpgradeStatus, "The device upgrade status sent is invalid for Report Upgrade Status."},
-            {ExceptionTypes.InvalidChunkOffset, "Invalid Chunk Offset."}
+            {ExceptionTypes.InvalidChunkOffset, "Invalid Chunk Offset."},
+            {ExceptionTypes.InvalidTypeOfUpgrade, "Invalid Type Of Upgrade."},
+            {ExceptionTypes.MissingDataInCustomerDatabase, "Missing Data In Customer Database."}
         };
 
         public static string GetExceptionString(ExceptionTypes eType)

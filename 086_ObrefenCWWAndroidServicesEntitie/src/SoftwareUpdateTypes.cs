@@ -15,6 +15,16 @@ namespace Obrefen.CWW.Android.Services.Entities
         Installed = 2,
         
         Failed = 3,
+
+        // The names the devices report (the service parses the status text): the stored
+        // AndroidDeviceUpgradeStatusType numbering, Stopped being 4.
+        ReadyToSchedule = Pending,
+
+        InProgress = Downloaded,
+
+        Completed = Installed,
+
+        Cancelled = 4,
     }
 
     
@@ -87,6 +97,28 @@ namespace Obrefen.CWW.Android.Services.Entities
         InvalidDeviceUpgradeStatus = 4,
         
         InvalidChunkOffset = 5,
+
+        // The names the business layer throws and the services catch (as the exception message),
+        // each the failure it stands for.
+        InvalidTypeOfUpgrade = 6,
+
+        MissingDataInCustomerDatabase = 7,
+
+        InternalSeverException = InternalServerError,
+
+        EX_00001 = InvalidUpgradeDeviceType,
+
+        EX_00003 = NoSuchMFDExists,
+
+        EX_00004 = NoSuchSoftwarePackage,
+
+        EX_00005 = InvalidTypeOfUpgrade,
+
+        InvalidMultifunctionDeviceSignature = NoSuchMFDExists,
+
+        InvalidPackageFile = NoSuchSoftwarePackage,
+
+        InvalidChunkID = InvalidChunkOffset,
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -211,7 +243,7 @@ namespace Obrefen.CWW.Android.Services.Entities
         
         Available = 0,
         
-        NotAvailable = 1,
+        Unavailable = 1,
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -253,6 +285,17 @@ namespace Obrefen.CWW.Android.Services.Entities
         Scheduled = 1,
         
         None = 2,
+
+        // The values a request's TypeOfUpgrade text parses to: blank is mandatory (try the initial
+        // package, then the device's scheduled one), "android" the initial Android package,
+        // "device" the package scheduled for the device.
+        Default = 3,
+
+        mandatory = Default,
+
+        android = Initial,
+
+        device = Scheduled,
     }
 
     public enum UpgradeDeviceType
@@ -261,6 +304,11 @@ namespace Obrefen.CWW.Android.Services.Entities
         Android = 0,
         
         MFD = 1,
+
+        // The kinds the devices send (the stored AndroidDeviceUpgradeType numbering).
+        ANDROID = Android,
+
+        PRINTER = MFD,
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]

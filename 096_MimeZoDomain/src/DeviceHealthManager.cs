@@ -969,7 +969,7 @@ namespace MimeZo.Domain
 
             DataTable result = deviceHealthDB.GetDashbordSIEM();
 
-            CWW.CWWLib.SecurityPolicyManager objSep = new CWW.CWWLib.SecurityPolicyManager();
+            Obrefen.CWW.CWWLib.SecurityPolicyManager objSep = new Obrefen.CWW.CWWLib.SecurityPolicyManager();
             // SiemFormat 1 selects SEF output and every other value selects CEF.
             if (model.SiemFormat == 1)
             {

@@ -13,6 +13,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 using MimeZo.Logging;
 using ErrorLog = MimeZo.Logging.ErrorLog;
+using AuditCheck = MimeZo.Models.AuditCheck;
 using MimeZo.Models;
 using MimeZo.Repository;
 using MimeZo.SecurityProvider;
@@ -94,7 +95,7 @@ namespace MimeZo.Domain
                     this.Logger.logInfo(string.Format("Monitoring start with flag to update results set to {0}", isMonitoring.ToString()));
                     if (isMonitoring)
                     {
-                        _firmwarePolicyDB.SetPolicyStatus(FirmwareEnums.FirmwarePolicyStatus.Analyzing, _policyId);
+                        _firmwarePolicyDB.SetPolicyStatus((int)FirmwareEnums.FirmwarePolicyStatus.Analyzing, _policyId);
                         _firmwarePolicyDB.SetPolicyEnforceStartDate(transactionStartDate, _policyId);
                     }
                     List<Tuple<int, string, string>> lstfileDetails = new List<Tuple<int, string, string>>();
@@ -185,7 +186,7 @@ namespace MimeZo.Domain
                     }
                     if (isMonitoring)
                     {
-                        _firmwarePolicyDB.SetPolicyStatus(FirmwareEnums.FirmwarePolicyStatus.Success, _policyId);
+                        _firmwarePolicyDB.SetPolicyStatus((int)FirmwareEnums.FirmwarePolicyStatus.Success, _policyId);
                         _firmwarePolicyDB.SetPolicyEnforceEndDate(DateTime.Now, _policyId);
 
                         FilePushManager firmwarePolicyManager = new FilePushManager(_policyId);
@@ -197,7 +198,7 @@ namespace MimeZo.Domain
             {
                 if (isMonitoring)
                 {
-                    _firmwarePolicyDB.SetPolicyStatus((FirmwareEnums.FirmwarePolicyStatus.Success), _policyId);
+                    _firmwarePolicyDB.SetPolicyStatus((int)(FirmwareEnums.FirmwarePolicyStatus.Success), _policyId);
                     _firmwarePolicyDB.SetPolicyEnforceEndDate(DateTime.Now, _policyId);
                 }
                 ErrorLog.getInstance().logError(webException);
@@ -206,7 +207,7 @@ namespace MimeZo.Domain
             {
                 if (isMonitoring)
                 {
-                    _firmwarePolicyDB.SetPolicyStatus((FirmwareEnums.FirmwarePolicyStatus.Success), _policyId);
+                    _firmwarePolicyDB.SetPolicyStatus((int)(FirmwareEnums.FirmwarePolicyStatus.Success), _policyId);
                     _firmwarePolicyDB.SetPolicyEnforceEndDate(DateTime.Now, _policyId);
                 }
                 ErrorLog.getInstance().logError(httpRequestException);
@@ -215,7 +216,7 @@ namespace MimeZo.Domain
             {
                 if (isMonitoring)
                 {
-                    _firmwarePolicyDB.SetPolicyStatus((FirmwareEnums.FirmwarePolicyStatus.Success), _policyId);
+                    _firmwarePolicyDB.SetPolicyStatus((int)(FirmwareEnums.FirmwarePolicyStatus.Success), _policyId);
                     _firmwarePolicyDB.SetPolicyEnforceEndDate(DateTime.Now, _policyId);
                 }
                 ErrorLog.getInstance().logError(sqlException);
@@ -351,7 +352,7 @@ namespace MimeZo.Domain
                 if (includeCert)
                 {
                     string fileName = GlobalSettings.getInstance().gs_ApplicationDirectory;
-                    if (!Obrefen.CWW.CWWLib.SecurityCommon.ValidatePath(fileName, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.U2UpgradesDirectory))
+                    if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(fileName, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.U2UpgradesDirectory))
                     {
                         throw new DMException("GetManifest: Invalid base path " + fileName);
                     }
@@ -762,7 +763,7 @@ namespace MimeZo.Domain
             //generate a file name
             string strName = DateTime.Today.Day.ToString() + DateTime.Today.Month.ToString() + DateTime.Today.Year.ToString() + DateTime.Today.Hour.ToString() + (new SecureRandomNumberGenerator()).Next();
             string S1 = Path.Combine(LOCAL_FILE_LOCATION, strName);
-            if (!Obrefen.CWW.CWWLib.SecurityCommon.ValidatePath(S1, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.RepoWriteDirectory))
+            if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(S1, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.RepoWriteDirectory))
             {
                 throw new DMException("GetFileNameAndPath: Invalid upgrades path "+S1);
             }

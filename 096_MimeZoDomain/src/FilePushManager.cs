@@ -11,6 +11,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 using MimeZo.Logging;
 using ErrorLog = MimeZo.Logging.ErrorLog;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 using MimeZo.Models;
 using MimeZo.Repository;
 using Obrefen.DotNetLib.Print;

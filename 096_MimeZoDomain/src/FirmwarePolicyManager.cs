@@ -16,6 +16,12 @@ namespace MimeZo.Domain
     using MimeZo.ServiceWrapper;
     using Obrefen.GARDETRA.XDM.Utils;
     using ErrorLog = MimeZo.Logging.ErrorLog;
+    using FirmwarePolicy = MimeZo.Models.FirmwarePolicy;
+    using PrinterUpgradeStatus = MimeZo.Models.PrinterUpgradeStatus;
+    using PolicyGroups = MimeZo.Models.PolicyGroups;
+    using AuditCheck = MimeZo.Models.AuditCheck;
+    using PrinterUpgradeStatusDB = MimeZo.Repository.PrinterUpgradeStatusDB;
+    using DeviceFileDistributionResultDB = MimeZo.Repository.DeviceFileDistributionResultDB;
 
     /// <summary>
     /// Coordinates policy rows, their child tables and the scheduler queues for firmware policies.

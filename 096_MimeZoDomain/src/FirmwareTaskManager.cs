@@ -11,6 +11,9 @@ using MimeZo.ServiceWrapper;
 using MimeZo.Logging;
 using MimeZo.Internationalization;
 using ErrorLog = MimeZo.Logging.ErrorLog;
+using FirmwarePolicy = MimeZo.Models.FirmwarePolicy;
+using PrinterUpgradeStatus = MimeZo.Models.PrinterUpgradeStatus;
+using PrinterUpgradeStatusDB = MimeZo.Repository.PrinterUpgradeStatusDB;
 
 namespace MimeZo.Domain
 {

@@ -4,6 +4,7 @@ using System.Reflection;
 using MimeZo.Domain.Interfaces;
 using MimeZo.Internationalization;
 using MimeZo.Models;
+using GlobalSettings = Obrefen.CWW.CWWLib.GlobalSettings;
 
 namespace MimeZo.Domain
 {

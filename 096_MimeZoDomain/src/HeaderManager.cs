@@ -1,5 +1,6 @@
 using MimeZo.Domain.Interfaces;
 using MimeZo.Models;
+using GlobalSettings = Obrefen.CWW.CWWLib.GlobalSettings;
 
 namespace MimeZo.Domain
 {

@@ -3,6 +3,7 @@ using MimeZo.Domain.Interfaces;
 using MimeZo.Internationalization;
 using MimeZo.Logging;
 using ErrorLog = MimeZo.Logging.ErrorLog;
+using Verbosity = MimeZo.Logging.Verbosity;
 using MimeZo.Models;
 using MimeZo.Models.Home;
 using MimeZo.Repository;

@@ -20,6 +20,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using MimeZo.Services;
+using PasswordPolicyDB = MimeZo.Repository.PasswordPolicyDB;
 
 namespace MimeZo.Domain
 {

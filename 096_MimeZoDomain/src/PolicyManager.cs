@@ -16,6 +16,7 @@ using MimeZo.Repository;
 using MimeZo.ServiceWrapper;
 using Obrefen.Security.Cryptography;
 using Group = MimeZo.Models.Devices.Group;
+using GlobalSettings = Obrefen.CWW.CWWLib.GlobalSettings;
 
 namespace MimeZo.Domain
 {

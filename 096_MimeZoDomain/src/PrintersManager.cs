@@ -12,6 +12,12 @@ namespace MimeZo.Domain
     /// </summary>
     public class PrintersManager : IPrinters
     {
+        /// <summary>Built-in device groups a policy can be given by name (GroupIDType numbers).</summary>
+        public enum GroupNames
+        {
+            All_Devices = MimeZo.Models.GroupIDType.All
+        }
+
         private readonly PrinterDB _printerDB = new PrinterDB();
 
         public IList<Printers> GetPrinters(List<int> groups, int taskId)

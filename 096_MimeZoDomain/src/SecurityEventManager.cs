@@ -13,6 +13,7 @@ using System.Web;
 using System.Data;
 using MimeZo.Logging;
 using ErrorLog = MimeZo.Logging.ErrorLog;
+using Verbosity = MimeZo.Logging.Verbosity;
 using MimeZo.Internationalization;
 using MimeZo.SecurityProvider;
 using System.Security.Authentication;

@@ -715,7 +715,10 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         DefaultOpen,
         DefaultClose,
         ForceOpen,
-        ForceClose
+        ForceClose,
+        // The names the CWW base page uses: a box that does not collapse, and a box opened to show an error.
+        Disabled = NonCollapsible,
+        Expanded = ForceOpen
     }
 
     /// <summary>

@@ -69,4 +69,20 @@ namespace System.Web.Optimization
         /// <summary>Whether the bundles are served combined and minified (false: the files as they are).</summary>
         public static bool EnableOptimizations { get; set; }
     }
+
+    /// <summary>
+    /// The library's start code. The real one hooks its bundle-serving module into the pipeline once;
+    /// this stand-in serves no bundle URLs (pages link the files themselves), so starting only marks
+    /// the table as started, once.
+    /// </summary>
+    public static class PreApplicationStartCode
+    {
+        public static bool Started { get; private set; }
+
+        public static void Start()
+        {
+            if (Started) return;
+            Started = true;
+        }
+    }
 }

@@ -81,7 +81,7 @@ namespace WelriVex.Tests
         public override object InitializeLifetimeService() { return null; }
 
         /// <summary>
-        /// A copy of the site (002_Obrefen's Web.config, the application's bin and the
+        /// A copy of the site (002_Obrefen's Web.config, pages, the application's bin and the
         /// test pages) started by the ASP.NET hosting runtime.
         /// </summary>
         public static SiteHost Start(string site)
@@ -94,6 +94,8 @@ namespace WelriVex.Tests
             Directory.CreateDirectory(Path.Combine(site, "bin"));
             File.Copy(Path.Combine(app, "Web.config"), Path.Combine(site, "Web.config"));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
+            foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll.config")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
+            foreach (string file in Directory.GetFiles(app, "*.aspx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(Path.Combine(testBin, "site"))) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
             File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(typeof(SiteHost).Assembly.Location)), true);
             return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);

@@ -23,6 +23,7 @@ namespace Config_Utility.Tests
         internal const string KeyPathCww = @"Software\Obrefen\CentreWare Web";
         internal static readonly string Root = Path.Combine(Path.GetTempPath(), "configutility-tests-" + Guid.NewGuid().ToString("N"));
         internal static string Dsn;
+        internal static XdmApiStandIn ApiService;
 
         static TestHost()
         {
@@ -38,7 +39,9 @@ namespace Config_Utility.Tests
             listener.Start();
             int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            Dsn = "Data Source=127.0.0.1," + closedPort + ";Initial Catalog=TalriraDBCWW;User ID=sa;Password=pw;Connect Timeout=2";
+            // In the form the product writes ("server=...;database=..."), which the core's data
+            // layer takes for SQL Server.
+            Dsn = "server=127.0.0.1," + closedPort + ";database=TalriraDBCWW;User ID=sa;Password=pw;Connect Timeout=2";
 
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(KeyPathCww))
             {
@@ -52,6 +55,9 @@ namespace Config_Utility.Tests
             {
                 key.SetValue("ProductName", "Obrefen Device Manager");
             }
+
+            // The core reads the DSN through the service API.
+            ApiService = new XdmApiStandIn(Path.Combine(Root, "xdmapi.log"));
 
             // What Program.Main and AppSettings set up before the main form is built.
             AppContext.setLang("Config_Utility.language");

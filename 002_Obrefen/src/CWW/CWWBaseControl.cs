@@ -23,10 +23,8 @@ using Obrefen.Net.Address;
 
 using Obrefen.Gardetra.WidgetsServerControls;
 using MimeZo.SecurityProvider;
-using SecureAccessLib.Constants;
-using MimeZo.Internationalization;
-using MimeZo.Entities.Devices;
 using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 
 namespace Obrefen.CWW
@@ -612,7 +610,7 @@ namespace Obrefen.CWW
 			// Default group ID on the first run.
 			//
 			if (m_groupid == null && m_serverid == null) {
-				m_groupid = ((int)GroupType.Root).ToString();
+				m_groupid = ((int)GroupIDType.All).ToString();
 			}
 
 			// Now lookup and see what computer group we have selected.
@@ -895,7 +893,7 @@ namespace Obrefen.CWW
         /// <returns>A string containing the name of the discovery type.</returns>
         public string getDiscoveryType(int intDiscoveryType)
         {
-            return Common.getDiscoveryMethodType((TalriraDiscoveryConst.E_DiscoveryType)intDiscoveryType, LangObject, LangID);
+            return Common.getDiscoveryMethodType((XrxDiscoveryConst.E_DiscoveryType)intDiscoveryType, LangObject, LangID);
         }
 
 

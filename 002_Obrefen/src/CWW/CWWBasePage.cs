@@ -24,6 +24,7 @@ using Obrefen.Gardetra.WidgetsServerControls;
 using MimeZo.SecurityProvider;
 using Obrefen.DeviceManagement.Business.MobilePrinting;
 using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {
@@ -682,7 +683,7 @@ namespace Obrefen.CWW
 			}
 
 			// if we do not have the license for device security, we do not need those columns
-			if (AppFeatureBasedLicensing.GetLicensedCertProvider() != (int)CertificateProvider.none)
+			if (AppFeatureBasedLicensing.GetLicensedCertProvider() != (int)CertificateProvider.Disabled)
 				m_selectCols += ",p_HttpsConfigured,p_HttpCertificateName,p_LastCertificateOperation,p_802Dot1xConfigured,p_802Dot1xCertificateName,p_802Dot1xCertificateExpiratrion,p_HttpsCertificateExpiratrion,p_Last802Dot1xCertificateOperation";
 
 			m_selectColsServer = ((NameValueCollection)this.Context.GetSection("appSettings"))["selectColumnsServer"];
@@ -1686,14 +1687,14 @@ namespace Obrefen.CWW
 				return display;
 			}
 
-			IntervalEnum interval = IntervalEnum.never;
+			IntervalEnum interval = IntervalEnum.Never;
 			long count = 0;
 			// This placeholder is overwritten by GetScheduleForEvent.
 			DateTime nextTime = System.DateTime.Now;
 
 			schedObject.GetScheduleForEvent( strEventName, ref interval, ref count, ref nextTime );
 
-			if ( interval == IntervalEnum.never )
+			if ( interval == IntervalEnum.Never )
 			{
 				display = LangObject.getString( this.LangID, "SDE_NEVER" );
 				return display;
@@ -1711,23 +1712,23 @@ namespace Obrefen.CWW
 			{
 				display += LangObject.getString( this.LangID, "SDE_MINUTES" );
 			}
-			else if ( interval == IntervalEnum.hour )
+			else if ( interval == IntervalEnum.Hours )
 			{
 				display += LangObject.getString( this.LangID, "SDE_HOURS" );
 			}
-			else if ( interval == IntervalEnum.day )
+			else if ( interval == IntervalEnum.Day )
 			{
 				display += LangObject.getString( this.LangID, "SDE_DAYS" );
 			}
-			else if ( interval == IntervalEnum.week )
+			else if ( interval == IntervalEnum.Weeks )
 			{
 				display += LangObject.getString( this.LangID, "SDE_WEEKS" );
 			}
-			else if ( interval == IntervalEnum.month )
+			else if ( interval == IntervalEnum.Months )
 			{
 				display += LangObject.getString( this.LangID, "SDE_MONTHS" );
 			}
-            else if(interval == IntervalEnum.minute || interval == IntervalEnum.Conformance)
+            else if(interval == IntervalEnum.Minute || interval == IntervalEnum.Conformance)
 			{
 				display += LangObject.getString(this.LangID, "SDE_MINUTES");
 			}
@@ -1892,17 +1893,17 @@ namespace Obrefen.CWW
 		public string getSchedulerIntervalEnumString( string LangID, IntervalEnum intervalEnum )
 		{
 			string schedulerIntervalEnumString = "";
-			if (intervalEnum == IntervalEnum.minute )
+			if (intervalEnum == IntervalEnum.Minute )
 				schedulerIntervalEnumString = LangObject.getString( LangID, "SDE_MINUTES2" );
-			else if (intervalEnum == IntervalEnum.hour )
+			else if (intervalEnum == IntervalEnum.Hours )
 				schedulerIntervalEnumString = LangObject.getString( LangID, "SDE_HOURS" );
-			else if (intervalEnum == IntervalEnum.day )
+			else if (intervalEnum == IntervalEnum.Day )
 				schedulerIntervalEnumString = LangObject.getString( LangID, "SDE_DAYS" );
-			else if (intervalEnum == IntervalEnum.week )
+			else if (intervalEnum == IntervalEnum.Weeks )
 				schedulerIntervalEnumString = LangObject.getString( LangID, "SDE_WEEKS" );
-			else if (intervalEnum == IntervalEnum.month )
+			else if (intervalEnum == IntervalEnum.Months )
 				schedulerIntervalEnumString = LangObject.getString( LangID, "SDE_MONTHS" );
-			else if (intervalEnum == IntervalEnum.never )
+			else if (intervalEnum == IntervalEnum.Never )
 				schedulerIntervalEnumString = LangObject.getString( LangID, "SDE_NEVER" );
 			else if (intervalEnum == IntervalEnum.once )
 				schedulerIntervalEnumString = LangObject.getString( LangID, "SDE_ONCE" );

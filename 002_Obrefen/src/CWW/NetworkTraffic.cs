@@ -1,4 +1,3 @@
-using Obrefen.CWW.WebControls;
 
 namespace Obrefen.CWW
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
-using Obrefen.CWW.CWWLib.Data.Database;
 using Obrefen.CWW.CWWLib;
 using System.Web;
 using System.Web.SessionState;

@@ -17,7 +17,7 @@ using System.Web.Mvc;
 using System.Web.Optimization;
 using System.Web.Routing;
 using System.Web.UI;
-using Microsoft.Practices.Unity;
+using Unity;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.AssemblyValidation;
 using MimeZo.Controllers;
@@ -28,6 +28,8 @@ using System.Security.Principal;
 using System.Diagnostics;
 using System.Threading;
 using WelriVex;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace WelriVex
 {

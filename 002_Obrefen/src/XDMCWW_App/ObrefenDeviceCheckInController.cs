@@ -9,6 +9,7 @@ using System.Web.Script.Serialization;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace XDMCWW_App
 {

@@ -90,7 +90,7 @@ namespace Config_Utility.DataAccess
             }
 
 
-			backupDB.Devices.Add(new BackupDeviceItem(m_sourceFile , DeviceType.File));
+			backupDB.Devices.Add(new BackupDeviceItem(m_sourceFile , Microsoft.SqlServer.Management.Smo.DeviceType.File));
 			// Initialize overwrites any existing backup sets in the file, so it holds only this
 			// backup.
 			backupDB.Initialize = true;

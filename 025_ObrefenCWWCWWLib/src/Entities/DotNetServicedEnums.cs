@@ -163,7 +163,11 @@ namespace Obrefen.CWW.CWWLib.Entities
         CCAApplication,
         CWW,
         PrintControl,
-        WEBTOOL
+        WEBTOOL,
+        // the source the device management services' LibCommonService logs under
+        Application,
+        // the name the web application's device check-in controller logs its own entries under
+        SYSTEM_WEBSITE = CWW
     }
 
     public enum LogEntryCategories
@@ -323,7 +327,20 @@ namespace Obrefen.CWW.CWWLib.Entities
         Exclusions = DiscoveryExclusions,
         NetworkUsageSettings = NetworkUsageConfiguration,
         NoSubSubCategory = None,
-        Printer = Printers
+        Printer = Printers,
+        // The policy categories the device management services' LibCommonService logs under (the
+        // ones that are the same as above by other names first):
+        ConfigurationPolicyCreate = NewConfigurationPolicy,
+        PasswordPolicyCreate = NewPasswordPolicy,
+        PasswordPolicySettings = EditPasswordPolicy,
+        FirmwareUpgradeTasks = UpgradeTaskActions,
+        PasswordPolicyDelete = UpgradePrinters + 1,
+        FirmwareUpgradePolicies,
+        FirmwareUpgradePolicyAuditSettings,
+        FirmwareUpgradePolicyManualiUpgradeSettings,
+        FirmwareUpgradePolicyAutomaticUpgradeSettings,
+        // the name the web application's device check-in controller uses
+        SDE_AUTO_DISCOVERY = DeviceCheckIn
     }
 
     public enum LogEntryTypes
@@ -351,7 +368,15 @@ namespace Obrefen.CWW.CWWLib.Entities
         Create = New,
         Information = Message,
         Informational = Message,
-        Operations = Operation
+        Operations = Operation,
+        // the kinds of policy action the device management services' LibCommonService logs
+        ManualAction = SystemEvent + 1,
+        Modification,
+        Enforcement,
+        LifeCycle,
+        // the names the web application's device check-in controller uses
+        SDE_REQUEST = Request,
+        SDE_RESPONSE = Response
     }
 
     /// <summary>

@@ -1,10 +1,10 @@
 using System;
 using System.EnterpriseServices;
 using System.Text;
+using Unity;
 
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.CWWLib.Persistence;
 using Obrefen.CWW.CWWLib.Reporting.Graphs.Data;
 
 namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Mail
@@ -157,7 +157,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Mail
             string username = GS.gs_smtpUsername;
             string password = GS.gs_smtpPassword;
             int port = GS.gs_smtpPort;
-            return mailFacade.SendMail(emailLists, email_Subject, message.ToString(), new string[] { fileAttachment }, attachmentCanSend, LogEntryCategories.ReportMail, LogEntrySubCategories.EMail_Report_Succeeded);
+            return mailFacade.SendMail(emailLists, email_Subject, message.ToString(), new string[] { fileAttachment }, attachmentCanSend, LogEntryCategories.Reporting, LogEntrySubCategories.EmailReport, LogEntrySubSubCategories.None);
 
         }
 

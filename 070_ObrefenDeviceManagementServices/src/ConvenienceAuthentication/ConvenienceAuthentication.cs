@@ -19,6 +19,7 @@ using MimeZo.SecurityProvider;
 namespace Obrefen.DeviceManagement.Services.ConvenienceAuthentication
 {
     using Device = Obrefen.DeviceManagement.Entities.Devices.Device;
+    using DeviceManager = Obrefen.DeviceManagement.Business.Devices.DeviceManager;
     [ServiceBehavior]
     public class ConvenienceAuthentication : SmartAuthenticationServerPort
     {

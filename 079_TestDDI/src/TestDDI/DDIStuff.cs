@@ -420,7 +420,7 @@ namespace TestDDI
 										{
 											Obrefen.CWW.Discovery.DeviceEntry de = (Obrefen.CWW.Discovery.DeviceEntry)devTable.DeviceEntries[ii];
 											xtw.WriteStartElement("DeviceEntry");
-											xtw.WriteAttributeString("hrDevicCTalriraDevStatus", de.hrDevicCTalriraDevStatus.ToString());
+											xtw.WriteAttributeString("hrDevicCTalriraDevStatus", de.hrDevicCXrxDevStatus.ToString());
 											xtw.WriteAttributeString("hrDeviceDescription",de.hrDeviceDescription);
 											xtw.WriteAttributeString("hrDeviceErrors", de.hrDeviceErrors.ToString());
 											xtw.WriteAttributeString("hrDeviceID", de.hrDeviceID);

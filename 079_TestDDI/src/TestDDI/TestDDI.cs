@@ -6,7 +6,6 @@ namespace TestDDI
 	public delegate void DelegateUpdateResults();
 	public delegate void DelegateUpdateStatus(string text);
 
-	public delegate void AmtCompleteEventHandler(object sender, EventArgs e);
 	public delegate void ConnectionStatusEventHandler(object sender, EventArgs e);
 
 	/// <summary>

@@ -15,5 +15,6 @@ namespace MimeZo.Repository.Interfaces
         bool DeleteCertificateAuthority(string certificateAuthorityIds);
         IDataReader GetIncludedCANames(string certificateAuthorityIds);
         bool IsValidName(string tName, int tId);
+        IDataReader GetAll(string languageId);
     }
 }

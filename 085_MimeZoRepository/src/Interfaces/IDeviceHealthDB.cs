@@ -69,5 +69,12 @@ namespace MimeZo.Repository.Interfaces
         DataTable GetDashbordSiemReport();
         IDataReader GetCertificateComplianceByPolicy(DashboardFilters filters);
         IDataReader GetCertPolicyComplianceDataForDillDownGraph(ChartDimensionUnit unitFilter, int policyId, ChartType ChartType, DashboardFilters GroupFilter, bool IsDetailedPage, string langID);
+        IDataReader GetConfigSetComplianceByPolicy_Count(DashboardFilters filters);
+        IDataReader GetFirmwareComplianceByPolicy_Count(DashboardFilters filters);
+        IDataReader GetLastRemdResultsChartData_ConfigSet(bool ErrorGraph);
+        IDataReader SecurityPolicy_GetComplianceCombined(DashboardFilters filters);
+        IDataReader GetComplianceTypePrinterList(int PageNo, int Pagesize, int PolicyId, int ComplianceiD, string LangID);
+        IDataReader GetScheduledTasks();
+        IDataReader GetComplianceProgressChartList(string ValueFilter, string TypeFilter);
     }
 }

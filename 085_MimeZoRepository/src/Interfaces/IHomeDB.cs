@@ -20,5 +20,10 @@ namespace MimeZo.Repository.Interfaces
         DataTable GetDotOneXDeviceCommunicationChart();
         IDataReader GetSysUseNotificationContent(string langID);
         IDataReader GetCASignedCertificateData();
+        IDataReader GetHomePanelsByUserType(int userType);
+        bool UpdateUserPreference(string selectedPanels, string userID);
+        IDataReader GetSecurityAssessmentChart();
+        IDataReader GetUserAnnouncementStatus(string username);
+        bool UpdateShowPopUpOnNextLogin(string username, bool showOnNextLogin);
     }
 }

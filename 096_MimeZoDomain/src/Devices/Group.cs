@@ -7,6 +7,7 @@ using MimeZo.Models.Devices;
 using MimeZo.Repository;
 using MimeZo.Domain.Interfaces.Devices;
 using MimeZo.Internationalization;
+using GlobalSettings = Obrefen.CWW.CWWLib.GlobalSettings;
 
 
 namespace MimeZo.Domain.Devices

@@ -78,7 +78,7 @@ namespace Obrefen.Spectre
 			//Return the title bar icon to use if the "Use Icon" setting is TRUE, (as indicated in Print Agent configuration data)
 			byte[] iconBytes = new Byte[0];
 
-			AgentConfigurationData agentConfigData = PrintAgent.GetAgentConfigurationData();
+			PrintAgentConfigurationData agentConfigData = PrintAgent.GetAgentConfigurationData();
 			if(agentConfigData.UseIcon)
 			{
 				//Icon files are stored on the server. Get the byte stream to return to the client.
@@ -572,9 +572,9 @@ namespace Obrefen.Spectre
 				List<Obrefen.CWW.CWWLib.CustomerChargebackCode> chargebackList = Obrefen.CWW.CWWLib.CustomerChargebackCode.GetAllCustomerChargebackCodes(loginName);
 				foreach (Obrefen.CWW.CWWLib.CustomerChargebackCode chargebackCode in chargebackList)
 				{
-					Obrefen.CWW.CWWLib.CustomerChargebackCode.Error error = Obrefen.CWW.CWWLib.CustomerChargebackCode.Error.Unknown;
+					Obrefen.CWW.CWWLib.CustomerChargebackCode.Error error = Obrefen.CWW.CWWLib.CustomerChargebackCode.Error.UNEXPECTED_ERROR;
 					Obrefen.CWW.CWWLib.CustomerChargebackCodeData chargebackCodeData = null;
-					error = chargebackCode.GetData(ref chargebackCodeData);
+					error = chargebackCode.GetData(out chargebackCodeData);
 
 					if (chargebackCode != null && chargebackCodeData != null)
 					{

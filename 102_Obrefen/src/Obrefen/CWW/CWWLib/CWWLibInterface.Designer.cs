@@ -371,6 +371,11 @@ namespace Obrefen.CWW.CWWLib
 
         [CwwEnumField("SDE_CERTIFICATE_SERVER_NOT1")]
         CertServerNotResponding,
+        CertificateServerTokenNotFound,
+        Scheduled,
+        Complete = Completed,
+        CompletedWithErrors = CompletedError,
+        CertificateServerNotFound = CertServerNotConfigured
     }
 
     public enum EPOServerStatus

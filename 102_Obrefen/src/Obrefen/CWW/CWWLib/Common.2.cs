@@ -164,7 +164,7 @@ namespace Obrefen.CWW.CWWLib
                 localServerName = localServerName.Substring(0, localServerName.IndexOf('.'));
 
             string newDsn = dsn.Replace("(local)", localServerName.ToUpper());
-            OleDbConnectionStringBuilder c = new OleDbConnectionStringBuilder(dsn);
+            OleDbDsnBuilder c = new OleDbDsnBuilder(dsn);
             // The result is the DataSource of dsn, upper-cased. For example,
             // "server=db01\inst;..." yields "DB01\INST".
             return c.DataSource.ToUpper();
@@ -281,7 +281,7 @@ namespace Obrefen.CWW.CWWLib
 
                     // The builder is also a parse check. A malformed DSN throws ArgumentException
                     // here, and the catch blocks below swap in the built-in default.
-                    OleDbConnectionStringBuilder connobj = new OleDbConnectionStringBuilder(dataSource);
+                    OleDbDsnBuilder connobj = new OleDbDsnBuilder(dataSource);
                     //strange but when tried with (local)\ it throws invalid exception and while reading the registry value it appends backward slash automatically
                     if (connobj.DataSource.EndsWith(@"\"))
                     {
@@ -439,7 +439,7 @@ namespace Obrefen.CWW.CWWLib
                     }
                     // The same trailing-backslash trim as in getDSN. A malformed DSN throws
                     // ArgumentException here and is replaced with the default.
-                    OleDbConnectionStringBuilder connobj = new OleDbConnectionStringBuilder(dataSource);
+                    OleDbDsnBuilder connobj = new OleDbDsnBuilder(dataSource);
                     //stange but when tried with (local)\ it throws invalid exception and while reading the registry value it appends backward slash automatically
                     if (connobj.DataSource.EndsWith(@"\"))
                     {

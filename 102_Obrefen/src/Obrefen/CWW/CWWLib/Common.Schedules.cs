@@ -102,6 +102,23 @@ namespace Obrefen.CWW.CWWLib
         /// Administrators group (its localized name); unless cwwAdministratorsOnly, members of the
         /// machine's Administrators group count too.
         /// </summary>
+        /// <summary>
+        /// The current user's CWW user type: CWWAdministrator for the CWW Administrators group,
+        /// Administrator for a Windows administrator, CWWPowerUser for the CWW Power Users group,
+        /// else CWWUser.
+        /// </summary>
+        public static CWWUserType GetCurrentUserType(LanguageDictionary LangObject, string LangID)
+        {
+            if (IsAdministrator(LangObject, LangID, true))
+                return CWWUserType.CWWAdministrator;
+            if (IsAdministrator(LangObject, LangID, false))
+                return CWWUserType.Administrator;
+            IPrincipal user = HttpContext.Current != null ? HttpContext.Current.User : null;
+            if (user != null && user.IsInRole(LangObject.getString(LangID, "SDE_CWW_POWER_USERS")))
+                return CWWUserType.CWWPowerUser;
+            return CWWUserType.CWWUser;
+        }
+
         public static bool IsAdministrator(LanguageDictionary LangObject, string LangID, bool cwwAdministratorsOnly)
         {
             IPrincipal user = HttpContext.Current != null ? HttpContext.Current.User : null;

@@ -9,6 +9,8 @@ namespace Obrefen.CWW.CWWLib
         Warning = 1,
         Okay = 2,
         None = 3,
+        // The name the web pages use for a warning icon.
+        Alert = Warning,
     }
 
     /// <summary>
@@ -558,6 +560,10 @@ namespace Obrefen.CWW.CWWLib
         Https = 1,
         E8021x = 2,
         HttpsPlusE8021x = 3,
+        None = Default,
+        Wired = Https,
+        Wireless = E8021x,
+        WiredandWireless = HttpsPlusE8021x
     }
 
     public enum OSArchitectureType

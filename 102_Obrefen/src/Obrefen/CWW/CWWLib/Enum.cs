@@ -66,20 +66,26 @@ namespace Obrefen.CWW.CWWLib
         invalid = 0,
         DisplayReport = 1,
         SendReport = 2,
-        ExportReport = 3
+        ExportReport = 3,
+        // a graph shown on screen (GraphReporting's MsChartRender)
+        Screen = DisplayReport
     }
 
     public enum ReportEmailNoteType
     {
         None,
         NoteAtFront,
-        NoteAtBack
+        NoteAtBack,
+        // the names the graph mailer (GraphReporting) places the note by
+        ReportDefaultSubject = NoteAtFront,
+        ReportCustomMessage = NoteAtBack
     }
 
     public enum ReportEmailSubjectType
     {
         Automatic,
-        Custom
+        Custom,
+        ReportDefaultSubject = Automatic // the graph mailer's name
     }
 
     /// <summary>
@@ -93,7 +99,10 @@ namespace Obrefen.CWW.CWWLib
         MissingArgument = 3,
         MessageTooLarge = 4,
         AttachmentsRemoved = 5,
-        FileNameTooLarge = 6
+        FileNameTooLarge = 6,
+        // the graph mailer's names
+        ReportSuccess = OK,
+        ReportFailure = Unspecified
     }
 
     /// <summary>
@@ -302,7 +311,8 @@ namespace Obrefen.CWW.CWWLib
         MessageTooLarge = 3,
         AttachmentsRemoved = 4,
         ConnectionLimitReached = 5,
-        FailedRecipients = 6
+        FailedRecipients = 6,
+        Success = OK // the graph mailer's name
     }
 
     public enum ServiceNameDisplayedSelection
@@ -536,6 +546,18 @@ namespace Obrefen.CWW.CWWLib
         AgentAlerts = 256, // 0x00000100
         PrinterExtendedData = 512, // 0x00000200
         ExtendedSecurityData = 1024, // 0x00000400
+        // The names the web pages' traffic warnings use; ALL_TRAFFIC is the "All" mask the network
+        // traffic page stores.
+        TREE_MODEL_STATUS = Status,
+        Polling = Config,
+        HISTORY = History,
+        DISCOVERY = Discovery,
+        ALL_SCHEDULED = AssetMan,
+        ALL_EMAIL_ALERTS = Alerts,
+        SYNCHRONIZATION = LSync,
+        EXTENDED_MODEL_INFO = PrinterExtendedData,
+        EXTENDED_SECURITY_INFO = ExtendedSecurityData,
+        ALL_TRAFFIC = 0x0fff,
     }
 
     public enum TrainingLevel

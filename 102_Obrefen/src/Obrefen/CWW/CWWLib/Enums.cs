@@ -145,7 +145,10 @@ namespace Obrefen.CWW.CWWLib
 		[CwwEnumField ( "SDE_CWW_REPOR_TUSER" )]
 		CWWReportUser = 9,
 		[CwwEnumField ( "SDE_CWW_SQL_USERS" )]
-		CWWSQLUsers = 10
+		CWWSQLUsers = 10,
+		admin = CWWAdministrator,
+		csr = Administrator,
+		ccc = CWWPowerUser
 	}
 
 	public enum ChargebackField
@@ -167,7 +170,7 @@ namespace Obrefen.CWW.CWWLib
 
 	/// <summary>
 	/// Failure codes are mostly the negatives of the matching success steps.
-	/// DeleteOlderHTTPSCertificate is 16 and its failure is -16. Values 10 to 13 are not used, so a
+	/// DeleteOlderHTTPSCertificate is 16 and its failure is -16. NotStarted is 10; values 11 to 13 are not used, so a
 	/// new member given one of them does not collide.
 	/// </summary>
 	public enum CertificateDeploymentStatus
@@ -199,6 +202,8 @@ namespace Obrefen.CWW.CWWLib
         CSRGenerated = 8,
         [CwwEnumField("SDE_8021X_HTTPS_CONFIGURED")]
         Configured802Dot1x = 9,
+        [CwwEnumField("SDE_NOT_STARTED")]
+        NotStarted = 10,
         
         [CwwEnumField("SDE_DEVICE_CERTIFICATE_UP")]
         CertUpToDate = 14,
@@ -241,6 +246,9 @@ namespace Obrefen.CWW.CWWLib
         DeleteOlderHTTPSCertificateFailed = -16,
         [CwwEnumField("SDE_OLDER_8021X_CERTIFICATE1")]
         DeleteOlder8021xCertificateFailed = -17,
+        // a step that ended in an exception of its own: its status string is shown as it is
+        [CwwEnumField("SDE_EXCEPTION")]
+        OtherException = -18,
 		/// <summary>
 		/// This value sits far below the other failures and outside the Venafi range of -101 to
 		/// -121.
@@ -292,7 +300,8 @@ namespace Obrefen.CWW.CWWLib
 		[CwwEnumField ( "SDE_CERTIFICATE_METADATA_VALIDATION4" )]
 		UEC020 = -120,
 		[CwwEnumField ( "SDE_SUBJECT_NOT_PROVIDED" )]
-		UEC021 = -121
+		UEC021 = -121,
+		Complete = Completed
 	}
 
 	/// <summary>
@@ -382,7 +391,20 @@ namespace Obrefen.CWW.CWWLib
         [CwwEnumField("SDE_INCOMMON_CERTIFICATE_MANAGER")]
         InCommon,
         [CwwEnumField("SDE_SECTIGO_CERTIFICATE_MANAGER")]
-        Sectigo
+        Sectigo,
+        EBAY,
+        InHouse,
+        EntrustCA,
+        EntrustCAViaOpenXpki,
+        MicrosoftEnterpriseCA,
+        MicrosoftStandaloneCA,
+        MicrosoftOnlineCA,
+        None = Disabled,
+        SELF_SIGNED = SelfSigned,
+        MS_ADCS = MSADCS,
+        MicrosoftActiveDirectoryCertificateServices = MSADCS,
+        VenafiConnect = VenafiUUM,
+        IncommonConnect = InCommon
     }
 
     /// <summary>
@@ -778,6 +800,16 @@ namespace Obrefen.CWW.CWWLib
 		REGISTRATION_IN_PROGRESS_IN_HIGHSECURITY_MODE = 30,
 		REGISTRATION_NULL_POLICYXML_RETURNED = 31,
 		REGISTRATION_WRONG_CHARGEBACK_SPECIFIED = 32,
+		// The local registration table (and its GMI/XM data) is expired or corrupt: it must be
+		// synchronized with the XSM agent again.
+		expired = 33,
+		AMCTableTampered = 34,
+		GMIExpired = 35,
+		GMITampered = 36,
+		InvalidGMIData = 37,
+		InvalidXMData = 38,
+		XMExpired = 39,
+		XMTampered = 40,
 		// Names used by the XDM exporter for the same errors.
 		DATABASE_ERROR = EXPORT_DB,
 		INVALID_ASSET_MANAGER_URL = INVALID_URL,

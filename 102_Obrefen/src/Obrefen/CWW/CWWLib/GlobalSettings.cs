@@ -38,6 +38,12 @@ namespace Obrefen.CWW.CWWLib
             return instance;
         }
 
+        /// <summary>The shared instance, as the web domain layer names it.</summary>
+        public static GlobalSettings Instance
+        {
+            get { return getInstance(); }
+        }
+
         public GlobalSettings()
         {
         }
@@ -2319,6 +2325,21 @@ namespace Obrefen.CWW.CWWLib
             get { return getBool("gs_systemUseNotifcation"); }
         }
 
+        /// <summary>Whether a user's concurrent console sessions are limited (Global.asax, SessionTimeoutModule).</summary>
+        public bool gs_isConcurrentSessionLimitEnabled
+        {
+            get { return getBool("gs_isConcurrentSessionLimitEnabled"); }
+        }
+
+        /// <summary>How many live sessions one user may hold when the limit is on.</summary>
+        public int gs_ConcurrentSessionLimitCount
+        {
+            get { return getInt("gs_ConcurrentSessionLimitCount"); }
+        }
+
+        /// <summary>The web application's folder, set by Global.asax at start-up for this process.</summary>
+        public string ApplicationDirectory { get; set; }
+
         public bool gs_EventViewerAuditLogging
         {
             get { return getBool("gs_EventViewerAuditLogging"); }
@@ -2815,6 +2836,76 @@ namespace Obrefen.CWW.CWWLib
         {
             get { return getValue("gs_ObrefenServicesURL"); }
             set { setValue("gs_ObrefenServicesURL", value, typeof(string)); }
+        }
+
+        // Estimated run times (minutes) of the policy tasks, the firmware transfer rate and the
+        // device certificate management page, read by the web dashboard (MimeZo.Domain).
+        public int gs_configurationPolicyDuration
+        {
+            get { return getInt("gs_configurationPolicyDuration"); }
+            set { setValue("gs_configurationPolicyDuration", value.ToString(CultureInfo.InvariantCulture), typeof(int)); }
+        }
+
+        public int gs_firmwareMonitorDuration
+        {
+            get { return getInt("gs_firmwareMonitorDuration"); }
+            set { setValue("gs_firmwareMonitorDuration", value.ToString(CultureInfo.InvariantCulture), typeof(int)); }
+        }
+
+        public int gs_PasswordManagementPolicyDuration
+        {
+            get { return getInt("gs_PasswordManagementPolicyDuration"); }
+            set { setValue("gs_PasswordManagementPolicyDuration", value.ToString(CultureInfo.InvariantCulture), typeof(int)); }
+        }
+
+        public int gs_FirmwareFileTransferRate
+        {
+            get { return getInt("gs_FirmwareFileTransferRate"); }
+            set { setValue("gs_FirmwareFileTransferRate", value.ToString(CultureInfo.InvariantCulture), typeof(int)); }
+        }
+
+        public string gs_Account
+        {
+            get { return getValue("gs_Account"); }
+            set { setValue("gs_Account", value, typeof(string)); }
+        }
+
+        public string gs_Site
+        {
+            get { return getValue("gs_Site"); }
+            set { setValue("gs_Site", value, typeof(string)); }
+        }
+
+        public string gs_AppVersion
+        {
+            get { return getValue("gs_AppVersion"); }
+            set { setValue("gs_AppVersion", value, typeof(string)); }
+        }
+
+        /// <summary>Comma separated IDs of the built-in groups a configuration policy may target.</summary>
+        public string gs_ConfigBuiltInGroups
+        {
+            get { return getValue("gs_ConfigBuiltInGroups"); }
+            set { setValue("gs_ConfigBuiltInGroups", value, typeof(string)); }
+        }
+
+        /// <summary>File extensions (comma separated) a firmware policy accepts as attachments.</summary>
+        public string[] gs_AllowedFirmwareAttachmentTypes
+        {
+            get { return (getValue("gs_AllowedFirmwareAttachmentTypes") ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries); }
+            set { setValue("gs_AllowedFirmwareAttachmentTypes", string.Join(",", value), typeof(string)); }
+        }
+
+        public string gs_ObrefenPrinterSecurityAuditServiceUrl
+        {
+            get { return getValue("gs_ObrefenPrinterSecurityAuditServiceUrl"); }
+            set { setValue("gs_ObrefenPrinterSecurityAuditServiceUrl", value, typeof(string)); }
+        }
+
+        public string gs_DeviceCertificateManagementUrl
+        {
+            get { return getValue("gs_DeviceCertificateManagementUrl"); }
+            set { setValue("gs_DeviceCertificateManagementUrl", value, typeof(string)); }
         }
 
         public string gs_ObrefenSupportUrl

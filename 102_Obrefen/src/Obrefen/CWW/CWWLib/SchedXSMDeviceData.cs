@@ -34,6 +34,9 @@ namespace Obrefen.CWW.CWWLib
         {
             Incidents = 0,
             Services = 1,
+            // the names XSMController.XDMAsset reads the cache flags under
+            XSMIncidentData = Incidents,
+            XSMServiceData = Services,
         }
 
         /// <summary>

@@ -52,5 +52,35 @@ namespace Obrefen.CWW.CWWLib
                 row[printerColumn] = printerID;
             new SecurityPolicyDB(GS.Dsn).UploadAuditLogEvents(auditLogEvents);
         }
+
+        /// <summary>The dashboard's SIEM report in CEF (Common Event Format): one line per row, each column an extension key=value.</summary>
+        public System.IO.StringReader ConvertDataTableToCEF(DataTable table)
+        {
+            return ConvertDataTable(table, "CEF:0|Obrefen|XDM|1.0|SecurityEvent|Security event|5|", " ", true);
+        }
+
+        /// <summary>The dashboard's SIEM report in SEF: one line per row of tab separated key=value fields.</summary>
+        public System.IO.StringReader ConvertDataTableToSEF(DataTable table)
+        {
+            return ConvertDataTable(table, string.Empty, "\t", false);
+        }
+
+        private static System.IO.StringReader ConvertDataTable(DataTable table, string prefix, string separator, bool escape)
+        {
+            var text = new System.Text.StringBuilder();
+            foreach (DataRow row in table.Rows)
+            {
+                text.Append(prefix);
+                for (int i = 0; i < table.Columns.Count; i++)
+                {
+                    string value = Convert.ToString(row[i]);
+                    if (escape)
+                        value = value.Replace("\\", "\\\\").Replace("=", "\\=");
+                    text.Append(i > 0 ? separator : string.Empty).Append(table.Columns[i].ColumnName).Append('=').Append(value);
+                }
+                text.AppendLine();
+            }
+            return new System.IO.StringReader(text.ToString());
+        }
     }
 }

@@ -16,8 +16,8 @@ namespace Obrefen.CWW.CWWLib
         private const string SysContact = "1.3.6.1.2.1.1.4.0";
 
         /// <summary>
-        /// Reads sysObjectID with the GET community and writes sysContact back unchanged with the SET
-        /// community; a null community is not checked. A device that answers neither is not
+        /// Reads sysObjectID with the GET community and writes sysContact (read with the GET community
+        /// when there is one) back unchanged with the SET community; a null community is not checked. A device that answers neither is not
         /// responding; one that answers only with the other community, or with an error, has the
         /// wrong community.
         /// </summary>
@@ -36,7 +36,7 @@ namespace Obrefen.CWW.CWWLib
             }
             if (setCommunity != null)
             {
-                IOidCollection contact = Send(deviceAddress, Request(PDUTYPE.SnmpGet, setCommunity, SysContact, null));
+                IOidCollection contact = Send(deviceAddress, Request(PDUTYPE.SnmpGet, getCommunity ?? setCommunity, SysContact, null));
                 if (contact == null)
                     return getCommunity != null ? CXrxDevStatus.CXrxDevStatus_IncorrectSetDeviceCommunity : CXrxDevStatus.CXrxDevStatus_NoResponse;
                 int valueType = (int)SNMPVALUE.OctateString;
@@ -115,7 +115,7 @@ namespace Obrefen.CWW.CWWLib
         private static IOidCollection Send(string deviceAddress, IOidCollection request)
         {
             ISocketCommunication snmp = SocketCommunication.SocketCommunicationFactory();
-            snmp.timeOut = 3000;
+            snmp.timeOut = 3;
             snmp.retries = 1;
             snmp.CommunicationType = COMMUNICATIONTYPE.uniCast;
             snmp.AddressType = deviceAddress.Contains(":") ? ADDRESSTYPE.ipv6 : ADDRESSTYPE.ipv4;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    public class DiscoveryDataDisc
+    public class DiscoveryDataDisc : Obrefen.CWW.DiscoveryDb.Services.DiscoveryDataService // XSMController.Utils uses it as its DiscoveryDataService
     {
         public bool Delete(Obrefen.CWW.DiscoveryDb.Entities.DiscoveryData p0)
         {

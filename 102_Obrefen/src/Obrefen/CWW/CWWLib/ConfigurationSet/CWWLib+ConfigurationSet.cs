@@ -86,7 +86,8 @@ public enum ConfigSetType
 public enum ConfigurationsetType
 {
 	Default = 0,
-	Predefined = 1
+	Predefined = 1,
+	BaseTemplate = 2
 }
 
 public enum ConnectionType

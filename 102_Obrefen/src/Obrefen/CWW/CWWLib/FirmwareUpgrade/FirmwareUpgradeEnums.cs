@@ -201,7 +201,9 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             CompletedErrors             = 6,
             UnhandledError              = 7,
             Hold                        = 8,
-            ResultsPending              = 9
+            ResultsPending              = 9,
+            // the stopped state under the name the device management services' LibCommonService uses
+            Stopping                    = Stopped
         }
  
         public enum TrustCommunityStatus
@@ -229,7 +231,11 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             SystemSoftwareMajor         = 1,
             VersionFromSelectedFileName = 2,
             SystemSoftwareSet           = 3,
-            Patch                       = 4
+            Patch                       = 4,
+            SWVersion = SystemSoftwareSet,
+            Software = SystemSoftwareSet,
+            PatchInstalled = Patch,
+            FirmwareBundle = VersionFromSelectedFileName
         }
 
         public enum FirmwareToSave

@@ -15,7 +15,7 @@ namespace Obrefen.CWW.CWWLib.PasswordPolicy
         public enum PasswordFrequency { Every, Once }
         public enum UniquenessPattern { SerialNumber, MacAddress }
         public enum NotificationSubject { Automatic, Custom }
-        public enum PolicyButtons { AuditNow, UpdateNow }
+        public enum PolicyButtons { AuditNow, UpdateNow, AuditPolicy = AuditNow, UpdatePolicy = UpdateNow } // the second names: LibCommonService's
         public enum PasswordPolicyResultStatus { All, Success, Failure }
         public enum PasswordSource { SystemGenerated, UserGenerated }
         public enum PasswordComplexity { Low, Medium, High }

@@ -150,6 +150,7 @@ namespace Obrefen.CWW.XrxDiscoveryConst
         SubnetScan17,
         Rediscover19,
         IPDomainScan21,
-        IPEasy23
+        IPEasy23,
+        DT_EX_DEEP_DISC
     }
 }

@@ -7,7 +7,10 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
     {
         Pie = 1,
         Bar,
-        Line
+        Line,
+        // the names the graph renderer (GraphReporting's MsChartRender) draws them under
+        ColumnChart = Bar,
+        LineChart = Line
     }
 
     /// <summary>
@@ -17,7 +20,10 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
     {
         Saturated,
         Pastel,
-        GrayScale
+        GrayScale,
+        // the names the graph renderer picks the chart palette by
+        Brite = Saturated,
+        Grayscale = GrayScale
     }
 
     public enum ReportCategoryType
@@ -62,7 +68,13 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
         Individual,
         Model,
         Manufacturer,
-        PrinterType
+        PrinterType,
+        // The graph renderer's names: Day is the time axis, Device one point per device, Type the
+        // printer type; Total groups all devices into one.
+        Total,
+        Day = TimeSpan,
+        Device = Individual,
+        Type = PrinterType
     }
 
     /// <summary>
@@ -97,6 +109,13 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
         DeviceCountModel,
         DeviceCountPrinterStatus,
         DeviceCountPrinterType,
-        DeviceCountSummaryCondition
+        DeviceCountSummaryCondition,
+        // the device usage graphs, over a date range (the graph renderer heads them with it)
+        DeviceUsageYear,
+        DevicesUsageMonth,
+        DevicesUsageWeek,
+        DevicesUsageDay,
+        DevicesUsageHour,
+        DevicesTotalUsage
     }
 }

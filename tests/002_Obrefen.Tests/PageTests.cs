@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace WelriVex.Tests
+{
+    /// <summary>The application's pages (markup beside 002_Obrefen's code) served by Mono's ASP.NET runtime.</summary>
+    public class PageTests : IDisposable
+    {
+        private readonly string site = Path.Combine(Path.GetTempPath(), "welrivex-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            try { Directory.Delete(site, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void SessionTimeoutPageEndsTheSessionAndOffersTheWayHome()
+        {
+            SiteHost host = SiteHost.Start(site);
+
+            // The logout post-back: the session is ended and the page comes back with its go-home link.
+            SiteResponse postBack = host.Send("SessionTimeout.aspx", null, "POST", null, "__EVENTTARGET=&__EVENTARGUMENT=");
+            Assert.Equal(200, postBack.Status);
+            Assert.Contains("<a id=\"lnkGoHome\" href=\"javascript:__doPostBack(", postBack.Body);
+
+            // The first visit titles the page from the product setting (CWWPro), read through the
+            // settings' data layer, which has no database service to ask here.
+            SiteResponse first = host.Send("SessionTimeout.aspx", null);
+            Assert.Equal(500, first.Status);
+            Assert.Contains("WelriVex.SessionTimeout.get_PageTitle", first.Body);
+            Assert.Contains("Obrefen.CWW.CWWLib.GlobalSettings.get_CWWPro", first.Body);
+        }
+
+        [Fact]
+        public void StartPageChecksTheLicenceBeforeAnythingElse()
+        {
+            SiteHost host = SiteHost.Start(site);
+
+            // The start page's base page checks the licence on init, before the page's own load;
+            // the licence reads the product setting through the settings' data layer, which has no
+            // service to ask here, so the page ends in the runtime's error page.
+            SiteResponse home = host.Send("home.aspx", null);
+            Assert.Equal(500, home.Status);
+            Assert.Contains("Obrefen.CWW.CWWBasePage.checkIfValidLicense", home.Body);
+            Assert.Contains("Obrefen.CWW.CWWLib.License..ctor", home.Body);
+            Assert.DoesNotContain("Obrefen.CWW.home.Page_Load", home.Body);
+        }
+    }
+}
