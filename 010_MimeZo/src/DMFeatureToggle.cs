@@ -57,7 +57,9 @@ namespace MimeZo
             CertificateManagement = 2,
             BasePasswordPolicy = 3,
             CALawWorkflow = 4,
-            BaseFirmwarePolicy = 5
+            BaseFirmwarePolicy = 5,
+            DirectFileDistribution = 6,
+            PW_SEEDFILE_RESETTABLEDEVICE = 7
         }
         public bool GetFeatureToggleStatusSecurityMonitoring(string dsn, int productVariant)
         {
@@ -88,7 +90,11 @@ namespace MimeZo
                 {Feature.CertificateManagement,Guid.Parse("8A94E634-EC98-490B-8C5E-F108874DFE8C")},
                 {Feature.BasePasswordPolicy,Guid.Parse("87F2D516-48ED-4D10-B98E-FC652D4AA964")},
                 {Feature.CALawWorkflow,Guid.Parse("34AD015A-0F55-4BCD-A510-AE5C4A421E38")},
-                {Feature.BaseFirmwarePolicy,Guid.Parse("A2A55093-7307-4F2E-8E34-F620E832B070")}
+                {Feature.BaseFirmwarePolicy,Guid.Parse("A2A55093-7307-4F2E-8E34-F620E832B070")},
+                // The stored codes of these two toggles are not among the files: new codes, so they read as
+                // off until a feature row carries them.
+                {Feature.DirectFileDistribution,Guid.Parse("4FD7858B-76F4-485A-92F9-781ECDF9A5E1")},
+                {Feature.PW_SEEDFILE_RESETTABLEDEVICE,Guid.Parse("BF0EF456-58E2-4E96-9304-98E8B9B66AD2")}
             };
         }
     }

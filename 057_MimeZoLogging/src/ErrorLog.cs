@@ -17,7 +17,11 @@ namespace MimeZo.Logging
         High = 3,
         Medium = 2,
         Low = 1,
-        Lowest = 0
+        Lowest = 0,
+        // The names the domain and controller code log with.
+        DEBUG = Highest,
+        DebugInfo = Highest,
+        NORMAL = Medium
     }
     /// <summary>
     /// Log = { Application = 0, SchedulerCOM = 3, SchedulerNonCOM = 4, GenericLogCom = 6, GenericLogNonCom = 5, DSC = 7 };

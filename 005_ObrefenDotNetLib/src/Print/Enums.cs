@@ -276,6 +276,7 @@ namespace Obrefen.DotNetLib.Print
         NO_ERROR = OK,
         NoError = OK,
         GeneralError = General,
+        Error_Network = Refused,
         FileIOError = FileIO,
         INVALID_ARGUMENTS = -5,
         UnknownHostException = -6
