@@ -190,5 +190,17 @@ namespace DeviceManagementServices.Tests
                 Assert.ThrowsAny<FaultException>(() => Client<IMobilePrintService>(mobilePrint).GetSettings());
             }
         }
+
+        // The shared library service reads its database through the service API's registry call;
+        // no service API runs here, so the answer is the fault of that call.
+        [Fact]
+        public void LibCommonServiceAnswersThroughItsContract()
+        {
+            Uri lib = Address("LibCommonService");
+            using (Host(null, typeof(LibCommonService), typeof(Obrefen.DeviceManagement.Services.Interfaces.ILibCommonService), lib))
+            {
+                Assert.ThrowsAny<FaultException>(() => Client<Obrefen.DeviceManagement.Services.Interfaces.ILibCommonService>(lib).GetDSN());
+            }
+        }
     }
 }
