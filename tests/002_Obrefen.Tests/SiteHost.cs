@@ -82,9 +82,10 @@ namespace WelriVex.Tests
 
         /// <summary>
         /// A copy of the site (002_Obrefen's Web.config, pages, the application's bin and the
-        /// test pages) started by the ASP.NET hosting runtime.
+        /// test pages) started by the ASP.NET hosting runtime; withStart adds the application's
+        /// Global.asax, so that its start runs.
         /// </summary>
-        public static SiteHost Start(string site)
+        public static SiteHost Start(string site, bool withStart = false)
         {
             string testBin = AppDomain.CurrentDomain.BaseDirectory;
             DirectoryInfo dir = new DirectoryInfo(testBin);
@@ -96,6 +97,7 @@ namespace WelriVex.Tests
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll.config")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(app, "*.aspx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
+            if (withStart) File.Copy(Path.Combine(app, "Global.asax"), Path.Combine(site, "Global.asax"));
             foreach (string file in Directory.GetFiles(Path.Combine(testBin, "site"))) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
             File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(typeof(SiteHost).Assembly.Location)), true);
             return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);

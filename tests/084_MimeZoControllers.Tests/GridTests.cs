@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Web.Mvc;
 using Kendo.Mvc.UI;
 using MimeZo.Controllers;
@@ -14,7 +15,10 @@ namespace MimeZo.Controllers.Tests
         [Fact]
         public void PrinterPasswordUpdateAnswersTheGridWithThePostedRow()
         {
-            var controller = new NewPasswordPolicyController();
+            // The constructor opens the password policy repository, whose connection string comes
+            // from the services API; the grid action itself needs neither, so the controller is
+            // taken without running its constructor.
+            var controller = (NewPasswordPolicyController)FormatterServices.GetUninitializedObject(typeof(NewPasswordPolicyController));
             var row = new PrinterGroup { PrinterGroupID = 7, Value = "10.0.0.5", Selected = true };
 
             var json = (JsonResult)controller.PrinterPassword_Update(new DataSourceRequest { Page = 1, PageSize = 10 }, row);
