@@ -155,7 +155,7 @@ namespace MimeZo.Repository.Sql
                 oCommand.Parameters.Add("@pp_user", System.Data.SqlDbType.NVarChar).Value = model.User == null ? string.Empty : model.User;
                 // The subject enum is stored as a bit: Never becomes 0, and every other value
                 // becomes 1.
-                oCommand.Parameters.Add("@pp_automaticSubject", System.Data.SqlDbType.Bit).Value = model.AutomaticSubject == NotificationSubject.Never ? 0 : 1;
+                oCommand.Parameters.Add("@pp_automaticSubject", System.Data.SqlDbType.Bit).Value = model.AutomaticSubject == NotificationSubject.Custom ? 0 : 1;
                 oCommand.Parameters.Add("@pp_includeSuccess", System.Data.SqlDbType.Bit).Value = model.IncludeSuccess;
                 oCommand.Parameters.Add("@pp_includeOldNewValue", System.Data.SqlDbType.Bit).Value = model.IncludeOldNewValue;
                 oCommand.Parameters.Add("@pp_includeTurnAroundTime", System.Data.SqlDbType.Bit).Value = model.IncludeTurnAroundTime;

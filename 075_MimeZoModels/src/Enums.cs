@@ -23,7 +23,7 @@ namespace MimeZo.Models
         /// <summary>
         /// Once.
         /// </summary>
-        Once = 1,
+        ONCE = 1,
 
         [CwwEnumField("SDE_HOURS")]
         /// <summary>
@@ -35,15 +35,13 @@ namespace MimeZo.Models
         /// <summary>
         /// Days.
         /// </summary>
-        Days = 4,
+        DAILY = 4,
 
         [CwwEnumField("SDE_WEEKS")]
         /// <summary>
         /// Weeks.
         /// </summary>
         Weeks = 5,
-        ONCE = Once,
-        DAILY = Days
     }
 
     /// <summary>
@@ -455,14 +453,12 @@ namespace MimeZo.Models
     public enum CertificateCategory
     {
         [CwwEnumField("SDE_SIGNED_DEVICE_CERTIFICATE")]
-        SignedDeviceCerticate = 1,
+        DeviceCertificate = 1,
 
         [CwwEnumField("SDE_ROOT_CERTIFICATE_FROM")]
-        RootCertificateFromFile = 2,
+        RootCertificate = 2,
         Demo = 3,
         Client = 4,
-        DeviceCertificate = SignedDeviceCerticate,
-        RootCertificate = RootCertificateFromFile
     }
     public enum CertificateCommonName
     {
@@ -483,15 +479,12 @@ namespace MimeZo.Models
         None = 0,
 
         [CwwEnumField("SDE_AUTO_DEFAULT_CN")]
-        AutoCN = 1,
+        Auto = 1,
 
         [CwwEnumField("SDE_SPECIFY_CN")]
-        SpecifyCN = 2,
+        Manual = 2,
         FriendlyName = 3,
         PrinterIP = 4,
-        Auto = AutoCN,
-        Manual = SpecifyCN,
-        Custom = SpecifyCN
     }
     public enum CertificateName
     {
@@ -525,13 +518,13 @@ namespace MimeZo.Models
     public enum CertificatePolicyType
     {
         [CwwEnumField("SDE_ADD_CERTIFICATE")]
-        AddCertificate = 1,
+        Install = 1,
 
         [CwwEnumField("SDE_CERTIFICATE_STATUS_AUDIT")]
-        CerrtificateStatusAudit = 2,
+        ConfigureAudit = 2,
 
         [CwwEnumField("SDE_CLEANUP_CERTIFICATE")]
-        CleanupCertificate = 3,
+        DeleteCertificate = 3,
 
         /// <summary>
         /// No value is given, so C# assigns 4, one more than CleanupCertificate.
@@ -542,10 +535,6 @@ namespace MimeZo.Models
         PowerOnApply = 6,
         RenewDevice = 7,
         TaskBundle = 8,
-        Install = AddCertificate,
-        InstallCertificate = AddCertificate,
-        ConfigureAudit = CerrtificateStatusAudit,
-        DeleteCertificate = CleanupCertificate
     }
     public enum CertificateType
     {
@@ -727,16 +716,16 @@ namespace MimeZo.Models
         /// licensed provider's ToString text against a property name.
         /// </summary>
         [CwwEnumField("SDE_DISABLED3")]
-        Disabled = 0,
+        None = 0,
 
         [CwwEnumField("SDE_VENAFI")]
-        VenafiUUM = 1,
+        Venafi = 1,
 
         [CwwEnumField("SDE_MS_NDES")]
-        MSNDES = 2,
+        NDES = 2,
 
         [CwwEnumField("SDE_MS_ADCS")]
-        MSADCS = 3,
+        MsCertAuth = 3,
 
         [CwwEnumField("SDE_SELF_SIGNED")]
         SelfSigned = 4,
@@ -744,14 +733,6 @@ namespace MimeZo.Models
         [CwwEnumField("SDE_INCOMMON_CERTIFICATE_MANAGER")]
         InCommon = 5,
         EBAY = 7,
-        MsCertAuth = MSADCS,
-        None = Disabled,
-        Venafi = VenafiUUM,
-        VENAFI = VenafiUUM,
-        NDES = MSNDES,
-        ADCS = MSADCS,
-        SELF_SIGNED = SelfSigned,
-        Incommon = InCommon
     }
     /// <summary>
     /// Mcafee Security Alert Type
@@ -778,10 +759,9 @@ namespace MimeZo.Models
         /// Value 2 is unused, so HTML is 3.
         /// </summary>
         [CwwEnumField("SDE_CSV")]
-        CSV = 1,
+        CSVFormat = 1,
         [CwwEnumField("SDE_HTML")]
         HTML = 3,
-        CSVFormat = CSV
     }
     /// <summary>
     /// Email Custom Note Type
@@ -793,20 +773,16 @@ namespace MimeZo.Models
         /// them changes stored numbers.
         /// </summary>
         [CwwEnumField("SDE_NONE_STANDARD_MESSAGE")]
-        None,
+        DoNotInclude,
 
         [CwwEnumField("SDE_FRONT_STANDARD_MESSAGE")]
-        Front,
+        CustomNote,
 
         [CwwEnumField("SDE_BACK_STANDARD_MESSAGE")]
         Back,
 
         [CwwEnumField("SDE_REPLACE_STANDARD_MESSAGE")]
         Replace,
-        DoNotInclude = None,
-        NONE = None,
-        NoNote = None,
-        CustomNote = Front
     }
     /// <summary>
     /// Notification Subject
@@ -818,9 +794,6 @@ namespace MimeZo.Models
 
         [CwwEnumField("SDE_CUSTOM")]
         Custom = 1,
-        Never = Custom,
-        CUSTOM = Custom,
-        CustomSubject = Custom
     }
     /// <summary>
     /// EmailNotificationResultTypeInclusion

@@ -226,9 +226,8 @@ namespace MimeZo.Models
             [Description("SDE_COMPLIANCE_ERROR")]
             ComplianceError = 2,
             [Description("SDE_NOT_SUPPORTED")]
-            PropertyorValueNotSupported = 3,
+            NotSupported = 3,
             NotInCompliance = 1,
-            NotSupported = PropertyorValueNotSupported
         }
 
 
@@ -300,32 +299,25 @@ namespace MimeZo.Models
         public enum PrinterUpgradeStatus
         {
             [Description("SDE_PENDING")]
-            Pending = 0,
+            PENDING = 0,
             [Description("SDE_SENDING2")]
-            Sending = 1,
+            SENDING = 1,
             [Description("SDE_VERIFYING")]
-            Verifying = 2,
+            VERIFYING = 2,
             [Description("SDE_STOPPED1")]
-            Stopped = 3,
+            STOPPED = 3,
             [Description("SDE_WARNING")]
             Warning = 4,
             [Description("SDE_PASSED")]
             Passed = 5,
             [Description("SDE_FAILED1")]
-            Failed = 6,
+            ERROR = 6,
             [Description("SDE_ABORTED")]
-            Aborted = 7,
+            CANCELLED = 7,
             [Description("SDE_RESULT_PENDING")]
-            ResultPending = 8,
+            PENDING_VERIFY = 8,
             IDLE = 9,
             BUSY = 10,
-            PENDING = Pending,
-            SENDING = Sending,
-            VERIFYING = Verifying,
-            STOPPED = Stopped,
-            ERROR = Failed,
-            CANCELLED = Aborted,
-            PENDING_VERIFY = ResultPending
         }
 
 

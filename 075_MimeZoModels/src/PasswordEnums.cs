@@ -47,20 +47,18 @@ namespace MimeZo.Models
         public enum PasswordComplexity
         {
             [CwwEnumFieldAttribute("SDE_LOW_NUMERIC_PASSWORD")]
-            Low = 0,
+            Simple = 0,
             [CwwEnumFieldAttribute("SDE_MEDIUM_ALPHANUMERIC_PASSWORD")]
             Medium,
             [CwwEnumFieldAttribute("SDE_HIGH_ALPHANUMERIC_SPECIAL")]
             High,
-            Simple = Low
         }
         public enum PasswordSource
         {
             [CwwEnumFieldAttribute("SDE_SYSTEMGENERATED_PASSWORD")]
-            SystemGenerated = 0,
+            RANDOMLYGENERATED = 0,
             [CwwEnumFieldAttribute("SDE_USERGENERATED_PASSWORD")]
             UserGenerated,
-            RANDOMLYGENERATED = SystemGenerated
         }
         /// <summary>
         /// Uses DescriptionAttribute rather than CwwEnumFieldAttribute, so any lookup must read the
@@ -94,14 +92,13 @@ namespace MimeZo.Models
             [CwwEnumFieldAttribute("SDE_DISABLED")]
             Disabled = 0,
             [CwwEnumFieldAttribute("SDE_PASSWORD_SERIAL_NUMBER")]
-            SerialNumber,
+            SERIAL_NUMBER,
             [CwwEnumFieldAttribute("SDE_PASSWORD_MAC_ADDRESS")]
             MACAddress,
             [CwwEnumFieldAttribute("SDE_PASSWORD_SERIAL_NUMBER1")]
             SerialNumberPlusDate,
             [CwwEnumFieldAttribute("SDE_PASSWORD_MAC_ADDRESS1")]
             MACAddressPlusDate,
-            SERIAL_NUMBER = SerialNumber
         }
         public enum UniquenessPattern
         {

@@ -71,9 +71,9 @@ namespace MimeZo.Controllers
         public ActionResult Save([Bind(Exclude = "IsChecked")] Models.CertificateAuthority objCA)
         {
             objCA.ServerCW = Common.Encrypt(objCA.ServerCW);
-            if (Convert.ToInt32(CertProvider.Incommon) == objCA.ProviderID)
+            if (Convert.ToInt32(CertProvider.InCommon) == objCA.ProviderID)
             {
-                objCA.Provider = CertProvider.Incommon;
+                objCA.Provider = CertProvider.InCommon;
                 GlobalSettings c = GlobalSettings.getInstance();
                 objCA.ServerURL = c.gs_InCommonBaseURL;
                 objCA.CustomerURI = c.gs_InCommonCustomerURI;

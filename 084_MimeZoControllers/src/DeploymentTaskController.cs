@@ -218,7 +218,7 @@ namespace MimeZo.Controllers
             {
                 deploymenttask.ProtocolTypeInstall = -1;
             }
-            if (deploymenttask.Type == CertificatePolicyType.InstallCertificate || deploymenttask.Type == CertificatePolicyType.TaskBundle )
+            if (deploymenttask.Type == CertificatePolicyType.Install || deploymenttask.Type == CertificatePolicyType.TaskBundle )
             {
                 deploymenttask.IsInstallSignedCertificate = true;
             }
@@ -406,7 +406,7 @@ namespace MimeZo.Controllers
                     model.certificateRequest.isAutoCN = true;
                     model.certificateRequest.isFreindlyName = true;
                 }
-                else if (model.certificateRequest.CertificateFriendlyNameType == CertificateFriendlyNameType.Custom)
+                else if (model.certificateRequest.CertificateFriendlyNameType == CertificateFriendlyNameType.Manual)
                 {
                     model.certificateRequest.isAutoCN = false;
                     model.certificateRequest.isFreindlyName = true;
@@ -426,7 +426,7 @@ namespace MimeZo.Controllers
             }
             else if (model.IsInstallSignedCertificate)
             {
-                model.Type = CertificatePolicyType.InstallCertificate;
+                model.Type = CertificatePolicyType.Install;
                 model.Category = CertificateCategory.DeviceCertificate;
             }
             else if (model.IsCleanupCertificate)
@@ -442,7 +442,7 @@ namespace MimeZo.Controllers
                 model.Category = CertificateCategory.RootCertificate;
                 model.ProtocolType = -1;
                 model.ProtocolTypeInstall = -1;
-                model.Type = CertificatePolicyType.InstallCertificate;
+                model.Type = CertificatePolicyType.Install;
             }
 
             // This decodes ProtocolType, the inverse of the mapping in ViewDeploymentTask. The
@@ -490,11 +490,11 @@ namespace MimeZo.Controllers
 
             // Self-signed is used only for device certificate installs, or bundles, whose
             // authority resolves to the self-signed provider. A missing authority gives false.
-            model.UseSelfSignedCertificate = certificateAuthority != null && (model.Type == CertificatePolicyType.InstallCertificate || model.Type == CertificatePolicyType.TaskBundle) && certificateAuthority.ProviderID == Convert.ToInt32(CertificateProvider.SELF_SIGNED) && model.Category == CertificateCategory.DeviceCertificate;
+            model.UseSelfSignedCertificate = certificateAuthority != null && (model.Type == CertificatePolicyType.Install || model.Type == CertificatePolicyType.TaskBundle) && certificateAuthority.ProviderID == Convert.ToInt32(CertificateProvider.SELF_SIGNED) && model.Category == CertificateCategory.DeviceCertificate;
 
             // The authority is kept for install, bundle and audit types. Every other type stores
             // 0.
-            model.CertificateAuthority = model.Type == CertificatePolicyType.InstallCertificate ? model.CertificateAuthority : model.Type == CertificatePolicyType.TaskBundle ? model.CertificateAuthority : model.Type == CertificatePolicyType.ConfigureAudit ? model.CertificateAuthority : 0;
+            model.CertificateAuthority = model.Type == CertificatePolicyType.Install ? model.CertificateAuthority : model.Type == CertificatePolicyType.TaskBundle ? model.CertificateAuthority : model.Type == CertificatePolicyType.ConfigureAudit ? model.CertificateAuthority : 0;
 
             //Validate for Root Certificate
             if (model.Category == CertificateCategory.RootCertificate)
@@ -1522,11 +1522,11 @@ namespace MimeZo.Controllers
                     {
                         return PartialView("../../Certificate/_CertificateRequest_Ebay", deployment);
                     }
-                    else if (certificateAuthority.ProviderID == Convert.ToInt32(CertProvider.VENAFI))
+                    else if (certificateAuthority.ProviderID == Convert.ToInt32(CertProvider.Venafi))
                     {
                         return PartialView("../../Certificate/_CertificateRequest_Venafi", deployment);
                     }
-                    else if (certificateAuthority.ProviderID == Convert.ToInt32(CertProvider.SELF_SIGNED))
+                    else if (certificateAuthority.ProviderID == Convert.ToInt32(CertProvider.SelfSigned))
                     {
                         return PartialView("../../Certificate/_CertificateRequest_SelfSigned", deployment);
                     }
@@ -1566,7 +1566,7 @@ namespace MimeZo.Controllers
 
             // "0" selects the default type. Other values go to Enum.Parse, which accepts names or
             // numbers, ignores case and throws on anything else.
-            task.Type = (type == "0") ? CertificatePolicyType.InstallCertificate : (CertificatePolicyType)Enum.Parse(typeof(CertificatePolicyType), type, true);
+            task.Type = (type == "0") ? CertificatePolicyType.Install : (CertificatePolicyType)Enum.Parse(typeof(CertificatePolicyType), type, true);
             task.Category = (category == "0") ? CertificateCategory.DeviceCertificate : (CertificateCategory)Enum.Parse(typeof(CertificateCategory), category, true);
             // Only "false", in any case, gives false. Any other text counts as true.
             task.ConfigureHTTPS = (configureHTTPS.ToUpper() == "FALSE") ? false : true;

@@ -83,7 +83,7 @@ namespace MimeZo.Controllers
                     ModelState["FirmwarePolicy.AuditNotification.CustomSubject"].Errors.Clear();
                 }
 
-                if (!model.FirmwarePolicy.AuditNotification.EmailNotificationEnabled || model.FirmwarePolicy.AuditNotification.CustomBodyType == EmailCustomNoteType.NoNote)
+                if (!model.FirmwarePolicy.AuditNotification.EmailNotificationEnabled || model.FirmwarePolicy.AuditNotification.CustomBodyType == EmailCustomNoteType.DoNotInclude)
                 {
                     ModelState["FirmwarePolicy.AuditNotification.CustomBodyText"].Errors.Clear();
                 }
@@ -407,7 +407,7 @@ namespace MimeZo.Controllers
             if (!policyFormModel.FirmwarePolicy.AuditNotification.EmailNotificationEnabled)
             {
                 policyFormModel.FirmwarePolicy.AuditNotification.AutomaticSubject = NotificationSubject.Automatic;
-                policyFormModel.FirmwarePolicy.AuditNotification.CustomBodyType = EmailCustomNoteType.NoNote;
+                policyFormModel.FirmwarePolicy.AuditNotification.CustomBodyType = EmailCustomNoteType.DoNotInclude;
             }
             policyFormModel.FirmwarePolicy.Schedule.ScheduleTime = policyFormModel.FirmwarePolicy.Schedule.ScheduleTimeInDate.ToString("s", CultureInfo.InvariantCulture);
             

@@ -103,12 +103,12 @@ namespace MimeZo.Controllers
             model.NextAuditScheduleInDate = nextAuditDate;
             // Subject, body and result-type fields are validated only when they are used, so
             // hidden fields on the form do not block the save.
-            if (!model.EmailNotificationEnabled || model.AutomaticSubject != NotificationSubject.CUSTOM)
+            if (!model.EmailNotificationEnabled || model.AutomaticSubject != NotificationSubject.Custom)
             {
                 ModelState.Remove("CustomSubject");
             }
 
-            if (!model.EmailNotificationEnabled || model.CustomBodyType == EmailCustomNoteType.NONE)
+            if (!model.EmailNotificationEnabled || model.CustomBodyType == EmailCustomNoteType.DoNotInclude)
             {
                 ModelState.Remove("CustomBodyText");
             }
@@ -239,7 +239,7 @@ namespace MimeZo.Controllers
                 //Fix for injecting javascript code;
                 if (model.EmailNotificationEnabled)
                 {
-                    if (model.CustomBodyType != EmailCustomNoteType.NONE)
+                    if (model.CustomBodyType != EmailCustomNoteType.DoNotInclude)
                     {
                         // The custom body is JavaScript-string encoded before it is stored. Any
                         // code that shows it later receives the encoded text.

@@ -136,7 +136,7 @@ namespace MimeZo.Controllers
             }
             // These fields only apply to certain email settings. Removing their ModelState entries
             // stops their required-field errors from blocking a save when they are not used.
-            if (!model.EmailNotificationEnabled || model.AutomaticSubject != (int)NotificationSubject.CustomSubject)
+            if (!model.EmailNotificationEnabled || model.AutomaticSubject != (int)NotificationSubject.Custom)
             {
                 ModelState.Remove("CustomSubject");
             }

@@ -197,7 +197,7 @@ namespace MimeZo.Repository
                 case XDM.CertProvider.NDES:
                     providername = StringLocalizer.getString("SDE_MS_NDES");
                     break;
-                case XDM.CertProvider.ADCS:
+                case XDM.CertProvider.MsCertAuth:
                     providername = StringLocalizer.getString("SDE_MS_ADCS");
                     break;
                 case XDM.CertProvider.InCommon:

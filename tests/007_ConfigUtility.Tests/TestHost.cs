@@ -23,7 +23,6 @@ namespace Config_Utility.Tests
         internal const string KeyPathCww = @"Software\Obrefen\CentreWare Web";
         internal static readonly string Root = Path.Combine(Path.GetTempPath(), "configutility-tests-" + Guid.NewGuid().ToString("N"));
         internal static string Dsn;
-        internal static XdmApiStandIn ApiService;
 
         static TestHost()
         {
@@ -35,10 +34,7 @@ namespace Config_Utility.Tests
                 "<object Name=\"Obrefen CentreWare Web\" Identity=\"TESTDOM\\cwwrun\" Password=\"\" />" +
                 "</collection></catalog>");
 
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int closedPort = FreePort();
             // In the form the product writes ("server=...;database=..."), which the core's data
             // layer takes for SQL Server.
             Dsn = "server=127.0.0.1," + closedPort + ";database=TalriraDBCWW;User ID=sa;Password=pw;Connect Timeout=2";
@@ -57,7 +53,7 @@ namespace Config_Utility.Tests
             }
 
             // The core reads the DSN through the service API.
-            ApiService = new XdmApiStandIn(Path.Combine(Root, "xdmapi.log"));
+            StartServiceApi(Path.Combine(Root, "xdmapi.log"));
 
             // What Program.Main and AppSettings set up before the main form is built.
             AppContext.setLang("Config_Utility.language");
@@ -71,6 +67,31 @@ namespace Config_Utility.Tests
 
         internal static void Init()
         {
+        }
+
+        /// <summary>
+        /// Starts the service API stand-in (stubs/XdmServiceApi) on a free port and points the
+        /// client's XDM.API.config.json (read from the working directory) at it; nothing listens on
+        /// the https port given, so the client falls back to http.
+        /// </summary>
+        private static void StartServiceApi(string logFile)
+        {
+            int port = FreePort();
+            XdmServiceApi.Program.Start(port, logFile);
+            string path = Path.Combine(Directory.GetCurrentDirectory(), "XDM.API.config.json");
+            var config = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(path));
+            config["xdm.api"]["httpsPort"] = FreePort().ToString();
+            config["xdm.api"]["httpPort"] = port.ToString();
+            File.WriteAllText(path, config.ToString());
+        }
+
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
         }
 
         internal static T Find<T>(Control parent, string name) where T : Control

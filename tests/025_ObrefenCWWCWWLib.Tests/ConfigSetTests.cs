@@ -80,5 +80,47 @@ namespace Obrefen.CWW.CWWLib.Tests
             Assert.Equal(ConfigurationResult.SkippedByConfigSet, http.ConfigurationResult);
             Assert.Equal(CommunicationResponse.NotSupported, http.CommunicationResponse);
         }
+
+        /// <summary>
+        /// Each scored setting of the section, scored out alone, is reported as skipped under its own device property
+        /// and takes its group (protocol locks, scan locks, firmware upgrade) out of what is sent to the device.
+        /// </summary>
+        [Theory]
+        [InlineData("AppleTalkLocked", DeviceProperty.LockAppleTalk)]
+        [InlineData("GoogleCloudAccesLocked", DeviceProperty.LockGoogleCloudAccess)]
+        [InlineData("LprLocked", DeviceProperty.LockLPR)]
+        [InlineData("MSNLocked", DeviceProperty.LockMSN)]
+        [InlineData("NetWareLocked", DeviceProperty.LockNetWare)]
+        [InlineData("Port9100Locked", DeviceProperty.LockPort9100)]
+        [InlineData("IPPLocked", DeviceProperty.LockIPP)]
+        [InlineData("SlpLocked", DeviceProperty.LockSLP)]
+        [InlineData("UPnPLocked", DeviceProperty.LockUPnP)]
+        [InlineData("IPv6Locked", DeviceProperty.LockIPV6)]
+        [InlineData("Pop3Locked", DeviceProperty.LockPOP3)]
+        [InlineData("SmtpLocked", DeviceProperty.LockSMTP)]
+        [InlineData("MopriaDiscoveryLocked", DeviceProperty.LockMoperiaDiscovery)]
+        [InlineData("WSDLocked", DeviceProperty.LockWSD)]
+        [InlineData("NFCLocked", DeviceProperty.LockNFC)]
+        [InlineData("NTPLocked", DeviceProperty.LockNTP)]
+        [InlineData("ProxyServerLocked", DeviceProperty.LockProxyServer)]
+        [InlineData("AirprintLocked", DeviceProperty.LockAirPrint)]
+        [InlineData("ScanToFaxLocked", DeviceProperty.LockScanFax)]
+        [InlineData("IFaxRecLocked", DeviceProperty.LockScanIFaxReceive)]
+        [InlineData("ScanToHomeLocked", DeviceProperty.LockScanToHome)]
+        [InlineData("ScanToMailboxLocked", DeviceProperty.LockScanToMailbox)]
+        [InlineData("FirmwareUpgradeEnabled", DeviceProperty.FirmwareUpgradeEnable)]
+        public void ScoredOutSettingIsSkippedAndNotSent(string setting, DeviceProperty property)
+        {
+            DisableService section = (DisableService)FormatterServices.GetUninitializedObject(typeof(DisableService));
+            typeof(DisableService).GetProperty(setting).SetValue(section, true);
+            Scores scores = new Scores();
+            scores.ByProperty[(int)property] = 2;
+
+            ConfigSetResults results = ApplyDisableServices(section, scores, 9);
+
+            ConfigSetResult skipped = Assert.Single(results);
+            Assert.Equal(property, skipped.DeviceProperty);
+            Assert.Equal(ConfigurationResult.SkippedByConfigSet, skipped.ConfigurationResult);
+        }
     }
 }

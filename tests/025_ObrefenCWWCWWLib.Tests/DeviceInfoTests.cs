@@ -91,7 +91,7 @@ namespace Obrefen.CWW.CWWLib.Tests
                 Hashtable ht = Request(8, "wrong", out info);
                 CXrxDeviceInfo devInfo = new CXrxDeviceInfo();
                 devInfo.SnmpPort = port;
-                devInfo.Timeout = 500;
+                devInfo.Timeout = 1;
                 devInfo.Retries = 0;
 
                 devInfo.GetDeviceInfo(ref ht, CTalriraDeviceInfo.GET_BASICSTATUS | CTalriraDeviceInfo.GET_BASICVOLUMEANDUSAGE);

@@ -42,18 +42,21 @@ namespace Obrefen.CWW.CWWLib.Tests
         private static ReportWriter AssetReport(DataTable data)
         {
             GlobalSettings gs = new GlobalSettings();
+            // Never opened on this path: the writer's DiscoDB only picks its provider (SQL Server) from it.
             gs.Dsn = "server=127.0.0.1,1;database=CWW;user id=cww;password=x";
             gs.DiscoDsn = gs.Dsn;
             gs.LangObject = CachedStrings.Of("SDE_NO", "No", "SDE_SITE_NAME", "Site", "SDE_SERVER", "Server",
                 "SDE_ACCOUNT", "Account", "SDE_TIME_SPAN_NEW", "Time span", "SDE_ALL_DATA", "All data",
-                "SDE_REPORT_DATE", "Report date", "SDE_NO_DATA_FOUND", "No data found");
+                "SDE_REPORT_DATE", "Report date", "SDE_NO_DATA_FOUND", "No data found", "SDE_DIFFERENCE", "Difference");
 
-            ReportWriter rw = new ReportWriter(gs, gs.LangObject, "en", new report(5));
+            // The report row itself comes from the Reports table (report(id) reads it); WriteCSV/WriteHTML do not read it.
+            ReportWriter rw = new ReportWriter(gs, gs.LangObject, "en", null);
             rw._ReportType = ReportType.asset;
             Hashtable columns = new Hashtable();
             columns.Add("p_ipAddress", "IP Address");
             columns.Add("p_model", "Model");
             columns.Add("p_macAddress", "MAC Address");
+            columns.Add("pmh_pageCount", "Page count");
             rw._AllColumns = columns;
             rw.Title = "Fleet assets";
             rw.GroupByColumns = "";
@@ -104,6 +107,69 @@ namespace Obrefen.CWW.CWWLib.Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        private static string[] WriteCsv(DataTable data)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "coretests-" + Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                Assert.Equal(ReportError.OK, AssetReport(data).WriteCSV(file));
+                return File.ReadAllText(file).Replace("\r", "").TrimEnd('\n').Split('\n');
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// Page-count history rows (one per poll, printer by printer): each count is followed by its difference
+        /// from the printer's previous poll; a new printer starts again at 0, and a missing reading (-1 or NULL)
+        /// is shown empty and counts as none rather than as a drop.
+        /// </summary>
+        [Fact]
+        public void MeterHistoryGetsDifferenceFromPreviousPollOfSamePrinter()
+        {
+            DataTable dt = new DataTable("Table");
+            dt.Columns.Add("p_printerID", typeof(int));
+            dt.Columns.Add("p_ipAddress", typeof(string));
+            dt.Columns.Add("pmh_pageCount", typeof(long));
+            dt.Rows.Add(7, "10.0.0.5", 1000L);
+            dt.Rows.Add(7, "10.0.0.5", 1250L);
+            dt.Rows.Add(7, "10.0.0.5", -1L);
+            dt.Rows.Add(8, "10.0.0.6", 400L);
+            dt.Rows.Add(8, "10.0.0.6", 460L);
+
+            string[] lines = WriteCsv(dt);
+
+            Assert.Equal("IP Address,Page count,Difference", lines[4]);
+            Assert.Equal(new[] { "10.0.0.5,1000,0", "10.0.0.5,1250,250", "10.0.0.5,,0", "10.0.0.6,400,0", "10.0.0.6,460,60" },
+                new[] { lines[5], lines[6], lines[7], lines[8], lines[9] });
+        }
+
+        /// <summary>A report with no rows writes its header and the "no data" line, in CSV as in HTML.</summary>
+        [Fact]
+        public void EmptyReportSaysNoData()
+        {
+            DataTable dt = Devices();
+            dt.Rows.Clear();
+            string[] csv = WriteCsv(dt);
+            Assert.Equal("No data found", csv[csv.Length - 1]);
+
+            string html = Path.Combine(Path.GetTempPath(), "coretests-" + Guid.NewGuid().ToString("N") + ".html");
+            try
+            {
+                Assert.Equal(ReportError.OK, AssetReport(dt).WriteHTML(html));
+                string text = File.ReadAllText(html);
+                Assert.Contains("No data found", text);
+                Assert.DoesNotContain("<table border=1", text);
+                Assert.EndsWith("</body></html>", text.TrimEnd());
+            }
+            finally
+            {
+                File.Delete(html);
             }
         }
     }

@@ -1,7 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
-using Config_Utility.Tests;
+using System.Net;
+using System.Net.Sockets;
 using Microsoft.Win32;
 using MimeZo.ServiceWrapper;
 using Xunit;
@@ -23,13 +24,37 @@ namespace MimeZo.ServiceWrapper.Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(root, "registry"));
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
                 key.SetValue("newCwwDSN", @"server=dbhost\CWW;database=TalriraDBCWW;User ID=cww;Password=pw");
-            new XdmApiStandIn(Path.Combine(root, "xdmapi.log"));
+            StartServiceApi(Path.Combine(root, "xdmapi.log"));
 
             SqlConnectionStringBuilder dsn = new SqlConnectionStringBuilder(LibCommonServiceProvider.GetDSN());
 
             Assert.Equal(@"dbhost\CWW", dsn.DataSource);
             Assert.Equal("TalriraDBCWW", dsn.InitialCatalog);
             Assert.Equal("cww", dsn.UserID);
+        }
+
+        /// <summary>
+        /// Starts the service API stand-in (stubs/XdmServiceApi) on a free port and points the
+        /// client's XDM.API.config.json (read from the working directory) at it.
+        /// </summary>
+        private static void StartServiceApi(string logFile)
+        {
+            int port = FreePort();
+            XdmServiceApi.Program.Start(port, logFile);
+            string path = Path.Combine(Directory.GetCurrentDirectory(), "XDM.API.config.json");
+            var config = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(path));
+            config["xdm.api"]["httpsPort"] = FreePort().ToString();
+            config["xdm.api"]["httpPort"] = port.ToString();
+            File.WriteAllText(path, config.ToString());
+        }
+
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace MimeZo.Controllers.Tests
         {
             string text = PolicyDB.GetSNMPErrorString(SnmpResponse.WrongValue);
 
-            Assert.EndsWith("(10):|SDE_PRINTER_DOES_NOT5|SDE_SNMP_ERROR_FMTSTR", text);
+            Assert.Equal("WrongValue(10):|SDE_PRINTER_DOES_NOT5|SDE_SNMP_ERROR_FMTSTR", text);
         }
 
         // Device communication results: OK shows nothing, the web-service failures their key.

@@ -32,13 +32,13 @@ namespace Obrefen.CWW.Discovery
         {
             int port;
             SnmpPort = int.TryParse(ConfigurationManager.AppSettings["SnmpPort"], out port) ? port : 161;
-            Timeout = 3000;
+            Timeout = 3;
             Retries = 1;
         }
 
         public int SnmpPort { get; set; }
 
-        /// <summary>Milliseconds to wait for an answer.</summary>
+        /// <summary>Seconds to wait for an answer (the SNMP layer's unit).</summary>
         public int Timeout { get; set; }
 
         public int Retries { get; set; }
