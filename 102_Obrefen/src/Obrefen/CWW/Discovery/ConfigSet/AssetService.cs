@@ -17,6 +17,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         {
             _ctorArg2_0 = p0;
             _ctorArg2_1 = p1;
+            // p0 is the device's address (SmartConfigSet passes DiscoveryInfo.IPAddress)
+            AssetConfigSetSystemService = new AssetConfigSetSystemService(p0 as string);
         }
 
         public Obrefen.CWW.Discovery.ConfigSet.AssetConfigSetSystemService AssetConfigSetSystemService { get; set; }
