@@ -4,15 +4,23 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Globalization;
+using System.Web;
+using Microsoft.Win32;
 using Xunit;
 
 namespace MimeZo.Controllers.Tests
 {
-    /// <summary>The controllers served by stubs/AspNetHost from a site folder holding the test's Global.asax, Web.config and the built assemblies.</summary>
+    /// <summary>
+    /// The controllers served by stubs/AspNetHost from a site folder holding the test's Global.asax,
+    /// Web.config and the built assemblies with their settings (Obrefen.CWW.CWWLib.Common.dll.config);
+    /// the repository's DSN comes through the service API stand-in (stubs/XdmServiceApi) from the
+    /// installer's registry value, here pointing at SQL Server on this machine, which does not run.
+    /// </summary>
     public sealed class HostedSite : IDisposable
     {
         private readonly AspNetHost.SiteHost host;
-        public readonly HttpClient Client = new HttpClient();
+        private readonly HttpListener serviceApi;
+        public readonly HttpClient Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
 
         public HostedSite()
         {
@@ -22,20 +30,40 @@ namespace MimeZo.Controllers.Tests
             Directory.CreateDirectory(bin);
             foreach (string file in Directory.GetFiles(Path.Combine(baseDir, "site")))
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
-            foreach (string file in Directory.GetFiles(baseDir, "*.dll"))
-                File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            foreach (string pattern in new[] { "*.dll", "*.dll.config" })
+                foreach (string file in Directory.GetFiles(baseDir, pattern))
+                    File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
+
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "registry"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
+                key.SetValue("newCwwDSN", "server=127.0.0.1;database=TalriraDBCWW;Integrated Security=SSPI;Connect Timeout=1");
+            int apiPort = FreePort();
+            serviceApi = XdmServiceApi.Program.Start(apiPort, Path.Combine(dir, "XdmServiceApi.log"));
+            // The client reads XDM.API.config.json from the working directory.
+            string config = Path.Combine(Directory.GetCurrentDirectory(), "XDM.API.config.json");
+            var json = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(config));
+            json["xdm.api"]["httpPort"] = apiPort.ToString();
+            File.WriteAllText(config, json.ToString());
+
+            int port = FreePort();
             host = AspNetHost.SiteHost.Start(port, dir);
             Client.BaseAddress = new Uri("http://127.0.0.1:" + port + "/");
             Client.Timeout = TimeSpan.FromSeconds(60);
         }
 
+        private static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
         public void Dispose()
         {
             host.Stop();
+            serviceApi.Stop();
         }
     }
 
@@ -58,6 +86,68 @@ namespace MimeZo.Controllers.Tests
 
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Equal("True", response.Content.ReadAsStringAsync().Result);
+        }
+
+        // Each controller is reached through the route and answers from its own pipeline: its
+        // [Authorize] sends an anonymous caller to sign in, its licence filter's check fails on the
+        // settings table (no SQL Server here), or its constructor fails opening its repository.
+        // A route miss would be a 404. (Common: the test above; Identity: the licence test below.)
+        [Theory]
+        [InlineData("Asset/Index", "licence")]
+        [InlineData("CertificateAuthority/Index", "sign-in")]
+        [InlineData("ConfigurationSet/Index", "constructor")]
+        [InlineData("Dashboard/DeviceHealth", "sign-in")]
+        [InlineData("DeploymentTask/Index", "licence")]
+        [InlineData("FileRepository/Index", "sign-in")]
+        [InlineData("FirmwarePolicy/Index", "sign-in")]
+        [InlineData("FirmwareTask/Index", "sign-in")]
+        [InlineData("Footer/Index", "licence")]
+        [InlineData("Header/Index", "constructor")]
+        [InlineData("Home/Index", "constructor")]
+        [InlineData("Menu/GetMenu", "constructor")]
+        [InlineData("NewConfigurationSet/NewConfigSet", "licence")]
+        [InlineData("NewFileRepository/NewFile", "sign-in")]
+        [InlineData("NewFirmwarePolicy/NewPolicy", "sign-in")]
+        [InlineData("NewPasswordPolicy/NewPasswordPolicy", "sign-in")]
+        [InlineData("POST NewPasswordPolicy/PrinterPassword_Update", "sign-in")]
+        [InlineData("NewPolicy/NewPolicy", "constructor")]
+        [InlineData("PasswordAssessment/Index", "constructor")]
+        [InlineData("POST PolicyAssign/GetGroups", "sign-in")]
+        [InlineData("PolicyDetailedView/Result", "sign-in")]
+        [InlineData("PolicyIdentity/SelectFiles", "sign-in")]
+        [InlineData("POST PolicySchedule/GetNoOfRetriesData", "sign-in")]
+        [InlineData("PrinterInfo/Index", "licence")]
+        [InlineData("TaskResults/Index", "sign-in")]
+        public void EachControllerIsReachedByItsRoute(string request, string answer)
+        {
+            bool post = request.StartsWith("POST ");
+            string path = post ? request.Substring(5) : request;
+
+            HttpResponseMessage response = post ? site.Client.PostAsync(path, new StringContent("")).Result : site.Client.GetAsync(path).Result;
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.NotEqual(HttpStatusCode.NotFound, response.StatusCode);
+            if (answer == "sign-in")
+                Assert.Equal("/login.aspx?ReturnUrl=" + HttpUtility.UrlEncode("/" + path), response.Headers.Location.OriginalString);
+            else if (answer == "licence")
+                Assert.Contains("MimeZo.Controllers.Filters.LicenseRequiredFilterAttribute.OnActionExecuting", body);
+            else
+                Assert.Contains("MimeZo.Controllers." + path.Split('/')[0] + "Controller..ctor", body);
+        }
+
+        // The licence filter stays in force: the identity page (no role check, nothing in its
+        // constructor) is refused before its action runs, because the licence check cannot read
+        // the edition's setting (no SQL Server here) - no licence is assumed.
+        [Fact]
+        public void LicenceFilterRefusesTheActionWhenTheLicenceCannotBeChecked()
+        {
+            HttpResponseMessage response = site.Client.GetAsync("Identity/Index").Result;
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
+            Assert.Contains("at Obrefen.CWW.CWWLib.License..ctor", body);
+            Assert.Contains("at MimeZo.Controllers.Filters.LicenseRequiredFilterAttribute.OnActionExecuting", body);
+            Assert.DoesNotContain("IdentityController.Index", body);
         }
     }
 }
