@@ -46,5 +46,22 @@ namespace WelriVex.Tests
             Assert.Contains("Obrefen.CWW.CWWLib.License..ctor", home.Body);
             Assert.DoesNotContain("Obrefen.CWW.home.Page_Load", home.Body);
         }
+
+        [Fact]
+        public void DevicePageForADeviceReadsTheSettingsBeforeLookingUpTheDevice()
+        {
+            SiteHost host = SiteHost.Start(site);
+
+            // The device page for printer 1 is compiled with its page frame control; the frame's
+            // init (before the page's own) reads the ADR setting, whose database name comes from the
+            // settings' data layer (no registry service here), so the printer's web address is
+            // never looked up.
+            SiteResponse device = host.Send("manageDevice.aspx", "printerID=1");
+            Assert.Equal(500, device.Status);
+            Assert.Contains("Obrefen.CWW.MasterPage.OnInit", device.Body);
+            Assert.Contains("Obrefen.CWW.CWWLib.GlobalSettings.get_ADR", device.Body);
+            Assert.Contains("Obrefen.CWW.CWWLib.Common.getDSN", device.Body);
+            Assert.DoesNotContain("Obrefen.CWW.manageDevice.Page_Load", device.Body);
+        }
     }
 }

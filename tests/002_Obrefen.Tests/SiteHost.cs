@@ -97,6 +97,7 @@ namespace WelriVex.Tests
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll.config")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(app, "*.aspx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
+            foreach (string file in Directory.GetFiles(app, "*.ascx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
             if (withStart) File.Copy(Path.Combine(app, "Global.asax"), Path.Combine(site, "Global.asax"));
             foreach (string file in Directory.GetFiles(Path.Combine(testBin, "site"))) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
             File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(typeof(SiteHost).Assembly.Location)), true);

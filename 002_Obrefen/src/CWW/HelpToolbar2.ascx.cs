@@ -160,7 +160,7 @@ namespace Obrefen.CWW
 
       // The home link's action and Click handler are set on every request, postbacks included.
       // This keeps the click event raised on postback.
-      linkHome.Action = Gardetra.WidgetsServerControls.ButtonAction.Cancel;
+      linkHome.Action = Gardetra.WidgetsServerControls.ButtonAction.Event;
       linkHome.Click += new EventHandler(Home_OnClick);
 
       if (!CWWPro)

@@ -6,6 +6,8 @@ using System.IO;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 
 namespace Obrefen.CWW

@@ -11,11 +11,8 @@ using System.IO;
 using System.Reflection;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW;
-using Obrefen.Gardetra.Build;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
-using static Obrefen.CWW.GlobalSettingsFactory;
-using Obrefen.CWW.Web.Lib;
 using System.Web.Configuration;
 
 namespace Obrefen.CWW
@@ -35,7 +32,7 @@ namespace Obrefen.CWW
             get
             {
                 bool allow = true;
-                if (ctrlLayoutHead.Type == CollapseType.CollapseNotAllowed)
+                if (ctrlLayoutHead.Type == CollapseType.NonCollapsible)
                 {
                     allow = false;
                 }
@@ -45,11 +42,11 @@ namespace Obrefen.CWW
             {
                 if (value == true)
                 {
-                    ctrlLayoutHead.Type = CollapseType.CollapseAllowed;
+                    ctrlLayoutHead.Type = CollapseType.DefaultOpen;
                 }
                 else
                 {
-                    ctrlLayoutHead.Type = CollapseType.CollapseNotAllowed;
+                    ctrlLayoutHead.Type = CollapseType.NonCollapsible;
                 }
             }
         }

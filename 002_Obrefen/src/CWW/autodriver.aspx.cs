@@ -63,7 +63,7 @@ namespace Obrefen.CWW
         SetProxyServer.Visible = false;
         if (DriverManager.isBusy())
         {
-          label_notice.Text = genErrorText(LangObject.getString(LangID, "SDE_DOWNLOAD_PROGRESS"), IconType.alert);
+          label_notice.Text = genErrorText(LangObject.getString(LangID, "SDE_DOWNLOAD_PROGRESS"), IconType.Alert);
         }
       }
       if (DriverManager.isBusy())
@@ -91,7 +91,7 @@ namespace Obrefen.CWW
         DriverManager driverManager = new DriverManager(GS);
         if (!driverManager.canConnectOPB())
         {
-          label_notice.Text = genErrorText(LangObject.getString(LangID, "SDE_CANT_CONNECT_NETWORK"), IconType.error);
+          label_notice.Text = genErrorText(LangObject.getString(LangID, "SDE_CANT_CONNECT_NETWORK"), IconType.Error);
           label_notice.Visible = true;
           SetProxyServer.Visible = true;
           StatusRow.Visible = false;
@@ -111,7 +111,7 @@ namespace Obrefen.CWW
     {
       if (DriverManager.isBusy())
       {
-        label_notice.Text = genErrorText(LangObject.getString(LangID, "SDE_DOWNLOAD_PROGRESS"), IconType.error);
+        label_notice.Text = genErrorText(LangObject.getString(LangID, "SDE_DOWNLOAD_PROGRESS"), IconType.Error);
 
       }
       else

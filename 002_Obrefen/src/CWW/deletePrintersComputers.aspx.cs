@@ -222,7 +222,7 @@ public class deletePrintersComputers : CWWBasePage
             catch
             {
                 this.invalidClearInterval.ErrorMessage = this.genErrorText(this.LangObject.getString(
-                                                                               this.LangID, "SDE_INTERVAL_MUST_BE1"));
+                                                                               this.LangID, "SDE_INTERVAL_MUST_BE1"), CWWLib.IconType.Error);
                 this.invalidClearInterval.IsValid = false;
                 args.IsValid = false;
             }
@@ -231,7 +231,7 @@ public class deletePrintersComputers : CWWBasePage
             if (this.invalidClearInterval.IsValid && this.m_clearInterval <= 0)
             {
                 this.invalidClearInterval.ErrorMessage = this.genErrorText(this.LangObject.getString(
-                                                                               this.LangID, "SDE_INTERVAL_MUST_BE"));
+                                                                               this.LangID, "SDE_INTERVAL_MUST_BE"), CWWLib.IconType.Error);
                 this.invalidClearInterval.IsValid = false;
                 args.IsValid = false;
             }
@@ -255,7 +255,7 @@ public class deletePrintersComputers : CWWBasePage
         if (!this.checkPrinters.Checked && !this.checkComputers.Checked)
         {
             this.validateDeviceSelect.ErrorMessage = this.genErrorText(this.LangObject.getString(
-                                                                           this.LangID, "SDE_PLEASE_MAKE_SELECTION"));
+                                                                           this.LangID, "SDE_PLEASE_MAKE_SELECTION"), CWWLib.IconType.Error);
             this.validateDeviceSelect.IsValid = false;
             args.IsValid = false;
         }

@@ -117,7 +117,7 @@ namespace Obrefen.CWW
 
 			ReportError err = reports.viewReport(reportObj, out fileName, this.mCommunicationSystem);
 
-			if (err != ReportError.RE_OK)
+			if (err != ReportError.OK)
 				throw new ApplicationException("General error creating the report");
 
 			return fileName;

@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.CREOdownloadagent" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<%@ Register TagPrefix="cww" TagName="MasterPageTitleMainFrame" Src="MasterPageTitleMainFrame.ascx" %>
+<!DOCTYPE html>
+<html>
+<cww:MasterPageTitleMainFrame ID="MasterPage" runat="server">
+<Content>
+<input type="hidden" id="hid_location_exe" runat="server" />
+<input type="hidden" id="hid_return_to" runat="server" />
+<gw:StyledLabel ID="ErrorReport" runat="server" />
+<asp:CustomValidator ID="genericValidator" runat="server" />
+<asp:CustomValidator ID="genericValidator1" runat="server" />
+<gw:StyledButton ID="DownloadBtn" runat="server" Text="Download" Action="Event" OnClick="DownloadBtn_Click" />
+</Content>
+</cww:MasterPageTitleMainFrame>
+</html>

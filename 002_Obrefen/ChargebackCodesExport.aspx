@@ -1,0 +1,14 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Administration_JobTracking_ChargebackCodesExport" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<%@ Register TagPrefix="cww" TagName="MasterPageAdmin" Src="MasterPageAdmin.ascx" %>
+<!DOCTYPE html>
+<html>
+<cww:MasterPageAdmin ID="MasterPage" runat="server" OnCancelClick="btnCancel_Click">
+<Content>
+<asp:RadioButton ID="SelectedCCRadioButton" runat="server" />
+<gw:StyledLabel ID="SelectedCCLabel" runat="server" />
+<asp:RadioButton ID="AllCCRadioButton" runat="server" />
+<gw:StyledButton ID="btnDownload" runat="server" Text="Download" Action="URL" />
+</Content>
+</cww:MasterPageAdmin>
+</html>

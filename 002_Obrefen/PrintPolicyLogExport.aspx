@@ -1,0 +1,9 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.PrintPolicyLogExport" %>
+<!DOCTYPE html>
+<html>
+<head><title>Print Policy Log</title></head>
+<body>
+<form id="form1" runat="server">
+</form>
+</body>
+</html>
