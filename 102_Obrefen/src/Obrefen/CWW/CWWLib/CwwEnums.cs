@@ -11,6 +11,11 @@ namespace Obrefen.CWW.CWWLib
         None = 3,
         // The name the web pages use for a warning icon.
         Alert = Warning,
+        // The upper-case names (and a printer's error) the web pages use for the same icons.
+        ERROR = Error,
+        WARNING = Warning,
+        WARN = Warning,
+        PrinterError = Error,
     }
 
     /// <summary>
