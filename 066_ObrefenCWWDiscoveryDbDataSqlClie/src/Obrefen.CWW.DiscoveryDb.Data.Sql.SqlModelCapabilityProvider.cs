@@ -25,7 +25,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </summary>
 	[DataObject]
 	[CLSCompliant(true)]
-	public class SqlModelCapabilityProvider : SqlModelCapabilityProviderBase
+	public class SqlModelCapabilityProvider : GenericClient.GenericModelCapabilityProviderBase
 	{	
 		
 		///<summary>

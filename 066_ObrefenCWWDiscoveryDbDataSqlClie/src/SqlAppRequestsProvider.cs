@@ -17,7 +17,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </summary>
 	[CLSCompliant(true)]
 	[DataObject]
-	public class SqlAppRequestsProvider : SqlAppRequestsProviderBase
+	public class SqlAppRequestsProvider : GenericClient.GenericAppRequestsProviderBase
 	{
 
 		

@@ -32,7 +32,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </remarks>
 	[System.ComponentModel.DataObject]
 	[CLSCompliant(true)]
-	public class SqlCommunityStringsProvider : SqlCommunityStringsProviderBase // used to support extended methods
+	public class SqlCommunityStringsProvider : GenericClient.GenericCommunityStringsProviderBase // used to support extended methods
 	{	
 		#region Constructors
 		

@@ -10,7 +10,7 @@ using Obrefen.CWW.DiscoveryDb.Entities;
 
 namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 {
-	public partial class SqlDiscoveryDataProviderBase : DiscoveryDataProviderBase
+	public partial class SqlDiscoveryDataProviderBase : GenericClient.GenericDiscoveryDataProviderBase
 	{
 		#region Private members.
 
@@ -34,6 +34,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		/// <param name="useStoredProcedure">if set to true [use stored procedure].</param>
 		/// <param name="providerInvariantName">Name of the provider invariant.</param>
 		public SqlDiscoveryDataProviderBase(string connectionString, bool useStoredProcedure, string providerInvariantName)
+			: base(connectionString, useStoredProcedure, providerInvariantName)
 		{
 			_connectionString = connectionString;	
 			_useStoredProcedure = useStoredProcedure;

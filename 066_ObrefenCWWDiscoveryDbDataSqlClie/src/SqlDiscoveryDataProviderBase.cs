@@ -19,7 +19,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// All custom data access logic should be done in the <see cref="DiscoveryDataProvider"/> class.
 	///</remarks>
 	///</summary>
-	public partial class SqlDiscoveryDataProviderBase : DiscoveryDataProviderBase
+	public partial class SqlDiscoveryDataProviderBase : GenericClient.GenericDiscoveryDataProviderBase
 	{
 		///<summary>
 		/// This method is the main <see cref="Find(SqlFilterParameterCollection filters, string orderBy, int start, int pageLength)"/> method which takes a variable-length list of filters for 

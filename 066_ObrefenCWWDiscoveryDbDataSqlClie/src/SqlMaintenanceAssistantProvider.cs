@@ -13,7 +13,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
     /// </summary>
     [System.CLSCompliant(true)]
 	[System.ComponentModel.DataObject]
-	public class SqlMaintenanceAssistantProvider : SqlMaintenanceAssistantProviderBase
+	public class SqlMaintenanceAssistantProvider : GenericClient.GenericMaintenanceAssistantProviderBase
 	{
          /// <summary>
          /// Forwards all three settings unchanged to SqlMaintenanceAssistantProviderBase; this

@@ -9,7 +9,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
     /// </summary>
     [DataObject]
     [CLSCompliant(true)]
-    public class SqlMethodSettingsSweepSettingsProvider : SqlMethodSettingsSweepSettingsProviderBase
+    public class SqlMethodSettingsSweepSettingsProvider : GenericClient.GenericMethodSettingsSweepSettingsProviderBase
     {
         /// <summary>
         /// Passes all three arguments unchanged to the base class, which holds the connection,

@@ -10,7 +10,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </summary>
 	[DataObject]
 	[CLSCompliant(true)]
-	public class SqlModelCapabilityDataProvider : SqlModelCapabilityDataProviderBase
+	public class SqlModelCapabilityDataProvider : GenericClient.GenericModelCapabilityDataProviderBase
 	{
 		public SqlModelCapabilityDataProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
 			: base(connectionString, useStoredProcedure, providerInvariantName)

@@ -17,7 +17,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </summary>
 	[System.ComponentModel.DataObject]
 	[CLSCompliant(true)]
-	public class SqlModelCapabilityXrefProvider : SqlModelCapabilityXrefProviderBase
+	public class SqlModelCapabilityXrefProvider : GenericClient.GenericModelCapabilityXrefProviderBase
 	{
 		#region Constructors
 

@@ -10,7 +10,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </summary>
 	[DataObject]
 	[CLSCompliant(true)]
-	public class SqlModelProvider : SqlModelProviderBase
+	public class SqlModelProvider : GenericClient.GenericModelProviderBase
 	{
 		public SqlModelProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
 			: base(connectionString, useStoredProcedure, providerInvariantName)

@@ -10,7 +10,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </summary>
 	[DataObject]
 	[CLSCompliant(true)]
-	public class SqlNonCompliantPrinterSysObjectIDsProvider : SqlNonCompliantPrinterSysObjectIDsProviderBase
+	public class SqlNonCompliantPrinterSysObjectIDsProvider : GenericClient.GenericNonCompliantPrinterSysObjectIDsProviderBase
 	{
 		public SqlNonCompliantPrinterSysObjectIDsProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
 			: base(connectionString, useStoredProcedure, providerInvariantName)

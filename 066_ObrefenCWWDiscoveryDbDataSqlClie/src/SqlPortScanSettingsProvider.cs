@@ -18,7 +18,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	///</summary>
 	[DataObject]
 	[CLSCompliant(true)]
-	public class SqlPortScanSettingsProvider : SqlPortScanSettingsProviderBase
+	public class SqlPortScanSettingsProvider : GenericClient.GenericPortScanSettingsProviderBase
 	{
 		#region Constructors
 		/// <summary>

@@ -10,7 +10,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </summary>
 	[DataObject]
 	[CLSCompliant(true)]
-	public class SqlPortTypeEnumProvider : SqlPortTypeEnumProviderBase
+	public class SqlPortTypeEnumProvider : GenericClient.GenericPortTypeEnumProviderBase
 	{
 		public SqlPortTypeEnumProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
 			: base(connectionString, useStoredProcedure, providerInvariantName)

@@ -16,7 +16,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
     /// </summary>
 	[DataObject]
 	[CLSCompliant(true)]
-	public class SqlProtocolSupportedSysObjectIDsProvider : SqlProtocolSupportedSysObjectIDsProviderBase
+	public class SqlProtocolSupportedSysObjectIDsProvider : GenericClient.GenericProtocolSupportedSysObjectIDsProviderBase
 	{
 		
 		/// <summary>

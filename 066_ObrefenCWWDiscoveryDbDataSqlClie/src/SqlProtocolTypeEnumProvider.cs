@@ -10,7 +10,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </summary>
 	[DataObject]
 	[CLSCompliant(true)]
-	public class SqlProtocolTypeEnumProvider : SqlProtocolTypeEnumProviderBase
+	public class SqlProtocolTypeEnumProvider : GenericClient.GenericProtocolTypeEnumProviderBase
 	{
 		public SqlProtocolTypeEnumProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
 			: base(connectionString, useStoredProcedure, providerInvariantName)

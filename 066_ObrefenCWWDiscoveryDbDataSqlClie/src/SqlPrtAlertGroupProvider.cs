@@ -10,7 +10,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </summary>
 	[DataObject]
 	[CLSCompliant(true)]
-	public class SqlPrtAlertGroupProvider : SqlPrtAlertGroupProviderBase
+	public class SqlPrtAlertGroupProvider : GenericClient.GenericPrtAlertGroupProviderBase
 	{
 		public SqlPrtAlertGroupProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
 			: base(connectionString, useStoredProcedure, providerInvariantName)

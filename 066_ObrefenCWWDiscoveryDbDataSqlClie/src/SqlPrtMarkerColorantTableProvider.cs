@@ -10,7 +10,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </summary>
 	[DataObject]
 	[CLSCompliant(true)]
-	public class SqlPrtMarkerColorantTableProvider : SqlPrtMarkerColorantTableProviderBase
+	public class SqlPrtMarkerColorantTableProvider : GenericClient.GenericPrtMarkerColorantTableProviderBase
 	{
 		public SqlPrtMarkerColorantTableProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
 			: base(connectionString, useStoredProcedure, providerInvariantName)

@@ -9,7 +9,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// </remarks>
 	[System.ComponentModel.DataObject]
 	[System.CLSCompliant(true)]
-	public class SqlSweepSettingsProvider : Obrefen.CWW.DiscoveryDb.Data.SqlClient.SqlSweepSettingsProviderBase
+	public class SqlSweepSettingsProvider : GenericClient.GenericSweepSettingsProviderBase
 	{
 		#region Constructors
 

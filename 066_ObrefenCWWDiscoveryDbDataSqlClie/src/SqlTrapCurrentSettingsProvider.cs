@@ -10,7 +10,7 @@ using Obrefen.CWW.DiscoveryDb.Data.App_Code;
 namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 {	
 	[DataObject, CLSCompliant(true)]
-	public class SqlTrapCurrentSettingsProvider : SqlTrapCurrentSettingsProviderBase
+	public class SqlTrapCurrentSettingsProvider : GenericClient.GenericTrapCurrentSettingsProviderBase
 	{
 		#region Constructors
 

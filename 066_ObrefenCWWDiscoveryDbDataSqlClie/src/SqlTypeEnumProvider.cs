@@ -22,7 +22,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// This class is the DAL DB Provider that can retrieve and persist TypeEnum objects.
 	/// </summary>
 	[DataObject, CLSCompliant(true)]
-	public class SqlTypeEnumProvider : SqlTypeEnumProviderBase
+	public class SqlTypeEnumProvider : GenericClient.GenericTypeEnumProviderBase
 	{
 		#region Constructors
 		/// <summary>

@@ -13,8 +13,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 	/// The command for one of the provider's procedures ("dbo.Model_Get_List" ...): the stored
 	/// procedure itself when the provider uses stored procedures, else the procedure's SQL from
 	/// the Procedures.xml resource of this assembly (&lt;procedure owner="dbo" name="..."&gt;
-	/// &lt;body&gt;SQL&lt;/body&gt;), with ${WhereClause} and ${OrderBy} put in for the paged ones
-	/// and {0} where, {1} order, {2} first and {3} last row for the dynamic searches.
+	/// &lt;body&gt;SQL&lt;/body&gt;), with {0} where, {1} order, {2} first and {3} last row for the
+	/// dynamic searches.
 	/// </summary>
 	public static class StoredProcedureProvider
 	{
@@ -26,18 +26,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			if (useStoredProcedure)
 				return database.GetStoredProcCommand(commandName);
 			return database.GetSqlStringCommand(GetProcedureBody(commandName));
-		}
-
-		public static DbCommand GetCommandWrapper(Database database, string commandName, bool useStoredProcedure, string whereClause, string orderBy)
-		{
-			if (useStoredProcedure)
-				return database.GetStoredProcCommand(commandName);
-			string body = GetProcedureBody(commandName);
-			body = body.Replace("${OrderBy}", string.IsNullOrEmpty(orderBy) ? string.Empty
-				: (orderBy.StartsWith("ORDER", StringComparison.OrdinalIgnoreCase) ? orderBy : "ORDER BY " + orderBy));
-			body = body.Replace("${WhereClause}", string.IsNullOrEmpty(whereClause) ? string.Empty
-				: (whereClause.StartsWith("WHERE", StringComparison.OrdinalIgnoreCase) ? whereClause : "WHERE " + whereClause));
-			return database.GetSqlStringCommand(body);
 		}
 
 		/// <summary>

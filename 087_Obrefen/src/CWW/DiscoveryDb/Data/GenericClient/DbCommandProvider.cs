@@ -106,6 +106,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
         public static DbCommand GetCommandWrapper(Database database, string commandName, bool useStoredProcedure, string providerInvariantName)
         {
+            // SQL Server keeps the procedures in the database itself.
+            if (useStoredProcedure && providerInvariantName == "System.Data.SqlClient")
+                return database.GetStoredProcCommand(commandName);
             string procedureBodyFromEmbeddedResource = DbCommandProvider.GetInstance(providerInvariantName).GetProcedureBodyFromEmbeddedResource(commandName);
 
             // Always treat as SQL string, never stored procedure
@@ -114,6 +117,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
         public static DbCommand GetCommandWrapper(Database database, string commandName, bool useStoredProcedure, string providerInvariantName, string whereClause, string orderBy)
         {
+            // SQL Server keeps the procedures in the database itself.
+            if (useStoredProcedure && providerInvariantName == "System.Data.SqlClient")
+                return database.GetStoredProcCommand(commandName);
             string procedureBodyFromEmbeddedResource = DbCommandProvider.GetInstance(providerInvariantName).GetProcedureBodyFromEmbeddedResource(commandName);
             // Handle order by
             if (!string.IsNullOrEmpty(orderBy))

@@ -16,7 +16,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
     /// </summary>
     [DataObject]
     [CLSCompliant(true)]
-    public class SqlSystemDefaultsProvider : SqlSystemDefaultsProviderBase
+    public class SqlSystemDefaultsProvider : GenericClient.GenericSystemDefaultsProviderBase
     {
         /// <summary>
         /// Passes all three settings straight to the base provider and does nothing else. The base
