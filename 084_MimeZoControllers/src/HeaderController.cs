@@ -19,7 +19,7 @@ namespace MimeZo.Controllers
             header = new HeaderManager();
         }
         // GET: Header
-        public ActionResult Index()
+        public override ActionResult Index()
         {
             return PartialView("../../Header");
         }

@@ -60,7 +60,7 @@ namespace MimeZo.Controllers
             GS = GlobalSettings.getInstance();
             securityEventManager = new SecurityEventManager();
         }
-        public ActionResult Index()
+        public virtual ActionResult Index()
         {
             return View("../../Home/Index");
         }

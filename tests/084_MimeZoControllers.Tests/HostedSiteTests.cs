@@ -12,7 +12,8 @@ namespace MimeZo.Controllers.Tests
 {
     /// <summary>
     /// The controllers served by stubs/AspNetHost from a site folder holding the test's Global.asax,
-    /// Web.config and the built assemblies with their settings (Obrefen.CWW.CWWLib.Common.dll.config);
+    /// the controllers' views with their Web.config (084_MimeZoControllers/Views) and the built
+    /// assemblies with their settings (Obrefen.CWW.CWWLib.Common.dll.config);
     /// the repository's DSN comes through the service API stand-in (stubs/XdmServiceApi) from the
     /// installer's registry value, here pointing at SQL Server on this machine, which does not run.
     /// </summary>
@@ -21,15 +22,15 @@ namespace MimeZo.Controllers.Tests
         private readonly AspNetHost.SiteHost host;
         private readonly HttpListener serviceApi;
         public readonly HttpClient Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+        public readonly string Folder;
 
         public HostedSite()
         {
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
-            string dir = Path.Combine(Path.GetTempPath(), "mvc13site-" + Guid.NewGuid().ToString("N"));
+            string dir = Folder = Path.Combine(Path.GetTempPath(), "mvc13site-" + Guid.NewGuid().ToString("N"));
             string bin = Path.Combine(dir, "bin");
             Directory.CreateDirectory(bin);
-            foreach (string file in Directory.GetFiles(Path.Combine(baseDir, "site")))
-                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            CopyTree(Path.Combine(baseDir, "site"), dir);
             foreach (string pattern in new[] { "*.dll", "*.dll.config" })
                 foreach (string file in Directory.GetFiles(baseDir, pattern))
                     File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
@@ -60,14 +61,44 @@ namespace MimeZo.Controllers.Tests
             return port;
         }
 
+        private static void CopyTree(string from, string to)
+        {
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(to, file.Substring(from.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target, true);
+            }
+        }
+
+        /// <summary>
+        /// An ASP.NET domain on a copy of the site's folder (Mono keeps a domain's compiled views
+        /// by folder path, so two domains must not share one).
+        /// </summary>
+        public ActionRenderer Renderer()
+        {
+            CopyTree(Folder, Folder + "-render");
+            return (ActionRenderer)System.Web.Hosting.ApplicationHost.CreateApplicationHost(typeof(ActionRenderer), "/", Folder + "-render");
+        }
+
         public void Dispose()
         {
             host.Stop();
             serviceApi.Stop();
+            foreach (string dir in new[] { Folder, Folder + "-render" })
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
         }
     }
 
-    public class HostedSiteTests : IClassFixture<HostedSite>
+    /// <summary>The test classes that use the site share one (its settings file and registry are per process).</summary>
+    [CollectionDefinition("HostedSite")]
+    public class HostedSiteCollection : ICollectionFixture<HostedSite>
+    {
+    }
+
+    [Collection("HostedSite")]
+    public class HostedSiteTests
     {
         private readonly HostedSite site;
 
@@ -90,28 +121,29 @@ namespace MimeZo.Controllers.Tests
 
         // Each controller is reached through the route and answers from its own pipeline: its
         // [Authorize] sends an anonymous caller to sign in, its licence filter's check fails on the
-        // settings table (no SQL Server here), or its constructor fails opening its repository.
-        // A route miss would be a 404. (Common: the test above; Identity: the licence test below.)
+        // settings table (no SQL Server here), its own code (constructor or action) fails reading
+        // the database, or it has no such action (PasswordAssessment has none of its own). A route
+        // miss would be a plain 404. (Common: the test above; Identity: the licence test below.)
         [Theory]
         [InlineData("Asset/Index", "licence")]
         [InlineData("CertificateAuthority/Index", "sign-in")]
-        [InlineData("ConfigurationSet/Index", "constructor")]
+        [InlineData("ConfigurationSet/Index", "licence")]
         [InlineData("Dashboard/DeviceHealth", "sign-in")]
         [InlineData("DeploymentTask/Index", "licence")]
         [InlineData("FileRepository/Index", "sign-in")]
         [InlineData("FirmwarePolicy/Index", "sign-in")]
         [InlineData("FirmwareTask/Index", "sign-in")]
         [InlineData("Footer/Index", "licence")]
-        [InlineData("Header/Index", "constructor")]
-        [InlineData("Home/Index", "constructor")]
-        [InlineData("Menu/GetMenu", "constructor")]
+        [InlineData("Header/Index", "sign-in")]
+        [InlineData("Home/Index", "sign-in")]
+        [InlineData("Menu/GetMenu", "database")]
         [InlineData("NewConfigurationSet/NewConfigSet", "licence")]
         [InlineData("NewFileRepository/NewFile", "sign-in")]
         [InlineData("NewFirmwarePolicy/NewPolicy", "sign-in")]
         [InlineData("NewPasswordPolicy/NewPasswordPolicy", "sign-in")]
         [InlineData("POST NewPasswordPolicy/PrinterPassword_Update", "sign-in")]
-        [InlineData("NewPolicy/NewPolicy", "constructor")]
-        [InlineData("PasswordAssessment/Index", "constructor")]
+        [InlineData("NewPolicy/NewPolicy", "database")]
+        [InlineData("PasswordAssessment/Index", "no action")]
         [InlineData("POST PolicyAssign/GetGroups", "sign-in")]
         [InlineData("PolicyDetailedView/Result", "sign-in")]
         [InlineData("PolicyIdentity/SelectFiles", "sign-in")]
@@ -126,13 +158,17 @@ namespace MimeZo.Controllers.Tests
             HttpResponseMessage response = post ? site.Client.PostAsync(path, new StringContent("")).Result : site.Client.GetAsync(path).Result;
             string body = response.Content.ReadAsStringAsync().Result;
 
-            Assert.NotEqual(HttpStatusCode.NotFound, response.StatusCode);
+            string controller = "MimeZo.Controllers." + path.Split('/')[0] + "Controller";
+            if (answer == "no action")
+                Assert.Contains("was not found on controller &#39;" + controller + "&#39;", body);
+            else
+                Assert.NotEqual(HttpStatusCode.NotFound, response.StatusCode);
             if (answer == "sign-in")
                 Assert.Equal("/login.aspx?ReturnUrl=" + HttpUtility.UrlEncode("/" + path), response.Headers.Location.OriginalString);
             else if (answer == "licence")
                 Assert.Contains("MimeZo.Controllers.Filters.LicenseRequiredFilterAttribute.OnActionExecuting", body);
-            else
-                Assert.Contains("MimeZo.Controllers." + path.Split('/')[0] + "Controller..ctor", body);
+            else if (answer == "database")
+                Assert.Contains("at " + controller, body);
         }
 
         // The licence filter stays in force: the identity page (no role check, nothing in its
