@@ -35,6 +35,13 @@ namespace MimeZo.Controllers.Tests
             http.Response.Flush();
             return writer.ToString();
         }
+
+        public string Url(string controller, string action)
+        {
+            HttpRuntime.ProcessRequest(new SimpleWorkerRequest("Common/Blank", "", TextWriter.Null));
+            var http = new HttpContext(new SimpleWorkerRequest("Common/Blank", "", TextWriter.Null));
+            return new UrlHelper(new RequestContext(new HttpContextWrapper(http), new RouteData()), RouteTable.Routes).Action(action, controller);
+        }
     }
 
     [Collection("HostedSite")]
@@ -70,6 +77,14 @@ namespace MimeZo.Controllers.Tests
             Assert.Contains("<form action=\"/CertificateAuthority/Save\" method=\"post\">", html);
             Assert.Contains("name=\"CertificateAuthorityID\" type=\"number\" value=\"0\"", html);
             Assert.Contains("id=\"IsEnabled\" name=\"IsEnabled\" type=\"checkbox\" value=\"true\" />", html);
+        }
+
+        // A redirect to another action (RedirectToAction) is built from the route table: it leads to
+        // the controller's action, not to the start page's route, which is registered first.
+        [Fact]
+        public void AnActionsUrlLeadsToTheController()
+        {
+            Assert.Equal("/FirmwareTask/Index", site.Renderer().Url("FirmwareTask", "Index"));
         }
     }
 }

@@ -15,7 +15,9 @@ namespace XDMCWW_App
 
             // Navigates to the default.aspx anyway when the path (URL) '~/' is given.
 
-            routes.MapPageRoute("WebFormDefault", "", "~/default.aspx");
+            // (Only for a request without a controller: URLs built from a controller and action,
+            // RedirectToAction's among them, go to the MVC route below.)
+            routes.MapPageRoute("WebFormDefault", "", "~/default.aspx", false, null, new RouteValueDictionary { { "controller", "" } });
 
             //We use the default menu of "Dashboard" to group the common requested menus from the users
             routes.MapRoute(
