@@ -160,7 +160,7 @@ public class Administration_ChargebackCodesImport : CWWBasePage
                 results.ErrorFileHeaderRow = fileImportStats.HeaderRow;
                 results.ErrorFileData = fileImportStats.ErrorRows;
 
-                if (fileImportStats.Status == FileImportStatus.Failure)
+                if (fileImportStats.Status == FileImportStatus.Failed)
                 {
                     results.FileImportExceptionThrown = true;
                     this.filenameValidator.IsValid = false;

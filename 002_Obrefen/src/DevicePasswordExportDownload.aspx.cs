@@ -40,10 +40,10 @@ public class Administration_Advanced_DevicePasswordExportDownload : CWWBasePage
     {
         List<DevicePassword> enums = new List<DevicePassword>
         {
-            DevicePassword.UserName,
-            DevicePassword.DeviceSerialNumber,
-            DevicePassword.AdminPassword,
-            DevicePassword.DcPassword
+            DevicePassword.adminusername,
+            DevicePassword.serialnumber,
+            DevicePassword.pw,
+            DevicePassword.macaddress
         };
 
         StringBuilder sb = new StringBuilder();

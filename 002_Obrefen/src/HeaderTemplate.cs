@@ -45,7 +45,7 @@ public class HeaderTemplate : CWWBaseControl, ITemplate
 
         if (row.RowType == DataControlRowType.Header)
         {
-            _LblHeader.Type = LabelType.InlineText_Strong;
+            _LblHeader.Type = LabelType.bodyBold;
             // HeaderText names the property of the row's data item to show, not the literal text.
             _LblHeader.Text = DataBinder.Eval(row.DataItem, this.HeaderText).ToString();
 

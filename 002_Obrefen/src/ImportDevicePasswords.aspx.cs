@@ -146,7 +146,7 @@ public class Administration_Advanced_ImportDevicePasswords : CWWBasePage
                 results.ErrorFileHeaderRow = fileImportStats.HeaderRow;
                 results.ErrorFileData = fileImportStats.ErrorRows;
 
-                if (fileImportStats.Status == FileImportStatus.Failure)
+                if (fileImportStats.Status == FileImportStatus.Failed)
                 {
                     results.FileImportExceptionThrown = true;
                     filenameValidator.IsValid = false;

@@ -4,6 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.CWW;
 using Obrefen.Gardetra.WidgetsServerControls;
+using ButtonType = Obrefen.Gardetra.WidgetsServerControls.ButtonType;
 
 /// <summary>
 /// Grid pager with prev/next buttons, a page dropdown, a page-size dropdown and a total count; the
@@ -63,11 +64,11 @@ public class PagerCtrl : CWWBaseControl, ITemplate
         : base()
     {
         this.EnableViewState = true;
-        _BtnPrev.Type = ButtonType.ImageOnly;
-        _BtnPrev.TypeIconImage = ButtonTypeIconImage.arrowLeft;
+        _BtnPrev.Type = ButtonType.Icon;
+        _BtnPrev.TypeIconImage = ButtonTypeIconImage.ArrowLt;
 
-        _BtnNext.Type = ButtonType.ImageOnly;
-        _BtnNext.TypeIconImage = ButtonTypeIconImage.arrowRight;
+        _BtnNext.Type = ButtonType.Icon;
+        _BtnNext.TypeIconImage = ButtonTypeIconImage.ArrowRt;
     }
 
     /// <summary>

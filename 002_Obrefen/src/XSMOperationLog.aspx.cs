@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using Table = System.Web.UI.WebControls.Table;
 using System.Text;
 using System.Collections;
 

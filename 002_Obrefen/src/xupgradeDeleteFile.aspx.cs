@@ -8,6 +8,8 @@ using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
 using MimeZo.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 /// <summary>
 /// Confirms and performs deletion of either upgrade files (fileId) or upgrade tasks (taskId);
@@ -251,7 +253,7 @@ public class xupgradeDeleteFile : CWWBasePage
                     taskId = putdb.getTaskNameById(Int32.Parse(taskIdStrings[i]));
                     
                     putdb.deleteTaskById(Int32.Parse(taskIdStrings[i]));
-                    Obrefen.CWW.CWWLib.Logging.LogAnActivity.LogUpgradePrinters(LogEntrySources.WebUI, getRemoteUserID(), new System.Collections.Generic.List<LogEntryDetailChange>(), getRemoteUserAddress(), getString("SDE_PRINTER_UPGRADE_TASK2"), AUDIT_LOG_NETWORK_EVENTID, taskId, LogEntryTypes.Removed);
+                    Obrefen.CWW.CWWLib.Logging.LogAnActivity.LogUpgradePrinters(LogEntrySources.WebUI, getRemoteUserID(), new System.Collections.Generic.List<LogEntryDetailChange>(), getRemoteUserAddress(), getString("SDE_PRINTER_UPGRADE_TASK2"), AUDIT_LOG_NETWORK_EVENTID, taskId, LogEntryTypes.ChangeDelete);
                 }
                 Response.Redirect(this.ResolveUrl("~/Wizards/Upgrade/xupgradeStart.aspx?tab=") + SessionGetObject("tab"));
             }
@@ -347,6 +349,6 @@ public class xupgradeDeleteFile : CWWBasePage
         //Description
         logChanges.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_DESCRIPTION", upgradeDescription, string.Empty));
 
-        Obrefen.CWW.CWWLib.Logging.LogAnActivity.LogUpgradePrinters(LogEntrySources.WebUI, getRemoteUserID(), logChanges, getRemoteUserAddress(), AUDIT_LOG_DESCRIPTION_EMAIL, AUDIT_LOG_NETWORK_EVENTID, string.Empty, LogEntryTypes.Removed);
+        Obrefen.CWW.CWWLib.Logging.LogAnActivity.LogUpgradePrinters(LogEntrySources.WebUI, getRemoteUserID(), logChanges, getRemoteUserAddress(), AUDIT_LOG_DESCRIPTION_EMAIL, AUDIT_LOG_NETWORK_EVENTID, string.Empty, LogEntryTypes.ChangeDelete);
     }
 }

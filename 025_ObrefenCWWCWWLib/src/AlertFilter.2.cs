@@ -4,7 +4,9 @@ namespace Obrefen.CWW.CWWLib
     /// Each enum value is pinned to an explicit number. Renumbering changes any value that has been
     /// persisted or compared as an int.
     /// </summary>
-    public enum ADTestResult { NotActiveDirectory = 0, AccessDenied = 1, Verified = 2, Bad = NotActiveDirectory, Good = Verified };
+    public enum ADTestResult { NotActiveDirectory = 0, AccessDenied = 1, Verified = 2, Bad = NotActiveDirectory, Good = Verified,
+        // the names the Active Directory import page uses: the server is no directory, or refuses the connection
+        ERROR = NotActiveDirectory, CONN_ERROR = AccessDenied };
     public enum CustomerImportStatus { Unknown = 0, InProgress = 1, Failed = 2, Successful = 3, SuccessfulWithErrors = 4, NoFilesFound = 5,
         // the same states under the names the import schedulers and the user manager use
         Processing = InProgress, Error = Failed, Imported = Successful, Completed = Successful, CompletedWithErrors = SuccessfulWithErrors, NoneFound = NoFilesFound };

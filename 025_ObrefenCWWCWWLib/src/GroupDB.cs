@@ -12,6 +12,29 @@ namespace Obrefen.CWW.CWWLib
 	public class GroupDB : BaseDB, IGroupDB
 	{
 		/// <summary>
+		/// The IDs of the built-in device groups (g_groupID), as GroupIDType numbers them; the configuration
+		/// task's group selection names and filters them by these.
+		/// </summary>
+		public enum BuiltinGroupId
+		{
+			ERROR_GROUP = (int)GroupIDType.Error,
+			UNCONFIGURED_GROUP = (int)GroupIDType.Unconfigured,
+			ALL_PRINTERS_GROUP = (int)GroupIDType.All,
+			NEW_GROUP = (int)GroupIDType.NewlyDiscovered,
+			OBREFEN_SERVICES_GROUP = (int)GroupIDType.ObrefenServicesGroups,
+			POSSIBLE_DISPATCH_GROUP = (int)GroupIDType.PossibleDispatch,
+			SUPPLIES_REPLENISHMENT_GROUP = (int)GroupIDType.SuppliesReplenishment,
+			COMMUNICATION_ERRORS_GROUP = (int)GroupIDType.CommunicationErrors,
+			NON_COMPLIANT_GROUP = (int)GroupIDType.NonCompliant,
+			REMOTE_MANAGEMENT = (int)GroupIDType.RemoteManagement,
+			MANAGED_DEVICES = (int)GroupIDType.InScope,
+			UNMANAGED_DEVICES = (int)GroupIDType.OutOfScope,
+			WARNING_GROUP = (int)GroupIDType.Warning,
+			EMBEDDED_CONTROL_DEVICE_GROUP = (int)GroupIDType.McAfeeEnhancedSecurity,
+			OBREFEN_DEVICES_GROUP = (int)GroupIDType.ObrefenDevices,
+		}
+
+		/// <summary>
 		/// Set once in the constructor; it stays null when the created back end does not implement
 		/// IGroupDB.
 		/// </summary>

@@ -133,6 +133,9 @@ namespace Obrefen.CWW.CWWLib
             EQUALS = 2,
             GREATER_THAN_OR_EQUAL = 3,
             WITHIN = 4,
+            // the names the table control's rule binders use
+            GreaterThan = GREATER_THAN,
+            LessThan = LESS_THAN,
         }
 
         #endregion

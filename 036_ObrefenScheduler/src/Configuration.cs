@@ -85,7 +85,12 @@ namespace Obrefen.Scheduler
         /// <summary>
         /// Conformance checks; the web pages show their count in minutes
         /// </summary>
-        Conformance
+        Conformance,
+        // the names the web discovery, statistics and data-retrieval controls use
+        Hour = Hourly, hours = Hourly, minutes = Minutes, DAYS = Daily, Week = Weekly, weeks = Weekly, WEEKS = Weekly,
+        Month = Monthly, months = Monthly, MONTHS = Monthly, Time = Once, Immediate = Now, Disabled = None,
+        Unknown = Undefined, NOT_SET = Undefined, MANUAL = Manual, MANUAL_MANDATORY = Manual,
+        UIRET_MINUTES = Minutes, UIRET_HOURS = Hourly, UIRET_DAYS = Daily, UIRET_WEEKS = Weekly, UIRET_MONTHS = Monthly
     }
 
     /// <summary>

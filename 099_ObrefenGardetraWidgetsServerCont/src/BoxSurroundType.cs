@@ -42,6 +42,19 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         ContentBoxed               =  15,
 
         //  Show background of header as boundary with non existing content area
-        ShadedHeader               =  16
+        ShadedHeader               =  16,
+
+        // The names the config-set pages use for these surrounds: a plain or a shadowed (Fancy) box, a sub-box
+        // inside a box (TwoLevelCollapsible, underlined head), a box with no frame, a box outlining its content,
+        // and a shaded box.
+        Boxed                      =  AllBoxed,
+        Fancy                      =  AllBoxed,
+        TwoLevelCollapsible        =  UnderlineOnly,
+        BoxNoFrame                 =  NoBox,
+        HighlightOutline           =  ContentBoxed,
+        HeadlessShaded             =  ShadedHeader,
+        // No surround at all, and a box always drawn with its surround.
+        None                       =  NoBox,
+        AlwaysSurrounded           =  AllBoxed
     }
 }

@@ -718,7 +718,20 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         ForceClose,
         // The names the CWW base page uses: a box that does not collapse, and a box opened to show an error.
         Disabled = NonCollapsible,
-        Expanded = ForceOpen
+        Expanded = ForceOpen,
+        // The names the config-set pages use: a box shown open or closed (Reverse*, and Normal_TitleInvisible /
+        // Normal_ContentInvisible for the open and the closed state of a box in a tab), and a box held closed.
+        Open = DefaultOpen,
+        ReverseOpen = DefaultOpen,
+        Normal_TitleInvisible = DefaultOpen,
+        Close = DefaultClose,
+        Closed = DefaultClose,
+        ReverseClosed = DefaultClose,
+        Normal_ContentInvisible = DefaultClose,
+        Collapsed = ForceClose,
+        // The names the discovery and statistics controls use: a box that starts closed (collapsed, SmartStyle), one that
+        // does not collapse (none), one held closed (CollapsedLocked).
+        collapsed = DefaultClose, SmartStyle = DefaultClose, none = NonCollapsible, NONE = NonCollapsible, CollapsedLocked = ForceClose
     }
 
     /// <summary>
@@ -828,7 +841,20 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         BreadCrumb,
         gridHeader,
         gridColumnHeader,
-        None
+        None,
+        // Further label styles the config-set pages use (values after None; the name is the CSS class
+        // StyledLabel writes): a value in bold or plain, the LDAP mapping footnotes, form labels and values,
+        // a second-level heading, a grid's default data text and a label styled as a link.
+        BoldValueText,
+        NormalValue,
+        Mapping_Footnote_Attribute,
+        Mapping_Footnote_Mapping,
+        Form,
+        FormLabelNoFrame_Status,
+        FormLabelNoFrame_Value,
+        Head2,
+        BodyDataDefault,
+        StyledLink
     }
 
     public enum LanguageSourceType

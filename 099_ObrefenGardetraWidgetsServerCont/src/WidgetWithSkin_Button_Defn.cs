@@ -32,7 +32,10 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         /// </summary>
         PopupCloseOk     = 7,
         PopupNoCloseApply= 8,
-        PopupCloseCancel = 9
+        PopupCloseCancel = 9,
+        // The name the print policy log page uses for a button that goes to its NavigateUrl.
+        DirectToUrl      = URL,
+        NavigateUrl      = URL
     }
 
     /// <summary>

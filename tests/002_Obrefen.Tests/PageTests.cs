@@ -63,5 +63,27 @@ namespace WelriVex.Tests
             Assert.Contains("Obrefen.CWW.CWWLib.Common.getDSN", device.Body);
             Assert.DoesNotContain("Obrefen.CWW.manageDevice.Page_Load", device.Body);
         }
+
+        [Fact]
+        public void CustomerViewDevicePageReadsTheSettingsBeforeAskingTheDevice()
+        {
+            using (SnmpAgent.Agent agent = new SnmpAgent.Agent(0, "public", "private"))
+            {
+                agent.Start();
+                SiteHost host = SiteHost.Start(site, false, agent.Port);
+
+                // The customer view's device page (compiled with its markup and its page frame)
+                // polls printer 1 over SNMP in its load, at the address in the printer's database row.
+                // Before that the frame's init reads the ADR setting, whose database name comes from
+                // the settings' data layer (no registry service here), so the device is never asked.
+                SiteResponse device = host.Send("Devices/CustomerView/DisplayDevice.aspx", "printerID=1&groupID=3");
+                Assert.Equal(500, device.Status);
+                Assert.Contains("Obrefen.CWW.CustomerView.MasterPage.OnInit", device.Body);
+                Assert.Contains("Obrefen.CWW.CWWLib.GlobalSettings.get_ADR", device.Body);
+                Assert.Contains("Obrefen.CWW.CWWLib.Common.getDSN", device.Body);
+                Assert.DoesNotContain("Obrefen.CWW.CustomerView.DisplayDevice.Page_Load", device.Body);
+                Assert.DoesNotContain("standin-printer", device.Body);
+            }
+        }
     }
 }

@@ -13,6 +13,7 @@ namespace WelriVex.Tests
         private readonly string verb;
         private readonly string cookie;
         private readonly byte[] body;
+        private readonly string folderPage;
         public readonly Dictionary<string, string> Headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public readonly List<string> SetCookies = new List<string>();
         public int Status = 200;
@@ -23,7 +24,14 @@ namespace WelriVex.Tests
             this.verb = verb;
             this.cookie = cookie;
             this.body = form == null ? new byte[0] : Encoding.UTF8.GetBytes(form);
+            // A page in a sub-folder (the base class takes all after the first '/' as path info).
+            if (page.IndexOf('/') > 0 && File.Exists(Path.Combine(HttpRuntime.AppDomainAppPath, page))) folderPage = "/" + page;
         }
+
+        public override string GetUriPath() { return folderPage ?? base.GetUriPath(); }
+        public override string GetFilePath() { return folderPage ?? base.GetFilePath(); }
+        public override string GetPathInfo() { return folderPage != null ? string.Empty : base.GetPathInfo(); }
+        public override string GetFilePathTranslated() { return folderPage != null ? Path.Combine(HttpRuntime.AppDomainAppPath, folderPage.Substring(1)) : base.GetFilePathTranslated(); }
 
         public override string GetHttpVerbName() { return verb; }
 
@@ -83,9 +91,10 @@ namespace WelriVex.Tests
         /// <summary>
         /// A copy of the site (002_Obrefen's Web.config, pages, the application's bin and the
         /// test pages) started by the ASP.NET hosting runtime; withStart adds the application's
-        /// Global.asax, so that its start runs.
+        /// Global.asax, so that its start runs; snmpPort, when given, is the SnmpPort setting the
+        /// site's devices are asked at (a stand-in agent on 127.0.0.1).
         /// </summary>
-        public static SiteHost Start(string site, bool withStart = false)
+        public static SiteHost Start(string site, bool withStart = false, int snmpPort = 0)
         {
             string testBin = AppDomain.CurrentDomain.BaseDirectory;
             DirectoryInfo dir = new DirectoryInfo(testBin);
@@ -94,10 +103,21 @@ namespace WelriVex.Tests
 
             Directory.CreateDirectory(Path.Combine(site, "bin"));
             File.Copy(Path.Combine(app, "Web.config"), Path.Combine(site, "Web.config"));
+            if (snmpPort > 0)
+                File.WriteAllText(Path.Combine(site, "Web.config"), File.ReadAllText(Path.Combine(site, "Web.config"))
+                    .Replace("<appSettings>", "<appSettings>\n    <add key=\"SnmpPort\" value=\"" + snmpPort + "\" />"));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll.config")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(app, "*.aspx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(app, "*.ascx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
+            // Pages kept in the folders their own links name (Devices/CustomerView/...).
+            if (Directory.Exists(Path.Combine(app, "Devices")))
+                foreach (string file in Directory.GetFiles(Path.Combine(app, "Devices"), "*", SearchOption.AllDirectories))
+                {
+                    string copy = Path.Combine(site, file.Substring(app.Length + 1));
+                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                    File.Copy(file, copy);
+                }
             if (withStart) File.Copy(Path.Combine(app, "Global.asax"), Path.Combine(site, "Global.asax"));
             foreach (string file in Directory.GetFiles(Path.Combine(testBin, "site"))) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
             File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(typeof(SiteHost).Assembly.Location)), true);

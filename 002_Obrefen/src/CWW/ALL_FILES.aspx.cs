@@ -471,7 +471,7 @@ namespace Obrefen.CWW
             CWWLib.Domains directories = new CWWLib.Domains(GS);
             // The domains record, directory entries, stored credentials and schedules are removed
             // as separate calls; a failure partway leaves the others in place.
-            directories.deleteDomainsRecord(directoryID, CWWLib.enumDomainDiscoveryMethods.MANAGED_DIRECTORY);
+            directories.deleteDomainsRecord(directoryID, CWWLib.enumDomainDiscoveryMethods.ManagedAD);
             db.ADEDeleteByDirectoryID(directoryID);
             m_userCredentials.DeleteUserCredentialsFromDatabase(directoryID);
 
@@ -481,7 +481,7 @@ namespace Obrefen.CWW
             if (sched != null)
             {
                 CWWLib.Common.DeleteSchedule(directoryID.ToString(), CWWLib.EventType.DirectoryStatus, sched);
-                CWWLib.Common.DeleteSchedule(directoryID.ToString(), CWWLib.EventType.DirectoryDiscovery, sched);
+                CWWLib.Common.DeleteSchedule(directoryID.ToString(), CWWLib.EventType.Discovery, sched);
             }
 
             CWWLib.ActionLog.addActionLog(GS, "SDE_DEVICES", "SDE_QUEUES", "SDE_DIRECTORY_DELETED", getRemoteUserID(), DateTime.Now, getRemoteUserAddress());

@@ -281,7 +281,7 @@ namespace Obrefen.CWW
             panel.Visible = false;
 
             StyledLabel _TLS = new StyledLabel();
-            _TLS.Type = LabelType.InlineValue;
+            _TLS.Type = LabelType.bodyReg;
             _TLS.Text = text;
             customControl.AddCtrlToCustomControl(_TLS);
         }

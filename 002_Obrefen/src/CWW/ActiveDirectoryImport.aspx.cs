@@ -12,11 +12,9 @@ using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
 using System.Text;
 using System.Web.UI.WebControls.Expressions;
-using XSM.Forms.Scheduling;
 using MimeZo.Services.API.Client.DotNetServiced;
 using System.Data.SqlClient;
 using MimeZo.Domain;
-using MimeZo.Data.Users;
 using MimeZo.Services.API.Client;
 using MimeZo.Logging;
 #endregion
@@ -161,7 +159,7 @@ public partial class Administration_UserMngt_ActiveDirectoryImport : CWWBasePage
             fieldMapping.PrependDomainNameToNetworkUserName = settings.PrependDomainNameToNetworkUserName;
             fieldMapping.PrependDomainNameToAccountingUserName = settings.PrependDomainNameToAccountingUserName;
             // A null stored format falls back to PIN_GENERATED.
-            fieldMapping.DefaulChargebackCodeFormat = (ChargebackCodeFormat)(settings.DefaulChargebackCodeFormat ?? (int)ChargebackCodeFormat.PIN_GENERATED);
+            fieldMapping.DefaulChargebackCodeFormat = (ChargebackCodeFormat)(settings.DefaulChargebackCodeFormat ?? (int)ChargebackCodeFormat.None);
             fieldMapping.ChargebackUsageMode = settings.IsChargebackEntryRestricted;
             fieldMapping.CreateNewChargeBackCode = settings.CreateNewChargeBackCode;
             mChargebackFormat.PinSeparatorString = settings.ChargebackPinSeparator;
@@ -365,6 +363,53 @@ public partial class Administration_UserMngt_ActiveDirectoryImport : CWWBasePage
         }
 
         ShowImportBusy(schedEvent.IsRunning(), false);
+    }
+
+    /// <summary>
+    /// Stores what the page shows: the import options and field mapping (saveConfig), the chargeback code
+    /// separators (saveChargebackSettings), the directory servers and containers (saveADSettings), and the
+    /// import schedule (saveSchedEvent), which is then recorded in the audit log.
+    /// </summary>
+    private void Save(bool saveConfig, bool saveChargebackSettings, bool saveADSettings, bool saveSchedEvent)
+    {
+        Customers customers = new Customers(GS);
+        CustomerImportLdapSettings settings = customers.GetCustomerImportLdapSettings();
+        if (saveConfig)
+        {
+            settings.CreateNewCustomers = createCustomersCheckbox.Checked;
+            settings.UpdateExistingCustomers = updateCustomersCheckbox.Checked;
+            settings.ImportDisabledUsers = ImportDisabledUsers;
+            settings.PrependDomainNameToUserName = fieldMapping.PrependDomainNameToUserName;
+            settings.PrependDomainNameToNetworkUserName = fieldMapping.PrependDomainNameToNetworkUserName;
+            settings.PrependDomainNameToAccountingUserName = fieldMapping.PrependDomainNameToAccountingUserName;
+            settings.DefaulChargebackCodeFormat = (int)fieldMapping.DefaulChargebackCodeFormat;
+            settings.IsChargebackEntryRestricted = fieldMapping.ChargebackUsageMode;
+            settings.CreateNewChargeBackCode = fieldMapping.CreateNewChargeBackCode;
+        }
+        if (saveChargebackSettings)
+        {
+            settings.ChargebackPinSeparator = mChargebackFormat.PinSeparatorString;
+            settings.MultipleChargebackCodeSeparator = mChargebackFormat.MultipleSeparatorString;
+        }
+        if (saveADSettings)
+        {
+            settings.LdapServers = ActiveDirectoryCtrl1.LdapServers;
+            customers.SaveCustomerImportLdapContainers(ActiveDirectoryCtrl1.LdapContainers);
+        }
+        settings.EventLogUsername = getRemoteUserID();
+        settings.EventLogSourceIPAddress = getRemoteUserAddress();
+        customers.SaveCustomerImportLdapSettings(settings);
+
+        if (saveSchedEvent)
+        {
+            SchedulerEvent schedulerEvent = ADSchedulerEvent;
+            importScheduleCtrl.UpdateSchedulerEventFromUI(ref schedulerEvent);
+            schedulerEvent.Save();
+            Obrefen.CWW.CWWLib.Logging.LogAnActivity.LogCustomers(Obrefen.CWW.CWWLib.Entities.LogEntrySources.Admin, getRemoteUserID(),
+                new System.Collections.Generic.List<Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange>(), getRemoteUserAddress(),
+                AUDIT_LOG_DESCRIPTION_ACTIVE_DIRECTORY_CUSTOMER_IMPORT_SCHEDULED, AUDIT_LOG_ACTIVE_DIRECTORY_CUSTOMER_EVENTID, string.Empty,
+                Obrefen.CWW.CWWLib.Entities.LogEntryTypes.Change, Obrefen.CWW.CWWLib.Entities.LogEntrySubSubCategories.ActiveDirectoryCustomerImport);
+        }
     }
 
     private void SetupImportScheduleControls()

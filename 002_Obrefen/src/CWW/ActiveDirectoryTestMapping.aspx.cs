@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Basic.CustomControls;
 using System.Text;
 using System.DirectoryServices;
 using Obrefen.DeviceManagement.Entities.UserAccounts;

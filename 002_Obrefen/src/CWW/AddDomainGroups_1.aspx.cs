@@ -10,9 +10,6 @@ using System.Xml.Linq;
 using Obrefen.CWW.CWWLib;
 using System.DirectoryServices;
 using System.Web.UI.WebControls;
-using Obrefen.CWW.CWWLib.Controls;
-using Obrefen.CWW.CWWLib.Controls.Paging;
-using Obrefen.CWW.CWWLib.Controls.Sorting;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib.Data.Conversion;
 

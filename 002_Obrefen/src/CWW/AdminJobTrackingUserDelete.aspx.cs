@@ -7,6 +7,7 @@ using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Objects.Accounting;
 using MimeZo.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW
 {
@@ -89,7 +90,7 @@ namespace Obrefen.CWW
 			User user = new User();
 			// A user that cannot be read is skipped without a log entry; each field is recorded as
 			// old value with an empty new value.
-			if(userBusiness.Get(UserId, ref user) == UserBusiness.ReturnCode.SUCCESS)
+			if(userBusiness.Get(UserId, ref user) == UserBusiness.ReturnCode.Success)
 			{
 				string TextKey;
 				List<LogEntryDetailChange> changeList = new List<LogEntryDetailChange>();

@@ -19,6 +19,7 @@ using Obrefen.DeviceManagement.Entities.UserAccounts;
 using User = Obrefen.DeviceManagement.Entities.UserAccounts.User;
 using AssignedCustomerChargeback = Obrefen.DeviceManagement.Entities.UserAccounts.AssignedCustomerChargeback;
 using CustomerChargebackEntry = Obrefen.DeviceManagement.Entities.UserAccounts.CustomerChargebackEntry;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW
 {
@@ -119,7 +120,7 @@ namespace Obrefen.CWW
 
             if (importTo == CustomerImportDestination.FlatFile)
             {
-                headerFields.Add(CustomerField.Enabled);
+                headerFields.Add(CustomerField.IsEnabled);
                 headerFields.Add(CustomerField.FirstName);
                 headerFields.Add(CustomerField.LastName);
                 headerFields.Add(CustomerField.NetworkUserName);
@@ -128,36 +129,36 @@ namespace Obrefen.CWW
                 headerFields.Add(CustomerField.FileStore);
                 if (GS.CWWPro && MobilePrintManager.GetAdminSettings().IsMobilePrintEnabled)
                 {
-                    headerFields.Add(CustomerField.UserMobilePrintEnabled);
+                    headerFields.Add(CustomerField.MobileEnabled);
                 }
-                headerFields.Add(CustomerField.InternalId);
-                headerFields.Add(CustomerField.ChargebackCode);
-                headerFields.Add(CustomerField.UserGroup);
+                headerFields.Add(CustomerField.Uid);
+                headerFields.Add(CustomerField.DefaultChargebackCode);
+                headerFields.Add(CustomerField.GroupName);
             }
             else if (importTo == CustomerImportDestination.Network)
             {
-                headerFields.Add(CustomerField.Enabled);
+                headerFields.Add(CustomerField.IsEnabled);
                 headerFields.Add(CustomerField.FirstName);
                 headerFields.Add(CustomerField.LastName);
-                headerFields.Add(CustomerField.Name);
+                headerFields.Add(CustomerField.UserName);
                 headerFields.Add(CustomerField.NetworkUserName);
                 headerFields.Add(CustomerField.AccountingUserName);
                 headerFields.Add(CustomerField.Department);
                 headerFields.Add(CustomerField.Email);
-                headerFields.Add(CustomerField.PhoneNumber);
-                headerFields.Add(CustomerField.FaxNumber);
-                headerFields.Add(CustomerField.Address);
+                headerFields.Add(CustomerField.PhonePrimary);
+                headerFields.Add(CustomerField.PhoneFax);
+                headerFields.Add(CustomerField.StreetAddress1);
                 headerFields.Add(CustomerField.City);
                 headerFields.Add(CustomerField.State);
-                headerFields.Add(CustomerField.Zip);
+                headerFields.Add(CustomerField.PostalCode);
                 headerFields.Add(CustomerField.Country);
                 headerFields.Add(CustomerField.CostCenter);
-                headerFields.Add(CustomerField.ExternalCustomerID);
+                headerFields.Add(CustomerField.CustomerID);
                 headerFields.Add(CustomerField.BillingCode);
                 headerFields.Add(CustomerField.Title);
-                headerFields.Add(CustomerField.InternalId);
+                headerFields.Add(CustomerField.Uid);
                 headerFields.Add(CustomerField.CustomerKey);
-                headerFields.Add(CustomerField.ChargebackCode);
+                headerFields.Add(CustomerField.DefaultChargebackCode);
             }
 
             StringBuilder headerRow = new StringBuilder();

@@ -10,9 +10,7 @@ using Obrefen.CWW.XrxDiscoveryConst;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ComputerDiscovery;
 using System.Data.SqlClient;
-using Obrefen.CWW.CWWLib.DB;
 using System.Collections.Generic;
-using Obrefen.CWW.CWWLib.OfficeConnect;
 namespace Obrefen.CWW
 {
 /// <summary>

@@ -5,6 +5,7 @@ namespace Obrefen.CWW
     using MimeZo.SecurityProvider;
     using Obrefen.Gardetra.WidgetsServerControls;
     using System;
+    using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
     /// <summary>
     /// Shows a printer's alert history for a date range, defaulting to the last month when no

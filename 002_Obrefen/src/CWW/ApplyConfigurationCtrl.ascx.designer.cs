@@ -4,7 +4,7 @@ namespace Obrefen.CWW
     {
         protected global::System.Web.UI.ScriptManager scrmgr;
         protected global::System.Web.UI.WebControls.CustomValidator validNewTask;
-        protected global::Obrefen.CWW.Devices_ConfigSets_Task_DetailCtrl DetailCtrl1;
+        protected global::Obrefen.VELVELIN.Devices_ConfigSets_Task_DetailCtrl DetailCtrl1;
         protected global::Obrefen.CWW.Devices_ConfigSets_Task_SchedulerCtrl SchedulerCtrl1;
         protected global::Obrefen.Gardetra.WidgetsServerControls.ButtonContainer ButtonContainer1;
         protected global::Obrefen.Gardetra.WidgetsServerControls.StyledButton _BtnSave;

@@ -8,6 +8,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.Controls;
+using LogEntry = Obrefen.CWW.CWWLib.Logging.LogEntry;
 
 #endregion
 

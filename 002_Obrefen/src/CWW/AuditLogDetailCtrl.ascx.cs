@@ -8,6 +8,8 @@ using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
+using LogEntry = Obrefen.CWW.CWWLib.Logging.LogEntry;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW
 {

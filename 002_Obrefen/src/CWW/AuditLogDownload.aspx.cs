@@ -7,7 +7,6 @@ using Microsoft.Win32;
 using System.Management;
 using System.Web;
 using Obrefen.CWW.CWWLib;
-using MimeZo.Data;
 using MimeZo.Internationalization;
 using Obrefen.Net.Utilities;
 using MimeZo.SecurityProvider;
@@ -84,7 +83,7 @@ namespace Obrefen.CWW
                 // the session. Values that fail the check throw an exception instead of being
                 // ignored.
                 string getPostGroupId =
-                                      getValueString(getValueString(this.Context.Request.QueryString["GroupID"], this.Context.Request.Form["GroupID"]));
+                                      getValueString(getValueString(this.Context.Request.QueryString["GroupID"], this.Context.Request.Form["GroupID"]), null);
 
                 if (!string.IsNullOrEmpty(getPostGroupId))
                 {

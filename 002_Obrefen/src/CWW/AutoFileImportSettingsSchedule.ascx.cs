@@ -9,6 +9,8 @@ using System.Web.UI.HtmlControls;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 
 namespace Obrefen.CWW

@@ -913,7 +913,7 @@ namespace Obrefen.CWW
 		/// <param name="errMessage">The error message to use.</param>
 		/// <param name="severity">The severity of the error message.</param>
 		/// <returns>Return the full HTML of the error message.</returns>
-		public string genErrorText(string errMessage, IconType severity)
+		public string genErrorText(string errMessage, IconType severity = IconType.Error)
 		{
 			// The message is escaped before being wrapped in HTML. The app-relative icon paths are
 			// then resolved so they work from pages in subfolders.

@@ -941,7 +941,7 @@ namespace Obrefen.CWW
 			return Common.getDiscoveryMethod( intDiscoveryMethod, GS, LangObject, LangID );
 		}
 
-		public string genErrorText( string errMessage, IconType severity )
+		public string genErrorText( string errMessage, IconType severity = IconType.Error )
 		{
 			return resolveIcon( Common.genErrorText( errMessage, severity ) );
 		}

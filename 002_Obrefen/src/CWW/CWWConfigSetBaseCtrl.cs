@@ -9,6 +9,8 @@ using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.Controls;
 using System.Linq;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 namespace Obrefen.CWW
 {

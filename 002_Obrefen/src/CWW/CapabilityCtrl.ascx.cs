@@ -84,7 +84,7 @@ namespace Obrefen.CWW
 
             // The printer info box appears for local and production printers, and for every
             // printer in device properties mode.
-            boxPrinterInfo.Visible = SmartConfigSet.PrinterType == PrinterType.Local || SmartConfigSet.PrinterType == PrinterType.Production || ModeType == ModeType.DeviceProperties;
+            boxPrinterInfo.Visible = SmartConfigSet.PrinterType == PrinterType.LocalPrinter || SmartConfigSet.PrinterType == PrinterType.Network || ModeType == ModeType.DeviceProperties;
 
             base.OnPreRender(e);
         }
@@ -196,22 +196,22 @@ namespace Obrefen.CWW
             {
                 FinishingOptionFlags options = (FinishingOptionFlags)SmartConfigSet.SmartDefault.Capability.FinishingValue;
                 
-                chkStaple.Checked       = ((options & FinishingOptionFlags.Staple) == FinishingOptionFlags.Staple);
-                chkBind.Checked         = ((options & FinishingOptionFlags.Bind) == FinishingOptionFlags.Bind);
-                chkFold.Checked         = ((options & FinishingOptionFlags.Fold) == FinishingOptionFlags.Fold);
-                chkPunch.Checked        = ((options & FinishingOptionFlags.Punch) == FinishingOptionFlags.Punch);
-                chkTrim.Checked         = ((options & FinishingOptionFlags.Trim) == FinishingOptionFlags.Trim);
-                chkDieCut.Checked       = ((options & FinishingOptionFlags.DieCut) == FinishingOptionFlags.DieCut);
-                chkPerforate.Checked    = ((options & FinishingOptionFlags.Perforate) == FinishingOptionFlags.Perforate);
-                chkSlit.Checked         = ((options & FinishingOptionFlags.Slit) == FinishingOptionFlags.Slit);
-                chkSeperationCut.Checked = ((options & FinishingOptionFlags.SeperationCut) == FinishingOptionFlags.SeperationCut);
-                chkImprint.Checked      = ((options & FinishingOptionFlags.Imprint) == FinishingOptionFlags.Imprint);
-                chkWrap.Checked         = ((options & FinishingOptionFlags.Wrap) == FinishingOptionFlags.Wrap);
-                chkBand.Checked         = ((options & FinishingOptionFlags.Band) == FinishingOptionFlags.Band);
-                chkEnvelope.Checked     = ((options & FinishingOptionFlags.Envelope) == FinishingOptionFlags.Envelope);
-                chkStack.Checked        = ((options & FinishingOptionFlags.Stack) == FinishingOptionFlags.Stack);
-                chkSheetRotate.Checked  = ((options & FinishingOptionFlags.SheetRotate) == FinishingOptionFlags.SheetRotate);
-                chkInsert.Checked       = ((options & FinishingOptionFlags.Insert) == FinishingOptionFlags.Insert);
+                chkStaple.Checked       = ((options & FinishingOptionFlags.Stitcher) == FinishingOptionFlags.Stitcher);
+                chkBind.Checked         = ((options & FinishingOptionFlags.Binder) == FinishingOptionFlags.Binder);
+                chkFold.Checked         = ((options & FinishingOptionFlags.Folder) == FinishingOptionFlags.Folder);
+                chkPunch.Checked        = ((options & FinishingOptionFlags.Puncher) == FinishingOptionFlags.Puncher);
+                chkTrim.Checked         = ((options & FinishingOptionFlags.Trimmer) == FinishingOptionFlags.Trimmer);
+                chkDieCut.Checked       = ((options & FinishingOptionFlags.DieCutter) == FinishingOptionFlags.DieCutter);
+                chkPerforate.Checked    = ((options & FinishingOptionFlags.Perforater) == FinishingOptionFlags.Perforater);
+                chkSlit.Checked         = ((options & FinishingOptionFlags.Slitter) == FinishingOptionFlags.Slitter);
+                chkSeperationCut.Checked = ((options & FinishingOptionFlags.SeparationCutter) == FinishingOptionFlags.SeparationCutter);
+                chkImprint.Checked      = ((options & FinishingOptionFlags.Imprinter) == FinishingOptionFlags.Imprinter);
+                chkWrap.Checked         = ((options & FinishingOptionFlags.Wrapper) == FinishingOptionFlags.Wrapper);
+                chkBand.Checked         = ((options & FinishingOptionFlags.Bander) == FinishingOptionFlags.Bander);
+                chkEnvelope.Checked     = ((options & FinishingOptionFlags.MakeEnvelope) == FinishingOptionFlags.MakeEnvelope);
+                chkStack.Checked        = ((options & FinishingOptionFlags.Stacker) == FinishingOptionFlags.Stacker);
+                chkSheetRotate.Checked  = ((options & FinishingOptionFlags.SheetRotator) == FinishingOptionFlags.SheetRotator);
+                chkInsert.Checked       = ((options & FinishingOptionFlags.Inserter) == FinishingOptionFlags.Inserter);
                 chkOther.Checked        = ((options & FinishingOptionFlags.Other) == FinishingOptionFlags.Other);
             }
         }
@@ -222,40 +222,40 @@ namespace Obrefen.CWW
         /// </summary>
         private FinishingOptionFlags GetFinishingOptions()
         {
-            FinishingOptionFlags retFinishingOptions = FinishingOptionFlags.None;
+            FinishingOptionFlags retFinishingOptions = (FinishingOptionFlags)0;
             
             if (chkStaple.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Staple;
+                retFinishingOptions |= FinishingOptionFlags.Stitcher;
             if (chkBind.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Bind;
+                retFinishingOptions |= FinishingOptionFlags.Binder;
             if (chkFold.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Fold;
+                retFinishingOptions |= FinishingOptionFlags.Folder;
             if (chkPunch.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Punch;
+                retFinishingOptions |= FinishingOptionFlags.Puncher;
             if (chkTrim.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Trim;
+                retFinishingOptions |= FinishingOptionFlags.Trimmer;
             if (chkDieCut.Checked)
-                retFinishingOptions |= FinishingOptionFlags.DieCut;
+                retFinishingOptions |= FinishingOptionFlags.DieCutter;
             if (chkPerforate.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Perforate;
+                retFinishingOptions |= FinishingOptionFlags.Perforater;
             if (chkSlit.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Slit;
+                retFinishingOptions |= FinishingOptionFlags.Slitter;
             if (chkSeperationCut.Checked)
-                retFinishingOptions |= FinishingOptionFlags.SeperationCut;
+                retFinishingOptions |= FinishingOptionFlags.SeparationCutter;
             if (chkImprint.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Imprint;
+                retFinishingOptions |= FinishingOptionFlags.Imprinter;
             if (chkWrap.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Wrap;
+                retFinishingOptions |= FinishingOptionFlags.Wrapper;
             if (chkBand.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Band;
+                retFinishingOptions |= FinishingOptionFlags.Bander;
             if (chkEnvelope.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Envelope;
+                retFinishingOptions |= FinishingOptionFlags.MakeEnvelope;
             if (chkStack.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Stack;
+                retFinishingOptions |= FinishingOptionFlags.Stacker;
             if (chkSheetRotate.Checked)
-                retFinishingOptions |= FinishingOptionFlags.SheetRotate;
+                retFinishingOptions |= FinishingOptionFlags.SheetRotator;
             if (chkInsert.Checked)
-                retFinishingOptions |= FinishingOptionFlags.Insert;
+                retFinishingOptions |= FinishingOptionFlags.Inserter;
             if (chkOther.Checked)
                 retFinishingOptions |= FinishingOptionFlags.Other;
 

@@ -341,7 +341,7 @@ namespace Obrefen.CWW
                 // current mode.
                 chargebackUsageOptions.Controls.Clear();
                 StyledLabel msg = new StyledLabel();
-                msg.Type = LabelType.Sub2;
+                msg.Type = LabelType.sectionHeader_sub;
                 msg.Text = usernameEntryRestricted ? getString("SDE_RESTRICT_SPECIFIED_CHARGEBACK1") : getString("SDE_ALLOW_ALL_ACCOUNT1");
                 chargebackUsageOptions.Controls.Add(msg);
             }

@@ -85,7 +85,7 @@ namespace Obrefen.CWW
 				return;
 			}
 
-			CustomerChargebackCode.Error customerChargebackCodeErrorCode = CustomerChargebackCode.Error.OK;
+			CustomerChargebackCode.Error customerChargebackCodeErrorCode = CustomerChargebackCode.Error.NO_ERROR;
 
 			try {
 				if (PageMode == CCPageMode.NewChargebackCode) {
@@ -130,11 +130,11 @@ namespace Obrefen.CWW
 
 			// Only OK leaves the page. Every other code stays on the form and reaches the log line
 			// below.
-			if (customerChargebackCodeErrorCode == CustomerChargebackCode.Error.OK) {
+			if (customerChargebackCodeErrorCode == CustomerChargebackCode.Error.NO_ERROR) {
 				Response.Redirect(MasterPage.ReturnURL);
 				return;
 			}
-            else if (customerChargebackCodeErrorCode == CustomerChargebackCode.Error.NAMEPIN_EXIST) {
+            else if (customerChargebackCodeErrorCode == CustomerChargebackCode.Error.DUPLICATE_NAME_AND_PIN) {
                 validatorName.IsValid = false;
                 validatorPIN.IsValid = false;
 
@@ -143,16 +143,16 @@ namespace Obrefen.CWW
                 validatorName.ErrorMessage = getString("SDE_CHARGEBACK_NAME_PIN");
                 validatorPIN.ErrorMessage = String.Empty;
             }
-            else if (customerChargebackCodeErrorCode == CustomerChargebackCode.Error.NAME_EXIST) {
+            else if (customerChargebackCodeErrorCode == CustomerChargebackCode.Error.DUPLICATE_NAME) {
                 validatorName.IsValid = false;
                 validatorName.ErrorMessage = getString("SDE_CHARGEBACK_NAME_ALREADY");
             }
-			else if (customerChargebackCodeErrorCode == CustomerChargebackCode.Error.PIN_EXIST) {
+			else if (customerChargebackCodeErrorCode == CustomerChargebackCode.Error.DUPLICATE_PIN) {
                 validatorPIN.IsValid = false;
                 validatorPIN.ErrorMessage = getString("SDE_CHARGEBACK_PIN_ALREADY");
             }
 
-            else if (customerChargebackCodeErrorCode == CustomerChargebackCode.Error.DESCRIPTION_TOO_LONG || customerChargebackCodeErrorCode == CustomerChargebackCode.Error.EMPTY_FIELD)
+            else if (customerChargebackCodeErrorCode == CustomerChargebackCode.Error.INVALID_DESCRIPTION || customerChargebackCodeErrorCode == CustomerChargebackCode.Error.INVALID_DESCRIPTION)
 			{
                 validatorDescription.IsValid = false;
                 validatorDescription.ErrorMessage = getString("SDE_DESCRIPTION_MUST_NOT");
@@ -284,7 +284,7 @@ namespace Obrefen.CWW
 							TableCell fieldValueCell = new TableCell();
 
 							StyledLabel fieldName = new StyledLabel(fieldData[i].Name);
-							fieldName.Type = Obrefen.Gardetra.WidgetsServerControls.LabelType.BoldSmall;
+							fieldName.Type = Obrefen.Gardetra.WidgetsServerControls.LabelType.smallBold;
 
 							StyledLabel fieldValue = new StyledLabel(fieldValues[i]);
 							Unit width = new Unit("188px");

@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.TypeDefLib;
 
 namespace Obrefen.CWW
 {
@@ -21,7 +20,7 @@ namespace Obrefen.CWW
 		#region UI Controls
 
 		protected MasterPageAdmin MasterPage;
-		protected Table actionsTable;
+		protected System.Web.UI.WebControls.Table actionsTable;
 		protected Obrefen.Gardetra.WidgetsServerControls.ActionBox usersActionBox;
 		protected Obrefen.Gardetra.WidgetsServerControls.ActionBox_Head ActionBox_Head1 ;
 		protected Obrefen.Gardetra.WidgetsServerControls.ActionBox_Body ActionBox_Body1 ;

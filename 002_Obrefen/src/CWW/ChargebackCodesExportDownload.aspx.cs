@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.TypeDefLib;
 
 namespace Obrefen.CWW
 {
@@ -114,7 +113,7 @@ namespace Obrefen.CWW
 			Obrefen.CWW.CWWLib.CustomerChargebackCode.Error customerChargebackCodeError = code.GetData(out data);
 
 			// Codes whose data cannot be read give null and are left out of the file.
-			return customerChargebackCodeError == Obrefen.CWW.CWWLib.CustomerChargebackCode.Error.OK ? 
+			return customerChargebackCodeError == Obrefen.CWW.CWWLib.CustomerChargebackCode.Error.NO_ERROR ? 
                 string.Format("{0},{1},{2}", FormatDataValue(data.Name), FormatDataValue(data.PIN), FormatDataValue(data.Description)) : 
                 null;
 		}

@@ -32,7 +32,7 @@ namespace Obrefen.CWW
 
             outputStreamWriter.Flush();
 
-            var fileDownload = new FileDownload((IGlobalSettings)GS);
+            var fileDownload = new FileDownload((GlobalSettings)GS);
             // The stream is passed with its position at the end of what was written;
             // DownloadStream decides how it reads it.
             fileDownload.DownloadStream(Response, backupStream, outputFilename);

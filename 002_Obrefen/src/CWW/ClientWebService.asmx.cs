@@ -13,11 +13,8 @@ using System.Web.Script.Serialization;
 
 using System.Data.SqlClient;
 
-using Obrefen.Gardetra.AdminUtilities;
-using Obrefen.Gardetra.AdminUtilities.Data;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.ConfigurationSet.Features;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Asset;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Default;
 

@@ -12,7 +12,6 @@ using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
-using Obrefen.CWW.CWWLib.ServerSideHelpers;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ConfigSet;
@@ -20,6 +19,9 @@ using Obrefen.DeviceManagement.Business.MobilePrinting;
 using MimeZo.FeatureLicensing.Lib;
 using MimeZo.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
+using MobilePrintManager = Obrefen.DeviceManagement.Business.MobilePrinting.MobilePrintManager;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 namespace Obrefen.CWW
 {
@@ -185,7 +187,7 @@ namespace Obrefen.CWW
             {
                 // EIP availability is asked of the device at its IP address on every render in
                 // device edit.
-                SubTabEIP.Enabled = EIP.IsCapable(SmartConfigSet.Device.p_ipAddress, mCommunicationSystem);
+                SubTabEIP.Enabled = CWWLib.ConfigurationSet.Asset.EIP.IsCapable(SmartConfigSet.Device.p_ipAddress, mCommunicationSystem);
                 if (SmartConfigSet.Device.p_type == 1)
                 {
 

@@ -46,7 +46,7 @@ namespace Obrefen.CWW
         protected TabNav_SubTab SubTabTime;
         protected System.Web.UI.UpdatePanel UpdatePanel6;
         protected TabNav_DynamicLoader TabNav_DynamicLoader4;
-        protected Devices_ConfigSets_Default_TimeCtrl TimeCtrl1;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Default_TimeCtrl TimeCtrl1;
         protected TabNav_SubTab SubTabFeatures;
         protected System.Web.UI.UpdatePanel UpdatePanel7;
         protected TabNav_DynamicLoader TabNav_DynamicLoader5;
@@ -74,7 +74,7 @@ namespace Obrefen.CWW
         protected TabNav_SubTab TabNavAlertNotification;
         protected System.Web.UI.UpdatePanel UpdatePanel44;
         protected TabNav_DynamicLoader TabNav_DynamicLoader42;
-        protected Devices_ConfigSets_Default_AlertNotification AlertNotification1;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Default_AlertNotification AlertNotification1;
         protected TabNav_SubTab TabNav_SubTab3;
         protected System.Web.UI.UpdatePanel UpdatePanel46;
         protected TabNav_DynamicLoader TabNav_DynamicLoader44;
@@ -112,7 +112,7 @@ namespace Obrefen.CWW
         protected TabNav_SubTab ScanDefaultsTabNav;
         protected System.Web.UI.UpdatePanel UpdatePanel39;
         protected TabNav_DynamicLoader TabNav_DynamicLoader37;
-        protected Devices_ConfigSets_ScanService_ScanDefaults_ScanDefaultsCtrl ScanDefaultsCtrl;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_ScanService_ScanDefaults_ScanDefaultsCtrl ScanDefaultsCtrl;
         protected TabNav_SubTab ScanToFileTabNav;
         protected System.Web.UI.UpdatePanel UpdatePanel15;
         protected TabNav_DynamicLoader TabNav_DynamicLoader13;
@@ -165,7 +165,7 @@ namespace Obrefen.CWW
         protected TabNav_SubTab AuthenticationTab;
         protected System.Web.UI.UpdatePanel UpdatePanel23;
         protected TabNav_DynamicLoader TabNav_DynamicLoader21;
-        protected Devices_ConfigSets_Security_AuthenticationCtrl AuthenticationCtrl1;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Security_AuthenticationCtrl AuthenticationCtrl1;
         protected TabNav_SubTab AccessControlTab;
         protected System.Web.UI.UpdatePanel UpdatePanel24;
         protected TabNav_DynamicLoader TabNav_DynamicLoader22;

@@ -7,6 +7,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.Discovery.ConfigSet;
 using MimeZo.SecurityProvider;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 
 namespace Obrefen.CWW

@@ -5,12 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using MimeZo.Data.SimpleRuleService;
-using MimeZo.Data.SimpleScheduledTaskService;
-using MimeZo.Entities.Helpers;
-using MimeZo.Services.DataModels;
 using Obrefen.CWW.CWWLib;
-using Obrefen.DMFeatureToggle.DMSettings;
 
 namespace Obrefen.CWW
 {

@@ -80,7 +80,7 @@ namespace Obrefen.CWW
         ///<summary>
         /// (Declared in .ascx)
         ///</summary>
-        protected Devices_ConfigSets_Task_DetailCtrl DetailCtrl1;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Task_DetailCtrl DetailCtrl1;
         ///<summary>
         /// (Declared in .ascx)
         ///</summary>
@@ -317,7 +317,7 @@ namespace Obrefen.CWW
                 }
                 // Queuing assigns cst_id to a new task. Copying it back lets the action buttons
                 // build their URLs from the real ID instead of -1.
-                config.AddToConfigSetQueue(ConfigSetTask);
+                config.AddToConfigSetQueue(ConfigSetTask, null);
                 ConfigSetTaskID = ConfigSetTask.cst_id;
                 return true;
             }
@@ -416,18 +416,18 @@ namespace Obrefen.CWW
                 if (sender == _BtnClearQueued)
                 {
                     Session.Add("SelectedConfigSetTasks", selectedTasks);
-                    Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)TaskModeType.ClearTasks + "&OverrideCancelURL=" + CancelBackURL + "&OverrideConfirmURL=" + CancelBackURL);
+                    Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)ConfigSetTaskPageMode.ClearQueued + "&OverrideCancelURL=" + CancelBackURL + "&OverrideConfirmURL=" + CancelBackURL);
                 }
                 else if (sender == _BtnRestart)
                 {
                     Session.Add("SelectedConfigSetTasks", selectedTasks);
                     // Restart passes no confirm URL, unlike clear and stop.
-                    Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)TaskModeType.Restart + "&OverrideCancelURL=" + CancelBackURL);
+                    Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)ConfigSetTaskPageMode.Restart + "&OverrideCancelURL=" + CancelBackURL);
                 }
                 else if (sender == _BtnStop)
                 {
                     Session.Add("SelectedConfigSetTasks", selectedTasks);
-                    Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)TaskModeType.Stop + "&OverrideCancelURL=" + CancelBackURL + "&OverrideConfirmURL=" + CancelBackURL);
+                    Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)ConfigSetTaskPageMode.Stop + "&OverrideCancelURL=" + CancelBackURL + "&OverrideConfirmURL=" + CancelBackURL);
                 }
                 else if (sender == _BtnResultsProgress)
                 {

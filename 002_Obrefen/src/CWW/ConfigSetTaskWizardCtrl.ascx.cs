@@ -17,6 +17,7 @@ using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
 using Obrefen.CWW.Controls;
 using WelriVex;
+using Group = Obrefen.CWW.CWWLib.Group;
 
 namespace Obrefen.CWW
 {
@@ -302,26 +303,26 @@ namespace Obrefen.CWW
 				this.SNMPAccessCtrl1.SelectedProtocol = ConfigSetTask.SNMPAccess.DiscoProtocol;
 			}
 
-			if(ConfigSetTask.SNMPAccess.DiscoProtocol == (int)Discovery.Discovery.SnmpAccessType.SNMPv1v2)
+			if(ConfigSetTask.SNMPAccess.DiscoProtocol == (int)Discovery.SnmpAccessType.SNMPv1v2)
 			{
 				this.SNMPAccessCtrl1.GetCommunityName = ConfigSetTask.SNMPAccess.GetCommName;
 				this.SNMPAccessCtrl1.SetCommunityName = ConfigSetTask.SNMPAccess.SetCommName;
 				this.SNMPAccessCtrl1.TrapCommunityName = ConfigSetTask.SNMPAccess.TrapCommName;
 			}
 
-			else if(ConfigSetTask.SNMPAccess.DiscoProtocol == (int)Discovery.Discovery.SnmpAccessType.SNMPv3)
+			else if(ConfigSetTask.SNMPAccess.DiscoProtocol == (int)Discovery.SnmpAccessType.SNMPv3)
 			{
 				this.SNMPAccessCtrl1.SNMPv3UserName = ConfigSetTask.SNMPAccess.UserName;
 				this.SNMPAccessCtrl1.SNMPv3ContextName = ConfigSetTask.SNMPAccess.ContextName;
 				this.SNMPAccessCtrl1.SNMPv3AuthenMode = ConfigSetTask.SNMPAccess.AuthMode;
 
 				this.SNMPAccessCtrl1.SelectedAccessMethod = ConfigSetTask.SNMPAccess.AuthMode;
-				if(this.SNMPAccessCtrl1.SelectedAccessMethod == (int)Obrefen.CWW.Discovery.Discovery.m_AuthProtocol.md5)
+				if(this.SNMPAccessCtrl1.SelectedAccessMethod == (int)Obrefen.CWW.Discovery.m_AuthProtocol.md5)
 				{
 					this.SNMPAccessCtrl1.AuthenticationKeys = ConfigSetTask.SNMPAccess.AuthKey;
 					this.SNMPAccessCtrl1.PrivacyKey = ConfigSetTask.SNMPAccess.PrivacyKey;
 				}
-				if(this.SNMPAccessCtrl1.SelectedAccessMethod == (int)Obrefen.CWW.Discovery.Discovery.m_AuthProtocol.sha1)
+				if(this.SNMPAccessCtrl1.SelectedAccessMethod == (int)Obrefen.CWW.Discovery.m_AuthProtocol.sha1)
 				{
 					this.SNMPAccessCtrl1.AuthenticationPassword = ConfigSetTask.SNMPAccess.AuthCodeword;
 					this.SNMPAccessCtrl1.PrivacyPassword = ConfigSetTask.SNMPAccess.PrivacyCodeword;
@@ -384,25 +385,25 @@ namespace Obrefen.CWW
 					ConfigSetTask.SNMPAccess.DiscoProtocol = this.SNMPAccessCtrl1.SelectedProtocol;
 				}
 
-				if(ConfigSetTask.SNMPAccess.DiscoProtocol  == (int)Discovery.Discovery.SnmpAccessType.SNMPv1v2)
+				if(ConfigSetTask.SNMPAccess.DiscoProtocol  == (int)Discovery.SnmpAccessType.SNMPv1v2)
 				{
 					ConfigSetTask.SNMPAccess.GetCommName = this.SNMPAccessCtrl1.GetCommunityName;
 					ConfigSetTask.SNMPAccess.SetCommName = this.SNMPAccessCtrl1.SetCommunityName;
 					ConfigSetTask.SNMPAccess.TrapCommName = this.SNMPAccessCtrl1.TrapCommunityName;
 				}
-				else if(ConfigSetTask.SNMPAccess.DiscoProtocol == (int)Discovery.Discovery.SnmpAccessType.SNMPv3)
+				else if(ConfigSetTask.SNMPAccess.DiscoProtocol == (int)Discovery.SnmpAccessType.SNMPv3)
 				{
 					ConfigSetTask.SNMPAccess.UserName = this.SNMPAccessCtrl1.SNMPv3UserName;
 					ConfigSetTask.SNMPAccess.ContextName = this.SNMPAccessCtrl1.SNMPv3ContextName;
 					ConfigSetTask.SNMPAccess.AuthMode = this.SNMPAccessCtrl1.SNMPv3AuthenMode;
 					// This assignment overwrites the value set on the line above.
 					ConfigSetTask.SNMPAccess.AuthMode = this.SNMPAccessCtrl1.SelectedAccessMethod;
-					if(this.SNMPAccessCtrl1.SelectedAccessMethod == (int)Obrefen.CWW.Discovery.Discovery.m_AuthProtocol.md5)
+					if(this.SNMPAccessCtrl1.SelectedAccessMethod == (int)Obrefen.CWW.Discovery.m_AuthProtocol.md5)
 					{
 						ConfigSetTask.SNMPAccess.AuthKey = this.SNMPAccessCtrl1.AuthenticationKeys;
 						ConfigSetTask.SNMPAccess.PrivacyKey = this.SNMPAccessCtrl1.PrivacyKey;
 					}
-					if(this.SNMPAccessCtrl1.SelectedAccessMethod == (int)Obrefen.CWW.Discovery.Discovery.m_AuthProtocol.sha1)
+					if(this.SNMPAccessCtrl1.SelectedAccessMethod == (int)Obrefen.CWW.Discovery.m_AuthProtocol.sha1)
 					{
 						ConfigSetTask.SNMPAccess.AuthCodeword = this.SNMPAccessCtrl1.AuthenticationPassword;
 						ConfigSetTask.SNMPAccess.PrivacyCodeword = this.SNMPAccessCtrl1.PrivacyPassword;

@@ -11,7 +11,7 @@ namespace Obrefen.CWW
 		protected ScriptManager scrmgr;
 		protected Wizard TaskWizard;
 		protected WizardStep _StepIdentity;
-		protected Devices_ConfigSets_Task_DetailCtrl DetailsCtrl;
+		protected Obrefen.VELVELIN.Devices_ConfigSets_Task_DetailCtrl DetailsCtrl;
 		protected BoundBox _Identity;
 		protected BoundBox_Head BoundBox_Head2;
 		protected BoundBox_Body BoundBox_Body2;

@@ -8,6 +8,7 @@ using System.DirectoryServices;
 using MimeZo.Services.API.Client.Models;
 using Obrefen.Security;
 using System.Text;
+using ButtonType = Obrefen.Gardetra.WidgetsServerControls.ButtonType;
 
 namespace Obrefen.CWW
 {
@@ -265,7 +266,7 @@ namespace Obrefen.CWW
                 deleteSubItem.Attributes.Add("entityName", entity.EntityName);
 
                 StyledButton styledButton = new StyledButton("SDE_OPEN");
-                styledButton.Type = ButtonType.Secondary;
+                styledButton.Type = ButtonType.Standard;
                 styledButton.TypeIconImage = ButtonTypeIconImage.Open;
                 // The entity path is carried in the button's JavaScript property.
                 // styledButton_Click reads it back from there as the path to open.

@@ -77,9 +77,9 @@ public class CopyPrintControlRule : CWWBasePage
         // Copy reports its outcome as an error code, and the current user is recorded as the one
         // making the copy.
         PrintControlRule.Error error = PrintControlRuleManager.getInstance().Copy(PrintControlSessionData.PrintControlRuleBeingCopied, name, Page.User.Identity.Name);
-        if(error != PrintControlRule.Error.nonex)
+        if(error != PrintControlRule.Error.NO_ERROR)
         {
-            if (error == PrintControlRule.Error.ruleNameRequired)
+            if (error == PrintControlRule.Error.INVALID_NAME)
             {
                 // Marking the validator invalid shows the message on the re-rendered page without
                 // leaving it.
@@ -87,7 +87,7 @@ public class CopyPrintControlRule : CWWBasePage
                 invalidName.ErrorMessage = getString("SDE_RULE_NAME_REQUIRED");
                 return;
             }
-            if (error == PrintControlRule.Error.nameDuplicate)
+            if (error == PrintControlRule.Error.DUPLICATE_NAME)
             {
                 invalidName.IsValid = false;
                 invalidName.ErrorMessage = getString("SDE_ANOTHER_PRINT_CONTROL");
@@ -95,7 +95,7 @@ public class CopyPrintControlRule : CWWBasePage
             }
             // The rule in session is no longer available, so the title explains this and saving is
             // disabled.
-            if (error == PrintControlRule.Error.beingCopiedExpected)
+            if (error == PrintControlRule.Error.RULE_NOT_FOUND)
             {
                 MasterPage.Title = getString("SDE_ITEM_BEING_COPIED");
                 btnSave.Visible = false;

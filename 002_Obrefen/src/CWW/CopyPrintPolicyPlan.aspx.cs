@@ -70,15 +70,15 @@ public class CopyPrintPolicyPlan : CWWBasePage
         string name = textBoxName.Text.Trim();
         // Any error code not handled below falls through silently and the page simply re-renders.
         PrintPolicyPlan.Error error = PrintPolicyPlanManager.getInstance().Copy(PrintControlSessionData.PrintPolicyPlanBeingCopied, name, Page.User.Identity.Name);
-        if(error != PrintPolicyPlan.Error.nonex)
+        if(error != PrintPolicyPlan.Error.NO_ERROR)
         {
-            if (error == PrintPolicyPlan.Error.nameRequired)
+            if (error == PrintPolicyPlan.Error.INVALID_NAME)
             {
                 invalidName.IsValid = false;
                 invalidName.ErrorMessage = getString("SDE_PLAN_NAME_REQUIRED");
                 return;
             }
-            if (error == PrintPolicyPlan.Error.nameDuplicate)
+            if (error == PrintPolicyPlan.Error.DUPLICATE_NAME)
             {
                 invalidName.IsValid = false;
                 invalidName.ErrorMessage = getString("SDE_PRINT_POLICY_PLAN2");
@@ -86,7 +86,7 @@ public class CopyPrintPolicyPlan : CWWBasePage
             }
             // The plan in session can no longer be copied, so the title explains this and saving
             // is disabled.
-            if (error == PrintPolicyPlan.Error.beingCopiedExpected)
+            if (error == PrintPolicyPlan.Error.PLAN_NOT_FOUND)
             {
                 MasterPage.Title = getString("SDE_ITEM_BEING_COPIED");
                 btnSave.Visible = false;

@@ -1,11 +1,10 @@
 using System;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.Utilities;
 using Obrefen.Gardetra.WidgetsServerControls;
 using System.Web.UI;
-using static Obrefen.CWW.CWWLib.Utilities.Utility;
-using CustomColumn = Obrefen.CWW.CWWLib.ConfigurationSet.CustomColumn;
+using static Obrefen.CWW.CWWLib.Utility;
+using CustomColumn = Obrefen.CWW.Discovery.ConfigSet.CustomColumn;
 
 namespace Obrefen.CWW
 {

@@ -173,6 +173,33 @@ namespace Obrefen.CWW
 			ActionLog.addActionLog(GS, "SDE_ADMINISTRATION", "SDE_USER_MANAGEMENT", "SDE_AUTO_CUSTOMER_FILE", getRemoteUserID(), DateTime.Now, getRemoteUserAddress(), new string[] {});
 		} 
 
+		/// <summary>
+		/// Records the changed import settings and schedule in the audit log: one entry listing each value
+		/// that differs between before and after (import folder, create/update options, separators,
+		/// interval type, interval, next run); nothing is logged when nothing changed.
+		/// </summary>
+		private void LogAudit(CustomerImportFileSettings before, CustomerImportFileSettings after, SchedulerEvent beforeEvent, SchedulerEvent afterEvent)
+		{
+			System.Collections.Generic.List<Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange> changes = new System.Collections.Generic.List<Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange>();
+			AddChange(changes, "SDE_IMPORT_DIRECTORY", before.ImportDirectory, after.ImportDirectory);
+			AddChange(changes, "SDE_CREATE_NEW_CUSTOMERS", before.CreateNewCustomers.ToString(), after.CreateNewCustomers.ToString());
+			AddChange(changes, "SDE_UPDATE_EXISTING_CUSTOMERS", before.UpdateExistingCustomers.ToString(), after.UpdateExistingCustomers.ToString());
+			AddChange(changes, "SDE_CHARGEBACK_PIN_SEPARATOR", before.ChargebackPinSeparator, after.ChargebackPinSeparator);
+			AddChange(changes, "SDE_MULTIPLE_CHARGEBACK_SEPARATOR", before.MultipleChargebackCodeSeparator, after.MultipleChargebackCodeSeparator);
+			AddChange(changes, "SDE_INTERVAL", beforeEvent.IntervalType.ToString(), afterEvent.IntervalType.ToString());
+			AddChange(changes, "SDE_INTERVAL", beforeEvent.Interval.ToString(), afterEvent.Interval.ToString());
+			AddChange(changes, "SDE_NEXT_SCHEDULED", beforeEvent.NextScheduledTime.ToString(), afterEvent.NextScheduledTime.ToString());
+			if (changes.Count > 0)
+				Obrefen.CWW.CWWLib.Logging.LogAnActivity.LogCustomers(Obrefen.CWW.CWWLib.Entities.LogEntrySources.Admin, getRemoteUserID(), changes, getRemoteUserAddress(),
+					"SDE_AUTO_CUSTOMER_FILE", 1200, string.Empty, Obrefen.CWW.CWWLib.Entities.LogEntryTypes.Change, Obrefen.CWW.CWWLib.Entities.LogEntrySubSubCategories.AutoImportCustomers);
+		}
+
+		private static void AddChange(System.Collections.Generic.List<Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange> changes, string name, string oldValue, string newValue)
+		{
+			if (!string.Equals(oldValue ?? string.Empty, newValue ?? string.Empty))
+				changes.Add(Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange.CreateForStringLiteralValues(name, oldValue ?? string.Empty, newValue ?? string.Empty));
+		}
+
 		protected void MasterPage_CancelClick(object sender, System.EventArgs e)
 		{
 			ReturnToAdminPage();

@@ -10,7 +10,7 @@ namespace Obrefen.CWW
     {
         protected TabNav DTabs;
         protected TabNav_Tab IdentityTab;
-        protected Administration_UserMngt_Controls_UserIdentityCtrl UserIdentityCtrl1;
+        protected Obrefen.VELVELIN.Administration_UserMngt_Controls_UserIdentityCtrl UserIdentityCtrl1;
         protected TabNav_Tab ChargeBackTab;
         protected Administration_UserMngt_Controls_ChargeBackCtrl ChargeBackCtrl1;
 

@@ -47,6 +47,9 @@ namespace Obrefen.CWW
 		New = 2,
 		Edit = 3,
 		Delete = 4,
+		// the names the printer expressions pages pass in the EditType query value
+		ADD = New,
+		MOD = Edit,
 	}
 
 	public delegate void GettingStartedWizardEventHandler(object sender, GettingStartedWizardEventArgs args);

@@ -7,7 +7,6 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
 using Obrefen.CWW.Controls;
-using Obrefen.CWW.SmartObject;
 
 namespace Obrefen.CWW
 {

@@ -12,8 +12,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
-using Obrefen.CWW.CWWLib.Entities.DeviceBasedAccounting;
-using MimeZo.SerializeFunctions;
 using Obrefen.Gardetra;
 using Obrefen.Gardetra.WidgetsServerControls;
 

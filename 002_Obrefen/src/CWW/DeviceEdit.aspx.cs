@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.Exceptions;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.XrxDiscoveryConst;

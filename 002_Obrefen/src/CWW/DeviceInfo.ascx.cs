@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.SmartConfig;
 
 namespace Obrefen.CWW
 {

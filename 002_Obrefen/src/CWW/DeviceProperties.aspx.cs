@@ -8,13 +8,13 @@ using System.Web.UI.WebControls;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 using MimeZo.Logging;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.DiscoveryDb.Services;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.SnmpChannel;
 
 namespace Obrefen.CWW
 {
@@ -406,7 +406,7 @@ namespace Obrefen.CWW
                         }
 
                         // if it's an enumerated type, get all the enum values and create items for the dropdown
-                        if (ctrl.ControlType == ControlType.ddlControl)
+                        if (ctrl.ControlType == ControlType.DropDownList)
                         {
                             if (!rdr.IsDBNull(rdr.GetOrdinal("PermittedValuesEnum")))
                             {

@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.ConfigurationSet.DeviceInfo.SmartDeviceInfo;
+using Obrefen.CWW.CWWLib.ConfigurationSet.DeviceInfo;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Services;

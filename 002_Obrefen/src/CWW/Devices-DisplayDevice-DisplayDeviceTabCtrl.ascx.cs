@@ -175,7 +175,7 @@ namespace Obrefen.CWW
                 // The refresh button forces a live status poll, then reloads the page so every tab
                 // reads the updated data.
                 Obrefen.CWW.CWWLib.Device Dev = new Obrefen.CWW.CWWLib.Device(Obrefen.CWW.CWWLib.GlobalSettings.getInstance());
-                bool b = Dev.updateDeviceStatusNow(this.PrinterID, false, mCommunicationSystem, true);
+                Dev.updateDeviceStatusNow(this.PrinterID, false, mCommunicationSystem, true);
                 // The query string is appended with "&session=false", which assumes RawUrl already
                 // has one. The whole URL is lowercased, so query values reach the reloaded page in
                 // lower case.

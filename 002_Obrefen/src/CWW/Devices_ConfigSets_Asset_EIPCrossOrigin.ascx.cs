@@ -33,7 +33,7 @@ namespace Obrefen.CWW
             // Only the edit mode draws a surrounding box around the panel.
             if (this.ModeType == ModeType.ConfigSetEdit)
             {
-                ((Obrefen.Gardetra.WidgetsServerControls.BoundBox)this.FindControl("EipCrossOrigin")).BoxType = Obrefen.Gardetra.WidgetsServerControls.BoxSurroundType.BoundBox;
+                ((Obrefen.Gardetra.WidgetsServerControls.BoundBox)this.FindControl("EipCrossOrigin")).BoxType = Obrefen.Gardetra.WidgetsServerControls.BoxSurroundType.AllBoxed;
               
             }
         }

@@ -41,10 +41,10 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
         public HiddenField hiddenValueField;
         public StyledButton buttonMappingDropDown;
         public StyledButton_AjaxMenu menuMappingDropDown;
-        public Table mappingTable;
+        public System.Web.UI.WebControls.Table mappingTable;
 
         public MappingItem(
-            string id, string name, ConfigSetItemCtrl itemCtrl, HiddenField value, StyledButton button, StyledButton_AjaxMenu menu, Table table)
+            string id, string name, ConfigSetItemCtrl itemCtrl, HiddenField value, StyledButton button, StyledButton_AjaxMenu menu, System.Web.UI.WebControls.Table table)
         {
             itemNumber				= id;
             itemName                = name;

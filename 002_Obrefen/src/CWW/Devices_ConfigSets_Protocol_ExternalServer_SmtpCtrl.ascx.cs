@@ -75,7 +75,7 @@ namespace Obrefen.CWW
       {
         StyledHyperLink ipnetworkpage = new StyledHyperLink(getString("SDE_IP_NETWORK_PAGE"), "TabNavIPNetwork")
         {
-          Action = ButtonAction.NONE
+          Action = ButtonAction.None
         };
         // Four Parent hops reach the container that holds the tab strip, so moving this control to
         // a different nesting depth means changing this count. If the tab is not found, the link
@@ -143,7 +143,7 @@ namespace Obrefen.CWW
       {
         StyledHyperLink authorizationPage = new StyledHyperLink(getString("SDE_AUTHENTICATION_PAGE"), "AuthenticationTab")
         {
-          Action = ButtonAction.NONE
+          Action = ButtonAction.None
         };
         // This lookup climbs five Parent hops, one more than the IP network lookup, because the
         // authentication tab sits one level further out.

@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
 using Obrefen.CWW.Controls;
-using Obrefen.Gardetra.Widgets.ControlBox;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW
@@ -18,14 +17,14 @@ namespace Obrefen.CWW
     {
         protected Table ErrorResultTable;
         protected ConfigSetItemCtrl _OtherNetworkError;
-        protected Devices_ConfigSets_Protocol_OtherNetwork_AppleTalkCtrl AppleTalkCtrl1;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Protocol_OtherNetwork_AppleTalkCtrl AppleTalkCtrl1;
         protected Devices_ConfigSets_Protocol_OtherNetwork_GoogleCloudPrint GoogleCloudPrint;
         protected Devices_ConfigSets_Protocol_OtherNetwork_CloudBrowsingCtrl CloudBrowsingCtrl;
         protected Devices_ConfigSets_Protocol_OtherNetwork_MopriaAirprintCtrl MopriaAirprintCtrl1;
         protected Devices_ConfigSets_Protocol_OtherNetwork_AirprintIBeaconCtrl AirprintIBeaconCtrl1;
         protected Devices_ConfigSets_Protocol_OtherNetwork_MSNetworkingCtrl MSNetworkingCtrl1;
         protected Devices_ConfigSets_Protocol_OtherNetwork_WINSCtrl WINSCtrl1;
-        protected Devices_ConfigSets_Protocol_OtherNetwork_NetwareCtrl NetwareCtrl1;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Protocol_OtherNetwork_NetwareCtrl NetwareCtrl1;
         protected BoundBox boxNFC;
         protected BoundBox_Head boxHeadNFC;
         protected BoundBox_Body boxBodyNFC;

@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.Controls;
 using Obrefen.Net.Utilities;
-using Obrefen.Gardetra.Widgets.ControlBox;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW

@@ -6,7 +6,6 @@ using Obrefen.CWW.Controls;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.Widgets.ControlBox;
 
 namespace Obrefen.CWW
 {

@@ -43,7 +43,7 @@ namespace Obrefen.CWW
         public BoundBox ApplicableSettingsBoundBox;
 		protected BoundBox_Head _ApplicableSettingsBoundBox_Head;
 		protected BoundBox_Body BoundBox_Body11;
-		protected Table _ApplicableSettingsTable;
+		protected System.Web.UI.WebControls.Table _ApplicableSettingsTable;
 		
         /// <summary>
         /// This property returns or sets the type of ApplicableSettings control.
@@ -82,17 +82,17 @@ namespace Obrefen.CWW
             // A hyperlink setting in DeviceProperties mode falls into this branch and gets a plain
             // label, because the link branch below is skipped in that mode; every kind therefore
             // shows its name there.
-            if (settingKind == SettingKind.OptionalSetting || settingKind == SettingKind.RequiredSetting || ModeType == Controls.ModeType.DeviceProperties)
+            if (settingKind == SettingKind.OptionalSetting || settingKind == SettingKind.RequiredSetting || ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties)
                 nameCell.Controls.Add(new StyledLabel(getString(name)));
 
             // The link is built from the same resource key as the label, so both show the same
             // localized name.
             if (settingKind == SettingKind.OptionalHyperlinkSetting || settingKind == SettingKind.RequiredHyperlinkSetting)
             {
-                if (ModeType != Controls.ModeType.DeviceProperties)
+                if (ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties)
                 {
                     StyledHyperLink link = new StyledHyperLink(getString(name), tabOrSubTabIDToLink);
-                    link.Action = ButtonAction.Navigate;
+                    link.Action = ButtonAction.URL;
 
                     // FindControl walks four parents up and then the naming container, so this
                     // control must sit at that exact depth under the page holding the tabs; moving
@@ -119,7 +119,7 @@ namespace Obrefen.CWW
                         // Outside DeviceEdit mode these three targets replace the script taken
                         // from the found tab with a fixed summary call; any other target ID keeps
                         // the tab's own doClick script.
-                        if (this.ModeType != Controls.ModeType.DeviceEdit)
+                        if (this.ModeType != Obrefen.CWW.Controls.ModeType.DeviceEdit)
                         {
                             switch (tabOrSubTabIDToLink)
                             {
@@ -216,7 +216,7 @@ namespace Obrefen.CWW
                     // The scan templates link is required but only listed while editing a config
                     // set; in other modes the scan to file list ends with the imaging and default
                     // template entry.
-                    if (ModeType == Controls.ModeType.ConfigSetEdit)
+                    if (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
                     {
                         AddSetting("SDE_SCAN_TEMPLATES", SettingKind.RequiredHyperlinkSetting, "ScanTemplateTabNav");
                     }

@@ -16,16 +16,16 @@ namespace Obrefen.CWW
 {
     public class Devices_ConfigSets_ScanService_EmbeddedFax_RuleCtrl : CWWConfigSetBaseCtrl
     {
-        protected Table table4;
+        protected System.Web.UI.WebControls.Table table4;
         protected ConfigSetItemCtrl _TxtRuleName;
         protected ConfigSetItemCtrl _DdFileFormatType;
         protected ConfigSetItemCtrl _DdPrintLocalCopy;
         protected BoundBox BoundBox5;
         protected BoundBox_Head BoundBox_Head6;
         protected BoundBox_Body BoundBox_Body6;
-        protected Table table5;
+        protected System.Web.UI.WebControls.Table table5;
         protected ConfigSetItemCtrl _DdForwardtoEmailEnabled;
-        protected Table tblForwardtoEmailContent;
+        protected System.Web.UI.WebControls.Table tblForwardtoEmailContent;
         protected ConfigSetItemCtrl _TxtAddress1ForEmail;
         protected ConfigSetItemCtrl _TxtAddress2ForEmail;
         protected ConfigSetItemCtrl _TxtAddress3ForEmail;
@@ -43,10 +43,10 @@ namespace Obrefen.CWW
         protected BoundBox BoundBox6;
         protected BoundBox_Head BoundBox_Head7;
         protected BoundBox_Body BoundBox_Body7;
-        protected Table table6;
+        protected System.Web.UI.WebControls.Table table6;
         protected ConfigSetItemCtrl _DdForwardSMBProtocolEnabled;
-        protected Table tblForwardSMBProtocolContent;
-        protected Table tblIPV4DNSAddress;
+        protected System.Web.UI.WebControls.Table tblForwardSMBProtocolContent;
+        protected System.Web.UI.WebControls.Table tblIPV4DNSAddress;
         protected ConfigSetItemCtrl _DdIPv4AddressOrHostName;
         protected CWWTextBox _TxtIPv4Address;
         protected StyledLabel StyledLabel4;
@@ -67,10 +67,10 @@ namespace Obrefen.CWW
         protected BoundBox BoundBox1;
         protected BoundBox_Head BoundBox_Head1;
         protected BoundBox_Body BoundBox_Body1;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected ConfigSetItemCtrl _TxtAttachmentNameTemp;
-        protected Table CustAttachFileTable;
-        protected Table Table3;
+        protected System.Web.UI.WebControls.Table CustAttachFileTable;
+        protected System.Web.UI.WebControls.Table Table3;
         protected ConfigSetItemCtrl _DisplayDate;
         protected ConfigSetItemCtrl _DisplayTime;
         protected StyledLabel customTextLabel;
@@ -82,7 +82,7 @@ namespace Obrefen.CWW
         protected BoundBox BoundBox3;
         protected BoundBox_Head BoundBox_Head3;
         protected BoundBox_Body BoundBox_Body3;
-        protected Table Table2;
+        protected System.Web.UI.WebControls.Table Table2;
         protected ListBox _FileNameList;
         protected StyledButton _BtnUp;
         protected StyledButton _BtnDown;
@@ -94,10 +94,10 @@ namespace Obrefen.CWW
         protected BoundBox BoundBox2;
         protected BoundBox_Head BoundBox_Head2;
         protected BoundBox_Body BoundBox_Body2;
-        protected Table Table7;
+        protected System.Web.UI.WebControls.Table Table7;
         protected ConfigSetItemCtrl _TxtFileNameTemp;
-        protected Table Table8;
-        protected Table Table9;
+        protected System.Web.UI.WebControls.Table Table8;
+        protected System.Web.UI.WebControls.Table Table9;
         protected ConfigSetItemCtrl _DisplayDateFTD;
         protected ConfigSetItemCtrl _DisplayTimeFTD;
         protected StyledLabel StyledLabel1;
@@ -109,7 +109,7 @@ namespace Obrefen.CWW
         protected BoundBox BoundBox4;
         protected BoundBox_Head BoundBox_Head4;
         protected BoundBox_Body BoundBox_Body4;
-        protected Table Table10;
+        protected System.Web.UI.WebControls.Table Table10;
         protected ListBox _FileNameListFTD;
         protected StyledButton btnFTDUp;
         protected StyledButton btnFTDDown;

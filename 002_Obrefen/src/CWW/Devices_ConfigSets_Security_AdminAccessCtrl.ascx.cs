@@ -3,7 +3,6 @@ using System.Text;
 using System.Web.UI;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.CWW.CWWLib.HTMLHelper;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 
@@ -159,7 +158,7 @@ namespace Obrefen.CWW
 
             if (_ControlMode == AccessControlMode.ConfigSetTask)
             {
-                _LblNoChange.Type = LabelType.Error;
+                _LblNoChange.Type = LabelType.bodyError;
                 ((WidgetWithSkin_Text)_LblNoChange).Text = "<B>" + getString("SDE_AUTO") + "</B> (" + getString("SDE_USE_VALUE_STORED") + ")";
                 ((WidgetWithSkin_Text)_LblUseNewSettings).Text = getString("SDE_SPECIFIED");
 
@@ -178,7 +177,7 @@ namespace Obrefen.CWW
                 {
                     _TxtCurrentAdminCodeword.Required = true;
                 }
-                _LblAuto.Type = LabelType.Error;
+                _LblAuto.Type = LabelType.bodyError;
                 ((WidgetWithSkin_Text)_LblAuto).Text = "<B>" + getString("SDE_AUTO") + "</B> (" + getString("SDE_USE_VALUE_STORED") + ")";
                 ((WidgetWithSkin_Text)_LblSpecific).Text = getString("SDE_SPECIFIED");
                 _RdoAuto.Checked = true;

@@ -17,7 +17,7 @@ namespace Obrefen.CWW
         public BoundBox boxAuthReq;
         protected BoundBox_Head BoundBox_Head11;
         protected BoundBox_Body BoundBox_Body11;
-        protected Table AuthReqTable;
+        protected System.Web.UI.WebControls.Table AuthReqTable;
         protected ConfigSetItemCtrl _DdPresets;
         protected ConfigSetItemCtrl _DdMachinStatusPathway;
         protected ConfigSetItemCtrl _DdLocalUIToolsAndCWIS;

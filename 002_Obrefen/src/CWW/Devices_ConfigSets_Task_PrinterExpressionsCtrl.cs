@@ -7,7 +7,6 @@ using Obrefen.CWW.CWWLib;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
 using Obrefen.CWW.CWWLib.Data;
-using SM = Obrefen.GARDETRA.TypeDefLib;
 
 #endregion
 
@@ -19,7 +18,7 @@ namespace Obrefen.CWW
 	/// under cstrGROUPFILTERTMP_TABLE, and every handler below reads it from there and writes it
 	/// back, so all of them have to agree on that key.
 	/// </summary>
-	public class Devices_ConfigSets_Task_PrinterExpressionsCtrl : Obrefen.CWW.CWWLib.CWWConfigSetTaskBaseCtrl
+	public class Devices_ConfigSets_Task_PrinterExpressionsCtrl : Obrefen.CWW.CWWConfigSetTaskBaseCtrl
 	{
 		#region Locals
 		public int groupExpressionID = -1;
@@ -64,7 +63,7 @@ namespace Obrefen.CWW
 
     public event System.EventHandler OnEditChange = null;
 
-		private Obrefen.CWW.CWWLib.ConfigurationSet.Task.CSTaskType _CSTaskType = CSTaskType.CONFIG;
+		private Obrefen.CWW.CWWLib.ConfigurationSet.Task.CSTaskType _CSTaskType = CSTaskType.Default;
 		public Obrefen.CWW.CWWLib.ConfigurationSet.Task.CSTaskType CSTaskType
 		{
 			set { _CSTaskType = value ; }
@@ -481,11 +480,11 @@ namespace Obrefen.CWW
 						if (iDDLIndex == 0)
             {
               if (CWWPro)
-                UtilLoadDropList(groupFilterUtil.enumUtilMode.BEGINNING_STATEMENT, ref ddl); 
+                UtilLoadDropList(groupFilterUtil.enumUtilMode.lstNOTOperator, ref ddl); 
               else
                 ddl.Visible = false;}
 						else
-              UtilLoadDropList(groupFilterUtil.enumUtilMode.ANDOR, ref ddl); 
+              UtilLoadDropList(groupFilterUtil.enumUtilMode.lstANDorOROperator, ref ddl); 
 
 						System.Data.DataRow rowFilter;
 						rowFilter = tbl.Rows.Find(iDDLIndex);
@@ -499,7 +498,7 @@ namespace Obrefen.CWW
 					if (ctrl != null)
 					{
 						System.Web.UI.WebControls.DropDownList ddl = (System.Web.UI.WebControls.DropDownList)ctrl;
-						UtilLoadDropList(groupFilterUtil.enumUtilMode.LEFT_PARENS, ref ddl);
+						UtilLoadDropList(groupFilterUtil.enumUtilMode.lstLeftParens, ref ddl);
 
 						System.Data.DataRow rowFilter;
 						rowFilter = tbl.Rows.Find(iDDLIndex);
@@ -512,7 +511,7 @@ namespace Obrefen.CWW
 					if (ctrl != null)
 					{
 						System.Web.UI.WebControls.DropDownList ddl = (System.Web.UI.WebControls.DropDownList)ctrl;
-						UtilLoadDropList(groupFilterUtil.enumUtilMode.RIGHT_PARENS, ref ddl);
+						UtilLoadDropList(groupFilterUtil.enumUtilMode.lstRightParens, ref ddl);
 
 						System.Data.DataRow rowFilter;
 						rowFilter = tbl.Rows.Find(iDDLIndex);

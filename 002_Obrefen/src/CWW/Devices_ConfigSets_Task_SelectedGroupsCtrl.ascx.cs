@@ -116,7 +116,7 @@ namespace Obrefen.CWW
 
             // bAllowNoneSelected lets the box post back with no groups selected. The rule of at
             // least one group is enforced in ValidateGroups instead.
-            dataFieldsControl.collapseType = Gardetra.WidgetsServerControls.CollapseType.Invisible;
+            dataFieldsControl.collapseType = Gardetra.WidgetsServerControls.CollapseType.NonCollapsible;
 
             dataFieldsControl.bAllowNoneSelected = true;
 
@@ -387,10 +387,10 @@ namespace Obrefen.CWW
         /// </summary>
         private string[] GetGroupIDsFromGlobalSettings()
         {
-            if (GlobalSettings.getInstance().gs_ConfigBuiltInGruops != null)
+            if (GlobalSettings.getInstance().gs_ConfigBuiltInGroups != null)
             {
                 char[] charArray = { ',' };
-                return GS.gs_ConfigBuiltInGruops.Split(charArray);
+                return GS.gs_ConfigBuiltInGroups.Split(charArray);
             }
           return null;
         }

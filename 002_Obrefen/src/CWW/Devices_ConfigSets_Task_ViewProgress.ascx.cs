@@ -59,9 +59,9 @@ namespace Obrefen.CWW
                 }
 
                 ConfigSetTasksStatusDB sDB = new ConfigSetTasksStatusDB(Dsn);
-                this.DevicesPassed.Text = sDB.GetPrinterStatusCount(cstID, (int)ConfigSetTaskStatusTypes.Complete).ToString();
-                this.DevicesSettingsNot.Text = sDB.GetPrinterStatusCount(cstID, (int)ConfigSetTaskStatusTypes.Processing).ToString();
-                this.DevicesFailtures.Text = sDB.GetPrinterStatusCount(cstID, (int)ConfigSetTaskStatusTypes.Failed).ToString();
+                this.DevicesPassed.Text = sDB.GetPrinterStatusCount(cstID, (int)ConfigSetTaskPrinterStatus.Passed).ToString();
+                this.DevicesSettingsNot.Text = sDB.GetPrinterStatusCount(cstID, (int)ConfigSetTaskPrinterStatus.Running).ToString();
+                this.DevicesFailtures.Text = sDB.GetPrinterStatusCount(cstID, (int)ConfigSetTaskPrinterStatus.Error).ToString();
 
                 ConfigSetTaskDetail detail = new ConfigSetTaskDetail(cstID);                
 

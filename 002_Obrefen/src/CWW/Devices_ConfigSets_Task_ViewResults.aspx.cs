@@ -10,11 +10,9 @@ namespace Obrefen.CWW
     using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
     using Obrefen.CWW.DiscoveryDb.Entities;
     using Obrefen.CWW.DiscoveryDb.Services;
-    using Obrefen.CWW.DiscoveryDb.Repositories;
     using Obrefen.Gardetra.WidgetsServerControls;
     using Obrefen.CWW.CWWLib;
     using Obrefen.CWW.Discovery.ConfigSet;
-    using Obrefen.CWW.DiscoveryDb.DI;
     using Microsoft.Practices.Unity;
     using MimeZo.Internationalization;
     using MimeZo.SecurityProvider;
@@ -267,7 +265,7 @@ namespace Obrefen.CWW
                                     _Error = getString("SDE_FAILED");
                                     _CurrentVal = "";
                                     _DesiredVal = "";
-                                    _LblSnmpError.Type = LabelType.StyledLabelWarning;
+                                    _LblSnmpError.Type = LabelType.bodyError;
                                     _Error += _SnmpErrAppent;
                                     break;
 
@@ -334,7 +332,7 @@ namespace Obrefen.CWW
                             // mistaken for applied values.
                             _CurrentVal = "";
                             _DesiredVal = "";
-                            _LblSnmpError.Type = LabelType.StyledLabelWarning;
+                            _LblSnmpError.Type = LabelType.bodyError;
 
                             _Error += _SnmpErrAppent;
                             break;

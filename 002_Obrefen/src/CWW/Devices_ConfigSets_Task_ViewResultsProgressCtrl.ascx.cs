@@ -105,7 +105,7 @@ namespace Obrefen.CWW
             }
             Session.Add("SelectedConfigSetTasks", taskIDList);
             Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx" 
-                            + "?TaskMode=" + (int)PageSharedMethods.ConfigSetTasks_TaskMode.Stop 
+                            + "?TaskMode=" + (int)ConfigSetTaskPageMode.Stop 
                             + "&OverrideCancelURL=~/AccessControl/DeviceEdit/ViewResultsProgress.aspx"
                             + "&OverrideConfirmURL=~/AccessControl/DeviceEdit/ConfigSetTasks.aspx" );
         }

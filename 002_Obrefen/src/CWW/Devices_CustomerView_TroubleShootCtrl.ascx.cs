@@ -10,6 +10,8 @@ using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.DotNetLib.Net;
+using ICMPPing = Obrefen.DotNetLib.Net.ICMPPing;
+using Queue = Obrefen.CWW.CWWLib.Queue;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW

@@ -178,7 +178,7 @@ namespace Obrefen.CWW
 					// Black, color and large-format counts only mean something for color-capable
 					// devices. Mono or unknown capability shows "not applicable" for all four,
 					// even when the device has a total.
-					if (color == TriStateType.True)
+					if (color == TriStateType.Yes)
 					{
 						long amrBlackMeterSentCount = Common.getDBInt64(dReader, "ps_AMRBlackMeterSentCount");
 						// Each per-colour count is checked for a negative value on its own,
@@ -315,7 +315,7 @@ namespace Obrefen.CWW
                     //Module meter total sent
                     this.lblASRTotalSentLabel.Text = string.Format("{0:N0}", ASRTotalsentcount);
 
-                    if (color == TriStateType.True)
+                    if (color == TriStateType.Yes)
                     {
                         //Module meter black sent
                         long ASRBlackSentCount = Common.getDBInt64(dReader, "ps_ASRBlackMeterSentCount");

@@ -66,7 +66,7 @@ namespace Obrefen.CWW
 		protected System.Web.UI.WebControls.Image Image22;
 		protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel lblASRLargeColorCount;
 		protected System.Web.UI.WebControls.Table table_MarkersDisplay;
-		protected uc_MarkersDisplay uc_MarkersDisplay1;
+		protected global::Obrefen.VELVELIN.uc_MarkersDisplay uc_MarkersDisplay1;
 		protected System.Web.UI.WebControls.Table table_RMRDEnabledOverview;
 		protected System.Web.UI.WebControls.Image Image23;
 		protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel Styledlabel1;

@@ -102,7 +102,7 @@ namespace Obrefen.CWW
                 _TxtDaysValid.IsReadOnly = true;
             }
             // If the DaysValid value is not set, set it to the recommended value (370)
-            else if (((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).DaysValid == -1)
+            else if (((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).DaysValid == -1)
             {
                 _TxtDaysValid.Value = "370";
             }
@@ -177,33 +177,33 @@ namespace Obrefen.CWW
                 }
             }
 
-            _ChkCreateEnabled.CheckBoxChecked = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).CreateNewEnabled;
-            _TxtCountryCode.Value = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).CountryCode;
-            _TxtState.Value = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).State;
-            _TxtLocality.Value = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).Locality;
-            _TxtOrgName.Value = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).OrgName;
-            _TxtOrgUnit.Value = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).OrgUnit;
+            _ChkCreateEnabled.CheckBoxChecked = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).CreateNewEnabled;
+            _TxtCountryCode.Value = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).CountryCode;
+            _TxtState.Value = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).State;
+            _TxtLocality.Value = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).Locality;
+            _TxtOrgName.Value = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).OrgName;
+            _TxtOrgUnit.Value = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).OrgUnit;
             // For Fujifilm devices, the common name must be set to the printer GlobalAddress DNSName
             _TxtCommonName.Value = IsFxApeosDevice() ? this.SmartConfigSet.Device.p_dnsName :SmartConfigSet.SmartSecurity.DigitalCert.CommonName;
-            _TxtEmailAddress.Value = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).EmailAddress;
+            _TxtEmailAddress.Value = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).EmailAddress;
             // The dates are formatted as month name, day, 24-hour time and year, followed by the
             // localized GMT label, for example "March 5 14:02:09 2024 GMT".
-            _TxtDateIssued.Value = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).IssueDate.ToString("MMMM d HH:mm:ss yyyy") + " " + getString("SDE_GMT");
-            _TxtDateExpired.Value = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).ExpireDate.ToString("MMMM d HH:mm:ss yyyy") + " " + getString("SDE_GMT");
+            _TxtDateIssued.Value = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).IssueDate.ToString("MMMM d HH:mm:ss yyyy") + " " + getString("SDE_GMT");
+            _TxtDateExpired.Value = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).ExpireDate.ToString("MMMM d HH:mm:ss yyyy") + " " + getString("SDE_GMT");
             if (ModeType != Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
-            _TxtDaysValid.Value = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).DaysValid.ToString();
+            _TxtDaysValid.Value = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).DaysValid.ToString();
             }
             else
             {
                 // fix DR : Primer_oTVC_DR4009469_We are unable to change the value of days from 5001 to 5000 under Security-Digital certificate
                 // if the config set was saved with pre-fixed DemsonDM version, it will still show the incorrected Days Valid 5001 after upgrade.
                 // so it is worth mentioning that pre-fixed DemsonDm version has a bug value 37001 is beyond the specified validity range : 0 - 5000.
-                _TxtDaysValid.Value = (!IsSedonaDevice() && ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).DaysValid >= 5000) ? "5000" : ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).DaysValid.ToString();
+                _TxtDaysValid.Value = (!IsSedonaDevice() && ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).DaysValid >= 5000) ? "5000" : ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).DaysValid.ToString();
             }
             _TxtCertAuthority.Value = SmartConfigSet.SmartSecurity.DigitalCert.CertificationAuthority;	
-            _DdMinEncryptionKeyLength.IsEnabled = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).MinEncryptionKeyLengthEnable;
-            _DdMinEncryptionKeyLength.Value = ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).MinEncryptionKeyLengthValue.ToString();
+            _DdMinEncryptionKeyLength.IsEnabled = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).MinEncryptionKeyLengthEnable;
+            _DdMinEncryptionKeyLength.Value = ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).MinEncryptionKeyLengthValue.ToString();
 
             // The Fujifilm path lists only DaysValid and key length, which matches the fields the
             // client script leaves enabled. Key length is never tied to the checkbox in either
@@ -284,17 +284,17 @@ namespace Obrefen.CWW
                 _TxtDaysValid.IsEnabled = _ChkCreateEnabled.IsEnabled;
             }
 
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).CreateNewEnabled = _ChkCreateEnabled.CheckBoxChecked;
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).CountryCode = _TxtCountryCode.Value;
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).State = _TxtState.Value;
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).Locality = _TxtLocality.Value;
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).OrgName = _TxtOrgName.Value;
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).OrgUnit = _TxtOrgUnit.Value;
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).EmailAddress = _TxtEmailAddress.Value;
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).DaysValid = int.Parse(_TxtDaysValid.Value);
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).IsEnforce = false;
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).MinEncryptionKeyLengthEnable = _DdMinEncryptionKeyLength.IsEnabled;
-            ((ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).MinEncryptionKeyLengthValue = int.Parse(_DdMinEncryptionKeyLength.Value);
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).CreateNewEnabled = _ChkCreateEnabled.CheckBoxChecked;
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).CountryCode = _TxtCountryCode.Value;
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).State = _TxtState.Value;
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).Locality = _TxtLocality.Value;
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).OrgName = _TxtOrgName.Value;
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).OrgUnit = _TxtOrgUnit.Value;
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).EmailAddress = _TxtEmailAddress.Value;
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).DaysValid = int.Parse(_TxtDaysValid.Value);
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).IsEnforce = false;
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).MinEncryptionKeyLengthEnable = _DdMinEncryptionKeyLength.IsEnabled;
+            ((CWWLib.ConfigurationSet.Security.DigitalCertBase)SmartConfigSet.SmartSecurity.DigitalCert).MinEncryptionKeyLengthValue = int.Parse(_DdMinEncryptionKeyLength.Value);
             // This is set again after the write-back, so the field stays read-only on Sedona
             // devices when the page is shown again.
             if (IsSedonaDevice())
@@ -335,7 +335,7 @@ namespace Obrefen.CWW
         {
             // The per-device apply results are loaded before the field errors are gathered, so
             // base.HasErrors sees them.
-            SetResults(((ConfigurationSet.ConfigSetBase)SmartConfigSet.SmartSecurity.DigitalCert).ConfigSetApplyResult);
+            SetResults(((CWWLib.ConfigurationSet.ConfigSetBase)SmartConfigSet.SmartSecurity.DigitalCert).ConfigSetApplyResult);
 			
             HasError = _TxtCountryCode.ShowError;
             HasError = _TxtState.ShowError;

@@ -5,10 +5,8 @@ using System;
 using System.Data;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.Common;
 using Obrefen.CWW.Controls;
 using System.Text;
-using Obrefen.CWW.EssFFMapping;
 
 
 #endregion Imports
@@ -238,7 +236,7 @@ namespace Obrefen.CWW
                 _PnlCheckDailyAt.Visible = false;
 
                 StyledLabel myLabel = new StyledLabel();
-                myLabel.Type = LabelType.Text;
+                myLabel.Type = LabelType.bodyReg;
                 int timeValue = SmartConfigSet.SmartSecurity.DisableServices.LockDownSecurityCheckDailyAtValue;
                 string Hour = "";
                 string Minute = "";
@@ -970,7 +968,7 @@ namespace Obrefen.CWW
         {
 			
 			StyledLabel myLabel = new StyledLabel();
-			myLabel.Type = LabelType.Text;
+			myLabel.Type = LabelType.bodyReg;
 			_InstallWizardDisplay.AddCtrlToCustomControl(myLabel);
 		    
 			// The box shows as enabled only when the device supports the install wizard setting,

@@ -6,8 +6,6 @@ using System.Web.UI.WebControls;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.CWWLib.SDE;
-using Obrefen.CWW.Discovery.PrintQueue;
 using Obrefen.CWW.Controls;
 using System.Collections;
 namespace Obrefen.CWW

@@ -1,10 +1,4 @@
 using System.Collections;
-using Obrefen.CWW.WebControls;
-using Obrefen.GARDETRA.DeviceManagement.ConstantsAndEnums;
-using Obrefen.DeviceManagement.Entities.Queues.Printer;
-using Obrefen.DeviceManagement.Entities.Queues.Server;
-using XDMConstants = Obrefen.GARDETRA.DeviceManagement.ConstantsAndEnums;
-using Obrefen.GARDETRA.NetLib.SNMPDevice;
 using MimeZo.SecurityProvider;
 
 namespace Obrefen.CWW

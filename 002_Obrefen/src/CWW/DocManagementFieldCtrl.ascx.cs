@@ -8,6 +8,7 @@ using System.Text;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
+using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Controls;
 
 namespace Obrefen.CWW
@@ -299,8 +300,8 @@ namespace Obrefen.CWW
 
                 // {0}, {1} and {2} are filled with the field's ID, the numeric EditType and the
                 // numeric ConfigSetMode. Edit and delete links differ only in EditType.
-                btnEdit.NavigateUrl = String.Format(Url.ToString(), DocManagementID, ((int)EditType.Edit).ToString(), ((int)ConfigSetMode.Edit).ToString());
-                btnDelete.NavigateUrl = String.Format(Url.ToString(), DocManagementID, ((int)EditType.Delete).ToString(), ((int)ConfigSetMode.Edit).ToString());
+                btnEdit.NavigateUrl = String.Format(Url.ToString(), DocManagementID, ((int)EditType.Edit).ToString(), ((int)ScanTemplateMode.DocumentManagement).ToString());
+                btnDelete.NavigateUrl = String.Format(Url.ToString(), DocManagementID, ((int)EditType.Delete).ToString(), ((int)ScanTemplateMode.DocumentManagement).ToString());
 
                 //need to register full post-back controls,
                 //since edit and delete buttons are under 'Document Management Fields Widget'
@@ -316,11 +317,11 @@ namespace Obrefen.CWW
             String returnURL = "&ReturnURL=" + this.Page.Request.Path;
 
              if (System.Convert.ToBoolean(Request.QueryString["NextDM"])) {
-                 Response.Redirect("~/Devices/ConfigSets/ScanService/ScanTemplate/ScanTemplateEdit.aspx?DocManagementID=-1&ConfigSetID=" + ConfigSetID.ToString() + "&EditType=" + ((int)EditType.New).ToString() + "&ScanTemplateMode=" + ((int)ConfigSetMode.Edit).ToString() + "&NextDM=true" + returnURL);
+                 Response.Redirect("~/Devices/ConfigSets/ScanService/ScanTemplate/ScanTemplateEdit.aspx?DocManagementID=-1&ConfigSetID=" + ConfigSetID.ToString() + "&EditType=" + ((int)EditType.New).ToString() + "&ScanTemplateMode=" + ((int)ScanTemplateMode.DocumentManagement).ToString() + "&NextDM=true" + returnURL);
              }
              else
              {
-                 Response.Redirect("~/Devices/ConfigSets/ScanService/ScanTemplate/ScanTemplateEdit.aspx?DocManagementID=-1&ConfigSetID=" + ConfigSetID.ToString() + "&EditType=" + ((int)EditType.New).ToString() + "&ScanTemplateMode=" + ((int)ConfigSetMode.Edit).ToString() + returnURL);
+                 Response.Redirect("~/Devices/ConfigSets/ScanService/ScanTemplate/ScanTemplateEdit.aspx?DocManagementID=-1&ConfigSetID=" + ConfigSetID.ToString() + "&EditType=" + ((int)EditType.New).ToString() + "&ScanTemplateMode=" + ((int)ScanTemplateMode.DocumentManagement).ToString() + returnURL);
              }
             
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Obrefen.CWW.Control.EIP;
 using Obrefen.CWW.Controls;
 
 namespace Obrefen.CWW
@@ -30,22 +29,22 @@ namespace Obrefen.CWW
                 int EIPEditMode = int.Parse(Request.QueryString["EIPEditMode"].ToString());
                 switch (EIPEditMode)
                 {
-                    case (int)EipEditMode.AddNewEipApplication:
+                    case (int)CWWLib.ConfigurationSet.Asset.EIPMode.New:
                         MasterPage.Title = "SDE_NEW_EIP_APPLICATION";
                         break;
-                    case (int)EipEditMode.UpdateEipApplication:
+                    case (int)CWWLib.ConfigurationSet.Asset.EIPMode.Edit:
                         // The title text comes from a resource string, with %NAME% replaced by the
                         // application name from the control.
                         string Text = getString("SDE_EIP_APPLICATION_PCT");
                         MasterPage.Title = Text.Replace("%NAME%", EipApplicationCtrl1.EIPApplicationName);
                         break;
-                    case (int)EipEditMode.TurnOnEipApplication:
+                    case (int)CWWLib.ConfigurationSet.Asset.EIPMode.Enable:
                         MasterPage.Title = "SDE_ENABLE_EIP_APPLICATIONS";
                         break;
-                    case (int)EipEditMode.TurnOffEipApplication:
+                    case (int)CWWLib.ConfigurationSet.Asset.EIPMode.Disable:
                         MasterPage.Title = "SDE_DISABLE_EIP_APPLICATIONS";
                         break;
-                    case (int)EipEditMode.DeleteEipApplication:
+                    case (int)CWWLib.ConfigurationSet.Asset.EIPMode.Delete:
                         MasterPage.Title = "SDE_DELETE_EIP_APPLICATIONS";
                         break;
                 }

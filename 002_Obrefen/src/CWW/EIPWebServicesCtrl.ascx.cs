@@ -7,13 +7,8 @@ using Obrefen.CWW;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Asset;
-using Obrefen.CWW.CWWLib.Device;
 using Obrefen.CWW.Controls;
-using Obrefen.Gardetra.Shared;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.WidgetsClientControls;
-using Obrefen.CWW.CWWLib.Widgets;
-using Obrefen.DMFeatureToggle.Services;
 
 namespace Obrefen.CWW
 {

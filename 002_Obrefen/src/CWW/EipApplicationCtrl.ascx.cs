@@ -16,6 +16,8 @@ using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 namespace Obrefen.CWW
 {

@@ -12,10 +12,10 @@ using System.Data.SqlClient;
 using Obrefen.Gardetra.WidgetsServerControls;
 using System.Linq;
 using MimeZo.SecurityProvider;
-using Vb = Obrefen.Net.Utilities.SDE_VBUtil;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Asset;
 using Obrefen.CWW.Controls;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 #endregion
 

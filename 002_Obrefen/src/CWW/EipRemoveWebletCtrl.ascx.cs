@@ -11,11 +11,11 @@ using System.Web.UI.WebControls;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Asset;
-using Obrefen.CWW.CWWLib.WidgetDataSource.DeviceInformation.DeviceProperties;
 using Obrefen.Gardetra.WidgetsServerControls;
 using MimeZo.SecurityProvider;
 using MimeZo.Controllers;
 using Obrefen.CWW.Controls;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 namespace Obrefen.CWW
 {

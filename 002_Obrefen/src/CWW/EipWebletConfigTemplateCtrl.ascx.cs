@@ -8,14 +8,11 @@ using System.Collections.Generic;
 
 // These classes are from the Widget Library Namespaces
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.WidgetsServerControlsHelpers;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Asset;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Services;
-using MimeZo.Domain.Interfaces;
-using MimeZo.Data.Unity;
 
 
 namespace Obrefen.CWW

@@ -17,6 +17,8 @@ using System.Web.UI.WebControls;
 using System.Text;
 using System.Web.UI;
 using CaldaNex.Utilities;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 namespace Obrefen.CWW
 {
@@ -119,9 +121,9 @@ namespace Obrefen.CWW
                     case (int)EIPUploadedWebletMode.Delete:
                         _ConfirmBox.Visible = true;
 
-                        if (this.GetFromSession<List<string>>("ConfigSetEIPWebletAppID" + (ModeType == Controls.ModeType.ConfigSetEdit ? Convert.ToString(ConfigSetID) : Convert.ToString(PrinterID)), false) != null)
+                        if (this.GetFromSession<List<string>>("ConfigSetEIPWebletAppID" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? Convert.ToString(ConfigSetID) : Convert.ToString(PrinterID)), false) != null)
                         {
-                            _StoredList = this.GetFromSession<List<string>>("ConfigSetEIPWebletAppID" + (ModeType == Controls.ModeType.ConfigSetEdit ? Convert.ToString(ConfigSetID) : Convert.ToString(PrinterID)), false);
+                            _StoredList = this.GetFromSession<List<string>>("ConfigSetEIPWebletAppID" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? Convert.ToString(ConfigSetID) : Convert.ToString(PrinterID)), false);
                         }
                         _ConfirmLabel.Text = string.Format(getString("SDE_CONFIRM_DELETE_FMTSTR15"), _StoredList?.Count);
                         break;
@@ -280,11 +282,11 @@ namespace Obrefen.CWW
             string strQuery = string.Empty;
             if (Convert.ToBoolean(Request.QueryString["NextDM"]))
             {
-                strQuery = "?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Controls.ModeType.DeviceEdit) + "&SelectedTab=0&SelectedSubTab=4&SelectedSubTabGroup=0&NextDM=true";
+                strQuery = "?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Obrefen.CWW.Controls.ModeType.DeviceEdit) + "&SelectedTab=0&SelectedSubTab=4&SelectedSubTabGroup=0&NextDM=true";
             }
             else
             {
-                strQuery = "?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Controls.ModeType.DeviceEdit) + "&SelectedTab=7";
+                strQuery = "?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Obrefen.CWW.Controls.ModeType.DeviceEdit) + "&SelectedTab=7";
             }
 
             if (Request.QueryString["ReturnUrl"] != null)
@@ -437,11 +439,11 @@ namespace Obrefen.CWW
                             string strQuery = string.Empty;
                             if (Convert.ToBoolean(Request.QueryString["NextDM"]))
                             {
-                                strQuery = "?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Controls.ModeType.DeviceEdit) + "&SelectedTab=0&SelectedSubTab=4&SelectedSubTabGroup=0&NextDM=true";
+                                strQuery = "?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Obrefen.CWW.Controls.ModeType.DeviceEdit) + "&SelectedTab=0&SelectedSubTab=4&SelectedSubTabGroup=0&NextDM=true";
                             }
                             else
                             {
-                                strQuery = "?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Controls.ModeType.DeviceEdit) + "&SelectedTab=7";
+                                strQuery = "?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Obrefen.CWW.Controls.ModeType.DeviceEdit) + "&SelectedTab=7";
                             }
 
                             if (Request.QueryString["ReturnUrl"] != null)
@@ -471,11 +473,11 @@ namespace Obrefen.CWW
                             string strQuery = string.Empty;
                             if (Convert.ToBoolean(Request.QueryString["NextDM"]))
                             {
-                                strQuery = "?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Controls.ModeType.DeviceEdit) + "&SelectedTab=0&SelectedSubTab=4&SelectedSubTabGroup=0&NextDM=true";
+                                strQuery = "?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Obrefen.CWW.Controls.ModeType.DeviceEdit) + "&SelectedTab=0&SelectedSubTab=4&SelectedSubTabGroup=0&NextDM=true";
                             }
                             else
                             {
-                                strQuery = "?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Controls.ModeType.DeviceEdit) + "&SelectedTab=7";
+                                strQuery = "?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Obrefen.CWW.Controls.ModeType.DeviceEdit) + "&SelectedTab=7";
                             }
 
                             if (Request.QueryString["ReturnUrl"] != null)
@@ -803,7 +805,7 @@ namespace Obrefen.CWW
                 OnEditChange(this, EventArgs.Empty);
 
                 string SelectedGuid = "";
-                string sessionKey = "ConfigSetEIPWebletAppID" + (ModeType == Controls.ModeType.ConfigSetEdit ? (object)ConfigSetID : PrinterID);
+                string sessionKey = "ConfigSetEIPWebletAppID" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? (object)ConfigSetID : PrinterID);
                 if (Session[sessionKey] != null)
                     Session.Remove(sessionKey);
                 StringBuilder sb = new StringBuilder();
@@ -813,15 +815,15 @@ namespace Obrefen.CWW
 
                 if (Convert.ToBoolean(Request.QueryString["NextDM"]))
                 {
-                    sb.Append("~/AccessControl/DeviceEdit/EIPCustomWebletsEdit.aspx?" + (ModeType == Controls.ModeType.ConfigSetEdit
+                    sb.Append("~/AccessControl/DeviceEdit/EIPCustomWebletsEdit.aspx?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit
                         ? "ConfigSetID=" + ConfigSetID.ToString()
-                        : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Controls.ModeType.DeviceEdit) + "&EIPWebletsAppID={0}&EIPUploadedWebletEditMode={1}&EIPUploadedWebletSelectedAction={2}" + strRefreshedPageLink + "&NextDM=true");
+                        : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Obrefen.CWW.Controls.ModeType.DeviceEdit) + "&EIPWebletsAppID={0}&EIPUploadedWebletEditMode={1}&EIPUploadedWebletSelectedAction={2}" + strRefreshedPageLink + "&NextDM=true");
                 }
                 else
                 {
-                    sb.Append("~/AccessControl/DeviceEdit/EIPCustomWebletsEdit.aspx?" + (ModeType == Controls.ModeType.ConfigSetEdit
+                    sb.Append("~/AccessControl/DeviceEdit/EIPCustomWebletsEdit.aspx?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit
                         ? "ConfigSetID=" + ConfigSetID.ToString()
-                        : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Controls.ModeType.DeviceEdit) + "&EIPWebletsAppID={0}&EIPUploadedWebletEditMode={1}&EIPUploadedWebletSelectedAction={2}" + strRefreshedPageLink);
+                        : "PrinterID=" + PrinterID.ToString() + "&modetype=" + (int)Obrefen.CWW.Controls.ModeType.DeviceEdit) + "&EIPWebletsAppID={0}&EIPUploadedWebletEditMode={1}&EIPUploadedWebletSelectedAction={2}" + strRefreshedPageLink);
                 }
 
                 DataBind();
@@ -849,7 +851,7 @@ namespace Obrefen.CWW
 
                 if (_ListedSeleted.Count > 0)
                 {
-                    SaveToSession("ConfigSetEIPWebletAppID" + (ModeType == Controls.ModeType.ConfigSetEdit ? (object)ConfigSetID : PrinterID), _ListedSeleted);
+                    SaveToSession("ConfigSetEIPWebletAppID" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? (object)ConfigSetID : PrinterID), _ListedSeleted);
                     Response.Redirect(string.Format(sb.ToString(), SelectedGuid, (int)_EIPUploadedWebletMode, EIPUploadedWebletSelectedAction));
                 }
                 else
@@ -877,7 +879,7 @@ namespace Obrefen.CWW
             if (e.Row.RowType == DataControlRowType.Header)
             {
                 CheckBox tempControl = (CheckBox)e.Row.FindControl("_ChkHdrLevelEipWebletUploadID");
-                tempControl.Visible = (ModeType != Controls.ModeType.DeviceProperties);
+                tempControl.Visible = (ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties);
                 if (tempControl.Visible)
                     tempControl.Attributes.Add("OnClick", "SelectAllCheckboxes(this,'" + _EIPWebletUploadGridview.ClientID + "');");
             }
@@ -893,7 +895,7 @@ namespace Obrefen.CWW
                     _webletID = _EIPWeblets.EIPWebletsID.ToString();
 
                 CheckBox tempControl = (CheckBox)e.Row.FindControl("_ChkEipWebletUploadID");
-                tempControl.Visible = (ModeType != Controls.ModeType.DeviceProperties);
+                tempControl.Visible = (ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties);
                 tempControl.Attributes.Add("Value", _webletID);
                 tempControl.Enabled = !_EIPWeblets.IsNative;
 
@@ -907,7 +909,7 @@ namespace Obrefen.CWW
                 if (tempControl.Visible)
                     tempControl.Attributes.Add("Onclick", sb.ToString());
 
-                if (ModeType != Controls.ModeType.DeviceProperties)
+                if (ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties)
                     e.Row.Enabled = ((EIPWeblets)e.Row.DataItem).EipActionWeblet != WebletActionUploaded && !((EIPWeblets)e.Row.DataItem).IsNative;
             }
         }

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 namespace Obrefen.CWW
 {
     using Obrefen.CWW.Controls;
-    using CWWLib = Obrefen.CWW.CWWLib;
     using Obrefen.Gardetra.WidgetsServerControls;
 
     public partial class Devices_ConfigSets_Asset_EipWebletsCtrl : CWWConfigSetBaseCtrl
@@ -62,7 +61,7 @@ namespace Obrefen.CWW
             {
                 // Config-set edit shows only the CONFIGSET entries. Other modes bind the whole
                 // list.
-                if (ModeType == Controls.ModeType.ConfigSetEdit)
+                if (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
                 {
                     _EipWebletGridview.DataSource = SmartConfigSet.SmartAsset.EIP.EIPWebletsList.FindAll(x => x.EIPActionMode == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET);
                 }
@@ -200,12 +199,12 @@ namespace Obrefen.CWW
 
         protected void _BtnCancel_Command(object sender, CommandEventArgs e)
         {
-            if (_EIPWebletMode == CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.NEW && ModeType == Controls.ModeType.ConfigSetEdit)
+            if (_EIPWebletMode == CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.NEW && ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
                 // FindAll returns a copy, so this Remove works on that copy.
                 SmartConfigSet.SmartAsset.EIP.EIPWebletsList.FindAll(x => x.EIPActionMode == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET).Remove(_EIPWeblets);
             }
-            else if (_EIPWebletMode == CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.NEW && ModeType != Controls.ModeType.ConfigSetEdit)
+            else if (_EIPWebletMode == CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.NEW && ModeType != Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
                 // A cancelled NEW drops the placeholder that OnInit appended to the full list.
                 SmartConfigSet.SmartAsset.EIP.EIPWebletsList.Remove(_EIPWeblets);
@@ -215,13 +214,13 @@ namespace Obrefen.CWW
             {
                 // NextDM true returns to tab 0, subtab 4, and carries the flag along. Otherwise it
                 // returns to tab 7. This is the same rule as in _BtnConfirm_Command.
-                querystring = "?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
-                    ((int)Controls.ModeType.PrinterEdit).ToString()) + "&SelectedTab=0&SelectedSubTab=4&SelectedSubTabGroup=0&NextDM=true&configsetType=0";
+                querystring = "?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
+                    ((int)Obrefen.CWW.Controls.ModeType.PrinterEdit).ToString()) + "&SelectedTab=0&SelectedSubTab=4&SelectedSubTabGroup=0&NextDM=true&configsetType=0";
             }
             else
             {
-                querystring = "?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
-                    ((int)Controls.ModeType.PrinterEdit).ToString()) + "&SelectedTab=7";
+                querystring = "?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
+                    ((int)Obrefen.CWW.Controls.ModeType.PrinterEdit).ToString()) + "&SelectedTab=7";
             }
             if (Request.QueryString["ReturnUrl"] != null && IsLocalUrl(Request.QueryString["ReturnUrl"]))
             {
@@ -268,7 +267,7 @@ namespace Obrefen.CWW
                             }
                             else if (IsPrinter)
                             {
-                                if (ModeType == Controls.ModeType.ConfigSetEdit)
+                                if (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
                                 {
                                     // In printer mode each stored id is a row index into the list
                                     // the grid showed. The item is marked as uninstalled, not
@@ -292,13 +291,13 @@ namespace Obrefen.CWW
                 querystring = string.Empty;
                 if (Request.QueryString["NextDM"] != null && Convert.ToBoolean(Request.QueryString["NextDM"]))
                 {
-                    querystring = "?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
-                        ((int)Controls.ModeType.PrinterEdit).ToString()) + "&SelectedTab=0&SelectedSubTab=4&SelectedSubTabGroup=0&NextDM=true&configsetType=0";
+                    querystring = "?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
+                        ((int)Obrefen.CWW.Controls.ModeType.PrinterEdit).ToString()) + "&SelectedTab=0&SelectedSubTab=4&SelectedSubTabGroup=0&NextDM=true&configsetType=0";
                 }
                 else
                 {
-                    querystring = "?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
-                        ((int)Controls.ModeType.PrinterEdit).ToString()) + "&SelectedTab=7";
+                    querystring = "?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
+                        ((int)Obrefen.CWW.Controls.ModeType.PrinterEdit).ToString()) + "&SelectedTab=7";
                 }
                 // The redirect runs only for a local ReturnUrl. Otherwise the request finishes on
                 // this page.
@@ -339,7 +338,7 @@ namespace Obrefen.CWW
         {
             base.OnInit(e);
             ValidateSave.ServerValidate += new ServerValidateEventHandler(ValidateSave_ServerValidate);
-            ActionTable.Visible = ModeType != Controls.ModeType.DeviceProperties;
+            ActionTable.Visible = ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties;
             // EIPWebletsID is parsed as a Guid outside printer mode and as an int index in printer
             // mode. A malformed value throws here.
             if (Request.QueryString["EIPWebletsID"] != null && Request.QueryString["EIPWebletsID"].Length > 0)
@@ -355,7 +354,7 @@ namespace Obrefen.CWW
             }
             // The action menu is shown only while editing a config set. This overrides the
             // DeviceProperties check above.
-            if (ModeType != Controls.ModeType.ConfigSetEdit)
+            if (ModeType != Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
                 ActionTable.Visible = false;
             }
@@ -383,9 +382,9 @@ namespace Obrefen.CWW
                         {   // this we need it for the confirm box
                             _ConfirmBox.Visible = true;
 
-                            if (GetFromSession<List<String>>("ConfigSetEIPID" + (ModeType == Controls.ModeType.ConfigSetEdit ? Convert.ToString(ConfigSetID) : Convert.ToString(PrinterID))) != null)
+                            if (GetFromSession<List<String>>("ConfigSetEIPID" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? Convert.ToString(ConfigSetID) : Convert.ToString(PrinterID))) != null)
                             {
-                                _StoredList = GetFromSession<List<String>>("ConfigSetEIPID" + (ModeType == Controls.ModeType.ConfigSetEdit ? Convert.ToString(ConfigSetID) : Convert.ToString(PrinterID)));
+                                _StoredList = GetFromSession<List<String>>("ConfigSetEIPID" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? Convert.ToString(ConfigSetID) : Convert.ToString(PrinterID)));
                             }
 
                             // Without stored ids the count is shown as an empty string.
@@ -407,7 +406,7 @@ namespace Obrefen.CWW
                                 // entry.
                                 if (!IsPostBack && Int32.Parse(Request.QueryString["EIPWebletEditMode"].ToString()) == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.NEW)
                                 {
-                                    if (ModeType == Controls.ModeType.ConfigSetEdit)
+                                    if (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
                                     {
                                         // In printer mode the id in the query string is a list
                                         // index, not a Guid. The blank entry is only added when
@@ -436,7 +435,7 @@ namespace Obrefen.CWW
                                         }
                                     }
                                 }
-                                if (ModeType == Controls.ModeType.ConfigSetEdit)
+                                if (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
                                 {
                                     // This index must match the row index the grid used. Row ids
                                     // come from DataItemIndex over the same filtered or full list,
@@ -514,7 +513,7 @@ namespace Obrefen.CWW
 
             // Edit, Delete and the separator are hidden when the visible list is empty. Config-set
             // edit counts only the CONFIGSET entries.
-            if (ModeType == Controls.ModeType.ConfigSetEdit)
+            if (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
                 _BtnEdit.Visible = (SmartConfigSet.SmartAsset.EIP.EIPWebletsList.FindAll(x => x.EIPActionMode == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET).Count > 0);
                 StyledButton_Seperator1.Visible = (SmartConfigSet.SmartAsset.EIP.EIPWebletsList.FindAll(x => x.EIPActionMode == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET).Count > 0);
@@ -553,7 +552,7 @@ namespace Obrefen.CWW
             {
                 CheckBox hdrLevelWebAppId = (CheckBox)e.Row.FindControl("_ChkHdrLevelWebletAppID");
 
-                hdrLevelWebAppId.Visible = ModeType != Controls.ModeType.DeviceProperties;
+                hdrLevelWebAppId.Visible = ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties;
                 if (hdrLevelWebAppId.Visible)
                 {
                     hdrLevelWebAppId.Attributes.Add("OnClick", "SelectAllCheckboxes(this,'" + _EipWebletGridview.ClientID + "');");
@@ -574,7 +573,7 @@ namespace Obrefen.CWW
                     selectedWebletId = ((CWWLib.ConfigurationSet.Asset.EIPWeblets)e.Row.DataItem).EIPWebletsID.ToString();
                 }
                 CheckBox rowLevelWebAppId = (CheckBox)e.Row.FindControl("_ChkEipWebletID");
-                rowLevelWebAppId.Visible = ModeType != Controls.ModeType.DeviceProperties;
+                rowLevelWebAppId.Visible = ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties;
                 rowLevelWebAppId.Attributes.Add("Value", selectedWebletId);
                 // Native apps cannot be selected, and their rows are disabled below, along with
                 // rows already marked uninstalled.
@@ -596,7 +595,7 @@ namespace Obrefen.CWW
                     rowLevelWebAppId.Attributes.Add("Onclick", checkBoxClickScript.ToString());
                 }
 
-                if (ModeType != Controls.ModeType.DeviceProperties)
+                if (ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties)
                 {
                     e.Row.Enabled = (((CWWLib.ConfigurationSet.Asset.EIPWeblets)e.Row.DataItem).EipActionWeblet != (Int32)CWWLib.ConfigurationSet.Asset.Weblets.WEBLET_NONE_UNINSTALLED && !((CWWLib.ConfigurationSet.Asset.EIPWeblets)e.Row.DataItem).IsNative);
                 }
@@ -629,21 +628,21 @@ namespace Obrefen.CWW
             string selection = "";
             // The session key is "ConfigSetEIPID" plus the config set id, or plus the printer id.
             // OnInit in DELETE mode reads it back with the same key rule.
-            Session.Remove("ConfigSetEIPID" + (ModeType == Controls.ModeType.ConfigSetEdit ? ConfigSetID.ToString() : PrinterID.ToString()));
+            Session.Remove("ConfigSetEIPID" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? ConfigSetID.ToString() : PrinterID.ToString()));
             StringBuilder redirectUrl = new StringBuilder();
             string returnUrl = "&ReturnURL=" + Page.Request.Path;
             CWWLib.ConfigurationSet.Asset.EIPWebletActionMode actionType = CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.NEW;
             List<string> list = new List<string>();
             if (Request.QueryString["NextDM"] != null && Convert.ToBoolean(Request.QueryString["NextDM"]))
             {
-                redirectUrl.Append("~/AccessControl/DeviceEdit/EIPWebletsEdit.aspx?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
-                    ((int)Controls.ModeType.PrinterEdit).ToString()) + "&EIPWebletsID={0}&EIPWebletEditMode={1}&EIPWebletSelectedAction={2}" +
+                redirectUrl.Append("~/AccessControl/DeviceEdit/EIPWebletsEdit.aspx?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
+                    ((int)Obrefen.CWW.Controls.ModeType.PrinterEdit).ToString()) + "&EIPWebletsID={0}&EIPWebletEditMode={1}&EIPWebletSelectedAction={2}" +
                         returnUrl + "&NextDM=true");
             }
             else
             {
-                redirectUrl.Append("~/AccessControl/DeviceEdit/EIPWebletsEdit.aspx?" + (ModeType == Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
-                    ((int)Controls.ModeType.PrinterEdit).ToString()) + "&EIPWebletsID={0}&EIPWebletEditMode={1}&EIPWebletSelectedAction={2}" +
+                redirectUrl.Append("~/AccessControl/DeviceEdit/EIPWebletsEdit.aspx?" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? "ConfigSetID=" + ConfigSetID.ToString() : "PrinterID=" + PrinterID.ToString() + "&modetype=" +
+                    ((int)Obrefen.CWW.Controls.ModeType.PrinterEdit).ToString()) + "&EIPWebletsID={0}&EIPWebletEditMode={1}&EIPWebletSelectedAction={2}" +
                         returnUrl);
             }
             DataBind();
@@ -683,7 +682,7 @@ namespace Obrefen.CWW
             // it goes to the branch below.
             if (list.Count > 0)
             {
-                SaveToSession("ConfigSetEIPID" + (ModeType == Controls.ModeType.ConfigSetEdit ? ConfigSetID.ToString() : PrinterID.ToString()), list);
+                SaveToSession("ConfigSetEIPID" + (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit ? ConfigSetID.ToString() : PrinterID.ToString()), list);
                 // The placeholders {0}, {1} and {2} in redirectUrl are the id, the numeric action
                 // mode and the selected WebletMode.
                 Response.Redirect(string.Format(redirectUrl.ToString(), selection, ((int)actionType).ToString(), EIPWebletSelectedAction).ToString());
@@ -693,7 +692,7 @@ namespace Obrefen.CWW
                 // A fresh Guid identifies a new record in non-printer mode. In printer mode the id
                 // is the list count, which is the index the edit page appends at.
                 string createId = Guid.NewGuid().ToString();
-                if (ModeType == Controls.ModeType.ConfigSetEdit)
+                if (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
                 {
                     if (IsPrinter && actionType == CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.NEW)
                     {
@@ -714,7 +713,7 @@ namespace Obrefen.CWW
         protected void ValidateSave_ServerValidate(object source, ServerValidateEventArgs args)
         {
             List<CWWLib.ConfigurationSet.Asset.EIPWeblets> finalList = null;
-            if (ModeType == Controls.ModeType.ConfigSetEdit)
+            if (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
                 finalList = SmartConfigSet.SmartAsset.EIP.EIPWebletsList.FindAll(x => x.EIPActionMode == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET);
             }

@@ -9,6 +9,8 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.Controls;
+using LogEntry = Obrefen.CWW.CWWLib.Logging.LogEntry;
+using LogEntryDetailEmail = Obrefen.CWW.CWWLib.Logging.LogEntryDetailEmail;
 
 namespace Obrefen.CWW
 {

@@ -11,12 +11,14 @@ using Obrefen.CWW;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.DeviceManagement.Data.SQL;
-using Obrefen.CWW.CWWLib.Utils;
 using System.Collections.Generic;
 using DataAccess = Obrefen.DeviceManagement.Data.SQL;
 using System.Linq;
 using System.Data.SqlClient;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 namespace Obrefen.CWW {
 	/// <summary>

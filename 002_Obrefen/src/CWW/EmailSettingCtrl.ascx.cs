@@ -154,8 +154,8 @@ namespace Obrefen.CWW
             // hidden, and its summary entry then has no values.
             if (EmailSettingType == EmailSettingType.InternetFaxFormSetting)
             {
-                _DdFileExtensions.AddItem(new ListItem("SDE_LOWER_CASE_PDFXPS", ((int)FileNameExtensions.LowerCase).ToString()), true);
-                _DdFileExtensions.AddItem(new ListItem("SDE_UPPER_CASE_PDFXPS", ((int)FileNameExtensions.UpperCase).ToString()), true);
+                _DdFileExtensions.AddItem(new ListItem("SDE_LOWER_CASE_PDFXPS", ((int)Obrefen.CWW.Discovery.ConfigSet.FileNameExtensions.LowerCase).ToString()), true);
+                _DdFileExtensions.AddItem(new ListItem("SDE_UPPER_CASE_PDFXPS", ((int)Obrefen.CWW.Discovery.ConfigSet.FileNameExtensions.UpperCase).ToString()), true);
             }
             else
                 _DdFileExtensions.Visible = false;
@@ -214,7 +214,7 @@ namespace Obrefen.CWW
                 if (_SearchableOptions.IsEnabled)
                 {
                     StyledLabel stylelabel = new StyledLabel();
-                    stylelabel.Type = LabelType.NormalLabel;
+                    stylelabel.Type = LabelType.bodyReg;
                     if (_EmailSetting.SearchableOptionsValue == (int)SearchablePdfValue.None)
                     {
 						stylelabel.Text = getString("SDE_IMAGE_ONLY");

@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.XrxWSCredentialsManager;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW

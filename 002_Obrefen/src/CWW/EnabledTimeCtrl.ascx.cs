@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.Gardetra.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW

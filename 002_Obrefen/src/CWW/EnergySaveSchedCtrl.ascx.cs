@@ -124,7 +124,7 @@ namespace Obrefen.CWW
 
 		private void SetupControls()
 		{
-			if (base.ModeType == Controls.ModeType.DeviceProperties)
+			if (base.ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties)
 			{
 				_DdSchedBased.IsDisplayMode = true;
 				_DdWarmUp.IsDisplayMode = true;

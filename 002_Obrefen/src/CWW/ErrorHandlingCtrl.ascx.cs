@@ -18,11 +18,11 @@ namespace Obrefen.CWW
         public BoundBox boxErrorHandling;
         protected BoundBox_Head BoundBox_Head11;
         protected BoundBox_Body BoundBox_Body11;
-        protected Table tableErrorHandling;
+        protected System.Web.UI.WebControls.Table tableErrorHandling;
         protected ConfigSetItemCtrl _DdAutoContinueError;
         protected ConfigSetItemCtrl _DdCriticalErrorHandling;
         protected ConfigSetItemCtrl _AutoContinueMediaType;
-        protected Table AutoContinueTable;
+        protected System.Web.UI.WebControls.Table AutoContinueTable;
         protected ConfigSetItemCtrl _DdTimeoutBeforeContinue;
         protected ConfigSetItemCtrl _DdAction;
         protected ConfigSetItemCtrl _DdSuppliesReplacement;

@@ -5,14 +5,11 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Obrefen.CWW.Resources;
 using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ConfigurationSetUtilities;
-using Obrefen.CWW.CWWLib.ConfigurationSet.FIT;
 using MimeZo.FeatureLicensing.Lib;
 
 namespace Obrefen.CWW

@@ -11,7 +11,7 @@ namespace Obrefen.CWW
 	public class Devices_ConfigSets_Protocol_ExternalServer_ExternalServerCtrl: CWWConfigSetBaseCtrl
 	{
         protected Devices_ConfigSets_Protocol_ExternalServer_SmtpCtrl SmtpCtrl1;
-        protected Devices_ConfigSets_Protocol_ExternalServer_Pop3Ctrl Pop3Ctrl1;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Protocol_ExternalServer_Pop3Ctrl Pop3Ctrl1;
         protected Devices_ConfigSets_Protocol_ExternalServer_ProxyServerMultipleSetupCtrl ProxyServerMultipleSetupCtrl1;
         protected Devices_ConfigSets_Protocol_ExternalServer_LDAPMultipleServerCtrl LdapCtrl;
         protected Devices_ConfigSets_Protocol_ExternalServer_CompressionCtrl CompressionCtrl1;

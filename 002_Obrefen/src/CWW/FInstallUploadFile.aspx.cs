@@ -105,7 +105,7 @@ namespace Obrefen.CWW
                     if (ValidateAttachment(fupAttachment.PostedFile.FileName) == false)
                     {
                         noAttachment.ErrorMessage = genErrorText(
-                            LangObject.getString(LangID, "SDE_ONLY_CSV_FILES1"));
+                            LangObject.getString(LangID, "SDE_ONLY_CSV_FILES1"), IconType.Error);
                         noAttachment.IsValid = false;
                         return;
                     }
@@ -131,7 +131,7 @@ namespace Obrefen.CWW
                         {
                             lblUploadStatus.Text = "";
                             noAttachment.ErrorMessage = genErrorText(
-                                LangObject.getString(LangID, "SDE_SELECTED_CSV_FILE"));
+                                LangObject.getString(LangID, "SDE_SELECTED_CSV_FILE"), IconType.Error);
                             noAttachment.IsValid = false;
                             return;
                         }
@@ -151,7 +151,7 @@ namespace Obrefen.CWW
                 {
                     lblUploadStatus.Text = string.Empty;
                     noAttachment.ErrorMessage = genErrorText(
-                        LangObject.getString(LangID, "SDE_SELECT_VALID_FILE"));
+                        LangObject.getString(LangID, "SDE_SELECT_VALID_FILE"), IconType.Error);
                     noAttachment.IsValid = false;
                 }
 
@@ -245,7 +245,7 @@ namespace Obrefen.CWW
             else
             {
                 noAttachment.ErrorMessage = genErrorText(
-                    LangObject.getString(LangID, "SDE_SELECT_VALID_FILE"));
+                    LangObject.getString(LangID, "SDE_SELECT_VALID_FILE"), IconType.Error);
                 noAttachment.IsValid = false;
             }
         }

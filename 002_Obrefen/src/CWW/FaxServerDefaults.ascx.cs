@@ -8,15 +8,11 @@ using System.Web.UI.HtmlControls;
 
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSettings;
 using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
 using Obrefen.CWW.Controls;
-using Obrefen.CWW.Helpers;
 
 using MimeZo.Logging;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.TypeDefLib;
-using Obrefen.Gardetra.Helpers;
 
 namespace Obrefen.CWW
 {

@@ -5,13 +5,9 @@ using System.Web.UI.WebControls;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW;
 using Obrefen.CWW.Controls;
-using Obrefen.CWW.Exceptions;
-using Obrefen.CWW.WebTracingHelper;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.Gardetra.WebWidgetsTraceAppender;
 using Obrefen.Net.Utilities;
-using Obrefen.CWW.SessionObjects;
 
 namespace Obrefen.CWW
 {
@@ -78,7 +74,7 @@ namespace Obrefen.CWW
             _DdIncomingRingVolume.IsEnabled = SmartConfigSet.SmartScanService.EmbeddedFax.IncomingRingVolumeEnabled;
             // Only in ConfigSetEdit mode does a disabled setting show a default instead of the
             // stored value, so other modes always show what was saved.
-            if (ModeType == Controls.ModeType.ConfigSetEdit && !SmartConfigSet.SmartScanService.EmbeddedFax.IncomingRingVolumeEnabled)
+            if (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit && !SmartConfigSet.SmartScanService.EmbeddedFax.IncomingRingVolumeEnabled)
             {
                 // Incoming falls back to Medium, while outgoing below falls back to Off.
                 _DdIncomingRingVolume.Value = ((int)LineSetting.Medium).ToString();
@@ -91,7 +87,7 @@ namespace Obrefen.CWW
             }
 
             _DdOutgoingRingVolume.IsEnabled = SmartConfigSet.SmartScanService.EmbeddedFax.OutgoingRingVolumeEnabled;
-            if (ModeType == Controls.ModeType.ConfigSetEdit && !SmartConfigSet.SmartScanService.EmbeddedFax.OutgoingRingVolumeEnabled)
+            if (ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit && !SmartConfigSet.SmartScanService.EmbeddedFax.OutgoingRingVolumeEnabled)
             {
                 _DdOutgoingRingVolume.Value = ((int)LineSetting.Off).ToString();
             }

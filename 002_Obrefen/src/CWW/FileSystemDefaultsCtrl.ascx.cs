@@ -18,9 +18,9 @@ namespace Obrefen.CWW
         public BoundBox boxFileSystemDefaults;
         protected BoundBox_Head BoundBox_Head11;
         protected BoundBox_Body BoundBox_Body11;
-        protected Table tableFileSystemDefaults;
+        protected System.Web.UI.WebControls.Table tableFileSystemDefaults;
         protected ConfigSetItemCtrl _DdFileSystemExternalAccess;
-        protected Table tableFileSystemExternalAccess;
+        protected System.Web.UI.WebControls.Table tableFileSystemExternalAccess;
         protected ConfigSetItemCtrl _DdFileSystemExternalAccessPJL;
         protected ConfigSetItemCtrl _DdFileSystemExternalAccessNFS;
         protected ConfigSetItemCtrl _DdFileSystemExternalAccessPML;

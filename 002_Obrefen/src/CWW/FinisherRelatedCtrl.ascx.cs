@@ -8,7 +8,6 @@ using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Consumables;
-using Obrefen.CWW.CWWLib.ConfigurationSet.GenericData;
 
 namespace Obrefen.CWW
 {

@@ -139,7 +139,7 @@ namespace Obrefen.CWW
 
             // The printer id value is loaded only for device views. In config-set edit the control
             // keeps its own value.
-            if (ModeType == Controls.ModeType.DeviceEdit || ModeType == Controls.ModeType.DeviceProperties)
+            if (ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit || ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties)
             {
                 this._TxtGoogleCloudPrinterId.Value = ((CWWLib.ConfigurationSet.Protocol.OtherNetworkBase)this.SmartConfigSet.SmartProtocol.OtherNetwork).GoogleCloudPrinterIdValue;
             }
@@ -193,7 +193,7 @@ namespace Obrefen.CWW
 
             // In DeviceEdit these text boxes are rendered disabled, so their values are never
             // written back from that mode.
-            if (ModeType != Controls.ModeType.DeviceEdit)
+            if (ModeType != Obrefen.CWW.Controls.ModeType.DeviceEdit)
             {
                 ((CWWLib.ConfigurationSet.Protocol.OtherNetworkBase)this.SmartConfigSet.SmartProtocol.OtherNetwork).GoogleCloudPrinterIdEnabled = this._TxtGoogleCloudPrinterId.IsEnabled;
                 ((CWWLib.ConfigurationSet.Protocol.OtherNetworkBase)this.SmartConfigSet.SmartProtocol.OtherNetwork).GoogleCloudPrinterIdValue = this._TxtGoogleCloudPrinterId.Value;
@@ -208,7 +208,7 @@ namespace Obrefen.CWW
             // The device-side lock is the inverse of the enable choice: turning cloud printing on
             // clears the lock and turning it off sets it. This runs only in device edit on devices
             // that report support.
-            if ((ModeType == Controls.ModeType.DeviceEdit) &&
+            if ((ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit) &&
                 (SmartConfigSet.SmartSecurity.DisableServices.GoogleCloudAccessSupported))
             {
                 //1 = disable 
@@ -220,7 +220,7 @@ namespace Obrefen.CWW
             // This reads GoogleCloudPrintEnabled as assigned a few lines above, so it must stay
             // after that assignment. Private access and job conversion are saved only when the
             // cloud print item is enabled, or always when editing a config set.
-            if (((CWWLib.ConfigurationSet.Protocol.OtherNetworkBase)this.SmartConfigSet.SmartProtocol.OtherNetwork).GoogleCloudPrintEnabled || ModeType == Controls.ModeType.ConfigSetEdit)
+            if (((CWWLib.ConfigurationSet.Protocol.OtherNetworkBase)this.SmartConfigSet.SmartProtocol.OtherNetwork).GoogleCloudPrintEnabled || ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
                 ((CWWLib.ConfigurationSet.Protocol.OtherNetworkBase)this.SmartConfigSet.SmartProtocol.OtherNetwork).GoogleAccessToPrivetEnabled = this._DdEnbaleAccessToPrivate.IsEnabled;
                 ((CWWLib.ConfigurationSet.Protocol.OtherNetworkBase)this.SmartConfigSet.SmartProtocol.OtherNetwork).GoogleAccessToPrivetValue = this._DdEnbaleAccessToPrivate.BoolValue;
@@ -264,7 +264,7 @@ namespace Obrefen.CWW
             sb.AppendLine("{");
             sb.AppendLine("var index  = ctrl.selectedIndex;");
             sb.AppendLine("var SelValue = ctrl.options[index].value;");
-            if (this.ModeType == Controls.ModeType.DeviceEdit)
+            if (this.ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit)
             {
                 // The other dropdown is located by its ClientID plus a fixed inner suffix, and is
                 // tested by selectedIndex 1. This relies on that dropdown's option order, not its
@@ -301,7 +301,7 @@ namespace Obrefen.CWW
             sb.AppendLine("{");
             sb.AppendLine("var index  = ctrl.selectedIndex;");
             sb.AppendLine("var SelValue = ctrl.options[index].value;");
-            if (this.ModeType == Controls.ModeType.DeviceEdit)
+            if (this.ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit)
             {
                 sb.AppendLine("   if (SelValue == 1 && (document.getElementById('" + this._DdGoogleCloudPrintEnabled.ClientID + "__DdGoogleCloudPrintEnabled_DdValue').selectedIndex == 1))");
                 sb.AppendLine("   {");

@@ -7,7 +7,7 @@ namespace Obrefen.CWW
 	using System.Web.UI.HtmlControls;
 	using Obrefen.Gardetra.WidgetsServerControls;
 	using Obrefen.CWW.Discovery.ConfigSet;
-	using Obrefen.CWW.CWWLib.ConfigurationSet.Other.HPDefaults;
+	using static Obrefen.CWW.CWWLib.ConfigurationSet.Other.HPDefaults;
 
 	/// <summary>
 	///		Hosts the HP defaults configlets and scrolls to the requested one.

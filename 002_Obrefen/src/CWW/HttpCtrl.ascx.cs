@@ -90,7 +90,7 @@ namespace Obrefen.CWW
         {
             // These two fields are hidden when the target is not a Obrefen printer. Template
             // editing always shows them, whatever the maker.
-            if ((SmartConfigSet.ManufacturerType != Discovery.ManufacturerType.OBREFEN) && (ModeType != Controls.ModeType.ConfigSetEdit))
+            if ((SmartConfigSet.ManufacturerType != Discovery.ManufacturerType.OBREFEN) && (ModeType != Obrefen.CWW.Controls.ModeType.ConfigSetEdit))
             {
                 this._DdMandateHttps.DisplayStyle = "none";
                 this._DdHttpsEncryptionStrength.DisplayStyle = "none";
@@ -159,13 +159,13 @@ namespace Obrefen.CWW
             SmartConfigSet.SmartProtocol.IPNetwork.KeepAliveTimeValue = Int32.Parse(_DdKeepAliveTime.Value);
             // When editing a device that supports the HTTP service lock, the lock is set to the
             // opposite of the HTTP switch.
-            if (this.ModeType == Controls.ModeType.DeviceEdit && SmartConfigSet.SmartSecurity.DisableServices.HttpSupported)
+            if (this.ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit && SmartConfigSet.SmartSecurity.DisableServices.HttpSupported)
             {
                 SmartConfigSet.SmartSecurity.DisableServices.HttpLocked = !_DdHttpEnabled.BoolValue;
             }
             // When editing a device with HTTP turned off, the HTTP port and mandate-HTTPS values
             // are left as they were. A template always stores them.
-            if (SmartConfigSet.SmartProtocol.IPNetwork.HttpValue || this.ModeType == Controls.ModeType.ConfigSetEdit)
+            if (SmartConfigSet.SmartProtocol.IPNetwork.HttpValue || this.ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
                 SmartConfigSet.SmartProtocol.IPNetwork.HttpPortEnabled = _DdHttpPort.IsEnabled;
 
@@ -175,7 +175,7 @@ namespace Obrefen.CWW
 
             }
             // The same rule applies to the HTTPS fields, which depend on the SSL switch.
-            if (SmartConfigSet.SmartProtocol.IPNetwork.HttpSSLValue || this.ModeType == Controls.ModeType.ConfigSetEdit)
+            if (SmartConfigSet.SmartProtocol.IPNetwork.HttpSSLValue || this.ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
                 SmartConfigSet.SmartProtocol.IPNetwork.HttpsEncryptionStrengthEnabled = _DdHttpsEncryptionStrength.IsEnabled;
                 SmartConfigSet.SmartProtocol.IPNetwork.HttpsEncryptionStrengthValue = Int32.Parse(_DdHttpsEncryptionStrength.Value);

@@ -15,8 +15,9 @@ using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 //Cww Lib DLL
 using Obrefen.CWW.TalriraDiscoveryConst;
 using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.SolvaNex;
+using IpSubnet = Obrefen.CWW.XrxDiscoveryConst.IpSubnet;
 using Obrefen.Net.Address;
-using Obrefen.CWW.DiscoveryDb.Services.DiscoveryMethods;
 
 namespace Obrefen.CWW
 {
@@ -43,7 +44,7 @@ namespace Obrefen.CWW
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox AddressingModeBox;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Head BoundBox_Head2;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body2;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected HtmlInputRadioButton RadioManualIp;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel8;
         protected HtmlInputRadioButton RadioAutoIp;
@@ -56,7 +57,7 @@ namespace Obrefen.CWW
         protected Obrefen.Gardetra.WidgetsServerControls.StyledButton btnImport;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledButton btnExport;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body1;
-        protected Table Table2;
+        protected System.Web.UI.WebControls.Table Table2;
         protected HtmlInputRadioButton radSingle;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel1;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel2;
@@ -101,7 +102,7 @@ namespace Obrefen.CWW
         protected Obrefen.Gardetra.WidgetsServerControls.ButtonContainer ButtonContainer1;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledButton btnAdd;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledButton btnAddLocal;
-        protected Table Table33;
+        protected System.Web.UI.WebControls.Table Table33;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel manualIPListBoxLabel;
         protected ListBox manualIPListBox;
         protected Obrefen.Gardetra.WidgetsServerControls.ButtonContainer ButtonContainer2;
@@ -114,11 +115,11 @@ namespace Obrefen.CWW
         protected Obrefen.Gardetra.WidgetsServerControls.StyledButton troubleshootButton;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledButton autoImportStyledButton;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body3;
-        protected Table Table3;
+        protected System.Web.UI.WebControls.Table Table3;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel20;
         protected TextBox txtImportFileName;
-        protected Table Table4;
-        protected Table Table5;
+        protected System.Web.UI.WebControls.Table Table4;
+        protected System.Web.UI.WebControls.Table Table5;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel21;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel22;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel retrievalStatus;
@@ -126,7 +127,7 @@ namespace Obrefen.CWW
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel retrievalDateStyledLabel;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel24;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel linesReadStyledLabel;
-        protected Table Table6;
+        protected System.Web.UI.WebControls.Table Table6;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel25;
         protected ListBox autoIPListBox;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot AutoIPBoundBoxFoot;

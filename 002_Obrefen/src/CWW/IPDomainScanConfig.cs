@@ -12,6 +12,7 @@ namespace Obrefen.CWW
     using Obrefen.CWW.Discovery;
     using Obrefen.CWW.Discovery.ComputerDiscovery;
     using MimeZo.SecurityProvider;
+    using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
     /// <summary>
     ///		Summary description for IPDomainScanConfig.

@@ -5,7 +5,6 @@ using System.Web.UI;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.CWW.CWWLib.Lang;
 
 namespace Obrefen.CWW
 {
@@ -29,12 +28,12 @@ namespace Obrefen.CWW
         protected Controls.ConfigSetItemCtrl _IPNetworkError;
         protected Devices_ConfigSets_Protocol_IPNetwork_TcpIpCtrl TcpIpCtrl1;
         protected Devices_ConfigSets_Protocol_IPNetwork_DNSCtrl DNSCtrl1;
-        protected Devices_ConfigSets_Protocol_IPNetwork_ZeroConfCtrl ZeroConfCtrl;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Protocol_IPNetwork_ZeroConfCtrl ZeroConfCtrl;
         protected Devices_ConfigSets_Protocol_IPNetwork_EthernetCtrl EthernetCtrl;
-        protected Devices_ConfigSets_Protocol_IPNetwork_IPv6Ctrl IPv6Ctrl1;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Protocol_IPNetwork_IPv6Ctrl IPv6Ctrl1;
         protected Devices_ConfigSets_Protocol_IPNetwork_HttpCtrl HttpCtrl1;
         protected Devices_ConfigSets_Protocol_IPNetwork_SLPCtrl SLPCtrl1;
-        protected Devices_ConfigSets_Protocol_IPNetwork_UPnPCtrl UPnPCtrl1;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Protocol_IPNetwork_UPnPCtrl UPnPCtrl1;
         protected Devices_ConfigSets_Protocol_IPNetwork_WifiDirectCtrl WiFiDirectCtrl1;
         protected Devices_ConfigSets_Protocol_OtherNetwork_TelnetCtrl TelnetCtrl1;
         protected Devices_ConfigSets_Protocol_IPNetwork_WirelessCtrl WirelessCtrl1;
@@ -64,7 +63,7 @@ namespace Obrefen.CWW
         {
             base.OnInit(e);
             // Template editing has no single printer, so the per-device lookup is skipped.
-            if (ModeType != Controls.ModeType.ConfigSetEdit)//for config set edit mode, permission will be check by base ctrl
+            if (ModeType != Obrefen.CWW.Controls.ModeType.ConfigSetEdit)//for config set edit mode, permission will be check by base ctrl
             {
                 Printer pDev = new Printer(PrinterID);
                 // Telnet is shown only for printers whose maker ID is 11.

@@ -16,11 +16,9 @@ using System.Xml.Serialization;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
-using Obrefen.CWW.CWWLib.Constants;
-using Obrefen.CWW.CWWLib.Discovery.ConfigSet;
 using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using CaldaNex.ContstantsLib;
+using CaldaNex.ConstantsLib;
 using Obrefen.Net;
 
 namespace Obrefen.CWW

@@ -3,10 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using WidgetsServerControls;
-using Obrefen.CWW.CWWLib.Discovery;
-using CWWLib;
-using Obrefen.GARDETRA.TypeDef;
 using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
 
 

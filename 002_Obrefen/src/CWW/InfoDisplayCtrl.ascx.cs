@@ -14,9 +14,9 @@ namespace Obrefen.CWW
     public class Devices_DisplayDevice_Device_Information_InfoDisplayCtrl : System.Web.UI.UserControl
     {
         protected Obrefen.CWW.Devices_DisplayDevice_Device_Information_DeviceInfoCtrl DeviceInfoCtrl1;
-        protected Obrefen.CWW.Devices_DisplayDevice_Device_Information_CapabilityCtrl CapabilityCtrl1;
+        protected Obrefen.VELVELIN.Devices_DisplayDevice_Device_Information_CapabilityCtrl CapabilityCtrl1;
         protected Obrefen.CWW.Devices_ConfigSets_Default_MultinationalCtrl MultinationalCtrl1;
-        protected Obrefen.CWW.Devices_DisplayDevice_Device_Information_UsefulRefCtrl UsefulRefCtrl1;
+        protected Obrefen.VELVELIN.Devices_DisplayDevice_Device_Information_UsefulRefCtrl UsefulRefCtrl1;
         protected Obrefen.CWW.Devices_DisplayDevice_Device_Information_ServiceSupportedCtrl ServiceSupportedCtrl1;
         protected Obrefen.CWW.Devices_DisplayDevice_Device_Information_PeripheralsCtrl PeripheralsCtrl1;
         protected void Page_Load(object sender, EventArgs e)

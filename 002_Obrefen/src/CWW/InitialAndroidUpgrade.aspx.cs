@@ -7,6 +7,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.AndroidUpgrade;
 using System.Web.Configuration;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 using System.IO;
 
 namespace Obrefen.CWW

@@ -16,25 +16,24 @@ namespace Obrefen.CWW
     using Obrefen.Gardetra.WidgetsServerControls;
     using Obrefen.DotNetLib;
     using Obrefen.DotNetLib.Net;
-    using Obrefen.CWW.CWWLib.DeviceAccounting.EIP;
-    using MimeZo.Devices;
     using Obrefen.CWW.XrxDiscoveryConst;
     using MimeZo.SecurityProvider;
-    using Obrefen.CWW.QueryStrings;
+    using Common = Obrefen.CWW.CWWLib.Common;
+    using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
     using Accounting = Obrefen.CWW.CWWLib.Objects.Accounting;
 
     public class Devices_ConfigSets_JobAccounting_JobValidationOpts_JobValidationOptsCtrl : CWWConfigSetBaseCtrl, INamingContainer
     {
         #region protected Variables
 
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected StyledLabel _LblJobAcctWarning;
         protected BoundBox JobAcctBox;
         protected BoundBox_Head BoundBox_Head11;
         protected BoundBox_Body BoundBox_Body11;
-        protected Table tblJobAcct;
+        protected System.Web.UI.WebControls.Table tblJobAcct;
         protected ConfigSetItemCtrl _ValidationMode;
-        protected Table _ValidationModeTbl;
+        protected System.Web.UI.WebControls.Table _ValidationModeTbl;
         protected TableRow rowOffboxThenOnbox1;
         protected RadioButton _RdoOffBoxWhenSupported;
         protected StyledLabel _LblOffBoxWhenSupported;
@@ -47,7 +46,7 @@ namespace Obrefen.CWW
         protected StyledLabel _LblOnBoxListOfUsers;
         protected StyledLabel StyledLabel4;
         protected ConfigSetItemCtrl _ValidationScope;
-        protected Table _ValidationScopeTbl;
+        protected System.Web.UI.WebControls.Table _ValidationScopeTbl;
         protected RadioButton _RdoWalkupOnly;
         protected StyledLabel StyledLabel1;
         protected RadioButton _RdoValPrintAndWalkup;
@@ -59,9 +58,9 @@ namespace Obrefen.CWW
         protected BoundBox BoundBox1;
         protected BoundBox_Head BoundBox_Head1;
         protected BoundBox_Body BoundBox_Body1;
-        protected Table _OffBoxValTbl;
+        protected System.Web.UI.WebControls.Table _OffBoxValTbl;
         protected ConfigSetItemCtrl _ValidationServer;
-        protected Table _ValToServerTbl;
+        protected System.Web.UI.WebControls.Table _ValToServerTbl;
         protected Literal _OffBoxValidationStatus;
         protected StyledLabel StyledLabel5;
         protected Image imgValidationServer;
@@ -77,7 +76,7 @@ namespace Obrefen.CWW
         protected CWWTextBox _TxtIpDns;
         protected CustomValidator _CustomValidator;
         protected ConfigSetItemCtrl _CommFailPolicy;
-        protected Table _CommFailPolicyTbl;
+        protected System.Web.UI.WebControls.Table _CommFailPolicyTbl;
         protected RadioButton _RdoGrantAccess;
         protected StyledLabel _LblGrantAccess;
         protected StyledLabel _LblGrantAccessHint;
@@ -101,15 +100,15 @@ namespace Obrefen.CWW
         protected BoundBox BoundBox3;
         protected BoundBox_Head BoundBox_Head3;
         protected BoundBox_Body BoundBox_Body3;
-        protected Table Table3;
+        protected System.Web.UI.WebControls.Table Table3;
         protected ConfigSetItemCtrl _DeployUsersToDevice;
-        protected Table _DeployUsersToDeviceTbl;
+        protected System.Web.UI.WebControls.Table _DeployUsersToDeviceTbl;
         protected RadioButton _RdoDeployAll;
         protected StyledLabel StyledLabel6;
         protected TableRow _DeployGroupRow;
         protected RadioButton _RdoDeployGroup;
         protected DropDownList _DdUserGroup;
-        protected Table _DeployUsersToDeviceTblOld;
+        protected System.Web.UI.WebControls.Table _DeployUsersToDeviceTblOld;
         protected RadioButton _RdoDeployOnlyUsersWithBillUnits;
         protected StyledLabel _LblDeployOnlyUsersWithBillUnits;
         protected StyledLabel _LblDeployOnlyUsersWithBillUnitsHint;
@@ -126,7 +125,7 @@ namespace Obrefen.CWW
         protected BoundBox BoundBox4;
         protected BoundBox_Head BoundBox_Head4;
         protected BoundBox_Body BoundBox_Body4;
-        protected Table Table2;
+        protected System.Web.UI.WebControls.Table Table2;
         protected ConfigSetItemCtrl _DdEnabled;
 
         private ConfigureJbaDeviceReturnCode ReturnCode;
@@ -305,7 +304,7 @@ namespace Obrefen.CWW
                     _CustomValidator.IsValid = false;
                     _CustomValidator.ErrorMessage = genErrorText( getString( "SDE_IP_ADDRESS_BLANK" ), IconType.Error );
                 }
-                else if ( !Subnet.legalIPAddress( _TxtIpDns.Text ) && !DnsNameMask.ValidDnsName( _TxtIpDns.Text ) )
+                else if ( !Subnet.legalIPAddress( _TxtIpDns.Text ) && !SolvaNex.DnsNameMask.ValidDnsName( _TxtIpDns.Text ) )
                 {
                     args.IsValid = false;
                     _CustomValidator.IsValid = false;

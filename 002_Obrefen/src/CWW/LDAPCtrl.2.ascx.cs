@@ -7,7 +7,6 @@ using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
-using Obrefen.Native.SessionObject;
 using System.Text;
 
 

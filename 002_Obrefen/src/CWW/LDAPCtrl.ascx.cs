@@ -7,12 +7,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.Discovery.Inventory;
 using Obrefen.CWW.Discovery.ConfigSet;
-using XRX.SDI.ProfileLib;
 using Obrefen.CWW.CWWLib;
-using MimeZo.Common;
-using MimeZo.Internationalization.Web;
 using System.DirectoryServices;
 
 namespace Obrefen.CWW

@@ -8,6 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using Obrefen.CWW.CWWLib;
 using Microsoft.Security.Application;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

@@ -7,17 +7,10 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.Configure;
-using Obrefen.CWW.CWWLib.DatabaseProperty.Configuration;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.Discovery.AgentlessMethod;
 using Obrefen.CWW.XrxDiscoveryConst;
-using Obrefen.CWW.FXStatus;
-using Obrefen.IT.Sdi.DocumentManagement.SecurityProvider;
-using Obrefen.IT.Sdi.DocumentManagement.SecurityProvider.Interfaces;
-using Obrefen.IT.Sdi.DocumentManagement.SecurityProvider.ProviderFactory;
+using E_DISCOVERY_APPLICABILITY = Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY;
 using Obrefen.Net.Address;
-using Obrefen.Gardetra.Utility;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Microsoft.Security.Application;
 

@@ -22,6 +22,8 @@ using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.TalriraDiscoveryConst;
 using Obrefen.CWW.Discovery;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 #endregion using
 
@@ -1339,7 +1341,7 @@ namespace Obrefen.CWW
                 {
                     // Host names are checked with the discovery DNS name rules rather than IP
                     // parsing.
-                    if (_ServerIPDNSPort.IsEnabled == true && !TalriraDiscoveryConst.DnsNameMask.ValidDnsName(_txtServerIPDNS.Text))
+                    if (_ServerIPDNSPort.IsEnabled == true && !SolvaNex.DnsNameMask.ValidDnsName(_txtServerIPDNS.Text))
                     {
                         configSetItemCtrl = this._ServerIPDNSPort;
                         configSetItemCtrl.ShowError = true;

@@ -57,7 +57,7 @@ namespace Obrefen.CWW
         /// <summary>
         /// The internationalization control
         /// </summary>
-        protected Devices_ConfigSets_Default_InternationalizationCtrl InternationalizationCtrl1;
+        protected Obrefen.VELVELIN.Devices_ConfigSets_Default_InternationalizationCtrl InternationalizationCtrl1;
 
         #endregion
 

@@ -157,20 +157,20 @@ public class Devices_ConfigSets_Security_AccessControl_NetAccessCtrl : CWWConfig
 		_TxtCodeword.Value = SmartConfigSet.SmartSecurity.AccessControl.CodewordValue;
 		// Loaded values are added to the summary marked red; GetValues adds the same controls
 		// unmarked.
-		AddToSummaryCollection(_Dd8021x, colorRed: true, "");
-		AddToSummaryCollection(_DdAuthMethod, colorRed: true, "");
-		AddToSummaryCollection(_TxtUserName, colorRed: true, "");
-		AddToSummaryCollection(_TxtCodeword, colorRed: true, "");
+		AddToSummaryCollection(_Dd8021x, edit: true, "");
+		AddToSummaryCollection(_DdAuthMethod, edit: true, "");
+		AddToSummaryCollection(_TxtUserName, edit: true, "");
+		AddToSummaryCollection(_TxtCodeword, edit: true, "");
 		base.SetValues();
 	}
 
 	public override void GetValues()
 	{
 		// The summary entries are added before the values are copied back to the config set.
-		AddToSummaryCollection(_Dd8021x, colorRed: false, "");
-		AddToSummaryCollection(_DdAuthMethod, colorRed: false, "");
-		AddToSummaryCollection(_TxtUserName, colorRed: false, "");
-		AddToSummaryCollection(_TxtCodeword, colorRed: false, "");
+		AddToSummaryCollection(_Dd8021x, edit: false, "");
+		AddToSummaryCollection(_DdAuthMethod, edit: false, "");
+		AddToSummaryCollection(_TxtUserName, edit: false, "");
+		AddToSummaryCollection(_TxtCodeword, edit: false, "");
 		SmartConfigSet.SmartSecurity.AccessControl.NetAccessEnabled = _Dd8021x.IsEnabled;
 		SmartConfigSet.SmartSecurity.AccessControl.NetAccessValue = _Dd8021x.BoolValue;
 		SmartConfigSet.SmartSecurity.AccessControl.AuthMethodEnabled = _DdAuthMethod.IsEnabled;

@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
-using XMgr = Obrefen.CWW.CWWLib.XMLManagement;
 using MimeZo.Models;
 
 namespace Obrefen.CWW

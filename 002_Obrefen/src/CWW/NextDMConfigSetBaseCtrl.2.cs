@@ -12,7 +12,6 @@ using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using System.Data.SqlClient;
 using MimeZo.Models;
-using MimeZo.Business;
 
 using static Obrefen.CWW.CWWLib.SecurityCommon;
 

@@ -4,10 +4,7 @@ using System.Linq;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.ConfigurationSet.Common;
 using Obrefen.CWW.Controls;
-using Obrefen.CWW.MVCControls;
-using Obrefen.CWW.TypeDefinitionLib;
 using MimeZo.Models;
 using Obrefen.Gardetra.WidgetsServerControls;
 

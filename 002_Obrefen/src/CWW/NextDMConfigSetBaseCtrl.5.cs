@@ -3,23 +3,14 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
-using Obrefen.CWW.CWWLib.XLM;
 
 
 
-using Obrefen.GARDETRA.TypeDefLib;
 
 using System.Web.Script.Serialization; //JavaScriptSerializer
-using MimeZo.Entities;
-using MimeZo.Domain.dmvda;
-using MimeZo.Internationalization.Translation;
-using Obrefen.GARDETRA.Utilities;
 using System.Xml.Serialization;
-using Obrefen.GARDETRA.Utilities.Serialization;
 using MimeZo.Controllers;
 using MimeZo.Models;
-using MimeZo.Models.ExtendedModels;
-using MimeZo.Domain.devicemodeldata.util;
 
 namespace Obrefen.CWW
 {

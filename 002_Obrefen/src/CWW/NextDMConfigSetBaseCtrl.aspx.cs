@@ -4,17 +4,13 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using DM.ASM.ConsumerAPI;
-using Obrefen.CWW.BE.AuditSupport;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.Templates_And_Tools;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.DiscoveryDb;
 using MimeZo.Logging;
 using MimeZo.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.GARDETRA.TypeDefLib;
 
 namespace Obrefen.CWW
 {
@@ -63,7 +59,7 @@ namespace Obrefen.CWW
     protected TabNav_SubTab SubTabTime;
     protected UpdatePanel UpdatePanel6;
     protected TabNav_DynamicLoader TabNav_DynamicLoader4;
-    protected Devices_ConfigSets_Default_TimeCtrl TimeCtrl1;
+    protected Obrefen.VELVELIN.Devices_ConfigSets_Default_TimeCtrl TimeCtrl1;
     protected TabNav_SubTab SubTabFeatures;
     protected UpdatePanel UpdatePanel7;
     protected TabNav_DynamicLoader TabNav_DynamicLoader5;
@@ -91,7 +87,7 @@ namespace Obrefen.CWW
     protected TabNav_SubTab TabNavAlertNotification;
     protected UpdatePanel UpdatePanel44;
     protected TabNav_DynamicLoader TabNav_DynamicLoader42;
-    protected Devices_ConfigSets_Default_AlertNotification AlertNotification1;
+    protected Obrefen.VELVELIN.Devices_ConfigSets_Default_AlertNotification AlertNotification1;
     protected TabNav_SubTab TabNav_SubTab3;
     protected UpdatePanel UpdatePanel46;
     protected TabNav_DynamicLoader TabNav_DynamicLoader44;
@@ -125,7 +121,7 @@ namespace Obrefen.CWW
     protected TabNav_SubTab ScanDefaultsTabNav;
     protected UpdatePanel UpdatePanel39;
     protected TabNav_DynamicLoader TabNav_DynamicLoader37;
-    protected Devices_ConfigSets_ScanService_ScanDefaults_ScanDefaultsCtrl ScanDefaultsCtrl;
+    protected Obrefen.VELVELIN.Devices_ConfigSets_ScanService_ScanDefaults_ScanDefaultsCtrl ScanDefaultsCtrl;
     protected TabNav_SubTab ScanToFileTabNav;
     protected UpdatePanel UpdatePanel15;
     protected TabNav_DynamicLoader TabNav_DynamicLoader13;
@@ -178,7 +174,7 @@ namespace Obrefen.CWW
     protected TabNav_SubTab AuthenticationTab;
     protected UpdatePanel UpdatePanel23;
     protected TabNav_DynamicLoader TabNav_DynamicLoader21;
-    protected Devices_ConfigSets_Security_AuthenticationCtrl AuthenticationCtrl1;
+    protected Obrefen.VELVELIN.Devices_ConfigSets_Security_AuthenticationCtrl AuthenticationCtrl1;
     protected TabNav_SubTab AccessControlTab;
     protected UpdatePanel UpdatePanel24;
     protected TabNav_DynamicLoader TabNav_DynamicLoader22;

@@ -8,6 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Consumables;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW

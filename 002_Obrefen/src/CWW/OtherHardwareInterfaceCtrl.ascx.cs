@@ -29,10 +29,10 @@ namespace Obrefen.CWW
             // Header, footer and empty-data rows have no DataItem and are skipped.
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                e.Row.Cells[0].Text = this.getString((((ConfigurationSet.DeviceInfo.OtherHardwareInterface)(e.Row.DataItem))).Interface);
-                e.Row.Cells[1].Text = this.getString((((ConfigurationSet.DeviceInfo.OtherHardwareInterface)(e.Row.DataItem))).Description);
-                e.Row.Cells[2].Text = this.getString((((ConfigurationSet.DeviceInfo.OtherHardwareInterface)(e.Row.DataItem))).Parameters);
-                e.Row.Cells[3].Text = this.getString((((ConfigurationSet.DeviceInfo.OtherHardwareInterface)(e.Row.DataItem))).Enabled);
+                e.Row.Cells[0].Text = this.getString((((CWWLib.ConfigurationSet.DeviceInfo.OtherHardwareInterface)(e.Row.DataItem))).Interface);
+                e.Row.Cells[1].Text = this.getString((((CWWLib.ConfigurationSet.DeviceInfo.OtherHardwareInterface)(e.Row.DataItem))).Description);
+                e.Row.Cells[2].Text = this.getString((((CWWLib.ConfigurationSet.DeviceInfo.OtherHardwareInterface)(e.Row.DataItem))).Parameters);
+                e.Row.Cells[3].Text = this.getString((((CWWLib.ConfigurationSet.DeviceInfo.OtherHardwareInterface)(e.Row.DataItem))).Enabled);
             }
         }
 

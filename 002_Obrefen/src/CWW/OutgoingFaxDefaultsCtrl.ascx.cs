@@ -4,7 +4,6 @@ using Obrefen.Gardetra.WidgetsServerControls;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using WidgetsServerControls;
 using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
 using Obrefen.TypeDef;
 

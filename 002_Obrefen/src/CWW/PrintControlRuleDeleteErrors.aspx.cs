@@ -61,7 +61,7 @@ namespace Obrefen.CWW
                         ErrorMessageHolder.Controls.Add(new LiteralControl("<BR>"));
                         ErrorMessageHolder.Controls.Add(new LiteralControl("<BR>"));
 
-                        Table rulePlanTable = CreatePolicyPlanTable(rule);
+                        System.Web.UI.WebControls.Table rulePlanTable = CreatePolicyPlanTable(rule);
                         if (rulePlanTable != null)
                         {
                             ErrorMessageHolder.Controls.Add(rulePlanTable);
@@ -81,9 +81,9 @@ namespace Obrefen.CWW
         /// Builds a two-column table with a Name and Description header row; the header is present
         /// even when no plans are found.
         /// </summary>
-        private Table CreatePolicyPlanTable(PrintControlRule rule)
+        private System.Web.UI.WebControls.Table CreatePolicyPlanTable(PrintControlRule rule)
         {
-            Table table = new Table();
+            System.Web.UI.WebControls.Table table = new System.Web.UI.WebControls.Table();
             table.Width = new Unit("100%");
 
             TableCell nameCell = new TableCell();

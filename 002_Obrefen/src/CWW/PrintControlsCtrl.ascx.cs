@@ -204,7 +204,7 @@ namespace Obrefen.CWW
          // stay unchecked and the summary entry below is blank.
          mDefaultPlan.Checked = SmartConfigSet.SmartAsset.PrintControls.PolicyPlanType == PrintPolicyPlanType.Default;
          mNoPlan.Checked = SmartConfigSet.SmartAsset.PrintControls.PolicyPlanType == PrintPolicyPlanType.NoPlan;
-         mSpesifiedPlan.Checked = SmartConfigSet.SmartAsset.PrintControls.PolicyPlanType == PrintPolicyPlanType.Specific;
+         mSpesifiedPlan.Checked = SmartConfigSet.SmartAsset.PrintControls.PolicyPlanType == PrintPolicyPlanType.Specified;
 
          // Setting Dependent values
          if (mDefaultPlan.Checked)
@@ -366,11 +366,11 @@ namespace Obrefen.CWW
          }
          if (mSpesifiedPlan.Checked)
          {
-            SmartConfigSet.SmartAsset.PrintControls.PolicyPlanType = PrintPolicyPlanType.Specific;
+            SmartConfigSet.SmartAsset.PrintControls.PolicyPlanType = PrintPolicyPlanType.Specified;
          }
          // The model's type is tested here rather than the radio, so the plan ID is parsed only
          // when the type is Specific. If no radio is checked, the type keeps its previous value.
-         if (SmartConfigSet.SmartAsset.PrintControls.PolicyPlanType == PrintPolicyPlanType.Specific)
+         if (SmartConfigSet.SmartAsset.PrintControls.PolicyPlanType == PrintPolicyPlanType.Specified)
          {
 
             // If the placeholder is selected, this parses to -1, which is the same value SetValues

@@ -1,6 +1,5 @@
 using System;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
@@ -11,8 +10,6 @@ using System.Data;
 using System.Web.Security.AntiXss;
 using Obrefen.CWW.CWWLib.Data.Conversion;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.CWW.CWWLib.Service;
-using Obrefen.CWW.CWWLib.Exceptions;
 
 namespace Obrefen.CWW
 {

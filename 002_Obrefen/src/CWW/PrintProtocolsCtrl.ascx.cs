@@ -27,7 +27,7 @@ namespace Obrefen.CWW
             // Only data rows carry a DataItem to cast.
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                e.Row.Cells[3].Text = (((ConfigurationSet.DeviceInfo.PrintProtocol)(e.Row.DataItem)).Enabled ? getString("SDE_YES") : getString("SDE_NO"));
+                e.Row.Cells[3].Text = (((CWWLib.ConfigurationSet.DeviceInfo.PrintProtocol)(e.Row.DataItem)).Enabled ? getString("SDE_YES") : getString("SDE_NO"));
             }
         }
 

@@ -10,6 +10,7 @@ using Obrefen.CWW.Controls;
 using Obrefen.DeviceManagement.PrintControl;
 using MimeZo.Internationalization;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW {
     #region Obrefen.CWW

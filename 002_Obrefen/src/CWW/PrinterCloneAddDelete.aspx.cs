@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.PrinterClone;
-using Obrefen.Gardetra.Localizer;
 namespace Obrefen.CWW
 {
     public class PrinterCloneAddDelete : CWWBasePage

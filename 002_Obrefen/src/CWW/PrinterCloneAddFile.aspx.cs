@@ -13,11 +13,13 @@ using System.IO;
 using Obrefen.CWW;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Logging;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.PrinterClone;
 using MimeZo.Internationalization;
 using Obrefen.Gardetra.WidgetsServerControls;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 using System.Web.Http;
 
 namespace Obrefen.CWW

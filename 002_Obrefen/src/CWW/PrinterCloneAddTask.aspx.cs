@@ -9,6 +9,7 @@ using System.Data;
 using System.Web.UI.WebControls;
 using System.Security;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {
@@ -146,14 +147,14 @@ namespace Obrefen.CWW
                 // validator messages.
                 if ((this.isDeviceAdmin == false) && IsValidUser())
                 {
-                    taskId = new PrinterClone.SchedPrinterClone().AddToCloneQueue(Request.Params["fileId"], rbtn_UpgradeNow.Checked, GetScheduledTime(), txt_TaskName.Text, txtUserName.Text,getPassword(), this.GetFromSession<string>("ClonePrinterIDList", false), false, isDeviceAdmin);
+                    taskId = new CWWLib.PrinterClone.SchedPrinterClone().AddToCloneQueue(Request.Params["fileId"], rbtn_UpgradeNow.Checked, GetScheduledTime(), txt_TaskName.Text, txtUserName.Text,getPassword(), this.GetFromSession<string>("ClonePrinterIDList", false), false, isDeviceAdmin);
                     hasTask = true;
                 }
                 else if(isDeviceAdmin)
                 {
                     // The device-admin call takes no password argument, unlike the network-user
                     // call above.
-                    taskId = new PrinterClone.SchedPrinterClone().AddToCloneQueue(Request.Params["fileId"], rbtn_UpgradeNow.Checked, GetScheduledTime(), txt_TaskName.Text, txtUserName.Text, this.GetFromSession<string>("ClonePrinterIDList", false), false, isDeviceAdmin);
+                    taskId = new CWWLib.PrinterClone.SchedPrinterClone().AddToCloneQueue(Request.Params["fileId"], rbtn_UpgradeNow.Checked, GetScheduledTime(), txt_TaskName.Text, txtUserName.Text, this.GetFromSession<string>("ClonePrinterIDList", false), false, isDeviceAdmin);
                     hasTask = true;
                 }
             }

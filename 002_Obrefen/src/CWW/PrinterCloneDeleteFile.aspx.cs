@@ -9,7 +9,7 @@ using Obrefen.CWW.CWWLib.PrinterClone;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using Obrefen.CWW.CWWLib.Logging;
-using Obrefen.CWW.Discovery.DeviceStatus.Entities;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW
@@ -348,10 +348,10 @@ namespace Obrefen.CWW
             }
             
             List<LogEntryDetailChange> details = new List<LogEntryDetailChange>();
-            details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_PRINTER_MODEL", tmp));
-            details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_CLONE_FILE", filename));
-            details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_ATTACHMENT_FILE", attachfile));
-            details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_DESCRIPTION", desc));
+            details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_PRINTER_MODEL", string.Empty, tmp));
+            details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_CLONE_FILE", string.Empty, filename));
+            details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_ATTACHMENT_FILE", string.Empty, attachfile));
+            details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_DESCRIPTION", string.Empty, desc));
             Obrefen.CWW.CWWLib.Logging.LogAnActivity.LogPrinterClone(LogEntrySources.WebInterface, getRemoteUserID(), details,
              getRemoteUserAddress(), "SDE_PRINTER_CLONE_FILE1", PRINTER_CLONE_ACTIVITY_ID, string.Empty, LogEntryTypes.SmartDeviceManager);
         }

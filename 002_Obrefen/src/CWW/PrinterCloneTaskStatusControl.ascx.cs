@@ -13,7 +13,6 @@ using Obrefen.CWW.CWWLib;
 using System.Security.Principal;
 using Obrefen.CWW.CWWLib.PrinterClone;
 using Obrefen.CWW;
-using Obrefen.Gardetra.Localizer;
 using System.Resources;
 using Obrefen.Net.Address;
 using System.DirectoryServices;

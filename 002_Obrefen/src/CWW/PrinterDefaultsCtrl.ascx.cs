@@ -5,10 +5,6 @@ using System.Web.UI.WebControls;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Other;
-using Obrefen.CWW.CWWLib.ShadowClients.Printer.X1;
-using Obrefen.CWW.CWWLib.Utils;
-using Obrefen.Gardetra.Web.CollapsibleBoundBox;
-using Obrefen.Gardetra.Web.WebsiteHelper;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW

@@ -11,6 +11,7 @@ using System.Web;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {
@@ -18,12 +19,12 @@ namespace Obrefen.CWW
     {
 
         protected MasterPageCollapseTitleMainFrame m;
-        protected Table tblError;
+        protected System.Web.UI.WebControls.Table tblError;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel pageTittle;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel labelMessage;
         protected Obrefen.Gardetra.WidgetsServerControls.Subsection ssComment;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel slComment;
-        protected Table _printerExpressionsTestTable;
+        protected System.Web.UI.WebControls.Table _printerExpressionsTestTable;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel resultsWarningMessage;
         protected Label selectedPrinterList;
         protected Obrefen.Gardetra.WidgetsServerControls.ButtonContainer ButtonContainer1;

@@ -16,7 +16,7 @@ namespace Obrefen.CWW
    /// SmartConfigSet.SmartAsset.PrinterInfo in SetValues and GetValues, while OnInit and
    /// OnPreRender decide which rows show, which can be edited, and which footnotes appear.
    /// </summary>
-   public class Devices_ConfigSets_Asset_PrinterInfoCtrl : Obrefen.CWW.Controls.CWWConfigSetBaseCtrl
+   public class Devices_ConfigSets_Asset_PrinterInfoCtrl : Obrefen.CWW.CWWConfigSetBaseCtrl
    {
       protected Obrefen.Gardetra.WidgetsServerControls.BoundBox BoundBox1;
       protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Head BoundBox_Head1;
@@ -77,7 +77,7 @@ namespace Obrefen.CWW
 
             switch (this.ModeType)
             {
-               case Controls.ModeType.DeviceNew:
+               case Obrefen.CWW.Controls.ModeType.DeviceNew:
                   // The superscript numbers on these labels must match the "[n]" prefixes of the
                   // notes added to BoundBox_Foot1 below. Changing one without the other leaves a
                   // marker with no matching note.
@@ -95,7 +95,7 @@ namespace Obrefen.CWW
                   this.BoundBox_Foot1.Controls.Add(new BoundBox_Foot_Note("[4] " + getString("SDE_VALUE_WILL_BE")));
                   break;
 
-               case Controls.ModeType.DeviceEdit:
+               case Obrefen.CWW.Controls.ModeType.DeviceEdit:
                   _TxtSystemName.AddCtrlToLabel(new StyledLabel("<sup>[1]</sup>"));
                   _TxtPrinterLocation.AddCtrlToLabel(new StyledLabel("<sup>[1][2]</sup>"));
                   _TxtSystemContact.AddCtrlToLabel(new StyledLabel("<sup>[1]</sup>"));
@@ -112,7 +112,7 @@ namespace Obrefen.CWW
 
                // Quick setup marks only the location, so its single note is numbered [1]. It
                // carries the same synchronization text that the device modes number [2].
-               case Controls.ModeType.QuickSetup:
+               case Obrefen.CWW.Controls.ModeType.QuickSetup:
                   _TxtPrinterLocation.AddCtrlToLabel(new StyledLabel("<sup>[1]</sup>"));
                   this.BoundBox_Foot1.Controls.Add(new BoundBox_Foot_Note("[1] " + getString("SDE_WHEN_ENABLED_PCTPAGE").Replace("%s", "<a href=\"" + this.Page.ResolveUrl("~/Administration/GALDELORSuite/assetManager.aspx?TabSelected=tbNavSyncOptions") + "\" rel=\"noopener noreferrer\">" +
                      getString("SDE_DATA_SYNCHRONIZATION") + "</a>")));
@@ -127,8 +127,8 @@ namespace Obrefen.CWW
          _TxtPrinterModel.Visible = this.SmartConfigSet.PrinterType == CWWLib.PrinterType.Virtual;
          _TxtManufacturer.Visible = this.SmartConfigSet.PrinterType == CWWLib.PrinterType.Virtual;
 
-         SerialNumberTable.Visible = (ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit) || (ModeType == Controls.ModeType.DeviceProperties);
-         FirmwareTable.Visible = (ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit) || (ModeType == Controls.ModeType.DeviceProperties);
+         SerialNumberTable.Visible = (ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit) || (ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties);
+         FirmwareTable.Visible = (ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit) || (ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties);
 
          // The serial number override is offered only when GS.CWWPro is set. The block below then
          // hides both override cells for OtherOff and virtual printers, whatever that setting is.
@@ -144,7 +144,7 @@ namespace Obrefen.CWW
          {
             // With the asset manager connected, the Obrefen asset number is read-only in edit and
             // properties modes. GetValues also skips writing it back in that case.
-            if (ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit || ModeType == Controls.ModeType.DeviceProperties)
+            if (ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit || ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties)
             {
                _TxtObrefenAssetNumber.IsReadOnly = true;
             }
@@ -173,7 +173,7 @@ namespace Obrefen.CWW
          // Both textboxes start disabled unless their override box is checked. The client-side
          // onclick keeps that state in step when the box is toggled, without a postback. This runs
          // in PreRender so it sees the checkbox state loaded by SetValues or posted by the user.
-         if (ModeType == Controls.ModeType.DeviceEdit)
+         if (ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit)
          {
             if (this.SmartConfigSet.PrinterType != CWWLib.PrinterType.OtherOff && this.SmartConfigSet.PrinterType != CWWLib.PrinterType.Virtual)
             {
@@ -199,7 +199,7 @@ namespace Obrefen.CWW
          }
          // In properties mode the override checkboxes are hidden. Their state is shown instead as
          // an "(overridden)" label, or as an empty label when not overridden.
-         if (ModeType == Controls.ModeType.DeviceProperties)
+         if (ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties)
          {
             _ChkFirmwareOverride.Visible = false;
             _ChkSerialNumberOverride.Visible = false;
@@ -250,7 +250,7 @@ namespace Obrefen.CWW
             tblctrlServicePlanMode.Style.Add("border-collapse", "separate");
             tblctrlServicePlanMode.Style.Add("border-spacing", "0 10px");
           
-            if (ModeType == Controls.ModeType.DeviceProperties)
+            if (ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties)
             {
                lblServicePlanMode.Font.Bold = true;
             }

@@ -8,10 +8,8 @@ using System.Web.UI.WebControls.WebParts;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.ConfigurationSet.FIT;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.Controls;
-using Obrefen.CWW.Resources;
 using System.Security.Principal;
 
 namespace Obrefen.CWW

@@ -48,13 +48,13 @@ namespace Obrefen.CWW
             // The order of these items sets the index that PaletteIndex returns, so reordering
             // changes saved palettes.
             dllPalette.Items.Add(new ListItem(
-                LangObject.getStringByEnumName(LangID, "SDE_SATURATED_COLORS"), Convert.ToString((int)GraphPalette.Saturated)));
+                LangObject.getStringByEnumName(LangID, "SDE_SATURATED_COLORS"), Convert.ToString((int)PaletteType.Saturated)));
 
             dllPalette.Items.Add(new ListItem(
-                LangObject.getStringByEnumName(LangID, "SDE_PASTEL_COLORS"), Convert.ToString((int)GraphPalette.Pastel)));
+                LangObject.getStringByEnumName(LangID, "SDE_PASTEL_COLORS"), Convert.ToString((int)PaletteType.Pastel)));
 
             dllPalette.Items.Add(new ListItem(
-                LangObject.getStringByEnumName(LangID, "SDE_GRAYSCALE"), Convert.ToString((int)GraphPalette.Grayscale)));
+                LangObject.getStringByEnumName(LangID, "SDE_GRAYSCALE"), Convert.ToString((int)PaletteType.Grayscale)));
         }
         #endregion Private Methods
 

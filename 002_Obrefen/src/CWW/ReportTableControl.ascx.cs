@@ -141,7 +141,7 @@ namespace Obrefen.CWW
             {
                 columnSequence.Add(DM.SecurityProvider.SecurityCommon.Escape(dgc[i].HeaderText), i);
                 // The "<br>" suffix must stay. The sort-arrow code searches for it with IndexOf.
-                dgc[i].HeaderText = Server.HtmlEncode(CWWBaseControl.Table.translateColumn(dgc[i].HeaderText, (LanguageDictionary)LangObject, LangID)) + "<br>";
+                dgc[i].HeaderText = Server.HtmlEncode(Table.translateColumn(dgc[i].HeaderText, (LanguageDictionary)LangObject, LangID)) + "<br>";
 
             }
 

@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using Obrefen.CWW;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

@@ -6,14 +6,10 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSettings;
 using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
 using Obrefen.CWW.Controls;
-using Obrefen.CWW.Helpers;
 
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.TypeDefLib;
-using Obrefen.Gardetra.Helpers;
 using MimeZo.Logging;
 
 namespace Obrefen.CWW

@@ -75,15 +75,15 @@ namespace Obrefen.CWW
             {
                 if (_RdoSnmpv1v2.Checked)
                 {
-                    return Obrefen.CWW.CWWLib.SnmpConfig.DiscoProtocol.SnmpV1v2;
+                    return (int)DiscoProtocol.SnmpV1v2;
                 }
-                return Obrefen.CWW.CWWLib.SnmpConfig.DiscoProtocol.SnmpV3;
+                return (int)DiscoProtocol.SnmpV3;
             }
             set
             {
                 // Setting an unknown value unchecks both radios.
-                _RdoSnmpv1v2.Checked = value == Obrefen.CWW.CWWLib.SnmpConfig.DiscoProtocol.SnmpV1v2;
-                _RdoSnmpv3.Checked = value == Obrefen.CWW.CWWLib.SnmpConfig.DiscoProtocol.SnmpV3;
+                _RdoSnmpv1v2.Checked = value == (int)DiscoProtocol.SnmpV1v2;
+                _RdoSnmpv3.Checked = value == (int)DiscoProtocol.SnmpV3;
             }
         }
 

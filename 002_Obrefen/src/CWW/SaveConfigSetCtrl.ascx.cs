@@ -175,59 +175,59 @@ namespace Obrefen.CWW
            
             // Only these two asset options depend on the printer type. Usage stats, print controls
             // and custom properties stay enabled for every device type.
-            _ChkAsset_PrinterInfo.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _lblPrinterInfo.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkAsset_EIP.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _LblEip.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
+            _ChkAsset_PrinterInfo.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _lblPrinterInfo.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkAsset_EIP.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _LblEip.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
 
             // For non-PRINTER devices, every group except Asset and Protocols is disabled. The
             // same printer-type test is repeated for each group table and each of its checkboxes.
-            _DefaultsTable.Disabled = SmartConfigSet.Device.p_type != PrinterType.PRINTER;
-            _ChkDefaults.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkDefaults_FrontPanel.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkDefaults_Time.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkDefaults_Features.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkDefaults_Multinational.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkDefaults_PowerManagement.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkDefaults_PaperManagement.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkDefaults_AlertNotification.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkDefaults_SMarteSolution.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
+            _DefaultsTable.Disabled = SmartConfigSet.Device.p_type != (int)PrinterType.Network;
+            _ChkDefaults.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkDefaults_FrontPanel.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkDefaults_Time.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkDefaults_Features.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkDefaults_Multinational.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkDefaults_PowerManagement.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkDefaults_PaperManagement.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkDefaults_AlertNotification.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkDefaults_SMarteSolution.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
            
-            _ScanServicesTable.Disabled = SmartConfigSet.Device.p_type != PrinterType.PRINTER;
+            _ScanServicesTable.Disabled = SmartConfigSet.Device.p_type != (int)PrinterType.Network;
 
-            _ChkScanServices.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkScanService_ScanToFile.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkScanService_ScanToFax.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkScanService_ScanToEmail.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkScanService_InternetFax.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkScanService_ScanToHome.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkScanService_ScanToMailbox.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkScanService_ScanDefaults.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkScanService_ScanToUSB.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkScanService_EmbeddedFax.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
+            _ChkScanServices.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkScanService_ScanToFile.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkScanService_ScanToFax.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkScanService_ScanToEmail.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkScanService_InternetFax.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkScanService_ScanToHome.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkScanService_ScanToMailbox.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkScanService_ScanDefaults.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkScanService_ScanToUSB.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkScanService_EmbeddedFax.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
            
-            _SecurityTable.Disabled = SmartConfigSet.Device.p_type != PrinterType.PRINTER;
+            _SecurityTable.Disabled = SmartConfigSet.Device.p_type != (int)PrinterType.Network;
 
-            _ChkSecurity.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkSecurity_AdminAccess.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkSecurity_DisableServices.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkSecurity_Authentication.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkSecurity_AccessControl.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkSecurity_DiskOverwrite.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkSecurity_DigitalCertificate.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkSecurity_SystemTimeOut.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkSecurity_McAfee.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkSecurity_USBPort.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
+            _ChkSecurity.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkSecurity_AdminAccess.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkSecurity_DisableServices.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkSecurity_Authentication.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkSecurity_AccessControl.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkSecurity_DiskOverwrite.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkSecurity_DigitalCertificate.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkSecurity_SystemTimeOut.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkSecurity_McAfee.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkSecurity_USBPort.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
             
-            _JobAccountingTable.Disabled = SmartConfigSet.Device.p_type != PrinterType.PRINTER;
+            _JobAccountingTable.Disabled = SmartConfigSet.Device.p_type != (int)PrinterType.Network;
 
-            _ChkJobAccounting.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkJobAccounting_JobAccountingOpts.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkJobAccounting_JobValidationOpts.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
+            _ChkJobAccounting.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkJobAccounting_JobAccountingOpts.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkJobAccounting_JobValidationOpts.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
 
-            _OtherRow.Disabled = SmartConfigSet.Device.p_type != PrinterType.PRINTER;
-            _ChkOther.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
-            _ChkOther_HPDefaults.Enabled = SmartConfigSet.Device.p_type == PrinterType.PRINTER;
+            _OtherRow.Disabled = SmartConfigSet.Device.p_type != (int)PrinterType.Network;
+            _ChkOther.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
+            _ChkOther_HPDefaults.Enabled = SmartConfigSet.Device.p_type == (int)PrinterType.Network;
 
             // The feature installation row is shown only when the device allows print file updates
             // for authenticated users or for all users. Otherwise the row is not rendered and

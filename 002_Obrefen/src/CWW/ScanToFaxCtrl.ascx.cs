@@ -7,26 +7,12 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.BO;
-using Obrefen.CWW.CWWLib.DA;
 using Obrefen.CWW.Controls;
-using Obrefen.CWW.Helpers;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.Helpers;
 using MimeZo.Logging;
-using Obrefen.Gardetra.TypeDefLib;
 
-using Limi = Obrefen.CWW.CWWLib.ConfigurationSet.LowerInformationPanel;
-using Caci = Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSettings.CommonAppConstantInformation;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ABoutUs;
-using Obrefen.CWW.CWWLib.ConfigurationSet.AppWorkFlow;
-using Obrefen.CWW.CWWLib.ConfigurationSet.BannerPage;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSettings;
-using Obrefen.CWW.CWWLib.ConfigurationSet.Dashboard;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ScheduledReport;
 using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService.Ui;
 
 
 namespace Obrefen.CWW

@@ -9,25 +9,13 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSettings;
 using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
 using Obrefen.CWW.Controls;
-using Obrefen.CWW.Helpers;
 
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.TypeDefLib;
-using Obrefen.Gardetra.Helpers;
 using MimeZo.Logging; 
 
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ABoutUs;
-using Obrefen.CWW.CWWLib.ConfigurationSet.AppWorkFlow;
-using Obrefen.CWW.CWWLib.ConfigurationSet.BannerPage;
-using Obrefen.CWW.CWWLib.ConfigurationSet.Dashboard;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ScheduledReport;
-using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService.Ui;
-using Limi = Obrefen.CWW.CWWLib.ConfigurationSet.LowerInformationPanel;
-using Caci = Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSettings.CommonAppConstantInformation;
 
 
 namespace Obrefen.CWW

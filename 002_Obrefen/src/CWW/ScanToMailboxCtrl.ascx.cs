@@ -16,6 +16,8 @@ using System.DirectoryServices;
 using System.Resources;
 using System.Text;
 using System.Web.Compilation;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {
@@ -26,33 +28,33 @@ namespace Obrefen.CWW
         protected BoundBox boxScanToMailbox;
         protected BoundBox_Head BoundBox_Head11;
         protected BoundBox_Body BoundBox_Body11;
-        protected Table tableSettings;
+        protected System.Web.UI.WebControls.Table tableSettings;
         protected Controls.ConfigSetItemCtrl _DdEnabled;
         protected Controls.ConfigSetItemCtrl _DdPrintFromMailboxEnabled;
         protected Controls.ConfigSetItemCtrl Spacer1;
         protected BoundBox BoundBox1;
         protected BoundBox_Head BoundBox_Head2;
         protected BoundBox_Body BoundBox_Body2;
-        protected Table SetupTable;
+        protected System.Web.UI.WebControls.Table SetupTable;
         protected Controls.ConfigSetItemCtrl _DdViewMailboxesScanTab;
         protected Controls.ConfigSetItemCtrl Spacer2;
         protected BoundBox BoundBox2;
         protected BoundBox_Head BoundBox_Head1;
         protected BoundBox_Body BoundBox_Body1;
-        protected Table ScheduleCleanupFolderFilesTable;
+        protected System.Web.UI.WebControls.Table ScheduleCleanupFolderFilesTable;
         protected Controls.ConfigSetItemCtrl _DeleteDefaultPublicFolder;
-        protected Table _DeleteDefaultPublicFolderTable;
+        protected System.Web.UI.WebControls.Table _DeleteDefaultPublicFolderTable;
         protected Controls.CWWTextBox _NTxtNumberDefaultPublicFolder;
         protected Controls.CWWDropDownList _DdTimeUnitsDefaultPublicFolder;
         protected StyledLabel StyledLabel3;
         protected Controls.ConfigSetItemCtrl _DeleteCreatedFolder;
-        protected Table _DeleteCreatedFolderTable;
+        protected System.Web.UI.WebControls.Table _DeleteCreatedFolderTable;
         protected StyledLabel StyledLabel1;
         protected Controls.CWWTextBox _NTxtNumberCreatedFolder;
         protected Controls.CWWDropDownList _DdTimeUnitsCreatedFolder;
         protected StyledLabel StyledLabel6;
         protected Controls.ConfigSetItemCtrl _CleanupTime;
-        protected Table _CleanupTimeTable;
+        protected System.Web.UI.WebControls.Table _CleanupTimeTable;
         protected RadioButtonList _RdoCleanupTime;
         protected Panel _PnlDailyCleanupTime;
         protected StyledLabel StyledLabel2;
@@ -64,7 +66,7 @@ namespace Obrefen.CWW
         protected BoundBox BoundBox3;
         protected BoundBox_Head BoundBox_Head3;
         protected BoundBox_Body BoundBox_Body3;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected Controls.ConfigSetItemCtrl _DdAllowToDefaultPublicFolder;
         protected Controls.ConfigSetItemCtrl _DdRequirePerJobCodeword;
         protected Controls.ConfigSetItemCtrl _DdAllowAdditionalFolderCreation;

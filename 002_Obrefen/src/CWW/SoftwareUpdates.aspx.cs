@@ -5,6 +5,8 @@ using System.Web.UI.WebControls;
 using System.Runtime.InteropServices;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

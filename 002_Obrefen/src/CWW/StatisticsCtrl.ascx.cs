@@ -11,14 +11,13 @@ using Obrefen.CWW.CWWLib;
 using CWWLib = Obrefen.CWW.CWWLib;
 using ConfigurationSetPANEL = Obrefen.CWW.CWWLib.ConfigurationSet;
 
-using TypeDef = Obrefen.GARDETRA.TypeDefLib;
 
 namespace Obrefen.CWW
 {
    /// <summary>
    /// Container panel for usage statistics and billing meter child controls.
    /// </summary>
-   public class Devices_ConfigSets_Asset_StatisticsCtrl : Controls.CWWConfigSetBaseCtrl
+   public class Devices_ConfigSets_Asset_StatisticsCtrl : CWWConfigSetBaseCtrl
    {
       protected Devices_ConfigSets_Asset_UsageStatisticsCtrl UsageStatisticCtrl1;
       protected Devices_ConfigSets_Asset_BillingMeterCtrl BillingMeterCtrl1;

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Web.UI;
-using Obrefen.Gardetra.Utilities;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.Lib;
 using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.ErrorLogger;
 
 
 namespace Obrefen.CWW

@@ -5,7 +5,6 @@ using Obrefen.CWW.CWWLib;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
-using CWW_Database;
 using System.Data.Common;
 using System.Security.Principal;
 using System.Data.SqlTypes;

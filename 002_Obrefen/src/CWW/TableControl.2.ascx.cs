@@ -12,16 +12,14 @@ using System.Data.Common;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.SDI;
 using Obrefen.CWW;
 using MimeZo.SecurityProvider;
 using System.DirectoryServices;
-using Obrefen.CWW.Discovery.DataService;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.Discovery.XrxDiscovery;
-using Obrefen.CWW.Discovery.Printer;
-using Obrefen.CWW.Discovery.Printer.Common;
+using static Obrefen.CWW.Discovery.XrxDiscovery;
 using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
+using PrinterDefaults = Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults;
 
 namespace Obrefen.CWW
 {

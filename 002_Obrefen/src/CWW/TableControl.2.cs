@@ -8,20 +8,14 @@ using System.Web.SessionState;
 using System.Xml.Xsl;
 using System.Timers;
 using System.Web.UI;
-using Obrefen.CWW.Search;
+using static Obrefen.CWW.Search;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.Discovery.DeviceStatus;
 using MimeZo.SecurityProvider;
-using MimeZo.SalesCommon;
-using MimeZo.Business;
-using MimeZo.Business.AccountMgmt;
-using MimeZo.Entities.AccountMgmt;
-using MimeZo.Data.AccountMgmt;
 using System.Security.Cryptography.X509Certificates;
 using System.Web.UI.WebControls.WebParts;
 using Obrefen.DotNetLib.Print;
-using MimeZo.MachineManagement.TypeDefinitions;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {
@@ -1509,12 +1503,12 @@ namespace Obrefen.CWW
                         whereClause.Append("PATINDEX(N'%")
                             .Append(searchTextForSql)
                             .Append("%',dbo.ConvertPortTypeToLanguage(q_portType,'")
-                            .Append(GetPortTypeNames(PortType.PORT_TYPE_LPR)).Append("','")
-                            .Append(GetPortTypeNames(PortType.PORT_TYPE_SMB)).Append("','")
-                            .Append(GetPortTypeNames(PortType.PORT_TYPE_IP)).Append("','")
-                            .Append(GetPortTypeNames(PortType.PORT_TYPE_USB)).Append("','")
-                            .Append(GetPortTypeNames(PortType.PORT_TYPE_LOCAL)).Append("','")
-                            .Append(GetPortTypeNames(PortType.PORT_TYPE_OTHER)).Append("')) <> 0 OR ");
+                            .Append(GetPortTypeNames(PortType.LPR)).Append("','")
+                            .Append(GetPortTypeNames(PortType.Other)).Append("','")
+                            .Append(GetPortTypeNames(PortType.TCPIP)).Append("','")
+                            .Append(GetPortTypeNames(PortType.USB)).Append("','")
+                            .Append(GetPortTypeNames(PortType.LPTCOM)).Append("','")
+                            .Append(GetPortTypeNames(PortType.Other)).Append("')) <> 0 OR ");
                         IncludeQueueTable = true;
                     }
                     if (ColumnInSearchList(searchFields, "pcc_Cust1"))

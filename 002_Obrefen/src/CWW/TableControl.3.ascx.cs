@@ -7,7 +7,7 @@ using System.Text;
 using System.Web;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
-using MimeZo.Business.Services;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

@@ -13,7 +13,7 @@ using Obrefen.CWW.DiscoveryDb.Entities;
 using System.Web.Profile;
 using Obrefen.DotNetLib.Print;
 using Obrefen.CWW;
-using Obrefen.CWW.Discovery.XrxDiscovery;
+using static Obrefen.CWW.Discovery.XrxDiscovery;
 using System.Reflection;
 using Obrefen.CWW.DiscoveryDb.Services;
 
@@ -444,7 +444,7 @@ namespace Obrefen.CWW
 									Obrefen.DotNetLib.Print.OSTypeEXFieldAttribute ostypeex_fieldatt = ostypeex_fieldatts[0];
 									if (ostypeex_fieldatt.Workstation)
 									{
-										ret.AppendFormat("{0},", (int)ofi.GetValue(Obrefen.DotNetLib.Print.OSTypeEX.UnKnown));
+										ret.AppendFormat("{0},", (int)ofi.GetValue(Obrefen.DotNetLib.Print.OSTypeEX.Unknown));
 									}
 								}
 							}
@@ -462,7 +462,7 @@ namespace Obrefen.CWW
 									Obrefen.DotNetLib.Print.OSTypeEXFieldAttribute ostypeex_fieldatt = ostypeex_fieldatts[0];
 									if (ostypeex_fieldatt.Server)
 									{
-										ret.AppendFormat("{0},", (int)ofi.GetValue(Obrefen.DotNetLib.Print.OSTypeEX.UnKnown));
+										ret.AppendFormat("{0},", (int)ofi.GetValue(Obrefen.DotNetLib.Print.OSTypeEX.Unknown));
 									}
 								}
 							}

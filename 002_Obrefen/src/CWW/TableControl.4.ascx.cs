@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Obrefen.CWW.CWWLib;
-using Widgets;
 
 
 namespace Obrefen.CWW

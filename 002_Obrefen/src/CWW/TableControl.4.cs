@@ -13,6 +13,10 @@ using Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
 using Obrefen.CWW.Discovery;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using FirmwareUpgrade = Obrefen.CWW.CWWLib.FirmwareUpgrade;
+using Entities = Obrefen.CWW.CWWLib.Entities;
 
 namespace Obrefen.CWW
 {
@@ -301,7 +305,7 @@ namespace Obrefen.CWW
         {
             // Defaults to LocalDevice, so an unknown printer ID, where no row is read, returns
             // false.
-            PrinterType printerType = PrinterType.LocalDevice;
+            PrinterType printerType = PrinterType.LocalPrinter;
             string ipAddress = "";
             bool isWebEnabled = false;
             DeviceDB dDB = new DeviceDB(GS.Dsn);
@@ -330,7 +334,7 @@ namespace Obrefen.CWW
 
             // IoT, RPCS and local devices never get a web link, whatever their address or port
             // settings.
-            if (printerType == PrinterType.IoTDevice || printerType == PrinterType.RPCS || printerType == PrinterType.LocalDevice) { return false; }
+            if (printerType == PrinterType.IoTDevice || printerType == PrinterType.RPCS || printerType == PrinterType.LocalPrinter) { return false; }
             // The non-short-circuit & operator is used on two bools. The result is the same as
             // with &&.
             return (ipAddress.Length > 0) & isWebEnabled;
@@ -343,7 +347,7 @@ namespace Obrefen.CWW
         /// <returns></returns>
         protected bool getRemoteConsoleIsViewable(int printerID)
         {
-            PrinterType printerType = PrinterType.LocalDevice;
+            PrinterType printerType = PrinterType.LocalPrinter;
             string ipAddress = "";
             bool isWebEnabled = false;
             DeviceDB dDB = new DeviceDB(GS.Dsn);
@@ -374,7 +378,7 @@ namespace Obrefen.CWW
             // The remote console panel value is tested together with the device type, before any
             // address or port check. A value of 0 therefore hides the link even when the web ports
             // are open.
-            if (printerType == PrinterType.IoTDevice || printerType == PrinterType.RPCS || printerType == PrinterType.LocalDevice || remote_console_value < 1) { return false; }
+            if (printerType == PrinterType.IoTDevice || printerType == PrinterType.RPCS || printerType == PrinterType.LocalPrinter || remote_console_value < 1) { return false; }
             return (ipAddress.Length > 0) & isWebEnabled;
         }
 

@@ -17,8 +17,9 @@ using Obrefen.CWW.Discovery;
 using MimeZo.SecurityProvider;
 using Obrefen.Net.Address;
 using Obrefen.DotNetLib.Print;
-using CWWLib;
 using System.Globalization;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {
@@ -40,12 +41,12 @@ namespace Obrefen.CWW
 			// Every other mode or printer always gets the normal icon.
 			if (Mode == GridModes.SUBDEVICES || Mode == GridModes.SUBDEVICES_PATCH || Mode == GridModes.SUBDEVICES_ORDERABLE || Mode == GridModes.DEVICGRID || Mode == GridModes.APPROVAL)
 			{
-				if (intPrinterID == (int)PrinterID.BADGE ||
-					 intPrinterID == (int)PrinterID.IWS_BADGE ||
-					 intPrinterID == (int)PrinterID.FIERY ||
-					 intPrinterID == (int)PrinterID.HP_FIERY ||
-					 intPrinterID == (int)PrinterID.FACITI ||
-					 intPrinterID == (int)PrinterID.UNKNOWN)
+				if (intPrinterID == (int)ReservedPrinterIDType.BADGE ||
+					 intPrinterID == (int)ReservedPrinterIDType.IWS_BADGE ||
+					 intPrinterID == (int)ReservedPrinterIDType.FIERY ||
+					 intPrinterID == (int)ReservedPrinterIDType.HP_FIERY ||
+					 intPrinterID == (int)ReservedPrinterIDType.FACITI ||
+					 intPrinterID == (int)ReservedPrinterIDType.UNKNOWN)
 
 				{
 					// When the optional flag is given it must be a boxed bool, because the cast
@@ -91,12 +92,12 @@ namespace Obrefen.CWW
 			// with that method.
 			if (Mode == GridModes.SUBDEVICES || Mode == GridModes.SUBDEVICES_PATCH || Mode == GridModes.SUBDEVICES_ORDERABLE || Mode == GridModes.DEVICGRID || Mode == GridModes.APPROVAL)
 			{
-				if (intPrinterID == (int)PrinterID.BADGE ||
-					 intPrinterID == (int)PrinterID.IWS_BADGE ||
-					 intPrinterID == (int)PrinterID.FIERY ||
-					 intPrinterID == (int)PrinterID.FACITI ||
-					 intPrinterID == (int)PrinterID.HP_FIERY ||
-					 intPrinterID == (int)PrinterID.UNKNOWN)
+				if (intPrinterID == (int)ReservedPrinterIDType.BADGE ||
+					 intPrinterID == (int)ReservedPrinterIDType.IWS_BADGE ||
+					 intPrinterID == (int)ReservedPrinterIDType.FIERY ||
+					 intPrinterID == (int)ReservedPrinterIDType.FACITI ||
+					 intPrinterID == (int)ReservedPrinterIDType.HP_FIERY ||
+					 intPrinterID == (int)ReservedPrinterIDType.UNKNOWN)
 				{
 					// A missing flag disables the link for the listed printers, matching the grey
 					// icon chosen by IconURLBinder.
@@ -471,13 +472,13 @@ namespace Obrefen.CWW
 			}
 			switch (matchType)
 			{
-				case (int)MatchStatus.EXACT_FIRMWARE:
+				case (int)Obrefen.CWW.CWWLib.Enums.FirmwareEnums.FirmwarePolicyMatchType.FirmwareLevelExact:
 					return LangObject.getString(LangID, "SDE_EXACT_FIRMWARE_LEVEL");
-				case (int)MatchStatus.EXACT_SOFTWARE:
+				case (int)Obrefen.CWW.CWWLib.Enums.FirmwareEnums.FirmwarePolicyMatchType.SystemSoftwareExact:
 					return LangObject.getString(LangID, "SDE_EXACT_SYSTEM_SOFTWARE");
-				case (int)MatchStatus.FULL_FIRMWARE:
+				case (int)Obrefen.CWW.CWWLib.Enums.FirmwareEnums.FirmwarePolicyMatchType.FirmwareLevelContains:
 					return LangObject.getString(LangID, "SDE_FULL_FIRMWARE_LEVEL");
-				case (int)MatchStatus.FULL_SOFTWARE:
+				case (int)Obrefen.CWW.CWWLib.Enums.FirmwareEnums.FirmwarePolicyMatchType.SystemSoftwareContains:
 					return LangObject.getString(LangID, "SDE_SYSTEM_SOFTWARE_CONTAINS");
 			}
 			return "";
@@ -560,9 +561,9 @@ namespace Obrefen.CWW
 			}
 			switch (result)
 			{
-				case (int)AndroidUpgradeType.Android:
+				case (int)Obrefen.CWW.CWWLib.Entities.AndroidDeviceUpgradeType.Android:
 					return LangObject.getString(LangID, "SDE_ANDROID");
-				case (int)AndroidUpgradeType.Printer:
+				case (int)Obrefen.CWW.CWWLib.Entities.AndroidDeviceUpgradeType.Printer:
 					return LangObject.getString(LangID, "SDE_PRINTER");
 			}
 			return string.Empty;
@@ -683,12 +684,12 @@ namespace Obrefen.CWW
 
 		protected string PortTypeBinder(object container, string key)
 		{
-			int result = (int)Obrefen.DotNetLib.Print.PortType.None;		// default
+			int result = (int)Obrefen.DotNetLib.Print.PortType.UnknownPort;		// default
 
 			// TryParse sets result to 0 on failure, so the default is assigned again here.
 			if (!Int32.TryParse(DataBinder.Eval(container, key).ToString(), out result))
 			{
-				result = (int)Obrefen.DotNetLib.Print.PortType.None;		// default
+				result = (int)Obrefen.DotNetLib.Print.PortType.UnknownPort;		// default
 			}
 			return SecurityCommon.HttpUtilityHtmlEncode(GetPortTypeNames((PortType)result));
 		} // End of PortTypeBinder
@@ -807,7 +808,7 @@ namespace Obrefen.CWW
 				result = -1;
 			}
 			// An unknown or unparsable status (-1 after a failed parse) shows the localized "N/A".
-			if (result == (int)Certificate.CertificateOperationStatus.CERTIFICATE_OPERATION_UNKNOWN)
+			if (result == (int)LastCertificateOperationType.NA)
 			{
 				str = LangObject.getString(LangID, "SDE_NA");
 			}
@@ -826,15 +827,15 @@ namespace Obrefen.CWW
 				result = -1;
 			}
 			// Values other than the three known statuses give an empty string.
-			if (result == (int)CWWLib.Common.CertificateStatus.CERTIFICATE_UNKNOWN)
+			if (result == (int)HttpsConfiguredType.NA)
 			{
 				str = LangObject.getString(LangID, "SDE_NA");
 			}
-			else if (result == (int)CWWLib.Common.CertificateStatus.CERTIFICATE_IS_CONFIGURED)
+			else if (result == (int)HttpsConfiguredType.Yes)
 			{
 				str = LangObject.getString(LangID, "SDE_YES");
 			}
-			else if (result == (int)CWWLib.Common.CertificateStatus.CERTIFICATE_IS_NOT_CONFIGURED)
+			else if (result == (int)HttpsConfiguredType.No)
 			{
 				str = LangObject.getString(LangID, "SDE_NO");
 			}
@@ -990,7 +991,7 @@ namespace Obrefen.CWW
 			if (configSetTask != null)
 			{
 				// Only the RUNNING discovery status counts as running.
-				if (configSetTask.Status == (int)Obrefen.CWW.DiscoveryDb.Entities.DiscoveryStatus.RUNNING)
+				if (configSetTask.Status == (int)E_DiscoveryStatus.eRunning)
 				{
 					status = true;
 				}

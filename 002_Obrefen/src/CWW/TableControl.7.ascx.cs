@@ -13,10 +13,8 @@ namespace Obrefen.CWW
 
     using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
-    using Obrefen.CWW.Common;
     using Obrefen.CWW.CWWLib;
     using Obrefen.CWW.CWWLib.AndroidUpgrade;
-    using Obrefen.CWW.CWWLib.Configset;
     using Obrefen.CWW.CWWLib.Entities;
     using Obrefen.CWW.CWWLib.PrinterClone;
     using Obrefen.Gardetra.WidgetsServerControls;
@@ -26,72 +24,8 @@ namespace Obrefen.CWW
     /// connection string used when unloading, and the two scrollbar strings wrap the grid markup
     /// when scrollbars apply.
     /// </summary>
-    public class TableControl : CWWBaseControl
+    public partial class TableControl : CWWBaseControl
     {
-        protected Search search;
-
-        protected DataGrid dataGridPMH;
-
-        protected DataGrid dataGridReports;
-
-        protected DataGrid dataGridAMRTrxLog;
-
-        protected DataGrid dataGridNetworkSummary;
-
-        protected DataGrid dataGridNetworkSummaryDetailsDisco;
-
-        protected DataGrid dataGridNetworkSummaryDetailsEvent;
-
-        protected DataGrid dataGridDiscovery;
-
-        protected DataGrid dataGridConfigSets;
-
-        protected DataGrid dataGridConfigSetTasks;
-
-        protected DataGrid dataGridUpgradeFiles;
-
-        protected DataGrid dataGridUpgradeTasks;
-
-        protected DataGrid dataGridDBAUsers;
-
-        protected DataGrid mDataGridDomainGroup;
-
-        protected DataGrid dataGridPrintPolicyLog;
-
-        protected DataGrid dataGridPrintPolicyPlans;
-
-        protected DataGrid dataGridPrintControlRules;
-
-        protected DataGrid dataGridChargebackCodes;
-
-        protected DataGrid dataGridDocumentTypes;
-
-        protected DataGrid dataGridAuditLog;
-
-        protected DataGrid dataGridCustomerGroups;
-
-        protected DataGrid dataGridUpgradeAndroidFiles;
-
-        protected DataGrid dataGridUpgradeAndroidTasks;
-
-        protected DataGrid dataGridClonePrintersFiles;
-
-        protected DataGrid dataGridClonePrintersTasks;
-
-        protected DataGrid dataGridFirmwareCompliance;
-
-        protected DataGrid dataGrid;
-
-        protected DataGridController dataGridController;
-
-        public GridModes Mode { get; set; }
-
-        public string Dsn { get; set; }
-
-        public string strDivScrollbarsTop = null;
-
-        public string strDivScrollbarsBottom = null;
-
         #region color binding
         protected string ColorModeBinder(object container)
         {
@@ -628,8 +562,8 @@ namespace Obrefen.CWW
 
             // The two tooltips differ only by the flag: false is for the current page, true is for
             // all pages.
-            dataGridController.SelectAllTooltip = Common.Table.translateSelectAllToolTip(this.LangObject, this.LangID, false);
-            dataGridController.SelectAllOnAllPageTooltip = Common.Table.translateSelectAllToolTip(this.LangObject, this.LangID, true);
+            dataGridController.SelectAllTooltip = Table.translateSelectAllToolTip(this.LangObject, this.LangID, false);
+            dataGridController.SelectAllOnAllPageTooltip = Table.translateSelectAllToolTip(this.LangObject, this.LangID, true);
 
             // Client requested that the Search link/button be removed
             this.search.ShowClear = false;

@@ -614,7 +614,7 @@ namespace Obrefen.CWW
         {
             // Returns the user's chosen columns from the cookie together with the columns that are
             // always required.
-            return base.GetColumnsFromCookieModalPlusRequiredColumns();
+            return this.GetColumnsFromCookieModalPlusRequiredColumns();
         }
     }
 }

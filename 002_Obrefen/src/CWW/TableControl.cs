@@ -9,6 +9,7 @@ using System.Web.UI.WebControls.WebParts;
 using Obrefen.AssetManager;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {
@@ -177,7 +178,7 @@ namespace Obrefen.CWW
             if ((Mode == CWWLib.GridModes.ConfigSets) && (ConfigSetTypeID == null))
             {
                 // ConfigSets without a type falls back to the system config set type.
-                m_ConfigSetTypeID = Convert.ToInt32(ConfigSetType.CCT_IDENT_SYSTEM).ToString();
+                m_ConfigSetTypeID = Convert.ToInt32(Obrefen.CWW.CWWLib.ConfigurationSet.ConfigurationsetType.Default).ToString();
             }
 
             //Assign paging toolbar.
@@ -396,7 +397,7 @@ namespace Obrefen.CWW
             // Forms does not keep delegates between requests, so the postback events need them
             // attached again each time.
             dataGridController.ItemsPerPageChangedHandler += new EventHandler(ItemsPerPageChangedEventHandler);
-            dataGridController.FilterChangeEventHandler += new Obrefen.AssetManager.DataGridController.FilterChangeEvent(FilterChangedEventHandler);
+            dataGridController.FilterChangeEventHandler += new DataGridController.FilterChangeEvent(FilterChangedEventHandler);
             dataGridController.SortChangedHandler += new EventHandler(SortChangedEventHandler);
             dataGridController.BtnPageChangeClicked += new EventHandler(BtnPageChangeClickedEventHandler);
 

@@ -7,6 +7,7 @@ using Obrefen.Net.Utilities;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
 using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
+using IPAddressSource = Obrefen.CWW.Discovery.IPAddressSource;
 
 namespace Obrefen.CWW
 {

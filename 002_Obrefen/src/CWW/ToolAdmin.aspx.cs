@@ -9,6 +9,7 @@ namespace Obrefen.CWW
   using Obrefen.Gardetra.WidgetsServerControls;
   using MimeZo.SecurityProvider;
   using System.Data;
+  using Common = Obrefen.CWW.CWWLib.Common;
 
   /// <summary>
   /// ToolAdmin title button displays table of Administration links.

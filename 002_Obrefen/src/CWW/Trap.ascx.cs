@@ -5,7 +5,6 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
 using Obrefen.CWW.Discovery.ConfigSet;
-using Obrefen.CWW.DiscoveryDb.DB.JobEntities;
 using Obrefen.Infra;
 
 

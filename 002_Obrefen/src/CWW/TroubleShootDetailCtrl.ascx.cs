@@ -14,11 +14,11 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using WelriVex.App_Code.CWW.Common;
 using Obrefen.CWW.CustomerView;
 using Obrefen.CWW.CWWLib;
 using MimeZo.Services.API.Client.DotNetServiced;
 using Obrefen.DotNetLib.Net;
+using ICMPPing = Obrefen.DotNetLib.Net.ICMPPing;
 
 	#endregion
 

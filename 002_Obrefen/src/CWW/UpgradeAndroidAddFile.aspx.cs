@@ -9,6 +9,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.AndroidUpgrade;
 using Obrefen.CWW.CWWLib.Entities;
 using MimeZo.Models;
+using EnumerationHelper = MimeZo.Models.EnumerationHelper;
 
 namespace Obrefen.CWW
 {

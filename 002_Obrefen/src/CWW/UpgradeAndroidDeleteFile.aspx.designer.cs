@@ -10,7 +10,7 @@ namespace Obrefen.CWW {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::MasterPageTitleMainFrame MasterPage;
+        protected global::Obrefen.CWW.MasterPageTitleMainFrame MasterPage;
         
         /// <summary>
         /// lbl_Message control.

@@ -10,7 +10,7 @@ namespace Obrefen.CWW {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::MasterPageTitleMainFrame MasterPage;
+        protected global::Obrefen.CWW.MasterPageTitleMainFrame MasterPage;
         
         /// <summary>
         /// upgradeAndroidActions control.
@@ -19,7 +19,7 @@ namespace Obrefen.CWW {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::uc_actions_generic upgradeAndroidActions;
+        protected global::Obrefen.CWW.uc_actions_generic upgradeAndroidActions;
         
         /// <summary>
         /// taskList control.
@@ -28,7 +28,7 @@ namespace Obrefen.CWW {
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::TableControl taskList;
+        protected global::Obrefen.CWW.TableControl taskList;
         
         /// <summary>
         /// btn_OK control.

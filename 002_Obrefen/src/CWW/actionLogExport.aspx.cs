@@ -6,7 +6,7 @@ namespace Obrefen.CWW
     /// <summary>
     /// Summary description for actionLogExport.
     /// </summary>
-    public class actionLogExport : CWWLib.CWWBasePage
+    public class actionLogExport : CWWBasePage
     {
         # region Constructor
         public actionLogExport()

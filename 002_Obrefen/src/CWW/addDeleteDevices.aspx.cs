@@ -14,6 +14,7 @@ using Obrefen.CWW.CWWLib;
 using MimeZo.Logging;
 using System.Collections.Generic;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {

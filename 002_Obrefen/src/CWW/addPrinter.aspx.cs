@@ -668,14 +668,14 @@ namespace Obrefen.CWW
             // different mask counts as already present.
             for (int i = 0; i < rangeList.Count && false == exists; ++i)
             {
-                if (((XrxDiscoveryConst.IpAddressRange)rangeList[i]).startIPAddress == s.firstIP)
+                if (((SolvaNex.IpAddressRange)rangeList[i]).startIPAddress == s.firstIP)
                 {
                     exists = true;
                 }
             }
             if (false == exists)
             {
-                rangeList.Add(new XrxDiscoveryConst.IpAddressRange(s.firstIP, s.lastIP, s.subnetMask));
+                rangeList.Add(new SolvaNex.IpAddressRange(s.firstIP, s.lastIP, s.subnetMask));
                 discoveryObj.SetSweepProperties(discName, dialogs, rangeList);
             }
         }

@@ -14,16 +14,12 @@ namespace Obrefen.CWW
     using System.Linq;
 
     using Obrefen.CWW.CWWLib;
-    using Obrefen.CWW.Discovery.TalriraDiscovery;
+    using static Obrefen.CWW.Discovery.XrxDiscovery;
     using MimeZo.SecurityProvider;
     using Obrefen.Gardetra.WidgetsServerControls;
     using MimeZo.Logging;
-    using MimeZo.Logging.Helpers;
-    using MimeZo.Logging.Contants;
-    using MimeZo.Logging.Models.General;
-    using MimeZo.Logging.Models.Authentication;
-    using MimeZo.Data.Models;
-    using MimeZo.Models.Common;
+    using Common = Obrefen.CWW.CWWLib.Common;
+    using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
     /// <summary>
     /// User control for building a list of servers, either typed by hand or picked from computers

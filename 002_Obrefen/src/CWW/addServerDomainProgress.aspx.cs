@@ -8,9 +8,10 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.DeviceStatus;
 using MimeZo.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

@@ -15,7 +15,7 @@ namespace Obrefen.CWW
 	/// <summary>
 	/// Summary description for adminConfig.
 	/// </summary>
-	public class adminConfig : CWWLib.CWWBasePage
+	public class adminConfig : CWWBasePage
 	{
 		protected MasterPageAdmin MasterPage;
 		protected TextBox site_name_text;

@@ -59,7 +59,7 @@ namespace Obrefen.CWW {
             if (!CheckForSelectedUsers()) {
                 // With no selection the validator is flagged and the method returns before
                 // redirecting, so the message shows on this page.
-                actDeleteUsersValidator.ErrorMessage = genErrorText(LangObject.getString(CWWBasePage.LangID, "SDE_NO_USERS_WERE"), IconType.Information);
+                actDeleteUsersValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_NO_USERS_WERE"), IconType.Information);
                 actDeleteUsersValidator.IsValid = false;
                 return;
             }

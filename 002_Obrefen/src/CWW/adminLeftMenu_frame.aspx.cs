@@ -5,7 +5,7 @@ namespace Obrefen.CWW
     /// <summary>
     /// Summary description for adminLeftMenuF.
     /// </summary>
-    public class adminLeftMenuF : CWWLib.CWWBasePage
+    public class adminLeftMenuF : CWWBasePage
     {
         protected MasterPageLeftMenu m;
         protected adminLeftMenu LeftMenu;

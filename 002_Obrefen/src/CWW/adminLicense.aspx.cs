@@ -4,13 +4,14 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using Obrefen.CWW.CWWLib;
+using XLM = BRITERIO;
 
 namespace Obrefen.CWW
 {
     /// <summary>
     /// Summary description for adminLicense.
     /// </summary>
-    public class adminLicense : CWWLib.CWWBasePage
+    public class adminLicense : CWWBasePage
     {
         protected MasterPageTitleMainFrame MasterPage;
         protected System.Web.UI.WebControls.Table Table1;

@@ -9,7 +9,7 @@ namespace Obrefen.CWW
     using System.Web.UI.WebControls.WebParts;
     using Obrefen.CWW.CWWLib;
     using Obrefen.CWW.CWWLib.Entities;
-    using Obrefen.CWW.CWWLib.FirmwareUpgrade.FirmwareUpgradeEnums;
+    using static Obrefen.CWW.CWWLib.FirmwareUpgrade.FirmwareUpgradeEnums;
 
 
     /// <summary>

@@ -6,8 +6,8 @@ using System.Web.UI.HtmlControls;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Logging;
-using CWW;
-using Widgets_Lib;
+using Obrefen.CWW.Discovery.ComputerDiscovery;
+using Obrefen.CWW.SolvaNex;
 
 namespace Obrefen.CWW
 {

@@ -21,6 +21,8 @@ using CaldaNex.Process;
 using Obrefen.Scheduler;
 using CaldaNex.Utilities;
 using Entities = Obrefen.CWW.CWWLib.Entities;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

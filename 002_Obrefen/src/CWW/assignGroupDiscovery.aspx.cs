@@ -13,6 +13,7 @@ using Obrefen.CWW.Discovery;
 using Obrefen.CWW.Discovery.ImportExportSettings;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.XrxDiscoveryConst;
+using Import = Obrefen.CWW.CWWLib.Import;
 
 namespace Obrefen.CWW {
     public class assignGroupDiscovery : CWWBasePage {

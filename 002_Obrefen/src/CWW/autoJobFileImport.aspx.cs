@@ -5,6 +5,8 @@ using System.Security;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Scheduler;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

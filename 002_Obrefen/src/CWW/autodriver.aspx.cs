@@ -17,11 +17,11 @@ namespace Obrefen.CWW
 		protected StyledLabel label_notice;
 		protected StyledHyperLink SetProxyServer;
 		protected TableRow StatusRow;
-		protected Table tblStatus;
+		protected System.Web.UI.WebControls.Table tblStatus;
 		protected StyledLabel StartDateValue;
 		protected StyledLabel EndDateValue;
 		protected StyledLabel DLStatusValue;
-		protected Table AlterTable;
+		protected System.Web.UI.WebControls.Table AlterTable;
 
 		protected void Page_Load(Object sender, EventArgs e)
     {

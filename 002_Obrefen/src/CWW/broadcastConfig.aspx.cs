@@ -10,8 +10,9 @@ using Obrefen.Net.Address;
 using Obrefen.CWW.XrxDiscoveryConst;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Entities;
-using CWW;
-using Widgets_Lib;
+using Obrefen.CWW.Discovery.ComputerDiscovery;
+using Obrefen.CWW.SolvaNex;
+using IpSubnet = Obrefen.CWW.XrxDiscoveryConst.IpSubnet;
 
 
 namespace Obrefen.CWW

@@ -15,6 +15,7 @@ namespace Obrefen.CWW
 	using MimeZo.SecurityProvider;
 	using MimeZo.Logging;
 	using MimeZo.Internationalization;
+	using ErrorLog = Obrefen.CWW.CWWLib.ErrorLog;
     
 	/// <summary>
 	///		Summary description for MasterPageMainFrameNoPadding1.

@@ -7,9 +7,10 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 using Obrefen.CWW.CWWLib.Data.Conversion;
-using ASPNetUtilitiesLib;
 using Obrefen.CWW.Discovery;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 
 namespace Obrefen.CWW

@@ -13,6 +13,8 @@ namespace Obrefen.CWW
 	using Obrefen.Gardetra.WidgetsServerControls;
 	using Obrefen.DotNetLib.Net;
 	using MimeZo.SecurityProvider;
+	using Common = Obrefen.CWW.CWWLib.Common;
+	using ICMPPing = Obrefen.CWW.CWWLib.ICMPPing;
 
 	#endregion
 

@@ -7,19 +7,15 @@ using System.Web.UI.WebControls;
 using System.Collections;
 using System.Collections.Specialized;
 
-using Obrefen.Gardetra.Logging;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Data.Conversion;
-using Obrefen.Gardetra.I18N;
 using MimeZo.Logging;
 using MimeZo.Controllers;
 using MimeZo.SecurityProvider;
 
 using Obrefen.Net.Utilities;
 using Obrefen.Net.Address;
-using Obrefen.Net.Entities;
-using Obrefen.Gardetra.Logging.Formatters;
-using Obrefen.Gardetra.Logging.Configuration;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 #endregion Using Directives
 
 #region Obrefen.CWW
@@ -31,7 +27,7 @@ namespace Obrefen.CWW {
   public class configureTrackingAgents : CWWBasePage {
 
     #region Controls
-    protected CaldaNex.Utilities.Web.MasterPageTitleMainFrame MasterPage;
+    protected MasterPageTitleMainFrame MasterPage;
     protected Label lbComputersNotHavingAgent;
     protected Label lbUpdatePendingWarning;
     protected System.Web.UI.HtmlControls.HtmlInputHidden compGroupSelected;

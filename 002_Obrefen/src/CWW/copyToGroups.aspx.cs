@@ -9,8 +9,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.TalriraDiscovery;
+using static Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.CWW.CWWLib.Data.Conversion;
+using Group = Obrefen.CWW.CWWLib.Group;
 
 namespace Obrefen.CWW
 {

@@ -12,6 +12,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Controls;
 using MimeZo.SecurityProvider;
 using WelriVex;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {
@@ -777,102 +778,102 @@ namespace Obrefen.CWW
 					PrinterStatusIDType status = (PrinterStatusIDType)Convert.ToInt64(statusID);
 
 					// 67108864
-					if((status & PrinterStatusIDType.SDE_NO_ANSWER_FROM) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NO_ANSWER_FROM")), ((long)PrinterStatusIDType.SDE_NO_ANSWER_FROM).ToString()));
+					if((status & PrinterStatusIDType.NoResponse) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NO_ANSWER_FROM")), ((long)PrinterStatusIDType.NoResponse).ToString()));
 					//35184372088832
-					else if((status & PrinterStatusIDType.SDE_SNMP_ACCESS_DENIED) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_SNMP_ACCESS_DENIED")), ((long)PrinterStatusIDType.SDE_SNMP_ACCESS_DENIED).ToString()));
+					else if((status & PrinterStatusIDType.SnmpAccessDenied) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_SNMP_ACCESS_DENIED")), ((long)PrinterStatusIDType.SnmpAccessDenied).ToString()));
 					//8796093022208
-					else if((status & PrinterStatusIDType.SDE_TECHNICIAN_DISPATCH_REQUIRED) != 0 && CWWPro)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_TECHNICIAN_DISPATCH_REQUIRED")), ((long)PrinterStatusIDType.SDE_TECHNICIAN_DISPATCH_REQUIRED).ToString()));
+					else if((status & PrinterStatusIDType.TechDispatchReq) != 0 && CWWPro)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_TECHNICIAN_DISPATCH_REQUIRED")), ((long)PrinterStatusIDType.TechDispatchReq).ToString()));
 					// 4
-					else if((status & PrinterStatusIDType.SDE_PAPER_JAMMED) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_PAPER_JAMMED")), ((long)PrinterStatusIDType.SDE_PAPER_JAMMED).ToString()));
+					else if((status & PrinterStatusIDType.PaperJam) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_PAPER_JAMMED")), ((long)PrinterStatusIDType.PaperJam).ToString()));
 					// 16
-					else if((status & PrinterStatusIDType.SDE_NO_TONER) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NO_TONER")), ((long)PrinterStatusIDType.SDE_NO_TONER).ToString()));
+					else if((status & PrinterStatusIDType.NoToner) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NO_TONER")), ((long)PrinterStatusIDType.NoToner).ToString()));
 					// 8192
-					else if((status & PrinterStatusIDType.SDE_MARKER_SUPPLY_MISSING) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_MARKER_SUPPLY_MISSING")), ((long)PrinterStatusIDType.SDE_MARKER_SUPPLY_MISSING).ToString()));
+					else if((status & PrinterStatusIDType.MarkerSupplyMissing) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_MARKER_SUPPLY_MISSING")), ((long)PrinterStatusIDType.MarkerSupplyMissing).ToString()));
 					// 64
-					else if((status & PrinterStatusIDType.SDE_OUT_OF_PAPER) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUT_OF_PAPER")), ((long)PrinterStatusIDType.SDE_OUT_OF_PAPER).ToString()));
+					else if((status & PrinterStatusIDType.NoPaper) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUT_OF_PAPER")), ((long)PrinterStatusIDType.NoPaper).ToString()));
 					// 1
-					else if((status & PrinterStatusIDType.SDE_INTERVENTION_REQUIRED) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INTERVENTION_REQUIRED")), ((long)PrinterStatusIDType.SDE_INTERVENTION_REQUIRED).ToString()));
+					else if((status & PrinterStatusIDType.ServiceReq) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INTERVENTION_REQUIRED")), ((long)PrinterStatusIDType.ServiceReq).ToString()));
 					// 8
-					else if((status & PrinterStatusIDType.SDE_DOOR_OPEN) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DOOR_OPEN")), ((long)PrinterStatusIDType.SDE_DOOR_OPEN).ToString()));
+					else if((status & PrinterStatusIDType.DoorOpen) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DOOR_OPEN")), ((long)PrinterStatusIDType.DoorOpen).ToString()));
 					// 2
-					else if((status & PrinterStatusIDType.SDE_OFFLINE) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE")), ((long)PrinterStatusIDType.SDE_OFFLINE).ToString()));
+					else if((status & PrinterStatusIDType.Offline) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE")), ((long)PrinterStatusIDType.Offline).ToString()));
 					// 536870912
-					else if((status & PrinterStatusIDType.SDE_OFFLINE_ONLY) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE_ONLY")), ((long)PrinterStatusIDType.SDE_OFFLINE_ONLY).ToString()));
+					else if((status & PrinterStatusIDType.OfflineOnly) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE_ONLY")), ((long)PrinterStatusIDType.OfflineOnly).ToString()));
 					// 1073741824
-					else if((status & PrinterStatusIDType.SDE_OFFLINE_INTERVENTION_REQUIRED) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE_INTERVENTION_REQUIRED")), ((long)PrinterStatusIDType.SDE_OFFLINE_INTERVENTION_REQUIRED).ToString()));
+					else if((status & PrinterStatusIDType.OfflineServiceReq) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE_INTERVENTION_REQUIRED")), ((long)PrinterStatusIDType.OfflineServiceReq).ToString()));
 					// 32
-					else if((status & PrinterStatusIDType.SDE_TONER_LOW) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_TONER_LOW")), ((long)PrinterStatusIDType.SDE_TONER_LOW).ToString()));
+					else if((status & PrinterStatusIDType.TonerLow) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_TONER_LOW")), ((long)PrinterStatusIDType.TonerLow).ToString()));
 					// 128
-					else if((status & PrinterStatusIDType.SDE_LOW_PAPER) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_LOW_PAPER")), ((long)PrinterStatusIDType.SDE_LOW_PAPER).ToString()));
+					else if((status & PrinterStatusIDType.LowPaper) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_LOW_PAPER")), ((long)PrinterStatusIDType.LowPaper).ToString()));
 					// 1024
-					else if((status & PrinterStatusIDType.SDE_INPUT_TRAY_EMPTY) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INPUT_TRAY_EMPTY")), ((long)PrinterStatusIDType.SDE_INPUT_TRAY_EMPTY).ToString()));
+					else if((status & PrinterStatusIDType.InputTrayEmpty) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INPUT_TRAY_EMPTY")), ((long)PrinterStatusIDType.InputTrayEmpty).ToString()));
 					// 32768
-					else if((status & PrinterStatusIDType.SDE_INPUT_TRAY_MISSING) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INPUT_TRAY_MISSING")), ((long)PrinterStatusIDType.SDE_INPUT_TRAY_MISSING).ToString()));
+					else if((status & PrinterStatusIDType.InputTrayMissing) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INPUT_TRAY_MISSING")), ((long)PrinterStatusIDType.InputTrayMissing).ToString()));
 					// 134217728
-					else if((status & PrinterStatusIDType.SDE_NONCOMPLIANT_WARNING_RECEIVED) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NONCOMPLIANT_WARNING_RECEIVED")), ((long)PrinterStatusIDType.SDE_NONCOMPLIANT_WARNING_RECEIVED).ToString()));
+					else if((status & PrinterStatusIDType.UnspecWarn) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NONCOMPLIANT_WARNING_RECEIVED")), ((long)PrinterStatusIDType.UnspecWarn).ToString()));
 					// 268435456
-					else if((status & PrinterStatusIDType.SDE_NONCOMPLIANT_ERROR_RECEIVED) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NONCOMPLIANT_ERROR_RECEIVED")), ((long)PrinterStatusIDType.SDE_NONCOMPLIANT_ERROR_RECEIVED).ToString()));
+					else if((status & PrinterStatusIDType.UnspecError) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NONCOMPLIANT_ERROR_RECEIVED")), ((long)PrinterStatusIDType.UnspecError).ToString()));
 					// 16384
-					else if((status & PrinterStatusIDType.SDE_OUTPUT_TRAY_MISSING) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_TRAY_MISSING")), ((long)PrinterStatusIDType.SDE_OUTPUT_TRAY_MISSING).ToString()));
+					else if((status & PrinterStatusIDType.OutputTrayMissing) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_TRAY_MISSING")), ((long)PrinterStatusIDType.OutputTrayMissing).ToString()));
 					// 4096
-					else if((status & PrinterStatusIDType.SDE_OUTPUT_BIN_NEAR) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_BIN_NEAR")), ((long)PrinterStatusIDType.SDE_OUTPUT_BIN_NEAR).ToString()));
+					else if((status & PrinterStatusIDType.OutputNearFull) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_BIN_NEAR")), ((long)PrinterStatusIDType.OutputNearFull).ToString()));
 					// 2048
-					else if((status & PrinterStatusIDType.SDE_OUTPUT_BIN_FULL) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_BIN_FULL")), ((long)PrinterStatusIDType.SDE_OUTPUT_BIN_FULL).ToString()));
+					else if((status & PrinterStatusIDType.OutputFull) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_BIN_FULL")), ((long)PrinterStatusIDType.OutputFull).ToString()));
 					// 512
-					else if((status & PrinterStatusIDType.SDE_OVERDUE_PREVENTATIVE_MAINT) != 0)
-						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OVERDUE_PREVENTATIVE_MAINT")), ((long)PrinterStatusIDType.SDE_OVERDUE_PREVENTATIVE_MAINT).ToString()));
+					else if((status & PrinterStatusIDType.OverduePreventMaint) != 0)
+						StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OVERDUE_PREVENTATIVE_MAINT")), ((long)PrinterStatusIDType.OverduePreventMaint).ToString()));
 
 					//Direct Printer Access
 					if (CWWPro)
 					{
 						//4398046511104
-						if((status & PrinterStatusIDType.SDE_DIRECT_PRINTER_ACCESS) != 0 && CWWPro)
-							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_ACCESS")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_ACCESS).ToString()));
+						if((status & PrinterStatusIDType.QueueAccessDenied) != 0 && CWWPro)
+							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_ACCESS")), ((long)PrinterStatusIDType.QueueAccessDenied).ToString()));
 						//2199023255552
-						else if((status & PrinterStatusIDType.SDE_DIRECT_PRINTER_OUT) != 0 && CWWPro)
-							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_OUT")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_OUT).ToString()));
+						else if((status & PrinterStatusIDType.QueueNoMemory) != 0 && CWWPro)
+							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_OUT")), ((long)PrinterStatusIDType.QueueNoMemory).ToString()));
 						//2147483648
-						else if((status & PrinterStatusIDType.SDE_DIRECT_PRINTER_PAUSED) != 0 && CWWPro)
-							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAUSED")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAUSED).ToString()));
+						else if((status & PrinterStatusIDType.QueuePaused) != 0 && CWWPro)
+							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAUSED")), ((long)PrinterStatusIDType.QueuePaused).ToString()));
 						//274877906944
-						else if((status & PrinterStatusIDType.SDE_DIRECT_PRINTER_INITIALIZING) != 0 && CWWPro)
-							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_INITIALIZING")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_INITIALIZING).ToString()));
+						else if((status & PrinterStatusIDType.QueueInitializing) != 0 && CWWPro)
+							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_INITIALIZING")), ((long)PrinterStatusIDType.QueueInitializing).ToString()));
 						//137438953472
-						else if((status & PrinterStatusIDType.SDE_DIRECT_PRINTER_WAITING) != 0 && CWWPro)
-							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_WAITING")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_WAITING).ToString()));
+						else if((status & PrinterStatusIDType.QueueWaiting) != 0 && CWWPro)
+							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_WAITING")), ((long)PrinterStatusIDType.QueueWaiting).ToString()));
 						//1099511627776
-						else if((status & PrinterStatusIDType.SDE_DIRECT_PRINTER_USER) != 0 && CWWPro)
-							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_USER")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_USER).ToString()));
+						else if((status & PrinterStatusIDType.QueueIntervention) != 0 && CWWPro)
+							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_USER")), ((long)PrinterStatusIDType.QueueIntervention).ToString()));
 						//17179869184
-						else if((status & PrinterStatusIDType.SDE_DIRECT_PRINTER_PAPER) != 0 && CWWPro)
-							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAPER")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAPER).ToString()));
+						else if((status & PrinterStatusIDType.QueuePaperProblem) != 0 && CWWPro)
+							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAPER")), ((long)PrinterStatusIDType.QueuePaperProblem).ToString()));
 						//8589934592
-						else if((status & PrinterStatusIDType.SDE_DIRECT_PRINTER_MANUAL) != 0 && CWWPro)
-							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_MANUAL")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_MANUAL).ToString()));
+						else if((status & PrinterStatusIDType.QueueManualFeed) != 0 && CWWPro)
+							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_MANUAL")), ((long)PrinterStatusIDType.QueueManualFeed).ToString()));
 						//549755813888
-						else if((status & PrinterStatusIDType.SDE_DIRECT_PRINTER_PAGE) != 0 && CWWPro)
-							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAGE")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAGE).ToString()));
+						else if((status & PrinterStatusIDType.QueuePagePunt) != 0 && CWWPro)
+							StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAGE")), ((long)PrinterStatusIDType.QueuePagePunt).ToString()));
 
 					} //END: if (CWWPro) Direct Printer Access
 				} // END: foreach(string statusID in statusOrder.Split(','))
@@ -921,46 +922,46 @@ namespace Obrefen.CWW
 			StatusList.Items.Clear();	
 
 			//Add list items in the default order.
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NO_ANSWER_FROM")), ((long)PrinterStatusIDType.SDE_NO_ANSWER_FROM).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_SNMP_ACCESS_DENIED")), ((long)PrinterStatusIDType.SDE_SNMP_ACCESS_DENIED).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NO_ANSWER_FROM")), ((long)PrinterStatusIDType.NoResponse).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_SNMP_ACCESS_DENIED")), ((long)PrinterStatusIDType.SnmpAccessDenied).ToString()));
 			// The technician dispatch and direct printer entries exist only on CWWPro machines.
 			// Their relative position must match the order the reading code expects.
 			if (CWWPro)
 			{
-				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_TECHNICIAN_DISPATCH_REQUIRED")), ((long)PrinterStatusIDType.SDE_TECHNICIAN_DISPATCH_REQUIRED).ToString()));
+				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_TECHNICIAN_DISPATCH_REQUIRED")), ((long)PrinterStatusIDType.TechDispatchReq).ToString()));
 			}
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_PAPER_JAMMED")), ((long)PrinterStatusIDType.SDE_PAPER_JAMMED).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NO_TONER")), ((long)PrinterStatusIDType.SDE_NO_TONER).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_MARKER_SUPPLY_MISSING")), ((long)PrinterStatusIDType.SDE_MARKER_SUPPLY_MISSING).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUT_OF_PAPER")), ((long)PrinterStatusIDType.SDE_OUT_OF_PAPER).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_BIN_FULL")), ((long)PrinterStatusIDType.SDE_OUTPUT_BIN_FULL).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_TRAY_MISSING")), ((long)PrinterStatusIDType.SDE_OUTPUT_TRAY_MISSING).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DOOR_OPEN")), ((long)PrinterStatusIDType.SDE_DOOR_OPEN).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INTERVENTION_REQUIRED")), ((long)PrinterStatusIDType.SDE_INTERVENTION_REQUIRED).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE_INTERVENTION_REQUIRED")), ((long)PrinterStatusIDType.SDE_OFFLINE_INTERVENTION_REQUIRED).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NONCOMPLIANT_ERROR_RECEIVED")), ((long)PrinterStatusIDType.SDE_NONCOMPLIANT_ERROR_RECEIVED).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE")), ((long)PrinterStatusIDType.SDE_OFFLINE).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INPUT_TRAY_EMPTY")), ((long)PrinterStatusIDType.SDE_INPUT_TRAY_EMPTY).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INPUT_TRAY_MISSING")), ((long)PrinterStatusIDType.SDE_INPUT_TRAY_MISSING).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OVERDUE_PREVENTATIVE_MAINT")), ((long)PrinterStatusIDType.SDE_OVERDUE_PREVENTATIVE_MAINT).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_TONER_LOW")), ((long)PrinterStatusIDType.SDE_TONER_LOW).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_LOW_PAPER")), ((long)PrinterStatusIDType.SDE_LOW_PAPER).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_BIN_NEAR")), ((long)PrinterStatusIDType.SDE_OUTPUT_BIN_NEAR).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE_ONLY")), ((long)PrinterStatusIDType.SDE_OFFLINE_ONLY).ToString()));
-			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NONCOMPLIANT_WARNING_RECEIVED")), ((long)PrinterStatusIDType.SDE_NONCOMPLIANT_WARNING_RECEIVED).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_PAPER_JAMMED")), ((long)PrinterStatusIDType.PaperJam).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NO_TONER")), ((long)PrinterStatusIDType.NoToner).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_MARKER_SUPPLY_MISSING")), ((long)PrinterStatusIDType.MarkerSupplyMissing).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUT_OF_PAPER")), ((long)PrinterStatusIDType.NoPaper).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_BIN_FULL")), ((long)PrinterStatusIDType.OutputFull).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_TRAY_MISSING")), ((long)PrinterStatusIDType.OutputTrayMissing).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DOOR_OPEN")), ((long)PrinterStatusIDType.DoorOpen).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INTERVENTION_REQUIRED")), ((long)PrinterStatusIDType.ServiceReq).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE_INTERVENTION_REQUIRED")), ((long)PrinterStatusIDType.OfflineServiceReq).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NONCOMPLIANT_ERROR_RECEIVED")), ((long)PrinterStatusIDType.UnspecError).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE")), ((long)PrinterStatusIDType.Offline).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INPUT_TRAY_EMPTY")), ((long)PrinterStatusIDType.InputTrayEmpty).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_INPUT_TRAY_MISSING")), ((long)PrinterStatusIDType.InputTrayMissing).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OVERDUE_PREVENTATIVE_MAINT")), ((long)PrinterStatusIDType.OverduePreventMaint).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_TONER_LOW")), ((long)PrinterStatusIDType.TonerLow).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_LOW_PAPER")), ((long)PrinterStatusIDType.LowPaper).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OUTPUT_BIN_NEAR")), ((long)PrinterStatusIDType.OutputNearFull).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_OFFLINE_ONLY")), ((long)PrinterStatusIDType.OfflineOnly).ToString()));
+			StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_NONCOMPLIANT_WARNING_RECEIVED")), ((long)PrinterStatusIDType.UnspecWarn).ToString()));
 
 			//Direct Printer Access
 			if (CWWPro)
 			{
-				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_ACCESS")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_ACCESS).ToString()));
-				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_OUT")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_OUT).ToString()));
-				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAUSED")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAUSED).ToString()));
-				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_INITIALIZING")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_INITIALIZING).ToString()));
-				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_WAITING")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_WAITING).ToString()));
-				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_USER")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_USER).ToString()));
-				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAPER")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAPER).ToString()));
-				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_MANUAL")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_MANUAL).ToString()));
-				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAGE")), ((long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAGE).ToString()));
+				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_ACCESS")), ((long)PrinterStatusIDType.QueueAccessDenied).ToString()));
+				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_OUT")), ((long)PrinterStatusIDType.QueueNoMemory).ToString()));
+				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAUSED")), ((long)PrinterStatusIDType.QueuePaused).ToString()));
+				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_INITIALIZING")), ((long)PrinterStatusIDType.QueueInitializing).ToString()));
+				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_WAITING")), ((long)PrinterStatusIDType.QueueWaiting).ToString()));
+				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_USER")), ((long)PrinterStatusIDType.QueueIntervention).ToString()));
+				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAPER")), ((long)PrinterStatusIDType.QueuePaperProblem).ToString()));
+				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_MANUAL")), ((long)PrinterStatusIDType.QueueManualFeed).ToString()));
+				StatusList.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID,"SDE_DIRECT_PRINTER_PAGE")), ((long)PrinterStatusIDType.QueuePagePunt).ToString()));
 			}
 
 		} // END: DefaultStatusOrder
@@ -977,99 +978,99 @@ namespace Obrefen.CWW
 			PrinterStatusIDType status = (PrinterStatusIDType)0;
 
 			if (this.no_response_error.Checked)
-				status |= PrinterStatusIDType.SDE_NO_ANSWER_FROM;
+				status |= PrinterStatusIDType.NoResponse;
 
 			if (this.snmp_access_denied_error.Checked)
-				status |= PrinterStatusIDType.SDE_SNMP_ACCESS_DENIED;
+				status |= PrinterStatusIDType.SnmpAccessDenied;
 
 			if (this.jammed_error.Checked)
-				status |= PrinterStatusIDType.SDE_PAPER_JAMMED;
+				status |= PrinterStatusIDType.PaperJam;
 
 			if (this.no_toner_error.Checked)
-				status |= PrinterStatusIDType.SDE_NO_TONER;
+				status |= PrinterStatusIDType.NoToner;
 
 			if (this.no_paper_error.Checked)
-				status |= PrinterStatusIDType.SDE_OUT_OF_PAPER;
+				status |= PrinterStatusIDType.NoPaper;
 
 			if (this.offline_error.Checked)
-				status |= PrinterStatusIDType.SDE_OFFLINE;
+				status |= PrinterStatusIDType.Offline;
 
 			if (this.offline_only_error.Checked)
-				status |= PrinterStatusIDType.SDE_OFFLINE_ONLY;
+				status |= PrinterStatusIDType.OfflineOnly;
 
 			if (this.offline_intervention_error.Checked)
-				status |= PrinterStatusIDType.SDE_OFFLINE_INTERVENTION_REQUIRED;
+				status |= PrinterStatusIDType.OfflineServiceReq;
 
 			if (this.service_error.Checked)
-				status |= PrinterStatusIDType.SDE_INTERVENTION_REQUIRED;
+				status |= PrinterStatusIDType.ServiceReq;
 
 			if (this.door_open_error.Checked)
-				status |= PrinterStatusIDType.SDE_DOOR_OPEN;
+				status |= PrinterStatusIDType.DoorOpen;
 
 			if (this.low_paper_error.Checked)
-				status |= PrinterStatusIDType.SDE_LOW_PAPER;
+				status |= PrinterStatusIDType.LowPaper;
 
 			if (this.low_toner_error.Checked)
-				status |= PrinterStatusIDType.SDE_TONER_LOW;
+				status |= PrinterStatusIDType.TonerLow;
 
 			if (this.unspec_warn_error.Checked)
-				status |= PrinterStatusIDType.SDE_NONCOMPLIANT_WARNING_RECEIVED;
+				status |= PrinterStatusIDType.UnspecWarn;
 
 			if (this.unspec_error_error.Checked)
-				status |= PrinterStatusIDType.SDE_NONCOMPLIANT_ERROR_RECEIVED;
+				status |= PrinterStatusIDType.UnspecError;
 
 			if (this.input_tray_missing_error.Checked)
-				status |= PrinterStatusIDType.SDE_INPUT_TRAY_MISSING;
+				status |= PrinterStatusIDType.InputTrayMissing;
 
 			if (this.output_tray_missing_error.Checked)
-				status |= PrinterStatusIDType.SDE_OUTPUT_TRAY_MISSING;
+				status |= PrinterStatusIDType.OutputTrayMissing;
 
 			if (this.marker_missing_error.Checked)
-				status |= PrinterStatusIDType.SDE_MARKER_SUPPLY_MISSING;
+				status |= PrinterStatusIDType.MarkerSupplyMissing;
 
 			if (this.output_near_full_error.Checked)
-				status |= PrinterStatusIDType.SDE_OUTPUT_BIN_NEAR;
+				status |= PrinterStatusIDType.OutputNearFull;
 
 			if (this.output_full_error.Checked)
-				status |= PrinterStatusIDType.SDE_OUTPUT_BIN_FULL;
+				status |= PrinterStatusIDType.OutputFull;
 
 			if (this.input_empty_error.Checked)
-				status |= PrinterStatusIDType.SDE_INPUT_TRAY_EMPTY;
+				status |= PrinterStatusIDType.InputTrayEmpty;
 
 			if (this.prevent_maint_error.Checked)
-				status |= PrinterStatusIDType.SDE_OVERDUE_PREVENTATIVE_MAINT;
+				status |= PrinterStatusIDType.OverduePreventMaint;
 
 			//Direct Printer Access
 			if (this.radAccessDeniedError.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_ACCESS;
+				status |= PrinterStatusIDType.QueueAccessDenied;
 
 			if (this.radNoMemoryError.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_OUT;
+				status |= PrinterStatusIDType.QueueNoMemory;
 
 			if (this.radPausedError.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_PAUSED;
+				status |= PrinterStatusIDType.QueuePaused;
 
 			if (this.radInitializingError.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_INITIALIZING;
+				status |= PrinterStatusIDType.QueueInitializing;
 
 			if (this.radWaitingError.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_WAITING;
+				status |= PrinterStatusIDType.QueueWaiting;
 
 			if (this.radInterventionRequiredError.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_USER;
+				status |= PrinterStatusIDType.QueueIntervention;
 
 			if (this.radPaperProblemError.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_PAPER;
+				status |= PrinterStatusIDType.QueuePaperProblem;
 
 			if (this.radManualFeedError.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_MANUAL;
+				status |= PrinterStatusIDType.QueueManualFeed;
 
 			if (this.radPagePuntError.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_PAGE;
+				status |= PrinterStatusIDType.QueuePagePunt;
 
 			//Technician Dispatch Required
 			if (this.tech_dispatch_error.Checked)
-				status |= PrinterStatusIDType.SDE_TECHNICIAN_DISPATCH_REQUIRED;
+				status |= PrinterStatusIDType.TechDispatchReq;
 
 			// Convert.ToInt64 returns the enum's underlying 64-bit value, which is the form stored
 			// in the global error mask.
@@ -1089,99 +1090,99 @@ namespace Obrefen.CWW
 			PrinterStatusIDType status = (PrinterStatusIDType)0;
 
 			if (this.no_response_warn.Checked)
-				status |= PrinterStatusIDType.SDE_NO_ANSWER_FROM;
+				status |= PrinterStatusIDType.NoResponse;
 
 			if (this.snmp_access_denied_warn.Checked)
-				status |= PrinterStatusIDType.SDE_SNMP_ACCESS_DENIED;
+				status |= PrinterStatusIDType.SnmpAccessDenied;
 
 			if (this.jammed_warn.Checked)
-				status |= PrinterStatusIDType.SDE_PAPER_JAMMED;
+				status |= PrinterStatusIDType.PaperJam;
 
 			if (this.no_toner_warn.Checked)
-				status |= PrinterStatusIDType.SDE_NO_TONER;
+				status |= PrinterStatusIDType.NoToner;
 
 			if (this.no_paper_warn.Checked)
-				status |= PrinterStatusIDType.SDE_OUT_OF_PAPER;
+				status |= PrinterStatusIDType.NoPaper;
 
 			if (this.offline_warn.Checked)
-				status |= PrinterStatusIDType.SDE_OFFLINE;
+				status |= PrinterStatusIDType.Offline;
 
 			if (this.offline_only_warn.Checked)
-				status |= PrinterStatusIDType.SDE_OFFLINE_ONLY;
+				status |= PrinterStatusIDType.OfflineOnly;
 
 			if (this.offline_intervention_warn.Checked)
-				status |= PrinterStatusIDType.SDE_OFFLINE_INTERVENTION_REQUIRED;
+				status |= PrinterStatusIDType.OfflineServiceReq;
 
 			if (this.service_warn.Checked)
-				status |= PrinterStatusIDType.SDE_INTERVENTION_REQUIRED;
+				status |= PrinterStatusIDType.ServiceReq;
 
 			if (this.door_open_warn.Checked)
-				status |= PrinterStatusIDType.SDE_DOOR_OPEN;
+				status |= PrinterStatusIDType.DoorOpen;
 
 			if (this.low_paper_warn.Checked)
-				status |= PrinterStatusIDType.SDE_LOW_PAPER;
+				status |= PrinterStatusIDType.LowPaper;
 
 			if (this.low_toner_warn.Checked)
-				status |= PrinterStatusIDType.SDE_TONER_LOW;
+				status |= PrinterStatusIDType.TonerLow;
 
 			if (this.unspec_warn_warn.Checked)
-				status |= PrinterStatusIDType.SDE_NONCOMPLIANT_WARNING_RECEIVED;
+				status |= PrinterStatusIDType.UnspecWarn;
 
 			if (this.unspec_error_warn.Checked)
-				status |= PrinterStatusIDType.SDE_NONCOMPLIANT_ERROR_RECEIVED;
+				status |= PrinterStatusIDType.UnspecError;
 
 			if (this.input_tray_missing_warn.Checked)
-				status |= PrinterStatusIDType.SDE_INPUT_TRAY_MISSING;
+				status |= PrinterStatusIDType.InputTrayMissing;
 
 			if (this.output_tray_missing_warn.Checked)
-				status |= PrinterStatusIDType.SDE_OUTPUT_TRAY_MISSING;
+				status |= PrinterStatusIDType.OutputTrayMissing;
 
 			if (this.marker_missing_warn.Checked)
-				status |= PrinterStatusIDType.SDE_MARKER_SUPPLY_MISSING;
+				status |= PrinterStatusIDType.MarkerSupplyMissing;
 
 			if (this.output_near_full_warn.Checked)
-				status |= PrinterStatusIDType.SDE_OUTPUT_BIN_NEAR;
+				status |= PrinterStatusIDType.OutputNearFull;
 
 			if (this.output_full_warn.Checked)
-				status |= PrinterStatusIDType.SDE_OUTPUT_BIN_FULL;
+				status |= PrinterStatusIDType.OutputFull;
 
 			if (this.input_empty_warn.Checked)
-				status |= PrinterStatusIDType.SDE_INPUT_TRAY_EMPTY;
+				status |= PrinterStatusIDType.InputTrayEmpty;
 
 			if (this.prevent_maint_warn.Checked)
-				status |= PrinterStatusIDType.SDE_OVERDUE_PREVENTATIVE_MAINT;
+				status |= PrinterStatusIDType.OverduePreventMaint;
 
 			//Direct Printer Access
 			if (this.radAccessDeniedWarning.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_ACCESS;
+				status |= PrinterStatusIDType.QueueAccessDenied;
 
 			if (this.radNoMemoryWarning.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_OUT;
+				status |= PrinterStatusIDType.QueueNoMemory;
 
 			if (this.radPausedWarning.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_PAUSED;
+				status |= PrinterStatusIDType.QueuePaused;
 
 			if (this.radInitializingWarning.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_INITIALIZING;
+				status |= PrinterStatusIDType.QueueInitializing;
 
 			if (this.radWaitingWarning.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_WAITING;
+				status |= PrinterStatusIDType.QueueWaiting;
 
 			if (this.radInterventionRequiredWarning.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_USER;
+				status |= PrinterStatusIDType.QueueIntervention;
 
 			if (this.radPaperProblemWarning.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_PAPER;
+				status |= PrinterStatusIDType.QueuePaperProblem;
 
 			if (this.radManualFeedWarning.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_MANUAL;
+				status |= PrinterStatusIDType.QueueManualFeed;
 
 			if (this.radPagePuntWarning.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_PAGE;
+				status |= PrinterStatusIDType.QueuePagePunt;
 
 			//Technician Dispatch Required
 			if (this.tech_dispatch_warn.Checked)
-				status |= PrinterStatusIDType.SDE_TECHNICIAN_DISPATCH_REQUIRED;
+				status |= PrinterStatusIDType.TechDispatchReq;
 
 			// This returns the combined warning bits as the 64-bit value stored in the global
 			// warning mask.
@@ -1201,99 +1202,99 @@ namespace Obrefen.CWW
 			PrinterStatusIDType status = (PrinterStatusIDType)0;
 
 			if (this.no_response_ok.Checked)
-				status |= PrinterStatusIDType.SDE_NO_ANSWER_FROM;
+				status |= PrinterStatusIDType.NoResponse;
 
 			if (this.snmp_access_denied_ok.Checked)
-				status |= PrinterStatusIDType.SDE_SNMP_ACCESS_DENIED;
+				status |= PrinterStatusIDType.SnmpAccessDenied;
 
 			if (this.jammed_ok.Checked)
-				status |= PrinterStatusIDType.SDE_PAPER_JAMMED;
+				status |= PrinterStatusIDType.PaperJam;
 
 			if (this.no_toner_ok.Checked)
-				status |= PrinterStatusIDType.SDE_NO_TONER;
+				status |= PrinterStatusIDType.NoToner;
 
 			if (this.no_paper_ok.Checked)
-				status |= PrinterStatusIDType.SDE_OUT_OF_PAPER;
+				status |= PrinterStatusIDType.NoPaper;
 
 			if (this.offline_ok.Checked)
-				status |= PrinterStatusIDType.SDE_OFFLINE;
+				status |= PrinterStatusIDType.Offline;
 
 			if (this.offline_only_ok.Checked)
-				status |= PrinterStatusIDType.SDE_OFFLINE_ONLY;
+				status |= PrinterStatusIDType.OfflineOnly;
 
 			if (this.offline_intervention_ok.Checked)
-				status |= PrinterStatusIDType.SDE_OFFLINE_INTERVENTION_REQUIRED;
+				status |= PrinterStatusIDType.OfflineServiceReq;
 
 			if (this.service_ok.Checked)
-				status |= PrinterStatusIDType.SDE_INTERVENTION_REQUIRED;
+				status |= PrinterStatusIDType.ServiceReq;
 
 			if (this.door_open_ok.Checked)
-				status |= PrinterStatusIDType.SDE_DOOR_OPEN;
+				status |= PrinterStatusIDType.DoorOpen;
 
 			if (this.low_paper_ok.Checked)
-				status |= PrinterStatusIDType.SDE_LOW_PAPER;
+				status |= PrinterStatusIDType.LowPaper;
 
 			if (this.low_toner_ok.Checked)
-				status |= PrinterStatusIDType.SDE_TONER_LOW;
+				status |= PrinterStatusIDType.TonerLow;
 
 			if (this.unspec_warn_ok.Checked)
-				status |= PrinterStatusIDType.SDE_NONCOMPLIANT_WARNING_RECEIVED;
+				status |= PrinterStatusIDType.UnspecWarn;
 
 			if (this.unspec_error_ok.Checked)
-				status |= PrinterStatusIDType.SDE_NONCOMPLIANT_ERROR_RECEIVED;
+				status |= PrinterStatusIDType.UnspecError;
 
 			if (this.input_tray_missing_ok.Checked)
-				status |= PrinterStatusIDType.SDE_INPUT_TRAY_MISSING;
+				status |= PrinterStatusIDType.InputTrayMissing;
 
 			if (this.output_tray_missing_ok.Checked)
-				status |= PrinterStatusIDType.SDE_OUTPUT_TRAY_MISSING;
+				status |= PrinterStatusIDType.OutputTrayMissing;
 
 			if (this.marker_missing_ok.Checked)
-				status |= PrinterStatusIDType.SDE_MARKER_SUPPLY_MISSING;
+				status |= PrinterStatusIDType.MarkerSupplyMissing;
 
 			if (this.output_near_full_ok.Checked)
-				status |= PrinterStatusIDType.SDE_OUTPUT_BIN_NEAR;
+				status |= PrinterStatusIDType.OutputNearFull;
 
 			if (this.output_full_ok.Checked)
-				status |= PrinterStatusIDType.SDE_OUTPUT_BIN_FULL;
+				status |= PrinterStatusIDType.OutputFull;
 
 			if (this.input_empty_ok.Checked)
-				status |= PrinterStatusIDType.SDE_INPUT_TRAY_EMPTY;
+				status |= PrinterStatusIDType.InputTrayEmpty;
 
 			if (this.prevent_maint_ok.Checked)
-				status |= PrinterStatusIDType.SDE_OVERDUE_PREVENTATIVE_MAINT;
+				status |= PrinterStatusIDType.OverduePreventMaint;
 
 			//Direct Printer Access
 			if (this.radAccessDeniedOkay.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_ACCESS;
+				status |= PrinterStatusIDType.QueueAccessDenied;
 
 			if (this.radNoMemoryOkay.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_OUT;
+				status |= PrinterStatusIDType.QueueNoMemory;
 
 			if (this.radPausedOkay.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_PAUSED;
+				status |= PrinterStatusIDType.QueuePaused;
 
 			if (this.radInitializingOkay.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_INITIALIZING;
+				status |= PrinterStatusIDType.QueueInitializing;
 
 			if (this.radWaitingOkay.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_WAITING;
+				status |= PrinterStatusIDType.QueueWaiting;
 
 			if (this.radInterventionRequiredOkay.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_USER;
+				status |= PrinterStatusIDType.QueueIntervention;
 
 			if (this.radPaperProblemOkay.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_PAPER;
+				status |= PrinterStatusIDType.QueuePaperProblem;
 
 			if (this.radManualFeedOkay.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_MANUAL;
+				status |= PrinterStatusIDType.QueueManualFeed;
 
 			if (this.radPagePuntOkay.Checked)
-				status |= PrinterStatusIDType.SDE_DIRECT_PRINTER_PAGE;
+				status |= PrinterStatusIDType.QueuePagePunt;
 
 			//Technician Dispatch Required
 			if (this.tech_dispatch_ok.Checked)
-				status |= PrinterStatusIDType.SDE_TECHNICIAN_DISPATCH_REQUIRED;
+				status |= PrinterStatusIDType.TechDispatchReq;
 
 			// This returns the combined OK bits as the 64-bit value stored in the global OK mask.
 			return Convert.ToInt64(status);
@@ -1487,74 +1488,74 @@ namespace Obrefen.CWW
 			// was, so this depends on the other two mask readers for the rows they check.
 			long i64MaskToTest = GS.gs_okMask;
 
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DOOR_OPEN) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.DoorOpen) != 0)
 				door_open_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_LOW_PAPER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.LowPaper) != 0)
 				low_paper_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUT_OF_PAPER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.NoPaper) != 0)
 				no_paper_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NO_ANSWER_FROM) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.NoResponse) != 0)
 				no_response_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NO_TONER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.NoToner) != 0)
 				no_toner_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OFFLINE) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.Offline) != 0)
 				offline_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OFFLINE_ONLY) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OfflineOnly) != 0)
 				// Unmasked Menu Item
 				offline_only_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OFFLINE_INTERVENTION_REQUIRED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OfflineServiceReq) != 0)
 				// Unmasked Menu Item
 				offline_intervention_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_PAPER_JAMMED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.PaperJam) != 0)
 				jammed_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_INTERVENTION_REQUIRED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.ServiceReq) != 0)
 				service_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_TONER_LOW) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.TonerLow) != 0)
 				low_toner_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NONCOMPLIANT_ERROR_RECEIVED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.UnspecError) != 0)
 				unspec_error_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NONCOMPLIANT_WARNING_RECEIVED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.UnspecWarn) != 0)
 				// Unmasked Menu Item
 				unspec_warn_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_INPUT_TRAY_MISSING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.InputTrayMissing) != 0)
 				input_tray_missing_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUTPUT_TRAY_MISSING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OutputTrayMissing) != 0)
 				output_tray_missing_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_MARKER_SUPPLY_MISSING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.MarkerSupplyMissing) != 0)
 				marker_missing_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUTPUT_BIN_NEAR) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OutputNearFull) != 0)
 				output_near_full_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUTPUT_BIN_FULL) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OutputFull) != 0)
 				output_full_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_INPUT_TRAY_EMPTY) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.InputTrayEmpty) != 0)
 				input_empty_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OVERDUE_PREVENTATIVE_MAINT) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OverduePreventMaint) != 0)
 				prevent_maint_ok.Checked = true;
 
 			//Direct Printer Access
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_ACCESS) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueAccessDenied) != 0)
 				radAccessDeniedOkay.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_OUT) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueNoMemory) != 0)
 				radNoMemoryOkay.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAUSED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueuePaused) != 0)
 				radPausedOkay.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_INITIALIZING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueInitializing) != 0)
 				radInitializingOkay.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_WAITING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueWaiting) != 0)
 				radWaitingOkay.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_USER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueIntervention) != 0)
 				radInterventionRequiredOkay.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAPER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueuePaperProblem) != 0)
 				radPaperProblemOkay.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_MANUAL) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueManualFeed) != 0)
 				radManualFeedOkay.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAGE) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueuePagePunt) != 0)
 				radPagePuntOkay.Checked = true;
 
 			//Technician Dispatch Required
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_TECHNICIAN_DISPATCH_REQUIRED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.TechDispatchReq) != 0)
 				tech_dispatch_ok.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_SNMP_ACCESS_DENIED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.SnmpAccessDenied) != 0)
 				snmp_access_denied_ok.Checked = true;
 		} // END: getOkButtons
 		#endregion
@@ -1569,71 +1570,71 @@ namespace Obrefen.CWW
 			// status is in more than one mask, the button checked last wins, provided the radio
 			// buttons of a row share a group.
 			long i64MaskToTest = GS.gs_warningMask;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DOOR_OPEN) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.DoorOpen) != 0)
 				door_open_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_LOW_PAPER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.LowPaper) != 0)
 				low_paper_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUT_OF_PAPER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.NoPaper) != 0)
 				no_paper_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NO_ANSWER_FROM) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.NoResponse) != 0)
 				no_response_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NO_TONER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.NoToner) != 0)
 				no_toner_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OFFLINE) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.Offline) != 0)
 				offline_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OFFLINE_ONLY) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OfflineOnly) != 0)
 				offline_only_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OFFLINE_INTERVENTION_REQUIRED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OfflineServiceReq) != 0)
 				offline_intervention_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_PAPER_JAMMED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.PaperJam) != 0)
 				jammed_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_INTERVENTION_REQUIRED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.ServiceReq) != 0)
 				service_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_TONER_LOW) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.TonerLow) != 0)
 				low_toner_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NONCOMPLIANT_ERROR_RECEIVED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.UnspecError) != 0)
 				unspec_error_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NONCOMPLIANT_WARNING_RECEIVED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.UnspecWarn) != 0)
 				unspec_warn_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_INPUT_TRAY_MISSING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.InputTrayMissing) != 0)
 				input_tray_missing_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUTPUT_TRAY_MISSING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OutputTrayMissing) != 0)
 				output_tray_missing_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_MARKER_SUPPLY_MISSING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.MarkerSupplyMissing) != 0)
 				marker_missing_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUTPUT_BIN_NEAR) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OutputNearFull) != 0)
 				output_near_full_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUTPUT_BIN_FULL) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OutputFull) != 0)
 				output_full_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_INPUT_TRAY_EMPTY) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.InputTrayEmpty) != 0)
 				input_empty_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OVERDUE_PREVENTATIVE_MAINT) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OverduePreventMaint) != 0)
 				prevent_maint_warn.Checked = true;
 
 			//Direct Printer Access
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_ACCESS) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueAccessDenied) != 0)
 				radAccessDeniedWarning.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_OUT) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueNoMemory) != 0)
 				radNoMemoryWarning.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAUSED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueuePaused) != 0)
 				radPausedWarning.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_INITIALIZING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueInitializing) != 0)
 				radInitializingWarning.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_WAITING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueWaiting) != 0)
 				radWaitingWarning.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_USER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueIntervention) != 0)
 				radInterventionRequiredWarning.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAPER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueuePaperProblem) != 0)
 				radPaperProblemWarning.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_MANUAL) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueManualFeed) != 0)
 				radManualFeedWarning.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAGE) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueuePagePunt) != 0)
 				radPagePuntWarning.Checked = true;
 
 			//Technician Dispatch Required
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_TECHNICIAN_DISPATCH_REQUIRED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.TechDispatchReq) != 0)
 				tech_dispatch_warn.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_SNMP_ACCESS_DENIED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.SnmpAccessDenied) != 0)
 				snmp_access_denied_warn.Checked = true;
 		} // END: getWarningButtons
 		#endregion
@@ -1648,73 +1649,73 @@ namespace Obrefen.CWW
 			// the one that ends up checked.
 			long i64MaskToTest = GS.gs_errorMask;
 
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DOOR_OPEN) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.DoorOpen) != 0)
 				door_open_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_LOW_PAPER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.LowPaper) != 0)
 				low_paper_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUT_OF_PAPER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.NoPaper) != 0)
 				no_paper_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NO_ANSWER_FROM) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.NoResponse) != 0)
 				no_response_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NO_TONER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.NoToner) != 0)
 				no_toner_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OFFLINE) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.Offline) != 0)
 				offline_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OFFLINE_ONLY) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OfflineOnly) != 0)
 				offline_only_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OFFLINE_INTERVENTION_REQUIRED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OfflineServiceReq) != 0)
 				offline_intervention_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_PAPER_JAMMED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.PaperJam) != 0)
 				jammed_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_INTERVENTION_REQUIRED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.ServiceReq) != 0)
 				service_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_TONER_LOW) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.TonerLow) != 0)
 				low_toner_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NONCOMPLIANT_ERROR_RECEIVED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.UnspecError) != 0)
 				unspec_error_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NONCOMPLIANT_WARNING_RECEIVED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.UnspecWarn) != 0)
 				unspec_warn_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_INPUT_TRAY_MISSING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.InputTrayMissing) != 0)
 				input_tray_missing_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUTPUT_TRAY_MISSING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OutputTrayMissing) != 0)
 				output_tray_missing_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_MARKER_SUPPLY_MISSING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.MarkerSupplyMissing) != 0)
 				marker_missing_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUTPUT_BIN_NEAR) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OutputNearFull) != 0)
 				output_near_full_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OUTPUT_BIN_FULL) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OutputFull) != 0)
 				output_full_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_INPUT_TRAY_EMPTY) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.InputTrayEmpty) != 0)
 				input_empty_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_OVERDUE_PREVENTATIVE_MAINT) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.OverduePreventMaint) != 0)
 				prevent_maint_error.Checked = true;
 
 			//Direct Printer Access
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_ACCESS) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueAccessDenied) != 0)
 				radAccessDeniedError.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_OUT) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueNoMemory) != 0)
 				radNoMemoryError.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAUSED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueuePaused) != 0)
 				radPausedError.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_INITIALIZING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueInitializing) != 0)
 				radInitializingError.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_WAITING) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueWaiting) != 0)
 				radWaitingError.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_USER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueIntervention) != 0)
 				radInterventionRequiredError.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAPER) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueuePaperProblem) != 0)
 				radPaperProblemError.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_MANUAL) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueueManualFeed) != 0)
 				radManualFeedError.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_DIRECT_PRINTER_PAGE) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.QueuePagePunt) != 0)
 				radPagePuntError.Checked = true;
 
 			//Technician Dispatch Required
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_NONCOMPLIANT_WARNING_RECEIVED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.UnspecWarn) != 0)
 				unspec_warn_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_TECHNICIAN_DISPATCH_REQUIRED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.TechDispatchReq) != 0)
 				tech_dispatch_error.Checked = true;
-			if ((i64MaskToTest & (long)PrinterStatusIDType.SDE_SNMP_ACCESS_DENIED) != 0)
+			if ((i64MaskToTest & (long)PrinterStatusIDType.SnmpAccessDenied) != 0)
 				snmp_access_denied_error.Checked = true;
 
 		} // END: getErrorButtons

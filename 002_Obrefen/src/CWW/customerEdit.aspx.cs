@@ -7,8 +7,8 @@ using Obrefen.CWW.CWWLib.Objects.Accounting;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Entities;
 using System.Collections.Generic;
-using Obrefen.CWW.CWWLib.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 
 namespace Obrefen.CWW

@@ -17,7 +17,7 @@ namespace Obrefen.CWW {
   public class deleteComputers : CWWBasePage {
     #region Controls
 
-    protected CaldaNex.Utilities.Web.MasterPageTitleMainFrame MasterPage;
+    protected MasterPageTitleMainFrame MasterPage;
     #endregion Controls
 
     /// <summary>

@@ -14,7 +14,7 @@ namespace Obrefen.CWW
     {
         #region Controls
 
-        protected CaldaNex.Utilities.Web.MasterPageTitleMainFrame MasterPage;
+        protected MasterPageTitleMainFrame MasterPage;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot_Note noteMain;
 
         protected Obrefen.Gardetra.WidgetsServerControls.ButtonContainer buttonContainer;

@@ -20,7 +20,7 @@ using MimeZo.Services.API.Client.DotNetServiced;
 using System.Net;
 
 using System.Timers;
-using Obrefen.DMFeatureToggle;
+using ICMPPing = Obrefen.CWW.CWWLib.ICMPPing;
 
 namespace Obrefen.CWW
 {

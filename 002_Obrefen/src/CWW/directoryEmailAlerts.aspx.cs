@@ -7,13 +7,10 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
-using MimeZo.Business;
 using Obrefen.CWW;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
 using XSMController;
-using SecurityProviderUtils;
-using XDMValueObjects.Business;
 
 namespace Obrefen.CWW
 {
@@ -28,7 +25,7 @@ namespace Obrefen.CWW
 		protected HtmlInputHidden						displayName;
 		protected HtmlInputHidden						xamFieldColumns;
 
-		protected Table					disabledAlertsWarning;
+		protected System.Web.UI.WebControls.Table					disabledAlertsWarning;
 		protected StyledLabel			lbl_DisabledWarning;
 		protected TextBox 				txtProfileName;
 		
@@ -57,7 +54,7 @@ namespace Obrefen.CWW
 		protected	StyledButton		btnMoveDown;
 		protected	StyledButton		btnMoveBottom;
 
-		protected	Table noteMessageTable;
+		protected	System.Web.UI.WebControls.Table noteMessageTable;
 		protected	TableRow trNoteSupplyLevels;
 		protected	StyledLabel	noteImageSupplyLevels;
 		protected	StyledLabel	noteMessageSupplyLevels;
@@ -329,7 +326,7 @@ namespace Obrefen.CWW
 				//============================================================
 				//	Used in the DAL to assemble the Value Object
 				//============================================================
-				QueueStatusType statusMask = QueueStatusType.NULL;
+				QueueStatusType statusMask = QueueStatusType.Ready;
 
 				// Each known token adds one flag to the mask; unknown or empty tokens are ignored,
 				// so an empty alert string leaves the mask at NULL.
@@ -338,52 +335,52 @@ namespace Obrefen.CWW
 					switch (itemsIncluded[j].ToString())
 					{
 						case "unknown" :
-							statusMask |= QueueStatusType.UNKNOWN;
+							statusMask |= QueueStatusType.UnKnown;
 							break;
 						case "error" : 
-							statusMask |= QueueStatusType.ERROR;
+							statusMask |= QueueStatusType.Error;
 							break;
 						case "punt" : 
-							statusMask |= QueueStatusType.PUNT;
+							statusMask |= QueueStatusType.Punt;
 							break;
 						case "noMemory" : 
-							statusMask |= QueueStatusType.NO_MEMORY;
+							statusMask |= QueueStatusType.NoMemory;
 							break;
 						case "paused" : 
-							statusMask |= QueueStatusType.PAUSED;
+							statusMask |= QueueStatusType.Paused;
 							break;
 						case "unavailable" : 
-							statusMask |= QueueStatusType.UNAVAILABLE;
+							statusMask |= QueueStatusType.UnAvail;
 							break;
 						case "paperJam" : 
-							statusMask |= QueueStatusType.PAPER_JAMMED;
+							statusMask |= QueueStatusType.PaperJam;
 							break;
 						case "noToner" : 
-							statusMask |= QueueStatusType.NO_TONER;
+							statusMask |= QueueStatusType.NoToner;
 							break;
 						case "noPaper" : 
-							statusMask |= QueueStatusType.NO_PAPER;
+							statusMask |= QueueStatusType.NoPaper;
 							break;
 						case "doorOpen" : 
-							statusMask |= QueueStatusType.DOOR_OPEN;
+							statusMask |= QueueStatusType.DoorOpen;
 							break;
 						case "binFull" : 
-							statusMask |= QueueStatusType.OUTPUT_BIN_FULL;
+							statusMask |= QueueStatusType.BinFull;
 							break;
 						case "intervention" : 
-							statusMask |= QueueStatusType.USER_INTERVENTION_REQUIRED;
+							statusMask |= QueueStatusType.Intervention;
 							break;
 						case "manualFeed" : 
-							statusMask |= QueueStatusType.MANUAL_FEED_REQUIRED;
+							statusMask |= QueueStatusType.ManualFeed;
 							break;
 						case "offline" : 
-							statusMask |= QueueStatusType.OFFLINE;
+							statusMask |= QueueStatusType.UseOffline;
 							break;
 						case "tonerLow" : 
-							statusMask |= QueueStatusType.TONER_LOW;
+							statusMask |= QueueStatusType.TonerLow;
 							break;
 						case "paperProb" : 
-							statusMask |= QueueStatusType.PAPER_PROBLEM;
+							statusMask |= QueueStatusType.PaperProb;
 							break;
 						default :
 							break;
@@ -1234,97 +1231,97 @@ namespace Obrefen.CWW
 					int	statusMask = (int)Convert.ToInt64(xDbReader["dnp_statusMask"]);
 
 					// "Unknown"
-					if ((statusMask & (int)QueueStatusType.UNKNOWN) != 0)
+					if ((statusMask & (int)QueueStatusType.UnKnown) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_SERVER_STATUS_UNKNOWN")			, "unknown"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_SERVER_STATUS_UNKNOWN")			, "unknown"));
 
 					// "Error"
-					if ((statusMask & (int)QueueStatusType.ERROR) != 0)
+					if ((statusMask & (int)QueueStatusType.Error) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_UNSPECIFIED_ERROR")				, "error"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_UNSPECIFIED_ERROR")				, "error"));
 
 					// "Page Punt"
-					if ((statusMask & (int)QueueStatusType.PUNT) != 0)
+					if ((statusMask & (int)QueueStatusType.Punt) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_PAGE_PUNT")						, "punt"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_PAGE_PUNT")						, "punt"));
 
 					// "Out of Memory"
-					if ((statusMask & (int)QueueStatusType.NO_MEMORY) != 0)
+					if ((statusMask & (int)QueueStatusType.NoMemory) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_OUT_OF_MEMORY")					, "noMemory"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_OUT_OF_MEMORY")					, "noMemory"));
 
 					// "Paused"
-					if ((statusMask & (int)QueueStatusType.PAUSED) != 0)
+					if ((statusMask & (int)QueueStatusType.Paused) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_PAUSED")							, "paused"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_PAUSED")							, "paused"));
 
 					// "Unavailable"
-					if ((statusMask & (int)QueueStatusType.UNAVAILABLE) != 0)
+					if ((statusMask & (int)QueueStatusType.UnAvail) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_UNAVAILABLE_ANY_USE")				, "unavailable"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_UNAVAILABLE_ANY_USE")				, "unavailable"));
 
 					// "Paper Jam"
-					if ((statusMask & (int)QueueStatusType.PAPER_JAMMED) != 0)
+					if ((statusMask & (int)QueueStatusType.PaperJam) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_PAPER_JAMMED")					, "paperJam"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_PAPER_JAMMED")					, "paperJam"));
 
 					// "No Toner"
-					if ((statusMask & (int)QueueStatusType.NO_TONER) != 0)
+					if ((statusMask & (int)QueueStatusType.NoToner) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_NO_TONER")						, "noToner"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_NO_TONER")						, "noToner"));
 
 					// "No Paper"
-					if ((statusMask & (int)QueueStatusType.NO_PAPER) != 0)
+					if ((statusMask & (int)QueueStatusType.NoPaper) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_OUT_OF_PAPER")					, "noPaper"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_OUT_OF_PAPER")					, "noPaper"));
 
 					// "Door Open"
-					if ((statusMask & (int)QueueStatusType.DOOR_OPEN) != 0)
+					if ((statusMask & (int)QueueStatusType.DoorOpen) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_DOOR_OPEN")						, "doorOpen"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_DOOR_OPEN")						, "doorOpen"));
 
 					// "Output Bin Full"
-					if ((statusMask & (int)QueueStatusType.OUTPUT_BIN_FULL) != 0)
+					if ((statusMask & (int)QueueStatusType.BinFull) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_OUTPUT_BIN_FULL")				, "binFull"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_OUTPUT_BIN_FULL")				, "binFull"));
 
 					// "User Intervention Required"
-					if ((statusMask & (int)QueueStatusType.USER_INTERVENTION_REQUIRED) != 0)
+					if ((statusMask & (int)QueueStatusType.Intervention) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_USER_INTERVENTION_REQUIRED"	),"intervention"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_USER_INTERVENTION_REQUIRED")	,"intervention"));
 
 					// "Manual Feed Required"
-					if ((statusMask & (int)QueueStatusType.MANUAL_FEED_REQUIRED) != 0)
+					if ((statusMask & (int)QueueStatusType.ManualFeed) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_MANUAL_FEED_REQUIRED")			, "manualFeed"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_MANUAL_FEED_REQUIRED")			, "manualFeed"));
 
 					// "Offline"
-					if ((statusMask & (int)QueueStatusType.OFFLINE) != 0)
+					if ((statusMask & (int)QueueStatusType.UseOffline) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_OFFLINE")							, "offline"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_OFFLINE")							, "offline"));
 
 					// "Toner Low"
-					if ((statusMask & (int)QueueStatusType.TONER_LOW) != 0)
+					if ((statusMask & (int)QueueStatusType.TonerLow) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_TONER_LOW")						, "tonerLow"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_TONER_LOW")						, "tonerLow"));
 
 					// "Paper Problem"
-					if ((statusMask & (int)QueueStatusType.PAPER_PROBLEM) != 0)
+					if ((statusMask & (int)QueueStatusType.PaperProb) != 0)
 						includedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_PAPER_PROBLEM")					, "paperProb"));
 					else
 						excludedItems.Items.Add(new ListItem(LangObject.getString(LangID,"SDE_PAPER_PROBLEM")					, "paperProb"));

@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 using System.Security;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.XrxDiscovery;
+using static Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW

@@ -93,7 +93,7 @@ namespace Obrefen.CWW
         protected void Setup_Page()
         {
             this.LiteralDisableMessage.Text = this.LangObject.getString(this.LangID, "SDE_CONFIRM_DISABLE_AUTOMATIC");
-            this.uc_UIDataRepeater1.Mode = uc_UIDataRepeater.ControlMode.Dlg1084_EdgeCWWDereg;
+            this.uc_UIDataRepeater1.Mode = uc_UIDataRepeater.ControlMode.Dlg1084_EdgeVELVELINDereg;
         }
         #endregion
 

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.XrxDiscovery;
+using static Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 /// <summary>

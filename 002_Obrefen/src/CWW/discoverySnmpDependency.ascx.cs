@@ -2,7 +2,7 @@ namespace Obrefen.CWW;
 
 using System;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Discovery.XrxDiscovery;
+using static Obrefen.CWW.Discovery.XrxDiscovery;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 /// <summary>

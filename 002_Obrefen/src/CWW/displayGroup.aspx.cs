@@ -9,6 +9,7 @@ using MimeZo.SecurityProvider;
 
 using System.DirectoryServices.AccountManagement;
 using System.Collections.Generic;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {

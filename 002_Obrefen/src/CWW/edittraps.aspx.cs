@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Infra.Traps;
 using Obrefen.CWW.Discovery;
 
 namespace Obrefen.CWW

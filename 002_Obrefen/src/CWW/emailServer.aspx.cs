@@ -13,11 +13,13 @@ using System.Net.Sockets;
 using Obrefen.Gardetra.WidgetsServerControls;
 using System.Security;
 using MimeZo.SecurityProvider;
-using GraphReporting;
 using Obrefen.CWW.CWWLib.Entities;
-using Obrefen.CWW.Discovery.DeviceStatus.Notifications.Email;
 using MimeZo.Services.API.Client.DotNetServiced;
 using System.Data.SqlClient;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
+using ICMPPing = Obrefen.CWW.CWWLib.ICMPPing;
 
 namespace Obrefen.CWW
 {

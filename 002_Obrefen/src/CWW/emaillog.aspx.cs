@@ -11,6 +11,7 @@ using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.Controls;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Entities;
+using LogEntry = Obrefen.CWW.CWWLib.Logging.LogEntry;
 
 namespace Obrefen.CWW
 {

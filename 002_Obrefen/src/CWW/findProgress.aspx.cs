@@ -1,11 +1,11 @@
 namespace Obrefen.CWW {
     using Obrefen.CWW.CWWLib;
     using Obrefen.CWW.Discovery;
-    using Obrefen.Gardetra.Controls;
     using System;
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using Obrefen.Gardetra.WidgetsServerControls;
+    using E_DISCOVERY_APPLICABILITY = Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY;
     
     public class findProgress : CWWBasePage {
         protected MasterPageAdmin MasterPage;

@@ -2,6 +2,7 @@ using System;
 using System.Web.UI;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

@@ -1,6 +1,7 @@
 using System;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

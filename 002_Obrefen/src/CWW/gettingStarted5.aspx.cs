@@ -9,6 +9,8 @@ using Obrefen.CWW;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 #endregion
 
 namespace Obrefen.CWW
@@ -93,7 +95,7 @@ namespace Obrefen.CWW
 			IconType severity = IconType.None;
 			Proxy.ProxyErrorResultProtocol errType = Proxy.ProxyErrorResultProtocol.None;
             var proxy = new Proxy(GS);
-            proxy.TestProxySettings(LangID, ref resultText, ref severity, ref errType);
+            proxy.TestProxySettings(LangID, out resultText, out severity, out errType);
             tdProxy.InnerHtml = genIconText(severity);
             labelDataProxy.Text = resultText;
         }

@@ -24,7 +24,7 @@ namespace Obrefen.CWW
     public class groupEmailAlertsFilterGridControl : CWWBaseControl
     {
         protected HtmlGenericControl filterGrid;
-        protected Table FilterTable;
+        protected System.Web.UI.WebControls.Table FilterTable;
         protected HtmlGenericControl repeaterTable;
         protected Repeater groupFilterRepeater;
         protected TableRow trNoItems;

@@ -6,7 +6,6 @@ namespace Obrefen.CWW
     using System.Data.SqlTypes;
 
     using Obrefen.CWW.CWWLib;
-    using Obrefen.GARDETRA.TypeDefLib;
     using Obrefen.Gardetra.WidgetsServerControls;
     using Obrefen.Scheduler;
     using Obrefen.CWW.CWWLib.Entities;

@@ -2,9 +2,6 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.DB;
-using Obrefen.GARDETRA.TypeDef;
-using TalriraSnmp.Collections;
 namespace Obrefen.CWW{
 /// <summary>
 /// User control for the hours when the console may contact devices: no limit, one daily window, or
@@ -18,10 +15,10 @@ protected DropDownList ddStartMinutes;
 protected CustomValidator validStartDaily;
 protected DropDownList ddEndHours;
 protected DropDownList ddEndMinutes;
-protected Table Table1;
+protected System.Web.UI.WebControls.Table Table1;
 protected RadioButton operation_weekday_radio;
 protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel1;
-protected Table tblWeeklyHours;
+protected System.Web.UI.WebControls.Table tblWeeklyHours;
 protected CheckBox chkMonday;
 protected DropDownList ddStartHoursMonday;
 protected DropDownList ddStartMinutesMonday;

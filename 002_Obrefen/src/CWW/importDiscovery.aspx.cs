@@ -6,6 +6,7 @@ using System.Web.UI.HtmlControls;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery;
+using ImportExportSettings = Obrefen.CWW.Discovery.ImportExportSettings;
 
 namespace Obrefen.CWW
 {

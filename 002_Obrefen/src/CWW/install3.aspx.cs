@@ -10,6 +10,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.DotNetLib.Print;
 using Obrefen.DotNetServiced;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

@@ -11,10 +11,10 @@ using System.Data.SqlClient;
 using System.Web.Mail;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.DotNetLib.Widgets;
 using Obrefen.DotNetLib.Print;
 using Obrefen.Net.Address;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {
@@ -180,8 +180,8 @@ namespace Obrefen.CWW
 
 			if (autoMeternRead)
 			{
-				int [] recipients = new int [1];
-				recipients[0] = groupId;
+				string [] recipients = new string [1];
+				recipients[0] = groupId.ToString();
 				
 				// construct the list of devices to be added.
 				string [] deviceIds = new string[InstallStatus.SuccessDevices.Count];

@@ -9,17 +9,16 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.Configure;
-using Obrefen.CWW.CWWLib.Web;
 using Obrefen.CWW.XrxDiscoveryConst;
+using IpxListEntry = Obrefen.CWW.SolvaNex.IpxListEntry;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.CWWLib.DeviceSettingsConst;
 using MimeZo.SecurityProvider;
 
 using Obrefen.Net.Address;
 
 using Obrefen.Gardetra.WidgetsServerControls;
 using Microsoft.Security.Application;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

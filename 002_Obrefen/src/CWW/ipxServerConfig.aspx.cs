@@ -9,11 +9,9 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.CWWLib.Configure;
-using Obrefen.CWW.CWWLib.Web;
 using Obrefen.CWW.XrxDiscoveryConst;
+using IpxListEntry = Obrefen.CWW.SolvaNex.IpxListEntry;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.CWWLib.DeviceSettingsConst;
 
 using Obrefen.Net.Address;
 

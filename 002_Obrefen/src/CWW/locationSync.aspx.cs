@@ -3,6 +3,8 @@ using System;
 using Obrefen.Scheduler;
 using Obrefen.Gardetra.WidgetsServerControls;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {

@@ -11,7 +11,7 @@ namespace Obrefen.CWW
     public class manageDevice : CWWBasePage
     {
         protected MasterPage MasterPage;
-        protected Table noWebServer;
+        protected System.Web.UI.WebControls.Table noWebServer;
 
         public manageDevice()
         {

@@ -9,6 +9,9 @@ namespace Obrefen.CWW
     using System.Data;
     using System.Web;
     using System.Web.UI.WebControls;
+    using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+    using Common = Obrefen.CWW.CWWLib.Common;
+    using ICMPPing = Obrefen.CWW.CWWLib.ICMPPing;
 
     /// <summary>
     /// Shows the details and jobs of a Windows print queue and lets staff pause, resume or clear
@@ -49,8 +52,8 @@ namespace Obrefen.CWW
         protected StyledButton btnStopQueue;
         protected string errorText = "";
         protected CustomValidator noJobInformation;
-        protected Table noDocumentTable;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table noDocumentTable;
+        protected System.Web.UI.WebControls.Table Table1;
         protected ValidationSummary validSummary2;
 
         public manageQueueNT()

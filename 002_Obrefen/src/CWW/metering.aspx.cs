@@ -12,6 +12,8 @@ using System.Web.UI.WebControls.WebParts;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {

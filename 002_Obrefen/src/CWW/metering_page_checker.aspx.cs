@@ -7,7 +7,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
-using CaldaNex.ContstantsLib;
+using CaldaNex.ConstantsLib;
 using Obrefen.CWW.CWWLib.Data.Conversion;
 
 namespace Obrefen.CWW

@@ -5,10 +5,7 @@ using System.Web.UI.WebControls;
 
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery;
-using Obrefen.CWW.DB;
 using Obrefen.Net.Address;
-using Obrefen.GARDETRA.TypeDef;
-using TalriraSnmp.Collections;
 
 namespace Obrefen.CWW {
 	/// <summary>

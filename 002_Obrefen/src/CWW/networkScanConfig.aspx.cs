@@ -11,6 +11,7 @@ namespace Obrefen.CWW
 	using Obrefen.CWW.Discovery;
 	using Obrefen.CWW.XrxDiscoveryConst;
 	using Obrefen.Net.Address;
+	using IpxListEntry = Obrefen.CWW.SolvaNex.IpxListEntry;
 	#region CWWBasePage Derived Configuration Pages
 	/// <summary>
 	/// Simple or Complex Discovery Method Network Scan configuration
@@ -114,7 +115,7 @@ namespace Obrefen.CWW
 
 			if (networkList.Count > 0)
 			{
-				foreach (Obrefen.CWW.XrxDiscoveryConst.IpxListEntry network in networkList)
+				foreach (Obrefen.CWW.SolvaNex.IpxListEntry network in networkList)
 				{
 					hopCntStr = this.formatHopCount(network.iHopcnt);
 					this.networks_listbox.Items.Add(new System.Web.UI.WebControls.ListItem(String.Format("{0} {1}", network.ipxExternal, hopCntStr), network.ipxExternal));

@@ -44,7 +44,7 @@ namespace Obrefen.CWW
         protected discoveryManufacturer discoveryManufacturer;
         protected Spacer Spacer6;
         protected networkDnsResolution networkDnsResolution;
-        protected Table tableAdvanced;
+        protected System.Web.UI.WebControls.Table tableAdvanced;
         private const string AUDIT_LOG_DESCRIPTION_SAVE = "SDE_NETWORK_USAGE_CONFIGURATION";
         /// <summary>
         /// Audit log event ID used with AUDIT_LOG_DESCRIPTION_SAVE for both Save and Apply.

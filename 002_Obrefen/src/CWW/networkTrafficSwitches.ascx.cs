@@ -5,6 +5,7 @@ using MimeZo.Services.API.Client;
 
 namespace Obrefen.CWW
 {
+    using DotNetServiced = MimeZo.Services.API.Client.DotNetServiced;
     /// <summary>
     /// Settings control that stores which kinds of network traffic are allowed as one bit mask in
     /// GS.gs_trafficSwitches, and disables the matching scheduler events when a bit is cleared.

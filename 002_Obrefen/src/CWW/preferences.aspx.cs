@@ -17,6 +17,8 @@ using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib;
 using MimeZo.Logging;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
+using ErrorLog = Obrefen.CWW.CWWLib.ErrorLog;
 
 namespace Obrefen.CWW
 {

@@ -11,6 +11,7 @@ namespace Obrefen.CWW
   using MimeZo.Controllers;
   using MimeZo.SecurityProvider;
   using Obrefen.Gardetra.WidgetsServerControls;
+  using Common = Obrefen.CWW.CWWLib.Common;
 
   /// <summary>
   /// Grid column chooser: the user moves column names between two lists and the chosen list is

@@ -9,8 +9,8 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.Net.Utilities;
-using Obrefen.Net.Utilities.XrxDebugDotNet;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {

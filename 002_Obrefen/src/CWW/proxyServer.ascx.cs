@@ -8,6 +8,8 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Entities;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW
 {
@@ -37,7 +39,7 @@ namespace Obrefen.CWW
 		protected CustomValidator httpsServerValidator;
 		protected TextBox txtHttpsPort;
 		protected CustomValidator httpsPortValidator;
-		protected Table table;
+		protected System.Web.UI.WebControls.Table table;
 		protected StyledLabel StyledLabel10;
 		protected CheckBox chkSameProxy;
 		protected StyledLabel StyledLabel11;
@@ -278,7 +280,7 @@ namespace Obrefen.CWW
             Proxy.ProxyErrorResultProtocol protocolStatus = Proxy.ProxyErrorResultProtocol.HTTP;
 
             Proxy proxy = GetProxyFromFormValues();
-            Proxy.ProxyResult result = proxy.TestProxySettings(LangID, ref errText, ref iconType, ref protocolStatus);
+            Proxy.ProxyResult result = proxy.TestProxySettings(LangID, out errText, out iconType, out protocolStatus);
 
             messageValidator.ErrorMessage = genErrorText(errText, iconType);
 

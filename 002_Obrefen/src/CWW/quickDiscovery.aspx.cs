@@ -12,21 +12,19 @@ using System.Web.UI.HtmlControls;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
-using Obrefen.CWW.CWWLib.Dialogs;
 using Obrefen.CWW.XrxDiscoveryConst;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.Net.Address;
 
 using Obrefen.DotNetLib.Net;
-using Obrefen.DBLib_Xrx;
 using System.Management;
 using System.Collections;
 
 using Obrefen.CWW.Controls;
-using Obrefen.Gardetra.Messaging;
-using Obrefen.CWW.Common.CommunicationSystem;
 using MimeZo.SecurityProvider;
 using Obrefen.Infra.Snmp;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {
@@ -39,7 +37,7 @@ namespace Obrefen.CWW
         protected BoundBox boxMain;
         protected BoundBox_Head BoundBox_Head1;
         protected BoundBox_Body BoundBox_Body1;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected RadioButton networked_radio;
         protected StyledLabel StyledLabel1;
         protected StyledLabel lblAddress;
@@ -559,14 +557,14 @@ namespace Obrefen.CWW
             bool isDup = false;
             for (int i = 0; i < addrs.Count && !isDup; i++)
             {
-                if (((Obrefen.CWW.XrxDiscoveryConst.IpAddressRange)addrs[i]).startIPAddress == subnet.firstIP)
+                if (((Obrefen.CWW.SolvaNex.IpAddressRange)addrs[i]).startIPAddress == subnet.firstIP)
                 {
                     isDup = true;
                 }
             }
             if (!isDup)
             {
-                addrs.Add(new Obrefen.CWW.XrxDiscoveryConst.IpAddressRange(subnet.firstIP, subnet.lastIP, subnet.subnetMask));
+                addrs.Add(new Obrefen.CWW.SolvaNex.IpAddressRange(subnet.firstIP, subnet.lastIP, subnet.subnetMask));
                 disc.SetSweepProperties(currName, descs, addrs);
             }
         }

@@ -9,6 +9,8 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Reporting.Graphs;
 using Obrefen.Gardetra.WidgetsServerControls;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {

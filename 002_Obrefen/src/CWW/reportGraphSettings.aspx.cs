@@ -14,6 +14,7 @@ using Obrefen.CWW.CWWLib.Reporting.Graphs;
 using Obrefen.CWW.CWWLib.Entities;
 using DMSecurity = MimeZo.SecurityProvider.SecurityCommon;
 using GraphData = Obrefen.CWW.CWWLib.Reporting.Graphs.Data.Graph;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 
 namespace Obrefen.CWW {

@@ -10,7 +10,7 @@ namespace Obrefen.CWW
 	/// <summary>
 	/// Summary description for reports.
 	/// </summary>
-	public class reports : Obrefen.CWW.CWWLib.CWWBasePage
+	public class reports : CWWBasePage
 	{
 		protected MasterPageReports MasterPage;
 		protected BoundBox boxGraphicalReports;

@@ -16,7 +16,6 @@ namespace Obrefen.CWW
     using Obrefen.Gardetra.WidgetsServerControls;
     using Obrefen.CWW;
     using Obrefen.CWW.CWWLib;
-    using Obrefen.CWW.CWWLib.reportsWebUI;
     
     public class reportsSettings : CWWBasePage
     {
@@ -31,7 +30,7 @@ namespace Obrefen.CWW
         protected BoundBox ctrlSelectedJobType;
         protected BoundBox_Head Boundbox_head1;
         protected BoundBox_Body Boundbox_body1;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected CheckBox ckPrintType;
         protected StyledLabel Styledlabel1;
         protected CheckBox ckCopyType;
@@ -45,7 +44,7 @@ namespace Obrefen.CWW
         protected BoundBox bndBoxCtrlXdmConfiguration;
         protected BoundBox_Head bndBoxXdmConfigHead;
         protected BoundBox_Body Boundbox_body2;
-        protected Table tblXdmConfig;
+        protected System.Web.UI.WebControls.Table tblXdmConfig;
         protected CheckBox chkDiscovery;
         protected StyledLabel lblDiscovery;
         protected CheckBox chkNetwork;
@@ -87,11 +86,11 @@ namespace Obrefen.CWW
         protected LanguageEnumerationControl LanguageEnumerationControl;
         protected StyledButton btnSave;
         protected StyledButton btnCancel;
-        protected Table tblHistoricalDataNote;
+        protected System.Web.UI.WebControls.Table tblHistoricalDataNote;
         protected TableRow trHistoricalDataLink;
         protected StyledLabel lbl_historicalDatalink;
         protected TableRow trHistoricalDataAlertHist;
-        protected Table tblJobTrackingNote;
+        protected System.Web.UI.WebControls.Table tblJobTrackingNote;
         public int reportID;
         char delimeter = '\t';
         bool bNewReport;

@@ -12,10 +12,11 @@ using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Services;
 
 using Obrefen.CWW.Discovery;
-using TalriraDiscoveryConst = Obrefen.CWW.TalriraDiscoveryConst;
+using TalriraDiscoveryConst = Obrefen.CWW.XrxDiscoveryConst;
 using MimeZo.FeatureLicensing.Lib;
 using System.Web;
 using Widgets = Obrefen.Gardetra.WidgetsServerControls;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW
 {

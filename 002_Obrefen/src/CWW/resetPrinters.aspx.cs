@@ -26,7 +26,7 @@ namespace Obrefen.CWW
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body1;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel1;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel StyledLabel2;
-        protected scheduleTask ScheduleTask1;
+        protected Obrefen.VELVELIN.scheduleTask ScheduleTask1;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox boxPrevent;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Head BoundBox_Head2;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body2;

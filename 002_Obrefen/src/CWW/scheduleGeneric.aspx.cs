@@ -265,7 +265,7 @@ namespace Obrefen.CWW
             get
             {
                 if (Never)
-                    _intervalType = (int)IntervalEnum.NONE;
+                    _intervalType = (int)IntervalEnum.None;
                 else
                     _intervalType = Int32.Parse(frequency_dropdown.SelectedItem.Value) + 3;
                 return _intervalType;
@@ -347,7 +347,7 @@ namespace Obrefen.CWW
 
 			if(cxs != null)
 			{
-				IntervalEnum type = IntervalEnum.NONE;
+				IntervalEnum type = IntervalEnum.None;
 				long interval = 0;
 
 				// The default next run is the top of the next hour, so 14:37 gives 15:00. It is
@@ -357,7 +357,7 @@ namespace Obrefen.CWW
 
 				cxs.GetScheduleForEvent(m_event, ref type, ref interval, ref _nextSchedTime);
 
-				if (type == IntervalEnum.NONE || type == IntervalEnum.ONCE)
+				if (type == IntervalEnum.None || type == IntervalEnum.Once)
 				{
 					enableDiscovery = false;
 					// For NONE or ONCE, the form shows "Days" (4, which is index 1) with an
@@ -394,7 +394,7 @@ namespace Obrefen.CWW
         public bool Save()
         {
             long interval = 1;
-            IntervalEnum type = IntervalEnum.NONE;
+            IntervalEnum type = IntervalEnum.None;
             DateTime nextTime = DateTime.Now;
             bool valid = true;
 

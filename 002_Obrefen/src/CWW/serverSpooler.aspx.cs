@@ -18,6 +18,8 @@ using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.DotNetLib;
 using Obrefen.DotNetLib.Print;
 using Obrefen.DotNetServiced;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {
@@ -589,7 +591,7 @@ namespace Obrefen.CWW
 				OSType osType;
 				err = printSrv.GetOperatingSystem(
 					computer.DNSName, out osType);
-				if(err == PrintErrorType.OK && osType >= OSType.VISTA)
+				if(err == PrintErrorType.OK && osType >= OSType.WindowsVista)
 				{
 					strTranslatedMessage = strTranslatedMessage + " " + getString("SDE_ON_WINDOWS_VISTA");
 				}

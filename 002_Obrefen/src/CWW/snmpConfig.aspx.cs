@@ -16,6 +16,7 @@ using Obrefen.CWW.XrxDiscoveryConst;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.Discovery;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

@@ -163,7 +163,7 @@ namespace Obrefen.CWW
 
                         // stringID and iconName are reused across rows and overwritten by each
                         // call through ref.
-                        devController.getIconAndStatusStringID(PrinterType.Printer, status, ref stringID, ref iconName);
+                        devController.getIconAndStatusStringID(PrinterType.Network, status, ref stringID, ref iconName);
 
                         DataRow rw = tableTable.NewRow();
 
@@ -171,8 +171,8 @@ namespace Obrefen.CWW
 
                         rw["pollDate"] = string.Format("{0:G}" ,pollDate);
                         rw["iconName"] = iconName;
-                        rw["description"] = Obrefen.CWW.CWWLib.errorCode.genStatus(PrinterType.Printer, status, LangObject, this.LangID, this.GS);
-                        rw["extendedWarnings"] = Obrefen.CWW.CWWLib.errorCode.genExtendedWarnings(PrinterType.Printer, status, extendedStatus, LangObject, this.LangID,this.GS);
+                        rw["description"] = Obrefen.CWW.CWWLib.errorCode.genStatus(PrinterType.Network, status, LangObject, this.LangID, this.GS);
+                        rw["extendedWarnings"] = Obrefen.CWW.CWWLib.errorCode.genExtendedWarnings(PrinterType.Network, status, extendedStatus, LangObject, this.LangID,this.GS);
                         tableTable.Rows.Add(rw);
 
                         bContinue = rdrStatusHist.Read();

@@ -9,14 +9,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.Gardetra.Utilities;
 using Obrefen.CWW.CWWLib;
-using Obrefen.CWW.Lib;
 using Obrefen.CWW.Controls;
-using Obrefen.Gardetra.Web.UI;
 using Obrefen.CWW.Discovery;
 using MimeZo.SecurityProvider;
 using System.Management;
+using ComputerDiscovery = Obrefen.CWW.Discovery.ComputerDiscovery;
 
 namespace Obrefen.CWW
 {

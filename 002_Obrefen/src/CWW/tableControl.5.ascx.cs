@@ -9,6 +9,8 @@ namespace Obrefen.CWW {
     using System.Web.UI.HtmlControls;
     using Obrefen.CWW.CWWLib;
     using MimeZo.SecurityProvider;
+    using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+    using Common = Obrefen.CWW.CWWLib.Common;
 
 
     /// <summary>

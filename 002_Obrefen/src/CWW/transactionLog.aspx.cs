@@ -7,7 +7,7 @@ using System.Web.UI.Adapters;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
 
-using CaldaNex.ContstantsLib;
+using CaldaNex.ConstantsLib;
 using CaldaNex.Utilities;
 
 

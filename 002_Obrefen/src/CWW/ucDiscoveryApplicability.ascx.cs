@@ -1,6 +1,7 @@
 using System;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.Discovery;
+using E_DISCOVERY_APPLICABILITY = Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY;
 
 
 namespace Obrefen.CWW

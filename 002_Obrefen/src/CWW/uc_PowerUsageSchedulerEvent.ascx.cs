@@ -9,6 +9,7 @@ using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
 using Obrefen.Scheduler;
 using Obrefen.Gardetra.WidgetsServerControls;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {
@@ -24,7 +25,7 @@ namespace Obrefen.CWW
         protected BoundBox boxMain;
         protected BoundBox_Head headTitle;
         protected BoundBox_Body BoundBox_Body1;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected TableRow trUseParent;
         protected RadioButton radSchedUseParent;
         protected StyledLabel StyledLabel2;

@@ -9,7 +9,6 @@ using Obrefen.Gardetra.WidgetsServerControls;
 using System.Text.RegularExpressions;
 using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.ConfigSet.Security;
-using Obrefen.CWW.Internationalization;
 
 namespace Obrefen.CWW
 {
@@ -21,7 +20,7 @@ namespace Obrefen.CWW
 		protected BoundBox boxMain;
 		protected BoundBox_Head BoundBox_Head1;
 		protected BoundBox_Body BoundBox_Body1;
-		protected Table tblActionRadios;
+		protected System.Web.UI.WebControls.Table tblActionRadios;
 		protected RadioButton radNoChange;
 		protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel Styledlabel6;
 		protected RadioButton radChangeDatabaseOnly;
@@ -33,7 +32,7 @@ namespace Obrefen.CWW
 		protected CustomValidator cvChangeDatabaseAndDeviceRadio;
 		protected TableRow trNewSetttings;
 		protected StyledLabel Styledlabel10;
-		protected Table tblAdminUserAndPassword;
+		protected System.Web.UI.WebControls.Table tblAdminUserAndPassword;
 		protected TableRow trAdmin;
 		protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel Styledlabel1;
 		protected TextBox txtAdminUserName;
@@ -46,10 +45,10 @@ namespace Obrefen.CWW
 		protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel Styledlabel12;
 		protected TextBox txtVerifyCurPassword;
 		protected Image Image1;
-		protected Table tableEditProtocolVersion;
+		protected System.Web.UI.WebControls.Table tableEditProtocolVersion;
 		protected RadioButton radioSNMPv1v2;
 		protected CustomValidator validatorSNMPv1Radio;
-		protected Table tableEditProtocolVersion2;
+		protected System.Web.UI.WebControls.Table tableEditProtocolVersion2;
 		protected StyledLabel lblGET;
 		protected TextBox txtGET;
 		protected CustomValidator validatorGET;
@@ -60,10 +59,10 @@ namespace Obrefen.CWW
 		protected StyledLabel lblTRAP;
 		protected TextBox txtTRAP;
 		protected CustomValidator validatorTRAP;
-		protected Table tableEditProtocolVersion3;
+		protected System.Web.UI.WebControls.Table tableEditProtocolVersion3;
 		protected RadioButton radioSNMPv3;
 		protected CustomValidator validatorSNMPv3Radio;
-		protected Table tableEditProtocolInfo;
+		protected System.Web.UI.WebControls.Table tableEditProtocolInfo;
 		protected TextBox txtUserName;
 		protected CustomValidator validatorUserName;
 		protected TextBox txtContextName;

@@ -21,7 +21,7 @@ namespace Obrefen.CWW
         protected Widgets.BoundBox_Head headTitle;
         protected Widgets.StyledButton runNowButton;
         protected Widgets.BoundBox_Body BoundBox_Body1;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected TableRow trUseParent;
         protected RadioButton radUseParent;
         protected Widgets.StyledLabel StyledLabel2;

@@ -17,6 +17,8 @@ using MimeZo.SecurityProvider;
 using CWWLib = Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Objects.Accounting;
 using System.Collections.Generic;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {

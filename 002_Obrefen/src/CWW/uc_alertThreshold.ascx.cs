@@ -15,8 +15,8 @@ namespace Obrefen.CWW
     public class uc_alertThreshold : CWWBaseControl
     {
         protected global::Obrefen.Gardetra.WidgetsServerControls.BoundBox boundBox;
-        protected global::Obrefen.CWW.uc_timespan uc_timespan1;
-        protected global::Obrefen.CWW.uc_timespan uc_timespanTrailingEdge;
+        protected global::Obrefen.VELVELIN.uc_timespan uc_timespan1;
+        protected global::Obrefen.VELVELIN.uc_timespan uc_timespanTrailingEdge;
         protected global::Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note1;
         protected global::Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note2;
 

@@ -10,13 +10,9 @@ namespace Obrefen.CWW
     
     using Obrefen.CWW.CWWLib;
     using Obrefen.Scheduler;
-    using Obrefen.GARDETRA.TypeDefLib;
     using Obrefen.Gardetra.WidgetsServerControls;
     using MimeZo.SecurityProvider;
   
-    using InternationalizationHelper = MimeZo.Internationalization.Helpers.InternationalizationHelper;
-    using DevicePermissionsStorage = Obrefen.CWW.CWWLib.DevicePermissionsStorage;
-    using WCFUtils = Obrefen.CWW.CWWLib.WCFUtils;
     using FeaturelLicensingDM = MimeZo.FeatureLicensing.Lib;
     
     [SuppressMessage("Microsoft.Naming", "CA1711:IdentifiersShouldNotHaveIncorrectSuffix", Justification = "User Control extends .ascx")]
@@ -37,7 +33,7 @@ namespace Obrefen.CWW
         protected HtmlInputHidden hidStatisticsShowParent1;
         protected BoundBox boxMain;
         protected BoundBox_Head headTitle;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected TableRow tr_radUseParent1;
         protected RadioButton radUseParent1;
         protected TableRow tr_radUseSystemDefault1;
@@ -63,7 +59,7 @@ namespace Obrefen.CWW
         protected DropDownList selNextTimeMinute1;
         protected HtmlInputHidden hidNextTimeMinute1;
         protected CustomValidator valNextTime1;
-        protected Table tableCheckOptions;
+        protected System.Web.UI.WebControls.Table tableCheckOptions;
         protected StyledLabel StyledLabel6;
         protected CheckBox chkCollectPageCountHistory1;
         protected CustomValidator valCollectPageCountHistory1;

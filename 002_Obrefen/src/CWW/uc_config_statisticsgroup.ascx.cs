@@ -24,7 +24,7 @@ namespace Obrefen.CWW
         protected BoundBox boxMain;
         protected BoundBox_Head headTitle;
         protected BoundBox_Body BoundBox_Body1;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected TableRow tr_radUseParent1;
         protected RadioButton radUseParent1;
         protected StyledLabel StyledLabel11;
@@ -55,7 +55,7 @@ namespace Obrefen.CWW
         protected DropDownList selNextTimeMinute1;
         protected HtmlInputHidden hidNextTimeMinute1;
         protected CustomValidator valNextTime1;
-        protected Table tableCheckOptions;
+        protected System.Web.UI.WebControls.Table tableCheckOptions;
         protected StyledLabel StyledLabel16;
         protected CheckBox chkCollectPageCountHistory1;
         protected CustomValidator valCollectPageCountHistory1;

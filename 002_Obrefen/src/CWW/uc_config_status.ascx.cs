@@ -8,6 +8,8 @@ using System.Web.UI.WebControls;
 using MimeZo.SecurityProvider;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Scheduler;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 
 namespace Obrefen.CWW
@@ -24,7 +26,7 @@ namespace Obrefen.CWW
 		protected Obrefen.Gardetra.WidgetsServerControls.BoundBox boxMain;
 		protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Head headMain;
 		protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Body BodyMain;
-		protected Table tableMain;
+		protected System.Web.UI.WebControls.Table tableMain;
 		protected TableRow tr_radUseParent;
 		protected RadioButton radUseParent;
 		protected TableRow tr_radUseSystemDefault;

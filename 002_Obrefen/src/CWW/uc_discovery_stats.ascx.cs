@@ -7,7 +7,8 @@ using Obrefen.CWW.Discovery;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using MimeZo.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.CWW.TalriraDiscoveryConst;
+using Obrefen.CWW.XrxDiscoveryConst;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW
 {

@@ -23,8 +23,8 @@ namespace Obrefen.CWW
 		protected System.Web.UI.WebControls.CustomValidator val_txt_width;
 		protected System.Web.UI.HtmlControls.HtmlInputText txt_height;
 		protected System.Web.UI.WebControls.CustomValidator val_txt_height;
-		protected Table tbl_title;
-		protected Table tbl_body;
+		protected System.Web.UI.WebControls.Table tbl_title;
+		protected System.Web.UI.WebControls.Table tbl_body;
 		#endregion
 
 		#region Fields

@@ -6,6 +6,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Data.Conversion;
 using MimeZo.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 namespace Obrefen.CWW {
     public partial class userAddChargebackCodesToUser : CWWBasePage {

@@ -10,16 +10,17 @@ using System.Web.UI.WebControls;
 
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Data.Conversion;
-using Obrefen.CWW.CWWLib.Data.Permission;
 using Obrefen.Gardetra.WidgetsServerControls;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {
 	public class AdminJobTrackingUserAddEdit : CWWBasePage
 	{
         protected MasterPageAdmin MasterPage;
-        protected Table TableErrors;
+        protected System.Web.UI.WebControls.Table TableErrors;
         protected TableRow UserDoesNotExistErrorRow;
         protected System.Web.UI.WebControls.Image Image2;
         protected StyledLabel StyledLabel12;
@@ -29,7 +30,7 @@ namespace Obrefen.CWW
         protected BoundBox BoundBoxUserDetailsEditable;
         protected BoundBox_Head BoundBox_Head1;
         protected BoundBox_Body BoundBox_Body1;
-        protected Table Table1;
+        protected System.Web.UI.WebControls.Table Table1;
         protected StyledLabel StyledLabel7;
         protected CheckBox userAccountEnabledCheckbox;
         protected StyledLabel StyledLabel2;
@@ -58,7 +59,7 @@ namespace Obrefen.CWW
         protected BoundBox BoundBoxUserDetailsReadOnly;
         protected BoundBox_Head BoundBox_Head2;
         protected BoundBox_Body BoundBox_Body2;
-        protected Table Table2;
+        protected System.Web.UI.WebControls.Table Table2;
         protected StyledLabel StyledLabel5;
         protected StyledLabel StyledLabelEnabled;
         protected StyledLabel StyledLabel6;

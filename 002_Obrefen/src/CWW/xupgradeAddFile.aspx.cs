@@ -9,6 +9,8 @@ using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW
 {

@@ -5,6 +5,7 @@ using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.Gardetra.WidgetsServerControls;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW
 {
@@ -17,7 +18,7 @@ namespace Obrefen.CWW
         protected MasterPageTitleMainFrame MasterPage;
         protected Spacer Spacer1;
         protected StyledLabel lbl_link;
-        protected scheduleTask ScheduleTask1;
+        protected Obrefen.VELVELIN.scheduleTask ScheduleTask1;
         protected StyledButton btn_Finish;
         protected StyledButton btn_Cancel;
         public xupgradeAddTask()

@@ -4,22 +4,22 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Obrefen.CWW;
-using Obrefen.CWW.Logging;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 using Obrefen.Gardetra.WidgetsServerControls;
 using CaldaNex.Process;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
 namespace Obrefen.CWW
 {
     public class xupgradeTaskStatus : CWWBasePage
     {
         protected MasterPageTitleMainFrame MasterPage;
-        protected taskStatusControl taskStatus;
+        protected CustomerView.taskStatusControl taskStatus;
         protected CustomValidator noTask;
-        protected taskResultsControl results;
+        protected CustomerView.taskResultsControl results;
         protected StyledButton btn_OK;
         protected StyledButton btn_Stop;
         protected StyledLabel lbl_note;

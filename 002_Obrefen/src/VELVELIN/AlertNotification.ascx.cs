@@ -1,16 +1,16 @@
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Obrefen.Gardetra.WidgetsClientLib;
+using ConfigurationSet = Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.VELVELIN;
-using Obrefen.VELVELIN.Controls;
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.Controls;
+using Obrefen.CWW.CWWLib;
 
 
 namespace Obrefen.VELVELIN
 {
-    public partial class Devices_ConfigSets_Default_AlertNotification : VELVELINConfigSetBaseCtrl
+    public partial class Devices_ConfigSets_Default_AlertNotification : CWW.CWWConfigSetBaseCtrl
     {
         #region Private Members
 

@@ -1,15 +1,16 @@
 using System;
 using System.Web.UI;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Task;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
 using MimeZo.SecurityProvider;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 namespace Obrefen.VELVELIN
 {
-    public class Devices_ConfigSets_ConfigSetTaskEdit : VELVELINBasePage
+    public class Devices_ConfigSets_ConfigSetTaskEdit : CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrameCS MasterPageTitleMainFrame1;
-        protected Devices_ConfigSets_Task_ConfigSetTaskTabCtrl ConfigSetTaskTabCtrl1;
+        protected CWW.MasterPageTitleMainFrameCS MasterPageTitleMainFrame1;
+        protected CWW.Devices_ConfigSets_Task_ConfigSetTaskTabCtrl ConfigSetTaskTabCtrl1;
 
         protected const string SESSIONTASK = "configTask_";
 
@@ -21,13 +22,13 @@ namespace Obrefen.VELVELIN
             {
                 if (SecurityCommon.ValidateRequestData(out intEditValue, Request.QueryString["EditType"]))
                 {
-                    if (intEditValue.Equals((int)EditTypes.Create))
+                    if (intEditValue.Equals((int)CWW.EditType.New))
                     {
                         Session.Remove(SESSIONTASK + "-1");
                     }
                     if (!ConfigSetTask.IsNewTaskAllowed(GS))
                     {
-                        if (intEditValue.Equals((int)EditTypes.Create))
+                        if (intEditValue.Equals((int)CWW.EditType.New))
                         {
                             Response.Redirect("~/AccessControl/DeviceEdit/ConfigSetTasks.aspx?newTask=false&session=false");
                         }

@@ -2,15 +2,15 @@ using System;
 using System.Collections.Specialized;
 using System.Web.UI.WebControls;
 using WidgetsServerControl = Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Task;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
 
 namespace Obrefen.VELVELIN
 {
-    public class dev_ConfigSetTasks : VELVELINBasePage
+    public class dev_ConfigSetTasks : CWW.CWWBasePage
     {
-        protected MasterPageDevices MasterPage;
+        protected CWW.MasterPageDevices MasterPage;
         protected CustomValidator validNewTask;
         protected WidgetsServerControl.StyledButton ActionButton;
         protected WidgetsServerControl.StyledButton_Menu StyledButton_Menu1;
@@ -41,7 +41,7 @@ namespace Obrefen.VELVELIN
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            _BtnQuickSetup.Visible = GS.VELVELINPro;
+            _BtnQuickSetup.Visible = GS.CWWPro;
         }
 
         private void Setup_Page()
@@ -54,7 +54,7 @@ namespace Obrefen.VELVELIN
             tblctrl_ConfigSetTasks.DetailsOption = true;
             tblctrl_ConfigSetTasks.EditOption = true;
             // We only want the control to be in the view results state
-            tblctrl_ConfigSetTasks.Mode = GridModes.View;
+            tblctrl_ConfigSetTasks.Mode = GridModes.CONFIGSETTASKS;
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Obrefen.VELVELIN
             }
             if (Page.IsValid)
             {
-                Page.Response.Redirect("~/AccessControl/ConfigSet/ConfigSetTaskEdit.aspx?EditType=" + ((int)EditTypes.Create).ToString() + "&a=1&tasksession=false");
+                Page.Response.Redirect("~/AccessControl/ConfigSet/ConfigSetTaskEdit.aspx?EditType=" + ((int)CWW.EditType.New).ToString() + "&a=1&tasksession=false");
             }
         }
 
@@ -121,7 +121,7 @@ namespace Obrefen.VELVELIN
         protected void Page_Load(object sender, EventArgs e)
         {
 
-            VELVELINUserType loginType;
+            CWWUserType loginType;
 
             _BtnQuickSetup.Click += new EventHandler(_BtnQuickSetup_Click);
             _BtnNewApp.Click += new EventHandler(_BtnNewApp_Click);
@@ -161,9 +161,9 @@ namespace Obrefen.VELVELIN
 
             //  Check to see if current logged in user is allowed access
             loginType = Common.GetCurrentUserType(LangObject, LangID);
-            if (loginType != VELVELINUserType.NotLoggedIn &&
-                loginType != VELVELINUserType.Administrator &&
-                loginType != VELVELINUserType.PowerUser)
+            if (loginType != CWWUserType.Anonymous &&
+                loginType != CWWUserType.Administrator &&
+                loginType != CWWUserType.CWWPowerUser)
             {
                 _BtnQuickSetup.Visible = false;
                 _BtnNewApp.Visible = false;
@@ -219,7 +219,7 @@ namespace Obrefen.VELVELIN
                     return;
                 }
                 Session.Add("SelectedConfigSetTasks", selectedConfigurationSetTasks);
-                Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)ConfigSetTaskActionPageMode.Clear);
+                Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)CWW.ConfigSetTaskPageMode.ClearQueued);
 
             }
             else if (sender == _ReStart)
@@ -237,7 +237,7 @@ namespace Obrefen.VELVELIN
                 if (AllConfigurationTasksMatchEnabledState(selectedConfigurationSetTasks, true))
                 {
                     Session.Add("SelectedConfigSetTasks", selectedConfigurationSetTasks);
-                    Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)ConfigSetTaskActionPageMode.Restart);
+                    Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)CWW.ConfigSetTaskPageMode.Restart);
                 }
                 else
                 {
@@ -254,7 +254,7 @@ namespace Obrefen.VELVELIN
                     return;
                 }
                 Session.Add("SelectedConfigSetTasks", (selectedConfigurationSetTasks));
-                Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)ConfigSetTaskActionPageMode.Stop);
+                Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)CWW.ConfigSetTaskPageMode.Stop);
             }
             else if (sender == _BtnDelete)
             {
@@ -264,7 +264,7 @@ namespace Obrefen.VELVELIN
                     return;
                 }
                 Session.Add("DeleteConfigSetTask", selectedConfigurationSetTasks);
-                Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)ConfigSetTaskActionPageMode.Delete);
+                Response.Redirect("~/AccessControl/DeviceEdit/ActionsConfigSetTask.aspx?TaskMode=" + (int)CWW.ConfigSetTaskPageMode.Delete);
             }
             else if (sender == _ResultsProgress)
             {

@@ -2,16 +2,16 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Obrefen.VELVELIN.VELVELINLib; 
+using Obrefen.CWW.CWWLib; 
 
 namespace Obrefen.VELVELIN
 {
   /// <summary>
   /// Page that copies the customer group held in session under a new name typed by the admin.
   /// </summary>
-  public class CopyCustomerGroup : VELVELINBasePage
+  public class CopyCustomerGroup : CWW.CWWBasePage
   {
-    protected MasterPageAdmin MasterPage;
+    protected CWW.MasterPageAdmin MasterPage;
     protected Obrefen.Gardetra.WidgetsServerControls.BoundBox Boundbox1;
     protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Head BoundBox_Head1;
     protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body1;
@@ -32,8 +32,8 @@ namespace Obrefen.VELVELIN
 
         // The session value names the group being copied; with none, there is nothing to copy and
         // saving is hidden.
-        if (PrintControlSessionData.CustomerGroupBeingCopied != null)
-          this.MasterPage.Title = String.Format(LangObject.getStringByEnumName(this.LangID, "SDE_COPY_CUSTOMER_GROUP"), PrintControlSessionData.CustomerGroupBeingCopied);
+        if (CWW.PrintControlSessionData.CustomerGroupBeingCopied != null)
+          this.MasterPage.Title = String.Format(LangObject.getStringByEnumName(this.LangID, "SDE_COPY_CUSTOMER_GROUP"), CWW.PrintControlSessionData.CustomerGroupBeingCopied);
         else
         {
           this.MasterPage.Title = getString("SDE_NO_CUSTOMER_GROUPS1");
@@ -46,24 +46,24 @@ namespace Obrefen.VELVELIN
     {
       string groupName = textBoxName.Text.Trim();
       // The name is trimmed first, so a name of only spaces reaches the manager as empty.
-      CustomerGroup.Error error = CustomerGroupManager.getInstance().Copy(PrintControlSessionData.CustomerGroupBeingCopied, groupName, Page.User.Identity.Name);
+      CustomerGroup.Error error = CustomerGroupManager.getInstance().Copy(CWW.PrintControlSessionData.CustomerGroupBeingCopied, groupName, Page.User.Identity.Name);
 
-      if (error != CustomerGroup.Error.NoError)
+      if (error != CustomerGroup.Error.NO_ERROR)
       {
-        if (error == CustomerGroup.Error.GroupName_IsEmpty)
+        if (error == CustomerGroup.Error.INVALID_NAME)
         {
           invalidName.IsValid = false;
           invalidName.ErrorMessage = getString("SDE_GROUP_NAME_REQUIRED");
         }
         else
-          if (error == CustomerGroup.Error.GroupName_AlreadyExist)
+          if (error == CustomerGroup.Error.DUPLICATE_NAME)
           {
             invalidName.IsValid = false;
             invalidName.ErrorMessage = getString("SDE_CUSTOMER_GROUP_NAME");
           }
           else
 
-            if (error == CustomerGroup.Error.CustomerGroupName_ItemBeingCopied)
+            if (error == CustomerGroup.Error.ITEM_NOT_FOUND)
             {
               this.MasterPage.Title = getString("SDE_ITEM_BEING_COPIED");
               this.btnSave.Visible = false;
@@ -74,7 +74,7 @@ namespace Obrefen.VELVELIN
       {
         // The session entry is cleared only after a successful copy, so a failed attempt can be
         // retried with another name.
-        PrintControlSessionData.CustomerGroupBeingCopied = null;
+        CWW.PrintControlSessionData.CustomerGroupBeingCopied = null;
         // Passing false skips ending the response, so the rest of the page lifecycle still runs
         // after the redirect header is set.
         Response.Redirect("~/Administration/UserMngt/GroupConfiguration.aspx", false);

@@ -3,8 +3,8 @@ using System.Data;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.FirmwareUpgrade;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 
 namespace Obrefen.VELVELIN
 {

@@ -2,15 +2,15 @@ using System;
 using System.Text;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Obrefen.VELVELIN.Controls;
+using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Security;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
 using MimeZo.SecurityProvider;
 
 namespace Obrefen.VELVELIN
 {
-  public class Devices_ConfigSets_Security_Authentication_ObrefenAccessCtrl : VELVELINConfigSetBaseCtrl
+  public class Devices_ConfigSets_Security_Authentication_ObrefenAccessCtrl : CWW.CWWConfigSetBaseCtrl
   {
     #region Constants
 
@@ -38,7 +38,7 @@ namespace Obrefen.VELVELIN
     protected StyledLabel _LblServerName;
     protected TextBox _txtDnsOrIpAddress;
     protected StyledLabel StyledLabel4;
-    protected VELVELINTextBox _txtPort;
+    protected CWWTextBox _txtPort;
     protected Table _tblSecureAccessOptions;
     protected StyledLabel _secureAccessOptionsLabel;
 

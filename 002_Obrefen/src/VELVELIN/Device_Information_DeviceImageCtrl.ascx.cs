@@ -5,11 +5,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 
 namespace Obrefen.VELVELIN
 {
-    public partial class Devices_DisplayDevice_DeviceImageCtrl : VELVELINConfigSetBaseCtrl
+    public partial class Devices_DisplayDevice_DeviceImageCtrl : CWW.CWWConfigSetBaseCtrl
     {
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace Obrefen.VELVELIN
             // quotes in the script. The call runs at startup, so the image loads after the page
             // has opened.
             sbJavascript.AppendFormat(
-                "Obrefen.VELVELIN.ClientWebService.GetDeviceImage('{0}','{1}','{2}','{3}','{4}',false,GetDeviceImageCallback,null);"
+                "Obrefen.CWW.ClientWebService.GetDeviceImage('{0}','{1}','{2}','{3}','{4}',false,GetDeviceImageCallback,null);"
                 , HttpUtility.JavaScriptStringEncode(this.SmartConfigSet.Device.p_ipAddress.ToString())
                 , HttpUtility.JavaScriptStringEncode(this.SmartConfigSet.Device.p_dnsName.ToString())
                 , HttpUtility.JavaScriptStringEncode(strManufacturer)

@@ -5,12 +5,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 using System.Data;
 
 namespace Obrefen.VELVELIN
 {
-    public partial class Devices_DisplayDevice_Device_Status_AlertDetailsCtrl : Obrefen.VELVELIN.VELVELINConfigSetBaseCtrl
+    public partial class Devices_DisplayDevice_Device_Status_AlertDetailsCtrl : Obrefen.CWW.CWWConfigSetBaseCtrl
     {
 
         /// <summary>

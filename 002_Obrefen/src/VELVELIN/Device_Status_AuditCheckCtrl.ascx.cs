@@ -1,11 +1,11 @@
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 using System;
 using Obrefen.GALDELOR.RemoteDeviceManagement;
 using System.Collections.Generic;
 
 namespace Obrefen.VELVELIN
 {
-    public partial class Devices_DisplayDevice_Device_Status_AuditCheckCtrl : VELVELINConfigSetBaseCtrl
+    public partial class Devices_DisplayDevice_Device_Status_AuditCheckCtrl : CWW.CWWConfigSetBaseCtrl
     {
         /// <summary>
         /// This placeholder fills every field whose value is missing, and also the fields of any

@@ -5,9 +5,9 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Obrefen.VELVELIN.Controls;
+using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Protocol;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
 
 namespace Obrefen.VELVELIN
 {
@@ -15,7 +15,7 @@ namespace Obrefen.VELVELIN
     /// Panel for the UPnP setting and its cache-control and time-to-live fields, loaded from and
     /// saved to SmartConfigSet.
     /// </summary>
-    public class Devices_ConfigSets_Protocol_IPNetwork_UPnPCtrl : VELVELINConfigSetBaseCtrl
+    public class Devices_ConfigSets_Protocol_IPNetwork_UPnPCtrl : CWW.CWWConfigSetBaseCtrl
     {
         public BoundBox boxUPnP;
         protected BoundBox_Head BoundBox_Head11;

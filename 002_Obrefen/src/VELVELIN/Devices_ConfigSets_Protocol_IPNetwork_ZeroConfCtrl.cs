@@ -5,10 +5,10 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Protocol;
-using Obrefen.VELVELIN.Controls;
-using Obrefen.VELVELIN.Discovery;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
+using Obrefen.CWW.Controls;
+using Obrefen.CWW.Discovery;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.VELVELIN
@@ -17,7 +17,7 @@ namespace Obrefen.VELVELIN
     /// Panel for zero-configuration settings: self-assigned addressing, multicast DNS and the
     /// Bonjour service name.
     /// </summary>
-    public class Devices_ConfigSets_Protocol_IPNetwork_ZeroConfCtrl : VELVELINConfigSetBaseCtrl
+    public class Devices_ConfigSets_Protocol_IPNetwork_ZeroConfCtrl : CWW.CWWConfigSetBaseCtrl
     {
         public BoundBox boxIPv6;
         protected BoundBox_Head BoundBox_Head11;

@@ -5,8 +5,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Protocol;
-using Obrefen.VELVELIN.Controls;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
+using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.VELVELIN
@@ -14,7 +14,7 @@ namespace Obrefen.VELVELIN
     /// <summary>
     /// Panel for the AppleTalk setting and its device name, device type and zone fields.
     /// </summary>
-    public class Devices_ConfigSets_Protocol_OtherNetwork_AppleTalkCtrl : VELVELINConfigSetBaseCtrl
+    public class Devices_ConfigSets_Protocol_OtherNetwork_AppleTalkCtrl : CWW.CWWConfigSetBaseCtrl
     {
         public BoundBox boxAppleTalk;
         protected BoundBox_Head BoundBox_Head11;

@@ -2,14 +2,14 @@ using System;
 using System.Text;
 using System.Web.UI.WebControls;
 using System.Web.UI;
-using Obrefen.VELVELIN.Controls;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Security;
+using Obrefen.CWW.Controls;
+using Obrefen.CWW.Discovery.ConfigSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.VELVELIN
 {
-    public class Devices_ConfigSets_Security_AuthenticationCtrl : VELVELINConfigSetBaseCtrl, INamingContainer
+    public class Devices_ConfigSets_Security_AuthenticationCtrl : CWW.CWWConfigSetBaseCtrl, INamingContainer
     {
         protected BoundBox AuthBox;
         protected BoundBox_Head BoundBox_Head10;
@@ -58,49 +58,49 @@ namespace Obrefen.VELVELIN
         protected BoundBox _DefaultRepo;
         protected BoundBox_Head BoundBox_Head2;
         protected BoundBox_Body BoundBox_Body2;
-        protected Devices_ConfigSets_Security_AuthServerCtrl _PrimaryAuthServerCtrl;
+        protected CWW.Devices_ConfigSets_Security_AuthServerCtrl _PrimaryAuthServerCtrl;
         protected Panel _AlternateServer1Panel;
         protected BoundBox BoundBox1;
         protected BoundBox_Head BoundBox_Head1;
         protected BoundBox_Body BoundBox_Body1;
-        protected Devices_ConfigSets_Security_AuthServerCtrl _Alternate1AuthServerCtrl;
+        protected CWW.Devices_ConfigSets_Security_AuthServerCtrl _Alternate1AuthServerCtrl;
         protected Panel _AlternateServer2Panel;
         protected BoundBox BoundBox2;
         protected BoundBox_Head BoundBox_Head3;
         protected BoundBox_Body BoundBox_Body3;
-        protected Devices_ConfigSets_Security_AuthServerCtrl _Alternate2AuthServerCtrl;
+        protected CWW.Devices_ConfigSets_Security_AuthServerCtrl _Alternate2AuthServerCtrl;
         protected Panel _AlternateServer3Panel;
         protected BoundBox BoundBox3;
         protected BoundBox_Head BoundBox_Head4;
         protected BoundBox_Body BoundBox_Body4;
-        protected Devices_ConfigSets_Security_AuthServerCtrl _Alternate3AuthServerCtrl;
+        protected CWW.Devices_ConfigSets_Security_AuthServerCtrl _Alternate3AuthServerCtrl;
         protected Panel _AlternateServer4Panel;
         protected BoundBox BoundBox4;
         protected BoundBox_Head BoundBox_Head5;
         protected BoundBox_Body BoundBox_Body5;
-        protected Devices_ConfigSets_Security_AuthServerCtrl _Alternate4AuthServerCtrl;
+        protected CWW.Devices_ConfigSets_Security_AuthServerCtrl _Alternate4AuthServerCtrl;
         protected Panel _AlternateServer5Panel;
         protected BoundBox BoundBox5;
         protected BoundBox_Head BoundBox_Head6;
         protected BoundBox_Body BoundBox_Body6;
-        protected Devices_ConfigSets_Security_AuthServerCtrl _Alternate5AuthServerCtrl;
+        protected CWW.Devices_ConfigSets_Security_AuthServerCtrl _Alternate5AuthServerCtrl;
         protected Panel _AlternateServer6Panel;
         protected BoundBox BoundBox6;
         protected BoundBox_Head BoundBox_Head7;
         protected BoundBox_Body BoundBox_Body7;
-        protected Devices_ConfigSets_Security_AuthServerCtrl _Alternate6AuthServerCtrl;
+        protected CWW.Devices_ConfigSets_Security_AuthServerCtrl _Alternate6AuthServerCtrl;
         protected Panel _AlternateServer7Panel;
         protected BoundBox BoundBox7;
         protected BoundBox_Head BoundBox_Head8;
         protected BoundBox_Body BoundBox_Body8;
-        protected Devices_ConfigSets_Security_AuthServerCtrl _Alternate7AuthServerCtrl;
+        protected CWW.Devices_ConfigSets_Security_AuthServerCtrl _Alternate7AuthServerCtrl;
         protected Panel _AlternateServer8Panel;
         protected BoundBox BoundBox8;
         protected BoundBox_Head BoundBox_Head9;
         protected BoundBox_Body BoundBox_Body9;
-        protected Devices_ConfigSets_Security_AuthServerCtrl _Alternate8AuthServerCtrl;
+        protected CWW.Devices_ConfigSets_Security_AuthServerCtrl _Alternate8AuthServerCtrl;
         protected Devices_ConfigSets_Security_Authentication_ObrefenAccessCtrl ObrefenAccessCtrl1;
-        protected Devices_ConfigSets_Security_Authentication_AuthRequirementsCtrl AuthRequirementsCtrl1;
+        protected CWW.Devices_ConfigSets_Security_Authentication_AuthRequirementsCtrl AuthRequirementsCtrl1;
         protected Devices_ConfigSets_Security_Authentication_ServiceAccessCtrl ServiceAccessCtrl1;
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace Obrefen.VELVELIN
         protected override void OnPreRender(EventArgs e)
         {
             StyledLabel lbl = new StyledLabel();
-            lbl.Type = LabelType.GroupBoxTitle;
+            lbl.Type = LabelType.boundBoxHeader;
             lbl.Text = "(" + getString("SDE_LOCATION_ACCESS_RIGHTS") + ")";
             _DdAuthorization.AddCtrlToLabel(lbl);
             for (int i = 2; i <= 8; i++)

@@ -5,6 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data.SqlTypes;
 using Obrefen.Gardetra.WidgetsServerControls;
+using StringLocalizer = MimeZo.Internationalization.StringLocalizer;
 
 namespace Obrefen.VELVELIN
 {
@@ -12,7 +13,7 @@ namespace Obrefen.VELVELIN
 	/// Edit control for one configuration task; SetValues copies the task into the controls and
 	/// GetValues copies them back, each then calling the base class.
 	/// </summary>
-	public class Devices_ConfigSets_Task_DetailCtrl : VELVELINConfigSetTaskBaseCtrl
+	public class Devices_ConfigSets_Task_DetailCtrl : CWW.CWWConfigSetTaskBaseCtrl
 	{
 
         #region Controls
@@ -38,9 +39,9 @@ namespace Obrefen.VELVELIN
         protected BoundBox_Head BoundBox_Head2;
         protected BoundBox_Body BoundBox_Body2;
         protected System.Web.UI.WebControls.Table Table1;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _DdEnabled;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtTaskName;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtDescription;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _DdEnabled;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtTaskName;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtDescription;
         protected BoundBox BoundBox3;
         protected BoundBox_Head BoundBox_Head3;
         protected BoundBox_Body BoundBox_Body3;
@@ -69,7 +70,7 @@ namespace Obrefen.VELVELIN
 
         #region Private Members
 
-        private DisplayMode _DisplayMode = DisplayMode.Read;
+        private CWW.DisplayMode _DisplayMode = CWW.DisplayMode.Default;
 
         #endregion
 
@@ -78,7 +79,7 @@ namespace Obrefen.VELVELIN
         /// <summary>
         /// Sets and Gets the display mode of the control
         /// </summary>
-        public DisplayMode DisplayMode
+        public CWW.DisplayMode DisplayMode
         {
             get { return _DisplayMode; }
             set { _DisplayMode = value; }
@@ -99,7 +100,7 @@ namespace Obrefen.VELVELIN
 
             // In read mode the enabled dropdown runs the client script EnabledOptions both on its
             // checkbox and on change, passing its own client id.
-            if (_DisplayMode == DisplayMode.Read)
+            if (_DisplayMode == CWW.DisplayMode.Default)
             {
                 _DdEnabled.ChkEnabledClientScript = "EnabledOptions('" + _DdEnabled.ControlID + "');";
                 _DdEnabled.AddControlAttrib("OnChange", "EnabledOptions('" + _DdEnabled.ControlID + "');");
@@ -114,7 +115,7 @@ namespace Obrefen.VELVELIN
             // added a second time.
             if (this._DdConfigSet.Items.Count == 0)
             {
-                foreach (DataRow dr in Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.ConfigurationSetDB.GetList(GS.Dsn).Rows)
+                foreach (DataRow dr in Obrefen.CWW.CWWLib.ConfigurationSet.ConfigurationSetDB.GetList(GS.Dsn).Rows)
                 {
                     // Rows whose ConfigsetType is not "1" keep their stored name; type "1" names
                     // go through the localizer.
@@ -124,11 +125,11 @@ namespace Obrefen.VELVELIN
                     }
                     else if (SanitizerCenter.GetSafeHtmlFragment(dr["cs_configsetID"].ToString()).Contains("Copy of ") && (SanitizerCenter.GetSafeHtmlFragment(dr["cs_configsetID"].ToString()).Contains("SDE_")))
                     {
-                        this._DdConfigSet.Items.Add(new ListItem("Copy of "+ SanitizerCenter.GetSafeHtmlFragment(StringLocalizer.getString(dr["cs_Name"].ToString(), StringLocalizer.LOC_CATEGORY.CONFIGSET)), SanitizerCenter.GetSafeHtmlFragment(dr["cs_configsetID"].ToString())));
+                        this._DdConfigSet.Items.Add(new ListItem("Copy of "+ SanitizerCenter.GetSafeHtmlFragment(StringLocalizer.getString(dr["cs_Name"].ToString(), 0)), SanitizerCenter.GetSafeHtmlFragment(dr["cs_configsetID"].ToString())));
                     }
                     else
                     {
-                        this._DdConfigSet.Items.Add(new ListItem(SanitizerCenter.GetSafeHtmlFragment(StringLocalizer.getString(dr["cs_Name"].ToString(), StringLocalizer.LOC_CATEGORY.CONFIGSET)), SanitizerCenter.GetSafeHtmlFragment(dr["cs_configsetID"].ToString())));
+                        this._DdConfigSet.Items.Add(new ListItem(SanitizerCenter.GetSafeHtmlFragment(StringLocalizer.getString(dr["cs_Name"].ToString(), 0)), SanitizerCenter.GetSafeHtmlFragment(dr["cs_configsetID"].ToString())));
                     }
                 }
             }
@@ -138,7 +139,7 @@ namespace Obrefen.VELVELIN
 
             // With no config sets at all, only a reset can run: reset is forced and the other two
             // actions are disabled, whatever SetValues chose.
-            if (Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.ConfigSetManager.GetNumConfigSets() == 0)
+            if (Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSetManager.GetNumConfigSets() == 0)
             {
                 rad_ResetPrinters.Checked = true;
                 rad_Action_Check.Checked = false;
@@ -207,7 +208,7 @@ namespace Obrefen.VELVELIN
 
             // When apply-only tasks are not allowed, type 2 is shown as check-and-apply (3); the
             // task object itself is changed.
-            if (!new Obrefen.VELVELIN.VELVELINLib.GlobalSettings().gs_AllowApplyOnlyConfigTasks && ConfigSetTask.cst_type == 2)
+            if (!new Obrefen.CWW.CWWLib.GlobalSettings().gs_AllowApplyOnlyConfigTasks && ConfigSetTask.cst_type == 2)
             {
                 ConfigSetTask.cst_type = 3;             
             }
@@ -271,7 +272,7 @@ namespace Obrefen.VELVELIN
                 // otherwise it keeps its current set.
                 if (ConfigSetTask.cst_configSetID == -1)
                 {
-                    ConfigSetTask.cst_configSetID = Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.ConfigSetManager.CreateDummyConfigSet(mCommunicationSystem).ConfigSet.cs_configsetID;
+                    ConfigSetTask.cst_configSetID = Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSetManager.CreateDummyConfigSet(mCommunicationSystem).ConfigSet.cs_configsetID;
                 }
             }
             else

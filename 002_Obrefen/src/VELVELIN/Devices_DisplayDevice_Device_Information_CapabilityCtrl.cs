@@ -4,7 +4,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 
 namespace Obrefen.VELVELIN
 {
@@ -15,7 +15,7 @@ namespace Obrefen.VELVELIN
     /// and fax, scan, memory, disk, web and disabled-service rows appear only for non-MFP printer
     /// types.
     /// </summary>
-    public class Devices_DisplayDevice_Device_Information_CapabilityCtrl : VELVELINConfigSetBaseCtrl
+    public class Devices_DisplayDevice_Device_Information_CapabilityCtrl : CWW.CWWConfigSetBaseCtrl
     {
         #region web controls
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox            boxCapabilty;

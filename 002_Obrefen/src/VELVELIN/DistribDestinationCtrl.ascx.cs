@@ -8,12 +8,14 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.ScanService;
+using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
 using System.Collections.Generic;
+using EditType = Obrefen.CWW.EditType;
+using ScanTemplateMode = Obrefen.CWW.ScanTemplateMode;
 
 namespace Obrefen.VELVELIN
 {
-    public partial class Devices_ConfigSets_ScanService_ScanTemplate_DistribDestinationCtrl : VELVELINConfigSetBaseCtrl
+    public partial class Devices_ConfigSets_ScanService_ScanTemplate_DistribDestinationCtrl : CWW.CWWConfigSetBaseCtrl
     {
         #region Fields
 
@@ -91,7 +93,7 @@ namespace Obrefen.VELVELIN
                 if ((this.DistribAlreadyExists()))
                 {
                     args.IsValid = false;
-                    _CustomValidator.Text = genErrorText(getString("SDE_DUPLICATE_ENTRY_ALREADY"), Obrefen.VELVELIN.VELVELINLib.IconType.ERROR);
+                    _CustomValidator.Text = genErrorText(getString("SDE_DUPLICATE_ENTRY_ALREADY"), Obrefen.CWW.CWWLib.IconType.ERROR);
                 }
             }
         }
@@ -100,7 +102,7 @@ namespace Obrefen.VELVELIN
         {
             _DistribDestinationGridview.Columns[2].HeaderText = getString("SDE_REPOSITORY");
             _DistribDestinationGridview.Columns[3].HeaderText = getString("SDE_DOCUMENT_PATH");
-            _LbDeleteConfirm.Text = genErrorText(getString("SDE_CONFIRM_DELETE_DISTRIBUTION"), Obrefen.VELVELIN.VELVELINLib.IconType.INFORMATION);
+            _LbDeleteConfirm.Text = genErrorText(getString("SDE_CONFIRM_DELETE_DISTRIBUTION"), Obrefen.CWW.CWWLib.IconType.INFORMATION);
 
             base.OnPreRender(e);
 
@@ -134,8 +136,8 @@ namespace Obrefen.VELVELIN
                                    + RtnUrl);
                 }
 
-                _BtnEdit.NavigateUrl = String.Format(sb.ToString(), rowId, ((int)EditType.Edit).ToString(), ((int)ScanTemplateMode.SmartCard).ToString());
-                _BtnDelete.NavigateUrl = String.Format(sb.ToString(), rowId, ((int)EditType.Delete).ToString(), ((int)ScanTemplateMode.SmartCard).ToString());
+                _BtnEdit.NavigateUrl = String.Format(sb.ToString(), rowId, ((int)EditType.Edit).ToString(), ((int)ScanTemplateMode.Distribution).ToString());
+                _BtnDelete.NavigateUrl = String.Format(sb.ToString(), rowId, ((int)EditType.Delete).ToString(), ((int)ScanTemplateMode.Distribution).ToString());
 
                 ScriptManager.GetCurrent(Page).RegisterPostBackControl(_BtnEdit);
                 ScriptManager.GetCurrent(Page).RegisterPostBackControl(_BtnDelete);
@@ -268,13 +270,13 @@ namespace Obrefen.VELVELIN
             if (Convert.ToBoolean(Request.QueryString["NextDM"]))
             {
                 Response.Redirect("~/Devices/ConfigSets/ScanService/ScanTemplate/ScanTemplateEdit.aspx?DistribDestID=-1&ConfigSetID=" + ConfigSetID.ToString()
-                                               + "&EditType=" + ((int)EditType.New).ToString() + "&ScanTemplateMode=" + ((int)ScanTemplateMode.SmartCard).ToString() + "&NextDM=true"
+                                               + "&EditType=" + ((int)EditType.New).ToString() + "&ScanTemplateMode=" + ((int)ScanTemplateMode.Distribution).ToString() + "&NextDM=true"
                                                + RtnUrl);
             }
             else
             {
                 Response.Redirect("~/Devices/ConfigSets/ScanService/ScanTemplate/ScanTemplateEdit.aspx?DistribDestID=-1&ConfigSetID=" + ConfigSetID.ToString()
-                                               + "&EditType=" + ((int)EditType.New).ToString() + "&ScanTemplateMode=" + ((int)ScanTemplateMode.SmartCard).ToString()
+                                               + "&EditType=" + ((int)EditType.New).ToString() + "&ScanTemplateMode=" + ((int)ScanTemplateMode.Distribution).ToString()
                                                + RtnUrl);
             }
         }

@@ -13,8 +13,8 @@ using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.DeviceManagement.Data.PrintControl;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.Data.Conversion;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.Data.Conversion;
 using Obrefen.DeviceManagement.PrintControl;
 
 namespace Obrefen.VELVELIN
@@ -24,16 +24,16 @@ namespace Obrefen.VELVELIN
    /// group's quota settings are read from session values on save. The group being edited is named
    /// by PrintControlSessionData.CustomerGroupBeingEdited; a null name means a new group.
    /// </summary>
-   public class EditCustomerGroup : Obrefen.VELVELIN.VELVELINBasePage
+   public class EditCustomerGroup : Obrefen.CWW.CWWBasePage
     {
-        protected MasterPageAdmin MasterPage;
+        protected CWW.MasterPageAdmin MasterPage;
         protected Gardetra.WidgetsServerControls.TopNavPanel EditCustomerGroupTabs;
         protected System.Web.UI.WebControls.TableCell detailsTab;
-        protected CustomerGroupDetailsTabPage detailsPage;
+        protected CWW.CustomerGroupDetailsTabPage detailsPage;
         protected System.Web.UI.WebControls.TableCell customersTab;
-        protected CustomerGroupCustomersTabPage customersPage;
+        protected CWW.CustomerGroupCustomersTabPage customersPage;
         protected System.Web.UI.WebControls.TableCell domainGroupsTab;
-        protected CustomerGroupDomain domainGroupsPage;
+        protected CWW.CustomerGroupDomain domainGroupsPage;
         protected ButtonContainer ButtonContainer1;
         protected StyledButton btnSave;
         protected StyledButton btnApply;
@@ -81,7 +81,7 @@ namespace Obrefen.VELVELIN
                 // Tab switching happens on the client; on postback the active tab is found again
                 // from SelectedItemId in SetCurrentTabPage.
                 m_TabButtons[nIndex] = new TopNavPanel_Item(m_TabButtonLabels[nIndex]);
-                m_TabButtons[nIndex].Action = Gardetra.WidgetsServerControls.ButtonAction.ClientSide;
+                m_TabButtons[nIndex].Action = Gardetra.WidgetsServerControls.ButtonAction.JavaScript;
                 m_TabButtons[nIndex].JavaScript = "tabClickedHandler(id);";
                 this.EditCustomerGroupTabs.Controls.Add(this.m_TabButtons[nIndex]);
             }
@@ -94,9 +94,9 @@ namespace Obrefen.VELVELIN
         /// </summary>
         protected void Page_Load(Object sender, EventArgs e)
         {
-            if (PrintControlSessionData.CustomerGroupBeingEdited != null)
+            if (CWW.PrintControlSessionData.CustomerGroupBeingEdited != null)
             {
-                String customerGroupName = PrintControlSessionData.CustomerGroupBeingEdited;
+                String customerGroupName = CWW.PrintControlSessionData.CustomerGroupBeingEdited;
                 m_CurrentCustomerGroup = CustomerGroupManager.getInstance().Get(customerGroupName);
             }
 
@@ -232,15 +232,15 @@ namespace Obrefen.VELVELIN
         /// </summary>
         private void CustomerGroupExceptionHandler(CustomerGroup.CustomerGroupException e)
         {
-            if (e.Type == CustomerGroup.Error.DescriptionInvalid)
+            if (e.Type == CustomerGroup.Error.INVALID_DESCRIPTION)
             {
                 detailsPage.SetInvalidDescriptionError(e.Message);
             }
-            else if (e.Type == CustomerGroup.Error.NameInvalid)
+            else if (e.Type == CustomerGroup.Error.INVALID_NAME)
             {
                 detailsPage.SetInvalidNameError(e.Message);
             }
-            else if (e.Type == CustomerGroup.Error.NameTooLong)
+            else if (e.Type == CustomerGroup.Error.INVALID_NAME)
             {
                 detailsPage.SetInvalidNameError(e.Message);
             }
@@ -380,7 +380,7 @@ namespace Obrefen.VELVELIN
             if (m_CurrentCustomerGroup != null)
             {
 
-                PrintControlSessionData.CustomerGroupBeingEdited = m_CurrentCustomerGroup.GetData().Name;
+                CWW.PrintControlSessionData.CustomerGroupBeingEdited = m_CurrentCustomerGroup.GetData().Name;
             }
         }
 

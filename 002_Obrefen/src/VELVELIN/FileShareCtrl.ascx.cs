@@ -2,11 +2,11 @@ using System;
 using System.Text;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Obrefen.VELVELIN.Controls;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.ScanService;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
+using Obrefen.CWW.Controls;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
+using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.Net.Utilities;
 using Obrefen.Gardetra.WidgetsServerControls;
 
@@ -15,7 +15,7 @@ namespace Obrefen.VELVELIN
     /// <summary>
     /// For use with the ConfigSetWizardCtrl
     /// </summary>
-    public class Devices_ConfigSets_ScanService_FileShareCtrl : VELVELINConfigSetBaseCtrl, INamingContainer
+    public class Devices_ConfigSets_ScanService_FileShareCtrl : CWW.CWWConfigSetBaseCtrl, INamingContainer
     {
         #region Control Variables 
 
@@ -298,7 +298,7 @@ namespace Obrefen.VELVELIN
         {
             if (_TxtIPAddressOrDNSName.IsEnabled)
             {
-                _TxtIPAddressOrDNSName.ShowError = (!AddressUtil.IsIpAddressValid(_TxtIPAddressOrDNSName.Value) && !VELVELINLib.Common.IsValidDomainName(_TxtIPAddressOrDNSName.Value)) ||
+                _TxtIPAddressOrDNSName.ShowError = (!AddressUtil.IsIpAddressValid(_TxtIPAddressOrDNSName.Value) && !CWW.CWWLib.Common.IsValidDomainName(_TxtIPAddressOrDNSName.Value)) ||
                     _TxtIPAddressOrDNSName.Value == "1.1.1.1" || _TxtIPAddressOrDNSName.Value == "255.255.255.255";
                 if (_TxtIPAddressOrDNSName.ShowError)
                 {

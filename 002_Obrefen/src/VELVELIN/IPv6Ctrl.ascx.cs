@@ -4,11 +4,9 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Obrefen.Gardetra.WidgetsServerControls;
 
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Protocol;
-using Obrefen.VELVELIN.VELVELINLib.Persistence.Widgets;
-using Obrefen.VELVELIN.VELVELINLib.Persistence;
-using Obrefen.VELVELIN.Controls;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
+using Obrefen.CWW.Controls;
 using Obrefen.Net.Utilities;
 
 
@@ -19,7 +17,7 @@ namespace Obrefen.VELVELIN
     /// SetValues copies the model into the controls, GetValues copies them back, and the custom
     /// validator checks the DNS and domain-name text fields on postback.
     /// </summary>
-    public class Devices_ConfigSets_Protocol_IPNetwork_IPv6Ctrl : VELVELINConfigSetBaseCtrl
+    public class Devices_ConfigSets_Protocol_IPNetwork_IPv6Ctrl : CWW.CWWConfigSetBaseCtrl
     {
         public BoundBox boxIPv6TCPIP;
         protected BoundBox_Head BoundBox_Head11;

@@ -8,11 +8,10 @@ using System.Web.UI.HtmlControls;
 using System.Text;
 using System.Web.UI.WebControls.WebParts;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.VELVELIN.Controls;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Default;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
-using Obrefen.VELVELIN.Discovery.ConfigSet.Description;
+using Obrefen.CWW.Controls;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Default;
+using Obrefen.CWW.Discovery.ConfigSet;
 #endregion
 
 namespace Obrefen.VELVELIN
@@ -20,7 +19,7 @@ namespace Obrefen.VELVELIN
 	/// <summary>
 	///		Summary description for Devices_ConfigSets_Default_InternationalizationCtrl.
 	/// </summary>
-	public class Devices_ConfigSets_Default_InternationalizationCtrl : VELVELINConfigSetBaseCtrl
+	public class Devices_ConfigSets_Default_InternationalizationCtrl : CWW.CWWConfigSetBaseCtrl
 	{
 		#region Form Controls
 		public BoundBox boxInternationalization;
@@ -208,7 +207,7 @@ namespace Obrefen.VELVELIN
 			}
 			// Device properties mode shows the list only for the custom choice, and read-only
 			// there (no up and down buttons).
-			if (ModeType == Obrefen.VELVELIN.Controls.ModeType.DeviceProperties)
+			if (ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties)
 			{
 				if (SmartConfigSet.SmartDefault.Multinational.SelectedLocaleValue != (int)SelectedLocaleEnum.CustomEncodingPriority)
 				{
@@ -350,7 +349,7 @@ namespace Obrefen.VELVELIN
 
 		private string GetVelvelinEnumAttributeString(string sAssemblyQualifiedName, string sEnumValue)
 		{
-			return VelvelinEnumHelper.GetVelvelinEnumFieldAttributeString(sAssemblyQualifiedName, sEnumValue, LangID, GS);
+			return CwwEnumHelper.GetCwwEnumFieldAttributeString(sAssemblyQualifiedName, sEnumValue, LangID, GS);
 		}
 
 		/// <summary>

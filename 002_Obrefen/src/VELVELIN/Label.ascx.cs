@@ -2,9 +2,9 @@ namespace Obrefen.VELVELIN
 {
     using System;
     using Obrefen.Gardetra.WidgetsServerControls;
-    using Obrefen.VELVELIN.VELVELINLib;
+    using Obrefen.CWW.CWWLib;
 
-    public class Label : VELVELINLib.VELVELINBaseControl
+    public class Label : CWW.CWWBaseControl
     {
         protected StyledLabel lbl_label;
         private int i;

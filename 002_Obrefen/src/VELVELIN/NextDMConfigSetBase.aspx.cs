@@ -6,22 +6,20 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.VELVELIN;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.Front;
-using Obrefen.VELVELIN.Maintenance;
+using Obrefen.CWW.CWWLib;
 using MimeZo.Models;
 using Obrefen.Gardetra.WidgetsServerControls;
 
-namespace Obrefen.VELVELIN
+namespace Obrefen.CWW
 {
-    public partial class NextDMConfigSetBaseCtrl : VELVELINConfigSetBaseCtrl
+    public partial class NextDMConfigSetBaseCtrl : CWWConfigSetBaseCtrl
     {
         #region "Utitlies"
         /// <summary>
         /// Marks the chosen asset sub-tab and gives its panels the headless shaded frame. A panel
-        /// is left open (CollapseType.None) when the session search results hold its tab group
+        /// is left open (CollapseType.Expanded) when the session search results hold its tab group
         /// under this sub-tab, or when the session UnfoldPanel flag is true. Otherwise it is
-        /// collapsed (Boxed).
+        /// collapsed (Collapsed).
         /// </summary>
         private void SubtabSelectionForAssetTab()
         {
@@ -31,7 +29,7 @@ namespace Obrefen.VELVELIN
             // opens Printer Information.
             switch (Convert.ToInt32(hidSubTab.Value))
             {
-                case (int)VELVELINGlobals.AssetTabSubTab.PrinterInformation:
+                case (int)CWWGlobals.AssetTabSubTab.PrinterInformation:
                     SubTabPrinterInfo.Selected = true;
                     ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox1")).BoxType = BoxSurroundType.HeadlessShaded;
                     ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox2")).BoxType = BoxSurroundType.HeadlessShaded;
@@ -46,50 +44,50 @@ namespace Obrefen.VELVELIN
                     // panel. A change to either one takes effect per panel check.
                     if (TabGroupForPrinterInformation.Exists(p => p.Equals((int)TabGroups.PrinterConfiguration)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox1")).Type = CollapseType.None;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox1")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox1")).Type = CollapseType.Boxed;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox1")).Type = CollapseType.Collapsed;
 
                     // BoundBox3 pairs with MaintenanceAndCalibration and BoundBox2 with
                     // InformationLink, so the box numbers do not follow the group order.
                     if (TabGroupForPrinterInformation.Exists(p => p.Equals((int)TabGroups.MaintenanceAndCalibration)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox3")).Type = CollapseType.None;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox3")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox3")).Type = CollapseType.Boxed;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox3")).Type = CollapseType.Collapsed;
 
                     if (TabGroupForPrinterInformation.Exists(p => p.Equals((int)TabGroups.InformationLink)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox2")).Type = CollapseType.None;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox2")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox2")).Type = CollapseType.Boxed;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox2")).Type = CollapseType.Collapsed;
                     break;
-                case (int)VELVELINGlobals.AssetTabSubTab.UsageStatistics:
+                case (int)CWWGlobals.AssetTabSubTab.UsageStatistics:
                     SubTabUsageStatistics.Selected = true;
                     ((BoundBox)StatisticsCtrl.FindControl("UsageStatisticCtrl1").FindControl("BoundBox1")).BoxType = BoxSurroundType.HeadlessShaded;
                     ((BoundBox)StatisticsCtrl.FindControl("BillingMeterCtrl1").FindControl("BoundBox1")).BoxType = BoxSurroundType.HeadlessShaded;
                     // The filter uses AssetTabSubTab.UsageStatictics, a different member from the
-                    // VELVELINGlobals.AssetTabSubTab.UsageStatistics value the case matches on.
+                    // CWWGlobals.AssetTabSubTab.UsageStatistics value the case matches on.
                     // Renaming either one does not change the other.
                     List<int> TabGroupForAssetStatistics = Session["searchCollection"].GetFromSessionContainer<List<TreeMenu>>().Where(sCol => sCol.ParentId == (int)AssetTabSubTab.UsageStatictics).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (TabGroupForAssetStatistics.Exists(p => p.Equals((int)TabGroups.AccountingMeterCount)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)StatisticsCtrl.FindControl("UsageStatisticCtrl1").FindControl("BoundBox1")).Type = CollapseType.None;
+                        ((BoundBox)StatisticsCtrl.FindControl("UsageStatisticCtrl1").FindControl("BoundBox1")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)StatisticsCtrl.FindControl("UsageStatisticCtrl1").FindControl("BoundBox1")).Type = CollapseType.Boxed;
+                        ((BoundBox)StatisticsCtrl.FindControl("UsageStatisticCtrl1").FindControl("BoundBox1")).Type = CollapseType.Collapsed;
 
                     if (TabGroupForAssetStatistics.Exists(p => p.Equals((int)TabGroups.BillingMeter)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)StatisticsCtrl.FindControl("BillingMeterCtrl1").FindControl("BoundBox1")).Type = CollapseType.None;
+                        ((BoundBox)StatisticsCtrl.FindControl("BillingMeterCtrl1").FindControl("BoundBox1")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)StatisticsCtrl.FindControl("BillingMeterCtrl1").FindControl("BoundBox1")).Type = CollapseType.Boxed;
+                        ((BoundBox)StatisticsCtrl.FindControl("BillingMeterCtrl1").FindControl("BoundBox1")).Type = CollapseType.Collapsed;
                     break;
-                case (int)VELVELINGlobals.AssetTabSubTab.PrintControlsAndUtilities:
+                case (int)CWWGlobals.AssetTabSubTab.PrintControlsAndUtilities:
                     SubTabPrintCtrls.Selected = true;
                     ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox1")).BoxType = BoxSurroundType.HeadlessShaded;
                     ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox2")).BoxType = BoxSurroundType.HeadlessShaded;
@@ -100,26 +98,26 @@ namespace Obrefen.VELVELIN
              .GetFromSessionContainer<List<TreeMenu>>().Where(sCol => sCol.ParentId == (int)AssetTabSubTab.PrintControlsAndUtilities).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (TabGroupForAssetPrintControls.Exists(p => p.Equals((int)TabGroups.HomeScreenAndLinks)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox1")).Type = CollapseType.None;
+                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox1")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox1")).Type = CollapseType.Boxed;
+                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox1")).Type = CollapseType.Collapsed;
 
                     if (TabGroupForAssetPrintControls.Exists(p => p.Equals((int)TabGroups.Identification)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox2")).Type = CollapseType.None;
+                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox2")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox2")).Type = CollapseType.Boxed;
+                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox2")).Type = CollapseType.Collapsed;
 
                     if (TabGroupForAssetPrintControls.Exists(p => p.Equals((int)TabGroups.JobNotifications)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox3")).Type = CollapseType.None;
+                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox3")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox3")).Type = CollapseType.Boxed;
+                        ((BoundBox)PrintControlsCtrl1.FindControl("BoundBox3")).Type = CollapseType.Collapsed;
                     break;
-                case (int)VELVELINGlobals.AssetTabSubTab.ElectronicInterface:
+                case (int)CWWGlobals.AssetTabSubTab.ElectronicInterface:
                     SubTabEIP.Selected = true;
                     ((BoundBox)EIPCtrl1.FindControl("_EIPActions")).BoxType = BoxSurroundType.HeadlessShaded;
                     ((BoundBox)EIPCtrl1.FindControl("EipApplicationCtrl1").FindControl("_ConfirmBox")).BoxType = BoxSurroundType.HeadlessShaded;
@@ -137,10 +135,10 @@ namespace Obrefen.VELVELIN
                     // can then change it.
                     if (Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)EIPCtrl1.FindControl("_EIPActions")).Type = CollapseType.None;
+                        ((BoundBox)EIPCtrl1.FindControl("_EIPActions")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)EIPCtrl1.FindControl("_EIPActions")).Type = CollapseType.Boxed;
+                        ((BoundBox)EIPCtrl1.FindControl("_EIPActions")).Type = CollapseType.Collapsed;
 
                     // This panel's Type is set twice. The search-based result here replaces the
                     // unfold-only value set above, so only this second assignment takes effect.
@@ -148,10 +146,10 @@ namespace Obrefen.VELVELIN
             .GetFromSessionContainer<List<TreeMenu>>().Where(sCol => sCol.ParentId == (int)AssetTabSubTab.Electronicinterface || sCol.ParentId == (int)AssetTabSubTab.EIAppAndLinks).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (TabGroupForEipApplications.Exists(p => p.Equals((int)TabGroups.InstalledApplications)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)EIPCtrl1.FindControl("_EIPActions")).Type = CollapseType.None;
+                        ((BoundBox)EIPCtrl1.FindControl("_EIPActions")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)EIPCtrl1.FindControl("_EIPActions")).Type = CollapseType.Boxed;
+                        ((BoundBox)EIPCtrl1.FindControl("_EIPActions")).Type = CollapseType.Collapsed;
 
                     List<int> TabGroupForEipProxy = Session["searchCollection"]
     .GetFromSessionContainer<List<TreeMenu>>().Where(sCol => sCol.ParentId == (int)AssetTabSubTab.EIProxyServices).Select(sCol => sCol.SubTabGroupId).ToList();
@@ -159,61 +157,61 @@ namespace Obrefen.VELVELIN
                     // not count for the other panels in this tab.
                     if (TabGroupForEipProxy.Exists(p => p.Equals((int)TabGroups.ObrefenServices) || p.Equals(0)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)EIPCtrl1.FindControl("EIPProxyCtrl1").FindControl("EipWebServices")).Type = CollapseType.None;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPProxyCtrl1").FindControl("EipWebServices")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)EIPCtrl1.FindControl("EIPProxyCtrl1").FindControl("EipWebServices")).Type = CollapseType.Boxed;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPProxyCtrl1").FindControl("EipWebServices")).Type = CollapseType.Collapsed;
 
                     if (TabGroupForEipProxy.Exists(p => p.Equals((int)TabGroups.WebServiceDeviceRoleStatic)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("EipWebServices")).Type = CollapseType.None;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("EipWebServices")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("EipWebServices")).Type = CollapseType.Boxed;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("EipWebServices")).Type = CollapseType.Collapsed;
 
                     if (TabGroupForEipProxy.Exists(p => p.Equals((int)TabGroups.DevicePrintForm)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox1")).Type = CollapseType.None;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox1")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox1")).Type = CollapseType.Boxed;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox1")).Type = CollapseType.Collapsed;
 
                     if (TabGroupForEipProxy.Exists(p => p.Equals((int)TabGroups.DeviceBooklet)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox2")).Type = CollapseType.None;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox2")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox2")).Type = CollapseType.Boxed;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox2")).Type = CollapseType.Collapsed;
 
                     if (TabGroupForEipProxy.Exists(p => p.Equals((int)TabGroups.DeviceJobFlow)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox3")).Type = CollapseType.None;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox3")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox3")).Type = CollapseType.Boxed;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPWebServicesCtrl1").FindControl("BoundBox3")).Type = CollapseType.Collapsed;
 
                     // The cross-origin panel is collapsed or opened here but gets no BoxType of
                     // its own above, so it keeps whatever frame style it already had.
                     if (TabGroupForEipProxy.Exists(p => p.Equals((int)TabGroups.CrossOriginResourceSharing)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)EIPCtrl1.FindControl("EIPCrossOriginCtrl1").FindControl("EipCrossOrigin")).Type = CollapseType.None;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPCrossOriginCtrl1").FindControl("EipCrossOrigin")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)EIPCtrl1.FindControl("EIPCrossOriginCtrl1").FindControl("EipCrossOrigin")).Type = CollapseType.Boxed;
+                        ((BoundBox)EIPCtrl1.FindControl("EIPCrossOriginCtrl1").FindControl("EipCrossOrigin")).Type = CollapseType.Collapsed;
 
                     break;
                 // Unlike the other cases, the frame is set before the sub-tab is marked selected.
                 // The two steps do not depend on each other.
-                case (int)VELVELINGlobals.AssetTabSubTab.CustomProps:
+                case (int)CWWGlobals.AssetTabSubTab.CustomProps:
                     ((BoundBox)CustomPropsCtrl1.FindControl("BoundBox1")).BoxType = BoxSurroundType.HeadlessShaded;
                     SubTabCustomProps.Selected = true;
                     List<int> TabGroupForCustomProps = Session["searchCollection"].GetFromSessionContainer<List<TreeMenu>>().Where(sCol => sCol.ParentId == (int)AssetTabSubTab.CustomProperties).Select(sCol => sCol.SubTabGroupId).ToList();
                     if (TabGroupForCustomProps.Exists(p => p.Equals((int)TabGroups.VisualTags)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)CustomPropsCtrl1.FindControl("BoundBox1")).Type = CollapseType.None;
+                        ((BoundBox)CustomPropsCtrl1.FindControl("BoundBox1")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)CustomPropsCtrl1.FindControl("BoundBox1")).Type = CollapseType.Boxed;
+                        ((BoundBox)CustomPropsCtrl1.FindControl("BoundBox1")).Type = CollapseType.Collapsed;
                     break;
                 // Mirrors the PrinterInformation case, so an unknown or 0 sub-tab value still
                 // shows Printer Information with its panels handled the same way.
@@ -226,24 +224,24 @@ namespace Obrefen.VELVELIN
 
                     if (TabGroupForPrinterInfo.Exists(p => p.Equals((int)TabGroups.PrinterConfiguration)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox1")).Type = CollapseType.None;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox1")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox1")).Type = CollapseType.Boxed;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox1")).Type = CollapseType.Collapsed;
 
                     if (TabGroupForPrinterInfo.Exists(p => p.Equals((int)TabGroups.MaintenanceAndCalibration)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox3")).Type = CollapseType.None;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox3")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox3")).Type = CollapseType.Boxed;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox3")).Type = CollapseType.Collapsed;
 
                     if (TabGroupForPrinterInfo.Exists(p => p.Equals((int)TabGroups.InformationLink)) || Session["UnfoldPanel"].GetFromSessionContainer<bool>())
                     {
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox2")).Type = CollapseType.None;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox2")).Type = CollapseType.Expanded;
                     }
                     else
-                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox2")).Type = CollapseType.Boxed;
+                        ((BoundBox)PrinterInfoCtrl1.FindControl("BoundBox2")).Type = CollapseType.Collapsed;
                     break;
 
             }

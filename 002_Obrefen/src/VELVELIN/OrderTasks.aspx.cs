@@ -6,20 +6,20 @@ using System.Web.UI.HtmlControls;
 
 using Obrefen.Gardetra.WidgetsServerControls;
 
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Task;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
 
 namespace Obrefen.VELVELIN
 {
     /// <summary>
     /// Page that sets the run order of all configuration tasks.
     /// </summary>
-    public class Devices_ConfigSets_Task_OrderTasks : VELVELINBasePage
+    public class Devices_ConfigSets_Task_OrderTasks : CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrame MasterPage;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
         protected System.Web.UI.WebControls.Table TabTable;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel _ConfigSetTitle;
-        protected OrderControl OrderControl1;
+        protected CWW.OrderControl OrderControl1;
         protected Obrefen.Gardetra.WidgetsServerControls.ButtonContainer ButtonContainer1;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledButton _BtnSave;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledButton _BtnCancel;

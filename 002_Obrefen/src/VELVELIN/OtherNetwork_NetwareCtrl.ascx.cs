@@ -8,18 +8,18 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using Obrefen.VELVELIN;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.Controls;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Protocol;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Security;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.Controls;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
 using Obrefen.Net.Utilities;
 
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.VELVELIN
 {
-    public class Devices_ConfigSets_Protocol_OtherNetwork_NetwareCtrl : VELVELINConfigSetBaseCtrl
+    public class Devices_ConfigSets_Protocol_OtherNetwork_NetwareCtrl : CWW.CWWConfigSetBaseCtrl
     {
         public BoundBox boxNetware;
         protected BoundBox_Head BoundBox_Head11;

@@ -1,11 +1,11 @@
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Protocol;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Security;
-using Obrefen.VELVELIN.Controls;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Protocol;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
+using Obrefen.CWW.Controls;
 
 namespace Obrefen.VELVELIN
 {
@@ -13,20 +13,20 @@ namespace Obrefen.VELVELIN
     /// Edits the incoming mail (POP3) settings of a device or configuration set. SetValues loads
     /// them into the page, GetValues writes them back, and HasErrors reports apply errors.
     /// </summary>
-    public class Devices_ConfigSets_Protocol_ExternalServer_Pop3Ctrl : VELVELINConfigSetBaseCtrl
+    public class Devices_ConfigSets_Protocol_ExternalServer_Pop3Ctrl : CWW.CWWConfigSetBaseCtrl
     {
         public Obrefen.Gardetra.WidgetsServerControls.BoundBox boxPop3;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Head BoundBox_Head11;
-        protected Obrefen.VELVELIN.Controls.TestConnectionCtrl TestCtrl;
+        protected Obrefen.CWW.Controls.TestConnectionCtrl TestCtrl;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Body BoundBox_Body11;
         protected System.Web.UI.WebControls.Table PopTable;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _DdPopEnabled;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtDNSName;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtPopPort;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtLoginName;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtCodeword;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtPollingInterval;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _DdSecureCommEnabled;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _DdPopEnabled;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtDNSName;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtPopPort;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtLoginName;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtCodeword;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtPollingInterval;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _DdSecureCommEnabled;
 
         /// <summary>
         /// Written through the setter only. Nothing shown in this class reads it.

@@ -6,8 +6,7 @@ using System.Web;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Text;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.Discovery.TalriraDiscovery;
+using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.VELVELIN
@@ -16,7 +15,7 @@ namespace Obrefen.VELVELIN
     /// User control that lists a device's print queues, or a single queue when the query string has
     /// queueID. It also builds the redirect URLs for the edit, driver, accounting and delete pages.
     /// </summary>
-    public class Devices_DisplayDevice_Queue_QueueDisplayCtrl : VELVELINConfigSetBaseCtrl
+    public class Devices_DisplayDevice_Queue_QueueDisplayCtrl : CWW.CWWConfigSetBaseCtrl
     {
         protected HtmlInputHidden printerID;
         protected Table Table1;
@@ -84,8 +83,8 @@ namespace Obrefen.VELVELIN
             int intComputerID=0;
             int manufacturerID;
 
-            Obrefen.VELVELIN.VELVELINLib.QueueDB objQueueDB = new Obrefen.VELVELIN.VELVELINLib.QueueDB(GS.Dsn);
-            Obrefen.VELVELIN.VELVELINLib.DeviceDB objDeviceDB;
+            Obrefen.CWW.CWWLib.QueueDB objQueueDB = new Obrefen.CWW.CWWLib.QueueDB(GS.Dsn);
+            Obrefen.CWW.CWWLib.DeviceDB objDeviceDB;
 
             // If no queue row is found, the driver name stays null and the computer id stays 0,
             // and the redirect still uses those values.
@@ -97,9 +96,9 @@ namespace Obrefen.VELVELIN
                 }
             }
             
-            objDeviceDB = new Obrefen.VELVELIN.VELVELINLib.DeviceDB(GS.Dsn);
-            new Obrefen.VELVELIN.VELVELINLib.DriverInfoDB(GS.Dsn);
-            VELVELIN.VELVELINLib.ModelMapDB objModelMapDB = new Obrefen.VELVELIN.VELVELINLib.ModelMapDB(GS.Dsn);
+            objDeviceDB = new Obrefen.CWW.CWWLib.DeviceDB(GS.Dsn);
+            new Obrefen.CWW.CWWLib.DriverInfoDB(GS.Dsn);
+            CWW.CWWLib.ModelMapDB objModelMapDB = new Obrefen.CWW.CWWLib.ModelMapDB(GS.Dsn);
 
             strModel="";
             strSysObjectID="";
@@ -161,7 +160,7 @@ namespace Obrefen.VELVELIN
             urlString += "&driverName=" + strDriverName;
             urlString +="&modelMapModel=" + modelMapModel;
 
-            Obrefen.VELVELIN.VELVELINLib.ManufacturerDB objManufacturer = new Obrefen.VELVELIN.VELVELINLib.ManufacturerDB(GS.Dsn);
+            Obrefen.CWW.CWWLib.ManufacturerDB objManufacturer = new Obrefen.CWW.CWWLib.ManufacturerDB(GS.Dsn);
             urlString += "&manufacturer="+objManufacturer.getManufacturerName(manufacturerID);
 
             // The current URL is encoded so that its own query string travels as a single
@@ -188,8 +187,8 @@ namespace Obrefen.VELVELIN
             int intComputerID = 0;
 
             // Open a connection to the database
-            Obrefen.VELVELIN.VELVELINLib.QueueDB objQueueDB = new Obrefen.VELVELIN.VELVELINLib.QueueDB(GS.Dsn);
-            Obrefen.VELVELIN.VELVELINLib.ComputersDB objComputersDB = new Obrefen.VELVELIN.VELVELINLib.ComputersDB(GS.Dsn);
+            Obrefen.CWW.CWWLib.QueueDB objQueueDB = new Obrefen.CWW.CWWLib.QueueDB(GS.Dsn);
+            Obrefen.CWW.CWWLib.ComputersDB objComputersDB = new Obrefen.CWW.CWWLib.ComputersDB(GS.Dsn);
 
             // Obtain the DataReader object which allows complete rapid forward access to the database table(s) 
             // that will be reported upon.
@@ -206,8 +205,8 @@ namespace Obrefen.VELVELIN
 
             // Both values are wrapped by SecurityCommon.SaveToSessionContainer under these session
             // keys.
-            Session["QueueIDList"] = VELVELINLib.SecurityCommon.SaveToSessionContainer(e.CommandArgument.ToString());
-            Session["queueAccounting"] = VELVELINLib.SecurityCommon.SaveToSessionContainer(isAccountingEnabled);
+            Session["QueueIDList"] = CWW.CWWLib.SecurityCommon.SaveToSessionContainer(e.CommandArgument.ToString());
+            Session["queueAccounting"] = CWW.CWWLib.SecurityCommon.SaveToSessionContainer(isAccountingEnabled);
 
             // A group id marks the origin as a group view; otherwise it is the server view.
             if ((GroupID != null) && (GroupID.Length != 0))
@@ -490,7 +489,7 @@ namespace Obrefen.VELVELIN
         //Private method used to obtain DataRow with results
         private void getQueueStatus(int printerID)
         {
-            Obrefen.VELVELIN.VELVELINLib.QueueDB objQueueDB = new Obrefen.VELVELIN.VELVELINLib.QueueDB(GS.Dsn);
+            Obrefen.CWW.CWWLib.QueueDB objQueueDB = new Obrefen.CWW.CWWLib.QueueDB(GS.Dsn);
             int intQueueID = 0;
             DataTable queueTable = null;
 
@@ -548,9 +547,9 @@ namespace Obrefen.VELVELIN
                 trNoQueuesFound.Visible = false;
 
                 queueTable = createQueueTable();
-                Obrefen.VELVELIN.VELVELINLib.TShoot objTShoot = new Obrefen.VELVELIN.VELVELINLib.TShoot(GS);
+                Obrefen.CWW.CWWLib.TShoot objTShoot = new Obrefen.CWW.CWWLib.TShoot(GS);
                 objTShoot.GS = GS;
-                Obrefen.VELVELIN.VELVELINLib.Queue objQueue = new Obrefen.VELVELIN.VELVELINLib.Queue(GS);
+                Obrefen.CWW.CWWLib.Queue objQueue = new Obrefen.CWW.CWWLib.Queue(GS);
 
                 string strServerIPAddress = "";
 
@@ -611,15 +610,15 @@ namespace Obrefen.VELVELIN
                     }
                     catch (ArgumentException ex)
                     {
-                        Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
+                        Obrefen.CWW.CWWLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
                     }
                     catch (InvalidOperationException ex)
                     {
-                        Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
+                        Obrefen.CWW.CWWLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
                     }
                     catch (System.Data.SqlClient.SqlException ex)
                     {
-                        Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
+                        Obrefen.CWW.CWWLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
                     }
 
                     // The outer reader stays open across the nested queries above.
@@ -696,7 +695,7 @@ namespace Obrefen.VELVELIN
         {
             try
             {
-                Obrefen.VELVELIN.VELVELINLib.DomainsDB objDomains = new Obrefen.VELVELIN.VELVELINLib.DomainsDB(GS.Dsn);
+                Obrefen.CWW.CWWLib.DomainsDB objDomains = new Obrefen.CWW.CWWLib.DomainsDB(GS.Dsn);
 
                 // With no row to read, only the "t" marker and any values set earlier reach the
                 // row.
@@ -819,15 +818,15 @@ namespace Obrefen.VELVELIN
             }
             catch (ArgumentException ex)
             {
-                Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
+                Obrefen.CWW.CWWLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
             }
             catch (InvalidOperationException ex)
             {
-                Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
+                Obrefen.CWW.CWWLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
+                Obrefen.CWW.CWWLib.ErrorLog.getInstance().logError("QueueDisplayCtrl exception:", ex);
             }
         }
 
@@ -859,7 +858,7 @@ namespace Obrefen.VELVELIN
                 //get DeviceData
                 if (PrinterID > 0)
                 {
-                    Obrefen.VELVELIN.VELVELINLib.DeviceDB objDeviceDB = new Obrefen.VELVELIN.VELVELINLib.DeviceDB(GS.Dsn);
+                    Obrefen.CWW.CWWLib.DeviceDB objDeviceDB = new Obrefen.CWW.CWWLib.DeviceDB(GS.Dsn);
                     using (IDataReader objDeviceRS = objDeviceDB.getDeviceByPrinterIDNoLock(PrinterID)) {
 
                         if (objDeviceRS.Read()) 
@@ -883,8 +882,8 @@ namespace Obrefen.VELVELIN
                             // built, and the device row is then read again.
                             if(deviceType == (int) DeviceTypeConst.PRINTERIPP) 
                             {
-                                Obrefen.VELVELIN.VELVELINLib.Queue objQueue = new Obrefen.VELVELIN.VELVELINLib.Queue(GS);
-                                objQueue.mapQueuesToPrinters(false, PrinterID, Obrefen.VELVELIN.TalriraDiscoveryConst.E_DiscoveryType.eDirectIPP);
+                                Obrefen.CWW.CWWLib.Queue objQueue = new Obrefen.CWW.CWWLib.Queue(GS);
+                                objQueue.mapQueuesToPrinters(false, PrinterID, Obrefen.CWW.TalriraDiscoveryConst.E_DiscoveryType.eDirectIPP);
                             }
                     
                             using (IDataReader objDeviceRS2 = objDeviceDB.getDeviceByPrinterIDNoLock(PrinterID)) {

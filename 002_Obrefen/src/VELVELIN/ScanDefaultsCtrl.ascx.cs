@@ -6,19 +6,18 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.ScanService;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
-using MimeZo.Configuration;
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib.ConfigurationSet.ScanService;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Obrefen.CWW.Discovery.ConfigSet;
+using Obrefen.CWW.CWWLib;
 using System.Text;
-using Obrefen.VELVELIN.Controls;
+using Obrefen.CWW.Controls;
 using MimeZo.Models;
-using MimeZo.Business;
+using DeviceProperty = Obrefen.CWW.Discovery.ConfigSet.DeviceProperty;
 
 namespace Obrefen.VELVELIN
 {
-    public partial class Devices_ConfigSets_ScanService_ScanDefaults_ScanDefaultsCtrl : VELVELINConfigSetBaseCtrl
+    public partial class Devices_ConfigSets_ScanService_ScanDefaults_ScanDefaultsCtrl : CWW.CWWConfigSetBaseCtrl
     {
         #region Properties
 
@@ -37,11 +36,11 @@ namespace Obrefen.VELVELIN
             _DdFileExtensions.AddItem(new System.Web.UI.WebControls.ListItem("SDE_UPPER_CASE_PDFXPS", ((int)FileNameExtensions.UPPER_CASE_PDF_XPS).ToString()), true);
 
             //Original
-            _DdOriginal.AddItem(new System.Web.UI.WebControls.ListItem("SDE_PHOTO_TEXT", ((int)Original.PHOTO_TEXT).ToString()), true);
-            _DdOriginal.AddItem(new System.Web.UI.WebControls.ListItem("SDE_PHOTO", ((int)Original.PHOTO).ToString()), true);
-            _DdOriginal.AddItem(new System.Web.UI.WebControls.ListItem("SDE_TEXT", ((int)Original.TEXT).ToString()), true);
-            _DdOriginal.AddItem(new System.Web.UI.WebControls.ListItem("SDE_MAP", ((int)Original.MAP).ToString()), true);
-            _DdOriginal.AddItem(new System.Web.UI.WebControls.ListItem("SDE_NEWSPAPERMAGAZINE", ((int)Original.NEWSPAPER_MAGAZINE).ToString()), true);
+            _DdOriginal.AddItem(new System.Web.UI.WebControls.ListItem("SDE_PHOTO_TEXT", ((int)OriginalType.PHOTO_TEXT).ToString()), true);
+            _DdOriginal.AddItem(new System.Web.UI.WebControls.ListItem("SDE_PHOTO", ((int)OriginalType.PHOTO).ToString()), true);
+            _DdOriginal.AddItem(new System.Web.UI.WebControls.ListItem("SDE_TEXT", ((int)OriginalType.TEXT).ToString()), true);
+            _DdOriginal.AddItem(new System.Web.UI.WebControls.ListItem("SDE_MAP", ((int)OriginalType.MAP).ToString()), true);
+            _DdOriginal.AddItem(new System.Web.UI.WebControls.ListItem("SDE_NEWSPAPERMAGAZINE", ((int)OriginalType.NEWSPAPER_MAGAZINE).ToString()), true);
 
             _DdHowOrginalProduced.AddItem(new System.Web.UI.WebControls.ListItem("SDE_PRINTED_ORIGINAL", ((int)HowOriginalProduced.PRINTED_ORIGINAL).ToString()), true);
             _DdHowOrginalProduced.AddItem(new System.Web.UI.WebControls.ListItem("SDE_PHOTOCOPIED_ORIGINAL", ((int)HowOriginalProduced.PHOTOCOPIED_ORIGINAL).ToString()), true);
@@ -61,9 +60,9 @@ namespace Obrefen.VELVELIN
             _Dd2SidedScanning.AddItem(new System.Web.UI.WebControls.ListItem("SDE_2_SIDED_ROTATE2", ((int)TwoSidedScanning.TWO_SIDED_ROTATE).ToString()), true);
 
             //Document
-            _TxtDoc.DeviceProperty = (Obrefen.VELVELIN.Discovery.ConfigSet.DeviceProperty)Enum.Parse(typeof(DeviceProperty), "ScanService_DefaultTemplate_DocumentName");
-            _DdOutputColor.DeviceProperty = (Obrefen.VELVELIN.Discovery.ConfigSet.DeviceProperty)Enum.Parse(typeof(DeviceProperty), "ScanService_DefaultTemplate_OutputColor");
-            _Dd2SidedScanning.DeviceProperty = (Obrefen.VELVELIN.Discovery.ConfigSet.DeviceProperty)Enum.Parse(typeof(DeviceProperty), "ScanService_DefaultTemplate_2SidedScanning");
+            _TxtDoc.DeviceProperty = (Obrefen.CWW.Discovery.ConfigSet.DeviceProperty)Enum.Parse(typeof(DeviceProperty), "ScanService_DefaultTemplate_DocumentName");
+            _DdOutputColor.DeviceProperty = (Obrefen.CWW.Discovery.ConfigSet.DeviceProperty)Enum.Parse(typeof(DeviceProperty), "ScanService_DefaultTemplate_OutputColor");
+            _Dd2SidedScanning.DeviceProperty = (Obrefen.CWW.Discovery.ConfigSet.DeviceProperty)Enum.Parse(typeof(DeviceProperty), "ScanService_DefaultTemplate_2SidedScanning");
         }
 
         protected override void OnPreRender(EventArgs e)
@@ -76,7 +75,7 @@ namespace Obrefen.VELVELIN
             // The server-side check compares option values, while the client script in
             // GetSetDisplayScript tests selected indexes 3 and 4; both only agree while MAP and
             // NEWSPAPER_MAGAZINE stay the fourth and fifth items added to _DdOriginal in OnInit.
-            if (_DdOriginal.Value == ((int)Original.MAP).ToString() || _DdOriginal.Value == ((int)Original.NEWSPAPER_MAGAZINE).ToString())
+            if (_DdOriginal.Value == ((int)OriginalType.MAP).ToString() || _DdOriginal.Value == ((int)OriginalType.NEWSPAPER_MAGAZINE).ToString())
                 _DdHowOrginalProduced.DisplayStyle = "none";
             else
                 _DdHowOrginalProduced.DisplayStyle = "inline";
@@ -143,8 +142,8 @@ namespace Obrefen.VELVELIN
             // For MAP and NEWSPAPER_MAGAZINE the stored produced-by value is not loaded, leaving
             // the dropdown on whatever it already holds, because that setting is hidden for those
             // originals.
-            if (SmartConfigSet.SmartScanService.ScanDefaults.OriginalTypeValue != (int)Original.MAP
-                && SmartConfigSet.SmartScanService.ScanDefaults.OriginalTypeValue != (int)Original.NEWSPAPER_MAGAZINE)
+            if (SmartConfigSet.SmartScanService.ScanDefaults.OriginalTypeValue != (int)OriginalType.MAP
+                && SmartConfigSet.SmartScanService.ScanDefaults.OriginalTypeValue != (int)OriginalType.NEWSPAPER_MAGAZINE)
                 _DdHowOrginalProduced.Value = SmartConfigSet.SmartScanService.ScanDefaults.HowOriginalWasProducedValue.ToString();
 
             _TxtDoc.IsEnabled = SmartConfigSet.SmartScanService.ScanDefaults.DocumentNameEnabled;
@@ -203,7 +202,7 @@ namespace Obrefen.VELVELIN
                 SmartConfigSet.SmartScanService.ScanDefaults.HowOriginalWasProducedEnabled = _DdHowOrginalProduced.IsEnabled;
                 // Only PHOTO_TEXT, PHOTO and TEXT carry a produced-by value; any other original
                 // type switches that setting off while leaving its stored value unchanged.
-                if (_DdOriginal.Value == ((int)Original.PHOTO_TEXT).ToString() || _DdOriginal.Value == ((int)Original.PHOTO).ToString() || _DdOriginal.Value == ((int)Original.TEXT).ToString())
+                if (_DdOriginal.Value == ((int)OriginalType.PHOTO_TEXT).ToString() || _DdOriginal.Value == ((int)OriginalType.PHOTO).ToString() || _DdOriginal.Value == ((int)OriginalType.TEXT).ToString())
                     SmartConfigSet.SmartScanService.ScanDefaults.HowOriginalWasProducedValue = int.Parse(_DdHowOrginalProduced.Value);
                 else
                     SmartConfigSet.SmartScanService.ScanDefaults.HowOriginalWasProducedEnabled = false;

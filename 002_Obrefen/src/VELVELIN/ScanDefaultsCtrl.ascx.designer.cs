@@ -10,15 +10,15 @@ namespace Obrefen.VELVELIN
 
         protected global::System.Web.UI.WebControls.Table table1;
 
-        protected global::Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _DdOutputColor;
+        protected global::Obrefen.CWW.Controls.ConfigSetItemCtrl _DdOutputColor;
 
-        protected global::Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _Dd2SidedScanning;
+        protected global::Obrefen.CWW.Controls.ConfigSetItemCtrl _Dd2SidedScanning;
 
-        protected global::Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtDoc;
+        protected global::Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtDoc;
 
-        protected global::Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _DdOriginal;
+        protected global::Obrefen.CWW.Controls.ConfigSetItemCtrl _DdOriginal;
 
-        protected global::Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _DdHowOrginalProduced;
+        protected global::Obrefen.CWW.Controls.ConfigSetItemCtrl _DdHowOrginalProduced;
 
         protected global::Obrefen.Gardetra.WidgetsServerControls.BoundBox boxScanDefaults;
 
@@ -28,8 +28,8 @@ namespace Obrefen.VELVELIN
 
         protected global::System.Web.UI.WebControls.Table tableSettings;
 
-        protected global::Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _DdFileExtensions;
+        protected global::Obrefen.CWW.Controls.ConfigSetItemCtrl _DdFileExtensions;
 
-        protected global::Obrefen.VELVELIN.Devices_ConfigSets_ScanService_ScanToFile_ImageSettingsCtrl ImageSettingsCtrl;
+        protected global::Obrefen.CWW.Devices_ConfigSets_ScanService_ScanToFile_ImageSettingsCtrl ImageSettingsCtrl;
     }
 }

@@ -8,7 +8,7 @@ using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.VELVELIN
 {
-    public class Search : VELVELINBaseControl
+    public class Search : CWW.CWWBaseControl
     {
         protected StyledLabel findLabel;
         protected TableCell tdLeft;

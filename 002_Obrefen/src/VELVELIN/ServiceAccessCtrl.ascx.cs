@@ -2,10 +2,10 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.VELVELIN.DiscoveryDb.Entities;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Security;
-using Obrefen.VELVELIN.Controls;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Security;
+using Obrefen.CWW.Controls;
 
 namespace Obrefen.VELVELIN
 {
@@ -14,7 +14,7 @@ namespace Obrefen.VELVELIN
     /// nine services has an enabled flag and a value that move between the config set and one
     /// ConfigSetItemCtrl.
     /// </summary>
-    public class Devices_ConfigSets_Security_Authentication_ServiceAccessCtrl : VELVELINConfigSetBaseCtrl
+    public class Devices_ConfigSets_Security_Authentication_ServiceAccessCtrl : CWW.CWWConfigSetBaseCtrl
     {
         public BoundBox boxAuthReq;
         protected BoundBox_Head BoundBox_Head11;

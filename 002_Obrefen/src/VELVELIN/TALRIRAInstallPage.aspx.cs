@@ -9,22 +9,18 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 using System.Security.Principal;
-using ldapTree;
 using Obrefen.DotNetLib;
 using Obrefen.VELVELIN;
-using ww4640server;
 using Obrefen.DotNetLib.Print;
 using System.Collections.Generic;
 using System.DirectoryServices.ActiveDirectory;
-using MimeZo.SecurityProvider.Core.Abstract;
-using MimeZo.SmartNav;
 using MimeZo.SecurityProvider;
 
 namespace Obrefen.VELVELIN
 {
-    public class queueConfig : VELVELINBasePage
+    public class queueConfig : CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrame MasterPage;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
 
         protected System.Web.UI.WebControls.DropDownList selStandardPort;
         protected System.Web.UI.WebControls.TextBox txtLprQueueName;
@@ -49,7 +45,7 @@ namespace Obrefen.VELVELIN
         protected System.Web.UI.WebControls.RadioButton radQueuNameDns;
         protected System.Web.UI.WebControls.RadioButton radQueuNameNone;
 
-        protected Obrefen.VELVELIN.driverConfig driverConfig;
+        protected Obrefen.CWW.driverConfig driverConfig;
 
         public queueConfig()
         {
@@ -176,13 +172,13 @@ namespace Obrefen.VELVELIN
             }
         }
 
-        protected Obrefen.VELVELIN.VELVELINLib.InstallServer InstallServer
+        protected Obrefen.CWW.CWWLib.InstallServer InstallServer
         {
             get
             {
                 if (m_installServer == null)
                 {
-                    m_installServer = SessionGetObject("installServer") as Obrefen.VELVELIN.VELVELINLib.InstallServer;
+                    m_installServer = SessionGetObject("installServer") as Obrefen.CWW.CWWLib.InstallServer;
                 }
                 return m_installServer;
             }
@@ -315,7 +311,7 @@ namespace Obrefen.VELVELIN
                 }
             }
 
-            if (!VELVELINPro)
+            if (!CWWPro)
             {
                 tr_accounting.Visible = false;
             }
@@ -325,7 +321,7 @@ namespace Obrefen.VELVELIN
         {
             if (Request.QueryString["sysDescr"] == null)
             {
-                Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logInfo(
+                Obrefen.CWW.CWWLib.ErrorLog.getInstance().logInfo(
                     "queueConfig.aspx:\n" +
                     "Request.QueryString[\"sysDescr\"] == null\n" +
                     "Request.QueryString = " + Request.QueryString.ToString());
@@ -333,7 +329,7 @@ namespace Obrefen.VELVELIN
             }
             if (Request.QueryString["manufacturer"] == null)
             {
-                Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logInfo(
+                Obrefen.CWW.CWWLib.ErrorLog.getInstance().logInfo(
                     "queueConfig.aspx:\n" +
                     "Request.QueryString[\"manufacturer\"] == null\n" +
                     "Request.QueryString = " + Request.QueryString.ToString());
@@ -341,7 +337,7 @@ namespace Obrefen.VELVELIN
             }
             if (Request.QueryString["modelMapModel"] == null)
             {
-                Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logInfo(
+                Obrefen.CWW.CWWLib.ErrorLog.getInstance().logInfo(
                     "queueConfig.aspx:\n" +
                     "Request.QueryString[\"modelMapModel\"] == null\n" +
                     "Request.QueryString = " + Request.QueryString.ToString());
@@ -353,7 +349,7 @@ namespace Obrefen.VELVELIN
             {
                 if (Request.QueryString["selInstallServerID"] == null)
                 {
-                    Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logInfo(
+                    Obrefen.CWW.CWWLib.ErrorLog.getInstance().logInfo(
                         "queueConfig.aspx:\n" +
                         "Request.QueryString[\"selInstallServerID\"] == null\n" +
                         "Request.QueryString = " + Request.QueryString.ToString());
@@ -361,7 +357,7 @@ namespace Obrefen.VELVELIN
                 }
                 if (Request.QueryString["groupID"] == null && Request.QueryString["serverID"] == null)
                 {
-                    Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logInfo(
+                    Obrefen.CWW.CWWLib.ErrorLog.getInstance().logInfo(
                         "queueConfig.aspx:\n" +
                         "Request.QueryString[\"groupID\"] == null &&"
                             + " Request.QueryString[\"serverID\"] == null\n" +
@@ -399,10 +395,10 @@ namespace Obrefen.VELVELIN
 
         protected void Page_Load(object sender, System.EventArgs e)
         {
-            driverConfig.OnClickSave += new driverConfig.eventDelegate(driverConfig_OnClickSave);
-            driverConfig.OnClickCancel += new driverConfig.eventDelegate(driverConfig_OnClickCancel);
-            installProfilesDB = new Obrefen.VELVELIN.VELVELINLib.InstallProfilesDB(GS.Dsn);
-            driverInfoDB = new Obrefen.VELVELIN.VELVELINLib.DriverInfoDB(GS.Dsn);
+            driverConfig.OnClickSave += new CWW.driverConfig.eventDelegate(driverConfig_OnClickSave);
+            driverConfig.OnClickCancel += new CWW.driverConfig.eventDelegate(driverConfig_OnClickCancel);
+            installProfilesDB = new Obrefen.CWW.CWWLib.InstallProfilesDB(GS.Dsn);
+            driverInfoDB = new Obrefen.CWW.CWWLib.DriverInfoDB(GS.Dsn);
             objXrxcInstallPrinter = new Obrefen.DotNetLib.Print.PrintServer();
 
             if (!Page.IsPostBack)
@@ -427,10 +423,10 @@ namespace Obrefen.VELVELIN
         {
         }
 
-        private Obrefen.VELVELIN.VELVELINLib.InstallProfilesDB installProfilesDB;
-        private Obrefen.VELVELIN.VELVELINLib.DriverInfoDB driverInfoDB;
+        private Obrefen.CWW.CWWLib.InstallProfilesDB installProfilesDB;
+        private Obrefen.CWW.CWWLib.DriverInfoDB driverInfoDB;
         private Obrefen.DotNetLib.Print.PrintServer objXrxcInstallPrinter;
-        private Obrefen.VELVELIN.VELVELINLib.InstallServer m_installServer = null;
+        private Obrefen.CWW.CWWLib.InstallServer m_installServer = null;
         #endregion
 
         protected void Page_Init(object sender, EventArgs e)

@@ -1,4 +1,4 @@
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 using Obrefen.Scheduler;
 using System;
 using System.Drawing;
@@ -8,7 +8,8 @@ using System.Web.UI.WebControls;
 
 namespace Obrefen.VELVELIN
 {
-    public partial class TaskScheduling : VELVELINBaseControl
+    using Util = Obrefen.CWW.Util;
+    public partial class TaskScheduling : CWW.CWWBaseControl
     {
         private SchedulerEvent m_Event;
         private string mEventName = "";

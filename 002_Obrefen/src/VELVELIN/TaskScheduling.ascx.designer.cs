@@ -4,7 +4,7 @@ namespace Obrefen.VELVELIN
     {
         protected global::System.Web.UI.WebControls.CustomValidator valInvalidSchedule;
         protected global::System.Web.UI.UpdatePanel InsertEmployeeUpdatePanel;
-        protected global::Obrefen.VELVELIN.PrintControlQuotaInfo mPrintControlQuotaInfo;
+        protected global::Obrefen.CWW.PrintControlQuotaInfo mPrintControlQuotaInfo;
         protected global::System.Web.UI.WebControls.Table Table1;
         protected global::System.Web.UI.WebControls.TableRow mRowNeverContent;
         protected global::System.Web.UI.WebControls.RadioButton rbNever;

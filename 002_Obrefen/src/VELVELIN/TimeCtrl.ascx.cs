@@ -2,14 +2,12 @@ using System;
 using System.Data;
 using System.Text;
 using Obrefen.VELVELIN;
-using Obrefen.VELVELIN.Controls;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet;
-using Obrefen.VELVELIN.VELVELINLib.ConfigurationSet.Default;
-using Obrefen.VELVELIN.Discovery;
-using Obrefen.VELVELIN.Discovery.ConfigSet;
-using Obrefen.VELVELIN.Discovery.Dds.Devices;
-using Obrefen.VELVELIN.Discovery.Sde;
+using Obrefen.CWW.Controls;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.ConfigurationSet;
+using Obrefen.CWW.CWWLib.ConfigurationSet.Default;
+using Obrefen.CWW.Discovery;
+using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.Gardetra.WidgetsServerControls;
 using System.Web.UI;
 using Obrefen.Net.Utilities;
@@ -21,7 +19,7 @@ namespace Obrefen.VELVELIN
     /// <summary>
     /// User Control Managing ConfigSet Time Display
     /// </summary>
-    public class Devices_ConfigSets_Default_TimeCtrl : VELVELINConfigSetBaseCtrl
+    public class Devices_ConfigSets_Default_TimeCtrl : CWW.CWWConfigSetBaseCtrl
     {
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox boxTime;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Head Boundbox_head1;
@@ -55,7 +53,7 @@ namespace Obrefen.VELVELIN
 
         protected System.Web.UI.WebControls.TableRow _ReadFromDeviceSep;
         protected System.Web.UI.WebControls.Image Image1;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _ReadFromServer;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _ReadFromServer;
         protected System.Web.UI.WebControls.Table _ReadFromServerTable;
 
         protected StyledLabel StyledLabel11;
@@ -66,33 +64,33 @@ namespace Obrefen.VELVELIN
         protected StyledLabel _LblServerDSTOn;
 
         protected System.Web.UI.WebControls.Image Image4;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _SynchTimeAndZone;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _SynchTimeAndZone;
         protected System.Web.UI.WebControls.Table _TimeZoneTable;
 
         protected System.Web.UI.WebControls.TableRow _rowInternalClock;
         protected System.Web.UI.WebControls.RadioButton _rdoInternalClock;
         protected StyledLabel _lblInternalClock;
         protected System.Web.UI.WebControls.Table _TimeSourceTable;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _CstTimeZone;
-        protected Obrefen.VELVELIN.Controls.TimeZoneDropDownList _DdTimeZone;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _DdDSTOn;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _DdLegacyMode;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _CstTimeZone;
+        protected Obrefen.CWW.Controls.TimeZoneDropDownList _DdTimeZone;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _DdDSTOn;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _DdLegacyMode;
 
         protected System.Web.UI.WebControls.Table _tblGmt;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _LocalTime;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _LocalTime;
         protected StyledLabel _LblLocalTime;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _GmtTime;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _GmtTime;
         protected StyledLabel _LblGmtTime;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _GmtOffset;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _GmtOffset;
         protected StyledLabel _LblGmtOffset;
 
         protected System.Web.UI.WebControls.TableRow _rowNtpServerNetwork;
         protected System.Web.UI.WebControls.RadioButton _rdoNetworkTimeProtocol;
         protected StyledLabel _LblNTPServerNetwork;
         protected System.Web.UI.WebControls.Table _tblNTPSourceTable;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtPrimaryServer;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtSecondaryServer;
-        protected Obrefen.VELVELIN.Controls.ConfigSetItemCtrl _TxtNTPPort;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtPrimaryServer;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtSecondaryServer;
+        protected Obrefen.CWW.Controls.ConfigSetItemCtrl _TxtNTPPort;
         protected StyledLabel _lblNtpNote;
 
         protected System.Web.UI.WebControls.Table tblTimeError;
@@ -164,7 +162,7 @@ namespace Obrefen.VELVELIN
                     // An address is an error only if it is non-empty and is neither a valid IP
                     // address nor a valid domain name. An empty box always passes.
                     _TxtPrimaryServer.ShowError = !AddressUtil.IsIpAddressValid(_TxtPrimaryServer.Value) 
-                        && !VELVELINLib.Common.IsValidDomainName(_TxtPrimaryServer.Value)
+                        && !CWW.CWWLib.Common.IsValidDomainName(_TxtPrimaryServer.Value)
                         && (_TxtPrimaryServer.Value.Length > 0);
                     if (_TxtPrimaryServer.ShowError)
                     {
@@ -178,7 +176,7 @@ namespace Obrefen.VELVELIN
                 {
                     // Same rule as the primary server: a blank secondary server is accepted.
                     _TxtSecondaryServer.ShowError = !AddressUtil.IsIpAddressValid(_TxtSecondaryServer.Value)
-                        && !VELVELINLib.Common.IsValidDomainName(_TxtSecondaryServer.Value) 
+                        && !CWW.CWWLib.Common.IsValidDomainName(_TxtSecondaryServer.Value) 
                         && (_TxtSecondaryServer.Value.Length > 0); 
                     if (_TxtSecondaryServer.ShowError)
                     {
@@ -454,7 +452,7 @@ namespace Obrefen.VELVELIN
 
             // The call is asynchronous. The labels are updated later by the callback, not by this
             // function.
-            sb.AppendFormat("   Obrefen.VELVELIN.ClientWebService.GetCalculatedTime(varCulture, varTimeZone, "
+            sb.AppendFormat("   Obrefen.CWW.ClientWebService.GetCalculatedTime(varCulture, varTimeZone, "
                 + "Boolean(varLegacyValue), Boolean(varDayLightValue), "
                 + "GetCalculatedTimeOnChangeCallback{0}); \n", ClientID);
             sb.AppendLine("}");
@@ -508,14 +506,14 @@ namespace Obrefen.VELVELIN
                         _rdoInternalClock.Checked = true;
                         _rdoNetworkTimeProtocol.Checked = false;
                         _LblTimeSource.Text = getString("SDE_INTERNAL_CLOCK");
-                        AddToSummaryCollection(_SynchTimeAndZone, true, VELVELINLib.Common.GetString(_lblInternalClock.Text), _SynchTimeAndZone);
+                        AddToSummaryCollection(_SynchTimeAndZone, true, CWW.CWWLib.Common.GetString(_lblInternalClock.Text), _SynchTimeAndZone);
                         break;
 
                     case TimeSource.NTServerNetwork:
                         _rdoNetworkTimeProtocol.Checked = true;
                         _rdoInternalClock.Checked = false;
                         _LblTimeSource.Text = getString("SDE_NTP_SERVER_NETWORK");
-                        AddToSummaryCollection(_SynchTimeAndZone, true, VELVELINLib.Common.GetString(_LblNTPServerNetwork.Text), _SynchTimeAndZone);
+                        AddToSummaryCollection(_SynchTimeAndZone, true, CWW.CWWLib.Common.GetString(_LblNTPServerNetwork.Text), _SynchTimeAndZone);
                         break;
                 }
 
@@ -526,25 +524,25 @@ namespace Obrefen.VELVELIN
 
                 switch ((DateFormatMode)((TimeBase)SmartConfigSet.SmartDefault.Time).DateFormatValue)
                 {
-                    case DateFormatMode.MMDDYYYY:
+                    case DateFormatMode.MonthDayYear:
                         _rdoMMDDYYYY.Checked = true;
                         _rdoDDMMYYYY.Checked = false;
                         _rdoYYYYMMDD.Checked = false;
-                        AddToSummaryCollection(_CtrlDateTimeFormat, true, VELVELINLib.Common.GetString(_LblMMDDYYYY.Text), null);
+                        AddToSummaryCollection(_CtrlDateTimeFormat, true, CWW.CWWLib.Common.GetString(_LblMMDDYYYY.Text), null);
                         break;
 
-                    case DateFormatMode.DDMMYYYY:
+                    case DateFormatMode.DayMonthYear:
                         _rdoMMDDYYYY.Checked = false;
                         _rdoDDMMYYYY.Checked = true;
                         _rdoYYYYMMDD.Checked = false;
-                        AddToSummaryCollection(_CtrlDateTimeFormat, true, VELVELINLib.Common.GetString(_LblDDMMYYYY.Text), null);
+                        AddToSummaryCollection(_CtrlDateTimeFormat, true, CWW.CWWLib.Common.GetString(_LblDDMMYYYY.Text), null);
                         break;
 
-                    case DateFormatMode.YYYYMMDD:
+                    case DateFormatMode.YearMonthDay:
                         _rdoMMDDYYYY.Checked = false;
                         _rdoDDMMYYYY.Checked = false;
                         _rdoYYYYMMDD.Checked = true;
-                        AddToSummaryCollection(_CtrlDateTimeFormat, true, VELVELINLib.Common.GetString(_LblYYYYMMDD.Text), null);
+                        AddToSummaryCollection(_CtrlDateTimeFormat, true, CWW.CWWLib.Common.GetString(_LblYYYYMMDD.Text), null);
                         break;
                 }
 
@@ -639,7 +637,7 @@ namespace Obrefen.VELVELIN
                 }
 
                 // Server Time Zone
-                _LblServerTimeZone.Text = TimeZoneInformation.CurrentTimeZone.DisplayName;
+                _LblServerTimeZone.Text = CaldaNex.Process.TimeZoneInformation.CurrentTimeZone.DisplayName;
                 // The DST label is written only while the server is in daylight saving time.
                 // Otherwise it keeps its markup text.
                 if (TimeZone.CurrentTimeZone.IsDaylightSavingTime(DateTime.Now))
@@ -661,7 +659,7 @@ namespace Obrefen.VELVELIN
                     if (_CstTimeZone.IsEnabled)
                     {
                         // The summary shows the selected zone's display text, not its ID.
-                        AddToSummaryCollection(_CstTimeZone, true, VELVELINLib.Common.GetString(_DdTimeZone.SelectedItem.Text), _SynchTimeAndZone);
+                        AddToSummaryCollection(_CstTimeZone, true, CWW.CWWLib.Common.GetString(_DdTimeZone.SelectedItem.Text), _SynchTimeAndZone);
                     }
                     if (_DdDSTOn.IsEnabled)
                     {
@@ -714,7 +712,7 @@ namespace Obrefen.VELVELIN
                 RemoveFromSummaryCollection(_TxtSecondaryServer);
                 if (_CstTimeZone.IsEnabled)
                 {
-                    AddToSummaryCollection(_CstTimeZone, false, VELVELINLib.Common.GetString(_DdTimeZone.SelectedItem.Text), _SynchTimeAndZone);
+                    AddToSummaryCollection(_CstTimeZone, false, CWW.CWWLib.Common.GetString(_DdTimeZone.SelectedItem.Text), _SynchTimeAndZone);
                 }
                 if (_DdDSTOn.IsEnabled)
                 {
@@ -726,7 +724,7 @@ namespace Obrefen.VELVELIN
                 }
                 // The source entry is added after its dependent fields, with the radio label as
                 // its text.
-                AddToSummaryCollection(_SynchTimeAndZone, false, VELVELINLib.Common.GetString(_lblInternalClock.Text), _SynchTimeAndZone);
+                AddToSummaryCollection(_SynchTimeAndZone, false, CWW.CWWLib.Common.GetString(_lblInternalClock.Text), _SynchTimeAndZone);
             }
             else if (_rdoNetworkTimeProtocol.Checked)
             {
@@ -741,7 +739,7 @@ namespace Obrefen.VELVELIN
                 {
                     AddToSummaryCollection(_TxtSecondaryServer, false, "", _SynchTimeAndZone);
                 }
-                AddToSummaryCollection(_SynchTimeAndZone, false, VELVELINLib.Common.GetString(_LblNTPServerNetwork.Text), _SynchTimeAndZone);
+                AddToSummaryCollection(_SynchTimeAndZone, false, CWW.CWWLib.Common.GetString(_LblNTPServerNetwork.Text), _SynchTimeAndZone);
             }
 
             ((TimeBase)SmartConfigSet.SmartDefault.Time).SyncTimeZoneEnabled = _SynchTimeAndZone.IsEnabled;
@@ -776,15 +774,15 @@ namespace Obrefen.VELVELIN
             // If no format radio is checked, -1 is stored as the date format value.
             if (_rdoMMDDYYYY.Checked)
             {
-                ((TimeBase)SmartConfigSet.SmartDefault.Time).DateFormatValue = (int)DateFormatMode.MMDDYYYY;
+                ((TimeBase)SmartConfigSet.SmartDefault.Time).DateFormatValue = (int)DateFormatMode.MonthDayYear;
             }
             else if (_rdoDDMMYYYY.Checked)
             {
-                ((TimeBase)SmartConfigSet.SmartDefault.Time).DateFormatValue = (int)DateFormatMode.DDMMYYYY;
+                ((TimeBase)SmartConfigSet.SmartDefault.Time).DateFormatValue = (int)DateFormatMode.DayMonthYear;
             }
             else if (_rdoYYYYMMDD.Checked)
             {
-                ((TimeBase)SmartConfigSet.SmartDefault.Time).DateFormatValue = (int)DateFormatMode.YYYYMMDD;
+                ((TimeBase)SmartConfigSet.SmartDefault.Time).DateFormatValue = (int)DateFormatMode.YearMonthDay;
             }
             else
             {
@@ -800,15 +798,15 @@ namespace Obrefen.VELVELIN
             {
                 if (_rdoMMDDYYYY.Checked)
                 {
-                    AddToSummaryCollection(_CtrlDateTimeFormat, false, VELVELINLib.Common.GetString(_LblMMDDYYYY.Text), null);
+                    AddToSummaryCollection(_CtrlDateTimeFormat, false, CWW.CWWLib.Common.GetString(_LblMMDDYYYY.Text), null);
                 }
                 else if (_rdoDDMMYYYY.Checked)
                 {
-                    AddToSummaryCollection(_CtrlDateTimeFormat, false, VELVELINLib.Common.GetString(_LblDDMMYYYY.Text), null);
+                    AddToSummaryCollection(_CtrlDateTimeFormat, false, CWW.CWWLib.Common.GetString(_LblDDMMYYYY.Text), null);
                 }
                 else if (_rdoYYYYMMDD.Checked)
                 {
-                    AddToSummaryCollection(_CtrlDateTimeFormat, false, VELVELINLib.Common.GetString(_LblYYYYMMDD.Text), null);
+                    AddToSummaryCollection(_CtrlDateTimeFormat, false, CWW.CWWLib.Common.GetString(_LblYYYYMMDD.Text), null);
                 }
             }
             else

@@ -2,15 +2,15 @@ namespace Obrefen.VELVELIN
 {
     using System;
     using Obrefen.Gardetra.WidgetsServerControls;
-    using Obrefen.VELVELIN.VELVELINLib;
+    using Obrefen.CWW.CWWLib;
 
     /// <summary>
     /// First wizard step: the user picks a device group, and its id is passed to the printer
     /// selection page together with the incoming fileId.
     /// </summary>
-    public class UpradeAndroidSelectGroup : VELVELINLib.VELVELINBasePage
+    public class UpradeAndroidSelectGroup : CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrame MasterPage;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
         protected StyledLabel lbl_Group;
         protected System.Web.UI.WebControls.DropDownList drp_Groups;
         protected System.Web.UI.WebControls.CustomValidator noPrinters;
@@ -63,7 +63,7 @@ namespace Obrefen.VELVELIN
                 addGroup((int)ID_GROUP_TYPE.ID_AUTOMATIC_METERED_GROUP);
 
             // These groups are listed only for the Pro edition.
-            if (this.VELVELINPro == true)
+            if (this.CWWPro == true)
             {
                 addGroup((int)ID_GROUP_TYPE.ID_OKIDATA);
                 addGroup((int)ID_GROUP_TYPE.ID_PAGEWIDE_INDUSTRIAL);

@@ -3,12 +3,11 @@ using System.Web.UI.WebControls;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 using Obrefen.VELVELIN;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.Controls;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.Controls;
 using Obrefen.DeviceManagement.Data.Users;
 
 
-using Obrefen.DeviceManagement.Enums.DMCommon;
 using Obrefen.DeviceManagement.Enums.UserAccounts; 
 
 namespace Obrefen.VELVELIN
@@ -17,7 +16,7 @@ namespace Obrefen.VELVELIN
   /// User control that shows and edits a user's identity fields and audit dates, and maps the
   /// user's stored errors onto per-field validator messages.
   /// </summary>
-  public class Administration_UserMngt_Controls_UserIdentityCtrl : VELVELINUserBaseCtrl
+  public class Administration_UserMngt_Controls_UserIdentityCtrl : CWW.CWWUserBaseCtrl
   {
     protected BoundBox BoundBox1;
     protected BoundBox_Head BoundBox_Head1;
@@ -137,7 +136,7 @@ namespace Obrefen.VELVELIN
       {
         // Find returns the enum default when nothing matches, so comparing the result to the
         // wanted value tests whether that error is present.
-        if (User.Errors.Find(result => result == UserErrors.FirstNameIsRequired) == UserErrors.FirstNameIsRequired)
+        if (User.Errors.Find(result => result == UserErrors.FirstNameRequired) == UserErrors.FirstNameRequired)
         {
           this._TxtFirstName.ValidatorErrorMessage = genErrorText(getString("SDE_FIRST_NAME_REQUIRED"), IconType.Error);
           args.IsValid = false;
@@ -150,7 +149,7 @@ namespace Obrefen.VELVELIN
     {
       if (User.Errors.Count > 0)
       {
-        if (User.Errors.Find(result => result == UserErrors.LastNameIsRequired) == UserErrors.LastNameIsRequired)
+        if (User.Errors.Find(result => result == UserErrors.LastNameRequired) == UserErrors.LastNameRequired)
         {
           _TxtLastName.ValidatorErrorMessage = genErrorText(getString("SDE_LAST_NAME_REQUIRED"), IconType.Error);
           args.IsValid = false;
@@ -162,7 +161,7 @@ namespace Obrefen.VELVELIN
     {
       if (User.Errors.Count > 0)
       {
-        if (User.Errors.Find(result => result == UserErrors.NetworkUserNameEmpty) == UserErrors.NetworkUserNameEmpty)
+        if (User.Errors.Find(result => result == UserErrors.NetworkUserNameRequired) == UserErrors.NetworkUserNameRequired)
         {
           _TxtNetworkUserName.ValidatorErrorMessage = genErrorText(getString("SDE_NETWORK_USER_NAME1"), IconType.Error);
           args.IsValid = false;
@@ -170,7 +169,7 @@ namespace Obrefen.VELVELIN
 
         // Checked after the empty case, so if both errors are present the uniqueness message is
         // the one shown.
-        if (User.Errors.Find(result => result == UserErrors.NetworkUserNameNotUnique) == UserErrors.NetworkUserNameNotUnique)
+        if (User.Errors.Find(result => result == UserErrors.NetworkUserNameUserAlreadyExist) == UserErrors.NetworkUserNameUserAlreadyExist)
         {
           _TxtNetworkUserName.ValidatorErrorMessage = genErrorText(getString("SDE_NETWORK_USER_ALREADY"), IconType.Error);
           args.IsValid = false;
@@ -182,20 +181,20 @@ namespace Obrefen.VELVELIN
     {
       if (User.Errors.Count > 0)
       {
-        if (User.Errors.Find(result => result == UserErrors.AccountingUserNameEmpty) == UserErrors.AccountingUserNameEmpty)
+        if (User.Errors.Find(result => result == UserErrors.AccountingUserNameRequired) == UserErrors.AccountingUserNameRequired)
         {
           _TxtAccountingUserName.ValidatorErrorMessage = genErrorText(getString("SDE_ACCOUNTING_USER_NAME1"), IconType.Error);
           args.IsValid = false;
         }
 
-        if (User.Errors.Find(result => result == UserErrors.AccountingUserNameNotUnique) == UserErrors.AccountingUserNameNotUnique)
+        if (User.Errors.Find(result => result == UserErrors.AccountingUserNameUserAlreadyExist) == UserErrors.AccountingUserNameUserAlreadyExist)
         {
           _TxtAccountingUserName.ValidatorErrorMessage = genErrorText(getString("SDE_ACCOUNTING_USER_ALREADY"), IconType.Error);
           args.IsValid = false;
         }
         // Checks run in order and each overwrites the message, so the syntax error wins over empty
         // and duplicate when several are present.
-        if (User.Errors.Find(result => result == UserErrors.AccountUserNameInvalid) == UserErrors.AccountUserNameInvalid)
+        if (User.Errors.Find(result => result == UserErrors.InvalidAccountingUserNameSyntax) == UserErrors.InvalidAccountingUserNameSyntax)
         {
           _TxtAccountingUserName.ValidatorErrorMessage = genErrorText(getString("SDE_INVALID_SYNTAX"), IconType.Error);
           args.IsValid = false;
@@ -207,7 +206,7 @@ namespace Obrefen.VELVELIN
     {
       if (User.Errors.Count > 0)
       {
-        if (User.Errors.Find(result => result == UserErrors.InvalidEmailAddress) == UserErrors.InvalidEmailAddress)
+        if (User.Errors.Find(result => result == UserErrors.InvalidEmailFormat) == UserErrors.InvalidEmailFormat)
         {
           _TxtEmail.ValidatorErrorMessage = genErrorText(getString("SDE_INVALID_EMAIL_ADDRESS4"), IconType.Error);
           // The asterisk marks the field next to the box while the full text goes to the summary
@@ -218,7 +217,7 @@ namespace Obrefen.VELVELIN
 
         // Checked last, so the required message replaces the invalid-address message when both are
         // present.
-        if (User.Errors.Find(result => result == UserErrors.EmailAddressIsRequired) == UserErrors.EmailAddressIsRequired)
+        if (User.Errors.Find(result => result == UserErrors.EmailRequired) == UserErrors.EmailRequired)
         {
           _TxtEmail.ValidatorErrorMessage = genErrorText(getString("SDE_EMAIL_ADDRESS_REQUIRED"), IconType.Error);
           _TxtEmail.ValidatorText = "*";

@@ -3,8 +3,8 @@ using System.Collections;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.Objects.Accounting;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.Objects.Accounting;
 using System.Xml.Serialization;
 
 namespace Obrefen.VELVELIN
@@ -15,7 +15,7 @@ namespace Obrefen.VELVELIN
     /// assigns codes; any other mode sends the chosen codes to a confirmation page and removes them
     /// once the confirmation comes back.
     /// </summary>
-    public class Administration_UserMngt_customersBulkChargeBack : VELVELINBasePage
+    public class Administration_UserMngt_customersBulkChargeBack : CWW.CWWBasePage
     {
         #region Member variables
         protected string ChargeBackMode = "";
@@ -23,7 +23,7 @@ namespace Obrefen.VELVELIN
         #endregion
         protected Gardetra.WidgetsServerControls.StyledLabel _LblTitle;
         protected System.Web.UI.WebControls.CustomValidator btnGridValidator;
-        protected Administration_UserMngt_Controls_BulkChargeBackCtrl ChargeBackCtrl1;
+        protected CWW.Administration_UserMngt_Controls_BulkChargeBackCtrl ChargeBackCtrl1;
         protected Gardetra.WidgetsServerControls.ButtonContainer ButtonContainer1;
         protected Gardetra.WidgetsServerControls.StyledButton _BtnSave;
         protected System.Web.UI.WebControls.CustomValidator btnAddValidator;
@@ -77,8 +77,8 @@ namespace Obrefen.VELVELIN
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            ((MasterPages_MasterContent)Master).SelectedTopButton = "Admin";
-            ((MasterPages_MasterContent)Master).SelectedLeftNodeData = "linkCustomersEndUsers";
+            ((CWW.MasterPages_MasterContent)Master).SelectedTopButton = "Admin";
+            ((CWW.MasterPages_MasterContent)Master).SelectedLeftNodeData = "linkCustomersEndUsers";
             ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnSave).Click  += new EventHandler(BtnSave_Click);
             ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnCancel).Click  += new EventHandler(BtnCancel_Click);
         }
@@ -196,7 +196,7 @@ namespace Obrefen.VELVELIN
                 {
                     return;
                 }
-                string destinationURL = VELVELIN_APP_Vroot + "/Administration/UserMngt/Customers.aspx";
+                string destinationURL = "~/Administration/UserMngt/Customers.aspx";
                 Response.Redirect(destinationURL, false);
                 return;
 
@@ -221,7 +221,7 @@ namespace Obrefen.VELVELIN
                 {
                     Session["ConfirmedChargeBackList"] = SecurityCommon.SaveToSessionContainer(ChargeBackCtrl1.ChargeBackSelectedItems);
                 }
-                String confirmURL = VELVELIN_APP_Vroot + "/Administration/UserMngt/userConfirmRemoveChargeback.aspx";
+                String confirmURL = "~/Administration/UserMngt/userConfirmRemoveChargeback.aspx";
                 Response.Redirect(confirmURL, false);
             }
 
@@ -253,7 +253,7 @@ namespace Obrefen.VELVELIN
             {
                 return;
             }
-            destinationURL = VELVELIN_APP_Vroot + "/Administration/UserMngt/Customers.aspx";
+            destinationURL = "~/Administration/UserMngt/Customers.aspx";
             Response.Redirect(destinationURL, false);
             return;
         }

@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 
 namespace Obrefen.VELVELIN
 {
@@ -14,7 +14,7 @@ namespace Obrefen.VELVELIN
     /// Print quota page for the selected users. Save reads and clears the selection, then returns
     /// to the customer list without storing any quota.
     /// </summary>
-    public class Administration_UserMngt_customersSetPrintQuota : Obrefen.VELVELIN.VELVELINBasePage
+    public class Administration_UserMngt_customersSetPrintQuota : Obrefen.CWW.CWWBasePage
     {
         protected Gardetra.WidgetsServerControls.StyledLabel _LblTitle;
         protected Gardetra.WidgetsServerControls.ButtonContainer ButtonContainer1;
@@ -29,8 +29,8 @@ namespace Obrefen.VELVELIN
         {
             base.OnInit(e);
             this._LblTitle.Text = getString("SDE_SET_PRINT_QUOTAS1");
-            ((MasterPages_MasterContent)Master).SelectedTopButton = "Admin";
-            ((MasterPages_MasterContent)Master).SelectedLeftNodeData = "linkCustomersEndUsers";
+            ((CWW.MasterPages_MasterContent)Master).SelectedTopButton = "Admin";
+            ((CWW.MasterPages_MasterContent)Master).SelectedLeftNodeData = "linkCustomersEndUsers";
             ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnSave).Click += new EventHandler(BtnSave_Click);
             ((Gardetra.WidgetsServerControls.WidgetWithSkin_TextButton)_BtnCancel).Click += new EventHandler(BtnCancel_Click);
         }

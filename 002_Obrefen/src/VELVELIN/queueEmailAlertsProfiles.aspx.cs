@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.SessionState;
 using Obrefen.DotNetLib;
 using Obrefen.DotNetLib.Print;
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.VELVELIN
@@ -17,9 +17,9 @@ namespace Obrefen.VELVELIN
     /// <summary>
     /// Summary description for queueEmailAlertsProfiles.
     /// </summary>
-    public class queueEmailAlertsProfiles : VELVELINBasePage
+    public class queueEmailAlertsProfiles : CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrame MasterPage;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
         protected System.Web.UI.WebControls.Table disabledAletsWarning;
         protected System.Web.UI.WebControls.Label lbl_DisabledWarning;
         protected Spacer Spacer1;
@@ -318,7 +318,7 @@ namespace Obrefen.VELVELIN
             string strUnits = "";
             // The stored units are cast to TimeSpanUnits. If the cast gives no unit name, SDE_NONE
             // is shown and the value is left out.
-            strUnits = Obrefen.VELVELIN.VELVELINLib.Common.TimeSpanUnitsToString(LangObject, LangID, (TimeSpanUnits) intThresholdUnits);
+            strUnits = Obrefen.CWW.CWWLib.Common.TimeSpanUnitsToString(LangObject, LangID, (TimeSpanUnits) intThresholdUnits);
             if (strUnits == null || strUnits.Length <= 0)
             {
                 strUnits = getString("SDE_NONE");
@@ -327,7 +327,7 @@ namespace Obrefen.VELVELIN
             {
                 // The stored threshold is in minutes. It is converted into the chosen unit and
                 // placed before the unit name.
-                strUnits = Obrefen.VELVELIN.VELVELINLib.Common.TimeSpanUnitsFromMinutes(intThresholdValue, (Obrefen.VELVELIN.VELVELINLib.TimeSpanUnits)intThresholdUnits) + " " + strUnits;
+                strUnits = Obrefen.CWW.CWWLib.Common.TimeSpanUnitsFromMinutes(intThresholdValue, (Obrefen.CWW.CWWLib.TimeSpanUnits)intThresholdUnits) + " " + strUnits;
             }
             return strUnits;
         }

@@ -5,7 +5,7 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 
 using Obrefen.Gardetra.WidgetsServerControls;
 
@@ -14,10 +14,10 @@ namespace Obrefen.VELVELIN
     /// <summary>
     /// Confirmation page for rebooting one device. The query value "b" seeds a history counter.
     /// </summary>
-    public class resetPrinter : Obrefen.VELVELIN.VELVELINBasePage
+    public class resetPrinter : Obrefen.CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrame MasterPage;
-        protected displayDeviceTitle Displaydevicetitle1;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
+        protected CWW.displayDeviceTitle Displaydevicetitle1;
         protected StyledLabel historyBackValue;
         protected StyledButton confirm_button;
         protected StyledButton cancel_button;
@@ -97,7 +97,7 @@ namespace Obrefen.VELVELIN
             else
             {
                 resetValidator.IsValid = false;
-                resetValidator.ErrorMessage = genErrorText(getString("SDE_PRINTER_COULD_NOT"), VELVELINLib.IconType.Critical);
+                resetValidator.ErrorMessage = genErrorText(getString("SDE_PRINTER_COULD_NOT"), CWW.CWWLib.IconType.Critical);
             }
         
         }

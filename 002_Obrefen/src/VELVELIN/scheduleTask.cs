@@ -6,11 +6,11 @@ using System.Web.UI.HtmlControls;
 
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.Scheduler;
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 
 namespace Obrefen.VELVELIN
 {
-    public class scheduleTask : VELVELINBaseControl
+    public class scheduleTask : CWW.CWWBaseControl
     {
         protected Table Table1;
         protected TextBox txt_TaskName;

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Web.SessionState;
 
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
 using System.Web.Security.AntiXss;
 using Obrefen.DotNetLib.Print;
@@ -15,15 +15,16 @@ using Obrefen.DotNetLib.Net;
 using MimeZo.FeatureLicensing;
 using MimeZo.Domain;
 using System.Linq;
+using ICMPPing = Obrefen.CWW.CWWLib.ICMPPing;
 
 namespace Obrefen.VELVELIN
 {
     /// <summary>
     /// Shows details about a single print server. (Queue)
     /// </summary>
-    public class serverInfo : VELVELINBasePage
+    public class serverInfo : CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrame MasterPage;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
         protected System.Web.UI.WebControls.Table errorTable;
         protected StyledLabel label_server_comm;
         protected BoundBox_Head boxHead;
@@ -43,7 +44,7 @@ namespace Obrefen.VELVELIN
         protected StyledLabel serverIPLabel;
         protected StyledLabel serverDNSNameLabel;
         protected StyledLabel serverOSTypeLabel;
-        protected uc_agentProperties AgentPropertiesCtrl;
+        protected CWW.uc_agentProperties AgentPropertiesCtrl;
         protected StyledLabel label_driver_signing_velvelin;
         protected StyledLabel label_driver_signing_server;
         protected StyledLabel label_effective_publishing_allowed;
@@ -189,10 +190,10 @@ namespace Obrefen.VELVELIN
                     serverOSTypeLabel.Text = LangObject.getString(LangID, intOSType);
 
                 // Server driver policies (VELVELIN Policy & Server)
-                PrintErrorType printErrorType = PrintErrorType.Ok;
+                PrintErrorType printErrorType = PrintErrorType.NO_ERROR_RETURN;
 
                 // VELVELIN
-                Int32 iVELVELINDriverSigningPolicy = computersHelper.getVELVELINServerDriverSigningPolicy(out printErrorType);
+                DriverSigningPolicyType iVELVELINDriverSigningPolicy = computersHelper.getCWWServerDriverSigningPolicy(out printErrorType);
                 // printErrorType is overwritten by each policy call, so each label pairs a policy
                 // with the error from its own call.
                 label_driver_signing_velvelin.Text = computersHelper.getServerDriverSigningPolicyString(LangID,
@@ -202,7 +203,7 @@ namespace Obrefen.VELVELIN
                 string strServerAddress = getDBStringEmpty(dbrComputer, "c_IPAddress");
                 // The server's own policy is queried at its IP address, so it depends on that
                 // address being reachable.
-                Int32 iServerDriverSigningPolicy = computersHelper.getServerDriverSigningPolicy(strServerAddress, out printErrorType);
+                DriverSigningPolicyType iServerDriverSigningPolicy = computersHelper.getServerDriverSigningPolicy(strServerAddress, out printErrorType);
                 label_driver_signing_server.Text = computersHelper.getServerDriverSigningPolicyString(LangID, iServerDriverSigningPolicy, printErrorType);
 
                 // Printer driver publishing
@@ -269,7 +270,7 @@ namespace Obrefen.VELVELIN
             }
 
             // Server agent properties panel
-            if (VELVELINPro)
+            if (CWWPro)
             {
                 // This runs after the reader has been disposed and needs only the server ID.
                 AgentPropertiesCtrl.InitializeControl(intServerID);

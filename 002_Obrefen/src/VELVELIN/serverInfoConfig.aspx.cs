@@ -5,7 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Web.SessionState;
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.Scheduler;
 using System.Web.Security.AntiXss;
@@ -15,13 +15,13 @@ namespace Obrefen.VELVELIN
     /// <summary>
     /// Configure the server info.
     /// </summary>
-    public class serverInfoConfig : VELVELINBasePage
+    public class serverInfoConfig : CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrame MasterPage;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
         protected System.Web.UI.WebControls.Table serverInfoConfigTable21;
-        protected uc_config_identity uc_config_identity1;
-        protected uc_config_status uc_config_status1;
-        protected uc_config_statistics uc_config_statistics1;
+        protected CWW.uc_config_identity uc_config_identity1;
+        protected CWW.uc_config_status uc_config_status1;
+        protected CWW.uc_config_statistics uc_config_statistics1;
         protected ButtonContainer Buttoncontainer1;
         protected StyledButton Styledbutton1;
         protected StyledButton Styledbutton2;
@@ -72,7 +72,7 @@ namespace Obrefen.VELVELIN
 
             // The schedule is saved before the database row. If a later update throws, the
             // schedule change has already been made.
-            Common.SaveSchedule(this.GS, intServerID.ToString(),  Scheduler, EventType.COMPUTER_STATISTICS, uc_config_statistics1.scheduleType,
+            Common.SaveSchedule(this.GS, intServerID.ToString(),  Scheduler, EventType.ComputerStatistics, uc_config_statistics1.scheduleType,
                     uc_config_statistics1.pollInterval, uc_config_statistics1.pollIntervalType, uc_config_statistics1.nextScheduledDateTime);
                     
             // Get computer id.
@@ -92,7 +92,7 @@ namespace Obrefen.VELVELIN
             compdb.updatePollingInfo(intServerID, (int)uc_config_statistics1.scheduleType, Convert.ToInt32(intStatisticsSettings));
 
             // Set Asset Manager Export Information
-            compdb.updateAssetMgrExportInfo(intServerID, (int)Obrefen.VELVELIN.VELVELINLib.enumUserSelection.NEVER, (int)Obrefen.VELVELIN.VELVELINLib.enumUserSelection.NEVER);
+            compdb.updateAssetMgrExportInfo(intServerID, (int)Obrefen.CWW.CWWLib.enumUserSelection.NEVER, (int)Obrefen.CWW.CWWLib.enumUserSelection.NEVER);
             //log the action
             ActionLog.addActionLog(GS, "SDE_DEVICES", "SDE_QUEUES", "SDE_MANAGED_PRINT_SERVER4", getRemoteUserID(), DateTime.Now, getRemoteUserAddress());
             // Redirect.
@@ -156,7 +156,7 @@ namespace Obrefen.VELVELIN
             // The default is weekly, with the next run at the start of the next hour. For example,
             // 14:37 gives 15:00 today.
             uc_config_statistics1.pollInterval = 1;
-            uc_config_statistics1.pollIntervalType = IntervalEnum.Week;
+            uc_config_statistics1.pollIntervalType = IntervalEnum.Weekly;
             uc_config_statistics1.nextScheduledDateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, 0, 0);
             uc_config_statistics1.nextScheduledDateTime = uc_config_statistics1.nextScheduledDateTime.AddHours(1);
             
@@ -165,7 +165,7 @@ namespace Obrefen.VELVELIN
             uc_config_statistics1.FootNoteNumber = 2;
 
             uc_config_status1.pollInterval = 1;
-            uc_config_status1.pollIntervalType = IntervalEnum.Week;
+            uc_config_status1.pollIntervalType = IntervalEnum.Weekly;
             uc_config_status1.nextScheduledDateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, 0, 0);
             uc_config_status1.nextScheduledDateTime = uc_config_status1.nextScheduledDateTime.AddHours(1);
 

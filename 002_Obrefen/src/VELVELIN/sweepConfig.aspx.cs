@@ -1,11 +1,13 @@
 namespace Obrefen.VELVELIN
 {
-    using Obrefen.VELVELIN.VELVELINLib;
-    using Obrefen.VELVELIN.VELVELINLib.Entities;
-    using Obrefen.VELVELIN.XrxDiscoveryConst;
-    using Obrefen.VELVELIN.Discovery;
-    using Obrefen.VELVELIN.DiscoveryDb.Entities;
+    using Obrefen.CWW.CWWLib;
+    using Obrefen.CWW.CWWLib.Entities;
+    using Obrefen.CWW.XrxDiscoveryConst;
+    using Obrefen.CWW.Discovery;
+    using Obrefen.CWW.DiscoveryDb.Entities;
     using Obrefen.Net.Address;
+    using IPAddresses = Obrefen.CWW.IPAddresses;
+    using Logging = Obrefen.CWW.CWWLib.Logging;
 
     using System;
     using System.Web;
@@ -17,13 +19,13 @@ namespace Obrefen.VELVELIN
     using System.Web.UI;
     using System.Web.UI.WebControls;
 
-    public class sweepConfig : VELVELINBasePage
+    public class sweepConfig : CWW.CWWBasePage
     {
         const string AUDIT_LOG_DESCRIPTION_NEW = "Discovery Method Added";
         const string AUDIT_LOG_DESCRIPTION_EDIT = "Discovery Method Changed";
 
-        protected MasterDiscoveryEdit MasterPage;
-        protected IPAddresses ipAddresses;
+        protected CWW.MasterDiscoveryEdit MasterPage;
+        protected CWW.IPAddresses ipAddresses;
         protected System.Web.UI.HtmlControls.HtmlInputHidden saveValue;
 
         private IDiscovery m_discovery;
@@ -107,7 +109,7 @@ namespace Obrefen.VELVELIN
             this.m_discovery.SetAutoImportBit(methodPk, false);
 
             StringBuilder url = new StringBuilder();
-            url.AppendFormat(importDiscovery.URL, methodType.ToString(), methodPk);
+            url.AppendFormat(CWW.importDiscovery.URL, methodType.ToString(), methodPk);
             if ((ipAddresses.AutoRetrieveFileName != null) && (ipAddresses.AutoRetrieveFileName.Length > 0))
             {
                 url.AppendFormat("&filename={0}", Server.UrlEncode(ipAddresses.AutoRetrieveFileName));
@@ -125,7 +127,7 @@ namespace Obrefen.VELVELIN
         /// </summary>
         public void AutoRetrieveNow(object sender, EventArgs args)
         {
-            ((VELVELINBasePage)Page).Apply();
+            ((CWW.CWWBasePage)Page).Apply();
 
             int methodPk = this.m_discovery.GetMethodPk(MasterPage.NamedMethod.Name);
             this.m_discovery.SetAutoImportBit(methodPk, true);
@@ -207,7 +209,7 @@ namespace Obrefen.VELVELIN
         /// Orders address entries for the saved sweep list; a null IpRange means a single address
         /// held in Address.
         /// </summary>
-        private static int CompareIp(IXrxAddress a, IXrxAddress b)
+        private static int CompareIp(ITalriraAddress a, ITalriraAddress b)
         {
             String ipa = "";
             String ipb = "";
@@ -238,7 +240,7 @@ namespace Obrefen.VELVELIN
 
             if (Page.IsValid)
             {
-                ((VELVELINBasePage)Page).Apply();
+                ((CWW.CWWBasePage)Page).Apply();
 
                 // The automatic-import flag follows the chosen mode on every save, so switching
                 // back to manual clears it.
@@ -265,9 +267,9 @@ namespace Obrefen.VELVELIN
                 }
 
                 // For read-only discovery the settings are also exported after saving.
-                if (VELVELINPro && MasterPage.NamedMethod != null && MasterPage.NamedMethod.IsDiscoveryReadOnly)
+                if (CWWPro && MasterPage.NamedMethod != null && MasterPage.NamedMethod.IsDiscoveryReadOnly)
                 {
-                    Obrefen.VELVELIN.VELVELINLib.SchedUpdateAssetManager manager = new Obrefen.VELVELIN.VELVELINLib.SchedUpdateAssetManager(this.GS);
+                    Obrefen.CWW.CWWLib.SchedUpdateAssetManager manager = new Obrefen.CWW.CWWLib.SchedUpdateAssetManager(this.GS);
                     manager.ExportSettingsToXSM();
                 }
 
@@ -295,7 +297,7 @@ namespace Obrefen.VELVELIN
 
             if (Page.IsValid)
             {
-                ((VELVELINBasePage)Page).Apply();
+                ((CWW.CWWBasePage)Page).Apply();
 
                 MasterPage.NamedMethod.IPAddressAutomaticImport =
                     (ipAddresses.AddressingMode == IPAddresses.IPAddressingMode.AutomaticFileImport);
@@ -315,9 +317,9 @@ namespace Obrefen.VELVELIN
                     MasterPage.NamedMethod.IPAddressList = tmp;
                 }
 
-                if (VELVELINPro && MasterPage.NamedMethod != null && MasterPage.NamedMethod.IsDiscoveryReadOnly)
+                if (CWWPro && MasterPage.NamedMethod != null && MasterPage.NamedMethod.IsDiscoveryReadOnly)
                 {
-                    Obrefen.VELVELIN.VELVELINLib.SchedUpdateAssetManager manager = new Obrefen.VELVELIN.VELVELINLib.SchedUpdateAssetManager(this.GS);
+                    Obrefen.CWW.CWWLib.SchedUpdateAssetManager manager = new Obrefen.CWW.CWWLib.SchedUpdateAssetManager(this.GS);
                     manager.ExportSettingsToXSM();
                 }
 
@@ -361,21 +363,21 @@ namespace Obrefen.VELVELIN
             ipAddresses.ShowAutoAddressingBox = true;
 
             ipAddresses.SingleAddressBaseAndBroadcastCheck = false;
-            this.ipAddresses.ExportURL = String.Format(exportDiscoverySettings.URL, 1, this.MasterPage.NamedMethod.MethodKey.ToString(), "data");
+            this.ipAddresses.ExportURL = String.Format(CWW.exportDiscoverySettings.URL, 1, this.MasterPage.NamedMethod.MethodKey.ToString(), "data");
             this.ipAddresses.AutoRetrieveFileName = MasterPage.NamedMethod.IPAddressAutomaticImportFileUnc;
 
             if (MasterPage.NamedMethod.IPAddressAutomaticImport == true || radioselected != "")
             {
-                this.ipAddresses.AddressingMode = Obrefen.VELVELIN.VELVELINLib.IPAddresses.IPAddressingMode.AutomaticFileImport;
+                this.ipAddresses.AddressingMode = Obrefen.CWW.IPAddresses.IPAddressingMode.AutomaticFileImport;
                 this.FillIpAddressListBox(IPAddresses.IPAddressingMode.AutomaticFileImport);
             }
             else
             {
-                this.ipAddresses.AddressingMode = Obrefen.VELVELIN.VELVELINLib.IPAddresses.IPAddressingMode.ManualUI;
+                this.ipAddresses.AddressingMode = Obrefen.CWW.IPAddresses.IPAddressingMode.ManualUI;
                 this.FillIpAddressListBox(IPAddresses.IPAddressingMode.ManualUI);
 
                 {
-                    List<Obrefen.VELVELIN.XrxDiscoveryConst.IpSubnet> arrSubnets = this.m_discovery.GetIPSubnetList();
+                    List<Obrefen.CWW.XrxDiscoveryConst.IpSubnet> arrSubnets = this.m_discovery.GetIPSubnetList();
                     this.ipAddresses.SetSubnetList(arrSubnets);
                 }
             }
@@ -385,18 +387,18 @@ namespace Obrefen.VELVELIN
         /// Reloads the method's address list from the discovery service, replacing the in-memory
         /// list, then shows it with the subnet list.
         /// </summary>
-        private void FillIpAddressListBox(IPAddresses.IPAddressingMode addrMode)
+        private void FillIpAddressListBox(CWW.IPAddresses.IPAddressingMode addrMode)
         {
             int methodPK = this.m_discovery.GetMethodPk(MasterPage.NamedMethod.Name);
             MasterPage.NamedMethod.IPAddressList = this.m_discovery.GetSweepAddressList(methodPK);
             this.ipAddresses.SetIPAddressEntries(addrMode, MasterPage.NamedMethod.IPAddressList);
 
             ArrayList arrlistSubnets = new ArrayList();
-            new DiscoveryDb.Services.IPSubnetsService().GetIPSubnets(ref arrlistSubnets);
-            List<Obrefen.VELVELIN.XrxDiscoveryConst.IpSubnet> arrSubnets = new List<Obrefen.VELVELIN.XrxDiscoveryConst.IpSubnet>();
+            new CWW.DiscoveryDb.Services.IPSubnetsService().GetIPSubnets(ref arrlistSubnets);
+            List<Obrefen.CWW.XrxDiscoveryConst.IpSubnet> arrSubnets = new List<Obrefen.CWW.XrxDiscoveryConst.IpSubnet>();
             // Copies the untyped subnet list into a typed list for the control; a non-IpSubnet
             // element would throw here.
-            foreach (Obrefen.VELVELIN.XrxDiscoveryConst.IpSubnet ipSubnet in arrlistSubnets)
+            foreach (Obrefen.CWW.XrxDiscoveryConst.IpSubnet ipSubnet in arrlistSubnets)
             {
                 arrSubnets.Add(ipSubnet);
             }

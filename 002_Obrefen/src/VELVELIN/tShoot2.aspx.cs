@@ -6,8 +6,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.XrxDiscoveryConst;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.XrxDiscoveryConst;
 
 namespace Obrefen.VELVELIN
 {
@@ -15,9 +15,9 @@ namespace Obrefen.VELVELIN
     /// Step two of the troubleshoot wizard. It checks the chosen printers and passes them on to
     /// tShootResults.aspx by Server.Transfer, which keeps this instance as Context.Handler.
     /// </summary>
-    public class tShoot2 : VELVELINBasePage
+    public class tShoot2 : CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrame MasterPage;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel selectedPrinterList;
         protected TableControl printerList;
         protected Obrefen.Gardetra.WidgetsServerControls.StyledButton finishButton;

@@ -8,8 +8,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.XrxDiscoveryConst;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.XrxDiscoveryConst;
 
 namespace Obrefen.VELVELIN
 {
@@ -17,11 +17,11 @@ namespace Obrefen.VELVELIN
     /// Results page. It posts back to itself once per printer and advances the progress bar each
     /// time. When every printer is done, it shows the table of results.
     /// </summary>
-    public class tShootResults : VELVELINBasePage
+    public class tShootResults : CWW.CWWBasePage
     {
         #region Page Directives
 
-        protected MasterPageTitleMainFrame MasterPage;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
         protected System.Web.UI.WebControls.TextBox startIDClient;
         protected System.Web.UI.WebControls.TextBox devPingResult;
         protected System.Web.UI.WebControls.TextBox srvPingResult;
@@ -130,7 +130,7 @@ namespace Obrefen.VELVELIN
 
             TShoot tShootPrinter = new TShoot(GS);
             tShootPrinter.GS = GS;
-            Obrefen.VELVELIN.VELVELINLib.Queue queue = new Obrefen.VELVELIN.VELVELINLib.Queue(GS);
+            Obrefen.CWW.CWWLib.Queue queue = new Obrefen.CWW.CWWLib.Queue(GS);
             PrinterType ptype = new Device(GS).getPrinterType(printerID);
 
             // The device test runs for every type, including NPA. For NPA the outcome is not
@@ -193,7 +193,7 @@ namespace Obrefen.VELVELIN
                 queuesRdr.Close();
             }
             // Runs once per printer after its queues are refreshed.
-            queue.mapQueuesToPrinters(false, -1, Obrefen.VELVELIN.XrxDiscoveryConst.E_DiscoveryType.UserDefinedDevices);
+            queue.mapQueuesToPrinters(false, -1, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType.UserDefinedDevices);
 
         }
         
@@ -310,9 +310,9 @@ namespace Obrefen.VELVELIN
             string[] printerList = null;
             // After a reload with reloadDevices, the list is taken from the session copy saved
             // when arriving from tShoot2.
-            if (Obrefen.VELVELIN.VELVELINLib.SecurityCommon.GetFromSessionContainer<string>(Session["SelectedDevices"]) != null && Request.QueryString["reloadDevices"] != null)
+            if (Obrefen.CWW.CWWLib.SecurityCommon.GetFromSessionContainer<string>(Session["SelectedDevices"]) != null && Request.QueryString["reloadDevices"] != null)
             {
-                printerList = Obrefen.VELVELIN.VELVELINLib.SecurityCommon.GetFromSessionContainer<string>(Session["SelectedDevices"]).Split('+');
+                printerList = Obrefen.CWW.CWWLib.SecurityCommon.GetFromSessionContainer<string>(Session["SelectedDevices"]).Split('+');
             }
             else
             {
@@ -441,7 +441,7 @@ namespace Obrefen.VELVELIN
                 // The session copy is what a reloadDevices request reads back in fillTable and
                 // below.
                 Session["SelectedDevices"] = null;
-                Session["SelectedDevices"] = Obrefen.VELVELIN.VELVELINLib.SecurityCommon.SaveToSessionContainer(this.selectedPrinterList.Text);
+                Session["SelectedDevices"] = Obrefen.CWW.CWWLib.SecurityCommon.SaveToSessionContainer(this.selectedPrinterList.Text);
             }
             else if (tmpBase.FullName.Contains("tShootResults"))
             {
@@ -456,19 +456,19 @@ namespace Obrefen.VELVELIN
                         this.selectedPrinterList.Text = tmpString;
                     }
                 }
-                else if (Obrefen.VELVELIN.VELVELINLib.SecurityCommon.GetFromSessionContainer<string>(Session["SelectedDevices"]) != null)
+                else if (Obrefen.CWW.CWWLib.SecurityCommon.GetFromSessionContainer<string>(Session["SelectedDevices"]) != null)
                 {
-                    this.selectedPrinterList.Text = Obrefen.VELVELIN.VELVELINLib.SecurityCommon.GetFromSessionContainer<string>(Session["SelectedDevices"]);
+                    this.selectedPrinterList.Text = Obrefen.CWW.CWWLib.SecurityCommon.GetFromSessionContainer<string>(Session["SelectedDevices"]);
                 }
             }
             else if (tmpBase.FullName.Contains("displayGroup"))
             {
-                Obrefen.VELVELIN.displayGroup tmpHandler = (Obrefen.VELVELIN.displayGroup)this.Context.Handler;
+                Obrefen.CWW.displayGroup tmpHandler = (Obrefen.CWW.displayGroup)this.Context.Handler;
                 this.selectedPrinterList.Text = tmpHandler.selectedPrinters;
             }
             else if (tmpBase.FullName.Contains("displayServer"))
             {
-                Obrefen.VELVELIN.displayServer tmpHandler = (Obrefen.VELVELIN.displayServer)this.Context.Handler;
+                Obrefen.CWW.displayServer tmpHandler = (Obrefen.CWW.displayServer)this.Context.Handler;
                 // These sources give entries in the form "id|…". Only the part before the first
                 // "|" is kept.
                 string[] tmpArray = tmpHandler.selectedPrinters.Split('+');
@@ -482,7 +482,7 @@ namespace Obrefen.VELVELIN
             }
             else if (tmpBase.FullName.Contains("displayDirectory"))
             {
-                Obrefen.VELVELIN.displayDirectory tmpHandler = (Obrefen.VELVELIN.displayDirectory)this.Context.Handler;
+                Obrefen.CWW.displayDirectory tmpHandler = (Obrefen.CWW.displayDirectory)this.Context.Handler;
                 string[] tmpArray = tmpHandler.selectedPrinters.Split('+');
                 foreach (string item in tmpArray)
                 {
@@ -494,7 +494,7 @@ namespace Obrefen.VELVELIN
             }
             else if (tmpBase.FullName.Contains("displayComputer"))
             {
-                Obrefen.VELVELIN.displayComputer tmpHandler = (Obrefen.VELVELIN.displayComputer)this.Context.Handler;
+                Obrefen.CWW.displayComputer tmpHandler = (Obrefen.CWW.displayComputer)this.Context.Handler;
                 string[] tmpArray = tmpHandler.selectedPrinters.Split('+');
                 foreach (string item in tmpArray)
                 {

@@ -6,8 +6,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.FirmwareUpgrade;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 
 namespace Obrefen.VELVELIN
 {
@@ -15,7 +15,7 @@ namespace Obrefen.VELVELIN
 	/// User control that shows one upgrade task's times, status, progress and pass, warning and
 	/// fail counts; the page fills it by setting Total and PercentDone, then SourceData.
 	/// </summary>
-	public class taskStatusControl : VELVELINBaseControl 
+	public class taskStatusControl : CWW.CWWBaseControl 
 	{	
         protected Table myTable;
         protected Table statusTable;
@@ -46,7 +46,7 @@ namespace Obrefen.VELVELIN
 
 		#region Protected member variables
 
-		protected Obrefen.VELVELIN.VELVELINLib.PrinterUpgradeTask put;
+		protected Obrefen.CWW.CWWLib.PrinterUpgradeTask put;
 		protected int number;
 
 		#endregion

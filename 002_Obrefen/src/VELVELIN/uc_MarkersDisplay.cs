@@ -4,7 +4,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 
 namespace Obrefen.VELVELIN
 {
@@ -12,7 +12,7 @@ namespace Obrefen.VELVELIN
     /// User control that lists supply levels through a repeater and can show a row saying no
     /// consumables are available.
     /// </summary>
-    public class uc_MarkersDisplay : VELVELINBaseControl
+    public class uc_MarkersDisplay : CWW.CWWBaseControl
     {
         #region web controls
 

@@ -13,7 +13,7 @@ using MimeZo.SecurityProvider;
 	/// <summary>
 	/// Summary description for uc_UIDataRepeater.
 	/// </summary>
-	public class uc_UIDataRepeater : VELVELINBaseControl
+	public class uc_UIDataRepeater : CWW.CWWBaseControl
 	{
         #region Web Form Desinger Methods
         protected Table Table_UIDataRepeater;
@@ -215,12 +215,12 @@ using MimeZo.SecurityProvider;
 			catch (System.Data.SqlClient.SqlException ex)
 			{
 				myDA.SelectCommand.Connection.Close();
-				Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logWarning("uc_UIDataRepeater failed: " + ex.ToString());
+				Obrefen.CWW.CWWLib.ErrorLog.getInstance().logWarning("uc_UIDataRepeater failed: " + ex.ToString());
 			}
 			catch (System.InvalidOperationException io)
 			{
 				myDA.SelectCommand.Connection.Close();
-				Obrefen.VELVELIN.VELVELINLib.ErrorLog.getInstance().logWarning("uc_UIDataRepeater failed: " + io.ToString());
+				Obrefen.CWW.CWWLib.ErrorLog.getInstance().logWarning("uc_UIDataRepeater failed: " + io.ToString());
 			}
 			// A failed query leaves rdr null and hides the table instead of showing an error.
 			if (null == rdr)

@@ -7,14 +7,15 @@ namespace Obrefen.VELVELIN
     using System.Data.SqlClient;
     using System.Web.Security;
     using Obrefen.Gardetra.WidgetsServerControls;
-    using Obrefen.VELVELIN.VELVELINLib;
+    using Obrefen.CWW.CWWLib;
     using MimeZo.SecurityProvider;
+    using Common = Obrefen.CWW.CWWLib.Common;
 
 	
 	/// <summary>
 	///	Summary description for uc_timespan.
 	/// </summary>
-	public class uc_timespan	: VELVELINBaseControl
+	public class uc_timespan	: CWW.CWWBaseControl
 	{
         #region Web Form Designer Methods
         protected HtmlInputHidden hid_SecondsMin;

@@ -5,7 +5,7 @@ using System.Security;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using Obrefen.VELVELIN.VELVELINLib;
+using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
 
 namespace Obrefen.VELVELIN
@@ -15,7 +15,7 @@ namespace Obrefen.VELVELIN
     /// SecureString, a NetworkCredential or encrypted text.
     /// </summary>
     [Serializable]
-    public class uc_userPass : VELVELINBaseControl
+    public class uc_userPass : CWW.CWWBaseControl
     {
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox Boundbox1;
         protected Obrefen.Gardetra.WidgetsServerControls.BoundBox_Head Boundbox_head1;

@@ -3,15 +3,14 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.Objects;
-using Obrefen.VELVELIN.VELVELINLib.Objects.Devices;
-using Obrefen.VELVELIN.VELVELINLib.Objects.Accounting;
-using Obrefen.VELVELIN.VELVELINLib.Objects.ConfigSet;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.Objects;
+using Obrefen.CWW.CWWLib.Objects.Accounting;
+using Obrefen.CWW.CWWLib.Objects.ConfigSet;
 
 namespace Obrefen.VELVELIN
 {
-    public partial class Controls_uc_validation_options : VELVELINBaseControl
+    public partial class Controls_uc_validation_options : CWW.CWWBaseControl
     {
 
 
@@ -59,23 +58,23 @@ namespace Obrefen.VELVELIN
             get
             {
                 if (rbtnWalkUpUsersOnly.Checked == true)
-                    return DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkUpUsersOnly;
+                    return DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupUsersOnly;
                 else if (rbtnPrintJobAndWalkUpUsers.Checked)
-                    return DeviceAccountingConf.ePrintAuthorizationBypass.ValidatePrintJobAndWalkupUsers;
+                    return DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupAndPrintUsers;
                 else
                 { if (Mode == ModeType.DeviceEdit)
                         return DeviceAccountingConf.ePrintAuthorizationBypass.NotSupported;
                     else
-                        return DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkUpUsersOnly;
+                        return DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupUsersOnly;
                 }
             }
             // A value other than the two scopes clears and disables both radios only in
             // DeviceEdit; in other modes the current selection stays as it is.
             set
             {
-                if (value == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkUpUsersOnly)
+                if (value == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupUsersOnly)
                     rbtnWalkUpUsersOnly.Checked = true;
-                else if (value == DeviceAccountingConf.ePrintAuthorizationBypass.ValidatePrintJobAndWalkupUsers)
+                else if (value == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupAndPrintUsers)
                     rbtnPrintJobAndWalkUpUsers.Checked = true;
                 else if (Mode == ModeType.DeviceEdit)
                        disableValidationScope();
@@ -118,21 +117,21 @@ namespace Obrefen.VELVELIN
             get
             {
                 if (rbtnOnBox.Checked == true)
-                    return ConfigSetDeviceAccountingConf.eValidationModeType.OnBox;
+                    return ConfigSetDeviceAccountingConf.eValidationModeType.Onbox;
                 else if (rbtnOffBox.Checked == true)
-                    return ConfigSetDeviceAccountingConf.eValidationModeType.OffBox;
+                    return ConfigSetDeviceAccountingConf.eValidationModeType.Offbox;
                 else
-                    return ConfigSetDeviceAccountingConf.eValidationModeType.Not_Applicable;
+                    return ConfigSetDeviceAccountingConf.eValidationModeType.OffboxElseOnbox;
             }
 
             // Setting a value only checks one radio and never unchecks the others.
             set
             {
-                if (value == ConfigSetDeviceAccountingConf.eValidationModeType.Not_Applicable)
+                if (value == ConfigSetDeviceAccountingConf.eValidationModeType.OffboxElseOnbox)
                     radOffBoxValWhenSuported.Checked = true;
-                if (value == ConfigSetDeviceAccountingConf.eValidationModeType.OffBox)
+                if (value == ConfigSetDeviceAccountingConf.eValidationModeType.Offbox)
                     rbtnOffBox.Checked = true;
-                if (value == ConfigSetDeviceAccountingConf.eValidationModeType.OnBox)
+                if (value == ConfigSetDeviceAccountingConf.eValidationModeType.Onbox)
                     rbtnOnBox.Checked = true;
             }
 
@@ -171,8 +170,8 @@ namespace Obrefen.VELVELIN
 
             // The direct cast relies on the child ModeType enums sharing this enum's numeric
             // order.
-            uc_offbox_validation.Mode = (uc_offbox_validation.ModeType)Mode;
-            uc_onbox_validation.Mode = (uc_onbox_validation.ModeType)Mode;
+            CWW.uc_offbox_validation.Mode = (CWW.uc_offbox_validation.ModeType)Mode;
+            CWW.uc_onbox_validation.Mode = (CWW.uc_onbox_validation.ModeType)Mode;
 
             if (Mode == ModeType.DeviceEdit)
             {
@@ -182,15 +181,15 @@ namespace Obrefen.VELVELIN
 
             // Reads back the current radio state and checks the same radio again, so a posted-back
             // choice is kept.
-            if (ValidationModeType == ConfigSetDeviceAccountingConf.eValidationModeType.Not_Applicable)
+            if (ValidationModeType == ConfigSetDeviceAccountingConf.eValidationModeType.OffboxElseOnbox)
             {
                 radOffBoxValWhenSuported.Checked = true;
             }
-            if (ValidationModeType == ConfigSetDeviceAccountingConf.eValidationModeType.OffBox)
+            if (ValidationModeType == ConfigSetDeviceAccountingConf.eValidationModeType.Offbox)
             {
                 rbtnOffBox.Checked = true;
             }
-            if (ValidationModeType == ConfigSetDeviceAccountingConf.eValidationModeType.OnBox)
+            if (ValidationModeType == ConfigSetDeviceAccountingConf.eValidationModeType.Onbox)
             {
                 rbtnOnBox.Checked = true;
             }
@@ -295,9 +294,9 @@ namespace Obrefen.VELVELIN
 
                 // Repeats the radio choice the setter already made, and disables the scope for any
                 // other value.
-                if (ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkUpUsersOnly)
+                if (ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupUsersOnly)
                     rbtnWalkUpUsersOnly.Checked = true;
-                else if (ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.ValidatePrintJobAndWalkupUsers)
+                else if (ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupAndPrintUsers)
                     rbtnPrintJobAndWalkUpUsers.Checked = true;
                 else 
                        disableValidationScope();
@@ -337,12 +336,12 @@ namespace Obrefen.VELVELIN
         }
 
 
-        public uc_offbox_validation getOffBoxValidationObject()
+        public CWW.uc_offbox_validation getOffBoxValidationObject()
         {
             return uc_offbox_validation1;
         }
 
-        public uc_onbox_validation getOnBoxValidationObject()
+        public CWW.uc_onbox_validation getOnBoxValidationObject()
         {
             return uc_on_validation1;
         }

@@ -43,7 +43,7 @@ namespace Obrefen.VELVELIN
         protected global::Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot Notes;
         protected global::Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note1;
         protected global::Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note2;
-        protected global::Obrefen.VELVELIN.uc_offbox_validation uc_offbox_validation1;
-        protected global::Obrefen.VELVELIN.uc_onbox_validation uc_on_validation1;
+        protected global::Obrefen.CWW.uc_offbox_validation uc_offbox_validation1;
+        protected global::Obrefen.CWW.uc_onbox_validation uc_on_validation1;
     }
 }

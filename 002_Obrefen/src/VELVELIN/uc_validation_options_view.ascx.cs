@@ -5,13 +5,13 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlTypes;
 using System.Web.Configuration;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.Objects;
-using Obrefen.VELVELIN.VELVELINLib.Objects.Accounting;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.Objects;
+using Obrefen.CWW.CWWLib.Objects.Accounting;
 
 namespace Obrefen.VELVELIN
 {
-    public partial class Controls_uc_validation_options_view : VELVELINBaseControl
+    public partial class Controls_uc_validation_options_view : CWW.CWWBaseControl
     {
        
         protected void Page_Load(object sender, System.EventArgs e)
@@ -75,9 +75,9 @@ namespace Obrefen.VELVELIN
             }
 
             // Any scope other than the two known values is shown as not supported.
-            if (DevAccountingConf.ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkUpUsersOnly)
+            if (DevAccountingConf.ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupUsersOnly)
                 lblValidateWalupUsers.Text = LangObject.getString(LangID, "SDE_VALIDATE_WALKUP_USERS");
-            else if (DevAccountingConf.ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.ValidatePrintJobAndWalkupUsers)
+            else if (DevAccountingConf.ValidateWalkUpUsersOnly == DeviceAccountingConf.ePrintAuthorizationBypass.ValidateWalkupAndPrintUsers)
                 lblValidateWalupUsers.Text = LangObject.getString(LangID, "SDE_VALIDATE_PRINT_JOBS1");
             else
                 lblValidateWalupUsers.Text = LangObject.getString(LangID, "SDE_NOT_SUPPORTED");

@@ -3,8 +3,8 @@ namespace Obrefen.VELVELIN
     using System;
     using System.Data;
     using System.Web.UI.WebControls;
-    using Obrefen.VELVELIN.VELVELINLib;
-    using Obrefen.VELVELIN.VELVELINLib.FirmwareUpgrade;
+    using Obrefen.CWW.CWWLib;
+    using Obrefen.CWW.CWWLib.FirmwareUpgrade;
     using System.Text;
     using System.Web.UI;
 
@@ -12,7 +12,7 @@ namespace Obrefen.VELVELIN
     /// Lists each device of a task with its pre, send and post status, an overall status icon, and
     /// nested post-status rows.
     /// </summary>
-    public class taskResultsControl : VELVELINLib.VELVELINBaseControl
+    public class taskResultsControl : CWW.CWWBaseControl
     {
         protected Repeater printerUpgrade;
         private DataTable resultsData;

@@ -2,21 +2,21 @@ namespace Obrefen.VELVELIN
 {
     using System;
     using System.Data.SqlClient;
-    using Obrefen.VELVELIN.VELVELINLib.FirmwareUpgrade;
+    using Obrefen.CWW.CWWLib.FirmwareUpgrade;
     using Obrefen.Gardetra.WidgetsServerControls;
-    using Obrefen.VELVELIN.VELVELINLib;
-    using Obrefen.VELVELIN.VELVELINLib.Entities;
+    using Obrefen.CWW.CWWLib;
+    using Obrefen.CWW.CWWLib.Entities;
 
     /// <summary>
     /// Shows the progress of one Android upgrade task named by the taskId query parameter, lets the
     /// user stop it, and keeps refreshing while work is pending.
     /// </summary>
-    public class UpgradeAndroidTaskStatus : VELVELINLib.VELVELINBasePage
+    public class UpgradeAndroidTaskStatus : CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrame MasterPage;
-        protected androidTaskStatusControl taskStatus;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
+        protected CWW.androidTaskStatusControl taskStatus;
         protected System.Web.UI.WebControls.CustomValidator noTask;
-        protected androidTaskResultsControl results;
+        protected CWW.androidTaskResultsControl results;
         protected StyledButton btn_OK;
         protected StyledButton btn_Stop;
         protected StyledLabel lbl_note;
@@ -72,9 +72,9 @@ namespace Obrefen.VELVELIN
                 // and ends up in the catch below, so the user sees the error text instead of a
                 // status.
                 AndroidTaskStatusType status = (AndroidTaskStatusType) int.Parse(taskStatus.SourceData.Rows[0]["SAUT_upgradeStatus"].ToString());
-                if( status == AndroidTaskStatusType.ANDROID_UPGRADE_STARTED ||
-                    status == AndroidTaskStatusType.ANDROID_UPGRADE_COMPLETED ||
-                    status == AndroidTaskStatusType.ANDROID_UPGRADE_ERROR)
+                if( status == AndroidTaskStatusType.Running ||
+                    status == AndroidTaskStatusType.Completed ||
+                    status == AndroidTaskStatusType.Error)
                 {
                     // Stop is offered only while the task is in none of these states, which means
                     // once it has started, completed or failed it can no longer be stopped here.

@@ -8,18 +8,19 @@ namespace Obrefen.VELVELIN
     using System.IO;
     using System.Security;
     using System.Collections.Generic;
-    using Obrefen.VELVELIN.VELVELINLib;
-    using Obrefen.VELVELIN.VELVELINLib.Logging;
-    using Obrefen.VELVELIN.VELVELINLib.Entities;
+    using Obrefen.CWW.CWWLib;
+    using Obrefen.CWW.CWWLib.Logging;
+    using Obrefen.CWW.CWWLib.Entities;
     using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+    using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 
-    public partial class AdminJobTrackingUsersImport : VELVELINBasePage
+    public partial class AdminJobTrackingUsersImport : CWW.CWWBasePage
     {
         /// <summary>
         /// Hides the base member so this page can reach the admin master page's ReturnURL when
         /// navigating back.
         /// </summary>
-        protected new MasterPageAdmin MasterPage;
+        protected new CWW.MasterPageAdmin MasterPage;
 
         /// <summary>
         /// MaxRecordLimitForCustomerImport
@@ -84,7 +85,7 @@ namespace Obrefen.VELVELIN
             // click only.
             Server.ScriptTimeout = 480;   //setting as 8 minutes - this is the time this page hangs before timing out (in seconds)
 
-            DbaUserImportResults results = new DbaUserImportResults();
+            CWW.DbaUserImportResults results = new CWW.DbaUserImportResults();
             
             if (!string.IsNullOrEmpty(Request.Files[0].FileName))
             {
@@ -111,7 +112,7 @@ namespace Obrefen.VELVELIN
                     {
                         // Reads one line capped at MaxCharacterLimitInEachRecords characters, so a
                         // very long line cannot grow the string without bound while counting.
-                        string readLine = VELVELINLib.SecurityCommon.GetFileContentLineByLine(sr, MaxCharacterLimitInEachRecords);
+                        string readLine = CWW.CWWLib.SecurityCommon.GetFileContentLineByLine(sr, MaxCharacterLimitInEachRecords);
                         if (!string.IsNullOrEmpty(readLine))
                         {
                             lineCount++;
@@ -239,7 +240,7 @@ namespace Obrefen.VELVELIN
 
             Server.ScriptTimeout = 480;   //setting as 8 minutes - this is the time this page hangs before timing out (in seconds)
 
-            DbaUserImportResults results = new DbaUserImportResults();
+            CWW.DbaUserImportResults results = new CWW.DbaUserImportResults();
 
             if (!string.IsNullOrEmpty(Request.Files[0].FileName))
             {
@@ -261,7 +262,7 @@ namespace Obrefen.VELVELIN
                     int lineCount = 0;
                     while (sr.Peek() >= 0)
                     {
-                        string readLine = VELVELINLib.SecurityCommon.GetFileContentLineByLine(sr, MaxCharacterLimitInEachRecords);
+                        string readLine = CWW.CWWLib.SecurityCommon.GetFileContentLineByLine(sr, MaxCharacterLimitInEachRecords);
                         if (!string.IsNullOrEmpty(readLine))
                         {
                             lineCount++;
@@ -345,7 +346,7 @@ namespace Obrefen.VELVELIN
         /// Shows the outcome of a real import and stores the results in session for the error
         /// download page.
         /// </summary>
-        private void UpdateResults(DbaUserImportResults results)
+        private void UpdateResults(CWW.DbaUserImportResults results)
         {
             resultsFilename.Text = results.ClientFilename;
 
@@ -380,7 +381,7 @@ namespace Obrefen.VELVELIN
         /// Same as UpdateResults but relabels the counts as customers that would be added or
         /// updated.
         /// </summary>
-        private void UpdateValidationResults(DbaUserImportResults results)
+        private void UpdateValidationResults(CWW.DbaUserImportResults results)
         {
             resultsFilename.Text = results.ClientFilename;
 

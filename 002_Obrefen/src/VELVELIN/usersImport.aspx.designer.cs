@@ -30,7 +30,7 @@ namespace Obrefen.VELVELIN
         protected global::Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note4;
         protected global::Obrefen.Gardetra.WidgetsServerControls.Spacer Spacer1;
         protected global::Obrefen.Gardetra.WidgetsServerControls.BoundBox_Foot_Note BoundBox_Foot_Note5;
-        protected global::Obrefen.VELVELIN.ChargebackFormat chargebackFormat;
+        protected global::Obrefen.CWW.ChargebackFormat chargebackFormat;
         protected global::Obrefen.Gardetra.WidgetsServerControls.ButtonContainer Buttons;
         protected global::Obrefen.Gardetra.WidgetsServerControls.StyledButton btnValidateOnly;
         protected global::Obrefen.Gardetra.WidgetsServerControls.StyledButton btnImport;

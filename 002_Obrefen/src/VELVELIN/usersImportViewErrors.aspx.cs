@@ -1,6 +1,6 @@
 namespace Obrefen.VELVELIN
 {
-    using Obrefen.VELVELIN.VELVELINLib;
+    using Obrefen.CWW.CWWLib;
     using System.Web;
     using System.Web.SessionState;
     using System.Web.UI;
@@ -10,7 +10,7 @@ namespace Obrefen.VELVELIN
     using System.IO;
 
     /// <summary>code behing for download errors page used when trying to download the error file after performing mass data import actions</summary>
-    public partial class AdminJobTrackingUsersImportViewErrors : VELVELINBasePage
+    public partial class AdminJobTrackingUsersImportViewErrors : CWW.CWWBasePage
     {
         // page is rendered dynamically (does NOT use any client side buttons, etc.)
         protected override void Render(HtmlTextWriter writer)
@@ -23,11 +23,11 @@ namespace Obrefen.VELVELIN
 
             // Starts from an empty results object so a missing session entry yields a file with no
             // rows rather than an error.
-            DbaUserImportResults results = new DbaUserImportResults();
+            CWW.DbaUserImportResults results = new CWW.DbaUserImportResults();
 
             if (Session.Contents["DbaUserImportResults"] != null)
             {
-                results = Session.Contents["DbaUserImportResults"] as DbaUserImportResults;
+                results = Session.Contents["DbaUserImportResults"] as CWW.DbaUserImportResults;
             }
 
             // The as cast gives null if the session holds another type, in which case an empty

@@ -6,14 +6,12 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.Objects;
-using Obrefen.VELVELIN.VELVELINLib.Objects.Devices;
-using Obrefen.VELVELIN.VELVELINLib.Objects.TouchUiConfigurations;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.Objects;
 
 namespace Obrefen.VELVELIN
 {
-    public partial class velvelinError : VELVELINBasePage
+    public partial class velvelinError : CWW.CWWBasePage
     {
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -62,7 +60,7 @@ namespace Obrefen.VELVELIN
                     if                    (force_bROHandling)
                     {
                         detailsItem.Visible = false;
-                        boundBoxDetailed.Type = Obrefen.Gardetra.WidgetsServerControls.CollapseType.Expandable;
+                        boundBoxDetailed.Type = Obrefen.Gardetra.WidgetsServerControls.CollapseType.DefaultClose;
                     }
                     else
                     {

@@ -3,7 +3,7 @@ namespace Obrefen.VELVELIN
 
     public partial class velvelinError
     {
-        protected global::Obrefen.VELVELIN.MasterPageMainFrame MasterPageMainFrame;
+        protected global::Obrefen.CWW.MasterPageMainFrame MasterPageMainFrame;
         protected global::System.Web.UI.WebControls.Table messageTable;
         protected global::System.Web.UI.WebControls.Image errorIcon;
         protected global::Obrefen.Gardetra.WidgetsServerControls.StyledLabel errorMessage;

@@ -5,15 +5,15 @@ using System.Web.UI.WebControls;
 using System.Collections;
 
 using Obrefen.Gardetra.WidgetsServerControls;
-using Obrefen.VELVELIN.VELVELINLib;
-using Obrefen.VELVELIN.VELVELINLib.FirmwareUpgrade;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.FirmwareUpgrade;
 
 namespace Obrefen.VELVELIN
 {
-    public class xupgradeAddDelete : VELVELINBasePage
+    public class xupgradeAddDelete : CWW.CWWBasePage
     {
-        protected MasterPageTitleMainFrame MasterPage;
-        protected uc_actions_generic addDeleteActions;
+        protected CWW.MasterPageTitleMainFrame MasterPage;
+        protected CWW.uc_actions_generic addDeleteActions;
         protected TableControl fileList;
         protected StyledButton btn_Back;
 

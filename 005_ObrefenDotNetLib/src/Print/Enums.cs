@@ -60,7 +60,8 @@ namespace Obrefen.DotNetLib.Print
         ERROR_ACCESS_DENIED = 5,
         WSA_NOT_ENOUGH_MEMORY = 8,
         RPC_S_SERVER_UNAVAILABLE = 1722,
-        WSASYSNOTREADY = 10091
+        WSASYSNOTREADY = 10091,
+        OK = NO_ERROR_RETURN, ERROR_NONE = NO_ERROR_RETURN, // the web spooler and driver-install pages' names
     }
     #endregion
 
@@ -95,7 +96,8 @@ namespace Obrefen.DotNetLib.Print
         Disabled = 2,
         Unknown = UnknownPolicy,
         V_AllowUserToPublish = Enabled,
-        V_DenyUserToPublish = Disabled
+        V_DenyUserToPublish = Disabled,
+        PublishAndShare = Enabled, // the install-results page's name for the auto-publish policy being on
     }
     #endregion
 

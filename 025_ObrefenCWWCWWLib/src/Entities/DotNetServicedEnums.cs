@@ -18,6 +18,10 @@ namespace Obrefen.CWW.CWWLib.Entities
         GroupSpecific = Scheduled,
         Interval = Scheduled,
         Off = Never,
+        // the asset manager export page's names
+        None = Never,
+        Now = Instant,
+        Recurring = Scheduled,
         // A printer's own schedule, and a command schedule run once.
         Individual = 5,
         OneTimeExecution = 6
@@ -45,7 +49,10 @@ namespace Obrefen.CWW.CWWLib.Entities
         Hour = Hourly,
         Day = Daily,
         Week = Weekly,
-        Month = Monthly
+        Month = Monthly,
+        None = Never,
+        Hours = Hourly,
+        Days = Daily
     }
 
     public enum PrinterStatusRetrievalTypes
@@ -150,7 +157,14 @@ namespace Obrefen.CWW.CWWLib.Entities
         Stopped = 3,
         Error = 4,
         CompletedWithErrors = 5,
-        CompletedWithError = CompletedWithErrors
+        CompletedWithError = CompletedWithErrors,
+        // the names the table control's Android task binders use
+        Active = Running,
+        Complete = Completed,
+        Incomplete = CompletedWithErrors,
+        StopRequested = Stopped,
+        TASK_STATUS_PENDING = Pending,
+        TASK_STATUS_RUNNING = Running
     }
 
     public enum LogEntrySources
@@ -167,7 +181,16 @@ namespace Obrefen.CWW.CWWLib.Entities
         // the source the device management services' LibCommonService logs under
         Application,
         // the name the web application's device check-in controller logs its own entries under
-        SYSTEM_WEBSITE = CWW
+        SYSTEM_WEBSITE = CWW,
+        // the names the web pages use: the admin interface, a user at the web site
+        AdministrativeInterface = Admin, User = Admin, DeviceManager = CWW, Web = CWW, WebUser = CWW,
+        // the names the printer clone and config-set pages use for the web interface
+        WebGuiApplication = CWW, WebInterface = CWW, WebSite = CWW,
+        // and the customer view's upgrade pages
+        WebUI = CWW, WebPages = CWW,
+        // the names the discovery-method and firmware-upgrade pages use
+        CWW_WEBUI = CWW, AdminGUI = Admin, ClientApplication = CWW,
+        ConDocWeb = CWW, // the proxy server control's name for the web console
     }
 
     public enum LogEntryCategories
@@ -263,7 +286,11 @@ namespace Obrefen.CWW.CWWLib.Entities
         DeviceAccounting = JobAccounting,
         EMAIL = Email,
         MCAfee = McAfeeEmbeddedControl,
-        MCafeeEmbeddedControl = McAfeeEmbeddedControl
+        MCafeeEmbeddedControl = McAfeeEmbeddedControl,
+        // the name the web pages use
+        PrinterModified = DeviceConfiguration,
+        // the config-set editor's name for a change to one device
+        IndividualDeviceChange = DeviceConfiguration
     }
 
     /// <summary>
@@ -340,7 +367,11 @@ namespace Obrefen.CWW.CWWLib.Entities
         FirmwareUpgradePolicyManualiUpgradeSettings,
         FirmwareUpgradePolicyAutomaticUpgradeSettings,
         // the name the web application's device check-in controller uses
-        SDE_AUTO_DISCOVERY = DeviceCheckIn
+        SDE_AUTO_DISCOVERY = DeviceCheckIn,
+        // the names the web pages use
+        ActionCustomerExported = ExportCustomers, CustomerDeleted = CustomersEndUsers, PrinterModified = Printers,
+        // the config-set editor's name for a device's settings
+        DeviceSettings = Printers
     }
 
     public enum LogEntryTypes
@@ -368,6 +399,7 @@ namespace Obrefen.CWW.CWWLib.Entities
         Create = New,
         Information = Message,
         Informational = Message,
+        Info = Message,
         Operations = Operation,
         // the kinds of policy action the device management services' LibCommonService logs
         ManualAction = SystemEvent + 1,
@@ -376,7 +408,14 @@ namespace Obrefen.CWW.CWWLib.Entities
         LifeCycle,
         // the names the web application's device check-in controller uses
         SDE_REQUEST = Request,
-        SDE_RESPONSE = Response
+        SDE_RESPONSE = Response,
+        // the names the web pages use (audit log of printers and configuration sets, email log)
+        AddedPrinter = ChangeAdd, DeletedPrinter = ChangeDelete, ModifiedPrinter = Change, ModifiedPrinterDetails = Edit, ModifiedPrinterLogical = Modification,
+        Printers = Change, ConfigSets = Change, Export = Operation, EmailFailure = Email,
+        // the kinds the printer clone and config-set pages log under: a security-relevant change, a
+        // successful audited change, a device manager action, a scheduled task's data event
+        Security = LifeCycle + 1, SuccessAudit, SmartDeviceManager, DataEvent_Task,
+        UpdateChanges = Change, // the firmware-upgrade status page's name
     }
 
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Obrefen.CWW.CWWLib;
 using System.Web.UI.WebControls;
-using Obrefen.CWW.CWWLib.CommonData;
 
 namespace Obrefen.CWW.Controls
 {

@@ -7,6 +7,7 @@ using System.Web;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
 
 namespace Obrefen.CWW.Controls
 {

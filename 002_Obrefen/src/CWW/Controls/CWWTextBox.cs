@@ -4,6 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Obrefen.Gardetra.WidgetsServerControls;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 using System.Globalization;
 
 namespace Obrefen.CWW.Controls

@@ -12,6 +12,8 @@ namespace Obrefen.CWW.Controls
     using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
     using Obrefen.CWW.Discovery.ConfigSet;
     using MimeZo.SecurityProvider;
+    using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+    using Common = Obrefen.CWW.CWWLib.Common;
     using Obrefen.Gardetra.WidgetsServerControls;
 
     public class ConfigSetItemCtrl : CWWConfigSetBaseCtrl, INamingContainer
@@ -1445,9 +1447,11 @@ namespace Obrefen.CWW.Controls
         /// This is a little bit overloaded in that we want to add objects to the DropDownList, but we also create it in this class.
         /// </summary>
         /// <param name="listItem"></param>
-        public void AddItem(ListItem listItem, bool HtmlEncode = true)
+        /// <param name="isSelected">the item starts selected</param>
+        public void AddItem(ListItem listItem, bool HtmlEncode = true, bool isSelected = false)
         {
             ListItem item = new ListItem();
+            item.Selected = isSelected;
             if (HtmlEncode)
             {
                 item.Value = SecurityCommon.HttpUtilityHtmlEncode(listItem.Value);
@@ -1558,7 +1562,7 @@ namespace Obrefen.CWW.Controls
             switch (this._ControlType)
             {
                 case ControlType.TextBox:
-                    if (_characterSetValidation != CharacterSetValidationType.NotUsed)
+                    if (_characterSetValidation != CharacterSetValidationType.None)
                         _CustomValidator.ServerValidate += new ServerValidateEventHandler(_CharacterSetValidator_ServerValidate);
                     _CustomValidator.ServerValidate += new ServerValidateEventHandler(SpecialCharValidator_ServerValidate);
                     this.Controls.Add(this._TxtValue);

@@ -48,6 +48,12 @@ namespace Obrefen.CWW.Controls
 		DeviceProperties = 1,
 		DeviceEdit = 2,
 		ConfigSetEdit = 3,
+		// the modes of the custom properties control (wizard, new config set, property page)
+		Wizard = 4,
+		ConfigSetAdd = 5,
+		PropPage = 6,
+		// the name the EIP controls pass in the ModeType query value for editing a printer
+		PrinterEdit = DeviceEdit,
 	}
 
 	public enum NumericMode
@@ -68,8 +74,8 @@ namespace Obrefen.CWW.Controls
 	public enum YesNoType
 	{
 		YesNo = 1,
-		EnabledDisabled = 2,
+		EnableDisable = 2,
 		OnOff = 3,
-		RequiredNotRequired = 4,
+		NotRequiredOrRequired = 4,
 	}
 }

@@ -1,8 +1,8 @@
-using GraphReporting;
 using System;
 using System.Text;
 using System.Web.UI;
 using Obrefen.Gardetra.WidgetsServerControls;
+using ButtonType = Obrefen.Gardetra.WidgetsServerControls.ButtonType;
 using Obrefen.CWW.CWWLib;
 using System.Web.UI.WebControls;
 

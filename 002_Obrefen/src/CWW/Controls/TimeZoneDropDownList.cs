@@ -48,7 +48,7 @@ namespace Obrefen.CWW.Controls
 
         private void LoadTimeZones()
         {
-            TimeZoneUncOffset[] getTimeZoneUncOffsets = Obrefen.CWW.CWWLib.PrinterDefaults.GetTimeZoneUncOffsets();
+            TimeZoneUncOffset[] getTimeZoneUncOffsets = Obrefen.CWW.CWWLib.PrinterDefaults.GetTimeZoneUncOffsets().ToArray();
             foreach (var timeZoneItem in getTimeZoneUncOffsets)
             {
                 // The value posted back is the zone Id; the text is the translated name followed

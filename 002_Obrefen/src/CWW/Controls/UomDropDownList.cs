@@ -30,9 +30,9 @@ namespace Obrefen.CWW.Controls
             // a stored inch value has no matching item there.
             if (LangID == "en")
             {
-                Items.Add(new ListItem("SDE_INCHES", ((int)ConvertionType.Inch).ToString()));
+                Items.Add(new ListItem("SDE_INCHES", ((int)UnitOfMeasure.Inches).ToString()));
             }
-            Items.Add(new ListItem("SDE_MM", ((int)ConvertionType.MM).ToString()));
+            Items.Add(new ListItem("SDE_MM", ((int)UnitOfMeasure.Millimeters).ToString()));
         }
 
         protected override void OnPreRender(EventArgs e)

@@ -8,6 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using SecurityCommonDb = MimeZo.SecurityProvider.SecurityCommonDb;
 using Widgets = Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW.CustomerView

@@ -34,7 +34,7 @@ namespace Obrefen.CWW.CustomerView
         protected System.Web.UI.WebControls.TableRow trMachineUpTime;
         protected Widgets.StyledLabel machineUpTimeLabel;
         protected System.Web.UI.WebControls.TableCell Tablecell2;
-        protected Label statusIconLabel;
+        protected System.Web.UI.WebControls.Label statusIconLabel;
         protected Widgets.StyledLabel printerStatusLabel;
         protected System.Web.UI.WebControls.TableRow trExtendedStatusSeparator;
         protected System.Web.UI.WebControls.TableRow trExtendedStatus;
@@ -132,7 +132,7 @@ namespace Obrefen.CWW.CustomerView
 						if( CWWPro )
 						{
 							bool isManaged = getDBBit(dr, "p_managed");
-                            labelManaged.Text = Common.getStringForBool(LangObject, LangID, isManaged);
+                            labelManaged.Text = CWWLib.Common.getStringForBool(LangObject, LangID, isManaged);
 						}
 						tableManagedFlag.Visible = CWWPro;
 
@@ -145,11 +145,11 @@ namespace Obrefen.CWW.CustomerView
 						machineUpTimeLabel.Text = getStatusAge( getDBDateTime(dr, "p_sysUpTime") );
 
 						int printerTypeId = getDBInt32(dr, "p_type");
-						if (printerTypeId == (int)PrinterType.PT_NONNET || printerTypeId == (int)PrinterType.PT_UNSUPPORTED)
+						if (printerTypeId == (int)PrinterType.NonNetwork || printerTypeId == (int)PrinterType.Unsupported)
 						{
 							trStatus.Visible = false;
 							trUnsupported.Visible = true;
-							if (printerTypeId == (int)PrinterType.PT_NONNET)
+							if (printerTypeId == (int)PrinterType.NonNetwork)
 							{
 								unsupportedImage.ImageUrl = "~/images/4nonnet.gif";
 								unsupportedLabel.Text = LangObject.getString(LangID, "SDE_FEATURE_CANNOT_BE1");
@@ -160,7 +160,7 @@ namespace Obrefen.CWW.CustomerView
 								unsupportedLabel.Text = LangObject.getString(LangID, "SDE_FEATURE_CANNOT_BE");
 							}
 						}
-						else if (printerTypeId == (int)PrinterType.PT_PTT)
+						else if (printerTypeId == (int)PrinterType.LocalPrinter)
 						{
 							trUnsupported.Visible = false;
 
@@ -185,7 +185,7 @@ namespace Obrefen.CWW.CustomerView
 						var statusId = (PrinterStatusIDType)getDBInt64(dr, "p_statusID");
 						printerStatusLabel.Text = errorCode.genStatus(printerType, statusId, LangObject, LangID, GS);
 
-						if (printerType != PrinterType.PT_LASERPRINTER)
+						if (printerType != PrinterType.Network)
 						{
 							trExtendedStatusSeparator.Visible = false;
 							trExtendedStatus.Visible = false;
@@ -199,7 +199,7 @@ namespace Obrefen.CWW.CustomerView
 							extendedWarningsLabel.Text = errorCode.genExtendedWarnings(printerType, statusId, extendedStatusMasks, LangObject, LangID, GS);
 						}
 
-						if ((statusId & PrinterStatusIDType.ALERT_TABLE) > 0)
+						if ((statusId & PrinterStatusIDType.NoResponse) > 0)
 						{
 							trAlerts.Visible = false;
 							trAlertSeparator.Visible = false;
@@ -318,10 +318,10 @@ namespace Obrefen.CWW.CustomerView
                 {
                     pagePreTitle.Text = getString("SDE_PRINTER") + ": ";
                     pageTitle1.Text =
-                        SecurityCommon.Escape(Device.getPrinterDisplayName(dr, false, LangObject, LangID));
+                        MimeZo.SecurityProvider.SecurityCommon.Escape(Device.getPrinterDisplayName(dr, false, LangObject, LangID));
                     string iconUrl = "~/images/" + getDBStringEmpty(dr, "p_icon").Trim() + ".gif";
                     pageTitle1.Text += "&nbsp;<img src=\"" + Page.ResolveUrl(iconUrl) + "\" width=\"16\" height=\"16\">";
-                    pageTitle2.Text = SecurityCommon.Escape(getDBString(dr, "p_model"));
+                    pageTitle2.Text = MimeZo.SecurityProvider.SecurityCommon.Escape(getDBString(dr, "p_model"));
                 }
             }
         }

@@ -27,7 +27,7 @@ namespace Obrefen.CWW.CustomerView
 				&& Request.QueryString["printerID"].ToString().Length != 0)
 			{
 				int iPrinterID = Convert.ToInt32(Request.QueryString["printerID"].ToString());
-				DisplayDevice dd = new DisplayDevice(GS);
+				CWWLib.DisplayDevice dd = new CWWLib.DisplayDevice(GS);
 				strWebServer = dd.getPrinterURL(iPrinterID);
 			}
 

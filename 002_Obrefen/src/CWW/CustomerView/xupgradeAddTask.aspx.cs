@@ -13,7 +13,7 @@ namespace Obrefen.CWW.CustomerView
         protected MasterPage MasterPage;
         protected Spacer Spacer1;
         protected StyledLabel lbl_link;
-        protected scheduleTask ScheduleTask1;
+        protected Obrefen.VELVELIN.scheduleTask ScheduleTask1;
         protected StyledButton btn_Finish;
         protected StyledButton btn_Cancel;
 

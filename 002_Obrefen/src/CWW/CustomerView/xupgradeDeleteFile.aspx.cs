@@ -12,8 +12,9 @@ using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using System.Collections.Specialized;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
+using LogEntryDetailChange = Obrefen.CWW.CWWLib.Logging.LogEntryDetailChange;
 using Obrefen.CWW.CWWLib.Logging;
-using Obrefen.CWW.CWWLib.Logging.BaseClasses;
 using Obrefen.CWW.CWWLib.Entities;
 
 namespace Obrefen.CWW.CustomerView

@@ -7,6 +7,7 @@ using System.Web.Security;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.CWWLib;
 using MimeZo.SecurityProvider;
+using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 
 
 namespace Obrefen.CWW.CustomerView

@@ -5,6 +5,8 @@ using System.Web.UI.WebControls;
 using MimeZo.FeatureLicensing.Lib;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
+using License = MimeZo.FeatureLicensing.Lib.License;
+using Feature = MimeZo.FeatureLicensing.Lib.Feature;
 
 namespace WelriVex.Administration
 {

@@ -253,7 +253,7 @@ namespace WelriVex.Controls
                 ViewState.Add("IntervalType", (int)intervalType);
                 // Only MINUTELY selects "Every"; every other value selects "Never" and disables
                 // the time dropdowns.
-                if (intervalType == IntervalEnum.MINUTELY)
+                if (intervalType == IntervalEnum.Minutes)
                 {
                     radEvery.Checked = true;
                     radNever.Checked = false;
@@ -391,14 +391,14 @@ namespace WelriVex.Controls
                 CalculateNextScheduledDatetIme();
                 selSchedNextTimeHour.Enabled = true;
                 selSchedNextTimeMinute.Enabled = true;
-                IntervalType = IntervalEnum.MINUTELY;
+                IntervalType = IntervalEnum.Minutes;
             }
             else
             {
                 CalculateNextScheduledDatetIme();
                 selSchedNextTimeHour.Enabled = false;
                 selSchedNextTimeMinute.Enabled = false;
-                IntervalType = IntervalEnum.DEFAULT;
+                IntervalType = IntervalEnum.None;
             }
         }
 

@@ -30,6 +30,12 @@ namespace CaldaNex.Process
         /// <summary>
         /// The zone's "Index" value in the registry; an IOException when the registry has none for it.
         /// </summary>
+        /// <summary>The zone's display name, as the time settings page shows the server's zone.</summary>
+        public string DisplayName
+        {
+            get { return TimeZoneInfo.FindSystemTimeZoneById(id).DisplayName; }
+        }
+
         public int Index
         {
             get

@@ -10,6 +10,7 @@ using Obrefen.CWW;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
 using MimeZo.SecurityProvider;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 namespace WelriVex.Devices.Printers
 {

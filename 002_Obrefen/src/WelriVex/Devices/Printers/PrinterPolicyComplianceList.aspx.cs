@@ -10,6 +10,7 @@ using MimeZo.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
 using System.Data.SqlClient;
 using Obrefen.Net.Address;
+using SecurityCommon = Obrefen.CWW.CWWLib.SecurityCommon;
 
 namespace WelriVex.Devices.Printers
 {

@@ -70,7 +70,9 @@ namespace Obrefen.CWW.CWWLib
 			/// <summary>AND</summary>
 			AND = 0,
 			/// <summary>OR</summary>
-			OR  = 1
+			OR  = 1,
+			// the names the e-mail alert profile page uses
+			And = AND, Or = OR
 		}
 
 		/// <summary>

@@ -149,7 +149,25 @@ public enum enumUserSelection
 	UseSysDefault,
 	Never,
 	UserEntered,
-	NotApplicable
+	NotApplicable,
+	// the names the web pages' radio buttons use
+	radioBtnNever = Never,
+	radioBtnRegularInterval = UserEntered,
+	// the names the server and scheduler pages use
+	NEVER = Never, REGULARLY = UserEntered, USE_SYSTEM_DEFAULT = UseSysDefault, EveryX = UserEntered,
+	// the names pages e-z use: the system default, the parent group's setting, a schedule the user
+	// entered, never/disabled, and running at once instead of on a schedule
+	UseSystemDefault = UseSysDefault, systemDefault = UseSysDefault, SystemDefault = UseSysDefault, useSys = UseSysDefault,
+	USE_SYSTEM = UseSysDefault, GLOBAL = UseSysDefault, scheduleDefault = UseSysDefault,
+	UseParentGroup = UseParent, USE_PARENT_GROUP = UseParent, Inherit = UseParent, useParent = UseParent,
+	UseParentSetting = UseParent, USE_PARENT = UseParent, scheduleParent = UseParent,
+	SPECIFIED = UserEntered, Custom = UserEntered, FollowThisSchedule = UserEntered, every = UserEntered,
+	ScheduleEvery = UserEntered, Every = UserEntered, CustomSchedule = UserEntered, specific = UserEntered,
+	scheduleCustom = UserEntered, SCHEDULED = UserEntered, Specify_Schedule = UserEntered, SCHEDULE = UserEntered,
+	CUSTOM = UserEntered, USERSETTINGS = UserEntered, Continuous = UserEntered,
+	Disabled = Never, never = Never, ScheduleNever = Never, DoNotRetrieveOrUpdate = Never, Never_Collect = Never,
+	DISABLED = Never, scheduleDisable = Never,
+	Immediately = NotApplicable + 1, IMMEDIATE = Immediately
 }
 
 public enum resetPrintersTaskPrinterStatus

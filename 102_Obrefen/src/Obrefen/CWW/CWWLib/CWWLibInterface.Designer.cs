@@ -316,6 +316,22 @@ namespace Obrefen.CWW.CWWLib
 
         [CwwEnumField("SDE_GROUP_NAME")]
         GroupName,
+
+        // the further columns of the customer export to the accounts service (AdminJobTrackingUsersExportDownload)
+        [CwwEnumField("SDE_DEPARTMENT")]
+        Department,
+
+        [CwwEnumField("SDE_COST_CENTER")]
+        CostCenter,
+
+        [CwwEnumField("SDE_BILLING_CODE")]
+        BillingCode,
+
+        [CwwEnumField("SDE_TITLE")]
+        Title,
+
+        [CwwEnumField("SDE_CUSTOMER_KEY")]
+        CustomerKey,
     }
 
     public enum DeviceUpgradeType
@@ -726,6 +742,11 @@ namespace Obrefen.CWW.CWWLib
         Audit,
 
         Diagnostic,
+
+        // the names the troubleshooting page uses for the same two logs
+        AUDIT = Audit,
+
+        NETCON_DIAG = Diagnostic,
     }
 
     public enum EmailNotificationType
@@ -769,6 +790,9 @@ namespace Obrefen.CWW.CWWLib
         Back,
 
         Replace,
+
+        // the names the web pages use
+        NONE = None, FRONT = Front, BACK = Back, REPLACE = Replace,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -805,5 +829,8 @@ namespace Obrefen.CWW.CWWLib
         ImportToXsm,
 
         ImportToXdm,
+
+        // the names the web pages use: the accounts service (XSM, "Network") or this server's database (its flat-file import)
+        XSM_ACCOUNTS = ImportToXsm, CommerceService = ImportToXsm, Network = ImportToXsm, Xsm = ImportToXsm, Database = ImportToXdm, FlatFile = ImportToXdm,
     }
 }

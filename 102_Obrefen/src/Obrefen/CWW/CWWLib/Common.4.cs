@@ -1091,6 +1091,43 @@ namespace Obrefen.CWW.CWWLib
         }
 
         /// <summary>
+        /// A date and time picked in separate lists (day, month number, year, hours, minutes, optional seconds),
+        /// as the front panel control shows a message's expiry in its summary; "" when the parts make no date.
+        /// </summary>
+        public static string FormatDate(string day, string month, string year, string hours, string minutes, string seconds)
+        {
+            int d, mo, y, h, mi, s = 0;
+            if (int.TryParse(day, out d) && int.TryParse(month, out mo) && int.TryParse(year, out y)
+                && int.TryParse(hours, out h) && int.TryParse(minutes, out mi)
+                && (string.IsNullOrEmpty(seconds) || int.TryParse(seconds, out s)))
+            {
+                try
+                {
+                    return new DateTime(y, mo, d, h, mi, s).ToString(string.IsNullOrEmpty(seconds) ? "g" : "G");
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                }
+            }
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Whether every link in a message (a word starting with http:// or https://, as the print rule
+        /// language input takes them) is a well-formed absolute address; a message without links passes.
+        /// </summary>
+        public static bool ValidateLinkIsInCorrectFormat(string message)
+        {
+            foreach (string word in (message ?? string.Empty).Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if ((word.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || word.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+                    && !Uri.IsWellFormedUriString(word, UriKind.Absolute))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Chooses the UI language from the browser's Accept-Language header. Header entries are
         /// tried in the order the browser sent them. The first entry whose two-letter main code
         /// matches the first two characters of any "lang_str" app setting wins. For "de-AT;q=0.9"

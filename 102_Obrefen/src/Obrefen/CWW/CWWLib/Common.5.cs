@@ -116,6 +116,19 @@ namespace Obrefen.CWW.CWWLib
         }
 
         /// <summary>
+        /// The same check, case-insensitive, in a comma-separated list (the forms the grid preference pages call).
+        /// </summary>
+        public static bool valueInStringList(string strValue, string strList)
+        {
+            return valueInStringList(strValue, strList, ",", false);
+        }
+
+        public static bool valueInStringList(string strValue, string strList, string strDelimiter)
+        {
+            return valueInStringList(strValue, strList, strDelimiter, false);
+        }
+
+        /// <summary>
         /// Check whether a value is in a list of values separated by a delimiter.
         /// Returns true if match is found. False if no match is found.
         /// </summary>

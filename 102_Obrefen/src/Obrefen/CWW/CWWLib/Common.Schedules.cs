@@ -91,6 +91,14 @@ namespace Obrefen.CWW.CWWLib
             return next > now ? next : next.AddDays(7);
         }
 
+        /// <summary>The next date, after now, at hour:minute: today, or tomorrow when that time has passed.</summary>
+        public static DateTime GetNextScheduleDate(int hour, int minute)
+        {
+            DateTime now = DateTime.Now;
+            DateTime next = now.Date.AddHours(hour).AddMinutes(minute);
+            return next > now ? next : next.AddDays(1);
+        }
+
         /// <summary>The running .NET runtime version, formatted to follow the OS name.</summary>
         public static string GetNetFrameworkVersion()
         {

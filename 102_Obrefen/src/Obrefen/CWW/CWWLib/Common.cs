@@ -80,6 +80,33 @@ namespace Obrefen.CWW.CWWLib
 			return Crypt.decryptString(cipherText);
 		}
 
+		/// <summary>
+		/// True when the value is a non-empty string Encrypt wrote (it decrypts with the library's
+		/// cipher); the password boxes keep such a value as it is and encrypt any other.
+		/// </summary>
+		public static bool IsEncrypted(string value)
+		{
+			if (string.IsNullOrEmpty(value))
+				return false;
+			try
+			{
+				Decrypt(value);
+				return true;
+			}
+			catch (FormatException)
+			{
+				return false;
+			}
+			catch (System.Security.Cryptography.CryptographicException)
+			{
+				return false;
+			}
+			catch (ArgumentException)
+			{
+				return false;
+			}
+		}
+
 		// custom http user agent
 		public const string HTTP_USER_AGENT = "Mozilla/5.0 (Windows NT 6.3; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0";
 

@@ -16,6 +16,17 @@ namespace Obrefen.CWW.CWWLib
         WARNING = Warning,
         WARN = Warning,
         PrinterError = Error,
+        // Further names the web pages (002) use for the same four icons.
+        error = Error, Critical = Error, CRITICAL = Error, CriticalIcon = Error, dangerIcon = Error, failure = Error, Failed = Error, FAILED = Error,
+        Error_lg = Error, IT_ERROR = Error, IconError = Error, red_x = Error, Messagebox_Criticalx100 = Error, MajorFailure = Error, Bad = Error,
+        StopSign = Error, URGENT = Error, NOK = Error, Fault = Error,
+        warning = Warning, Warn = Warning, IconType_Warning = Warning, WarningIcon = Warning, Warning_lg = Warning, WarningLight = Warning,
+        PrinterWarning = Warning, Caution = Warning, ALERT = Warning, Exclamation = Warning, ExclamationPoint = Warning, ExclamationIcon = Warning,
+        ExclamationTriangle = Warning, NeedAttention = Warning, USER_ACTION = Warning, faultOrAlert = Warning, Incomplete = Warning,
+        Success = Okay, success = Okay, OKAY = Okay, Ok = Okay, OK = Okay, Checkmark = Okay, Check = Okay, Tick = Okay, PrinterSuccess = Okay, CuteOkIcon = Okay,
+        Info = None, info = None, INFO = None, Information = None, information = None, INFORMATION = None, informationIcon = None, Inform_lg = None,
+        Messagebox_Info100 = None, CuteInfoIcon = None, MSG = None, Other = None, none = None, DontCare = None, Circle = None, CWW = None,
+        WORKING = None, InProgress = None, Question = None, QUESTION = None,
     }
 
     /// <summary>
@@ -369,6 +380,8 @@ namespace Obrefen.CWW.CWWLib
         HP = 11,
         Tektronix = 128,
         Obrefen = 253,
+        // The 802.1X settings control's name for the same maker.
+        ObrefenBrand = Obrefen,
         TalviTec = 297,
         Ricoh = 367,
         Brivotix = 641,
@@ -378,6 +391,9 @@ namespace Obrefen.CWW.CWWLib
         Brother = 2435,
         Honeywell = 20998,
         Other = 50000,
+        // The maker's devices of the HFS v3 family, which take admin passwords of at most 16 characters
+        // (the admin access control); the database records them under a manufacturer ID of their own.
+        ObrefenHFSv3 = 2530,
     }
 
     public enum MarkingTechType
@@ -584,5 +600,7 @@ namespace Obrefen.CWW.CWWLib
         NoRestriction = 0,
         SameDaily = 1,
         SpecifiedPerWeekday = 2,
+        // the names the hours-of-operation control uses
+        NoLimit = NoRestriction, Daily = SameDaily, Weekday = SpecifiedPerWeekday,
     }
 }

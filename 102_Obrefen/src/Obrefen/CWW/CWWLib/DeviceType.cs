@@ -12,6 +12,8 @@ namespace Obrefen.CWW.CWWLib
         DT_PENDINGDISCOVERY = PrinterType.PendingDiscovery,
         DT_DIRECT = PrinterType.LocalPrinter,
         DT_ACCESSSERVER = PrinterType.AccessDenied,
-        DT_MOBILE_PRINTER = PrinterType.MobilPM
+        DT_MOBILE_PRINTER = PrinterType.MobilPM,
+        // The type the table control's last-communication search leaves out; own value, no printer type carries it.
+        OBREFEN = -2
     }
 }

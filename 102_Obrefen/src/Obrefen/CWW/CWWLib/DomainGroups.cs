@@ -79,5 +79,45 @@ namespace Obrefen.CWW.CWWLib
             foreach (object id in new CustomerGroupDB(dsn).GetAllIDs())
                 db.TempTableInsert(GetAssignedDomainGroupUserNames(Convert.ToInt32(id)), Convert.ToInt32(id));
         }
+
+        /// <summary>The domain this server belongs to (the domain list's default choice); throws when it is in none.</summary>
+        public static string GetDomainDefault()
+        {
+            return System.DirectoryServices.ActiveDirectory.Domain.GetCurrentDomain().Name;
+        }
+
+        /// <summary>Whether the services' Active Directory credentials are accepted by the domain.</summary>
+        public static bool TestCredential(string domainName)
+        {
+            return CWWActiveDirectoryClient.TestCredential(domainName);
+        }
+
+        /// <summary>Removes the stored domain groups of the domain (DomainGroups_DeleteByDomainName).</summary>
+        public static void DeleteByDomainName(string domainName)
+        {
+            new CustomerGroupDB(GlobalSettings.getInstance().Dsn).DeleteByDomainName(domainName);
+        }
+
+        /// <summary>Stores the domain's groups as the directory lists them now (DomainGroups_AddDomainGroup, one row each).</summary>
+        public static void AddDomainGroups(string domainName)
+        {
+            CustomerGroupDB db = new CustomerGroupDB(GlobalSettings.getInstance().Dsn);
+            foreach (MimeZo.Services.API.Client.Models.DomainGroupModel group in CWWActiveDirectoryClient.GetDomainGroupsAD(domainName))
+            {
+                db.AddDomainGroup(new Obrefen.DotNetServiced.DomainGroup
+                {
+                    DomainGroupID = group.DomainGroupID == Guid.Empty ? Guid.NewGuid() : group.DomainGroupID,
+                    Name = group.Name,
+                    Description = group.Description,
+                    Domain = string.IsNullOrEmpty(group.Domain) ? domainName : group.Domain,
+                    Path = group.Path,
+                    Location = group.Location,
+                    TypeScope = group.TypeScope,
+                    Type = (Obrefen.DotNetServiced.DomainGroupType)(int)group.Type,
+                    Scope = (Obrefen.DotNetServiced.DomainGroupScope)(int)group.Scope,
+                    DateLastEdited = DateTime.Now
+                });
+            }
+        }
     }
 }

@@ -68,7 +68,8 @@ namespace Obrefen.CWW.CWWLib
         SendReport = 2,
         ExportReport = 3,
         // a graph shown on screen (GraphReporting's MsChartRender)
-        Screen = DisplayReport
+        Screen = DisplayReport,
+        View = DisplayReport, // the graph display page's name
     }
 
     public enum ReportEmailNoteType
@@ -78,14 +79,18 @@ namespace Obrefen.CWW.CWWLib
         NoteAtBack,
         // the names the graph mailer (GraphReporting) places the note by
         ReportDefaultSubject = NoteAtFront,
-        ReportCustomMessage = NoteAtBack
+        ReportCustomMessage = NoteAtBack,
+        // the graph e-mail message control's names
+        none = None, front = NoteAtFront, back = NoteAtBack,
+        AtStart = NoteAtFront, AtEnd = NoteAtBack, // the report e-mail message control's names
     }
 
     public enum ReportEmailSubjectType
     {
         Automatic,
         Custom,
-        ReportDefaultSubject = Automatic // the graph mailer's name
+        ReportDefaultSubject = Automatic, // the graph mailer's name
+        auto = Automatic, custom = Custom // the graph e-mail message control's names
     }
 
     /// <summary>
@@ -130,7 +135,10 @@ namespace Obrefen.CWW.CWWLib
         previousMonths = 4,
         previousYears = 5,
         specificRange = 6,
-        previousHours = 7
+        previousHours = 7,
+        // the names the report parameter control uses
+        All = allRecords, LatestData = latestRecordOnly, Days = previousDays, Weeks = previousWeeks, Months = previousMonths,
+        Years = previousYears, FixedDates = specificRange
     }
 
     public enum ReportSendType
@@ -165,7 +173,18 @@ namespace Obrefen.CWW.CWWLib
         PendingSecondPass = 7,
         LocalPrinter = 8,
         MobilPM = 9,
+        // Reserved rows the table control names: the printer summary row and the sub-device rows (badge readers,
+        // Fiery controllers, Faciti) whose icons it greys; own numbers within the reserved range.
+        PrinterSummary = 10,
+        BADGE = 11,
+        IWS_BADGE = 12,
+        FIERY = 13,
+        HP_FIERY = 14,
+        FACITI = 15,
+        UNKNOWN = Unknown,
         Maximum = 99, // 0x00000063
+        // The highest reserved id: printer lists show only rows above it.
+        IpPhone = Maximum,
     }
 
     /// <summary>
@@ -593,7 +612,9 @@ namespace Obrefen.CWW.CWWLib
         RegisterForAll,
         RegisterForSelected,
         // The CaldaNex device manager's name: traps are registered on each device it manages.
-        Managed = RegisterForAll
+        Managed = RegisterForAll,
+        // the SNMP settings page's names
+        DO_NOT_REGISTER_TRAPS = DoNotRegister, REGISTER_ALL_TRAPS = RegisterForAll, REGISTER_SELECTED_MFGS = RegisterForSelected
     }
 
     public enum TrapsEnabled

@@ -159,6 +159,13 @@ namespace Obrefen.CWW.CWWLib
 		pin = 1,
 		[CwwEnumField ( "SDE_DESCRIPTION" )]
 		description = 2,
+		// the columns of the chargeback export (ChargebackExportDownload): the code, the time and the print job
+		[CwwEnumField ( "SDE_CHARGEBACK_CODE" )]
+		ChargebackSummary = 3,
+		[CwwEnumField ( "SDE_TIME" )]
+		Time = 4,
+		[CwwEnumField ( "SDE_PRINT" )]
+		Print = 5,
 	}
 
 	public enum ChargebackCodeFormat

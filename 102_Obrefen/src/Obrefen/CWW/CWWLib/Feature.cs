@@ -15,6 +15,7 @@ namespace Obrefen.CWW.CWWLib
             Clone = (1 << 0),
             Upgrade = (1 << 1),
             DriverDownload = (1 << 3),
+            ConfigurationCloning = Clone, // the wizard pages' name for the cloning feature
         }
 
         [Obsolete("Don't use Feature(); use Feature( GlobalSettings GS ) instead")]

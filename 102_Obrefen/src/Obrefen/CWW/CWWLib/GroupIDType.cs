@@ -88,6 +88,16 @@ namespace Obrefen.CWW.CWWLib
         ObrefenDevices = 23,
         
         /// <summary>Last case and delimiter for the _GroupIDType, INVALID case</summary>
-        LastSpecial = 24
+        LastSpecial = 24,
+
+        // The names the web pages use for the same groups (15/16: the managed and unmanaged devices of remote management).
+        NEW_PRINTERS = New, ERRORS_GROUP = Error, UNCONFIGURED_PRINTERS = Unconfigured, ALGROUPID_UNCONFIGURED = Unconfigured, ALL_PRINTERS = All,
+        DISPATCH = PossibleDispatch, SUPPLIES = SuppliesReplenishment, COMM_ERRORS = CommunicationErrors, NONCOMPLIANT = NonCompliant,
+        REMOTE_MGMT_DEVICES = InScope, REMOTE_MGMT_NOT_DEVICES = OutOfScope, OBREFEN_DEVICES = ObrefenDevices,
+        AllPrintersUpandRunning = UpandRunning, AllUnsupportedPrinters = UnSupported,
+        // The table control's default group is the unconfigured marker (it then shows the page's own group).
+        Root = Unconfigured,
+        // Group views the table control tells apart by these values; no stored group carries them (group ids are positive).
+        CustomGroups = -10, AllCounters = -11, CountersSummary = -12, AllSupplies = -13, SuppliesSummary = -14, Card = -15
     }
 }

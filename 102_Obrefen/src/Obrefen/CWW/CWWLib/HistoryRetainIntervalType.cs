@@ -17,5 +17,7 @@ namespace Obrefen.CWW.CWWLib
 
         /// <summary> Specified in Years compare to Date in DB </summary>
         Years,
+        // the statistics data page's names
+        days = Days, weeks = Weeks, months = Months, years = Years
     }
 }

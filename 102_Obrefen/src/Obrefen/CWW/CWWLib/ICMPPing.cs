@@ -7,9 +7,18 @@ namespace Obrefen.CWW.CWWLib
 {
     public class ICMPPing
     {
+        private string statusEnum = "";
+
+        /// <summary>The name of the last answer's status (Success, TimedOut, ...; BadDestination when none came), which the server page shows through the language table.</summary>
+        public string StatusEnum
+        {
+            get { return statusEnum; }
+        }
+
         /// <summary>True when the host (name or address) answers an echo request within timeout milliseconds.</summary>
         public bool Send(string host, int timeout)
         {
+            statusEnum = IPStatus.BadDestination.ToString();
             if (string.IsNullOrEmpty(host))
                 return false;
             try
@@ -17,6 +26,7 @@ namespace Obrefen.CWW.CWWLib
                 using (Ping ping = new Ping())
                 {
                     PingReply reply = ping.Send(host, timeout);
+                    if (reply != null) statusEnum = reply.Status.ToString();
                     return reply != null && reply.Status == IPStatus.Success;
                 }
             }

@@ -35,7 +35,8 @@ namespace Obrefen.CWW.CWWLib
         {
             NotInstalled = 0,
             Installed = 1,
-            Unknown = 2
+            Unknown = 2,
+            Yes = Installed, No = NotInstalled, // the agent properties control's names
         }
 
         /// <summary>

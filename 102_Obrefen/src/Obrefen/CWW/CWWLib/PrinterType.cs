@@ -55,6 +55,13 @@ namespace Obrefen.CWW.CWWLib
 
         [CwwEnumField("SDE_USB", CWWPro = false)]
         USB,
+
+        // Devices the table control never links to a web page.
+        [CwwEnumField("SDE_IOT_DEVICE", CWWPro = false)]
+        IoTDevice,
+
+        [CwwEnumField("SDE_RPCS", CWWPro = false)]
+        RPCS,
     }
 
     #endregion

@@ -50,7 +50,8 @@ namespace Obrefen.CWW.CWWLib
         {
             UseIE = 0x1,
             None = 0x2,
-            Specified = 0x3
+            Specified = 0x3,
+            Enabled = Specified, Disabled = None, // the proxy server control's names: a proxy the user specified, or none
         }
 
         public enum ProxyProtocol
@@ -72,7 +73,8 @@ namespace Obrefen.CWW.CWWLib
             PING_ERR_NO_RESPONSE, //Server cannot be reached, no response is returned from the proxy server
             PING_ERR_DNS_LOOKUP, //Could not perform DNS lookup
             SERVER_NOT_LISTENING,
-            SERVER_PING_FAILED
+            SERVER_PING_FAILED,
+            OK = Ok, // the proxy server control's name
         }
 
         public enum ProxyErrorResultProtocol
@@ -81,6 +83,8 @@ namespace Obrefen.CWW.CWWLib
             Error_Http,
             Error_Https,
             Error_Http_Https,
+            None = No_Error, // the getting-started page's name
+            HTTP = Error_Http, // the proxy server control's first value before a test
         }
 
         public enum AuthenticationType

@@ -37,9 +37,10 @@ namespace Obrefen.CWW.CWWLib
 
         /// <summary>
         /// Asks the queue's print server (\\computer\queue) for the queue's current status and stores it with its
-        /// status string; false when the queue row is not found or the server does not answer.
+        /// status string; returns that status, -1 ("no answer", as errorCode.genQueueStatus reads it) when the queue row
+        /// is not found or the server does not answer.
         /// </summary>
-        public bool updateQueueStatusNow(int queueID)
+        public long updateQueueStatusNow(int queueID)
         {
             QueueDB queueDB = new QueueDB(GS.Dsn);
             string queueUNC = null;
@@ -49,12 +50,22 @@ namespace Obrefen.CWW.CWWLib
                     queueUNC = string.Format(@"\\{0}\{1}", getDBString(reader, "c_Name"), getDBString(reader, "q_queueName"));
             }
             if (queueUNC == null)
-                return false;
+                return -1;
             Obrefen.DotNetLib.Print.PrintQueue printQueue = new Obrefen.DotNetLib.Print.PrintQueue();
             if (printQueue.InitializeFromUNC(null, queueUNC, false, true) != Obrefen.DotNetLib.Print.PrintErrorType.NONE)
-                return false;
+                return -1;
             long statusID = Convert.ToInt64(printQueue.Status);
-            return queueDB.updateStatusByQueueID(queueID, statusID, new TShoot(GS).getQueueStatusStringID(statusID));
+            queueDB.updateStatusByQueueID(queueID, statusID, new TShoot(GS).getQueueStatusStringID(statusID));
+            return statusID;
+        }
+
+        /// <summary>
+        /// Whether a status updateQueueStatusNow returned was read from the server: not -1 (no answer) and none of the
+        /// bits errorCode.genQueueStatus shows as no response (25), server access denied (26) or queue gone (27).
+        /// </summary>
+        public bool ReadableQueueStatus(long queueStatus)
+        {
+            return queueStatus != -1 && (queueStatus & 0xE000000L) == 0;
         }
 
         /// <summary>

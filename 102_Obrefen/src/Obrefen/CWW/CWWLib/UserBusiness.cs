@@ -279,7 +279,10 @@ namespace Obrefen.CWW.CWWLib
 			/// <summary>
 			/// Result fails because the user name entered is too long.
 			/// </summary>
-			UserNameToLong
+			UserNameToLong,
+			// the names the device-user page tests
+			error = UnExpectedError, accountexist = AccountingUserNameUserAlreadyExist, accountnotfound = UserNotFound,
+			useralreadyexists = NetworkUserNameUserAlreadyExist, invalidsyntax = InvalidFieldSyntax
 		}
 	}
 }

@@ -72,6 +72,11 @@ namespace Obrefen.CWW.Discovery
             throw new NotImplementedException();
         }
 
+        public void DeleteDiscoveryMethod(int p0)
+        {
+            throw new NotImplementedException();
+        }
+
         public void DeleteDevice(string p0, string p1, bool p2, out Obrefen.CWW.Discovery.DEVICESTATUS p3, out Obrefen.CWW.Discovery.E_TRISTATE p4)
         {
             throw new NotImplementedException();
@@ -203,6 +208,101 @@ namespace Obrefen.CWW.Discovery
         }
 
         public string GetImportUNC(int p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void AddComputerSync(bool p0, string p1, string p2)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void DeleteComputerSync(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public System.Collections.Specialized.StringCollection GetAllComputerNamesInThisDomainFromDbOnly(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void GetComputerNamesInThisDomainFromDbAndTheNetwork(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool IsRunning(int p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void GetSweepProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2, out System.Collections.ArrayList p3)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void GetSweepProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2, out System.Collections.ArrayList p3, out System.Collections.ArrayList p4)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ExportDiscoverSettingToFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, string[] p3)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3, out Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] p4, out System.Collections.Generic.List<Obrefen.CWW.Discovery.ImportExportSettings.GroupFile> p5, out bool p6)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void GetIPXNetworkProperties(out System.Collections.ArrayList p0, out System.Collections.ArrayList p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void AutoRetrieveNow(int p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void GetImportStats(int p0, out System.DateTime p1, out int p2, out int p3, out string p4)
+        {
+            throw new NotImplementedException();
+        }
+
+        public System.Collections.Generic.List<Obrefen.CWW.XrxDiscoveryConst.IpSubnet> GetIPSubnetList()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetDnsCheckingDefaultSetting(bool p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool IsDiscRunning()
+        {
+            throw new NotImplementedException();
+        }
+
+        public Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType GetMethodType(int p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void StopDiscovery(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetIntelligentTrapReceptionDelay(bool p0)
         {
             throw new NotImplementedException();
         }

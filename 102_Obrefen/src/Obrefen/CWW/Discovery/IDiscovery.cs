@@ -19,6 +19,8 @@ namespace Obrefen.CWW.Discovery
         void ClearDatabase();
         int CreateMethod(string p0, object p1);
         void DeleteDevice(string p0);
+
+        void DeleteDiscoveryMethod(int p0);
         void DeleteDevice(string p0, string p1, bool p2, out Obrefen.CWW.Discovery.DEVICESTATUS p3, out Obrefen.CWW.Discovery.E_TRISTATE p4);
         void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0);
         void DiscoverNow(string p0, string p1);
@@ -46,6 +48,25 @@ namespace Obrefen.CWW.Discovery
         void GetIPXAddressProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2);
         void GetIPXServerProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2);
         string GetImportUNC(int p0);
+        void AddComputerSync(bool p0, string p1, string p2);
+        void DeleteComputerSync(string p0);
+        System.Collections.Specialized.StringCollection GetAllComputerNamesInThisDomainFromDbOnly(string p0);
+        void GetComputerNamesInThisDomainFromDbAndTheNetwork(string p0);
+        bool IsRunning(int p0);
+        void GetSweepProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2, out System.Collections.ArrayList p3);
+        void GetSweepProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2, out System.Collections.ArrayList p3, out System.Collections.ArrayList p4);
+        void ExportDiscoverSettingToFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, string[] p3);
+        Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3);
+        void ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3, out Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] p4, out System.Collections.Generic.List<Obrefen.CWW.Discovery.ImportExportSettings.GroupFile> p5, out bool p6);
+        void GetIPXNetworkProperties(out System.Collections.ArrayList p0, out System.Collections.ArrayList p1);
+        void AutoRetrieveNow(int p0);
+        void GetImportStats(int p0, out System.DateTime p1, out int p2, out int p3, out string p4);
+        System.Collections.Generic.List<Obrefen.CWW.XrxDiscoveryConst.IpSubnet> GetIPSubnetList();
+        void SetDnsCheckingDefaultSetting(bool p0);
+        bool IsDiscRunning();
+        Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType GetMethodType(int p0);
+        void StopDiscovery(string p0);
+        void SetIntelligentTrapReceptionDelay(bool p0);
         bool GetIntelligentTrapReceptionDelay();
         void GetLocalIPXAddress(out string p0, out string p1);
         void GetLocalNetProperties(out bool p0, out string p1, out string p2);

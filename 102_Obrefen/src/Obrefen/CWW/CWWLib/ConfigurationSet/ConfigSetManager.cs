@@ -47,6 +47,23 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
             CleanRun(runId, bFirstRun, comm);
         }
 
+        /// <summary>
+        /// Whether another config set (an identity other than identityID) already carries this name, as the
+        /// identity control checks before a config set is saved under it.
+        /// </summary>
+        public static bool CSNameExists(string name, Guid identityID)
+        {
+            using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Common.getDSN()))
+            using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
+                "select count(*) from dbo.NewCSIdentity where cs_Name = @cs_Name and IdentityID <> @IdentityID", conn))
+            {
+                cmd.Parameters.AddWithValue("@cs_Name", name);
+                cmd.Parameters.AddWithValue("@IdentityID", identityID);
+                conn.Open();
+                return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+            }
+        }
+
         /// <summary>The name (identity section) of the config set with this number; "" when there is none.</summary>
         public static string GetNameByID(int configSetID)
         {

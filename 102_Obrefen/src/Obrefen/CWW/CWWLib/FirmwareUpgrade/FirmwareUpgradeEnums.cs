@@ -129,14 +129,22 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             Unknown                     = -1,
             Communicated                = 0,
             NoCommuncation              = 1,
-            FirmwareDidNotChange        = 2
+            FirmwareDidNotChange        = 2,
+            // the names the upgrade task result pages use
+            POST_STATUS_PASS = Communicated, POST_STATUS_TIMEOUT = NoCommuncation, POST_STATUS_WRONG_LEVEL = FirmwareDidNotChange,
+            // and the customer view's upgrade pages
+            Ready = Communicated, NoResponse = NoCommuncation, FirmwareLevelDidNotUpgrade = FirmwareDidNotChange
         }
  
         public enum PrinterUpgradePreStatus
         {
             Pending                     = 0,
             Ready                       = 1,
-            Failed                      = 2
+            Failed                      = 2,
+            // the names the upgrade task result pages use
+            PRE_STATUS_PENDING = Pending, PRE_STATUS_PASS = Ready, PRE_STATUS_FAILED = Failed,
+            // and the customer view's upgrade pages
+            OK = Ready
         }
  
         public enum PrinterUpgradeSendStatus
@@ -149,7 +157,15 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             CommunicationsError         = 5,
             FileIOError                 = 6,
             GeneralError                = 7,
-            Completed                   = 8
+            Completed                   = 8,
+            // the names the upgrade task result pages use
+            SEND_STATUS_PENDING = Pending, SEND_STATUS_SENDING = Sending, SEND_STATUS_TRANSFER_REFUSED = Refused,
+            SEND_STATUS_FILE_TRANSFER_DENIED = LoginFailed, SEND_STATUS_SOCKET_CONNECTION_ERROR = SocketConnectionError,
+            SEND_STATUS_COMMUNICATION_ERROR = CommunicationsError, SEND_STATUS_ERROR_READING_FILE = FileIOError,
+            SEND_STATUS_ERROR_SENDING_FILE = GeneralError, SEND_STATUS_COMPLETED = Completed,
+            // and the customer view's upgrade pages
+            CommunicationFailed = CommunicationsError, SendCompleted = Completed, FileIOFailed = FileIOError,
+            IP7_AccessDenied = GeneralError, SocketCommunicationFailed = SocketConnectionError
         }
 
         public enum PrinterUpgradeStatus
@@ -162,7 +178,12 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             Passed                      = 5,
             Failed                      = 6,
             Aborted                     = 7,
-            ResultPending               = 8
+            ResultPending               = 8,
+            // the names the upgrade task result pages use
+            PUS_PENDING = Pending, PUS_SENDING = Sending, PUS_VERIFYING = Verifying, PUS_STOPPED = Stopped,
+            PUS_WARNING = Warning, PUS_PASS = Passed, PUS_FAIL = Failed, PUS_ABORTED = Aborted,
+            // and the customer view's upgrade pages
+            Supplied = Pending, Warned = Warning, Skipped = Aborted
         }
  
         public enum PrinterUpgradeType
@@ -203,7 +224,13 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             Hold                        = 8,
             ResultsPending              = 9,
             // the stopped state under the name the device management services' LibCommonService uses
-            Stopping                    = Stopped
+            Stopping                    = Stopped,
+            // the names the upgrade task status pages use
+            Complete = Completed, Verify = Verifying, CompletedWithWarnings = CompletedErrors, General_Error = UnhandledError,
+            // and the customer view's upgrade pages
+            Instantiated = Running, inProgress = Verifying, Aborted = Stopped, CompletedWErrors = CompletedErrors,
+            WebServiceError = UnhandledError, STATUS_SCHEDULED = Pending, STATUS_UPGRADING = Running,
+            STATUS_CANCELED = Stopped, STATUS_FINISHED = Completed
         }
  
         public enum TrustCommunityStatus

@@ -67,5 +67,11 @@ namespace Obrefen.CWW.CWWLib
         {
             return Crypt.decryptString(encryption);
         }
+
+        /// <summary>The task's row (pt_* columns, pt_status among them), which the upgrade status pages show.</summary>
+        public System.Data.DataTable getTask(int taskId)
+        {
+            return new PrinterUpgradeTaskDB(GS.Dsn).getTaskTable(taskId);
+        }
     }
 }

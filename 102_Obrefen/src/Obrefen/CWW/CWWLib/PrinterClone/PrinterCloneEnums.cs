@@ -108,7 +108,18 @@ namespace Obrefen.CWW.CWWLib.PrinterClone
             Running,
             Completed,
             Stopped,
-            Error
+            Error,
+            // The names the clone pages use: a task created and not yet run waits as Pending; a task being
+            // stopped, or cancelled because its clone file was deleted, is Stopped.
+            Created = Pending,
+            Cancelling = Stopped,
+            Cancelled = Stopped,
+            // the names the table control's clone task binders use
+            PENDING = Pending,
+            ACTIVE = Running,
+            COMPLETE = Completed,
+            STOPPING = Stopped,
+            FAILED = Error
         }
 
         /// <summary>

@@ -7,20 +7,17 @@ namespace Obrefen.CWW.Discovery.ComputerDiscovery
 {
     public class SubnetAddress
     {
-        private readonly object _ctorArg3_2;
-
-        private readonly object _ctorArg3_1;
-
-        private readonly object _ctorArg3_0;
-
         public SubnetAddress() { }
 
-        public SubnetAddress(object p0, object p1, object p2)
+        /// <summary>Address, mask and comment, as the discovery method's subnets are stored.</summary>
+        public SubnetAddress(string subNetIP, string subNetMask, string comment)
         {
-            _ctorArg3_0 = p0;
-            _ctorArg3_1 = p1;
-            _ctorArg3_2 = p2;
+            this.subNetIP = subNetIP;
+            this.subNetMask = subNetMask;
+            this.comment = comment;
         }
+
+        public string comment { get; set; }
 
         public string subNetIP { get; set; }
 

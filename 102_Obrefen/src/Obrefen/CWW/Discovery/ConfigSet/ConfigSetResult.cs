@@ -132,6 +132,9 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public SnmpResponse SnmpResponse { get; set; }
 
+        /// <summary>The error the device call raised when the setting could not be applied (a web service fault), else null.</summary>
+        public Exception Exception { get; set; }
+
         public DateTime TransactionDate { get; set; }
 
         /// <summary>How long the device took to answer, in milliseconds.</summary>

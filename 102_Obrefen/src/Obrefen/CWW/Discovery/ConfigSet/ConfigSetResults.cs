@@ -31,6 +31,12 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             get { return FindAll(r => r != null && r.IsSuccessful); }
         }
 
+        /// <summary>The results whose setting was not applied (the complement of SuccessfulResults).</summary>
+        public List<ConfigSetResult> FailedResults
+        {
+            get { return FindAll(r => r != null && !r.IsSuccessful); }
+        }
+
         /// <summary>Adds one result, or every result of another set (a ConfigSetResults or any list of results).</summary>
         public void Add(object item)
         {

@@ -26,5 +26,31 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         public Obrefen.CWW.Discovery.ConfigSet.PrinterDefaultService PrinterDefaultService { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.ScanTemplateService ScanTemplateService { get; set; }
+
+        private bool? _communicationAvailable;
+
+        /// <summary>
+        /// Whether the device at this service's address answers (one ping, read once per service); the web
+        /// pages show a communication error in place of the device's settings when it does not.
+        /// </summary>
+        public bool IsCommunicationAvailable
+        {
+            get
+            {
+                if (_communicationAvailable == null)
+                {
+                    try
+                    {
+                        _communicationAvailable = !string.IsNullOrEmpty(_ctorArg2_0) &&
+                            new System.Net.NetworkInformation.Ping().Send(_ctorArg2_0, 2000).Status == System.Net.NetworkInformation.IPStatus.Success;
+                    }
+                    catch (Exception)
+                    {
+                        _communicationAvailable = false;
+                    }
+                }
+                return _communicationAvailable.Value;
+            }
+        }
     }
 }

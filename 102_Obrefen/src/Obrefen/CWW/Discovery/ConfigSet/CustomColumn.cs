@@ -18,6 +18,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool cc_enforceUniqueness { get; set; }
 
+        public bool cc_filterEnabled { get; set; }
+
         public int cc_id { get; set; }
     }
 }

@@ -17,9 +17,19 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public int CountryCode { get; set; }
+        public string CountryCode { get; set; }
 
-        public string DaysOfValidity { get; set; }
+        public int DaysOfValidity { get; set; }
+
+        public bool IsSupported { get; set; }
+
+        public string CommonName { get; set; }
+
+        public string CertificationAuthority { get; set; }
+
+        public DateTime IssueDate { get; set; }
+
+        public DateTime ExpireDate { get; set; }
 
         public string EmailAddress { get; set; }
 

@@ -17,7 +17,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
             throw new NotImplementedException();
         }
 
-        public System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.ShowHide> ShowHideServiceList { get; set; }
+        public System.Collections.Generic.List<Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults.ShowHide> ShowHideServiceList { get; set; }
 
         public bool ShowHideServiceSupported { get; set; }
     }

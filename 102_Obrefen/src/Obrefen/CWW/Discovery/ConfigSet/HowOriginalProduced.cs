@@ -7,5 +7,10 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public enum HowOriginalProduced
     {
+        PRINTED_ORIGINAL,
+        PHOTOCOPIED_ORIGINAL,
+        PHOTOGRAPH,
+        INKJET_ORIGINAL,
+        SOLID_INK_ORIGINAL
     }
 }

@@ -7,5 +7,10 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public enum OriginalType
     {
+        PHOTO_TEXT,
+        PHOTO,
+        TEXT,
+        MAP,
+        NEWSPAPER_MAGAZINE
     }
 }

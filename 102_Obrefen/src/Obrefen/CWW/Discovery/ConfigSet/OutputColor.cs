@@ -7,5 +7,9 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public enum OutputColor
     {
+        AUTO_DETECT,
+        COLOR,
+        BLACK_WHITE,
+        GRAYSCALE
     }
 }

@@ -1,9 +1,9 @@
-// ShowHide: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet) the core is built on, which is not among
+// ShowHide: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults, where the front panel control names it) the core is built on, which is not among
 // the files; written from its callers, with only the members they use.
 using System;
 using System.Collections.Generic;
 
-namespace Obrefen.CWW.Discovery.ConfigSet
+namespace Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults
 {
     public class ShowHide
     {

@@ -7,5 +7,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public enum TwoSidedScanning
     {
+        ONE_SIDED,
+        TWO_SIDED,
+        TWO_SIDED_ROTATE
     }
 }

@@ -5,8 +5,10 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public class sftpfilling
+    /// <summary>The FTP filing transfer mode of the device (SFTPFilling control: 1 passive, the default; 2 active).</summary>
+    public enum sftpfilling
     {
-
+        Passive = 1,
+        Active = 2
     }
 }

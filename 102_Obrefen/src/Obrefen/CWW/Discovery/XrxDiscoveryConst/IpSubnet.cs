@@ -9,8 +9,8 @@ namespace Obrefen.CWW.XrxDiscoveryConst
     {
         public int subNetHopCnt { get; set; }
 
-        public object subNetIP { get; set; }
+        public string subNetIP { get; set; }
 
-        public object subNetMask { get; set; }
+        public string subNetMask { get; set; }
     }
 }

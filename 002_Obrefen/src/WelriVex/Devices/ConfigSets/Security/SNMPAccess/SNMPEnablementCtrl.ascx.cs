@@ -63,7 +63,7 @@ namespace WelriVex.Devices.ConfigSets.Security.SNMPAccess
 
         public override void SetValues()
         {
-            SmartConfigSet smartConfigSet = this.SmartConfigSet;
+            Obrefen.CWW.CWWLib.ConfigurationSet.SmartConfigSet smartConfigSet = this.SmartConfigSet;
             base.SetValues();
         }
 

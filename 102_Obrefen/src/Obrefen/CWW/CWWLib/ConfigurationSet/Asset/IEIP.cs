@@ -41,6 +41,18 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         Delete_all = 9,
         Remove = 10,
         // The name AssetManager checks for "leave the applications as they are".
-        No_Change = NoAction
+        No_Change = NoAction,
+        // The names the EIP pages use: the set's application actions as AssetManager applies them (the
+        // listed applications added or updated in their state, every application enabled, disabled or
+        // removed, the listed ones removed or deleted by name), and opening an application's page (11).
+        None = NoAction,
+        Unknown = NoAction,
+        AddUpdateApps = Enable,
+        EnableAllEipApps = Enable_all,
+        DisableAllEipApps = Disable_all,
+        RemoveAllEipApps = Delete_all,
+        RemoveEipApps = Remove,
+        DeleteAllAppAdds = DeleteByName,
+        Launch = 11
     }
 }

@@ -33,7 +33,13 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         NoAction = -1,
         Delete = 1, 
         Edit = 2,
-        New = 3 
+        New = 3,
+        // The names the weblet list page uses; CONFIGSET entries are the set's weblets to add, which
+        // AssetManager reads under WebletMode.Add_only_new.
+        NEW = New,
+        EDIT = Edit,
+        DELETE = Delete,
+        CONFIGSET = (int)WebletMode.AddWeblet
     }
 
     public enum EIPUploadedWebletMode : int 
@@ -52,7 +58,13 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         TagforRemoval = 1, 
         UntagforRemoval = 2, 
         RefreshList = 3, 
-        DeleteFromList = 4 
+        DeleteFromList = 4,
+        // the names the remove-weblet page uses
+        NONE = NoAction,
+        TAGFORREMOVAL = TagforRemoval,
+        UNTAGFORREMOVAL = UntagforRemoval,
+        REFRESHLIST = RefreshList,
+        DELETEFROMLIST = DeleteFromList
     }
 
     public enum EIPEnableDisableWebletMode : int 
@@ -61,7 +73,13 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         Enable = 1, 
         Disable = 2, 
         RefreshList = 3, 
-        DeleteFromList = 4 
+        DeleteFromList = 4,
+        // the names the enable/disable-weblet page uses
+        DEFAULT = NoAction,
+        ENABLE = Enable,
+        DISABLE = Disable,
+        RESET_LIST = RefreshList,
+        DELETE_FROM_LIST = DeleteFromList
     }
 
 }

@@ -32,6 +32,28 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         Add_only_new = AddWeblet,
         Remove = RemoveWeblet,
         Enable_Disable = EnableDisableWeblet,
-        No_change_Mode = NoAction
+        No_change_Mode = NoAction,
+        // The names the EIP pages of the web application use: no action, the set's weblet actions (the
+        // weblet list's NONE/CONFIGSET/INSTALL/DELETE/UPDATE, the upload and config-template controls'
+        // Upload and Enabled), a temporary upload and an active template (5, 6), and a listed weblet's
+        // state after an edit (7, 8).
+        None = NoAction,
+        NONE = NoAction,
+        Unknown = NoAction,
+        AppConfigTemplate = EIPConfigTemplate,
+        CONFIGSET = EIPConfigTemplate,
+        Enabled = EIPConfigTemplate,
+        AddWebapps = AddWeblet,
+        INSTALL = AddWeblet,
+        Upload = AddWeblet,
+        RemoveWebapps = RemoveWeblet,
+        DELETE = RemoveWeblet,
+        EnableDisableWebapps = EnableDisableWeblet,
+        ENABLE_DISABLE = EnableDisableWeblet,
+        UPDATE = EnableDisableWeblet,
+        UploadTemporarily = 5,
+        Active = 6,
+        Pending = 7,
+        Updated = 8
     }
 }

@@ -141,6 +141,19 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             base.Copy();
         }
 
+        /// <summary>
+        /// The device's localization table (language and country per table index), the choices of the MIB and
+        /// console language lists of the multinational and front panel controls; empty until loaded from a device.
+        /// </summary>
+        [XmlIgnore]
+        public virtual System.Collections.Generic.Dictionary<int, Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults.PrinterLocalizationTableEntry> LanguageCollection { get; set; }
+            = new System.Collections.Generic.Dictionary<int, Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults.PrinterLocalizationTableEntry>();
+
+        /// <summary>The keyboard languages the device offers (value by name), the choices of the keyboard language list.</summary>
+        [XmlIgnore]
+        public virtual System.Collections.Generic.Dictionary<int, string> KeyBoardUILanguageCollection { get; set; }
+            = new System.Collections.Generic.Dictionary<int, string>();
+
         protected override void LoadFromDevice() { }
 
         protected virtual void SaveToDevice() { }

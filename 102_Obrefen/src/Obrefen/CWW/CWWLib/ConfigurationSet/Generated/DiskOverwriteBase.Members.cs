@@ -11,5 +11,20 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
     {
         protected bool _JobFileSystemPWIsConfigured;
         protected bool _JobFileSystemPWIsValid;
+
+        /// <summary>Whether the device reports its file system password as set (HPPWJobOverwriteService.IsPWSet, read by DiskOverwrite).</summary>
+        public virtual bool JobFileSystemPWIsConfigured
+        {
+            get { return _JobFileSystemPWIsConfigured; }
+        }
+
+        /// <summary>
+        /// Whether the file system password the immediate disk overwrite needs is set on the device: the device
+        /// keeps one file system password, the one JobFileSystemPWIsConfigured reports.
+        /// </summary>
+        public virtual bool FileSystemPWIsConfigured
+        {
+            get { return _JobFileSystemPWIsConfigured; }
+        }
     }
 }

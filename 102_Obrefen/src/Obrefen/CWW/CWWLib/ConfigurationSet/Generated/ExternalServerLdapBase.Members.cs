@@ -10,6 +10,18 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 {
     public partial class ExternalServerLdapBase
     {
+        /// <summary>
+        /// The credentials the device logs in to the LDAP server with (ServerLoginCredentialsValue), in the order
+        /// the LDAP control lists them: none, the authenticated user, or the system account (the case in which
+        /// the control shows the login name and password).
+        /// </summary>
+        public enum ServerLoginCredentialsValues
+        {
+            SDE_NONE = 0,
+            SDE_AUTHENTICATED_USER = 1,
+            SDE_SYSTEM = 2
+        }
+
         protected bool _PrependDomainNameFilterEnabled;
 
         /// <summary>The settings record of one LDAP server (by index) of a policy.</summary>

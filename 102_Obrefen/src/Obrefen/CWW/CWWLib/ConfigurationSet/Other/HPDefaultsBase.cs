@@ -14,6 +14,35 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Other
 	/// </summary>
 	public class HPDefaultsBase : ConfigSetBase, IHPDefaultsBase
 	{
+		/// <summary>The copier's default output media size (DefaultCopyOutputMediaSizeValue), numbered as HPSupportedMediaSizes.</summary>
+		public enum MediaType
+		{
+			AUTO = (int)Obrefen.CWW.Discovery.ConfigSet.HPSupportedMediaSizes.esizeUnknown,
+			EXECUTIVE1 = (int)Obrefen.CWW.Discovery.ConfigSet.HPSupportedMediaSizes.esizeExecutive,
+			LETTER = (int)Obrefen.CWW.Discovery.ConfigSet.HPSupportedMediaSizes.esizeLetter,
+			LEGAL = (int)Obrefen.CWW.Discovery.ConfigSet.HPSupportedMediaSizes.esizeLegal,
+			A51 = (int)Obrefen.CWW.Discovery.ConfigSet.HPSupportedMediaSizes.esizeA5,
+			A41 = (int)Obrefen.CWW.Discovery.ConfigSet.HPSupportedMediaSizes.esizeA4,
+			JIS_B5 = (int)Obrefen.CWW.Discovery.ConfigSet.HPSupportedMediaSizes.esizeJISB5,
+		}
+
+		/// <summary>The copier's default sides: one- or two-sided original to one- or two-sided copy.</summary>
+		public enum NumberOfSides
+		{
+			OneSideOriginalOneSideocopy = 0,
+			TwoSidesOriginalOneSideocopy = 1,
+			OneSideOriginalTwoSideocopy = 2,
+			TwoSidesOriginalTwoSideocopy = 3,
+		}
+
+		/// <summary>The copier's default original content (DefaultOriginalContentValue).</summary>
+		public enum OriginalContent
+		{
+			Text = 0,
+			Graphic = 1,
+			Mixed = 2,
+		}
+
 
 		#region Member Data
 

@@ -16,6 +16,16 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
   public class OtherNetworkBase : ConfigSetBase
   {
     /// <summary>
+    /// The NetWare settings' stored numbers (NetWareFrameTypeValue, NetWareConnectionModeValue,
+    /// NetWareFilingTransportValue) as the NetWare control lists them; frame type and connection
+    /// mode take the device's numbers (DevConfig.FrameType, DevConfig.ConnectionMode), and the
+    /// filing transport counts from 1 like them.
+    /// </summary>
+    public enum FrameType { Ethernet_802_2 = 1, Ethernet_SNAP = 2, Ethernet_802_3 = 3, Ethernet_II = 4, Auto = 5 }
+    public enum ConnectionType { BINDERY = 1, DIRECTORY_SERVICE = 2 }
+    public enum FilingTransport { IPX = 1, IPvx = 2 }
+
+    /// <summary>
     /// Dirty flag for the whole object. Setters only ever raise it, and nothing in this class
     /// lowers it again. Once set, every later Save writes, even if each value is put back to what
     /// was loaded.

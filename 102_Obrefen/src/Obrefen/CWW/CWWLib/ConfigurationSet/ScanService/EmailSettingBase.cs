@@ -289,6 +289,10 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
       ScanToEmail = 0,
 
       InternetFax = 1,
+
+      // the names the email settings control uses for the two forms
+      ScanToEmailFormSetting = ScanToEmail,
+      InternetFaxFormSetting = InternetFax,
    }
 
    /// <summary>
@@ -330,5 +334,16 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
       /// Scan Embedded Fax Rule (Embedded Fax Rule)
       /// </summary>
       EmbeddedFaxRule = 6,
+      /// <summary>
+      /// The scan template distribution destinations under the name the distribution control uses
+      /// </summary>
+      DistributionNumber = ScanTemplateDistribution,
+      /// <summary>
+      /// The names the file share control uses: the repository (shortcut), the validation server
+      /// (CIFS), the template pool (workflow), the fax server, a distribution destination
+      /// (off-device workflow) and the scan template pool
+      /// </summary>
+      ScanToShortcut = ScanToFileRepository, ScanToCIFS = ScanToFileValidationServer, ScanWorkFlow = ScanToFileTemplatePool,
+      ScanToFaxServer = FaxServer, ScanOffDeviceWorkflow = ScanTemplateDistribution, ScanTemplate = ScanTemplateTemplatePool,
    }
 }

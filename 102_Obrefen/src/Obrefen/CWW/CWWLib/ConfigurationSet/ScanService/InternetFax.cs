@@ -31,9 +31,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             set { _Changed = _Changed || !Equals(value, _AcceptEmailWithNoAttachmentEnabled); _AcceptEmailWithNoAttachmentEnabled = value; }
         }
 
-        protected string _AcceptEmailWithNoAttachmentValue = "";
+        protected bool _AcceptEmailWithNoAttachmentValue;
         [DataMember]
-        public virtual string AcceptEmailWithNoAttachmentValue
+        public virtual bool AcceptEmailWithNoAttachmentValue
         {
             get { return _AcceptEmailWithNoAttachmentValue; }
             set { _Changed = _Changed || !Equals(value, _AcceptEmailWithNoAttachmentValue); _AcceptEmailWithNoAttachmentValue = value; }
@@ -63,9 +63,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             set { _Changed = _Changed || !Equals(value, _AcknowledgeReportEnabled); _AcknowledgeReportEnabled = value; }
         }
 
-        protected string _AcknowledgeReportValue = "";
+        protected bool _AcknowledgeReportValue;
         [DataMember]
-        public virtual string AcknowledgeReportValue
+        public virtual bool AcknowledgeReportValue
         {
             get { return _AcknowledgeReportValue; }
             set { _Changed = _Changed || !Equals(value, _AcknowledgeReportValue); _AcknowledgeReportValue = value; }
@@ -79,9 +79,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             set { _Changed = _Changed || !Equals(value, _ActivityReportEnabled); _ActivityReportEnabled = value; }
         }
 
-        protected string _ActivityReportValue = "";
+        protected bool _ActivityReportValue;
         [DataMember]
-        public virtual string ActivityReportValue
+        public virtual bool ActivityReportValue
         {
             get { return _ActivityReportValue; }
             set { _Changed = _Changed || !Equals(value, _ActivityReportValue); _ActivityReportValue = value; }
@@ -95,9 +95,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             set { _Changed = _Changed || !Equals(value, _DeliveryConfirmationTimeoutEnabled); _DeliveryConfirmationTimeoutEnabled = value; }
         }
 
-        protected string _DeliveryConfirmationTimeoutValue = "";
+        protected int _DeliveryConfirmationTimeoutValue;
         [DataMember]
-        public virtual string DeliveryConfirmationTimeoutValue
+        public virtual int DeliveryConfirmationTimeoutValue
         {
             get { return _DeliveryConfirmationTimeoutValue; }
             set { _Changed = _Changed || !Equals(value, _DeliveryConfirmationTimeoutValue); _DeliveryConfirmationTimeoutValue = value; }
@@ -135,9 +135,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             set { _Changed = _Changed || !Equals(value, _PrintCoverSheetWithIncomingMessageEnabled); _PrintCoverSheetWithIncomingMessageEnabled = value; }
         }
 
-        protected string _PrintCoverSheetWithIncomingMessageValue = "";
+        protected bool _PrintCoverSheetWithIncomingMessageValue;
         [DataMember]
-        public virtual string PrintCoverSheetWithIncomingMessageValue
+        public virtual bool PrintCoverSheetWithIncomingMessageValue
         {
             get { return _PrintCoverSheetWithIncomingMessageValue; }
             set { _Changed = _Changed || !Equals(value, _PrintCoverSheetWithIncomingMessageValue); _PrintCoverSheetWithIncomingMessageValue = value; }
@@ -151,9 +151,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             set { _Changed = _Changed || !Equals(value, _SendConfirmationReplyEnabled); _SendConfirmationReplyEnabled = value; }
         }
 
-        protected string _SendConfirmationReplyValue = "";
+        protected bool _SendConfirmationReplyValue;
         [DataMember]
-        public virtual string SendConfirmationReplyValue
+        public virtual bool SendConfirmationReplyValue
         {
             get { return _SendConfirmationReplyValue; }
             set { _Changed = _Changed || !Equals(value, _SendConfirmationReplyValue); _SendConfirmationReplyValue = value; }

@@ -71,30 +71,30 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 					// is written only when it is not read-only, and the S2 property is left
 					// untouched.
 					if (bConfigset)
-						scanServiceServices.ScanToFaxService.S2MailFeatureReplyEnabled = internetFax.AcknowledgeReportValue;
+						scanServiceServices.ScanToFaxService.S2MailFeatureReplyEnabled = internetFax.AcknowledgeReportValue.ToString();
 					else if (!scanServiceServices.ScanToFaxService.IsMailFeatureReplyEnabledIsReadOnly)
-						scanServiceServices.ScanToFaxService.IsMailFeatureReplyEnabled = internetFax.AcknowledgeReportValue;
+						scanServiceServices.ScanToFaxService.IsMailFeatureReplyEnabled = internetFax.AcknowledgeReportValue.ToString();
 				}
 				if (internetFax.ActivityReportEnabled)
 				{
 					if (bConfigset)
-						scanServiceServices.ScanToFaxService.S2FaxActivityReportEnabled = internetFax.ActivityReportValue;
+						scanServiceServices.ScanToFaxService.S2FaxActivityReportEnabled = internetFax.ActivityReportValue.ToString();
 					else if (!scanServiceServices.ScanToFaxService.IsFaxActivityReportEnabledIsReadOnly)
-						scanServiceServices.ScanToFaxService.IsFaxActivityReportEnabled = internetFax.ActivityReportValue;
+						scanServiceServices.ScanToFaxService.IsFaxActivityReportEnabled = internetFax.ActivityReportValue.ToString();
 				}
 				if (internetFax.DeliveryConfirmationTimeoutEnabled)
 				{
 					if (bConfigset)
-						scanServiceServices.ScanToFaxService.S2jobConfirmationTimeout = internetFax.DeliveryConfirmationTimeoutValue;
+						scanServiceServices.ScanToFaxService.S2jobConfirmationTimeout = internetFax.DeliveryConfirmationTimeoutValue.ToString();
 					else if (!scanServiceServices.ScanToFaxService.JobConfirmationTimeOutInHoursIsReadOnly)
-						scanServiceServices.ScanToFaxService.JobConfirmationTimeOutInHours = internetFax.DeliveryConfirmationTimeoutValue;
+						scanServiceServices.ScanToFaxService.JobConfirmationTimeOutInHours = internetFax.DeliveryConfirmationTimeoutValue.ToString();
 				}
 				if (internetFax.AcceptEmailWithNoAttachmentEnabled)
 				{
 					// For the remaining items the same property is used in both modes. The
 					// read-only flag is ignored when bConfigset is true.
 					if (!scanServiceServices.ScanToFaxService.IsAttachmentAcceptedIsReadOnly || bConfigset)
-						scanServiceServices.ScanToFaxService.IsAttachmentAccepted = internetFax.AcceptEmailWithNoAttachmentValue;
+						scanServiceServices.ScanToFaxService.IsAttachmentAccepted = internetFax.AcceptEmailWithNoAttachmentValue.ToString();
 				}
 				if (internetFax.AcceptedAttachmentsEnabled)
 				{
@@ -114,12 +114,12 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 				if (internetFax.SendConfirmationReplyEnabled)
 				{
 					if (!scanServiceServices.ScanToFaxService.IsJobConfiramtionReplyEnabledIsReadOnly || bConfigset)
-						scanServiceServices.ScanToFaxService.IsJobConfiramtionReplyEnabled = internetFax.SendConfirmationReplyValue;
+						scanServiceServices.ScanToFaxService.IsJobConfiramtionReplyEnabled = internetFax.SendConfirmationReplyValue.ToString();
 				}
 				if (internetFax.PrintCoverSheetWithIncomingMessageEnabled)
 				{
 					if (!scanServiceServices.ScanToFaxService.IsJobCoverSheetEnabledIsReadOnly || bConfigset)
-						scanServiceServices.ScanToFaxService.IsJobCoverSheetEnabled = internetFax.PrintCoverSheetWithIncomingMessageValue;
+						scanServiceServices.ScanToFaxService.IsJobCoverSheetEnabled = internetFax.PrintCoverSheetWithIncomingMessageValue.ToString();
 				}
 			}
 

@@ -14,6 +14,18 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
     public class AdminAccessBase : ConfigSetBase, IAdminAccessBase
     {
         /// <summary>
+        /// How the admin password is set (UserAccessMode): left as it is (0, the value a loaded set falls back to),
+        /// the new password entered, the current one committed, or a random one.
+        /// </summary>
+        public enum AdminAccessModeType
+        {
+            Auto = 0,
+            UserSpecified = 1,
+            CommitSpecified = 2,
+            RandomPwd = 3,
+        }
+
+        /// <summary>
         /// Sticky dirty flag: every setter may turn it on, and nothing in this class turns it off
         /// again.
         /// </summary>

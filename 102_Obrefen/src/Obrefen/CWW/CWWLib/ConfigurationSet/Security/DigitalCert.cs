@@ -23,9 +23,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             PolicyID = policyID;
         }
 
-        protected int _CountryCode;
+        protected string _CountryCode = "";
         [DataMember]
-        public virtual int CountryCode
+        public virtual string CountryCode
         {
             get { return _CountryCode; }
             set { _Changed = _Changed || !Equals(value, _CountryCode); _CountryCode = value; }
@@ -39,13 +39,21 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             set { _Changed = _Changed || !Equals(value, _CreateNewEnabled); _CreateNewEnabled = value; }
         }
 
-        protected string _DaysValid = "";
+        /// <summary>-1 until a value is set (the certificate page then offers the recommended 370).</summary>
+        protected int _DaysValid = -1;
         [DataMember]
-        public virtual string DaysValid
+        public virtual int DaysValid
         {
             get { return _DaysValid; }
             set { _Changed = _Changed || !Equals(value, _DaysValid); _DaysValid = value; }
         }
+
+        /// <summary>When the device's current certificate was issued and when it expires (read from the device).</summary>
+        [DataMember]
+        public virtual DateTime IssueDate { get; set; }
+
+        [DataMember]
+        public virtual DateTime ExpireDate { get; set; }
 
         protected Guid _DigitalCertID;
         [DataMember]
@@ -158,6 +166,33 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             mCommunicationSystem = comm;
             PrinterID = printerID;
             LoadFromDevice();
+        }
+
+        /// <summary>Whether the device offers a digital certificate, and its current certificate's subject and issuer (read from the device).</summary>
+        public bool IsSupported { get; set; }
+
+        public string CommonName { get; set; }
+
+        public string CertificationAuthority { get; set; }
+
+        /// <summary>Reads the device's certificate settings and its current certificate.</summary>
+        protected override void LoadFromDevice()
+        {
+            if (SecurityService == null || SecurityService.DigitalCertificateService == null) return;
+            DigitalCertificateService service = SecurityService.DigitalCertificateService;
+            IsSupported = service.IsSupported;
+            if (!IsSupported) return;
+            _CountryCode = service.CountryCode;
+            _State = service.StateName;
+            _Locality = service.Locality;
+            _OrgName = service.OrganizationName;
+            _OrgUnit = service.OrganizationUnit;
+            _EmailAddress = service.EmailAddress;
+            _DaysValid = service.DaysOfValidity;
+            CommonName = service.CommonName;
+            CertificationAuthority = service.CertificationAuthority;
+            IssueDate = service.IssueDate;
+            ExpireDate = service.ExpireDate;
         }
 
         protected override void SaveToDevice()

@@ -29,7 +29,11 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
     public enum ReportCategoryType
     {
         Predefined = 1,
-        Named
+        Named,
+        // The graph settings page's name for a user-named graph, the one that has a name and a comment.
+        Graphic = Named,
+        // The graph display page's default: a predefined (XML-defined bar chart) graph.
+        BarChartXmlGraph = Predefined
     }
 
     public enum ReportDataType
@@ -89,7 +93,10 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
         previousWeeks,
         previousMonths,
         previousYears,
-        specificRange
+        specificRange,
+        // the names the graph report parameter control uses
+        AllData = allRecords, Latest = latestRecordOnly, Hours = previousHours, Days = previousDays, Weeks = previousWeeks,
+        Months = previousMonths, Years = previousYears, FixedDates = specificRange
     }
 
     /// <summary>

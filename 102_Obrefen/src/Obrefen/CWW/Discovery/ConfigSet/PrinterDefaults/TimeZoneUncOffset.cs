@@ -7,6 +7,13 @@ namespace Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults
 {
     public class TimeZoneUncOffset
     {
+        /// <summary>The zone's number, the value a time-zone list posts back.</summary>
+        public int Id { get; set; }
 
+        /// <summary>The language-table key of the zone's name.</summary>
+        public string SdeEnum { get; set; }
+
+        /// <summary>The zone's offset text shown after the name, e.g. "(UTC+01:00)".</summary>
+        public string Description { get; set; }
     }
 }

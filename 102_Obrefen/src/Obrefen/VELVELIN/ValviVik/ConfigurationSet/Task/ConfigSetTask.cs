@@ -14,6 +14,20 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
 	[Serializable()]	
 	public class ConfigSetTask : ConfigSetTaskBase
 	{
+        /// <summary>
+        /// The kinds of task cst_type holds: an audit check (1), an apply (2), both (3), a reboot of the devices
+        /// (4, as the reports read it), a report run (5) and the printing of an information page (6).
+        /// </summary>
+        public enum CONFIGURATION_TYPE
+        {
+            AUDIT = 1,
+            APPLY = 2,
+            AUDIT_APPLY = 3,
+            REBOOT = 4,
+            REPORTS = 5,
+            INFORMATION_PAGE = 6,
+        }
+
         private List<ConfigSetTaskGroup> _Groups;
 
         private DateTime _ScheduledTime;

@@ -1,0 +1,10 @@
+namespace Obrefen.CWW
+{
+    /// <summary>
+    /// A device's alert details on its status tab. The CWW pages name it in namespace Obrefen.CWW; its one copy in the tree is the
+    /// VELVELIN twin, which this class takes over whole.
+    /// </summary>
+    public class Devices_DisplayDevice_Device_Status_AlertDetailsCtrl : Obrefen.VELVELIN.Devices_DisplayDevice_Device_Status_AlertDetailsCtrl
+    {
+    }
+}
