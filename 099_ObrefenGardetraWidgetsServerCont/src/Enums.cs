@@ -854,7 +854,12 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         FormLabelNoFrame_Value,
         Head2,
         BodyDataDefault,
-        StyledLink
+        StyledLink,
+        // the scheduler-event control's subtitle label, plain and greyed out (CSS classes of the same names)
+        ContentSubtitleLabel, ContentSubtitleDisabledLabel,
+        // label styles the other web pages and CWW controls set (CSS classes of the same names)
+        Explanatory, ExplanatoryE, Help, TextField, TextFieldReadOnly, BodyRed, Label_8, Label_9, CheckBox, Type8,
+        LT_NORMAL, LT_MANDATORY, Normal, namevalueLabel, badLabel, FormItem, Bold, BoldTitle
     }
 
     public enum LanguageSourceType

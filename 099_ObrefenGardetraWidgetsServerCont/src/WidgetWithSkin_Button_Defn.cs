@@ -35,7 +35,13 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         PopupCloseCancel = 9,
         // The name the print policy log page uses for a button that goes to its NavigateUrl.
         DirectToUrl      = URL,
-        NavigateUrl      = URL
+        NavigateUrl      = URL,
+        // names the CWW pages use: a link or menu entry goes to its NavigateUrl, a custom/control
+        // button runs the script set in its JavaScript property
+        Link             = URL,
+        DisplayPage      = URL,
+        Custom           = JavaScript,
+        CONTROL          = JavaScript
     }
 
     /// <summary>
@@ -129,7 +135,11 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         DropDown        = 10,
         GreenDropDown   = 11,
         ComboBox        = 12,
-        Logo            = 13
+        Logo            = 13,
+        // names the CWW controls use: an image button shows its TypeExtendedImage, a pop-up
+        // test button is a plain standard button running its script
+        Image           = Extended,
+        PopUp           = Standard
     }
 
     /// <summary>
@@ -813,6 +823,16 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         WizArSelEmpty             =  1609,
         WizArSelRem               =  1610,
         WizArSelDone              =  1611,
-        WizArSelRemDone           =  1612
+        WizArSelRemDone           =  1612,
+
+        // names the two-list control uses for its include/exclude and ordering buttons
+        Single_twolist_forward_arrow  = MoveRight,
+        Single_twolist_backward_arrow = MoveLeft,
+        All_twolist_forward_arrows    = GoLast,
+        All_twolist_backward_arrow    = GoFirst,
+        Move_to_Top_forwards          = GoTop,
+        Move_up_forwards              = MoveUp,
+        Move_down_forwards            = MoveDown,
+        Move_to_Bottom_Forwards       = GoBottom
     }
 }

@@ -65,24 +65,28 @@ namespace WelriVex.Tests
         }
 
         [Fact]
-        public void CustomerViewDevicePageReadsTheSettingsBeforeAskingTheDevice()
+        public void CustomerViewDevicePageReadsItsDsnFromTheServiceApiThenStopsAtTheSettingsTable()
         {
-            using (SnmpAgent.Agent agent = new SnmpAgent.Agent(0, "public", "private"))
+            using (new ServiceApi(site + "-api"))
             {
-                agent.Start();
-                SiteHost host = SiteHost.Start(site, false, agent.Port);
+                SiteHost host = SiteHost.Start(site);
 
-                // The customer view's device page (compiled with its markup and its page frame)
-                // polls printer 1 over SNMP in its load, at the address in the printer's database row.
-                // Before that the frame's init reads the ADR setting, whose database name comes from
-                // the settings' data layer (no registry service here), so the device is never asked.
+                // The customer view's device page (compiled with its markup and its page frame) would
+                // poll printer 1 in its load, at the address in the printer's database row. Before that
+                // the frame's init reads the ADR setting: the DSN now comes from the registry through the
+                // service API, and the setting's read opens the connection to SQL Server, which is
+                // refused (none runs here; no setting is cached or has a fallback), so neither the
+                // page's licence check nor its device read is reached.
                 SiteResponse device = host.Send("Devices/CustomerView/DisplayDevice.aspx", "printerID=1&groupID=3");
                 Assert.Equal(500, device.Status);
-                Assert.Contains("Obrefen.CWW.CustomerView.MasterPage.OnInit", device.Body);
-                Assert.Contains("Obrefen.CWW.CWWLib.GlobalSettings.get_ADR", device.Body);
-                Assert.Contains("Obrefen.CWW.CWWLib.Common.getDSN", device.Body);
+                Assert.Contains("System.Data.SqlClient.SqlException", device.Body);
+                Assert.Contains("at System.Data.SqlClient.SqlConnection.Open", device.Body);
+                Assert.Contains("at Obrefen.CWW.CWWLib.Sql.GlobalSettingsDB.GetValueByName", device.Body);
+                Assert.Contains("at Obrefen.CWW.CWWLib.GlobalSettings.get_ADR", device.Body);
+                Assert.Contains("at Obrefen.CWW.CustomerView.MasterPage.OnInit", device.Body);
+                Assert.DoesNotContain("Obrefen.CWW.CWWLib.Common.getDSN", device.Body);
+                Assert.DoesNotContain("Obrefen.CWW.CWWLib.License", device.Body);
                 Assert.DoesNotContain("Obrefen.CWW.CustomerView.DisplayDevice.Page_Load", device.Body);
-                Assert.DoesNotContain("standin-printer", device.Body);
             }
         }
     }

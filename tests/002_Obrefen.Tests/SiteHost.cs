@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Web;
 using System.Web.Hosting;
+using Microsoft.Win32;
+using Newtonsoft.Json.Linq;
 
 namespace WelriVex.Tests
 {
@@ -91,10 +95,9 @@ namespace WelriVex.Tests
         /// <summary>
         /// A copy of the site (002_Obrefen's Web.config, pages, the application's bin and the
         /// test pages) started by the ASP.NET hosting runtime; withStart adds the application's
-        /// Global.asax, so that its start runs; snmpPort, when given, is the SnmpPort setting the
-        /// site's devices are asked at (a stand-in agent on 127.0.0.1).
+        /// Global.asax, so that its start runs.
         /// </summary>
-        public static SiteHost Start(string site, bool withStart = false, int snmpPort = 0)
+        public static SiteHost Start(string site, bool withStart = false)
         {
             string testBin = AppDomain.CurrentDomain.BaseDirectory;
             DirectoryInfo dir = new DirectoryInfo(testBin);
@@ -103,9 +106,6 @@ namespace WelriVex.Tests
 
             Directory.CreateDirectory(Path.Combine(site, "bin"));
             File.Copy(Path.Combine(app, "Web.config"), Path.Combine(site, "Web.config"));
-            if (snmpPort > 0)
-                File.WriteAllText(Path.Combine(site, "Web.config"), File.ReadAllText(Path.Combine(site, "Web.config"))
-                    .Replace("<appSettings>", "<appSettings>\n    <add key=\"SnmpPort\" value=\"" + snmpPort + "\" />"));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll.config")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(app, "*.aspx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
@@ -122,6 +122,44 @@ namespace WelriVex.Tests
             foreach (string file in Directory.GetFiles(Path.Combine(testBin, "site"))) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
             File.Copy(typeof(SiteHost).Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(typeof(SiteHost).Assembly.Location)), true);
             return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
+        }
+    }
+
+    /// <summary>
+    /// The service API stand-in (stubs/XdmServiceApi) on a free port of 127.0.0.1: it answers the
+    /// site's registry reads from a private registry (MONO_REGISTRY_PATH) whose newCwwDSN points at
+    /// SQL Server on this machine, which does not run. The application's API client finds it through
+    /// XDM.API.config.json in the working folder, which is put back as it was when this is disposed.
+    /// </summary>
+    public sealed class ServiceApi : IDisposable
+    {
+        private readonly string folder;
+        private readonly HttpListener listener;
+        private readonly string config = Path.Combine(Directory.GetCurrentDirectory(), "XDM.API.config.json");
+        private readonly string original;
+
+        public ServiceApi(string folder)
+        {
+            this.folder = folder;
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(folder, "registry"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
+                key.SetValue("newCwwDSN", "server=127.0.0.1;database=TalriraDBCWW;Integrated Security=SSPI;Connect Timeout=1");
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            listener = XdmServiceApi.Program.Start(port, Path.Combine(folder, "XdmServiceApi.log"));
+            original = File.ReadAllText(config);
+            JObject json = JObject.Parse(original);
+            json["xdm.api"]["httpPort"] = port.ToString();
+            File.WriteAllText(config, json.ToString());
+        }
+
+        public void Dispose()
+        {
+            File.WriteAllText(config, original);
+            listener.Stop();
+            try { Directory.Delete(folder, true); } catch (IOException) { }
         }
     }
 }

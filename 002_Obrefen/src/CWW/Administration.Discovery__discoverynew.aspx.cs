@@ -414,7 +414,7 @@ public Methods MethodTypes
 
                 break;
             case (E_DiscoveryType.IP_BROADCAST):
-                IAddressList broadAddresses;
+                Obrefen.Net.Address.IAddressList broadAddresses;
                 ArrayList exclusions;
                 discovery.GetBroadcastProperties(copyMethod, out broadAddresses, out exclusions);
                 discovery.SetBroadcastProperties(txtName.Text, broadAddresses);

@@ -56,7 +56,7 @@ namespace Obrefen.CWW
             {
                 switch (pType)
                 {
-                    case PrinterType.Printer:
+                    case PrinterType.Network:
                         // Manufacturer IDs 253 and 297 are the supported makes; they keep the
                         // normal section and are simply reported as not group members.
                         if (isXrx)
@@ -74,7 +74,7 @@ namespace Obrefen.CWW
                             this.lblSSUnsupportedMessage.Text = base.LangObject.getString(base.LangID, "SDE_FEATURE_CAN_ONLY");
                         }
                         break;
-                    case PrinterType.nonNetwork:
+                    case PrinterType.NonNetwork:
                         table_SSUnsupportedSection.Visible = true;
                         // hide this section
                         table_SSSection.Visible = false;

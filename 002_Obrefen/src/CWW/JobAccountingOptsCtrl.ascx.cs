@@ -116,7 +116,7 @@ namespace Obrefen.CWW
          {
             // The printer type is fetched once per control instance. If the lookup itself returns
             // Undefined, it is fetched again on every access.
-            if (this.printerType == CWWLib.PrinterType.Undefined)
+            if (this.printerType == CWWLib.PrinterType.Unknown)
             {
                Obrefen.CWW.CWWLib.Device objCWWDevice = 
                   new CWWLib.Device(GS);
@@ -470,7 +470,7 @@ namespace Obrefen.CWW
          // OkConfig, DifferentConfig or NothingToApply. Any other state, such as NotConfigured,
          // hides the device-based option.
          return (this.ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit) ||
-         ((this.PrinterType == CWWLib.PrinterType.PCL)
+         ((this.PrinterType == CWWLib.PrinterType.Network)
             &&
             (this.DbaType != Discovery.ConfigSet.DeviceInterfaceType.Undefined)
             &&

@@ -86,7 +86,7 @@ namespace Obrefen.CWW
             {
                 if (this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.DirectOutput1].ID.ToString()))
                 {
-                    using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.OutputOnly))
+                    using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.LocalPrinter))
                     {
                         while (reader.Read())
                         {
@@ -118,7 +118,7 @@ namespace Obrefen.CWW
             {
                 if (this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.NetworkColorDevice1].ID.ToString()))
                 {
-                    using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.Printer))
+                    using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.Network))
                     {
                         while (reader.Read())
                         {
@@ -156,7 +156,7 @@ namespace Obrefen.CWW
             {
                 if (this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.NetworkMonochromeDevice].ID.ToString()))
                 {
-                    using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.Printer))
+                    using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.Network))
                     {
                         while (reader.Read())
                         {
@@ -276,7 +276,7 @@ namespace Obrefen.CWW
             // for direct print
             if (this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.DirectOutput1].ID.ToString()))
             {
-                using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.OutputOnly))
+                using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.LocalPrinter))
                 {
                     while (reader.Read())
                     {
@@ -295,7 +295,7 @@ namespace Obrefen.CWW
             // for net color
             if (this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.NetworkColorDevice1].ID.ToString()))
             {
-                using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.Printer))
+                using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.Network))
                 {
                     while (reader.Read())
                     {
@@ -328,7 +328,7 @@ namespace Obrefen.CWW
             // for net monochrome
             if (this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.NetworkMonochromeDevice].ID.ToString()))
             {
-                using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.Printer))
+                using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.Network))
                 {
                     while (reader.Read())
                     {

@@ -10,6 +10,7 @@ namespace Obrefen.CWW
     using Obrefen.CWW.CWWLib;
     using Obrefen.CWW.CWWLib.Entities;
     using static Obrefen.CWW.CWWLib.FirmwareUpgrade.FirmwareUpgradeEnums;
+    using PrinterUpgradeStatus = Obrefen.CWW.CWWLib.PrinterUpgradeStatus;
 
 
     /// <summary>

@@ -292,7 +292,7 @@ namespace Obrefen.CWW {
                 PrinterStatusIDType statusID = PrinterStatusIDType.PrinterIconQuestionMark;
                 string serial = lstGroupFile[j].MACADDRESS.Replace(":", "").Replace("-", "").Replace(" ", "").ToUpper();
                 Guid guid = Common.CreateNetworkPrinterGuid(lstGroupFile[j].MACADDRESS);
-                dev.getIconAndStatusStringID(PrinterType.Printer, statusID, ref icon,
+                dev.getIconAndStatusStringID(PrinterType.Network, statusID, ref icon,
                                                 ref strIconToolTip);
                 db.addDeviceNotDiscovered(lstGroupFile[j].MODEL, (long)statusID, -1, icon, strIconToolTip, string.Empty,
                                                 guid, -1, 29, 5, mfgId, lstGroupFile[j].SERIALNUM, serial, lstGroupFile[j].IPADDRESS,

@@ -110,7 +110,7 @@ namespace Obrefen.CWW
 							Response.Redirect(this.Page.ResolveUrl("~/home.aspx"));
 						}
 					}
-					bool isPrinter = (type == PrinterType.Printer || type == PrinterType.ProtocolDevice);
+					bool isPrinter = (type == PrinterType.Network || type == PrinterType.ProtocolDevice);
 
 					// We don't want to include the New Set button for non-printers
 					if (CWWPro)					

@@ -150,7 +150,7 @@ namespace Obrefen.CWW
     /// </summary>
     private bool getRemoteConsoleIsViewable(Int32 printerID)
     {
-      PrinterType printerType = PrinterType.UNKNOWN;
+      PrinterType printerType = PrinterType.Unknown;
       String ipAddress = "";
       bool webenabled = false;
       DeviceDB ddb = new DeviceDB(GS.Dsn);
@@ -179,7 +179,7 @@ namespace Obrefen.CWW
         webenabled = true;
       }
 
-      if (printerType == PrinterType.NT || printerType == PrinterType.UNIX || printerType == PrinterType.UNKNOWN || prpv < 1)
+      if (printerType == PrinterType.NT || printerType == PrinterType.UNIX || printerType == PrinterType.Unknown || prpv < 1)
       {
         return false;
       }

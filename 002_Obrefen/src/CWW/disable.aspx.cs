@@ -56,7 +56,7 @@ namespace Obrefen.CWW
             {
                 // Manual mode is stored only after deregistration succeeds, so a failed server
                 // call leaves the automatic setting in place.
-                GS.gs_automaticMeteringMode = (int)MeteringEditMode.ManualMode;
+                GS.gs_automaticMeteringMode = (int)enumAMRMode.Disabled;
                 ActionLog.addActionLog(GS,
                         "SDE_ADMINISTRATION", // Area
                         "SDE_AUTOMATIC_METER_READING", // Action

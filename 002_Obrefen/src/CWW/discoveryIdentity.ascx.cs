@@ -150,7 +150,7 @@ public class discoveryIdentity : CWWBaseControl
 
             // Duplicate check compares against visible method names only, exact and case-sensitive
             // as List.Contains is.
-            List<string> methodNames = Common.getDiscovery().GetAllVisibleDiscoveryMethodNames();
+            System.Collections.Specialized.StringCollection methodNames = Common.getDiscovery().GetAllVisibleDiscoveryMethodNames();
 
             // only know list of current methods so it is not possible to validate any further.
             if (methodNames.Contains(this.txtName.Text))
@@ -241,7 +241,7 @@ public class discoveryIdentity : CWWBaseControl
                 return false;
             }
 
-            List<string> methodNames = Common.getDiscovery().GetAllVisibleDiscoveryMethodNames();
+            System.Collections.Specialized.StringCollection methodNames = Common.getDiscovery().GetAllVisibleDiscoveryMethodNames();
 
             // only know list of current methods so it is not possible to validate any futher.
             if (methodNames.Contains(this.txtName.Text))

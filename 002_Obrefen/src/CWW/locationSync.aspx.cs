@@ -56,8 +56,8 @@ namespace Obrefen.CWW
                 schedLocationSync.GS = this.GS;
                 LocSyncError locSyncErr = LocSyncError.LOCSYNC_OK;
 
-                locSyncErr = schedLocationSync.syncNow(ref devicesAttempted, 
-                    ref devicesAnswered);
+                locSyncErr = schedLocationSync.syncNow(out devicesAttempted, 
+                    out devicesAnswered);
                 if (locSyncErr == LocSyncError.LOCSYNC_SITE_ERROR)
                 {
                     syncValidator.IsValid = false;

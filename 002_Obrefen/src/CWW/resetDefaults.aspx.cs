@@ -12,7 +12,7 @@ using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Services;
 
 using Obrefen.CWW.Discovery;
-using TalriraDiscoveryConst = Obrefen.CWW.XrxDiscoveryConst;
+using TalriraDiscoveryConst = Obrefen.CWW.TalriraDiscoveryConst;
 using MimeZo.FeatureLicensing.Lib;
 using System.Web;
 using Widgets = Obrefen.Gardetra.WidgetsServerControls;
@@ -635,29 +635,29 @@ namespace Obrefen.CWW
                 foreach (int method in discovery.GetAllVisibleDiscoveryMethodPks())
                 {
                     discovery.SetTimeOutRetry(method, -1, -1);
-                    TalriraDiscoveryConst.E_DiscoveryType methodType = discovery.GetMethodType(method);
+                    XrxDiscoveryConst.E_DiscoveryType methodType = discovery.GetMethodType(method);
 
-                    if (methodType == TalriraDiscoveryConst.E_DiscoveryType.NetAddress
-                               || methodType == TalriraDiscoveryConst.E_DiscoveryType.Subnet
-                               || methodType == TalriraDiscoveryConst.E_DiscoveryType.DNSName
-                               || methodType == TalriraDiscoveryConst.E_DiscoveryType.PingSweep
-                               || methodType == TalriraDiscoveryConst.E_DiscoveryType.SNMPSweep
-                               || methodType == TalriraDiscoveryConst.E_DiscoveryType.SubnetMask)
+                    if (methodType == XrxDiscoveryConst.E_DiscoveryType.NetAddress
+                               || methodType == XrxDiscoveryConst.E_DiscoveryType.Subnet
+                               || methodType == XrxDiscoveryConst.E_DiscoveryType.DNSName
+                               || methodType == XrxDiscoveryConst.E_DiscoveryType.PingSweep
+                               || methodType == XrxDiscoveryConst.E_DiscoveryType.SNMPSweep
+                               || methodType == XrxDiscoveryConst.E_DiscoveryType.SubnetMask)
                     {
                         discovery.SetDetailedComputerProperties(method, false);
                     }
                     switch (methodType)
                     {
-                        case TalriraDiscoveryConst.E_DiscoveryType.Subnet:
+                        case XrxDiscoveryConst.E_DiscoveryType.Subnet:
                             //setting SNMP dependency no longer provides any new informationto the database and so it is never set.
                             break;
 
-                        case TalriraDiscoveryConst.E_DiscoveryType.Known:
+                        case XrxDiscoveryConst.E_DiscoveryType.Known:
                             //setting SNMP dependency no longer provides any new informationto the database and so it is never set.
                             break;
 
                         default:
-                            if (methodType != TalriraDiscoveryConst.E_DiscoveryType.DomainNameServer)
+                            if (methodType != XrxDiscoveryConst.E_DiscoveryType.DomainNameServer)
                                 discovery.SetSnmpDependency(method, true);
                             break;
                     }

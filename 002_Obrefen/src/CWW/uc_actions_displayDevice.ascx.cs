@@ -232,7 +232,7 @@ namespace Obrefen.CWW
         // determines if the remote control i.e. device remote console can be viewable
         private bool getRemoteConsoleIsViewable(int printerID)
         {
-            PrinterType printerType = PrinterType.None;
+            PrinterType printerType = PrinterType.Unknown;
             String ipAddress = "";
             bool foundHttpOrHttps = false;
             DeviceDB oDeviceDB = new DeviceDB(GS.Dsn);
@@ -264,7 +264,7 @@ namespace Obrefen.CWW
             }
             if ((printerType == PrinterType.Queue)
                 || (printerType == PrinterType.DevicePrinter)
-                || (printerType == PrinterType.None)
+                || (printerType == PrinterType.Unknown)
                 || (remoteConsolePanelValue < 1))
             {
                 return false;
@@ -279,7 +279,7 @@ namespace Obrefen.CWW
         protected void SetupActionVisibility()
         {
             // Set up for individual device types or viewing levels
-            if (pType == PrinterType.None)
+            if (pType == PrinterType.Unknown)
             {
                 Printer p = new Printer(PrinterID);
                 pType = (PrinterType)(p.p_type);
@@ -288,7 +288,7 @@ namespace Obrefen.CWW
             // devices don't have queues or web pages
             if (pType == PrinterType.DevicePrinter ||
                  pType == PrinterType.Queue ||
-                 pType == PrinterType.None ||
+                 pType == PrinterType.Unknown ||
                   pType == PrinterType.ExternalServer)
             {
                 actTroubleshoot.Visible = false;

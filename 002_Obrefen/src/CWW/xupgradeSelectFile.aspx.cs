@@ -78,7 +78,7 @@ namespace Obrefen.CWW
                 {
                     if ((deviceDB.IsUpgradeSupported(int.Parse(printerId))) ||
                         (deviceDB.IsUpgradeSupportByManufacturer(int.Parse(printerId),
-                            (int)ManufacturerEnum.ManufacturerType.Other)))
+                            (int)Obrefen.CWW.Discovery.ManufacturerType.Other)))
                     {
                         checkedPrinters.Add(printerId);
                         upgradeSupported = upgradeSupported + printerId + ",";

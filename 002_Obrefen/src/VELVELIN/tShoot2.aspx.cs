@@ -79,7 +79,7 @@ namespace Obrefen.VELVELIN
                             // A COMPUTER entry marks the validator invalid and leaves the loop.
                             // The IDs collected so far are then discarded, because Page.IsValid is
                             // false.
-                            if (getDBInt32(drPrinter, "p_type") == (int)PrinterType.COMPUTER)
+                            if (getDBInt32(drPrinter, "p_type") == (int)PrinterType.Computer)
                             {
                                 noSelectedPrinter.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_FEATURE_CANNOT_BE1"), IconType.ERROR);
                                 noSelectedPrinter.IsValid = false;

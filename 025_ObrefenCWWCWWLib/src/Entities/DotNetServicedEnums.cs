@@ -24,7 +24,11 @@ namespace Obrefen.CWW.CWWLib.Entities
         Recurring = Scheduled,
         // A printer's own schedule, and a command schedule run once.
         Individual = 5,
-        OneTimeExecution = 6
+        OneTimeExecution = 6,
+        // the names the group and network-traffic pages use: the system default, the root group's schedule, the
+        // user's own regular schedule, none, and the fixed schedule of editions without CWWPro (run with each poll)
+        SystemDefault = Default, UseRootSchedule = Parent, Continuous = Scheduled, Custom = Scheduled,
+        FollowThisSchedule = Scheduled, Disabled = Never, Synchronous = Instant, Always = Instant
     }
 
     /// <summary>
@@ -52,7 +56,9 @@ namespace Obrefen.CWW.CWWLib.Entities
         Month = Monthly,
         None = Never,
         Hours = Hourly,
-        Days = Daily
+        Days = Daily,
+        // the names the group and network-traffic pages use (Immediate and GlobalSysDef: no interval of its own)
+        FixedIntervalMinutes = Minutes, LegacyMinutes = Minutes, Weeks = Weekly, Immediate = Never, GlobalSysDef = Never
     }
 
     public enum PrinterStatusRetrievalTypes
@@ -143,7 +149,14 @@ namespace Obrefen.CWW.CWWLib.Entities
         Downloaded,
         Installed,
         Failed,
-        Stopped
+        Stopped,
+        // the names the Android task controls use
+        UPGRADE_STATUS_UNDEFINED = Undefined,
+        UPGRADE_STATUS_PENDING = Pending,
+        UPGRADE_STATUS_DOWNLOADED = Downloaded,
+        UPGRADE_STATUS_COMPLETED = Installed,
+        UPGRADE_STATUS_FAILED = Failed,
+        UPGRADE_STATUS_STOPPED = Stopped
     }
 
     /// <summary>
@@ -164,7 +177,11 @@ namespace Obrefen.CWW.CWWLib.Entities
         Incomplete = CompletedWithErrors,
         StopRequested = Stopped,
         TASK_STATUS_PENDING = Pending,
-        TASK_STATUS_RUNNING = Running
+        TASK_STATUS_RUNNING = Running,
+        TASK_STATUS_COMPLETED = Completed,
+        TASK_STATUS_COMPLETEDWITHERRORS = CompletedWithErrors,
+        TASK_STATUS_STOPPED = Stopped,
+        TASK_STATUS_ERROR = Error
     }
 
     public enum LogEntrySources
@@ -191,6 +208,10 @@ namespace Obrefen.CWW.CWWLib.Entities
         // the names the discovery-method and firmware-upgrade pages use
         CWW_WEBUI = CWW, AdminGUI = Admin, ClientApplication = CWW,
         ConDocWeb = CWW, // the proxy server control's name for the web console
+        // the delete pages' names
+        WebTool = WEBTOOL,
+        Web_DM = CWW,
+        WebApp = CWW, // the network-traffic page's name
     }
 
     public enum LogEntryCategories

@@ -104,7 +104,10 @@ namespace Obrefen.CWW.CWWLib.Objects.Accounting
             [CwwEnumField("SDE_VALIDATE_WALKUP_USERS")]
             ValidateWalkupUsersOnly = 1, //ValidateWalkupUsersOnly
             [CwwEnumField("SDE_VALIDATE_PRINT_JOBS1")]
-            ValidateWalkupAndPrintUsers = 2 //ValidateWalkupAndPrintUsers
+            ValidateWalkupAndPrintUsers = 2, //ValidateWalkupAndPrintUsers
+            // names the job validation control uses
+            ePAB_Walkup = ValidateWalkupUsersOnly,
+            ePAB_Both = ValidateWalkupAndPrintUsers
         }
 
         // device printer accounting

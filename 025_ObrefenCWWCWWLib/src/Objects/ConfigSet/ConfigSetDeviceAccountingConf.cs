@@ -63,7 +63,11 @@ namespace Obrefen.CWW.CWWLib.Objects.ConfigSet
 		{
 			OffboxElseOnbox=0,
 			Offbox=1,
-			Onbox=2
+			Onbox=2,
+			// names the job validation control uses
+			eValModeOffBoxWhenSupported=OffboxElseOnbox,
+			eValModeOffBoxOnly=Offbox,
+			eValModeOnBoxOnly=Onbox
 		}
 	}
 	

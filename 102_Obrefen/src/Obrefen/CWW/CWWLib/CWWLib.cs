@@ -21,7 +21,10 @@ public enum enumAMRMode
 {
 	Enabled = 1,
 	DisabledTemp,
-	Disabled
+	Disabled,
+	// the metering pages' names
+	GS_AUTOMATIC_METERING_ENABLED = Enabled, GS_AUTOMATIC_METERING_TEMPORARILY_DISABLED = DisabledTemp,
+	GS_AUTOMATIC_METERING_DISABLED = Disabled
 }
 
 public enum enumBasicDataStatusCodes

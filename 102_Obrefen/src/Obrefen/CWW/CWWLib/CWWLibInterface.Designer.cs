@@ -160,6 +160,15 @@ namespace Obrefen.CWW.CWWLib
         /// Log Result of operation Certificate Status Check
         /// </summary>
         CertificateStatusAudit,
+
+        /// <summary>
+        /// Print agent database update, print agent communication, a discovery method's schedule and a
+        /// directory's re-queued polling (the server, discovery and directory pages name their events so)
+        /// </summary>
+        PrintAgentDatabaseUpdate,
+        PrintAgentCommunication,
+        DiscoverySchedule,
+        DirectoryPollingReQueue,
     }
 
     public enum FamilyType

@@ -345,12 +345,17 @@ namespace Obrefen.CWW.CWWLib
         SYNCHRONIZED = 4,
         AM_DISABLED = 5,
         NO_PRINTERS = 6,
+        // the location-sync page's names
+        LOCSYNC_OK = NO_ERROR, LOCSYNC_PROCESS_ERROR = DEFAULT_ERROR, LOCSYNC_NOT_REGISTERED = NOT_REGISTERED,
+        LOCSYNC_SITE_ERROR = COULD_NOT_SYNCHRONIZE, LOCSYNC_PARTIAL_OK = SYNCHRONIZED, LOCSYNC_AM_ERROR = AM_DISABLED,
+        LOCSYNC_SITE_NO_PRINTERS = NO_PRINTERS,
     }
 
     public enum LocationSyncDestType
     {
         Printer = 1,
         Queue = 2,
+        SYNCDEST_PRINTERS = Printer, SYNCDEST_QUEUES = Queue, // the location-sync page's names
     }
 
     public enum LocationSyncSourceType
@@ -358,6 +363,10 @@ namespace Obrefen.CWW.CWWLib
         DoNotSynchronize = 0,
         AssetManager = 1,
         Printer = 2,
+        // the names the location-sync and group pages use (XAM: the asset manager)
+        SYNCSOURCE_NONE = DoNotSynchronize, None = DoNotSynchronize, Disable = DoNotSynchronize,
+        SYNCSOURCE_XAM = AssetManager, XAM = AssetManager, fromXAM = AssetManager,
+        SYNCSOURCE_PRINTER = Printer, fromPrinter = Printer,
     }
 
     public enum LowSupplyWarning
@@ -555,6 +564,8 @@ namespace Obrefen.CWW.CWWLib
         Stopped = 5,
         // Traps.cs records a failed task under this name.
         Error = UnhandledError,
+        // the modify-traps results page's names
+        Complete = Completed, Warning = CompletedErrors,
     }
 
     /// <summary>

@@ -989,6 +989,12 @@ namespace Obrefen.CWW.CWWLib
             return displayName;
         }
 
+        /// <summary>Deletes the printers at once, on this thread (no worker task to report progress to).</summary>
+        public void deletePrinters(System.Collections.ArrayList printerIDs, IGlobalSettings gs, LanguageDictionary LangObject, string strRemoteUserAddress, string strRemoteUserID)
+        {
+            deletePrinters(printerIDs, gs, LangObject, strRemoteUserAddress, strRemoteUserID, 0, null);
+        }
+
         /// <summary>
         /// Deletes printers from AMR groups, Discovery and the database, along with family-specific
         /// popup and configuration data, then remaps queues. When awo is given, progress is

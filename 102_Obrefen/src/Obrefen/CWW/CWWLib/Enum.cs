@@ -41,6 +41,11 @@ namespace Obrefen.CWW.CWWLib
         AccessDenied = 67108864, // 0x04000000
         NoLongerExists = 134217728, // 0x08000000
         TechDispReq = 268435456, // 0x10000000
+        // the queue e-mail alert page's names for the same status bits
+        none = Ready, paused = Paused, error = Error, paperJam = PaperJam, noPaper = NoPaper, manualFeed = ManualFeed,
+        paperProblem = PaperProb, offline = UseOffline, binFull = BinFull, unavailable = UnAvail, tonerLow = TonerLow,
+        noToner = NoToner, punt = Punt, intervention = Intervention, noMemory = NoMemory, doorOpen = DoorOpen,
+        unknown = UnKnown,
     }
 
     /// <summary>
@@ -636,7 +641,9 @@ namespace Obrefen.CWW.CWWLib
     {
         [CwwEnumField("SDE_INVALID")] Invalid = -1, // 0xFFFFFFFF
         [CwwEnumField("SDE_YES")] True = 1,
-        [CwwEnumField("SDE_NO")] False = 2
+        [CwwEnumField("SDE_NO")] False = 2,
+        // names the job validation display uses for the enablement state (off: name from the web pages; number not among the files)
+        tsUndefined = Invalid, tsOn = True, tsFrozen = False, tsOff = 0
     }
 
     public enum TriState2

@@ -88,7 +88,9 @@ namespace Obrefen.CWW.CWWLib
 		ErrorComm = 2,
 		ErrorDriverList = 3,
 		ErrorDownload = 4,					  
-		ErrorDecompress = 5
+		ErrorDecompress = 5,
+		// the download status page's name for a finished download
+		ADD_COMPLETED = Successful
 	}
 
 	/// <summary>
@@ -422,7 +424,9 @@ namespace Obrefen.CWW.CWWLib
 		Group		= 0,
 		Server		= 1,
 		Directory	= 2,
-		System		= 4
+		System		= 4,
+		// the queue e-mail alert page's name: status alerts on a print server's queues
+		Status = Server
 	}
  
 	public enum ColumnType

@@ -97,6 +97,7 @@ namespace Obrefen.CWW.CWWLib
         AllPrintersUpandRunning = UpandRunning, AllUnsupportedPrinters = UnSupported,
         // The table control's default group is the unconfigured marker (it then shows the page's own group).
         Root = Unconfigured,
+        allPrinters = All,
         // Group views the table control tells apart by these values; no stored group carries them (group ids are positive).
         CustomGroups = -10, AllCounters = -11, CountersSummary = -12, AllSupplies = -13, SuppliesSummary = -14, Card = -15
     }

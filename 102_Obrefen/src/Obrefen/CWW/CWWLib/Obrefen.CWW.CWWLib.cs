@@ -23,7 +23,9 @@ namespace Obrefen.CWW.CWWLib
 		/// Values other than OK are negative, so a caller can treat any result below zero as a
 		/// refusal to start.
 		/// </summary>
-		public enum TaskStatus {OK = 0, GeneralError = -1, TaskListFull = -2, ParameterError = -3, Shutdown = -4, IntanceAlreadyRunning = -5}
+		public enum TaskStatus {OK = 0, GeneralError = -1, TaskListFull = -2, ParameterError = -3, Shutdown = -4, IntanceAlreadyRunning = -5,
+			// the names the pages use for a task that was started
+			OKAY = OK, Success = OK, NotInProgress = OK, STATUS_STARTED = OK}
 		private Hashtable taskTable;
 		private int newTaskID;
 		private bool shutdownFlag;

@@ -62,6 +62,62 @@ namespace Obrefen.CWW.CWWLib
 
         [CwwEnumField("SDE_RPCS", CWWPro = false)]
         RPCS,
+
+        // Kinds named by the web pages; numbers not among the files, so they follow RPCS. No
+        // aliases here: AddPrinterTypeMetaData keys every value once and needs each one's field.
+        [CwwEnumField("SDE_COMPUTER", CWWPro = false)]
+        Computer,
+
+        [CwwEnumField("SDE_PROTOCOL_DEVICE", CWWPro = false)]
+        ProtocolDevice,
+
+        [CwwEnumField("SDE_SNMP_PRINT_QUEUE", CWWPro = false)]
+        SnmpPrintQueue,
+
+        [CwwEnumField("SDE_IPAD", CWWPro = false)]
+        IPAD,
+
+        [CwwEnumField("SDE_SCANNER", CWWPro = false)]
+        SCANNER,
+
+        [CwwEnumField("SDE_MAILBOX", CWWPro = false)]
+        MAILBOX,
+
+        [CwwEnumField("SDE_NPA", CWWPro = false)]
+        NPA,
+
+        [CwwEnumField("SDE_NT", CWWPro = false)]
+        NT,
+
+        [CwwEnumField("SDE_UNIX", CWWPro = false)]
+        UNIX,
+
+        [CwwEnumField("SDE_XPIF", CWWPro = false)]
+        XPIF,
+
+        [CwwEnumField("SDE_BASIC_MFP", CWWPro = false)]
+        basic_mfp,
+
+        [CwwEnumField("SDE_FULL_MFP", CWWPro = false)]
+        full_mfp,
+
+        [CwwEnumField("SDE_VIRTUAL", CWWPro = false)]
+        Virtual,
+
+        [CwwEnumField("SDE_OTHER_OFF", CWWPro = false)]
+        OtherOff,
+
+        [CwwEnumField("SDE_DEVICE_PRINTER", CWWPro = false)]
+        DevicePrinter,
+
+        [CwwEnumField("SDE_QUEUE", CWWPro = false)]
+        Queue,
+
+        [CwwEnumField("SDE_SERVER", CWWPro = false)]
+        Server,
+
+        [CwwEnumField("SDE_EXTERNAL_SERVER", CWWPro = false)]
+        ExternalServer,
     }
 
     #endregion

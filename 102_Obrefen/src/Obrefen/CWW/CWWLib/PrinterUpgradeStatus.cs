@@ -52,6 +52,16 @@ namespace Obrefen.CWW.CWWLib
         UnhandledError = 7,
 
         #endregion
+
+        // the names the Android task results control uses
+        STATUS_PENDING = Pending,
+        STATUS_SENDING_UPGRADE = Running,
+        STATUS_VERIFYING = Verifying,
+        STATUS_PASSED = Completed,
+        STATUS_STOPPED = Stopped,
+        STATUS_FAILED = Error,
+        STATUS_WARNING = CompletedErrors,
+        STATUS_ABORTED = UnhandledError,
     }
 
     #endregion

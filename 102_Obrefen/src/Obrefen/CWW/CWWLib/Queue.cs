@@ -110,6 +110,67 @@ namespace Obrefen.CWW.CWWLib
             return true;
         }
 
+        /// <summary>What updateQueueInfo and publishQueue return when the print server took the change but the queue's row was not updated.</summary>
+        public const int QUEUE_DATABASE_ERROR = 4200;
+
+        /// <summary>
+        /// The queue page's check of the share name: needed only for a shared queue, then 1 to 80 characters without the
+        /// characters Windows refuses in a share name.
+        /// </summary>
+        public bool validateShareName(System.Web.UI.HtmlControls.HtmlInputCheckBox shared, System.Web.UI.WebControls.TextBox shareName, LanguageDictionary LangObject, string LangID)
+        {
+            if (!shared.Checked)
+                return true;
+            string name = shareName.Text.Trim();
+            return name.Length > 0 && name.Length <= 80 && name.IndexOfAny("\\/[]:|<>+=;,?*\"".ToCharArray()) < 0;
+        }
+
+        /// <summary>The queue page's check of a queue (printer) name: 1 to 220 characters, no backslash and no comma.</summary>
+        public bool validateQueueName(System.Web.UI.WebControls.TextBox queueName, LanguageDictionary LangObject, string LangID)
+        {
+            string name = queueName.Text.Trim();
+            return name.Length > 0 && name.Length <= 220 && name.IndexOfAny(new char[] { '\\', ',' }) < 0;
+        }
+
+        /// <summary>
+        /// Renames, (un)shares and describes a queue on its print server, then stores the same in the queue's row. 0 on
+        /// success, the print server's PrintErrorType number when it refused (or the queue is not known), else
+        /// QUEUE_DATABASE_ERROR.
+        /// </summary>
+        public int updateQueueInfo(int queueID, string queueName, bool shared, string shareName, string location, string comment)
+        {
+            string queueUNC = getQueueUNC(queueID);
+            if (queueUNC == null)
+                return (int)Obrefen.DotNetLib.Print.PrintErrorType.E_QUEUE_NOT_FOUND;
+            Obrefen.DotNetLib.Print.PrintErrorType err = new Obrefen.DotNetLib.Print.PrintQueue().SetQueueInfo(queueUNC, queueName, shared ? shareName : string.Empty, location, comment);
+            if (err != Obrefen.DotNetLib.Print.PrintErrorType.NO_ERROR_RETURN)
+                return (int)err;
+            return new QueueDB(GS.Dsn).updateQueueInfo(queueID, queueName, shareName, shared, location, comment) ? 0 : QUEUE_DATABASE_ERROR;
+        }
+
+        /// <summary>Publishes the queue in (or removes it from) the directory through its print server, then marks its row; codes as updateQueueInfo.</summary>
+        public int publishQueue(int queueID, bool publish)
+        {
+            string queueUNC = getQueueUNC(queueID);
+            if (queueUNC == null)
+                return (int)Obrefen.DotNetLib.Print.PrintErrorType.E_QUEUE_NOT_FOUND;
+            Obrefen.DotNetLib.Print.PrintErrorType err = new Obrefen.DotNetLib.Print.PrintQueue().PublishPrintQueue(queueUNC, publish);
+            if (err != Obrefen.DotNetLib.Print.PrintErrorType.NO_ERROR_RETURN)
+                return (int)err;
+            return new QueueDB(GS.Dsn).updatePublishedByQueueID(queueID, publish) ? 0 : QUEUE_DATABASE_ERROR;
+        }
+
+        /// <summary>\\computer\queue of a stored queue, null when its row is not found.</summary>
+        private string getQueueUNC(int queueID)
+        {
+            using (IDataReader reader = new QueueDB(GS.Dsn).getQueueAndComputerInfoByQueueID(queueID))
+            {
+                if (reader.Read())
+                    return string.Format(@"\\{0}\{1}", getDBString(reader, "c_Name"), getDBString(reader, "q_queueName"));
+            }
+            return null;
+        }
+
         /// <summary>
         /// The ID of the known manufacturer whose name the driver (or model) name starts with, e.g.
         /// "Xerox WorkCentre 7855 PS" gives Xerox's ID; 0 when none matches.

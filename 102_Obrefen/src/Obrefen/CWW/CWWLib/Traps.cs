@@ -563,11 +563,23 @@ namespace Obrefen.CWW.CWWLib
             }
         }
 
+        /// <summary>
+        /// A printer row's state while its trap change is under way, in the ModifyTrapsTaskPrinterStatus numbers the run
+        /// stores: queued (the state the modify-traps page inserts the rows with), or being changed.
+        /// </summary>
+        public enum TrapConfigState
+        {
+            InProgress = ModifyTrapsTaskPrinterStatus.Pending,
+            InProgressUnknown = ModifyTrapsTaskPrinterStatus.Running
+        }
+
         public enum ModifyTrapsOperation
         {
             Register = 0,
             UnregisterServer,
-            UnregisterAllServers
+            UnregisterAllServers,
+            // the modify-traps pages' names
+            Update = Register, Clear = UnregisterServer, ClearAll = UnregisterAllServers
         }
     }
 }

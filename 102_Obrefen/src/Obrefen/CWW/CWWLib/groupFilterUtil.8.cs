@@ -54,7 +54,14 @@ namespace Obrefen.CWW.CWWLib
       ConditionDates = 4,
       ConditionEqualsTriState = 5,
       ConditionEqualsTrapsEnabled = 6,
-      ConditionDefaultedStrings = 7
+      ConditionDefaultedStrings = 7,
+      // names the web pages use (groupFilter, PrinterExpressionsManagementCtrl)
+      conditionEquals = ConditionEquals, conditionEqualsNotEquals = ConditionBools, conditionStrings = ConditionStrings,
+      conditionNumbers = ConditionNumbers, conditionDates = ConditionDates, conditionEqualsTriState = ConditionEqualsTriState,
+      conditionEqualsTrapsEnabled = ConditionEqualsTrapsEnabled, conditionDefaultedStrings = ConditionDefaultedStrings,
+      Condition_Equals = ConditionEquals, Condition_EqualAndNotEqual = ConditionBools, Condition_Strings = ConditionStrings,
+      Condition_Numbers = ConditionNumbers, Condition_Dates = ConditionDates, Condition_EqualsTriState = ConditionEqualsTriState,
+      Condition_EqualsTrapsEnabled = ConditionEqualsTrapsEnabled, Condition_DefaultedStrings = ConditionDefaultedStrings
     }
 
     public enum enumFieldType
@@ -90,7 +97,22 @@ namespace Obrefen.CWW.CWWLib
       IPSOURCE = 37,
       DeviceAccountingStatus = 38,
       DisplayLowSupply = 39,
-      ManagedState = 40
+      ManagedState = 40,
+      // names the web pages use (groupFilter: fieldType*; PrinterExpressionsManagementCtrl: upper case)
+      fieldTypeBOOL = Equals, fieldTypeTRISTATE = EqualsTriState, fieldTypeTRAPSENABLED = EqualsTrapsEnabled,
+      fieldTypeSTRING = TxtString, fieldTypeEMAIL = TxtStringHex, fieldTypeSTRINGALLOWSWILDCARD = TxtStringIP,
+      fieldTypeSTRINGDEFAULTED = TxtStringDefaulted, fieldTypeINTEGER = TxtNumber, fieldTypePERCENTAGE = TxtNumberPercent,
+      fieldTypeDAYS = TxtNumberAgeMins, fieldTypeDATE = Date, fieldTypePRINTERSTATUS = PRINTERSTATUS, fieldTypeQSTATUS = QSTATUS,
+      fieldTypeLANGCOUNTRY = LANGCOUNTRY, fieldTypeDISCOVERYMETHOD = DISCOVERYMETHOD, fieldTypeDISCOVERYTYPE = DISCOVERYTYPE,
+      fieldTypePRINTERTYPE = PRINTERTYPE, fieldTypeMARKINGTECH = MARKINGTECH, fieldTypeOSTYPE = OSTYPE, fieldTypeICONVALUES = ICON,
+      fieldTypeFAXSCANICONVALUES = FAXSCANICON, fieldTypeFINISHINGVALUES = FINISHING, fieldTypeQPORTTYPEVALUES = QPORTTYPE,
+      fieldTypeAMRREGISTRATIONSTATUS = AMRRegistrationStatus, fieldTypeDISCOVERYPROTOCOL = DISCOVERYPROTOCOL, fieldTypeIPSOURCE = IPSOURCE,
+      fieldTypeDeviceAccountingStatus = DeviceAccountingStatus, fieldTypeDisplayLowSupply = DisplayLowSupply,
+      BOOL = Equals, TRISTATE = EqualsTriState, TRAPSENABLED = EqualsTrapsEnabled, STRING = TxtString, STRING_WITHAGE = TxtStringHex,
+      MULTISTRING = TxtStringIP, DEFAULTEDSTRING = TxtStringDefaulted, NUMBER = TxtNumber, NUMBER_WITHAGE = TxtNumberPercent,
+      NUMBER_STORESAGE = TxtNumberAgeMins, DATE = Date, LANG_COUNTRY = LANGCOUNTRY, QUEUESTATUS = QSTATUS, TECHNOLOGYTYPE = MARKINGTECH,
+      OS = OSTYPE, WORSTICON = ICON, FAXSCANWORSTICON = FAXSCANICON, FINISHINGCAPABILITIES = FINISHING, QPORTTYPES = QPORTTYPE,
+      AMRREGISTRATIONSTATUS = AMRRegistrationStatus, ACCOUNTINGSTATUS = DeviceAccountingStatus, CONSUMABLELOWSUPPLYDISPLAY = DisplayLowSupply
     }
 
     public enum enumUtilMode
@@ -122,7 +144,27 @@ namespace Obrefen.CWW.CWWLib
       lst_ValueIPSOURCE = 24,
       lst_ValueDeviceAccountingStatus = 25,
       lst_ConditionStrings_minusEmpty = 26,
-      lst_ValueDisplayLowSupply = 27
+      lst_ValueDisplayLowSupply = 27,
+      // names the web pages use (groupFilter: mode*; PrinterExpressionsManagementCtrl: UtilMode_*)
+      modeVARIABLES = lst_Variable, modeCONDITIONBOOLS = lst_ConditionBools, modeCONDITIONSTRINGS = lst_ConditionStrings,
+      modeCONDITIONDEFAULTEDSTRINGS = lst_ConditionDefaultedStrings, modeCONDITIONNUMBERS = lst_ConditionNumbers,
+      modeCONDITIONDATES = lst_ConditionDates, modeVALUEBOOL = lst_ValueBool, modeVALUETRISTATE = lst_ValueTriState,
+      modeVALUETRAPSENABLED = lst_ValueTrapsEnabled, modeVALUEPRINTERSTATUS = lst_ValuePRINTERSTATUS, modeVALUELANG = lst_ValueLANG,
+      modeVALUECOUNTRY = lst_ValueCOUNTRY, modeVALUEQSTATUS = lst_ValueQSTATUS, modeVALUEDISCOVERYMETHOD = lst_ValueDISCOVERYMETHOD,
+      modeVALUEDISCOVERYTYPE = lst_ValueDISCOVERYTYPE, modeVALUEPRINTERTYPE = lst_ValuePRINTERTYPE, modeVALUEMARKINGTECH = lst_ValueMARKINGTECH,
+      modeVALUEOSTYPE = lst_ValueOSTYPE, modeVALUEDISCOVERYPROTOCOL = lst_ValueDISCOVERYPROTOCOL, modeVALUEIPSOURCE = lst_ValueIPSOURCE,
+      modeVALUEAMRREGISTRATIONSTATUS = lst_ValueAMRRegistrationStatus, modeVALUEDEVICEACCOUNTINGSTATUS = lst_ValueDeviceAccountingStatus,
+      modeROWOPERATORS = lstANDorOROperator, modeROWOPERATORSCONNECTOR = lstNOTOperator, modeLEFTPARENS = lstLeftParens, modeRIGHTPARENS = lstRightParens,
+      UtilMode_Variables = lst_Variable, UtilMode_CondBool = lst_ConditionBools, UtilMode_CondString = lst_ConditionStrings,
+      UtilMode_CondDefaultedString = lst_ConditionDefaultedStrings, UtilMode_CondNumber = lst_ConditionNumbers, UtilMode_CondDates = lst_ConditionDates,
+      UtilMode_ValueBool = lst_ValueBool, UtilMode_ValueTriState = lst_ValueTriState, UtilMode_ValueTrapsEnabled = lst_ValueTrapsEnabled,
+      UtilMode_Value_PRINTERSTATUS = lst_ValuePRINTERSTATUS, UtilMode_Value_LANG = lst_ValueLANG, UtilMode_Value_COUNTRY = lst_ValueCOUNTRY,
+      UtilMode_Value_QSTATUS = lst_ValueQSTATUS, UtilMode_Value_DISCOVERYMETHOD = lst_ValueDISCOVERYMETHOD, UtilMode_Value_DISCOVERYTYPE = lst_ValueDISCOVERYTYPE,
+      UtilMode_Value_PRINTERTYPE = lst_ValuePRINTERTYPE, UtilMode_Value_MARKINGTECH = lst_ValueMARKINGTECH, UtilMode_Value_OSTYPE = lst_ValueOSTYPE,
+      UtilMode_Value_DISCOVERYPROTOCOL = lst_ValueDISCOVERYPROTOCOL, UtilMode_Value_IPSOURCE = lst_ValueIPSOURCE,
+      UtilMode_Value_AMRRegistrationStatus = lst_ValueAMRRegistrationStatus, UtilMode_Value_DeviceAccountingStatus = lst_ValueDeviceAccountingStatus,
+      UtilMode_AndOrOperators = lstANDorOROperator, UtilMode_AndOrOperators_First = lstNOTOperator, UtilMode_LeftParens = lstLeftParens,
+      UtilMode_RightParens = lstRightParens
     }
 
     public static readonly string UtilCONDSTRINGSWildCardIndex = "6";

@@ -77,6 +77,11 @@ namespace Obrefen.CWW.Discovery
             throw new NotImplementedException();
         }
 
+        public void DeleteDiscoveryMethod(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
         public void DeleteDevice(string p0, string p1, bool p2, out Obrefen.CWW.Discovery.DEVICESTATUS p3, out Obrefen.CWW.Discovery.E_TRISTATE p4)
         {
             throw new NotImplementedException();
@@ -248,6 +253,121 @@ namespace Obrefen.CWW.Discovery
         }
 
         public void ExportDiscoverSettingToFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, string[] p3)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void GetTimeOutRetry(string p0, out int p1, out int p2)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetTimeOutRetry(string p0, int p1, int p2)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void GetApplicability(string p0, out Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetApplicability(string p0, Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool GetDetailedComputerProperties(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetDetailedComputerProperties(string p0, bool p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool GetIcmpDependency(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetIcmpDependency(string p0, bool p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool GetSnmpDependency(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetSnmpDependency(string p0, bool p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool GetAutoImportBit(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetAutoImportBit(string p0, bool p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public string GetImportUNC(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetImportUNC(string p0, string p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetSweepProperties(string p0, System.Collections.ArrayList p1, System.Collections.ArrayList p2)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetSweepProperties(string p0, System.Collections.ArrayList p1, System.Collections.ArrayList p2, System.Collections.ArrayList p3)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int GetHopCount(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetHopCount(string p0, int p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetCompDiscProperties(string p0, Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p1)
+        {
+            throw new NotImplementedException();
+        }
+
+        public System.Collections.Specialized.StringCollection GetAllVisibleDiscoveryMethodNames()
+        {
+            throw new NotImplementedException();
+        }
+
+        public System.Collections.ArrayList DiscoveryTypesAvailableForCreation()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void GetBroadcastProperties(string p0, out Obrefen.Net.Address.IAddressList p1, out System.Collections.ArrayList p2)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetBroadcastProperties(string p0, Obrefen.Net.Address.IAddressList p1)
         {
             throw new NotImplementedException();
         }

@@ -21,6 +21,7 @@ namespace Obrefen.CWW.Discovery
         void DeleteDevice(string p0);
 
         void DeleteDiscoveryMethod(int p0);
+        void DeleteDiscoveryMethod(string p0);
         void DeleteDevice(string p0, string p1, bool p2, out Obrefen.CWW.Discovery.DEVICESTATUS p3, out Obrefen.CWW.Discovery.E_TRISTATE p4);
         void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0);
         void DiscoverNow(string p0, string p1);
@@ -56,6 +57,30 @@ namespace Obrefen.CWW.Discovery
         void GetSweepProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2, out System.Collections.ArrayList p3);
         void GetSweepProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2, out System.Collections.ArrayList p3, out System.Collections.ArrayList p4);
         void ExportDiscoverSettingToFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, string[] p3);
+        // the same settings addressed by the discovery method's name (a new method copies them from another)
+        void GetTimeOutRetry(string p0, out int p1, out int p2);
+        void SetTimeOutRetry(string p0, int p1, int p2);
+        void GetApplicability(string p0, out Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p1);
+        void SetApplicability(string p0, Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p1);
+        bool GetDetailedComputerProperties(string p0);
+        void SetDetailedComputerProperties(string p0, bool p1);
+        bool GetIcmpDependency(string p0);
+        void SetIcmpDependency(string p0, bool p1);
+        bool GetSnmpDependency(string p0);
+        void SetSnmpDependency(string p0, bool p1);
+        bool GetAutoImportBit(string p0);
+        void SetAutoImportBit(string p0, bool p1);
+        string GetImportUNC(string p0);
+        void SetImportUNC(string p0, string p1);
+        void SetSweepProperties(string p0, System.Collections.ArrayList p1, System.Collections.ArrayList p2);
+        void SetSweepProperties(string p0, System.Collections.ArrayList p1, System.Collections.ArrayList p2, System.Collections.ArrayList p3);
+        int GetHopCount(string p0);
+        void SetHopCount(string p0, int p1);
+        void SetCompDiscProperties(string p0, Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p1);
+        System.Collections.Specialized.StringCollection GetAllVisibleDiscoveryMethodNames();
+        System.Collections.ArrayList DiscoveryTypesAvailableForCreation();
+        void GetBroadcastProperties(string p0, out Obrefen.Net.Address.IAddressList p1, out System.Collections.ArrayList p2);
+        void SetBroadcastProperties(string p0, Obrefen.Net.Address.IAddressList p1);
         Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3);
         void ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3, out Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] p4, out System.Collections.Generic.List<Obrefen.CWW.Discovery.ImportExportSettings.GroupFile> p5, out bool p6);
         void GetIPXNetworkProperties(out System.Collections.ArrayList p0, out System.Collections.ArrayList p1);

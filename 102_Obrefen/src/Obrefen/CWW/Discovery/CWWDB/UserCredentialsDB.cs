@@ -16,12 +16,17 @@ namespace Obrefen.CWW.Discovery.CWWDB
             _ctorArg1_0 = p0;
         }
 
-        public Obrefen.CWW.Discovery.CWWDB.UserCredentialsInfo GetUserCredentials(int p0, int p1)
+        public Obrefen.CWW.Discovery.CWWDB.UserCredentialsInfo GetUserCredentials(int p0, long p1)
         {
             throw new NotImplementedException();
         }
 
-        public void SetUserCredentials(Obrefen.CWW.Discovery.CWWDB.UserCredentialsInfo p0, int p1, int p2)
+        public void SetUserCredentials(Obrefen.CWW.Discovery.CWWDB.UserCredentialsInfo p0, int p1, long p2)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool DeleteUserCredentialsByDomainID(int p0, long p1)
         {
             throw new NotImplementedException();
         }

@@ -9,7 +9,7 @@ namespace Obrefen.CWW.Discovery.CWWDB
     {
         public Obrefen.CWW.Discovery.CWWDB.AuthTypesEnum AuthType { get; set; }
 
-        public object PrimaryKey { get; set; }
+        public long PrimaryKey { get; set; }
 
         public string UserDomain { get; set; }
 

@@ -12,6 +12,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
         JbaInitializationFailed = 3,
         SetAuthorizationUsersFailed = 4,
         PurgeAuthorizationUsersFailed = 5,
-        UnexpectedError = 6
+        UnexpectedError = 6,
+        // the device validates off box against another server (job validation control); name from the web pages, number not among the files
+        eOffBoxNOTValidatingServer = 7
     }
 }

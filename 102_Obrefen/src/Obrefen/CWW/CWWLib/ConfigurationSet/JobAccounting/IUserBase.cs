@@ -193,7 +193,10 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
         /// <summary>Only users that are in the same location as the phisycal location of the device.</summary>
         SameLocation = 3,
         /// <summary>Users in a specific location. If this is selected the physical location of the XDM users must be set.</summary>
-        LocationType = 4
+        LocationType = 4,
+        // names the job validation controls use
+        DeployAllUser = All, ALLUSERS = All,
+        DeployGroupUser = Group, SELECTEDGROUPS = Group
     }
 
     #endregion Attributes

@@ -26,6 +26,30 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
             LoadFromDevice();
         }
 
+        /// <summary>ValidationModeValue's off-box and on-box values (ConfigSetDeviceAccountingConf.eValidationModeType Offbox/Onbox).</summary>
+        public enum eJobValidationMode { JVM_OFF_BOX_VALIDATION = 1, JVM_ON_BOX_VALIDATION = 2 }
+
+        /// <summary>ValidationScopeValue's values (DeviceAccountingConf.ePrintAuthorizationBypass).</summary>
+        public enum eJobValidationScope { JVS_VALIDATE_WALKUPUSERS = 1, JVS_VALIDATE_PRINTJOBS = 2 }
+
+        /// <summary>The result of configuring job-based accounting on the device.</summary>
+        public ConfigureJbaDeviceReturnCode DbaReturnCode { get; set; }
+
+        /// <summary>The validation server's address as the job validation control shows it.</summary>
+        public string ValidationServerAddress { get; set; }
+
+        /// <summary>Server choices 0 and 1 are this server (DNS name, IP address), 2 another server.</summary>
+        public bool ValidatesToThisServer { get { return ValidationServerValue == 0 || ValidationServerValue == 1; } }
+
+        public bool ValidatesToOtherServer { get { return ValidationServerValue == 2; } }
+
+        /// <summary>DeployUsersToDeviceType as the deploy-users choice.</summary>
+        public JobAcctDeployUsers DeployUserType
+        {
+            get { return (JobAcctDeployUsers)DeployUsersToDeviceType; }
+            set { DeployUsersToDeviceType = (int)value; }
+        }
+
         protected override void SaveToDevice()
         {
 

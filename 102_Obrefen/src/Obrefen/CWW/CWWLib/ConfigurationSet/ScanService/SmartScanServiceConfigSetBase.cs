@@ -92,6 +92,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
         /// Takes 4 implicitly. Add new members after this one to keep existing numeric values
         /// unchanged.
         /// </summary>
-        ScanTemplate
+        ScanTemplate,
+
+        // the names the image setting control uses
+        NONE = NotSet, SCAN_TO_FAX = ScanToFax, SCAN_TO_EMAIL = ScanToEmail, SCAN_TO_INTERNET_FAX = InternetFax, TEMPLATE = ScanTemplate
     }
 }

@@ -33,7 +33,9 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
         // The graph settings page's name for a user-named graph, the one that has a name and a comment.
         Graphic = Named,
         // The graph display page's default: a predefined (XML-defined bar chart) graph.
-        BarChartXmlGraph = Predefined
+        BarChartXmlGraph = Predefined,
+        // The delete report page's name for a user-named graph.
+        Graphical = Named
     }
 
     public enum ReportDataType
