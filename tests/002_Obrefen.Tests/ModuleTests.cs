@@ -27,7 +27,7 @@ namespace WelriVex.Tests
             string link = EncodeQueryStringModule.Encrypt("http://127.0.0.1/echo.aspx?id=5&name=printer");
             Assert.DoesNotContain("id=5", link);
             SiteResponse page = host.Send("echo.aspx", link.Substring(link.IndexOf('?') + 1));
-            Assert.Equal(200, page.Status);
+            Assert.True(page.Status == 200, page.Body);
             Assert.Contains("q:id=5;q:name=printer;", page.Body);
 
             // Request validation: the application's validator refuses a spreadsheet formula.
