@@ -684,7 +684,7 @@ public class XSMOperationLog : CWWBasePage
                         "select id,status, origin,timeQueued, startTime, endTime, commandTypeName, p_ipAddress,p_SerialNumber, resultCode, deviceID,p_StatusID, p_type, commandSubtype  from [CommandQueue] " +
                         "left outer join [assoc_commandDevice] on id=commandid left outer join [printer] on deviceid=p_printerID order by timeQueued DESC", sqlConn);
 
-                    command.CommandType = CommandType.Text;
+                    command.CommandType = System.Data.CommandType.Text;
                     tableAdapter.SelectCommand = command;
 
                     DataSet logSet = new DataSet("CommandQ");

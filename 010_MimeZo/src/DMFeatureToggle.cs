@@ -59,7 +59,16 @@ namespace MimeZo
             CALawWorkflow = 4,
             BaseFirmwarePolicy = 5,
             DirectFileDistribution = 6,
-            PW_SEEDFILE_RESETTABLEDEVICE = 7
+            PW_SEEDFILE_RESETTABLEDEVICE = 7,
+            // the menu's toggle for the security (password) policy pages
+            SecurityPolicy = BasePasswordPolicy
+        }
+
+        /// <summary>The productVariant numbers the callers pass: 0 for the standard product, 1 for the Pro edition.</summary>
+        public static class ProductType
+        {
+            public const int CWW = 0;
+            public const int CWWPRO = 1;
         }
         public bool GetFeatureToggleStatusSecurityMonitoring(string dsn, int productVariant)
         {

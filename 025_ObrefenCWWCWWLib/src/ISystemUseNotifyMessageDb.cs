@@ -15,7 +15,11 @@ namespace Obrefen.CWW.CWWLib
         fr,
         it,
         pt,
-        ja
+        ja,
+        // the system use notification page's languages and its custom message; the name is the
+        // stored LangID key, so these are members of their own, not aliases
+        SDN_SYS_USE_NOTIF_CUSTOM, SDN_SYS_USE_NOTIF_ENGLISH, SDN_SYS_USE_NOTIF_FRENCH, SDN_SYS_USE_NOTIF_GERMAN,
+        SDN_SYS_USE_NOTIF_ITALIAN, SDN_SYS_USE_NOTIF_JAPANESE, SDN_SYS_USE_NOTIF_PORTUGUESE, SDN_SYS_USE_NOTIF_SPANISH
     }
 
     /// <summary>

@@ -26,6 +26,9 @@ namespace Obrefen.CWW.CWWLib
             COLOR_MODE = COLOR,
             BLACK_MODE = BLACK_WHITE,
             BLACK = BLACK_WHITE,
+            // the print control unit tester's names
+            ColorAllowed = COLOR,
+            BWOnly = BLACK_WHITE,
         }
 
         #region Methods for accessing data

@@ -70,6 +70,10 @@ namespace Obrefen.CWW.CWWLib
             HOLD_OR_SHIFT_APP_PASS_THROUGH = 7,
             HOLD_OR_SHIFT_CHARGEBACK = 8,
             HOLD_OR_SHIFT_PASS_THROUGH = 9,
+            // the names the print-control unit tester page uses
+            Deny = REJECT,
+            Warn = CONFIRM,
+            Charge = LOG_ONLY,
         }
 
         #endregion
@@ -92,6 +96,9 @@ namespace Obrefen.CWW.CWWLib
             NTH_CRITERIA = ANY_CHARACTERISTIC,
             ALL = ALL_CHARACTERISTICS,
             ANY = ANY_CHARACTERISTIC,
+            // the names the print-control unit tester page uses
+            All = ALL_CHARACTERISTICS,
+            Any = ANY_CHARACTERISTIC,
         }
 
         #endregion
@@ -136,6 +143,9 @@ namespace Obrefen.CWW.CWWLib
             // the names the table control's rule binders use
             GreaterThan = GREATER_THAN,
             LessThan = LESS_THAN,
+            // the names the print-control unit tester page uses
+            EqualGreater = GREATER_THAN,
+            EqualLess = LESS_THAN,
         }
 
         #endregion

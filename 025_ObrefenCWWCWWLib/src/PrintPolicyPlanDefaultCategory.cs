@@ -17,6 +17,11 @@ namespace Obrefen.CWW.CWWLib
         LocalPrinter = DirectPrinters,
         NetworkColor = NetworkColorPrinters,
         NetworkMono = NetworkBWPrinters,
-        ObrefenProductionPrinterDevice = ProductionCenter
+        ObrefenProductionPrinterDevice = ProductionCenter,
+        // the names the plan delete page uses
+        DirectOutput1 = DirectPrinters,
+        NetworkColorDevice1 = NetworkColorPrinters,
+        NetworkMonochromeDevice = NetworkBWPrinters,
+        PCXcel = ProductionCenter
     }
 }

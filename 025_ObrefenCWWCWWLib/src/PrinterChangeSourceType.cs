@@ -54,6 +54,8 @@ namespace Obrefen.CWW.CWWLib
 		Trap,
 		eFlowIntegration,
 
-		DISCOVERY = Discovery
+		DISCOVERY = Discovery,
+		// a printer added or edited through the web pages (add printer, embedded device edit)
+		AddSourceType = Web, Application = Web
 	}
 }

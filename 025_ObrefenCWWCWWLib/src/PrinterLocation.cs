@@ -21,7 +21,10 @@ namespace Obrefen.CWW.CWWLib
             FLOOR,
             WORK_AREA,
             CAMPUS,
-            NUM_FIELDS
+            NUM_FIELDS,
+            // the names the print-control unit tester page uses
+            Country = COUNTRY, State = STATE, City = CITY, Building = BUILDING,
+            Floor = FLOOR, WorkArea = WORK_AREA, Campus = CAMPUS
         }
         
 

@@ -90,7 +90,12 @@ namespace Obrefen.Scheduler
         Hour = Hourly, hours = Hourly, minutes = Minutes, DAYS = Daily, Week = Weekly, weeks = Weekly, WEEKS = Weekly,
         Month = Monthly, months = Monthly, MONTHS = Monthly, Time = Once, Immediate = Now, Disabled = None,
         Unknown = Undefined, NOT_SET = Undefined, MANUAL = Manual, MANUAL_MANDATORY = Manual,
-        UIRET_MINUTES = Minutes, UIRET_HOURS = Hourly, UIRET_DAYS = Daily, UIRET_WEEKS = Weekly, UIRET_MONTHS = Monthly
+        UIRET_MINUTES = Minutes, UIRET_HOURS = Hourly, UIRET_DAYS = Daily, UIRET_WEEKS = Weekly, UIRET_MONTHS = Monthly,
+        // the names the status, report, import and reset pages use
+        NONE = None, INTERVAL_DISABLED = None, eNoRepeat = None, ONCE = Once, RunOnce = Once, MINUTE = Minutes,
+        LegacyMinutes = SleepMinutes, HOUR = Hourly, DAY = Daily, EveryDay = Daily, Weekday = Weekdays,
+        // name from the web pages; number not among the files (run when the service starts)
+        OnStart = Conformance + 1
     }
 
     /// <summary>

@@ -172,7 +172,8 @@ namespace XSMController
             ErrorSubmitActivity,
             ErrorCancelIncident,
             ErrorGenericXSM,
-
+            // the globals page's errors for a controller that failed to start and an asset call that failed (names from the web pages; numbers not among the files)
+            InitializationError, AssetError
         }
     }
 }

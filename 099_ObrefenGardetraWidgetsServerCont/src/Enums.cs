@@ -731,7 +731,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         Collapsed = ForceClose,
         // The names the discovery and statistics controls use: a box that starts closed (collapsed, SmartStyle), one that
         // does not collapse (none), one held closed (CollapsedLocked).
-        collapsed = DefaultClose, SmartStyle = DefaultClose, none = NonCollapsible, NONE = NonCollapsible, CollapsedLocked = ForceClose
+        collapsed = DefaultClose, SmartStyle = DefaultClose, none = NonCollapsible, NONE = NonCollapsible, CollapsedLocked = ForceClose,
+        // the field mapping and custom fields pages' names: a box that does not collapse, one held closed
+        None = NonCollapsible, Hide = ForceClose
     }
 
     /// <summary>
@@ -891,7 +893,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         smallReg,
         smallBold,
         tinyReg,
-        tinyBold
+        tinyBold,
+        // the device properties and two-list pages' name for the bold note
+        Bold = smallBold
     }
 
     public enum OpenMethodType

@@ -18,8 +18,9 @@ namespace Obrefen.CWW
         protected NavBar NavBar;
 
         //BODY
-        protected HtmlIframe leftFrame;
-        protected HtmlIframe frameMain;
+        // The frames as generic controls (only their attributes are set): Mono's System.Web has no HtmlIframe.
+        protected HtmlGenericControl leftFrame;
+        protected HtmlGenericControl frameMain;
 
         public CWWDefault():base()
         {

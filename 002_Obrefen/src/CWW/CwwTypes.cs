@@ -50,6 +50,9 @@ namespace Obrefen.CWW
 		// the names the printer expressions pages pass in the EditType query value
 		ADD = New,
 		MOD = Edit,
+		Add = New,
+		// the expressions control's return after saving or cancelling (name from the web pages; number not among the files)
+		Save = 5,
 	}
 
 	public delegate void GettingStartedWizardEventHandler(object sender, GettingStartedWizardEventArgs args);

@@ -10,7 +10,7 @@ using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.DotNetLib.Net;
-using ICMPPing = Obrefen.DotNetLib.Net.ICMPPing;
+using ICMPPing = Obrefen.CWW.CWWLib.ICMPPing;
 using Queue = Obrefen.CWW.CWWLib.Queue;
 using Obrefen.Gardetra.WidgetsServerControls;
 

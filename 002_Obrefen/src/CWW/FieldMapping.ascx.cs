@@ -569,7 +569,7 @@ namespace Obrefen.CWW
 
             Customers cust = new Customers(GS);
             // A stored format of null is treated as Separate.
-            ChargebackCodeFormat backCodeFormat = cust.GetCustomerImportLdapSettings().DefaulChargebackCodeFormat ?? ChargebackCodeFormat.Separate;
+            ChargebackCodeFormat backCodeFormat = (ChargebackCodeFormat)(cust.GetCustomerImportLdapSettings().DefaulChargebackCodeFormat ?? (int)ChargebackCodeFormat.Separate);
             switch (backCodeFormat)
             {
                 case ChargebackCodeFormat.Separate:
@@ -1157,7 +1157,7 @@ namespace Obrefen.CWW
             if (IsXsmMap)
             {
                 Obrefen.CWW.CWWLib.Customers cust = new Obrefen.CWW.CWWLib.Customers(GS);
-                Obrefen.CWW.CWWLib.ChargebackCodeFormat backCodeFormat = cust.GetCustomerImportLdapSettings().DefaulChargebackCodeFormat ?? Obrefen.CWW.CWWLib.ChargebackCodeFormat.Separate;
+                Obrefen.CWW.CWWLib.ChargebackCodeFormat backCodeFormat = (Obrefen.CWW.CWWLib.ChargebackCodeFormat)(cust.GetCustomerImportLdapSettings().DefaulChargebackCodeFormat ?? (int)Obrefen.CWW.CWWLib.ChargebackCodeFormat.Separate);
 
                 switch (backCodeFormat)
                 {

@@ -20,6 +20,7 @@ using Obrefen.CWW.Controls;
 using Obrefen.Gardetra.WidgetsServerControls;
 using CaldaNex.ConstantsLib;
 using Obrefen.Net;
+using UOM = Obrefen.CWW.CWWLib.UnitOfMeasure;
 
 namespace Obrefen.CWW
 {

@@ -23,13 +23,13 @@ namespace Obrefen.CWW
         protected override void OnPreRender(EventArgs e)
         {
             string eposerver = "";
-            EmbedSecurityServiceConfig layer = EmbedSecurityServiceConfig.NotDefined;
+            EmbedSecurityServiceConfig layer = EmbedSecurityServiceConfig.SDE_UNKNOWN;
             bool enabled = false;
-            EPOServerStatus eepo = EPOServerStatus.NotDefined;
+            EPOServerStatus eepo = EPOServerStatus.SDE_UNKNOWN;
             // Queries the device for its security layer, policy server status, enabled flag and
             // server URL; when this returns false the values shown are still the defaults set
             // above.
-            bool ACSretrieved = SecurityAlert.GetEmbeddedSecurityConfiguration(printersIP, out layer, out eepo, out enabled, out eposerver);
+            bool ACSretrieved = SecurityAlert.GetEmbeddedSecurityConfiguration(printersIP, ref layer, ref eepo, ref enabled, ref eposerver);
             // Keeps only the host part of the URL, so the local-host check and the label get a
             // bare name.
             eposerver = ExtractDomainNameFromURL(eposerver);

@@ -9,7 +9,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using Obrefen.CWW.CWWLib;
+using QPortType = Obrefen.CWW.CWWLib.groupFilterUtil.enumQPortTypeSelection;
 using Obrefen.CWW.CWWLib.ConfigurationSet.Task;
+using enumEditType = Obrefen.CWW.EditType;
 using Obrefen.CWW.Discovery;
 
 namespace Obrefen.CWW

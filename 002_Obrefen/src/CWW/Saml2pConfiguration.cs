@@ -11,7 +11,20 @@ namespace Obrefen.CWW
 		/// <summary>The settings of this web application.</summary>
 		public static Saml2pConfiguration GetConfiguration()
 		{
-			return new Saml2pConfiguration();
+			// the identity provider and this application's names, from the federation settings in web.config
+			System.IdentityModel.Services.Configuration.WsFederationConfiguration wsFed = System.IdentityModel.Services.FederatedAuthentication.FederationConfiguration.WsFederationConfiguration;
+			Saml2pConfiguration configuration = new Saml2pConfiguration();
+			configuration.IdentityProviderUrl = wsFed.Issuer;
+			configuration.Issuer = wsFed.Realm;
+			configuration.AssertionConsumerServiceUrl = String.IsNullOrEmpty(wsFed.Reply) ? wsFed.Realm : wsFed.Reply;
+			return configuration;
 		}
+
+		/// <summary>The identity provider's sign-in URL.</summary>
+		public string IdentityProviderUrl;
+		/// <summary>This application's name at the identity provider.</summary>
+		public string Issuer;
+		/// <summary>Where the identity provider posts its SAML response.</summary>
+		public string AssertionConsumerServiceUrl;
 	}
 }

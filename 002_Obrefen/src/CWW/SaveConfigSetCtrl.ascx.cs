@@ -267,205 +267,205 @@ namespace Obrefen.CWW
 
             if (_ChkAsset_PrinterInfo.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.PrinterInfo);
+                _ConfigSetTypeList.Add(ConfigSetType.Asset_PrinterInfo);
             }
 
             if (_ChkAsset_UsageStats.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.UsageStats);
+                _ConfigSetTypeList.Add(ConfigSetType.Asset_UsageStatistic);
             }
 
             if (_ChkAsset_PrintControls.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.PrintControls);
+                _ConfigSetTypeList.Add(ConfigSetType.Asset_PrintControls);
             }
 
             if (_ChkAsset_EIP.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.EIP);
+                _ConfigSetTypeList.Add(ConfigSetType.Asset_EIP);
             }
             if (_ChkAsset_CustomProps.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.CustomProps);
+                _ConfigSetTypeList.Add(ConfigSetType.Asset_CustomProperties);
             }
 
             if (_ChkScanService_ScanToFile.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.ScanToFile);
+                _ConfigSetTypeList.Add(ConfigSetType.ScanService_ScanToFile);
             }
 
             if (_ChkScanService_ScanToFax.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.ScanToFax);
+                _ConfigSetTypeList.Add(ConfigSetType.ScanService_ScanToFax);
             }
 
             if (_ChkScanService_ScanToEmail.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.ScanToEmail);
+                _ConfigSetTypeList.Add(ConfigSetType.ScanService_ScanToEmail);
             }
 
             if (_ChkScanService_InternetFax.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.ScanToIFax);
+                _ConfigSetTypeList.Add(ConfigSetType.ScanService_InternetFax);
             }
 
             if (_ChkScanService_ScanToMailbox.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.ScanToMailbox);
+                _ConfigSetTypeList.Add(ConfigSetType.ScanService_ScanToMailbox);
             }
 
             if (_ChkScanService_ScanToHome.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.ScanToHomeService);
+                _ConfigSetTypeList.Add(ConfigSetType.ScanService_ScanToHome);
             }
 
             if (_ChkScanService_ScanToUSB.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.ScanToUsb);
+                _ConfigSetTypeList.Add(ConfigSetType.ScanService_ScanToUSB);
             }
 
-            // The ScanDefaults checkbox maps to ScanRouting, not to a type with a matching name.
+            // The ScanDefaults checkbox maps to ScanService_Defaults.
             if (_ChkScanService_ScanDefaults.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.ScanRouting);
+                _ConfigSetTypeList.Add(ConfigSetType.ScanService_Defaults);
             }
 
             if (_ChkScanService_EmbeddedFax.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.EmbeddedFax);
+                _ConfigSetTypeList.Add(ConfigSetType.ScanService_EmbeddedFax);
             }
 
             if (_ChkDefaults_FrontPanel.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.FrontPanel);
+                _ConfigSetTypeList.Add(ConfigSetType.Default_FrontPanel);
             }
 
-            // The Time checkbox maps to SystemSettings.
+            // The Time checkbox maps to Default_Time.
             if (_ChkDefaults_Time.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.SystemSettings);
+                _ConfigSetTypeList.Add(ConfigSetType.Default_Time);
             }
 
             if (_ChkDefaults_Features.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.Features);
+                _ConfigSetTypeList.Add(ConfigSetType.Default_Feature);
             }
 
             if (_ChkDefaults_Multinational.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.Multinational);
+                _ConfigSetTypeList.Add(ConfigSetType.Default_Multinational);
             }
 
             if (_ChkDefaults_FeatureInstallation.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.FeatureInstallation);
+                _ConfigSetTypeList.Add(ConfigSetType.Default_FeatureInstallation);
             }
 
             if (_ChkDefaults_PowerManagement.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.PowerManagement);
+                _ConfigSetTypeList.Add(ConfigSetType.Default_PowerManagement);
             }
 
             if (_ChkDefaults_PaperManagement.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.PaperManagement);
+                _ConfigSetTypeList.Add(ConfigSetType.Default_PaperManagement);
             }
 
             if (_ChkDefaults_AlertNotification.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.AlertNotification);
+                _ConfigSetTypeList.Add(ConfigSetType.Default_AlertNotification);
             }
 
             if (_ChkDefaults_SMarteSolution.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.SMarteSolution);
+                _ConfigSetTypeList.Add(ConfigSetType.Default_SMarteSolution);
             }
 
             if (_ChkSecurity_AdminAccess.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.AdminAccess);
+                _ConfigSetTypeList.Add(ConfigSetType.Security_AdminAccess);
             }
 
             if (_ChkSecurity_DisableServices.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.DisabledServices);
+                _ConfigSetTypeList.Add(ConfigSetType.Security_DisableServices);
             }
 
             if (_ChkSecurity_Authentication.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.Authentication);
+                _ConfigSetTypeList.Add(ConfigSetType.Security_Authentication);
             }
 
             if (_ChkSecurity_AccessControl.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.AccessControl);
+                _ConfigSetTypeList.Add(ConfigSetType.Security_AccessControl);
             }
 
             if (_ChkSecurity_DiskOverwrite.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.DiskOverwrite);
+                _ConfigSetTypeList.Add(ConfigSetType.Security_DiskOverwrite);
             }
 
             if (_ChkSecurity_DigitalCertificate.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.DigitalCertificate);
+                _ConfigSetTypeList.Add(ConfigSetType.Security_DigitalCertificate);
             }
 
             if (_ChkSecurity_SystemTimeOut.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.SystemTimeout);
+                _ConfigSetTypeList.Add(ConfigSetType.Security_SystemTimeOut);
             }
 
             if (_ChkSecurity_McAfee.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.McAfee);
+                _ConfigSetTypeList.Add(ConfigSetType.Security_McAfee);
             }
 
             if (_ChkSecurity_USBPort.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.USBPortConfiguration);
+                _ConfigSetTypeList.Add(ConfigSetType.Security_USBPortSecurity);
             }
 
 
             if (_ChkProtocols_IPNetwork.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.IPProtocol);
+                _ConfigSetTypeList.Add(ConfigSetType.Protocol_IPNetwork);
             }
 
             if (_ChkProtocols_OtherNetwork.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.OtherNetworkProtocol);
+                _ConfigSetTypeList.Add(ConfigSetType.Protocol_OtherNetwork);
             }
 
             if (_ChkProtocols_Print.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.PrintProtocol);
+                _ConfigSetTypeList.Add(ConfigSetType.Protocol_Print);
             }
 
             if (_ChkProtocols_EmailExternal.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.EmailExternalProtocol);
+                _ConfigSetTypeList.Add(ConfigSetType.Protocol_EmailExternalServers);
             }
 
             if (_ChkProtocols_Traps.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.TrapsProtocol);
+                _ConfigSetTypeList.Add(ConfigSetType.Protocol_Traps);
             }
 
             if (_ChkJobAccounting_JobAccountingOpts.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.JobAccountingOptions);
+                _ConfigSetTypeList.Add(ConfigSetType.JobAccounting_JobAccountingOpts);
             }
 
             if (_ChkJobAccounting_JobValidationOpts.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.JobValidationOptions);
+                _ConfigSetTypeList.Add(ConfigSetType.JobAccounting_JobValidationOpts);
             }
 
-            // The HPDefaults checkbox maps to DefaultUIConfiguration.
+            // The HPDefaults checkbox maps to Other_HPDefaults.
             if (_ChkOther_HPDefaults.Checked)
             {
-                _ConfigSetTypeList.Add(ConfigSetType.DefaultUIConfiguration);
+                _ConfigSetTypeList.Add(ConfigSetType.Other_HPDefaults);
             }
         }
 

@@ -48,13 +48,13 @@ namespace Obrefen.CWW
             this.Controls.Add(this._Validator);
             base.OnInit(e);
 
-            if (this.ModeType != Controls.ModeType.DeviceProperties)
+            if (this.ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties)
             {
                 // The radio values 1 to 4 are the numbers stored in TrapActionValue. Value 2,
                 // clear selected traps, is offered only in DeviceEdit mode, and GetValues and the
                 // validator both test for 2.
                 _RdoTrapAction.Items.Add(new ListItem("SDE_REGISTER_TRAPS", 1.ToString()));
-                if (this.ModeType == Controls.ModeType.DeviceEdit)
+                if (this.ModeType == Obrefen.CWW.Controls.ModeType.DeviceEdit)
                 {
                     _RdoTrapAction.Items.Add(new ListItem(getString("SDE_CLEAR_SELECTED_TRAPS") + "<sup>[1]</sup>", 2.ToString()));
                     BoundBox_Foot1.Controls.Add(new Gardetra.WidgetsServerControls.BoundBox_Foot_Note("[1] " + getString("SDE_CLEARING_SELECTED_TRAPS")));
@@ -68,10 +68,10 @@ namespace Obrefen.CWW
 
                 // A configuration set edit has no single device, so the per-device trap list is
                 // hidden.
-                _TrapList.Visible = (this.ModeType == Controls.ModeType.ConfigSetEdit) ? false : true;
+                _TrapList.Visible = (this.ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit) ? false : true;
             }
 
-            boxTrap.Visible = (this.ModeType == Controls.ModeType.DeviceProperties) ? false : true;
+            boxTrap.Visible = (this.ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties) ? false : true;
             this._TrapListGridview.RowDataBound += new GridViewRowEventHandler(this._TrapListGridview_RowDataBound);
 
             // The grid is bound during init so its rows and checkboxes exist when the postback is
@@ -91,7 +91,7 @@ namespace Obrefen.CWW
                 // The grid is rebound so it matches the current trap list before the selection is
                 // checked.
                 bindIt();
-                if ((this.ModeType != Controls.ModeType.ConfigSetEdit) && (this._TrapAction.IsEnabled) && int.Parse(_RdoTrapAction.SelectedValue) == 2)
+                if ((this.ModeType != Obrefen.CWW.Controls.ModeType.ConfigSetEdit) && (this._TrapAction.IsEnabled) && int.Parse(_RdoTrapAction.SelectedValue) == 2)
                 {
                     bool trapselected = false;
                     // The hidden field holds row indexes, each preceded by '|'. For example "|0|3"
@@ -131,7 +131,7 @@ namespace Obrefen.CWW
             if (e.Row.RowType == DataControlRowType.Header)
             {
                 CheckBox chkAllTraps = (CheckBox)e.Row.FindControl("_TrapSelectAll");
-                if (this.ModeType != Controls.ModeType.DeviceProperties)
+                if (this.ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties)
                 {
                     // SelectAllCheckboxes is a client-side script function that must be present on
                     // the page.
@@ -147,7 +147,7 @@ namespace Obrefen.CWW
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
                 CheckBox chkTrapSelect = (CheckBox)e.Row.FindControl("_TrapSelect");
-                chkTrapSelect.Visible = (this.ModeType == Controls.ModeType.DeviceProperties) ? false : true;
+                chkTrapSelect.Visible = (this.ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties) ? false : true;
 
 
                 // Translate traps
@@ -162,7 +162,7 @@ namespace Obrefen.CWW
 
                 lblTraps.Text = Common.getTrapsTypeString(traptype, traptype_manuftype, LangObject, LangID);
                 lblProtocol.Text = Common.getTrapsProtocolString(trapclientaddtype, LangObject, LangID);
-                chkTrapSelect.Visible = (this.ModeType == Controls.ModeType.DeviceProperties) ? false : true;
+                chkTrapSelect.Visible = (this.ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties) ? false : true;
 
                 // The row index is what gets posted back. GetValues uses it as an index into
                 // TrapList, so the grid order must match the list order.
@@ -192,7 +192,7 @@ namespace Obrefen.CWW
 
             // A device that does not support traps gets a warning instead of the action and list
             // controls. Configuration set edit has no device, so it never shows this warning.
-            if ((!this.SmartConfigSet.SmartProtocol.Traps.IsSupported) && (this.ModeType != Controls.ModeType.ConfigSetEdit))
+            if ((!this.SmartConfigSet.SmartProtocol.Traps.IsSupported) && (this.ModeType != Obrefen.CWW.Controls.ModeType.ConfigSetEdit))
             {
                 _LblNotSupported.Text = genErrorText(getString("SDE_TRAPS_NOT_SUPPORTED"), IconType.WarningLight);
                 _LblNotSupported.Visible = true;
@@ -200,7 +200,7 @@ namespace Obrefen.CWW
                 BoundBox_Foot1.Visible = false;
                 _TrapList.Visible = false;
             }
-            else if (this.ModeType != Controls.ModeType.ConfigSetEdit)
+            else if (this.ModeType != Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
                 // Clearing Traps makes the next access produce a fresh instance, which then
                 // refreshes its list from the device.

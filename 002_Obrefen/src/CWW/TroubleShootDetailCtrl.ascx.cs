@@ -18,7 +18,7 @@ using Obrefen.CWW.CustomerView;
 using Obrefen.CWW.CWWLib;
 using MimeZo.Services.API.Client.DotNetServiced;
 using Obrefen.DotNetLib.Net;
-using ICMPPing = Obrefen.DotNetLib.Net.ICMPPing;
+using ICMPPing = Obrefen.CWW.CWWLib.ICMPPing;
 
 	#endregion
 

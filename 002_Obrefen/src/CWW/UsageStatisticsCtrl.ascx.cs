@@ -40,7 +40,7 @@ namespace Obrefen.CWW
         {
             base.OnInit(e);
 
-            if (ModeType == Controls.ModeType.DeviceProperties)
+            if (ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties)
             {
                 StyledLabel label1 = new StyledLabel("<sup>[1]</sup>");
                 label1.Type = LabelType.Normal;
@@ -68,7 +68,7 @@ namespace Obrefen.CWW
             // fields are only filled on the device properties page.
             _TxtTargetVolume.IsEnabled = SmartConfigSet.SmartAsset.UsageStatistic.TargetVolumeEnabled;
             _TxtTargetVolume.Value = SmartConfigSet.SmartAsset.UsageStatistic.TargetVolumeValue.ToString();
-            if (ModeType == Controls.ModeType.DeviceProperties)
+            if (ModeType == Obrefen.CWW.Controls.ModeType.DeviceProperties)
             {
                 _TxtUtilizationPercent.IsEnabled = SmartConfigSet.SmartAsset.UsageStatistic.UtilizationPercentEnabled;
                 // Utilization and two-sided values go through getString, so they are treated as

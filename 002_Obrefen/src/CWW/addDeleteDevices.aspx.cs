@@ -378,7 +378,7 @@ namespace Obrefen.CWW
             // Missing Model and Serial number group
             // but not when we are adding to missing market address or synchronizing automatic metering
             if (((int)GroupIDType.noModelAndSerialNumber != System.Convert.ToInt32(GroupID))
-                    && (GS.gs_automaticMeteringMode != (int)StatusType.enabled))
+                    && (GS.gs_automaticMeteringMode != (int)Obrefen.CWW.CWWLib.enumAMRMode.Enabled))
             {
                 groupID = (int)GroupIDType.noModelAndSerialNumber;
                 groupName = Common.getGroupName(LangObject, LangID, groupID, true, GS);

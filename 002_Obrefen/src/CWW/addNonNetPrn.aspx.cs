@@ -9,6 +9,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Obrefen.CWW;
 using Obrefen.CWW.CWWLib;
+using UsageCounterType = Obrefen.CWW.uc_UsageStatistics.UsageCounterType;
 
 namespace Obrefen.CWW
 {

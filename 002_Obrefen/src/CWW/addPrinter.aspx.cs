@@ -91,7 +91,7 @@ namespace Obrefen.CWW
                 {
                     string ip = Request.QueryString["IPAddress"].ToString();
                     ip_address_textbox.Text = ip;
-                    SNMPAccessCtrl1.SelectedProtocol = (int)ConfigSetShared.ProtocolMode.SNMPv2;
+                    SNMPAccessCtrl1.SelectedProtocol = (int)Obrefen.CWW.CWWLib.DiscoProtocol.SnmpV1v2;
                     ContinueButtonIPNetworked(ip, true);
                 }
                 Setup_Page();
@@ -269,7 +269,7 @@ namespace Obrefen.CWW
             IXrxAddress printerAddress = new XrxAddress(userIP, userSubnet);
             E_AddDeviceStatus status;
 
-            if (SNMPAccessCtrl1.SelectedProtocol == (int)ConfigSetShared.ProtocolMode.SNMPv3)
+            if (SNMPAccessCtrl1.SelectedProtocol == (int)Obrefen.CWW.CWWLib.DiscoProtocol.SnmpV3)
             {
                 status = dev.DiscoverOneDeviceSNMPV3(PrinterChangeSourceType.AddSourceType, string.Empty,
                     printerAddress, false, false, true, true,
@@ -280,7 +280,7 @@ namespace Obrefen.CWW
                     ((SNMPV3EncryptionMethod)SNMPAccessCtrl1.SNMPv3Encryption).ToString(),
                     SNMPAccessCtrl1.SelectedAccessMethod == 1 ? SNMPAccessCtrl1.AuthenticationPassword : SNMPAccessCtrl1.AuthenticationKeys,
                     SNMPAccessCtrl1.SelectedAccessMethod == 1 ? SNMPAccessCtrl1.PrivacyPassword : SNMPAccessCtrl1.PrivacyKey,
-                    mCommunicationSystem, ref current_id);
+                    mCommunicationSystem, out current_id);
             }
             else
             {
@@ -291,7 +291,7 @@ namespace Obrefen.CWW
 
                 status = dev.DiscoverOneDeviceExtended(PrinterChangeSourceType.AddSourceType, string.Empty,
                     printerAddress, false, true, false, true, notCompatiblePrinterCount, (E_DiscoveryType)DiscoveryDM12Address.DM12_ADDRESS_IN_DISCOVERY,
-                    ref current_id, SNMPAccessCtrl1.GetCommunityName, SNMPAccessCtrl1.SetCommunityName, mCommunicationSystem);
+                    out current_id, SNMPAccessCtrl1.GetCommunityName, SNMPAccessCtrl1.SetCommunityName, mCommunicationSystem);
             }
 
             bool isDialogError = false;
@@ -315,7 +315,7 @@ namespace Obrefen.CWW
                         DiscoveryData data = discDataDisc.GetByIPv4AlternateAddress(printerAddress);
                         if (data != null)
                         {
-                            long defaultIPAddressInDecimal = data.IpAddressDecimal;
+                            string defaultIPAddressInDecimal = data.IpAddressDecimal;
                         }                       
                     }
                 }
@@ -503,7 +503,7 @@ namespace Obrefen.CWW
             Device dev = new Device(GS);
             E_AddDeviceStatus status;
 
-            if (SNMPAccessCtrl1.SelectedProtocol == (int)ConfigSetShared.ProtocolMode.SNMPv3)
+            if (SNMPAccessCtrl1.SelectedProtocol == (int)Obrefen.CWW.CWWLib.DiscoProtocol.SnmpV3)
             {
                 status = dev.DiscoverOneDeviceSNMPV3(PrinterChangeSourceType.AddSourceType, string.Empty,
                     ipxAddress_textbox.Text, ipxNetwork_textbox.Text, true, false, true, true,
@@ -514,14 +514,14 @@ namespace Obrefen.CWW
                     ((PrivacyProtocolType)SNMPAccessCtrl1.SNMPv3Encryption).ToString(),
                     SNMPAccessCtrl1.SelectedAccessMethod == 1 ? SNMPAccessCtrl1.AuthenticationPassword : SNMPAccessCtrl1.AuthenticationKeys,
                     SNMPAccessCtrl1.SelectedAccessMethod == 1 ? SNMPAccessCtrl1.PrivacyPassword : SNMPAccessCtrl1.PrivacyKey,
-                    mCommunicationSystem, ref current_id);
+                    mCommunicationSystem, out current_id);
             }
             else
             {
                 notCompatiblePrinterCount = VerifyAndGetNotCompatiblePrinterCount(ipxAddress_textbox.Text, ipxNetwork_textbox.Text, false);
 
                 status = dev.DiscoverOneDeviceExt(PrinterChangeSourceType.AddSourceType, string.Empty,
-                    ipxNetwork_textbox.Text, ipxAddress_textbox.Text, true, true, false, true, notCompatiblePrinterCount, (E_DiscoveryType)DiscoveryDM12Address.DM12_ADDRESS_IN_DISCOVERY, ref current_id,
+                    ipxNetwork_textbox.Text, ipxAddress_textbox.Text, true, true, false, true, notCompatiblePrinterCount, (E_DiscoveryType)DiscoveryDM12Address.DM12_ADDRESS_IN_DISCOVERY, out current_id,
                     SNMPAccessCtrl1.GetCommunityName, SNMPAccessCtrl1.SetCommunityName, mCommunicationSystem);
             }
 

@@ -375,8 +375,8 @@ namespace Obrefen.CWW
 
                 if (enable_asset_manager_radio.Checked)
                 {
-                    AMPushError exportStatus = schedUpdateXAM.ExportSettingsToXSM();
-                    if (exportStatus == AMPushError.XSMRequestQueued)
+                    AMTaskStatus exportStatus = schedUpdateXAM.ExportSettingsToXSM();
+                    if (exportStatus == AMTaskStatus.Started)
                     {
                         lblExportImportSettings.Visible = true;
                         lblExportImportSettings.Text = genErrorText(getString("SDE_EXPORT_XDM_SETTINGS"), IconType.Info);
@@ -414,8 +414,8 @@ namespace Obrefen.CWW
 
                 if (enable_asset_manager_radio.Checked)
                 {
-                    AMPushError importStatus = schedUpdateXAM.GetSettingsFromXSM();
-                    if (importStatus == AMPushError.XSMRequestQueued)
+                    AMTaskStatus importStatus = schedUpdateXAM.GetSettingsFromXSM();
+                    if (importStatus == AMTaskStatus.Started)
                     {
                         lblExportImportSettings.Visible = true;
                         lblExportImportSettings.Text = genErrorText(getString("SDE_IMPORT_SERVICES_MANAGER"), IconType.Info);
@@ -851,8 +851,8 @@ namespace Obrefen.CWW
                                 scheduler.SetScheduleForEvent("GetXSMSettings", Obrefen.Scheduler.IntervalEnum.None, 1, nextTime);
 
                             
-                            scheduler.SetEventIncludeInSummary((int)NotificationEventConstants.NotificationEvents.Manager_Group_EVENT_XSM + "PushAM", true);
-                            scheduler.SetEventIncludeInSummary((int)NotificationEventConstants.NotificationEvents.UnManaged_Group_EVENT_XSM + "PushAM", true);
+                            scheduler.SetEventIncludeInSummary((int)Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerManaged + "PushAM", true);
+                            scheduler.SetEventIncludeInSummary((int)Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerUnManaged + "PushAM", true);
                             scheduler.SetEventIncludeInSummary("LSync", true);
                             
                             CaldaNex.Process.DiscoveryProcessComponentXDM dm = new CaldaNex.Process.DiscoveryProcessComponentXDM();
@@ -864,13 +864,13 @@ namespace Obrefen.CWW
                             newXsmSettings.Registration.CommunicationMethod = Entities.XsmSettingsRegistrationCommunicationMethod.Disabled;
                             CaldaNex.ConstantsLib.XCGProxyConstants.CanCommunicate = false;
                             intvl = 1;
-                            string managedEventName = (int)NotificationEventConstants.NotificationEvents.Manager_Group_EVENT_XSM + "PushAM";
+                            string managedEventName = (int)Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerManaged + "PushAM";
                             if (scheduler.GetScheduleForEvent(managedEventName, ref intvEnum, ref intvl, ref nextDT))
                             {
                                 scheduler.SetScheduleForEvent(managedEventName, Obrefen.Scheduler.IntervalEnum.None, intvl, nextDT);
                             }
 
-                            string unmanagedEventName = (int)NotificationEventConstants.NotificationEvents.UnManaged_Group_EVENT_XSM + "PushAM";
+                            string unmanagedEventName = (int)Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerUnManaged + "PushAM";
                             if (scheduler.GetScheduleForEvent(unmanagedEventName, ref intvEnum, ref intvl, ref nextDT))
                             {
                                 scheduler.SetScheduleForEvent(unmanagedEventName, Obrefen.Scheduler.IntervalEnum.None, intvl, nextDT);
@@ -1794,7 +1794,7 @@ namespace Obrefen.CWW
 
             //Next Start date
             if (scheduler != null &&
-                scheduler.GetScheduleForEvent((int)NotificationEventConstants.NotificationEvents.Manager_Group_EVENT_XSM + "PushAM", ref intvEnum, ref intvl, ref nextSchedTime))
+                scheduler.GetScheduleForEvent((int)Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerManaged + "PushAM", ref intvEnum, ref intvl, ref nextSchedTime))
             {
 
                 if (intvEnum == Obrefen.Scheduler.IntervalEnum.None)
@@ -1849,7 +1849,7 @@ namespace Obrefen.CWW
 
             //Next Start date
             if (scheduler != null &&
-                scheduler.GetScheduleForEvent((int)NotificationEventConstants.NotificationEvents.UnManaged_Group_EVENT_XSM + "PushAM", ref intvEnum, ref intvl, ref nextSchedTime))
+                scheduler.GetScheduleForEvent((int)Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerUnManaged + "PushAM", ref intvEnum, ref intvl, ref nextSchedTime))
             {
 
                 if (intvEnum == Obrefen.Scheduler.IntervalEnum.None)
@@ -2153,12 +2153,12 @@ namespace Obrefen.CWW
         /// </summary>        
         private void uc_config_assetMgrExportManaged_dispMsg(string message, int groupIDParam)
         {
-            if (groupIDParam == Convert.ToInt32(NotificationEventConstants.NotificationEvents.UnManaged_Group_EVENT_XSM))
+            if (groupIDParam == Convert.ToInt32(Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerUnManaged))
             {
                 lblExportBusyUnManaged.Visible = true;
                 lblExportBusyUnManaged.Text = message;
             }
-            else if (groupIDParam == Convert.ToInt32(NotificationEventConstants.NotificationEvents.Manager_Group_EVENT_XSM))
+            else if (groupIDParam == Convert.ToInt32(Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerManaged))
             {
                 lblExportBusyManaged.Visible = true;
                 lblExportBusyManaged.Text = message;
@@ -2383,26 +2383,26 @@ namespace Obrefen.CWW
                 uc_config_statusManaged.LoadAndSaveYourOwnData = false;
                 if (!this.Page.IsPostBack)
                     LoadStatusManaged();
-                uc_config_statusManaged.GroupID = Convert.ToInt32(NotificationEventConstants.NotificationEvents.Manager_Group_EVENT_XSM).ToString();
-                uc_config_statusManaged.EventID = Convert.ToInt32(NotificationEventConstants.NotificationEvents.Manager_Group_EVENT_XSM).ToString();
+                uc_config_statusManaged.GroupID = Convert.ToInt32(Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerManaged).ToString();
+                uc_config_statusManaged.EventID = Convert.ToInt32(Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerManaged).ToString();
 
                 uc_config_assetMgrExportManaged.LoadAndSaveYourOwnData = false;
                 if (!this.Page.IsPostBack)
                     LoadAssetMgrExportManaged();
-                uc_config_assetMgrExportManaged.GroupID = Convert.ToInt32(NotificationEventConstants.NotificationEvents.Manager_Group_EVENT_XSM).ToString();
+                uc_config_assetMgrExportManaged.GroupID = Convert.ToInt32(Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerManaged).ToString();
                 uc_config_assetMgrExportManaged.dispMsg += new DisplayProgressMessage(uc_config_assetMgrExportManaged_dispMsg);
                 uc_config_assetMgrExportManaged.EnableExportButton = !GS.gs_assetMgrExporting;
 
                 uc_config_statusUnmanaged.LoadAndSaveYourOwnData = false;
                 if (!this.Page.IsPostBack)
                     LoadStatusUnmanaged();
-                uc_config_statusUnmanaged.GroupID = Convert.ToInt32(NotificationEventConstants.NotificationEvents.UnManaged_Group_EVENT_XSM).ToString();
-                uc_config_statusUnmanaged.EventID = Convert.ToInt32(NotificationEventConstants.NotificationEvents.UnManaged_Group_EVENT_XSM).ToString();
+                uc_config_statusUnmanaged.GroupID = Convert.ToInt32(Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerUnManaged).ToString();
+                uc_config_statusUnmanaged.EventID = Convert.ToInt32(Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerUnManaged).ToString();
 
                 uc_config_assetMgrExportUnManaged.LoadAndSaveYourOwnData = false;
                 if (!this.Page.IsPostBack)
                     LoadAssetMgrExportUnmanaged();
-                uc_config_assetMgrExportUnManaged.GroupID = Convert.ToInt32(NotificationEventConstants.NotificationEvents.UnManaged_Group_EVENT_XSM).ToString();
+                uc_config_assetMgrExportUnManaged.GroupID = Convert.ToInt32(Obrefen.Scheduler.EVENT.SchedUpdateAssetManagerUnManaged).ToString();
                 uc_config_assetMgrExportUnManaged.dispMsg += new DisplayProgressMessage(uc_config_assetMgrExportManaged_dispMsg);
                 uc_config_assetMgrExportUnManaged.EnableExportButton = !GS.gs_UnManagedAssetMgrExporting;
 
@@ -2490,7 +2490,7 @@ namespace Obrefen.CWW
             uc_config_assetMgrExportManaged.IntervalType
                 = ScheduleService.GetIntervalEnum(currentXsmSettings.DataSync.ManagedPrintersExportSettings.Schedule.IntervalType);
             uc_config_assetMgrExportManaged.IntervalValue
-                = currentXsmSettings.DataSync.ManagedPrintersExportSettings.Schedule.IntervalValue;
+                = (int)currentXsmSettings.DataSync.ManagedPrintersExportSettings.Schedule.IntervalValue;
             uc_config_assetMgrExportManaged.NextScheduledExport
                 = currentXsmSettings.DataSync.ManagedPrintersExportSettings.Schedule.NextScheduledDateTime;
 
@@ -2513,7 +2513,7 @@ namespace Obrefen.CWW
             uc_config_assetMgrExportUnManaged.IntervalType
                 = ScheduleService.GetIntervalEnum(currentXsmSettings.DataSync.UnmanagedPrintersExportSettings.Schedule.IntervalType);
             uc_config_assetMgrExportUnManaged.IntervalValue
-                = currentXsmSettings.DataSync.UnmanagedPrintersExportSettings.Schedule.IntervalValue;
+                = (int)currentXsmSettings.DataSync.UnmanagedPrintersExportSettings.Schedule.IntervalValue;
             uc_config_assetMgrExportUnManaged.NextScheduledExport
                 = currentXsmSettings.DataSync.UnmanagedPrintersExportSettings.Schedule.NextScheduledDateTime;
 

@@ -323,7 +323,7 @@ namespace Obrefen.CWW {
             if (pk > 0) {
                 DeletePreviousDiscovery(methodName);
                 m_discovery.DeleteDiscoveryMethod(methodName);
-                Common.DeleteSchedule(methodName, EventType.DiscoveryAutoImport, m_scheduler);
+                Common.DeleteSchedule(methodName, EventType.Discovery, m_scheduler);
                 LogAnActivity.LogDiscoveryMethodDelete(methodName, LogEntrySources.WebUi, getRemoteUserID(), getRemoteUserAddress(), AUDIT_LOG_DESCRIPTION_DELETE);
             }
             if (!IsPostBack) {

@@ -92,7 +92,7 @@ namespace Obrefen.CWW
             StringBuilder strTitles = new StringBuilder();
             StringBuilder strValues = new StringBuilder();
 
-            bool bAMPR = GS.ADR && ((int)GlobalSettingsMgr.MeteringMode.disabled != GS.gs_automaticMeteringMode);
+            bool bAMPR = GS.ADR && ((int)Obrefen.CWW.CWWLib.enumAMRMode.Disabled != GS.gs_automaticMeteringMode);
             string strGroupName;
             int nGroupID_Inner;
             bool bAMPR_GroupSelected = (nGroupID == Common.group_AMPR);
@@ -193,7 +193,7 @@ namespace Obrefen.CWW
                 }
             }
 
-            if ((int)GlobalSettingsMgr.MeteringMode.disabled != GS.gs_automaticMeteringMode)
+            if ((int)Obrefen.CWW.CWWLib.enumAMRMode.Disabled != GS.gs_automaticMeteringMode)
             {
                 dataFieldsControl.FootNote = "SDE_ONLY_PRINTERS_NETWORK";
             }
@@ -579,7 +579,7 @@ namespace Obrefen.CWW
             }
             
             GroupDB GDB = new GroupDB(GS.Dsn);
-            int iGroupID = g.addorUpdateGroup(parentGroupID, true, txtGroupName.Text);
+            int iGroupID = g.CreateNewGroupWithDefaultSettings(txtGroupName.Text, parentGroupID);
 
             if (iGroupID != -1)
             {

@@ -2718,7 +2718,7 @@ namespace Obrefen.CWW
 				// The rate is parsed as a double. Text that fails the check leaves the stored rate
 				// unchanged, and no error is shown.
 				if(SecurityCommon.ValidateRequestData(out FirmwareFileTransfDenominator, this._FirmwareFileTransfer.Text))
-					GS.gs_FirmwareFileTransferRate = FirmwareFileTransfDenominator;
+					GS.gs_FirmwareFileTransferRate = (int)FirmwareFileTransfDenominator;
 
 				// Save the Password Management Policy Expiration length; in days
 				if(SecurityCommon.ValidateRequestData(out PwdPolicyDuration, this._PswdPolicyDuration.Text))
@@ -3050,7 +3050,7 @@ namespace Obrefen.CWW
 
 				// Save the Firmware File Transfer Rate in bytes/second
 				if(SecurityCommon.ValidateRequestData(out FirmwareFileTransfDenominator, this._FirmwareFileTransfer.Text))
-					GS.gs_FirmwareFileTransferRate = FirmwareFileTransfDenominator;
+					GS.gs_FirmwareFileTransferRate = (int)FirmwareFileTransfDenominator;
 
 				// Save the Password Management Policy Expiration length; in days
 				if(SecurityCommon.ValidateRequestData(out PwdPolicyDuration, this._PswdPolicyDuration.Text))

@@ -8,6 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
+using PluginMeter = Obrefen.CWW.Discovery.PluginMeter;
 
 namespace Obrefen.CWW
 {

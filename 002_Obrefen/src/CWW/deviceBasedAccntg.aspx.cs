@@ -289,7 +289,7 @@ namespace Obrefen.CWW
                         getRemoteUserID(),
                         listOfLogValueLists,
                         getRemoteUserAddress(),
-                        AUDIT_LOG_DESCRIPTION);
+                        AUDIT_LOG_DESCRIPTION, 0);
                 }
             }
         }

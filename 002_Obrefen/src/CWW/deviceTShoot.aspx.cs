@@ -359,7 +359,7 @@ namespace Obrefen.CWW
         try
       {
         // Create the log file.
-        if (!logManager.CreateLogFile(PrinterID, logType, ref url))
+        if (!logManager.CreateLogFile(PrinterID, logType, out url))
         {
           if (logType == DeviceLogFileType.AuditLog)
             throw new InvalidOperationException("Audit Log file was not created successfully.");

@@ -350,7 +350,7 @@ namespace Obrefen.CWW
             DiscoveryUI discUI = new DiscoveryUI(GS);
             // Intervals are in days: Often 1, Less 2, Infrequent 7; "off" is stored as interval
             // type Seconds with NOONE_SELECTED.
-            Common.SaveSchedule(GS,discUI.DefaultIPEasyName, m_scheduler, EventType.Count, selection, intervalValue, interval, DateTime.Now);
+            Common.SaveSchedule(GS,discUI.DefaultIPEasyName, m_scheduler, EventType.IPEasy, selection, intervalValue, interval, DateTime.Now);
         }
 
         /// <summary>Save slider #3, which deals with Status Event</summary>

@@ -185,7 +185,7 @@ namespace Obrefen.CWW
 
             // The permission filter applies only when group level permissions are enabled and the
             // user is not an administrator.
-            if ((GS.gs_GroupLevelPermissions) && (!Common.IsAdministrator(LangObject, LangID)))
+            if ((GS.gs_GroupLevelPermissions) && (!Common.IsAdministrator(LangObject, LangID, false)))
             {
                 // Get User's LDAP Groups
                 Group objGroup = new Group(GS);

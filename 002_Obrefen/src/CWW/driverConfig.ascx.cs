@@ -847,7 +847,7 @@ namespace Obrefen.CWW
             /* enum the manuf from ntprint.dll only if requested */
             if (bEnumManufacturers)
             {
-                ntInterface.EnumManufacturersFromNTPrint(ref enumList);
+                ntInterface.EnumManufacturersFromNTPrint(out enumList);
                 bucket.Manufacturers.Clear();
 
                 // add all the items from ntprint to the manu
@@ -872,7 +872,7 @@ namespace Obrefen.CWW
 
                 // Uses the manufacturer the user picked when one is set, or else the default found
                 // above.
-                ntInterface.EnumDevicesFromNTPrint(manuName, ref enumList);
+                ntInterface.EnumDevicesFromNTPrint(manuName, out enumList);
 
                 string selectedValue = AddItemsToDropDown(
                     bucket.Drivers,
@@ -1181,7 +1181,7 @@ namespace Obrefen.CWW
 			/// settings live in ViewState, so the same temp folder is used across postbacks of this
 			/// control.
 			/// </summary>
-			private string m_tempFolderName = new MimeZo.SecurityProvider.SecureRandomNumberGenerator().Next(10000).ToString();
+			private string m_tempFolderName = MimeZo.SecurityProvider.SecureRandomNumberGenerator.Next(10000).ToString();
 			private bool m_editProfile;
 
 			public string TempFolderName

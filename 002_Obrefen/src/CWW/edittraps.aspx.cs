@@ -8,6 +8,7 @@ using System.Web.UI.HtmlControls;
 using Obrefen.CWW.CWWLib;
 using Obrefen.Gardetra.WidgetsServerControls;
 using Obrefen.CWW.Discovery;
+using TrapClientInfo = Obrefen.CWW.Discovery.ConfigSet.TrapClientInfo;
 
 namespace Obrefen.CWW
 {
@@ -176,7 +177,8 @@ namespace Obrefen.CWW
             Obrefen.CWW.Discovery.DEVICESTATUS statusMinorCode = Obrefen.CWW.Discovery.DEVICESTATUS.OK;
             Device device = new Device(this.GS);
             // Register for all destinations: register=true, all=false, no list.
-            device.registerTrapsSync(PrinterID, true, false, null, out successful, out statusMinorCode);
+            bool internalError = false;
+            successful = device.registerTrapsSync(PrinterID, true, false, null, ref internalError, ref statusMinorCode);
             if (successful)
                 Response.Redirect(Page.ResolveUrl("~/home.aspx"));
             if (statusMinorCode != Obrefen.CWW.Discovery.DEVICESTATUS.OK)
@@ -218,7 +220,8 @@ namespace Obrefen.CWW
                 bool successful = false;
                 Obrefen.CWW.Discovery.DEVICESTATUS statusMinorCode = Obrefen.CWW.Discovery.DEVICESTATUS.OK;
                 Device device = new Device(this.GS);
-                device.registerTrapsSync(PrinterID, false, false, trapsToOperateOn, out successful, out statusMinorCode);
+                bool internalError = false;
+                successful = device.registerTrapsSync(PrinterID, false, false, trapsToOperateOn, ref internalError, ref statusMinorCode);
                 if (successful)
                     Response.Redirect(Page.ResolveUrl("~/home.aspx"));
                 // DEVICE_TRAP_RESOURCE_NOT_FOUND is not shown as an error when clearing; every
@@ -264,7 +267,8 @@ namespace Obrefen.CWW
                 Device device = new Device(this.GS);
                 // A null list with all=false clears only this server's registration; the same call
                 // with all=true clears every destination.
-                device.registerTrapsSync(PrinterID, false, false, null, out successful, out statusMinorCode);
+                bool internalError = false;
+                successful = device.registerTrapsSync(PrinterID, false, false, null, ref internalError, ref statusMinorCode);
                 if (successful)
                     Response.Redirect(Page.ResolveUrl("~/home.aspx"));
                 if (statusMinorCode != Obrefen.CWW.Discovery.DEVICESTATUS.DEVICE_TRAP_RESOURCE_NOT_FOUND)
@@ -294,7 +298,8 @@ namespace Obrefen.CWW
                 bool successful = false;
                 Obrefen.CWW.Discovery.DEVICESTATUS statusMinorCode = Obrefen.CWW.Discovery.DEVICESTATUS.OK;
                 Device device = new Device(this.GS);
-                device.registerTrapsSync(PrinterID, false, true, null, out successful, out statusMinorCode);
+                bool internalError = false;
+                successful = device.registerTrapsSync(PrinterID, false, true, null, ref internalError, ref statusMinorCode);
                 if (successful)
                     Response.Redirect(Page.ResolveUrl("~/home.aspx"));
                 if (statusMinorCode != Obrefen.CWW.Discovery.DEVICESTATUS.DEVICE_TRAP_RESOURCE_NOT_FOUND)

@@ -130,12 +130,12 @@ namespace Obrefen.CWW
                             // Lower IDs use their stored g_pollingSettings as they are.
                             if (gid > 24)
                             {
-                                if (rd["g_suppliesIntervalType"] != null && (int)rd["g_suppliesIntervalType"] > (int)SupplyIntervalType.noalert)
+                                if (rd["g_suppliesIntervalType"] != null && (int)rd["g_suppliesIntervalType"] > (int)Obrefen.CWW.CWWLib.AdvancedSettingIntervalEnum.None)
                                 {
                                     realtime_settings |= 0x200;
                                 }
 
-                                if (rd["g_printerAlertsIntervalType"] != null && (int)rd["g_printerAlertsIntervalType"] > (int)PrinterAlertsIntervalType.noAlert)
+                                if (rd["g_printerAlertsIntervalType"] != null && (int)rd["g_printerAlertsIntervalType"] > (int)Obrefen.CWW.CWWLib.AdvancedSettingIntervalEnum.None)
                                 {
                                     realtime_settings |= 0x20;
                                 }
@@ -154,12 +154,12 @@ namespace Obrefen.CWW
                         {
                             if (parentRd.Read())
                             {
-                                if (parentRd["g_suppliesIntervalType"] != null && (int)parentRd["g_suppliesIntervalType"] > (int)SupplyIntervalType.noalert)
+                                if (parentRd["g_suppliesIntervalType"] != null && (int)parentRd["g_suppliesIntervalType"] > (int)Obrefen.CWW.CWWLib.AdvancedSettingIntervalEnum.None)
                                 {
                                     realtime_settings |= 0x200;
                                 }
 
-                                if (parentRd["g_printerAlertsIntervalType"] != null && (int)parentRd["g_printerAlertsIntervalType"] > (int)PrinterAlertsIntervalType.noAlert)
+                                if (parentRd["g_printerAlertsIntervalType"] != null && (int)parentRd["g_printerAlertsIntervalType"] > (int)Obrefen.CWW.CWWLib.AdvancedSettingIntervalEnum.None)
                                 {
                                     realtime_settings |= 0x20;
                                 }
@@ -447,7 +447,7 @@ namespace Obrefen.CWW
 
                 XDMAlertProfile xdmAlertProfile = new XDMAlertProfile();
                 int filterCount = 0;
-                profile.DetailedAlertConditions = xdmAlertProfile.GetAlertFilters(alertProfile, ref filterCount);
+                profile.DetailedAlertConditions = xdmAlertProfile.GetAlertFilters(alertProfile, out filterCount);
 
                 string logMessage = string.Format("{0} {1}", getString("SDE_PRINTER_EMAIL_ALERT"), getString("SDE_UPDATED"));
 
@@ -986,7 +986,7 @@ namespace Obrefen.CWW
                 ExtendedStatusMasks maskes = new ExtendedStatusMasks();
                 maskes.SuppliesMask = CWWLib.Data.Conversion.Bits.GetBitmaskFromListOf<ExtendedSuppliesStatus>(profileEntry.SupplyAlertConditions);
 
-                np.getAlertFields(CWWLib.Data.Conversion.Bits.GetBitmaskFromListOf<PrinterStatusIDType>(profileEntry.StatusAlertConditions), maskes, LangID, ref storedAlerts, ref availableAlerts);
+                np.getAlertFields(CWWLib.Data.Conversion.Bits.GetBitmaskFromListOf<PrinterStatusIDType>(profileEntry.StatusAlertConditions), maskes, LangID, out storedAlerts, out availableAlerts);
 
                 delimitedString = string.Join(",", profileEntry.PrinterProperties.ToArray());
 

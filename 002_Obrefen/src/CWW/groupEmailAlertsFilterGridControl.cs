@@ -210,13 +210,13 @@ namespace Obrefen.CWW
                 switch (valueType)
                 {
                     case AlertFilterBusiness.enumFieldType.Date:
-                        filterRow.value.valueType = ExpValueTypeEnum.EXP_VAL_DATETIME;
+                        filterRow.value.valueType = ExpValueTypeEnum.date;
                         break;
                     case AlertFilterBusiness.enumFieldType.DateTime:
-                        filterRow.value.valueType = ExpValueTypeEnum.EXP_VAL_DURATION;
+                        filterRow.value.valueType = ExpValueTypeEnum.datespan;
                         break;
                     case AlertFilterBusiness.enumFieldType.None:
-                        filterRow.value.valueType = ExpValueTypeEnum.EXP_VAL_BOOLEAN;
+                        filterRow.value.valueType = ExpValueTypeEnum.defaultbool;
                         break;
                 }
                 if (dr != null)

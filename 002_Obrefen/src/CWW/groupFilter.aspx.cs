@@ -7,6 +7,7 @@ using System.Data;
 using Obrefen.CWW;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.CWWLib;
+using QueuePortType = Obrefen.CWW.CWWLib.groupFilterUtil.enumQPortTypeSelection;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW

@@ -1675,7 +1675,7 @@ namespace Obrefen.CWW
             BradaVia scheduler = getScheduler();
             // New events are saved as Never with a one-day interval and a first run one hour from
             // now. Creating the event never turns on collection by itself.
-            Common.SaveSchedule((IGlobalSettings)GS, eventName, scheduler, EventType.Extendedsecurity, CWWLib.enumUserSelection.NEVER, 1, IntervalEnum.Days, System.DateTime.Now.AddHours(1));
+            Common.SaveSchedule((IGlobalSettings)GS, eventName, scheduler, EventType.PrinterExtendedSecurityData, CWWLib.enumUserSelection.NEVER, 1, IntervalEnum.Days, System.DateTime.Now.AddHours(1));
 
         }
 
@@ -1687,7 +1687,7 @@ namespace Obrefen.CWW
         {
             BradaVia scheduler = getScheduler();
             // The defaults match CreateSchedulerEvent, but the event type is AuditLog.
-            Common.SaveSchedule((IGlobalSettings)GS, eventName, scheduler, EventType.AuditLog, CWWLib.enumUserSelection.NEVER, 1, IntervalEnum.Days, System.DateTime.Now.AddHours(1));
+            Common.SaveSchedule((IGlobalSettings)GS, eventName, scheduler, EventType.AuditLogRetrieval, CWWLib.enumUserSelection.NEVER, 1, IntervalEnum.Days, System.DateTime.Now.AddHours(1));
 
         }
 

@@ -14,6 +14,7 @@ using Obrefen.CWW.CWWLib.ConfigurationSet;
 using Obrefen.CWW.CWWLib.Logging;
 using Obrefen.CWW.CWWLib.Services;
 using MimeZo.SecurityProvider;
+using Common = Obrefen.CWW.CWWLib.Common;
 using Obrefen.Gardetra.WidgetsServerControls;
 
 namespace Obrefen.CWW
@@ -412,7 +413,7 @@ public class Devices_Printers_groupInfoConfig : CWWBasePage
 						grpExportSettings = xsmSettings.DataSync.UnmanagedPrintersExportSettings;
 
 					uc_config_assetMgrExport1.IntervalType = ScheduleService.GetIntervalEnum(grpExportSettings.Schedule.IntervalType);
-					uc_config_assetMgrExport1.IntervalValue = grpExportSettings.Schedule.IntervalValue;
+					uc_config_assetMgrExport1.IntervalValue = (int)grpExportSettings.Schedule.IntervalValue;
 					uc_config_assetMgrExport1.NextScheduledExport = grpExportSettings.Schedule.NextScheduledDateTime;
 
 					uc_config_assetMgrExport1.JobDataExportEnabled = grpExportSettings.JobDataExportEnabled;
@@ -1033,11 +1034,11 @@ public class Devices_Printers_groupInfoConfig : CWWBasePage
 			GroupID = newGroupID.ToString();
 
 			BradaVia Event = getScheduler();
-			Common.SaveSchedule(GS, newGroupID.ToString(), Event, EventType.HISTORY, uc_config_statistics1.scheduleType, uc_config_statistics1.pollInterval, uc_config_statistics1.pollIntervalType, uc_config_statistics1.nextScheduledDateTime);
+			Common.SaveSchedule(GS, newGroupID.ToString(), Event, EventType.History, uc_config_statistics1.scheduleType, uc_config_statistics1.pollInterval, uc_config_statistics1.pollIntervalType, uc_config_statistics1.nextScheduledDateTime);
 			if (uc_econfig_statistics1.Visible)
 			{
 				BradaVia ExtendedEvent = getScheduler();
-				Common.SaveSchedule(GS, newGroupID.ToString(), ExtendedEvent, EventType.PRINTER_EXTENDED_DATA, uc_econfig_statistics1.scheduleType, uc_econfig_statistics1.pollInterval, uc_econfig_statistics1.pollIntervalType, uc_econfig_statistics1.nextScheduledDateTime);
+				Common.SaveSchedule(GS, newGroupID.ToString(), ExtendedEvent, EventType.PrinterExtendedDataGroup, uc_econfig_statistics1.scheduleType, uc_econfig_statistics1.pollInterval, uc_econfig_statistics1.pollIntervalType, uc_econfig_statistics1.nextScheduledDateTime);
 			}
 			if (PrinterAuditSchedule.Visible)
 			{
@@ -1045,7 +1046,7 @@ public class Devices_Printers_groupInfoConfig : CWWBasePage
 				long Interval = 1;
 				if (PrinterAuditSchedule.ScheduleType == enumUserSelection.FollowThisSchedule)
 					Interval = PrinterAuditSchedule.Interval;
-				Common.SaveSchedule(GS, newGroupID.ToString(), AuditLogEvent, EventType.PRINTER_AUDITLOG, PrinterAuditSchedule.ScheduleType, Interval, PrinterAuditSchedule.IntervalType, PrinterAuditSchedule.ScheduleDateTime);
+				Common.SaveSchedule(GS, newGroupID.ToString(), AuditLogEvent, EventType.AuditLogRetrieval, PrinterAuditSchedule.ScheduleType, Interval, PrinterAuditSchedule.IntervalType, PrinterAuditSchedule.ScheduleDateTime);
 			}
 
 			// when we are saving a new group we must also save the order index for it

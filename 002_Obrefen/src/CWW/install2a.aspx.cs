@@ -40,7 +40,7 @@ namespace Obrefen.CWW
 		/// </summary>
 		private bool isPingableServer(string ipAddress)
 		{
-            Obrefen.DotNetLib.Net.ICMPPing pinger = new Obrefen.DotNetLib.Net.ICMPPing();
+            Obrefen.CWW.CWWLib.ICMPPing pinger = new Obrefen.CWW.CWWLib.ICMPPing();
             if (pinger.Send(ipAddress, 200))
             {
                 return true;
@@ -74,7 +74,7 @@ namespace Obrefen.CWW
                 Computers serverInfo = new Computers(GS, serverId);
                 // The returned value is compared with the signing policy enum. The out status
                 // explains why the policy could not be read.
-                int serverVersion = serverInfo.getServerDriverSigningPolicy(ipAddress, out driverSigningPolicyStatus);
+                int serverVersion = (int)serverInfo.getServerDriverSigningPolicy(ipAddress, out driverSigningPolicyStatus);
 		
                 if (serverVersion == (int)Obrefen.CWW.CWWLib.Computers.ServerDriverSigningPolicy.SIGNING_NOT_SUPPORTED)
                 {
@@ -98,7 +98,7 @@ namespace Obrefen.CWW
                 }
 
                 // The server must have a known OS type before the wizard continues.
-                if (serverInfo.ComputerOSType == (int)Common.OS_TYPE.UNKNOWN)
+                if (serverInfo.ComputerOSType == (int)Obrefen.DotNetLib.Print.OSType.Unknown)
                 {
                     serverError.ErrorMessage = genErrorText(getString("SDE_UNABLE_DETERMINE_PRINTER1"),
                         IconType.DontCare);

@@ -32,7 +32,7 @@ namespace Obrefen.CWW
                     //start does not have a value
                     StackTrace st = new StackTrace(true);
                     ErrorLog.getInstance().logWarning("Session[\"StartManaging\"] " + st.ToString());
-                    confirmValidator.ErrorMessage = genErrorText(LangObject.getString((int)LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
+                    confirmValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
                     confirmValidator.IsValid = false;
                     return;
                 }
@@ -42,7 +42,7 @@ namespace Obrefen.CWW
                 {
                     StackTrace st = new StackTrace(true);
                     ErrorLog.getInstance().logWarning("bool.TryParse(start.ToString(), out startManaging " + st.ToString());
-                    confirmValidator.ErrorMessage = genErrorText(LangObject.getString((int)LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
+                    confirmValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
                     confirmValidator.IsValid = false;
                     return;
                 }
@@ -79,7 +79,7 @@ namespace Obrefen.CWW
             {
                 StackTrace st = new StackTrace(true);
                 ErrorLog.getInstance().logWarning("null == Session[\"SelectedPrinterList\"] " + st.ToString());
-                confirmValidator.ErrorMessage = genErrorText(LangObject.getString((int)LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
+                confirmValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
                 confirmValidator.IsValid = false;
                 return;
             }
@@ -92,7 +92,7 @@ namespace Obrefen.CWW
             {
                 StackTrace st = new StackTrace(true);
                 ErrorLog.getInstance().logWarning("!(selectedPrinters is string)|| (((string)selectedPrinters).Length == 0 " + st.ToString());
-                confirmValidator.ErrorMessage = genErrorText(LangObject.getString((int)LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
+                confirmValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
                 confirmValidator.IsValid = false;
                 return;
             }
@@ -113,7 +113,7 @@ namespace Obrefen.CWW
                     //start does not have a value
                     StackTrace st = new StackTrace(true);
                     ErrorLog.getInstance().logWarning("Session[\"StartManaging\"] " + st.ToString());
-                    confirmValidator.ErrorMessage = genErrorText(LangObject.getString((int)LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
+                    confirmValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
                     confirmValidator.IsValid = false;
                     return;
                 }
@@ -123,7 +123,7 @@ namespace Obrefen.CWW
                 {
                     StackTrace st = new StackTrace(true);
                     ErrorLog.getInstance().logWarning("bool.TryParse(start.ToString(), out startManaging " + st.ToString());
-                    confirmValidator.ErrorMessage = genErrorText(LangObject.getString((int)LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
+                    confirmValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_ERROR_EXECUTING_TASK"), IconType.PrinterError);
                     confirmValidator.IsValid = false;
                     return;
                 }

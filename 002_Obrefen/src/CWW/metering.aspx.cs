@@ -400,7 +400,7 @@ namespace Obrefen.CWW
 				Common.SaveSchedule(GS,
 					((int)eGroupIds.ImportSystemEventGroup).ToString(),
 					objScheduler,
-					Obrefen.CWW.CWWLib.EventType.EVENTTYPE_SYSTEM_IMPORT,
+					Obrefen.CWW.CWWLib.EventType.Import,
 					(int)Obrefen.CWW.CWWLib.enumUserSelection.IMPORT_ACTIONS_AND_USAGE,
 					120L,
 					Obrefen.Scheduler.IntervalEnum.Day,

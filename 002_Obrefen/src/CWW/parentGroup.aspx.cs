@@ -11,6 +11,7 @@ using Obrefen.CWW.CWWLib;
 using Obrefen.Scheduler;
 using Obrefen.CWW.CWWLib.Entities;
 using Obrefen.CWW.CWWLib.Services;
+using enumHistoryCollection = Obrefen.CWW.CWWLib.HistorySettingsEnum;
 
 namespace Obrefen.CWW
 {
@@ -220,7 +221,7 @@ namespace Obrefen.CWW
 
                             //update the scheduler
                             scheduler = getScheduler();
-                            Common.SaveSchedule(GS, GroupID, scheduler, EventType.GROUP_STATISTICS, uc_config_statistics1.scheduleType,
+                            Common.SaveSchedule(GS, GroupID, scheduler, EventType.GroupStatistics, uc_config_statistics1.scheduleType,
                                 uc_config_statistics1.pollInterval, uc_config_statistics1.pollIntervalType, uc_config_statistics1.nextScheduledDateTime);
 
                         }
@@ -283,7 +284,7 @@ namespace Obrefen.CWW
                         long Interval = 0;
                         DateTime nextTime = DateTime.Now;
                         scheduler.GetScheduleForEvent(newParentID.ToString() + "-GroupStatistics", ref intervalType, ref Interval, ref nextTime);
-                        Common.SaveSchedule(GS, groupID.ToString(), scheduler, EventType.GROUP_STATISTICS, uc_config_statistics1.scheduleType, Interval, intervalType, nextTime);
+                        Common.SaveSchedule(GS, groupID.ToString(), scheduler, EventType.GroupStatistics, uc_config_statistics1.scheduleType, Interval, intervalType, nextTime);
                     }
 
 
@@ -293,7 +294,7 @@ namespace Obrefen.CWW
                     // skips this block.
                     if (pollSelection == enumUserSelection.UseParentGroup && oldPollSelectionValue == 3 && scheduler != null)
                     {
-                        EventType evType = EventType.GROUP_POLLING_GENERIC;
+                        EventType evType = EventType.GroupStatus;
                         uc_config_statistics1.scheduleType = enumUserSelection.Custom;
                         IntervalEnum intervalType = IntervalEnum.Once;
                         long Interval = 0;
@@ -348,7 +349,7 @@ namespace Obrefen.CWW
                             {
                                 value = PrinterAuditSchedule.Interval;
                             }
-                            Common.SaveSchedule(GS, GroupID, input, EventType.GROUP_AUDITLOG_GENERIC, PrinterAuditSchedule.ScheduleType, value, PrinterAuditSchedule.IntervalType, PrinterAuditSchedule.ScheduleDateTime);
+                            Common.SaveSchedule(GS, GroupID, input, EventType.AuditLogRetrieval, PrinterAuditSchedule.ScheduleType, value, PrinterAuditSchedule.IntervalType, PrinterAuditSchedule.ScheduleDateTime);
                         }
                     }
 
@@ -390,7 +391,7 @@ namespace Obrefen.CWW
                         extDataSchedType = (int)uc_econfig_statistics1.scheduleType;
 
                         scheduler = getScheduler();
-                        Common.SaveSchedule(GS, GroupID, scheduler, EventType.GROUP_EXTENDED_DATA, uc_econfig_statistics1.scheduleType,
+                        Common.SaveSchedule(GS, GroupID, scheduler, EventType.PrinterExtendedDataGroup, uc_econfig_statistics1.scheduleType,
                                 uc_econfig_statistics1.pollInterval, uc_econfig_statistics1.pollIntervalType, uc_econfig_statistics1.nextScheduledDateTime);
                     }
 

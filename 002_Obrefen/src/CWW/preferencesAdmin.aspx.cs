@@ -300,11 +300,11 @@ namespace Obrefen.CWW
         // If the appSettings key is missing, appColumns is null and Split throws
         // NullReferenceException, which none of the catch blocks handle.
         appSettingsColumns.AddRange(appColumns.Split(','));
-        RemoveDisabledColumns(ref appSettingsColumns);
+        RemoveDisabledColumns(ref appSettingsColumns, false);
 
         //getting columns from cookie (preferences)
         cookiesColumns.AddRange(selColumns.Split('|'));
-        RemoveDisabledColumns(ref cookiesColumns);
+        RemoveDisabledColumns(ref cookiesColumns, true);
 
         //getting enabled custom columns
         custColumns = getEnabledCustomColumns();

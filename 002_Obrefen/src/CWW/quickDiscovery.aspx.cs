@@ -25,6 +25,7 @@ using MimeZo.SecurityProvider;
 using Obrefen.Infra.Snmp;
 using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 using Common = Obrefen.CWW.CWWLib.Common;
+using SecurityAccessMethodTypeEnum = Obrefen.CWW.CWWLib.ConfigurationSet.Security.SNMPConfigBase.AccessMethodValue;
 
 namespace Obrefen.CWW
 {
@@ -89,7 +90,7 @@ namespace Obrefen.CWW
 
                     //Set the IP Address input box to the given IP Address (from the url)
                     ip_address_textbox.Text = inputIPAddress;
-                    SNMPAccessCtrl1.SelectedProtocol = SNMPCtrlProtocolSelectionType.SNMPV1Protocol;
+                    SNMPAccessCtrl1.SelectedProtocol = (int)Obrefen.CWW.CWWLib.DiscoProtocol.SnmpV1v2;
                     ContinueButtonIPNetworked(inputIPAddress, true);
                }
         
@@ -249,7 +250,7 @@ namespace Obrefen.CWW
 
             IXrxAddress address = new XrxAddress(inputIPAddress, inputSubnetMask);
 
-            if (SNMPAccessCtrl1.SelectedProtocol == SNMPCtrlProtocolSelectionType.SNMPV3Protocol)
+            if (SNMPAccessCtrl1.SelectedProtocol == (int)Obrefen.CWW.CWWLib.DiscoProtocol.SnmpV3)
             {
                 status = device.DiscoverOneDeviceSNMPV3(PrinterChangeSourceType.Web, String.Empty, address, false, false, true, true, SNMPAccessCtrl1.SNMPv3UserName,
                         SNMPAccessCtrl1.SNMPv3ContextName, SNMPAccessCtrl1.SelectedAccessMethod == SecurityAccessMethodTypeEnum.Passphrase, ((AuthProtocolType)SNMPAccessCtrl1.SNMPv3AuthenMode).ToString(), ((AuthProtocolType)SNMPAccessCtrl1.SNMPv3Encryption).ToString(),
@@ -291,7 +292,7 @@ namespace Obrefen.CWW
                     }
                 }
 
-                Common.getDiscErrorString(status, null, null, true, GS, LangObject, LangID, out NotCompatiblePrinterCount);
+                Common.getDiscErrorString(status, null, null, true, GS, LangObject, LangID, ref NotCompatiblePrinterCount);
 
                 if (NotCompatiblePrinterCount == 1)
                 {
@@ -359,7 +360,7 @@ namespace Obrefen.CWW
         private void DisplayErrorMessage(E_AddDeviceStatus status)
         {
             int NotCompatiblePrinterCount = 0;
-            string errorStrNotCompatible = Common.getDiscErrorString(status, null, null, true, GS, LangObject, LangID, out NotCompatiblePrinterCount);
+            string errorStrNotCompatible = Common.getDiscErrorString(status, null, null, true, GS, LangObject, LangID, ref NotCompatiblePrinterCount);
 
             switch (status)
             {
@@ -430,7 +431,7 @@ namespace Obrefen.CWW
 
             Device device = new Device(GS);
             E_AddDeviceStatus status;
-            if (SNMPAccessCtrl1.SelectedProtocol == SNMPCtrlProtocolSelectionType.SNMPV3Protocol)
+            if (SNMPAccessCtrl1.SelectedProtocol == (int)Obrefen.CWW.CWWLib.DiscoProtocol.SnmpV3)
             {
                 status = device.DiscoverOneDeviceSNMPV3(PrinterChangeSourceType.Web, String.Empty, ipxAddress_textbox.Text, ipxNetwork_textbox.Text, true, false, true, true, SNMPAccessCtrl1.SNMPv3UserName,
                         SNMPAccessCtrl1.SNMPv3ContextName, SNMPAccessCtrl1.SelectedAccessMethod == SecurityAccessMethodTypeEnum.Passphrase, ((AuthProtocolType)SNMPAccessCtrl1.SNMPv3AuthenMode).ToString(), ((AuthProtocolType)SNMPAccessCtrl1.SNMPv3Encryption).ToString(),
@@ -456,7 +457,7 @@ namespace Obrefen.CWW
                 if (E_AddDeviceStatus.AddDeviceSuccess != status)
                 {
                     int NotCompatiblePrinterCount2 = -1;
-                    Common.getDiscErrorString(status, null, null, true, GS, LangObject, LangID, out NotCompatiblePrinterCount2);
+                    Common.getDiscErrorString(status, null, null, true, GS, LangObject, LangID, ref NotCompatiblePrinterCount2);
                 }
             }
 

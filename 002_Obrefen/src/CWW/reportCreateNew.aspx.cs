@@ -290,7 +290,7 @@ namespace Obrefen.CWW {
 
 			rType = int.Parse(reportTypeList.SelectedItem.Value);
 			if(rType == (int)ReportType.SLACompliance) {
-				optimum = (int) ReportPeriods.Month;
+				optimum = (int) ReportPeriodType.previousMonths;
 			}
 
 			ReportDB rdb = new ReportDB(GS.Dsn);
@@ -335,7 +335,7 @@ namespace Obrefen.CWW {
 							}
 						}
 
-						if (rID == BlankReportID && repObj.iType == (int)Obrefen.CWW.CWWLib.ReportType.AuditCheckTask) {
+						if (rID == BlankReportID && repObj.iType == (int)Obrefen.CWW.CWWLib.ReportType.auditCheck) {
 							((AuditCheckTaskReport)repObj).Settings = new ConfigurationSet.Reports.ReportAuditCheck(rID, this.mCommunicationSystem);
 						}
 						Session["ReportObject"] = repObj;

@@ -284,32 +284,32 @@ namespace Obrefen.CWW
                         defaultColumns = tonerDiagColumns;
                         break;
                     }
-                case ReportType.PrinterAsset:
+                case ReportType.asset:
                     {
                         defaultColumns = assetColumns;
                         break;
                     }
-                case ReportType.PrinterStatus:
+                case ReportType.status:
                     {
                         defaultColumns = statusColumns;
                         break;
                     }
-                case ReportType.UsageCounterHistory:
+                case ReportType.pageCountHist:
                     {
                         defaultColumns = usgCntrHistColumns;
                         break;
                     }
-                case ReportType.AlertHistory:
+                case ReportType.alert:
                     {
                         defaultColumns = alertHistColumns;
                         break;
                     }
-                case ReportType.JobTracking:
+                case ReportType.jobAccounting:
                     {
                         defaultColumns = jobColumns;
                         break;
                     }
-                case ReportType.ComputerAsset:
+                case ReportType.computerAsset:
                     {
                         defaultColumns = computerColumns;
                         break;
@@ -319,13 +319,13 @@ namespace Obrefen.CWW
                         defaultColumns = devDiagColumns;
                         break;
                     }
-                case ReportType.UnmanagedDirectlyConnectedPrinters:
-                case ReportType.UnmanagedNetworkedPrinters:
+                case ReportType.directPrinting:
+                case ReportType.networkPrinting:
                     {
                         defaultColumns = printQueueColumns;
                         break;
                     }
-                case ReportType.ActiveDirectoryDead:
+                case ReportType.ADDeadEntries:
                     {
                         defaultColumns = activeDirectoryDeadColumns;
                         break;
@@ -345,7 +345,7 @@ namespace Obrefen.CWW
                         defaultColumns = dtUnmanagedPrinters;
                         break;
                     }
-                case ReportType.StatusHistory:
+                case ReportType.statusHist:
                     {
                         defaultColumns = statusHistColumns;
                         break;
@@ -355,7 +355,7 @@ namespace Obrefen.CWW
                         defaultColumns = strArfFailure;
                         break;
                     }
-                case ReportType.AuditCheckTaskReport_Generic:
+                case ReportType.auditCheck:
                     {
                         defaultColumns = auditColumns;
                         break;

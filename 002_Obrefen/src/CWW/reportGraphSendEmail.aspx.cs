@@ -227,13 +227,13 @@ namespace Obrefen.CWW
 		{
 			switch (type)
 			{
-				case GraphReportType.ColorUsage:
+				case GraphReportType.ColorFunction:
 
 					this.MasterPageReports.SelectedLeftItem = "color_function_link";
 
 					break;
 
-				case GraphReportType.DeviceColorUsage:
+				case GraphReportType.ColorUsage:
 
 					this.MasterPageReports.SelectedLeftItem = "color_usage_link";
 
@@ -245,51 +245,51 @@ namespace Obrefen.CWW
 
 					break;
 
-				case GraphReportType.UploadedImages:
+				case GraphReportType.ImageSent:
 
 					this.MasterPageReports.SelectedLeftItem = "image_sent_link";
 
 					break;
 
-				case GraphReportType.LargeFormatImpressions:
+				case GraphReportType.LargeImpressionUsage:
 
 					this.MasterPageReports.SelectedLeftItem = "large_impression_link";
 
 					break;
 
-				case GraphReportType.TwoSidedUsage:
+				case GraphReportType.TwoSideUsage:
 
 					this.MasterPageReports.SelectedLeftItem = "two_sided_usage_link";
 
 					break;
-				case GraphReportType.FaultsByManufacturerGraph:
+				case GraphReportType.DeviceCountError:
 
 					this.MasterPageReports.SelectedLeftItem = "manufacturer_faults_count_link";
 
 					break;
 
-				case GraphReportType.ManufacturerCountGraph:
+				case GraphReportType.DeviceCountManufacturer:
 
 					this.MasterPageReports.SelectedLeftItem = "manufacturer_count_link";
 
 					break;
-				case GraphReportType.ModelCountGraph:
+				case GraphReportType.DeviceCountModel:
 
 					this.MasterPageReports.SelectedLeftItem = "model_count_link";
 
 					break;
-				case GraphReportType.PrinterStatusCountGraph:
+				case GraphReportType.DeviceCountPrinterStatus:
 
 					this.MasterPageReports.SelectedLeftItem = "printer_status_count_link";
 
 					break;
-				case GraphReportType.PrinterTypeCountGraph:
+				case GraphReportType.DeviceCountPrinterType:
 
 					this.MasterPageReports.SelectedLeftItem = "printer_type_count_link";
 
 					break;
 
-				case GraphReportType.PrinterSummaryConditionCountGraph:
+				case GraphReportType.DeviceCountSummaryCondition:
 
 					this.MasterPageReports.SelectedLeftItem = "summary_condition_count_link";
 

@@ -218,39 +218,39 @@ namespace Obrefen.CWW {
 						this.MasterPageReports.SelectedLeftItem = "function_usage_link"; 
 						ucDateParameters.Visible = true;
 						break;
-					case GraphReportType.ImagesSent: 
+					case GraphReportType.ImageSent: 
 						this.MasterPageReports.SelectedLeftItem = "image_sent_link"; 
 						ucDateParameters.Visible = true;
 						break;
-					case GraphReportType.LargeImpressionCount : 
+					case GraphReportType.LargeImpressionUsage : 
 						this.MasterPageReports.SelectedLeftItem = "large_impression_link"; 
 						ucDateParameters.Visible = true;
 						break;
-					case GraphReportType.TwoSidedUsage: 
+					case GraphReportType.TwoSideUsage: 
 						this.MasterPageReports.SelectedLeftItem = "two_sided_usage_link"; 
 						ucDateParameters.Visible = true;
 						break;
-					case GraphReportType.ManufacturerFaultsCount: 
+					case GraphReportType.DeviceCountError: 
 						this.MasterPageReports.SelectedLeftItem = "manufacturer_faults_count_link"; 
 						ucDateParameters.Visible = false;
 						break;
-					case GraphReportType.ManufacturerCount: 
+					case GraphReportType.DeviceCountManufacturer: 
 						this.MasterPageReports.SelectedLeftItem = "manufacturer_count_link"; 
 						ucDateParameters.Visible = false;
 						break;
-					case GraphReportType.ModelCount: 
+					case GraphReportType.DeviceCountModel: 
 						this.MasterPageReports.SelectedLeftItem = "model_count_link"; 
 						ucDateParameters.Visible = false;
 						break;
-					case GraphReportType.PrinterStatusCount: 
+					case GraphReportType.DeviceCountPrinterStatus: 
 						this.MasterPageReports.SelectedLeftItem = "printer_status_count_link"; 
 						ucDateParameters.Visible = false;
 						break;
-					case GraphReportType.PrinterTypeCount: 
+					case GraphReportType.DeviceCountPrinterType: 
 						this.MasterPageReports.SelectedLeftItem = "printer_type_count_link"; 
 						ucDateParameters.Visible = false;
 						break;
-					case GraphReportType.SummaryConditionCount: 
+					case GraphReportType.DeviceCountSummaryCondition: 
 						this.MasterPageReports.SelectedLeftItem = "summary_condition_count_link"; 
 						ucDateParameters.Visible = false;
 						break;

@@ -296,51 +296,51 @@ namespace Obrefen.CWW {
         private void SelectMenuGraphicalReports(GraphReportType reportId) {
             switch (reportId) {
 
-                case GraphReportType.ColorAndFunctionAmount:
+                case GraphReportType.ColorFunction:
                     MasterPageReports.SelectedLeftItem = "color_function_link";
                     break;
 
-                case GraphReportType.ColorUsageByProduct:
+                case GraphReportType.ColorUsage:
                     MasterPageReports.SelectedLeftItem = "color_usage_link";
                     break;
 
-                case GraphReportType.FunctionUsageByProduct:
+                case GraphReportType.FunctionUsage:
                     MasterPageReports.SelectedLeftItem = "function_usage_link";
                     break;
 
-                case GraphReportType.ImagesSentByModel:
+                case GraphReportType.ImageSent:
                     MasterPageReports.SelectedLeftItem = "image_sent_link";
                     break;
 
-                case GraphReportType.LargeImpressionsByProduct:
+                case GraphReportType.LargeImpressionUsage:
                     MasterPageReports.SelectedLeftItem = "large_impression_link";
                     break;
 
-                case GraphReportType.TwoSidedUsageByProduct:
+                case GraphReportType.TwoSideUsage:
                     MasterPageReports.SelectedLeftItem = "two_sided_usage_link";
                     break;
 
-                case GraphReportType.FaultsCountByManufacturer:
+                case GraphReportType.DeviceCountError:
                     MasterPageReports.SelectedLeftItem = "manufacturer_faults_count_link";
                     break;
 
-                case GraphReportType.DevicesCountByManufacturer:
+                case GraphReportType.DeviceCountManufacturer:
                     MasterPageReports.SelectedLeftItem = "manufacturer_count_link";
                     break;
 
-                case GraphReportType.DevicesCountByModel:
+                case GraphReportType.DeviceCountModel:
                     MasterPageReports.SelectedLeftItem = "model_count_link";
                     break;
 
-                case GraphReportType.DevicesCountByStatus:
+                case GraphReportType.DeviceCountPrinterStatus:
                     MasterPageReports.SelectedLeftItem = "printer_status_count_link";
                     break;
 
-                case GraphReportType.DevicesCountByType:
+                case GraphReportType.DeviceCountPrinterType:
                     MasterPageReports.SelectedLeftItem = "printer_type_count_link";
                     break;
 
-                case GraphReportType.ConditionCountSummary:
+                case GraphReportType.DeviceCountSummaryCondition:
                     MasterPageReports.SelectedLeftItem = "summary_condition_count_link";
                     break;
                 // Unknown graph ids highlight the named reports item and send the user back to the

@@ -152,11 +152,11 @@ namespace Obrefen.CWW
                     // remove last delimiter
                     if (temp.Length > 0) { temp.Remove(temp.Length - 1, 1); }
                     reportObj.groups = temp.ToString();
-                    if (reportObj.iType == (int)ReportType.AUDIT_CHECK_TASK_COMBINATION_REPORT)
+                    if (reportObj.iType == (int)ReportType.auditCheck)
                     {
                         ((AuditCheckTaskReport)reportObj).TaskIDs = new List<string>(reportObj.groups.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries)).ConvertAll(g => int.Parse(g));
                     }
-                    else if (reportObj.iType == (int)ReportType.PASSWORD_AUDIT_REPORT)
+                    else if (reportObj.iType == (int)ReportType.PasswordReport)
                     {
                         ((PasswordAuditReport)reportObj).PolicyIDs = new List<string>(reportObj.groups.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries)).ConvertAll(g => int.Parse(g));
                     }
@@ -261,7 +261,7 @@ namespace Obrefen.CWW
                     reportObj.jobTypes = jobTypes;
                 }
 
-                if (eReportType == ReportType.XDM_CONFIGURATION_REPORT)
+                if (eReportType == ReportType.xdmConfiguration)
                 {
                     System.Collections.ArrayList XDMConfigReportTypes = new System.Collections.ArrayList();
 
@@ -302,9 +302,9 @@ namespace Obrefen.CWW
                 // object held in reportObj.
                 reportParameters1.SaveReportParameters(ref reportObj);
                 ctrlEmailMessage.Save(ref reportObj);
-                if (eReportType == ReportType.AUDIT_CHECK_TASK_COMBINATION_REPORT)
+                if (eReportType == ReportType.auditCheck)
                     ((Obrefen.CWW.CWWLib.AuditCheckTaskReport)reportObj).Settings = ctrlAuditCheckCheckSettings.Settings;
-                else if (eReportType == ReportType.PASSWORD_AUDIT_REPORT)
+                else if (eReportType == ReportType.PasswordReport)
                     ((Obrefen.CWW.CWWLib.PasswordAuditReport)reportObj).Settings = ctrlAuditCheckCheckSettings.Settings;
 
                 // base language commit
@@ -715,7 +715,7 @@ namespace Obrefen.CWW
                     tblHistoricalDataNote.Visible = false;
                     tblJobTrackingNote.Visible = false;
                     break;
-                case (int)ReportType.XDM_CONFIGURATION_REPORT:
+                case (int)ReportType.xdmConfiguration:
                     reportDataFields1.Visible = false;
                     reportParameters1.Visible = false;
                     ctrlGroupBy.Visible = false;
@@ -773,7 +773,7 @@ namespace Obrefen.CWW
                 this.ddlGroupByFirst.Items.Add(new ListItem(getString("SDE_NO_SUMMARY"), NO_SUMMARY));
                 this.ddlGroupByFirst.Items.Add(new ListItem("Printer Location", "p_location"));
             }
-            else if (eReportType == ReportType.AUDIT_CHECK_TASK_COMBINATION_REPORT || eReportType == ReportType.PASSWORD_AUDIT_REPORT)
+            else if (eReportType == ReportType.auditCheck || eReportType == ReportType.PasswordReport)
             {
                 // group by nothing
                 this.ctrlGroupBy.Visible = this.groupBySpacer.Visible = false;
@@ -813,7 +813,7 @@ namespace Obrefen.CWW
             }
 
             // Setup "Report Format" dropdown control
-            if (eReportType == ReportType.HISTORICAL_COUNTER_ACCUMULATION || eReportType == ReportType.XDM_CONFIGURATION_REPORT)
+            if (eReportType == ReportType.HISTORICAL_COUNTER_ACCUMULATION || eReportType == ReportType.xdmConfiguration)
                 ctrlReportFormat.Visible = ctrlReportFormatSpacer.Visible = false;
             else if (eReportType == ReportType.JOB_ACCOUNTING_AUDIT_REPORT)
             {
@@ -825,7 +825,7 @@ namespace Obrefen.CWW
                 // is no XML item, so a stored 3 would be out of range.
                 this.ddlFormat.SelectedIndex = reportObj.iFormat;
             }
-            else if (eReportType == ReportType.AUDIT_CHECK_TASK_COMBINATION_REPORT || eReportType == ReportType.PASSWORD_AUDIT_REPORT)
+            else if (eReportType == ReportType.auditCheck || eReportType == ReportType.PasswordReport)
             {
                 this.ddlFormat.Items.Add(new ListItem(this.LangObject.getString(this.LangID, "SDE_ALL"), REPORT_FORMAT_ALL));
                 this.ddlFormat.Items.Add(new ListItem(this.LangObject.getString(this.LangID, "SDE_HTML"), REPORT_FORMAT_HTML));
@@ -844,7 +844,7 @@ namespace Obrefen.CWW
             reportDataFields1.allItemsSorted = allItemsSorted;
 
             // setup datafiled in order of select list.
-            reportDataFields1.Visible = eReportType != ReportType.AUDIT_CHECK_TASK_COMBINATION_REPORT && eReportType != ReportType.PASSWORD_AUDIT_REPORT;
+            reportDataFields1.Visible = eReportType != ReportType.auditCheck && eReportType != ReportType.PasswordReport;
 
             if (eReportType == ReportType.HISTORICAL_METER_READING ||
                     eReportType == ReportType.HISTORICAL_ALERT_HISTORY ||
@@ -855,9 +855,9 @@ namespace Obrefen.CWW
                     eReportType == ReportType.JOB_ACCOUNTING_AUDIT_REPORT ||
                     eReportType == ReportType.ASSET_INVENTORY_REPORT ||
                     eReportType == ReportType.HISTORICAL_LOCAL_PERMANENT_LICENSE_DEPLOYED ||
-                    eReportType == ReportType.AUDIT_CHECK_TASK_COMBINATION_REPORT ||
+                    eReportType == ReportType.auditCheck ||
                     eReportType == ReportType.HISTORICAL_LOCAL_PERMANENT_LICENSE_DEPLOYED_DATA ||
-                    eReportType == ReportType.PASSWORD_AUDIT_REPORT)
+                    eReportType == ReportType.PasswordReport)
             {
                 reportParameters1.Visible = true;
             }
@@ -897,21 +897,21 @@ namespace Obrefen.CWW
             {
                 Setup_JobTypesControl(reportObj.jobTypes);
             }
-            else if (eReportType == ReportType.AUDIT_CHECK_TASK_COMBINATION_REPORT)
+            else if (eReportType == ReportType.auditCheck)
             {
                 Setup_AuditCheckControl(reportObj.groups);
             }
-            else if (eReportType == ReportType.XDM_CONFIGURATION_REPORT)
+            else if (eReportType == ReportType.xdmConfiguration)
             {
                 Setup_XdmConfigurationControl(reportObj.XDMConfigReportTypes);
             }
-            else if (eReportType == ReportType.PASSWORD_AUDIT_REPORT)
+            else if (eReportType == ReportType.PasswordReport)
             {
                 Setup_PasswordAuditControl(reportObj.groups);
             }
 
-            ctrlAuditCheckCheckSettings.Visible = eReportType == ReportType.AUDIT_CHECK_TASK_COMBINATION_REPORT || eReportType == ReportType.PASSWORD_AUDIT_REPORT;
-            if (eReportType == ReportType.AUDIT_CHECK_TASK_COMBINATION_REPORT || eReportType == ReportType.PASSWORD_AUDIT_REPORT)
+            ctrlAuditCheckCheckSettings.Visible = eReportType == ReportType.auditCheck || eReportType == ReportType.PasswordReport;
+            if (eReportType == ReportType.auditCheck || eReportType == ReportType.PasswordReport)
                 ctrlAuditCheckCheckSettings.ReportID = reportID;
 
             // Setup Apps Control
@@ -1569,7 +1569,7 @@ namespace Obrefen.CWW
             // are named reports and always pass this check.
             if (!this.CWWPro &&
                 (reportID != (int)ReportType.HARDWARE_SUMMARY_REPORT) &&
-                (reportID != (int)ReportType.AUDIT_CHECK_TASK_COMBINATION_REPORT) &&
+                (reportID != (int)ReportType.auditCheck) &&
                 (reportID != (int)ReportType.HISTORICAL_TALRIRA_SOFTWARE_LICENSE_SOURCE) &&
                 (reportID != (int)ReportType.HISTORICAL_LOCAL_PERMANENT_LICENSE_DEPLOYED) &&
                 (reportID >= (int)ReportType.HISTORICAL_COUNTER_ACCUMULATION) &&
@@ -1771,7 +1771,7 @@ namespace Obrefen.CWW
                     webAddress += this.Request.ServerVariables["PATH_INFO"];
                     webAddress = webAddress.Substring(0, webAddress.LastIndexOf("/"));
 
-                    ReportInfor reportInfor = reports.exportReport(this.reportObj, reportFolder, webAddress, true, true, ref errorMsg, this.mCommunicationSystem);
+                    ReportInfor reportInfor = reports.exportReport(this.reportObj, reportFolder, webAddress, true, true, out errorMsg, this.mCommunicationSystem);
                     ReportError result = reportInfor.Error;
                     // The exported file names are placed in the session for the export page.
                     this.SaveToSession("fileNames", reportInfor.fileNames);

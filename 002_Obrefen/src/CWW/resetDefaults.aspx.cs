@@ -180,7 +180,7 @@ namespace Obrefen.CWW
             }
 
 
-            DisplaySchedule(true, EventType.PrinterExtendedData.ToString(), _nStatusSettings, out intervalStr, out nextSchedDateStr, out nextSchedTimeStr, out RepeatSettingStr, out StatusLevelStr, out usageCounter, out alertHistory);
+            DisplaySchedule(true, EventType.PrinterExtendedDataGroup.ToString(), _nStatusSettings, out intervalStr, out nextSchedDateStr, out nextSchedTimeStr, out RepeatSettingStr, out StatusLevelStr, out usageCounter, out alertHistory);
 
             if (!string.IsNullOrEmpty(RepeatSettingStr))
             {
@@ -517,7 +517,7 @@ namespace Obrefen.CWW
                 //Not fixing this with new margin->counter polling scheme, since xml was not even fixed back then
                 bool pollingInMinutes = blStatus;
                 interval = (interval1).ToString();
-                if (strEventName.StartsWith(((int)EventType.History).ToString()) || strEventName.StartsWith(((int)EventType.LocationSynchronization).ToString()))
+                if (strEventName.StartsWith(((int)EventType.History).ToString()) || strEventName.StartsWith(((int)EventType.LSync).ToString()))
                 {
                     pollingInMinutes = false;
                 }

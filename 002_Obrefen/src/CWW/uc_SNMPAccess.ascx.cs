@@ -550,30 +550,30 @@ namespace Obrefen.CWW
 
 				string strLangID = "";
 
-				Common.enumSNMPv1v2ValidationReturnCode res = Common.SNMPv1v2Validation(deviceAddress, communityNameGet, communityNameSet, ref strLangID);
+				Obrefen.CWW.Discovery.enumSNMPv1v2ValidationReturnCode res = Common.SNMPv1v2Validation(deviceAddress, communityNameGet, communityNameSet, ref strLangID);
 
-				if (Common.enumSNMPv1v2ValidationReturnCode.write_failed == res)
+				if (Obrefen.CWW.Discovery.enumSNMPv1v2ValidationReturnCode.write_failed == res)
 				{
 					validatorGET.IsValid = false;
 					string strMessage = LangObject.getString(LangID, strLangID);
 					errorMesg = validatorGET.ErrorMessage = genErrorText(strMessage, IconType.Error);
 					return false;
 				}
-				else if (Common.enumSNMPv1v2ValidationReturnCode.read_failed == res)
+				else if (Obrefen.CWW.Discovery.enumSNMPv1v2ValidationReturnCode.read_failed == res)
 				{
 					validatorSET.IsValid = false;
 					string strMessage = LangObject.getString(LangID, strLangID);
 					errorMesg = validatorSET.ErrorMessage = genErrorText(strMessage, IconType.Error);
 					return false;
 				}
-				else if (Common.enumSNMPv1v2ValidationReturnCode.unknown_read_failed == res)
+				else if (Obrefen.CWW.Discovery.enumSNMPv1v2ValidationReturnCode.unknown_read_failed == res)
 				{
 					validatorSNMPv1Radio.IsValid = false;
 					string strMessage = LangObject.getString(LangID, strLangID);
 					errorMesg = validatorSNMPv1Radio.ErrorMessage = genErrorText(strMessage, IconType.Error);
 					return false;
 				}
-				else if (Common.enumSNMPv1v2ValidationReturnCode.unknown_write_failed == res)
+				else if (Obrefen.CWW.Discovery.enumSNMPv1v2ValidationReturnCode.unknown_write_failed == res)
 				{
 					validatorSNMPv1Radio.IsValid = false;
 					string strMessage = LangObject.getString(LangID, strLangID);
@@ -707,7 +707,7 @@ namespace Obrefen.CWW
 				}
 
 				string strErrDetails = "";
-				Common.enumSNMPv3ValidationReturnCode res = Common.SNMPv3Validation (
+				Obrefen.CWW.Discovery.enumSNMPv3ValidationReturnCode res = Common.SNMPv3Validation (
 					deviceAddress,
 					txtUserName.Text.Trim(),
 					txtContextName.Text.Trim(),
@@ -720,35 +720,35 @@ namespace Obrefen.CWW
 
 				switch (res)
 				{
-					case Common.enumSNMPv3ValidationReturnCode.no_response :
+					case Obrefen.CWW.Discovery.enumSNMPv3ValidationReturnCode.no_response :
 					{
 						this.validatorSNMPv3Radio.IsValid = false;
 						string strMessage = LangObject.getString(LangID, strErrDetails);
 						errorMesg = validatorSNMPv3Radio.ErrorMessage = genErrorText(strMessage, IconType.Error);
 					}
 						break;
-					case Common.enumSNMPv3ValidationReturnCode.no_SNMP :
+					case Obrefen.CWW.Discovery.enumSNMPv3ValidationReturnCode.no_SNMP :
 					{
 						this.validatorSNMPv3Radio.IsValid = false;
 						string strMessage = LangObject.getString(LangID, strErrDetails);
 						errorMesg = validatorSNMPv3Radio.ErrorMessage = genErrorText(strMessage, IconType.Error);
 					}
 						break;
-					case Common.enumSNMPv3ValidationReturnCode.no_read_SNMP :
+					case Obrefen.CWW.Discovery.enumSNMPv3ValidationReturnCode.no_read_SNMP :
 					{
 						this.validatorSNMPv3Radio.IsValid = false;
 						string strMessage = LangObject.getString(LangID, strErrDetails);
 						errorMesg = validatorSNMPv3Radio.ErrorMessage = genErrorText(strMessage, IconType.Error);
 					}
 						break;
-					case Common.enumSNMPv3ValidationReturnCode.no_access :
+					case Obrefen.CWW.Discovery.enumSNMPv3ValidationReturnCode.no_access :
 					{
 						this.validatorUserName.IsValid = false;
 						string strMessage = LangObject.getString(LangID, strErrDetails);
 						errorMesg = validatorUserName.ErrorMessage = genErrorText(strMessage, IconType.Error);
 					}
 						break;
-					case Common.enumSNMPv3ValidationReturnCode.auth_failure :
+					case Obrefen.CWW.Discovery.enumSNMPv3ValidationReturnCode.auth_failure :
 					{
 						if(radioSNMPPasswords.Checked)
 						{
@@ -764,7 +764,7 @@ namespace Obrefen.CWW
 						}
 					}
 						break;
-					case Common.enumSNMPv3ValidationReturnCode.encrypt_failure :
+					case Obrefen.CWW.Discovery.enumSNMPv3ValidationReturnCode.encrypt_failure :
 					{
 						if(radioSNMPPasswords.Checked)
 						{
@@ -780,7 +780,7 @@ namespace Obrefen.CWW
 						}
 					}
 						break;
-					case Common.enumSNMPv3ValidationReturnCode.context_failure :
+					case Obrefen.CWW.Discovery.enumSNMPv3ValidationReturnCode.context_failure :
 					{
 						this.validatorContextName.IsValid = false;
 						string strMessage = LangObject.getString(LangID, strErrDetails);
@@ -789,7 +789,7 @@ namespace Obrefen.CWW
 						break;
 				}
 
-				return res == Common.enumSNMPv3ValidationReturnCode.no_error;
+				return res == Obrefen.CWW.Discovery.enumSNMPv3ValidationReturnCode.no_error;
 
 			}//-- SNMP V3 Validation
 		}

@@ -7,11 +7,21 @@ namespace Obrefen.CWW
 {
     /// <summary>
     /// The usage counters box of the add non-networked printer page: one text box per counter
-    /// (named "txt" + the counter's UsageCounterType name) and the target monthly volume. The page
+    /// (named "txt" + the counter's name) and the target monthly volume. The page
     /// validates it and reads each counter's value when it adds the printer.
     /// </summary>
     public class uc_UsageStatistics : CWWBaseControl
     {
+        /// <summary>The counters of the add non-networked printer page, by the names of their boxes; the page hands them to addNonNetDevice in its own order.</summary>
+        public enum UsageCounterType
+        {
+            impressions, pcmimpressions, totalcolorimpressions, oem,
+            scanned, faxed, copies, printed, duplex_sheets, specialpages, litho, special,
+            highlightcolor, fullcolor, six_color, SpoiltSheets, impressions_lef, pcmimpressions_lef, monocolorimpressions,
+            largeface_monocolor_impressions, monohighlightcolorimpressions, fullcolorimpressions, sixcolorimpressions, sixcolorlargeformatimpressions,
+            laser_printer_total_impressions, laser_printer_color_impressions, laser_printer_black_impressions, largeformat_impressions
+        }
+
         protected TextBox txtTargetVolume;
         protected CustomValidator valCounters;
 

@@ -105,7 +105,7 @@ namespace Obrefen.CWW
 
                         // The base URL gets a trailing slash so the relative asset page path can
                         // be appended straight after it.
-                        assetParameters = emptyIfNull(GS.gs_assetMgrURL);
+                        assetParameters = Obrefen.CWW.CWWLib.Common.emptyIfNull(GS.gs_assetMgrURL);
                         if (!assetParameters.EndsWith("/"))
                         {
                             assetParameters += "/";
@@ -522,7 +522,7 @@ namespace Obrefen.CWW
                 // The status update runs only for a positive PrinterID, while the data refresh
                 // above runs for any value.
                 if (PrinterID > 0)
-                    device.updateDeviceStatusNow(PrinterID, false, mCommunicationSystem);
+                    device.updateDeviceStatusNow(PrinterID, false, mCommunicationSystem, true);
       
                 // parse if an error message was returned
                 if (CWWPro)

@@ -884,7 +884,7 @@ namespace Obrefen.CWW
             {
                 // Choosing never still saves an event, with IntervalEnum.None and the current
                 // interval and start values.
-                SchedulerEvent schedule = Common.CreateSchedulerEvent(this.GS, NamedMethod.Name, EventType.DiscPerformDiscovery25, this.pollInterval, (radNever.Checked) ? IntervalEnum.None : this.pollIntervalType, this.m_nextScheduledDateTime);
+                SchedulerEvent schedule = Common.CreateSchedulerEvent(this.GS, NamedMethod.Name, EventType.Discovery, this.pollInterval, (radNever.Checked) ? IntervalEnum.None : this.pollIntervalType, this.m_nextScheduledDateTime);
 
                 NamedMethod.Schedule = schedule;
             }

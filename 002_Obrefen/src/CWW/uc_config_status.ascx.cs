@@ -1840,24 +1840,24 @@ namespace Obrefen.CWW
 			if (Enabled)
 			{
                 int pollingSettings = 0;
-                // POLLING is the default event type.
-                EventType eventType = EventType.POLLING;
+                // Status is the default event type.
+                EventType eventType = EventType.Status;
 				//check what mode we are in
 				if (m_mode == mode.System)
 				{
-					eventType = EventType.POLLING;
+					eventType = EventType.Status;
 				}
 				else if (m_mode == mode.Directory)
 				{
-					eventType = EventType.ADPOLLING;
+					eventType = EventType.DirectoryStatus;
 				}
 				else if (m_mode == mode.Group)
 				{
-					eventType = EventType.GROUPPOLLING;
+					eventType = EventType.GroupStatus;
 				}
 				else if (m_mode == mode.Server)
 				{
-					eventType = EventType.COMPUTERPOLLING;
+					eventType = EventType.ComputerStatus;
 				}
 
 				// The client script can leave more than one schedule radio checked, so "every"

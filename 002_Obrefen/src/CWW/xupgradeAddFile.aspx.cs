@@ -11,6 +11,7 @@ using MimeZo.SecurityProvider;
 using Obrefen.Gardetra.WidgetsServerControls;
 using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
 using Common = Obrefen.CWW.CWWLib.Common;
+using PrinterUpgradeFileType = Obrefen.CWW.CWWLib.FirmwareUpgrade.FirmwareUpgradeEnums.PrinterUpgradeFileType;
 
 namespace Obrefen.CWW
 {

@@ -572,7 +572,7 @@ namespace Obrefen.VELVELIN
                     // Pings with a 200 ms timeout. Only a reachable server is asked for status
                     // now, and then the status time is the current time. Otherwise the stored
                     // last-comm time is used.
-                    if (new Obrefen.DotNetLib.Net.ICMPPing().Send(strServerIPAddress, 200))
+                    if (new Obrefen.CWW.CWWLib.ICMPPing().Send(strServerIPAddress, 200))
                     {
                         myDataRow["queueButton"] = true;
                         objQueue.updateQueueStatusNow(intQueueID);

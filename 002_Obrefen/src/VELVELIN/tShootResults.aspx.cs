@@ -167,7 +167,7 @@ namespace Obrefen.VELVELIN
                     int qID = getDBInt32(queuesRdr, "q_queueID");
 
                     error = "&nbsp;";
-                    Obrefen.DotNetLib.Net.ICMPPing myPing = new Obrefen.DotNetLib.Net.ICMPPing();
+                    Obrefen.CWW.CWWLib.ICMPPing myPing = new Obrefen.CWW.CWWLib.ICMPPing();
                     // Pings the print server of each queue with a 200 ms limit. Even with 100
                     // printers of several queues, each postback handles only one printer.
                     if (myPing.Send(tShootPrinter.getServerIPAddress(qID), 200))

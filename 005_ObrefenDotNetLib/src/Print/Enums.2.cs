@@ -116,6 +116,14 @@ namespace Obrefen.DotNetLib.Print
         [OSTypeField("SDE_UNIX")]
         eCWW_TRU64 = 26,
         [OSTypeField("SDE_UNIX_VMS")]
-        eCWW_VMS = 27
+        eCWW_VMS = 27,
+        // names the driver install pages use
+        [OSTypeField("SDE_WINDOWS_2000")]
+        Win2k = Windows2K,
+        [OSTypeField("SDE_WINDOWS_2003_SERVER")]
+        Windows_2003 = Windows2003,
+        Win2k3_ia64 = ostWINSVR2003_IA64,
+        [OSTypeField("SDE_WINDOWS_SERVER_2008")]
+        Windows_2008 = Windows2008
     }
 }

@@ -62,6 +62,9 @@ namespace Obrefen.DotNetLib.Print
         RPC_S_SERVER_UNAVAILABLE = 1722,
         WSASYSNOTREADY = 10091,
         OK = NO_ERROR_RETURN, ERROR_NONE = NO_ERROR_RETURN, // the web spooler and driver-install pages' names
+        eE_PRINT_SUCCESS = NO_ERROR_RETURN, XCV_PORT_RESPONSE_SUCCESS = NO_ERROR_RETURN, NotConnected = E_UNABLE_TO_CONNECT,
+        DIFNotFound = E_FILE_NOT_FOUND, // the server and driver pages' names (DIF: the driver information file)
+        WinspoolError = 4035, // a spooler call failed (name from the web pages; number not among the files)
     }
     #endregion
 
@@ -233,7 +236,11 @@ namespace Obrefen.DotNetLib.Print
         pdatUNSPECIFIED = DRV_UNSPECIFIED,
         pdat95 = DRV_WIN9X,
         pdatAlpha = DRV_NT4,
-        pdatXP = DRV_W2K
+        pdatXP = DRV_W2K,
+        // the driver platforms the install page checks signing for (names from the web pages; numbers not among the files)
+        x86Platform = 4,
+        ia64Platform = 5,
+        amd64Platform = 6
     }
 
     public enum TCPPortProtocolType

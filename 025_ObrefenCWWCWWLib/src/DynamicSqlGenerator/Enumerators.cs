@@ -211,13 +211,92 @@ namespace Obrefen.CWW.CWWLib
         [ReportTypeField("SDE_SECURITY_CERTIFICATE_POLICY5")] CertificateManagementReport = 29,
 
         /// <summary>
+        /// Report types the report settings page names; numbers not among the files, so they
+        /// follow the built-in ones in the order that page's menu switch lists them. That page
+        /// treats HISTORICAL_COUNTER_ACCUMULATION and the types after it (below 100) as Pro-only
+        /// unless it names them as exceptions; the attributes say the same.
+        /// </summary>
+        [ReportTypeField("SDE_ADMIN_AUDIT_REPORT")] ADMIN_AUDIT_REPORT = 30,
+        [ReportTypeField("SDE_ACCOUNT_AUDIT_REPORT")] ACCOUNT_AUDIT_REPORT,
+        [ReportTypeField("SDE_CONFIGURATION_AUDIT_REPORT")] CONFIGURATION_AUDIT_REPORT,
+        [ReportTypeField("SDE_HISTORICAL_METER_READING")] HISTORICAL_METER_READING,
+        [ReportTypeField("SDE_HISTORICAL_ALERT_HISTORY")] HISTORICAL_ALERT_HISTORY,
+        [ReportTypeField("SDE_HISTORICAL_DEVICE_STATE")] HISTORICAL_DEVICE_STATE,
+        [ReportTypeField("SDE_HISTORICAL_GROUP_JOB_TYPE_GROUP")] HISTORICAL_GROUP_JOB_TYPE_GROUP,
+        [ReportTypeField("SDE_HISTORICAL_COUNTER_ACCUMULATION", CWWPro = true)] HISTORICAL_COUNTER_ACCUMULATION,
+        [ReportTypeField("SDE_HARDWARE_SUMMARY_REPORT")] HARDWARE_SUMMARY_REPORT,
+        [ReportTypeField("SDE_JOB_ACCOUNTING_AUDIT_REPORT", CWWPro = true)] JOB_ACCOUNTING_AUDIT_REPORT,
+        [ReportTypeField("SDE_PASSWORD_CHANGE_AUDIT_REPORT", CWWPro = true)] PASSWORD_CHANGE_AUDIT_REPORT,
+        [ReportTypeField("SDE_PASSWORD_ACCESS_AUDIT_REPORT", CWWPro = true)] PASSWORD_ACCESS_AUDIT_REPORT,
+        [ReportTypeField("SDE_HISTORICAL_DOMAIN_LDAP_TRAP_HISTORY", CWWPro = true)] HISTORICAL_DOMAIN_LDAP_TRAP_HISTORY,
+        [ReportTypeField("SDE_HISTORICAL_DIRECTORY_LDAP_TRAP_HISTORY", CWWPro = true)] HISTORICAL_DIRECTORY_LDAP_TRAP_HISTORY,
+        [ReportTypeField("SDE_ASSET_INVENTORY_REPORT", CWWPro = true)] ASSET_INVENTORY_REPORT,
+        [ReportTypeField("SDE_HISTORICAL_TALRIRA_SOFTWARE_LICENSE_SOURCE")] HISTORICAL_TALRIRA_SOFTWARE_LICENSE_SOURCE,
+        [ReportTypeField("SDE_HISTORICAL_LOCAL_PERMANENT_LICENSE_DEPLOYED")] HISTORICAL_LOCAL_PERMANENT_LICENSE_DEPLOYED,
+        [ReportTypeField("SDE_HISTORICAL_SOFTWARE_LICENSE_SOURCE", CWWPro = true)] HISTORICAL_SOFTWARE_LICENSE_SOURCE,
+        [ReportTypeField("SDE_HISTORICAL_LOCAL_PERMANENT_LICENSE_DEPLOYED_DATA", CWWPro = true)] HISTORICAL_LOCAL_PERMANENT_LICENSE_DEPLOYED_DATA,
+        [ReportTypeField("SDE_PRINT_SERVER_PRINT_QUEUE_REPORT")] PRINT_SERVER_PRINT_QUEUE_REPORT,
+        [ReportTypeField("SDE_ASSOCIATION_REPORT", CWWPro = true)] ASSOCIATION_REPORT,
+
+        /// <summary>
         /// Report types of other report sets that ReportWriter's header and XML code still tests
         /// for. No built-in report row carries them; they are numbered from 100 so they never meet
         /// a built-in report id (below 100) and leave the numbers above unchanged.
         /// </summary>
-        ErrorLogs_Users = 100, ErrorLogs_Jobs, ErrorLogs_Printer, HopperData, Inventory, Inventory_Configuration,
-        DiscoveryReport, DCA1, DCA2, ProxyAgentHistory, AccountHistory, JobHistory, ProxyApplicationSummary,
-        CurrentCost, Device, IP,
+        // Each carries a Pro-only attribute, since the report menus read every type's attribute.
+        [ReportTypeField("SDE_ERROR_LOGS_USERS", CWWPro = true)] ErrorLogs_Users = 100,
+        [ReportTypeField("SDE_ERROR_LOGS_JOBS", CWWPro = true)] ErrorLogs_Jobs,
+        [ReportTypeField("SDE_ERROR_LOGS_PRINTER", CWWPro = true)] ErrorLogs_Printer,
+        [ReportTypeField("SDE_HOPPER_DATA", CWWPro = true)] HopperData,
+        [ReportTypeField("SDE_INVENTORY", CWWPro = true)] Inventory,
+        [ReportTypeField("SDE_INVENTORY_CONFIGURATION", CWWPro = true)] Inventory_Configuration,
+        [ReportTypeField("SDE_DISCOVERY_REPORT", CWWPro = true)] DiscoveryReport,
+        [ReportTypeField("SDE_DCA1", CWWPro = true)] DCA1,
+        [ReportTypeField("SDE_DCA2", CWWPro = true)] DCA2,
+        [ReportTypeField("SDE_PROXY_AGENT_HISTORY", CWWPro = true)] ProxyAgentHistory,
+        [ReportTypeField("SDE_ACCOUNT_HISTORY", CWWPro = true)] AccountHistory,
+        [ReportTypeField("SDE_JOB_HISTORY", CWWPro = true)] JobHistory,
+        [ReportTypeField("SDE_PROXY_APPLICATION_SUMMARY", CWWPro = true)] ProxyApplicationSummary,
+        [ReportTypeField("SDE_CURRENT_COST", CWWPro = true)] CurrentCost,
+        [ReportTypeField("SDE_DEVICE", CWWPro = true)] Device,
+        [ReportTypeField("SDE_IP", CWWPro = true)] IP,
+
+        /// <summary>
+        /// Report types that other report pages (left menu, new report, data fields, parameters)
+        /// name; numbers not among the files, so they follow the set above. Pro-only, so the
+        /// standard edition's menus leave them out.
+        /// </summary>
+        [ReportTypeField("SDE_OTHER_REPORT1", CWWPro = true)] other_report1,
+        [ReportTypeField("SDE_OTHER_REPORT2", CWWPro = true)] other_report2,
+        [ReportTypeField("SDE_USER_DEFINED_LIST_REPORT", CWWPro = true)] user_defined_list_report,
+        [ReportTypeField("SDE_USER_DEFINED_PAGE_COUNT_REPORT", CWWPro = true)] user_defined_page_count_report,
+        [ReportTypeField("SDE_USER_DEFINED_TIME_REPORT", CWWPro = true)] user_defined_time_report,
+        [ReportTypeField("SDE_USER_DEFINED_COSTING_REPORT", CWWPro = true)] user_defined_costing_report,
+        [ReportTypeField("SDE_USER_AUDIT_REPORT", CWWPro = true)] UserAuditReport,
+        [ReportTypeField("SDE_USER_ACCESS_REPORT", CWWPro = true)] UserAccessReport,
+        [ReportTypeField("SDE_HOME_EXCEPTION_VIEW_REPORT", CWWPro = true)] HomeExceptionViewReport,
+        [ReportTypeField("SDE_DEVICE_HISTORY_REPORT", CWWPro = true)] DeviceHistoryReport,
+        [ReportTypeField("SDE_COUNT_METER_REPORT", CWWPro = true)] CountMeterReport,
+        [ReportTypeField("SDE_SECURITY_COMPLIANCE_REPORT", CWWPro = true)] SecurityComplianceReport,
+        [ReportTypeField("SDE_SLACOMPLIANCE", CWWPro = true)] SLACompliance,
+        [ReportTypeField("SDE_CUSTOM_COLUMNS", CWWPro = true)] CustomColumns,
+        [ReportTypeField("SDE_DEVICE_DIAGNOSTICS", CWWPro = true)] DeviceDiagnostics,
+        [ReportTypeField("SDE_VALUE_MAIL", CWWPro = true)] ValueMail,
+        [ReportTypeField("SDE_UNMANAGED", CWWPro = true)] Unmanaged,
+        [ReportTypeField("SDE_DOWNLOAD_REPORT", CWWPro = true)] DownloadReport,
+        [ReportTypeField("SDE_ARFFAILURE", CWWPro = true)] ARFFailure,
+        [ReportTypeField("SDE_BREACH_NOTIFICATION", CWWPro = true)] BreachNotification,
+        [ReportTypeField("SDE_LOG", CWWPro = true)] log,
+        [ReportTypeField("SDE_TABLE_LIST", CWWPro = true)] tableList,
+        [ReportTypeField("SDE_SETUP_LOG", CWWPro = true)] setupLog,
+        [ReportTypeField("SDE_STATUS_LOG", CWWPro = true)] statusLog,
+        [ReportTypeField("SDE_VERSION_LOG", CWWPro = true)] versionLog,
+        [ReportTypeField("SDE_USAGE", CWWPro = true)] usage,
+        [ReportTypeField("SDE_CUMULATIVE", CWWPro = true)] cumulative,
+        [ReportTypeField("SDE_OBREFEN_STATISTICS", CWWPro = true)] obrefenStatistics,
+        [ReportTypeField("SDE_BILLING_COUNTERS", CWWPro = true)] billingCounters,
+        [ReportTypeField("SDE_BILLING", CWWPro = true)] billing,
+        [ReportTypeField("SDE_TRENDING", CWWPro = true)] trending,
     }
 }
 

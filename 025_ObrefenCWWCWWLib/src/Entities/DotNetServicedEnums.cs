@@ -28,7 +28,8 @@ namespace Obrefen.CWW.CWWLib.Entities
         // the names the group and network-traffic pages use: the system default, the root group's schedule, the
         // user's own regular schedule, none, and the fixed schedule of editions without CWWPro (run with each poll)
         SystemDefault = Default, UseRootSchedule = Parent, Continuous = Scheduled, Custom = Scheduled,
-        FollowThisSchedule = Scheduled, Disabled = Never, Synchronous = Instant, Always = Instant
+        FollowThisSchedule = Scheduled, Disabled = Never, Synchronous = Instant, Always = Instant,
+        Schedule = Scheduled, // the asset manager page's name
     }
 
     /// <summary>
@@ -58,7 +59,8 @@ namespace Obrefen.CWW.CWWLib.Entities
         Hours = Hourly,
         Days = Daily,
         // the names the group and network-traffic pages use (Immediate and GlobalSysDef: no interval of its own)
-        FixedIntervalMinutes = Minutes, LegacyMinutes = Minutes, Weeks = Weekly, Immediate = Never, GlobalSysDef = Never
+        FixedIntervalMinutes = Minutes, LegacyMinutes = Minutes, Weeks = Weekly, Immediate = Never, GlobalSysDef = Never,
+        Seconds = Second, // the asset manager page's name
     }
 
     public enum PrinterStatusRetrievalTypes
@@ -76,7 +78,9 @@ namespace Obrefen.CWW.CWWLib.Entities
         // The names the services and the logging code use for the same values:
         UserEntered = Specified,
         UseSystemDefault = Default,
-        UseParent = Parent
+        UseParent = Parent,
+        // the SNMP settings pages' names
+        SystemDefaults = Default, UserDefined = Specified
     }
 
     //I know these are duplicated but there is reference in both .dll and .svc files to these types
@@ -102,7 +106,8 @@ namespace Obrefen.CWW.CWWLib.Entities
         // the same sources under the names the data-sync service and the XSM report use
         DoNotSynchronize = Local,
         AssetManager = ObrefenServicesManager,
-        SynchronizeFromObrefen = ObrefenServicesManager
+        SynchronizeFromObrefen = ObrefenServicesManager,
+        None = Local, // the asset manager page's name (no synchronization)
     }
 
     public enum XsmSettingsDataSyncPrinterPropertySources
@@ -114,7 +119,9 @@ namespace Obrefen.CWW.CWWLib.Entities
         DoNotSynchronize = None,
         AssetManager = ObrefenServicesManager,
         SynchronizeFromObrefen = ObrefenServicesManager,
-        SynchronizeFromPrinter = Printer
+        SynchronizeFromPrinter = Printer,
+        // the asset manager page's names; printer and asset manager both: name from the web pages, number not among the files
+        PrinterOnly = Printer, PrinterAndAssetManager = 3
     }
 
     public enum XsmSettingsDataSyncSecurityModes
@@ -123,7 +130,8 @@ namespace Obrefen.CWW.CWWLib.Entities
         LockedDown,
         NormalRecommended = Normal,
         // the locked-down mode under the name the audit log export checks: configuration only, no log export
-        CondigOnly = LockedDown
+        CondigOnly = LockedDown,
+        Secure = LockedDown, // the asset manager page's name
     }
 
     /// <summary>
@@ -136,7 +144,10 @@ namespace Obrefen.CWW.CWWLib.Entities
         Downloaded,
         Installed,
         Failed,
-        Stopped
+        Stopped,
+        // the clone task results control's names
+        UNDEFINED = Undefined, PENDING = Pending, SITE_DOWNLOADED_LOCALLY = Downloaded, INSTALL_COMPLETED = Installed,
+        INSTALL_FAILED = Failed, STOPPED = Stopped
     }
 
     /// <summary>
@@ -212,6 +223,10 @@ namespace Obrefen.CWW.CWWLib.Entities
         WebTool = WEBTOOL,
         Web_DM = CWW,
         WebApp = CWW, // the network-traffic page's name
+        // further names the web pages log their own changes under (group, report, discovery,
+        // upgrade, customer import and network usage pages)
+        CentralWeb = CWW, WEB = CWW, WebConsoleManage = CWW, WebUi = CWW, NamedReportUI = CWW, MimeZo = CWW,
+        Group = CWW, DISASSOCIATED = CWW,
     }
 
     public enum LogEntryCategories
@@ -392,7 +407,9 @@ namespace Obrefen.CWW.CWWLib.Entities
         // the names the web pages use
         ActionCustomerExported = ExportCustomers, CustomerDeleted = CustomersEndUsers, PrinterModified = Printers,
         // the config-set editor's name for a device's settings
-        DeviceSettings = Printers
+        DeviceSettings = Printers,
+        // the customer pages' names
+        User = CustomersEndUsers, CUSTOMER_IMPORT = ImportCustomers
     }
 
     public enum LogEntryTypes
@@ -437,6 +454,8 @@ namespace Obrefen.CWW.CWWLib.Entities
         // successful audited change, a device manager action, a scheduled task's data event
         Security = LifeCycle + 1, SuccessAudit, SmartDeviceManager, DataEvent_Task,
         UpdateChanges = Change, // the firmware-upgrade status page's name
+        // the customer pages' names
+        UserAdd = ChangeAdd, UserChange = Change
     }
 
     /// <summary>

@@ -105,7 +105,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
         public IDataReader GetAllDefaultReports()
         {
-            int rptCount = System.Enum.GetNames(typeof(ReportType)).Length;
+            int rptCount = Reports.ReportTypesCount;
 
             return (SqlDataReader) SqlHelper.ExecuteReader(this.Dsn, CommandType.Text, "select * from [report] where r_reportID <=" + rptCount);
         }

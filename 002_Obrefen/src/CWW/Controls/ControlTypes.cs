@@ -54,6 +54,9 @@ namespace Obrefen.CWW.Controls
 		PropPage = 6,
 		// the name the EIP controls pass in the ModeType query value for editing a printer
 		PrinterEdit = DeviceEdit,
+		// the printer info control's modes for a new printer and for quick setup (names from the web pages; numbers not among the files)
+		DeviceNew = 7,
+		QuickSetup = 8,
 	}
 
 	public enum NumericMode

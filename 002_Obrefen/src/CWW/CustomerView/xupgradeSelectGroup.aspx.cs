@@ -107,7 +107,7 @@ namespace Obrefen.CWW.CustomerView
                 {
                     if (getDBBit(reader, "g_IsCustomerViewable") == true)
                     {
-                        drp_Groups.Items.Add(new ListItem(getGroupName(groupID), groupID.ToString()));
+                        drp_Groups.Items.Add(new ListItem(getGroupName(groupID, true), groupID.ToString()));
                     }
                 }
             }

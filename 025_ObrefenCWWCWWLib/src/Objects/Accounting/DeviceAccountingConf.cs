@@ -34,6 +34,8 @@ namespace Obrefen.CWW.CWWLib.Objects.Accounting
             AuthenticatedAccountingOptional = QueueBasedAccounting,
             AuthenticatedAccountingRequired = DeviceBasedAccounting,
             AfterIdCheck = DeviceBasedAccounting,
+            // the device action and accounting pages' names (standard accounting is enforced by the device)
+            QueueBased = QueueBasedAccounting, DeviceBased = DeviceBasedAccounting, Standard = DeviceBasedAccounting,
         };
         /// <summary>
         /// -1 sits outside the values a config set carries, so it can flag "keep what was shown
@@ -46,6 +48,7 @@ namespace Obrefen.CWW.CWWLib.Objects.Accounting
             DeviceBasedAccounting = 1, //"SDE_DEVICE_BASED_ACCOUNTING"
             None = Disabled,
             Required = DeviceBasedAccounting,
+            DeviceBased = DeviceBasedAccounting, ObrefenStandard = DeviceBasedAccounting, // the device action page's names
         };
         /// <summary>
         /// JobAccountingOpts.PrintJobAccountingValue as DbaUtil tests it: enable is device-based
@@ -74,7 +77,9 @@ namespace Obrefen.CWW.CWWLib.Objects.Accounting
             HTTP = 1,
             HTTPS = 2,
             Http = HTTP,
-            Https = HTTPS
+            Https = HTTPS,
+            // SNMP transports the accounting display names (names from the web pages; numbers not among the files)
+            SNMPv1 = 3, SNMPv3 = 4
         }
 
         /// <summary>

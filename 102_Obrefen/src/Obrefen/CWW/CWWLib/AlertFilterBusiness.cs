@@ -111,7 +111,12 @@ namespace Obrefen.CWW.CWWLib
 			/// <summary>training_level. Use Server Resource Strings ErrorCodes.GetTrainingLocalizationEnum()</summary>
 			ALERTSKILL					= 40,
 			/// <summary>alert_severity_level. Use AlertsStrings.ToString(int nType, int nLev)</summary>
-			ALERTYPE					= 41	
+			ALERTYPE					= 41,
+			// the names the e-mail alert filter pages use (DateTime: the age field, a duration)
+			STRING						= TxtString,
+			DateTime					= TxtNumberAgeMins,
+			SKILL						= ALERTSKILL,
+			ALERTTYPE					= ALERTYPE
 		}
 
 		/// <summary>

@@ -14,7 +14,9 @@ public enum enumAMRDeviceRegistrationStatus
 	DEV_REGISTERED_BILLSVC_ON,
 	DEV_ALREADY_REGISTERED_DIRECT_OR_OTHERCWW,
 	DEV_REJECTED,
-	DEV_REGISTRATION_TRANSFERRED
+	DEV_REGISTRATION_TRANSFERRED,
+	// the metering pages' names
+	enumAMRDeviceRegistered_Enabled = DEV_REGISTERED_BILLSVC_ON, enumAMRDeviceRegistered_Disabled = DEV_REGISTERED_BILLSVC_OFF
 }
 
 public enum enumAMRMode
@@ -40,14 +42,18 @@ public enum enumBasicDataStatusCodes
 public enum enumBillingSvrLastCommAttemptStatus
 {
 	PASSED = 1,
-	FAILED
+	FAILED,
+	// the metering page's names; undefined: no attempt yet (name from the web pages; number not among the files)
+	GS_BILLING_SVR_TEST_COMM_SUCCESS = PASSED, GS_BILLING_SVR_TEST_COMM_FAILED = FAILED, GS_BILLING_SVR_UNDEFINED = 0
 }
 
 public enum enumBillingSvrRegStatus
 {
 	NOTREQUESTED = 1,
 	REGISTERED,
-	FAILED
+	FAILED,
+	// the metering page's names; pending activation: name from the web pages, number not among the files
+	GS_BILLING_SVR_NOT_REGISTERED = NOTREQUESTED, GS_BILLING_SVR_REGISTERED = REGISTERED, GS_BILLING_SVR_PENDING_ACTIVATION = 4
 }
 
 /// <summary>
@@ -101,7 +107,8 @@ public enum enumDomainDiscoveryMethods
 {
 	None,
 	ManagedAD,
-	ManagedDomain
+	ManagedDomain,
+	IPDomainScan // scanning the domain's IP range (name from the web pages; number not among the files)
 }
 
 /// <summary>
@@ -170,7 +177,13 @@ public enum enumUserSelection
 	CUSTOM = UserEntered, USERSETTINGS = UserEntered, Continuous = UserEntered,
 	Disabled = Never, never = Never, ScheduleNever = Never, DoNotRetrieveOrUpdate = Never, Never_Collect = Never,
 	DISABLED = Never, scheduleDisable = Never,
-	Immediately = NotApplicable + 1, IMMEDIATE = Immediately
+	Immediately = NotApplicable + 1, IMMEDIATE = Immediately,
+	// further page names: the system default, a schedule of the user's (or of the group itself:
+	// its "<group>-GroupStatus" event), never, and the parent group's setting (devices web service)
+	useSysDefault = UseSysDefault, apply_to_group = UseSysDefault,
+	regularly = UserEntered, Enabled = UserEntered, USER_SELECTED = UserEntered, SetupEachTimeRun = UserEntered,
+	IMPORT_ACTIONS_AND_USAGE = UserEntered, apply_to_group_and_all_child_groups = UserEntered,
+	NOONE_SELECTED = Never, apply_to_group_and_use_same_settings_for_new_printers = UseParent
 }
 
 public enum resetPrintersTaskPrinterStatus
@@ -219,5 +232,7 @@ public enum resetPrintersTaskStatus
 	Completed,
 	CompletedErrors,
 	UnhandledError,
-	Stopped
+	Stopped,
+	// the reset results page's names
+	Inactive = Pending, Finished = Completed, Failed = CompletedErrors, ErrorTerminated = UnhandledError
 }

@@ -169,6 +169,8 @@ namespace Obrefen.CWW.CWWLib
         PrintAgentCommunication,
         DiscoverySchedule,
         DirectoryPollingReQueue,
+        // name from the web pages (the reset-defaults page's per-group supplies alert scan); number not among the files
+        AlertsSuppliesScan,
     }
 
     public enum FamilyType
@@ -341,6 +343,8 @@ namespace Obrefen.CWW.CWWLib
 
         [CwwEnumField("SDE_CUSTOMER_KEY")]
         CustomerKey,
+        // the field mapping control's names
+        Enabled = IsEnabled, RestrictedChargebackPINs = RestrictedToChargebackCodes
     }
 
     public enum DeviceUpgradeType
@@ -756,6 +760,7 @@ namespace Obrefen.CWW.CWWLib
         AUDIT = Audit,
 
         NETCON_DIAG = Diagnostic,
+        AuditLog = Audit, DiagnosticLog = Diagnostic
     }
 
     public enum EmailNotificationType
@@ -802,6 +807,8 @@ namespace Obrefen.CWW.CWWLib
 
         // the names the web pages use
         NONE = None, FRONT = Front, BACK = Back, REPLACE = Replace,
+        // the directory e-mail alert page's names
+        APPEND_NOTE_FRONT = Front, APPEND_NOTE_BACK = Back, REPLACE_NOTE = Replace
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -828,6 +835,7 @@ namespace Obrefen.CWW.CWWLib
         SuccessfulWithErrors,
 
         NoFilesFound,
+        FATAL = Failed, // the import pages' name
     }
 
     public enum CustomerImportDestination
@@ -841,5 +849,6 @@ namespace Obrefen.CWW.CWWLib
 
         // the names the web pages use: the accounts service (XSM, "Network") or this server's database (its flat-file import)
         XSM_ACCOUNTS = ImportToXsm, CommerceService = ImportToXsm, Network = ImportToXsm, Xsm = ImportToXsm, Database = ImportToXdm, FlatFile = ImportToXdm,
+        XSM = ImportToXsm, // the field mapping control's name
     }
 }

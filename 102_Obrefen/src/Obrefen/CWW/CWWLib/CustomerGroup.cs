@@ -35,7 +35,9 @@ namespace  Obrefen.CWW.CWWLib
 			DUPLICATE_NAME,
 			INVALID_DESCRIPTION,
 			ITEM_NOT_FOUND, 
-			NUM_ERROR_TYPES
+			NUM_ERROR_TYPES,
+			// the customer group pages' names
+			EmptyCustomerGroupName = INVALID_NAME, CustomerGroupAlreadyExists = DUPLICATE_NAME
 		}
 
 		[ Serializable ]

@@ -349,6 +349,9 @@ namespace Obrefen.CWW.CWWLib
         LOCSYNC_OK = NO_ERROR, LOCSYNC_PROCESS_ERROR = DEFAULT_ERROR, LOCSYNC_NOT_REGISTERED = NOT_REGISTERED,
         LOCSYNC_SITE_ERROR = COULD_NOT_SYNCHRONIZE, LOCSYNC_PARTIAL_OK = SYNCHRONIZED, LOCSYNC_AM_ERROR = AM_DISABLED,
         LOCSYNC_SITE_NO_PRINTERS = NO_PRINTERS,
+        // the asset manager page's names; PrinterPropertiesFailure: name from the web pages, number not among the files
+        OK = NO_ERROR, OkNotAll = SYNCHRONIZED, Failed = DEFAULT_ERROR, SiteNotRegistered = NOT_REGISTERED,
+        SomePrinterNotFound = COULD_NOT_SYNCHRONIZE, NoPrintersFound = NO_PRINTERS, PrinterPropertiesFailure = 7,
     }
 
     public enum LocationSyncDestType

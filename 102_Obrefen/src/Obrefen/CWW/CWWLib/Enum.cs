@@ -112,7 +112,11 @@ namespace Obrefen.CWW.CWWLib
         FileNameTooLarge = 6,
         // the graph mailer's names
         ReportSuccess = OK,
-        ReportFailure = Unspecified
+        ReportFailure = Unspecified,
+        // the report pages' names for success and for a report file that could not be written
+        None = OK, NONE = OK, NoError = OK, Success = OK, FILE_GEN_FAIL = CouldNotOverwriteFile,
+        // further outcomes the report pages test for (names from the web pages; numbers not among the files)
+        EMAIL_RECIPIENTS_NOT_SET = 7, SMTP_FAIL = 8, NotImplemented = 9, NoDataError = 10, CSV = 11
     }
 
     /// <summary>
@@ -190,6 +194,8 @@ namespace Obrefen.CWW.CWWLib
         Maximum = 99, // 0x00000063
         // The highest reserved id: printer lists show only rows above it.
         IpPhone = Maximum,
+        // queue rows with no printer of their own: added by a user, imported (queue display control; names from the web pages, numbers not among the files)
+        USER_ADDED_QUEUE = 16, EMERY_IMPORTED_QUEUE = 17,
     }
 
     /// <summary>
@@ -550,7 +556,8 @@ namespace Obrefen.CWW.CWWLib
         Days = 3,
         Weeks = 4,
         Months = 5,
-        Years = 6
+        Years = 6,
+        HOURS = Hours // the directory e-mail alert page's name
     }
 
     /// <summary>
@@ -582,6 +589,10 @@ namespace Obrefen.CWW.CWWLib
         EXTENDED_MODEL_INFO = PrinterExtendedData,
         EXTENDED_SECURITY_INFO = ExtendedSecurityData,
         ALL_TRAFFIC = 0x0fff,
+        // the master page's traffic warnings: each kind of traffic switched off
+        STATUSRETRIEVALDISABLED = Status, NMSCONFIGDISABLED = Config, HISTORYRETRIEVALDISABLED = History,
+        DISCOVERYDISABLED = Discovery, SCHEDULECOMMDISABLED = AssetMan, EMAILALERTSDISABLED = Alerts,
+        DATASYNCHRODISABLED = LSync, ALERTNOTIFYDISABLED = AgentAlerts,
     }
 
     public enum TrainingLevel
@@ -629,7 +640,9 @@ namespace Obrefen.CWW.CWWLib
         [CwwEnumField("SDE_YES")] Yes = 1,
         [CwwEnumField("SDE_ONLY_ENABLED_VIA")] ViaLocalUIOnly = 2,
         // Discovery found the device trap capable, but registering needs its SNMP community name.
-        [CwwEnumField("SDE_PRINTERS_SNMP_COMMUNITY")] teErrorTrapsNeedCommunity = 3
+        [CwwEnumField("SDE_PRINTERS_SNMP_COMMUNITY")] teErrorTrapsNeedCommunity = 3,
+        // the edit traps page's names: unknown, and enabled only through the local UI
+        UNDETERMINED = Unknown, NOT_ENABLED_VIA = ViaLocalUIOnly
     }
 
     /// <summary>
@@ -674,7 +687,8 @@ namespace Obrefen.CWW.CWWLib
     {
         [CwwEnumField("SDE_UNKNOWN")] Unknown = -1, // 0xFFFFFFFF
         [CwwEnumField("SDE_NO")] No = 0,
-        [CwwEnumField("SDE_YES")] Yes = 1
+        [CwwEnumField("SDE_YES")] Yes = 1,
+        NO = No, UNDETERMINED = Unknown // the web pages' names
     }
 
     public enum TwoSidedPrintingOption

@@ -77,6 +77,9 @@ namespace Obrefen.CWW.CWWLib
 		Days = 0x03,
 		[CwwEnumField ( "SDE_WEEKS3" )]
 		Weeks = 0x04,
+		// the group pages' names: no interval (disabled), and the system default interval (name from the web pages; number not among the files)
+		Disabled = None,
+		GlobalSysDef = -1,
 	}
 
 
@@ -150,7 +153,11 @@ namespace Obrefen.CWW.CWWLib
 		CWWSQLUsers = 10,
 		admin = CWWAdministrator,
 		csr = Administrator,
-		ccc = CWWPowerUser
+		ccc = CWWPowerUser,
+		// the menu and device action pages' names: customer, client servicer (csr)
+		Customer = CWWCustomer, ClientServicer = Administrator,
+		// roles the device actions restrict (names from the web pages; numbers not among the files)
+		Auditor = 11, FleetManager = 12, QueueManager = 13
 	}
 
 	public enum ChargebackField
@@ -426,7 +433,9 @@ namespace Obrefen.CWW.CWWLib
 		Directory	= 2,
 		System		= 4,
 		// the queue e-mail alert page's name: status alerts on a print server's queues
-		Status = Server
+		Status = Server,
+		// a trap alert for one notify profile (directory e-mail alert page; name from the web pages, number not among the files)
+		SPECIFIC_PROFILE_TRAP = 8
 	}
  
 	public enum ColumnType
@@ -687,7 +696,25 @@ namespace Obrefen.CWW.CWWLib
         DeleteDeviceError,
         DeleteDeviceSuccess,
         DMMigrationSuccess,
-        DMMIgrationFailure
+        DMMIgrationFailure,
+		// name from the web pages; number not among the files
+		FailedRegistration,
+		ReportAppStatusSucceededNoChange,
+		ReportAppStatusSucceededChanged,
+		Downloadapplicationsettings,
+		DownlaodAppSettingsFailedHttpError,
+		DownlaodAppSettingsFailedReadError,
+		// Names the web pages (assetManager) use for the same statuses.
+		WrongXamVersion = XAMVersionIncompatible, XAMSiteNotRegistered = XAMPendingRegistration, FailedUnknown = XAMNoComm,
+		AttemptingRegistration = Busy, StatusNoStatus = NotAvailable, RefreshPrinterStatusFailed = StatusFailed,
+		RefreshPrinterStatusSucceeded = StatusOkay, RefreshPrinterListFailed = DiscoveryFailed, RefreshPrinterListSucceeded = DiscoveryOkay,
+		RebootPrinterFailed = RebootFailed, RebootPrinterSucceeded = RebootOkay, TestPrintSheetFailed = TestPrintFailed,
+		TestPrintSheetSucceeded = TestPrintOkay, ReportAppStatusFailed = XDMApplicationStatusSendFailure,
+		ReportAppStatusSucceeded = XDMApplicationStatusSendSuccess, SuccessfulManagedUnmanaged = XDMManageDeviceSuccess,
+		FailedManagedUnmanaged = XDMManageDeviceFailure, SuccessfulDataExport = XDMExportDataSuccess, FailedDataExport = XDMExportDataFailure,
+		Downloadapplicationsettingssuscess = XDMGetSettingsSuccess, DownlaodAppSettingsFailed = XDMGetSettingsFailure,
+		UpgradeDeviceSucceeded = XDMUpgradeDeviceSuccess, UpgradeDeviceFailed = XDMUpgradeDevicefailure,
+		TroubleshootDeviceSucceeded = XDMTroubleShootSuccess, TroubleshootDeviceFailed = XDMTroubleShootFailed
     }
 
 	/// <summary>
@@ -704,14 +731,20 @@ namespace Obrefen.CWW.CWWLib
 		NotAvailable = -1,
 		Failed = 0,
 		WaitingOnXAM,
-		Okay
+		Okay,
+		// name from the web pages; number not among the files
+		FailedRegistration,
+		// names the asset manager page uses for the same statuses (as in AMTaskStatus)
+		WrongXamVersion = XAMVersionIncompatible, XAMSiteNotRegistered = XAMPendingRegistration, FailedUnknown = XAMNoComm,
+		AttemptingRegistration = Busy, StatusNoStatus = NotAvailable, ReturnStatusRequirement = WaitingOnXAM, Succeeded = Okay
 	}
 
 	public enum AMEventDrivenStatus
 	{
 		NotAvailable = -1,
 		Failed,
-		Okay
+		Okay,
+		STATUS_NO_STATUS = NotAvailable // the asset manager page's name
 	}
 
 	public enum AMRegistrationStatus
@@ -746,7 +779,10 @@ namespace Obrefen.CWW.CWWLib
 		DUPLICATED_WITH_OTHER = DUPLICATE_REGISTRATION,
 		REJECT = Rejected,
 		CONFIGURED = REGISTERED,
-		UNCONFIGURED = NOT_REGISTERED
+		UNCONFIGURED = NOT_REGISTERED,
+		// names the asset manager and operation log pages use
+		Registered = REGISTERED, RegistrationPending = REGISTRATION_PENDING, NotRegistered = NOT_REGISTERED,
+		Unregistered = NOT_REGISTERED, XdmAlreadyRegistered = DUPLICATE_REGISTRATION, AuthenticationFailed = Rejected
 	}
 
 	/// <summary>
@@ -824,7 +860,35 @@ namespace Obrefen.CWW.CWWLib
 		// Names used by the XDM exporter for the same errors.
 		DATABASE_ERROR = EXPORT_DB,
 		INVALID_ASSET_MANAGER_URL = INVALID_URL,
-		CONNECTION_FAILURE_XAM = COULD_NOT_COMMUNICATE
+		CONNECTION_FAILURE_XAM = COULD_NOT_COMMUNICATE,
+		// name from the web pages; number not among the files
+		AM_PUSH_ERROR_TIMEOUT = 41,
+		AM_PUSH_ERROR_PROXY = 42,
+		AM_PUSH_ERROR_CERTIFICATE = 43,
+		FailureAlreadyRegistered = 44,
+		// Names the web pages use for the same errors (matched by the message each page shows,
+		// as errorCode.GetXSMCommunicationError maps them).
+		OK = NO_ERROR, Success = NO_ERROR, XAMData = DEFAULT_ERROR, CommunicatingReceiverXAM = COULD_NOT_COMMUNICATE,
+		ApplicationConnectXamFailure = COULD_NOT_COMMUNICATE, ServerNotAccessible = COULD_NOT_COMMUNICATE,
+		AM_PUSH_ERROR_CONNECTION = COULD_NOT_COMMUNICATE, NotRegisteredSuccessfully = NOT_REGISTERED,
+		InitializingPackager = COULD_NOT_INIT, SendingDataXAM = COULD_NOT_SEND, ContactingXAM = INVALID_URL, Retry = INVALID_URL,
+		IncorrectPath = INVALID_URL, AM_PUSH_ERROR_HOST = INVALID_URL, SiteNotRegistered = PENDING_REGISTRATION,
+		FailureGetCustRegID = PENDING_REGISTRATION, ExportingData = EXPORT_DB, CompressingData = COMPRESS_DB_FILE,
+		SendingEmailNotification = EMAIL_SEND, OkNoContent = NO_ERROR_SEND_VIA_WEBSERVICE, DataExportInProgress = EXPORT_BUSY,
+		DataExportStarting = EXPORT_STARTED, EncryptingData = ENCRYPT_EMAIL, EmailExportTooManyFound = EMAIL_TOO_LARGE,
+		AccountIdNotFound = INVALID_COMPANY, FailureAccountIdinXAM = INVALID_COMPANY, IncorrectFormat = INVALID_COMPANY,
+		XAMVersionNotCompatible = VERSION_INCOMPATIBLE, XAMExperiencedInternalError = GENERAL_XAM_ERROR,
+		FailureXSD_ExperiencedInternalError = GENERAL_XAM_ERROR, AM_PUSH_ERROR_SERVICE = GENERAL_XAM_ERROR,
+		XDMSiteNotFound = SITE_ID_NOT_SPECIFIED, FailureXsd_CustomerAccountIdNotFound = SITE_ID_NOT_SPECIFIED,
+		PushToInvalidPath = SITE_ID_NOT_SPECIFIED, InvalidXDMAuthentication = AUTHENTICATION_ERROR,
+		FailureXsd_InvalidLogin = AUTHENTICATION_ERROR, AM_PUSH_ERROR_AUTHENTICATION = AUTHENTICATION_ERROR,
+		XDMAlreadyRegistered = DUPLICATE_REGISTRATION, FailureXsd_AlreadyRegistered = DUPLICATE_REGISTRATION,
+		XSMRegistrationStarting = REGISTRATION_STARTED, FailureXsd_AccessNotLicensed = REGISTRATION_STARTED,
+		XSMRegistrationInProgress = REGISTRATION_IN_PROGRESS, FailureXsd_AccessNotEnabled = REGISTRATION_IN_PROGRESS,
+		XSMRegistrationPending = REGISTRATION_ONLY_PROGRESS, FailureXsd_NotEnabled = REGISTRATION_ONLY_PROGRESS,
+		FailureCustomerRegistrationStatusRejected = REGISTRATION_REJECTED, AM_PUSH_ERROR_REGISTRATION = REGISTRATION_REJECTED,
+		NotEnabled = REGISTRATION_REJECTED, SuccessRegisterAndPush = REGISTRATION_SUCCESSFUL,
+		XSMExportSecureSettings = REGISTRATION_IN_PROGRESS_IN_HIGHSECURITY_MODE
 	}
 
 	/// <summary>

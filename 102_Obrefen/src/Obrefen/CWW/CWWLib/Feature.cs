@@ -16,6 +16,11 @@ namespace Obrefen.CWW.CWWLib
             Upgrade = (1 << 1),
             DriverDownload = (1 << 3),
             ConfigurationCloning = Clone, // the wizard pages' name for the cloning feature
+            // the names the menus and settings pages use: the feature guarding the "CWWProCloneRestricted"
+            // nodes and the clone button is Clone; the one guarding "DriverDownloadRestricted" nodes is DriverDownload
+            DeviceClone = Clone,
+            SoftwareOption = Clone,
+            ValidateTime = DriverDownload,
         }
 
         [Obsolete("Don't use Feature(); use Feature( GlobalSettings GS ) instead")]

@@ -2323,6 +2323,7 @@ namespace Obrefen.CWW.CWWLib
         public bool gs_systemUseNotifcation
         {
             get { return getBool("gs_systemUseNotifcation"); }
+            set { setValue("gs_systemUseNotifcation", value.ToString(), typeof(bool)); }
         }
 
         /// <summary>Whether a user's concurrent console sessions are limited (Global.asax, SessionTimeoutModule).</summary>
@@ -2896,6 +2897,27 @@ namespace Obrefen.CWW.CWWLib
             set { setValue("gs_AllowedFirmwareAttachmentTypes", string.Join(",", value), typeof(string)); }
         }
 
+        /// <summary>File extensions (comma separated) the firmware upload page accepts.</summary>
+        public string[] gs_AllowedFirmwareFileTypes
+        {
+            get { return (getValue("gs_AllowedFirmwareFileTypes") ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries); }
+            set { setValue("gs_AllowedFirmwareFileTypes", string.Join(",", value), typeof(string)); }
+        }
+
+        /// <summary>Time of day the firmware assessment runs (the custom fields page shows hour and minute).</summary>
+        public DateTime gs_FirmwareAssessmentStartTime
+        {
+            get { return getDateTime("gs_FirmwareAssessmentStartTime"); }
+            set { setValue("gs_FirmwareAssessmentStartTime", value.ToString("o", CultureInfo.InvariantCulture), typeof(DateTime)); }
+        }
+
+        /// <summary>Lets status polling intervals go below the enforced minimums.</summary>
+        public bool gs_OverrideStatusPollingMinimums
+        {
+            get { return getBool("gs_OverrideStatusPollingMinimums"); }
+            set { setValue("gs_OverrideStatusPollingMinimums", value.ToString(), typeof(bool)); }
+        }
+
         public string gs_ObrefenPrinterSecurityAuditServiceUrl
         {
             get { return getValue("gs_ObrefenPrinterSecurityAuditServiceUrl"); }
@@ -3177,6 +3199,7 @@ namespace Obrefen.CWW.CWWLib
         public bool gs_IsAndroidEnabled
         {
             get { return getBool("gs_IsAndroidEnabled"); }
+            set { setValue("gs_IsAndroidEnabled", value.ToString(), typeof(bool)); }
         }
 
         public int gs_AndroidPackageChunkSizeInBytes

@@ -187,6 +187,8 @@ namespace Obrefen.CWW.CWWLib
         XUpgradeTasksDisplay, XUpgradeTasksManagement, XrxApplications, dt_AccountPriceRules, dt_AccountPricingPlans,
         dt_ChargebackCodes, dt_ChargebackCodesGroups, dt_Group, dt_c_ecsecs, dt_computers, dt_ecsascomputers,
         dt_printers, dt_pservers, dt_qservers, ec_ChargebackCodesGroups, er_AccountPricingPlans, n_disctasks,
-        readOnly
+        readOnly,
+        // the printer lists of the troubleshooting and expression test pages, and the report list (pages P..t)
+        Basic = GROUP, Display = GROUP, SELECT_ALL = REPORTS
     }
 }

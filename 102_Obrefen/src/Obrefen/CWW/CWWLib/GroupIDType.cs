@@ -99,6 +99,20 @@ namespace Obrefen.CWW.CWWLib
         Root = Unconfigured,
         allPrinters = All,
         // Group views the table control tells apart by these values; no stored group carries them (group ids are positive).
-        CustomGroups = -10, AllCounters = -11, CountersSummary = -12, AllSupplies = -13, SuppliesSummary = -14, Card = -15
+        CustomGroups = -10, AllCounters = -11, CountersSummary = -12, AllSupplies = -13, SuppliesSummary = -14, Card = -15,
+        // The display group and expression test pages' names; numbers from the group comments
+        // Common.getGroupComment gives for the same language strings.
+        Default = All, Printers = All, parent = New, UpdatedDevices = Error, ManualPrinters = Unconfigured, Discovered = NewlyDiscovered,
+        NoGroup = ObrefenServicesGroups, PrintersWithWrongClientSetting = ObrefenServicesGroups, PrintersWithNoCounters = PossibleDispatch,
+        PrintersWithNoRecentSNMPReply = SuppliesReplenishment, PrintersWithNoRecentJobLogPollReply = CommunicationErrors,
+        PrintersWithMultipleRecentJobLogPollReply = NonCompliant, PrintersWithStatusLongerThan = ExternalPrintServerBoxes,
+        PrintersWithJobLocationLongerThan = DeadQueues, PrintersCompliantForADR = AutomaticMeterRead, Unprogrammed = AutomaticMeterRead,
+        PrintersNotCompliantForADR = DirectPrinters, NewDevices = InScope, ManualUnconfiguredPrinters = OutOfScope,
+        // name from the web pages; number not among the files (own negative values, like the views above;
+        // the customer and fleet groups stay in ascending runs, as the add/delete page loops over them)
+        CLDBAllDevices = -16, CLExceptionsMonitored = -17, CLNonMonitored = -18, CLServiceCallOpen = -19,
+        noIPAddress = -20, Extra = -21, noModelAndSerialNumber = -22, Deleted = -23,
+        Customer6 = -28, Customer7, Customer8, Customer9, Customer10,
+        Fleet1 = -36, Fleet2, Fleet3, Fleet4, Fleet5, Fleet6, Fleet7, Fleet8
     }
 }

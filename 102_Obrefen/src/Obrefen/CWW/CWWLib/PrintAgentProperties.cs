@@ -37,6 +37,8 @@ namespace Obrefen.CWW.CWWLib
             Installed = 1,
             Unknown = 2,
             Yes = Installed, No = NotInstalled, // the agent properties control's names
+            // the queue display and accounting pages' names
+            SERVER_SUPPORT_INSTALLED = Installed, SERVER_SUPPORT_AGENT_NOT_INSTALLED = NotInstalled, NONE = Unknown
         }
 
         /// <summary>
@@ -74,7 +76,9 @@ namespace Obrefen.CWW.CWWLib
             NotInstalled,
             InstallUnknown,
             NotSupported,
-            NotReportingToThisServer
+            NotReportingToThisServer,
+            // the tracking agents page's names
+            Success = NoError, AgentSoftwareNotInstalled = NotInstalled, AgentInfoUnavailable = InstallUnknown, AgentDoesNotSupportUpdates = NotSupported
         }
 
         #region Public Data Members

@@ -974,7 +974,10 @@ namespace Obrefen.CWW.CWWLib
         /// <summary>
         /// An enumeration given all of the different types of error of which PrintControlRule can give information
         /// </summary>
-        public enum Error {NO_ERROR = -1, INVALID_NAME,DUPLICATE_NAME,INVALID_DESCRIPTION,RULE_NOT_FOUND,OVERLAPPING_SUBMISSION_TIME_ENTRIES,INVALID_CUSTOM_MESSAGE,NUM_ERROR_TYPES}
+        public enum Error {NO_ERROR = -1, INVALID_NAME,DUPLICATE_NAME,INVALID_DESCRIPTION,RULE_NOT_FOUND,OVERLAPPING_SUBMISSION_TIME_ENTRIES,INVALID_CUSTOM_MESSAGE,NUM_ERROR_TYPES,
+            // the names the print control unit tester uses; TransactionFailed: name from the web pages, number not among the files
+            OK = NO_ERROR, EmptyRuleName = INVALID_NAME, RuleExists = DUPLICATE_NAME, TooLongDescription = INVALID_DESCRIPTION,
+            AlreadyExists = OVERLAPPING_SUBMISSION_TIME_ENTRIES, TransactionFailed = NUM_ERROR_TYPES + 1}
 
         /// <summary>
         /// Exception which can be thrown by the methods in this class

@@ -93,7 +93,10 @@ namespace Obrefen.CWW.CWWLib
         /// <summary>
         /// The errors adding or copying a print policy plan can give.
         /// </summary>
-        public enum Error { NO_ERROR = -1, INVALID_NAME, DUPLICATE_NAME, INVALID_DESCRIPTION, PLAN_NOT_FOUND }
+        public enum Error { NO_ERROR = -1, INVALID_NAME, DUPLICATE_NAME, INVALID_DESCRIPTION, PLAN_NOT_FOUND,
+ // the plan unit tester's names; TransactionFailed: name from the web pages, number not among the files
+ OK = NO_ERROR, EmptyPlanName = INVALID_NAME, AlreadyExists = DUPLICATE_NAME, TransactionFailed = PLAN_NOT_FOUND + 1
+ }
 
         /// <summary>
         /// Thrown when a print policy plan can't be added; Type tells why.

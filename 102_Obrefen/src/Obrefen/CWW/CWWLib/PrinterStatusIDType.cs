@@ -138,6 +138,8 @@ namespace Obrefen.CWW.CWWLib
 		PRINTER_STATUS_FORCED_UPGRADE = 0x800000000000,
 		PRINTER_STATUS_JAMMED        = 0x1000000000000,
 		PrinterDown                  = 0x2000000000000,
+		// the troubleshooting page's name for the no-response (communication error) state
+		COMM_ERROR = NoResponse,
 	}
 	#endregion
 }

@@ -118,6 +118,12 @@ namespace Obrefen.CWW.CWWLib
 
         [CwwEnumField("SDE_EXTERNAL_SERVER", CWWPro = false)]
         ExternalServer,
+
+        [CwwEnumField("SDE_XPRINT", CWWPro = false)]
+        XPRINT,
+
+        [CwwEnumField("SDE_FIERY", CWWPro = false)]
+        FIERY,
     }
 
     #endregion

@@ -97,17 +97,65 @@ namespace Obrefen.CWW.CWWLib
                 errorStringID = "SDE_UNABLE_DETERMINE_SERVER";
                 return false;
             }
-            QueueDB queueDB = new QueueDB(GS.Dsn);
-            using (IDataReader reader = queueDB.getByServerID(serverID))
+            lock (serversStatusRunning) serversStatusRunning.Add(serverID.ToString());
+            try
             {
-                while (reader.Read())
-                    numQueuesExamined++;
+                QueueDB queueDB = new QueueDB(GS.Dsn);
+                using (IDataReader reader = queueDB.getByServerID(serverID))
+                {
+                    while (reader.Read())
+                        numQueuesExamined++;
+                }
+                using (IDataReader reader = queueDB.getByServerID(serverID))
+                {
+                    numQueuesUpdated = (int)new Device(GS).doPendingDiscDevices(reader, managedQueues, discoveryType);
+                }
             }
-            using (IDataReader reader = queueDB.getByServerID(serverID))
+            finally
             {
-                numQueuesUpdated = (int)new Device(GS).doPendingDiscDevices(reader, managedQueues, discoveryType);
+                lock (serversStatusRunning) serversStatusRunning.Remove(serverID.ToString());
             }
             return true;
+        }
+
+        /// <summary>IDs (as text) of the print servers whose queues updateServerQueues is refreshing now.</summary>
+        private static readonly System.Collections.Generic.List<string> serversStatusRunning = new System.Collections.Generic.List<string>();
+
+        /// <summary>Whether a queue refresh of the print server serverID runs now (server and computer pages).</summary>
+        public static bool queueStatusRunning(string serverID)
+        {
+            lock (serversStatusRunning) return serversStatusRunning.Contains(serverID);
+        }
+
+        /// <summary>
+        /// Deletes a queue on its print server and then its row; codes as updateQueueInfo (0 on success). A queue its
+        /// server no longer has is only removed from the database.
+        /// </summary>
+        public int deleteQueue(int queueID)
+        {
+            string queueUNC = getQueueUNC(queueID);
+            if (queueUNC == null)
+                return (int)Obrefen.DotNetLib.Print.PrintErrorType.E_QUEUE_NOT_FOUND;
+            Obrefen.DotNetLib.Print.PrintErrorType err = new Obrefen.DotNetLib.Print.PrintQueue().DeletePrintQueue(queueUNC);
+            if (err != Obrefen.DotNetLib.Print.PrintErrorType.NO_ERROR_RETURN && err != Obrefen.DotNetLib.Print.PrintErrorType.E_QUEUE_NOT_FOUND)
+                return (int)err;
+            return new QueueDB(GS.Dsn).deleteQueueByQueueID(queueID) ? 0 : QUEUE_DATABASE_ERROR;
+        }
+
+        /// <summary>The print server names of the given queue IDs, comma separated (the delete queues page's title).</summary>
+        public string getServerNamesForQueues(System.Collections.ArrayList queueIDs)
+        {
+            System.Collections.Generic.List<string> ids = new System.Collections.Generic.List<string>();
+            foreach (object id in queueIDs)
+                ids.Add(Convert.ToString(id));
+            System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+            using (IDataReader reader = new QueueDB(GS.Dsn).getServerNamesForQueues(string.Join(",", ids.ToArray())))
+            {
+                while (reader.Read())
+                    if (!reader.IsDBNull(0) && !names.Contains(reader.GetString(0)))
+                        names.Add(reader.GetString(0));
+            }
+            return string.Join(", ", names.ToArray());
         }
 
         /// <summary>What updateQueueInfo and publishQueue return when the print server took the change but the queue's row was not updated.</summary>
@@ -130,6 +178,12 @@ namespace Obrefen.CWW.CWWLib
         {
             string name = queueName.Text.Trim();
             return name.Length > 0 && name.Length <= 220 && name.IndexOfAny(new char[] { '\\', ',' }) < 0;
+        }
+
+        /// <summary>The install page's check of a port name: 1 to 220 characters, no backslash and no comma (as a queue name).</summary>
+        public bool validatePortName(System.Web.UI.WebControls.TextBox portName, LanguageDictionary LangObject, string LangID)
+        {
+            return validateQueueName(portName, LangObject, LangID);
         }
 
         /// <summary>

@@ -38,7 +38,9 @@ namespace Obrefen.CWW.CWWLib
         private string fileName = "";
 
         #region Constants
-        public static int ReportTypesCount = Enum.GetValues(typeof(ReportType)).Length;
+        // The built-in report types run 0 to CertificateManagementReport; the types added after
+        // them (other report sets, names from the web pages) are not built-in reports.
+        public static int ReportTypesCount = (int)ReportType.CertificateManagementReport + 1;
 
         //*************** REPORT FORMAT ***************
         private const int REPORT_FORMAT_ALL = 0;

@@ -1140,7 +1140,9 @@ namespace Obrefen.CWW.CWWLib
             Succeeded = 0,
             Aborted = 1,
             Failed = 2,
-            Running = 4
+            Running = 4,
+            // the accounting fetch page's names; CompletedWithWarnings takes the free 3 (name from the web pages; number not among the files)
+            Unknown = Never, Success = Succeeded, Stopped = Aborted, Failure = Failed, CompletedWithWarnings = 3
         }
         #endregion
     }

@@ -48,6 +48,23 @@ namespace Obrefen.CWW.CWWLib
             return new TransactionLogDB(GS.Dsn).deleteAllLogsByDateRange(rangeDate);
         }
 
+        /// <summary>As deleteAllLogsOlderThan, but keeps the meter export entries (clear transaction log page).</summary>
+        public bool deleteNonMeterLogsOlderThan(int range, HistoryRetainIntervalType interval)
+        {
+            DateTime now = DateTime.Now;
+            DateTime rangeDate = interval == HistoryRetainIntervalType.Weeks ? now.AddDays(-7 * range)
+                : interval == HistoryRetainIntervalType.Months ? now.AddMonths(-range)
+                : interval == HistoryRetainIntervalType.Years ? now.AddYears(-range)
+                : now.AddDays(-range);
+            return new TransactionLogDB(GS.Dsn).deleteLogsByDateRange(rangeDate, ((int)Category.MeterExport).ToString());
+        }
+
+        /// <summary>Deletes every entry except the meter export entries.</summary>
+        public bool deleteAllNonMeterLogs()
+        {
+            return new TransactionLogDB(GS.Dsn).deleteLogsByDateRange(DateTime.Now, ((int)Category.MeterExport).ToString());
+        }
+
         /// <summary>
         /// Stored in atl_severity; the same numbers SyncLog reads back for its icons.
         /// </summary>
@@ -55,7 +72,9 @@ namespace Obrefen.CWW.CWWLib
         {
             Information = 0,
             Warning = 1,
-            Error = 2
+            Error = 2,
+            // the device pages' names; Summary: name from the web pages, number not among the files
+            INFO = Information, WARN = Warning, Summary = 3
         }
 
         /// <summary>
@@ -72,7 +91,9 @@ namespace Obrefen.CWW.CWWLib
             MeterExport,
             SuppliesDataExport,
             RMRDDataExport,
-            BillingServerCommunication
+            BillingServerCommunication,
+            // device status and discovery entries the device pages log (names from the web pages; numbers not among the files)
+            DeviceStatus, Discovery
         }
     }
 }

@@ -282,7 +282,8 @@ namespace Obrefen.CWW.CWWLib
 			UserNameToLong,
 			// the names the device-user page tests
 			error = UnExpectedError, accountexist = AccountingUserNameUserAlreadyExist, accountnotfound = UserNotFound,
-			useralreadyexists = NetworkUserNameUserAlreadyExist, invalidsyntax = InvalidFieldSyntax
+			useralreadyexists = NetworkUserNameUserAlreadyExist, invalidsyntax = InvalidFieldSyntax,
+			SUCCESS = Success // the availability page's name
 		}
 	}
 }

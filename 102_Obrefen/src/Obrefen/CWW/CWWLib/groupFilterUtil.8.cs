@@ -42,7 +42,11 @@ namespace Obrefen.CWW.CWWLib
       TCPIP = 4,
       LPTCOM = 8,
       USB = 16,
-      FAX = 32
+      FAX = 32,
+      // the names the group filter pages use (as QueuePortType / QPortType)
+      Unknown = UnknownPort,
+      QPORTTYPE_UNKNOWN = UnknownPort, QPORTTYPE_OTHER = Other, QPORTTYPE_TCPIP = TCPIP,
+      QPORTTYPE_LPTCOM = LPTCOM, QPORTTYPE_USB = USB, QPORTTYPE_FAX = FAX
     }
 
     public enum enumConditionControlIndex

@@ -52,5 +52,26 @@ namespace Obrefen.CWW.Discovery
         {
             throw new NotImplementedException();
         }
+
+        private bool? _assemblyLoaded;
+
+        /// <summary>Whether the custom metering assembly named by the file path (third argument) loads (custom metering page).</summary>
+        public bool AssemblyLoadedSuccessfully
+        {
+            get
+            {
+                if (_assemblyLoaded == null)
+                {
+                    try { System.Reflection.Assembly.LoadFrom(_ctorArg4_2 ?? _ctorArg3_2); _assemblyLoaded = true; }
+                    catch (Exception) { _assemblyLoaded = false; }
+                }
+                return _assemblyLoaded.Value;
+            }
+        }
+
+        /// <summary>Releases the meter; it holds no open resources of its own.</summary>
+        public void Dispose()
+        {
+        }
     }
 }

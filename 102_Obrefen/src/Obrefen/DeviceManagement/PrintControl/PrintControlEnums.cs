@@ -8,7 +8,9 @@ namespace Obrefen.DeviceManagement.PrintControl
         None = 0,
         Standard,
         UnlimitedRollover,
-        Rolloverlimited
+        Rolloverlimited,
+        // the quota defaults control's names (UnUsed: no allocation mode set)
+        UnUsed = None, UnlimitedRollOver = UnlimitedRollover, LimitedRollOver = Rolloverlimited
     }
 
     /// <summary>
@@ -31,7 +33,9 @@ namespace Obrefen.DeviceManagement.PrintControl
         None = 0,
         ExceedsQuota,
         ExceedsQuotaBy,
-        RemainingQuotaUnder
+        RemainingQuotaUnder,
+        // the quota rule control's names (Free: no quota event)
+        Free = None, QuotaExceed = ExceedsQuota, QuotaExceedBy = ExceedsQuotaBy, QuotaRemainingUnder = RemainingQuotaUnder
     }
 
     /// <summary>

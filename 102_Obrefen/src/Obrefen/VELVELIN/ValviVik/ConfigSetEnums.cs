@@ -172,7 +172,10 @@ namespace Obrefen.CWW.CWWLib
 	public enum UnitOfMeasure
 	{
 		Millimeters=0,
-		Inches
+		Inches,
+		// the image setting control's names (as UOM)
+		MM = Millimeters,
+		Inch = Inches
 	}
 	#endregion
 
@@ -199,7 +202,9 @@ namespace Obrefen.CWW.CWWLib
 		ObrefenServiceManager=2,
 		UserManagement=3,
 		JobAccounting=4,
-		Licensing
+		Licensing,
+		// the report settings page's names (the services manager accounting report, the licence report)
+		ObrefenStandardAccounting = ObrefenServiceManager, License = Licensing
 	}
 
 	#region MarkersSuppliesTypeEnum

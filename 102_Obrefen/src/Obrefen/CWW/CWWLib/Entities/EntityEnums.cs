@@ -8,6 +8,7 @@ namespace Obrefen.CWW.CWWLib.Entities
         None = 0,
         Default = 1,
         Custom = 2,
+        Automatic = Default, // the group e-mail alert page's name
     }
 
     /// <summary>
@@ -20,5 +21,7 @@ namespace Obrefen.CWW.CWWLib.Entities
         StandardPlusCustomAtBeginning,
         StandardPlusCustomAtEnd,
         Custom,
+        // the group e-mail alert page's names: the custom note before or after the standard text, or in its place
+        Front = StandardPlusCustomAtBeginning, Back = StandardPlusCustomAtEnd, Replace = Custom
     }
 }

@@ -10,6 +10,9 @@ namespace Obrefen.CWW.CWWLib
 	public enum HistorySettingsEnum
 	{
 		kHistOp_Meter = 1,
-		kHistOp_DFE = 2
+		kHistOp_DFE = 2,
+		// the parent group page's names (as enumHistoryCollection): page counts, alerts
+		PageCounts = kHistOp_Meter,
+		Alerts = kHistOp_DFE
 	}
 }

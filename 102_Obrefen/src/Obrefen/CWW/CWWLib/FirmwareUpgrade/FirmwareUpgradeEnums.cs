@@ -117,7 +117,9 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             OneTouch                    = 1,
             CloneFile                   = 2,
             Personalization             = 3,
-            Customization               = 4
+            Customization               = 4,
+            // the upgrade file page's name for a plain firmware file
+            NormalGeneric               = FirmwareFile
         }
 
         public enum PrinterUpgradePostStatus 
@@ -144,7 +146,8 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             // the names the upgrade task result pages use
             PRE_STATUS_PENDING = Pending, PRE_STATUS_PASS = Ready, PRE_STATUS_FAILED = Failed,
             // and the customer view's upgrade pages
-            OK = Ready
+            OK = Ready,
+            PENDING = Pending, READY = Ready, FAILED = Failed
         }
  
         public enum PrinterUpgradeSendStatus
@@ -192,7 +195,14 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             HttpM20                     = 2,
             HttpPhaser                  = 3,
             Tftp                        = 4,
-            Ftp                         = 5
+            Ftp                         = 5,
+            // the upgrade pages' names: a file sent by TFTP or FTP, and the multi-threaded upgrade
+            // of the newer device families (names from the web pages; numbers not among the files)
+            FileTransfer                = Tftp,
+            FTPFileTransfer             = Ftp,
+            VersaLink_multiThreaded     = 6,
+            AltaLink_multiThreaded      = 7,
+            AltaLink_multiThreaded_alternateFWFileAttribute = 8
         }
 
         public enum SWDownloadHistoryServiceCodes

@@ -27,7 +27,9 @@ namespace Obrefen.CWW.CWWLib.PasswordPolicy
         /// Explicit values 1 and 3 are what gets stored, so they must not be renumbered.
         /// </summary>
         public enum EmailNotificationAttachmentFormat { CSV = 1, HTML = 3 }
-        public enum DefaultPolicyType { Regular, Base }
+        public enum DefaultPolicyType { Regular, Base,
+ Default = Regular // the password policy pages' name
+ }
         public enum UniquePasswordPerDevice
         {
             /// <summary>

@@ -75,7 +75,24 @@ namespace Obrefen.CWW.CWWLib.PrinterClone
             AuthFailInvalidAuthorization,
             SubmitFailInvalidCloneFileError,
             SubmitFailSubmitCloneFileError,
-            WebServiceRequestTimeout
+            WebServiceRequestTimeout,
+            // the names the clone task results control uses (matched by the message it shows)
+            PENDING = Pending, SENDING = Sending, REFUSED = Refused, LOGIN_FAILED = LoginFailed,
+            SOCKET_ERROR = SocketConnectionError, COMMUNICATION_ERROR = CommunicationsError, FILE_IO_ERROR = FileIOError,
+            INTERNAL_ERROR = GeneralError, SUCCESS = Completed, VERIFY_ERROR_BAD_LOGIN = LoginFailBadUserData,
+            VERIFY_ERROR_BAD_NETWORK = LoginFailNetworkError, VERIFY_ERROR_BAD_PROTOCOL = LoginFailProtocolError,
+            VERIFY_ERROR_BAD1 = LoginFailConfigurationError, VERIFY_ERROR_INTERNAL = LoginFailInternalError,
+            VERIFY_ERROR_NOLOGIN = LoginFailNoDataError, VERIFY_ERROR_BAD_CLOCK = LoginFailClockSkewTimeError,
+            VERIFY_ERROR_BAD_KERBEROS = LoginFailKerberosProtocolUnavailable, VERIFY_ERROR_BAD_SMB = LoginFailSmbProtocolUnavailable,
+            VERIFY_ERROR_BAD_LDAP = LoginFailLdapProtocolUnavailable, VERIFY_ERROR_BAD_UID = LoginFailUidDatabaseUnavailable,
+            VERIFY_ERROR_BAD_PAM = LoginFailPamProtocolUnavailable, VERIFY_ERROR_BAD_SERVER = LoginFailServerNotAuthorized,
+            VERIFY_ERROR_CLONING_RESTRICTED = LoginFailAuthorizationProcessUnavailable,
+            VERIFY_ERROR_CONFIG_BAD_USERNAME = ValidateFailUsernameLengthError, VERIFY_ERROR_CONFIG_BAD_PASSWORD = ValidateFailPasswordTooLong,
+            VERIFY_ERROR_CONFIG_BAD_DESCRIPTION = ValidateFailDescriptionTooLong, VERIFY_ERROR_CONFIG_BAD_DOMAIN = ValidateFailDomainTooLong,
+            VERIFY_ERROR_CLONE_RESTRICTED = AuthFailRestrictedArea, VERIFY_ERROR_CONFIG_BAD_CLONE = ValidateFailCloneFileNameEmptyLengthError,
+            VERIFY_ERROR_CONFIG_BAD_PROBLEM = ValidateFailUploadCloneFileError, VERIFY_ERROR_CLONE_INVALID = AuthFailInvalidAuthorization,
+            VERIFY_ERROR_CLONE_INVALID1 = SubmitFailInvalidCloneFileError, VERIFY_ERROR_PROBLEM = SubmitFailSubmitCloneFileError,
+            TIMEOUT_ERROR = WebServiceRequestTimeout
         }
 
         public enum PrinterCloneStatus
@@ -87,7 +104,10 @@ namespace Obrefen.CWW.CWWLib.PrinterClone
             Warning,
             Passed,
             Failed,
-            Aborted
+            Aborted,
+            // the names the clone task results control uses
+            PENDING = Pending, SENDING = Sending, VERIFYING = Verifying, CANCEL = Stopped,
+            WARNING = Warning, SUCCESS = Passed, ERROR = Failed, ABORTED = Aborted
         }
 
         public enum PrinterPort

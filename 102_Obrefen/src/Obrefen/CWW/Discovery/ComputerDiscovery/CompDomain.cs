@@ -7,6 +7,11 @@ namespace Obrefen.CWW.Discovery.ComputerDiscovery
 {
     public class CompDomain
     {
+        public CompDomain() { }
+
+        // IPDomainScanConfig: a domain given by its name.
+        public CompDomain(string domainName) { DomainName = domainName; }
+
         public TRISTATE ActiveDirectoryEnabled { get; set; }
 
         public string DomainName { get; set; }

@@ -7,7 +7,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public class ConfigCopiesService
     {
-        public object ConfigCopies { get; set; }
+        public int ConfigCopies { get; set; }
 
         public bool ConfigCopiesIsReadOnly { get; set; }
 

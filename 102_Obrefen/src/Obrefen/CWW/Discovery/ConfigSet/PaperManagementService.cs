@@ -18,7 +18,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool BypassTrayPromptCloseAfterSupported { get; set; }
 
-        public string BypassTrayPromptCloseAfterValue { get; set; }
+        public int BypassTrayPromptCloseAfterValue { get; set; }
 
         public Obrefen.CWW.Discovery.ConfigSet.ConfigSetResults CheckCompliance()
         {
@@ -67,7 +67,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults.OtherAdjustable OtherAdjustableValue { get; set; }
 
-        public string OtherTrayPromptCloseAfterValue { get; set; }
+        public int OtherTrayPromptCloseAfterValue { get; set; }
 
         public bool PapeColorSupported { get; set; }
 

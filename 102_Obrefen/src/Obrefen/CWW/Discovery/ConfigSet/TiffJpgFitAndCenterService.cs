@@ -11,19 +11,19 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool AutoRotationIsSupported { get; set; }
 
-        public string AutoRotationValue { get; set; }
+        public bool AutoRotationValue { get; set; }
 
         public bool CenterImageIsReadonly { get; set; }
 
         public bool CenterImageIsSupported { get; set; }
 
-        public string CenterImageValue { get; set; }
+        public bool CenterImageValue { get; set; }
 
         public bool CustomScalingPercentageIsReadonly { get; set; }
 
         public bool CustomScalingPercentageIsSupported { get; set; }
 
-        public string CustomScalingPercentageValue { get; set; }
+        public int CustomScalingPercentageValue { get; set; }
 
         public bool ScalingMethodIsReadonly { get; set; }
 

@@ -5,8 +5,16 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
-    public enum TrapClientInformation
+    /// <summary>One trap destination registered on a device (the traps control's grid rows): the trap kinds, the
+    /// maker's trap flavour, the destination's address type, and whether the row is marked to be deregistered.</summary>
+    public class TrapClientInformation
     {
+        public int TrapType { get; set; }
 
+        public Obrefen.CWW.Discovery.ManufacturerType TrapManufacturerType { get; set; }
+
+        public Obrefen.Infra.ADDRESSTYPE TrapClientAddType { get; set; }
+
+        public bool DeRegisterTraps { get; set; }
     }
 }

@@ -21,7 +21,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool WhenOriginalsAreDetectedIsSupported { get; set; }
 
-        public object WhenOriginalsAreDetectedList { get; set; }
+        public Dictionary<string, string> WhenOriginalsAreDetectedList { get; set; }
 
         public string WhenOriginalsAreDetectedName { get; set; }
     }

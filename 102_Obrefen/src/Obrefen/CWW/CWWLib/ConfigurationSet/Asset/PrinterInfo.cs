@@ -231,6 +231,31 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             set { _Changed = _Changed || !Equals(value, _ManufacturerValue); _ManufacturerValue = value; }
         }
 
+        protected bool _PrinterModelEnabled;
+        [DataMember]
+        public virtual bool PrinterModelEnabled
+        {
+            get { return _PrinterModelEnabled; }
+            set { _Changed = _Changed || !Equals(value, _PrinterModelEnabled); _PrinterModelEnabled = value; }
+        }
+
+        protected bool _ManufacturerEnabled;
+        [DataMember]
+        public virtual bool ManufacturerEnabled
+        {
+            get { return _ManufacturerEnabled; }
+            set { _Changed = _Changed || !Equals(value, _ManufacturerEnabled); _ManufacturerEnabled = value; }
+        }
+
+        /// <summary>The device's service plan mode; -1 (the printer info control's "not supported") until read.</summary>
+        protected int _ServicePlanMode = -1;
+        [DataMember]
+        public virtual int ServicePlanMode
+        {
+            get { return _ServicePlanMode; }
+            set { _Changed = _Changed || !Equals(value, _ServicePlanMode); _ServicePlanMode = value; }
+        }
+
         protected bool _SerialNumberOverride;
         [DataMember]
         public virtual bool SerialNumberOverride

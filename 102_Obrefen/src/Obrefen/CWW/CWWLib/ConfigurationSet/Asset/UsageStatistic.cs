@@ -47,6 +47,21 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             set { _Changed = _Changed || !Equals(value, _TargetVolumeValue); _TargetVolumeValue = value; }
         }
 
+        // The device's usage figures the usage statistics control shows in device properties mode
+        // (read only): utilization and two-sided percentages as display text, area coverage per colour.
+        [DataMember] public virtual Boolean UtilizationPercentEnabled { get; set; }
+        [DataMember] public virtual string UtilizationPercentValue { get; set; }
+        [DataMember] public virtual Boolean TwoSidedPercentageEnabled { get; set; }
+        [DataMember] public virtual string TwoSidedPercentageValue { get; set; }
+        [DataMember] public virtual Boolean AreaCoveragePercentCyanEnabled { get; set; }
+        [DataMember] public virtual Double AreaCoveragePercentCyanValue { get; set; }
+        [DataMember] public virtual Boolean AreaCoveragePercentMagnetaEnabled { get; set; }
+        [DataMember] public virtual Double AreaCoveragePercentMagnetaValue { get; set; }
+        [DataMember] public virtual Boolean AreaCoveragePercentYellowEnabled { get; set; }
+        [DataMember] public virtual Double AreaCoveragePercentYellowValue { get; set; }
+        [DataMember] public virtual Boolean AreaCoveragePerecentBlackEnabled { get; set; }
+        [DataMember] public virtual Double AreaCoverageBlackPercentValue { get; set; }
+
         /// <summary>Writes the settings to the printer when they changed.</summary>
         public override void Save()
         {

@@ -53,7 +53,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             get { return _PDFCustomScaleEnabled; }
             set { _Changed = _Changed || !Equals(value, _PDFCustomScaleEnabled); _PDFCustomScaleEnabled = value; }
         }
-        public virtual string PDFCustomScaleSize
+        public virtual int PDFCustomScaleSize
         {
             get { return _PDFCustomScaleSize; }
             set { _Changed = _Changed || !Equals(value, _PDFCustomScaleSize); _PDFCustomScaleSize = value; }
@@ -63,7 +63,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             get { return _PDFCenterEnabled; }
             set { _Changed = _Changed || !Equals(value, _PDFCenterEnabled); _PDFCenterEnabled = value; }
         }
-        public virtual string PDFCenterValue
+        public virtual bool PDFCenterValue
         {
             get { return _PDFCenterValue; }
             set { _Changed = _Changed || !Equals(value, _PDFCenterValue); _PDFCenterValue = value; }
@@ -73,7 +73,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             get { return _PDFSmartRotateEnabled; }
             set { _Changed = _Changed || !Equals(value, _PDFSmartRotateEnabled); _PDFSmartRotateEnabled = value; }
         }
-        public virtual string PDFSmartRotateValue
+        public virtual bool PDFSmartRotateValue
         {
             get { return _PDFSmartRotateValue; }
             set { _Changed = _Changed || !Equals(value, _PDFSmartRotateValue); _PDFSmartRotateValue = value; }
@@ -93,7 +93,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             get { return _TiffJpgCustomScaleEnabled; }
             set { _Changed = _Changed || !Equals(value, _TiffJpgCustomScaleEnabled); _TiffJpgCustomScaleEnabled = value; }
         }
-        public virtual string TiffJpgCustomScaleSize
+        public virtual int TiffJpgCustomScaleSize
         {
             get { return _TiffJpgCustomScaleSize; }
             set { _Changed = _Changed || !Equals(value, _TiffJpgCustomScaleSize); _TiffJpgCustomScaleSize = value; }
@@ -103,7 +103,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             get { return _TiffJpgCenterEnabled; }
             set { _Changed = _Changed || !Equals(value, _TiffJpgCenterEnabled); _TiffJpgCenterEnabled = value; }
         }
-        public virtual string TiffJpgCenterValue
+        public virtual bool TiffJpgCenterValue
         {
             get { return _TiffJpgCenterValue; }
             set { _Changed = _Changed || !Equals(value, _TiffJpgCenterValue); _TiffJpgCenterValue = value; }
@@ -113,7 +113,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             get { return _TiffJpgSmartRotateEnabled; }
             set { _Changed = _Changed || !Equals(value, _TiffJpgSmartRotateEnabled); _TiffJpgSmartRotateEnabled = value; }
         }
-        public virtual string TiffJpgSmartRotateValue
+        public virtual bool TiffJpgSmartRotateValue
         {
             get { return _TiffJpgSmartRotateValue; }
             set { _Changed = _Changed || !Equals(value, _TiffJpgSmartRotateValue); _TiffJpgSmartRotateValue = value; }
@@ -124,10 +124,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
             get { return _CopiesEnabled; }
             set { _Changed = _Changed || !Equals(value, _CopiesEnabled); _CopiesEnabled = value; }
         }
-        // CopiesValue: the stored field is object; the property is typed from how callers use it.
-        public virtual string CopiesValue
+        public virtual int CopiesValue
         {
-            get { return (string)_CopiesValue; }
+            get { return _CopiesValue; }
             set { _Changed = _Changed || !Equals(value, _CopiesValue); _CopiesValue = value; }
         }
         public virtual bool StaplesEnabled
@@ -169,6 +168,13 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
         {
             get { return _WhenOriginalsAreDetectedValue; }
             set { _Changed = _Changed || !Equals(value, _WhenOriginalsAreDetectedValue); _WhenOriginalsAreDetectedValue = value; }
+        }
+        /// <summary>The choices for WhenOriginalsAreDetected: name (as ConvertWhenOriginalsAreDetectedValueToName gives it) to resource key; FeatureCtrl fills its dropdown from it.</summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public virtual System.Collections.Generic.Dictionary<string, string> WhenOriginalsAreDetectedList
+        {
+            get { return _WhenOriginalsAreDetectedList; }
+            set { _WhenOriginalsAreDetectedList = value; }
         }
         public virtual string WhenOriginalsAreDetectedName
         {

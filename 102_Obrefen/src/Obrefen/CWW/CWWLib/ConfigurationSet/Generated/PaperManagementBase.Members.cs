@@ -15,12 +15,12 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Default
         public virtual bool ByPassTrayPromptCloseAfterEnabled { get; set; }
         public virtual bool BypassTrayConfirmationPromptEnabled { get; set; }
         public virtual int BypassTrayConfirmationPromptValue { get; set; }
-        public virtual string BypassTrayPromptCloseAfterValue { get; set; }
+        public virtual int BypassTrayPromptCloseAfterValue { get; set; }
         public virtual bool DisplayPopupRequiredEnabled { get; set; }
         public virtual int DisplayPopupRequiredValue { get; set; }
         public virtual bool OtherAdjustableEnabled { get; set; }
         public virtual int OtherAdjustableValue { get; set; }
         public virtual bool OtherTrayPromptCloseAfterEnabled { get; set; }
-        public virtual string OtherTrayPromptCloseAfterValue { get; set; }
+        public virtual int OtherTrayPromptCloseAfterValue { get; set; }
     }
 }

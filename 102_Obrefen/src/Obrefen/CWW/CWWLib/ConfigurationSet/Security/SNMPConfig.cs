@@ -36,6 +36,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
         {
             public const int UseKeys = 0;
             public const int UseCodewords = 1;
+            // the quick discovery page's name for the pass-phrase (codeword) method
+            public const int Passphrase = UseCodewords;
         }
 
         protected int _UserAccessMode;

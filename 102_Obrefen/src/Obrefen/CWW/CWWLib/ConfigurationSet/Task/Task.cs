@@ -10,7 +10,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
     public enum CSTaskType
     {
         Default = 1,
-        Wizard
+        Wizard,
+        // the printer expressions control's names
+        Predefined = Default, NewTask = Wizard
     }
 
     #region interfaces

@@ -35,7 +35,12 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
         // The graph display page's default: a predefined (XML-defined bar chart) graph.
         BarChartXmlGraph = Predefined,
         // The delete report page's name for a user-named graph.
-        Graphical = Named
+        Graphical = Named,
+        // The new report page's other category, the one beside Graphical.
+        Tabular = Predefined,
+        // The graph e-mail page's names for the predefined and the user-named graphs.
+        Preset = Predefined,
+        Custom = Named
     }
 
     public enum ReportDataType
@@ -80,7 +85,11 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
         Total,
         Day = TimeSpan,
         Device = Individual,
-        Type = PrinterType
+        Type = PrinterType,
+        // the graph options control's names
+        TimeInterval = TimeSpan, Models = Model, Manufacturers = Manufacturer, PrintTypes = PrinterType, GraphTotal = Total,
+        // the most-used models only (name from the web pages; number not among the files)
+        TopModels = 7
     }
 
     /// <summary>
@@ -125,6 +134,20 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
         DevicesUsageWeek,
         DevicesUsageDay,
         DevicesUsageHour,
-        DevicesTotalUsage
+        DevicesTotalUsage,
+        // graph types the graph options control names (first six: column graphs with stacked or
+        // clustered bars, last six: single-column graphs); numbers not among the files
+        AvailabilityReport,
+        InkLevelsReport,
+        MeterReport,
+        DeviceCountByColor,
+        DeviceCountByFirmware,
+        UsageReport,
+        MediaLevelsReport,
+        PercentagePaperUsageByColor,
+        PercentagePaperUsageBySize,
+        DeviceCountByDuplex,
+        DeviceCountByPaperSize,
+        TotalPaperUsage
     }
 }

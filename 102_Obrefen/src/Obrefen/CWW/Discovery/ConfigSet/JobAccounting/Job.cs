@@ -18,7 +18,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet.JobAccounting
             OutputFromScan,
             PRINT,
             Printjob,
-            SCAN
+            SCAN,
+            FAX_RECV = FAX_RECEIVED, FAX_SEND = FAX_SENT // the job pages' names
         }
 
         /// <summary>Accounting source of jobs reported by the job tracking agent.</summary>

@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.adminLicense" %>
+<%@ Register TagPrefix="uc" TagName="MasterPageTitleMainFrame" Src="~/MasterPageTitleMainFrame.ascx" %>
+<!DOCTYPE html>
+<html>
+<uc:MasterPageTitleMainFrame ID="MasterPage" runat="server">
+<Content>
+<asp:Table ID="Table1" runat="server" />
+</Content>
+</uc:MasterPageTitleMainFrame>
+</html>

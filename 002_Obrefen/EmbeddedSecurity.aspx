@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.EmbeddedSecurity" %>
+<!DOCTYPE html>
+<html>
+<head><title>EmbeddedSecurity</title></head>
+<body>
+<form id="form1" runat="server">
+
+</form>
+</body>
+</html>
