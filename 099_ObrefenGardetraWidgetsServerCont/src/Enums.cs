@@ -733,7 +733,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         // does not collapse (none), one held closed (CollapsedLocked).
         collapsed = DefaultClose, SmartStyle = DefaultClose, none = NonCollapsible, NONE = NonCollapsible, CollapsedLocked = ForceClose,
         // the field mapping and custom fields pages' names: a box that does not collapse, one held closed
-        None = NonCollapsible, Hide = ForceClose
+        None = NonCollapsible, Hide = ForceClose,
+        // the user credentials box inside the directory page's box: it does not collapse on its own, it goes with its parent
+        SameAsParent = NonCollapsible
     }
 
     /// <summary>

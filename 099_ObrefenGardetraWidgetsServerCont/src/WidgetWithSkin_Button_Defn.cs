@@ -110,7 +110,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
     {
         Auto  = 0,
         Large = 1,
-        Small  = 2
+        Small  = 2,
+        // the clone file page's size for a small date button (name from the web pages; number not among the files); rendered as Auto
+        MediumVerySmall = 3
     }
 
     /// <summary>

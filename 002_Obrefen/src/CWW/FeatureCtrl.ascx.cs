@@ -8,6 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.ConfigurationSet;
 using System.Text;
+using Obrefen.CWW.Discovery.ConfigSet;
 using Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults;
 using Obrefen.Gardetra.WidgetsServerControls;
 using ConfigSetDefault = Obrefen.CWW.CWWLib.ConfigurationSet.Default;
@@ -587,7 +588,7 @@ namespace Obrefen.CWW
                     {
                         // Item values are the numeric media path types and tray or bin indexes,
                         // which GetValues later reads back with int.Parse.
-                        this._DdSides.AddItem(new ListItem(this.getString(mPath.TranslationEnum), mPath.PrtMediaPathType.ToString()), true);
+                        this._DdSides.AddItem(new ListItem(this.getString(mPath.TranslationEnum), ((int)mPath.PrtMediaPathType).ToString()), true);
                     }
                 }
 

@@ -877,13 +877,13 @@ namespace Obrefen.CWW
         {
             Dictionary<CustomerField, String> map = this.FieldMap;
 
-            SetDdlSelection(enabled, map, CustomerField.Enabled);
+            SetDdlSelection(enabled, map, CustomerField.IsEnabled);
             SetDdlSelection(firstName, map, CustomerField.FirstName);
             SetDdlSelection(lastName, map, CustomerField.LastName);
             SetDdlSelection(userName, map, CustomerField.UserName);
             SetDdlSelection(networkUserName, map, CustomerField.NetworkUserName);
             SetDdlSelection(acctUserName, map, CustomerField.AccountingUserName);
-            SetDdlSelection(restrictedChargebackCodesPINs, map, CustomerField.RestrictedChargebackPINs);
+            SetDdlSelection(restrictedChargebackCodesPINs, map, CustomerField.RestrictedToChargebackCodes);
             SetDdlSelection(filestore, map, CustomerField.FileStore);
             if (IsXsmMap)
             {
@@ -982,14 +982,14 @@ namespace Obrefen.CWW
             {
                 List<CustomerImportMapping> mappings = new List<CustomerImportMapping>();
 
-                GetDdlSelection(enabled, mappings, CustomerField.Enabled.ToString(), false);
+                GetDdlSelection(enabled, mappings, CustomerField.IsEnabled.ToString(), false);
                 GetDdlSelection(firstName, mappings, CustomerField.FirstName.ToString(), false);
                 GetDdlSelection(lastName, mappings, CustomerField.LastName.ToString(), false);
                 GetDdlSelection(userName, mappings, CustomerField.UserName.ToString(), false);
                 GetDdlSelection(networkUserName, mappings, CustomerField.NetworkUserName.ToString(), false);
                 GetDdlSelection(acctUserName, mappings, CustomerField.AccountingUserName.ToString(), false);
                 GetDdlSelection(filestore, mappings, CustomerField.FileStore.ToString(), false); 
-                GetDdlSelection(restrictedChargebackCodesPINs, mappings, CustomerField.RestrictedChargebackPINs.ToString(), false); 
+                GetDdlSelection(restrictedChargebackCodesPINs, mappings, CustomerField.RestrictedToChargebackCodes.ToString(), false); 
 
                 GetDdlSelection(description, mappings, CustomerField.Description.ToString(), false); 
                 GetDdlSelection(emailAddr, mappings, CustomerField.Email.ToString(), false); 

@@ -222,8 +222,7 @@ namespace Obrefen.CWW
         {
             get
             {
-                // A stored 0 is read as NotExroledWithEpo. A session without the key, or one
-                // holding 0, therefore never hands 0 to SetEmbeddedSecurityConfiguration.
+                // A stored 0, or a session without the key, is read as NotExroledWithEpo.
                 int ret = GetFromSession<int>("EpoEnabled", false);
                 if (ret == 0)
                 {

@@ -97,7 +97,7 @@ namespace Obrefen.CWW
 
                 if (Request.Params["fileId"] == null)  // if new file
                 {
-                    CloneManagement CloneMgmt = CWWPro;  
+                    bool CloneMgmt = CWWPro;  
 
                     lbl_Model.Visible = true;           
                     exactModelRow.Visible = true;       

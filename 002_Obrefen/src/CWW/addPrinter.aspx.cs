@@ -277,7 +277,7 @@ namespace Obrefen.CWW
                     SNMPAccessCtrl1.SNMPv3ContextName,
                     SNMPAccessCtrl1.SelectedAccessMethod == 1,
                     ((AuthProtocolType)SNMPAccessCtrl1.SNMPv3AuthenMode).ToString(),
-                    ((SNMPV3EncryptionMethod)SNMPAccessCtrl1.SNMPv3Encryption).ToString(),
+                    ((Obrefen.CWW.CWWLib.EncryptionValue)SNMPAccessCtrl1.SNMPv3Encryption).ToString(),
                     SNMPAccessCtrl1.SelectedAccessMethod == 1 ? SNMPAccessCtrl1.AuthenticationPassword : SNMPAccessCtrl1.AuthenticationKeys,
                     SNMPAccessCtrl1.SelectedAccessMethod == 1 ? SNMPAccessCtrl1.PrivacyPassword : SNMPAccessCtrl1.PrivacyKey,
                     mCommunicationSystem, out current_id);
@@ -290,7 +290,7 @@ namespace Obrefen.CWW
                 notCompatiblePrinterCount = VerifyAndGetNotCompatiblePrinterCount(s, userSubnet, true);
 
                 status = dev.DiscoverOneDeviceExtended(PrinterChangeSourceType.AddSourceType, string.Empty,
-                    printerAddress, false, true, false, true, notCompatiblePrinterCount, (E_DiscoveryType)DiscoveryDM12Address.DM12_ADDRESS_IN_DISCOVERY,
+                    printerAddress, false, true, false, true, notCompatiblePrinterCount, E_DiscoveryType.XDT_ADD_PRINTER,
                     out current_id, SNMPAccessCtrl1.GetCommunityName, SNMPAccessCtrl1.SetCommunityName, mCommunicationSystem);
             }
 
@@ -521,7 +521,7 @@ namespace Obrefen.CWW
                 notCompatiblePrinterCount = VerifyAndGetNotCompatiblePrinterCount(ipxAddress_textbox.Text, ipxNetwork_textbox.Text, false);
 
                 status = dev.DiscoverOneDeviceExt(PrinterChangeSourceType.AddSourceType, string.Empty,
-                    ipxNetwork_textbox.Text, ipxAddress_textbox.Text, true, true, false, true, notCompatiblePrinterCount, (E_DiscoveryType)DiscoveryDM12Address.DM12_ADDRESS_IN_DISCOVERY, out current_id,
+                    ipxNetwork_textbox.Text, ipxAddress_textbox.Text, true, true, false, true, notCompatiblePrinterCount, E_DiscoveryType.XDT_ADD_PRINTER, out current_id,
                     SNMPAccessCtrl1.GetCommunityName, SNMPAccessCtrl1.SetCommunityName, mCommunicationSystem);
             }
 
@@ -656,7 +656,7 @@ namespace Obrefen.CWW
             // sweep exists. Choosing it creates a sweep named after the item text.
             if (dropDownDiscoveries.SelectedItem.Value == "new")
             {
-                discoveryObj.CreateMethod(discName, (E_DiscoveryType)DM1Discovery.IP_SWEEP);
+                discoveryObj.CreateMethod(discName, E_DiscoveryType.IP_SWEEP);
             }
             Subnet s = new Subnet(ipAddress, subnetMask);
             ArrayList dialogs;
@@ -704,8 +704,8 @@ namespace Obrefen.CWW
             {
                 // An entry matches only when both node address and network match exactly, as
                 // strings. Case differences produce a second entry.
-                if (((XrxDiscoveryConst.IpxListEntry)addresses[i]).ipxAddress == ipxAddress
-                    && ((XrxDiscoveryConst.IpxListEntry)addresses[i]).ipxExternal == ipxNetwork)
+                if (((Obrefen.CWW.SolvaNex.IpxListEntry)addresses[i]).ipxAddress == ipxAddress
+                    && ((Obrefen.CWW.SolvaNex.IpxListEntry)addresses[i]).ipxExternal == ipxNetwork)
                 {
                     exists = true;
                 }
@@ -713,7 +713,7 @@ namespace Obrefen.CWW
             if (false == exists)
             {
                 // -1 marks the frame type as any.
-                addresses.Add(new XrxDiscoveryConst.IpxListEntry(null, ipxNetwork, null, ipxAddress, -1 /*any*/));
+                addresses.Add(new Obrefen.CWW.SolvaNex.IpxListEntry(null, ipxNetwork, null, ipxAddress, -1 /*any*/));
                 discoveryObj.SetIPXAddressProperties(discName, addresses);
             }
         }
@@ -776,7 +776,7 @@ namespace Obrefen.CWW
                         }
                         else
                         {
-                            Obrefen.Net.Address.XrxIpAddress ipInput2 = new Obrefen.Net.Address.XrxIpAddress(ipAddress);
+                            Obrefen.Net.Address.TalriraIpAddress ipInput2 = new Obrefen.Net.Address.TalriraIpAddress(ipAddress);
                             // Convert.ToInt32 is safe here only because legalIPV6Prefix has
                             // already accepted the prefix.
                             ipInput2.Prefix = Convert.ToInt32(subnetMask);
@@ -877,7 +877,7 @@ namespace Obrefen.CWW
             ipxAddress_textbox.Enabled = false;
             addIPX_checkbox.Enabled = false;
 
-            StringCollection discoList = Obrefen.CWW.CWWLib.Common.getDiscovery().GetAllVisibleDiscoveryMethodNames((E_DiscoveryType)DM1Discovery.IP_SWEEP);
+            StringCollection discoList = Obrefen.CWW.CWWLib.Common.getDiscovery().GetAllVisibleDiscoveryMethodNames(E_DiscoveryType.IP_SWEEP);
             if (discoList.Count > 0)
             {
                 // Data from the sweep list is bound only when Page.DataBind runs after Setup_Page

@@ -122,8 +122,8 @@ namespace Obrefen.CWW
 
             // Registration and billing server poll messages, and the note that meter reading waits
             // during copy or add, only appear when ADR is on and the metering mode is not
-            // NONXEROX.
-            if (GS.ADR == true && GS.gs_automaticMeteringMode != (int)AutomaticMeteringModes.NONXEROX)
+            // Disabled.
+            if (GS.ADR == true && GS.gs_automaticMeteringMode != (int)enumAMRMode.Disabled)
             {
                 if (registrationInProgress == true)
                     errorText += genErrorText(LangObject.getString(LangID, "SDE_PRINTER_REGISTRATION_PROGRESS"),
@@ -383,9 +383,9 @@ namespace Obrefen.CWW
             if (-1 == group) Response.Redirect(this.Page.ResolveUrl("~/home.aspx"));
 
             // The ADR compliant group only exists when ADR is on and the metering mode is not
-            // NONXEROX.
+            // Disabled.
             if(
-                ((GS.ADR == false || GS.gs_automaticMeteringMode == (int)AutomaticMeteringModes.NONXEROX)
+                ((GS.ADR == false || GS.gs_automaticMeteringMode == (int)enumAMRMode.Disabled)
                  && group == (int)GroupIDType.PrintersCompliantForADR))
              {
                  Response.Redirect(this.Page.ResolveUrl("~/home.aspx"));

@@ -345,11 +345,11 @@ namespace Obrefen.CWW
                     // list.
                     alertDetailsMask |= (PrinterStatusIDType)17592186044416L;
                 }
-                profile.StatusAlertConditions = CWWLib.Data.Conversion.Bits.GetListFromBitmaskOf<PrinterStatusIDType>(alertDetailsMask, PrinterStatusIDType.noAlert, PrinterStatusIDType.AllValidBits);
+                profile.StatusAlertConditions = CWWLib.Data.Conversion.Bits.GetListFromBitmaskOf<PrinterStatusIDType>(alertDetailsMask, PrinterStatusIDType.ServiceReq, PrinterStatusIDType.SnmpAccessDenied);
 
                 ExtendedStatusMasks maskes = new ExtendedStatusMasks();
                 maskes.SuppliesMask = ExtendedStatusMasks.getExtendedSuppliesMaskFromUIStrings(alertDetails);
-                profile.SupplyAlertConditions = CWWLib.Data.Conversion.Bits.GetListFromBitmaskOf<ExtendedSuppliesStatus>(maskes.SuppliesMask, ExtendedSuppliesStatus.ValidBits, ExtendedSuppliesStatus.AllValidBits);
+                profile.SupplyAlertConditions = CWWLib.Data.Conversion.Bits.GetListFromBitmaskOf<ExtendedSuppliesStatus>(maskes.SuppliesMask, ExtendedSuppliesStatus.CyanTonerOut, ExtendedSuppliesStatus.ImageDiskError);
                 profile.EmailSendEnabled = chk_Email_Enable.Checked;
                 if (custom_subject_radio.Checked)
                 {

@@ -76,7 +76,7 @@ namespace Obrefen.CWW
                 // explains why the policy could not be read.
                 int serverVersion = (int)serverInfo.getServerDriverSigningPolicy(ipAddress, out driverSigningPolicyStatus);
 		
-                if (serverVersion == (int)Obrefen.CWW.CWWLib.Computers.ServerDriverSigningPolicy.SIGNING_NOT_SUPPORTED)
+                if (serverVersion == (int)Obrefen.DotNetLib.Print.DriverSigningPolicyType.UNKNOWN)
                 {
                     string err;
                     // Access denied gets its own fixed message. Any other status is mapped to a

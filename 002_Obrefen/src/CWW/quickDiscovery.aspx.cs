@@ -588,14 +588,14 @@ namespace Obrefen.CWW
             bool isDup = false;
             for (int i = 0; i < addrs.Count && !isDup; i++)
             {
-                if (((Obrefen.CWW.XrxDiscoveryConst.IpxListEntry)addrs[i]).ipxAddress == ipxAddress && ((Obrefen.CWW.XrxDiscoveryConst.IpxListEntry)addrs[i]).ipxExternal == ipxNetwork)
+                if (((Obrefen.CWW.SolvaNex.IpxListEntry)addrs[i]).ipxAddress == ipxAddress && ((Obrefen.CWW.SolvaNex.IpxListEntry)addrs[i]).ipxExternal == ipxNetwork)
                 {
                     isDup = true;
                 }
             }
             if (!isDup)
             {
-                addrs.Add(new Obrefen.CWW.XrxDiscoveryConst.IpxListEntry(null, ipxNetwork, null, ipxAddress, -1));
+                addrs.Add(new Obrefen.CWW.SolvaNex.IpxListEntry(null, ipxNetwork, null, ipxAddress, -1));
                 disc.SetIPXAddressProperties(currName, addrs);
             }
         }
@@ -651,7 +651,7 @@ namespace Obrefen.CWW
                         }
                         else
                         {
-                            XrxIpAddress xrxIpAddressValue = new XrxIpAddress(ipAddress);
+                            Obrefen.Net.Address.TalriraIpAddress xrxIpAddressValue = new Obrefen.Net.Address.TalriraIpAddress(ipAddress);
 
                             xrxIpAddressValue.Prefix = Convert.ToInt32(subnetMask);
 

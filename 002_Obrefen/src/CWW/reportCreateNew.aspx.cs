@@ -336,7 +336,7 @@ namespace Obrefen.CWW {
 						}
 
 						if (rID == BlankReportID && repObj.iType == (int)Obrefen.CWW.CWWLib.ReportType.auditCheck) {
-							((AuditCheckTaskReport)repObj).Settings = new ConfigurationSet.Reports.ReportAuditCheck(rID, this.mCommunicationSystem);
+							((AuditCheckTaskReport)repObj).Settings = new CWWLib.ConfigurationSet.Reports.ReportAuditCheck(rID, this.mCommunicationSystem);
 						}
 						Session["ReportObject"] = repObj;
 						// Open Edit Page

@@ -339,12 +339,12 @@ namespace Obrefen.CWW {
 					string reportName = ucGeneralSettings.ReportName;
 					// The name, comment and culture are assigned only if they pass request-data
 					// validation. Otherwise the previous values stay on the object.
-					if (DMSecurity.ValidateRequestData(reportName, DMSecurity.ObjectDataType.GenericString))
+					if (DMSecurity.ValidateRequestData(reportName, DMSecurity.ObjectDataType.GenericText))
 					{
 						_reportGraphObj.ReportName = reportName;
 					}
                     string comment = ucGeneralSettings.Comment;
-                    if (DMSecurity.ValidateRequestData(comment, DMSecurity.ObjectDataType.Comment))
+                    if (DMSecurity.ValidateRequestData(comment, DMSecurity.ObjectDataType.Description))
                     {
                         _reportGraphObj.Comment = comment;
                     }
@@ -359,7 +359,7 @@ namespace Obrefen.CWW {
 				
 				_reportGraphObj.PaletteType = (PaletteType)ucGraphPalette.PaletteIndex;
 				string cultureName = ucLanguageEnumerationControl.SelectedLanguage;
-				if (DMSecurity.ValidateRequestData(cultureName, DMSecurity.ObjectDataType.GenericString))
+				if (DMSecurity.ValidateRequestData(cultureName, DMSecurity.ObjectDataType.GenericText))
 				{
 					_reportGraphObj.Culture = cultureName;
 				}
@@ -642,7 +642,7 @@ namespace Obrefen.CWW {
 				values.Insert(12, (int)GroupSpecialId.ChildMfps);
 				shiftIndex = 13;
 			}
-			if(GS.gs_automaticMeteringMode != (int)AutomaticMeteringModeType.LegacyMeterRead)
+			if(GS.gs_automaticMeteringMode != (int)enumAMRMode.Disabled)
 			{
 				items.Insert(shiftIndex, this.getString("SDE_AUTOMATIC_METER_READ")); //"Automatic Meter Read";
 				values.Insert(shiftIndex, (int)GroupSpecialId.AutomaticMeterRead);

@@ -946,7 +946,7 @@ namespace Obrefen.CWW
             foreach (var task in configTask.GetAll())
             {
                 // if default policy and name has space, like "Default [name]"
-                if (task.cst_DefaultType == (int)Obrefen.CWW.CWWLib.ConfigurationSet.Task.TaskType.Default && task.cst_name.Contains(" "))
+                if (task.cst_DefaultType == (int)Obrefen.CWW.CWWLib.ConfigurationSet.Task.CSTaskType.Default && task.cst_name.Contains(" "))
                 {
                     // A default policy name such as "Default X" localizes only its first word as a
                     // string key and keeps the rest as it is.
@@ -955,7 +955,7 @@ namespace Obrefen.CWW
                     task.cst_name = getString(firstString) + " " + endString;
                 }
                 else
-                    task.cst_name = task.cst_DefaultType == (int)Obrefen.CWW.CWWLib.ConfigurationSet.Task.TaskType.Default ? getString(task.cst_name) : task.cst_name;
+                    task.cst_name = task.cst_DefaultType == (int)Obrefen.CWW.CWWLib.ConfigurationSet.Task.CSTaskType.Default ? getString(task.cst_name) : task.cst_name;
 
                 groupNames.Add(task.cst_name);
                 groupIds.Add(task.cst_id);
@@ -1317,7 +1317,7 @@ namespace Obrefen.CWW
             }
 
             // only add if we are tracking meter data
-            if (GS.gs_automaticMeteringMode != (int)Base.AutomaticMeterReadModes.Disabled)
+            if (GS.gs_automaticMeteringMode != (int)Obrefen.CWW.CWWLib.enumAMRMode.Disabled)
             {
                 // counter is 5 on the non-Pro path and 13 on the Pro path, so the meter-read group
                 // always follows the fixed entries.

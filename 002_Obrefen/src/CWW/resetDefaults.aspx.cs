@@ -662,7 +662,7 @@ namespace Obrefen.CWW
                             break;
                     }
 
-                    discovery.SetApplicability(method, E_DISCOVERY_APPLICABILITY.All);
+                    discovery.SetApplicability(method, Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY.All);
                     discovery.SetIcmpDependency(method, true);
                 }
             }

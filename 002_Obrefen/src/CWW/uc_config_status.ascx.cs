@@ -136,7 +136,8 @@ namespace Obrefen.CWW
 			/// The numeric order of these values is used in &gt;= comparisons when building the
 			/// polling mask, so do not reorder or insert values.
 			/// </summary>
-			Basic=0,BasicPlus,Intermediate,Full
+			Basic=0,BasicPlus,Intermediate,Full,
+			None = -1 // no status collection chosen (asset manager page; below Basic, so the >= comparisons leave it out)
 		}
 
 		public enum mode

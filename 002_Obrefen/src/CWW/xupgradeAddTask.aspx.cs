@@ -229,7 +229,7 @@ namespace Obrefen.CWW
                     valuesToLog,
                     getRemoteUserAddress(),
                     "SDE_PRINTER_UPGRADE_SCHEDULE",
-                    (short)ActionLogMessageKeys.PrinterLIDMUpgradeScheduled, ScheduleTask1.TaskName,
+                    (short)2300, ScheduleTask1.TaskName,
                     LogEntryTypes.ME);
                 // An immediate upgrade goes to the status page for the new task. A scheduled one
                 // returns to the wizard start page.

@@ -59,7 +59,7 @@ namespace Obrefen.VELVELIN
             addGroup((int)ID_GROUP_TYPE.ID_VELVELIN_ONLY_ROOT_GROUP);
             addGroup((int)ID_GROUP_TYPE.ID_AUTOMATIC_ON_DEMAND_GROUP);
             // The metered group is listed only when automatic metering is not switched OFF.
-            if (GS.gs_automaticMeteringMode != (int)AutoMeteringModeType.OFF)
+            if (GS.gs_automaticMeteringMode != (int)Obrefen.CWW.CWWLib.enumAMRMode.Disabled)
                 addGroup((int)ID_GROUP_TYPE.ID_AUTOMATIC_METERED_GROUP);
 
             // These groups are listed only for the Pro edition.

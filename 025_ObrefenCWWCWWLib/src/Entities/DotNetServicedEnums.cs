@@ -96,7 +96,8 @@ namespace Obrefen.CWW.CWWLib.Entities
         // the same methods under the names the registration service and the XSM report use
         Disabled = None,
         WebServiceCall = WebService,
-        FileCabinet = WebService
+        FileCabinet = WebService,
+        Push = WebService // the operation log page's name (registration pushed through the web service)
     }
 
     public enum XsmSettingsDataSyncCustomersAndChargebackCodesSources
@@ -455,7 +456,8 @@ namespace Obrefen.CWW.CWWLib.Entities
         Security = LifeCycle + 1, SuccessAudit, SmartDeviceManager, DataEvent_Task,
         UpdateChanges = Change, // the firmware-upgrade status page's name
         // the customer pages' names
-        UserAdd = ChangeAdd, UserChange = Change
+        UserAdd = ChangeAdd, UserChange = Change,
+        ME = Message // the upgrade task page's name (the schedule message)
     }
 
     /// <summary>

@@ -343,8 +343,10 @@ namespace Obrefen.CWW.CWWLib
 
         [CwwEnumField("SDE_CUSTOMER_KEY")]
         CustomerKey,
-        // the field mapping control's names
-        Enabled = IsEnabled, RestrictedChargebackPINs = RestrictedToChargebackCodes
+
+        // the field mapping control's combined default chargeback code and PIN (UI use only; name from the web pages, number not among the files)
+        [CwwEnumField("")]
+        DefaultChargebackCodePinCombined,
     }
 
     public enum DeviceUpgradeType
@@ -424,6 +426,9 @@ namespace Obrefen.CWW.CWWLib
 
         [EnumMember]
         SDE_UNKNOWN,
+
+        // the McAfee device page's name: the device is not enrolled with a policy server
+        NotExroledWithEpo = SDE_DISABLED,
     }
 
     public enum EmbedSecurityServiceConfig
@@ -440,6 +445,9 @@ namespace Obrefen.CWW.CWWLib
 
         [EnumMember]
         SDE_UNKNOWN,
+
+        // the McAfee device page's name for the base security level
+        Basic = SDE_ENHANCED_SECURITY,
     }
 
     [System.FlagsAttribute()]

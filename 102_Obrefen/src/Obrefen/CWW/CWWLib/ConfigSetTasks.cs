@@ -38,5 +38,23 @@ namespace Obrefen.CWW.CWWLib
         {
             return new ConfigSetTasksDB(Dsn).StopConfigSetTasks(taskID, (int)ConfigSetTaskStatus.Running, (int)ConfigSetTaskStatus.Stopped, (int)ConfigSetTaskStatus.Pending);
         }
+
+        /// <summary>Every stored policy (task) with its id, name and built-in marker (the report settings page's policy list).</summary>
+        public System.Collections.Generic.List<Obrefen.CWW.CWWLib.ConfigurationSet.Task.ConfigSetTaskBase> GetAll()
+        {
+            System.Collections.Generic.List<Obrefen.CWW.CWWLib.ConfigurationSet.Task.ConfigSetTaskBase> tasks = new System.Collections.Generic.List<Obrefen.CWW.CWWLib.ConfigurationSet.Task.ConfigSetTaskBase>();
+            using (System.Data.IDataReader reader = new ConfigSetTasksDB(Dsn).GetAll())
+            {
+                while (reader.Read())
+                {
+                    Obrefen.CWW.CWWLib.ConfigurationSet.Task.ConfigSetTaskBase task = new Obrefen.CWW.CWWLib.ConfigurationSet.Task.ConfigSetTaskBase();
+                    task.cst_id = getDBInt32(reader, "cst_id");
+                    task.cst_name = getDBString(reader, "cst_name");
+                    task.cst_DefaultType = getDBInt32(reader, "cst_DefaultType");
+                    tasks.Add(task);
+                }
+            }
+            return tasks;
+        }
     }
 }

@@ -72,6 +72,11 @@ namespace Obrefen.CWW.Discovery
             throw new NotImplementedException();
         }
 
+        public Obrefen.CWW.Discovery.E_TRISTATE CanContactDomain(string p0)
+        {
+            throw new NotImplementedException();
+        }
+
         public void DeleteDiscoveryMethod(int p0)
         {
             throw new NotImplementedException();

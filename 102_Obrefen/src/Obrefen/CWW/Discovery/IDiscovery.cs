@@ -20,6 +20,7 @@ namespace Obrefen.CWW.Discovery
         int CreateMethod(string p0, object p1);
         void DeleteDevice(string p0);
 
+        Obrefen.CWW.Discovery.E_TRISTATE CanContactDomain(string p0);
         void DeleteDiscoveryMethod(int p0);
         void DeleteDiscoveryMethod(string p0);
         void DeleteDevice(string p0, string p1, bool p2, out Obrefen.CWW.Discovery.DEVICESTATUS p3, out Obrefen.CWW.Discovery.E_TRISTATE p4);

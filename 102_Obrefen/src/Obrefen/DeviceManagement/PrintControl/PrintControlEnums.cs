@@ -21,7 +21,9 @@ namespace Obrefen.DeviceManagement.PrintControl
         None = 0,
         User,
         ChargebackCode,
-        Mixed
+        Mixed,
+        // names from the web pages (quota controls, asset manager); numbers not among the files
+        MeteredPrinting, CommunityServicesPrinting, PrintControlDevices, NumberOfImpressions
     }
 
     /// <summary>

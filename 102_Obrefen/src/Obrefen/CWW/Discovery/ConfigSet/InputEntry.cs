@@ -5,8 +5,11 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
+    // One input tray of the device (Printer MIB prtInputTable): its index and description, as FeatureCtrl lists them.
     public class InputEntry
     {
+        public int PrtInputIndex { get; set; }
 
+        public string PrtInputDescription { get; set; }
     }
 }

@@ -5,8 +5,11 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery.ConfigSet
 {
+    // One output bin of the device (Printer MIB prtOutputTable): its index and description, as FeatureCtrl lists them.
     public class OutputEntry
     {
+        public int PrtOutputIndex { get; set; }
 
+        public string PrtOutputDescription { get; set; }
     }
 }

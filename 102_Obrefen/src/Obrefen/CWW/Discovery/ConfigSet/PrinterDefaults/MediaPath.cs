@@ -9,6 +9,22 @@ namespace Obrefen.CWW.Discovery.ConfigSet.PrinterDefaults
     {
         public PrtMediaPathTypeType PrtMediaPathType { get; set; }
 
+        // The language key of the path type's display text (the keys FeatureCtrl's own sides list uses).
+        public string TranslationEnum
+        {
+            get
+            {
+                switch (PrtMediaPathType)
+                {
+                    case PrtMediaPathTypeType.prtSimplex: return "SDE_1_SIDED_PRINT";
+                    case PrtMediaPathTypeType.prtDuplexLongEdgeBinding: return "SDE_2_SIDED_PRINT";
+                    case PrtMediaPathTypeType.prtDuplexShortEdgeBinding: return "SDE_2_SIDED_PRINT1";
+                    case PrtMediaPathTypeType.prtUnknownMediaPath: return "SDE_UNKNOWN";
+                    default: return "SDE_OTHER";
+                }
+            }
+        }
+
         // A media path's type, with the values of the Printer MIB's prtMediaPathType (RFC 1759 PrtMediaPathTypeTC).
         public enum PrtMediaPathTypeType
         {

@@ -1,0 +1,18 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.AddDomainGroups_1" %>
+<%@ Register TagPrefix="uc" TagName="TableControl" Src="~/TableControl.ascx" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<!DOCTYPE html>
+<html>
+<head><title>AddDomainGroups_1</title></head>
+<body>
+<form id="form1" runat="server">
+<asp:DropDownList ID="mDomainDropDownList" runat="server" />
+<gw:StyledButton ID="btnLoad" runat="server" Action="Event" OnClick="btnLoad_Click" />
+<asp:Table runat="server"><asp:TableRow ID="mMessageRow" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
+<gw:StyledLabel ID="mMessageLabel" runat="server" />
+<uc:TableControl ID="mDatagridDomainGroups" runat="server" />
+<asp:CustomValidator ID="noneSelectedForAdd" runat="server" />
+<gw:StyledButton ID="btnAdd" runat="server" Action="Event" />
+</form>
+</body>
+</html>

@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.ChargebackCodes" %>
+<%@ Register TagPrefix="uc" TagName="TableControl" Src="~/TableControl.ascx" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<!DOCTYPE html>
+<html>
+<head><title>ChargebackCodes</title></head>
+<body>
+<form id="form1" runat="server">
+<asp:Table ID="actionsTable" runat="server" />
+<asp:CustomValidator ID="actDeleteCCValidator" runat="server" />
+<gw:ActionBox_Action ID="actDeleteAll" runat="server" />
+<asp:CustomValidator ID="actDeleteallCCValidator" runat="server" />
+<uc:TableControl ID="chargebackCodesTable" runat="server" />
+</form>
+</body>
+</html>

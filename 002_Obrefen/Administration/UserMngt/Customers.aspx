@@ -1,0 +1,24 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Administration_UserMngt_Customers" %>
+<%@ Register TagPrefix="uc" TagName="TableControl" Src="~/TableControl.ascx" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<!DOCTYPE html>
+<html>
+<head><title>Administration_UserMngt_Customers</title></head>
+<body>
+<form id="form1" runat="server">
+<gw:ActionBox_Action ID="actNewUser" runat="server" />
+<gw:ActionBox_Action ID="actDeleteUsers" runat="server" />
+<asp:CustomValidator ID="actDeleteUsersValidator" runat="server" />
+<asp:CustomValidator ID="actSetAvailabilityValidator" runat="server" />
+<gw:ActionBox_Action ID="actImportUsers" runat="server" />
+<gw:ActionBox_Action ID="actExportUsers" runat="server" />
+<gw:ActionBox_Action ID="ChargebackBulkInsert" runat="server" />
+<asp:CustomValidator ID="actChargeBackInsert" runat="server" />
+<gw:ActionBox_Action ID="ChargebackBulkRemove" runat="server" />
+<asp:CustomValidator ID="actChargeBackRemove" runat="server" />
+<uc:TableControl ID="userTableControl" runat="server" />
+<gw:StyledLabel ID="noteAsterix" runat="server" />
+<gw:StyledButton ID="SyncCustomers" runat="server" Action="Event" OnClick="SyncCustomers_Click" />
+</form>
+</body>
+</html>

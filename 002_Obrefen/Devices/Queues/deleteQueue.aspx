@@ -1,0 +1,14 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.deleteQueue" %>
+<%@ Register TagPrefix="uc" TagName="MasterPageTitleMainFrame" Src="~/MasterPageTitleMainFrame.ascx" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<!DOCTYPE html>
+<html>
+<uc:MasterPageTitleMainFrame ID="MasterPage" runat="server">
+<Content>
+<gw:StyledLabel ID="delQueueLabel" runat="server" />
+<asp:CustomValidator ID="deleteError" runat="server" />
+<gw:StyledButton ID="btnConfirm" runat="server" Action="Event" OnClick="btnConfirm_Click" />
+<gw:StyledButton ID="btnCancel" runat="server" Action="Event" OnClick="btnCancel_Click" />
+</Content>
+</uc:MasterPageTitleMainFrame>
+</html>

@@ -1,0 +1,20 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.displayDirectory" %>
+<%@ Register TagPrefix="uc" TagName="MasterPageCollapseTitleMainFrame" Src="~/MasterPageCollapseTitleMainFrame.ascx" %>
+<%@ Register TagPrefix="uc" TagName="TableControl" Src="~/TableControl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="uc_actions_generic" Src="~/uc_actions_generic.ascx" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<!DOCTYPE html>
+<html>
+<uc:MasterPageCollapseTitleMainFrame ID="MasterPage" runat="server">
+<Content>
+<asp:Table ID="tblDirectoryStatus" runat="server" />
+<gw:StyledLabel ID="label_directory_status" runat="server" />
+<uc:uc_actions_generic ID="uc_actions1" runat="server" />
+<gw:StyledLabel ID="permissionWarn" runat="server" />
+<gw:Subsection ID="ssComment" runat="server" />
+<gw:StyledLabel ID="slComment" runat="server" />
+<asp:Label ID="selectedPrinterList" runat="server" />
+<uc:TableControl ID="printerList" runat="server" />
+</Content>
+</uc:MasterPageCollapseTitleMainFrame>
+</html>

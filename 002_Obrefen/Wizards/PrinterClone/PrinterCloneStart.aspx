@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.PrinterCloneStart" %>
+<%@ Register TagPrefix="uc" TagName="TableControl" Src="~/TableControl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="uc_actions_generic" Src="~/uc_actions_generic.ascx" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<!DOCTYPE html>
+<html>
+<head><title>PrinterCloneStart</title></head>
+<body>
+<form id="form1" runat="server">
+<uc:uc_actions_generic ID="clonePrintersActions" runat="server" />
+<uc:TableControl ID="taskList" runat="server" />
+<gw:StyledButton ID="btnOK" runat="server" Action="Event" OnClick="btnOK_Click" />
+</form>
+</body>
+</html>

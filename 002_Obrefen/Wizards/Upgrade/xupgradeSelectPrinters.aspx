@@ -1,0 +1,19 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.xupgradeSelectPrinters" %>
+<%@ Register TagPrefix="uc" TagName="MasterPageTitleMainFrame" Src="~/MasterPageTitleMainFrame.ascx" %>
+<%@ Register TagPrefix="uc" TagName="TableControl" Src="~/TableControl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="uc_userPass" Src="~/uc_userPass.ascx" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<!DOCTYPE html>
+<html>
+<uc:MasterPageTitleMainFrame ID="MasterPage" runat="server">
+<Content>
+<gw:StyledLabel ID="lbl_directions" runat="server" />
+<uc:uc_userPass ID="userPass" runat="server" />
+<uc:TableControl ID="fileList" runat="server" />
+<asp:CustomValidator ID="noSelection" runat="server" />
+<gw:StyledButton ID="btnAddDelete" runat="server" Action="Event" OnClick="btnAddDelete_Click" />
+<gw:StyledButton ID="btnContinue" runat="server" Action="Event" OnClick="btnContinue_Click" />
+<gw:StyledButton ID="btnCancel" runat="server" Action="Event" OnClick="btnCancel_Click" />
+</Content>
+</uc:MasterPageTitleMainFrame>
+</html>

@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.UpgradeAndroidSelectPrinters" %>
+<%@ Register TagPrefix="uc" TagName="MasterPageTitleMainFrame" Src="~/MasterPageTitleMainFrame.ascx" %>
+<%@ Register TagPrefix="uc" TagName="TableControl" Src="~/TableControl.ascx" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<!DOCTYPE html>
+<html>
+<uc:MasterPageTitleMainFrame ID="MasterPage" runat="server">
+<Content>
+<uc:TableControl ID="ScheduleAndroidEnabledPrinterList" runat="server" />
+<asp:CustomValidator ID="noSelection" runat="server" />
+<gw:StyledButton ID="btnAddDelete" runat="server" Action="Event" OnClick="btnAddDelete_Click" />
+<gw:StyledButton ID="btnContinue" runat="server" Action="Event" OnClick="btnContinue_Click" />
+<gw:StyledButton ID="btnCancel" runat="server" Action="Event" OnClick="btnCancel_Click" />
+</Content>
+</uc:MasterPageTitleMainFrame>
+</html>

@@ -1,0 +1,3 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.adminLeftMenu" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<gw:LeftNavPanel_Body ID="mLeftnavpanelBodyAdmin" runat="server" />

@@ -1,0 +1,18 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.arpConfig" %>
+<%@ Register TagPrefix="uc" TagName="MasterDiscoveryEdit" Src="~/MasterDiscoveryEdit.ascx" %>
+<%@ Register TagPrefix="uc" TagName="uc_discovery_hops" Src="~/uc_discovery_hops.ascx" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<!DOCTYPE html>
+<html>
+<head><title>arpConfig</title></head>
+<body>
+<form id="form1" runat="server">
+<uc:MasterDiscoveryEdit ID="MasterPage" runat="server" />
+<uc:uc_discovery_hops ID="uc_discovery_hops1" runat="server" />
+<gw:StyledLabel ID="note2_literal" runat="server" />
+<gw:StyledLabel ID="note4_literal" runat="server" />
+<gw:StyledLabel ID="note5_literal" runat="server" />
+<input type="hidden" id="saveValue" runat="server" />
+</form>
+</body>
+</html>

@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.gettingStarted4" %>
+<%@ Register TagPrefix="uc" TagName="MasterPageGettingStarted" Src="~/MasterPageGettingStarted.ascx" %>
+<%@ Register TagPrefix="uc" TagName="proxyServer" Src="~/proxyServer.ascx" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<!DOCTYPE html>
+<html>
+<head><title>gettingStarted4</title></head>
+<body>
+<form id="form1" runat="server">
+<uc:MasterPageGettingStarted ID="masterPage" runat="server" />
+<gw:StyledLabel ID="lblNeededBy" runat="server" />
+<uc:proxyServer ID="proxyServer" runat="server" />
+<asp:HiddenField ID="proxyTestConfigSkipped" runat="server" />
+</form>
+</body>
+</html>
