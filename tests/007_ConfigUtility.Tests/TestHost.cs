@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Config_Utility.Tests
 {
     /// <summary>
