@@ -15,6 +15,9 @@ namespace Obrefen.CWW.Controls
     using SecurityCommon = MimeZo.SecurityProvider.SecurityCommon;
     using Common = Obrefen.CWW.CWWLib.Common;
     using Obrefen.Gardetra.WidgetsServerControls;
+    // The preset and pathway drop-downs hold the device's SecurityPreset and NonAuthServiceAccess values as numbers.
+    using PresetType = Obrefen.CWW.Discovery.ConfigSet.SecurityPreset;
+    using ServicePathwayRedirect = Obrefen.CWW.Discovery.ConfigSet.NonAuthServiceAccess;
 
     public class ConfigSetItemCtrl : CWWConfigSetBaseCtrl, INamingContainer
     {

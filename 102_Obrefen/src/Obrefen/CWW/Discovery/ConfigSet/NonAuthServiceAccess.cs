@@ -7,6 +7,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public enum NonAuthServiceAccess
     {
-
+        // the pathway that keeps any held print job (ConfigSetItemCtrl); number not among the files
+        PrintHoldKeepAnyJob
     }
 }

@@ -7,6 +7,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public enum SecurityPreset
     {
-
+        // the custom preset (ConfigSetItemCtrl); number not among the files
+        Custom
     }
 }
