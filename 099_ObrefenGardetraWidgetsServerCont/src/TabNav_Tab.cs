@@ -125,6 +125,12 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			set { ViewState["ImageHeight"] = value.ToString(); }
 		}
 
+		[Bindable(true), Category("Behavior"), DefaultValue(""), Description("ID of the sub-tab selected when the tab is clicked.")]
+		public virtual string IdOfSubTabToSelectOnClick {
+			get { string s = (string) ViewState["IdOfSubTabToSelectOnClick"]; return ((s == null) ? String.Empty : s); }
+			set { ViewState["IdOfSubTabToSelectOnClick"] = value; }
+		}
+
 		[Bindable(true), Category("Appearance"), DefaultValue(true), Description("Whether Padding is enabled. Sub-tabs inherit it.")]
 		public virtual bool PaddingEnabled {
 			get { Object o = ViewState["PaddingEnabled"]; return (o == null) || (bool) o; }
@@ -169,7 +175,12 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 				return "SingleTab.Act('" + TabNav.ClientID + "','" + this.ClientID + "','" + TabNav.Internal_SelectedTabID + "','" + action + "');";
 			return "DoubleTab.Act('" + TabNav.ClientID + "','" + this.ClientID + "','" + TabNav.Internal_SelectedTabID + "','"
 				+ TabNav.Internal_SelectedSubTabID + "','" + action + "'," + (Repaint ? "true" : "null") + ","
-				+ (TabNav.SmartPreviewSecondLevelTabs ? "true" : "false") + ",null);";
+				+ (TabNav.SmartPreviewSecondLevelTabs ? "true" : "false") + "," + SubTabToSelectOnClick() + ");";
+		}
+		/// <summary>The sub-tab that a click on this tab selects, as a client argument (null: the client's first one).</summary>
+		private string SubTabToSelectOnClick() {
+			Control c = IdOfSubTabToSelectOnClick.Length > 0 ? FindControl(IdOfSubTabToSelectOnClick) : null;
+			return c is TabNav_SubTab ? "'" + c.ClientID + "'" : "null";
 		}
 		private string ActIfVisible(string name, string action) {
 			if (this.Parent == null)
