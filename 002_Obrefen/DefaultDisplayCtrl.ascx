@@ -1,6 +1,6 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_DisplayDevice_Properties_Default_DefaultDisplayCtrl" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
-<gw:TopNavPanel ID="NavMain" runat="server" />
+<gw:TopNavPanel ID="NavMain" runat="server">
 <gw:TopNavPanel_Item ID="_NavFrontPanelConsole" runat="server" />
 <gw:TopNavPanel_Item ID="_NavTime" runat="server" />
 <gw:TopNavPanel_Item ID="_NavFeature" runat="server" />
@@ -11,4 +11,5 @@
 <gw:TopNavPanel_Item ID="_NavPaperManagement" runat="server" />
 <gw:TopNavPanel_Item ID="_NavAlertNotification" runat="server" />
 <gw:TopNavPanel_Item ID="_NavSmartEsolutions" runat="server" />
+</gw:TopNavPanel>
 <asp:PlaceHolder ID="_DefaultsPlaceHolder" runat="server" />

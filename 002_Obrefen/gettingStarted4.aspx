@@ -4,13 +4,11 @@
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <!DOCTYPE html>
 <html>
-<head><title>gettingStarted4</title></head>
-<body>
-<form id="form1" runat="server">
-<uc:MasterPageGettingStarted ID="masterPage" runat="server" />
+<uc:MasterPageGettingStarted ID="masterPage" runat="server">
+<Content>
 <gw:StyledLabel ID="lblNeededBy" runat="server" />
 <uc:proxyServer ID="proxyServer" runat="server" />
 <asp:HiddenField ID="proxyTestConfigSkipped" runat="server" />
-</form>
-</body>
+</Content>
+</uc:MasterPageGettingStarted>
 </html>

@@ -36,6 +36,9 @@ namespace Obrefen.CWW
     /// <summary>Where print users are validated: at the device is 1 (PrintCtrl's script then disables the server lists).</summary>
     public enum ValidationLocation { DEVICE = 1, NETWORK = 2 }
 
+    /// <summary>How the device authenticates print users (PrintCtrl).</summary>
+    public enum AuthenticationType { SMB, KERBEROS, LDAP }
+
     /// <summary>TCP/IP broadcast setting: the list shows V4 as "no" and V2 as "yes".</summary>
     public enum BroadCastMethod { V4, V2 }
 

@@ -7,7 +7,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public enum TLSEncryptionType
     {
-        TLS0,
+        // numbered as the access control page's script numbers them (from 1)
+        TLS0 = 1,
         TLS1,
         TLS2,
         TLS3

@@ -7,7 +7,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 {
     public enum TLSMinSHAAlgorithmAllowed
     {
-        SHA1,
+        // numbered as the access control page's script numbers them (from 1)
+        SHA1 = 1,
         SHA256
     }
 }

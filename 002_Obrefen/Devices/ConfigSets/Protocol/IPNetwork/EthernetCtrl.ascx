@@ -1,0 +1,8 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Protocol_IPNetwork_EthernetCtrl" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<%@ Register TagPrefix="cc" Namespace="Obrefen.CWW.Controls" Assembly="WelriVex" %>
+<gw:BoundBox ID="boxEthernet" runat="server">
+<gw:BoundBox_Body ID="BoundBox_Body11" runat="server">
+<cc:ConfigSetItemCtrl ID="_DdRatedSpeed" runat="server" ControlType="DropDownList" />
+</gw:BoundBox_Body>
+</gw:BoundBox>

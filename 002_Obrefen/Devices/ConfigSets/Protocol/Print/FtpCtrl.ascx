@@ -1,0 +1,8 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Protocol_Print_FtpCtrl" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<%@ Register TagPrefix="cc" Namespace="Obrefen.CWW.Controls" Assembly="WelriVex" %>
+<gw:BoundBox ID="boxFtp" runat="server">
+<gw:BoundBox_Body ID="BoundBox_Body11" runat="server">
+<cc:ConfigSetItemCtrl ID="_DdFtpEnabled" runat="server" ControlType="YesNoDropDownList" />
+</gw:BoundBox_Body>
+</gw:BoundBox>

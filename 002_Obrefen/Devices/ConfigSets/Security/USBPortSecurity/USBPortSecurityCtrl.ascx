@@ -1,0 +1,8 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Security_USBPortSecurity_USBPortSecurityCtrl" %>
+<%@ Register TagPrefix="cc" Namespace="Obrefen.CWW.Controls" Assembly="WelriVex" %>
+<cc:ConfigSetItemCtrl ID="_DdFrontUSBPort" runat="server" ControlType="YesNoDropDownList" />
+<cc:ConfigSetItemCtrl ID="_DdRearUSBPort" runat="server" ControlType="YesNoDropDownList" />
+<cc:ConfigSetItemCtrl ID="_DdRear1USBPort" runat="server" ControlType="YesNoDropDownList" />
+<cc:ConfigSetItemCtrl ID="_DdRear2USBPort" runat="server" ControlType="YesNoDropDownList" />
+<cc:ConfigSetItemCtrl ID="_DdFrontMainUSBPort" runat="server" ControlType="YesNoDropDownList" />
+<cc:ConfigSetItemCtrl ID="_DdFrontAuxiliaryUSBPort" runat="server" ControlType="YesNoDropDownList" />
