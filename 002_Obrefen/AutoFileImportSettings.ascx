@@ -1,6 +1,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.AutoFileImportSettings" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
-<gw:BoundBox ID="ImportSettingsBoundbox" runat="server" />
+<gw:BoundBox ID="ImportSettingsBoundbox" runat="server">
+<gw:BoundBox_Body ID="Boundbox_body1" runat="server">
 <gw:StyledLabel ID="StyledLabel2" runat="server" />
 <asp:CheckBox ID="chkAllowCustomPath" runat="server" AutoPostBack="true" OnCheckedChanged="chkAllowCustomPath_CheckedChanged" />
 <asp:TextBox ID="importDirectoryTextbox" runat="server" />
@@ -17,6 +18,8 @@
 <gw:StyledLabel ID="recordOptionUpdateLabel" runat="server" />
 <asp:CustomValidator ID="UpdateRecordsValidator" runat="server" OnServerValidate="UpdateRecordsValidate" />
 <gw:StyledButton ID="exportTemplateButton" runat="server" Action="Event" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="BoundBox_Foot1" runat="server">
 <gw:BoundBox_Foot_Note ID="fileFormatFootnote" runat="server" />
 <gw:Spacer ID="additionalFootnoteSpacer" runat="server" />
 <gw:BoundBox_Foot_Note ID="additionalFootnote" runat="server" />
@@ -24,3 +27,5 @@
 <gw:BoundBox_Foot_Note ID="footnoteLogDir" runat="server" />
 <gw:Spacer ID="footnoteImportDocuspSpacer" runat="server" />
 <gw:BoundBox_Foot_Note ID="footnoteImportDocusp" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>

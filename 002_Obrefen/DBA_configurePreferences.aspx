@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.AdminJobTrackingDbaConfigurePreferences" %>
+<%@ Register TagPrefix="uc" TagName="uc_SchedulerEvent" Src="~/uc_SchedulerEvent.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.CWW" Assembly="WelriVex" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageAdmin" Src="~/MasterPageAdmin.ascx" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
@@ -10,7 +11,7 @@
 <div id="dataRetrievalNoteSection" runat="server"></div>
 <gw:StyledLabel ID="lblDateLastFetchAttempt" runat="server" />
 <gw:StyledLabel ID="lblDateNextFetchAttempt" runat="server" />
-<cc1:uc_SchedulerEvent ID="dataRetrievalSched" runat="server" />
+<uc:uc_SchedulerEvent ID="dataRetrievalSched" runat="server" />
 <asp:RadioButton ID="serverAddrUseDNS" runat="server" />
 <asp:RadioButton ID="serverAddrUseIP" runat="server" />
 <asp:RadioButton ID="commPolicyAccess" runat="server" />

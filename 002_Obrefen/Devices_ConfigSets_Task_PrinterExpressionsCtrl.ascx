@@ -1,11 +1,17 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Task_PrinterExpressionsCtrl" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
-<gw:StyledButton ID="ActionButton" runat="server" Action="Event" />
+<gw:StyledButton ID="ActionButton" runat="server" Action="Event">
+<gw:StyledButton_Menu ID="StyledButton_Menu1" runat="server">
 <gw:StyledButton_MenuItem ID="_BtnTest" runat="server" />
+</gw:StyledButton_Menu>
+</gw:StyledButton>
 <asp:CustomValidator ID="validCfgFiltSave" runat="server" />
 <asp:Table runat="server"><asp:TableRow ID="trConfigExpressions" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
-<gw:BoundBox ID="boxConfigExpressions" runat="server" />
+<gw:BoundBox ID="boxConfigExpressions" runat="server">
+<gw:BoundBox_Head ID="BoundBox_Head1" runat="server">
 <gw:StyledButton ID="_BtnNewClick" runat="server" Action="Event" />
+</gw:BoundBox_Head>
+<gw:BoundBox_Body ID="BoundBox_Body1" runat="server">
 <asp:Table runat="server"><asp:TableRow ID="trNoExpressions" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:Table runat="server"><asp:TableRow ID="trExpRepeater" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:Table runat="server"><asp:TableRow runat="server"><asp:TableCell ID="tdMoveDownHeader" runat="server" /></asp:TableRow></asp:Table>
@@ -34,4 +40,6 @@
 <gw:StyledButton ID="btnMoveUp" runat="server" Action="Event" Text="SDE_MOVE_UP" CommandName="moveUp" />
 <gw:StyledButton ID="btnMoveDown" runat="server" Action="Event" Text="SDE_MOVE_DOWN" CommandName="moveDown" />
 </ItemTemplate></asp:Repeater>
+</gw:BoundBox_Body>
 <gw:BoundBox_Foot ID="footConfigExpressions" runat="server" />
+</gw:BoundBox>

@@ -1,4 +1,5 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Task_SelectedGroupsCtrl" %>
+<%@ Register TagPrefix="uc" TagName="twoListBoxJS" Src="~/twoListBoxJS.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.CWW" Assembly="WelriVex" %>
-<cc1:twoListBoxJS ID="dataFieldsControl" runat="server" />
+<uc:twoListBoxJS ID="dataFieldsControl" runat="server" />
 <asp:CustomValidator ID="validSelectedGroups" runat="server" />

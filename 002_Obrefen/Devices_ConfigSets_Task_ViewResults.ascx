@@ -8,7 +8,9 @@
 <asp:Repeater ID="_FeatureRepeater" runat="server"><ItemTemplate>
 <gw:StyledImage ID="_PrinterStatusImg" runat="server" />
 <asp:Repeater ID="_SubFeatureRepeater" runat="server"><ItemTemplate>
+<gw:BoundBox runat="server">
 <gw:BoundBox_Head ID="SubFeatureHead" runat="server" />
+<gw:BoundBox_Body runat="server">
 <gw:StyledImage ID="_PrinterStatusImg" runat="server" />
 <asp:Repeater ID="_RepDeviceProp" runat="server" />
 <asp:GridView ID="_DevicePropGrid" runat="server" AutoGenerateColumns="false"><Columns>
@@ -17,6 +19,8 @@
 <asp:TemplateField><HeaderTemplate><gw:StyledLabel ID="_LblHeaderCurrent" runat="server" /></HeaderTemplate><ItemTemplate><gw:StyledLabel ID="_LblCurrent" runat="server" /></ItemTemplate></asp:TemplateField>
 <asp:TemplateField><HeaderTemplate><gw:StyledLabel ID="_LblHeaderDesired" runat="server" /></HeaderTemplate><ItemTemplate><gw:StyledLabel ID="_LblDesired" runat="server" /></ItemTemplate></asp:TemplateField>
 </Columns></asp:GridView>
+</gw:BoundBox_Body>
+</gw:BoundBox>
 </ItemTemplate></asp:Repeater>
 </ItemTemplate></asp:Repeater>
 </ItemTemplate></asp:Repeater>

@@ -10,10 +10,12 @@
 <input type="radio" id="RadioAutoIp" runat="server" />
 <gw:BoundBox ID="boxRemoteProxyMode" runat="server" />
 <select id="proxyModes" runat="server"></select>
-<gw:BoundBox ID="ManualIPBoundBox" runat="server" />
-<gw:BoundBox_Head ID="ManualIPBoundBoxHead" runat="server" />
+<gw:BoundBox ID="ManualIPBoundBox" runat="server">
+<gw:BoundBox_Head ID="ManualIPBoundBoxHead" runat="server">
 <gw:StyledButton ID="btnImport" runat="server" Action="Event" OnClick="btnImport_Click" />
 <gw:StyledButton ID="btnExport" runat="server" Action="Event" />
+</gw:BoundBox_Head>
+<gw:BoundBox_Body ID="BoundBox_Body1" runat="server">
 <asp:Table ID="Table2" runat="server" />
 <input type="radio" id="radSingle" runat="server" />
 <gw:StyledLabel ID="StyledLabel1" runat="server" />
@@ -35,15 +37,22 @@
 <asp:Table runat="server"><asp:TableRow ID="trAdminVerifyPassword" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <gw:StyledLabel ID="manualIPListBoxLabel" runat="server" />
 <asp:ListBox ID="manualIPListBox" runat="server" />
-<gw:BoundBox_Foot ID="ManualIPBoundBoxFoot" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="ManualIPBoundBoxFoot" runat="server">
 <gw:BoundBox_Foot_Note ID="ManualIPBoundBoxFootNote" runat="server" />
-<gw:BoundBox ID="AutoIPBoundBox" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
+<gw:BoundBox ID="AutoIPBoundBox" runat="server">
+<gw:BoundBox_Body ID="BoundBox_Body3" runat="server">
 <asp:TextBox ID="txtImportFileName" runat="server" />
 <gw:StyledLabel ID="retrievalStatus" runat="server" />
 <gw:StyledLabel ID="retrievalDateStyledLabel" runat="server" />
 <gw:StyledLabel ID="linesReadStyledLabel" runat="server" />
 <asp:ListBox ID="autoIPListBox" runat="server" />
-<gw:BoundBox_Foot ID="AutoIPBoundBoxFoot" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="AutoIPBoundBoxFoot" runat="server">
 <gw:BoundBox_Foot_Note ID="AutoIPBoundBoxFootNote" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 <gw:StyledButton ID="btnTroubleshoot" runat="server" Action="Event" OnClick="btnTroubleshoot_Click" />
 <gw:StyledButton ID="btnAutoRetrieveNow" runat="server" Action="Event" OnClick="btnAutoRetrieveNow_Click" />

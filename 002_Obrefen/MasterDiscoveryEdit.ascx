@@ -1,4 +1,6 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.MasterDiscoveryEdit" %>
+<%@ Register TagPrefix="uc" TagName="discoveryIdentity" Src="~/discoveryIdentity.ascx" %>
+<%@ Register TagPrefix="uc" TagName="uc_config_statistics" Src="~/uc_config_statistics.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.CWW" Assembly="WelriVex" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageAdmin" Src="~/MasterPageAdmin.ascx" %>
 <%@ Register TagPrefix="uc" TagName="discoveryApplicability" Src="~/ucDiscoveryApplicability.ascx" %>
@@ -11,9 +13,9 @@
 <gw:Spacer ID="mde_spacer1" runat="server" />
 <uc:uc_discovery_stats ID="uc_discovery_stats1" runat="server" />
 <gw:Spacer ID="mde_spacer2" runat="server" />
-<cc1:discoveryIdentity ID="discoveryIdentity1" runat="server" />
+<uc:discoveryIdentity ID="discoveryIdentity1" runat="server" />
 <gw:Spacer ID="mde_spacer3" runat="server" />
-<cc1:uc_config_statistics ID="uc_config_statistics1" runat="server" />
+<uc:uc_config_statistics ID="uc_config_statistics1" runat="server" />
 <gw:Spacer ID="mde_spacer4" runat="server" />
 <asp:PlaceHolder ID="phContentDiscoveryEdit" runat="server" />
 <asp:HiddenField ID="hfIsAutomaticImportFileUncExists" runat="server" />

@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.MeteringDisable" %>
+<%@ Register TagPrefix="uc" TagName="uc_UIDataRepeater" Src="~/uc_UIDataRepeater.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.VELVELIN" Assembly="WelriVex" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageAdmin" Src="~/MasterPageAdmin.ascx" %>
 <!DOCTYPE html>
@@ -6,7 +7,7 @@
 <uc:MasterPageAdmin ID="MasterPage" runat="server">
 <Content>
 <asp:Literal ID="LiteralDisableMessage" runat="server" />
-<cc1:uc_UIDataRepeater ID="uc_UIDataRepeater1" runat="server" />
+<uc:uc_UIDataRepeater ID="uc_UIDataRepeater1" runat="server" />
 </Content>
 </uc:MasterPageAdmin>
 </html>

@@ -17,7 +17,9 @@
 <asp:DropDownList ID="ddlMonths" runat="server" />
 <asp:DropDownList ID="ddlDate" runat="server" />
 <asp:Panel ID="pnlScheduler" runat="server" />
+<gw:BoundBox ID="ctrlCalendarBox" runat="server">
 <gw:BoundBox_Head ID="headNextScheduled" runat="server" />
+<gw:BoundBox_Body runat="server">
 <asp:Table runat="server"><asp:TableRow ID="trDailyScheduler" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:Calendar ID="calNextDate" runat="server" />
 <asp:Table runat="server"><asp:TableRow ID="trMonthlyScheduler" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
@@ -26,3 +28,5 @@
 <asp:DropDownList ID="ddlNextHour" runat="server" />
 <gw:StyledLabel ID="slTimeSeparator" runat="server" />
 <asp:DropDownList ID="ddlNextMinute" runat="server" />
+</gw:BoundBox_Body>
+</gw:BoundBox>

@@ -4,15 +4,13 @@
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <!DOCTYPE html>
 <html>
-<head><title>arpConfig</title></head>
-<body>
-<form id="form1" runat="server">
-<uc:MasterDiscoveryEdit ID="MasterPage" runat="server" />
+<uc:MasterDiscoveryEdit ID="MasterPage" runat="server">
+<Content>
 <uc:uc_discovery_hops ID="uc_discovery_hops1" runat="server" />
 <gw:StyledLabel ID="note2_literal" runat="server" />
 <gw:StyledLabel ID="note4_literal" runat="server" />
 <gw:StyledLabel ID="note5_literal" runat="server" />
 <input type="hidden" id="saveValue" runat="server" />
-</form>
-</body>
+</Content>
+</uc:MasterDiscoveryEdit>
 </html>

@@ -16,6 +16,7 @@
 </asp:Table>
 <asp:Table ID="AlterTable" runat="server"><asp:TableRow><asp:TableCell></asp:TableCell></asp:TableRow></asp:Table>
 <gw:ActionBox ID="boxActions" runat="server">
+  <gw:ActionBox_Head runat="server" />
   <gw:ActionBox_Body ID="boxActionsBody" runat="server">
     <gw:ActionBox_Body_Column ID="boxActionsColumn" runat="server">
       <gw:ActionBox_Action ID="actDownloadNow" runat="server" Action="Event" Text="Download now" OnClick="OnDownloadNowClick" />

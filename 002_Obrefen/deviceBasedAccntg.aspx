@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Administration_JobTracking_deviceBasedAccntg" %>
+<%@ Register TagPrefix="uc" TagName="uc_SchedulerEvent" Src="~/uc_SchedulerEvent.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.CWW" Assembly="WelriVex" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageAdmin" Src="~/MasterPageAdmin.ascx" %>
 <%@ Register TagPrefix="uc" TagName="reportRecipients" Src="~/reportRecipients.ascx" %>
@@ -15,7 +16,7 @@
 <asp:Image ID="imgFetchStatus" runat="server" />
 <gw:StyledLabel ID="lblDateLastFetchAttempt" runat="server" />
 <gw:StyledLabel ID="lblDateNextFetchAttempt" runat="server" />
-<cc1:uc_SchedulerEvent ID="dataRetrievalSched" runat="server" />
+<uc:uc_SchedulerEvent ID="dataRetrievalSched" runat="server" />
 <uc:reportRecipients ID="ctrlEmailRecipients" runat="server" />
 </Content>
 </uc:MasterPageAdmin>

@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.directoryConfig" %>
+<%@ Register TagPrefix="uc" TagName="uc_UserCrendentialsDisplay" Src="~/uc_UserCrendentialsDisplay.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.CWW" Assembly="WelriVex" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageTitleMainFrame" Src="~/MasterPageTitleMainFrame.ascx" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
@@ -11,7 +12,7 @@
 <gw:StyledLabel ID="label_location" runat="server" />
 <gw:StyledLabel ID="label_phone" runat="server" />
 <gw:StyledLabel ID="label_comment" runat="server" />
-<cc1:uc_UserCrendentialsDisplay ID="m_userCredentials" runat="server" />
+<uc:uc_UserCrendentialsDisplay ID="m_userCredentials" runat="server" />
 <gw:StyledLabel ID="label_status_selection" runat="server" />
 <gw:StyledLabel ID="label_status_schedule" runat="server" />
 <gw:StyledLabel ID="lblStatisticsSelection" runat="server" />

@@ -22,7 +22,8 @@
 <asp:ListBox ID="excludedItems" runat="server" />
 <asp:ListBox ID="includedItems" runat="server" />
 <uc:uc_alertThreshold ID="uc_alertThreshold1" runat="server" />
-<gw:BoundBox ID="prtFields" runat="server" />
+<gw:BoundBox ID="prtFields" runat="server">
+<gw:BoundBox_Body ID="Boundbox_body3" runat="server">
 <asp:ListBox ID="excludedFields" runat="server" />
 <gw:StyledButton ID="btnIncludeAllFields" runat="server" Action="Event" />
 <gw:StyledButton ID="btnIncludeFields" runat="server" Action="Event" />
@@ -36,9 +37,14 @@
 <asp:Table runat="server"><asp:TableRow ID="trNoteSupplyLevels" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <gw:StyledLabel ID="noteImageSupplyLevels" runat="server" />
 <gw:StyledLabel ID="noteMessageSupplyLevels" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="Boundbox_foot2" runat="server">
 <gw:BoundBox_Foot_Note ID="footnote_IncludedPrinterFields" runat="server" />
 <gw:BoundBox_Foot_Note ID="bbfn_Fields_Amount_Note" runat="server" />
-<gw:BoundBox ID="boxXAM" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
+<gw:BoundBox ID="boxXAM" runat="server">
+<gw:BoundBox_Body ID="Boundbox_body4" runat="server">
 <asp:ListBox ID="excludedXAMFields" runat="server" />
 <gw:StyledButton ID="btnIncludeAllXAMFields" runat="server" Action="Event" />
 <gw:StyledButton ID="btnIncludeXAMFields" runat="server" Action="Event" />
@@ -49,8 +55,12 @@
 <gw:StyledButton ID="btnMoveUpXAM" runat="server" Action="Event" />
 <gw:StyledButton ID="btnMoveDownXAM" runat="server" Action="Event" />
 <gw:StyledButton ID="btnMoveBottomXAM" runat="server" Action="Event" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot runat="server">
 <gw:BoundBox_Foot_Note ID="XAMFieldsNote" runat="server" />
 <gw:BoundBox_Foot_Note ID="footnote_IncludedXAMFields" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 <asp:CheckBox ID="chk_Email_Enable" runat="server" />
 <asp:TextBox ID="newRecipient" runat="server" />
 <asp:ListBox ID="currentRecipients" runat="server" />

@@ -1,7 +1,8 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.emailServer" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <asp:CustomValidator ID="messageValidator" runat="server" />
-<gw:BoundBox ID="boxMain" runat="server" />
+<gw:BoundBox ID="boxMain" runat="server">
+<gw:BoundBox_Body runat="server">
 <asp:TextBox ID="smtp_server_textbox" runat="server" />
 <asp:CustomValidator ID="pingValidator" runat="server" />
 <asp:TextBox ID="smtp_port_textbox" runat="server" />
@@ -30,6 +31,10 @@
 <asp:CustomValidator ID="validateTestEmailAddress" runat="server" />
 <gw:StyledButton ID="btnTestEmail" runat="server" Action="Event" OnClick="btnTestEmail_Click" />
 <asp:CustomValidator ID="testEmailValidator" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot runat="server">
 <gw:BoundBox_Foot_Note ID="noteMaxAttachment" runat="server" />
 <gw:BoundBox_Foot_Note ID="noteLargeAttachments" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 <gw:StyledButton ID="btn_ping" runat="server" Action="Event" Onserver="btn_ping_server" />

@@ -8,6 +8,8 @@
 <asp:Table runat="server"><asp:TableRow ID="trInheritance" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:RadioButton ID="rad_memInh_none" runat="server" />
 <asp:RadioButton ID="rad_memInh_parent" runat="server" />
+<gw:BoundBox ID="boxConfigExpressions" runat="server">
+<gw:BoundBox_Body runat="server">
 <asp:Table runat="server"><asp:TableRow ID="trConfigExpressions" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:Table runat="server"><asp:TableRow ID="trNoExpressions" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:Table runat="server"><asp:TableRow ID="trExpRepeater" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
@@ -17,7 +19,9 @@
 <asp:Table runat="server"><asp:TableRow runat="server"><asp:TableCell ID="tdRightParenHeader" runat="server" /></asp:TableRow></asp:Table>
 <asp:Repeater ID="ExpressionRepeaterXDM" runat="server" />
 <asp:Repeater ID="ExpressionRepeaterCWW" runat="server" />
+</gw:BoundBox_Body>
 <gw:BoundBox_Foot ID="footConfigExpressions" runat="server" />
+</gw:BoundBox>
 <asp:CustomValidator ID="validNewExpression" runat="server" />
 <gw:StyledButton ID="tbtnCfgFiltSave" runat="server" Action="Event" OnClick="tbtnCfgFiltSave_Click" />
 <gw:StyledButton ID="tbtnCfgFiltCancel" runat="server" Action="Event" OnClick="tbtnCfgFiltCancel_Click" />

@@ -28,12 +28,17 @@
 <uc:uc_SchedulerEvent ID="PrinterAuditSchedule" runat="server" />
 <uc:uc_config_statistics ID="uc_config_statistics1" runat="server" />
 <uc:uc_config_assetMgrExport ID="uc_config_assetMgrExport1" runat="server" />
-<gw:BoundBox ID="boxLocSync" runat="server" />
+<gw:BoundBox ID="boxLocSync" runat="server">
+<gw:BoundBox_Body runat="server">
 <asp:Table runat="server"><asp:TableRow ID="tblrowSyncLocParent" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <input type="radio" id="radLocSyncParent" runat="server" />
 <input type="radio" id="radLocSyncSysDef" runat="server" />
 <input type="radio" id="radLocSyncNever" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot runat="server">
 <gw:BoundBox_Foot_Note ID="noteSyncLoc" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 <uc:PrinterGroupDomain ID="domainGroupsPage" runat="server" />
 <gw:StyledLabel ID="noteMain" runat="server" />
 <gw:StyledLabel ID="noteMain1" runat="server" />

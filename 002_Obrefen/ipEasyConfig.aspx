@@ -4,13 +4,11 @@
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <!DOCTYPE html>
 <html>
-<head><title>ipEasyConfig</title></head>
-<body>
-<form id="form1" runat="server">
-<uc:MasterDiscoveryEdit ID="MasterPage" runat="server" />
+<uc:MasterDiscoveryEdit ID="MasterPage" runat="server">
+<Content>
 <uc:uc_discovery_hops ID="uc_discovery_hops1" runat="server" />
 <gw:StyledLabel ID="note2_literal" runat="server" />
 <gw:StyledLabel ID="note3_literal" runat="server" />
-</form>
-</body>
+</Content>
+</uc:MasterDiscoveryEdit>
 </html>

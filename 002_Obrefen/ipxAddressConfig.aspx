@@ -3,15 +3,15 @@
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <!DOCTYPE html>
 <html>
-<head><title>ipxAddressConfig</title></head>
-<body>
-<form id="form1" runat="server">
-<uc:MasterDiscoveryEdit ID="MasterDiscoveryEdit" runat="server" />
+<uc:MasterDiscoveryEdit ID="MasterDiscoveryEdit" runat="server">
+<Content>
 <input type="hidden" id="hidSingleNetwork" runat="server" />
 <input type="hidden" id="hidSingleAddress" runat="server" />
 <input type="hidden" id="hidSpecifyNetwork" runat="server" />
 <input type="hidden" id="hidSelCurrentIPXAddressesTexts" runat="server" />
 <input type="hidden" id="hidSelCurrentIPXAddressesValues" runat="server" />
+<gw:BoundBox ID="Boundbox1" runat="server">
+<gw:BoundBox_Body ID="Boundbox_body1" runat="server">
 <input type="radio" id="radSingleNetwork" runat="server" />
 <input type="text" id="txtSingleNetwork" runat="server" />
 <input type="text" id="txtSingleAddress" runat="server" />
@@ -21,7 +21,11 @@
 <select id="selChooseNetworks" runat="server"></select>
 <asp:Literal ID="choose_literal" runat="server" />
 <select id="selCurrentIPXAddresses" runat="server"></select>
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot runat="server">
 <gw:BoundBox_Foot_Note ID="note2_literal" runat="server" />
-</form>
-</body>
+</gw:BoundBox_Foot>
+</gw:BoundBox>
+</Content>
+</uc:MasterDiscoveryEdit>
 </html>

@@ -6,15 +6,27 @@
 <html>
 <uc:MasterPageAdmin ID="MasterPage" runat="server">
 <Content>
+<gw:BoundBox runat="server">
+<gw:BoundBox_Body runat="server">
 <gw:StyledLabel ID="startDate_literal" runat="server" />
 <gw:StyledLabel ID="endDate_literal" runat="server" />
 <gw:StyledLabel ID="status_literal" runat="server" />
 <gw:StyledLabel ID="source_literal" runat="server" />
 <gw:StyledLabel ID="dest_literal" runat="server" />
 <gw:StyledLabel ID="nextStartDate_literal" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot runat="server">
 <gw:BoundBox_Foot_Note ID="noteLocSyncStatus" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
+<gw:BoundBox runat="server">
+<gw:BoundBox_Body runat="server">
 <gw:StyledLabel ID="litAMWarning" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot runat="server">
 <gw:BoundBox_Foot_Note ID="footNoteAMSource" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 <gw:BoundBox ID="boxDestination" runat="server" />
 <gw:BoundBox ID="boxSchedule" runat="server" />
 <gw:StyledButton ID="syncNowButton" runat="server" Action="Event" />

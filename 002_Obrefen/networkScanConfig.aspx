@@ -5,18 +5,18 @@
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <!DOCTYPE html>
 <html>
-<head><title>networkScanConfig</title></head>
-<body>
-<form id="form1" runat="server">
-<uc:MasterDiscoveryEdit ID="MasterDiscoveryEdit" runat="server" />
+<uc:MasterDiscoveryEdit ID="MasterDiscoveryEdit" runat="server">
+<Content>
 <uc:uc_discovery_hops ID="uc_discovery_hops1" runat="server" />
+<gw:BoundBox ID="Boundbox1" runat="server">
+<gw:BoundBox_Body ID="Boundbox_body1" runat="server">
 <asp:ListBox ID="servers_listbox" runat="server" />
 <asp:ListBox ID="networks_listbox" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="Boundbox_foot1" runat="server">
 <gw:BoundBox_Foot_Note ID="note2_literal" runat="server" />
-<uc:MasterDiscoveryEdit ID="MasterPage" runat="server" />
-<input type="hidden" id="saveValue" runat="server" />
-<uc:IPAddresses ID="ipAddresses" runat="server" />
-<asp:ListBox ID="subnets_listbox" runat="server" />
-</form>
-</body>
+</gw:BoundBox_Foot>
+</gw:BoundBox>
+</Content>
+</uc:MasterDiscoveryEdit>
 </html>

@@ -14,11 +14,16 @@
 <uc:Networkuc_config_statisticsgroup ID="uc_econfig_statistics1" runat="server" />
 <uc:uc_SchedulerEvent ID="PrinterAuditSchedule" runat="server" />
 <uc:uc_config_statistics ID="uc_config_statistics1" runat="server" />
-<gw:BoundBox ID="boxLocSync" runat="server" />
+<gw:BoundBox ID="boxLocSync" runat="server">
+<gw:BoundBox_Body ID="BoundBox_Body2" runat="server">
 <input type="radio" id="radLocSyncParent" runat="server" />
 <input type="radio" id="radLocSyncSysDef" runat="server" />
 <input type="radio" id="radLocSyncNever" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="BoundBox_Foot1" runat="server">
 <gw:BoundBox_Foot_Note ID="noteSyncLoc" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 <asp:RadioButton ID="rad_memInh_none" runat="server" />
 <asp:RadioButton ID="rad_memInh_parent" runat="server" />
 <asp:ListBox ID="selAvailableGroups" runat="server" />

@@ -8,10 +8,10 @@
       <gw:ActionBox_Action ID="actConfigure" runat="server" Action="Event" Text="SDE_CONFIGURE" OnClick="OnConfigureClick" />
       <gw:ActionBox_Action ID="actSend" runat="server" Action="Event" Text="SDE_SEND" OnClick="OnSendClick" />
       <gw:ActionBox_Action ID="actDelete" runat="server" Action="Event" Text="SDE_DELETE" OnClick="OnDeleteClick" />
-      <asp:CustomValidator ID="newValidator" runat="server" />
-      <asp:CustomValidator ID="editValidator" runat="server" />
-      <asp:CustomValidator ID="sendValidator" runat="server" />
-      <asp:CustomValidator ID="deleteValidator" runat="server" />
     </gw:ActionBox_Body_Column>
   </gw:ActionBox_Body>
 </gw:ActionBox>
+<asp:CustomValidator ID="newValidator" runat="server" />
+<asp:CustomValidator ID="editValidator" runat="server" />
+<asp:CustomValidator ID="sendValidator" runat="server" />
+<asp:CustomValidator ID="deleteValidator" runat="server" />

@@ -1,6 +1,8 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.uc_PlugInDataRetrieval" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<gw:BoundBox ID="boxMain" runat="server">
 <gw:BoundBox_Head ID="headTitle" runat="server" />
+<gw:BoundBox_Body ID="BoundBox_Body1" runat="server">
 <asp:CheckBox ID="chkEnablePlugInData" runat="server" AutoPostBack="true" OnCheckedChanged="chkEnablePlugInData_CheckedChanged" />
 <asp:DropDownList ID="selIntervalValue" runat="server" />
 <asp:TextBox ID="txtIntervalValue" runat="server" />
@@ -13,3 +15,5 @@
 <asp:DropDownList ID="selSchedNextTimeHour" runat="server" />
 <asp:DropDownList ID="selSchedNextTimeMinute" runat="server" />
 <gw:StyledLabel ID="lblNextScheduledDateTime" runat="server" />
+</gw:BoundBox_Body>
+</gw:BoundBox>

@@ -1,8 +1,10 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.uc_SchedulerEvent" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
-<gw:BoundBox ID="boxMain" runat="server" />
-<gw:BoundBox_Head ID="headTitle" runat="server" />
+<gw:BoundBox ID="boxMain" runat="server">
+<gw:BoundBox_Head ID="headTitle" runat="server">
 <gw:StyledButton ID="runNowButton" runat="server" Action="Event" />
+</gw:BoundBox_Head>
+<gw:BoundBox_Body ID="BoundBox_Body1" runat="server">
 <asp:Table runat="server"><asp:TableRow ID="trUseParent" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:RadioButton ID="radUseParent" runat="server" />
 <asp:Table runat="server"><asp:TableRow ID="trUseSystemDefault" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
@@ -30,5 +32,8 @@
 <asp:DropDownList ID="selNextTimeMinute" runat="server" />
 <asp:CustomValidator ID="valNextTime" runat="server" />
 <asp:PlaceHolder ID="additionalContentPlaceholder" runat="server" />
-<gw:BoundBox_Foot ID="footNote" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="footNote" runat="server">
 <gw:BoundBox_Foot_Note ID="noteLabel" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>

@@ -1,8 +1,9 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.uc_config_statistics" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <input type="hidden" id="hidStatisticsShowParent" runat="server" />
-<gw:BoundBox ID="boxMain" runat="server" />
+<gw:BoundBox ID="boxMain" runat="server">
 <gw:BoundBox_Head ID="headTitle" runat="server" />
+<gw:BoundBox_Body runat="server">
 <asp:Table runat="server"><asp:TableRow ID="tr_radUseParent" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:RadioButton ID="radUseParent" runat="server" />
 <asp:Table runat="server"><asp:TableRow ID="tr_radUseSystemDefault" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
@@ -35,6 +36,9 @@
 <asp:CheckBox ID="chkCollectAlertHistory" runat="server" />
 <asp:CustomValidator ID="valCollectAlertHistory" runat="server" />
 <input type="hidden" id="hidCollectAlertHistory" runat="server" />
-<gw:BoundBox_Foot ID="footNote" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="footNote" runat="server">
 <gw:BoundBox_Foot_Note ID="Foot_Note2" runat="server" />
 <gw:BoundBox_Foot_Note ID="noteLabel" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>

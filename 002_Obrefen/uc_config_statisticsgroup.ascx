@@ -1,8 +1,9 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Networkuc_config_statisticsgroup" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <input type="hidden" id="hidStatisticsShowParent1" runat="server" />
-<gw:BoundBox ID="boxMain" runat="server" />
+<gw:BoundBox ID="boxMain" runat="server">
 <gw:BoundBox_Head ID="headTitle" runat="server" />
+<gw:BoundBox_Body ID="BoundBox_Body1" runat="server">
 <asp:Table runat="server"><asp:TableRow ID="tr_radUseParent1" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:RadioButton ID="radUseParent1" runat="server" />
 <asp:Table runat="server"><asp:TableRow ID="tr_radUseSystemDefault1" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
@@ -35,6 +36,9 @@
 <asp:CheckBox ID="chkCollectAlertHistory1" runat="server" />
 <asp:CustomValidator ID="valCollectAlertHistory1" runat="server" />
 <input type="hidden" id="hidCollectAlertHistory1" runat="server" />
-<gw:BoundBox_Foot ID="footNote1" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="footNote1" runat="server">
 <gw:BoundBox_Foot_Note ID="Foot_Note2" runat="server" />
 <gw:BoundBox_Foot_Note ID="noteLabel1" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>

@@ -4,8 +4,9 @@
 <input type="hidden" id="hidScheduleType" runat="server" />
 <input type="hidden" id="hidIntervalType" runat="server" />
 <input type="hidden" id="hidEnabled" runat="server" />
-<gw:BoundBox ID="boxMain" runat="server" />
+<gw:BoundBox ID="boxMain" runat="server">
 <gw:BoundBox_Head ID="headMain" runat="server" />
+<gw:BoundBox_Body ID="BodyMain" runat="server">
 <asp:Table ID="tableMain" runat="server" />
 <asp:Table runat="server"><asp:TableRow ID="tr_radUseParent" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:RadioButton ID="radUseParent" runat="server" />
@@ -53,5 +54,8 @@
 <input type="radio" id="radioIntermediate" runat="server" />
 <asp:CustomValidator ID="valPollStatusType" runat="server" />
 <asp:Table runat="server"><asp:TableRow ID="trFullStatusNote" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
-<gw:BoundBox_Foot ID="noteBoundBox" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="noteBoundBox" runat="server">
 <gw:BoundBox_Foot_Note ID="noteMain" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>

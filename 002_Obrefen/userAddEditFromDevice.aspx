@@ -34,7 +34,17 @@
 <gw:StyledLabel ID="StyledLabelAccountingFileStore" runat="server" />
 <gw:StyledLabel ID="StyledLabelChargebackUsage" runat="server" />
 <gw:BoundBox ID="chargebackEditPanel" runat="server" />
-<gw:ActionBox ID="chargebackActionBox" runat="server" />
+<gw:ActionBox ID="chargebackActionBox" runat="server">
+<gw:ActionBox_Head ID="ActionBox_Head1" runat="server" />
+<gw:ActionBox_Body ID="ActionBox_Body1" runat="server">
+<gw:ActionBox_Body_Column ID="ActionBox_Body_Column1" runat="server">
+<gw:ActionBox_Action ID="actAddChargebacks" runat="server" />
+</gw:ActionBox_Body_Column>
+<gw:ActionBox_Body_Column ID="ActionBox_Body_Column2" runat="server">
+<gw:ActionBox_Action ID="actRemoveChargebacks" runat="server" />
+</gw:ActionBox_Body_Column>
+</gw:ActionBox_Body>
+</gw:ActionBox>
 <asp:CustomValidator ID="noChargebackSelectedForDelete" runat="server" />
 <uc:TableControl ID="chargebackCodesTable" runat="server" />
 <gw:StyledButton ID="backButton" runat="server" Action="Event" />

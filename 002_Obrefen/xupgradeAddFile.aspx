@@ -5,6 +5,8 @@
 <html>
 <uc:MasterPageTitleMainFrame ID="MasterPage" runat="server">
 <Content>
+<gw:BoundBox runat="server">
+<gw:BoundBox_Body runat="server">
 <asp:Table runat="server"><asp:TableRow ID="manuHeaderRow" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:Table runat="server"><asp:TableRow ID="manuNameRow" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <asp:DropDownList ID="drp_Manufacturer" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drp_Manufacturer_SelectedIndexChanged" />
@@ -32,8 +34,12 @@
 <asp:FileUpload ID="newAttachment" runat="server" />
 <asp:CustomValidator ID="noAttachment" runat="server" />
 <asp:TextBox ID="txt_Description" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="noteBoundBox" runat="server">
 <gw:BoundBox_Foot_Note ID="noteMain" runat="server" />
 <gw:BoundBox_Foot_Note ID="IISMax" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 <gw:StyledButton ID="btnSave" runat="server" Action="Event" OnClick="btnSave_Click" />
 <gw:StyledButton ID="btnCancel" runat="server" Action="Event" OnClick="btnCancel_Click" />
 </Content>

@@ -5,9 +5,13 @@
 <head><title>adminConfig</title></head>
 <body>
 <form id="form1" runat="server">
+<gw:BoundBox runat="server">
+<gw:BoundBox_Body runat="server">
 <asp:TextBox ID="site_name_text" runat="server" />
 <asp:TextBox ID="txtCompanyName" runat="server" />
+</gw:BoundBox_Body>
 <gw:BoundBox_Foot ID="footAssetManager" runat="server" />
+</gw:BoundBox>
 <asp:TextBox ID="admin_name_text" runat="server" />
 <asp:TextBox ID="admin_email_text" runat="server" />
 <asp:CustomValidator ID="validEmail" runat="server" OnServerValidate="validateEmail" />

@@ -48,7 +48,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			if (this.HasControls()) {
 				for (int z1=1; z1<=Controls.Count; z1++) {
 					if (Controls[z1-1].ClientID != null) {
-						if (! ( Controls[z1-1] is ActionBox_Action || Controls[z1-1] is StyledLabel || Controls[z1-1] is LiteralControl ) )
+						if (! ( Controls[z1-1] is ActionBox_Action || Controls[z1-1] is StyledLabel || Controls[z1-1] is BaseValidator || Controls[z1-1] is LiteralControl ) )
 							throw new ApplicationException("ActionBox (" + this.ClientID + ") must have ActionBox_Action, Styled Label or Validator as children. Currently has " + Controls[z1-1].GetType() + " (" + Controls[z1-1].ClientID + ").");
 						if (Controls[z1-1] is ActionBox_Action && Controls[z1-1].Visible)
 							foundActionItem = true; 

@@ -21,24 +21,32 @@
 <asp:CheckBox ID="_chkGroupLevelPermission" runat="server" />
 <asp:CheckBox ID="checkClone" runat="server" />
 <asp:CheckBox ID="checkUpgradeAndroidTablet" runat="server" />
-<gw:BoundBox ID="FirmwareAssessmentWindow" runat="server" />
+<gw:BoundBox ID="FirmwareAssessmentWindow" runat="server">
 <gw:BoundBox_Head ID="FirmwareAssessmentHead" runat="server" />
+<gw:BoundBox_Body runat="server">
 <asp:CheckBox ID="_FirmwareAssessmentCheckbox" runat="server" />
 <asp:DropDownList ID="_DdFirmwareAssessmentStartTimeHour" runat="server" />
 <asp:DropDownList ID="_DdFirmwareAssessmentStartTimeMinute" runat="server" />
+</gw:BoundBox_Body>
+</gw:BoundBox>
+<gw:BoundBox runat="server">
 <gw:BoundBox_Head ID="FirmwareUpgradeHead" runat="server" />
+<gw:BoundBox_Body runat="server">
 <asp:CheckBox ID="_FirmwareUpgradeCheckbox" runat="server" />
 <asp:DropDownList ID="_DdStartTimeHour" runat="server" />
 <asp:DropDownList ID="_DdStartTimeMinute" runat="server" />
 <asp:DropDownList ID="_DdEndTimeHour" runat="server" />
 <asp:DropDownList ID="_DdEndTimeMinute" runat="server" />
 <asp:CustomValidator ID="firmwareInvalidField" runat="server" />
+</gw:BoundBox_Body>
+</gw:BoundBox>
 <cc1:CWWTextBox ID="firmwareTextBox" runat="server" />
 <cc1:CWWTextBox ID="maxSpokesTextBox" runat="server" />
 <cc1:CWWTextBox ID="passBox" runat="server" />
 <asp:RadioButton ID="device_default_icon_radio" runat="server" />
 <asp:RadioButton ID="specified_icon_radio" runat="server" />
-<gw:BoundBox ID="boxRadioButtons" runat="server" />
+<gw:BoundBox ID="boxRadioButtons" runat="server">
+<gw:BoundBox_Body runat="server">
 <gw:StyledButton ID="restore_button" runat="server" Action="Event" Onclick="restore_button_click" />
 <asp:RadioButton ID="no_response_error" runat="server" />
 <asp:RadioButton ID="no_response_warn" runat="server" />
@@ -143,43 +151,72 @@
 <asp:RadioButton ID="radPagePuntError" runat="server" />
 <asp:RadioButton ID="radPagePuntWarning" runat="server" />
 <asp:RadioButton ID="radPagePuntOkay" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot runat="server">
 <gw:BoundBox_Foot_Note ID="noteSupportedItems" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 <asp:ListBox ID="StatusList" runat="server" />
-<gw:BoundBox_Head ID="headCustom_1" runat="server" />
+<gw:BoundBox runat="server">
+<gw:BoundBox_Head ID="headCustom_1" runat="server">
 <gw:StyledButton ID="clear_button1" runat="server" Action="Event" />
+</gw:BoundBox_Head>
+<gw:BoundBox_Body runat="server">
 <asp:CheckBox ID="custom1_enable_checkbox" runat="server" />
 <asp:TextBox ID="customfield1_name_textbox" runat="server" />
 <asp:CheckBox ID="customfield1_filter_checkbox" runat="server" />
 <asp:CheckBox ID="customfield1_unique_checkbox" runat="server" />
 <asp:CustomValidator ID="invalidFields1" runat="server" />
-<gw:BoundBox_Head ID="headCustom_2" runat="server" />
+</gw:BoundBox_Body>
+</gw:BoundBox>
+<gw:BoundBox runat="server">
+<gw:BoundBox_Head ID="headCustom_2" runat="server">
 <gw:StyledButton ID="clear_button2" runat="server" Action="Event" />
+</gw:BoundBox_Head>
+<gw:BoundBox_Body runat="server">
 <asp:CheckBox ID="custom2_enable_checkbox" runat="server" />
 <asp:TextBox ID="customfield2_name_textbox" runat="server" />
 <asp:CheckBox ID="customfield2_filter_checkbox" runat="server" />
 <asp:CheckBox ID="customfield2_unique_checkbox" runat="server" />
 <asp:CustomValidator ID="invalidFields2" runat="server" />
-<gw:BoundBox_Head ID="headCustom_3" runat="server" />
+</gw:BoundBox_Body>
+</gw:BoundBox>
+<gw:BoundBox runat="server">
+<gw:BoundBox_Head ID="headCustom_3" runat="server">
 <gw:StyledButton ID="clear_button3" runat="server" Action="Event" />
+</gw:BoundBox_Head>
+<gw:BoundBox_Body runat="server">
 <asp:CheckBox ID="custom3_enable_checkbox" runat="server" />
 <asp:TextBox ID="customfield3_name_textbox" runat="server" />
 <asp:CheckBox ID="customfield3_filter_checkbox" runat="server" />
 <asp:CheckBox ID="customfield3_unique_checkbox" runat="server" />
 <asp:CustomValidator ID="invalidFields3" runat="server" />
-<gw:BoundBox_Head ID="headCustom_4" runat="server" />
+</gw:BoundBox_Body>
+</gw:BoundBox>
+<gw:BoundBox runat="server">
+<gw:BoundBox_Head ID="headCustom_4" runat="server">
 <gw:StyledButton ID="clear_button4" runat="server" Action="Event" />
+</gw:BoundBox_Head>
+<gw:BoundBox_Body runat="server">
 <asp:CheckBox ID="custom4_enable_checkbox" runat="server" />
 <asp:TextBox ID="customfield4_name_textbox" runat="server" />
 <asp:CheckBox ID="customfield4_filter_checkbox" runat="server" />
 <asp:CheckBox ID="customfield4_unique_checkbox" runat="server" />
 <asp:CustomValidator ID="invalidFields4" runat="server" />
-<gw:BoundBox_Head ID="headCustom_5" runat="server" />
+</gw:BoundBox_Body>
+</gw:BoundBox>
+<gw:BoundBox runat="server">
+<gw:BoundBox_Head ID="headCustom_5" runat="server">
 <gw:StyledButton ID="clear_button5" runat="server" Action="Event" />
+</gw:BoundBox_Head>
+<gw:BoundBox_Body runat="server">
 <asp:CheckBox ID="custom5_enable_checkbox" runat="server" />
 <asp:TextBox ID="customfield5_name_textbox" runat="server" />
 <asp:CheckBox ID="customfield5_filter_checkbox" runat="server" />
 <asp:CheckBox ID="customfield5_unique_checkbox" runat="server" />
 <asp:CustomValidator ID="invalidFields5" runat="server" />
+</gw:BoundBox_Body>
+</gw:BoundBox>
 <cc1:CWWTextBox ID="_PolicyDuration" runat="server" />
 <cc1:CWWTextBox ID="_FirmwareFileTransfer" runat="server" />
 <cc1:CWWTextBox ID="_PswdPolicyDuration" runat="server" />

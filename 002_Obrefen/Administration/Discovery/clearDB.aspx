@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.clearDB" %>
+<%@ Register TagPrefix="uc" TagName="uc_UIDataRepeater" Src="~/uc_UIDataRepeater.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.VELVELIN" Assembly="WelriVex" %>
 <%@ Register TagPrefix="uc" TagName="AsyncProgress" Src="~/AsyncProgress.ascx" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageAdmin" Src="~/MasterPageAdmin.ascx" %>
@@ -10,7 +11,7 @@
 <uc:AsyncProgress ID="asyncProg" runat="server" />
 <gw:BoundBox ID="boxMain" runat="server" />
 <gw:StyledLabel ID="confirmLabel" runat="server" />
-<cc1:uc_UIDataRepeater ID="uc_UIDataRepeater1" runat="server" />
+<uc:uc_UIDataRepeater ID="uc_UIDataRepeater1" runat="server" />
 <asp:Table ID="tableButtons" runat="server" />
 <asp:CustomValidator ID="confirmValidator" runat="server" />
 <gw:StyledButton ID="Confirm" runat="server" Action="Event" OnClick="Confirm_Click" />

@@ -5,6 +5,8 @@
 <html>
 <uc:MasterPageAdmin ID="MasterPage" runat="server">
 <Content>
+<gw:BoundBox runat="server">
+<gw:BoundBox_Body runat="server">
 <asp:FileUpload ID="importFile" runat="server" />
 <asp:CustomValidator ID="importFileValidator" runat="server" />
 <gw:StyledButton ID="btnExportTemplate" runat="server" Action="Event" />
@@ -21,8 +23,12 @@
 <div id="Span4" runat="server"></div>
 <table><tr id="tr7" runat="server"><td></td></tr></table>
 <table><tr id="tr8" runat="server"><td></td></tr></table>
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot runat="server">
 <gw:BoundBox_Foot_Note ID="FootNote_Broadcast" runat="server" />
 <gw:BoundBox_Foot_Note ID="FootNote_Sweep" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 </Content>
 </uc:MasterPageAdmin>
 </html>

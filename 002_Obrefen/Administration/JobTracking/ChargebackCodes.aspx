@@ -8,7 +8,14 @@
 <form id="form1" runat="server">
 <asp:Table ID="actionsTable" runat="server" />
 <asp:CustomValidator ID="actDeleteCCValidator" runat="server" />
+<gw:ActionBox ID="usersActionBox" runat="server">
+<gw:ActionBox_Head ID="ActionBox_Head1" runat="server" />
+<gw:ActionBox_Body ID="ActionBox_Body1" runat="server">
+<gw:ActionBox_Body_Column ID="ActionBox_Body_Column1" runat="server">
 <gw:ActionBox_Action ID="actDeleteAll" runat="server" />
+</gw:ActionBox_Body_Column>
+</gw:ActionBox_Body>
+</gw:ActionBox>
 <asp:CustomValidator ID="actDeleteallCCValidator" runat="server" />
 <uc:TableControl ID="chargebackCodesTable" runat="server" />
 </form>

@@ -7,6 +7,8 @@
 <uc:MasterPageAdmin ID="MasterPage" runat="server">
 <Content>
 <uc:uc_config_statistics ID="uc_config_statistics1" runat="server" />
+<gw:BoundBox runat="server">
+<gw:BoundBox_Body runat="server">
 <asp:RadioButton ID="radio_retain_for" runat="server" />
 <asp:TextBox ID="text_retain_interval" runat="server" />
 <asp:CustomValidator ID="val_retain_interval" runat="server" />
@@ -23,7 +25,9 @@
 <asp:DropDownList ID="sel_clear_year" runat="server" />
 <input type="hidden" id="hid_clear_year" runat="server" />
 <asp:CustomValidator ID="val_clear_date" runat="server" />
+</gw:BoundBox_Body>
 <gw:BoundBox_Foot ID="manClearFootNote" runat="server" />
+</gw:BoundBox>
 </Content>
 </uc:MasterPageAdmin>
 </html>

@@ -6,15 +6,26 @@
 <head><title>Administration_UserMngt_Customers</title></head>
 <body>
 <form id="form1" runat="server">
+<gw:ActionBox ID="usersActionBox" runat="server">
+<gw:ActionBox_Head ID="ActionBox_Head1" runat="server" />
+<gw:ActionBox_Body ID="ActionBox_Body1" runat="server">
+<gw:ActionBox_Body_Column ID="ActionBox_Body_Column1" runat="server">
 <gw:ActionBox_Action ID="actNewUser" runat="server" />
 <gw:ActionBox_Action ID="actDeleteUsers" runat="server" />
-<asp:CustomValidator ID="actDeleteUsersValidator" runat="server" />
-<asp:CustomValidator ID="actSetAvailabilityValidator" runat="server" />
+</gw:ActionBox_Body_Column>
+<gw:ActionBox_Body_Column ID="ActionBox_Body_Column2" runat="server">
 <gw:ActionBox_Action ID="actImportUsers" runat="server" />
 <gw:ActionBox_Action ID="actExportUsers" runat="server" />
+</gw:ActionBox_Body_Column>
+<gw:ActionBox_Body_Column ID="ActionBox_Body_Column3" runat="server">
 <gw:ActionBox_Action ID="ChargebackBulkInsert" runat="server" />
-<asp:CustomValidator ID="actChargeBackInsert" runat="server" />
 <gw:ActionBox_Action ID="ChargebackBulkRemove" runat="server" />
+</gw:ActionBox_Body_Column>
+</gw:ActionBox_Body>
+</gw:ActionBox>
+<asp:CustomValidator ID="actDeleteUsersValidator" runat="server" />
+<asp:CustomValidator ID="actSetAvailabilityValidator" runat="server" />
+<asp:CustomValidator ID="actChargeBackInsert" runat="server" />
 <asp:CustomValidator ID="actChargeBackRemove" runat="server" />
 <uc:TableControl ID="userTableControl" runat="server" />
 <gw:StyledLabel ID="noteAsterix" runat="server" />

@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.CustomerView.CopyToGroups" %>
+<%@ Register TagPrefix="uc" TagName="twoListBoxJS" Src="~/twoListBoxJS.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.CWW" Assembly="WelriVex" %>
 <%@ Register TagPrefix="uc" TagName="MasterPage" Src="~/Devices/CustomerView/MasterPage.ascx" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
@@ -8,7 +9,7 @@
 <Content>
 <asp:Table runat="server"><asp:TableRow ID="trWarning" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <gw:StyledLabel ID="ncWarnLit" runat="server" />
-<cc1:twoListBoxJS ID="dataFieldsControl" runat="server" />
+<uc:twoListBoxJS ID="dataFieldsControl" runat="server" />
 <gw:StyledButton ID="tbtnFinish" runat="server" Action="Event" OnClick="tbtnFinish_Click" />
 <gw:StyledButton ID="tbtnCancel" runat="server" Action="Event" OnClick="tbtnCancel_Click" />
 <asp:CustomValidator ID="validFinishButton" runat="server" />

@@ -11,13 +11,16 @@
 <gw:StyledButton ID="downloadDiagLogs" runat="server" Action="Event" />
 <gw:StyledButton ID="downloadAuditLog" runat="server" Action="Event" />
 <asp:CustomValidator ID="downloadLogValidator" runat="server" />
-<gw:StyledButton ID="pingPassTable" runat="server" Action="Event" />
+<gw:StyledButton ID="pingPassTable" runat="server" Action="Event">
+<gw:StyledButton_Menu runat="server">
 <gw:StyledButton_MenuItem ID="printerWebPage" runat="server" />
 <gw:StyledButton_MenuItem ID="remoteControlPanel" runat="server" />
 <gw:StyledButton_MenuItem ID="resetPrinter" runat="server" />
 <gw:StyledButton_MenuItem ID="phaserSmart" runat="server" />
 <gw:StyledButton_Seperator ID="printerLogsSeperator" runat="server" />
 <gw:StyledButton_MenuItem ID="printerLogsMenu" runat="server" />
+</gw:StyledButton_Menu>
+</gw:StyledButton>
 <gw:StyledLabel ID="devPingResultLabel" runat="server" />
 <gw:StyledLabel ID="devStatusLabel" runat="server" />
 <gw:StyledLabel ID="extendedWarningsLabel" runat="server" />

@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/MasterContent.master" Inherits="Obrefen.CWW.Devices_Printers_copyToGroups" %>
+<%@ Register TagPrefix="uc" TagName="twoListBoxJS" Src="~/twoListBoxJS.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.CWW" Assembly="WelriVex" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
@@ -17,7 +18,7 @@
 <asp:RadioButton ID="radSubgroupOf" runat="server" GroupName="parent" AutoPostBack="true" OnCheckedChanged="radSubgroupOf_onclick" />
 <asp:ListBox ID="selAvailableGroups" runat="server" />
 <asp:CustomValidator ID="validGroupCreate" runat="server" />
-<cc1:twoListBoxJS ID="dataFieldsControl" runat="server" />
+<uc:twoListBoxJS ID="dataFieldsControl" runat="server" />
 <gw:StyledButton ID="tbtnFinish" runat="server" Action="Event" OnClick="tbtnFinish_Click" />
 <gw:StyledButton ID="tbtnCancel" runat="server" Action="Event" OnClick="tbtnCancel_Click" />
 <asp:CustomValidator ID="validFinishButton" runat="server" />

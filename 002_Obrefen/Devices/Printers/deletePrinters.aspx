@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.deletePrinters" %>
+<%@ Register TagPrefix="uc" TagName="uc_UIDataRepeater" Src="~/uc_UIDataRepeater.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.VELVELIN" Assembly="WelriVex" %>
 <%@ Register TagPrefix="uc" TagName="AsyncProgress" Src="~/AsyncProgress.ascx" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageTitleMainFrame" Src="~/MasterPageTitleMainFrame.ascx" %>
@@ -9,7 +10,7 @@
 <Content>
 <uc:AsyncProgress ID="asyncProg" runat="server" />
 <gw:BoundBox ID="boxWarning" runat="server" />
-<cc1:uc_UIDataRepeater ID="uc_UIDataRepeater1" runat="server" />
+<uc:uc_UIDataRepeater ID="uc_UIDataRepeater1" runat="server" />
 <gw:ButtonContainer ID="bcButtons" runat="server" />
 <gw:StyledButton ID="confirm_button" runat="server" Action="Event" Onclick="confirm_button_click" />
 <gw:StyledButton ID="cancel_button" runat="server" Action="Event" Onclick="cancel_button_click" />

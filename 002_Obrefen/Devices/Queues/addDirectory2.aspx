@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.addDirectory2" %>
+<%@ Register TagPrefix="uc" TagName="uc_UserCredentials" Src="~/uc_UserCredentials.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.CWW" Assembly="WelriVex" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageDevices" Src="~/MasterPageDevices.ascx" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
@@ -7,7 +8,9 @@
 <uc:MasterPageDevices ID="MasterPage" runat="server">
 <Content>
 <gw:StyledLabel ID="displayMessage" runat="server" />
-<cc1:uc_UserCredentials ID="m_userCredentials" runat="server" />
+<uc:uc_UserCredentials ID="m_userCredentials" runat="server" />
+<gw:BoundBox runat="server">
+<gw:BoundBox_Body runat="server">
 <asp:Table ID="tblAddDirectory" runat="server" />
 <asp:CustomValidator ID="validIncludedDirectories" runat="server" />
 <asp:TextBox ID="txtManualDirectoryEntry" runat="server" />
@@ -18,7 +21,11 @@
 <asp:ListBox ID="lstAvailableDirectories" runat="server" />
 <gw:StyledButton ID="imageButtonAvailableAdd" runat="server" Action="Event" Onclick="imageButtonAvailableAdd_onclick" />
 <gw:StyledButton ID="imageButtonIncludedDelete" runat="server" Action="Event" Onclick="imageButtonIncludedDelete_onclick" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot runat="server">
 <gw:BoundBox_Foot_Note ID="note_ADQueryInProgressNote" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 <gw:StyledButton ID="btnBack" runat="server" Action="Event" OnClick="btnBack_Click" />
 <asp:Table ID="tblDeleteDirectory" runat="server" />
 <gw:StyledLabel ID="labelDeleteMessage1" runat="server" />

@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.PrinterCloneTaskStatus" %>
+<%@ Register TagPrefix="uc" TagName="PrinterCloneTaskResultsControl" Src="~/ucPrinterCloneTaskResults.ascx" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.CWW" Assembly="WelriVex" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageTitleMainFrame" Src="~/MasterPageTitleMainFrame.ascx" %>
 <%@ Register TagPrefix="uc" TagName="PrinterCloneTaskStatusControl" Src="~/PrinterCloneTaskStatusControl.ascx" %>
@@ -9,7 +10,7 @@
 <Content>
 <uc:PrinterCloneTaskStatusControl ID="taskStatus" runat="server" />
 <asp:CustomValidator ID="noTask" runat="server" />
-<cc1:PrinterCloneTaskResultsControl ID="results" runat="server" />
+<uc:PrinterCloneTaskResultsControl ID="results" runat="server" />
 <gw:StyledButton ID="btn_Stop" runat="server" Action="Event" />
 <gw:StyledLabel ID="lbl_note" runat="server" />
 <gw:StyledButton ID="btnOK" runat="server" Action="Event" OnClick="btnOK_Click" />

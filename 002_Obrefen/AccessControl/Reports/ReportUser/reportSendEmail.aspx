@@ -7,10 +7,14 @@
 <uc:MasterPageReports ID="MasterPageReports" runat="server">
 <Content>
 <asp:Label ID="selectedReports" runat="server" />
+<gw:BoundBox runat="server">
 <gw:BoundBox_Head ID="boxHead" runat="server" />
+<gw:BoundBox_Body runat="server">
 <asp:CustomValidator ID="defaultRecipientsValidator" runat="server" />
 <asp:RadioButton ID="dummyRecipientsRadio" runat="server" />
 <uc:reportRecipients ID="reportRecipients1" runat="server" />
+</gw:BoundBox_Body>
+</gw:BoundBox>
 <asp:CustomValidator ID="sendValidator" runat="server" />
 <gw:StyledButton ID="btnSend" runat="server" Action="Event" OnClick="btnSend_Click" />
 <gw:StyledButton ID="btnCancel" runat="server" Action="Event" OnClick="btnCancel_Click" />

@@ -5,6 +5,8 @@
 <html>
 <uc:MasterPageAdmin ID="MasterPage" runat="server">
 <Content>
+<gw:BoundBox runat="server">
+<gw:BoundBox_Body runat="server">
 <asp:Table ID="table_FileUpload" runat="server" />
 <asp:Table runat="server"><asp:TableRow ID="rowExistingFile" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <gw:StyledLabel ID="lbl_CurrentFile" runat="server" />
@@ -13,9 +15,13 @@
 <asp:FileUpload ID="upgradeFile" runat="server" />
 <asp:CustomValidator ID="noNewFile" runat="server" />
 <asp:TextBox ID="txt_Description" runat="server" />
+</gw:BoundBox_Body>
+<gw:BoundBox_Foot ID="noteBoundBox" runat="server">
 <gw:BoundBox_Foot_Note ID="bottomNote" runat="server" />
 <gw:BoundBox_Foot_Note ID="noteMain" runat="server" />
 <gw:BoundBox_Foot_Note ID="IISMax" runat="server" />
+</gw:BoundBox_Foot>
+</gw:BoundBox>
 <gw:StyledButton ID="btn_Delete" runat="server" Action="Event" />
 <asp:Table ID="table_ConfirmOverWrite" runat="server" />
 <gw:StyledButton ID="btn_CancelOverwrite" runat="server" Action="Event" OnClick="btn_CancelOverwrite_Click" />

@@ -3,12 +3,10 @@
 <%@ Register TagPrefix="uc" TagName="MasterDiscoveryEdit" Src="~/MasterDiscoveryEdit.ascx" %>
 <!DOCTYPE html>
 <html>
-<head><title>sweepConfig</title></head>
-<body>
-<form id="form1" runat="server">
-<uc:MasterDiscoveryEdit ID="MasterPage" runat="server" />
+<uc:MasterDiscoveryEdit ID="MasterPage" runat="server">
+<Content>
 <uc:IPAddresses ID="ipAddresses" runat="server" />
 <input type="hidden" id="saveValue" runat="server" />
-</form>
-</body>
+</Content>
+</uc:MasterDiscoveryEdit>
 </html>

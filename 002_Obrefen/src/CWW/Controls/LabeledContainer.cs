@@ -40,8 +40,8 @@ namespace Obrefen.CWW.Controls
             if (contentContainer != null)
             {
                 // The children are moved into the content panel, and the container itself is never
-                // added to the tree.
-                foreach (Control c in contentContainer.Controls)
+                // added to the tree. A child leaves the container as it is added, so a copy of the list is walked.
+                foreach (Control c in new System.Collections.ArrayList(contentContainer.Controls))
                 {
                     contentPanel.Controls.Add(c);
                 }

@@ -54,86 +54,100 @@
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_UserIDMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="useridMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_loginMappingButton" runat="server" />
+<gw:StyledButton ID="_loginMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_loginMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_loginMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_CommonNameMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="nameMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_nameMappingButton" runat="server" />
+<gw:StyledButton ID="_nameMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_nameMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_nameMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_EmailAddressMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="emailAddressMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_emailAddressMappingButton" runat="server" />
+<gw:StyledButton ID="_emailAddressMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_emailAddressMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_emailAddressMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_BusinessPhoneMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="businessPhoneMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_businessPhoneMappingButton" runat="server" />
+<gw:StyledButton ID="_businessPhoneMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_businessPhoneMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_businessPhoneMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_BusinessAddressMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="businessAddressMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_businessAddressMappingButton" runat="server" />
+<gw:StyledButton ID="_businessAddressMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_businessAddressMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_businessAddressMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_OfficeNameMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="officeNameMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_officeNameMappingButton" runat="server" />
+<gw:StyledButton ID="_officeNameMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_officeNameMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_officeNameMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_CityMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="cityMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_cityMappingButton" runat="server" />
+<gw:StyledButton ID="_cityMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_cityMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_cityMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_StateMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="stateMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_stateMappingButton" runat="server" />
+<gw:StyledButton ID="_stateMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_stateMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_stateMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_ZipMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="zipMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_zipMappingButton" runat="server" />
+<gw:StyledButton ID="_zipMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_zipMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_zipMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_CountryMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="countryMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_countryMappingButton" runat="server" />
+<gw:StyledButton ID="_countryMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_countryMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_countryMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_HomeMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="homeMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_homeMappingButton" runat="server" />
+<gw:StyledButton ID="_homeMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_homeMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_homeMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_InternetFaxMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="ifaxMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_ifaxMappingButton" runat="server" />
+<gw:StyledButton ID="_ifaxMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_ifaxMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_ifaxMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_FaxNumberMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="faxPhoneMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_faxPhoneMappingButton" runat="server" />
+<gw:StyledButton ID="_faxPhoneMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_faxPhoneMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_faxPhoneMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 <cc:ConfigSetItemCtrl ID="_MembershipMapping" runat="server" ControlType="CustomControl" />
 <asp:Table ID="membershipMappingTable" runat="server"><asp:TableRow><asp:TableCell>
-<gw:StyledButton ID="_membershipMappingButton" runat="server" />
+<gw:StyledButton ID="_membershipMappingButton" runat="server">
 <gw:StyledButton_AjaxMenu ID="_membershipMappingMenu" runat="server" />
+</gw:StyledButton>
 <asp:HiddenField ID="_membershipMappingHidden" runat="server" />
 </asp:TableCell></asp:TableRow></asp:Table>
 </gw:BoundBox_Body>
