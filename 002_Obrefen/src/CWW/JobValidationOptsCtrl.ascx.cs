@@ -560,7 +560,7 @@ namespace Obrefen.CWW
         {
             // Loads the job validation options into the controls and writes each choice into the
             // summary.
-            Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSetSmart configset = SmartConfigSet;
+            Obrefen.CWW.CWWLib.ConfigurationSet.SmartConfigSet configset = SmartConfigSet;
             JobValidationOpts joboptions = configset.SmartJobAccounting.JobValidationOpts;
             ReturnCode = joboptions.DbaReturnCode;
             // When the device is not validating against this server, the mode, scope and server
@@ -749,7 +749,7 @@ namespace Obrefen.CWW
 
             AddToSummaryCollection(_DdEnabled, false, "", null, "");
 
-            Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSetSmart configset = SmartConfigSet;
+            Obrefen.CWW.CWWLib.ConfigurationSet.SmartConfigSet configset = SmartConfigSet;
             JobValidationOpts joboptions = configset.SmartJobAccounting.JobValidationOpts;
             joboptions.ValidationModeEnabled = _ValidationMode.IsEnabled;
             joboptions.ValidationModeValue = (int)ValidationModeValue;
@@ -811,7 +811,7 @@ namespace Obrefen.CWW
         /// </summary>
         public override bool HasErrors()
         {
-            Obrefen.CWW.CWWLib.ConfigurationSet.ConfigSetSmart configset = SmartConfigSet;
+            Obrefen.CWW.CWWLib.ConfigurationSet.SmartConfigSet configset = SmartConfigSet;
             JobValidationOpts joboptions = configset.SmartJobAccounting.JobValidationOpts;
             SetResults(joboptions.ConfigSetApplyResult);
             return base.HasErrors();

@@ -507,7 +507,7 @@ namespace Obrefen.CWW
             AddToSummaryCollection(_DdContainNumber, false, "");
             AddToSummaryCollection(_DdContainUppercase, false, "");                       
 
-            CWWLib.ConfigurationSet.ScanService.ScanToMailboxSetEx scanToMailbox = SmartConfigSet.SmartScanService.ScanToMailbox;
+            CWWLib.ConfigurationSet.ScanService.ScanToMailbox scanToMailbox = SmartConfigSet.SmartScanService.ScanToMailbox;
 
             scanToMailbox.ScanToMailboxEnabled = _DdEnabled.IsEnabled;
             scanToMailbox.ScanToMailboxValue = _DdEnabled.BoolValue;
