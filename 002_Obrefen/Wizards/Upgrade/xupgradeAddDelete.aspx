@@ -1,5 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.VELVELIN.xupgradeAddDelete" %>
-<%@ Register TagPrefix="cc1" Namespace="Obrefen.VELVELIN" Assembly="WelriVex" %>
+<%@ Register TagPrefix="uc" TagName="TableControl" Src="~/TableControl.ascx" %>
 <%@ Register TagPrefix="uc" TagName="uc_actions_generic" Src="~/uc_actions_generic.ascx" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <!DOCTYPE html>
@@ -8,7 +8,7 @@
 <body>
 <form id="form1" runat="server">
 <uc:uc_actions_generic ID="addDeleteActions" runat="server" />
-<cc1:TableControl ID="fileList" runat="server" />
+<uc:TableControl ID="fileList" runat="server" />
 <gw:StyledButton ID="btnBack" runat="server" Action="Event" OnClick="btnBack_Click" />
 </form>
 </body>
