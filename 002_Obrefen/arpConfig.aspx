@@ -10,7 +10,7 @@
 <gw:StyledLabel ID="note2_literal" runat="server" />
 <gw:StyledLabel ID="note4_literal" runat="server" />
 <gw:StyledLabel ID="note5_literal" runat="server" />
-<input type="hidden" id="saveValue" runat="server" />
+<input type="hidden" id="saveValue" runat="server" value="F" />
 </Content>
 </uc:MasterDiscoveryEdit>
 </html>

@@ -7,7 +7,7 @@
 <html>
 <uc:MasterDiscoveryEdit ID="MasterPage" runat="server">
 <Content>
-<input type="hidden" id="saveValue" runat="server" />
+<input type="hidden" id="saveValue" runat="server" value="F" />
 </Content>
 </uc:MasterDiscoveryEdit>
 </html>

@@ -16,7 +16,7 @@
 <gw:BoundBox_Foot_Note ID="note2_literal" runat="server" />
 </gw:BoundBox_Foot>
 </gw:BoundBox>
-<input type="hidden" id="saveValue" runat="server" />
+<input type="hidden" id="saveValue" runat="server" value="F" />
 </Content>
 </uc:MasterDiscoveryEdit>
 </html>

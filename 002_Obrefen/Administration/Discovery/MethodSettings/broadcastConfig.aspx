@@ -6,7 +6,7 @@
 <uc:MasterDiscoveryEdit ID="MasterPage" runat="server">
 <Content>
 <uc:IPAddresses ID="subnetCtrl" runat="server" />
-<input type="hidden" id="saveValue" runat="server" />
+<input type="hidden" id="saveValue" runat="server" value="F" />
 </Content>
 </uc:MasterDiscoveryEdit>
 </html>
