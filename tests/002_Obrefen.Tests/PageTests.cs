@@ -56,7 +56,7 @@ namespace WelriVex.Tests
             // init (before the page's own) reads the ADR setting, whose database name comes from the
             // settings' data layer (no registry service here), so the printer's web address is
             // never looked up.
-            SiteResponse device = host.Send("manageDevice.aspx", "printerID=1");
+            SiteResponse device = host.Send("Devices/DisplayDevice/manageDevice.aspx", "printerID=1");
             Assert.Equal(500, device.Status);
             Assert.Contains("Obrefen.CWW.MasterPage.OnInit", device.Body);
             Assert.Contains("Obrefen.CWW.CWWLib.GlobalSettings.get_ADR", device.Body);

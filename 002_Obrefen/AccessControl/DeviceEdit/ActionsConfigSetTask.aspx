@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.ActionsConfigSetTask" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
-<%@ Register TagPrefix="cww" TagName="MasterPageDevices" Src="MasterPageDevices.ascx" %>
+<%@ Register TagPrefix="cww" TagName="MasterPageDevices" Src="~/MasterPageDevices.ascx" %>
 <!DOCTYPE html>
 <html>
 <cww:MasterPageDevices ID="MasterPage" runat="server">

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.manageDevice" %>
-<%@ Register TagPrefix="cww" TagName="MasterPage" Src="MasterPage.ascx" %>
+<%@ Register TagPrefix="cww" TagName="MasterPage" Src="~/MasterPage.ascx" %>
 <!DOCTYPE html>
 <html>
 <cww:MasterPage ID="MasterPage" runat="server">
