@@ -6,7 +6,7 @@
 <head><title>AddCustomerGroupsToPrintControlRule</title></head>
 <body>
 <form id="form1" runat="server">
-<uc:TableControl ID="customerGroupsList" runat="server" />
+<uc:TableControl ID="customerGroupsList" runat="server" Mode="CustomerGroups" />
 <asp:CustomValidator ID="noneSelectedForAdd" runat="server" />
 <gw:StyledButton ID="btnAdd" runat="server" Action="Event" />
 </form>

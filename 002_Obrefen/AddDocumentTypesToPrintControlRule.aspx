@@ -6,7 +6,7 @@
 <head><title>AddDocumentTypesToPrintControlRule</title></head>
 <body>
 <form id="form1" runat="server">
-<uc:TableControl ID="documentTypesList" runat="server" />
+<uc:TableControl ID="documentTypesList" runat="server" Mode="DocumentTypes" />
 <asp:CustomValidator ID="noneSelectedForAdd" runat="server" />
 <gw:StyledButton ID="btnAdd" runat="server" Action="Event" />
 </form>

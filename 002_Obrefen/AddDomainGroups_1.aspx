@@ -10,7 +10,7 @@
 <gw:StyledButton ID="btnLoad" runat="server" Action="Event" OnClick="btnLoad_Click" />
 <asp:Table runat="server"><asp:TableRow ID="mMessageRow" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
 <gw:StyledLabel ID="mMessageLabel" runat="server" />
-<uc:TableControl ID="mDatagridDomainGroups" runat="server" />
+<uc:TableControl ID="mDatagridDomainGroups" runat="server" Mode="DomainGroups" />
 <asp:CustomValidator ID="noneSelectedForAdd" runat="server" />
 <gw:StyledButton ID="btnAdd" runat="server" Action="Event" />
 </form>

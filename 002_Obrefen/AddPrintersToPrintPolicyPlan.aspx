@@ -7,7 +7,7 @@
 <body>
 <form id="form1" runat="server">
 <asp:DropDownList ID="printerGroupList" runat="server" />
-<uc:TableControl ID="printerList" runat="server" />
+<uc:TableControl ID="printerList" runat="server" Mode="Printers" />
 <asp:CustomValidator ID="noneSelectedForAdd" runat="server" />
 <gw:StyledButton ID="btnAdd" runat="server" Action="Event" />
 </form>

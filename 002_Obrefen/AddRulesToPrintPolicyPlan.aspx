@@ -6,7 +6,7 @@
 <head><title>AddRulesToPrintPolicyPlan</title></head>
 <body>
 <form id="form1" runat="server">
-<uc:TableControl ID="rulesList" runat="server" />
+<uc:TableControl ID="rulesList" runat="server" Mode="PrintControlRules" />
 <asp:CustomValidator ID="noneSelectedForAdd" runat="server" />
 <gw:StyledButton ID="btnAdd" runat="server" Action="Event" />
 </form>

@@ -4,6 +4,6 @@
 <gw:BoundBox ID="boxMain" runat="server">
 <gw:BoundBox_Head ID="headMain" runat="server" />
 <gw:BoundBox_Body ID="BodyMain" runat="server">
-<uc:TableControl ID="mDatagridDomainGroups" runat="server" />
+<uc:TableControl ID="mDatagridDomainGroups" runat="server" Mode="DomainGroups" />
 </gw:BoundBox_Body>
 </gw:BoundBox>

@@ -5,4 +5,4 @@
 <asp:RadioButton ID="chargebackUsageAll" runat="server" />
 <asp:RadioButton ID="chargebackUsageRestrict" runat="server" />
 <gw:BoundBox ID="ChargebackEditBox" runat="server" />
-<uc:TableControl ID="chargebackList" runat="server" />
+<uc:TableControl ID="chargebackList" runat="server" Mode="ChargebackCodes" />

@@ -17,4 +17,4 @@
 </gw:ActionBox_Body>
 </gw:ActionBox>
 <asp:CustomValidator ID="noChargebackSelectedForDelete" runat="server" />
-<uc:TableControl ID="chargebackCodesTable" runat="server" />
+<uc:TableControl ID="chargebackCodesTable" runat="server" Mode="ChargebackCodes" />

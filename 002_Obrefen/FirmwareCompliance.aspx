@@ -9,7 +9,7 @@
 <gw:StyledLabel ID="lblDeviceSerialNumber" runat="server" />
 <gw:StyledLabel ID="lblIPAddress" runat="server" />
 <gw:StyledLabel ID="lblCurrentFirmwareVersion" runat="server" />
-<uc:TableControl ID="firmwareComplianceList" runat="server" />
+<uc:TableControl ID="firmwareComplianceList" runat="server" Mode="FirmwareComplianceTasks" />
 </form>
 </body>
 </html>

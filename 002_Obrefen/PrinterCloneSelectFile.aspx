@@ -7,7 +7,7 @@
 <body>
 <form id="form1" runat="server">
 <asp:CustomValidator ID="noSelection" runat="server" />
-<uc:TableControl ID="clonePrintersFileList" runat="server" />
+<uc:TableControl ID="clonePrintersFileList" runat="server" Mode="ClonePrintersFiles" />
 <gw:StyledButton ID="btnContinue" runat="server" Action="Event" OnClick="btnContinue_Click" />
 <gw:StyledButton ID="btnCancel" runat="server" Action="Event" OnClick="btnCancel_Click" />
 </form>

@@ -6,7 +6,7 @@
 <uc:MasterPageAdmin ID="MasterPage" runat="server">
 <Content>
 <asp:CustomValidator ID="actDeleteUsersValidator" runat="server" />
-<uc:TableControl ID="userTableControl" runat="server" />
+<uc:TableControl ID="userTableControl" runat="server" Mode="DBAUsers" />
 </Content>
 </uc:MasterPageAdmin>
 </html>

@@ -46,7 +46,7 @@
 </gw:ActionBox_Body>
 </gw:ActionBox>
 <asp:CustomValidator ID="noChargebackSelectedForDelete" runat="server" />
-<uc:TableControl ID="chargebackCodesTable" runat="server" />
+<uc:TableControl ID="chargebackCodesTable" runat="server" Mode="ChargebackCodes" />
 <gw:StyledButton ID="backButton" runat="server" Action="Event" />
 </Content>
 </uc:MasterPageAdmin>

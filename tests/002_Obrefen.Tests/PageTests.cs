@@ -52,16 +52,16 @@ namespace WelriVex.Tests
         {
             SiteHost host = SiteHost.Start(site);
 
-            // The device page for printer 1 is compiled with its page frame control; the frame's
-            // init (before the page's own) reads the ADR setting, whose database name comes from the
-            // settings' data layer (no registry service here), so the printer's web address is
-            // never looked up.
-            SiteResponse device = host.Send("Devices/DisplayDevice/manageDevice.aspx", "printerID=1");
+            // The device details page for printer 1 is compiled with its frame, title and tabs; the
+            // title control's init (before the page's own load) reads the ADR setting, whose
+            // database name comes from the settings' data layer (no registry service here), so the
+            // printer is never looked up.
+            SiteResponse device = host.Send("Devices/DisplayDevice/displayDevice.aspx", "printerID=1");
             Assert.Equal(500, device.Status);
-            Assert.Contains("Obrefen.CWW.MasterPage.OnInit", device.Body);
+            Assert.Contains("Obrefen.CWW.displayDeviceTitle.OnInit", device.Body);
             Assert.Contains("Obrefen.CWW.CWWLib.GlobalSettings.get_ADR", device.Body);
             Assert.Contains("Obrefen.CWW.CWWLib.Common.getDSN", device.Body);
-            Assert.DoesNotContain("Obrefen.CWW.manageDevice.Page_Load", device.Body);
+            Assert.DoesNotContain("Obrefen.CWW.Devices_DisplayDevice.Page_Load", device.Body);
         }
 
         [Fact]

@@ -109,8 +109,8 @@ namespace WelriVex.Tests
             File.WriteAllText(Path.Combine(site, "Web.config"), File.ReadAllText(Path.Combine(app, "Web.config")).Replace("<compilation ", "<compilation batch=\"false\" "));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll.config")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
-            foreach (string file in Directory.GetFiles(app, "*.aspx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
-            foreach (string file in Directory.GetFiles(app, "*.ascx")) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
+            foreach (string pattern in new[] { "*.aspx", "*.ascx", "*.master" })
+                foreach (string file in Directory.GetFiles(app, pattern)) File.Copy(file, Path.Combine(site, Path.GetFileName(file)));
             // Pages kept in the folders their own links name (Devices/CustomerView/...).
             if (Directory.Exists(Path.Combine(app, "Devices")))
                 foreach (string file in Directory.GetFiles(Path.Combine(app, "Devices"), "*", SearchOption.AllDirectories))

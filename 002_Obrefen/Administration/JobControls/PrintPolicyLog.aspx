@@ -5,7 +5,7 @@
 <head><title>PrintPolicyLog</title></head>
 <body>
 <form id="form1" runat="server">
-<uc:TableControl ID="tableControlPrintPolicyLog" runat="server" />
+<uc:TableControl ID="tableControlPrintPolicyLog" runat="server" Mode="PrintPolicyLog" />
 </form>
 </body>
 </html>

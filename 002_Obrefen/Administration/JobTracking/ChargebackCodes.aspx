@@ -17,7 +17,7 @@
 </gw:ActionBox_Body>
 </gw:ActionBox>
 <asp:CustomValidator ID="actDeleteallCCValidator" runat="server" />
-<uc:TableControl ID="chargebackCodesTable" runat="server" />
+<uc:TableControl ID="chargebackCodesTable" runat="server" Mode="ChargebackCodes" />
 </form>
 </body>
 </html>

@@ -6,7 +6,7 @@
 <head><title>userAddChargebackCodesToUser</title></head>
 <body>
 <form id="form1" runat="server">
-<uc:TableControl ID="chargebackList" runat="server" />
+<uc:TableControl ID="chargebackList" runat="server" Mode="ChargebackCodes" />
 <gw:StyledButton ID="btnAdd" runat="server" Action="Event" />
 <asp:CustomValidator ID="btnAddValidator" runat="server" />
 </form>

@@ -6,7 +6,7 @@
 <head><title>AddCustomersToCustomerGroup</title></head>
 <body>
 <form id="form1" runat="server">
-<uc:TableControl ID="CustomersList" runat="server" />
+<uc:TableControl ID="CustomersList" runat="server" Mode="DBAUsers" />
 <asp:CustomValidator ID="noneSelectedForAdd" runat="server" />
 <gw:StyledButton ID="btnAdd" runat="server" Action="Event" />
 </form>

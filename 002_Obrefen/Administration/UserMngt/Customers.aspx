@@ -27,7 +27,7 @@
 <asp:CustomValidator ID="actSetAvailabilityValidator" runat="server" />
 <asp:CustomValidator ID="actChargeBackInsert" runat="server" />
 <asp:CustomValidator ID="actChargeBackRemove" runat="server" />
-<uc:TableControl ID="userTableControl" runat="server" />
+<uc:TableControl ID="userTableControl" runat="server" Mode="DBAUsers" />
 <gw:StyledLabel ID="noteAsterix" runat="server" />
 <gw:StyledButton ID="SyncCustomers" runat="server" Action="Event" OnClick="SyncCustomers_Click" />
 </form>

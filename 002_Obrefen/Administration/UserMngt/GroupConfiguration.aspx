@@ -8,7 +8,7 @@
 <asp:CustomValidator ID="noneSelectedForCopy" runat="server" />
 <asp:CustomValidator ID="noneSelectedForEdit" runat="server" />
 <asp:CustomValidator ID="noneSelectedForDelete" runat="server" />
-<uc:TableControl ID="tableControlCustomerGroup" runat="server" />
+<uc:TableControl ID="tableControlCustomerGroup" runat="server" Mode="CustomerGroups" />
 </form>
 </body>
 </html>

@@ -11,7 +11,7 @@
 <gw:StyledLabel ID="labelMessage" runat="server" />
 <uc:uc_actions_generic ID="uc_actions1" runat="server" />
 <asp:Label ID="selectedPrinterList" runat="server" />
-<uc:TableControl ID="printerList" runat="server" />
+<uc:TableControl ID="printerList" runat="server" Mode="ManagedPrinters" />
 </Content>
 </uc:MasterPage>
 </html>

@@ -8,7 +8,7 @@
 <body>
 <form id="form1" runat="server">
 <uc:uc_actions_generic ID="addDeleteCloneActions" runat="server" />
-<uc:TableControl ID="clonePrintersFileList" runat="server" />
+<uc:TableControl ID="clonePrintersFileList" runat="server" Mode="ClonePrintersFiles" />
 <gw:StyledButton ID="btnBack" runat="server" Action="Event" OnClick="btnBack_Click" />
 </form>
 </body>

@@ -6,7 +6,7 @@
 <html>
 <uc:MasterPageTitleMainFrame ID="MasterPage" runat="server">
 <Content>
-<uc:TableControl ID="ScheduleCloneEnabledPrinterList" runat="server" />
+<uc:TableControl ID="ScheduleCloneEnabledPrinterList" runat="server" Mode="Printers" />
 <asp:CustomValidator ID="noSelection" runat="server" />
 <gw:StyledButton ID="btnAddDelete" runat="server" Action="Event" OnClick="btnAddDelete_Click" />
 <gw:StyledButton ID="btnContinue" runat="server" Action="Event" OnClick="btnContinue_Click" />

@@ -9,7 +9,7 @@
 <asp:CustomValidator ID="noSelection" runat="server" />
 <gw:StyledLabel ID="lbl_SelectedModels" runat="server" />
 <asp:Repeater ID="printerRepeater" runat="server" />
-<uc:TableControl ID="fileList" runat="server" />
+<uc:TableControl ID="fileList" runat="server" Mode="UpgradeFiles" />
 <gw:StyledButton ID="btn_Continue" runat="server" Action="Event" />
 <gw:StyledButton ID="btnAddDelete" runat="server" Action="Event" OnClick="btnAddDelete_Click" />
 <gw:StyledButton ID="btnContinue" runat="server" Action="Event" OnClick="btnContinue_Click" />

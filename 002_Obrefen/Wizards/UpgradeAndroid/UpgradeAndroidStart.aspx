@@ -8,7 +8,7 @@
 <body>
 <form id="form1" runat="server">
 <uc:uc_actions_generic ID="upgradeAndroidActions" runat="server" />
-<uc:TableControl ID="taskList" runat="server" />
+<uc:TableControl ID="taskList" runat="server" Mode="AndroidSoftwareUpgradeTasks" />
 <gw:StyledButton ID="btnOK" runat="server" Action="Event" OnClick="btnOK_Click" />
 </form>
 </body>

@@ -633,6 +633,9 @@ namespace Obrefen.CWW
 
 		protected Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem mCommunicationSystem = new Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem();
 
+		/// <summary>The modetype addPrinter passes to addNonNetPrn.aspx (name from the web pages; number not among the files).</summary>
+		public enum DeviceEditPageMode { ModeAdd_NonNetworked }
+
 		/// <summary>
 		/// Handler order matters. Page_PreInit fills LangID before initMembers runs in Init, and
 		/// initMembers uses LangID when it resolves container and group names.

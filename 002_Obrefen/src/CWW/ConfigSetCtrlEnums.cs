@@ -21,6 +21,15 @@ namespace Obrefen.CWW
 
     public enum FeatureControlBooleanEnum { Disabled, Enabled }
 
+    /// <summary>
+    /// Default values SystemTimeoutCtrl shows where the device or set has none. The resume-after-stop
+    /// timeout takes the lowest value of the range its hint gives (15 to 120 seconds).
+    /// </summary>
+    public enum FeatureControlValueEnum
+    {
+        SystemIimeOut_DefaultResumeAfterStopTimeOutValue_Default = 15 // name from the web pages; number not among the files
+    }
+
     /// <summary>Whether scan-to-file shows the default template with the templates.</summary>
     public enum WorkflowTemplateDisplay { SDE_HIDE_DEFAULTTEMPLATE_THETEMPLATES, SDE_SHOW_DEFAULTTEMPLATE_THETEMPLATES }
 
@@ -37,7 +46,9 @@ namespace Obrefen.CWW
     public enum ValidationLocation { DEVICE = 1, NETWORK = 2 }
 
     /// <summary>How the device authenticates print users (PrintCtrl).</summary>
-    public enum AuthenticationType { SMB, KERBEROS, LDAP }
+    public enum AuthenticationType { SMB, KERBEROS, LDAP,
+        /// <summary>The security auth type (Authentication.AuthType) whose proximity-card rows the authentication control shows (5, LDAP).</summary>
+        PROXIMITY_CARD = 5 }
 
     /// <summary>TCP/IP broadcast setting: the list shows V4 as "no" and V2 as "yes".</summary>
     public enum BroadCastMethod { V4, V2 }

@@ -64,6 +64,12 @@ namespace Obrefen.CWW
 
 	internal delegate bool PrintControlUnitTest();
 
+	/// <summary>The modetype quickDiscovery passes to addNonNetPrn.aspx: the same non-networked add as addPrinter's.</summary>
+	public enum PrinterAddMode
+	{
+		QuickConfigureNonNetworked = (int)CWWBasePage.DeviceEditPageMode.ModeAdd_NonNetworked,
+	}
+
 	public delegate void ReFreshTableControl();
 
 	public enum SamlpRequestBinding

@@ -136,9 +136,9 @@ namespace Obrefen.CWW
 
             // DFE, server and fax devices have no counters, print settings or status history, so
             // those sub-tabs are disabled rather than hidden.
-            if (SmartConfigSet.Device.p_type == (int)Obrefen.CWW.Discovery.DeviceType.DFE
-                || SmartConfigSet.Device.p_type == (int)Obrefen.CWW.Discovery.DeviceType.Server
-                || SmartConfigSet.Device.p_type == (int)Obrefen.CWW.Discovery.DeviceType.FAX)
+            if (SmartConfigSet.Device.p_type == (int)PrinterType.FIERY
+                || SmartConfigSet.Device.p_type == (int)PrinterType.Server
+                || SmartConfigSet.Device.p_type == (int)PrinterType.FaxOut)
             {
                 this.SubTabUsageCounters.Enabled = false;
                 this.SubTabDefaults.Enabled = false;

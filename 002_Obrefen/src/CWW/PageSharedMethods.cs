@@ -12,6 +12,8 @@ namespace Obrefen.CWW
 		public enum ExpressionsEditType
 		{
 			Preexisting_Selected_ConfigSet = 1,
+			// the printer expressions test page's back link; name from the web pages, number not among the files
+			PrinterExpressionsTest,
 		}
 	}
 }

@@ -294,7 +294,7 @@ namespace Obrefen.CWW
         protected void tbtnBack_Click(object sender, System.EventArgs e)
         {
             string configSetTaskID = Request.QueryString["ConfigSetTaskID"].ToString();
-            Response.Redirect("~/AccessControl/ConfigSet/ConfigSetTaskEdit.aspx?ConfigSetTaskID=" + HttpUtility.UrlEncode(configSetTaskID) + "&ExpressionsEditType=" + ((int)GroupConsoleTaskPrinterExpressionTypes.PrinterExpressionsTest).ToString());
+            Response.Redirect("~/AccessControl/ConfigSet/ConfigSetTaskEdit.aspx?ConfigSetTaskID=" + HttpUtility.UrlEncode(configSetTaskID) + "&ExpressionsEditType=" + ((int)PageSharedMethods.ExpressionsEditType.PrinterExpressionsTest).ToString());
         }
 
         /// <summary>

@@ -493,7 +493,7 @@ namespace Obrefen.CWW
 
                 // Proximity card LDAP and server-auth fields are cleared unless the authentication
                 // type is PROXIMITY_CARD.
-                if(this.SmartConfigSet.SmartSecurity.Authentication.AuthType != AuthenticationType.PROXIMITY_CARD)
+                if(this.SmartConfigSet.SmartSecurity.Authentication.AuthType != (int)AuthenticationType.PROXIMITY_CARD)
                 {
                     this.SmartConfigSet.SmartSecurity.Authentication.ProximityCardLDAPAttributeEnabled = false;
                     this.SmartConfigSet.SmartSecurity.Authentication.ProximityCardLDAPAttributeValue = String.Empty;

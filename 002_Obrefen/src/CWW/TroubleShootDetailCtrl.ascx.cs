@@ -751,9 +751,9 @@ using ICMPPing = Obrefen.CWW.CWWLib.ICMPPing;
                         case PrinterType.MAILBOX:
                             break;
                         default:
-                            // When the extended warning bit is set, alerts are not fetched and the
+                            // A communication error skips fetching alerts (as deviceTShoot does); the
                             // "no alerts" row stays visible.
-                            if ((statusID & PrinterStatusIDType.STATUS_EXTENDED_WARNING) > 0)
+                            if ((statusID & PrinterStatusIDType.COMM_ERROR) > 0)
                             {
                                 rowNoAlerts.Visible = true;
                                 rowAlerts.Visible = false;

@@ -60,8 +60,8 @@ namespace Obrefen.CWW
             siteURL.Text = "http://www.support.example";
             if (ddl_upgradeType.Items.Count == 0)
             {
-                ddl_upgradeType.Items.Add(LangObject.getString(LangID, EnumerationHelper.Description(AndroidDeviceUpgradeType.exactModel)));
-                ddl_upgradeType.Items.Add(LangObject.getString(LangID, EnumerationHelper.Description(AndroidDeviceUpgradeType.containsModel)));
+                ddl_upgradeType.Items.Add(LangObject.getString(LangID, EnumerationHelper.Description(upgradeFileType.exactModel)));
+                ddl_upgradeType.Items.Add(LangObject.getString(LangID, EnumerationHelper.Description(upgradeFileType.containsModel)));
             }
             if ((Request.QueryString["action"] != null) && (Request.QueryString["action"] == "fileSizeException"))
             {

@@ -312,7 +312,7 @@ namespace Obrefen.CWW
                     DiscoveryDataDisc discDataDisc = new DiscoveryDataDisc();
                     if (discDataDisc != null)
                     {
-                        DiscoveryData data = discDataDisc.GetByIPv4AlternateAddress(printerAddress);
+                        DiscoveryData data = discDataDisc.GetByTalriraAddress(printerAddress);
                         if (data != null)
                         {
                             string defaultIPAddressInDecimal = data.IpAddressDecimal;

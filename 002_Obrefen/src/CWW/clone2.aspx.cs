@@ -54,17 +54,17 @@ namespace Obrefen.CWW
                     if (reader.Read() && !reader.IsDBNull(reader.GetOrdinal("p_model")) && reader.GetString(reader.GetOrdinal("p_model")).Length > 0)
                     {
                         int p_type = getDBInt32(reader, "p_type");
-                        if (p_type == (int)DeviceTypes.kBothPrinterAndScanner)
+                        if (p_type == (int)PrinterType.BothPrinterAndScanner)
                         {
                             this.noSelectedPrinter.ErrorMessage = genErrorText(getString("SDE_FEATURE_CANNOT_BE1"), IconType.None);
                             this.noSelectedPrinter.IsValid = false;
                         }
-                        else if (p_type == (int)DeviceTypes.kXCS)
+                        else if (p_type == (int)PrinterType.XCS)
                         {
                             this.noSelectedPrinter.ErrorMessage = genErrorText(getString("SDE_FEATURE_CANNOT_BE3"), IconType.None);
                             this.noSelectedPrinter.IsValid = false;
                         }
-                        else if (p_type == (int)DeviceTypes.kScanner)
+                        else if (p_type == (int)PrinterType.SCANNER)
                         {
                             this.noSelectedPrinter.ErrorMessage = "<img Src=\"" + Page.ResolveUrl("~/images/error.gif") + "\">&nbsp;&nbsp;";
                             this.noSelectedPrinter.ErrorMessage += getString("SDE_FEATURE_CANNOT_BE");

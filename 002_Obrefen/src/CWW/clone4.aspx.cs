@@ -69,19 +69,19 @@ namespace Obrefen.CWW
                         if (reader.Read())
                         {
                             int p_type = getDBInt32(reader, "p_type");
-                            if (p_type == (int)DeviceTypes.kBothPrinterAndScanner)
+                            if (p_type == (int)PrinterType.BothPrinterAndScanner)
                             {
                                 this.noSelectedPrinter.ErrorMessage = genErrorText(getString("SDE_FEATURE_CANNOT_BE1"), IconType.None);
                                 this.noSelectedPrinter.IsValid = false;
                                 break;
                             }
-                            else if (p_type == (int)DeviceTypes.kXCS)
+                            else if (p_type == (int)PrinterType.XCS)
                             {
                                 this.noSelectedPrinter.ErrorMessage = genErrorText(getString("SDE_FEATURE_CANNOT_BE3"), IconType.None);
                                 this.noSelectedPrinter.IsValid = false;
                                 break;
                             }
-                            else if (p_type == (int)DeviceTypes.kScanner)
+                            else if (p_type == (int)PrinterType.SCANNER)
                             {
                                 this.noSelectedPrinter.ErrorMessage = genErrorText(getString("SDE_FEATURE_CANNOT_BE"), IconType.None);
                                 this.noSelectedPrinter.IsValid = false;

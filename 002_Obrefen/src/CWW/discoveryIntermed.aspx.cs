@@ -131,7 +131,7 @@ namespace Obrefen.CWW
             // Hop count is read back only for Native discovery methods; any other method keeps the
             // "local subnet" default.
             DiscoveryUI discUI = new DiscoveryUI(GS);
-            if (m_discovery.GetMethodType(discUI.DefaultIPEasyMethodKey) == E_DiscoveryType.Native)
+            if (m_discovery.GetMethodType(discUI.DefaultIPEasyMethodKey) == Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType.Native)
             {
                 // Save writes 0 for local, 1 for further and -1 for the whole network, so every
                 // value other than 0 or 1 maps to the whole network here.

@@ -75,7 +75,7 @@ public class Devices_ConfigSets_Asset_BillingMeterCtrl : CWWConfigSetBaseCtrl
                     cscr.Value = string.Format("{0:N0}", counter.UsageCount);
                     cscr.ControlHint = getMarkerUnitString(counter.UsageCountUnit);
 
-                    if (counter.CounterTotalType == UsageCounter.TotalType.MAIN_TYPE)
+                    if (counter.CounterTotalType == UsageCounter.TotalType.Total)
                     {
                         cscr.LabelType = Gardetra.WidgetsServerControls.LabelType.badLabel;
                     }
@@ -83,32 +83,32 @@ public class Devices_ConfigSets_Asset_BillingMeterCtrl : CWWConfigSetBaseCtrl
                     {
                         cscr.Indent = true;
                         cscr.LabelType = Gardetra.WidgetsServerControls.LabelType.namevalueLabel;
-                        if (counter.CounterTotalType == UsageCounter.TotalType.TOTAL_TYPE)
+                        if (counter.CounterTotalType == UsageCounter.TotalType.SubTotal)
                         {
                             cscr.IndentCount = 2;
                         }
-                        if (counter.CounterTotalType == UsageCounter.TotalType.IMAGE_SIZE_TYPE)
+                        if (counter.CounterTotalType == UsageCounter.TotalType.SubSubTotal)
                         {
                             cscr.IndentCount = 4;
                         }
-                        if (counter.CounterTotalType == UsageCounter.TotalType.COLOR_MODE_TYPE)
+                        if (counter.CounterTotalType == UsageCounter.TotalType.SubSubSubTotal)
                         {
                             cscr.IndentCount = 6;
                         }
-                        if (counter.CounterTotalType == UsageCounter.TotalType.OTHER_TYPE)
+                        if (counter.CounterTotalType == UsageCounter.TotalType.NotApplicable)
                         {
                             cscr.IndentCount = 0;
                             cscr.Indent = false;
                         }
                     }
 
-                    if ((counter.UsageCntType == UsageCounterType.D_TOTALIMPRESSIONS) || (counter.UsageCntType == UsageCounterType.D_COLORIMPRESSIONS) || (counter.UsageCntType == UsageCounterType.D_BLACKIMPRESSIONS))
+                    if ((counter.UsageCntType == UsageCounterType.TotalImpressionsCount) || (counter.UsageCntType == UsageCounterType.PageCountColor) || (counter.UsageCntType == UsageCounterType.PageCountMono))
                     {
                         e.Item.CssClass = "BottomBorder";
                     }
 
 
-                    if (counter.UsageCntType == UsageCounterType.D_TOTALIMPRESSIONS)
+                    if (counter.UsageCntType == UsageCounterType.TotalImpressionsCount)
                     {
                         cscr.AddCtrlToLabel(new Obrefen.Gardetra.WidgetsServerControls.StyledLabel("[1]"));
                     }

@@ -1253,7 +1253,7 @@ namespace Obrefen.CWW
                                         // A missing driver information file adds no extra error
                                         // text. Other failures append the printer error string.
                                         if (printErrorType != PrintErrorType.Success && printErrorType != PrintErrorType.DIFNotFound)
-                                            driverBucket.WarningText += " " + errorCode.getErrorString((int)ErrorClass.Printer, (long)printErrorType, (int)printErrorType, LangObject, LangID);
+                                            driverBucket.WarningText += " " + errorCode.getErrorString(1, (long)printErrorType, (int)printErrorType, LangObject, LangID);
                                     }
                                     else
                                     {

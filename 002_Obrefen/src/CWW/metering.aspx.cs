@@ -393,15 +393,15 @@ namespace Obrefen.CWW
 			Obrefen.Scheduler.BradaVia objScheduler = getScheduler();
 
 			// if billing import system event does not exist, create it
-			string strImportSystemEventName = ((int)eGroupIds.ImportSystemEventGroup).ToString() + "-GroupStatus";
+			string strImportSystemEventName = ((int)GroupIDType.AutomaticMeterRead).ToString() + "-GroupStatus";
 			if(!objScheduler.EventExists(strImportSystemEventName))
 			{
 				// create AMRBillSvrPoll system event if it does not exist
 				Common.SaveSchedule(GS,
-					((int)eGroupIds.ImportSystemEventGroup).ToString(),
+					((int)GroupIDType.AutomaticMeterRead).ToString(),
 					objScheduler,
 					Obrefen.CWW.CWWLib.EventType.Import,
-					(int)Obrefen.CWW.CWWLib.enumUserSelection.IMPORT_ACTIONS_AND_USAGE,
+					Obrefen.CWW.CWWLib.enumUserSelection.IMPORT_ACTIONS_AND_USAGE,
 					120L,
 					Obrefen.Scheduler.IntervalEnum.Day,
 					DateTime.Now
@@ -505,7 +505,7 @@ namespace Obrefen.CWW
 				}
 				else
 				{
-					Response.Redirect("~/Devices/Printers/displayGroup.aspx?groupID=" + ((int)eGroupIds.ImportSystemEventGroup).ToString());
+					Response.Redirect("~/Devices/Printers/displayGroup.aspx?groupID=" + ((int)GroupIDType.AutomaticMeterRead).ToString());
 				}
 			}
 
@@ -576,7 +576,7 @@ namespace Obrefen.CWW
 			}
 			else
 			{
-				Response.Redirect("~/Devices/Printers/displayGroup.aspx?groupID=" + ((int)eGroupIds.ImportSystemEventGroup).ToString());
+				Response.Redirect("~/Devices/Printers/displayGroup.aspx?groupID=" + ((int)GroupIDType.AutomaticMeterRead).ToString());
 			}
 		}
 

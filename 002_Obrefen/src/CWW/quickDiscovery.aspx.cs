@@ -284,7 +284,7 @@ namespace Obrefen.CWW
                     DiscoveryDataDisc discData = new DiscoveryDataDisc();
                     if (discData != null)
                     {
-                        Obrefen.CWW.DiscoveryDb.Entities.DiscoveryData cwwPrinter = discData.GetByIPv4AlternateAddress(address);
+                        Obrefen.CWW.DiscoveryDb.Entities.DiscoveryData cwwPrinter = discData.GetByTalriraAddress(address);
                         if (cwwPrinter != null)
                         {
                             var dbIPAddress = cwwPrinter.IpAddressDecimal;   // Fetched IP Addres

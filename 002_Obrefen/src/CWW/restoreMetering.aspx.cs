@@ -110,11 +110,11 @@ namespace Obrefen.CWW
                 if(nCount == 1)
                 {
                     printerID = deviceDataBase.getPrinterIDBySerialNumber(sSerialNum);
-                    // The printer is added to the DeviceStatus group only when missing, so
+                    // The printer is added to the automatic meter read group only when missing, so
                     // repeated restores do not add it twice.
-                    if (printerGroupDataBase.printerExistsInGroup((int)GroupID.DeviceStatus, printerID) == false)
+                    if (printerGroupDataBase.printerExistsInGroup((int)GroupIDType.AutomaticMeterRead, printerID) == false)
                     {
-                        groupDataBase.addGroupDevice((int)GroupID.DeviceStatus, printerID);
+                        groupDataBase.addGroupDevice((int)GroupIDType.AutomaticMeterRead, printerID);
                     }
 
                     // These are the defaults

@@ -900,7 +900,7 @@ namespace Obrefen.CWW
             {
                 error += "&groupID=" + Convert.ToInt32(GroupIDType.All).ToString();
             }
-            error += "&ModeType=" + Convert.ToInt32(EditModeType.OneDevice).ToString();
+            error += "&ModeType=" + Convert.ToInt32(Obrefen.CWW.Controls.ModeType.DeviceEdit).ToString();
             error += "&Session=false";
             error += "&SelectedTab=" + ((int)tabSelection).ToString();
             error += "&PrinterType=" + ((int)pType).ToString();
@@ -934,7 +934,7 @@ namespace Obrefen.CWW
             {
                 error += "&groupID=" + Convert.ToInt32(GroupIDType.All).ToString();
             }
-            error += "&ModeType=" + Convert.ToInt32(EditModeType.OneDevice).ToString();
+            error += "&ModeType=" + Convert.ToInt32(Obrefen.CWW.Controls.ModeType.DeviceEdit).ToString();
             error += "&Session=false";
             return error;
         }
@@ -949,6 +949,40 @@ namespace Obrefen.CWW
         {
             EditPageRedirector("~/AccessControl/DeviceEdit/dev_EIPEdit.aspx");
         }
+        /// <summary>
+        /// Asks the print servers for the current status of each queue stored for the queue device
+        /// (as the device status refresh does for a local printer's queues).
+        /// </summary>
+        private void RefreshQueueSelection(int printerID)
+        {
+            Obrefen.CWW.CWWLib.Queue objQueue = new Obrefen.CWW.CWWLib.Queue(GS);
+            using (IDataReader rdrQueues = new QueueDB(GS.Dsn).getByPrinterID(printerID))
+            {
+                while (rdrQueues.Read())
+                    objQueue.updateQueueStatusNow(Common.getDBInt32(rdrQueues, "q_queueID"));
+            }
+        }
+
+        /// <summary>
+        /// The queue device's status update after its queues were refreshed: maps the queues to
+        /// their printers, which sets the device's status from the current queue states.
+        /// </summary>
+        private class Job
+        {
+            private IGlobalSettings _GS;
+
+            public Job(IGlobalSettings gs)
+            {
+                _GS = gs;
+            }
+
+            public void UpdateJobStatus(int printerID)
+            {
+                new Obrefen.CWW.CWWLib.Queue(_GS).mapQueuesToPrinters(false, printerID,
+                    Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType.DISCOVERY_DEVICE_STATUS);
+            }
+        }
+
         private String getThisPage()
         {
             // Returns the file name after the last '/', for example

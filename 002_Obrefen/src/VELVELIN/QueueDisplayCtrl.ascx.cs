@@ -666,7 +666,7 @@ namespace Obrefen.VELVELIN
                         curDataRow.BeginEdit();
 
                         // if the queue is being removed
-                        if (statusID == (long)StatusIDType.STATUS_QUEUE_DELETING)
+                        if (statusID == (long)QueueStatusType.Deleting)
                         {
                             curDataRow["enableEdit"] = false;
                             curDataRow["enableTopThreeButtons"] = false;
@@ -795,8 +795,8 @@ namespace Obrefen.VELVELIN
                             // editing. Otherwise, editing depends only on whether the computer
                             // name is known.
                             if ((queueStatus & (long)StatusIDType.STATUS_PRINTER_HOSTED) > 0
-                                || (queueStatus & (long)StatusIDType.STATUS_QUEUE_DELETING) > 0
-                                || (queueStatus & (long)StatusIDType.STATUS_DELETED) > 0)
+                                || (queueStatus & (long)QueueStatusType.Deleting) > 0
+                                || (queueStatus & (long)QueueStatusType.NoLongerExists) > 0)
                             {
                                 myDataRow["enableEdit"] = false.ToString();
                                 break;
@@ -883,7 +883,7 @@ namespace Obrefen.VELVELIN
                             if(deviceType == (int) DeviceTypeConst.PRINTERIPP) 
                             {
                                 Obrefen.CWW.CWWLib.Queue objQueue = new Obrefen.CWW.CWWLib.Queue(GS);
-                                objQueue.mapQueuesToPrinters(false, PrinterID, Obrefen.CWW.TalriraDiscoveryConst.E_DiscoveryType.eDirectIPP);
+                                objQueue.mapQueuesToPrinters(false, PrinterID, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType.eDirectIPP);
                             }
                     
                             using (IDataReader objDeviceRS2 = objDeviceDB.getDeviceByPrinterIDNoLock(PrinterID)) {

@@ -188,9 +188,9 @@ namespace Obrefen.VELVELIN
                             new List<LogEntryDetailChange>(),
                             getRemoteUserAddress(),
                             "SDE_CUSTOMER_IMPORT_FAILED",
-                            (short)VELVELINActionLogDescriptions.CWWA_CUST_IMPORT,
+                            Customers.AUDIT_LOG_CUSTOMER_IMPORT_EVENTID,
                             string.Empty,
-                            LogEntryTypes.ADMIN,
+                            LogEntryTypes.Operations,
                             LogEntrySubSubCategories.CUSTOMER_IMPORT);
                     }
                 }

@@ -82,7 +82,8 @@ namespace Obrefen.DotNetLib.Print
         UNKNOWN = UnknownPolicy,
         SigningNotRequired = Ignore,
         SigningRequired = Warn,
-        WorksOnlyOnSigned = Block
+        WorksOnlyOnSigned = Block,
+        eSV_CERT_ENUM_SUPPORTED = 3 // name from the web pages; number not among the files
     }
     #endregion
 

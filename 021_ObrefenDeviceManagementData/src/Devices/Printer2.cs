@@ -150,6 +150,8 @@ namespace Obrefen.DeviceManagement.Data.Devices
         protected long _p2_AreaCoveragePercentageBlack = -1;	
         protected int _p2_RemoteConsolePanelValue = -1;
         protected int _p2_cloneFileEnabled = -1;
+        protected bool _p2_IsAndroidDeviceConnected = false;
+        protected string _p2_AndroidSoftwareLevel = string.Empty;
         #endregion
 
         #region Constructors
@@ -798,6 +800,20 @@ namespace Obrefen.DeviceManagement.Data.Devices
             get { return _p2_cloneFileEnabled;}
             set { _Changed |= !value.Equals(_p2_cloneFileEnabled); _p2_cloneFileEnabled = value;}
         }
+        /// <summary>Whether an Android device is connected (as the core IPrinter2 declares it); read from the table, not written back.</summary>
+        [DataMember]
+        public virtual bool p2_IsAndroidDeviceConnected
+        {
+            get { return _p2_IsAndroidDeviceConnected;}
+            set { _Changed |= !value.Equals(_p2_IsAndroidDeviceConnected); _p2_IsAndroidDeviceConnected = value;}
+        }
+        /// <summary>The connected Android device's software level; read from the table, not written back.</summary>
+        [DataMember]
+        public virtual string p2_AndroidSoftwareLevel
+        {
+            get { return _p2_AndroidSoftwareLevel;}
+            set { _Changed |= !Equals(value, _p2_AndroidSoftwareLevel); _p2_AndroidSoftwareLevel = value;}
+        }
         #endregion
 
 	    #region Database methods
@@ -914,6 +930,8 @@ namespace Obrefen.DeviceManagement.Data.Devices
 			_p2_AreaCoveragePercentageBlack = p2.p2_AreaCoveragePercentageBlack;
             _p2_RemoteConsolePanelValue = p2.p2_RemoteConsolePanelValue;
             _p2_cloneFileEnabled = p2.p2_cloneFileEnabled;
+            _p2_IsAndroidDeviceConnected = p2.p2_IsAndroidDeviceConnected;
+            _p2_AndroidSoftwareLevel = p2.p2_AndroidSoftwareLevel;
         }
 
         /// <summary>
@@ -1033,6 +1051,8 @@ namespace Obrefen.DeviceManagement.Data.Devices
                                 if (dr["p2_AreaCoveragePercentageBlack"] != System.DBNull.Value) { p2._p2_AreaCoveragePercentageBlack = (System.Int64)dr["p2_AreaCoveragePercentageBlack"];}
                                 if (dr["p2_RemoteConsolePanelValue"] != System.DBNull.Value) { p2._p2_RemoteConsolePanelValue = (System.Int32)dr["p2_RemoteConsolePanelValue"];}
                                 if (dr["p2_cloneFileEnabled"] != System.DBNull.Value) { p2._p2_cloneFileEnabled = (System.Int32)dr["p2_cloneFileEnabled"];}
+                                if (dr["p2_IsAndroidDeviceConnected"] != System.DBNull.Value) { p2._p2_IsAndroidDeviceConnected = System.Convert.ToBoolean(dr["p2_IsAndroidDeviceConnected"]);}
+                                if (dr["p2_AndroidSoftwareLevel"] != System.DBNull.Value) { p2._p2_AndroidSoftwareLevel = System.Convert.ToString(dr["p2_AndroidSoftwareLevel"]);}
 
                                // IsNew is still true on the returned object. The Get methods set
                                // it to false after each row.

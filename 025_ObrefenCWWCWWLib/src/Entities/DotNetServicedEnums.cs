@@ -97,7 +97,8 @@ namespace Obrefen.CWW.CWWLib.Entities
         Disabled = None,
         WebServiceCall = WebService,
         FileCabinet = WebService,
-        Push = WebService // the operation log page's name (registration pushed through the web service)
+        Push = WebService, // the operation log page's name (registration pushed through the web service)
+        XDC // name from the web pages; number not among the files
     }
 
     public enum XsmSettingsDataSyncCustomersAndChargebackCodesSources
@@ -532,5 +533,17 @@ namespace Obrefen.CWW.CWWLib
         Unknown,
         ActiveDirectory,
         LDAP
+    }
+}
+
+namespace Obrefen.CWW.CWWLib.Entities
+{
+    /// <summary>
+    /// Audit-log event IDs the customer edit and availability pages log under; the customer pages'
+    /// other events are 800 (deleted), 900 (imported), 1000 (exported) and 1100 (imported automatically).
+    /// </summary>
+    public enum LogEntryRecordIDs : short
+    {
+        CustomerUpdated = 700, // name from the web pages; number not among the files
     }
 }

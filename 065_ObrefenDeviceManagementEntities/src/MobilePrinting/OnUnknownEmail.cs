@@ -10,5 +10,6 @@ namespace Obrefen.DeviceManagement.Entities.MobilePrinting
         NotSpecified = 0,
         DoNotCreate = 1,
         Create = 2,
+        DeterminedByXsm = 3, // name from the web pages; number not among the files
     }
 }

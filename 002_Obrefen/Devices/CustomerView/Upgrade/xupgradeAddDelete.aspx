@@ -8,7 +8,7 @@
 <body>
 <form id="form1" runat="server">
 <uc:uc_actions_generic ID="addDeleteActions" runat="server" />
-<uc:TableControl ID="fileList" runat="server" />
+<uc:TableControl ID="fileList" runat="server" Mode="UpgradeFiles" />
 <gw:StyledButton ID="btnBack" runat="server" Action="Event" OnClick="btnBack_Click" />
 </form>
 </body>

@@ -9,7 +9,7 @@
 <Content>
 <gw:StyledLabel ID="lbl_directions" runat="server" />
 <uc:uc_userPass ID="userPass" runat="server" />
-<uc:TableControl ID="fileList" runat="server" />
+<uc:TableControl ID="fileList" runat="server" Mode="Printers" />
 <asp:CustomValidator ID="noSelection" runat="server" />
 <gw:StyledButton ID="btnAddDelete" runat="server" Action="Event" OnClick="btnAddDelete_Click" />
 <gw:StyledButton ID="btnContinue" runat="server" Action="Event" OnClick="btnContinue_Click" />

@@ -8,7 +8,7 @@
 <uc:MasterPage ID="MasterPage" runat="server">
 <Content>
 <uc:uc_actions_generic ID="upgradeActions" runat="server" />
-<uc:TableControl ID="taskList" runat="server" />
+<uc:TableControl ID="taskList" runat="server" Mode="UpgradeTasks" />
 <gw:StyledButton ID="btnOK" runat="server" Action="Event" OnClick="btnOK_Click" />
 </Content>
 </uc:MasterPage>

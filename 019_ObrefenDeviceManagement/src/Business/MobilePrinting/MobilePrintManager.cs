@@ -24,6 +24,18 @@ namespace Obrefen.DeviceManagement.Business.MobilePrinting
         }
 
         /// <summary>
+        /// Stores the given settings in the single settings row (created when none is stored). The
+        /// asset manager page passes true for the flag; nothing among the files says what it selects.
+        /// </summary>
+        public static void SetAdminSettings(MobilePrintAdmin admin, bool notify)
+        {
+            Data_MobilePrinting.MobilePrintAdmin dataAdmin = Data_MobilePrinting.MobilePrintAdmin.ListAll().FirstOrDefault()
+                ?? new Data_MobilePrinting.MobilePrintAdmin();
+            BusinessManager.CopyPropertiesTo<Data_MobilePrinting.IMobilePrintAdmin>(admin, dataAdmin);
+            dataAdmin.Save();
+        }
+
+        /// <summary>
         /// Which device column serves as a device's print alias; the IPv4 address when the
         /// settings name none.
         /// </summary>

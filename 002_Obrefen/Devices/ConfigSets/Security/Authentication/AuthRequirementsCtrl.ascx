@@ -1,5 +1,9 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Security_Authentication_AuthRequirementsCtrl" %>
 <%@ Register TagPrefix="cc" Namespace="Obrefen.CWW.Controls" Assembly="WelriVex" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<gw:BoundBox ID="boxAuthReq" runat="server">
+<gw:BoundBox_Head ID="BoundBox_Head11" runat="server" />
+<gw:BoundBox_Body ID="BoundBox_Body11" runat="server">
 <asp:Table ID="AuthReqTable" runat="server">
 <asp:TableRow runat="server"><asp:TableCell runat="server">
 <cc:ConfigSetItemCtrl ID="_DdPresets" runat="server" ControlType="DropDownList" />
@@ -20,3 +24,5 @@
 <cc:ConfigSetItemCtrl ID="_DdIDCardCopy" runat="server" ControlType="DropDownList" />
 </asp:TableCell></asp:TableRow>
 </asp:Table>
+</gw:BoundBox_Body>
+</gw:BoundBox>

@@ -1,5 +1,9 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Security_DigitalCert_DigitalCertCtrl" %>
 <%@ Register TagPrefix="cc" Namespace="Obrefen.CWW.Controls" Assembly="WelriVex" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<gw:BoundBox ID="DigitalCertBox" runat="server">
+<gw:BoundBox_Head ID="BoundBox_Head11" runat="server" />
+<gw:BoundBox_Body ID="BoundBox_Body11" runat="server">
 <cc:ConfigSetItemCtrl ID="_ChkCreateEnabled" runat="server" ControlType="CustomControl" />
 <table id="_DigitCertTable" runat="server">
 <tr><td>
@@ -14,6 +18,13 @@
 <cc:ConfigSetItemCtrl ID="_TxtDateExpired" runat="server" />
 <cc:ConfigSetItemCtrl ID="_TxtDaysValid" runat="server" />
 <cc:ConfigSetItemCtrl ID="_TxtCertAuthority" runat="server" />
-<cc:ConfigSetItemCtrl ID="_DdMinEncryptionKeyLength" runat="server" ControlType="DropDownList" />
 </td></tr>
 </table>
+</gw:BoundBox_Body>
+</gw:BoundBox>
+<gw:BoundBox ID="BoundBox1" runat="server">
+<gw:BoundBox_Head ID="BoundBox_Head1" runat="server" />
+<gw:BoundBox_Body ID="BoundBox_Body1" runat="server">
+<cc:ConfigSetItemCtrl ID="_DdMinEncryptionKeyLength" runat="server" ControlType="DropDownList" />
+</gw:BoundBox_Body>
+</gw:BoundBox>

@@ -44,7 +44,7 @@ namespace Obrefen.CWW.CWWLib
         /// Event ID for audit entries from interactive (uploaded) imports. Scheduled imports use
         /// AUDIT_LOG_CUSTOMER_AUTO_IMPORT_EVENTID.
         /// </summary>
-        const short AUDIT_LOG_CUSTOMER_IMPORT_EVENTID = 900;
+        public const short AUDIT_LOG_CUSTOMER_IMPORT_EVENTID = 900;
         public const short AUDIT_LOG_CUSTOMER_AUTO_IMPORT_EVENTID = 1100;
         #endregion
 

@@ -35,6 +35,23 @@ namespace Obrefen.CWW.CWWLib
         }
 
         /// <summary>
+        /// Stores the data with the checks PrintPolicyPlanManager.Add makes (as PrintControlRule.SetData);
+        /// the name may stay this plan's own.
+        /// </summary>
+        public bool SetData(PrintPolicyPlanData data)
+        {
+            if (data.Name.Length < 1 || data.Name.Length > MAX_NAME_LENGTH)
+                throw new PrintPolicyPlanException(Error.INVALID_NAME, "Name is not valid or exceeds the maximum length of " + MAX_NAME_LENGTH + " characters.");
+            if (data.Description.Length > MAX_DESCRIPTION_LENGTH)
+                throw new PrintPolicyPlanException(Error.INVALID_DESCRIPTION, "Description exceeds the maximum length of " + MAX_DESCRIPTION_LENGTH + " characters.");
+            PrintPolicyPlanDB dbObj = new PrintPolicyPlanDB(GlobalSettings.getInstance().Dsn);
+            int existingID;
+            if (dbObj.GetID(data.Name, out existingID) && existingID != m_ID)
+                throw new PrintPolicyPlanException(Error.DUPLICATE_NAME, "Name already used by an existing PrintPolicyPlan");
+            return dbObj.SetData(m_ID, data);
+        }
+
+        /// <summary>
         /// The IDs of the printers this plan is assigned to.
         /// </summary>
         public ArrayList GetAssignedPrinterIDs()

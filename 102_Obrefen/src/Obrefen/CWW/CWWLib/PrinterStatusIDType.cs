@@ -140,6 +140,8 @@ namespace Obrefen.CWW.CWWLib
 		PrinterDown                  = 0x2000000000000,
 		// the troubleshooting page's name for the no-response (communication error) state
 		COMM_ERROR = NoResponse,
+		// the status assignGroupDiscovery gives a device it adds undiscovered: status unknown (SDE_STATUS_UNKNOWN_PRINTER)
+		PrinterIconQuestionMark = Unspecified,
 	}
 	#endregion
 }

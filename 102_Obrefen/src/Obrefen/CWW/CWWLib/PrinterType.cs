@@ -124,6 +124,13 @@ namespace Obrefen.CWW.CWWLib
 
         [CwwEnumField("SDE_FIERY", CWWPro = false)]
         FIERY,
+
+        // Kinds the clone pages refuse (clone2, clone4); names from the web pages; number not among the files.
+        [CwwEnumField("SDE_BOTH_PRINTER_AND_SCANNER", CWWPro = false)]
+        BothPrinterAndScanner,
+
+        [CwwEnumField("SDE_XCS", CWWPro = false)]
+        XCS,
     }
 
     #endregion

@@ -23,7 +23,10 @@ namespace Obrefen.DeviceManagement.PrintControl
         ChargebackCode,
         Mixed,
         // names from the web pages (quota controls, asset manager); numbers not among the files
-        MeteredPrinting, CommunityServicesPrinting, PrintControlDevices, NumberOfImpressions
+        MeteredPrinting, CommunityServicesPrinting, PrintControlDevices, NumberOfImpressions,
+        // the quota info control's name for the system's default settings: the quota cycle job
+        // (PrintControlXDM) records the cycle start date on the User item
+        System = User
     }
 
     /// <summary>

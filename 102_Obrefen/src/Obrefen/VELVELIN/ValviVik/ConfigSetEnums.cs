@@ -160,7 +160,14 @@ namespace Obrefen.CWW.CWWLib
 		[CwwEnumField("SDE_BLACK_3XA4_LONG")]
 		Black3xA4LongImpressions= 69,
 		[CwwEnumField("SDE_COLOR_3XA4_LONG")]
-		Color3xA4LongImpressions = 70
+		Color3xA4LongImpressions = 70,
+		// the billing meter control's image-size meters: names from the web pages; numbers not among the files
+		D_IMAGE_SMALL_IMPRESSIONS = 71,
+		D_IMAGE_LARGE_IMPRESSIONS = 72,
+		D_IMAGE_SMALL_SINGLE_SIDED_IMPRESSIONS = 73,
+		D_IMAGE_LARGE_SINGLE_SIDED_IMPRESSIONS = 74,
+		D_IMAGE_SMALL_DOUBLE_SIDED_IMPRESSIONS = 75,
+		D_IMAGE_LARGE_DOUBLE_SIDED_IMPRESSIONS = 76
 	}
 	#endregion
 

@@ -3,7 +3,9 @@
 <%@ Register TagPrefix="uc" TagName="OtherHardwareInterfaceCtrl" Src="~/Devices/DisplayDevice/Device/Information/OtherHardwareInterfaceCtrl.ascx" %>
 <%@ Register TagPrefix="uc" TagName="PrintDescriptionCtrl" Src="~/Devices/DisplayDevice/Properties/Protocol/PrintDescriptionCtrl.ascx" %>
 <%@ Register TagPrefix="uc" TagName="PrintProtocolsCtrl" Src="~/Devices/DisplayDevice/Properties/Protocol/PrintProtocolsCtrl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="OpenPortsCtrl" Src="~/Devices/DisplayDevice/Properties/Protocol/Interfaces/OpenPortsCtrl.ascx" %>
 <uc:NetworkInterfaceCtrl ID="NetworkInterfaceCtrl1" runat="server" />
 <uc:OtherHardwareInterfaceCtrl ID="OtherHardwareInterfaceCtrl1" runat="server" />
 <uc:PrintDescriptionCtrl ID="PrintDescriptionCtrl1" runat="server" />
 <uc:PrintProtocolsCtrl ID="PrintProtocolsCtrl1" runat="server" />
+<uc:OpenPortsCtrl ID="OpenPortsCtrl1" runat="server" />

@@ -16,6 +16,23 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
             return new Device(GlobalSettings.getInstance()).RefreshDeviceData(printerID, out status, out error, comm);
         }
 
+        /// <summary>
+        /// Points a newly added printer at this server as its remote management server (quickDiscovery), where the
+        /// device supports that setting; no change for a printer with no network discovery info.
+        /// </summary>
+        public static void RemoteManagementServerSetupUpdate(int printerID, CommunicationSystem comm, string serverAddress)
+        {
+            DiscoveryInfo discoveryInfo = new Device(GlobalSettings.getInstance()).GetDiscoveryInfo(printerID);
+            if (discoveryInfo == null || string.IsNullOrEmpty(discoveryInfo.IPAddress))
+                return;
+            Obrefen.CWW.Discovery.ConfigSet.PrinterDefaultService service = new Obrefen.CWW.Discovery.ConfigSet.PrinterDefaultService(discoveryInfo.IPAddress, comm);
+            if (service.RemoteManagementServerSetupService.RemoteManagementServerAddressIsSupported)
+            {
+                service.RemoteManagementServerSetupService.RemoteManagementServerAddress = serverAddress;
+                service.RemoteManagementServerSetupService.Apply();
+            }
+        }
+
         /// <summary>The ID (Guid) of the config set stored under this number (cs_configsetID); Guid.Empty when there is none.</summary>
         public static System.Guid GetConfigSetIDByIntValue(int configSetID)
         {

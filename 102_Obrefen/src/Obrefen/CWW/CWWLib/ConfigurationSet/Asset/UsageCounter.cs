@@ -17,6 +17,10 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             FxMeter = 10,
             ThreeTieredBilling = 11,
             ExtraLongImpressions = 12,
+            // the billing meter control's categories: names from the web pages; numbers not among the files
+            PRIMARY = 13,
+            SECONDARY_SMALL = 14,
+            SECONDARY_COLOR = 15,
         }
 
         public enum TotalType

@@ -489,6 +489,38 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.DeviceInfo
             }
 
         }
+        /// <summary>
+        /// The TCP and UDP ports discovery stored for the device (its discovery record, found by IP address, as the
+        /// security audit report reads them), in port order per type, each with its IANA description. Cached like
+        /// the other lists; empty when discovery holds no record of the device.
+        /// </summary>
+        public List<OpenPort> OpenPortList
+        {
+            get
+            {
+                if (_OpenPortList == null)
+                {
+                    _OpenPortList = new List<OpenPort>();
+                    DiscoDB discoDB = new DiscoDB(_GS.DiscoDsn);
+                    Obrefen.CWW.DiscoveryDb.Entities.DiscoveryData data = discoDB.getDiscoveryDataByIPDecimal(_Printer.p_ipAddress);
+                    if (data != null)
+                    {
+                        foreach (string portType in new string[] { "TCP", "UDP" })
+                        {
+                            List<int> numbers = new List<int>();
+                            var ports = discoDB.GetOpenPorts(data.PrimKey, portType);
+                            if (ports != null)
+                                foreach (Obrefen.CWW.DiscoveryDb.Entities.OpenPorts port in ports)
+                                    numbers.Add(port.PortNumber);
+                            numbers.Sort();
+                            foreach (int number in numbers)
+                                _OpenPortList.Add(new OpenPort { Port = number.ToString(), Type = portType, Name = discoDB.GetPortDescription(number) });
+                        }
+                    }
+                }
+                return _OpenPortList;
+            }
+        }
         #endregion
 
         /// <summary>

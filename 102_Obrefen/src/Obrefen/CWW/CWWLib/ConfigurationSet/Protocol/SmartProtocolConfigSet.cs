@@ -36,6 +36,15 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 
         public bool IsTrapsLoaded => _Traps != null;
 
+        [NonSerialized]
+        private ProtocolSupportedModels _SupportedModels;
+
+        /// <summary>The supported models and discovered-device counts (read by the supported models control).</summary>
+        public ProtocolSupportedModels SupportedModels
+        {
+            get { return _SupportedModels ?? (_SupportedModels = new ProtocolSupportedModels()); }
+        }
+
         public SmartProtocolConfigSet(Guid protocolID, CommunicationSystem comm)
         {
             mCommunicationSystem = comm;

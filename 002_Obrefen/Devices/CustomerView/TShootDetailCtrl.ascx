@@ -1,0 +1,27 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_CustomerView_TShootDetailCtrl" %>
+<%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
+<gw:StyledLabel ID="slPrinterNameTitle" runat="server" />
+<gw:StyledLabel ID="slPrinterModelTitle" runat="server" />
+<asp:TextBox ID="historyBackValue" runat="server" />
+<gw:StyledButton ID="downloadDiagLogs" runat="server" Action="Event" OnClick="OnDownloadDiagnosticLogs" />
+<gw:StyledButton ID="downloadAuditLog" runat="server" Action="Event" OnClick="OnDownloadAuditLog" />
+<asp:CustomValidator ID="downloadLogValidator" runat="server" />
+<gw:StyledButton ID="pingPassTable" runat="server" Action="Event">
+<gw:StyledButton_Menu runat="server">
+<gw:StyledButton_MenuItem ID="printerWebPage" runat="server" Action="JavaScript" />
+<gw:StyledButton_MenuItem ID="printTestPage" runat="server" OnClick="OnDirectTestPrintAction" />
+<gw:StyledButton_MenuItem ID="resetPrinter" runat="server" OnClick="OnResetPrinterAction" />
+<gw:StyledButton_MenuItem ID="phaserSmart" runat="server" Action="JavaScript" />
+<gw:StyledButton_Seperator ID="printerLogsSeperator" runat="server" />
+<gw:StyledButton_MenuItem ID="printerLogsMenu" runat="server" />
+</gw:StyledButton_Menu>
+</gw:StyledButton>
+<gw:StyledLabel ID="devPingResultLabel" runat="server" />
+<gw:StyledLabel ID="devStatusLabel" runat="server" />
+<gw:StyledLabel ID="extendedWarningsLabel" runat="server" />
+<asp:Table runat="server"><asp:TableRow ID="rowNoAlerts" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
+<asp:Table runat="server"><asp:TableRow ID="rowAlerts" runat="server"><asp:TableCell /></asp:TableRow></asp:Table>
+<asp:Repeater ID="alertRepeater" runat="server" />
+<gw:BoundBox ID="boxQueueResults" runat="server" />
+<asp:Repeater ID="queueRepeater" runat="server" />
+<gw:StyledButton ID="btnBack" runat="server" Action="JavaScript" />
