@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.adminAppEventLogDetail" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
-<%@ Register TagPrefix="cww" TagName="MasterPageAdmin" Src="MasterPageAdmin.ascx" %>
+<%@ Register TagPrefix="cww" TagName="MasterPageAdmin" Src="~/MasterPageAdmin.ascx" %>
 <!DOCTYPE html>
 <html>
 <cww:MasterPageAdmin ID="MasterPage" runat="server">

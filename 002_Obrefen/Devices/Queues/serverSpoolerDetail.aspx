@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.serverSpoolerDetail" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
-<%@ Register TagPrefix="cww" TagName="MasterPageTitleMainFrame" Src="MasterPageTitleMainFrame.ascx" %>
+<%@ Register TagPrefix="cww" TagName="MasterPageTitleMainFrame" Src="~/MasterPageTitleMainFrame.ascx" %>
 <!DOCTYPE html>
 <html>
 <cww:MasterPageTitleMainFrame ID="MasterPage" runat="server">

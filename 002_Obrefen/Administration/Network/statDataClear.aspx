@@ -1,5 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.statDataClear" %>
-<%@ Register TagPrefix="cww" TagName="MasterPageAdmin" Src="MasterPageAdmin.ascx" %>
+<%@ Register TagPrefix="cww" TagName="MasterPageAdmin" Src="~/MasterPageAdmin.ascx" %>
 <!DOCTYPE html>
 <html>
 <cww:MasterPageAdmin ID="MasterPage" runat="server">
