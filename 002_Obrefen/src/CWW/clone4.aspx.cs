@@ -184,7 +184,7 @@ namespace Obrefen.CWW
             if (Request.QueryString["sourceFile"] != null && isDataFile(Request.QueryString["sourceFile"]))
                 fileName = Request.QueryString["sourceFile"];
             if (sourcePrinterID == -1 && fileName == "")
-                Response.Redirect(ResolveUrl("~/wizards.ASPX"));
+                Response.Redirect(ResolveUrl("~/Wizards/wizards.aspx"));
 
             Clone clone = new Clone(GS);
             if (sourcePrinterID != -1)

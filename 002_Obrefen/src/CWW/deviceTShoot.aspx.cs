@@ -92,7 +92,7 @@ namespace Obrefen.CWW
           this.Page.DataBind();
         }
         else// check for valid request
-          Response.Redirect("~Wizards/wizards.aspx");
+          Response.Redirect("~/Wizards/wizards.aspx");
       }
       else
       {
