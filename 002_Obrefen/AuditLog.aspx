@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/MasterContent.master" Inherits="Obrefen.CWW.Administration_Advanced_data_auditLog" %>
+<%@ Page Language="C#" AutoEventWireup="false" MasterPageFile="~/MasterContent.master" Inherits="Obrefen.CWW.Administration_Advanced_data_auditLog" %>
 <%@ Register TagPrefix="cc1" Namespace="Obrefen.CWW.Controls" Assembly="WelriVex" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">

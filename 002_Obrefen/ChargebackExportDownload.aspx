@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Administration_JobTracking_ChargebackExportDownload" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Administration_JobTracking_ChargebackExportDownload" %>
 <!DOCTYPE html>
 <html>
 <head><title>Administration_JobTracking_ChargebackExportDownload</title></head>

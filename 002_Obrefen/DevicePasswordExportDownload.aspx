@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Administration_Advanced_DevicePasswordExportDownload" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Administration_Advanced_DevicePasswordExportDownload" %>
 <!DOCTYPE html>
 <html>
 <head><title>DevicePasswordExportDownload</title></head>

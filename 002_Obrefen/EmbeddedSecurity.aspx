@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.EmbeddedSecurity" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.EmbeddedSecurity" %>
 <!DOCTYPE html>
 <html>
 <head><title>EmbeddedSecurity</title></head>

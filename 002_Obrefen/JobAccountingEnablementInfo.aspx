@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.JobAccountingEnablementInfo" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.JobAccountingEnablementInfo" %>
 <!DOCTYPE html>
 <html>
 <head><title>Job Accounting</title></head>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.PrinterAliasDuplicates" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.PrinterAliasDuplicates" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <%@ Register TagPrefix="cww" TagName="MasterPageAdmin" Src="~/MasterPageAdmin.ascx" %>
 <!DOCTYPE html>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_CustomerView_TShoot" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Devices_CustomerView_TShoot" %>
 <!DOCTYPE html>
 <html>
 <head><title>Devices_CustomerView_TShoot</title></head>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Administration_Advanced_EmailLog" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Administration_Advanced_EmailLog" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <%@ Register TagPrefix="cc" Namespace="Obrefen.CWW.Controls" Assembly="WelriVex" %>
 <!DOCTYPE html>

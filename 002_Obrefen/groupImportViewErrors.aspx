@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.groupImportViewErrors" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.groupImportViewErrors" %>
 <!DOCTYPE html>
 <html>
 <head><title>groupImportViewErrors</title></head>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.ToolAdmin" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.ToolAdmin" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageAdmin" Src="~/MasterPageAdmin.ascx" %>
 <!DOCTYPE html>
 <html>

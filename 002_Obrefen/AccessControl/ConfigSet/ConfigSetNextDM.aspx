@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.ConfigSetNextDM" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.ConfigSetNextDM" %>
 <%@ Register TagPrefix="uc" TagName="NextDMConfigSetBaseCtrl" Src="~/NextDMConfigSetBaseCtrl.ascx" %>
 <!DOCTYPE html>
 <html>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Task_ConfigSetTaskWizard" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Devices_ConfigSets_Task_ConfigSetTaskWizard" %>
 <%@ Register TagPrefix="cww" TagName="MasterPageTitleMainFrameCS" Src="~/mp_masterpage_title_mainframecs.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ConfigSetTaskWizardCtrl" Src="~/Devices/ConfigSets/Task/ConfigSetTaskWizardCtrl.ascx" %>
 <!DOCTYPE html>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Task_PrinterExpressionsEdit" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Devices_ConfigSets_Task_PrinterExpressionsEdit" %>
 <%@ Register TagPrefix="uc" TagName="Devices_ConfigSets_Task_PrinterExpressionsManagementCtrl" Src="~/PrinterExpressionsManagementCtrl.ascx" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageTitleMainFrame" Src="~/MasterPageTitleMainFrame.ascx" %>
 <!DOCTYPE html>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_ConfigSet" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Devices_ConfigSets_ConfigSet" %>
 <%@ Register TagPrefix="cww" TagName="MasterPageTitleMainFrameCS" Src="~/mp_masterpage_title_mainframecs.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ConfigSetBaseCtrl" Src="~/Devices/ConfigSets/ConfigSetBaseCtrl.ascx" %>
 <!DOCTYPE html>

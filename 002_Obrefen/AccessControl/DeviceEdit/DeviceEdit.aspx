@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.DeviceEdit" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.DeviceEdit" %>
 <%@ Register TagPrefix="cww" TagName="MasterPageTitleMainFrameCS" Src="~/mp_masterpage_title_mainframecs.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ConfigSetBaseCtrl" Src="~/Devices/ConfigSets/ConfigSetBaseCtrl.ascx" %>
 <!DOCTYPE html>

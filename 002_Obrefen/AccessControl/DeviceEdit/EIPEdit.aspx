@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Asset_EIPEdit" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Devices_ConfigSets_Asset_EIPEdit" %>
 <%@ Register TagPrefix="uc" TagName="EipApplicationCtrl" Src="~/Devices/ConfigSets/Asset/EipApplicationCtrl.ascx" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageDevices" Src="~/MasterPageDevices.ascx" %>
 <!DOCTYPE html>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Asset_EIPWebletsEdit" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Devices_ConfigSets_Asset_EIPWebletsEdit" %>
 <%@ Register TagPrefix="uc" TagName="EipWebletsCtrl" Src="~/Devices/ConfigSets/Asset/EipWebletsCtrl.ascx" %>
 <%@ Register TagPrefix="uc" TagName="MasterPageDevices" Src="~/MasterPageDevices.ascx" %>
 <!DOCTYPE html>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_Task_ViewResultsProgress" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Devices_ConfigSets_Task_ViewResultsProgress" %>
 <%@ Register TagPrefix="uc" TagName="ViewResultsProgressCtrl" Src="~/Devices_ConfigSets_Task_ViewResultsProgressCtrl.ascx" %>
 <!DOCTYPE html>
 <html>

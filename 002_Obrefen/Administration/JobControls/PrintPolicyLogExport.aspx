@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.PrintPolicyLogExport" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.PrintPolicyLogExport" %>
 <!DOCTYPE html>
 <html>
 <head><title>Print Policy Log</title></head>

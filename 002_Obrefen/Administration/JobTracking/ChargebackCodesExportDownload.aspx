@@ -1,1 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Administration_JobTracking_ChargebackCodesExportDownload" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Administration_JobTracking_ChargebackCodesExportDownload" %>

@@ -1,1 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.AdminJobTrackingUsersExportDownload" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.AdminJobTrackingUsersExportDownload" %>

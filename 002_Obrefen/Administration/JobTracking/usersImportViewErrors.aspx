@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.VELVELIN.AdminJobTrackingUsersImportViewErrors" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.VELVELIN.AdminJobTrackingUsersImportViewErrors" %>
 <!DOCTYPE html>
 <html>
 <head><title>AdminJobTrackingUsersImportViewErrors</title></head>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.AddDomainGroups_1" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.AddDomainGroups_1" %>
 <%@ Register TagPrefix="uc" TagName="TableControl" Src="~/TableControl.ascx" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <!DOCTYPE html>

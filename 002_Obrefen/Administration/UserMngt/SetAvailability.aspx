@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/MasterContent.master" Inherits="Obrefen.CWW.Administration_UserMngt_SetAvailability" %>
+<%@ Page Language="C#" AutoEventWireup="false" MasterPageFile="~/MasterContent.master" Inherits="Obrefen.CWW.Administration_UserMngt_SetAvailability" %>
 <%@ Register TagPrefix="uc" TagName="SetAvailCtrl" Src="~/Administration/UserMngt/Controls/SetAvailCtrl.ascx" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">

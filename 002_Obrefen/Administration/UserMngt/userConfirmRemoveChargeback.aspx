@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.userConfirmRemoveChargeback" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.userConfirmRemoveChargeback" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <!DOCTYPE html>
 <html>

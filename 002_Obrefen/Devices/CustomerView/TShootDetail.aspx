@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_CustomerView_TShootDetail" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Devices_CustomerView_TShootDetail" %>
 <%@ Register TagPrefix="cv" TagName="MasterPage" Src="MasterPage.ascx" %>
 <%@ Register TagPrefix="uc" TagName="TShootDetailCtrl" Src="~/Devices/CustomerView/TShootDetailCtrl.ascx" %>
 <!DOCTYPE html>

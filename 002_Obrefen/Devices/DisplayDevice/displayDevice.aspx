@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/MasterContent.master" Inherits="Obrefen.CWW.Devices_DisplayDevice" %>
+<%@ Page Language="C#" AutoEventWireup="false" MasterPageFile="~/MasterContent.master" Inherits="Obrefen.CWW.Devices_DisplayDevice" %>
 <%@ Register TagPrefix="gw" Namespace="Obrefen.Gardetra.WidgetsServerControls" Assembly="WidgetsServerControls" %>
 <%@ Register TagPrefix="uc" TagName="displayDeviceTitle" Src="~/displayDeviceTitle.ascx" %>
 <%@ Register TagPrefix="uc" TagName="uc_actions_displayDevice" Src="~/uc_actions_displayDevice.ascx" %>

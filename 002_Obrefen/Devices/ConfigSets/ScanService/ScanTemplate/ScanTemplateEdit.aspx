@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Obrefen.CWW.Devices_ConfigSets_ScanService_ScanTemplate_ScanTemplateEdit" %>
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="Obrefen.CWW.Devices_ConfigSets_ScanService_ScanTemplate_ScanTemplateEdit" %>
 <%@ Register TagPrefix="cww" TagName="MasterPageDevices" Src="~/MasterPageDevices.ascx" %>
 <%@ Register TagPrefix="uc" TagName="DistribDestinationCtrl" Src="~/Devices/ConfigSets/ScanService/ScanTemplate/DistribDestinationCtrl.ascx" %>
 <%@ Register TagPrefix="uc" TagName="DocManagementFieldCtrl" Src="~/Devices/ConfigSets/ScanService/ScanTemplate/DocManagementFieldCtrl.ascx" %>
