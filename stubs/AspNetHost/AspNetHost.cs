@@ -2,6 +2,7 @@
 // (a type-load error in Mono.Security). It serves one ASP.NET application folder on 127.0.0.1
 // through the framework's own hosting runtime (System.Web.Hosting.ApplicationHost and HttpRuntime).
 // Usage: AspNetHost.exe <port> <application folder>   (serves until Enter or the process ends)
+// As IIS on Windows does, a request path finds its file whatever the case of its letters.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -97,6 +98,7 @@ namespace AspNetHost
         private readonly HttpListenerRequest request;
         private readonly HttpListenerResponse response;
         private readonly MemoryStream output = new MemoryStream();
+        private readonly string uriPath;
         public readonly ManualResetEvent Done = new ManualResetEvent(false);
 
         public ListenerWorkerRequest(HttpListenerContext context)
@@ -104,9 +106,27 @@ namespace AspNetHost
             this.context = context;
             request = context.Request;
             response = context.Response;
+            uriPath = FileCase(request.Url.AbsolutePath);
         }
 
-        public override string GetUriPath() { return request.Url.AbsolutePath; }
+        /// <summary>The path with each folder and file named as on disk, where the case of letters alone differs.</summary>
+        private static string FileCase(string path)
+        {
+            string dir = HttpRuntime.AppDomainAppPath;
+            string[] parts = path.Split('/');
+            for (int i = 1; i < parts.Length && Directory.Exists(dir); i++)
+            {
+                string exact = Path.Combine(dir, parts[i]);
+                if (!File.Exists(exact) && !Directory.Exists(exact))
+                    foreach (string entry in Directory.GetFileSystemEntries(dir))
+                        if (string.Equals(Path.GetFileName(entry), parts[i], StringComparison.OrdinalIgnoreCase))
+                            parts[i] = Path.GetFileName(entry);
+                dir = Path.Combine(dir, parts[i]);
+            }
+            return string.Join("/", parts);
+        }
+
+        public override string GetUriPath() { return uriPath; }
         public override string GetQueryString() { string q = request.Url.Query; return q.Length > 0 ? q.Substring(1) : string.Empty; }
         public override string GetRawUrl() { return request.RawUrl; }
         public override string GetHttpVerbName() { return request.HttpMethod; }
