@@ -87,6 +87,21 @@ namespace Obrefen.CWW.CWWLib
 			return devDB.GetOpenPorts(primKey, portType);
 		}		
 
+		/// <summary>
+		/// The numbers of the device's open ports of this type, in port order; none when discovery
+		/// stored none.
+		/// </summary>
+		public System.Collections.Generic.List<int> GetOpenPortNumbers(int primKey, string portType)
+		{
+			System.Collections.Generic.List<int> numbers = new System.Collections.Generic.List<int>();
+			Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.OpenPorts> ports = GetOpenPorts(primKey, portType);
+			if (ports != null)
+				foreach (Obrefen.CWW.DiscoveryDb.Entities.OpenPorts port in ports)
+					numbers.Add(port.PortNumber);
+			numbers.Sort();
+			return numbers;
+		}
+
 		public string GetPortDescription(int portNumber)
 		{
 			return devDB.GetPortDescription(portNumber);

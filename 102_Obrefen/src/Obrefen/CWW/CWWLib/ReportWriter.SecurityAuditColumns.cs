@@ -46,18 +46,10 @@ namespace Obrefen.CWW.CWWLib
             int primKey;
             if (TryGetPrimKey(row, out primKey))
             {
-                TList<OpenPorts> ports = _discoDB.GetOpenPorts(primKey, portType);
-                if (ports != null)
+                foreach (int number in _discoDB.GetOpenPortNumbers(primKey, portType))
                 {
-                    List<int> numbers = new List<int>();
-                    foreach (OpenPorts port in ports)
-                        numbers.Add(port.PortNumber);
-                    numbers.Sort();
-                    foreach (int number in numbers)
-                    {
-                        string description = _discoDB.GetPortDescription(number);
-                        items.Add(string.IsNullOrEmpty(description) ? number.ToString() : string.Format("{0} {1}", number, description));
-                    }
+                    string description = _discoDB.GetPortDescription(number);
+                    items.Add(string.IsNullOrEmpty(description) ? number.ToString() : string.Format("{0} {1}", number, description));
                 }
             }
             return items;

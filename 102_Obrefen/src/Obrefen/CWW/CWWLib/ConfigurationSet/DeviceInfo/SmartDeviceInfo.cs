@@ -506,16 +506,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.DeviceInfo
                     if (data != null)
                     {
                         foreach (string portType in new string[] { "TCP", "UDP" })
-                        {
-                            List<int> numbers = new List<int>();
-                            var ports = discoDB.GetOpenPorts(data.PrimKey, portType);
-                            if (ports != null)
-                                foreach (Obrefen.CWW.DiscoveryDb.Entities.OpenPorts port in ports)
-                                    numbers.Add(port.PortNumber);
-                            numbers.Sort();
-                            foreach (int number in numbers)
+                            foreach (int number in discoDB.GetOpenPortNumbers(data.PrimKey, portType))
                                 _OpenPortList.Add(new OpenPort { Port = number.ToString(), Type = portType, Name = discoDB.GetPortDescription(number) });
-                        }
                     }
                 }
                 return _OpenPortList;
