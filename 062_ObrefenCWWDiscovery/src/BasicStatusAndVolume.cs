@@ -87,7 +87,7 @@ namespace Obrefen.CWW.Discovery
                     }
                     else if (l_Type == 3)
                     {
-                        l_Stat.hrDeviceStatus = (int)((UInt32)obj);
+                        l_Stat.hrDeviceStatus = (int)(Convert.ToUInt32(obj));
                     }
                     obj = l_Collection.GetItem("1.3.6.1.2.1.25.3.5.1.1.1", ref l_Type);
                     //In some printers, these values are returning eCounter type.
@@ -100,7 +100,7 @@ namespace Obrefen.CWW.Discovery
                     else
                         if (l_Type == 3)
                     {
-                        l_Stat.hrPrinterStatus = (int)((UInt32)obj);
+                        l_Stat.hrPrinterStatus = (int)(Convert.ToUInt32(obj));
                     }
 
                     //Get Device status
@@ -161,7 +161,7 @@ namespace Obrefen.CWW.Discovery
                         }
                         else if (l_Type == 3)
                         {
-                            l_Stat.prtGeneralReset = (int)(UInt32)obj;
+                            l_Stat.prtGeneralReset = (int)Convert.ToUInt32(obj);
                         }
                     }
                     else
@@ -380,7 +380,7 @@ namespace Obrefen.CWW.Discovery
                             else
                                 if (l_Type == 3)
                             {
-                                l_VolUsage.TotalImpressionsUnit = (eDevDetailUnit)(UInt32)obj;
+                                l_VolUsage.TotalImpressionsUnit = (eDevDetailUnit)Convert.ToUInt32(obj);
                             }
                             // A unit of Other means the dev-choice value is not trustworthy, so
                             // TotalImpressions stays -1.
@@ -396,10 +396,10 @@ namespace Obrefen.CWW.Discovery
                                     else
                                         if (l_Type == 3)
                                     {
-                                        // Type 3 is a Counter32 boxed as UInt32. Widening it to
+                                        // Type 3 is a Counter32 (boxed as ulong), read as UInt32. Widening it to
                                         // Int64 keeps values above 2147483647 positive; for
                                         // example, 3000000000 stays 3000000000.
-                                        l_VolUsage.TotalImpressions = (Int64)((UInt32)obj);
+                                        l_VolUsage.TotalImpressions = (Int64)(Convert.ToUInt32(obj));
                                     }
 
                                     TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+ ", Total Impressions Count: " + l_VolUsage.TotalImpressions, l_Src);
@@ -429,7 +429,7 @@ namespace Obrefen.CWW.Discovery
                                 else
                                     if (l_Type == 3)
                                 {
-                                    l_VolUsage.TotalImpressions = (Int64)((UInt32)obj);
+                                    l_VolUsage.TotalImpressions = (Int64)(Convert.ToUInt32(obj));
                                 }
 
                                 TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+", Total Impressions Count: " + l_VolUsage.TotalImpressions, l_Src);
@@ -475,7 +475,7 @@ namespace Obrefen.CWW.Discovery
                             else
                                 if (l_Type == 3)
                             {
-                                l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits = (eDevDetailUnit)(UInt32)obj;
+                                l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits = (eDevDetailUnit)Convert.ToUInt32(obj);
                             }
 
                             TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+ ", Impressions Below And Equal To Set Number NUnits : " + l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits, l_Src);
@@ -494,7 +494,7 @@ namespace Obrefen.CWW.Discovery
                                     else
                                         if (l_Type == 3)
                                     {
-                                        l_VolUsage.ImpressionsBelowAndEqualToSetNumberN = (Int64)((UInt32)obj);
+                                        l_VolUsage.ImpressionsBelowAndEqualToSetNumberN = (Int64)(Convert.ToUInt32(obj));
                                     }
 
                                     TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+", Impressions Below And Equal To Set Number N : " + l_VolUsage.ImpressionsBelowAndEqualToSetNumberN, l_Src);
@@ -535,7 +535,7 @@ namespace Obrefen.CWW.Discovery
                             else
                                 if (l_Type == 3)
                             {
-                                l_VolUsage.prtMarkerLifeCount = (Int64)((UInt32)obj);
+                                l_VolUsage.prtMarkerLifeCount = (Int64)(Convert.ToUInt32(obj));
                             }
                             l_VolUsage.DateRetrieved = DateTime.Now;
                         }
@@ -562,7 +562,7 @@ namespace Obrefen.CWW.Discovery
                                             else
                                                 if (l_Type == 3)
                                             {
-                                                l_VolUsage.prtMarkerLifeCount = (Int64)((UInt32)obj);
+                                                l_VolUsage.prtMarkerLifeCount = (Int64)(Convert.ToUInt32(obj));
                                             }
                                             l_VolUsage.prtMarkerCounterUnit = eMarkerCounterUnit.Impressions;
                                             l_VolUsage.DateRetrieved = DateTime.Now;
@@ -592,7 +592,7 @@ namespace Obrefen.CWW.Discovery
                                 else
                                     if (l_Type == 3)
                                 {
-                                    l_VolUsage.prtMarkerCounterUnit = (eMarkerCounterUnit)((UInt32)obj);
+                                    l_VolUsage.prtMarkerCounterUnit = (eMarkerCounterUnit)(Convert.ToUInt32(obj));
                                 }
 
                                 TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+", prt Marker Counter Unit: " + l_VolUsage.prtMarkerCounterUnit, l_Src);

@@ -1,4 +1,7 @@
+using System;
 using System.Collections;
+using System.IO;
+using Microsoft.Win32;
 using System.Net;
 using System.Net.Sockets;
 using Obrefen.CWW.CWWLib;
@@ -64,6 +67,54 @@ namespace Obrefen.CWW.CWWLib.Tests
                 PrinterStatusIDType printerStatus = Device.calculatePrinterStatusID(status.hrDeviceStatus, status.hrPrinterStatus,
                     (int)status.hrPrinterDetectedErrorState, sdt.sysObjectID);
                 Assert.Equal(PrinterStatusIDType.UpAndRunning, printerStatus);
+            }
+        }
+
+        /// <summary>
+        /// Job: status polling with the volume flag (ADD_MIB_COUNTERS, added to every poll's ops) reads the device's
+        /// basic volume and usage: the stand-in's page count comes back with the system group, and the read goes on
+        /// to the model capabilities (it used to end there on a null reference).
+        /// </summary>
+        [Fact]
+        public void StatusPollingWithTheVolumeFlagReturnsTheVolume()
+        {
+            using (Agent agent = new Agent(0, "public", "private"))
+            {
+                agent.Start();
+                DiscoveryInfo info;
+                Hashtable ht = Request(9, "public", out info);
+                CXrxDeviceInfo devInfo = new CXrxDeviceInfo();
+                devInfo.SnmpPort = agent.Port;
+                long ops = CTalriraDeviceInfo.GET_BASICSTATUS | (long)XrxDiscoveryConst.E_Operations.ADD_MIB_COUNTERS;
+
+                // The volume read logs through the discovery log, which reads its verbose switch from the installed
+                // XDM.API.config.json (under the install folder the registry names), as on an installed server.
+                string install = Path.Combine(Path.GetTempPath(), "cwwinstall-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Path.Combine(install, "Bin"));
+                File.WriteAllText(Path.Combine(install, "Bin", "XDM.API.config.json"), "{}");
+                string key = Environment.Is64BitOperatingSystem ? @"SOFTWARE\WOW6432Node\Obrefen\CentreWare Web" : @"SOFTWARE\Obrefen\CentreWare Web";
+                using (RegistryKey k = Registry.LocalMachine.CreateSubKey(key))
+                    k.SetValue("InstallDir", install);
+                Exception stop;
+                try
+                {
+                    stop = Record.Exception(() => devInfo.GetDeviceInfo(ref ht, ops));
+                    devInfo.Cleanup();
+                }
+                finally
+                {
+                    using (RegistryKey k = Registry.LocalMachine.CreateSubKey(key))
+                        k.DeleteValue("InstallDir", false);
+                    Directory.Delete(install, true);
+                }
+
+                // The volume is read; the custom meters after it look up the model's capabilities in the discovery
+                // database (SQL Server Compact, which can't run here), where the read stops.
+                Assert.IsType<System.Data.SqlServerCe.SqlCeException>(stop);
+                ArrayList list = (ArrayList)ht[9];
+                Assert.Equal(CTalriraDevStatus.eSuccess, info.Status);
+                Assert.Equal("standin-printer", Find<SysDescriptionTable>(list).sysName);
+                Assert.Equal(12345, Find<BasicVolumeAndUsage>(list).prtMarkerLifeCount);
             }
         }
 

@@ -43,6 +43,9 @@ namespace Obrefen.CWW.Discovery
 
         public int Retries { get; set; }
 
+        /// <summary>The model capabilities the custom meters of a volume read are looked up in (read once, on first use).</summary>
+        private IModelCapabilities m_modelCapabilities;
+
         /// <summary>Set: a device without a GET community is not tried with the default "public".</summary>
         public bool SkipCommunityNameGuessing { get; set; }
 
@@ -131,7 +134,9 @@ namespace Obrefen.CWW.Discovery
             DevStatusCommunicator comm = new DevStatusCommunicator(answered, null);
             comm.ResultHashTable = ht;
             comm.ReverseLookUpHashTable = revLookup;
-            BasicStatusAndVolume basic = new BasicStatusAndVolume(comm, new DeviceStatusCommon(), null);
+            // The volume read ends with the custom meters, which look up each model's capabilities.
+            BasicStatusAndVolume basic = new BasicStatusAndVolume(comm, new DeviceStatusCommon(),
+                m_modelCapabilities ?? (m_modelCapabilities = new ModelCapabilities()));
             if ((ops & GET_BASICSTATUS) != 0)
                 basic.Get_BasicStatus();
             if ((ops & GET_BASICVOLUMEANDUSAGE) != 0)
@@ -144,15 +149,16 @@ namespace Obrefen.CWW.Discovery
 
         /// <summary>
         /// Writes the values of the Set* requests in a device's list with its SET community. The status tells the
-        /// outcome as the callers read it (cast to CXrxDevStatus): kIdle when all were written, Stat_SetFailed when the
-        /// device refused one; a device that did not answer keeps its no-response status.
+        /// outcome: kIdle when all were written, Stat_SetFailed when the device refused one, Stat_RequestNotSupported
+        /// when a request names a setting the reader knows no object for (the asset tag numbers: no MIB object of
+        /// the library holds them); a device that did not answer keeps its no-response status.
         /// </summary>
         private void DoSets(string address, ArrayList list)
         {
             DiscoveryInfo di = (DiscoveryInfo)list[0];
             if (di.Status != CTalriraDevStatus.Stat_OkResponse && di.Status != CTalriraDevStatus.eSuccess)
                 return;
-            bool any = false, ok = true;
+            bool any = false, ok = true, unsupported = false;
             foreach (object item in list)
             {
                 if (item is SetSysName)
@@ -170,12 +176,14 @@ namespace Obrefen.CWW.Discovery
                     spl.mibLangStatus = Set(address, di, prtGeneralCurrentLocalization, SNMPVALUE.integer, spl.MIBLanguage);
                     ok &= spl.consoleLangStatus && spl.mibLangStatus;
                 }
+                else if (item is SetObrefenAssetTagNumber || item is SetCustomerAssetTagNumber)
+                    unsupported = true;
                 else
                     continue;
                 any = true;
             }
             if (any)
-                di.Status = (CTalriraDevStatus)(ok ? CXrxDevStatus.kIdle : CXrxDevStatus.Stat_SetFailed);
+                di.Status = !ok ? CTalriraDevStatus.Stat_SetFailed : unsupported ? CTalriraDevStatus.Stat_RequestNotSupported : CTalriraDevStatus.kIdle;
         }
 
         private bool Set(string address, DiscoveryInfo di, string oid, SNMPVALUE type, object value)
