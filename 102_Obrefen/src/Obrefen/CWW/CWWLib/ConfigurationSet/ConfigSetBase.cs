@@ -213,7 +213,15 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
                 // retried on the next read. Changing PrinterID afterwards does not refresh the
                 // cached entry.
                 if (_DiscoveryInfo == null)
+                {
                     _DiscoveryInfo = ConfigSetManager.GetDeviceByPrinterID(PrinterID);
+                    // The device services reach the device with its stored communities, through the communication system.
+                    if (_DiscoveryInfo != null && mCommunicationSystem != null)
+                    {
+                        mCommunicationSystem.GET_CommStr = _DiscoveryInfo.GET_CommStr;
+                        mCommunicationSystem.SET_CommStr = _DiscoveryInfo.SET_CommStr;
+                    }
+                }
 
                 return _DiscoveryInfo;
             }

@@ -87,7 +87,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
             return string.Join(", ", names.ToArray());
         }
 
-        /// <summary>The device's addresses from the database, as discovery knows it; null when the printer is not found.</summary>
+        /// <summary>The device's addresses and communities from the database, as discovery knows them; null when the printer is not found.</summary>
         public static DiscoveryInfo GetDeviceByPrinterID(long printerID)
         {
             DeviceDB db = new DeviceDB(Common.getDSN());
@@ -101,6 +101,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
                 di.IPXAddress = Common.getIPXAddressString(Common.getDBString(dr, "p_ipxNetwork"), Common.getDBString(dr, "p_ipxAddress"));
                 di.MACAddr = Common.getDBString(dr, "p_macAddress");
                 di.SysObjID = Common.getDBString(dr, "p_sysObjectID");
+                di.GET_CommStr = Common.getDBString(dr, "p_getCommunityStr");
+                di.SET_CommStr = Common.getDBString(dr, "p_setCommunityStr");
                 return di;
             }
         }

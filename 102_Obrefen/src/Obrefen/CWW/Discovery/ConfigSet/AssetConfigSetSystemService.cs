@@ -10,18 +10,22 @@ namespace Obrefen.CWW.Discovery.ConfigSet
     /// The device's MIB-II system group (sysName, sysContact, sysLocation) as AssetManager.PrinterInfoUpdateDevice stages
     /// it: a value left null is not part of the request. Apply writes the staged values over SNMP through the device
     /// info reader (its Set* requests, with the device's SET community) and reads them back; CheckCompliance only reads
-    /// and compares. One result per staged value.
+    /// and compares. One result per staged value. The communities are the device's, from the communication system the
+    /// caller hands over (the reader's defaults where it holds none).
     /// </summary>
     public class AssetConfigSetSystemService
     {
         private readonly string _address;
 
-        public AssetConfigSetSystemService() : this(null) { }
+        private readonly CommunicationSystem _comm;
 
-        /// <summary>The service for the device at the given address (AssetService's).</summary>
-        public AssetConfigSetSystemService(string address)
+        public AssetConfigSetSystemService() : this(null, null) { }
+
+        /// <summary>The service for the device at the given address, reached with the communication system's communities (AssetService's).</summary>
+        public AssetConfigSetSystemService(string address, CommunicationSystem comm)
         {
             _address = address;
+            _comm = comm;
             DeviceInfo = new CTalriraDeviceInfo();
         }
 
@@ -77,6 +81,11 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         {
             DiscoveryInfo di = new DiscoveryInfo();
             di.IPAddress = _address;
+            if (_comm != null)
+            {
+                di.GET_CommStr = _comm.GET_CommStr;
+                di.SET_CommStr = _comm.SET_CommStr;
+            }
             ArrayList list = new ArrayList();
             list.Add(di);
             return list;

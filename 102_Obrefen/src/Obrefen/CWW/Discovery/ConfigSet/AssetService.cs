@@ -17,8 +17,11 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         {
             _ctorArg2_0 = p0;
             _ctorArg2_1 = p1;
-            // p0 is the device's address (SmartConfigSet passes DiscoveryInfo.IPAddress)
-            AssetConfigSetSystemService = new AssetConfigSetSystemService(p0 as string);
+            // p0 is the device's address (SmartConfigSet passes DiscoveryInfo.IPAddress); p1 its communities
+            AssetConfigSetSystemService = new AssetConfigSetSystemService(p0 as string, p1);
+            CustomerAssetNumberService = new CustomerAssetNumberService();
+            ObrefenAssetNumberService = new ObrefenAssetNumberService();
+            ObrefenSupportInformationService = new ObrefenSupportInformationService();
         }
 
         public Obrefen.CWW.Discovery.ConfigSet.AssetConfigSetSystemService AssetConfigSetSystemService { get; set; }
