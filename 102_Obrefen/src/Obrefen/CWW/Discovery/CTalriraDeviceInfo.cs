@@ -176,8 +176,10 @@ namespace Obrefen.CWW.Discovery
                     spl.mibLangStatus = Set(address, di, prtGeneralCurrentLocalization, SNMPVALUE.integer, spl.MIBLanguage);
                     ok &= spl.consoleLangStatus && spl.mibLangStatus;
                 }
-                else if (item is SetObrefenAssetTagNumber || item is SetCustomerAssetTagNumber)
-                    unsupported = true;
+                else if (item is SetObrefenAssetTagNumber)
+                    unsupported |= ((SetObrefenAssetTagNumber)item).obrefenAssetTag != null;
+                else if (item is SetCustomerAssetTagNumber)
+                    unsupported |= ((SetCustomerAssetTagNumber)item).customerAssetTagNumber != null;
                 else
                     continue;
                 any = true;
