@@ -61,8 +61,8 @@ namespace Obrefen.Installer.Platform.Core
 
                 using (RegistryKey hklm = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
                 {
-                    RegistryKey regKey = hklm.CreateSubKey(regLocation);
-                    regKey.SetValue(pvId, pvValue.Replace("\n", "").Replace("\r", ""), RegistryValueKind.String);
+                    using (RegistryKey regKey = hklm.CreateSubKey(regLocation))
+                        regKey.SetValue(pvId, pvValue.Replace("\n", "").Replace("\r", ""), RegistryValueKind.String);
                     hklm.Flush();
                 }
 
