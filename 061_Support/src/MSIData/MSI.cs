@@ -189,11 +189,12 @@ namespace MSIData
 
 		#region Close() : void
 		/// <summary>
-		/// Releases the COM database object so the file is let go before it is reopened.
+		/// Releases the COM database object so the file is let go before it is reopened (the
+		/// Windows Installer stand-in's database is a plain object, which holds no file open).
 		/// </summary>
 		public void Close()
 		{
-			Marshal.ReleaseComObject(tDb);
+			if (Marshal.IsComObject(tDb)) Marshal.ReleaseComObject(tDb);
 			tDb = null;
 			tIns = null;
 		}
