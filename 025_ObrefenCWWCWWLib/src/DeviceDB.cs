@@ -50,8 +50,7 @@ namespace Obrefen.CWW.CWWLib
             // The result is cast with "as", so a type that does not implement IDeviceDB leaves
             // deviceDB null, and every delegating member then throws NullReferenceException on
             // first use.
-            // The SQL Server DeviceDB is not among the files: the embedded-database one serves both.
-            this.deviceDB = base.CreateDatabaseObject(typeof(CWWLib.SqlCe.DeviceDB), typeof(CWWLib.SqlCe.DeviceDB), null) as IDeviceDB;
+            this.deviceDB = base.CreateDatabaseObject(typeof(CWWLib.Sql.DeviceDB), typeof(CWWLib.SqlCe.DeviceDB), null) as IDeviceDB;
         }
 
         #region IDeviceDB Members

@@ -1224,7 +1224,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 			}
 		}
 
-		public IDataReader FindGroupsSetToPollingValue( DeviceDB.enumGroupTableColumns mode,int iValue )
+		public IDataReader FindGroupsSetToPollingValue( CWWLib.DeviceDB.enumGroupTableColumns mode,int iValue )
 		{
 			SqlConnection cnn = new SqlConnection( Dsn );
 			SqlCommand cmd = new SqlCommand( "group_FindGroupsSetToPollingValue", cnn );
@@ -1234,19 +1234,19 @@ namespace Obrefen.CWW.CWWLib.Sql
 			// callers must check for null.
 			switch( mode )
 			{
-				case DeviceDB.enumGroupTableColumns.Polling:
+				case CWWLib.DeviceDB.enumGroupTableColumns.Polling:
 					sColumnToUse = "g_pollingSelection";
 					break;
-				case DeviceDB.enumGroupTableColumns.History:
+				case CWWLib.DeviceDB.enumGroupTableColumns.History:
 					sColumnToUse = "g_historySelection";
 					break;
-				case DeviceDB.enumGroupTableColumns.LocationSync:
+				case CWWLib.DeviceDB.enumGroupTableColumns.LocationSync:
 					sColumnToUse = "g_locationSyncSelection";
 					break;
-				case DeviceDB.enumGroupTableColumns.AssetMgrExportSched:
+				case CWWLib.DeviceDB.enumGroupTableColumns.AssetMgrExportSched:
 					sColumnToUse = "g_assetMgrExportSched";
 					break;
-				case DeviceDB.enumGroupTableColumns.AssetMgrExportEvent:
+				case CWWLib.DeviceDB.enumGroupTableColumns.AssetMgrExportEvent:
 					sColumnToUse = "g_assetMgrExportEvent";
 					break;
 				default:

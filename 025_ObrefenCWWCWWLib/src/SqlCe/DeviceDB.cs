@@ -1912,7 +1912,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             return (result is DBNull) ? null : (double?)result;
         }
 
-		public string GetDeviceConsoleLanguage(string ipAddress)
+		public virtual string GetDeviceConsoleLanguage(string ipAddress)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		} 
@@ -2351,7 +2351,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 		
-		public bool UpdatePrinterFirmwareLevelForPrinter(int printerID, string printerSoftwareLevel)
+		public virtual bool UpdatePrinterFirmwareLevelForPrinter(int printerID, string printerSoftwareLevel)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2371,12 +2371,12 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public void clearIPXAddress(int intPrinterID)
+		public virtual void clearIPXAddress(int intPrinterID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public bool deleteAllDevices()
+		public virtual bool deleteAllDevices()
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2391,17 +2391,17 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public IDataReader getAllDevicesWithTrapsRegistered()
+		public virtual IDataReader getAllDevicesWithTrapsRegistered()
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public IDataReader GetByPrinterType(int printerType)
+		public virtual IDataReader GetByPrinterType(int printerType)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public IDataReader getDeviceByLastCommunication(DateTime datLastCommunication)
+		public virtual IDataReader getDeviceByLastCommunication(DateTime datLastCommunication)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2411,7 +2411,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public IDataReader getDeviceByModelAndPrinterIDList(string strModel, string strPrinterIDList)
+		public virtual IDataReader getDeviceByModelAndPrinterIDList(string strModel, string strPrinterIDList)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2421,12 +2421,12 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public IDataReader getDeviceDistinctModelByPrinterIDList(string printerIDList)
+		public virtual IDataReader getDeviceDistinctModelByPrinterIDList(string printerIDList)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public IDataReader getDeviceDistinctSysObjectIDByModel(string strModel)
+		public virtual IDataReader getDeviceDistinctSysObjectIDByModel(string strModel)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2436,7 +2436,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public string getDeviceSerialNumberByPrinterID(int intPrinterID)
+		public virtual string getDeviceSerialNumberByPrinterID(int intPrinterID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2501,27 +2501,27 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public int getNonNetPrinterCount()
+		public virtual int getNonNetPrinterCount()
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public int getPrinterCountByGroupIDAndLikeSysObjectID(int iGroupID, string strSysObjectID, int iExcludePrinterID)
+		public virtual int getPrinterCountByGroupIDAndLikeSysObjectID(int iGroupID, string strSysObjectID, int iExcludePrinterID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public int getPrinterCountByGroupIDAndModel(int iGroupID, string strModel, int iExcludePrinterID)
+		public virtual int getPrinterCountByGroupIDAndModel(int iGroupID, string strModel, int iExcludePrinterID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public int getCountOfPrintersByDnsName(string strDnsName)
+		public virtual int getCountOfPrintersByDnsName(string strDnsName)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public int getPrinterIDByDnsName(string strDnsName)
+		public virtual int getPrinterIDByDnsName(string strDnsName)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2551,12 +2551,12 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public List<int> GetPrinterIDsByExtendedDataByGroupID(int groupID)
+		public virtual List<int> GetPrinterIDsByExtendedDataByGroupID(int groupID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public string GetPrinterModelFromPrinterIP(string printerIP)
+		public virtual string GetPrinterModelFromPrinterIP(string printerIP)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2592,7 +2592,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public Guid GetUniqueID(int printerID)
+		public virtual Guid GetUniqueID(int printerID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2617,17 +2617,17 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public bool UpdateChargebackPrices(List<PrinterChargebackPrices> prices)
+		public virtual bool UpdateChargebackPrices(List<PrinterChargebackPrices> prices)
 		{
             throw new Exception("The method or operation is not implemented.");
 		} 
 
-		public bool UpdatePrinterRecValue(int printerID, bool printerRecValue)
+		public virtual bool UpdatePrinterRecValue(int printerID, bool printerRecValue)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public bool UpdateAllwaysRecommendPrinter(int printerID, bool allwaysRecommendPrinter)
+		public virtual bool UpdateAllwaysRecommendPrinter(int printerID, bool allwaysRecommendPrinter)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2637,7 +2637,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public bool updateDeviceDNSName(int intPrinterID, string strDNSName)
+		public virtual bool updateDeviceDNSName(int intPrinterID, string strDNSName)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2680,7 +2680,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public void UpdateUniqueID(int printerID, Guid uniqueID)
+		public virtual void UpdateUniqueID(int printerID, Guid uniqueID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2856,7 +2856,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
-		public int getPrinterTypexerox(int intPrinterID)
+		public virtual int getPrinterTypexerox(int intPrinterID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2869,12 +2869,12 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public int GetDeviceID(string macAddress, string serialNumber)
+		public virtual int GetDeviceID(string macAddress, string serialNumber)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}	
 
-		public bool UpdateAndroidSofwareLevelForPrinter(int printerID, string androidSoftwareLevel)
+		public virtual bool UpdateAndroidSofwareLevelForPrinter(int printerID, string androidSoftwareLevel)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
