@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
@@ -6,6 +8,8 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using Obrefen.CWW.Android.Services.Entities;
 using Obrefen.CWW.Android.Services.SoftwareManagement;
+using Microsoft.Win32;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace AndroidSoftwareServices.Tests
@@ -84,6 +88,37 @@ namespace AndroidSoftwareServices.Tests
             GetUpdateStatusRequest request = new GetUpdateStatusRequest(new GetUpdateStatusRequestType { UpgradeDeviceType = deviceType, MultiFunctionDeviceSignature = Signature() });
 
             Assert.Equal(expectedFault, FaultDetailOf(request, "getUpdateStatusIn"));
+        }
+
+        /// <summary>
+        /// An Android device asks for its update: the service looks the device up by MAC address and
+        /// serial number in the database the installer stored (read through the service API, started
+        /// here on 127.0.0.1) and, with no SQL Server here, fails at the connection; the error it logs
+        /// to its event log shows the lookup reached SQL Server.
+        /// </summary>
+        [Fact]
+        public void GetUpdateStatusForAnAndroidDeviceLooksTheDeviceUpOnSqlServer()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "android-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(root, "registry"));
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(root, "eventlog"));
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
+                key.SetValue("newCwwDSN", "server=127.0.0.1,24002;database=TalriraDBCWW;User ID=cww;Password=pw;Connect Timeout=2");
+            int port = Address("api").Port;
+            XdmServiceApi.Program.Start(port, Path.Combine(root, "xdmapi.log"));
+            JObject config = JObject.Parse(File.ReadAllText("XDM.API.config.json"));
+            config["xdm.api"]["httpsPort"] = Address("api").Port.ToString();
+            config["xdm.api"]["httpPort"] = port.ToString();
+            File.WriteAllText("XDM.API.config.json", config.ToString());
+            GetUpdateStatusRequest request = new GetUpdateStatusRequest(new GetUpdateStatusRequestType { UpgradeDeviceType = "ANDROID", MultiFunctionDeviceSignature = Signature() });
+
+            Assert.Equal("InternalServerError", FaultDetailOf(request, "getUpdateStatusIn"));
+
+            EventLogEntryCollection entries = new EventLog("CWW-Android").Entries;
+            string logged = entries[entries.Count - 1].Message;
+            Assert.Contains("System.Data.SqlClient.SqlConnection.Open", logged);
+            Assert.Contains("Obrefen.CWW.CWWLib.Sql.DeviceDB.GetDeviceID", logged);
         }
     }
 }
