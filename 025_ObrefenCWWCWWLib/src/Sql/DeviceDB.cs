@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using Obrefen.CWW.CWWLib.Entities;
@@ -13,7 +14,10 @@ namespace Obrefen.CWW.CWWLib.Sql
 	///   (the Android update and level-reporting services, through MultiFunctionDeviceManager);
 	/// - GetUniqueID, getCountOfPrintersByDnsName, getPrinterIDByDnsName (SchedJobPrinterCreate),
 	///   GetDeviceConsoleLanguage (SchedXSMDeviceData, convenience authentication), UpdateChargebackPrices
-	///   (SchedLocationSync, AssetManager), GetPrinterIDsByExtendedDataByGroupID (SchedCertificateStatusAudit);
+	///   (SchedLocationSync, AssetManager), GetPrinterIDsByExtendedDataByGroupID (SchedCertificateStatusAudit),
+	///   getPrintersBySelection (SchedStatus, SchedHistory, SchedHistoryGroup, SchedLocationSync, SchedPowerUsage,
+	///   Group), getPrintersForHistoryPollingByComputerID / ByDirectoryID (SchedHistory, SchedHistoryComputer,
+	///   SchedHistoryDirectory), getPrintersByDirectoryID (Domains' directory status polling);
 	/// - UpdatePrinterRecValue, UpdateAllwaysRecommendPrinter (AssetManager), getDeviceSerialNumberByPrinterID
 	///   (Device, ProtocolManager, file distribution), GetPrinterModelFromPrinterIP (config-set pages,
 	///   PrintControlJobLimitsLog), getPrinterTypexerox (device tab and config-set pages), GetByPrinterType
@@ -22,7 +26,8 @@ namespace Obrefen.CWW.CWWLib.Sql
 	///   getDeviceByModelAndPrinterIDList, getDeviceDistinctModelByPrinterIDList,
 	///   getDeviceDistinctSysObjectIDByModel (the driver install page), getNonNetPrinterCount (the asset
 	///   manager page), getPrinterCountByGroupIDAndModel, getPrinterCountByGroupIDAndLikeSysObjectID (the
-	///   group select page).
+	///   group select page), updateFirmwareOverrideStatus, updateSerialOverrideStatus (Device),
+	///   getDeviceExtendedSecurity (the device's extended security control).
 	/// Values go to the SQL as parameters.
 	/// </summary>
 	internal class DeviceDB : SqlCe.DeviceDB
@@ -139,6 +144,62 @@ namespace Obrefen.CWW.CWWLib.Sql
 			return ids;
 		}
 
+
+		public override IDataReader getPrintersBySelection(int enumSelWanted, int enumColumnToUse, int iSingleGroupID)
+		{
+			// The printers of the groups whose setting in the given column (DeviceDB.enumGroupTableColumns)
+			// is enumSelWanted (an enumUserSelection value), in one group or, for -1, in all. A group set
+			// to use its parent's setting takes the nearest ancestor's that is not.
+			string column;
+			switch ((CWWLib.DeviceDB.enumGroupTableColumns)enumColumnToUse)
+			{
+				case CWWLib.DeviceDB.enumGroupTableColumns.Polling: column = "g_pollingSelection"; break;
+				case CWWLib.DeviceDB.enumGroupTableColumns.History: column = "g_historySelection"; break;
+				case CWWLib.DeviceDB.enumGroupTableColumns.LocationSync: column = "g_locationSyncSelection"; break;
+				case CWWLib.DeviceDB.enumGroupTableColumns.AssetMgrExportSched: column = "g_assetMgrExportSched"; break;
+				case CWWLib.DeviceDB.enumGroupTableColumns.AssetMgrExportEvent: column = "g_assetMgrExportEvent"; break;
+				case CWWLib.DeviceDB.enumGroupTableColumns.ExtendedData: column = "g_extendedDataSelection"; break;
+				default: throw new ArgumentOutOfRangeException("enumColumnToUse");
+			}
+			string sql =
+				"WITH groupSelection (groupID, selection) AS (" +
+				" SELECT g_groupID, " + column + " FROM [group] WHERE " + column + " <> @useParent" +
+				" UNION ALL SELECT g.g_groupID, gs.selection FROM [group] g INNER JOIN groupSelection gs ON g.g_parentGroupID = gs.groupID WHERE g." + column + " = @useParent)" +
+				" SELECT printer.* FROM printer WHERE p_printerID IN (SELECT pg_printerID FROM printerGroup INNER JOIN groupSelection ON pg_groupID = groupID" +
+				" WHERE selection = @selection AND (@groupID = -1 OR pg_groupID = @groupID))";
+			return XDADbHelper.ExecuteReader(this.Dsn, CommandType.Text, sql,
+				P("@useParent", (int)enumUserSelection.UseParent), P("@selection", enumSelWanted), P("@groupID", iSingleGroupID));
+		}
+
+		public override IDataReader getPrintersForHistoryPollingByComputerID(int iComputerID)
+		{
+			// The printers queued on the computer, or, for -1, on every computer whose history
+			// polling uses the system default.
+			return XDADbHelper.ExecuteReader(this.Dsn, CommandType.Text,
+				"SELECT printer.* FROM printer WHERE p_printerID IN (SELECT q_printerID FROM [queue] INNER JOIN Computers ON q_ComputersID = c_ComputersID" +
+				" WHERE (@computerID = -1 AND c_HistorySelection = @sysDefault) OR c_ComputersID = @computerID)",
+				P("@computerID", iComputerID), P("@sysDefault", (int)enumUserSelection.UseSysDefault));
+		}
+
+		private const string directoryPrinters =
+			"SELECT printer.* FROM printer WHERE p_printerID IN (SELECT q_printerID FROM Domains" +
+			" INNER JOIN Computers ON Domains.do_DomainsID = Computers.c_DomainsID" +
+			" INNER JOIN activeDirectoryEnum ON ade_domainsID = Domains.do_DomainsID" +
+			" INNER JOIN [queue] ON ade_queueName = q_queueName AND Computers.c_ComputersID = q_ComputersID WHERE ";
+
+		public override IDataReader getPrintersForHistoryPollingByDirectoryID(int iDirectoryID)
+		{
+			// The printers of the directory's queues, or, for -1, of every directory whose history
+			// polling uses the system default.
+			return XDADbHelper.ExecuteReader(this.Dsn, CommandType.Text,
+				directoryPrinters + "(@directoryID = -1 AND do_ADHistorySelection = @sysDefault) OR do_DomainsID = @directoryID)",
+				P("@directoryID", iDirectoryID), P("@sysDefault", (int)enumUserSelection.UseSysDefault));
+		}
+
+		public override IDataReader getPrintersByDirectoryID(int intDirectoryID)
+		{
+			return XDADbHelper.ExecuteReader(this.Dsn, CommandType.Text, directoryPrinters + "do_DomainsID = @directoryID)", P("@directoryID", intDirectoryID));
+		}
 		#endregion
 
 		#region Device managers and pages
@@ -250,6 +311,36 @@ namespace Obrefen.CWW.CWWLib.Sql
 				P("@groupID", iGroupID), P("@sysObjectID", strSysObjectID), P("@excludeID", iExcludePrinterID));
 		}
 
+
+		public override bool updateFirmwareOverrideStatus(int intPrinterID, string firmware, bool firmwareOverride)
+		{
+			return update("UPDATE printer SET p_firmware = @firmware, p_firmwareOverride = @override WHERE p_printerID = @printerID",
+				P("@firmware", firmware), P("@override", firmwareOverride), P("@printerID", intPrinterID));
+		}
+
+		public override bool updateSerialOverrideStatus(int intPrinterID, string serialNumber, bool serialNumberOverride)
+		{
+			return update("UPDATE printer SET p_serialNumber = @serialNumber, p_serialNumberOverride = @override WHERE p_printerID = @printerID",
+				P("@serialNumber", serialNumber), P("@override", serialNumberOverride), P("@printerID", intPrinterID));
+		}
+
+		public override ArrayList getDeviceExtendedSecurity(int PrinterID)
+		{
+			// The printer's security status, in the order the extended security control reads it;
+			// null when none was retrieved.
+			using (IDataReader reader = XDADbHelper.ExecuteReader(this.Dsn, CommandType.Text,
+				"SELECT pss_pop3Enabled, pss_imageOverwriteFull, pss_imageOverwriteImmediate, pss_imageOverwriteStandard, pss_imageOverwriteDayOfMonth," +
+				" pss_httpStatus, pss_httpPort, pss_httpsStatus, pss_httpsPort, pss_imageOverwriteDayOfWeek, pss_imageOverwriteTime, pss_authentication," +
+				" pss_lastAttempt, pss_lastSuccess, pss_scheduledImageOverwriteFrequency, pss_pop3HostnameOrIpAddress FROM PrtSecurityStatus WHERE pss_printerID = @printerID",
+				P("@printerID", PrinterID)))
+			{
+				if (!reader.Read()) return null;
+				ArrayList values = new ArrayList();
+				for (int i = 0; i < reader.FieldCount; i++)
+					values.Add(reader.GetValue(i));
+				return values;
+			}
+		}
 		#endregion
 	}
 }

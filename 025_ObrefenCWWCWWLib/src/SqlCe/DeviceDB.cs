@@ -2561,17 +2561,17 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public IDataReader getPrintersBySelection(int enumSelWanted, int enumColumnToUse, int iSingleGroupID)
+		public virtual IDataReader getPrintersBySelection(int enumSelWanted, int enumColumnToUse, int iSingleGroupID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public IDataReader getPrintersForHistoryPollingByComputerID(int iComputerID)
+		public virtual IDataReader getPrintersForHistoryPollingByComputerID(int iComputerID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public IDataReader getPrintersForHistoryPollingByDirectoryID(int iDirectoryID)
+		public virtual IDataReader getPrintersForHistoryPollingByDirectoryID(int iDirectoryID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2660,7 +2660,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public bool updateFirmwareOverrideStatus(int intPrinterID, string firmware, bool firmwareOverride)
+		public virtual bool updateFirmwareOverrideStatus(int intPrinterID, string firmware, bool firmwareOverride)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2675,7 +2675,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             throw new Exception("The method or operation is not implemented.");
         }
 
-		public bool updateSerialOverrideStatus(int intPrinterID, string serialNumber, bool serialNumberOverride)
+		public virtual bool updateSerialOverrideStatus(int intPrinterID, string serialNumber, bool serialNumberOverride)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2685,7 +2685,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			throw new Exception("The method or operation is not implemented.");
 		}
 
-		public IDataReader getPrintersByDirectoryID(int intDirectoryID)
+		public virtual IDataReader getPrintersByDirectoryID(int intDirectoryID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
@@ -2852,7 +2852,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 		#endregion
 
 		#region Legacy methods
-		public ArrayList getDeviceExtendedSecurity(int PrinterID)
+		public virtual ArrayList getDeviceExtendedSecurity(int PrinterID)
 		{
 			throw new Exception("The method or operation is not implemented.");
 		}
