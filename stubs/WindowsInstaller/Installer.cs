@@ -101,7 +101,7 @@ namespace WindowsInstaller
             StringBuilder sb = new StringBuilder();
             foreach (KeyValuePair<string, string> t in tables)
             {
-                sb.Append(Marker).Append(t.Key).Append(".idt\r\n").Append(t.Value);
+                sb.Append(Marker).Append(t.Key).Append("\r\n").Append(t.Value);
                 if (!t.Value.EndsWith("\n")) sb.Append("\r\n");
             }
             System.IO.File.WriteAllText(path, sb.ToString());
