@@ -52,7 +52,7 @@ namespace WindowsInstaller
                     if (line.StartsWith(Marker))
                     {
                         if (name != null) tables[name] = body.ToString();
-                        name = line.Substring(Marker.Length).Trim();
+                        name = TableName(line.Substring(Marker.Length).Trim());
                         body.Clear();
                     }
                     else if (name != null)
