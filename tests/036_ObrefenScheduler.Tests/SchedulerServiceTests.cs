@@ -1,0 +1,215 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Threading;
+using Microsoft.Win32;
+using Obrefen.Scheduler;
+using Xunit;
+
+namespace SchedulerTests
+{
+    /// <summary>
+    /// The scheduler service (TalriraSchedServ.exe) hosted by mono-service, reached from this process
+    /// as Common.getScheduler reaches it: tcp://&lt;server&gt;:&lt;XrxSchedServ\Port&gt;/BradaVia. Its
+    /// registry is a temporary Mono registry; its database (newCwwDSN) is a listener here that
+    /// counts the connections the scheduler opens to its event table and drops them, as SQL Server
+    /// can't run here.
+    /// </summary>
+    public class SchedulerServiceTests
+    {
+        private static readonly string Bin = Path.GetDirectoryName(new Uri(typeof(SchedulerServiceTests).Assembly.CodeBase).LocalPath);
+        private static readonly string RegistryDir = Path.Combine(Path.GetTempPath(), "sched-reg-" + Guid.NewGuid().ToString("N"));
+
+        static SchedulerServiceTests()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", RegistryDir);
+            ChannelServices.RegisterChannel(new TcpClientChannel(), false);
+        }
+
+        private sealed class Service : IDisposable
+        {
+            public readonly Process Host;
+            public readonly string LockFile = Path.Combine(Path.GetTempPath(), "sched-" + Guid.NewGuid().ToString("N") + ".lock");
+            public readonly BradaVia Scheduler;
+            private readonly TcpListener db = new TcpListener(IPAddress.Loopback, 0);
+            private int dbConnections;
+            private readonly System.Text.StringBuilder output = new System.Text.StringBuilder();
+
+            public Service()
+            {
+                db.Start();
+                db.BeginAcceptTcpClient(OnDbConnection, null);
+                int port = FreePort();
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
+                {
+                    key.SetValue("newCwwDSN", "server=127.0.0.1," + ((IPEndPoint)db.LocalEndpoint).Port + ";database=TalriraDBCWW;User ID=sa;Password=pw;Connect Timeout=2;Pooling=false");
+                    using (RegistryKey sched = key.CreateSubKey("XrxSchedServ"))
+                        sched.SetValue("Port", port.ToString());
+                }
+                var psi = new ProcessStartInfo("mono-service", "--debug -l:\"" + LockFile + "\" \"" + Path.Combine(Bin, "TalriraSchedServ.exe") + "\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                    WorkingDirectory = Bin,
+                };
+                psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = RegistryDir;
+                psi.EnvironmentVariables["MONO_TRACE_LISTENER"] = "Console.Out";
+                Host = Process.Start(psi);
+                Host.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+                Host.ErrorDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+                Host.BeginOutputReadLine();
+                Host.BeginErrorReadLine();
+                Scheduler = (BradaVia)Activator.GetObject(typeof(BradaVia), string.Format("tcp://{0}:{1}/BradaVia", "127.0.0.1", port));
+            }
+
+            public string Output { get { lock (output) return output.ToString(); } }
+
+            public void WaitStarted()
+            {
+                Assert.True(WaitFor(() => Answers(Scheduler), 30), "the scheduler answers at its URL\n" + Output);
+            }
+
+            public int DbConnections { get { return Volatile.Read(ref dbConnections); } }
+
+            private void OnDbConnection(IAsyncResult ar)
+            {
+                try
+                {
+                    db.EndAcceptTcpClient(ar).Close();
+                    Interlocked.Increment(ref dbConnections);
+                    db.BeginAcceptTcpClient(OnDbConnection, null);
+                }
+                catch (ObjectDisposedException) { }
+            }
+
+            public void Stop()
+            {
+                Process.Start("kill", "-TERM " + File.ReadAllText(LockFile).Trim()).WaitForExit();
+            }
+
+            public void Dispose()
+            {
+                if (!Host.HasExited) Host.Kill();
+                db.Stop();
+                File.Delete(LockFile);
+            }
+        }
+
+        private static int FreePort()
+        {
+            for (int port = 28000 + new Random().Next(900); ; port++)
+            {
+                try
+                {
+                    var probe = new TcpListener(IPAddress.Any, port);
+                    probe.Start();
+                    probe.Stop();
+                    return port;
+                }
+                catch (SocketException) { }
+            }
+        }
+
+        private static bool Answers(BradaVia scheduler)
+        {
+            try { scheduler.GetNumEvents(); return true; }
+            catch (Exception ex) when (ex is SocketException || ex is System.Runtime.Remoting.RemotingException) { return false; }
+        }
+
+        private static bool WaitFor(Func<bool> condition, int seconds)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (!condition() && DateTime.Now < until)
+                Thread.Sleep(100);
+            return condition();
+        }
+
+        // The job: the service publishes the scheduler and starts it; its start reads the pools from
+        // the config and the events from the database (event_GetAll), which is where it stops here.
+        [Fact]
+        public void ServiceStartsScheduler()
+        {
+            using (var service = new Service())
+            {
+                service.WaitStarted();
+                Assert.True(WaitFor(() => service.DbConnections > 0, 15), "the start reads the event table");
+                Assert.False(service.Scheduler.IsAvailable);
+                Assert.Equal(0, service.Scheduler.GetNumEvents());
+            }
+        }
+
+        // The job: a client adds an event, lists it, changes its parameter, runs it once and deletes
+        // it. Each change goes to the event table (event_Insert, event_Update, event_Delete), which is
+        // where it stops here: the add and the delete report false, the event stays in the
+        // scheduler's list, and the pools, which start only after the event table is read, run nothing.
+        [Fact]
+        public void ClientAddsListsChangesRunsAndDeletesEvent()
+        {
+            using (var service = new Service())
+            {
+                service.WaitStarted();
+                BradaVia scheduler = service.Scheduler;
+                Assert.True(WaitFor(() => service.DbConnections > 0, 15));
+
+                int db = service.DbConnections;
+                Assert.False(scheduler.AddEvent("Nightly Export", 1, typeof(RecordingTask).FullName, typeof(RecordingTask).Assembly.GetName().Name,
+                    "site one", IntervalEnum.Daily, 1, 2030, 1, 1, 2, 0, true, 10, false));
+                Assert.True(WaitFor(() => service.DbConnections > db, 10), "event_Insert reaches the database");
+
+                Assert.True(scheduler.EventExists("Nightly Export"));
+                Assert.Equal(1, scheduler.GetNumEvents());
+                ScheduledEvent listed = scheduler.GetEvent("Nightly Export");
+                Assert.Equal(new DateTime(2030, 1, 1, 2, 0, 0), listed.NextScheduledTime);
+
+                db = service.DbConnections;
+                Assert.True(scheduler.SetEventParam("Nightly Export", "site two"));
+                bool found = false;
+                Assert.Equal("site two", scheduler.GetEventParam("Nightly Export", ref found));
+                Assert.True(found);
+                Assert.True(WaitFor(() => service.DbConnections > db, 10), "event_Update reaches the database");
+
+                Assert.True(scheduler.RunEventOnceWithoutSchedule("Nightly Export"));
+                Assert.True(scheduler.GetEvent("Nightly Export").RunOnceWithoutSchedule);
+
+                db = service.DbConnections;
+                Assert.False(scheduler.DeleteEvent("Nightly Export"));
+                Assert.True(WaitFor(() => service.DbConnections > db, 10), "event_Delete reaches the database");
+                Assert.True(scheduler.EventExists("Nightly Export"));
+            }
+        }
+
+        // An event name the scheduler doesn't hold is refused.
+        [Fact]
+        public void UnknownEventRefused()
+        {
+            using (var service = new Service())
+            {
+                service.WaitStarted();
+                Assert.False(service.Scheduler.SetEventParam("No Such Event", "x"));
+                Assert.False(service.Scheduler.RunEventOnceWithoutSchedule("No Such Event"));
+                Assert.False(service.Scheduler.DeleteEvent("No Such Event"));
+                Assert.False(service.Scheduler.EventExists("No Such Event"));
+            }
+        }
+
+        // The job: stopping the service (SIGTERM, as mono-service takes it) ends the scheduler
+        // (EndScheduleThread) and the process; the URL answers no more.
+        [Fact]
+        public void ServiceStops()
+        {
+            using (var service = new Service())
+            {
+                service.WaitStarted();
+                service.Stop();
+                Assert.True(service.Host.WaitForExit(15000), "the service ends\n" + service.Output);
+                Assert.False(File.Exists(service.LockFile));
+                Assert.False(Answers(service.Scheduler));
+            }
+        }
+    }
+}
