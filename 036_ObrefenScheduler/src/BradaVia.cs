@@ -43,8 +43,8 @@ namespace Obrefen.Scheduler
         public static string pathGarveVia;
 
         /// <summary>
-        /// This value is handed to every ThreadPool at construction, so it must be set before
-        /// StartScheduleThread runs to have any effect.
+        /// This value is handed to every ThreadPool at construction: StartScheduleThread sets it
+        /// from the schedulerSettings section's OutOfProc before it creates the pools.
         /// </summary>
         internal static bool runOutOfProcess = false;
 
@@ -137,6 +137,7 @@ namespace Obrefen.Scheduler
                 // This overwrites the default of 30 in minimumAvailableMemory with the configured
                 // value.
                 minimumAvailableMemory = section.MinimumAvailableMemory;
+                runOutOfProcess = section.OutOfProc;
 
                 //Create thread pools as specified in the config file.
                 foreach (SchedulerSectionHandler.Pool pool in section.PoolList)
