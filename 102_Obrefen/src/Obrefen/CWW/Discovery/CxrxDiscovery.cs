@@ -1,15 +1,320 @@
 // CxrxDiscovery: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
-// the files; written from its callers, with only the members they use.
+// the files; written from its callers, with only the members they use. Members no job reaches (computer and domain
+// discovery, IPX, SNMP v3 and IPP adds, trap registration, settings files) throw NotImplementedException.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Configuration;
+using Obrefen.CWW.Discovery.ComputerDiscovery;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Services;
+using Obrefen.CWW.SolvaNex;
+using Obrefen.CWW.XrxDiscoveryConst;
+using Obrefen.Net.Address;
 
 namespace Obrefen.CWW.Discovery
 {
-    public class CxrxDiscovery : Obrefen.CWW.Discovery.IDiscovery
+    /// <summary>
+    /// The discovery engine. Methods and their settings are kept in the discovery database (the DiscoveryDb
+    /// services); a run sweeps the method's addresses, less the exclusions, with the device reader and stores the
+    /// devices that answer as discovery data, which the core imports. The discovery service (ElreTra) publishes an
+    /// engine on its TCP channel (127.0.0.1, port DiscoveryPort) under SERVICE_URI.
+    /// </summary>
+    public class CxrxDiscovery : MarshalByRefObject, Obrefen.CWW.Discovery.IDiscovery
     {
+        /// <summary>The name the discovery service publishes its engine under.</summary>
+        public const string SERVICE_URI = "CxrxDiscovery.rem";
+
+        private static readonly object s_lock = new object();
+        private static CxrxDiscovery s_local;
+        /// <summary>The runs of this process, by method key.</summary>
+        private static readonly Dictionary<int, DiscoveryRun> s_runs = new Dictionary<int, DiscoveryRun>();
+        private readonly DiscoveryExclusionList m_exclusionList = new DiscoveryExclusionList();
+
+        private class DiscoveryRun
+        {
+            public int MethodPk;
+            public string MethodName;
+            public volatile bool Stop;
+        }
+
+        /// <summary>The engine lives as long as the process that publishes it.</summary>
+        public override object InitializeLifetimeService()
+        {
+            return null;
+        }
+
+        /// <summary>The discovery service's port: the DiscoveryPort setting of the program (8086 by default).</summary>
+        private static int DiscoveryServicePort()
+        {
+            int port;
+            return int.TryParse(ConfigurationManager.AppSettings["DiscoveryPort"], out port) ? port : 8086;
+        }
+
+        private static MethodSettings Method(int methodPk)
+        {
+            MethodSettings method = new MethodSettingsService().GetByPrimKey(methodPk);
+            if (method == null)
+                throw new ArgumentException("No discovery method with key " + methodPk);
+            return method;
+        }
+
+        private static MethodSettings Method(string methodName)
+        {
+            MethodSettings method = new MethodSettingsService().GetByName(methodName);
+            if (method == null)
+                throw new ArgumentException("No discovery method named " + methodName);
+            return method;
+        }
+
+        private static void Save(MethodSettings method)
+        {
+            new MethodSettingsService().Update(method);
+        }
+
+        private static void SetSystemDefault(string name, string value)
+        {
+            SystemDefaultsService service = new SystemDefaultsService();
+            SystemDefaults setting = service.Find(name);
+            if (setting == null)
+            {
+                setting = new SystemDefaults();
+                setting.Sd_name = name;
+            }
+            setting.Sd_value = value;
+            service.Save(setting);
+        }
+
+        private static Obrefen.CWW.TalriraDiscoveryConst.E_CommunityName CommunityType(E_CommunityName type)
+        {
+            switch (type)
+            {
+                case E_CommunityName.V1_V2_SetName:
+                case E_CommunityName.SET:
+                    return Obrefen.CWW.TalriraDiscoveryConst.E_CommunityName.SetCommunityName;
+                case E_CommunityName.Router_GetName:
+                case E_CommunityName.ROUTERNAME:
+                    return Obrefen.CWW.TalriraDiscoveryConst.E_CommunityName.Trap;
+                default:
+                    return Obrefen.CWW.TalriraDiscoveryConst.E_CommunityName.GetCommunityName;
+            }
+        }
+
+        /// <summary>
+        /// The addresses a sweep asks, in order, each once: single addresses as given, ranges from start to end
+        /// (inclusive), host names as they resolve; none that the exclusions hold (single addresses or ranges).
+        /// </summary>
+        public static List<string> SweepTargets(IAddressList sweep, IAddressList exclusions)
+        {
+            List<string> targets = new List<string>();
+            Dictionary<string, bool> seen = new Dictionary<string, bool>();
+            foreach (ITalriraAddress entry in sweep)
+            {
+                List<ITalriraAddress> addresses = new List<ITalriraAddress>();
+                if (entry.IpRange != null)
+                {
+                    ITalriraAddress end = new TalriraAddress(entry.IpRange.EndIpAddress.ToString());
+                    ITalriraAddress current = new TalriraAddress(entry.IpRange.StartIpAddress.ToString());
+                    while (current != null && entry.IpRange.Contains(current))
+                    {
+                        addresses.Add(current);
+                        if (current.BytesEqual(end))
+                            break;
+                        current = current.IpAddress.Increment();
+                    }
+                }
+                else if (entry.DnsAddress != null)
+                {
+                    try
+                    {
+                        foreach (System.Net.IPAddress ip in System.Net.Dns.GetHostAddresses(entry.DnsAddress.Name))
+                            if (ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                                addresses.Add(new TalriraAddress(ip.ToString()));
+                    }
+                    catch (System.Net.Sockets.SocketException)
+                    {
+                        // a name that does not resolve is not asked
+                    }
+                }
+                else if (entry.IpAddress != null)
+                    addresses.Add(new TalriraAddress(entry.IpAddress.ToString()));
+                foreach (ITalriraAddress address in addresses)
+                {
+                    string text = address.ToString();
+                    if (seen.ContainsKey(text) || (exclusions != null && exclusions.Contains(address)))
+                        continue;
+                    seen[text] = true;
+                    targets.Add(text);
+                }
+            }
+            return targets;
+        }
+
+        /// <summary>
+        /// Reads the device at the address with the device reader, trying the GET communities in turn: what the
+        /// reader returned for the first that answers (the request, then its system group), or null when none does.
+        /// </summary>
+        private static ArrayList ReadDevice(string address, List<string> communities, string setCommunity, int timeOut, int retry)
+        {
+            if (communities.Count == 0)
+                communities.Add("public");
+            foreach (string community in communities)
+            {
+                DiscoveryInfo info = new DiscoveryInfo();
+                info.IPAddress = address;
+                info.GET_CommStr = community;
+                info.SET_CommStr = setCommunity;
+                ArrayList list = new ArrayList();
+                list.Add(info);
+                Hashtable ht = new Hashtable();
+                ht.Add(0, list);
+                CTalriraDeviceInfo reader = new CTalriraDeviceInfo();
+                reader.Timeout = timeOut;
+                reader.Retries = retry;
+                reader.SkipCommunityNameGuessing = true;
+                try
+                {
+                    reader.GetDeviceInfo(ref ht, 0);
+                }
+                finally
+                {
+                    reader.Cleanup();
+                }
+                if (info.Status == CTalriraDevStatus.Stat_OkResponse)
+                    return list;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Stores a device that answered (what the reader returned for it) as discovery data, recorded as
+        /// discovered by the method; true when it was not known before.
+        /// </summary>
+        private static bool StoreDevice(ArrayList read, int methodPk)
+        {
+            DiscoveryInfo info = (DiscoveryInfo)read[0];
+            DiscDeviceData device = new DiscDeviceData();
+            device.TalriraAddress = new TalriraAddress(info.IPAddress);
+            device.OidData = new Hashtable();
+            foreach (object item in read)
+            {
+                SysDescriptionTable sdt = item as SysDescriptionTable;
+                if (sdt == null)
+                    continue;
+                device.OidData["sysDescr"] = sdt.sysDescr;
+                device.OidData["sysObjectID"] = sdt.sysObjectID;
+                device.OidData["sysContact"] = sdt.sysContact;
+                device.OidData["sysName"] = sdt.sysName;
+                device.OidData["sysLocation"] = sdt.sysLocation;
+            }
+            if (!string.IsNullOrEmpty(info.MACAddr))
+                device.OidData["MACAddress"] = info.MACAddr;
+            device.OidData["GetCommunityString"] = info.GET_CommStr;
+            if (!string.IsNullOrEmpty(info.SET_CommStr))
+                device.OidData["SetCommunityString"] = info.SET_CommStr;
+
+            DiscoveryDataService service = new DiscoveryDataService();
+            DiscoveryData known = service.GetByIpAddressDecimal(info.IPAddress);
+            ArrayList warnings;
+            if (known != null)
+            {
+                service.Update(known, out warnings, device, methodPk);
+                return false;
+            }
+            DiscoveryData added;
+            service.Insert(out added, out warnings, device, methodPk);
+            return true;
+        }
+
+        /// <summary>Registers a run of the method; null when one is already going.</summary>
+        private static DiscoveryRun StartRun(int methodPk, string methodName)
+        {
+            lock (s_runs)
+            {
+                if (s_runs.ContainsKey(methodPk))
+                    return null;
+                DiscoveryRun run = new DiscoveryRun();
+                run.MethodPk = methodPk;
+                run.MethodName = methodName;
+                s_runs[methodPk] = run;
+                return run;
+            }
+        }
+
+        /// <summary>Sweeps the method's addresses and records the run's statistics.</summary>
+        private void Run(DiscoveryRun run, MethodSettings method)
+        {
+            DiscoveryStatisticsService statsService = new DiscoveryStatisticsService();
+            DiscoveryStatistics stats = new DiscoveryStatistics();
+            try
+            {
+                stats.MethodPK = method.PrimKey;
+                stats.StatisticsName = method.MethodName;
+                stats.IsRunning = true;
+                stats.StartDate = DateTime.Now;
+                stats.StatusCode = (int)E_DiscoveryStatus.INPROGRESS;
+                stats.HopCount = method.HopCount;
+                statsService.Insert(stats);
+
+                List<string> targets = SweepTargets(GetSweepAddressList(method.PrimKey), GetExclusionsAddressList());
+                System.Collections.ArrayList configured;
+                ReadCommunityNameStrings(E_CommunityName.GET, out configured);
+                List<string> communities = new List<string>();
+                foreach (object name in configured)
+                    communities.Add(Convert.ToString(name));
+                foreach (string address in targets)
+                {
+                    if (run.Stop)
+                        break;
+                    stats.CntAttempted++;
+                    ArrayList found = ReadDevice(address, new List<string>(communities), null, method.Timeout, method.Retry);
+                    if (found != null)
+                    {
+                        stats.CntDevicesFound++;
+                        stats.CntPrintersFound++;
+                        if (StoreDevice(found, method.PrimKey))
+                        {
+                            stats.CntNewDevices++;
+                            stats.CntNewPrinters++;
+                        }
+                    }
+                    stats.PercentComplete = targets.Count == 0 ? 100 : stats.CntAttempted * 100 / targets.Count;
+                }
+                stats.StatusCode = (int)(run.Stop ? E_DiscoveryStatus.ABORTED : E_DiscoveryStatus.COMPLETED);
+            }
+            catch (Exception)
+            {
+                stats.StatusCode = (int)E_DiscoveryStatus.FAILED;
+                throw;
+            }
+            finally
+            {
+                lock (s_runs)
+                    s_runs.Remove(run.MethodPk);
+                if (stats.PrimKey != 0)
+                {
+                    stats.IsRunning = false;
+                    stats.EndDate = DateTime.Now;
+                    statsService.Update(stats);
+                }
+            }
+        }
+
         public static Obrefen.CWW.Discovery.IDiscovery GetCxrxDiscovery(bool p0)
         {
-            throw new NotImplementedException();
+            // true: the engine the discovery service (ElreTra) publishes, reached over its TCP channel on this
+            // machine; false: the engine of this process.
+            if (p0)
+            {
+                return (IDiscovery)Activator.GetObject(typeof(IDiscovery),
+                    string.Format("tcp://127.0.0.1:{0}/{1}", DiscoveryServicePort(), SERVICE_URI));
+            }
+            lock (s_lock)
+            {
+                if (s_local == null)
+                    s_local = new CxrxDiscovery();
+                return s_local;
+            }
         }
 
         public void AddComputerAsync(bool p0, string p1, string p2)
@@ -29,12 +334,45 @@ namespace Obrefen.CWW.Discovery
 
         public bool AddDeviceSyncViaSnmpV1V2(Obrefen.CWW.Discovery.IXrxAddress p0, string p1, string p2, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6)
         {
-            throw new NotImplementedException();
+            // p1/p2 the GET/SET communities (null: the configured ones); p6 the discovery priority of the device (0).
+            p4 = new DiscoveryStatisticsDisc();
+            p6 = 0;
+            if (p0 == null || p0.IpAddress == null)
+            {
+                p5 = E_AddDeviceStatus.invalidNetworkAddress;
+                return false;
+            }
+            List<string> communities = new List<string>();
+            if (p1 != null)
+                communities.Add(p1);
+            else
+            {
+                System.Collections.ArrayList configured;
+                ReadCommunityNameStrings(E_CommunityName.GET, out configured);
+                foreach (object name in configured)
+                    communities.Add(Convert.ToString(name));
+            }
+            string address = p0.IpAddress.ToString();
+            ArrayList found = ReadDevice(address, communities, p2, SystemDefaultsDisc.GetInstance.TimeOut, SystemDefaultsDisc.GetInstance.Retry);
+            if (found == null)
+            {
+                p5 = E_AddDeviceStatus.noResponse;
+                return false;
+            }
+            p4.CountDevicesAnswered = 1;
+            // recorded as found by the first method of the type, if there is one
+            int[] methodPks = GetAllVisibleDiscoveryMethodPks(p3);
+            if (StoreDevice(found, methodPks.Length > 0 ? methodPks[0] : -1))
+                p4.CountNewPrinters = 1;
+            p5 = E_AddDeviceStatus.addDone_SNMPv1v2_success;
+            return true;
         }
 
         public bool AddDeviceSyncViaSnmpV1V2(string p0, string p1, string p2, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6)
         {
-            throw new NotImplementedException();
+            // p0 the address, p1 its subnet mask (or IPX node), p2 the GET community (null: the configured ones).
+            XrxAddress address = string.IsNullOrEmpty(p1) ? new XrxAddress(p0) : new XrxAddress(p0, p1);
+            return AddDeviceSyncViaSnmpV1V2(address, p2, null, p3, out p4, out p5, out p6);
         }
 
         public void AddDeviceViaIPP(Obrefen.CWW.Discovery.IXrxAddress p0, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p1, out Obrefen.CWW.Discovery.E_AddDeviceStatus p2)
@@ -44,17 +382,32 @@ namespace Obrefen.CWW.Discovery
 
         public void AddDevices(System.Collections.ArrayList p0, System.Collections.ArrayList p1, object p2, bool p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4)
         {
-            throw new NotImplementedException();
+            // p0 the addresses, p1 their subnet masks by position.
+            p4 = new DiscoveryStatisticsDisc();
+            for (int i = 0; i < p0.Count; i++)
+            {
+                DiscoveryStatisticsDisc one;
+                E_AddDeviceStatus status;
+                int priority;
+                string mask = p1 != null && i < p1.Count ? Convert.ToString(p1[i]) : null;
+                AddDeviceSyncViaSnmpV1V2(Convert.ToString(p0[i]), mask, null, E_DiscoveryType.XDT_MANUALLY, out one, out status, out priority);
+                p4.CountDevicesAnswered += one.CountDevicesAnswered;
+                p4.CountNewPrinters += one.CountNewPrinters;
+            }
         }
 
         public void ChangeMethodComment(int p0, string p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.Comment = p1;
+            Save(method);
         }
 
         public void ChangeMethodName(int p0, string p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.MethodName = p1;
+            Save(method);
         }
 
         public void ClearDatabase()
@@ -64,12 +417,28 @@ namespace Obrefen.CWW.Discovery
 
         public int CreateMethod(string p0, object p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = new MethodSettings();
+            method.MethodName = p0;
+            method.MethodType = (int)(E_DiscoveryType)p1;
+            int timeOut, retry;
+            GetSystemDefaultTimeOutRetry(out timeOut, out retry);
+            method.Timeout = timeOut;
+            method.Retry = retry;
+            method.Comment = string.Empty;
+            method.ImportUNC = string.Empty;
+            method.ImportErrorString = string.Empty;
+            method.AssociationID = string.Empty;
+            new MethodSettingsService().Insert(method);
+            return method.PrimKey;
         }
 
         public void DeleteDevice(string p0)
         {
-            throw new NotImplementedException();
+            // p0 the device's MAC address.
+            DiscoveryDataService service = new DiscoveryDataService();
+            DiscoveryData device = service.GetByMACAddress(p0);
+            if (device != null)
+                service.Delete(device);
         }
 
         public Obrefen.CWW.Discovery.E_TRISTATE CanContactDomain(string p0)
@@ -79,42 +448,66 @@ namespace Obrefen.CWW.Discovery
 
         public void DeleteDiscoveryMethod(int p0)
         {
-            throw new NotImplementedException();
+            new SweepSettingsService().DeleteByMethodPk(p0);
+            new MethodSettingsService().Delete(p0);
         }
 
         public void DeleteDiscoveryMethod(string p0)
         {
-            throw new NotImplementedException();
+            DeleteDiscoveryMethod(Method(p0).PrimKey);
         }
 
         public void DeleteDevice(string p0, string p1, bool p2, out Obrefen.CWW.Discovery.DEVICESTATUS p3, out Obrefen.CWW.Discovery.E_TRISTATE p4)
         {
-            throw new NotImplementedException();
+            // p0 the MAC address, p1 the IP address; p4 tells whether the address is this machine's.
+            DiscoveryDataService service = new DiscoveryDataService();
+            DiscoveryData device = string.IsNullOrEmpty(p0) ? null : service.GetByMACAddress(p0);
+            if (device == null && !string.IsNullOrEmpty(p1))
+                device = service.GetByIpAddressDecimal(p1);
+            p4 = E_TRISTATE.FALSE;
+            if (!string.IsNullOrEmpty(p1))
+            {
+                System.Net.IPAddress ip;
+                if (System.Net.IPAddress.TryParse(p1, out ip) && System.Net.IPAddress.IsLoopback(ip))
+                    p4 = E_TRISTATE.TRUE;
+            }
+            p3 = device != null && service.Delete(device) ? DEVICESTATUS.OK : DEVICESTATUS.FAILED;
         }
 
         public void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0)
         {
-            throw new NotImplementedException();
+            DiscoverNow(p0, null, false);
         }
 
         public void DiscoverNow(string p0, string p1)
         {
-            throw new NotImplementedException();
+            DiscoverNow(p0, p1, false);
         }
 
         public void DiscoverNow(string p0, string p1, bool p2)
         {
-            throw new NotImplementedException();
+            // p1: the retrieval properties of the run; p2: run to the end before returning (the scheduler's task),
+            // else the run goes on in the background.
+            MethodSettings method = Method(p0);
+            DiscoveryRun run = StartRun(method.PrimKey, method.MethodName);
+            if (run == null)
+                return;
+            if (p2)
+                Run(run, method);
+            else
+                new System.Threading.Thread(delegate () { Run(run, method); }) { IsBackground = true, Name = "Discovery " + p0 }.Start();
         }
 
         public void DiscoverNow(string p0)
         {
-            throw new NotImplementedException();
+            DiscoverNow(p0, null, false);
         }
 
         public void DiscoverNow(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0, string p1, bool p2 = false)
         {
-            throw new NotImplementedException();
+            // Every visible method of the type.
+            foreach (int pk in GetAllVisibleDiscoveryMethodPks(p0))
+                DiscoverNow(GetMethodName(pk), p1, p2);
         }
 
         public void FindSNMPv3SettingsByIPAddress(string p0, out bool p1, out string p2, out string p3, out string p4, out string p5, out string p6, out string p7, out bool p8)
@@ -139,27 +532,39 @@ namespace Obrefen.CWW.Discovery
 
         public System.Collections.Specialized.StringCollection GetAllVisibleDiscoveryMethodNames(object p0)
         {
-            throw new NotImplementedException();
+            System.Collections.Specialized.StringCollection names = new System.Collections.Specialized.StringCollection();
+            foreach (MethodSettings method in new MethodSettingsService().GetAllVisibleMethods())
+                if (method.MethodType == (int)(E_DiscoveryType)p0)
+                    names.Add(method.MethodName);
+            return names;
         }
 
         public int[] GetAllVisibleDiscoveryMethodPks()
         {
-            throw new NotImplementedException();
+            List<int> pks = new List<int>();
+            foreach (MethodSettings method in new MethodSettingsService().GetAllVisibleMethods())
+                pks.Add(method.PrimKey);
+            return pks.ToArray();
         }
 
         public int[] GetAllVisibleDiscoveryMethodPks(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0)
         {
-            throw new NotImplementedException();
+            List<int> pks = new List<int>();
+            foreach (MethodSettings method in new MethodSettingsService().GetAllVisibleMethods())
+                if (method.MethodType == (int)p0)
+                    pks.Add(method.PrimKey);
+            return pks.ToArray();
         }
 
         public bool GetAutoImportBit(int p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).AutoImport;
         }
 
         public void GetBroadcastProperties(int p0, out Obrefen.Net.Address.IAddressList p1, out System.Collections.ArrayList p2)
         {
-            throw new NotImplementedException();
+            new BroadcastSettingsService().GetByMethodPK(p0, out p1);
+            GetSubnetProperties(out p2);
         }
 
         public void GetCompDiscProperties(out Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p0, out bool p1)
@@ -184,27 +589,38 @@ namespace Obrefen.CWW.Discovery
 
         public bool GetDetailedComputerProperties(int p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).DetailedCompProp;
         }
 
         public int GetDiscoveryPort()
         {
-            throw new NotImplementedException();
+            return DiscoveryServicePort();
         }
 
         public Obrefen.CWW.Discovery.DiscoveryExclusionList GetExclusionListObject()
         {
-            throw new NotImplementedException();
+            return m_exclusionList;
         }
 
         public Obrefen.Net.Address.IAddressList GetExclusionsAddressList()
         {
-            throw new NotImplementedException();
+            IAddressList exclusions = new AddressList();
+            foreach (ExclusionSettings row in new ExclusionSettingsService().GetAll())
+            {
+                if (row.ExcludeType == (int)ClassFamily.Range)
+                    exclusions.Add(new TalriraAddress(row.StartAddr + "-" + row.EndAddr));
+                else if (row.ExcludeType == (int)ClassFamily.DNS)
+                    exclusions.Add(new TalriraAddress(row.DnsName));
+                else
+                    exclusions.Add(string.IsNullOrEmpty(row.Mask) ? new TalriraAddress(row.StartAddr) : new TalriraAddress(row.StartAddr, row.Mask));
+                exclusions[exclusions.Count - 1].Comment = row.Comment;
+            }
+            return exclusions;
         }
 
         public int GetHopCount(int p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).HopCount;
         }
 
         public void GetIPXAddressProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2)
@@ -219,7 +635,7 @@ namespace Obrefen.CWW.Discovery
 
         public string GetImportUNC(int p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).ImportUNC;
         }
 
         public void AddComputerSync(bool p0, string p1, string p2)
@@ -244,12 +660,13 @@ namespace Obrefen.CWW.Discovery
 
         public bool IsRunning(int p0)
         {
-            throw new NotImplementedException();
+            lock (s_runs)
+                return s_runs.ContainsKey(p0);
         }
 
         public void GetSweepProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2, out System.Collections.ArrayList p3)
         {
-            throw new NotImplementedException();
+            new SweepSettingsService().GetSweepAddresses(Method(p0).PrimKey, out p1, out p2, out p3);
         }
 
         public void GetSweepProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2, out System.Collections.ArrayList p3, out System.Collections.ArrayList p4)
@@ -264,92 +681,111 @@ namespace Obrefen.CWW.Discovery
 
         public void GetTimeOutRetry(string p0, out int p1, out int p2)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            p1 = method.Timeout;
+            p2 = method.Retry;
         }
 
         public void SetTimeOutRetry(string p0, int p1, int p2)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.Timeout = p1;
+            method.Retry = p2;
+            Save(method);
         }
 
         public void GetApplicability(string p0, out Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p1)
         {
-            throw new NotImplementedException();
+            p1 = (E_DISCOVERY_APPLICABILITY)Method(p0).PrintersAndComputers;
         }
 
         public void SetApplicability(string p0, Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.PrintersAndComputers = (int)p1;
+            Save(method);
         }
 
         public bool GetDetailedComputerProperties(string p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).DetailedCompProp;
         }
 
         public void SetDetailedComputerProperties(string p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.DetailedCompProp = p1;
+            Save(method);
         }
 
         public bool GetIcmpDependency(string p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).RelyOnIcmpOnly;
         }
 
         public void SetIcmpDependency(string p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.RelyOnIcmpOnly = p1;
+            Save(method);
         }
 
         public bool GetSnmpDependency(string p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).RelyOnSnmpV1Only;
         }
 
         public void SetSnmpDependency(string p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.RelyOnSnmpV1Only = p1;
+            Save(method);
         }
 
         public bool GetAutoImportBit(string p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).AutoImport;
         }
 
         public void SetAutoImportBit(string p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.AutoImport = p1;
+            Save(method);
         }
 
         public string GetImportUNC(string p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).ImportUNC;
         }
 
         public void SetImportUNC(string p0, string p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.ImportUNC = p1;
+            Save(method);
         }
 
         public void SetSweepProperties(string p0, System.Collections.ArrayList p1, System.Collections.ArrayList p2)
         {
-            throw new NotImplementedException();
+            new SweepSettingsService().SetSweepSettings(Method(p0).PrimKey, p1, p2, new System.Collections.ArrayList(), false);
         }
 
         public void SetSweepProperties(string p0, System.Collections.ArrayList p1, System.Collections.ArrayList p2, System.Collections.ArrayList p3)
         {
-            throw new NotImplementedException();
+            new SweepSettingsService().SetSweepSettings(Method(p0).PrimKey, p1, p2, p3, false);
         }
 
         public int GetHopCount(string p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).HopCount;
         }
 
         public void SetHopCount(string p0, int p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.HopCount = p1;
+            Save(method);
         }
 
         public void SetCompDiscProperties(string p0, Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p1)
@@ -359,22 +795,28 @@ namespace Obrefen.CWW.Discovery
 
         public System.Collections.Specialized.StringCollection GetAllVisibleDiscoveryMethodNames()
         {
-            throw new NotImplementedException();
+            System.Collections.Specialized.StringCollection names = new System.Collections.Specialized.StringCollection();
+            foreach (MethodSettings method in new MethodSettingsService().GetAllVisibleMethods())
+                names.Add(method.MethodName);
+            return names;
         }
 
         public System.Collections.ArrayList DiscoveryTypesAvailableForCreation()
         {
-            throw new NotImplementedException();
+            // The method types this engine runs: a sweep of the method's addresses.
+            System.Collections.ArrayList types = new System.Collections.ArrayList();
+            types.Add(E_DiscoveryType.IP_SWEEP);
+            return types;
         }
 
         public void GetBroadcastProperties(string p0, out Obrefen.Net.Address.IAddressList p1, out System.Collections.ArrayList p2)
         {
-            throw new NotImplementedException();
+            GetBroadcastProperties(Method(p0).PrimKey, out p1, out p2);
         }
 
         public void SetBroadcastProperties(string p0, Obrefen.Net.Address.IAddressList p1)
         {
-            throw new NotImplementedException();
+            SetBroadcastProperties(Method(p0).PrimKey, p1);
         }
 
         public Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3)
@@ -404,37 +846,46 @@ namespace Obrefen.CWW.Discovery
 
         public System.Collections.Generic.List<Obrefen.CWW.XrxDiscoveryConst.IpSubnet> GetIPSubnetList()
         {
-            throw new NotImplementedException();
+            List<XrxDiscoveryConst.IpSubnet> subnets = new List<XrxDiscoveryConst.IpSubnet>();
+            foreach (IPSubnets row in new IPSubnetsService().GetAll())
+                subnets.Add(new XrxDiscoveryConst.IpSubnet { subNetIP = row.Address, subNetMask = row.Mask, subNetHopCnt = row.Hopcount });
+            return subnets;
         }
 
         public void SetDnsCheckingDefaultSetting(bool p0)
         {
-            throw new NotImplementedException();
+            SetSystemDefault("DnsChecking", p0.ToString());
         }
 
         public bool IsDiscRunning()
         {
-            throw new NotImplementedException();
+            lock (s_runs)
+                return s_runs.Count > 0;
         }
 
         public Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType GetMethodType(int p0)
         {
-            throw new NotImplementedException();
+            return (E_DiscoveryType)Method(p0).MethodType;
         }
 
         public void StopDiscovery(string p0)
         {
-            throw new NotImplementedException();
+            lock (s_runs)
+                foreach (DiscoveryRun run in s_runs.Values)
+                    if (run.MethodName == p0)
+                        run.Stop = true;
         }
 
         public void SetIntelligentTrapReceptionDelay(bool p0)
         {
-            throw new NotImplementedException();
+            SetSystemDefault("IntelligentTrapReceptionDelay", p0.ToString());
         }
 
         public bool GetIntelligentTrapReceptionDelay()
         {
-            throw new NotImplementedException();
+            SystemDefaults value = new SystemDefaultsService().Find("IntelligentTrapReceptionDelay");
+            bool delay;
+            return value != null && bool.TryParse(value.Sd_value, out delay) && delay;
         }
 
         public void GetLocalIPXAddress(out string p0, out string p1)
@@ -449,27 +900,43 @@ namespace Obrefen.CWW.Discovery
 
         public string GetMethodAssociationID(int p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).AssociationID;
         }
 
         public string GetMethodName(int p0)
         {
-            throw new NotImplementedException();
+            MethodSettings method = new MethodSettingsService().GetByPrimKey(p0);
+            return method == null ? null : method.MethodName;
         }
 
         public int GetMethodPKByAssociationID(string p0)
         {
-            throw new NotImplementedException();
+            foreach (MethodSettings method in new MethodSettingsService().GetAll())
+                if (method.AssociationID == p0)
+                    return method.PrimKey;
+            return -1;
         }
 
         public int GetMethodPk(string p0)
         {
-            throw new NotImplementedException();
+            MethodSettings method = new MethodSettingsService().GetByName(p0);
+            return method == null ? -1 : method.PrimKey;
         }
 
         public void GetMethodSettings(int p0, ref Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p1, out string p2, out int p3, out int p4, out int p5, out Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p6, out bool p7, out bool p8, out bool p9, out bool p10, out bool p11)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            p1 = (E_DiscoveryType)method.MethodType;
+            p2 = method.Comment;
+            p3 = method.Timeout;
+            p4 = method.Retry;
+            p5 = method.HopCount;
+            p6 = (E_DISCOVERY_APPLICABILITY)method.PrintersAndComputers;
+            p7 = false;
+            p8 = method.RelyOnSnmpV1Only;
+            p9 = method.RelyOnIcmpOnly;
+            p10 = method.QueryAllComputerAddr;
+            p11 = method.AddAllComputers;
         }
 
         public bool GetPrinterDiscoveryProtocol(string p0, string p1, string p2, string p3, out Obrefen.Net.Address.E_DiscoveryProtocol p4)
@@ -479,77 +946,104 @@ namespace Obrefen.CWW.Discovery
 
         public bool GetSnmpDependency(int p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).RelyOnSnmpV1Only;
         }
 
         public Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.DiscoveryStatistics> GetStatistics(int p0)
         {
-            throw new NotImplementedException();
+            return new DiscoveryStatisticsService().GetStatistics(p0);
         }
 
         public Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.DiscoveryStatistics> GetStatistics(string p0)
         {
-            throw new NotImplementedException();
+            return new DiscoveryStatisticsService().GetByStatisticsName(p0);
         }
 
         public void GetSubnetProperties(out System.Collections.ArrayList p0)
         {
-            throw new NotImplementedException();
+            p0 = new IPSubnetsService().GetAllArrayList();
         }
 
         public Obrefen.Net.Address.IAddressList GetSweepAddressList(int p0)
         {
-            throw new NotImplementedException();
+            return new SweepSettingsService().GetSweepAddressList(p0);
         }
 
         public bool GetSystemDefaultObrefenPrintersOnly()
         {
-            throw new NotImplementedException();
+            SystemDefaults value = new SystemDefaultsService().Find("ObrefenPrintersOnly");
+            bool only;
+            return value != null && bool.TryParse(value.Sd_value, out only) && only;
         }
 
         public void GetSystemDefaultTimeOutRetry(out int p0, out int p1)
         {
-            throw new NotImplementedException();
+            new SystemDefaultsService().GetDefaultTimeoutRetry(out p0, out p1);
         }
 
         public void GetTimeOutRetry(int p0, out int p1, out int p2)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            p1 = method.Timeout;
+            p2 = method.Retry;
         }
 
         public void GetTrapParameters(out string p0, out int p1)
         {
-            throw new NotImplementedException();
+            SystemDefaultsService defaults = new SystemDefaultsService();
+            SystemDefaults community = defaults.Find("TrapCommunity");
+            SystemDefaults port = defaults.Find("TrapPort");
+            p0 = community == null ? "public" : community.Sd_value;
+            if (port == null || !int.TryParse(port.Sd_value, out p1))
+                p1 = 162;
         }
 
         public bool IsReadOnly(int p0)
         {
-            throw new NotImplementedException();
+            return Method(p0).IsDiscoveryReadOnly;
         }
 
         public bool IsServiceRunning()
         {
-            throw new NotImplementedException();
+            // The discovery service answers on its channel.
+            try
+            {
+                GetCxrxDiscovery(true).IsDiscRunning();
+                return true;
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                return false;
+            }
+            catch (System.Runtime.Remoting.RemotingException)
+            {
+                return false;
+            }
         }
 
         public void ReadCommunityNameStrings(Obrefen.CWW.XrxDiscoveryConst.E_CommunityName p0, out System.Collections.ArrayList p1)
         {
-            throw new NotImplementedException();
+            p1 = new System.Collections.ArrayList();
+            new CommunityStringsService().GetCommunityNames(CommunityType(p0), ref p1);
         }
 
         public void SetApplicability(int p0, Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.PrintersAndComputers = (int)p1;
+            Save(method);
         }
 
         public void SetAutoImportBit(int p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.AutoImport = p1;
+            Save(method);
         }
 
         public void SetBroadcastProperties(int p0, Obrefen.Net.Address.IAddressList p1)
         {
-            throw new NotImplementedException();
+            new BroadcastSettingsService().SetBroadcastAddresses(p0, p1);
         }
 
         public void SetCompDiscProperties(int p0, Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p1)
@@ -559,27 +1053,59 @@ namespace Obrefen.CWW.Discovery
 
         public void SetComputerDomainToAddAllComputers(int p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.AddAllComputers = p1;
+            Save(method);
         }
 
         public void SetComputerDomainToQueryAllComputerAddresses(int p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.QueryAllComputerAddr = p1;
+            Save(method);
         }
 
         public void SetDetailedComputerProperties(int p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.DetailedCompProp = p1;
+            Save(method);
         }
 
         public void SetExclusionsAddressList(Obrefen.Net.Address.IAddressList p0)
         {
-            throw new NotImplementedException();
+            ExclusionSettingsService service = new ExclusionSettingsService();
+            service.Delete(service.GetAll());
+            TList<ExclusionSettings> rows = new TList<ExclusionSettings>();
+            foreach (ITalriraAddress address in p0)
+            {
+                ExclusionSettings row = new ExclusionSettings();
+                row.ExcludeType = (int)address.ClassFamily;
+                row.Comment = address.Comment;
+                if (address.IpRange != null)
+                {
+                    row.StartAddr = address.IpRange.StartIpAddress.ToString();
+                    row.EndAddr = address.IpRange.EndIpAddress.ToString();
+                }
+                else if (address.DnsAddress != null)
+                    row.DnsName = address.DnsAddress.Name;
+                else
+                {
+                    row.StartAddr = address.ToString();
+                    row.EndAddr = row.StartAddr;
+                    if (address.IpAddress != null && address.IpAddress.Mask != null)
+                        row.Mask = address.IpAddress.Mask.ToString();
+                }
+                rows.Add(row);
+            }
+            service.Insert(rows);
         }
 
         public void SetHopCount(int p0, int p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.HopCount = p1;
+            Save(method);
         }
 
         public void SetIPXAddressProperties(string p0, System.Collections.ArrayList p1)
@@ -594,67 +1120,87 @@ namespace Obrefen.CWW.Discovery
 
         public void SetIcmpDependency(int p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.RelyOnIcmpOnly = p1;
+            Save(method);
         }
 
         public void SetImportUNC(int p0, string p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.ImportUNC = p1;
+            Save(method);
         }
 
         public void SetMethodAssociationID(int p0, string p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.AssociationID = p1;
+            Save(method);
         }
 
         public void SetReadOnly(int p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.IsDiscoveryReadOnly = p1;
+            Save(method);
         }
 
         public void SetSnmpDependency(int p0, bool p1)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.RelyOnSnmpV1Only = p1;
+            Save(method);
         }
 
         public void SetSweepProperties(int p0, Obrefen.Net.Address.IAddressList p1, bool p2)
         {
-            throw new NotImplementedException();
+            new SweepSettingsService().SetSweepSettings(p0, p1, p2);
         }
 
         public void SetSweepProperties(int p0, System.Collections.ArrayList p1, System.Collections.ArrayList p2, System.Collections.ArrayList p3, bool p4)
         {
-            throw new NotImplementedException();
+            new SweepSettingsService().SetSweepSettings(p0, p1, p2, p3, p4);
         }
 
         public void SetSystemDefaultObrefenPrintersOnly(bool p0)
         {
-            throw new NotImplementedException();
+            SetSystemDefault("ObrefenPrintersOnly", p0.ToString());
         }
 
         public void SetSystemDefaultOptimizedDiscovery(bool p0)
         {
-            throw new NotImplementedException();
+            SetSystemDefault("OptimizedDiscovery", p0.ToString());
         }
 
         public void SetSystemDefaultTimeOutRetry(int p0, int p1)
         {
-            throw new NotImplementedException();
+            SetSystemDefault("TimeOut", p0.ToString());
+            SetSystemDefault("Retry", p1.ToString());
+            SystemDefaultsDisc.GetInstance.TimeOut = p0;
+            SystemDefaultsDisc.GetInstance.Retry = p1;
         }
 
         public void SetTimeOutRetry(int p0, int p1, int p2)
         {
-            throw new NotImplementedException();
+            MethodSettings method = Method(p0);
+            method.Timeout = p1;
+            method.Retry = p2;
+            Save(method);
         }
 
         public void SetTrapParameters(string p0, int p1)
         {
-            throw new NotImplementedException();
+            SetSystemDefault("TrapCommunity", p0);
+            SetSystemDefault("TrapPort", p1.ToString());
         }
 
         public void StopDiscovery(int[] p0)
         {
-            throw new NotImplementedException();
+            lock (s_runs)
+                foreach (int pk in p0)
+                    if (s_runs.ContainsKey(pk))
+                        s_runs[pk].Stop = true;
         }
 
         public void TrapRegistration(bool p0, bool p1, System.Collections.ArrayList p2)
@@ -669,7 +1215,7 @@ namespace Obrefen.CWW.Discovery
 
         public void WriteCommunityNameStrings(Obrefen.CWW.XrxDiscoveryConst.E_CommunityName p0, System.Collections.ArrayList p1)
         {
-            throw new NotImplementedException();
+            new CommunityStringsService().SetCommunityNames(CommunityType(p0), ref p1);
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
+    [Serializable]
     public class DiscoveryStatisticsDisc
     {
         public int CountDevicesAnswered { get; set; }

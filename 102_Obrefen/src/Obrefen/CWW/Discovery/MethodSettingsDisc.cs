@@ -2,34 +2,44 @@
 // the files; written from its callers, with only the members they use.
 using System;
 using System.Collections.Generic;
+using Obrefen.CWW.DiscoveryDb.Entities;
+using Obrefen.CWW.DiscoveryDb.Services;
 
 namespace Obrefen.CWW.Discovery
 {
+    /// <summary>The discovery methods as the discovery database keeps them.</summary>
     public class MethodSettingsDisc
     {
         public int[] GetAllVisibleDiscoveryMethodPks()
         {
-            throw new NotImplementedException();
+            List<int> pks = new List<int>();
+            foreach (MethodSettings method in new MethodSettingsService().GetAllVisibleMethods())
+                pks.Add(method.PrimKey);
+            return pks.ToArray();
         }
 
         public Obrefen.CWW.DiscoveryDb.Entities.MethodSettings GetByName(string p0)
         {
-            throw new NotImplementedException();
+            return new MethodSettingsService().GetByName(p0);
         }
 
         public Obrefen.CWW.DiscoveryDb.Entities.MethodSettings GetByPrimKey(int p0)
         {
-            throw new NotImplementedException();
+            return new MethodSettingsService().GetByPrimKey(p0);
         }
 
         public Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.MethodSettings> GetByType(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0)
         {
-            throw new NotImplementedException();
+            TList<MethodSettings> methods = new TList<MethodSettings>();
+            foreach (MethodSettings method in new MethodSettingsService().GetAll())
+                if (method.MethodType == (int)p0)
+                    methods.Add(method);
+            return methods;
         }
 
         public void Update(Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.MethodSettings> p0)
         {
-            throw new NotImplementedException();
+            new MethodSettingsService().Update(p0);
         }
     }
 }
