@@ -226,6 +226,50 @@ namespace Obrefen.CWW.Discovery
             return true;
         }
 
+        /// <summary>
+        /// This machine's IPv4 addresses: the first of an interface that is up (loopback last), with its mask,
+        /// subnet, broadcast address and the interface's MAC address, then all of them with their masks.
+        /// </summary>
+        private static void LocalIPv4(out string address, out string mask, out string subnet, out string broadcast,
+            out string[] addresses, out string[] masks, out string mac)
+        {
+            address = mask = subnet = broadcast = null;
+            mac = string.Empty;
+            List<string> all = new List<string>(), allMasks = new List<string>();
+            List<System.Net.NetworkInformation.NetworkInterface> nics = new List<System.Net.NetworkInformation.NetworkInterface>(
+                System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces());
+            nics.Sort((a, b) => (a.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Loopback).CompareTo(
+                b.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Loopback));
+            foreach (System.Net.NetworkInformation.NetworkInterface nic in nics)
+            {
+                if (nic.OperationalStatus != System.Net.NetworkInformation.OperationalStatus.Up)
+                    continue;
+                foreach (System.Net.NetworkInformation.UnicastIPAddressInformation info in nic.GetIPProperties().UnicastAddresses)
+                {
+                    if (info.Address.AddressFamily != System.Net.Sockets.AddressFamily.InterNetwork || info.IPv4Mask == null)
+                        continue;
+                    all.Add(info.Address.ToString());
+                    allMasks.Add(info.IPv4Mask.ToString());
+                    if (address != null)
+                        continue;
+                    byte[] ip = info.Address.GetAddressBytes(), m = info.IPv4Mask.GetAddressBytes();
+                    byte[] net = new byte[4], bc = new byte[4];
+                    for (int i = 0; i < 4; i++)
+                    {
+                        net[i] = (byte)(ip[i] & m[i]);
+                        bc[i] = (byte)(ip[i] | ~m[i]);
+                    }
+                    address = info.Address.ToString();
+                    mask = info.IPv4Mask.ToString();
+                    subnet = new System.Net.IPAddress(net).ToString();
+                    broadcast = new System.Net.IPAddress(bc).ToString();
+                    mac = nic.GetPhysicalAddress().ToString();
+                }
+            }
+            addresses = all.ToArray();
+            masks = allMasks.ToArray();
+        }
+
         /// <summary>Registers a run of the method; null when one is already going.</summary>
         private static DiscoveryRun StartRun(int methodPk, string methodName)
         {
@@ -412,7 +456,9 @@ namespace Obrefen.CWW.Discovery
 
         public void ClearDatabase()
         {
-            throw new NotImplementedException();
+            // Every device of the discovery data.
+            DiscoveryDataService service = new DiscoveryDataService();
+            service.Delete(service.GetAll());
         }
 
         public int CreateMethod(string p0, object p1)
@@ -527,7 +573,16 @@ namespace Obrefen.CWW.Discovery
 
         public void GetAllLocalNetProperties(out bool p0, out string p1, out string p2, out string p3, out string p4, out string[] p5, out string[] p6, out bool p7, out string p8, out string p9, out string p10, out string[] p11, out string p12)
         {
-            throw new NotImplementedException();
+            // p0 IP enabled, p1/p2 the best IPv4 address and mask, p3 its subnet (x.x.x.0 form), p4 its broadcast
+            // address (x.x.x.255 form), p5/p6 all addresses and masks, p7..p11 IPX (none here), p12 the MAC address
+            // without delimiters.
+            LocalIPv4(out p1, out p2, out p3, out p4, out p5, out p6, out p12);
+            p0 = p1 != null;
+            p7 = false;
+            p8 = string.Empty;
+            p9 = string.Empty;
+            p10 = string.Empty;
+            p11 = new string[0];
         }
 
         public System.Collections.Specialized.StringCollection GetAllVisibleDiscoveryMethodNames(object p0)
@@ -584,7 +639,9 @@ namespace Obrefen.CWW.Discovery
 
         public int GetDefaultSimpleMethodPk()
         {
-            throw new NotImplementedException();
+            // The first IP easy discovery method.
+            int[] pks = GetAllVisibleDiscoveryMethodPks(E_DiscoveryType.IP_EASY_DISCOVERY);
+            return pks.Length > 0 ? pks[0] : -1;
         }
 
         public bool GetDetailedComputerProperties(int p0)
@@ -671,7 +728,24 @@ namespace Obrefen.CWW.Discovery
 
         public void GetSweepProperties(string p0, out System.Collections.ArrayList p1, out System.Collections.ArrayList p2, out System.Collections.ArrayList p3, out System.Collections.ArrayList p4)
         {
-            throw new NotImplementedException();
+            // p1/p2 the single addresses and their masks, p3/p4 the ranges' starts and ends.
+            p1 = new System.Collections.ArrayList();
+            p2 = new System.Collections.ArrayList();
+            p3 = new System.Collections.ArrayList();
+            p4 = new System.Collections.ArrayList();
+            foreach (ITalriraAddress address in GetSweepAddressList(Method(p0).PrimKey))
+            {
+                if (address.IpRange != null)
+                {
+                    p3.Add(address.IpRange.StartIpAddress.ToString());
+                    p4.Add(address.IpRange.EndIpAddress.ToString());
+                }
+                else
+                {
+                    p1.Add(address.ToString());
+                    p2.Add(address.IpAddress != null && address.IpAddress.Mask != null ? address.IpAddress.Mask.ToString() : string.Empty);
+                }
+            }
         }
 
         public void ExportDiscoverSettingToFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, string[] p3)
@@ -841,7 +915,12 @@ namespace Obrefen.CWW.Discovery
 
         public void GetImportStats(int p0, out System.DateTime p1, out int p2, out int p3, out string p4)
         {
-            throw new NotImplementedException();
+            // The last import of the method's address file: its date (MinValue: never), lines read and error.
+            MethodSettings method = Method(p0);
+            p1 = method.ImportDate ?? DateTime.MinValue;
+            p2 = method.ImportLinesRead;
+            p3 = method.ImportErrorCode;
+            p4 = method.ImportErrorString;
         }
 
         public System.Collections.Generic.List<Obrefen.CWW.XrxDiscoveryConst.IpSubnet> GetIPSubnetList()
@@ -895,7 +974,11 @@ namespace Obrefen.CWW.Discovery
 
         public void GetLocalNetProperties(out bool p0, out string p1, out string p2)
         {
-            throw new NotImplementedException();
+            // p0 IPX enabled (no IPX here), p1/p2 this machine's IPv4 address and mask.
+            string subnet, broadcast, mac;
+            string[] addresses, masks;
+            LocalIPv4(out p1, out p2, out subnet, out broadcast, out addresses, out masks, out mac);
+            p0 = false;
         }
 
         public string GetMethodAssociationID(int p0)

@@ -38,19 +38,28 @@ namespace Obrefen.CWW.Discovery
             _ctorArg4_3 = p3;
         }
 
+        /// <summary>The custom metering plug-in: the IMeterProvider of the assembly file (third argument), by the
+        /// class named in the second argument (empty or null: the first that implements it).</summary>
+        private Obrefen.CWW.AssemblyLoader.AssemblyProcessor m_provider;
+
         public Obrefen.DeviceManager.Interface.MeterRead[] getMeterReads(Obrefen.DeviceManager.Interface.PrinterObject p0, System.DateTime p1)
         {
-            throw new NotImplementedException();
+            return m_provider == null ? null : m_provider.getMeterReads(p0, p1);
         }
 
+        /// <summary>Loads the plug-in and initialises it with its data folder.</summary>
         public void init(string p0)
         {
-            throw new NotImplementedException();
+            string className = _ctorArg4_1 ?? _ctorArg3_1;
+            m_provider = new Obrefen.CWW.AssemblyLoader.AssemblyProcessor();
+            m_provider.Load(_ctorArg4_2 ?? _ctorArg3_2, string.IsNullOrEmpty(className) ? null : className);
+            m_provider.init(p0);
         }
 
         public void uninit()
         {
-            throw new NotImplementedException();
+            if (m_provider != null)
+                m_provider.uninit();
         }
 
         private bool? _assemblyLoaded;
