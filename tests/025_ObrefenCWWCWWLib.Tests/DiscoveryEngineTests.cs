@@ -73,7 +73,8 @@ namespace Obrefen.CWW.CWWLib.Tests
             using (Agent agent = new Agent(23161, "public", "private"))
             {
                 agent.Start();
-                Assert.Throws<SqlException>(() => engine.AddDeviceSyncViaSnmpV1V2(new XrxAddress("127.0.0.1"), "public", "private", E_DiscoveryType.XDT_MANUALLY, out stats, out status, out priority));
+                SqlException e = Assert.Throws<SqlException>(() => engine.AddDeviceSyncViaSnmpV1V2(new XrxAddress("127.0.0.1"), "public", "private", E_DiscoveryType.XDT_MANUALLY, out stats, out status, out priority));
+                Assert.Contains("DiscoveryDataService.GetByIpAddressDecimal", e.StackTrace);
             }
         }
 

@@ -213,6 +213,7 @@ namespace Obrefen.CWW.Discovery
             if (!string.IsNullOrEmpty(info.SET_CommStr))
                 device.OidData["SetCommunityString"] = info.SET_CommStr;
 
+            // methodPk 0: no method to record the device as found by
             DiscoveryDataService service = new DiscoveryDataService();
             DiscoveryData known = service.GetByIpAddressDecimal(info.IPAddress);
             ArrayList warnings;
@@ -222,7 +223,17 @@ namespace Obrefen.CWW.Discovery
                 return false;
             }
             DiscoveryData added;
-            service.Insert(out added, out warnings, device, methodPk);
+            if (methodPk != 0)
+            {
+                service.Insert(out added, out warnings, device, methodPk);
+                return true;
+            }
+            added = new DiscoveryData();
+            added.DiscoveryDate = DateTime.Now;
+            added.HasBeenImported = false;
+            added.ImportReason = (int)Obrefen.CWW.TalriraDiscoveryConst.ImportReasonCategories.ManuallyAddSnmpAddress;
+            service.UpdateEntityWithDeviceData(added, device);
+            service.Insert(added);
             return true;
         }
 
@@ -404,9 +415,8 @@ namespace Obrefen.CWW.Discovery
                 return false;
             }
             p4.CountDevicesAnswered = 1;
-            // recorded as found by the first method of the type, if there is one
-            int[] methodPks = GetAllVisibleDiscoveryMethodPks(p3);
-            if (StoreDevice(found, methodPks.Length > 0 ? methodPks[0] : -1))
+            // added by address: found by no method
+            if (StoreDevice(found, 0))
                 p4.CountNewPrinters = 1;
             p5 = E_AddDeviceStatus.addDone_SNMPv1v2_success;
             return true;
@@ -541,7 +551,17 @@ namespace Obrefen.CWW.Discovery
             if (p2)
                 Run(run, method);
             else
-                new System.Threading.Thread(delegate () { Run(run, method); }) { IsBackground = true, Name = "Discovery " + p0 }.Start();
+                new System.Threading.Thread(delegate ()
+                {
+                    try
+                    {
+                        Run(run, method);
+                    }
+                    catch (Exception e)
+                    {
+                        Log.Error("Discovery of " + p0 + " failed", e);
+                    }
+                }) { IsBackground = true, Name = "Discovery " + p0 }.Start();
         }
 
         public void DiscoverNow(string p0)
