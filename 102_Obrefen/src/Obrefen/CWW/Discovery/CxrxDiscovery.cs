@@ -281,6 +281,24 @@ namespace Obrefen.CWW.Discovery
             masks = allMasks.ToArray();
         }
 
+        /// <summary>
+        /// A device's stored SNMP v3 settings in the order the callers hand them to the v3 add: whether the device
+        /// is read over v3 with them, the user, context, authentication protocol, privacy protocol, authentication
+        /// and privacy values, and whether the values are passwords.
+        /// </summary>
+        private static void Snmpv3Settings(SNMPv3Settings settings, DiscoveryData device, out bool useV3, out string user,
+            out string context, out string authProtocol, out string privProtocol, out string authValue, out string privValue, out bool passwords)
+        {
+            useV3 = settings != null && device != null && device.UseSnmpV3 == true;
+            user = settings == null ? null : settings.UserName;
+            context = settings == null ? null : settings.ContextName;
+            authProtocol = settings == null ? null : settings.EncryptionProtocol;
+            privProtocol = settings == null ? null : settings.EncryptionPrivacyProtocol;
+            authValue = settings == null ? null : settings.AuthenticationValue;
+            privValue = settings == null ? null : settings.EncryptionValue;
+            passwords = settings != null && settings.IsPasswordBasedAccess == 1;
+        }
+
         /// <summary>Registers a run of the method; null when one is already going.</summary>
         private static DiscoveryRun StartRun(int methodPk, string methodName)
         {
@@ -578,17 +596,24 @@ namespace Obrefen.CWW.Discovery
 
         public void FindSNMPv3SettingsByIPAddress(string p0, out bool p1, out string p2, out string p3, out string p4, out string p5, out string p6, out string p7, out bool p8)
         {
-            throw new NotImplementedException();
+            DiscoveryData device;
+            SNMPv3Settings settings = new SNMPv3SettingsService().FindByIPAddress(p0, out device);
+            Snmpv3Settings(settings, device, out p1, out p2, out p3, out p4, out p5, out p6, out p7, out p8);
         }
 
         public void FindSNMPv3SettingsByIpxAddress(string p0, string p1, out bool p2, out string p3, out string p4, out string p5, out string p6, out string p7, out string p8, out bool p9)
         {
-            throw new NotImplementedException();
+            DiscoveryData device;
+            SNMPv3Settings settings = new SNMPv3SettingsService().FindByIpxAddress(p0, p1, out device);
+            Snmpv3Settings(settings, device, out p2, out p3, out p4, out p5, out p6, out p7, out p8, out p9);
         }
 
         public bool FindSNMPv3SettingsByMacAddress(string p0, out bool p1, out string p2, out string p3, out string p4, out string p5, out string p6, out string p7, out bool p8)
         {
-            throw new NotImplementedException();
+            DiscoveryData device;
+            SNMPv3Settings settings = new SNMPv3SettingsService().FindByMACAddress(p0, out device);
+            Snmpv3Settings(settings, device, out p1, out p2, out p3, out p4, out p5, out p6, out p7, out p8);
+            return settings != null;
         }
 
         public void GetAllLocalNetProperties(out bool p0, out string p1, out string p2, out string p3, out string p4, out string[] p5, out string[] p6, out bool p7, out string p8, out string p9, out string p10, out string[] p11, out string p12)
