@@ -887,7 +887,12 @@ namespace Obrefen.CWW.Discovery
 
         public void SetSweepProperties(string p0, System.Collections.ArrayList p1, System.Collections.ArrayList p2)
         {
-            new SweepSettingsService().SetSweepSettings(Method(p0).PrimKey, p1, p2, new System.Collections.ArrayList(), false);
+            // the single addresses and ranges; the method's host names stay
+            int methodPk = Method(p0).PrimKey;
+            SweepSettingsService service = new SweepSettingsService();
+            System.Collections.ArrayList individuals, ranges, dnsNames;
+            service.GetSweepAddresses(methodPk, out individuals, out ranges, out dnsNames);
+            service.SetSweepSettings(methodPk, p1, p2, dnsNames, false);
         }
 
         public void SetSweepProperties(string p0, System.Collections.ArrayList p1, System.Collections.ArrayList p2, System.Collections.ArrayList p3)
@@ -1089,7 +1094,7 @@ namespace Obrefen.CWW.Discovery
 
         public void GetSubnetProperties(out System.Collections.ArrayList p0)
         {
-            p0 = new IPSubnetsService().GetAllArrayList();
+            p0 = new System.Collections.ArrayList(GetIPSubnetList());
         }
 
         public Obrefen.Net.Address.IAddressList GetSweepAddressList(int p0)
