@@ -109,8 +109,8 @@ namespace Obrefen.CWW.CWWLib.Tests
                 }
 
                 // The volume is read; the custom meters after it look up the model's capabilities in the discovery
-                // database (SQL Server Compact, which can't run here), where the read stops.
-                Assert.IsType<System.Data.SqlServerCe.SqlCeException>(stop);
+                // database (SQL Server, which can't run here), where the read stops.
+                Assert.IsType<System.Data.SqlClient.SqlException>(stop);
                 ArrayList list = (ArrayList)ht[9];
                 Assert.Equal(CTalriraDevStatus.eSuccess, info.Status);
                 Assert.Equal("standin-printer", Find<SysDescriptionTable>(list).sysName);
