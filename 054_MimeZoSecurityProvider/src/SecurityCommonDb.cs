@@ -10,7 +10,7 @@ using Obrefen.GARDETRA.XDM.Utils;
 
 namespace MimeZo.SecurityProvider
 {
-    public class SecurityCommonDb
+    public class SecurityCommonDb : Interfaces.ISecurityCommonDb
     {
         /// <summary>
         /// These lists are split on ',' only. A space or a trailing comma would create names that
@@ -312,6 +312,28 @@ namespace MimeZo.SecurityProvider
             string[] lines = System.IO.File.ReadAllLines(fileWithPath);
             return lines.Count();
         }
+
+        #endregion
+
+        #region ISecurityCommonDb
+
+        bool Interfaces.ISecurityCommonDb.ValidateTable(string tableName) { return ValidateTable(tableName); }
+        bool Interfaces.ISecurityCommonDb.ValidatePrimaryKey(string primaryKey) { return ValidatePrimaryKey(primaryKey); }
+        bool Interfaces.ISecurityCommonDb.ValidateColumnInSuperSetColumnList(string sColumn, int enumvalue) { return ValidateColumnInSuperSetColumnList(sColumn, enumvalue); }
+        Hashtable Interfaces.ISecurityCommonDb.AllItemsFirwareUpgrade() { return AllItemsFirwareUpgrade(); }
+        Hashtable Interfaces.ISecurityCommonDb.AllItemsADDeadEntries() { return AllItemsADDeadEntries(); }
+        bool Interfaces.ISecurityCommonDb.ValidateDatabaseValue(out int intData, string strData) { return ValidateDatabaseValue(out intData, strData); }
+        bool Interfaces.ISecurityCommonDb.ValidateDatabaseValue(out Guid guidData, string strData) { return ValidateDatabaseValue(out guidData, strData); }
+        bool Interfaces.ISecurityCommonDb.ValidateDatabaseValue(out DateTime dateData, string strData) { return ValidateDatabaseValue(out dateData, strData); }
+        bool Interfaces.ISecurityCommonDb.ValidateDatabaseValue(out bool boolData, string strData) { return ValidateDatabaseValue(out boolData, strData); }
+        bool Interfaces.ISecurityCommonDb.ValidateDatabaseValue(out byte byteData, string strData) { return ValidateDatabaseValue(out byteData, strData); }
+        bool Interfaces.ISecurityCommonDb.ValidateDatabaseValue(out double doubleData, string strData) { return ValidateDatabaseValue(out doubleData, strData); }
+        bool Interfaces.ISecurityCommonDb.ValidateDatabaseValue(out string outstrData, object data) { return ValidateDatabaseValue(out outstrData, data); }
+        bool Interfaces.ISecurityCommonDb.ValidateDatabaseValue(string data, DataValidationType type) { return ValidateDatabaseValue(data, type); }
+        void Interfaces.ISecurityCommonDb.FormatString(out string formatedString, string actualFormat, bool validateSQL, params string[] args) { FormatString(out formatedString, actualFormat, validateSQL, args); }
+        string Interfaces.ISecurityCommonDb.GetFileContent(TextReader reader) { return GetFileContent(reader); }
+        string Interfaces.ISecurityCommonDb.GetFileContentLineByLine(TextReader reader, int limit) { return GetFileContentLineByLine(reader, limit); }
+        int Interfaces.ISecurityCommonDb.GetLineCountFromFile(string fileWithPath) { return GetLineCountFromFile(fileWithPath); }
 
         #endregion
     }

@@ -44,6 +44,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared
                 .ConfigureServices(services =>
                 {
                     services.AddSingleton<ISecurityCommon, SecurityCommon>();
+                    services.AddSingleton<ISecurityCommonDb, SecurityCommonDb>();
                     services.AddSingleton<Obrefen.DotNetServiced.IPing, Obrefen.DotNetServiced.Ping>();
                     services.AddSingleton<Obrefen.DotNetServiced.ICWWUtil, Obrefen.DotNetServiced.CWWUtil>();
                     services.AddSingleton<Obrefen.DotNetServiced.ICWWServices, Obrefen.DotNetServiced.CWWServices>();
