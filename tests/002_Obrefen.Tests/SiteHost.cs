@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -127,7 +128,7 @@ namespace WelriVex.Tests
     }
 
     /// <summary>
-    /// The service API stand-in (stubs/XdmServiceApi) on a free port of 127.0.0.1: it answers the
+    /// The service API host (106) on a free port of 127.0.0.1: it answers the
     /// site's registry reads from a private registry (MONO_REGISTRY_PATH) whose newCwwDSN points at
     /// SQL Server on this machine, which does not run. The application's API client finds it through
     /// XDM.API.config.json in the working folder, which is put back as it was when this is disposed.
@@ -135,7 +136,7 @@ namespace WelriVex.Tests
     public sealed class ServiceApi : IDisposable
     {
         private readonly string folder;
-        private readonly HttpListener listener;
+        private readonly Process serviceApi;
         private readonly string config = Path.Combine(Directory.GetCurrentDirectory(), "XDM.API.config.json");
         private readonly string original;
 
@@ -144,22 +145,36 @@ namespace WelriVex.Tests
             this.folder = folder;
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(folder, "registry"));
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
+            {
                 key.SetValue("newCwwDSN", "server=127.0.0.1;database=TalriraDBCWW;Integrated Security=SSPI;Connect Timeout=1");
+                // Written to the registry's files now, for the service API host's process.
+                key.Flush();
+            }
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            listener = XdmServiceApi.Program.Start(port, Path.Combine(folder, "XdmServiceApi.log"));
             original = File.ReadAllText(config);
             JObject json = JObject.Parse(original);
             json["xdm.api"]["httpPort"] = port.ToString();
+            json["xdm.logger.logfilepath"] = Path.Combine(folder, "api.log");
             File.WriteAllText(config, json.ToString());
+            // The host as the README starts it: 106's program from its own output folder, in the
+            // working directory whose XDM.API.config.json names its port.
+            string exe = Path.GetFullPath(Path.Combine(Directory.GetCurrentDirectory(), "../../../../../106_MimeZoServicesWebAPIControllersS/bin/Debug/net48/MimeZo.Services.WebAPI.Controllers.Shared.exe"));
+            serviceApi = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Directory.GetCurrentDirectory() });
+            for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(200))
+            {
+                try { using (new TcpClient("127.0.0.1", port)) break; }
+                catch (SocketException) { if (DateTime.Now > end || serviceApi.HasExited) throw new TimeoutException("the service API host did not start"); }
+            }
         }
 
         public void Dispose()
         {
             File.WriteAllText(config, original);
-            listener.Stop();
+            serviceApi.Kill();
+            serviceApi.WaitForExit();
             try { Directory.Delete(folder, true); } catch (IOException) { }
         }
     }

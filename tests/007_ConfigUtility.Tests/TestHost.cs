@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -44,6 +45,8 @@ namespace Config_Utility.Tests
                 key.SetValue("InstallType", "2");
                 key.SetValue("installDir", Root + Path.DirectorySeparatorChar);
                 key.SetValue("curIISVirDirName", "ObrefenDeviceManager");
+                // Written to the registry's files now, for the service API host's process.
+                key.Flush();
             }
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\{6C94B4B0-D286-495E-AE99-15EC13AC3F23}"))
             {
@@ -68,19 +71,32 @@ namespace Config_Utility.Tests
         }
 
         /// <summary>
-        /// Starts the service API stand-in (stubs/XdmServiceApi) on a free port and points the
-        /// client's XDM.API.config.json (read from the working directory) at it; nothing listens on
-        /// the https port given, so the client falls back to http.
+        /// Starts the service API host (106's program, from its own output folder: its ASP.NET Core
+        /// libraries are older than those this program's SQL Server tools bring) on a free port, its
+        /// text log at logFile, and points the client's XDM.API.config.json (read from the working
+        /// directory, the host's too) at it; nothing listens on the https port given, so the client
+        /// falls back to http. The host ends with this process.
         /// </summary>
         private static void StartServiceApi(string logFile)
         {
             int port = FreePort();
-            XdmServiceApi.Program.Start(port, logFile);
             string path = Path.Combine(Directory.GetCurrentDirectory(), "XDM.API.config.json");
             var config = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(path));
             config["xdm.api"]["httpsPort"] = FreePort().ToString();
             config["xdm.api"]["httpPort"] = port.ToString();
+            config["xdm.logger.logfilepath"] = logFile;
             File.WriteAllText(path, config.ToString());
+
+            string exe = Path.GetFullPath(Path.Combine(Directory.GetCurrentDirectory(), "../../../../../106_MimeZoServicesWebAPIControllersS/bin/Debug/net48/MimeZo.Services.WebAPI.Controllers.Shared.exe"));
+            Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Directory.GetCurrentDirectory() });
+            EventHandler stop = delegate { try { host.Kill(); } catch (InvalidOperationException) { } };
+            AppDomain.CurrentDomain.DomainUnload += stop;
+            AppDomain.CurrentDomain.ProcessExit += stop;
+            for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(200))
+            {
+                try { using (new TcpClient("127.0.0.1", port)) break; }
+                catch (SocketException) { Assert.True(DateTime.Now < end && !host.HasExited, "the service API host did not start"); }
+            }
         }
 
         private static int FreePort()

@@ -34,17 +34,18 @@ namespace MimeZo.ServiceWrapper.Tests
         }
 
         /// <summary>
-        /// Starts the service API stand-in (stubs/XdmServiceApi) on a free port and points the
+        /// Starts the service API host (106) on a free port, its text log at logFile, and points the
         /// client's XDM.API.config.json (read from the working directory) at it.
         /// </summary>
         private static void StartServiceApi(string logFile)
         {
             int port = FreePort();
-            XdmServiceApi.Program.Start(port, logFile);
+            MimeZo.Services.WebAPI.Controllers.Shared.Program.Start(port);
             string path = Path.Combine(Directory.GetCurrentDirectory(), "XDM.API.config.json");
             var config = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(path));
             config["xdm.api"]["httpsPort"] = FreePort().ToString();
             config["xdm.api"]["httpPort"] = port.ToString();
+            config["xdm.logger.logfilepath"] = logFile;
             File.WriteAllText(path, config.ToString());
         }
 

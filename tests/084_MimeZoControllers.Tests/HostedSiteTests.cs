@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Http;
@@ -14,13 +15,13 @@ namespace MimeZo.Controllers.Tests
     /// The controllers served by stubs/AspNetHost from a site folder holding the test's Global.asax,
     /// the controllers' views with their Web.config (084_MimeZoControllers/Views) and the built
     /// assemblies with their settings (Obrefen.CWW.CWWLib.Common.dll.config);
-    /// the repository's DSN comes through the service API stand-in (stubs/XdmServiceApi) from the
+    /// the repository's DSN comes through the service API host (106) from the
     /// installer's registry value, here pointing at SQL Server on this machine, which does not run.
     /// </summary>
     public sealed class HostedSite : IDisposable
     {
         private readonly AspNetHost.SiteHost host;
-        private readonly HttpListener serviceApi;
+        private readonly Process serviceApi;
         public readonly HttpClient Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
         public readonly string Folder;
 
@@ -37,19 +38,40 @@ namespace MimeZo.Controllers.Tests
 
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "registry"));
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
+            {
                 key.SetValue("newCwwDSN", "server=127.0.0.1;database=TalriraDBCWW;Integrated Security=SSPI;Connect Timeout=1");
+                // Written to the registry's files now, for the service API host's process.
+                key.Flush();
+            }
             int apiPort = FreePort();
-            serviceApi = XdmServiceApi.Program.Start(apiPort, Path.Combine(dir, "XdmServiceApi.log"));
             // The client reads XDM.API.config.json from the working directory.
             string config = Path.Combine(Directory.GetCurrentDirectory(), "XDM.API.config.json");
             var json = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(config));
             json["xdm.api"]["httpPort"] = apiPort.ToString();
+            json["xdm.logger.logfilepath"] = Path.Combine(dir, "api.log");
             File.WriteAllText(config, json.ToString());
+            serviceApi = StartServiceApi(apiPort);
 
             int port = FreePort();
             host = AspNetHost.SiteHost.Start(port, dir);
             Client.BaseAddress = new Uri("http://127.0.0.1:" + port + "/");
             Client.Timeout = TimeSpan.FromSeconds(60);
+        }
+
+        /// <summary>
+        /// Starts the service API host as the README does: 106's program from its own output folder
+        /// (its ASP.NET Core libraries stay out of this process), in the working directory whose
+        /// XDM.API.config.json names its port; returns once the port takes connections.
+        /// </summary>
+        internal static Process StartServiceApi(int port)
+        {
+            string exe = Path.GetFullPath(Path.Combine(Directory.GetCurrentDirectory(), "../../../../../106_MimeZoServicesWebAPIControllersS/bin/Debug/net48/MimeZo.Services.WebAPI.Controllers.Shared.exe"));
+            Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Directory.GetCurrentDirectory() });
+            for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(200))
+            {
+                try { using (new TcpClient("127.0.0.1", port)) return host; }
+                catch (SocketException) { Assert.True(DateTime.Now < end && !host.HasExited, "the service API host did not start"); }
+            }
         }
 
         private static int FreePort()
@@ -84,7 +106,8 @@ namespace MimeZo.Controllers.Tests
         public void Dispose()
         {
             host.Stop();
-            serviceApi.Stop();
+            serviceApi.Kill();
+            serviceApi.WaitForExit();
             foreach (string dir in new[] { Folder, Folder + "-render" })
                 if (Directory.Exists(dir))
                     Directory.Delete(dir, true);
