@@ -8,12 +8,17 @@
  *  - PCL 5 gets ESC & l 1 S (duplex) and ESC & l n X (copies) after its first reset, its own
  *    simplex (ESC & l 0 S) and copy commands changed to match, and its color modes
  *    (ESC * r n U) switched to monochrome (n = 1).
- * Return value: 0 success, 1 input unreadable, 2 output not writable, 3 language not recognised.
+ *  - PDF is handed on to Ghostscript (gs): rewritten through its pdfwrite device, converted to gray,
+ *    with the viewer preferences a printer takes from it (/Duplex /DuplexFlipLongEdge, /NumCopies).
+ * Return value: 0 success, 1 input unreadable, 2 output not writable, 3 language not recognised,
+ * 4 Ghostscript failed.
  */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <ctype.h>
+#include <unistd.h>
+#include <sys/wait.h>
 
 typedef struct { unsigned char *data; size_t len, cap; } buffer;
 
@@ -43,6 +48,45 @@ static const char *GRAY_PROCS =
     "/setcmykcolor { 4 1 roll 0.11 mul exch 0.59 mul add exch 0.3 mul add add 1 exch sub dup 0 lt { pop 0 } if setgray } bind def\n"
     "/sethsbcolor { exch pop exch pop setgray } bind def\n";
 
+static int downgrade_pdf(const char *inputFilePath, const char *outputFilePath, int forceDuplex, int forceGrayscale, int forcedCopyCount)
+{
+    char output[4096], preferences[256] = "", pdfmark[384];
+    const char *argv[16];
+    int n = 0;
+    snprintf(output, sizeof output, "-sOutputFile=%s", outputFilePath);
+    argv[n++] = "gs";
+    argv[n++] = "-q";
+    argv[n++] = "-dSAFER";
+    argv[n++] = "-dBATCH";
+    argv[n++] = "-dNOPAUSE";
+    argv[n++] = "-sDEVICE=pdfwrite";
+    argv[n++] = output;
+    if (forceGrayscale) {
+        argv[n++] = "-sColorConversionStrategy=Gray";
+        argv[n++] = "-dProcessColorModel=/DeviceGray";
+    }
+    if (forceDuplex) strcat(preferences, " /Duplex /DuplexFlipLongEdge");
+    if (forcedCopyCount > 0) snprintf(preferences + strlen(preferences), sizeof preferences - strlen(preferences), " /NumCopies %d", forcedCopyCount);
+    if (preferences[0]) {
+        snprintf(pdfmark, sizeof pdfmark, "[ {Catalog} << /ViewerPreferences <<%s >> >> /PUT pdfmark", preferences);
+        argv[n++] = "-c";
+        argv[n++] = pdfmark;
+        argv[n++] = "-f";
+    }
+    argv[n++] = inputFilePath;
+    argv[n] = NULL;
+
+    pid_t pid = fork();
+    if (pid < 0) return 4;
+    if (pid == 0) {
+        execvp("gs", (char *const *)argv);
+        _exit(127);
+    }
+    int status = 0;
+    waitpid(pid, &status, 0);
+    return WIFEXITED(status) && WEXITSTATUS(status) == 0 ? 0 : 4;
+}
+
 int downgrade4A(const char *inputFilePath, const char *outputFilePath, int forceDuplex, int forceGrayscale, int forcedCopyCount)
 {
     FILE *f = fopen(inputFilePath, "rb");
@@ -56,6 +100,11 @@ int downgrade4A(const char *inputFilePath, const char *outputFilePath, int force
     const unsigned char *p = in, *end = in + size;
     buffer out = {0};
     char text[128];
+
+    if (size >= 5 && memcmp(p, "%PDF-", 5) == 0) {
+        free(in);
+        return downgrade_pdf(inputFilePath, outputFilePath, forceDuplex, forceGrayscale, forcedCopyCount);
+    }
 
     /* PJL header */
     if (size >= 9 && memcmp(p, "\x1b%-12345X", 9) == 0) {

@@ -1,10 +1,11 @@
 /*
  * Stand-in for the native print-job parser library Parsers.dll (not available: a native product
  * library). Exports CPlusPlusExecutePDLParse as the PdlParser program calls it. It reads the job
- * file itself: a PJL header, then PostScript or PCL 5, and counts pages (mono and color), copies,
- * duplex and media size from the job's own commands.
+ * file itself: a PJL header, then PostScript, PCL 5 or PDF, and counts pages (mono and color), copies,
+ * duplex and media size from the job's own commands. A PDF page's color is read from the ink
+ * Ghostscript (gs) puts on it; without gs its pages count as mono.
  *
- * PDL type codes returned: 1 PostScript, 2 PCL 5.
+ * PDL type codes returned: 1 PostScript, 2 PCL 5, 3 PDF.
  * Return value: 0 success, 1 file missing or unreadable, 2 empty file, 3 page description
  * language not recognised.
  */
@@ -13,9 +14,13 @@
 #include <string.h>
 #include <stdint.h>
 #include <ctype.h>
+#include <fcntl.h>
+#include <unistd.h>
+#include <sys/wait.h>
 
 #define PDL_POSTSCRIPT 1
 #define PDL_PCL5 2
+#define PDL_PDF 3
 #define MEDIA_CAPACITY 1000
 
 typedef struct {
@@ -267,6 +272,76 @@ static void parse_pcl(const unsigned char *s, const unsigned char *e, job_info *
     if (page_marked) { if (page_color) job->color_pages++; else job->bw_pages++; }
 }
 
+/* Ghostscript's ink coverage device prints a line a page, "C M Y K CMYK OK": a page with cyan,
+   magenta or yellow ink is a color page. Returns the pages read, or -1 when gs did not run. */
+static int pdf_page_colors(const char *path, unsigned char *color, int max)
+{
+    int fd[2];
+    if (pipe(fd) != 0) return -1;
+    pid_t pid = fork();
+    if (pid < 0) { close(fd[0]); close(fd[1]); return -1; }
+    if (pid == 0) {
+        int null = open("/dev/null", O_WRONLY);
+        dup2(fd[1], 1);
+        dup2(null, 2);
+        close(fd[0]);
+        close(fd[1]);
+        execlp("gs", "gs", "-q", "-dSAFER", "-sDEVICE=inkcov", "-o", "-", path, (char *)NULL);
+        _exit(127);
+    }
+    close(fd[1]);
+    FILE *f = fdopen(fd[0], "r");
+    char line[256];
+    int n = 0, status = 0;
+    while (fgets(line, sizeof line, f)) {
+        double c, m, y, k;
+        if (sscanf(line, "%lf %lf %lf %lf", &c, &m, &y, &k) == 4 && strstr(line, "CMYK")) {
+            if (n < max) color[n] = c > 0 || m > 0 || y > 0;
+            n++;
+        }
+    }
+    fclose(f);
+    waitpid(pid, &status, 0);
+    return WIFEXITED(status) && WEXITSTATUS(status) == 0 ? n : -1;
+}
+
+/* PDF: page objects (/Type /Page), the first /MediaBox, and the viewer preferences a printer
+   takes from the document (/Duplex /DuplexFlip..., /NumCopies). */
+static void parse_pdf(const unsigned char *s, const unsigned char *e, const char *path, job_info *job)
+{
+    const unsigned char *p, *v;
+    int count = 0;
+    for (p = find(s, e, "/Type"); p; p = find(p + 5, e, "/Type")) {
+        v = p + 5;
+        while (v < e && isspace(*v)) v++;
+        if ((size_t)(e - v) >= 5 && memcmp(v, "/Page", 5) == 0 && (v + 5 >= e || !isalnum(v[5]))) count++;
+    }
+    static unsigned char color[4096];
+    int colored = pdf_page_colors(path, color, 4096);
+    for (int i = 0; i < count; i++) {
+        if (i < colored && i < 4096 && color[i]) job->color_pages++; else job->bw_pages++;
+    }
+    if ((p = find(s, e, "/MediaBox"))) {
+        double box[4];
+        char *q = (char *)p + 9;
+        while (q < (char *)e && (isspace((unsigned char)*q) || *q == '[')) q++;
+        for (int i = 0; i < 4; i++) box[i] = strtod(q, &q);
+        double w = box[2] - box[0], h = box[3] - box[1];
+        const char *name = media_from_points(w, h);
+        if (name) strcpy(job->media, name); else snprintf(job->media, sizeof job->media, "%.0fx%.0f", w, h);
+    }
+    if ((p = find(s, e, "/Duplex"))) {
+        v = p + 7;
+        while (v < e && isspace(*v)) v++;
+        job->duplex = (size_t)(e - v) >= 11 && memcmp(v, "/DuplexFlip", 11) == 0;
+    }
+    if ((p = find(s, e, "/NumCopies"))) {
+        v = p + 10;
+        while (v < e && isspace(*v)) v++;
+        if (v < e && isdigit(*v)) job->copies = atoi((const char *)v);
+    }
+}
+
 int CPlusPlusExecutePDLParse(const uint16_t *docFilePath, int *bwPages, int *colorPages, int *copies, int *duplex,
                              uint16_t *mediaSize, int *integerPdlType, int *pdlSpecificExtraData,
                              int *jobTypeDetected, int *nupCount)
@@ -274,9 +349,8 @@ int CPlusPlusExecutePDLParse(const uint16_t *docFilePath, int *bwPages, int *col
     char *path = utf16_to_utf8(docFilePath);
     size_t size = 0;
     unsigned char *data = read_file(path, &size);
-    free(path);
-    if (!data) return 1;
-    if (size == 0) { free(data); return 2; }
+    if (!data) { free(path); return 1; }
+    if (size == 0) { free(data); free(path); return 2; }
 
     job_info job;
     memset(&job, 0, sizeof job);
@@ -287,11 +361,14 @@ int CPlusPlusExecutePDLParse(const uint16_t *docFilePath, int *bwPages, int *col
     if (job.pdl == 0) {
         if ((size_t)(end - body) >= 2 && body[0] == '%' && body[1] == '!') job.pdl = PDL_POSTSCRIPT;
         else if (body < end && body[0] == 0x1B) job.pdl = PDL_PCL5;
+        else if ((size_t)(end - body) >= 5 && memcmp(body, "%PDF-", 5) == 0) job.pdl = PDL_PDF;
     }
     if (job.pdl == PDL_POSTSCRIPT) parse_postscript(body, end, &job);
     else if (job.pdl == PDL_PCL5) parse_pcl(body, end, &job);
-    else { free(data); return 3; }
+    else if (job.pdl == PDL_PDF) parse_pdf(body, end, path, &job);
+    else { free(data); free(path); return 3; }
     free(data);
+    free(path);
 
     *bwPages = job.bw_pages;
     *colorPages = job.color_pages;

@@ -85,6 +85,55 @@ namespace Obrefen.Cloud.PdlParser.Tests
             Assert.Equal(0, result.ColorPages);
         }
 
+        /// <summary>A 3-page Letter PDF made by Ghostscript: a black, a red and a gray page.</summary>
+        private string WritePdfJob()
+        {
+            string job = Path.Combine(_folder, "job.pdf");
+            var info = new ProcessStartInfo("gs", "-q -dSAFER -sDEVICE=pdfwrite -o \"" + job + "\" -c \"<< /PageSize [612 792] >> setpagedevice " +
+                "/Helvetica findfont 20 scalefont setfont 72 720 moveto (one) show showpage " +
+                "1 0 0 setrgbcolor 72 720 moveto (two) show showpage 0.5 setgray 72 720 moveto (three) show showpage\"")
+            {
+                UseShellExecute = false
+            };
+            using (Process process = Process.Start(info))
+            {
+                Assert.True(process.WaitForExit(60000));
+                Assert.Equal(0, process.ExitCode);
+            }
+            return job;
+        }
+
+        [Fact]
+        public void ParsingAPdfJob_WritesItsPagesMediaAndColorPages()
+        {
+            string job = WritePdfJob();
+
+            RunParser("\"" + job + "\"");
+
+            PdlParseResult result = new PdlParseResultFile(_folder, job).Read();
+            Assert.Equal(2, result.BlackWhitePages);
+            Assert.Equal(1, result.ColorPages);
+            Assert.Equal(0, result.Duplex);
+            Assert.Equal("Letter", result.MediaSize);
+            Assert.Equal(3, result.PrinterDescLanguageType);
+        }
+
+        [Fact]
+        public void RewriteMode_HandsAPdfToGhostscript_InGrayscaleAndDuplex()
+        {
+            string job = WritePdfJob();
+
+            RunParser("\"" + job + "\"", "true", "true", "true");
+
+            Assert.Equal(new[] { "job.pdf" }, Array.ConvertAll(Directory.GetFiles(_folder), Path.GetFileName));
+            PdlParseResult result = new ParsingProcessor(job).ParseFile();
+            Assert.Equal(3, result.BlackWhitePages);
+            Assert.Equal(0, result.ColorPages);
+            Assert.Equal(1, result.Duplex);
+            Assert.Equal("Letter", result.MediaSize);
+            Assert.Equal(3, result.PrinterDescLanguageType);
+        }
+
         [Fact]
         public void AMissingJob_WritesNoResults()
         {
