@@ -1,6 +1,7 @@
 // Stand-in for the cloud print service: runs CloudPrintServiceHost on 127.0.0.1.
 // Usage: CloudPrintServices.exe <port> <user email> <device id> [device ip]
-// Prints the base URL and an access token for the user, then serves until Enter is pressed.
+// Prints the base URL and an access token for the user, then serves until Enter is pressed, and
+// then lists the jobs it was given, with their job specification.
 using System;
 
 namespace CloudPrintServices
@@ -25,7 +26,7 @@ namespace CloudPrintServices
                 Console.ReadLine();
                 foreach (SubmittedJob job in host.Jobs)
                 {
-                    Console.WriteLine("{0} {1} {2} bytes {3}", job.JobSessionId, job.FileName, job.Content == null ? 0 : job.Content.Length, job.PrintResult);
+                    Console.WriteLine("{0} {1} {2} bytes {3} {4}", job.JobSessionId, job.FileName, job.Content == null ? 0 : job.Content.Length, job.PrintResult, job.Specification);
                 }
             }
 

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+using CloudPrintServices;
+using Xunit;
+
+namespace Obrefen.Cloud.CommonVPClient.Tests
+{
+    /// <summary>
+    /// The client program (074's Obrefen.Cloud.JobSubmission.exe) started as the README starts it,
+    /// from a copy of its folder whose config points it at this test's stand-in service; its user
+    /// folders are the test's.
+    /// </summary>
+    public class ClientStartTests : IDisposable
+    {
+        private const string PostScript = "%!PS-Adobe-3.0\n%%Pages: 2\n%%Page: 1 1\n72 720 moveto (one) show showpage\n%%Page: 2 2\n1 0 0 setrgbcolor 72 720 moveto (two) show showpage\n%%EOF\n";
+        private const string Pdf3Pages = "%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n" +
+            "2 0 obj << /Type /Pages /Kids [3 0 R 4 0 R 5 0 R] /Count 3 /MediaBox [0 0 595 842] >> endobj\n" +
+            "3 0 obj << /Type /Page /Parent 2 0 R >> endobj\n4 0 obj << /Type /Page /Parent 2 0 R >> endobj\n" +
+            "5 0 obj << /Type /Page /Parent 2 0 R >> endobj\ntrailer << /Root 1 0 R >>\n%%EOF\n";
+
+        private readonly string _root = Path.Combine(Path.GetTempPath(), "vpstart-" + Guid.NewGuid().ToString("N"));
+        private readonly Guid _deviceId = Guid.NewGuid();
+        private readonly string _jobs;
+
+        public ClientStartTests()
+        {
+            _jobs = Path.Combine(_root, "data", "Obrefen", "XMPC", "VirtualPrint", "Jobs");
+            Directory.CreateDirectory(_jobs);
+            // An installed client has its machine code seed cached; deriving it needs WMI, which
+            // only Windows has.
+            string settings = Path.Combine(_root, "config", "Obrefen", "XMPC", "VirtualPrint");
+            Directory.CreateDirectory(settings);
+            File.WriteAllText(Path.Combine(settings, "ClientCode.info"), "{\"SerialNumber\":\"7A3F-19C2-00155D010203\"}");
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_root, true);
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private string DropJob(string documentName, string content)
+        {
+            string folder = Path.Combine(_jobs, "{" + Guid.NewGuid() + "}");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "JobSpec.xml"),
+                "<JobSpec><PortName>VP-" + _deviceId + "</PortName><QueueName>Cloud Print</QueueName>" +
+                "<DocumentName>" + documentName + "</DocumentName><Owner>ana</Owner><DomainName>WORK</DomainName>" +
+                "<Size>" + content.Length + "</Size><SubmittedDateTime>2026-12-13T09:00:00</SubmittedDateTime></JobSpec>");
+            File.WriteAllText(Path.Combine(folder, "XCPT.ready"), "<JobReady><Status>Success</Status></JobReady>");
+            File.WriteAllText(Path.Combine(folder, "JobContent.out"), content);
+            return folder;
+        }
+
+        /// <summary>
+        /// Runs the client until <paramref name="done"/> holds for its console output, then stops it
+        /// with Enter; returns what it printed and what it logged.
+        /// </summary>
+        private (string console, string log) RunClient(string serviceUrl, string token, Func<string, bool> done)
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(folder, "074_ObrefenCloudJobSubmission")))
+            {
+                folder = Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            string client = Path.Combine(_root, "client");
+            string built = Path.Combine(folder, "074_ObrefenCloudJobSubmission", "bin", "Debug", "net48");
+            foreach (string file in Directory.GetFiles(built, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(client, file.Substring(built.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            string configFile = Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config");
+            XDocument config = XDocument.Load(configFile);
+            Dictionary<string, XElement> settings = config.Root.Element("appSettings").Elements("add").ToDictionary(e => (string)e.Attribute("key"));
+            settings["CloudPrintServicesURI"].SetAttributeValue("value", serviceUrl);
+            settings["JobPollTaskInterval"].SetAttributeValue("value", "1");
+            config.Save(configFile);
+
+            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe") + "\" \"" + token + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                WorkingDirectory = _root
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(_root, "config");
+            info.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(_root, "data");
+            var console = new StringBuilder();
+            using (Process process = Process.Start(info))
+            {
+                process.OutputDataReceived += (sender, e) => { lock (console) console.AppendLine(e.Data); };
+                process.BeginOutputReadLine();
+                try
+                {
+                    DateTime until = DateTime.UtcNow.AddSeconds(150);
+                    while (DateTime.UtcNow < until && !process.HasExited)
+                    {
+                        lock (console)
+                        {
+                            if (done(console.ToString())) break;
+                        }
+                        Thread.Sleep(500);
+                    }
+                    process.StandardInput.WriteLine();
+                    Assert.True(process.WaitForExit(30000), "The client did not stop on Enter.");
+                }
+                finally
+                {
+                    if (!process.HasExited) process.Kill();
+                }
+            }
+            return (console.ToString(), File.ReadAllText(Path.Combine(_root, "Obrefen.Cloud.JobSubmission.log")));
+        }
+
+        private static int Count(string text, string what)
+        {
+            return text.Split(new[] { what }, StringSplitOptions.None).Length - 1;
+        }
+
+        [Fact]
+        public void TwoJobsDroppedInItsJobFolder_AreSubmittedWithTheirPageCounts_AndLogged()
+        {
+            DropJob("report.ps", PostScript);
+            DropJob("slides.pdf", Pdf3Pages);
+            using (var service = new CloudPrintServiceHost(FreePort()))
+            {
+                service.AddDevice(_deviceId, "Floor 2", "127.0.0.3");
+                string token = service.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
+                service.Start();
+
+                var (console, log) = RunClient(service.BaseUrl, token, text => Count(text, "was submitted") == 2);
+
+                Assert.Contains("report.ps was submitted", console);
+                Assert.Contains("slides.pdf was submitted", console);
+                SubmittedJob report = service.Jobs.Single(j => j.FileName == "report.ps");
+                Assert.Contains("\"ColorPageCount\":1", report.Specification);
+                Assert.Contains("\"MonoPageCount\":1", report.Specification);
+                SubmittedJob slides = service.Jobs.Single(j => j.FileName == "slides.pdf");
+                Assert.Contains("\"MonoPageCount\":3", slides.Specification);
+                Assert.Empty(Directory.GetDirectories(_jobs));
+                Assert.Contains("Creating job print task for document", log);
+                Assert.Contains("report.ps was submitted", log);
+                Assert.Contains("slides.pdf was submitted", log);
+            }
+        }
+
+        [Fact]
+        public void WithTheServiceDown_EachJobIsReported_AndKept()
+        {
+            string report = DropJob("report.ps", PostScript);
+            string slides = DropJob("slides.pdf", Pdf3Pages);
+
+            var (console, log) = RunClient("http://127.0.0.1:" + FreePort() + "/", "no-service", text => Count(text, "not available") >= 2);
+
+            Assert.True(Count(console, "The connection to the cloud service is not available.") >= 2, console);
+            Assert.Contains("The connection to the cloud service is not available.", log);
+            Assert.True(File.Exists(Path.Combine(report, "JobContent.out")));
+            Assert.True(File.Exists(Path.Combine(slides, "JobContent.out")));
+        }
+    }
+}
