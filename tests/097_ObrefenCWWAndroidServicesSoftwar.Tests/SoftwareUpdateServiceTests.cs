@@ -104,16 +104,34 @@ namespace AndroidSoftwareServices.Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(root, "registry"));
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(root, "eventlog"));
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
+            {
                 key.SetValue("newCwwDSN", "server=127.0.0.1,24002;database=TalriraDBCWW;User ID=cww;Password=pw;Connect Timeout=2");
+                key.Flush();
+            }
             int port = Address("api").Port;
-            XdmServiceApi.Program.Start(port, Path.Combine(root, "xdmapi.log"));
             JObject config = JObject.Parse(File.ReadAllText("XDM.API.config.json"));
             config["xdm.api"]["httpsPort"] = Address("api").Port.ToString();
             config["xdm.api"]["httpPort"] = port.ToString();
             File.WriteAllText("XDM.API.config.json", config.ToString());
-            GetUpdateStatusRequest request = new GetUpdateStatusRequest(new GetUpdateStatusRequestType { UpgradeDeviceType = "ANDROID", MultiFunctionDeviceSignature = Signature() });
+            // The service API host (106's program, from its own output folder) in this working directory.
+            string exe = Path.GetFullPath("../../../../../106_MimeZoServicesWebAPIControllersS/bin/Debug/net48/MimeZo.Services.WebAPI.Controllers.Shared.exe");
+            Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Directory.GetCurrentDirectory() });
+            try
+            {
+                for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(200))
+                {
+                    try { using (new TcpClient("127.0.0.1", port)) break; }
+                    catch (SocketException) { Assert.True(DateTime.Now < end && !host.HasExited, "the service API host did not start"); }
+                }
+                GetUpdateStatusRequest request = new GetUpdateStatusRequest(new GetUpdateStatusRequestType { UpgradeDeviceType = "ANDROID", MultiFunctionDeviceSignature = Signature() });
 
-            Assert.Equal("InternalServerError", FaultDetailOf(request, "getUpdateStatusIn"));
+                Assert.Equal("InternalServerError", FaultDetailOf(request, "getUpdateStatusIn"));
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+            }
 
             EventLogEntryCollection entries = new EventLog("CWW-Android").Entries;
             string logged = entries[entries.Count - 1].Message;
