@@ -102,6 +102,18 @@ namespace SnmpBat.Tests
             Assert.DoesNotContain("<<Null>>", csv);
         }
 
+        // A walk ends at the last OID of its subtree: the first OID past it is no row, and the
+        // subtree is counted by whole arcs (ipAdEntAddr, .4.20, is not under ipDefaultTTL, .4.2).
+        [Theory]
+        [InlineData("1.3.6.1.2.1.1", ",sysLocation.0,Lab,sysServices.0,72,")]
+        [InlineData("1.3.6.1.2.1.4.2", ",snmpGetTableV1,")]
+        public void GetTableEndsAtTheLastOidOfTheSubtree(string root, string end)
+        {
+            string[] lines = Run("address=127.0.0.1,getCommunityNameString=public,request=gettable,oid=" + root);
+
+            Assert.EndsWith(end, Assert.Single(lines));
+        }
+
         [Fact]
         public void SetWritesTheValuesOnTheAgent()
         {

@@ -1581,7 +1581,8 @@ namespace Obrefen.Infra.Snmp
                         // and differs from the starting oid. For example, if the first response is
                         // 1.3.6.1.2.1.2.2.1.1.1 and the last oid is 1.3.6.1.2.1.2.2.1.1.7, the
                         // next request starts at .7.
-                        if (lastOid.StartsWith(firstResponseOid) && lastOid != firstUnderlineKey)
+                        bool lastOidInSubtree = lastOid.StartsWith(firstResponseOid + ".");
+                        if (lastOidInSubtree && lastOid != firstUnderlineKey)
                         {
                             //Continue the walk from the last oid received.
                             _OidValue oidV = new _OidValue();
@@ -1599,9 +1600,12 @@ namespace Obrefen.Infra.Snmp
                         else
                         {
                             // Otherwise the walk has left the subtree or stopped moving. The first
-                            // response is removed from the output, and the walk either ends or,
-                            // when a second response exists, goes on from that one.
+                            // response, and the last oid when it lies past the subtree, are removed
+                            // from the output, and the walk either ends or, when a second response
+                            // exists, goes on from that one.
                             OutputOids.Remove(firstResponseOid);
+                            if (!lastOidInSubtree)
+                                OutputOids.Remove(lastOid);
                             if (secondResponseOid == string.Empty)
                             {
                                 InputOids.OperationStatus = OPERATION_STATUS.OperationCompleted;
