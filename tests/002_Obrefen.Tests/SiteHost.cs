@@ -105,8 +105,7 @@ namespace WelriVex.Tests
             string app = Path.Combine(dir.FullName, "002_Obrefen");
 
             Directory.CreateDirectory(Path.Combine(site, "bin"));
-            // Each page compiled on its own request: batch compilation would build every page of the folder at the first one.
-            File.WriteAllText(Path.Combine(site, "Web.config"), File.ReadAllText(Path.Combine(app, "Web.config")).Replace("<compilation ", "<compilation batch=\"false\" "));
+            File.Copy(Path.Combine(app, "Web.config"), Path.Combine(site, "Web.config"));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll.config")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string pattern in new[] { "*.aspx", "*.ascx", "*.master" })
