@@ -138,12 +138,13 @@ namespace WelriVex.Tests
         private readonly string config = Path.Combine(Directory.GetCurrentDirectory(), "XDM.API.config.json");
         private readonly string original;
 
-        public ServiceApi(string folder)
+        public ServiceApi(string folder, string dsn = "server=127.0.0.1;database=TalriraDBCWW;Integrated Security=SSPI;Connect Timeout=1")
         {
             this.folder = folder;
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(folder, "registry"));
+            // One registry folder for the test process: Mono takes its registry's folder once per domain.
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "welrivex-registry-" + System.Diagnostics.Process.GetCurrentProcess().Id));
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
-                key.SetValue("newCwwDSN", "server=127.0.0.1;database=TalriraDBCWW;Integrated Security=SSPI;Connect Timeout=1");
+                key.SetValue("newCwwDSN", dsn);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
