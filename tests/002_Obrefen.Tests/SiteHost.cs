@@ -141,8 +141,8 @@ namespace WelriVex.Tests
         public ServiceApi(string folder, string dsn = "server=127.0.0.1;database=TalriraDBCWW;Integrated Security=SSPI;Connect Timeout=1")
         {
             this.folder = folder;
-            // One registry folder for the test process: Mono takes its registry's folder once per domain.
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "welrivex-registry-" + System.Diagnostics.Process.GetCurrentProcess().Id));
+            // One registry folder for every test: Mono takes its registry's folder once per domain.
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "welrivex-registry"));
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
                 key.SetValue("newCwwDSN", dsn);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
