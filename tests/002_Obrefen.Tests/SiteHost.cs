@@ -106,8 +106,7 @@ namespace WelriVex.Tests
             string app = Path.Combine(dir.FullName, "002_Obrefen");
 
             Directory.CreateDirectory(Path.Combine(site, "bin"));
-            // Each page compiled on its own request: batch compilation would build every page of the folder at the first one.
-            File.WriteAllText(Path.Combine(site, "Web.config"), File.ReadAllText(Path.Combine(app, "Web.config")).Replace("<compilation ", "<compilation batch=\"false\" "));
+            File.Copy(Path.Combine(app, "Web.config"), Path.Combine(site, "Web.config"));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string file in Directory.GetFiles(Path.Combine(app, "bin"), "*.dll.config")) File.Copy(file, Path.Combine(site, "bin", Path.GetFileName(file)));
             foreach (string pattern in new[] { "*.aspx", "*.ascx", "*.master" })
@@ -140,13 +139,14 @@ namespace WelriVex.Tests
         private readonly string config = Path.Combine(Directory.GetCurrentDirectory(), "XDM.API.config.json");
         private readonly string original;
 
-        public ServiceApi(string folder)
+        public ServiceApi(string folder, string dsn = "server=127.0.0.1;database=TalriraDBCWW;Integrated Security=SSPI;Connect Timeout=1")
         {
             this.folder = folder;
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(folder, "registry"));
+            // One registry folder for every test: Mono takes its registry's folder once per domain.
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "welrivex-registry"));
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Obrefen\CentreWare Web"))
             {
-                key.SetValue("newCwwDSN", "server=127.0.0.1;database=TalriraDBCWW;Integrated Security=SSPI;Connect Timeout=1");
+                key.SetValue("newCwwDSN", dsn);
                 // Written to the registry's files now, for the service API host's process.
                 key.Flush();
             }
