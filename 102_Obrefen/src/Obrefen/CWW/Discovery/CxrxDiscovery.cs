@@ -1,6 +1,6 @@
 // CxrxDiscovery: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
-// the files; written from its callers, with only the members they use. Members no job reaches (computer and domain
-// discovery, IPX, SNMP v3 and IPP adds, trap registration, settings files) throw NotImplementedException.
+// the files; written from its callers, with only the members they use. Members whose work can't be had here (Windows
+// domain and Active Directory queries, IPX, SNMP v3 adds, trap registration, settings files) throw NotImplementedException.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -212,10 +212,15 @@ namespace Obrefen.CWW.Discovery
             device.OidData["GetCommunityString"] = info.GET_CommStr;
             if (!string.IsNullOrEmpty(info.SET_CommStr))
                 device.OidData["SetCommunityString"] = info.SET_CommStr;
+            return StoreDevice(device, info.IPAddress, methodPk);
+        }
 
+        /// <summary>Stores a device's data as discovery data (see above); true when it was not known before.</summary>
+        private static bool StoreDevice(DiscDeviceData device, string ipAddress, int methodPk)
+        {
             // methodPk 0: no method to record the device as found by
             DiscoveryDataService service = new DiscoveryDataService();
-            DiscoveryData known = service.GetByIpAddressDecimal(info.IPAddress);
+            DiscoveryData known = service.GetByIpAddressDecimal(ipAddress);
             ArrayList warnings;
             if (known != null)
             {
@@ -392,12 +397,23 @@ namespace Obrefen.CWW.Discovery
 
         public void AddComputerAsync(bool p0, string p1, string p2)
         {
-            throw new NotImplementedException();
+            AddComputerAsync(p0, p1, p2, null, null);
         }
 
         public void AddComputerAsync(bool p0, string p1, string p2, string p3, object p4)
         {
-            throw new NotImplementedException();
+            // The add of AddComputerSync, in the background (p3/p4 the caller's activity: not kept).
+            new System.Threading.Thread(delegate ()
+            {
+                try
+                {
+                    AddComputerSync(p0, p1, p2);
+                }
+                catch (Exception e)
+                {
+                    Log.Error("Adding computer " + p1 + " failed", e);
+                }
+            }) { IsBackground = true, Name = "Add computer " + p1 }.Start();
         }
 
         public void AddDeviceSnmpV3(Obrefen.CWW.Discovery.IXrxAddress p0, object p1, string p2, string p3, string p4, string p5, bool p6, string p7, string p8, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p9, out Obrefen.CWW.Discovery.E_AddDeviceStatus p10)
@@ -447,9 +463,76 @@ namespace Obrefen.CWW.Discovery
             return AddDeviceSyncViaSnmpV1V2(address, p2, null, p3, out p4, out p5, out p6);
         }
 
+        /// <summary>
+        /// Asks the printer at the address for its attributes over IPP (Get-Printer-Attributes, at the IppPort
+        /// setting, 631 by default): the request with its answer read, or null when nothing answers.
+        /// </summary>
+        private static Obrefen.MobilePrint.IPPLib.IPP.GetPrinterAttributes ReadIpp(string address, int timeOut)
+        {
+            int port;
+            if (!int.TryParse(ConfigurationManager.AppSettings["IppPort"], out port))
+                port = 631;
+            Obrefen.MobilePrint.IPPLib.IPP.GetPrinterAttributes request = new Obrefen.MobilePrint.IPPLib.IPP.GetPrinterAttributes(
+                "http://" + address + ":" + port + "/ipp", Guid.NewGuid().ToString());
+            byte[] answer = null;
+            using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+            {
+                client.Timeout = TimeSpan.FromSeconds(Math.Max(1, timeOut));
+                try
+                {
+                    new Obrefen.MobilePrint.IPPLib.IPP.ProtectedApiCallHelper(client).PostWebApiAndProcessResult(
+                        request.PrinterUrl, "", request.Build(), response => answer = response, response => { }, "application/ipp");
+                }
+                catch (AggregateException)
+                {
+                    return null; // refused or timed out
+                }
+                catch (System.Net.Http.HttpRequestException)
+                {
+                    return null;
+                }
+            }
+            // an answer is an IPP message with a successful status (0x00xx)
+            if (answer == null || answer.Length < 9 || answer[2] != 0)
+                return null;
+            request.DeserializeResponse(answer);
+            return request;
+        }
+
         public void AddDeviceViaIPP(Obrefen.CWW.Discovery.IXrxAddress p0, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p1, out Obrefen.CWW.Discovery.E_AddDeviceStatus p2)
         {
-            throw new NotImplementedException();
+            // A printer that does not answer SNMP: its attributes are read over IPP and it is stored as added by
+            // address, discovered over IPP. DeviceBLL imports it on the v1/v2 success status only.
+            p1 = new DiscoveryStatisticsDisc();
+            if (p0 == null || p0.IpAddress == null)
+            {
+                p2 = E_AddDeviceStatus.invalidNetworkAddress;
+                return;
+            }
+            string address = p0.IpAddress.ToString();
+            Obrefen.MobilePrint.IPPLib.IPP.GetPrinterAttributes read = ReadIpp(address, SystemDefaultsDisc.GetInstance.TimeOut);
+            if (read == null)
+            {
+                p2 = E_AddDeviceStatus.noResponse;
+                return;
+            }
+            if (read.PrinterMakeAndModelAttribute == null && read.PrinterStateAttribute == null)
+            {
+                p2 = E_AddDeviceStatus.NoAttributes;
+                return;
+            }
+            DiscDeviceData device = new DiscDeviceData();
+            device.TalriraAddress = new TalriraAddress(address);
+            device.OidData = new Hashtable();
+            device.OidData["DiscoveryProtocol"] = (int)E_DiscoveryProtocol.IPP;
+            if (read.PrinterMakeAndModelAttribute != null && read.PrinterMakeAndModelAttribute.Value != null)
+                device.OidData["Model"] = read.PrinterMakeAndModelAttribute.Value.ToString();
+            if (read.PrinterInfoAttribute != null && read.PrinterInfoAttribute.Value != null)
+                device.OidData["sysDescr"] = read.PrinterInfoAttribute.Value.ToString();
+            p1.CountDevicesAnswered = 1;
+            if (StoreDevice(device, address, 0))
+                p1.CountNewPrinters = 1;
+            p2 = E_AddDeviceStatus.addDone_SNMPv1v2_success;
         }
 
         public void AddDevices(System.Collections.ArrayList p0, System.Collections.ArrayList p1, object p2, bool p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4)
@@ -667,9 +750,24 @@ namespace Obrefen.CWW.Discovery
             GetSubnetProperties(out p2);
         }
 
+        private static CompDomain.TRISTATE TriState(bool? value)
+        {
+            return value == null ? CompDomain.TRISTATE.UNKNOWN : value.Value ? CompDomain.TRISTATE.TRUE : CompDomain.TRISTATE.FALSE;
+        }
+
         public void GetCompDiscProperties(out Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p0, out bool p1)
         {
-            throw new NotImplementedException();
+            // p0 the domains kept in the discovery database, p1 whether their discovery is over (no run going).
+            p0 = new CompDomainsCollection();
+            foreach (ComputerDomains row in new ComputerDomainsService().GetAllValid())
+            {
+                CompDomain domain = new CompDomain(row.Do_DomName);
+                domain.FQDNSDomName = row.Do_FQDNSDomName;
+                domain.ManagedDomain = TriState(row.Do_ManagedDom);
+                domain.ActiveDirectoryEnabled = TriState(row.Do_ActiveDirectory);
+                p0.Add(domain);
+            }
+            p1 = !IsDiscRunning();
         }
 
         public Obrefen.CWW.Discovery.ComputerDiscovery.ComputerEx GetComputerExObject(string p0, string p1, bool p2)
@@ -740,19 +838,67 @@ namespace Obrefen.CWW.Discovery
             return Method(p0).ImportUNC;
         }
 
+        /// <summary>The DNS suffix of a host's full name (what follows its first label), or empty.</summary>
+        public static string DnsSuffix(string fqdn)
+        {
+            if (string.IsNullOrEmpty(fqdn))
+                return string.Empty;
+            int dot = fqdn.IndexOf('.');
+            return dot < 0 || dot == fqdn.Length - 1 ? string.Empty : fqdn.Substring(dot + 1).ToLowerInvariant();
+        }
+
         public void AddComputerSync(bool p0, string p1, string p2)
         {
-            throw new NotImplementedException();
+            // p1 the computer's name, p2 its full DNS name (may be empty). The computer is kept in the discovery
+            // database under the domain of its DNS suffix (added, as not managed, when not known); one already kept
+            // there is left as it is. p0 asks for its detailed properties, which are read over WMI by the domain
+            // discovery that is not here.
+            string name = p1.ToLowerInvariant();
+            string suffix = DnsSuffix(p2);
+            ComputerDomainsService domains = new ComputerDomainsService();
+            ComputerDomains domain = null;
+            foreach (ComputerDomains known in domains.GetAllValid())
+                if (string.Equals(known.Do_FQDNSDomName, suffix, StringComparison.OrdinalIgnoreCase))
+                {
+                    domain = known;
+                    break;
+                }
+            if (domain == null)
+            {
+                domain = new ComputerDomains();
+                domain.Do_DomName = suffix;
+                domain.Do_FQDNSDomName = suffix;
+                domains.Insert(domain);
+            }
+            DiscoveryComputersService computers = new DiscoveryComputersService();
+            if (computers.GetByCo_DomNameCurrentCo_CompNameCurrent(domain.Do_DomRowID, name) != null)
+                return;
+            DiscoveryComputers computer = new DiscoveryComputers();
+            computer.Co_CompUID = Guid.NewGuid().ToString();
+            computer.Co_DomNameCurrent = domain.Do_DomRowID;
+            computer.Co_CompNameCurrent = name;
+            computer.Co_NameDNS = string.IsNullOrEmpty(p2) ? null : p2.ToLowerInvariant();
+            computer.Co_HasBeenImported = false;
+            computer.Co_DiscoveryDate = DateTime.Now;
+            computers.Insert(computer);
         }
 
         public void DeleteComputerSync(string p0)
         {
-            throw new NotImplementedException();
+            // p0 the computer's name or DNS name: every computer kept under it.
+            DiscoveryComputersService service = new DiscoveryComputersService();
+            TList<DiscoveryComputers> gone = new TList<DiscoveryComputers>();
+            foreach (DiscoveryComputers computer in service.GetAll())
+                if (string.Equals(computer.Co_CompNameCurrent, p0, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(computer.Co_NameDNS, p0, StringComparison.OrdinalIgnoreCase))
+                    gone.Add(computer);
+            service.Delete(gone);
         }
 
         public System.Collections.Specialized.StringCollection GetAllComputerNamesInThisDomainFromDbOnly(string p0)
         {
-            throw new NotImplementedException();
+            // The domain's computers kept in the discovery database, then the names listed for it.
+            return new ComputerNamesInDomainService().GetComputerNamesFromComputersAndComputerNamesInDomain(p0);
         }
 
         public void GetComputerNamesInThisDomainFromDbAndTheNetwork(string p0)
@@ -914,7 +1060,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetCompDiscProperties(string p0, Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p1)
         {
-            throw new NotImplementedException();
+            SetCompDiscProperties(Method(p0).PrimKey, p1);
         }
 
         public System.Collections.Specialized.StringCollection GetAllVisibleDiscoveryMethodNames()
@@ -1074,7 +1220,16 @@ namespace Obrefen.CWW.Discovery
 
         public bool GetPrinterDiscoveryProtocol(string p0, string p1, string p2, string p3, out Obrefen.Net.Address.E_DiscoveryProtocol p4)
         {
-            throw new NotImplementedException();
+            // The protocol the device was discovered with, the device found by its MAC, IP or IPX address
+            // (p0..p2; p3 the IPX network); false when no device or no protocol is stored.
+            DiscoveryDataService service = new DiscoveryDataService();
+            DiscoveryData device = string.IsNullOrEmpty(p0) ? null : service.GetByMACAddress(p0);
+            if (device == null && !string.IsNullOrEmpty(p1))
+                device = service.GetByIpAddressDecimal(p1);
+            if (device == null && !string.IsNullOrEmpty(p2))
+                device = service.GetByIpxMacAddress(p2);
+            p4 = device == null || device.DiscoveryProtocol == null ? E_DiscoveryProtocol.UNKNOWN : (E_DiscoveryProtocol)device.DiscoveryProtocol.Value;
+            return device != null && device.DiscoveryProtocol != null;
         }
 
         public bool GetSnmpDependency(int p0)
@@ -1181,7 +1336,26 @@ namespace Obrefen.CWW.Discovery
 
         public void SetCompDiscProperties(int p0, Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p1)
         {
-            throw new NotImplementedException();
+            // The domains the method manages, kept in the discovery database with their names and flags (the
+            // database holds one domain list; p0 the method).
+            Method(p0);
+            ComputerDomainsService service = new ComputerDomainsService();
+            foreach (CompDomain domain in p1)
+            {
+                ComputerDomains row = service.GetByDo_DomName(domain.DomainName);
+                if (row == null)
+                {
+                    row = new ComputerDomains();
+                    row.Do_DomName = domain.DomainName;
+                }
+                if (domain.FQDNSDomName != null)
+                    row.Do_FQDNSDomName = domain.FQDNSDomName;
+                if (domain.ManagedDomain == CompDomain.TRISTATE.TRUE || domain.ManagedDomain == CompDomain.TRISTATE.FALSE)
+                    row.Do_ManagedDom = domain.ManagedDomain == CompDomain.TRISTATE.TRUE;
+                if (domain.ActiveDirectoryEnabled == CompDomain.TRISTATE.TRUE || domain.ActiveDirectoryEnabled == CompDomain.TRISTATE.FALSE)
+                    row.Do_ActiveDirectory = domain.ActiveDirectoryEnabled == CompDomain.TRISTATE.TRUE;
+                service.Save(row);
+            }
         }
 
         public void SetComputerDomainToAddAllComputers(int p0, bool p1)
