@@ -1,5 +1,6 @@
 using System;
-using System.Collections.Specialized;
+using System.Collections.Generic;
+using System.IO;
 using System.Data.SqlClient;
 using Obrefen.CWW.Discovery;
 using Obrefen.CWW.XrxDiscoveryConst;
@@ -79,6 +80,81 @@ namespace Obrefen.CWW.CWWLib.Tests
             Assert.Equal(string.Empty, CxrxDiscovery.DnsSuffix("printserver1"));
             Assert.Equal(string.Empty, CxrxDiscovery.DnsSuffix("printserver1."));
             Assert.Equal(string.Empty, CxrxDiscovery.DnsSuffix(""));
+        }
+            /// <summary>
+        /// Job: the discovery pages' settings files. The exclusions' template holds the export page's column titles
+        /// alone; importing an exclusions file keeps its good lines in the discovery database (SQL Server reached)
+        /// and the export with data reads them from there.
+        /// </summary>
+        [Fact]
+        public void ExclusionSettingsFilesAreWrittenAndKept()
+        {
+            IDiscovery engine = CxrxDiscovery.GetCxrxDiscovery(false);
+            string file = Path.GetTempFileName();
+            try
+            {
+                string[] columns = { "DNS Name", "IP Address", "Start", "End", "Subnet Mask", "\"Comment\"", "Prefix", "template" };
+                engine.ExportDiscoverSettingToFile(file, E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_Exclude, "", columns);
+                Assert.Equal(new[] { "DNS Name,IP Address,Start,End,Subnet Mask,\"Comment\",Prefix" }, File.ReadAllLines(file));
+
+                columns[7] = "data";
+                SqlException e = Assert.Throws<SqlException>(() => engine.ExportDiscoverSettingToFile(file, E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_Exclude, "", columns));
+                Assert.Contains("ExclusionSettingsService", e.StackTrace);
+
+                File.WriteAllLines(file, new[] { "DNS Name,IP Address,Start,End,Subnet Mask,Comment,Prefix", ",10.0.0.7,,,,lab printer," });
+                e = Assert.Throws<SqlException>(() => engine.ImportDiscoverySettingsFromFile(file, E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_EXCLUDE, "", false));
+                Assert.Contains("CxrxDiscovery.SetExclusionsAddressList", e.StackTrace);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// A settings file's lines (after the titles) give single addresses with a mask, ranges and host names with
+        /// their comments; a bad address, a mask that is no mask, a range with no start and an IPv6 prefix on an
+        /// IPv4 address are refused with their line numbers, and blank lines are passed over.
+        /// </summary>
+        [Fact]
+        public void SettingsFileLinesAreReadOrRefused()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllLines(file, new[] {
+                    "DNS Name,IP Address,Start,End,Subnet Mask,Comment,Prefix",
+                    ",10.0.0.7,,,255.255.255.0,\"front, desk\",",
+                    ",,10.0.1.1,10.0.1.9,,floor 2,",
+                    "printer1.lab.example,,,,,,",
+                    "",
+                    ",10.0.0.300,,,,,",
+                    ",10.0.0.8,,,255.0.255.0,,",
+                    ",,,10.0.1.9,,,",
+                    ",10.0.0.9,,,,,64",
+                    ",,,,,,",
+                });
+                var errors = new List<S_IMPORT_FILE_ERROR>();
+                IAddressList list = CxrxDiscovery.ReadSettingsFile(file, errors);
+
+                Assert.Equal(3, list.Count);
+                Assert.Equal("10.0.0.7", list[0].ToString());
+                Assert.Equal("255.255.255.0", list[0].IpAddress.Mask.ToString());
+                Assert.Equal("front, desk", list[0].Comment);
+                Assert.Equal("10.0.1.1", list[1].IpRange.StartIpAddress.ToString());
+                Assert.Equal("10.0.1.9", list[1].IpRange.EndIpAddress.ToString());
+                Assert.Equal("floor 2", list[1].Comment);
+                Assert.Equal("printer1.lab.example", list[2].DnsAddress.Name);
+
+                Assert.Equal(new[] { 6, 7, 8, 9, 10 }, errors.ConvertAll(x => x.LineNumber).ToArray());
+                Assert.Equal(new[] { E_IMPORT_DISC_SETTINGS_ERROR.ILLEGAL_IP, E_IMPORT_DISC_SETTINGS_ERROR.ILLEGAL_SUBNET,
+                    E_IMPORT_DISC_SETTINGS_ERROR.NO_STARTING_IP, E_IMPORT_DISC_SETTINGS_ERROR.IPV6_PREFIX_SPECIFIED,
+                    E_IMPORT_DISC_SETTINGS_ERROR.BAD_ENTRY }, errors.ConvertAll(x => x.Error).ToArray());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }

@@ -941,7 +941,39 @@ namespace Obrefen.CWW.Discovery
 
         public void ExportDiscoverSettingToFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, string[] p3)
         {
-            throw new NotImplementedException();
+            // p0 the file, p1 which settings, p2 the method, p3 the column titles then "data" (the addresses follow
+            // the titles) or "template" (the titles alone).
+            if (p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP
+                && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_EXCLUDE)
+                throw new NotImplementedException();
+            using (System.IO.StreamWriter file = new System.IO.StreamWriter(p0, false, System.Text.Encoding.UTF8))
+            {
+                file.WriteLine(string.Join(",", p3, 0, p3.Length - 1));
+                if (p3[p3.Length - 1] != "data")
+                    return;
+                foreach (ITalriraAddress address in SettingsAddresses(p1, p2))
+                {
+                    string dns = string.Empty, ip = string.Empty, start = string.Empty, end = string.Empty, mask = string.Empty, prefix = string.Empty;
+                    if (address.IpRange != null)
+                    {
+                        start = address.IpRange.StartIpAddress.ToString();
+                        end = address.IpRange.EndIpAddress.ToString();
+                        if (address.IpRange.Mask != null)
+                            mask = address.IpRange.Mask.ToString();
+                    }
+                    else if (address.DnsAddress != null)
+                        dns = address.DnsAddress.Name;
+                    else if (address.IpAddress != null)
+                    {
+                        ip = address.IpAddress.ToString();
+                        if (address.IpAddress.Mask != null)
+                            mask = address.IpAddress.Mask.ToString();
+                        else if (address.IpAddress.Prefix != -1)
+                            prefix = address.IpAddress.Prefix.ToString();
+                    }
+                    file.WriteLine(string.Join(",", new[] { CsvField(dns), CsvField(ip), CsvField(start), CsvField(end), CsvField(mask), CsvField(address.Comment), CsvField(prefix) }));
+                }
+            }
         }
 
         public void GetTimeOutRetry(string p0, out int p1, out int p2)
@@ -1089,9 +1121,117 @@ namespace Obrefen.CWW.Discovery
             SetBroadcastProperties(Method(p0).PrimKey, p1);
         }
 
+        /// <summary>
+        /// The address list of a settings file (the export page's columns: DNS name, IP address, start and end of
+        /// a range, subnet mask, comment, IPv6 prefix; the first line their titles), with the lines refused and why.
+        /// </summary>
+        public static IAddressList ReadSettingsFile(string path, List<S_IMPORT_FILE_ERROR> errors)
+        {
+            IAddressList list = new AddressList();
+            string[] lines = System.IO.File.ReadAllLines(path);
+            for (int i = 1; i < lines.Length; i++)
+            {
+                if (lines[i].Trim().Length == 0)
+                    continue;
+                string[] f = ImportExportSettings.Import.ParseCsvLine(lines[i], ',');
+                Array.Resize(ref f, Math.Max(f.Length, 7));
+                for (int j = 0; j < f.Length; j++)
+                    f[j] = (f[j] ?? string.Empty).Trim();
+                string dns = f[0], ip = f[1], start = f[2], end = f[3], mask = f[4], comment = f[5], prefix = f[6];
+                string maskOrPrefix = mask.Length > 0 ? mask : prefix;
+                E_IMPORT_DISC_SETTINGS_ERROR? error = null;
+                ITalriraAddress address = null;
+                if (ip.Length > 0 || (start.Length == 0 && end.Length == 0 && dns.Length == 0))
+                {
+                    if (!Obrefen.Net.Utilities.AddressUtil.IsIpAddressValid(ip))
+                        error = ip.Length == 0 ? E_IMPORT_DISC_SETTINGS_ERROR.BAD_ENTRY : E_IMPORT_DISC_SETTINGS_ERROR.ILLEGAL_IP;
+                    else if (prefix.Length > 0 && !Obrefen.Net.Utilities.AddressUtil.IsIPv6Address(ip))
+                        error = E_IMPORT_DISC_SETTINGS_ERROR.IPV6_PREFIX_SPECIFIED;
+                    else if (mask.Length > 0 && !Obrefen.Net.Utilities.AddressUtil.IsSubnetMaskValid(mask))
+                        error = E_IMPORT_DISC_SETTINGS_ERROR.ILLEGAL_SUBNET;
+                    else
+                        address = maskOrPrefix.Length > 0 ? new TalriraAddress(ip, maskOrPrefix) : new TalriraAddress(ip);
+                }
+                else if (start.Length > 0 || end.Length > 0)
+                {
+                    if (start.Length == 0)
+                        error = E_IMPORT_DISC_SETTINGS_ERROR.NO_STARTING_IP;
+                    else if (!Obrefen.Net.Utilities.AddressUtil.IsIpAddressValid(start) || !Obrefen.Net.Utilities.AddressUtil.IsIpAddressValid(end))
+                        error = E_IMPORT_DISC_SETTINGS_ERROR.ILLEGAL_IP;
+                    else if (mask.Length > 0 && !Obrefen.Net.Utilities.AddressUtil.IsSubnetMaskValid(mask))
+                        error = E_IMPORT_DISC_SETTINGS_ERROR.ILLEGAL_SUBNET;
+                    else
+                        address = new TalriraAddress(start, end, mask.Length > 0 ? mask : null, comment);
+                }
+                else
+                    address = new TalriraAddress(dns);
+                if (error != null)
+                {
+                    S_IMPORT_FILE_ERROR refused = new S_IMPORT_FILE_ERROR();
+                    refused.LineNumber = i + 1;
+                    refused.Error = error.Value;
+                    errors.Add(refused);
+                    continue;
+                }
+                address.Comment = comment;
+                list.Add(address);
+            }
+            return list;
+        }
+
         public Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3)
         {
-            throw new NotImplementedException();
+            // p0 the file, p1 which settings, p2 the method (sweep and broadcast), p3 add to the list kept instead of
+            // replacing it. The lines refused are returned; the others are kept.
+            if (p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP
+                && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_EXCLUDE)
+                throw new NotImplementedException();
+            List<S_IMPORT_FILE_ERROR> errors = new List<S_IMPORT_FILE_ERROR>();
+            IAddressList read = ReadSettingsFile(p0, errors);
+            // the sweep settings merge themselves
+            if (p3 && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP)
+            {
+                IAddressList kept = SettingsAddresses(p1, p2);
+                foreach (ITalriraAddress address in read)
+                    kept.Add(address);
+                read = kept;
+            }
+            switch (p1)
+            {
+                case E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP:
+                    SetSweepProperties(Method(p2).PrimKey, read, p3);
+                    break;
+                case E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP:
+                    SetBroadcastProperties(p2, read);
+                    break;
+                default:
+                    SetExclusionsAddressList(read);
+                    break;
+            }
+            return errors.ToArray();
+        }
+
+        /// <summary>The addresses kept for the settings: the method's sweep or broadcast addresses, or the exclusions.</summary>
+        private IAddressList SettingsAddresses(E_IMPORT_EXPORT_DISCOVERY_SETTING setting, string methodName)
+        {
+            switch (setting)
+            {
+                case E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP:
+                    return GetSweepAddressList(Method(methodName).PrimKey);
+                case E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP:
+                    IAddressList broadcast;
+                    new BroadcastSettingsService().GetByMethodPK(Method(methodName).PrimKey, out broadcast);
+                    return broadcast;
+                default:
+                    return GetExclusionsAddressList();
+            }
+        }
+
+        private static string CsvField(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+                return string.Empty;
+            return value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         public void ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3, out Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] p4, out System.Collections.Generic.List<Obrefen.CWW.Discovery.ImportExportSettings.GroupFile> p5, out bool p6)
