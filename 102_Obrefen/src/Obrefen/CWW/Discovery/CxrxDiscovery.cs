@@ -1246,7 +1246,27 @@ namespace Obrefen.CWW.Discovery
 
         public void AutoRetrieveNow(int p0)
         {
-            throw new NotImplementedException();
+            // The method's address file (ImportUNC, the sweep settings file's columns) becomes its sweep addresses;
+            // the import statistics record the date, the lines read and the first refused line's error (-1: none)
+            // with its line number, or the file when it can't be read.
+            MethodSettings method = Method(p0);
+            List<S_IMPORT_FILE_ERROR> errors = new List<S_IMPORT_FILE_ERROR>();
+            try
+            {
+                IAddressList read = ReadSettingsFile(method.ImportUNC, errors);
+                SetSweepProperties(p0, read, false);
+                method.ImportLinesRead = read.Count + errors.Count;
+                method.ImportErrorCode = errors.Count == 0 ? -1 : (int)errors[0].Error;
+                method.ImportErrorString = errors.Count == 0 ? string.Empty : errors[0].LineNumber.ToString();
+            }
+            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException)
+            {
+                method.ImportLinesRead = 0;
+                method.ImportErrorCode = (int)E_IMPORT_DISC_SETTINGS_ERROR.READING_FILE_ERROR;
+                method.ImportErrorString = method.ImportUNC;
+            }
+            method.ImportDate = DateTime.Now;
+            Save(method);
         }
 
         public void GetImportStats(int p0, out System.DateTime p1, out int p2, out int p3, out string p4)
