@@ -3,7 +3,7 @@
 // string (read community for get/getnext/getbulk, write community for set) and answers get,
 // getnext, getbulk and set from its own table of OIDs: the MIB-II system group, a few
 // host-resources values and a few Printer MIB values. Wrong communities get no answer, as on
-// a real agent.
+// a real agent. With a v3 user (Usm.cs) it also answers SNMPv3.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,7 +45,7 @@ namespace SnmpAgent
         }
     }
 
-    public class Agent : IDisposable
+    public partial class Agent : IDisposable
     {
         public const byte Integer = 0x02, OctetString = 0x04, Null = 0x05, ObjectId = 0x06, Sequence = 0x30;
         public const byte IpAddress = 0x40, Counter32 = 0x41, Gauge32 = 0x42, TimeTicks = 0x43;
@@ -233,6 +233,10 @@ namespace SnmpAgent
         public byte[] Handle(byte[] message)
         {
             BerNode msg = BerNode.Read(new MemoryStream(message));
+            if (msg.Tag == Sequence && msg.Children.Count == 4 && m_user != null && BerNode.DecodeInteger(msg.Children[0].Content) == 3)
+            {
+                return HandleV3(message, msg);
+            }
             if (msg.Tag != Sequence || msg.Children.Count != 3)
             {
                 throw new InvalidDataException("not an SNMP v1/v2c message");
@@ -253,7 +257,15 @@ namespace SnmpAgent
             {
                 throw new InvalidDataException("getbulk in an SNMPv1 message");
             }
+            return BerNode.Sequence(Sequence,
+                BerNode.Primitive(Integer, BerNode.EncodeInteger(version)),
+                BerNode.Primitive(OctetString, msg.Children[1].Content),
+                Process(pdu, version)).ToBytes();
+        }
 
+        /// <summary>The response PDU to a request PDU (get, getnext, getbulk, set) of the given version.</summary>
+        private BerNode Process(BerNode pdu, long version)
+        {
             byte[] requestId = pdu.Children[0].Content;
             List<BerNode> binds = pdu.Children[3].Children;
             List<BerNode> answer = new List<BerNode>();
@@ -365,15 +377,11 @@ namespace SnmpAgent
                 answer = binds;
             }
 
-            BerNode responsePdu = BerNode.Sequence(Response,
+            return BerNode.Sequence(Response,
                 BerNode.Primitive(Integer, requestId),
                 BerNode.Primitive(Integer, BerNode.EncodeInteger(errorStatus)),
                 BerNode.Primitive(Integer, BerNode.EncodeInteger(errorIndex)),
                 BerNode.Sequence(Sequence, answer.ToArray()));
-            return BerNode.Sequence(Sequence,
-                BerNode.Primitive(Integer, BerNode.EncodeInteger(version)),
-                BerNode.Primitive(OctetString, msg.Children[1].Content),
-                responsePdu).ToBytes();
         }
 
         private KeyValuePair<uint[], MibValue>? Next(uint[] oid)

@@ -1,5 +1,5 @@
 // Stand-in for a network printer's SNMP agent: the console host.
-// Usage: SnmpAgent.exe [port] [readCommunity] [writeCommunity]
+// Usage: SnmpAgent.exe [port] [readCommunity] [writeCommunity] [v3User authProtocol authPassword [privProtocol privPassword]]
 // (defaults 16161, public, private). Runs until Enter is pressed or standard input closes.
 using System;
 
@@ -14,6 +14,8 @@ namespace SnmpAgent
             string write = args.Length > 2 ? args[2] : "private";
             using (Agent agent = new Agent(port, read, write))
             {
+                if (args.Length > 5)
+                    agent.AddV3User(args[3], args[4], args[5], args.Length > 7 ? args[6] : null, args.Length > 7 ? args[7] : null);
                 agent.Start();
                 Console.WriteLine("SnmpAgent listening on 127.0.0.1:" + agent.Port);
                 if (Console.ReadLine() == null)

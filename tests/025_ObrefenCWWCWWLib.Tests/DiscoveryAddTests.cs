@@ -57,6 +57,33 @@ namespace Obrefen.CWW.CWWLib.Tests
         }
 
         /// <summary>
+        /// Job: adding a printer over SNMP v3 (DeviceBLL's v3 add) reads it with the device reader as the user
+        /// (SHA authentication, AES privacy) from the stand-in agent, which answers v3 with the user-based security
+        /// model, then stores it in the discovery database (SQL Server reached); a wrong authentication password is
+        /// refused by the agent and reported as a v3 failure without reaching the database.
+        /// </summary>
+        [Fact]
+        public void PrinterAddedOverSnmpV3IsReadThenStored()
+        {
+            SystemDefaultsDisc.GetInstance.TimeOut = 1;
+            SystemDefaultsDisc.GetInstance.Retry = 0;
+            CxrxDiscovery engine = (CxrxDiscovery)CxrxDiscovery.GetCxrxDiscovery(false);
+            int printerID;
+            using (SnmpAgent.Agent agent = new SnmpAgent.Agent(23161, "public", "private"))
+            {
+                agent.AddV3User("admin", "SHA", "authpass123", "AES", "privpass123");
+                agent.Start();
+                Assert.Equal(E_AddDeviceStatus.DMRESULT_SNMPV3FAILURE, Device().DiscoverOneDeviceSNMPV3(Obrefen.CWW.CWWLib.PrinterChangeSourceType.Web, "",
+                    new XrxAddress("127.0.0.1"), false, false, false, false, "admin", "", true, "SHA", "AES", "wrongpass1", "privpass123", null, out printerID, engine));
+
+                SqlException e = Assert.Throws<SqlException>(() => Device().DiscoverOneDeviceSNMPV3(Obrefen.CWW.CWWLib.PrinterChangeSourceType.Web, "",
+                    new XrxAddress("127.0.0.1"), false, false, false, false, "admin", "", true, "SHA", "AES", "authpass123", "privpass123", null, out printerID, engine));
+                Assert.Contains("CxrxDiscovery.AddDeviceSnmpV3", e.StackTrace);
+                Assert.Contains("DiscoveryDataService.GetByIpAddressDecimal", e.StackTrace);
+            }
+        }
+
+        /// <summary>
         /// Job: adding a computer (the computer page's add, Computers' add of a managed server) keeps it in the
         /// discovery database under its domain: the engine looks the domain up there and fails at SQL Server.
         /// The domain's computer names are read from the same database.

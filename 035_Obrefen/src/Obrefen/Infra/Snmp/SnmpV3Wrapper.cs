@@ -67,6 +67,8 @@ namespace Obrefen.Infra.Snmp
             SnmpV3 v3 = new SnmpV3();
             v3.V3User = user;
             v3.ContextName = System.Text.Encoding.UTF8.GetBytes(contextName);
+            // the device's engine is not known yet: the first request discovers it
+            v3.ContextEngineId = new byte[0];
 
             IOidCollection oidColl = OidCollection.OidCollectionFactory();
             oidColl.SnmpVersion = SNMPVERSION.snmpV3;

@@ -71,11 +71,11 @@ namespace Obrefen.CWW.Discovery
                     continue;
                 di.Status = CTalriraDevStatus.DEVICE_NO_RESPONSE;
                 string community = string.IsNullOrEmpty(di.GET_CommStr) && !SkipCommunityNameGuessing ? "public" : di.GET_CommStr;
-                if (string.IsNullOrEmpty(di.IPAddress) || community == null || revLookup.Contains(di.IPAddress))
+                if (string.IsNullOrEmpty(di.IPAddress) || (community == null && !IsV3(di)) || revLookup.Contains(di.IPAddress))
                     continue;
                 revLookup[di.IPAddress] = entry.Key;
-                m_snmp.InputDevCollection.Add(di.IPAddress, Request(PDUTYPE.SnmpGet, community,
-                    sysDescr, sysObjectID, sysUpTime, sysContact, sysName, sysLocation, sysServices));
+                m_snmp.InputDevCollection.Add(di.IPAddress, ForDevice(di, Request(PDUTYPE.SnmpGet, community,
+                    sysDescr, sysObjectID, sysUpTime, sysContact, sysName, sysLocation, sysServices)));
             }
             if (revLookup.Count == 0)
                 return;
@@ -106,7 +106,7 @@ namespace Obrefen.CWW.Discovery
                     di.GET_CommStr = answer.CommunityName;
                 list.Add(sdt);
                 list.Add(sut);
-                IOidCollection next = Request(PDUTYPE.SnmpGetNext, di.GET_CommStr, ifPhysAddress);
+                IOidCollection next = ForDevice(di, Request(PDUTYPE.SnmpGetNext, di.GET_CommStr, ifPhysAddress));
                 answered.InputDevCollection.Add((string)address.Key, next);
             }
             if (answered.InputDevCollection.Count == 0)
@@ -129,7 +129,7 @@ namespace Obrefen.CWW.Discovery
             {
                 DiscoveryInfo di = (DiscoveryInfo)((ArrayList)ht[address.Value])[0];
                 if (di.Status == CTalriraDevStatus.Stat_OkResponse)
-                    answered.InputDevCollection.Add((string)address.Key, Request(PDUTYPE.SnmpGet, di.GET_CommStr));
+                    answered.InputDevCollection.Add((string)address.Key, ForDevice(di, Request(PDUTYPE.SnmpGet, di.GET_CommStr)));
             }
             DevStatusCommunicator comm = new DevStatusCommunicator(answered, null);
             comm.ResultHashTable = ht;
@@ -224,6 +224,22 @@ namespace Obrefen.CWW.Discovery
             request.CommunityName = community;
             foreach (string oid in oids)
                 request.Add(oid, (int)SNMPVALUE.snmpNull, null);
+            return request;
+        }
+
+        /// <summary>A device whose OID collection carries SNMP v3 settings is read over v3 with them.</summary>
+        private static bool IsV3(DiscoveryInfo di)
+        {
+            return di.oidColl != null && di.oidColl.SnmpV3Settings != null;
+        }
+
+        private static IOidCollection ForDevice(DiscoveryInfo di, IOidCollection request)
+        {
+            if (IsV3(di))
+            {
+                request.SnmpVersion = SNMPVERSION.snmpV3;
+                request.SnmpV3Settings = new SnmpV3(di.oidColl.SnmpV3Settings);
+            }
             return request;
         }
 

@@ -192,6 +192,12 @@ namespace Obrefen.CWW.Discovery
         /// </summary>
         private static bool StoreDevice(ArrayList read, int methodPk)
         {
+            return StoreDevice(DeviceData(read), ((DiscoveryInfo)read[0]).IPAddress, methodPk);
+        }
+
+        /// <summary>The device data of what the reader returned for a device.</summary>
+        private static DiscDeviceData DeviceData(ArrayList read)
+        {
             DiscoveryInfo info = (DiscoveryInfo)read[0];
             DiscDeviceData device = new DiscDeviceData();
             device.TalriraAddress = new TalriraAddress(info.IPAddress);
@@ -212,7 +218,7 @@ namespace Obrefen.CWW.Discovery
             device.OidData["GetCommunityString"] = info.GET_CommStr;
             if (!string.IsNullOrEmpty(info.SET_CommStr))
                 device.OidData["SetCommunityString"] = info.SET_CommStr;
-            return StoreDevice(device, info.IPAddress, methodPk);
+            return device;
         }
 
         /// <summary>Stores a device's data as discovery data (see above); true when it was not known before.</summary>
@@ -418,7 +424,67 @@ namespace Obrefen.CWW.Discovery
 
         public void AddDeviceSnmpV3(Obrefen.CWW.Discovery.IXrxAddress p0, object p1, string p2, string p3, string p4, string p5, bool p6, string p7, string p8, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p9, out Obrefen.CWW.Discovery.E_AddDeviceStatus p10)
         {
-            throw new NotImplementedException();
+            // p2 the user, p3/p4 the authentication and privacy values, p5 the context, p6 whether the values are
+            // passwords, p7/p8 the authentication and privacy protocols. The device is read over SNMP v3 with them,
+            // stored as added by address and discovered over v3, and the settings are kept for it.
+            p9 = new DiscoveryStatisticsDisc();
+            if (p0 == null || p0.IpAddress == null)
+            {
+                p10 = E_AddDeviceStatus.invalidNetworkAddress;
+                return;
+            }
+            string address = p0.IpAddress.ToString();
+            DiscoveryInfo info = new DiscoveryInfo();
+            info.IPAddress = address;
+            try
+            {
+                info.oidColl = new Obrefen.Infra.Snmp.SnmpV3Wrapper().InitV3Settings(p5 ?? "", p2 ?? "", p6, p7 ?? "", p8 ?? "", p3 ?? "", p4 ?? "");
+            }
+            catch (FormatException)
+            {
+                p10 = E_AddDeviceStatus.DMRESULT_INVALIDAUTKEY;
+                return;
+            }
+            ArrayList read = new ArrayList();
+            read.Add(info);
+            Hashtable ht = new Hashtable();
+            ht.Add(0, read);
+            CTalriraDeviceInfo reader = new CTalriraDeviceInfo();
+            reader.Timeout = SystemDefaultsDisc.GetInstance.TimeOut;
+            reader.Retries = SystemDefaultsDisc.GetInstance.Retry;
+            try
+            {
+                reader.GetDeviceInfo(ref ht, 0);
+            }
+            finally
+            {
+                reader.Cleanup();
+            }
+            if (info.Status != CTalriraDevStatus.Stat_OkResponse)
+            {
+                p10 = E_AddDeviceStatus.DMRESULT_SNMPV3FAILURE;
+                return;
+            }
+            DiscDeviceData device = DeviceData(read);
+            device.OidData.Remove("GetCommunityString");
+            device.OidData["UseSnmpV3"] = "true";
+            device.OidData["DiscoveryProtocol"] = (int)E_DiscoveryProtocol.SNMP_V3;
+            p9.CountDevicesAnswered = 1;
+            if (StoreDevice(device, address, 0))
+                p9.CountNewPrinters = 1;
+            DiscoveryData stored = new DiscoveryDataService().GetByIpAddressDecimal(address);
+            SNMPv3SettingsService settingsService = new SNMPv3SettingsService();
+            SNMPv3Settings settings = settingsService.GetByPrimaryKey(stored.PrimKey) ?? new SNMPv3Settings();
+            settings.PrimaryKey = stored.PrimKey;
+            settings.UserName = p2;
+            settings.ContextName = p5;
+            settings.AuthenticationValue = p3;
+            settings.EncryptionValue = p4;
+            settings.IsPasswordBasedAccess = p6 ? 1 : 0;
+            settings.EncryptionProtocol = p7;
+            settings.EncryptionPrivacyProtocol = p8;
+            settingsService.Save(settings);
+            p10 = E_AddDeviceStatus.addDone_SNMPv3_success;
         }
 
         public bool AddDeviceSyncViaSnmpV1V2(Obrefen.CWW.Discovery.IXrxAddress p0, string p1, string p2, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6)
