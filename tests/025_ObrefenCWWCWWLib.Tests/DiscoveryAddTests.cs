@@ -84,6 +84,25 @@ namespace Obrefen.CWW.CWWLib.Tests
         }
 
         /// <summary>
+        /// Job: checking a device's SNMP v3 settings (Common.SNMPv3Validation, the SNMP access settings) asks the
+        /// stand-in agent at the SnmpPort setting: the user's settings are good, an unknown user is named as such.
+        /// </summary>
+        [Fact]
+        public void SnmpV3SettingsAreCheckedOnTheDevice()
+        {
+            using (SnmpAgent.Agent agent = new SnmpAgent.Agent(23161, "public", "private"))
+            {
+                agent.AddV3User("admin", "MD5", "authpass123", "DES", "privpass123");
+                agent.Start();
+                string error = null;
+                Assert.Equal(enumSNMPv3ValidationReturnCode.OK,
+                    Common.SNMPv3Validation("127.0.0.1", "admin", "", true, "MD5", "DES", "authpass123", "privpass123", ref error));
+                Assert.Equal(enumSNMPv3ValidationReturnCode.UserNameError,
+                    Common.SNMPv3Validation("127.0.0.1", "guest", "", true, "MD5", "DES", "authpass123", "privpass123", ref error));
+            }
+        }
+
+        /// <summary>
         /// Job: adding a computer (the computer page's add, Computers' add of a managed server) keeps it in the
         /// discovery database under its domain: the engine looks the domain up there and fails at SQL Server.
         /// The domain's computer names are read from the same database.

@@ -117,6 +117,10 @@ namespace Obrefen.CWW.CWWLib
             ISocketCommunication snmp = SocketCommunication.SocketCommunicationFactory();
             snmp.timeOut = 3;
             snmp.retries = 1;
+            // the agents' port: the SnmpPort setting the device reader uses (161 by default)
+            int port;
+            if (int.TryParse(System.Configuration.ConfigurationManager.AppSettings["SnmpPort"], out port))
+                snmp.SocketPort = port;
             snmp.CommunicationType = COMMUNICATIONTYPE.uniCast;
             snmp.AddressType = deviceAddress.Contains(":") ? ADDRESSTYPE.ipv6 : ADDRESSTYPE.ipv4;
             snmp.InputDevCollection = DeviceCollection.DeviceCollectionFactory();
