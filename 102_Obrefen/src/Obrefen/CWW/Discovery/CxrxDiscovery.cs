@@ -1,6 +1,6 @@
 // CxrxDiscovery: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
-// the files; written from its callers, with only the members they use. Members no job reaches (computer and domain
-// discovery, IPX, SNMP v3 and IPP adds, trap registration, settings files) throw NotImplementedException.
+// the files; written from its callers, with only the members they use. Members whose work can't be had here (Windows
+// domain and Active Directory queries, IPX, SNMP v3 adds, trap registration, settings files) throw NotImplementedException.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -192,6 +192,12 @@ namespace Obrefen.CWW.Discovery
         /// </summary>
         private static bool StoreDevice(ArrayList read, int methodPk)
         {
+            return StoreDevice(DeviceData(read), ((DiscoveryInfo)read[0]).IPAddress, methodPk);
+        }
+
+        /// <summary>The device data of what the reader returned for a device.</summary>
+        private static DiscDeviceData DeviceData(ArrayList read)
+        {
             DiscoveryInfo info = (DiscoveryInfo)read[0];
             DiscDeviceData device = new DiscDeviceData();
             device.TalriraAddress = new TalriraAddress(info.IPAddress);
@@ -212,10 +218,15 @@ namespace Obrefen.CWW.Discovery
             device.OidData["GetCommunityString"] = info.GET_CommStr;
             if (!string.IsNullOrEmpty(info.SET_CommStr))
                 device.OidData["SetCommunityString"] = info.SET_CommStr;
+            return device;
+        }
 
+        /// <summary>Stores a device's data as discovery data (see above); true when it was not known before.</summary>
+        private static bool StoreDevice(DiscDeviceData device, string ipAddress, int methodPk)
+        {
             // methodPk 0: no method to record the device as found by
             DiscoveryDataService service = new DiscoveryDataService();
-            DiscoveryData known = service.GetByIpAddressDecimal(info.IPAddress);
+            DiscoveryData known = service.GetByIpAddressDecimal(ipAddress);
             ArrayList warnings;
             if (known != null)
             {
@@ -392,17 +403,88 @@ namespace Obrefen.CWW.Discovery
 
         public void AddComputerAsync(bool p0, string p1, string p2)
         {
-            throw new NotImplementedException();
+            AddComputerAsync(p0, p1, p2, null, null);
         }
 
         public void AddComputerAsync(bool p0, string p1, string p2, string p3, object p4)
         {
-            throw new NotImplementedException();
+            // The add of AddComputerSync, in the background (p3/p4 the caller's activity: not kept).
+            new System.Threading.Thread(delegate ()
+            {
+                try
+                {
+                    AddComputerSync(p0, p1, p2);
+                }
+                catch (Exception e)
+                {
+                    Log.Error("Adding computer " + p1 + " failed", e);
+                }
+            }) { IsBackground = true, Name = "Add computer " + p1 }.Start();
         }
 
         public void AddDeviceSnmpV3(Obrefen.CWW.Discovery.IXrxAddress p0, object p1, string p2, string p3, string p4, string p5, bool p6, string p7, string p8, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p9, out Obrefen.CWW.Discovery.E_AddDeviceStatus p10)
         {
-            throw new NotImplementedException();
+            // p2 the user, p3/p4 the authentication and privacy values, p5 the context, p6 whether the values are
+            // passwords, p7/p8 the authentication and privacy protocols. The device is read over SNMP v3 with them,
+            // stored as added by address and discovered over v3, and the settings are kept for it.
+            p9 = new DiscoveryStatisticsDisc();
+            if (p0 == null || p0.IpAddress == null)
+            {
+                p10 = E_AddDeviceStatus.invalidNetworkAddress;
+                return;
+            }
+            string address = p0.IpAddress.ToString();
+            DiscoveryInfo info = new DiscoveryInfo();
+            info.IPAddress = address;
+            try
+            {
+                info.oidColl = new Obrefen.Infra.Snmp.SnmpV3Wrapper().InitV3Settings(p5 ?? "", p2 ?? "", p6, p7 ?? "", p8 ?? "", p3 ?? "", p4 ?? "");
+            }
+            catch (FormatException)
+            {
+                p10 = E_AddDeviceStatus.DMRESULT_INVALIDAUTKEY;
+                return;
+            }
+            ArrayList read = new ArrayList();
+            read.Add(info);
+            Hashtable ht = new Hashtable();
+            ht.Add(0, read);
+            CTalriraDeviceInfo reader = new CTalriraDeviceInfo();
+            reader.Timeout = SystemDefaultsDisc.GetInstance.TimeOut;
+            reader.Retries = SystemDefaultsDisc.GetInstance.Retry;
+            try
+            {
+                reader.GetDeviceInfo(ref ht, 0);
+            }
+            finally
+            {
+                reader.Cleanup();
+            }
+            if (info.Status != CTalriraDevStatus.Stat_OkResponse)
+            {
+                p10 = E_AddDeviceStatus.DMRESULT_SNMPV3FAILURE;
+                return;
+            }
+            DiscDeviceData device = DeviceData(read);
+            device.OidData.Remove("GetCommunityString");
+            device.OidData["UseSnmpV3"] = "true";
+            device.OidData["DiscoveryProtocol"] = (int)E_DiscoveryProtocol.SNMP_V3;
+            p9.CountDevicesAnswered = 1;
+            if (StoreDevice(device, address, 0))
+                p9.CountNewPrinters = 1;
+            DiscoveryData stored = new DiscoveryDataService().GetByIpAddressDecimal(address);
+            SNMPv3SettingsService settingsService = new SNMPv3SettingsService();
+            SNMPv3Settings settings = settingsService.GetByPrimaryKey(stored.PrimKey) ?? new SNMPv3Settings();
+            settings.PrimaryKey = stored.PrimKey;
+            settings.UserName = p2;
+            settings.ContextName = p5;
+            settings.AuthenticationValue = p3;
+            settings.EncryptionValue = p4;
+            settings.IsPasswordBasedAccess = p6 ? 1 : 0;
+            settings.EncryptionProtocol = p7;
+            settings.EncryptionPrivacyProtocol = p8;
+            settingsService.Save(settings);
+            p10 = E_AddDeviceStatus.addDone_SNMPv3_success;
         }
 
         public bool AddDeviceSyncViaSnmpV1V2(Obrefen.CWW.Discovery.IXrxAddress p0, string p1, string p2, Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4, out Obrefen.CWW.Discovery.E_AddDeviceStatus p5, out int p6)
@@ -447,9 +529,76 @@ namespace Obrefen.CWW.Discovery
             return AddDeviceSyncViaSnmpV1V2(address, p2, null, p3, out p4, out p5, out p6);
         }
 
+        /// <summary>
+        /// Asks the printer at the address for its attributes over IPP (Get-Printer-Attributes, at the IppPort
+        /// setting, 631 by default): the request with its answer read, or null when nothing answers.
+        /// </summary>
+        private static Obrefen.MobilePrint.IPPLib.IPP.GetPrinterAttributes ReadIpp(string address, int timeOut)
+        {
+            int port;
+            if (!int.TryParse(ConfigurationManager.AppSettings["IppPort"], out port))
+                port = 631;
+            Obrefen.MobilePrint.IPPLib.IPP.GetPrinterAttributes request = new Obrefen.MobilePrint.IPPLib.IPP.GetPrinterAttributes(
+                "http://" + address + ":" + port + "/ipp", Guid.NewGuid().ToString());
+            byte[] answer = null;
+            using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+            {
+                client.Timeout = TimeSpan.FromSeconds(Math.Max(1, timeOut));
+                try
+                {
+                    new Obrefen.MobilePrint.IPPLib.IPP.ProtectedApiCallHelper(client).PostWebApiAndProcessResult(
+                        request.PrinterUrl, "", request.Build(), response => answer = response, response => { }, "application/ipp");
+                }
+                catch (AggregateException)
+                {
+                    return null; // refused or timed out
+                }
+                catch (System.Net.Http.HttpRequestException)
+                {
+                    return null;
+                }
+            }
+            // an answer is an IPP message with a successful status (0x00xx)
+            if (answer == null || answer.Length < 9 || answer[2] != 0)
+                return null;
+            request.DeserializeResponse(answer);
+            return request;
+        }
+
         public void AddDeviceViaIPP(Obrefen.CWW.Discovery.IXrxAddress p0, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p1, out Obrefen.CWW.Discovery.E_AddDeviceStatus p2)
         {
-            throw new NotImplementedException();
+            // A printer that does not answer SNMP: its attributes are read over IPP and it is stored as added by
+            // address, discovered over IPP. DeviceBLL imports it on the v1/v2 success status only.
+            p1 = new DiscoveryStatisticsDisc();
+            if (p0 == null || p0.IpAddress == null)
+            {
+                p2 = E_AddDeviceStatus.invalidNetworkAddress;
+                return;
+            }
+            string address = p0.IpAddress.ToString();
+            Obrefen.MobilePrint.IPPLib.IPP.GetPrinterAttributes read = ReadIpp(address, SystemDefaultsDisc.GetInstance.TimeOut);
+            if (read == null)
+            {
+                p2 = E_AddDeviceStatus.noResponse;
+                return;
+            }
+            if (read.PrinterMakeAndModelAttribute == null && read.PrinterStateAttribute == null)
+            {
+                p2 = E_AddDeviceStatus.NoAttributes;
+                return;
+            }
+            DiscDeviceData device = new DiscDeviceData();
+            device.TalriraAddress = new TalriraAddress(address);
+            device.OidData = new Hashtable();
+            device.OidData["DiscoveryProtocol"] = (int)E_DiscoveryProtocol.IPP;
+            if (read.PrinterMakeAndModelAttribute != null && read.PrinterMakeAndModelAttribute.Value != null)
+                device.OidData["Model"] = read.PrinterMakeAndModelAttribute.Value.ToString();
+            if (read.PrinterInfoAttribute != null && read.PrinterInfoAttribute.Value != null)
+                device.OidData["sysDescr"] = read.PrinterInfoAttribute.Value.ToString();
+            p1.CountDevicesAnswered = 1;
+            if (StoreDevice(device, address, 0))
+                p1.CountNewPrinters = 1;
+            p2 = E_AddDeviceStatus.addDone_SNMPv1v2_success;
         }
 
         public void AddDevices(System.Collections.ArrayList p0, System.Collections.ArrayList p1, object p2, bool p3, out Obrefen.CWW.Discovery.DiscoveryStatisticsDisc p4)
@@ -667,9 +816,24 @@ namespace Obrefen.CWW.Discovery
             GetSubnetProperties(out p2);
         }
 
+        private static CompDomain.TRISTATE TriState(bool? value)
+        {
+            return value == null ? CompDomain.TRISTATE.UNKNOWN : value.Value ? CompDomain.TRISTATE.TRUE : CompDomain.TRISTATE.FALSE;
+        }
+
         public void GetCompDiscProperties(out Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p0, out bool p1)
         {
-            throw new NotImplementedException();
+            // p0 the domains kept in the discovery database, p1 whether their discovery is over (no run going).
+            p0 = new CompDomainsCollection();
+            foreach (ComputerDomains row in new ComputerDomainsService().GetAllValid())
+            {
+                CompDomain domain = new CompDomain(row.Do_DomName);
+                domain.FQDNSDomName = row.Do_FQDNSDomName;
+                domain.ManagedDomain = TriState(row.Do_ManagedDom);
+                domain.ActiveDirectoryEnabled = TriState(row.Do_ActiveDirectory);
+                p0.Add(domain);
+            }
+            p1 = !IsDiscRunning();
         }
 
         public Obrefen.CWW.Discovery.ComputerDiscovery.ComputerEx GetComputerExObject(string p0, string p1, bool p2)
@@ -740,19 +904,67 @@ namespace Obrefen.CWW.Discovery
             return Method(p0).ImportUNC;
         }
 
+        /// <summary>The DNS suffix of a host's full name (what follows its first label), or empty.</summary>
+        public static string DnsSuffix(string fqdn)
+        {
+            if (string.IsNullOrEmpty(fqdn))
+                return string.Empty;
+            int dot = fqdn.IndexOf('.');
+            return dot < 0 || dot == fqdn.Length - 1 ? string.Empty : fqdn.Substring(dot + 1).ToLowerInvariant();
+        }
+
         public void AddComputerSync(bool p0, string p1, string p2)
         {
-            throw new NotImplementedException();
+            // p1 the computer's name, p2 its full DNS name (may be empty). The computer is kept in the discovery
+            // database under the domain of its DNS suffix (added, as not managed, when not known); one already kept
+            // there is left as it is. p0 asks for its detailed properties, which are read over WMI by the domain
+            // discovery that is not here.
+            string name = p1.ToLowerInvariant();
+            string suffix = DnsSuffix(p2);
+            ComputerDomainsService domains = new ComputerDomainsService();
+            ComputerDomains domain = null;
+            foreach (ComputerDomains known in domains.GetAllValid())
+                if (string.Equals(known.Do_FQDNSDomName, suffix, StringComparison.OrdinalIgnoreCase))
+                {
+                    domain = known;
+                    break;
+                }
+            if (domain == null)
+            {
+                domain = new ComputerDomains();
+                domain.Do_DomName = suffix;
+                domain.Do_FQDNSDomName = suffix;
+                domains.Insert(domain);
+            }
+            DiscoveryComputersService computers = new DiscoveryComputersService();
+            if (computers.GetByCo_DomNameCurrentCo_CompNameCurrent(domain.Do_DomRowID, name) != null)
+                return;
+            DiscoveryComputers computer = new DiscoveryComputers();
+            computer.Co_CompUID = Guid.NewGuid().ToString();
+            computer.Co_DomNameCurrent = domain.Do_DomRowID;
+            computer.Co_CompNameCurrent = name;
+            computer.Co_NameDNS = string.IsNullOrEmpty(p2) ? null : p2.ToLowerInvariant();
+            computer.Co_HasBeenImported = false;
+            computer.Co_DiscoveryDate = DateTime.Now;
+            computers.Insert(computer);
         }
 
         public void DeleteComputerSync(string p0)
         {
-            throw new NotImplementedException();
+            // p0 the computer's name or DNS name: every computer kept under it.
+            DiscoveryComputersService service = new DiscoveryComputersService();
+            TList<DiscoveryComputers> gone = new TList<DiscoveryComputers>();
+            foreach (DiscoveryComputers computer in service.GetAll())
+                if (string.Equals(computer.Co_CompNameCurrent, p0, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(computer.Co_NameDNS, p0, StringComparison.OrdinalIgnoreCase))
+                    gone.Add(computer);
+            service.Delete(gone);
         }
 
         public System.Collections.Specialized.StringCollection GetAllComputerNamesInThisDomainFromDbOnly(string p0)
         {
-            throw new NotImplementedException();
+            // The domain's computers kept in the discovery database, then the names listed for it.
+            return new ComputerNamesInDomainService().GetComputerNamesFromComputersAndComputerNamesInDomain(p0);
         }
 
         public void GetComputerNamesInThisDomainFromDbAndTheNetwork(string p0)
@@ -795,7 +1007,39 @@ namespace Obrefen.CWW.Discovery
 
         public void ExportDiscoverSettingToFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, string[] p3)
         {
-            throw new NotImplementedException();
+            // p0 the file, p1 which settings, p2 the method, p3 the column titles then "data" (the addresses follow
+            // the titles) or "template" (the titles alone).
+            if (p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP
+                && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_EXCLUDE)
+                throw new NotImplementedException();
+            using (System.IO.StreamWriter file = new System.IO.StreamWriter(p0, false, System.Text.Encoding.UTF8))
+            {
+                file.WriteLine(string.Join(",", p3, 0, p3.Length - 1));
+                if (p3[p3.Length - 1] != "data")
+                    return;
+                foreach (ITalriraAddress address in SettingsAddresses(p1, p2))
+                {
+                    string dns = string.Empty, ip = string.Empty, start = string.Empty, end = string.Empty, mask = string.Empty, prefix = string.Empty;
+                    if (address.IpRange != null)
+                    {
+                        start = address.IpRange.StartIpAddress.ToString();
+                        end = address.IpRange.EndIpAddress.ToString();
+                        if (address.IpRange.Mask != null)
+                            mask = address.IpRange.Mask.ToString();
+                    }
+                    else if (address.DnsAddress != null)
+                        dns = address.DnsAddress.Name;
+                    else if (address.IpAddress != null)
+                    {
+                        ip = address.IpAddress.ToString();
+                        if (address.IpAddress.Mask != null)
+                            mask = address.IpAddress.Mask.ToString();
+                        else if (address.IpAddress.Prefix != -1)
+                            prefix = address.IpAddress.Prefix.ToString();
+                    }
+                    file.WriteLine(string.Join(",", new[] { CsvField(dns), CsvField(ip), CsvField(start), CsvField(end), CsvField(mask), CsvField(address.Comment), CsvField(prefix) }));
+                }
+            }
         }
 
         public void GetTimeOutRetry(string p0, out int p1, out int p2)
@@ -914,7 +1158,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetCompDiscProperties(string p0, Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p1)
         {
-            throw new NotImplementedException();
+            SetCompDiscProperties(Method(p0).PrimKey, p1);
         }
 
         public System.Collections.Specialized.StringCollection GetAllVisibleDiscoveryMethodNames()
@@ -943,9 +1187,117 @@ namespace Obrefen.CWW.Discovery
             SetBroadcastProperties(Method(p0).PrimKey, p1);
         }
 
+        /// <summary>
+        /// The address list of a settings file (the export page's columns: DNS name, IP address, start and end of
+        /// a range, subnet mask, comment, IPv6 prefix; the first line their titles), with the lines refused and why.
+        /// </summary>
+        public static IAddressList ReadSettingsFile(string path, List<S_IMPORT_FILE_ERROR> errors)
+        {
+            IAddressList list = new AddressList();
+            string[] lines = System.IO.File.ReadAllLines(path);
+            for (int i = 1; i < lines.Length; i++)
+            {
+                if (lines[i].Trim().Length == 0)
+                    continue;
+                string[] f = ImportExportSettings.Import.ParseCsvLine(lines[i], ',');
+                Array.Resize(ref f, Math.Max(f.Length, 7));
+                for (int j = 0; j < f.Length; j++)
+                    f[j] = (f[j] ?? string.Empty).Trim();
+                string dns = f[0], ip = f[1], start = f[2], end = f[3], mask = f[4], comment = f[5], prefix = f[6];
+                string maskOrPrefix = mask.Length > 0 ? mask : prefix;
+                E_IMPORT_DISC_SETTINGS_ERROR? error = null;
+                ITalriraAddress address = null;
+                if (ip.Length > 0 || (start.Length == 0 && end.Length == 0 && dns.Length == 0))
+                {
+                    if (!Obrefen.Net.Utilities.AddressUtil.IsIpAddressValid(ip))
+                        error = ip.Length == 0 ? E_IMPORT_DISC_SETTINGS_ERROR.BAD_ENTRY : E_IMPORT_DISC_SETTINGS_ERROR.ILLEGAL_IP;
+                    else if (prefix.Length > 0 && !Obrefen.Net.Utilities.AddressUtil.IsIPv6Address(ip))
+                        error = E_IMPORT_DISC_SETTINGS_ERROR.IPV6_PREFIX_SPECIFIED;
+                    else if (mask.Length > 0 && !Obrefen.Net.Utilities.AddressUtil.IsSubnetMaskValid(mask))
+                        error = E_IMPORT_DISC_SETTINGS_ERROR.ILLEGAL_SUBNET;
+                    else
+                        address = maskOrPrefix.Length > 0 ? new TalriraAddress(ip, maskOrPrefix) : new TalriraAddress(ip);
+                }
+                else if (start.Length > 0 || end.Length > 0)
+                {
+                    if (start.Length == 0)
+                        error = E_IMPORT_DISC_SETTINGS_ERROR.NO_STARTING_IP;
+                    else if (!Obrefen.Net.Utilities.AddressUtil.IsIpAddressValid(start) || !Obrefen.Net.Utilities.AddressUtil.IsIpAddressValid(end))
+                        error = E_IMPORT_DISC_SETTINGS_ERROR.ILLEGAL_IP;
+                    else if (mask.Length > 0 && !Obrefen.Net.Utilities.AddressUtil.IsSubnetMaskValid(mask))
+                        error = E_IMPORT_DISC_SETTINGS_ERROR.ILLEGAL_SUBNET;
+                    else
+                        address = new TalriraAddress(start, end, mask.Length > 0 ? mask : null, comment);
+                }
+                else
+                    address = new TalriraAddress(dns);
+                if (error != null)
+                {
+                    S_IMPORT_FILE_ERROR refused = new S_IMPORT_FILE_ERROR();
+                    refused.LineNumber = i + 1;
+                    refused.Error = error.Value;
+                    errors.Add(refused);
+                    continue;
+                }
+                address.Comment = comment;
+                list.Add(address);
+            }
+            return list;
+        }
+
         public Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3)
         {
-            throw new NotImplementedException();
+            // p0 the file, p1 which settings, p2 the method (sweep and broadcast), p3 add to the list kept instead of
+            // replacing it. The lines refused are returned; the others are kept.
+            if (p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP
+                && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_EXCLUDE)
+                throw new NotImplementedException();
+            List<S_IMPORT_FILE_ERROR> errors = new List<S_IMPORT_FILE_ERROR>();
+            IAddressList read = ReadSettingsFile(p0, errors);
+            // the sweep settings merge themselves
+            if (p3 && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP)
+            {
+                IAddressList kept = SettingsAddresses(p1, p2);
+                foreach (ITalriraAddress address in read)
+                    kept.Add(address);
+                read = kept;
+            }
+            switch (p1)
+            {
+                case E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP:
+                    SetSweepProperties(Method(p2).PrimKey, read, p3);
+                    break;
+                case E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP:
+                    SetBroadcastProperties(p2, read);
+                    break;
+                default:
+                    SetExclusionsAddressList(read);
+                    break;
+            }
+            return errors.ToArray();
+        }
+
+        /// <summary>The addresses kept for the settings: the method's sweep or broadcast addresses, or the exclusions.</summary>
+        private IAddressList SettingsAddresses(E_IMPORT_EXPORT_DISCOVERY_SETTING setting, string methodName)
+        {
+            switch (setting)
+            {
+                case E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP:
+                    return GetSweepAddressList(Method(methodName).PrimKey);
+                case E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP:
+                    IAddressList broadcast;
+                    new BroadcastSettingsService().GetByMethodPK(Method(methodName).PrimKey, out broadcast);
+                    return broadcast;
+                default:
+                    return GetExclusionsAddressList();
+            }
+        }
+
+        private static string CsvField(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+                return string.Empty;
+            return value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         public void ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3, out Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] p4, out System.Collections.Generic.List<Obrefen.CWW.Discovery.ImportExportSettings.GroupFile> p5, out bool p6)
@@ -960,7 +1312,27 @@ namespace Obrefen.CWW.Discovery
 
         public void AutoRetrieveNow(int p0)
         {
-            throw new NotImplementedException();
+            // The method's address file (ImportUNC, the sweep settings file's columns) becomes its sweep addresses;
+            // the import statistics record the date, the lines read and the first refused line's error (-1: none)
+            // with its line number, or the file when it can't be read.
+            MethodSettings method = Method(p0);
+            List<S_IMPORT_FILE_ERROR> errors = new List<S_IMPORT_FILE_ERROR>();
+            try
+            {
+                IAddressList read = ReadSettingsFile(method.ImportUNC, errors);
+                SetSweepProperties(p0, read, false);
+                method.ImportLinesRead = read.Count + errors.Count;
+                method.ImportErrorCode = errors.Count == 0 ? -1 : (int)errors[0].Error;
+                method.ImportErrorString = errors.Count == 0 ? string.Empty : errors[0].LineNumber.ToString();
+            }
+            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException)
+            {
+                method.ImportLinesRead = 0;
+                method.ImportErrorCode = (int)E_IMPORT_DISC_SETTINGS_ERROR.READING_FILE_ERROR;
+                method.ImportErrorString = method.ImportUNC;
+            }
+            method.ImportDate = DateTime.Now;
+            Save(method);
         }
 
         public void GetImportStats(int p0, out System.DateTime p1, out int p2, out int p3, out string p4)
@@ -1074,7 +1446,16 @@ namespace Obrefen.CWW.Discovery
 
         public bool GetPrinterDiscoveryProtocol(string p0, string p1, string p2, string p3, out Obrefen.Net.Address.E_DiscoveryProtocol p4)
         {
-            throw new NotImplementedException();
+            // The protocol the device was discovered with, the device found by its MAC, IP or IPX address
+            // (p0..p2; p3 the IPX network); false when no device or no protocol is stored.
+            DiscoveryDataService service = new DiscoveryDataService();
+            DiscoveryData device = string.IsNullOrEmpty(p0) ? null : service.GetByMACAddress(p0);
+            if (device == null && !string.IsNullOrEmpty(p1))
+                device = service.GetByIpAddressDecimal(p1);
+            if (device == null && !string.IsNullOrEmpty(p2))
+                device = service.GetByIpxMacAddress(p2);
+            p4 = device == null || device.DiscoveryProtocol == null ? E_DiscoveryProtocol.UNKNOWN : (E_DiscoveryProtocol)device.DiscoveryProtocol.Value;
+            return device != null && device.DiscoveryProtocol != null;
         }
 
         public bool GetSnmpDependency(int p0)
@@ -1181,7 +1562,26 @@ namespace Obrefen.CWW.Discovery
 
         public void SetCompDiscProperties(int p0, Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p1)
         {
-            throw new NotImplementedException();
+            // The domains the method manages, kept in the discovery database with their names and flags (the
+            // database holds one domain list; p0 the method).
+            Method(p0);
+            ComputerDomainsService service = new ComputerDomainsService();
+            foreach (CompDomain domain in p1)
+            {
+                ComputerDomains row = service.GetByDo_DomName(domain.DomainName);
+                if (row == null)
+                {
+                    row = new ComputerDomains();
+                    row.Do_DomName = domain.DomainName;
+                }
+                if (domain.FQDNSDomName != null)
+                    row.Do_FQDNSDomName = domain.FQDNSDomName;
+                if (domain.ManagedDomain == CompDomain.TRISTATE.TRUE || domain.ManagedDomain == CompDomain.TRISTATE.FALSE)
+                    row.Do_ManagedDom = domain.ManagedDomain == CompDomain.TRISTATE.TRUE;
+                if (domain.ActiveDirectoryEnabled == CompDomain.TRISTATE.TRUE || domain.ActiveDirectoryEnabled == CompDomain.TRISTATE.FALSE)
+                    row.Do_ActiveDirectory = domain.ActiveDirectoryEnabled == CompDomain.TRISTATE.TRUE;
+                service.Save(row);
+            }
         }
 
         public void SetComputerDomainToAddAllComputers(int p0, bool p1)
