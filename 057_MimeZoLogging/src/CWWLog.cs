@@ -14,6 +14,7 @@ namespace Obrefen.CWW.logger
         Scheduler = 1,
         MSG = 2,
         DEBUG = 3,
+        SchedulerNonCOM = 4,
         DSC = 7
     }
 
@@ -49,7 +50,8 @@ namespace Obrefen.CWW.logger
         {
             switch ((LogType)logType)
             {
-                case LogType.Scheduler: return "Scheduler";
+                case LogType.Scheduler:
+                case LogType.SchedulerNonCOM: return "Scheduler";
                 case LogType.DSC: return "DSC";
                 default: return "Application";
             }

@@ -34,6 +34,7 @@ namespace SchedulerTests
         {
             public readonly Process Host;
             public readonly string LockFile = Path.Combine(Path.GetTempPath(), "sched-" + Guid.NewGuid().ToString("N") + ".lock");
+            public readonly string EventLogDir = Path.Combine(Path.GetTempPath(), "sched-evlog-" + Guid.NewGuid().ToString("N"));
             public readonly BradaVia Scheduler;
             private readonly TcpListener db = new TcpListener(IPAddress.Loopback, 0);
             private int dbConnections;
@@ -59,6 +60,7 @@ namespace SchedulerTests
                 };
                 psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = RegistryDir;
                 psi.EnvironmentVariables["MONO_TRACE_LISTENER"] = "Console.Out";
+                psi.EnvironmentVariables["MONO_EVENTLOG_TYPE"] = "local:" + EventLogDir;
                 Host = Process.Start(psi);
                 Host.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
                 Host.ErrorDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
@@ -75,6 +77,13 @@ namespace SchedulerTests
             }
 
             public int DbConnections { get { return Volatile.Read(ref dbConnections); } }
+
+            /// <summary>True when an entry of the event log named holds the text.</summary>
+            public bool EventLogHas(string log, string text)
+            {
+                string dir = Path.Combine(EventLogDir, log);
+                return Directory.Exists(dir) && Array.Exists(Directory.GetFiles(dir, "*.log"), f => File.ReadAllText(f).Contains(text));
+            }
 
             private void OnDbConnection(IAsyncResult ar)
             {
@@ -97,6 +106,7 @@ namespace SchedulerTests
                 if (!Host.HasExited) Host.Kill();
                 db.Stop();
                 File.Delete(LockFile);
+                if (Directory.Exists(EventLogDir)) Directory.Delete(EventLogDir, true);
             }
         }
 
@@ -131,6 +141,7 @@ namespace SchedulerTests
 
         // The job: the service publishes the scheduler and starts it; its start reads the pools from
         // the config and the events from the database (event_GetAll), which is where it stops here.
+        // The scheduler logs as SchedulerNonCOM (log type 4): to the Scheduler event log.
         [Fact]
         public void ServiceStartsScheduler()
         {
@@ -138,6 +149,7 @@ namespace SchedulerTests
             {
                 service.WaitStarted();
                 Assert.True(WaitFor(() => service.DbConnections > 0, 15), "the start reads the event table");
+                Assert.True(WaitFor(() => service.EventLogHas("Scheduler", "Startup database connection attempt 1 failed"), 15), "the failed read is in the Scheduler log");
                 Assert.False(service.Scheduler.IsAvailable);
                 Assert.Equal(0, service.Scheduler.GetNumEvents());
             }
