@@ -103,7 +103,7 @@ namespace SchedulerTests
 
             public void Dispose()
             {
-                if (!Host.HasExited) Host.Kill();
+                if (!Host.HasExited) { Host.Kill(); Host.WaitForExit(10000); }
                 db.Stop();
                 File.Delete(LockFile);
                 if (Directory.Exists(EventLogDir)) Directory.Delete(EventLogDir, true);
