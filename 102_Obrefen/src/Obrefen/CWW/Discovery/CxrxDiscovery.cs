@@ -1,6 +1,6 @@
 // CxrxDiscovery: part of the device configuration library (Obrefen.CWW.Discovery) the core is built on, which is not among
 // the files; written from its callers, with only the members they use. Members whose work can't be had here (Windows
-// domain and Active Directory queries, IPX, SNMP v3 adds, trap registration, settings files) throw NotImplementedException.
+// domain and Active Directory queries, WMI, IPX, trap registration, the group-file import) throw NotImplementedException.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -85,6 +85,14 @@ namespace Obrefen.CWW.Discovery
             service.Save(setting);
         }
 
+        /// <summary>A named system default that holds a flag: false when it is not stored or not true/false.</summary>
+        private static bool SystemDefaultFlag(string name)
+        {
+            SystemDefaults setting = new SystemDefaultsService().Find(name);
+            bool flag;
+            return setting != null && bool.TryParse(setting.Sd_value, out flag) && flag;
+        }
+
         private static Obrefen.CWW.TalriraDiscoveryConst.E_CommunityName CommunityType(E_CommunityName type)
         {
             switch (type)
@@ -164,26 +172,36 @@ namespace Obrefen.CWW.Discovery
                 info.IPAddress = address;
                 info.GET_CommStr = community;
                 info.SET_CommStr = setCommunity;
-                ArrayList list = new ArrayList();
-                list.Add(info);
-                Hashtable ht = new Hashtable();
-                ht.Add(0, list);
-                CTalriraDeviceInfo reader = new CTalriraDeviceInfo();
-                reader.Timeout = timeOut;
-                reader.Retries = retry;
-                reader.SkipCommunityNameGuessing = true;
-                try
-                {
-                    reader.GetDeviceInfo(ref ht, 0);
-                }
-                finally
-                {
-                    reader.Cleanup();
-                }
-                if (info.Status == CTalriraDevStatus.Stat_OkResponse)
+                ArrayList list = Read(info, timeOut, retry, true);
+                if (list != null)
                     return list;
             }
             return null;
+        }
+
+        /// <summary>
+        /// Reads the device of the request with the device reader: what the reader returned for it (the request,
+        /// then its system group), or null when the device did not answer.
+        /// </summary>
+        private static ArrayList Read(DiscoveryInfo info, int timeOut, int retry, bool skipCommunityNameGuessing)
+        {
+            ArrayList list = new ArrayList();
+            list.Add(info);
+            Hashtable ht = new Hashtable();
+            ht.Add(0, list);
+            CTalriraDeviceInfo reader = new CTalriraDeviceInfo();
+            reader.Timeout = timeOut;
+            reader.Retries = retry;
+            reader.SkipCommunityNameGuessing = skipCommunityNameGuessing;
+            try
+            {
+                reader.GetDeviceInfo(ref ht, 0);
+            }
+            finally
+            {
+                reader.Cleanup();
+            }
+            return info.Status == CTalriraDevStatus.Stat_OkResponse ? list : null;
         }
 
         /// <summary>
@@ -310,6 +328,17 @@ namespace Obrefen.CWW.Discovery
             passwords = settings != null && settings.IsPasswordBasedAccess == 1;
         }
 
+        /// <summary>The GET communities kept in the discovery database, in their order.</summary>
+        private List<string> ConfiguredGetCommunities()
+        {
+            System.Collections.ArrayList configured;
+            ReadCommunityNameStrings(E_CommunityName.GET, out configured);
+            List<string> communities = new List<string>();
+            foreach (object name in configured)
+                communities.Add(Convert.ToString(name));
+            return communities;
+        }
+
         /// <summary>Registers a run of the method; null when one is already going.</summary>
         private static DiscoveryRun StartRun(int methodPk, string methodName)
         {
@@ -341,11 +370,7 @@ namespace Obrefen.CWW.Discovery
                 statsService.Insert(stats);
 
                 List<string> targets = SweepTargets(GetSweepAddressList(method.PrimKey), GetExclusionsAddressList());
-                System.Collections.ArrayList configured;
-                ReadCommunityNameStrings(E_CommunityName.GET, out configured);
-                List<string> communities = new List<string>();
-                foreach (object name in configured)
-                    communities.Add(Convert.ToString(name));
+                List<string> communities = ConfiguredGetCommunities();
                 foreach (string address in targets)
                 {
                     if (run.Stop)
@@ -445,22 +470,8 @@ namespace Obrefen.CWW.Discovery
                 p10 = E_AddDeviceStatus.DMRESULT_INVALIDAUTKEY;
                 return;
             }
-            ArrayList read = new ArrayList();
-            read.Add(info);
-            Hashtable ht = new Hashtable();
-            ht.Add(0, read);
-            CTalriraDeviceInfo reader = new CTalriraDeviceInfo();
-            reader.Timeout = SystemDefaultsDisc.GetInstance.TimeOut;
-            reader.Retries = SystemDefaultsDisc.GetInstance.Retry;
-            try
-            {
-                reader.GetDeviceInfo(ref ht, 0);
-            }
-            finally
-            {
-                reader.Cleanup();
-            }
-            if (info.Status != CTalriraDevStatus.Stat_OkResponse)
+            ArrayList read = Read(info, SystemDefaultsDisc.GetInstance.TimeOut, SystemDefaultsDisc.GetInstance.Retry, false);
+            if (read == null)
             {
                 p10 = E_AddDeviceStatus.DMRESULT_SNMPV3FAILURE;
                 return;
@@ -497,16 +508,7 @@ namespace Obrefen.CWW.Discovery
                 p5 = E_AddDeviceStatus.invalidNetworkAddress;
                 return false;
             }
-            List<string> communities = new List<string>();
-            if (p1 != null)
-                communities.Add(p1);
-            else
-            {
-                System.Collections.ArrayList configured;
-                ReadCommunityNameStrings(E_CommunityName.GET, out configured);
-                foreach (object name in configured)
-                    communities.Add(Convert.ToString(name));
-            }
+            List<string> communities = p1 != null ? new List<string> { p1 } : ConfiguredGetCommunities();
             string address = p0.IpAddress.ToString();
             ArrayList found = ReadDevice(address, communities, p2, SystemDefaultsDisc.GetInstance.TimeOut, SystemDefaultsDisc.GetInstance.Retry);
             if (found == null)
@@ -790,10 +792,7 @@ namespace Obrefen.CWW.Discovery
 
         public int[] GetAllVisibleDiscoveryMethodPks()
         {
-            List<int> pks = new List<int>();
-            foreach (MethodSettings method in new MethodSettingsService().GetAllVisibleMethods())
-                pks.Add(method.PrimKey);
-            return pks.ToArray();
+            return new MethodSettingsDisc().GetAllVisibleDiscoveryMethodPks();
         }
 
         public int[] GetAllVisibleDiscoveryMethodPks(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0)
@@ -1384,9 +1383,7 @@ namespace Obrefen.CWW.Discovery
 
         public bool GetIntelligentTrapReceptionDelay()
         {
-            SystemDefaults value = new SystemDefaultsService().Find("IntelligentTrapReceptionDelay");
-            bool delay;
-            return value != null && bool.TryParse(value.Sd_value, out delay) && delay;
+            return SystemDefaultFlag("IntelligentTrapReceptionDelay");
         }
 
         public void GetLocalIPXAddress(out string p0, out string p1)
@@ -1485,9 +1482,7 @@ namespace Obrefen.CWW.Discovery
 
         public bool GetSystemDefaultObrefenPrintersOnly()
         {
-            SystemDefaults value = new SystemDefaultsService().Find("ObrefenPrintersOnly");
-            bool only;
-            return value != null && bool.TryParse(value.Sd_value, out only) && only;
+            return SystemDefaultFlag("ObrefenPrintersOnly");
         }
 
         public void GetSystemDefaultTimeOutRetry(out int p0, out int p1)
