@@ -159,15 +159,7 @@ namespace WelriVex.Tests
             json["xdm.api"]["httpPort"] = port.ToString();
             json["xdm.logger.logfilepath"] = Path.Combine(folder, "api.log");
             File.WriteAllText(config, json.ToString());
-            // The host as the README starts it: 106's program from its own output folder, in the
-            // working directory whose XDM.API.config.json names its port.
-            string exe = Path.GetFullPath(Path.Combine(Directory.GetCurrentDirectory(), "../../../../../106_MimeZoServicesWebAPIControllersS/bin/Debug/net48/MimeZo.Services.WebAPI.Controllers.Shared.exe"));
-            serviceApi = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Directory.GetCurrentDirectory() });
-            for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(200))
-            {
-                try { using (new TcpClient("127.0.0.1", port)) break; }
-                catch (SocketException) { if (DateTime.Now > end || serviceApi.HasExited) throw new TimeoutException("the service API host did not start"); }
-            }
+            serviceApi = ServiceApiHost.Start(port);
         }
 
         public void Dispose()

@@ -87,16 +87,10 @@ namespace Config_Utility.Tests
             config["xdm.logger.logfilepath"] = logFile;
             File.WriteAllText(path, config.ToString());
 
-            string exe = Path.GetFullPath(Path.Combine(Directory.GetCurrentDirectory(), "../../../../../106_MimeZoServicesWebAPIControllersS/bin/Debug/net48/MimeZo.Services.WebAPI.Controllers.Shared.exe"));
-            Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Directory.GetCurrentDirectory() });
+            Process host = ServiceApiHost.Start(port);
             EventHandler stop = delegate { try { host.Kill(); } catch (InvalidOperationException) { } };
             AppDomain.CurrentDomain.DomainUnload += stop;
             AppDomain.CurrentDomain.ProcessExit += stop;
-            for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(200))
-            {
-                try { using (new TcpClient("127.0.0.1", port)) break; }
-                catch (SocketException) { Assert.True(DateTime.Now < end && !host.HasExited, "the service API host did not start"); }
-            }
         }
 
         private static int FreePort()

@@ -50,28 +50,12 @@ namespace MimeZo.Controllers.Tests
             json["xdm.api"]["httpPort"] = apiPort.ToString();
             json["xdm.logger.logfilepath"] = Path.Combine(dir, "api.log");
             File.WriteAllText(config, json.ToString());
-            serviceApi = StartServiceApi(apiPort);
+            serviceApi = ServiceApiHost.Start(apiPort);
 
             int port = FreePort();
             host = AspNetHost.SiteHost.Start(port, dir);
             Client.BaseAddress = new Uri("http://127.0.0.1:" + port + "/");
             Client.Timeout = TimeSpan.FromSeconds(60);
-        }
-
-        /// <summary>
-        /// Starts the service API host as the README does: 106's program from its own output folder
-        /// (its ASP.NET Core libraries stay out of this process), in the working directory whose
-        /// XDM.API.config.json names its port; returns once the port takes connections.
-        /// </summary>
-        internal static Process StartServiceApi(int port)
-        {
-            string exe = Path.GetFullPath(Path.Combine(Directory.GetCurrentDirectory(), "../../../../../106_MimeZoServicesWebAPIControllersS/bin/Debug/net48/MimeZo.Services.WebAPI.Controllers.Shared.exe"));
-            Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Directory.GetCurrentDirectory() });
-            for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(200))
-            {
-                try { using (new TcpClient("127.0.0.1", port)) return host; }
-                catch (SocketException) { Assert.True(DateTime.Now < end && !host.HasExited, "the service API host did not start"); }
-            }
         }
 
         private static int FreePort()

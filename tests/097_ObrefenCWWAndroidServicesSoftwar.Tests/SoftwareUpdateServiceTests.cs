@@ -113,16 +113,9 @@ namespace AndroidSoftwareServices.Tests
             config["xdm.api"]["httpsPort"] = Address("api").Port.ToString();
             config["xdm.api"]["httpPort"] = port.ToString();
             File.WriteAllText("XDM.API.config.json", config.ToString());
-            // The service API host (106's program, from its own output folder) in this working directory.
-            string exe = Path.GetFullPath("../../../../../106_MimeZoServicesWebAPIControllersS/bin/Debug/net48/MimeZo.Services.WebAPI.Controllers.Shared.exe");
-            Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Directory.GetCurrentDirectory() });
+            Process host = ServiceApiHost.Start(port);
             try
             {
-                for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(200))
-                {
-                    try { using (new TcpClient("127.0.0.1", port)) break; }
-                    catch (SocketException) { Assert.True(DateTime.Now < end && !host.HasExited, "the service API host did not start"); }
-                }
                 GetUpdateStatusRequest request = new GetUpdateStatusRequest(new GetUpdateStatusRequestType { UpgradeDeviceType = "ANDROID", MultiFunctionDeviceSignature = Signature() });
 
                 Assert.Equal("InternalServerError", FaultDetailOf(request, "getUpdateStatusIn"));
