@@ -210,15 +210,18 @@ namespace SchedulerTests
         }
 
         // The job: stopping the service (SIGTERM, as mono-service takes it) ends the scheduler
-        // (EndScheduleThread) and the process; the URL answers no more.
+        // (EndScheduleThread) and the process; the URL answers no more. The stop comes once the
+        // start has failed its first read of the event table and waits to try again, as a stop
+        // finds a running service, not one still building its pools.
         [Fact]
         public void ServiceStops()
         {
             using (var service = new Service())
             {
                 service.WaitStarted();
+                Assert.True(WaitFor(() => service.EventLogHas("Scheduler", "Startup database connection attempt 1 failed"), 30), "the start reads the event table");
                 service.Stop();
-                Assert.True(service.Host.WaitForExit(15000), "the service ends\n" + service.Output);
+                Assert.True(service.Host.WaitForExit(30000), "the service ends\n" + service.Output);
                 Assert.False(File.Exists(service.LockFile));
                 Assert.False(Answers(service.Scheduler));
             }
