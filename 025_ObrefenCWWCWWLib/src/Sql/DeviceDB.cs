@@ -125,8 +125,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 		{
 			foreach (PrinterChargebackPrices price in prices)
 			{
-				XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text,
-					"UPDATE printer2 SET p2_ChargebackPriceMono = @mono, p2_ChargebackPriceColor = @color WHERE p2_printerID = @printerID",
+				update("UPDATE printer2 SET p2_ChargebackPriceMono = @mono, p2_ChargebackPriceColor = @color WHERE p2_printerID = @printerID",
 					P("@mono", price.ChargebackPriceMono), P("@color", price.ChargebackPriceColor), P("@printerID", price.PrinterID));
 			}
 			return true;

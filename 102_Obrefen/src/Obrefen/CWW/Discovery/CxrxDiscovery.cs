@@ -72,6 +72,13 @@ namespace Obrefen.CWW.Discovery
             new MethodSettingsService().Update(method);
         }
 
+        /// <summary>Sets the method's settings and saves them.</summary>
+        private static void Change(MethodSettings method, Action<MethodSettings> change)
+        {
+            change(method);
+            Save(method);
+        }
+
         private static void SetSystemDefault(string name, string value)
         {
             SystemDefaultsService service = new SystemDefaultsService();
@@ -621,16 +628,12 @@ namespace Obrefen.CWW.Discovery
 
         public void ChangeMethodComment(int p0, string p1)
         {
-            MethodSettings method = Method(p0);
-            method.Comment = p1;
-            Save(method);
+            Change(Method(p0), method => method.Comment = p1);
         }
 
         public void ChangeMethodName(int p0, string p1)
         {
-            MethodSettings method = Method(p0);
-            method.MethodName = p1;
-            Save(method);
+            Change(Method(p0), method => method.MethodName = p1);
         }
 
         public void ClearDatabase()
@@ -1050,10 +1053,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetTimeOutRetry(string p0, int p1, int p2)
         {
-            MethodSettings method = Method(p0);
-            method.Timeout = p1;
-            method.Retry = p2;
-            Save(method);
+            Change(Method(p0), method => { method.Timeout = p1; method.Retry = p2; });
         }
 
         public void GetApplicability(string p0, out Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p1)
@@ -1063,9 +1063,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetApplicability(string p0, Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p1)
         {
-            MethodSettings method = Method(p0);
-            method.PrintersAndComputers = (int)p1;
-            Save(method);
+            Change(Method(p0), method => method.PrintersAndComputers = (int)p1);
         }
 
         public bool GetDetailedComputerProperties(string p0)
@@ -1075,9 +1073,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetDetailedComputerProperties(string p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.DetailedCompProp = p1;
-            Save(method);
+            Change(Method(p0), method => method.DetailedCompProp = p1);
         }
 
         public bool GetIcmpDependency(string p0)
@@ -1087,9 +1083,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetIcmpDependency(string p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.RelyOnIcmpOnly = p1;
-            Save(method);
+            Change(Method(p0), method => method.RelyOnIcmpOnly = p1);
         }
 
         public bool GetSnmpDependency(string p0)
@@ -1099,9 +1093,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetSnmpDependency(string p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.RelyOnSnmpV1Only = p1;
-            Save(method);
+            Change(Method(p0), method => method.RelyOnSnmpV1Only = p1);
         }
 
         public bool GetAutoImportBit(string p0)
@@ -1111,9 +1103,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetAutoImportBit(string p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.AutoImport = p1;
-            Save(method);
+            Change(Method(p0), method => method.AutoImport = p1);
         }
 
         public string GetImportUNC(string p0)
@@ -1123,9 +1113,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetImportUNC(string p0, string p1)
         {
-            MethodSettings method = Method(p0);
-            method.ImportUNC = p1;
-            Save(method);
+            Change(Method(p0), method => method.ImportUNC = p1);
         }
 
         public void SetSweepProperties(string p0, System.Collections.ArrayList p1, System.Collections.ArrayList p2)
@@ -1150,9 +1138,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetHopCount(string p0, int p1)
         {
-            MethodSettings method = Method(p0);
-            method.HopCount = p1;
-            Save(method);
+            Change(Method(p0), method => method.HopCount = p1);
         }
 
         public void SetCompDiscProperties(string p0, Obrefen.CWW.Discovery.ComputerDiscovery.CompDomainsCollection p1)
@@ -1538,16 +1524,12 @@ namespace Obrefen.CWW.Discovery
 
         public void SetApplicability(int p0, Obrefen.CWW.Discovery.ComputerDiscovery.E_DISCOVERY_APPLICABILITY p1)
         {
-            MethodSettings method = Method(p0);
-            method.PrintersAndComputers = (int)p1;
-            Save(method);
+            Change(Method(p0), method => method.PrintersAndComputers = (int)p1);
         }
 
         public void SetAutoImportBit(int p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.AutoImport = p1;
-            Save(method);
+            Change(Method(p0), method => method.AutoImport = p1);
         }
 
         public void SetBroadcastProperties(int p0, Obrefen.Net.Address.IAddressList p1)
@@ -1581,23 +1563,17 @@ namespace Obrefen.CWW.Discovery
 
         public void SetComputerDomainToAddAllComputers(int p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.AddAllComputers = p1;
-            Save(method);
+            Change(Method(p0), method => method.AddAllComputers = p1);
         }
 
         public void SetComputerDomainToQueryAllComputerAddresses(int p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.QueryAllComputerAddr = p1;
-            Save(method);
+            Change(Method(p0), method => method.QueryAllComputerAddr = p1);
         }
 
         public void SetDetailedComputerProperties(int p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.DetailedCompProp = p1;
-            Save(method);
+            Change(Method(p0), method => method.DetailedCompProp = p1);
         }
 
         public void SetExclusionsAddressList(Obrefen.Net.Address.IAddressList p0)
@@ -1631,9 +1607,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetHopCount(int p0, int p1)
         {
-            MethodSettings method = Method(p0);
-            method.HopCount = p1;
-            Save(method);
+            Change(Method(p0), method => method.HopCount = p1);
         }
 
         public void SetIPXAddressProperties(string p0, System.Collections.ArrayList p1)
@@ -1648,37 +1622,27 @@ namespace Obrefen.CWW.Discovery
 
         public void SetIcmpDependency(int p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.RelyOnIcmpOnly = p1;
-            Save(method);
+            Change(Method(p0), method => method.RelyOnIcmpOnly = p1);
         }
 
         public void SetImportUNC(int p0, string p1)
         {
-            MethodSettings method = Method(p0);
-            method.ImportUNC = p1;
-            Save(method);
+            Change(Method(p0), method => method.ImportUNC = p1);
         }
 
         public void SetMethodAssociationID(int p0, string p1)
         {
-            MethodSettings method = Method(p0);
-            method.AssociationID = p1;
-            Save(method);
+            Change(Method(p0), method => method.AssociationID = p1);
         }
 
         public void SetReadOnly(int p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.IsDiscoveryReadOnly = p1;
-            Save(method);
+            Change(Method(p0), method => method.IsDiscoveryReadOnly = p1);
         }
 
         public void SetSnmpDependency(int p0, bool p1)
         {
-            MethodSettings method = Method(p0);
-            method.RelyOnSnmpV1Only = p1;
-            Save(method);
+            Change(Method(p0), method => method.RelyOnSnmpV1Only = p1);
         }
 
         public void SetSweepProperties(int p0, Obrefen.Net.Address.IAddressList p1, bool p2)
@@ -1711,10 +1675,7 @@ namespace Obrefen.CWW.Discovery
 
         public void SetTimeOutRetry(int p0, int p1, int p2)
         {
-            MethodSettings method = Method(p0);
-            method.Timeout = p1;
-            method.Retry = p2;
-            Save(method);
+            Change(Method(p0), method => { method.Timeout = p1; method.Retry = p2; });
         }
 
         public void SetTrapParameters(string p0, int p1)
