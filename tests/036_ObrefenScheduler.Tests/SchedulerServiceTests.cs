@@ -73,7 +73,7 @@ namespace SchedulerTests
 
             public void WaitStarted()
             {
-                Assert.True(WaitFor(() => Answers(Scheduler), 30), "the scheduler answers at its URL\n" + Output);
+                Assert.True(SchedulerTests.WaitFor(() => Answers(Scheduler), 30), "the scheduler answers at its URL\n" + Output);
             }
 
             public int DbConnections { get { return Volatile.Read(ref dbConnections); } }
@@ -131,14 +131,6 @@ namespace SchedulerTests
             catch (Exception ex) when (ex is SocketException || ex is System.Runtime.Remoting.RemotingException) { return false; }
         }
 
-        private static bool WaitFor(Func<bool> condition, int seconds)
-        {
-            DateTime until = DateTime.Now.AddSeconds(seconds);
-            while (!condition() && DateTime.Now < until)
-                Thread.Sleep(100);
-            return condition();
-        }
-
         // The job: the service publishes the scheduler and starts it; its start reads the pools from
         // the config and the events from the database (event_GetAll), which is where it stops here.
         // The scheduler logs as SchedulerNonCOM (log type 4): to the Scheduler event log.
@@ -148,8 +140,8 @@ namespace SchedulerTests
             using (var service = new Service())
             {
                 service.WaitStarted();
-                Assert.True(WaitFor(() => service.DbConnections > 0, 15), "the start reads the event table");
-                Assert.True(WaitFor(() => service.EventLogHas("Scheduler", "Startup database connection attempt 1 failed"), 15), "the failed read is in the Scheduler log");
+                Assert.True(SchedulerTests.WaitFor(() => service.DbConnections > 0, 15), "the start reads the event table");
+                Assert.True(SchedulerTests.WaitFor(() => service.EventLogHas("Scheduler", "Startup database connection attempt 1 failed"), 15), "the failed read is in the Scheduler log");
                 Assert.False(service.Scheduler.IsAvailable);
                 Assert.Equal(0, service.Scheduler.GetNumEvents());
             }
@@ -166,12 +158,12 @@ namespace SchedulerTests
             {
                 service.WaitStarted();
                 BradaVia scheduler = service.Scheduler;
-                Assert.True(WaitFor(() => service.DbConnections > 0, 15));
+                Assert.True(SchedulerTests.WaitFor(() => service.DbConnections > 0, 15));
 
                 int db = service.DbConnections;
                 Assert.False(scheduler.AddEvent("Nightly Export", 1, typeof(RecordingTask).FullName, typeof(RecordingTask).Assembly.GetName().Name,
                     "site one", IntervalEnum.Daily, 1, 2030, 1, 1, 2, 0, true, 10, false));
-                Assert.True(WaitFor(() => service.DbConnections > db, 10), "event_Insert reaches the database");
+                Assert.True(SchedulerTests.WaitFor(() => service.DbConnections > db, 10), "event_Insert reaches the database");
 
                 Assert.True(scheduler.EventExists("Nightly Export"));
                 Assert.Equal(1, scheduler.GetNumEvents());
@@ -183,14 +175,14 @@ namespace SchedulerTests
                 bool found = false;
                 Assert.Equal("site two", scheduler.GetEventParam("Nightly Export", ref found));
                 Assert.True(found);
-                Assert.True(WaitFor(() => service.DbConnections > db, 10), "event_Update reaches the database");
+                Assert.True(SchedulerTests.WaitFor(() => service.DbConnections > db, 10), "event_Update reaches the database");
 
                 Assert.True(scheduler.RunEventOnceWithoutSchedule("Nightly Export"));
                 Assert.True(scheduler.GetEvent("Nightly Export").RunOnceWithoutSchedule);
 
                 db = service.DbConnections;
                 Assert.False(scheduler.DeleteEvent("Nightly Export"));
-                Assert.True(WaitFor(() => service.DbConnections > db, 10), "event_Delete reaches the database");
+                Assert.True(SchedulerTests.WaitFor(() => service.DbConnections > db, 10), "event_Delete reaches the database");
                 Assert.True(scheduler.EventExists("Nightly Export"));
             }
         }
@@ -219,7 +211,7 @@ namespace SchedulerTests
             using (var service = new Service())
             {
                 service.WaitStarted();
-                Assert.True(WaitFor(() => service.EventLogHas("Scheduler", "Startup database connection attempt 1 failed"), 30), "the start reads the event table");
+                Assert.True(SchedulerTests.WaitFor(() => service.EventLogHas("Scheduler", "Startup database connection attempt 1 failed"), 30), "the start reads the event table");
                 service.Stop();
                 Assert.True(service.Host.WaitForExit(30000), "the service ends\n" + service.Output);
                 Assert.False(File.Exists(service.LockFile));

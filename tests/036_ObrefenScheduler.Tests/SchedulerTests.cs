@@ -49,7 +49,7 @@ namespace SchedulerTests
             return ev;
         }
 
-        private static bool WaitFor(Func<bool> condition, int seconds)
+        internal static bool WaitFor(Func<bool> condition, int seconds)
         {
             DateTime until = DateTime.Now.AddSeconds(seconds);
             while (!condition() && DateTime.Now < until)

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
@@ -44,15 +42,6 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
         public void Dispose()
         {
             Directory.Delete(_root, true);
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         private string DropJob(string documentName, string content)
@@ -141,7 +130,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
         {
             DropJob("report.ps", PostScript);
             DropJob("slides.pdf", Pdf3Pages);
-            using (var service = new CloudPrintServiceHost(FreePort()))
+            using (var service = new CloudPrintServiceHost(JobSubmissionTests.FreePort()))
             {
                 service.AddDevice(_deviceId, "Floor 2", "127.0.0.3");
                 string token = service.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
@@ -169,7 +158,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
             string report = DropJob("report.ps", PostScript);
             string slides = DropJob("slides.pdf", Pdf3Pages);
 
-            var (console, log) = RunClient("http://127.0.0.1:" + FreePort() + "/", "no-service", text => Count(text, "not available") >= 2);
+            var (console, log) = RunClient("http://127.0.0.1:" + JobSubmissionTests.FreePort() + "/", "no-service", text => Count(text, "not available") >= 2);
 
             Assert.True(Count(console, "The connection to the cloud service is not available.") >= 2, console);
             Assert.Contains("The connection to the cloud service is not available.", log);

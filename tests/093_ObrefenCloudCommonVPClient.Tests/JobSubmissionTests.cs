@@ -51,7 +51,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
             Directory.Delete(_root, true);
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
