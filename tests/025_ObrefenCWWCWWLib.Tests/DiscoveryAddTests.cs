@@ -157,6 +157,89 @@ namespace Obrefen.CWW.CWWLib.Tests
             }
         }
 
+        private static readonly string[] V3Columns = { "DNS Name", "IP Address", "Start", "End", "Subnet Mask", "\"Comment\"", "Prefix",
+            "User Name", "Context Name", "Authentication Mode", "Authentication Type", "Authentication Key/Password", "Privacy Key/Password", "Encryption" };
+
+        /// <summary>Job: the SNMP v3 sweep's settings file template (no method) holds the export page's 14 column titles alone.</summary>
+        [Fact]
+        public void SnmpV3SettingsTemplateHoldsTheTitles()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                CxrxDiscovery.GetCxrxDiscovery(false).ExportDiscoverSettingToFile(file, E_IMPORT_EXPORT_DISCOVERY_SETTING.SNMPV3_Sweep, "",
+                    new List<string>(V3Columns) { "template" }.ToArray());
+                Assert.Equal(new[] { string.Join(",", V3Columns) }, File.ReadAllLines(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// Job: the SNMP v3 sweep's export with data reads the method's addresses from the discovery database (SQL Server
+        /// reached); an address is written in the 14 columns with its v3 settings in the v3 page's values (encryption 3 AES256).
+        /// </summary>
+        [Fact]
+        public void SnmpV3SettingsExportWritesTheV3Columns()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                string[] columns = new List<string>(V3Columns) { "data" }.ToArray();
+                SqlException e = Assert.Throws<SqlException>(() => CxrxDiscovery.GetCxrxDiscovery(false).ExportDiscoverSettingToFile(file,
+                    E_IMPORT_EXPORT_DISCOVERY_SETTING.SNMPV3_Sweep, "Lab_V3", columns));
+                Assert.Contains("MethodSettingsService", e.StackTrace);
+
+                TalriraAddress address = new TalriraAddress("10.0.0.7", "255.255.255.0");
+                address.Comment = "front desk";
+                address.MethodSettingsSecurity = new MethodSettingsSecurity { UserName = "admin", ContextName = "", AuthMode = 1,
+                    AccessMethod = 1, AuthPW = "authpass123", PrivacyPW = "priv,pass", Encryption = 3 };
+                CxrxDiscovery.WriteSettingsFile(file, columns, new AddressList { address }, true);
+                Assert.Equal(",10.0.0.7,,,255.255.255.0,front desk,,admin,,SHA,Password,authpass123,\"priv,pass\",AES256", File.ReadAllLines(file)[1]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// Job: importing an SNMP v3 sweep file with one bad line: that line is refused with its number, the others are
+        /// read with their v3 settings (a range with keys, an address with passwords) and stored for the method (SQL Server reached).
+        /// </summary>
+        [Fact]
+        public void SnmpV3SettingsImportRefusesTheBadLineAndKeepsTheCredentials()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllLines(file, new[] { string.Join(",", V3Columns),
+                    ",,10.0.1.1,10.0.1.9,,floor 2,,admin,lab,MD5,Key,0123456789abcdef,fedcba9876543210,DES",
+                    ",10.0.0.300,,,,,,admin,,SHA,Password,authpass123,privpass123,AES128",
+                    ",10.0.0.7,,,,,,guest,,SHA,Password,authpass123,privpass123,AES128" });
+                var errors = new List<S_IMPORT_FILE_ERROR>();
+                IAddressList list = CxrxDiscovery.ReadSettingsFile(file, errors, true);
+
+                Assert.Equal(3, errors[0].LineNumber);
+                Assert.Single(errors);
+                MethodSettingsSecurity range = list[0].MethodSettingsSecurity, single = list[1].MethodSettingsSecurity;
+                Assert.Equal(new object[] { "admin", "lab", 0, 0, "0123456789abcdef", "fedcba9876543210", 1 },
+                    new object[] { range.UserName, range.ContextName, range.AuthMode, range.AccessMethod, range.AuthKey, range.PrivacyKey, range.Encryption });
+                Assert.Equal(new object[] { "10.0.0.7", "guest", 1, 1, "authpass123", "privpass123", 2 },
+                    new object[] { list[1].ToString(), single.UserName, single.AuthMode, single.AccessMethod, single.AuthPW, single.PrivacyPW, single.Encryption });
+
+                SqlException e = Assert.Throws<SqlException>(() => CxrxDiscovery.GetCxrxDiscovery(false).ImportDiscoverySettingsFromFile(file,
+                    E_IMPORT_EXPORT_DISCOVERY_SETTING.SNMPV3_Sweep, "Lab_V3", false));
+                Assert.Contains("MethodSettingsService", e.StackTrace);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         /// <summary>
         /// A settings file's lines (after the titles) give single addresses with a mask, ranges and host names with
         /// their comments; a bad address, a mask that is no mask, a range with no start and an IPv6 prefix on an

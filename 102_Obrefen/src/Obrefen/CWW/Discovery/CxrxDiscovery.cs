@@ -1010,16 +1010,23 @@ namespace Obrefen.CWW.Discovery
         public void ExportDiscoverSettingToFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, string[] p3)
         {
             // p0 the file, p1 which settings, p2 the method, p3 the column titles then "data" (the addresses follow
-            // the titles) or "template" (the titles alone).
-            if (p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP
-                && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_EXCLUDE)
+            // the titles) or "template" (the titles alone). The group files are not written.
+            if (p1 >= E_IMPORT_EXPORT_DISCOVERY_SETTING.GROUP_ASSIGN_RULES)
                 throw new NotImplementedException();
-            using (System.IO.StreamWriter file = new System.IO.StreamWriter(p0, false, System.Text.Encoding.UTF8))
+            WriteSettingsFile(p0, p3, p3[p3.Length - 1] == "data" ? SettingsAddresses(p1, p2) : new AddressList(),
+                p1 == E_IMPORT_EXPORT_DISCOVERY_SETTING.SNMPv3_IPSweep_Config);
+        }
+
+        /// <summary>
+        /// A settings file: the titles (the export page's columns, less its last, the data flag), then a line for
+        /// each address in ReadSettingsFile's columns; v3, the 14 columns, with the address's v3 settings.
+        /// </summary>
+        public static void WriteSettingsFile(string path, string[] titles, IAddressList addresses, bool v3)
+        {
+            using (System.IO.StreamWriter file = new System.IO.StreamWriter(path, false, System.Text.Encoding.UTF8))
             {
-                file.WriteLine(string.Join(",", p3, 0, p3.Length - 1));
-                if (p3[p3.Length - 1] != "data")
-                    return;
-                foreach (ITalriraAddress address in SettingsAddresses(p1, p2))
+                file.WriteLine(string.Join(",", titles, 0, titles.Length - 1));
+                foreach (ITalriraAddress address in addresses)
                 {
                     string dns = string.Empty, ip = string.Empty, start = string.Empty, end = string.Empty, mask = string.Empty, prefix = string.Empty;
                     if (address.IpRange != null)
@@ -1039,7 +1046,10 @@ namespace Obrefen.CWW.Discovery
                         else if (address.IpAddress.Prefix != -1)
                             prefix = address.IpAddress.Prefix.ToString();
                     }
-                    file.WriteLine(string.Join(",", new[] { CsvField(dns), CsvField(ip), CsvField(start), CsvField(end), CsvField(mask), CsvField(address.Comment), CsvField(prefix) }));
+                    string[] cells = { dns, ip, start, end, mask, address.Comment, prefix };
+                    if (v3)
+                        cells = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(cells, V3Cells(address.MethodSettingsSecurity)));
+                    file.WriteLine(string.Join(",", Array.ConvertAll(cells, CsvField)));
                 }
             }
         }
@@ -1175,8 +1185,9 @@ namespace Obrefen.CWW.Discovery
         /// <summary>
         /// The address list of a settings file (the export page's columns: DNS name, IP address, start and end of
         /// a range, subnet mask, comment, IPv6 prefix; the first line their titles), with the lines refused and why.
+        /// v3, the SNMP v3 sweep's file: seven more columns give each address its v3 settings (V3Settings).
         /// </summary>
-        public static IAddressList ReadSettingsFile(string path, List<S_IMPORT_FILE_ERROR> errors)
+        public static IAddressList ReadSettingsFile(string path, List<S_IMPORT_FILE_ERROR> errors, bool v3 = false)
         {
             IAddressList list = new AddressList();
             string[] lines = System.IO.File.ReadAllLines(path);
@@ -1185,7 +1196,7 @@ namespace Obrefen.CWW.Discovery
                 if (lines[i].Trim().Length == 0)
                     continue;
                 string[] f = ImportExportSettings.Import.ParseCsvLine(lines[i], ',');
-                Array.Resize(ref f, Math.Max(f.Length, 7));
+                Array.Resize(ref f, Math.Max(f.Length, v3 ? 14 : 7));
                 for (int j = 0; j < f.Length; j++)
                     f[j] = (f[j] ?? string.Empty).Trim();
                 string dns = f[0], ip = f[1], start = f[2], end = f[3], mask = f[4], comment = f[5], prefix = f[6];
@@ -1225,6 +1236,8 @@ namespace Obrefen.CWW.Discovery
                     continue;
                 }
                 address.Comment = comment;
+                if (v3)
+                    address.MethodSettingsSecurity = V3Settings(f);
                 list.Add(address);
             }
             return list;
@@ -1233,14 +1246,13 @@ namespace Obrefen.CWW.Discovery
         public Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3)
         {
             // p0 the file, p1 which settings, p2 the method (sweep and broadcast), p3 add to the list kept instead of
-            // replacing it. The lines refused are returned; the others are kept.
-            if (p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP
-                && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_EXCLUDE)
+            // replacing it. The lines refused are returned; the others are kept. The group files are not read here.
+            if (p1 >= E_IMPORT_EXPORT_DISCOVERY_SETTING.GROUP_ASSIGN_RULES)
                 throw new NotImplementedException();
             List<S_IMPORT_FILE_ERROR> errors = new List<S_IMPORT_FILE_ERROR>();
-            IAddressList read = ReadSettingsFile(p0, errors);
-            // the sweep settings merge themselves
-            if (p3 && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP)
+            IAddressList read = ReadSettingsFile(p0, errors, p1 == E_IMPORT_EXPORT_DISCOVERY_SETTING.SNMPv3_IPSweep_Config);
+            // the sweep settings (v1/v2 and v3) merge themselves
+            if (p3 && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP && p1 != E_IMPORT_EXPORT_DISCOVERY_SETTING.SNMPv3_IPSweep_Config)
             {
                 IAddressList kept = SettingsAddresses(p1, p2);
                 foreach (ITalriraAddress address in read)
@@ -1250,6 +1262,7 @@ namespace Obrefen.CWW.Discovery
             switch (p1)
             {
                 case E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP:
+                case E_IMPORT_EXPORT_DISCOVERY_SETTING.SNMPv3_IPSweep_Config:
                     SetSweepProperties(Method(p2).PrimKey, read, p3);
                     break;
                 case E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP:
@@ -1262,12 +1275,13 @@ namespace Obrefen.CWW.Discovery
             return errors.ToArray();
         }
 
-        /// <summary>The addresses kept for the settings: the method's sweep or broadcast addresses, or the exclusions.</summary>
+        /// <summary>The addresses kept for the settings: the method's sweep (with their v3 settings) or broadcast addresses, or the exclusions.</summary>
         private IAddressList SettingsAddresses(E_IMPORT_EXPORT_DISCOVERY_SETTING setting, string methodName)
         {
             switch (setting)
             {
                 case E_IMPORT_EXPORT_DISCOVERY_SETTING.IP_SWEEP:
+                case E_IMPORT_EXPORT_DISCOVERY_SETTING.SNMPv3_IPSweep_Config:
                     return GetSweepAddressList(Method(methodName).PrimKey);
                 case E_IMPORT_EXPORT_DISCOVERY_SETTING.BROADCAST_IP:
                     IAddressList broadcast;
@@ -1285,6 +1299,47 @@ namespace Obrefen.CWW.Discovery
             return value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
+        /// <summary>
+        /// The v3 columns of a settings file line (f[7] to f[13]: user name, context name, authentication mode,
+        /// authentication type, authentication key or password, privacy key or password, encryption) read as the v3
+        /// page reads its entries (IPAddresses.GetV3IPAddressEntries); none when they are all empty. Encryption 3 is
+        /// AES256, as the stored settings are read (SweepSettingsService.GetSweepV3AddressList), not none.
+        /// </summary>
+        private static MethodSettingsSecurity V3Settings(string[] f)
+        {
+            if (string.Join(string.Empty, f, 7, 7).Length == 0)
+                return null;
+            MethodSettingsSecurity settings = new MethodSettingsSecurity { UserName = f[7], ContextName = f[8] };
+            if (f[9].Length > 0)
+                settings.AuthMode = f[9].ToLower() == "md5" ? 0 : 1;
+            if (f[10].ToLower() == "key")
+            {
+                settings.AccessMethod = 0;
+                settings.AuthKey = f[11];
+                settings.PrivacyKey = f[12];
+            }
+            else if (f[10].ToLower() == "password")
+            {
+                settings.AccessMethod = 1;
+                settings.AuthPW = f[11];
+                settings.PrivacyPW = f[12];
+            }
+            if (f[13].Length > 0)
+                settings.Encryption = f[13].ToLower() == "des" ? 1 : f[13].ToLower() == "aes128" ? 2 : 3;
+            return settings;
+        }
+
+        /// <summary>The v3 columns written for an address's v3 settings, as V3Settings reads them back.</summary>
+        private static string[] V3Cells(MethodSettingsSecurity s)
+        {
+            if (s == null)
+                return new string[7];
+            bool keys = s.AccessMethod == 0;
+            return new[] { s.UserName, s.ContextName, s.AuthMode == null ? null : s.AuthMode == 0 ? "MD5" : "SHA",
+                s.AccessMethod == null ? null : keys ? "Key" : "Password", keys ? s.AuthKey : s.AuthPW, keys ? s.PrivacyKey : s.PrivacyPW,
+                s.Encryption == null ? null : s.Encryption == 2 ? "AES128" : s.Encryption == 3 ? "AES256" : "DES" };
+        }
+
         public void ImportDiscoverySettingsFromFile(string p0, Obrefen.CWW.Discovery.E_IMPORT_EXPORT_DISCOVERY_SETTING p1, string p2, bool p3, out Obrefen.CWW.Discovery.S_IMPORT_FILE_ERROR[] p4, out System.Collections.Generic.List<Obrefen.CWW.Discovery.ImportExportSettings.GroupFile> p5, out bool p6)
         {
             throw new NotImplementedException();
@@ -1297,14 +1352,15 @@ namespace Obrefen.CWW.Discovery
 
         public void AutoRetrieveNow(int p0)
         {
-            // The method's address file (ImportUNC, the sweep settings file's columns) becomes its sweep addresses;
+            // The method's address file (ImportUNC, the sweep settings file's columns; a v3 sweep's, with its v3
+            // settings) becomes its sweep addresses;
             // the import statistics record the date, the lines read and the first refused line's error (-1: none)
             // with its line number, or the file when it can't be read.
             MethodSettings method = Method(p0);
             List<S_IMPORT_FILE_ERROR> errors = new List<S_IMPORT_FILE_ERROR>();
             try
             {
-                IAddressList read = ReadSettingsFile(method.ImportUNC, errors);
+                IAddressList read = ReadSettingsFile(method.ImportUNC, errors, method.MethodType == (int)E_DiscoveryType.IP_SNMP_V3_SWEEP);
                 SetSweepProperties(p0, read, false);
                 method.ImportLinesRead = read.Count + errors.Count;
                 method.ImportErrorCode = errors.Count == 0 ? -1 : (int)errors[0].Error;
