@@ -1,5 +1,6 @@
 // Stand-in for a network printer's SNMP agent (a device that can't be had here). It listens
-// for SNMP v1 and v2c messages on UDP 127.0.0.1 at the port it is given, checks the community
+// for SNMP v1 and v2c messages on UDP 127.0.0.1 at the port it is given (and at the loopback network's broadcast
+// address, 127.255.255.255, so that a request broadcast there reaches it), checks the community
 // string (read community for get/getnext/getbulk, write community for set) and answers get,
 // getnext, getbulk and set from its own table of OIDs: the MIB-II system group, a few
 // host-resources values and a few Printer MIB values. Wrong communities get no answer, as on
@@ -61,7 +62,9 @@ namespace SnmpAgent
         private readonly string m_writeCommunity;
         private readonly DateTime m_started = DateTime.UtcNow;
         private UdpClient m_udp;
+        private UdpClient m_broadcast;
         private Thread m_thread;
+        private Thread m_broadcastThread;
         private volatile bool m_stop;
 
         /// <summary>Port 0 takes a free port; Port then tells which.</summary>
@@ -71,6 +74,9 @@ namespace SnmpAgent
             m_writeCommunity = writeCommunity;
             FillTable();
             m_udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
+            // On Linux a datagram sent to 127.255.255.255 reaches no socket bound to 127.0.0.1: a second socket is
+            // bound to that broadcast address; the answers go out from the first, from 127.0.0.1.
+            m_broadcast = new UdpClient(new IPEndPoint(IPAddress.Parse("127.255.255.255"), Port));
         }
 
         public int Port
@@ -83,19 +89,25 @@ namespace SnmpAgent
 
         public void Start()
         {
-            m_thread = new Thread(Serve);
+            m_thread = new Thread(() => Serve(m_udp));
             m_thread.IsBackground = true;
             m_thread.Name = "SnmpAgent";
             m_thread.Start();
+            m_broadcastThread = new Thread(() => Serve(m_broadcast));
+            m_broadcastThread.IsBackground = true;
+            m_broadcastThread.Name = "SnmpAgent broadcast";
+            m_broadcastThread.Start();
         }
 
         public void Dispose()
         {
             m_stop = true;
             m_udp.Close();
+            m_broadcast.Close();
             if (m_thread != null)
             {
                 m_thread.Join(2000);
+                m_broadcastThread.Join(2000);
             }
         }
 
@@ -189,7 +201,8 @@ namespace SnmpAgent
             }
         }
 
-        private void Serve()
+        /// <summary>Answers the requests that come to the socket, from 127.0.0.1.</summary>
+        private void Serve(UdpClient listen)
         {
             while (!m_stop)
             {
@@ -197,7 +210,7 @@ namespace SnmpAgent
                 byte[] request;
                 try
                 {
-                    request = m_udp.Receive(ref from);
+                    request = listen.Receive(ref from);
                 }
                 catch (SocketException)
                 {

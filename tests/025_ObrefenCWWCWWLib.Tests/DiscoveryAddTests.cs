@@ -9,6 +9,8 @@ using Xunit;
 
 namespace Obrefen.CWW.CWWLib.Tests
 {
+    // one at a time with the other class whose stand-in agent listens at the SnmpPort setting
+    [Collection("SnmpPort agent")]
     public class DiscoveryAddTests
     {
         private static Device Device()

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using Obrefen.CWW.Discovery;
+using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.XrxDiscoveryConst;
 using Obrefen.Net.Address;
 using SnmpAgent;
@@ -11,6 +12,8 @@ using Xunit;
 
 namespace Obrefen.CWW.CWWLib.Tests
 {
+    // one at a time with the other class whose stand-in agent listens at the SnmpPort setting
+    [Collection("SnmpPort agent")]
     public class DiscoveryEngineTests
     {
         private static readonly string Bin = Path.GetDirectoryName(new Uri(typeof(DiscoveryEngineTests).Assembly.CodeBase).LocalPath);
@@ -75,6 +78,58 @@ namespace Obrefen.CWW.CWWLib.Tests
                 agent.Start();
                 SqlException e = Assert.Throws<SqlException>(() => engine.AddDeviceSyncViaSnmpV1V2(new XrxAddress("127.0.0.1"), "public", "private", E_DiscoveryType.XDT_MANUALLY, out stats, out status, out priority));
                 Assert.Contains("DiscoveryDataService.GetByIpAddressDecimal", e.StackTrace);
+            }
+        }
+
+        private static MethodSettings Method(E_DiscoveryType type)
+        {
+            return new MethodSettings { PrimKey = 7, MethodName = "Lab", MethodType = (int)type, Timeout = 2, Retry = 1 };
+        }
+
+        /// <summary>
+        /// Job: a v3 method's run (IP_SNMP_V3_SWEEP) reads its address over SNMP v3 with the address's settings from the
+        /// stand-in agent at the SnmpPort setting and stores the device found with them (SQL Server reached); with a
+        /// wrong password the agent refuses the user and nothing is found, though the agent answers the community.
+        /// </summary>
+        [Fact]
+        public void SnmpV3MethodRunReadsItsAddressesWithTheirSettings()
+        {
+            using (Agent agent = new Agent(23161, "public", "private"))
+            {
+                agent.AddV3User("admin", "SHA", "authpass123", "AES", "privpass123");
+                agent.Start();
+                Func<string, List<BaseLiveAddressInfo>> addresses = password => new List<BaseLiveAddressInfo> { new BaseLiveAddressInfo {
+                    Address = new TalriraAddress("127.0.0.1"), V3Settings = new BaseLiveAddressInfo.SNMNPV3Settings("admin", password, "privpass123", "", true, "SHA1", "AES128") } };
+                var stats = new DiscoveryStatistics();
+                CxrxDiscovery.Sweep(Method(E_DiscoveryType.IP_SNMP_V3_SWEEP), addresses("wrongpass1"), new AddressList(), new List<string> { "public" }, stats, () => false);
+                Assert.Equal(1, stats.CntAttempted);
+                Assert.Equal(0, stats.CntDevicesFound);
+
+                SqlException e = Assert.Throws<SqlException>(() => CxrxDiscovery.Sweep(Method(E_DiscoveryType.IP_SNMP_V3_SWEEP), addresses("authpass123"),
+                    new AddressList(), new List<string> { "public" }, stats, () => false));
+                Assert.Equal(1, stats.CntDevicesFound);
+                Assert.Contains("CxrxDiscovery.StoreDeviceV3", e.StackTrace);
+                Assert.Contains("DiscoveryDataService.GetByIpAddressDecimal", e.StackTrace);
+            }
+        }
+
+        /// <summary>
+        /// Job: a broadcast method's run (IP_BROADCAST) sends the request to the broadcast address of its entry (an
+        /// address of the loopback network, mask 255.0.0.0, where no agent listens), and the stand-in agent that
+        /// answers is read and stored (SQL Server reached).
+        /// </summary>
+        [Fact]
+        public void BroadcastMethodRunFindsTheDevicesThatAnswer()
+        {
+            using (Agent agent = new Agent(23161, "public", "private"))
+            {
+                agent.Start();
+                var stats = new DiscoveryStatistics();
+                var entries = new List<BaseLiveAddressInfo> { new BaseLiveAddressInfo { Address = new TalriraAddress("127.1.2.3", "255.0.0.0") } };
+                SqlException e = Assert.Throws<SqlException>(() => CxrxDiscovery.Sweep(Method(E_DiscoveryType.IP_BROADCAST), entries,
+                    new AddressList(), new List<string> { "public" }, stats, () => false));
+                Assert.Equal(1, stats.CntDevicesFound);
+                Assert.Contains("CxrxDiscovery.StoreDevice", e.StackTrace);
             }
         }
 

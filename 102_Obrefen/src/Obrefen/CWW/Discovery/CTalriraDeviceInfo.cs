@@ -2,6 +2,7 @@
 // the files; written from its callers, with only the members they use.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Configuration;
 using Obrefen.Infra;
 using Obrefen.Infra.Snmp;
@@ -145,6 +146,23 @@ namespace Obrefen.CWW.Discovery
 
             foreach (DictionaryEntry address in revLookup)
                 DoSets((string)address.Key, (ArrayList)ht[address.Value]);
+        }
+
+        /// <summary>
+        /// The addresses of the devices that answer a GET of sysObjectID with the community sent to the broadcast
+        /// address (the SNMP layer's broadcast mode takes every answer that comes within the timeout).
+        /// </summary>
+        public List<string> Broadcast(string broadcastAddress, string community)
+        {
+            ISocketCommunication snmp = NewSocket();
+            snmp.CommunicationType = COMMUNICATIONTYPE.broadCast;
+            snmp.InputDevCollection.Add(broadcastAddress, Request(PDUTYPE.SnmpGet, community, sysObjectID));
+            snmp.SnmpGet();
+            List<string> answered = new List<string>();
+            for (int i = 0; i < snmp.OutputDevCollection.Count; i++)
+                answered.Add(snmp.OutputDevCollection.get_Key(i));
+            snmp.Cleanup();
+            return answered;
         }
 
         /// <summary>

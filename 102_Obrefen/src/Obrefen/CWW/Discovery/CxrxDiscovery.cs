@@ -16,7 +16,8 @@ namespace Obrefen.CWW.Discovery
 {
     /// <summary>
     /// The discovery engine. Methods and their settings are kept in the discovery database (the DiscoveryDb
-    /// services); a run sweeps the method's addresses, less the exclusions, with the device reader and stores the
+    /// services); a run sweeps the method's addresses (a v3 sweep's over SNMP v3 with each one's settings, a broadcast's
+    /// the devices that answer at its subnets' broadcast addresses), less the exclusions, with the device reader and stores the
     /// devices that answer as discovery data, which the core imports. The discovery service (ElreTra) publishes an
     /// engine on its TCP channel (127.0.0.1, port DiscoveryPort) under SERVICE_URI.
     /// </summary>
@@ -212,6 +213,46 @@ namespace Obrefen.CWW.Discovery
         }
 
         /// <summary>
+        /// Reads the device at the address over SNMP v3 with the settings (see Read); FormatException when a key is
+        /// not hex.
+        /// </summary>
+        private static ArrayList ReadDeviceV3(string address, BaseLiveAddressInfo.SNMNPV3Settings v3, int timeOut, int retry)
+        {
+            DiscoveryInfo info = new DiscoveryInfo();
+            info.IPAddress = address;
+            info.oidColl = new Obrefen.Infra.Snmp.SnmpV3Wrapper().InitV3Settings(v3.ContextName ?? "", v3.UserName ?? "", v3.AccessMethodPassword,
+                v3.EncryptionProtocol ?? "", v3.EncryptionPrivacyProtocol ?? "", v3.AuthenticationValue ?? "", v3.EncryptionValue ?? "");
+            return Read(info, timeOut, retry, false);
+        }
+
+        /// <summary>
+        /// Stores a device read over SNMP v3 with the settings as discovery data (see StoreDevice), discovered over
+        /// v3, and keeps the settings for it; true when it was not known before.
+        /// </summary>
+        private static bool StoreDeviceV3(ArrayList read, int methodPk, BaseLiveAddressInfo.SNMNPV3Settings v3)
+        {
+            string address = ((DiscoveryInfo)read[0]).IPAddress;
+            DiscDeviceData device = DeviceData(read);
+            device.OidData.Remove("GetCommunityString");
+            device.OidData["UseSnmpV3"] = "true";
+            device.OidData["DiscoveryProtocol"] = (int)E_DiscoveryProtocol.SNMP_V3;
+            bool added = StoreDevice(device, address, methodPk);
+            DiscoveryData stored = new DiscoveryDataService().GetByIpAddressDecimal(address);
+            SNMPv3SettingsService settingsService = new SNMPv3SettingsService();
+            SNMPv3Settings settings = settingsService.GetByPrimaryKey(stored.PrimKey) ?? new SNMPv3Settings();
+            settings.PrimaryKey = stored.PrimKey;
+            settings.UserName = v3.UserName;
+            settings.ContextName = v3.ContextName;
+            settings.AuthenticationValue = v3.AuthenticationValue;
+            settings.EncryptionValue = v3.EncryptionValue;
+            settings.IsPasswordBasedAccess = v3.AccessMethodPassword ? 1 : 0;
+            settings.EncryptionProtocol = v3.EncryptionProtocol;
+            settings.EncryptionPrivacyProtocol = v3.EncryptionPrivacyProtocol;
+            settingsService.Save(settings);
+            return added;
+        }
+
+        /// <summary>
         /// Stores a device that answered (what the reader returned for it) as discovery data, recorded as
         /// discovered by the method; true when it was not known before.
         /// </summary>
@@ -361,7 +402,7 @@ namespace Obrefen.CWW.Discovery
             }
         }
 
-        /// <summary>Sweeps the method's addresses and records the run's statistics.</summary>
+        /// <summary>Runs the method (see Sweep) with its settings read, and records the run's statistics.</summary>
         private void Run(DiscoveryRun run, MethodSettings method)
         {
             DiscoveryStatisticsService statsService = new DiscoveryStatisticsService();
@@ -376,26 +417,21 @@ namespace Obrefen.CWW.Discovery
                 stats.HopCount = method.HopCount;
                 statsService.Insert(stats);
 
-                List<string> targets = SweepTargets(GetSweepAddressList(method.PrimKey), GetExclusionsAddressList());
-                List<string> communities = ConfiguredGetCommunities();
-                foreach (string address in targets)
+                List<BaseLiveAddressInfo> addresses = new List<BaseLiveAddressInfo>();
+                if ((E_DiscoveryType)method.MethodType == E_DiscoveryType.IP_SNMP_V3_SWEEP)
+                    addresses = new SweepSettingsService().GetSweepV3AddressList(method.PrimKey);
+                else
                 {
-                    if (run.Stop)
-                        break;
-                    stats.CntAttempted++;
-                    ArrayList found = ReadDevice(address, new List<string>(communities), null, method.Timeout, method.Retry);
-                    if (found != null)
-                    {
-                        stats.CntDevicesFound++;
-                        stats.CntPrintersFound++;
-                        if (StoreDevice(found, method.PrimKey))
-                        {
-                            stats.CntNewDevices++;
-                            stats.CntNewPrinters++;
-                        }
-                    }
-                    stats.PercentComplete = targets.Count == 0 ? 100 : stats.CntAttempted * 100 / targets.Count;
+                    IAddressList list;
+                    ArrayList subnets;
+                    if ((E_DiscoveryType)method.MethodType == E_DiscoveryType.IP_BROADCAST)
+                        GetBroadcastProperties(method.PrimKey, out list, out subnets);
+                    else
+                        list = GetSweepAddressList(method.PrimKey);
+                    foreach (ITalriraAddress entry in list)
+                        addresses.Add(new BaseLiveAddressInfo { Address = entry });
                 }
+                Sweep(method, addresses, GetExclusionsAddressList(), ConfiguredGetCommunities(), stats, () => run.Stop);
                 stats.StatusCode = (int)(run.Stop ? E_DiscoveryStatus.ABORTED : E_DiscoveryStatus.COMPLETED);
             }
             catch (Exception)
@@ -413,6 +449,66 @@ namespace Obrefen.CWW.Discovery
                     stats.EndDate = DateTime.Now;
                     statsService.Update(stats);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A method's run past its settings read: the addresses it asks (see SweepTargets; for a broadcast method
+        /// the devices that answer at the broadcast address of each entry, from its address and mask), each read
+        /// with the device reader, over SNMP v3 with its entry's v3 settings where the entry has them (a v3 sweep),
+        /// else with the GET communities in turn; the devices that answer are stored as found by the method (a v3
+        /// one with its settings). The statistics count them; the run ends early once stop says so.
+        /// </summary>
+        public static void Sweep(MethodSettings method, List<BaseLiveAddressInfo> addresses, IAddressList exclusions,
+            List<string> communities, DiscoveryStatistics stats, Func<bool> stop)
+        {
+            // each address once, with the v3 settings of the first entry that holds it
+            List<string> targets = new List<string>();
+            Dictionary<string, BaseLiveAddressInfo.SNMNPV3Settings> v3 = new Dictionary<string, BaseLiveAddressInfo.SNMNPV3Settings>();
+            foreach (BaseLiveAddressInfo entry in addresses)
+            {
+                IAddressList asked = new AddressList();
+                if ((E_DiscoveryType)method.MethodType != E_DiscoveryType.IP_BROADCAST)
+                    asked.Add(entry.Address);
+                else
+                {
+                    // an entry without a mask is taken as the broadcast address itself
+                    string broadcast = entry.Address.ToString();
+                    if (entry.Address.IpAddress != null && entry.Address.IpAddress.Mask != null)
+                        Obrefen.Net.Utilities.AddressUtil.CalcBroadcastFromIPAndMask(ref broadcast, broadcast, entry.Address.IpAddress.Mask.ToString());
+                    CTalriraDeviceInfo reader = new CTalriraDeviceInfo();
+                    reader.Timeout = method.Timeout;
+                    reader.Retries = method.Retry;
+                    foreach (string community in communities.Count == 0 ? new List<string> { "public" } : communities)
+                        foreach (string answered in reader.Broadcast(broadcast, community))
+                            asked.Add(new TalriraAddress(answered));
+                }
+                foreach (string address in SweepTargets(asked, exclusions))
+                {
+                    if (v3.ContainsKey(address))
+                        continue;
+                    v3[address] = entry.V3Settings;
+                    targets.Add(address);
+                }
+            }
+            foreach (string address in targets)
+            {
+                if (stop())
+                    break;
+                stats.CntAttempted++;
+                ArrayList found = v3[address] == null ? ReadDevice(address, new List<string>(communities), null, method.Timeout, method.Retry)
+                    : ReadDeviceV3(address, v3[address], method.Timeout, method.Retry);
+                if (found != null)
+                {
+                    stats.CntDevicesFound++;
+                    stats.CntPrintersFound++;
+                    if (v3[address] == null ? StoreDevice(found, method.PrimKey) : StoreDeviceV3(found, method.PrimKey, v3[address]))
+                    {
+                        stats.CntNewDevices++;
+                        stats.CntNewPrinters++;
+                    }
+                }
+                stats.PercentComplete = stats.CntAttempted * 100 / targets.Count;
             }
         }
 
@@ -465,43 +561,26 @@ namespace Obrefen.CWW.Discovery
                 p10 = E_AddDeviceStatus.invalidNetworkAddress;
                 return;
             }
-            string address = p0.IpAddress.ToString();
-            DiscoveryInfo info = new DiscoveryInfo();
-            info.IPAddress = address;
+            BaseLiveAddressInfo.SNMNPV3Settings v3 = new BaseLiveAddressInfo.SNMNPV3Settings(p2, p3, p4, p5, p6, p7, p8);
+            ArrayList read;
             try
             {
-                info.oidColl = new Obrefen.Infra.Snmp.SnmpV3Wrapper().InitV3Settings(p5 ?? "", p2 ?? "", p6, p7 ?? "", p8 ?? "", p3 ?? "", p4 ?? "");
+                read = ReadDeviceV3(p0.IpAddress.ToString(), v3, SystemDefaultsDisc.GetInstance.TimeOut, SystemDefaultsDisc.GetInstance.Retry);
             }
             catch (FormatException)
             {
                 p10 = E_AddDeviceStatus.DMRESULT_INVALIDAUTKEY;
                 return;
             }
-            ArrayList read = Read(info, SystemDefaultsDisc.GetInstance.TimeOut, SystemDefaultsDisc.GetInstance.Retry, false);
             if (read == null)
             {
                 p10 = E_AddDeviceStatus.DMRESULT_SNMPV3FAILURE;
                 return;
             }
-            DiscDeviceData device = DeviceData(read);
-            device.OidData.Remove("GetCommunityString");
-            device.OidData["UseSnmpV3"] = "true";
-            device.OidData["DiscoveryProtocol"] = (int)E_DiscoveryProtocol.SNMP_V3;
             p9.CountDevicesAnswered = 1;
-            if (StoreDevice(device, address, 0))
+            // added by address: found by no method
+            if (StoreDeviceV3(read, 0, v3))
                 p9.CountNewPrinters = 1;
-            DiscoveryData stored = new DiscoveryDataService().GetByIpAddressDecimal(address);
-            SNMPv3SettingsService settingsService = new SNMPv3SettingsService();
-            SNMPv3Settings settings = settingsService.GetByPrimaryKey(stored.PrimKey) ?? new SNMPv3Settings();
-            settings.PrimaryKey = stored.PrimKey;
-            settings.UserName = p2;
-            settings.ContextName = p5;
-            settings.AuthenticationValue = p3;
-            settings.EncryptionValue = p4;
-            settings.IsPasswordBasedAccess = p6 ? 1 : 0;
-            settings.EncryptionProtocol = p7;
-            settings.EncryptionPrivacyProtocol = p8;
-            settingsService.Save(settings);
             p10 = E_AddDeviceStatus.addDone_SNMPv3_success;
         }
 
@@ -1156,9 +1235,12 @@ namespace Obrefen.CWW.Discovery
 
         public System.Collections.ArrayList DiscoveryTypesAvailableForCreation()
         {
-            // The method types this engine runs: a sweep of the method's addresses.
+            // The method types this engine runs: a sweep of the method's addresses, over SNMP v3 with each one's
+            // settings, and a broadcast to its subnets.
             System.Collections.ArrayList types = new System.Collections.ArrayList();
             types.Add(E_DiscoveryType.IP_SWEEP);
+            types.Add(E_DiscoveryType.IP_SNMP_V3_SWEEP);
+            types.Add(E_DiscoveryType.IP_BROADCAST);
             return types;
         }
 
