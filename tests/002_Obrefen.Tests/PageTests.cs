@@ -15,6 +15,21 @@ namespace WelriVex.Tests
         }
 
         [Fact]
+        public void RootIsRoutedToTheFramesPage()
+        {
+            SiteHost host = SiteHost.Start(site);
+            host.RegisterRoutes();
+
+            // The route for '/' names ~/default.aspx, the frames page (CWWDefault): its init starts with
+            // the master page control of its markup, whose first setting read (ADR) asks the settings'
+            // data layer, which has no service to ask here.
+            SiteResponse root = host.Send("", null);
+            Assert.Equal(500, root.Status);
+            Assert.Contains("at Obrefen.CWW.MasterPage.OnInit", root.Body);
+            Assert.Contains("at Obrefen.CWW.CWWLib.GlobalSettings.get_ADR", root.Body);
+        }
+
+        [Fact]
         public void SessionTimeoutPageEndsTheSessionAndOffersTheWayHome()
         {
             SiteHost host = SiteHost.Start(site);

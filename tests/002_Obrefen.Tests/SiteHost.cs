@@ -93,6 +93,12 @@ namespace WelriVex.Tests
 
         public override object InitializeLifetimeService() { return null; }
 
+        /// <summary>The application's routes, registered in the site's domain as its start does (without the start's SQL Server reads).</summary>
+        public void RegisterRoutes()
+        {
+            XDMCWW_App.RouteConfig.RegisterRoutes(System.Web.Routing.RouteTable.Routes);
+        }
+
         /// <summary>
         /// A copy of the site (002_Obrefen's Web.config, pages, the application's bin and the
         /// test pages) started by the ASP.NET hosting runtime; withStart adds the application's
