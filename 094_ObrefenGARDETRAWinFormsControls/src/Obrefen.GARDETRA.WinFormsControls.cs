@@ -595,6 +595,8 @@ namespace Obrefen.GARDETRA.WinFormsControls
             // the tree untouched.
             foreach(Control c in control.Controls)
             {
+                // Mono's ErrorProvider adds an error window beside each control: those are not cleared.
+                if(c.GetType().DeclaringType == typeof(ErrorProvider)) continue;
                 if(errorProvider1 != null)
                 {
                     errorProvider1.SetError(c, "");
@@ -803,6 +805,8 @@ namespace Obrefen.GARDETRA.WinFormsControls
         {
             foreach(Control c in control.Controls)
             {
+                // Mono's ErrorProvider adds an error window beside each control: those are not cleared.
+                if(c.GetType().DeclaringType == typeof(ErrorProvider)) continue;
                 errorProvider1.SetError(c, "");
                 ClearError(c);
             }

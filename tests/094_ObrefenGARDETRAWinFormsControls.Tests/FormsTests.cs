@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Obrefen.GARDETRA.WinFormsControls;
 using Xunit;
@@ -47,6 +50,46 @@ namespace Obrefen.GARDETRA.WinFormsControls.Tests
                 Assert.Equal("[SDE_OK]", box.Controls["btnOk"].Text);
                 box.Close();
             }
+        }
+
+        private static int CountControls(Control control)
+        {
+            return control.Controls.Cast<Control>().Sum(c => 1 + CountControls(c));
+        }
+
+        [Fact]
+        public void Cancel_ReturnsAndHidesTheSheet_AndASecondCancelAddsNoControl()
+        {
+            // Cancel clears the error of every control; Mono's ErrorProvider adds a window beside
+            // each control it is given. The sheet runs on its own thread so a Cancel that never
+            // returns fails the test instead of hanging it.
+            int first = -1, second = -1;
+            bool visible = true;
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                try
+                {
+                    using (PropertySheet sheet = new PropertySheet())
+                    {
+                        sheet.Show();
+                        sheet.onCancel(sheet, EventArgs.Empty);
+                        first = CountControls(sheet);
+                        visible = sheet.Visible;
+                        sheet.onCancel(sheet, EventArgs.Empty);
+                        second = CountControls(sheet);
+                    }
+                }
+                catch (Exception e) { error = e; }
+            });
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+
+            Assert.True(ui.Join(60000), "Cancel did not return");
+            Assert.Null(error);
+            Assert.False(visible);
+            Assert.Equal(first, second);
         }
     }
 }
