@@ -7,7 +7,7 @@
  *
  * PDL type codes returned: 1 PostScript, 2 PCL 5, 3 PDF.
  * Return value: 0 success, 1 file missing or unreadable, 2 empty file, 3 page description
- * language not recognised.
+ * language not recognised or not read (PCL XL, which PJL names PCLXL).
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -21,6 +21,7 @@
 #define PDL_POSTSCRIPT 1
 #define PDL_PCL5 2
 #define PDL_PDF 3
+#define PDL_NOT_READ (-1)
 #define MEDIA_CAPACITY 1000
 
 typedef struct {
@@ -115,7 +116,8 @@ static const unsigned char *parse_pjl(const unsigned char *p, const unsigned cha
             job->media[k] = 0;
         }
         if (strstr(line, "ENTER LANGUAGE")) {
-            if (strstr(line, "POSTSCRIPT")) job->pdl = PDL_POSTSCRIPT;
+            if (strstr(line, "PCLXL")) job->pdl = PDL_NOT_READ;
+            else if (strstr(line, "POSTSCRIPT")) job->pdl = PDL_POSTSCRIPT;
             else if (strstr(line, "PCL")) job->pdl = PDL_PCL5;
         }
         p = eol < end ? eol + 1 : end;
@@ -220,7 +222,7 @@ static void parse_postscript(const unsigned char *s, const unsigned char *e, job
    (1 = monochrome), ESC * v # W color configuration; form feeds end pages. A parameterized command
    is ESC, a group character (0x21-0x2F), a parameter character, then values each ended by a
    letter: lower case continues the command, upper case ends it. Binary data (raster, fonts)
-   follows a W terminator and is skipped. */
+   follows a W terminator, and a color plane's raster follows ESC * b # V: both are skipped. */
 static void parse_pcl(const unsigned char *s, const unsigned char *e, job_info *job)
 {
     int color = 0, page_color = 0, page_marked = 0;
@@ -260,8 +262,9 @@ static void parse_pcl(const unsigned char *s, const unsigned char *e, job_info *
             }
             if (group == '*' && param == 'r' && term == 'U') color = value != 1;
             if (group == '*' && param == 'v' && term == 'W') color = 1;
-            if (group == '*' && param == 'b' && term == 'W' && value > 0) { page_marked = 1; page_color |= color; }
-            if (term == 'W') skip = value > 0 ? value : 0;
+            int raster = group == '*' && param == 'b' && (term == 'W' || term == 'V');
+            if (raster && value > 0) { page_marked = 1; page_color |= color; }
+            if (term == 'W' || raster) skip = value > 0 ? value : 0;
             if (isupper(t) || !islower(t)) {
                 p = q + skip;
                 break;

@@ -88,10 +88,16 @@ namespace Obrefen.Cloud.PdlParser.Tests
         /// <summary>A 3-page Letter PDF made by Ghostscript: a black, a red and a gray page.</summary>
         private string WritePdfJob()
         {
-            string job = Path.Combine(_folder, "job.pdf");
-            var info = new ProcessStartInfo("gs", "-q -dSAFER -sDEVICE=pdfwrite -o \"" + job + "\" -c \"<< /PageSize [612 792] >> setpagedevice " +
+            return WriteGsJob("job.pdf", "pdfwrite", "<< /PageSize [612 792] >> setpagedevice " +
                 "/Helvetica findfont 20 scalefont setfont 72 720 moveto (one) show showpage " +
-                "1 0 0 setrgbcolor 72 720 moveto (two) show showpage 0.5 setgray 72 720 moveto (three) show showpage\"")
+                "1 0 0 setrgbcolor 72 720 moveto (two) show showpage 0.5 setgray 72 720 moveto (three) show showpage");
+        }
+
+        /// <summary>A job Ghostscript's given device makes from the PostScript.</summary>
+        private string WriteGsJob(string name, string device, string postScript)
+        {
+            string job = Path.Combine(_folder, name);
+            var info = new ProcessStartInfo("gs", "-q -dSAFER -sDEVICE=" + device + " -o \"" + job + "\" -c \"" + postScript + "\"")
             {
                 UseShellExecute = false
             };
@@ -116,6 +122,20 @@ namespace Obrefen.Cloud.PdlParser.Tests
             Assert.Equal(0, result.Duplex);
             Assert.Equal("Letter", result.MediaSize);
             Assert.Equal(3, result.PrinterDescLanguageType);
+        }
+
+        [Fact]
+        public void ParsingAColorPclJob_SkipsItsColorPlanes()
+        {
+            // Ghostscript's color LaserJet device sends each row's planes with ESC*b#V before ESC*b#W.
+            string job = WriteGsJob("color.pcl", "cljet5", "0 0 1 setrgbcolor 300 400 200 0 360 arc fill showpage 1 0 0 setrgbcolor 300 400 200 0 360 arc fill showpage");
+
+            RunParser("\"" + job + "\"");
+
+            PdlParseResult result = new PdlParseResultFile(_folder, job).Read();
+            Assert.Equal(0, result.BlackWhitePages);
+            Assert.Equal(2, result.ColorPages);
+            Assert.Equal(2, result.PrinterDescLanguageType);
         }
 
         [Fact]
@@ -175,6 +195,7 @@ namespace Obrefen.Cloud.PdlParser.Tests
         [InlineData(null)]
         [InlineData("")]
         [InlineData("plain text, no page description language")]
+        [InlineData(Esc + "%-12345X@PJL ENTER LANGUAGE = PCLXL\n) HP-PCL XL;3;0\n")]
         public void AJobTheParserCannotRead_GivesNoResult(string content)
         {
             string job = content == null ? Path.Combine(_folder, "missing.ps") : WriteJob("unknown.prn", content);
