@@ -22,6 +22,31 @@ namespace Obrefen.Cloud.CommonVPClient
         }
 
         /// <summary>
+        /// The folder the client service keeps the driver configuration in (its path goes to the
+        /// registry for the print driver): CommonApplicationData\Obrefen\XMPC\DriverConfiguration.
+        /// </summary>
+        public static string GetDriverConfigurationFilePath()
+        {
+            return Path.Combine(CommonAppDataPath, "DriverConfiguration");
+        }
+
+        /// <summary>
+        /// The driver configuration file (XML) in that folder.
+        /// </summary>
+        public static string GetDriverConfigurationFile()
+        {
+            return Path.Combine(GetDriverConfigurationFilePath(), "DriverConfiguration.xml");
+        }
+
+        /// <summary>
+        /// The SHA-512 sidecar of the stored driver configuration, beside it.
+        /// </summary>
+        public static string GetDriverConfigHashFile()
+        {
+            return Path.Combine(GetDriverConfigurationFilePath(), "DriverConfiguration.sha512");
+        }
+
+        /// <summary>
         /// The folder of the program that was started.
         /// </summary>
         public static string GetMainExeDirectory()

@@ -9,7 +9,7 @@ namespace Obrefen.Workplace.PrintUtil
     /// P/Invoke wrapper over the Windows spooler and DIFxAPI; every public method either returns a
     /// Win32 error code or throws Win32Exception, so check each method's convention before calling.
     /// </summary>
-    internal class Winspool
+    public class Winspool
     {
         /// <summary>
         /// Win32 code returned by the size-probe calls below when a zero-length buffer is passed;

@@ -1,8 +1,11 @@
 // Stand-in for the cloud print service the client submits jobs to (the real service cannot be had).
 // An HTTP server on 127.0.0.1 that answers, from its own tables, the calls of the client's job
 // submission and job status notification: device lookup, converted document upload, job
-// registration without content, home worker job reports and print-completed notifications.
-// Requests must carry a token it issued (TalriraAuth header).
+// registration without content, home worker job reports and print-completed notifications; and of
+// its tasks: the user's devices, the account's content classification settings and driver
+// configuration, and the client information it records.
+// Requests must carry a token it issued (TalriraAuth header, or the user's token that every
+// request of the client carries in _OptionalAccessToken_).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,6 +24,9 @@ namespace CloudPrintServices
         private readonly Dictionary<string, User> _tokens = new Dictionary<string, User>();
         private readonly Dictionary<Guid, JObject> _devices = new Dictionary<Guid, JObject>();
         private readonly List<SubmittedJob> _jobs = new List<SubmittedJob>();
+        private readonly List<JObject> _clientInfos = new List<JObject>();
+        private readonly Dictionary<Guid, JObject> _contentClassification = new Dictionary<Guid, JObject>();
+        private readonly Dictionary<Guid, byte[]> _driverConfigurations = new Dictionary<Guid, byte[]>();
         private readonly object _sync = new object();
         private Thread _thread;
 
@@ -37,6 +43,38 @@ namespace CloudPrintServices
         public IList<SubmittedJob> Jobs
         {
             get { lock (_sync) { return _jobs.ToList(); } }
+        }
+
+        /// <summary>
+        /// The client information the clients sent, each with the user it came with (UserEmail).
+        /// </summary>
+        public IList<JObject> ClientInfos
+        {
+            get { lock (_sync) { return _clientInfos.ToList(); } }
+        }
+
+        /// <summary>
+        /// Sets the account's content classification: on or off, and one profile of the strings to
+        /// find. An account without any has it off, with no profiles.
+        /// </summary>
+        public void SetContentClassification(Guid accountId, bool isEnabled, params string[] stringsToFind)
+        {
+            var profile = new JObject { ["Id"] = Guid.NewGuid().ToString(), ["StringsToFind"] = new JArray(stringsToFind) };
+            lock (_sync)
+            {
+                _contentClassification[accountId] = new JObject { ["IsEnabled"] = isEnabled, ["Profiles"] = new JArray(profile) };
+            }
+        }
+
+        /// <summary>
+        /// Sets the account's driver configuration file; an account without one has none (empty).
+        /// </summary>
+        public void SetDriverConfiguration(Guid accountId, byte[] content)
+        {
+            lock (_sync)
+            {
+                _driverConfigurations[accountId] = content;
+            }
         }
 
         /// <summary>
@@ -133,7 +171,7 @@ namespace CloudPrintServices
             User user;
             lock (_sync)
             {
-                _tokens.TryGetValue(request.Headers["TalriraAuth"] ?? string.Empty, out user);
+                _tokens.TryGetValue(request.Headers["TalriraAuth"] ?? request.Headers["_OptionalAccessToken_"] ?? string.Empty, out user);
             }
 
             if (user == null || user.Expires < DateTime.UtcNow)
@@ -163,6 +201,40 @@ namespace CloudPrintServices
                 return;
             }
 
+            if (route == "account/contentclassificationsettings")
+            {
+                JObject settings;
+                lock (_sync)
+                {
+                    settings = _contentClassification.TryGetValue(user.AccountId, out settings) ? settings : new JObject { ["IsEnabled"] = false, ["Profiles"] = new JArray() };
+                }
+
+                Reply(context, 200, settings);
+                return;
+            }
+
+            if (path.Length == 3 && path[0] == "account" && path[2].ToLowerInvariant() == "driverconfiguration")
+            {
+                Guid account;
+                byte[] content;
+                if (!Guid.TryParse(path[1], out account) || account != user.AccountId)
+                {
+                    Fail(context, 404, "Account not found.");
+                    return;
+                }
+
+                lock (_sync)
+                {
+                    content = _driverConfigurations.TryGetValue(account, out content) ? content : new byte[0];
+                }
+
+                context.Response.ContentType = "application/xml";
+                context.Response.ContentLength64 = content.Length;
+                context.Response.OutputStream.Write(content, 0, content.Length);
+                context.Response.OutputStream.Close();
+                return;
+            }
+
             if (request.HttpMethod != "POST")
             {
                 Fail(context, 404, "Not found.");
@@ -172,6 +244,37 @@ namespace CloudPrintServices
             byte[] body = ReadBody(request);
             switch (route)
             {
+                case "device/getuserdevicesforvirtualprint":
+                {
+                    // The user's devices, and which of the ids posted (those installed on the
+                    // client's machine) are among them.
+                    var installed = new HashSet<string>(JArray.Parse(body.Length == 0 ? "[]" : Encoding.UTF8.GetString(body)).Select(id => ((string)id).ToLowerInvariant()));
+                    JObject[] devices;
+                    lock (_sync)
+                    {
+                        devices = _devices.Values.Select(d => (JObject)d.DeepClone()).ToArray();
+                    }
+
+                    Reply(context, 200, new JObject
+                    {
+                        ["DevicesInstalled"] = new JArray(devices.Where(d => installed.Contains(((string)d["DeviceId"]).ToLowerInvariant()))),
+                        ["DevicesForPrint"] = new JArray(devices),
+                        ["IsOfflineModeDisabled"] = false
+                    });
+                    return;
+                }
+                case "client/info":
+                {
+                    var info = JObject.Parse(Encoding.UTF8.GetString(body));
+                    info["UserEmail"] = user.Email;
+                    lock (_sync)
+                    {
+                        _clientInfos.Add(info);
+                    }
+
+                    Reply(context, 200, info);
+                    return;
+                }
                 case "job/submitconverted":
                 {
                     var spec = JObject.Parse(request.Headers["ConvertedJobSpecification"] ?? "{}");

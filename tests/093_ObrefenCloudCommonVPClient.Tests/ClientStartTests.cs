@@ -58,41 +58,58 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
         }
 
         /// <summary>
-        /// Runs the client until <paramref name="done"/> holds for its console output, then stops it
-        /// with Enter; returns what it printed and what it logged.
+        /// Copies a program's build folder (relative to the tree's root) to <paramref name="target"/>
+        /// and returns its config, to be changed and saved before the start.
         /// </summary>
-        private (string console, string log) RunClient(string serviceUrl, string token, Func<string, bool> done)
+        internal static XDocument CopyBuild(string project, string target, string exe)
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(folder, "074_ObrefenCloudJobSubmission")))
             {
                 folder = Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar));
             }
-            string client = Path.Combine(_root, "client");
-            string built = Path.Combine(folder, "074_ObrefenCloudJobSubmission", "bin", "Debug", "net48");
+            string built = Path.Combine(folder, project, "bin", "Debug", "net48");
             foreach (string file in Directory.GetFiles(built, "*", SearchOption.AllDirectories))
             {
-                string target = Path.Combine(client, file.Substring(built.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
+                string copy = Path.Combine(target, file.Substring(built.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
             }
-            string configFile = Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config");
-            XDocument config = XDocument.Load(configFile);
+            return XDocument.Load(Path.Combine(target, exe + ".config"));
+        }
+
+        private (string console, string log) RunClient(string serviceUrl, string token, Func<string, bool> done)
+        {
+            return RunClient(_root, serviceUrl, token, (console, log) => done(console));
+        }
+
+        /// <summary>
+        /// Runs the client from a copy of its folder under <paramref name="root"/>, with its user
+        /// folders and Mono's registry there, until <paramref name="done"/> holds for its console
+        /// output and its log, then stops it with Enter; returns what it printed and what it logged.
+        /// </summary>
+        internal static (string console, string log) RunClient(string root, string serviceUrl, string token, Func<string, string, bool> done, Action<XDocument> configure = null)
+        {
+            string client = Path.Combine(root, "client");
+            XDocument config = CopyBuild("074_ObrefenCloudJobSubmission", client, "Obrefen.Cloud.JobSubmission.exe");
             Dictionary<string, XElement> settings = config.Root.Element("appSettings").Elements("add").ToDictionary(e => (string)e.Attribute("key"));
             settings["CloudPrintServicesURI"].SetAttributeValue("value", serviceUrl);
             settings["JobPollTaskInterval"].SetAttributeValue("value", "1");
-            config.Save(configFile);
+            configure?.Invoke(config);
+            config.Save(Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config"));
+            string logFile = Path.Combine(root, "Obrefen.Cloud.JobSubmission.log");
 
             var info = new ProcessStartInfo("mono", "\"" + Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe") + "\" \"" + token + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
-                WorkingDirectory = _root
+                WorkingDirectory = root
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(_root, "config");
-            info.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(_root, "data");
+            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(root, "config");
+            info.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(root, "data");
+            info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(root, "registry");
             var console = new StringBuilder();
             using (Process process = Process.Start(info))
             {
@@ -105,7 +122,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
                     {
                         lock (console)
                         {
-                            if (done(console.ToString())) break;
+                            if (done(console.ToString(), ReadShared(logFile))) break;
                         }
                         Thread.Sleep(500);
                     }
@@ -117,7 +134,20 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
                     if (!process.HasExited) process.Kill();
                 }
             }
-            return (console.ToString(), File.ReadAllText(Path.Combine(_root, "Obrefen.Cloud.JobSubmission.log")));
+            return (console.ToString(), ReadShared(logFile));
+        }
+
+        /// <summary>
+        /// A file another process may still be writing; empty while it is not there.
+        /// </summary>
+        internal static string ReadShared(string path)
+        {
+            if (!File.Exists(path)) return string.Empty;
+            using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = new StreamReader(stream))
+            {
+                return reader.ReadToEnd();
+            }
         }
 
         private static int Count(string text, string what)

@@ -1,16 +1,58 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Obrefen.Cloud.CommonVPClient.ClientService;
+using Obrefen.Cloud.CommonVPClient.XmlFile;
+using WinSpool = Obrefen.Workplace.PrintUtil.Winspool;
 
 namespace Obrefen.Cloud.CommonVPClient.Business
 {
     /// <summary>
     /// Tells jobs printed through an IPP queue apart: such a job folder carries the job's IPP
     /// attributes in jobattributes.bin, and the queue is one of the IPP devices in the mapping file.
+    /// The client service installs such a queue (InstallDevice).
     /// </summary>
-    public static class DeviceIPPManager
+    public class DeviceIPPManager
     {
         public const string JobAttributesFileName = "jobattributes.bin";
+        private static readonly DeviceIPPManager _instance = new DeviceIPPManager();
+
+        public static DeviceIPPManager GetInstance()
+        {
+            return _instance;
+        }
+
+        /// <summary>
+        /// Installs the IPP device's queue through the spooler: the device's name on its port
+        /// "WSD-&lt;id&gt;" (kept from an earlier install; the prefix GetDeviceIds reads IPP queues
+        /// back by), any queue already on that port removed first, with the device's model as the
+        /// driver; then the device is kept in the mapping file.
+        /// </summary>
+        public InstallResult InstallDevice(IPPDeviceInstallationParameter ippParam)
+        {
+            DeviceMappingManager devManager = DeviceMappingManager.GetInstance();
+            string portName = devManager.GetIPPDevicePortDetails(ippParam.DeviceId)?.IPPPortName ?? "WSD-" + Guid.NewGuid().ToString("D");
+            foreach (WinSpool.PRINTER_INFO_2 queue in WinSpool.EnumLocalPrinters().Where(q => portName.Equals(q.pPortName, StringComparison.OrdinalIgnoreCase)))
+            {
+                WinSpool.UninstallPrinter(queue.pPrinterName);
+            }
+
+            string args = $"printui.dll,PrintUIEntry /if /q /b \"{ippParam.DeviceName}\" /r \"{portName}\" /m \"{ippParam.DeviceModel}\"";
+            using (Process proc = Process.Start(new ProcessStartInfo("rundll32.exe", args) { CreateNoWindow = true, UseShellExecute = false }))
+            {
+                proc.WaitForExit();
+            }
+
+            if (!WinSpool.EnumLocalPrinters().Any(q => q.pPrinterName == ippParam.DeviceName))
+            {
+                return new InstallResult { Success = false, InternalMessage = $"The queue [{ippParam.DeviceName}] was not created." };
+            }
+
+            devManager.AddOrUpdateIPPDrivers(new IPPMappingData { DeviceId = ippParam.DeviceId, PortName = portName, DeviceName = ippParam.DeviceName, Manufacturer = ippParam.DeviceManufacture, Model = ippParam.DeviceModel, IsManualInstallation = ippParam.IsManualInstallation });
+            devManager.Save();
+            return InstallResult.CreateSuccessResult();
+        }
 
         public static bool IsIppQueueJob(string jobDirectoryPath)
         {

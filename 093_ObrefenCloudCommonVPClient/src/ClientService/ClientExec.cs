@@ -13,6 +13,7 @@ using Obrefen.Cloud.CommonVPClient.Utils;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Diagnostics;
+using WinSpool = Obrefen.Workplace.PrintUtil.Winspool;
 
 namespace Obrefen.Cloud.CommonVPClient.ClientService
 {

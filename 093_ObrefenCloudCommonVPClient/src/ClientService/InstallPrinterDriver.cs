@@ -6,6 +6,7 @@ using System.IO;
 using System.ServiceProcess;
 using System.Threading;
 using Obrefen.Cloud.CommonVPClient.Capi;
+using WinSpool = Obrefen.Workplace.PrintUtil.Winspool;
 
 namespace Obrefen.Cloud.CommonVPClient.ClientService
 {
