@@ -172,8 +172,6 @@ namespace Obrefen.CWW.Discovery
         /// </summary>
         private static ArrayList ReadDevice(string address, List<string> communities, string setCommunity, int timeOut, int retry)
         {
-            if (communities.Count == 0)
-                communities.Add("public");
             foreach (string community in communities)
             {
                 DiscoveryInfo info = new DiscoveryInfo();
@@ -376,7 +374,7 @@ namespace Obrefen.CWW.Discovery
             passwords = settings != null && settings.IsPasswordBasedAccess == 1;
         }
 
-        /// <summary>The GET communities kept in the discovery database, in their order.</summary>
+        /// <summary>The GET communities kept in the discovery database, in their order; "public" when none is kept.</summary>
         private List<string> ConfiguredGetCommunities()
         {
             System.Collections.ArrayList configured;
@@ -384,6 +382,8 @@ namespace Obrefen.CWW.Discovery
             List<string> communities = new List<string>();
             foreach (object name in configured)
                 communities.Add(Convert.ToString(name));
+            if (communities.Count == 0)
+                communities.Add("public");
             return communities;
         }
 
@@ -479,7 +479,7 @@ namespace Obrefen.CWW.Discovery
                     CTalriraDeviceInfo reader = new CTalriraDeviceInfo();
                     reader.Timeout = method.Timeout;
                     reader.Retries = method.Retry;
-                    foreach (string community in communities.Count == 0 ? new List<string> { "public" } : communities)
+                    foreach (string community in communities)
                         foreach (string answered in reader.Broadcast(broadcast, community))
                             asked.Add(new TalriraAddress(answered));
                 }
@@ -496,7 +496,7 @@ namespace Obrefen.CWW.Discovery
                 if (stop())
                     break;
                 stats.CntAttempted++;
-                ArrayList found = v3[address] == null ? ReadDevice(address, new List<string>(communities), null, method.Timeout, method.Retry)
+                ArrayList found = v3[address] == null ? ReadDevice(address, communities, null, method.Timeout, method.Retry)
                     : ReadDeviceV3(address, v3[address], method.Timeout, method.Retry);
                 if (found != null)
                 {
