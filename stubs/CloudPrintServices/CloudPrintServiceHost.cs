@@ -228,10 +228,7 @@ namespace CloudPrintServices
                     content = _driverConfigurations.TryGetValue(account, out content) ? content : new byte[0];
                 }
 
-                context.Response.ContentType = "application/xml";
-                context.Response.ContentLength64 = content.Length;
-                context.Response.OutputStream.Write(content, 0, content.Length);
-                context.Response.OutputStream.Close();
+                Reply(context, 200, "application/xml", content);
                 return;
             }
 
@@ -422,9 +419,13 @@ namespace CloudPrintServices
 
         private static void Reply(HttpListenerContext context, int status, JObject body)
         {
-            byte[] data = Encoding.UTF8.GetBytes(body.ToString(Newtonsoft.Json.Formatting.None));
+            Reply(context, status, "application/json", Encoding.UTF8.GetBytes(body.ToString(Newtonsoft.Json.Formatting.None)));
+        }
+
+        private static void Reply(HttpListenerContext context, int status, string contentType, byte[] data)
+        {
             context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json";
+            context.Response.ContentType = contentType;
             context.Response.ContentLength64 = data.Length;
             context.Response.OutputStream.Write(data, 0, data.Length);
             context.Response.OutputStream.Close();

@@ -35,7 +35,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
             string script = Path.Combine(Root, "registry.cs");
             File.WriteAllText(script, "var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@\"SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full\"); k.SetValue(\"Release\", 528040); k.Close();\n" +
                 "k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@\"SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\"); k.SetValue(\"ProductName\", System.Environment.OSVersion.VersionString); k.Close();\n");
-            using (Process shell = Start("csharp", null, script))
+            using (Process shell = ClientStartTests.Start(Root, "csharp", "\"" + script + "\"", null))
             {
                 shell.StandardInput.Close();
                 Assert.True(shell.WaitForExit(120000), "csharp did not end.");
@@ -56,7 +56,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
             config.Descendants("endpoint").Single().SetAttributeValue("address", address);
             config.Save(Path.Combine(host, "Obrefen.Cloud.CommonVPClient.ClientService.exe.config"));
             var listening = new ManualResetEventSlim();
-            using (Process service = Start(Path.Combine(host, "Obrefen.Cloud.CommonVPClient.ClientService.exe"), line => { if (line != null && line.Contains("listening")) listening.Set(); }))
+            using (Process service = ClientStartTests.Start(Root, "mono", "\"" + Path.Combine(host, "Obrefen.Cloud.CommonVPClient.ClientService.exe") + "\"", line => { if (line != null && line.Contains("listening")) listening.Set(); }))
             {
                 try
                 {
@@ -78,26 +78,6 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
         public string UserFile(string name)
         {
             return File.ReadAllText(Path.Combine(Root, "config", "Obrefen", "XMPC", "VirtualPrint", name));
-        }
-
-        /// <summary>
-        /// Starts a program under Mono (or Mono's C# shell) with this run's registry.
-        /// </summary>
-        private Process Start(string exe, Action<string> output, string script = null)
-        {
-            var info = new ProcessStartInfo(script == null ? "mono" : exe, "\"" + (script ?? exe) + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                WorkingDirectory = Root
-            };
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(Root, "registry");
-            Process process = Process.Start(info);
-            process.OutputDataReceived += (sender, e) => output?.Invoke(e.Data);
-            process.BeginOutputReadLine();
-            return process;
         }
 
         public void Dispose()

@@ -99,22 +99,9 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
             config.Save(Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config"));
             string logFile = Path.Combine(root, "Obrefen.Cloud.JobSubmission.log");
 
-            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe") + "\" \"" + token + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-                WorkingDirectory = root
-            };
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(root, "config");
-            info.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(root, "data");
-            info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(root, "registry");
             var console = new StringBuilder();
-            using (Process process = Process.Start(info))
+            using (Process process = Start(root, "mono", "\"" + Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe") + "\" \"" + token + "\"", line => { lock (console) console.AppendLine(line); }))
             {
-                process.OutputDataReceived += (sender, e) => { lock (console) console.AppendLine(e.Data); };
-                process.BeginOutputReadLine();
                 try
                 {
                     DateTime until = DateTime.UtcNow.AddSeconds(150);
@@ -135,6 +122,29 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
                 }
             }
             return (console.ToString(), ReadShared(logFile));
+        }
+
+        /// <summary>
+        /// Starts a program (mono, or Mono's C# shell) in <paramref name="root"/>, with its user
+        /// folders and Mono's registry there; each line it prints goes to <paramref name="output"/>.
+        /// </summary>
+        internal static Process Start(string root, string command, string arguments, Action<string> output)
+        {
+            var info = new ProcessStartInfo(command, arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                WorkingDirectory = root
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(root, "config");
+            info.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(root, "data");
+            info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(root, "registry");
+            Process process = Process.Start(info);
+            process.OutputDataReceived += (sender, e) => output?.Invoke(e.Data);
+            process.BeginOutputReadLine();
+            return process;
         }
 
         /// <summary>

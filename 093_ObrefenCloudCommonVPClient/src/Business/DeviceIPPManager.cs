@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Obrefen.Cloud.CommonVPClient.ClientService;
@@ -33,16 +32,9 @@ namespace Obrefen.Cloud.CommonVPClient.Business
         {
             DeviceMappingManager devManager = DeviceMappingManager.GetInstance();
             string portName = devManager.GetIPPDevicePortDetails(ippParam.DeviceId)?.IPPPortName ?? "WSD-" + Guid.NewGuid().ToString("D");
-            foreach (WinSpool.PRINTER_INFO_2 queue in WinSpool.EnumLocalPrinters().Where(q => portName.Equals(q.pPortName, StringComparison.OrdinalIgnoreCase)))
-            {
-                WinSpool.UninstallPrinter(queue.pPrinterName);
-            }
-
-            string args = $"printui.dll,PrintUIEntry /if /q /b \"{ippParam.DeviceName}\" /r \"{portName}\" /m \"{ippParam.DeviceModel}\"";
-            using (Process proc = Process.Start(new ProcessStartInfo("rundll32.exe", args) { CreateNoWindow = true, UseShellExecute = false }))
-            {
-                proc.WaitForExit();
-            }
+            InstallPrinterDriver.UninstallQueues(portName);
+            InstallPrinterDriver.RunInstallProcess(ippParam.DeviceName, string.Format("printui.dll,PrintUIEntry /if /q /b {0} /r {1} /m {2}",
+                InstallPrinterDriver.QuoteArgument(ippParam.DeviceName), InstallPrinterDriver.QuoteArgument(portName), InstallPrinterDriver.QuoteArgument(ippParam.DeviceModel)));
 
             if (!WinSpool.EnumLocalPrinters().Any(q => q.pPrinterName == ippParam.DeviceName))
             {

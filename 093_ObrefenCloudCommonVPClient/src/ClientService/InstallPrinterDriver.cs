@@ -249,7 +249,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
         /// Runs rundll32 with the given arguments and blocks with no timeout. Both output streams
         /// are read only after the process exits.
         /// </summary>
-        private static int RunInstallProcess(string printerQueueName, string args)
+        internal static int RunInstallProcess(string printerQueueName, string args)
         {
             ProcessStartInfo psi = new ProcessStartInfo("rundll32.exe", args)
             {
@@ -365,7 +365,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
         /// Rejects embedded quotes and a trailing backslash, because either would break the
         /// surrounding quotes. A null value becomes "".
         /// </summary>
-        private static string QuoteArgument(string value)
+        internal static string QuoteArgument(string value)
         {
             value = value ?? string.Empty;
             // For example, C:\drv\ would end in \" and escape the closing quote, so it is
@@ -381,7 +381,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
         /// <summary>
         /// Port names are compared case-insensitively. The returned names are for information only.
         /// </summary>
-        private static List<string> UninstallQueues(string portName)
+        internal static List<string> UninstallQueues(string portName)
         {
             List<string> uninstalledQueues = new List<string>();
 
