@@ -237,6 +237,7 @@ static void parse_pcl(const unsigned char *s, const unsigned char *e, job_info *
             if (*p > ' ') { page_marked = 1; page_color |= color; }
             continue;
         }
+        if ((size_t)(e - p) >= 9 && memcmp(p, "\x1b%-12345X", 9) == 0) break;
         if (p + 1 >= e) break;
         unsigned char group = p[1];
         if (group < 0x21 || group > 0x2F || p + 2 >= e) { p++; continue; }

@@ -180,6 +180,14 @@ namespace Obrefen.Cloud.PdlParser.Tests
         }
 
         [Fact]
+        public void APjlWrappedPclJob_EndsAtTheClosingUel()
+        {
+            string job = WriteJob("eoj.pcl", Esc + "%-12345X@PJL ENTER LANGUAGE=PCL\r\n" + Esc + "Eone\ftwo\f" + Esc + "E" + Esc + "%-12345X@PJL EOJ\r\n" + Esc + "%-12345X");
+
+            Assert.Equal(2, new ParsingProcessor(job).ParseFile().BlackWhitePages);
+        }
+
+        [Fact]
         public void PjlSettings_ApplyToTheJobThatFollows()
         {
             string job = WriteJob("pjl.ps", Esc + "%-12345X@PJL SET DUPLEX=ON\r\n@PJL SET COPIES=4\r\n@PJL ENTER LANGUAGE=POSTSCRIPT\r\n" + "%!PS\n0.5 setgray showpage\n");
