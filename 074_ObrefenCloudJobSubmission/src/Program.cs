@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using Obrefen.Cloud.CommonVPClient;
+using Obrefen.Cloud.CommonVPClient.Notification;
 using Obrefen.Cloud.CommonVPClient.Task;
 using Obrefen.Cloud.CommonVPClient.XmlFile;
 
@@ -44,7 +45,13 @@ namespace Obrefen.Cloud.JobSubmission
                 DirectPrintEnabled = LocalUser.IsDirectPrintEnabled(),
                 RetainedJobDirectoryPath = LocalUser.GetRetainedJobDirectoryPath(),
                 DriverConfigurationUpdateInterval = LocalUser.GetDriverConfigurationUpdateInterval(),
-                CertificatePath = LocalUser.GetCertificateDirectoryPath()
+                CertificatePath = LocalUser.GetCertificateDirectoryPath(),
+                ShowOfflineDialog = taskData =>
+                {
+                    var offlineTask = Task.VPOfflineTask.GetInstance();
+                    offlineTask.TaskData = (VPNotificationTaskData)taskData;
+                    offlineTask.ShowDialog();
+                }
             };
 
             using (var dispatcher = new TaskDispatcher(taskDispatcherParam))

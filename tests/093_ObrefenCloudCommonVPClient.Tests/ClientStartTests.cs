@@ -73,7 +73,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
             {
                 string copy = Path.Combine(target, file.Substring(built.Length + 1));
                 Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
+                File.Copy(file, copy, true);
             }
             return XDocument.Load(Path.Combine(target, exe + ".config"));
         }
@@ -193,17 +193,41 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
         }
 
         [Fact]
-        public void WithTheServiceDown_EachJobIsReported_AndKept()
+        public void WithTheServiceDown_TheJobIsKeptForTheOfflineDialog_AndSubmittedOnceItsLockIsOld()
         {
+            int port = JobSubmissionTests.FreePort();
+            string token;
+            using (var service = new CloudPrintServiceHost(port))
+            {
+                service.AddDevice(_deviceId, "Floor 2", "127.0.0.3");
+                token = service.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
+                service.Start();
+                // The user device sync keeps the user's devices, which the offline dialog offers.
+                RunClient(_root, service.BaseUrl, token, (console, log) => log.Contains("task_CompletedEvent Task [UserSyncTask"));
+            }
+
             string report = DropJob("report.ps", PostScript);
-            string slides = DropJob("slides.pdf", Pdf3Pages);
+            var (offline, offlineLog) = RunClient("http://127.0.0.1:" + port + "/", token, text => text.Contains("report.ps could not be submitted"));
 
-            var (console, log) = RunClient("http://127.0.0.1:" + JobSubmissionTests.FreePort() + "/", "no-service", text => Count(text, "not available") >= 2);
+            // Under Mono the dialog's OfflineForm does not load (WPF's ElementHost).
+            Assert.Contains("report.ps could not be submitted: Could not load type of field 'Obrefen.Cloud.JobSubmission.Notification.OfflineForm:elementHost1'", offline);
+            Assert.Contains("JobPrintTask failed: System.TypeLoadException", offlineLog);
+            Assert.DoesNotContain("JobPrintTask failed: System.NullReferenceException", offlineLog);
+            Assert.True(File.Exists(Path.Combine(report, "offline.lck")));
+            Assert.Contains(_deviceId.ToString(), File.ReadAllText(Path.Combine(report, "DPDevices.json")));
 
-            Assert.True(Count(console, "The connection to the cloud service is not available.") >= 2, console);
-            Assert.Contains("The connection to the cloud service is not available.", log);
-            Assert.True(File.Exists(Path.Combine(report, "JobContent.out")));
-            Assert.True(File.Exists(Path.Combine(slides, "JobContent.out")));
+            File.SetLastWriteTimeUtc(Path.Combine(report, "offline.lck"), DateTime.UtcNow.AddMinutes(-11));
+            using (var service = new CloudPrintServiceHost(port))
+            {
+                service.AddDevice(_deviceId, "Floor 2", "127.0.0.3");
+                service.Start();
+                var (console, log) = RunClient(service.BaseUrl, service.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1)), text => text.Contains("report.ps was submitted"));
+
+                Assert.Equal("report.ps", service.Jobs.Single().FileName);
+                Assert.Contains("Resolving unprocessed offline folder", log);
+                Assert.Contains("Offline sync action Upload for report.ps.", log);
+                Assert.False(Directory.Exists(report));
+            }
         }
     }
 }
