@@ -193,6 +193,20 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
         }
 
         [Fact]
+        public void WithTheServiceDown_EachJobIsReported_AndKept()
+        {
+            string report = DropJob("report.ps", PostScript);
+            string slides = DropJob("slides.pdf", Pdf3Pages);
+
+            var (console, log) = RunClient("http://127.0.0.1:" + JobSubmissionTests.FreePort() + "/", "no-service", text => Count(text, "not available") >= 2);
+
+            Assert.True(Count(console, "The connection to the cloud service is not available.") >= 2, console);
+            Assert.Contains("The connection to the cloud service is not available.", log);
+            Assert.True(File.Exists(Path.Combine(report, "JobContent.out")));
+            Assert.True(File.Exists(Path.Combine(slides, "JobContent.out")));
+        }
+
+        [Fact]
         public void WithTheServiceDown_TheJobIsKeptForTheOfflineDialog_AndSubmittedOnceItsLockIsOld()
         {
             int port = JobSubmissionTests.FreePort();
