@@ -28,9 +28,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
 
         public ClientServiceRun()
         {
-            string settings = Path.Combine(Root, "config", "Obrefen", "XMPC", "VirtualPrint");
-            Directory.CreateDirectory(settings);
-            File.WriteAllText(Path.Combine(settings, "ClientCode.info"), "{\"SerialNumber\":\"7A3F-19C2-00155D010203\"}");
+            ClientStartTests.CacheClientCode(Root);
             // The README's values for Mono's registry, set with Mono's C# shell in this run's registry.
             string script = Path.Combine(Root, "registry.cs");
             File.WriteAllText(script, "var k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@\"SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full\"); k.SetValue(\"Release\", 528040); k.Close();\n" +

@@ -32,9 +32,16 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
         {
             _jobs = Path.Combine(_root, "data", "Obrefen", "XMPC", "VirtualPrint", "Jobs");
             Directory.CreateDirectory(_jobs);
-            // An installed client has its machine code seed cached; deriving it needs WMI, which
-            // only Windows has.
-            string settings = Path.Combine(_root, "config", "Obrefen", "XMPC", "VirtualPrint");
+            CacheClientCode(_root);
+        }
+
+        /// <summary>
+        /// An installed client has its machine code seed cached in its user settings (here under
+        /// <paramref name="root"/>); deriving it needs WMI, which only Windows has.
+        /// </summary>
+        internal static void CacheClientCode(string root)
+        {
+            string settings = Path.Combine(root, "config", "Obrefen", "XMPC", "VirtualPrint");
             Directory.CreateDirectory(settings);
             File.WriteAllText(Path.Combine(settings, "ClientCode.info"), "{\"SerialNumber\":\"7A3F-19C2-00155D010203\"}");
         }
