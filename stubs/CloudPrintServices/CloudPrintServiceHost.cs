@@ -3,8 +3,9 @@
 // submission and job status notification: device lookup, converted document upload, job
 // registration without content, home worker job reports and print-completed notifications; and of
 // its tasks: the user's devices, the account's content classification settings and driver
-// configuration, and the client information it records.
-// Requests must carry a token it issued (TalriraAuth header, or the user's token that every
+// configuration, and the client information it records; and the sign-in form's steps: the email
+// lookup and the password step, which issues a new token for the user.
+// Other requests must carry a token it issued (TalriraAuth header, or the user's token that every
 // request of the client carries in _OptionalAccessToken_).
 using System;
 using System.Collections.Generic;
@@ -27,6 +28,7 @@ namespace CloudPrintServices
         private readonly List<JObject> _clientInfos = new List<JObject>();
         private readonly Dictionary<Guid, JObject> _contentClassification = new Dictionary<Guid, JObject>();
         private readonly Dictionary<Guid, byte[]> _driverConfigurations = new Dictionary<Guid, byte[]>();
+        private readonly Dictionary<string, string> _passwords = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly object _sync = new object();
         private Thread _thread;
 
@@ -100,6 +102,17 @@ namespace CloudPrintServices
         }
 
         /// <summary>
+        /// Sets the password the sign-in step takes for a user the service issued a token for.
+        /// </summary>
+        public void SetPassword(string email, string password)
+        {
+            lock (_sync)
+            {
+                _passwords[email] = password;
+            }
+        }
+
+        /// <summary>
         /// Adds a virtual print device to the service's table.
         /// </summary>
         public void AddDevice(Guid deviceId, string name, string ipAddress)
@@ -167,6 +180,12 @@ namespace CloudPrintServices
             HttpListenerRequest request = context.Request;
             string[] path = request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToArray();
             string route = string.Join("/", path.Take(2)).ToLowerInvariant();
+
+            if (path[0].ToLowerInvariant() == "commonloginservice.svc")
+            {
+                SignIn(context, path);
+                return;
+            }
 
             User user;
             lock (_sync)
@@ -318,6 +337,49 @@ namespace CloudPrintServices
             }
 
             Fail(context, 404, "Not found.");
+        }
+
+        /// <summary>
+        /// The sign-in steps. The email lookup of a known user answers with the password step at
+        /// this service's step route; that step, with the user's password, answers with a new token.
+        /// </summary>
+        private void SignIn(HttpListenerContext context, string[] path)
+        {
+            bool lookup = path.Length == 3 && path[1].ToLowerInvariant() == "emaillookup" && path[2].StartsWith("email=");
+            IDictionary<string, string> values = lookup
+                ? new Dictionary<string, string> { ["email"] = path[2].Substring(6) }
+                : JArray.Parse(Encoding.UTF8.GetString(ReadBody(context.Request))).ToDictionary(kv => (string)kv["Key"], kv => (string)kv["Value"]);
+            User user;
+            string password = null;
+            lock (_sync)
+            {
+                user = _tokens.Values.FirstOrDefault(u => values.ContainsKey("email") && string.Equals(u.Email, values["email"], StringComparison.OrdinalIgnoreCase));
+                if (user != null) _passwords.TryGetValue(user.Email, out password);
+            }
+
+            if (user == null)
+            {
+                Fail(context, 404, "No account is known for this email address.");
+            }
+            else if (lookup)
+            {
+                var email = new JObject { ["DictionaryName"] = "email", ["DictionaryValue"] = user.Email, ["IsRequired"] = true, ["IsVisible"] = false };
+                var secret = new JObject { ["DictionaryName"] = "password", ["Label"] = "Password", ["IsRequired"] = true, ["IsVisible"] = true, ["IsSecure"] = true };
+                Reply(context, 200, new JObject
+                {
+                    ["IsStep"] = false,
+                    ["ServiceURL"] = BaseUrl + "CommonLoginService.svc/Step",
+                    ["UIParamGroups"] = new JArray(new JObject { ["UIParams"] = new JArray(email, secret) })
+                });
+            }
+            else if (path.Length == 2 && path[1].ToLowerInvariant() == "step" && password != null && values.ContainsKey("password") && values["password"] == password)
+            {
+                Reply(context, 200, new JObject { ["ReturnToken"] = IssueToken(user.Email, user.AccountId, TimeSpan.FromHours(8)) });
+            }
+            else
+            {
+                Fail(context, 401, "The email address or password is not correct.");
+            }
         }
 
         private JObject Register(User user, JObject spec, byte[] content, string fileName)

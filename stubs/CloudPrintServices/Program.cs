@@ -1,7 +1,8 @@
 // Stand-in for the cloud print service: runs CloudPrintServiceHost on 127.0.0.1.
 // Usage: CloudPrintServices.exe <port> <user email> <device id> [device ip] [driver configuration file]
-// Prints the base URL and an access token for the user, then serves until Enter is pressed, and
-// then lists the jobs it was given, with their job specification, and the client information sent.
+// The user's sign-in password is the CLOUDPRINT_PASSWORD environment variable (without it sign-in
+// always fails). Prints the base URL and an access token for the user, then serves until Enter
+// is pressed, and then lists the jobs it was given, with their job specification, and the client information sent.
 using System;
 
 namespace CloudPrintServices
@@ -21,6 +22,7 @@ namespace CloudPrintServices
                 host.AddDevice(Guid.Parse(args[2]), "Virtual device", args.Length > 3 ? args[3] : "127.0.0.1");
                 Guid accountId = Guid.NewGuid();
                 string token = host.IssueToken(args[1], accountId, TimeSpan.FromHours(8));
+                host.SetPassword(args[1], Environment.GetEnvironmentVariable("CLOUDPRINT_PASSWORD"));
                 if (args.Length > 4)
                 {
                     host.SetDriverConfiguration(accountId, System.IO.File.ReadAllBytes(args[4]));

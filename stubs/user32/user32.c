@@ -1,5 +1,6 @@
-/* Stand-in for the few Windows user32 window-manager calls the installer's forms make that
- * Mono's WinForms does not carry (system menu, foreground window, show state, scroll range).
+/* Stand-in for the few Windows user32 window-manager calls the installer's forms and the cloud
+ * client's sign-in form make that Mono's WinForms does not carry (system menu, foreground window,
+ * show state, scroll range, messages sent to a window).
  * There is no Windows window manager here: the stand-in keeps its own small table of each
  * window's system-menu item states, foreground window and show command, and answers from it. */
 #include <stdint.h>

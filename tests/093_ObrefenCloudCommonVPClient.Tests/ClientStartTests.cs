@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using CloudPrintServices;
 using Xunit;
@@ -205,7 +207,14 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
             string report = DropJob("report.ps", PostScript);
             string slides = DropJob("slides.pdf", Pdf3Pages);
 
-            var (console, log) = RunClient("http://127.0.0.1:" + JobSubmissionTests.FreePort() + "/", "no-service", text => Count(text, "not available") >= 2);
+            string token;
+            using (var service = new CloudPrintServiceHost(JobSubmissionTests.FreePort()))
+            {
+                // A token the client can read, so it is not asked to sign in again.
+                token = service.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
+            }
+
+            var (console, log) = RunClient("http://127.0.0.1:" + JobSubmissionTests.FreePort() + "/", token, text => Count(text, "not available") >= 2);
 
             Assert.True(Count(console, "The connection to the cloud service is not available.") >= 2, console);
             Assert.Contains("The connection to the cloud service is not available.", log);
@@ -230,9 +239,10 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
             string report = DropJob("report.ps", PostScript);
             var (offline, offlineLog) = RunClient("http://127.0.0.1:" + port + "/", token, text => text.Contains("report.ps could not be submitted"));
 
-            // Under Mono the dialog's OfflineForm does not load (WPF's ElementHost).
-            Assert.Contains("report.ps could not be submitted: Could not load type of field 'Obrefen.Cloud.JobSubmission.Notification.OfflineForm:elementHost1'", offline);
-            Assert.Contains("JobPrintTask failed: System.TypeLoadException", offlineLog);
+            // Under Mono the dialog's OfflineForm does not load (WPF's ElementHost); Mono's Windows
+            // Forms context hands the error back wrapped.
+            Assert.Contains("report.ps could not be submitted: Exception has been thrown by the target of an invocation.", offline);
+            Assert.Contains("JobPrintTask failed: System.Reflection.TargetInvocationException: Exception has been thrown by the target of an invocation. ---> System.TypeLoadException: Could not load type of field 'Obrefen.Cloud.JobSubmission.Notification.OfflineForm:elementHost1'", offlineLog);
             Assert.DoesNotContain("JobPrintTask failed: System.NullReferenceException", offlineLog);
             Assert.True(File.Exists(Path.Combine(report, "offline.lck")));
             Assert.Contains(_deviceId.ToString(), File.ReadAllText(Path.Combine(report, "DPDevices.json")));
@@ -248,6 +258,184 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
                 Assert.Contains("Resolving unprocessed offline folder", log);
                 Assert.Contains("Offline sync action Upload for report.ps.", log);
                 Assert.False(Directory.Exists(report));
+            }
+        }
+    
+        /// <summary>
+        /// The client's start run in an application domain of this process, from a copy of its
+        /// folder with its config, its user folders under the test's root; the test drives the
+        /// sign-in form that the dispatcher opens there.
+        /// </summary>
+        public class SignInClient : MarshalByRefObject
+        {
+            private readonly ManualResetEventSlim _enter = new ManualResetEventSlim();
+            private Thread _main;
+
+            public void Start(string exe, string token)
+            {
+                Console.SetIn(new EnterReader(_enter));
+                _main = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(exe, new[] { token }));
+                _main.Start();
+            }
+
+            /// <summary>
+            /// Types the text into the open sign-in form's field and presses Continue; false while
+            /// no open form shows that field.
+            /// </summary>
+            public bool Continue(string field, string text)
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "AuthenticationForm");
+                return form != null && (bool)form.Invoke((Func<bool>)(() =>
+                {
+                    Control box = form.Controls.Find("txt" + field, true).FirstOrDefault(c => c.Visible);
+                    if (box == null || !form.Controls.Find("btnSubmit", true)[0].Enabled) return false;
+                    box.Text = text;
+                    ((Button)form.Controls.Find("btnSubmit", true)[0]).PerformClick();
+                    return true;
+                }));
+            }
+
+            /// <summary>
+            /// The error the open sign-in form shows, or null.
+            /// </summary>
+            public string Fault()
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "AuthenticationForm");
+                return form == null ? null : (string)form.Invoke((Func<string>)(() =>
+                {
+                    Control fault = form.Controls.Find("faultlabel", true)[0];
+                    return fault.Visible ? fault.Text : null;
+                }));
+            }
+
+            /// <summary>
+            /// Presses Enter; true when the start has returned.
+            /// </summary>
+            public bool Stop()
+            {
+                _enter.Set();
+                return _main.Join(30000);
+            }
+
+            private class EnterReader : System.IO.TextReader
+            {
+                private readonly ManualResetEventSlim _enter;
+
+                public EnterReader(ManualResetEventSlim enter) => _enter = enter;
+
+                public override string ReadLine()
+                {
+                    _enter.Wait();
+                    return string.Empty;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Starts the client against the service with a token the service refuses, one job in its
+        /// folder, and runs <paramref name="signIn"/> with it; then presses Enter.
+        /// </summary>
+        private void SignIn(CloudPrintServiceHost service, Action<SignInClient> signIn)
+        {
+            DropJob("report.ps", PostScript);
+            string refused;
+            using (var restarted = new CloudPrintServiceHost(JobSubmissionTests.FreePort()))
+            {
+                refused = restarted.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
+            }
+
+            string client = Path.Combine(_root, "client");
+            XDocument config = CopyBuild("074_ObrefenCloudJobSubmission", client, "Obrefen.Cloud.JobSubmission.exe");
+            config.Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "CloudPrintServicesURI").SetAttributeValue("value", service.BaseUrl);
+            config.Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "JobPollTaskInterval").SetAttributeValue("value", "1");
+            config.Save(Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config"));
+            var variables = new Dictionary<string, string> { ["XDG_CONFIG_HOME"] = "config", ["XDG_DATA_HOME"] = "data", ["MONO_REGISTRY_PATH"] = "registry" };
+            var before = variables.Keys.ToDictionary(k => k, Environment.GetEnvironmentVariable);
+            string directory = Environment.CurrentDirectory;
+            AppDomain domain = null;
+            try
+            {
+                foreach (var variable in variables) Environment.SetEnvironmentVariable(variable.Key, Path.Combine(_root, variable.Value));
+                Environment.CurrentDirectory = _root;
+                domain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = client, ConfigurationFile = Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config") });
+                var driver = (SignInClient)domain.CreateInstanceFromAndUnwrap(typeof(SignInClient).Assembly.Location, typeof(SignInClient).FullName);
+                driver.Start(Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe"), refused);
+                try
+                {
+                    signIn(driver);
+                }
+                finally
+                {
+                    Assert.True(driver.Stop(), "The client did not stop on Enter.");
+                }
+            }
+            finally
+            {
+                foreach (var variable in before) Environment.SetEnvironmentVariable(variable.Key, variable.Value);
+                Environment.CurrentDirectory = directory;
+            }
+        }
+
+        private static void WaitFor(Func<bool> done, string what)
+        {
+            DateTime until = DateTime.UtcNow.AddSeconds(120);
+            while (!done())
+            {
+                Assert.True(DateTime.UtcNow < until, "Waited in vain for " + what + ".");
+                Thread.Sleep(500);
+            }
+        }
+
+        [Fact]
+        public void WithATokenTheServiceRefuses_TheSignInFormOpens_AndTheJobIsSubmittedWithTheNewToken()
+        {
+            using (var service = new CloudPrintServiceHost(JobSubmissionTests.FreePort()))
+            {
+                service.AddDevice(_deviceId, "Floor 2", "127.0.0.3");
+                service.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
+                service.SetPassword("ana@example.com", "s3cret");
+                service.Start();
+                string kept = null;
+
+                SignIn(service, client =>
+                {
+                    WaitFor(() => client.Continue("email", "ana@example.com"), "the sign-in form's email field");
+                    WaitFor(() => client.Continue("password", "s3cret"), "its password field");
+                    WaitFor(() => service.Jobs.Count == 1, "the job");
+                    kept = LocalUser.GetUserSettings().AuthenticationToken;
+                });
+
+                Assert.Equal("report.ps", service.Jobs.Single().FileName);
+                Assert.Equal("ana@example.com", service.Jobs.Single().Owner);
+                using (var web = new WebClient())
+                {
+                    web.Headers["TalriraAuth"] = kept;
+                    Assert.Contains("IsEnabled", web.DownloadString(service.BaseUrl + "account/ContentClassificationSettings"));
+                }
+            }
+        }
+
+        [Fact]
+        public void WithAWrongPassword_TheSignInFormShowsTheServicesError_AndStaysOpen()
+        {
+            using (var service = new CloudPrintServiceHost(JobSubmissionTests.FreePort()))
+            {
+                service.AddDevice(_deviceId, "Floor 2", "127.0.0.3");
+                service.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
+                service.SetPassword("ana@example.com", "s3cret");
+                service.Start();
+
+                SignIn(service, client =>
+                {
+                    WaitFor(() => client.Continue("email", "ana@example.com"), "the sign-in form's email field");
+                    WaitFor(() => client.Continue("password", "wrong"), "its password field");
+                    WaitFor(() => client.Fault() != null, "the form's error");
+                    Assert.Equal("The email address or password is not correct.", client.Fault());
+                    Thread.Sleep(3000);
+                    Assert.Equal("The email address or password is not correct.", client.Fault());
+                });
+
+                Assert.Empty(service.Jobs);
             }
         }
     }
