@@ -349,11 +349,12 @@ namespace CloudPrintServices
             IDictionary<string, string> values = lookup
                 ? new Dictionary<string, string> { ["email"] = path[2].Substring(6) }
                 : JArray.Parse(Encoding.UTF8.GetString(ReadBody(context.Request))).ToDictionary(kv => (string)kv["Key"], kv => (string)kv["Value"]);
+            string email, password = null;
+            values.TryGetValue("email", out email);
             User user;
-            string password = null;
             lock (_sync)
             {
-                user = _tokens.Values.FirstOrDefault(u => values.ContainsKey("email") && string.Equals(u.Email, values["email"], StringComparison.OrdinalIgnoreCase));
+                user = _tokens.Values.FirstOrDefault(u => string.Equals(u.Email, email, StringComparison.OrdinalIgnoreCase));
                 if (user != null) _passwords.TryGetValue(user.Email, out password);
             }
 
@@ -363,13 +364,13 @@ namespace CloudPrintServices
             }
             else if (lookup)
             {
-                var email = new JObject { ["DictionaryName"] = "email", ["DictionaryValue"] = user.Email, ["IsRequired"] = true, ["IsVisible"] = false };
+                var named = new JObject { ["DictionaryName"] = "email", ["DictionaryValue"] = user.Email, ["IsRequired"] = true, ["IsVisible"] = false };
                 var secret = new JObject { ["DictionaryName"] = "password", ["Label"] = "Password", ["IsRequired"] = true, ["IsVisible"] = true, ["IsSecure"] = true };
                 Reply(context, 200, new JObject
                 {
                     ["IsStep"] = false,
                     ["ServiceURL"] = BaseUrl + "CommonLoginService.svc/Step",
-                    ["UIParamGroups"] = new JArray(new JObject { ["UIParams"] = new JArray(email, secret) })
+                    ["UIParamGroups"] = new JArray(new JObject { ["UIParams"] = new JArray(named, secret) })
                 });
             }
             else if (path.Length == 2 && path[1].ToLowerInvariant() == "step" && password != null && values.ContainsKey("password") && values["password"] == password)

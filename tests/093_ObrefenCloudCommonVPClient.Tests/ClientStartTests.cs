@@ -99,13 +99,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
         /// </summary>
         internal static (string console, string log) RunClient(string root, string serviceUrl, string token, Func<string, string, bool> done, Action<XDocument> configure = null)
         {
-            string client = Path.Combine(root, "client");
-            XDocument config = CopyBuild("074_ObrefenCloudJobSubmission", client, "Obrefen.Cloud.JobSubmission.exe");
-            Dictionary<string, XElement> settings = config.Root.Element("appSettings").Elements("add").ToDictionary(e => (string)e.Attribute("key"));
-            settings["CloudPrintServicesURI"].SetAttributeValue("value", serviceUrl);
-            settings["JobPollTaskInterval"].SetAttributeValue("value", "1");
-            configure?.Invoke(config);
-            config.Save(Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config"));
+            string client = CopyClient(root, serviceUrl, configure);
             string logFile = Path.Combine(root, "Obrefen.Cloud.JobSubmission.log");
 
             var console = new StringBuilder();
@@ -134,6 +128,49 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
         }
 
         /// <summary>
+        /// Copies the client's build folder to <paramref name="root"/>/client with its config
+        /// pointed at the service, the job poll every second, then changed by
+        /// <paramref name="configure"/>; returns the folder.
+        /// </summary>
+        private static string CopyClient(string root, string serviceUrl, Action<XDocument> configure = null)
+        {
+            string client = Path.Combine(root, "client");
+            XDocument config = CopyBuild("074_ObrefenCloudJobSubmission", client, "Obrefen.Cloud.JobSubmission.exe");
+            Dictionary<string, XElement> settings = config.Root.Element("appSettings").Elements("add").ToDictionary(e => (string)e.Attribute("key"));
+            settings["CloudPrintServicesURI"].SetAttributeValue("value", serviceUrl);
+            settings["JobPollTaskInterval"].SetAttributeValue("value", "1");
+            configure?.Invoke(config);
+            config.Save(Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config"));
+            return client;
+        }
+
+        /// <summary>
+        /// The variables that point a program at its user folders and Mono's registry under
+        /// <paramref name="root"/>.
+        /// </summary>
+        private static Dictionary<string, string> UserFolders(string root)
+        {
+            return new Dictionary<string, string>
+            {
+                ["XDG_CONFIG_HOME"] = Path.Combine(root, "config"),
+                ["XDG_DATA_HOME"] = Path.Combine(root, "data"),
+                ["MONO_REGISTRY_PATH"] = Path.Combine(root, "registry")
+            };
+        }
+
+        /// <summary>
+        /// A token the client can read that the test's service did not issue (as one kept from
+        /// before a stand-in restarted).
+        /// </summary>
+        private static string ForeignToken()
+        {
+            using (var other = new CloudPrintServiceHost(JobSubmissionTests.FreePort()))
+            {
+                return other.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
+            }
+        }
+
+        /// <summary>
         /// Starts a program (mono, or Mono's C# shell) in <paramref name="root"/>, with its user
         /// folders and Mono's registry there; each line it prints goes to <paramref name="output"/>.
         /// </summary>
@@ -147,9 +184,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
                 WorkingDirectory = root
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(root, "config");
-            info.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(root, "data");
-            info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(root, "registry");
+            foreach (var folder in UserFolders(root)) info.EnvironmentVariables[folder.Key] = folder.Value;
             Process process = Process.Start(info);
             process.OutputDataReceived += (sender, e) => output?.Invoke(e.Data);
             process.BeginOutputReadLine();
@@ -207,14 +242,8 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
             string report = DropJob("report.ps", PostScript);
             string slides = DropJob("slides.pdf", Pdf3Pages);
 
-            string token;
-            using (var service = new CloudPrintServiceHost(JobSubmissionTests.FreePort()))
-            {
-                // A token the client can read, so it is not asked to sign in again.
-                token = service.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
-            }
-
-            var (console, log) = RunClient("http://127.0.0.1:" + JobSubmissionTests.FreePort() + "/", token, text => Count(text, "not available") >= 2);
+            // A token the client can read, so it is not asked to sign in again.
+            var (console, log) = RunClient("http://127.0.0.1:" + JobSubmissionTests.FreePort() + "/", ForeignToken(), text => Count(text, "not available") >= 2);
 
             Assert.True(Count(console, "The connection to the cloud service is not available.") >= 2, console);
             Assert.Contains("The connection to the cloud service is not available.", log);
@@ -260,7 +289,7 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
                 Assert.False(Directory.Exists(report));
             }
         }
-    
+
         /// <summary>
         /// The client's start run in an application domain of this process, from a copy of its
         /// folder with its config, its user folders under the test's root; the test drives the
@@ -288,9 +317,10 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
                 return form != null && (bool)form.Invoke((Func<bool>)(() =>
                 {
                     Control box = form.Controls.Find("txt" + field, true).FirstOrDefault(c => c.Visible);
-                    if (box == null || !form.Controls.Find("btnSubmit", true)[0].Enabled) return false;
+                    var submit = (Button)form.Controls.Find("btnSubmit", true)[0];
+                    if (box == null || !submit.Enabled) return false;
                     box.Text = text;
-                    ((Button)form.Controls.Find("btnSubmit", true)[0]).PerformClick();
+                    submit.PerformClick();
                     return true;
                 }));
             }
@@ -338,28 +368,17 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
         private void SignIn(CloudPrintServiceHost service, Action<SignInClient> signIn)
         {
             DropJob("report.ps", PostScript);
-            string refused;
-            using (var restarted = new CloudPrintServiceHost(JobSubmissionTests.FreePort()))
-            {
-                refused = restarted.IssueToken("ana@example.com", Guid.NewGuid(), TimeSpan.FromHours(1));
-            }
-
-            string client = Path.Combine(_root, "client");
-            XDocument config = CopyBuild("074_ObrefenCloudJobSubmission", client, "Obrefen.Cloud.JobSubmission.exe");
-            config.Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "CloudPrintServicesURI").SetAttributeValue("value", service.BaseUrl);
-            config.Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "JobPollTaskInterval").SetAttributeValue("value", "1");
-            config.Save(Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config"));
-            var variables = new Dictionary<string, string> { ["XDG_CONFIG_HOME"] = "config", ["XDG_DATA_HOME"] = "data", ["MONO_REGISTRY_PATH"] = "registry" };
-            var before = variables.Keys.ToDictionary(k => k, Environment.GetEnvironmentVariable);
+            string client = CopyClient(_root, service.BaseUrl);
+            Dictionary<string, string> folders = UserFolders(_root);
+            var before = folders.Keys.ToDictionary(k => k, Environment.GetEnvironmentVariable);
             string directory = Environment.CurrentDirectory;
-            AppDomain domain = null;
             try
             {
-                foreach (var variable in variables) Environment.SetEnvironmentVariable(variable.Key, Path.Combine(_root, variable.Value));
+                foreach (var folder in folders) Environment.SetEnvironmentVariable(folder.Key, folder.Value);
                 Environment.CurrentDirectory = _root;
-                domain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = client, ConfigurationFile = Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config") });
+                AppDomain domain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = client, ConfigurationFile = Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe.config") });
                 var driver = (SignInClient)domain.CreateInstanceFromAndUnwrap(typeof(SignInClient).Assembly.Location, typeof(SignInClient).FullName);
-                driver.Start(Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe"), refused);
+                driver.Start(Path.Combine(client, "Obrefen.Cloud.JobSubmission.exe"), ForeignToken());
                 try
                 {
                     signIn(driver);
