@@ -236,11 +236,10 @@ namespace CustomActionsShared
                         {
                             // replace the cert used in the certstore
                             binding.CertificateHash = certBoundCerts[0].GetCertHash();
-                            // Changes are committed after each https binding rather than once for
-                            // all of them.
-                            iisManager.CommitChanges();
                         }
                     }
+                    // Changes are committed once for all https bindings.
+                    iisManager.CommitChanges();
                     logger.Output("Server Manager committed changes rebinding ssl to new certificate");
                 }//end using
             }
