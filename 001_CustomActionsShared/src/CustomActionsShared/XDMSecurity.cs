@@ -76,8 +76,8 @@ namespace CustomActionsShared
         /// </summary>
         public void SetNTFSSecurity(string INSTALLDIR)
         {
-            // Any failure in here, including a missing group whose trustee is dereferenced later,
-            // ends up in the outer catch. That catch rethrows it as a plain Exception that carries
+            // Any failure in here ends up in the outer catch. That catch rethrows it as a plain
+            // Exception that carries
             // only the message.
             try
             {
@@ -765,10 +765,10 @@ namespace CustomActionsShared
 
                         string aclExFileName = INSTALLDIR + aclExFile[aclExNum].Trim();
                         logger.Output("aclExFileName[" + aclExNum + "]" + aclExFileName, null, 3);
-                        // If the power-users group was not found, CWWPowerUsers is null. That
-                        // makes this line throw on the first non-blank entry, and the loop's catch
-                        // rethrows, so the install step fails.
-                        ACL.RemoveAllACLS(Environment.MachineName, aclExFileName, CWWPowerUsers.Trustee, false);
+                        // If the power-users group was not found, CWWPowerUsers is null and
+                        // there is no access of that group to remove.
+                        if (CWWPowerUsers != null)
+                            ACL.RemoveAllACLS(Environment.MachineName, aclExFileName, CWWPowerUsers.Trustee, false);
 
                     }
                     catch (Exception ex1)
