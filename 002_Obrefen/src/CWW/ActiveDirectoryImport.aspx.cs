@@ -332,12 +332,14 @@ public partial class Administration_UserMngt_ActiveDirectoryImport : CWWBasePage
                 ActiveDirectoryCtrl1.CustomValidator.ErrorMessage
                    += genErrorText(getString("SDE_ACTIVE_DIRECTORY_COULD") + " - " + ldapServerSettings.LdapServerName, IconType.Error);
                 ActiveDirectoryCtrl1.CustomValidator.IsValid = false;
+                ActiveDirectoryCtrl1.CustomValidator.Visible = true;
             }
             else if (result == ADTestResult.CONN_ERROR)
             {
                 ActiveDirectoryCtrl1.CustomValidator.ErrorMessage
                    += genErrorText(getString("SDE_ACCESS_DENIED_SERVER") + " - " + ldapServerSettings.LdapServerName, IconType.Error);
                 ActiveDirectoryCtrl1.CustomValidator.IsValid = false;
+                ActiveDirectoryCtrl1.CustomValidator.Visible = true;
             }
         }
     }
