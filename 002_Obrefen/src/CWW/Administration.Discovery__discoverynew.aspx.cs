@@ -453,6 +453,8 @@ public Methods MethodTypes
                 discovery.GetCompDiscProperties(out cdc, out bPrintersToo);
                 discovery.SetCompDiscProperties(txtName.Text, cdc);
                 break;
+            case (E_DiscoveryType.RE_DISCOVERY):
+                break;
             default:
                 throw new ApplicationException("Invalid Discovery type not supported: " + discType.ToString());
 
