@@ -170,7 +170,8 @@ namespace Obrefen.CWW
 			{
 				TaskID = Convert.ToInt32(Request.QueryString["taskID"]);
 			}
-			if (GS.asyncWorkerObject.GetTaskInfo(TaskID).TaskComplete == false)
+			CWWLib.AsyncTaskInfo stopInfo = GS.asyncWorkerObject.GetTaskInfo(TaskID);
+			if (stopInfo != null && stopInfo.TaskComplete == false)
 			{
 				GS.asyncWorkerObject.StopAsyncTask(TaskID);
 				btnStopTask.Text = getString("SDE_STOPPING");
