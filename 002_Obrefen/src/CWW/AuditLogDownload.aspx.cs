@@ -98,7 +98,7 @@ namespace Obrefen.CWW
                 }
             }
 
-            XDC.XDMDataObjectsDataContext dataContext = new XDC.XDMObjectsDataContext();
+            XDC.XDMObjectsDataContext dataContext = new XDC.XDMObjectsDataContext();
 
             // When no download has ever been recorded, the labels stay at their defaults.
             var data = dataContext.AuditLogDownloads.OrderByDescending(c => c.AuditLogDownloadID).FirstOrDefault();
