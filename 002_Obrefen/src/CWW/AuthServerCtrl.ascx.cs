@@ -92,7 +92,12 @@ namespace Obrefen.CWW
         /// <summary>
         /// Number of servers with data present
         /// </summary>
-        private static int _ddCount;
+        private int _ddCount
+        {
+            get => this.Page.Items["AuthServerDdCount"] is int count ? count : 0;
+
+            set => this.Page.Items["AuthServerDdCount"] = value;
+        }
 
         /// <summary>
         /// Authentication type
@@ -206,6 +211,8 @@ namespace Obrefen.CWW
                     this._TxtPort.DeviceProperty = DeviceProperty.AlternatePort1;
                     this._TxtBackupServer.DeviceProperty = DeviceProperty.AlternateBackupServer1;
                     this._TxtBackupPort.DeviceProperty = DeviceProperty.AlternateBackupPort1;
+                    this._TxtNDSContext.DeviceProperty = DeviceProperty.AlternateNDSContext1;
+                    this._TxtNDSTree.DeviceProperty = DeviceProperty.AlternateNDSTree1;
                     break;
                 case 2:
                     this._AuthenticationServer = this.SmartConfigSet.SmartSecurity.Authentication.AlternateServer2;
@@ -517,7 +524,7 @@ namespace Obrefen.CWW
                 // Index 8 is treated as the last server on the page. Only then is the accumulated
                 // count written to the server-count dropdown and reset. This relies on SetValues
                 // running for indices in ascending order with 8 last; otherwise the count is
-                // written early or carries into the next request.
+                // written early. The count is kept per request in the page's items.
                 if (currentIndex == "8")
                 {
                     (this.Parent.FindControl("_DdNumOfServer") as ConfigSetItemCtrl).Value = System.Convert.ToString(_ddCount);

@@ -194,6 +194,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         AlternatePort1,
         AlternateBackupServer1,
         AlternateBackupPort1,
+        AlternateNDSContext1,
+        AlternateNDSTree1,
         AlternateDomain2,
         AlternateServer2,
         AlternatePort2,
