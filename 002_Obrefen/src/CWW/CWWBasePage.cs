@@ -1319,7 +1319,7 @@ namespace Obrefen.CWW
 
 		public static String getColumnsFromCookieDiscoveryResults()
 		{
-			SecurityCommon.ValidateColumns(HttpCommon.getValueFromCookie(C_DATAFIELDCOLUMNS_XDM_ALL, C_DATAFIELDCOLUMNS_DISCOVERYRESULTS_DEFAULT).Split('|'), C_DATAFIELDCOLUMNS_XDM_ALL.Split('|'));
+			SecurityCommon.ValidateColumns(HttpCommon.getValueFromCookie(C_DATAFIELDCOLUMNS_DISCOVERYRESULTS, C_DATAFIELDCOLUMNS_DISCOVERYRESULTS_DEFAULT).Split('|'), C_DATAFIELDCOLUMNS_XDM_ALL.Split('|'));
 			String p_list = HttpCommon.getValueFromCookie(C_DATAFIELDCOLUMNS_DISCOVERYRESULTS, C_DATAFIELDCOLUMNS_DISCOVERYRESULTS_DEFAULT);
 			if (verifyList(p_list))
 				return p_list;
