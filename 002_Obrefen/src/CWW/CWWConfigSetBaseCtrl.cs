@@ -418,12 +418,11 @@ namespace Obrefen.CWW
             {
                 // Session=false discards the cached SmartConfigSet and reloads without the flag,
                 // so the next request rebuilds the set from its source. bool.Parse throws on
-                // anything other than true or false. The flag is removed only when it appears as
-                // "&session=false" after lowercasing; a different placement would keep it in the
-                // URL and redirect again.
+                // anything other than true or false. The flag is removed after lowercasing,
+                // whether it follows "?" or "&" in the URL.
                 if (Request.QueryString["Session"] != null && !bool.Parse(Request.QueryString["Session"].ToString()))
                 {
-                    string url = this.Page.Request.RawUrl.ToLower().Replace("&session=false", "");
+                    string url = this.Page.Request.RawUrl.ToLower().Replace("&session=false", "").Replace("?session=false&", "?").Replace("?session=false", "");
                     if (!IsPrinter)
                     {
                         Session.Remove(ConfigSetID.ToString());
