@@ -45,7 +45,7 @@ namespace Obrefen.CWW
             {
                 // The URL is lowercased so the flag is removed whatever its case. The redirect
                 // then reloads without it, so the session is not cleared again.
-                string returnString = (this.Page.Request.RawUrl.ToLower()).Replace("&tasksession=false", "");
+                string returnString = (this.Page.Request.RawUrl.ToLower()).Replace("&tasksession=false", "").Replace("?tasksession=false&", "?").Replace("?tasksession=false", "");
                 Session.Remove(SESSIONTASK + _ConfigSetTaskID.ToString());
                 Response.Redirect(returnString);
             }
