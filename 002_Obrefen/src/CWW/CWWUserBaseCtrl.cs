@@ -92,7 +92,7 @@ namespace Obrefen.CWW
             {
                 // Session=false drops the cached user and both chargeback caches, then reloads
                 // without the flag so they are rebuilt.
-                string returnString = (this.Page.Request.RawUrl.ToLower()).Replace("&session=false", "");
+                string returnString = (this.Page.Request.RawUrl.ToLower()).Replace("&session=false", "").Replace("?session=false&", "?").Replace("?session=false", "");
                 Session.Remove(UserID.ToString());
                 Session.Remove("AdminJobTrackingUserAddEdit_AssignedChargebackCodeEntryCache");
                 Session.Remove("AdminJobTrackingUserAddEdit_ChargebacksMarkedForRemoval");
