@@ -184,7 +184,7 @@ namespace Obrefen.CWW
             return true;
         }
         [WebMethod]
-        [ScriptMethod(UseHttpGet = true)]
+        [ScriptMethod(UseHttpGet = false)]
         public Obrefen.CWW.CWWLib.ConfigurationSet.LDAPManager.RetrieveMappingsResult RetrieveLDAPMappings(int serverType, string primaryServer, string alternateServer, string searchDir, string searchName, string searchNameOrder, string loginName, string codeWord, bool useSecure, string langID)
         {
             CWWLib.ConfigurationSet.LDAPManager ldapMgr = new CWWLib.ConfigurationSet.LDAPManager(GS);
