@@ -114,8 +114,9 @@ namespace Obrefen.CWW
                 // leaves the set partly filled.
                 cmd.Parameters.AddWithValue("@configSetID", configSetID);
                 cmd.ExecuteNonQuery();
-                // The same command object is reused; the delete's @configSetID parameter stays in
-                // the collection alongside the new ones.
+                // The same command object is reused; the delete's parameters are cleared before
+                // the new ones are added.
+                cmd.Parameters.Clear();
                 cmd.CommandText = "ConfigSetDevicePropertyValue_Insert";
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.AddWithValue("@ConfigurationSetID", configSetID);
