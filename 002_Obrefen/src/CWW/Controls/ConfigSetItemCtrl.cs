@@ -36,7 +36,7 @@ namespace Obrefen.CWW.Controls
         private CWWTextBox _TxtValue = new CWWTextBox();
         private CWWTextBox _TxtPassVerifyValue = new CWWTextBox();
         private UomDropDownList _UomDropDownList = new UomDropDownList();
-        private static bool _IsPasswordVerify = true;
+        private bool _IsPasswordVerify = true;
         private int _ControlMaxLength = 250;
         private bool _ShowError;
         private bool _IgnoreEmptyValue;
@@ -1741,7 +1741,7 @@ namespace Obrefen.CWW.Controls
                             System.Globalization.NumberFormatInfo verifyNum = (System.Globalization.NumberFormatInfo)System.Globalization.CultureInfo.InstalledUICulture.NumberFormat.Clone();
                             verifyNum.NumberDecimalSeparator = ".";
                             decimal numOut = -1;
-                            bool tmpValue = decimal.TryParse(this.Value, out numOut);
+                            bool tmpValue = decimal.TryParse(this.Value, System.Globalization.NumberStyles.Number, verifyNum, out numOut);
                             // The range comes from the text box's MinValue and MaxValue. For
                             // example, with a range of 1–100, the value 150 fails and so does "x".
                             this._ShowError = (numOut > Convert.ToDecimal(this._TxtValue.MaxValue) || numOut < Convert.ToDecimal(this._TxtValue.MinValue) || !tmpValue);
@@ -1874,12 +1874,11 @@ namespace Obrefen.CWW.Controls
                     this._TxtPassVerifyValue.CssClass = "";
                     args.IsValid = true;
                 }
-                // _IsPasswordVerify is static, so its value carries over between rows and requests
-                // in the same application domain. The mismatch check below reads that shared
-                // value.
+                // _IsPasswordVerify belongs to this row and starts afresh with each request. The
+                // mismatch check below reads that value.
                 if (this._ChkEnabled.Checked && this._TxtValue.Text == this._TxtPassVerifyValue.Text && this._TxtValue.Text != "" && this._TxtValue.Text != "********")
-                    ConfigSetItemCtrl._IsPasswordVerify = true;
-                if (!ConfigSetItemCtrl._IsPasswordVerify)
+                    this._IsPasswordVerify = true;
+                if (!this._IsPasswordVerify)
                 {
                     if (CheckEnabledClientID == "ConfigSetTabCtrl1_DTabs_AdminAccessCtrl1__TxtCurrentAdminCodeword__TxtCurrentAdminCodeword_chkEnabled"
                         || CheckEnabledClientID == "ConfigSetTabCtrl1_DTabs_AdminAccessCtrl1__TxtNewAdminPassword__TxtNewAdminPassword_chkEnabled"
