@@ -39,11 +39,12 @@ namespace Obrefen.CWW.Controls
         {
             LanguageDictionary language = LanguageDictionary.getInstance(new GlobalSettings());
 
-            // Translation replaces the key in Text, so it must run once per request; the keys are
-            // restored on every OnInit.
+            // Translation replaces the key in Text, so the key is taken from the item value rather
+            // than from Text, which view state may already hold translated.
             foreach (ListItem li in Items)
             {
-                li.Text = language.getString(_LangID, li.Text);
+                string key = li.Value == ((int)UnitOfMeasure.Inches).ToString() ? "SDE_INCHES" : "SDE_MM";
+                li.Text = language.getString(_LangID, key);
             }
 
             base.OnPreRender(e);
