@@ -336,6 +336,10 @@ namespace Obrefen.CWW
         {
             if (OnOpenActiveDirectory != null)
             {
+                if (String.IsNullOrEmpty(SelectedActiveDirectoryPath))
+                {
+                    return;
+                }
                 string path = getPathParent(SelectedActiveDirectoryPath);
                 // getPathParent returns its input unchanged when the path has no CN or OU part. An
                 // equal result means the path is already at the top, so there is nothing to do.
