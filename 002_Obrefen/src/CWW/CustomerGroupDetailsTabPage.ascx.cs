@@ -236,7 +236,7 @@ namespace Obrefen.CWW
                     SaveToSession("CustomerGroupDetailsTabPage_LastEditedBy", value);
                 }
 
-                this.StyledLabelLastEditedBy.Text = value;
+                this.StyledLabelLastEditedBy.Text = HttpUtility.HtmlEncode(value);
             }
         }
 
@@ -267,7 +267,7 @@ namespace Obrefen.CWW
                     SaveToSession("CustomerGroupDetailsTabPage_DateLastEdited", value);
                 }
 
-                this.StyledLabelDateLastEdited.Text = value;
+                this.StyledLabelDateLastEdited.Text = HttpUtility.HtmlEncode(value);
             }
         }
 
