@@ -198,7 +198,7 @@ namespace Obrefen.CWW.CustomerView
 
             Page.DataBind();
             var doneCancelUrl = Request.QueryString["doneCancelUrl"];
-            nextStep = (string.IsNullOrEmpty(doneCancelUrl) || IsLocalUrl(doneCancelUrl))
+            nextStep = (!string.IsNullOrEmpty(doneCancelUrl) && IsLocalUrl(doneCancelUrl))
                 ? doneCancelUrl
                 : "~/Devices/CustomerView/DisplayGroup.aspx?groupID=" + Convert.ToString(3);
         }
