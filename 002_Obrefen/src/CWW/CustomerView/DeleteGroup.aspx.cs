@@ -67,7 +67,7 @@ namespace Obrefen.CWW.CustomerView
 			if ( reportNames.Count != 0 )
 			{
 				for (int i=0;i<reportNames.Count;++i)
-					reports.Text += reportNames[i] + "<br>";
+					reports.Text += Server.HtmlEncode(Convert.ToString(reportNames[i])) + "<br>";
 			}
 
 			var group = new GroupDB(GS.Dsn);
