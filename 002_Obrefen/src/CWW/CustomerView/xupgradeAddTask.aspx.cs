@@ -148,7 +148,7 @@ namespace Obrefen.CWW.CustomerView
                 tab = "wizards";
             }
 
-            if (returnUrl == null)
+            if (returnUrl == null || !isLocalReturnUrl(returnUrl))
             {
                 returnUrl = "~/Devices/CustomerView/Upgrade/xupgradeStart.aspx";
             }
@@ -161,6 +161,17 @@ namespace Obrefen.CWW.CustomerView
             {
                 Response.Redirect(returnUrl + "?tab=" + tab);
             }
+        }
+
+        private static bool isLocalReturnUrl(string url)
+        {
+            Uri parsed;
+            if (String.IsNullOrEmpty(url) || Regex.IsMatch(url, @"[\x00-\x1f\\]") || !Uri.TryCreate(url, UriKind.Relative, out parsed))
+            {
+                return false;
+            }
+            string path = url.StartsWith("~") ? url.Substring(1) : url;
+            return !path.StartsWith("//");
         }
 
         private void InitializeComponent()
