@@ -92,7 +92,7 @@ namespace Obrefen.CWW.CustomerView
                         m_sb.Append(getString("SDE_INVALID_FILE_STORE"));
                         m_sb.Append("<br>");
                         m_sb.Append("fileId=");
-                        m_sb.Append(tokens[i]);
+                        m_sb.Append(HttpUtility.HtmlEncode(tokens[i]));
                         ErrorLog.getInstance().logWarning(m_sb.ToString());
                         noSelectedFile.ErrorMessage = genErrorText(m_sb.ToString());
                         noSelectedFile.IsValid = false;
