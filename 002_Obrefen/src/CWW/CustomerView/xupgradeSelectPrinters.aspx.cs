@@ -183,6 +183,16 @@ namespace Obrefen.CWW.CustomerView
 				else
 				{
 					string[] printerIDs = fileList.SelectedItems.Split(new char[]{','});
+					List<string> safePrinterIds = new List<string>();
+					foreach (string candidateID in printerIDs)
+					{
+						int candidateParsed;
+						if (!Int32.TryParse(candidateID, out candidateParsed))
+						{
+							throw new ArgumentException("Attempt to sql injection in xupgradeSelectFile-btnContinue_Click filter");
+						}
+						safePrinterIds.Add(candidateParsed.ToString());
+					}
                     DeviceDB printerDB = new DeviceDB(Dsn);
 					foreach (string printerID in printerIDs)
 					{
@@ -208,7 +218,7 @@ namespace Obrefen.CWW.CustomerView
 							userPass.Visible = true;
 
 							fileList.SelectAllChecked = true;
-							fileList.AdditionalSql = "p_printerID in (" + fileList.SelectedItems + ")";
+							fileList.AdditionalSql = "p_printerID in (" + String.Join(",", safePrinterIds.ToArray()) + ")";
 							break;
 						}
 					}
