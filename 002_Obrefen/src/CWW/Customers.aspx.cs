@@ -119,12 +119,23 @@ namespace Obrefen.CWW
                 {
                     Session["SelectedUserIDList"] = SecurityCommon.SaveToSessionContainer(userTableControl.SelectedItems);
                 }
+                else
+                {
+                    actDeleteUsersValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_NO_USERS_WERE"), IconType.Caution);
+                    actDeleteUsersValidator.IsValid = false;
+                    return;
+                }
             }
             else
             {
-                // If the stored ID list is missing, nothing is stored and the transfer still
-                // happens.
-                if (SecurityCommon.GetFromSessionContainer<string>(Session["DataGridIdColumnList"]) != null)
+                // If the stored ID list is missing, no users are stored and the page stays.
+                if (SecurityCommon.GetFromSessionContainer<string>(Session["DataGridIdColumnList"]) == null)
+                {
+                    actDeleteUsersValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_NO_USERS_WERE"), IconType.Caution);
+                    actDeleteUsersValidator.IsValid = false;
+                    return;
+                }
+                else
                 {
                     string ids = SecurityCommon.GetFromSessionContainer<string>(Session["DataGridIdColumnList"]);
 
@@ -241,9 +252,9 @@ namespace Obrefen.CWW
         {
             //If true select all users on the page.
             bool isSelectAllChecked = false;
-            // This check reads the raw session value with Convert.ToString and does not unwrap it
-            // through GetFromSessionContainer the way the other handlers do.
-            if ((Session["IsSelectAllOnAllPagesChecked"] != null) && (Convert.ToString(Session["IsSelectAllOnAllPagesChecked"]) == "true"))
+            // This check unwraps the session value through GetFromSessionContainer the way the
+            // other handlers do.
+            if ((SecurityCommon.GetFromSessionContainer<string>(Session["IsSelectAllOnAllPagesChecked"]) != null) && (SecurityCommon.GetFromSessionContainer<string>(Session["IsSelectAllOnAllPagesChecked"]) == "true"))
             {
                 isSelectAllChecked = true;
             }
