@@ -226,8 +226,11 @@ namespace Obrefen.CWW
 
 			  // The same type and key are used on every render, so ScriptManager registers the
 			  // script only once per page.
-			  ScriptManager.RegisterStartupScript(this, typeof(string), "SetDisplay",
-					  GetSetDisplayScript(), false);
+			  if (_DdHostName.Visible)
+			  {
+				  ScriptManager.RegisterStartupScript(this, typeof(string), "SetDisplay",
+						  GetSetDisplayScript(), false);
+			  }
 
 			  // Returning false stops any default handling of the change event after the
 			  // visibility update.
