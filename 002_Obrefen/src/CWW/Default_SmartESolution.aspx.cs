@@ -168,8 +168,8 @@ namespace Obrefen.CWW
                 }
                 // Both parts are padded to two digits so the hour always sits at digits 1–2 of the
                 // number. An hour given as "7" would otherwise shift the minute digits.
-                Hours = (Hours.Length == 1) ? "0" + Hours : Hours;
-                Minutes = (Minutes.Length == 1) ? "0" + Minutes : Minutes;
+                Hours = Hours.PadLeft(2, '0');
+                Minutes = Minutes.PadLeft(2, '0');
                 // The result is not a count of seconds: it is the digits "1" + HH + MM read as a
                 // number, with HH in 24-hour form. For example, 2:05 PM becomes 11405 and 12:30 AM
                 // becomes 10030. The leading "1" keeps the zero of hours 00–09 when the string is
