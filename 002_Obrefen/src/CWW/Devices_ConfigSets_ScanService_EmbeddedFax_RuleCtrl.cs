@@ -1514,7 +1514,7 @@ namespace Obrefen.CWW
 
                 // This checks the raw text box and not a config item, so the error is shown
                 // through the separate _ShowErrorMsg holder.
-                _ShowErrorMsg.ShowError = _TxtIPv4Address.Text.Trim().Length == 0;
+                _ShowErrorMsg.ShowError = _DdIPv4AddressOrHostName.IsEnabled && _TxtIPv4Address.Text.Trim().Length == 0;
                 if (_ShowErrorMsg.ShowError)
                 {
                     _ShowErrorMsg._CustomValidator.Text = getString("SDE_REQUIRED");
@@ -1524,7 +1524,7 @@ namespace Obrefen.CWW
                 {
                     // The address format is checked only when value "1" is selected, which is the
                     // IPv4 entry added in OnInit. Host names only have to be non-empty.
-                    if (_TxtIPv4Address.Text.Trim().Length != 0 && (int.Parse(_DdIPv4AddressOrHostName.Value) == 1))
+                    if (_DdIPv4AddressOrHostName.IsEnabled && _TxtIPv4Address.Text.Trim().Length != 0 && (int.Parse(_DdIPv4AddressOrHostName.Value) == 1))
                     {
                         _ShowErrorMsg.ShowError = !Obrefen.Net.Utilities.AddressUtil.IsIpAddressValid(_TxtIPv4Address.Text);
                         if (_ShowErrorMsg.ShowError)
