@@ -305,19 +305,20 @@ namespace Obrefen.CWW
             IDataReader dr = null;
             // A null groupIDs value, meaning no built-in groups in settings, is passed on to
             // GetGroupsByGroupIDs as it is.
-            dr = gDB.GetGroupsByGroupIDs(groupIDs);
-
-            string curGroupID = null;
-            string grpName ="";
-            while (dr.Read())
+            using (dr = gDB.GetGroupsByGroupIDs(groupIDs))
             {
-                curGroupID = dr.GetInt32(dr.GetOrdinal("g_groupID")).ToString();
-                grpName = getGroupDisplayName(dr.GetInt32(dr.GetOrdinal("g_groupID")));
-                if (grpName == string.Empty)
+                string curGroupID = null;
+                string grpName ="";
+                while (dr.Read())
                 {
-                    grpName = dr.GetString(dr.GetOrdinal("g_groupName"));
+                    curGroupID = dr.GetInt32(dr.GetOrdinal("g_groupID")).ToString();
+                    grpName = getGroupDisplayName(dr.GetInt32(dr.GetOrdinal("g_groupID")));
+                    if (grpName == string.Empty)
+                    {
+                        grpName = dr.GetString(dr.GetOrdinal("g_groupName"));
+                    }
+                    groupsList.Add(new ListItem(SanitizerCenter.GetSafeHtmlFragment(grpName), SanitizerCenter.GetSafeHtmlFragment(curGroupID))); 
                 }
-                groupsList.Add(new ListItem(SanitizerCenter.GetSafeHtmlFragment(grpName), SanitizerCenter.GetSafeHtmlFragment(curGroupID))); 
             }
         }
 
