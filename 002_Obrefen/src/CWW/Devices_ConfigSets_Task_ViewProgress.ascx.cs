@@ -24,10 +24,9 @@ namespace Obrefen.CWW
 
         private void Setup_Page()
         {
-            ConfigSetTaskBase configSetTaskBase = new ConfigSetTaskBase();
-            // The task to show comes from session state. If the session has no task, a new empty
-            // ConfigSetTaskBase is used, so this object is never null, even when nothing was
-            // selected.
+            ConfigSetTaskBase configSetTaskBase = null;
+            // The task to show comes from session state. If the session has no task, this object
+            // stays null and the page redirects to the task list.
             if (Session["selectedTask"] != null)
             {
                 configSetTaskBase = (ConfigSetTaskBase)Session["selectedTask"];
@@ -83,9 +82,12 @@ namespace Obrefen.CWW
                 }
                 using (IDataReader dr = cstDB.Get(cstID))
                 {
-                    // The result of Read is not checked, so a task ID with no row makes the column
-                    // reads below throw.
-                    dr.Read();
+                    // A task ID with no row sends the user back to the task list.
+                    if (!dr.Read())
+                    {
+                        Response.Redirect("~/AccessControl/DeviceEdit/ConfigSetTasks.aspx");
+                        return;
+                    }
 
                     int taskStatus = 0;
                     if (dr["cst_status"] != DBNull.Value)
