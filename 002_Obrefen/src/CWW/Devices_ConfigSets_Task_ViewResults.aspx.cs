@@ -86,7 +86,7 @@ namespace Obrefen.CWW
                 featureRepeat.ItemDataBound += new RepeaterItemEventHandler(featureRepeat_ItemDataBound);
                 DataRowView newRow = (DataRowView)e.Item.DataItem;
                 DataView newView = newRow.CreateChildView("Header");
-                featureRepeat.DataSource = newView;
+                featureRepeat.DataSource = newRow.Row.GetChildRows("Header");
                 featureRepeat.DataMember = "FeatureHeader";
                 featureRepeat.DataBind();
             }
@@ -149,11 +149,11 @@ namespace Obrefen.CWW
                 StyledImage _PrinterStatusImg = (StyledImage)e.Item.FindControl("_PrinterStatusImg");
 
                 // The null check is on FeatureResult while the icon reads SubFeatureResult; a null
-                // SubFeatureResult here makes Convert.ToInt32 return 0.
+                // SubFeatureResult here gives the unknown icon.
                 if (((DataRow)e.Item.DataItem)["FeatureResult"] != System.DBNull.Value)
                 {
 
-                    _PrinterStatusImg.ImageName = GetIcon(Convert.ToInt32(((DataRow)e.Item.DataItem)["SubFeatureResult"]));
+                    _PrinterStatusImg.ImageName = GetIcon(((DataRow)e.Item.DataItem)["SubFeatureResult"]);
                     // The sub-feature heading shows only when the row names a sub-feature.
                     _SubFeatureHead.Visible = (((DataRow)e.Item.DataItem)["SubFeatureEnum"] != DBNull.Value);
                 }
