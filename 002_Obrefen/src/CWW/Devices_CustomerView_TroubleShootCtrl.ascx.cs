@@ -312,10 +312,10 @@ namespace Obrefen.CWW
 			{
 				Printer VPrinterDB = new Printer(PrinterID);
 				
-				slPrinterNameTitle.Text = VPrinterDB.p_printerName;
+				slPrinterNameTitle.Text = Server.HtmlEncode(VPrinterDB.p_printerName);
 				string VIconPath =  "~/images/" + VPrinterDB.p_icon.Trim() + ".gif";
 				slPrinterNameTitle.Text += "&nbsp;<img src=\"" + Page.ResolveUrl(VIconPath) + "\" width=\"16\" height\"16\">";
-				slPrinterModelTitle.Text = VPrinterDB.p_model;
+				slPrinterModelTitle.Text = Server.HtmlEncode(VPrinterDB.p_model);
 				// display the progress bar first.
 				Handle_Progress();
 				fillTable();
