@@ -69,9 +69,9 @@ namespace Obrefen.CWW
                                                        GetCreateCertificateScript(),
                                                        false);
 
-            // The onclick attribute only names SetDisplay. The function itself comes from the
-            // script block registered above.
-            _ChkCreateEnabled.Attributes.Add("OnClick", "SetDisplay");
+            // The create checkbox's onclick calls SetDisplay with the checkbox. The function itself
+            // comes from the script block registered above.
+            _ChkCreateEnabled.ChkEnabledClientScript = "SetDisplay(this);";
 
             // Fujifilm devices do not have params prior to enabling. Remove base required to enable setting.
             // Sedona devices do not let users choose free cert validity, remove required and disable the control.
@@ -134,7 +134,8 @@ namespace Obrefen.CWW
             if (!IsSedonaDevice() && _ChkCreateEnabled.IsEnabled && this.ModeType != Obrefen.CWW.Controls.ModeType.DeviceProperties)
             {
                 //validate new the Days Valid value										  
-                if (Convert.ToInt32(_TxtDaysValid.Value) > 5000)  //The validity range : 0 - 5000
+                int daysValid;
+                if (!int.TryParse(_TxtDaysValid.Value, out daysValid) || daysValid > 5000)  //The validity range : 0 - 5000
                 {
                     _TxtDaysValid.ShowError = true;
                 }
