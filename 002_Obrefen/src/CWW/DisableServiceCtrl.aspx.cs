@@ -280,11 +280,11 @@ namespace Obrefen.CWW
             _ChkSMTP.IsEnabled = SmartConfigSet.SmartSecurity.DisableServices.SmtpLocked;
             _ChkUPnP.IsEnabled = SmartConfigSet.SmartSecurity.DisableServices.UPnPLocked;
             _ChkIPv6.IsEnabled = SmartConfigSet.SmartSecurity.DisableServices.IPv6Locked;
-            // These four scan services are always shown unticked when the page loads.
-            _ChkScanToFile.IsEnabled = false;
-            _ChkScanToFax.IsEnabled = false;
-            _ChkScanToEmail.IsEnabled = false;
-            _ChkIFaxSend.IsEnabled = false;
+            // These four scan services show their stored locks when the page loads.
+            _ChkScanToFile.IsEnabled = SmartConfigSet.SmartSecurity.DisableServices.ScanToFileLocked;
+            _ChkScanToFax.IsEnabled = SmartConfigSet.SmartSecurity.DisableServices.ScanToFaxLocked;
+            _ChkScanToEmail.IsEnabled = SmartConfigSet.SmartSecurity.DisableServices.ScanToEmailLocked;
+            _ChkIFaxSend.IsEnabled = SmartConfigSet.SmartSecurity.DisableServices.IFaxSendLocked;
             _ChkIFaxReceive.IsEnabled = SmartConfigSet.SmartSecurity.DisableServices.IFaxRecLocked;
             _ChkScanToMailbox.IsEnabled = SmartConfigSet.SmartSecurity.DisableServices.ScanToMailboxLocked;
             _ChkScanToHome.IsEnabled = SmartConfigSet.SmartSecurity.DisableServices.ScanToHomeLocked;
@@ -935,10 +935,10 @@ namespace Obrefen.CWW
                 clientScript.Append("{");
                 // The POP3 box drives iFax receive only in config sets; in other modes the
                 // function body is empty.
-                clientScript.Append(" if($get('" + _ChkPop3.CheckEnabledClientID + "').checked)");
-                clientScript.Append(" {");
                 if (ModeType == ModeType.ConfigSetEdit)
                 {
+                    clientScript.Append(" if($get('" + _ChkPop3.CheckEnabledClientID + "').checked)");
+                    clientScript.Append(" {");
                     clientScript.Append("     $get('" + _ChkIFaxReceive.ClientID + "').disabled = true;");
                     clientScript.Append("     $get('" + _ChkIFaxReceive.ControlID + "').value = '1';");
                     clientScript.Append("     $get('" + _ChkIFaxReceive.CheckEnabledClientID + "').checked = true;");
