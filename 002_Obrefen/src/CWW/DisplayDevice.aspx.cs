@@ -55,7 +55,7 @@ namespace Obrefen.CWW
 
 		private void _BtnBack_Click(object sender, System.EventArgs e)
 		{
-			if(Request.QueryString["ReturnUrl"]!=null)
+			if(Request.QueryString["ReturnUrl"]!=null && IsLocalUrl(Request.QueryString["ReturnUrl"]) && IsLocalUrl(Server.UrlDecode(Request.QueryString["ReturnUrl"])))
 			{
 				if (Request.QueryString["tab"] != null && Request.QueryString["tab"].ToLower() == "wizards")
 				{
@@ -76,6 +76,27 @@ namespace Obrefen.CWW
 			}
 			else	
 				Response.Redirect(Page.ResolveUrl("~/Devices/Printers/displayGroup.aspx") );
+		}
+
+		private bool IsLocalUrl(string url)
+		{
+			if (string.IsNullOrEmpty(url))
+				return false;
+			foreach (char c in url)
+			{
+				if (char.IsControl(c))
+					return false;
+			}
+			string u = url.Trim();
+			if (u.StartsWith("//") || u.StartsWith("\\") || u.StartsWith("/\\"))
+				return false;
+			Uri abs;
+			if (Uri.TryCreate(u, UriKind.Absolute, out abs))
+			{
+				return (abs.Scheme == Uri.UriSchemeHttp || abs.Scheme == Uri.UriSchemeHttps)
+					&& string.Equals(abs.Host, Request.Url.Host, StringComparison.OrdinalIgnoreCase);
+			}
+			return u.IndexOf(':') < 0 || (u.IndexOf('/') >= 0 && u.IndexOf('/') < u.IndexOf(':')) || (u.IndexOf('?') >= 0 && u.IndexOf('?') < u.IndexOf(':'));
 		}
 	}
 }
