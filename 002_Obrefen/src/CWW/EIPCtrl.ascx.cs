@@ -448,29 +448,29 @@ namespace Obrefen.CWW
         /// </summary>
         private void EipApplicationCtrl1_OnEditChange(object sender, EventArgs e)
         {
-            OnEditChange(this, EventArgs.Empty);
+            OnEditChange?.Invoke(this, EventArgs.Empty);
 
         }
         private void EipEnableDisableWebletCtrl1_OnEditChange(object sender, EventArgs e)
         {
-            OnEditChange(this, EventArgs.Empty);
+            OnEditChange?.Invoke(this, EventArgs.Empty);
 
         }
         private void EipWebletUploadCtrl1_OnEditChange(object sender, EventArgs e)
         {
-            OnEditChange(this, EventArgs.Empty);
+            OnEditChange?.Invoke(this, EventArgs.Empty);
 
         }
 
         private void EipWebletConfigTemplateCtrl1_OnEditChange(object sender, EventArgs e)
         {
-            OnEditChange(this, EventArgs.Empty);
+            OnEditChange?.Invoke(this, EventArgs.Empty);
 
         }
 
         private void EipRemoveWebletCtrl1_OnEditChange(object sender, EventArgs e)
         {
-            OnEditChange(this, EventArgs.Empty);
+            OnEditChange?.Invoke(this, EventArgs.Empty);
 
         }
 
