@@ -372,7 +372,7 @@ namespace Obrefen.CWW
                 // A click, not setting checked, so the checkbox's own handlers also run.
                 script.AppendLine("             $get('" + _DdHttpsProxyServerEnabled.CheckEnabledClientID + "').click();");
                 // Set after the click, which may change this dropdown's value.
-                script.AppendLine("             $get('" + _DdHttpsProxyServerEnabled.ControlID + "').value = 0; }");
+                script.AppendLine("             $get('" + _DdHttpsProxyServerEnabled.ControlID + "').value = $get('" + _DdHttpProxyServerEnabled.ControlID + "').value; }");
             }
             script.AppendLine("     }");
 
