@@ -183,7 +183,7 @@ namespace Obrefen.CWW
                                 // changed.
                                 if (!IsPostBack
                                     && int.Parse(Request.QueryString["EIPEditMode"].ToString()) == (int)EIPMode.New
-                                    && SmartConfigSet.SmartAsset.EIP.EIPApplicationList.Count+1 > _PrinterAppID)
+                                    && SmartConfigSet.SmartAsset.EIP.EIPApplicationList.Count == _PrinterAppID)
                                     {
                                         SmartConfigSet.SmartAsset.EIP.EIPApplicationList.Add(new EIPApplication(mCommunicationSystem));
                                         SmartConfigSet.SmartAsset.EIP.EIPApplicationList[_PrinterAppID].EipAction = 4;
@@ -810,7 +810,7 @@ namespace Obrefen.CWW
                 sbChecBoxClick.Append(rowId.ToString() + "'; } else { ");
                 sbChecBoxClick.Append("document.getElementById('" + _HidSelectedApps.ClientID + "').value = ");
                 // replace() removes only the first match, so the same id must not be added twice.
-                sbChecBoxClick.Append("document.getElementById('" + _HidSelectedApps.ClientID + "').value.replace('|" + rowId.ToString() + "',''); }");
+                sbChecBoxClick.Append("(document.getElementById('" + _HidSelectedApps.ClientID + "').value + '|').replace('|" + rowId.ToString() + "|','|').slice(0, -1); }");
 
                 if (chkEIPApp.Visible)
                     chkEIPApp.Attributes.Add("Onclick", sbChecBoxClick.ToString());
