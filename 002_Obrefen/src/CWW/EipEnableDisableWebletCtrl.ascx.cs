@@ -30,10 +30,11 @@ namespace Obrefen.CWW
         EIPEnableDisableWebletMode _EIPEnableDisableWebletSelectedAction = EIPEnableDisableWebletMode.DEFAULT;
         public EIPEnableDisableWebletMode EIPEnableDisableWebletSelectedAction
         {
-            get { return _EIPEnableDisableWebletSelectedAction; }
+            get { return ViewState["EIPEnableDisableWebletSelectedAction"] != null ? (EIPEnableDisableWebletMode)ViewState["EIPEnableDisableWebletSelectedAction"] : _EIPEnableDisableWebletSelectedAction; }
             set
             {
                 _EIPEnableDisableWebletSelectedAction = value; 
+                ViewState["EIPEnableDisableWebletSelectedAction"] = value;
             }
         }
 
@@ -102,7 +103,7 @@ namespace Obrefen.CWW
         {
             // Every action except the refresh needs at least one ticked row. If none is ticked,
             // the error is shown and the command stops.
-            if (_HidSelectedWebletEnableDisable.Value == "" && e.CommandArgument.ToString().ToUpper() != "REFRESHLIST")
+            if (_HidSelectedWebletEnableDisable.Value == "" && e.CommandArgument.ToString().ToUpper() != "RESET_LIST")
             {
                 _LblError.Text = genErrorText(getString("SDE_MIN1_WORKPLACE_APP"), IconType.ERROR);
                 _CustomValidator.IsValid = false;
@@ -137,7 +138,7 @@ namespace Obrefen.CWW
 
             switch (e.CommandArgument.ToString().ToUpper())
             {
-                case "REFRESHLIST":
+                case "RESET_LIST":
                     {
                         EIPEnableDisableWebletSelectedAction = EIPEnableDisableWebletMode.RESET_LIST;
                         // The selection is cleared after each action, so ticks from one command
@@ -147,7 +148,7 @@ namespace Obrefen.CWW
                         RefreshGridList(enableDisableSavedList);
                     }
                     break;
-                case "DELETEFROMLIST":
+                case "DELETE_FROM_LIST":
                     {
                         EIPEnableDisableWebletSelectedAction = EIPEnableDisableWebletMode.DELETE_FROM_LIST;
                         DeleteRowsFromGrid(selectedIdList);
@@ -518,10 +519,9 @@ namespace Obrefen.CWW
 
                 if (IsPrinter)
                 {
-                    // For printers the checkbox value is the row's position in the bound list, not
-                    // its ApplicationID. The selection then carries indexes, which depend on the
-                    // name order set in DataBind.
-                    rowElementId = e.Row.DataItemIndex.ToString();
+                    // For printers the checkbox value is also the row's ApplicationID, which the
+                    // action handlers compare.
+                    rowElementId = ((EIPWebletsList)e.Row.DataItem).ApplicationID.ToString();
                 }
                 else
                 {
@@ -540,9 +540,9 @@ namespace Obrefen.CWW
                 returnFun.Append("document.getElementById('" + _HidSelectedWebletEnableDisable.ClientID + "').value += '|");
                 returnFun.Append(rowElementId.ToString() + "'; } else { ");
                 returnFun.Append("document.getElementById('" + _HidSelectedWebletEnableDisable.ClientID + "').value = ");
-                // Unticking removes the "|value" text from the hidden field with a plain string
+                // Unticking removes the whole "|value" entry from the hidden field with a string
                 // replace. Only the first match is taken out.
-                returnFun.Append("document.getElementById('" + _HidSelectedWebletEnableDisable.ClientID + "').value.replace('|" + rowElementId.ToString() + "',''); }");
+                returnFun.Append("(document.getElementById('" + _HidSelectedWebletEnableDisable.ClientID + "').value + '|').replace('|" + rowElementId.ToString() + "|','|').slice(0, -1); }");
 
                 if (chkBoxId.Visible) chkBoxId.Attributes.Add("Onclick", returnFun.ToString());
             }
