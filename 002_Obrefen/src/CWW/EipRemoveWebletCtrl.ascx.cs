@@ -536,10 +536,9 @@ namespace Obrefen.CWW
 
                 if (IsPrinter)
                 {
-                    // On a printer the checkbox value is the row's DataItemIndex, not the
-                    // ApplicationID. The server code compares the selection against ApplicationID
-                    // strings.
-                    Applicationid = e.Row.DataItemIndex.ToString();
+                    // On a printer the checkbox value is also the ApplicationID. The server code
+                    // compares the selection against ApplicationID strings.
+                    Applicationid = (e.Row.DataItem as EIPWebletsList).ApplicationID.ToString();
                 }
                 else
                 {
@@ -553,12 +552,12 @@ namespace Obrefen.CWW
                 StringBuilder tSBOnclickScript = new StringBuilder();
                 tSBOnclickScript.Append("if(checked) {");
                 // The hidden field gathers the checked IDs as "|id" fragments. Checking rows 3 and
-                // 7 gives "|3|7", and unchecking 3 then removes the first "|3" to leave "|7". The
+                // 7 gives "|3|7", and unchecking 3 then removes the whole "|3" entry to leave "|7". The
                 // server splits this value on '|'.
                 tSBOnclickScript.Append("document.getElementById('" + _HidSelectedWebletRemove.ClientID + "').value += '|");
                 tSBOnclickScript.Append(Applicationid.ToString() + "'; } else { ");
                 tSBOnclickScript.Append("document.getElementById('" + _HidSelectedWebletRemove.ClientID + "').value = ");
-                tSBOnclickScript.Append("document.getElementById('" + _HidSelectedWebletRemove.ClientID + "').value.replace('|" + Applicationid.ToString() + "',''); }");
+                tSBOnclickScript.Append("(document.getElementById('" + _HidSelectedWebletRemove.ClientID + "').value + '|').replace('|" + Applicationid.ToString() + "|','|').slice(0,-1); }");
                 if (mChkLevel1.Visible)
                     mChkLevel1.Attributes.Add("Onclick", tSBOnclickScript.ToString());
 
