@@ -131,9 +131,11 @@ namespace Obrefen.CWW
                         {
                             if (!IsPostBack && (int.Parse(Request.QueryString["EIPUploadedWebletEditMode"].ToString())) == (int)EIPUploadedWebletMode.Upload)
                             {
-                                if (SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().FindAll(x => x.EIPActionMode == UploadedWebletActionMode).Count + 1 > this._PrinterWebletsID)
+                                if (SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().FindAll(x => x.EIPActionMode == UploadedWebletActionMode).Count == this._PrinterWebletsID)
                                 {
-                                    SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().FindAll(x => x.EIPActionMode == UploadedWebletActionMode).Add(new EIPWeblets(mCommunicationSystem));
+                                    EIPWeblets newWeblet = new EIPWeblets(mCommunicationSystem);
+                                    newWeblet.EIPActionMode = UploadedWebletActionMode;
+                                    SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().Add(newWeblet);
                                     SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().FindAll(x => x.EIPActionMode == UploadedWebletActionMode)[this._PrinterWebletsID].EipActionWeblet = (int)WebletMode.Pending;
                                 }
                             }
@@ -281,7 +283,7 @@ namespace Obrefen.CWW
         {
             if (_EIPUploadedWebletMode == EIPUploadedWebletMode.Upload)
             {
-                SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().FindAll(x => x.EIPActionMode == UploadedWebletActionMode).Remove(this._EIPCustomWeblet);
+                SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().Remove(this._EIPCustomWeblet);
             }
 
             string strRedirect = string.Empty;
@@ -577,7 +579,7 @@ namespace Obrefen.CWW
 
             if (!string.IsNullOrEmpty(strFileName) && !string.IsNullOrWhiteSpace(strFileName))
             {
-                string filename = strFileName.Substring(strFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
+                string filename = strFileName.Substring(Math.Max(strFileName.LastIndexOf('/'), strFileName.LastIndexOf('\\')) + 1);
                 if (importFile.PostedFile != null && importFile.PostedFile.ContentLength != 0)
                 {
                     if (importFile.PostedFile.FileName.Contains(".weblet"))
@@ -792,7 +794,7 @@ namespace Obrefen.CWW
                 sbIsChecked.Append("document.getElementById('" + _HidSelectedWebletUploads.ClientID + "').value += '|");
                 sbIsChecked.Append(strWebletUploadID.ToString() + "'; } else { ");
                 sbIsChecked.Append("document.getElementById('" + _HidSelectedWebletUploads.ClientID + "').value = ");
-                sbIsChecked.Append("document.getElementById('" + _HidSelectedWebletUploads.ClientID + "').value.replace('|" + strWebletUploadID.ToString() + "',''); }");
+                sbIsChecked.Append("(document.getElementById('" + _HidSelectedWebletUploads.ClientID + "').value + '|').replace('|" + strWebletUploadID.ToString() + "|','|').slice(0, -1); }");
                 if (_ConfigTempChkEipWebletUploadID.Visible)
                     _ConfigTempChkEipWebletUploadID.Attributes.Add("Onclick", sbIsChecked.ToString());
                 if (ModeType != ModeType.DeviceProperties)
