@@ -136,7 +136,8 @@ namespace Obrefen.CWW
                             if (!IsPostBack && int.Parse(Request.QueryString["EIPUploadedWebletEditMode"].ToString()) == (int)EIPUploadedWebletMode.Upload &&
                                 SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().FindAll(x => x.EIPActionMode == (int)EIPUploadedWebletMode.Upload).Count + 1 > _PrinterWebletsID)
                             {
-                                SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().FindAll(x => x.EIPActionMode == (int)EIPUploadedWebletMode.Upload).Add(new EIPWeblets(mCommunicationSystem));
+                                if (SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().FindAll(x => x.EIPActionMode == (int)EIPUploadedWebletMode.Upload).Count == _PrinterWebletsID)
+                                    SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().Add(new EIPWeblets(mCommunicationSystem) { EIPActionMode = (int)EIPUploadedWebletMode.Upload });
                                 SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().FindAll(x => x.EIPActionMode == (int)EIPUploadedWebletMode.Upload)[_PrinterWebletsID].EipActionWeblet = WebletActionUpload;
                             }
 
@@ -276,7 +277,7 @@ namespace Obrefen.CWW
         {
             if (_EIPUploadedWebletMode == CWWLib.ConfigurationSet.Asset.EIPUploadedWebletMode.Upload)
             {
-                SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().FindAll(x => x.EIPActionMode == (int)CWWLib.ConfigurationSet.Asset.EIPUploadedWebletMode.Upload).Remove(_EIPCustomWeblet);
+                SmartConfigSet.SmartAsset.EIP.LoadUploadedWebletsList().Remove(_EIPCustomWeblet);
             }
 
             string strQuery = string.Empty;
@@ -904,7 +905,7 @@ namespace Obrefen.CWW
                 sb.Append("document.getElementById('" + _HidSelectedWebletUploads.ClientID + "').value += '|");
                 sb.Append(_webletID.ToString() + "'; } else { ");
                 sb.Append("document.getElementById('" + _HidSelectedWebletUploads.ClientID + "').value = ");
-                sb.Append("document.getElementById('" + _HidSelectedWebletUploads.ClientID + "').value.replace('|" + _webletID.ToString() + "',''); }");
+                sb.Append("(document.getElementById('" + _HidSelectedWebletUploads.ClientID + "').value + '|').replace('|" + _webletID.ToString() + "|','|').slice(0, -1); }");
 
                 if (tempControl.Visible)
                     tempControl.Attributes.Add("Onclick", sb.ToString());
