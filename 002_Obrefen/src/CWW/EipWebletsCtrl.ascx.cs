@@ -201,8 +201,8 @@ namespace Obrefen.CWW
         {
             if (_EIPWebletMode == CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.NEW && ModeType == Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
-                // FindAll returns a copy, so this Remove works on that copy.
-                SmartConfigSet.SmartAsset.EIP.EIPWebletsList.FindAll(x => x.EIPActionMode == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET).Remove(_EIPWeblets);
+                // A cancelled NEW drops the placeholder that OnInit appended to the list.
+                SmartConfigSet.SmartAsset.EIP.EIPWebletsList.Remove(_EIPWeblets);
             }
             else if (_EIPWebletMode == CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.NEW && ModeType != Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
             {
@@ -410,16 +410,15 @@ namespace Obrefen.CWW
                                     {
                                         // In printer mode the id in the query string is a list
                                         // index, not a Guid. The blank entry is only added when
-                                        // that index is at most the current count, so index ==
-                                        // Count appends a new slot. For example, 3 config-set
-                                        // entries and id 3 gives 3 + 1 > 3, so a fourth is added
-                                        // at index 3.
-                                        if (SmartConfigSet.SmartAsset.EIP.EIPWebletsList.FindAll(x => x.EIPActionMode == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET).Count + 1 > _PrinterWebletsID)
+                                        // that index equals the current count, so a reload does
+                                        // not add another. For example, 3 config-set entries and
+                                        // id 3 adds a fourth at index 3.
+                                        if (SmartConfigSet.SmartAsset.EIP.EIPWebletsList.FindAll(x => x.EIPActionMode == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET).Count == _PrinterWebletsID)
                                         {
-                                            // FindAll returns a new list. This Add and the index
-                                            // on the next line work on that new list, not on
-                                            // EIPWebletsList itself.
-                                            SmartConfigSet.SmartAsset.EIP.EIPWebletsList.FindAll(x => x.EIPActionMode == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET).Add(new CWWLib.ConfigurationSet.Asset.EIPWeblets(mCommunicationSystem));
+                                            // The new entry is added to EIPWebletsList itself and
+                                            // tagged CONFIGSET, so the filtered list on the next
+                                            // line includes it at the last index.
+                                            SmartConfigSet.SmartAsset.EIP.EIPWebletsList.Add(new CWWLib.ConfigurationSet.Asset.EIPWeblets(mCommunicationSystem) { EIPActionMode = (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET });
                                             SmartConfigSet.SmartAsset.EIP.EIPWebletsList.FindAll(x => x.EIPActionMode == (Int32)CWWLib.ConfigurationSet.Asset.EIPWebletActionMode.CONFIGSET)[_PrinterWebletsID].EipActionWeblet = (Int32)CWWLib.ConfigurationSet.Asset.Weblets.WEBLET_EIP_ADD_INSTALL;
                                         }
                                     }
@@ -428,7 +427,7 @@ namespace Obrefen.CWW
                                         // Same append rule as above, applied to the full list.
                                         // Action_Command passes Count as the id for NEW, so the
                                         // new item lands at that index.
-                                        if (SmartConfigSet.SmartAsset.EIP.EIPWebletsList.Count + 1 > _PrinterWebletsID)
+                                        if (SmartConfigSet.SmartAsset.EIP.EIPWebletsList.Count == _PrinterWebletsID)
                                         {   // now we add a new item
                                             SmartConfigSet.SmartAsset.EIP.EIPWebletsList.Add(new CWWLib.ConfigurationSet.Asset.EIPWeblets(mCommunicationSystem));
                                             SmartConfigSet.SmartAsset.EIP.EIPWebletsList[_PrinterWebletsID].EipActionWeblet = (Int32)CWWLib.ConfigurationSet.Asset.Weblets.WEBLET_EIP_ADD_INSTALL;
@@ -582,13 +581,13 @@ namespace Obrefen.CWW
                 StringBuilder checkBoxClickScript = new StringBuilder();
 
                 // When checked, "|id" is appended to the hidden field. When unchecked, the first
-                // "|id" match is removed. Because this is a substring replace, with ids "1" and
-                // "12" unchecking 1 turns "|12" into "2".
+                // "|id" followed by a delimiter or the end is removed, so with ids "1" and "12"
+                // unchecking 1 leaves "|12" intact.
                 checkBoxClickScript.Append("if(checked) {");
                 checkBoxClickScript.Append("document.getElementById('" + _HidSelectedWeblets.ClientID + "').value += '|");
                 checkBoxClickScript.Append(selectedWebletId.ToString() + "'; } else { ");
                 checkBoxClickScript.Append("document.getElementById('" + _HidSelectedWeblets.ClientID + "').value = ");
-                checkBoxClickScript.Append("document.getElementById('" + _HidSelectedWeblets.ClientID + "').value.replace('|" + selectedWebletId.ToString() + "',''); }");
+                checkBoxClickScript.Append("(document.getElementById('" + _HidSelectedWeblets.ClientID + "').value + '|').replace('|" + selectedWebletId.ToString() + "|','|').slice(0,-1); }");
 
                 if (rowLevelWebAppId.Visible)
                 {
