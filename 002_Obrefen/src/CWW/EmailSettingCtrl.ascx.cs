@@ -301,10 +301,10 @@ namespace Obrefen.CWW
                 _SearchableOptions.DisplayStyle = "none";
             }
             
-            _DdDocumentFormat.ChkEnabledClientScript = "EnableDisableOptions()";
+            _DdDocumentFormat.ChkEnabledClientScript = "EnableDisableOptions" + this.ClientID + "()";
             ScriptManager.RegisterClientScriptBlock(this, typeof(string), "GetDisableOptions" + this.ClientID, GetDisableOptions(), false);
 
-             _DdCodewordProtection.ChkEnabledClientScript = "EnableDisablePasswordLengthOptions()";
+             _DdCodewordProtection.ChkEnabledClientScript = "EnableDisablePasswordLengthOptions" + this.ClientID + "()";
             ScriptManager.RegisterClientScriptBlock(this, typeof(string), "GetDisablePasswordLengthOptions" + this.ClientID, GetDisablePasswordLengthOptions(), false);
 
 
@@ -1026,7 +1026,7 @@ namespace Obrefen.CWW
             StringBuilder sb = new StringBuilder();
 
             sb.AppendLine("<script type=\"text/javascript\" language=\"javascript\">");
-            sb.AppendLine("function    EnableDisableOptions() { var DocumentFormatvalue = document.getElementById('" + _DdDocumentFormat.CheckEnabledClientID + "');");
+            sb.AppendLine("function    EnableDisableOptions" + this.ClientID + "() { var DocumentFormatvalue = document.getElementById('" + _DdDocumentFormat.CheckEnabledClientID + "');");
             sb.AppendLine("var index  = $get('" + _DdDocumentFormat.ControlID + "').selectedIndex;");
             sb.AppendLine("if(DocumentFormatvalue.checked == true)");
             sb.AppendLine("{ ");
@@ -1081,7 +1081,7 @@ namespace Obrefen.CWW
             StringBuilder sb = new StringBuilder();
 
             sb.AppendLine("<script type=\"text/javascript\" language=\"javascript\">");
-            sb.AppendLine("function    EnableDisablePasswordLengthOptions() {var CodewordProtectiontvalue = document.getElementById('" + _DdCodewordProtection.CheckEnabledClientID + "');");
+            sb.AppendLine("function    EnableDisablePasswordLengthOptions" + this.ClientID + "() {var CodewordProtectiontvalue = document.getElementById('" + _DdCodewordProtection.CheckEnabledClientID + "');");
             sb.AppendLine("var index  = $get('" + _DdCodewordProtection.ControlID + "').selectedIndex;");
             sb.AppendLine("if((CodewordProtectiontvalue.checked == true) && ((index==1) || (index==2)))");
             sb.AppendLine("{ ");
