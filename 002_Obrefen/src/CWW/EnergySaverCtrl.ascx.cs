@@ -915,9 +915,16 @@ namespace Obrefen.CWW
             }
 
             ((EnergySaverBase)SmartConfigSet.SmartDefault.EnergySaver).AutoOffTimeEnableEnabled = _DdAutoOffTimeEnable.IsEnabled;
-            ((EnergySaverBase)SmartConfigSet.SmartDefault.EnergySaver).AutoOffTimeEnableValue = Convert.ToInt32(_DdAutoOffTimeEnable.Value);
+            if (((EnergySaverBase)SmartConfigSet.SmartDefault.EnergySaver).AutoOffTimeEnableEnabled)
+            {
+                ((EnergySaverBase)SmartConfigSet.SmartDefault.EnergySaver).AutoOffTimeEnableValue = Convert.ToInt32(_DdAutoOffTimeEnable.Value);
+            }
             ((EnergySaverBase)SmartConfigSet.SmartDefault.EnergySaver).AutoOffTimeValueEnabled = _TxtAutoOffTimeValue.IsEnabled;
-            ((EnergySaverBase)SmartConfigSet.SmartDefault.EnergySaver).AutoOffTimeValue = Convert.ToInt32(_TxtAutoOffTimeValue.Value);
+            int autoOffTime;
+            if (((EnergySaverBase)SmartConfigSet.SmartDefault.EnergySaver).AutoOffTimeValueEnabled && int.TryParse(_TxtAutoOffTimeValue.Value, out autoOffTime))
+            {
+                ((EnergySaverBase)SmartConfigSet.SmartDefault.EnergySaver).AutoOffTimeValue = autoOffTime;
+            }
 
             AddToSummaryCollection(_SensorWakeArrivalEnabled, false, "", null);
             ((EnergySaverBase)SmartConfigSet.SmartDefault.EnergySaver).SensorWakeArrivalEnabled = _SensorWakeArrivalEnabled.IsEnabled;
@@ -1326,14 +1333,13 @@ namespace Obrefen.CWW
 
         #region HelperMethods
         /// <summary>
-        /// Three-part interval check for the SAP fields. It returns false only when all three
-        /// conditions hold together: hours above 18 and both minutes and seconds negative. Any
-        /// other combination passes, so 19:00:00 counts as valid. GetValues stores the value only
-        /// when this returns true.
+        /// Three-part interval check for the SAP fields. It returns false when any one of three
+        /// conditions holds: hours above 18, minutes negative or seconds negative. So 19:00:00
+        /// counts as invalid. GetValues stores the value only when this returns true.
         /// </summary>
         private bool isValid(int hours, int minutes, int seconds)
         {
-            if (hours > 18 && minutes < 0 && seconds < 0)
+            if (hours > 18 || minutes < 0 || seconds < 0)
             {
                 return false;
             }
@@ -1369,13 +1375,12 @@ namespace Obrefen.CWW
         }
 
         /// <summary>
-        /// Two-part interval check for the poll fields. It returns false only when minutes are
-        /// above 20 and seconds are negative at the same time. For example, 25 minutes and 0
-        /// seconds passes.
+        /// Two-part interval check for the poll fields. It returns false when minutes are above
+        /// 20 or seconds are negative. For example, 25 minutes and 0 seconds fails.
         /// </summary>
         private bool isValid(int minutes, int seconds)
         {
-            if (minutes > 20 && seconds < 0)
+            if (minutes > 20 || seconds < 0)
             {
                 return false;
             }
