@@ -99,7 +99,7 @@ namespace Obrefen.CWW
                 var fuAttachment = fupAttachment.PostedFile;
                 if (fuAttachment != null && fuAttachment.ContentLength > 0)
                 {
-                    string strFileName = fuAttachment.FileName.Substring(fuAttachment.FileName.LastIndexOf("\\") + 1);
+                    string strFileName = fuAttachment.FileName.Substring(fuAttachment.FileName.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                     // Only the extension is checked here. The header is checked after the file has
                     // been saved.
                     if (ValidateAttachment(fupAttachment.PostedFile.FileName) == false)
@@ -114,7 +114,7 @@ namespace Obrefen.CWW
                     {
 
                         string tempName = fupAttachment.PostedFile.FileName;
-                        fileName = tempName.Substring(tempName.LastIndexOf("\\") + 1);
+                        fileName = tempName.Substring(tempName.LastIndexOfAny(new[] { '\\', '/' }) + 1);
 
                         //create subdirectory
 
