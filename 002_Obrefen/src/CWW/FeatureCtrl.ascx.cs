@@ -254,7 +254,7 @@ namespace Obrefen.CWW
                 // first. JobStatus offers two applications. MachineStatus offers none, which
                 // leaves the list empty so OnPreRender hides it. Any other value falls back to the
                 // default list.
-                if (this.SmartConfigSet != null)
+                if (this.SmartConfigSet != null && this.SmartConfigSet.SmartDefault.Feature != null)
                 {
                     switch (this.SmartConfigSet.SmartDefault.Feature.WalkUpPathwayServiceValue)
                     {
@@ -279,18 +279,21 @@ namespace Obrefen.CWW
                 // number, and each value is a resource key. The order of the Add calls sets the
                 // dropdown order, which is not numeric order: for example, 2 (Services Home) comes
                 // before 1 (Copy).
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Clear();
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(0), "SDE_NONE_TAKE_NO");
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(2), "SDE_SERVICES_HOME");
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(1), "SDE_COPY");
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(4), "SDE_SCAN_TO1");
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(5), "SDE_PRINT_FROM");
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(6), "SDE_WORKFLOW_SCANNING");
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(7), "SDE_SERVER_FAX");
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(8), "SDE_EMAIL");
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(9), "SDE_INTERNET_FAX");
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(10), "SDE_FAX");
-                this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(3), "SDE_OBREFEN_ONLINE_SUPPORT1");
+                if (this.SmartConfigSet != null && this.SmartConfigSet.SmartDefault.Feature != null)
+                {
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Clear();
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(0), "SDE_NONE_TAKE_NO");
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(2), "SDE_SERVICES_HOME");
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(1), "SDE_COPY");
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(4), "SDE_SCAN_TO1");
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(5), "SDE_PRINT_FROM");
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(6), "SDE_WORKFLOW_SCANNING");
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(7), "SDE_SERVER_FAX");
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(8), "SDE_EMAIL");
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(9), "SDE_INTERNET_FAX");
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(10), "SDE_FAX");
+                    this.SmartConfigSet.SmartDefault.Feature.WhenOriginalsAreDetectedList.Add(this.SmartConfigSet.SmartDefault.Feature.ConvertWhenOriginalsAreDetectedValueToName(3), "SDE_OBREFEN_ONLINE_SUPPORT1");
+                }
             }
             else
             {
@@ -298,7 +301,7 @@ namespace Obrefen.CWW
                 // Feature data has been loaded. OnPreRender calls SetupDropDowns again. Each list
                 // there is guarded by an item count of zero, so the second call adds nothing to
                 // lists that are already filled.
-                if (this.SmartConfigSet.SmartDefault.IsFeatureLoaded())
+                if (this.SmartConfigSet != null && this.SmartConfigSet.SmartDefault.IsFeatureLoaded())
                 {
                     this.SetupDropDowns();
                 }
@@ -312,7 +315,7 @@ namespace Obrefen.CWW
                 // Without Feature data the control reports an error through the validator and
                 // returns. None of the setup below runs in that case: help boxes, copy and scale
                 // lists, staple and finisher items are all skipped.
-                if (this.SmartConfigSet.SmartDefault.Feature == null)
+                if (this.SmartConfigSet == null || this.SmartConfigSet.SmartDefault.Feature == null)
                 {
                     this._CustomValidator.IsValid = false;
                     this._CustomValidator.ErrorMessage = this.genErrorText(this.getString("SDE_CHECK_DEFAULTS_FEATURES"), IconType.Error);
