@@ -414,7 +414,7 @@ namespace Obrefen.CWW
 
         /// <summary>
         /// Six fields are required: Enabled, last name, first name, user name, network user name
-        /// and accounting user name. A dropdown whose selected value is "-" counts as unset. Every
+        /// and accounting user name. A dropdown whose selected value is the blank item counts as unset. Every
         /// missing field adds its own message, and all of them are checked before returning.
         /// </summary>
         public bool validateFieldMappings()
@@ -422,42 +422,42 @@ namespace Obrefen.CWW
             // The validator is reset first so messages from an earlier call do not accumulate.
             _FieldMappings.ErrorMessage = "";
             _FieldMappings.IsValid = true;
-            if (enabled.DropDownList.SelectedValue == "-")
+            if (enabled.DropDownList.SelectedValue == FieldMapping.BlankItem)
             {
                 _FieldMappings.ErrorMessage += genErrorText(String.Format(getString("SDE_FMTSTR_REQUIRED_FIELD"), getString("SDE_ENABLED")), IconType.Error);
                 _FieldMappings.IsValid = false;
                 enabled.ValidatorText = "*";
                 enabled.Validator.IsValid = false;
             }
-            if (lastName.DropDownList.SelectedValue == "-")
+            if (lastName.DropDownList.SelectedValue == FieldMapping.BlankItem)
             {
                 _FieldMappings.ErrorMessage += genErrorText(String.Format(getString("SDE_FMTSTR_REQUIRED_FIELD"), getString("SDE_LAST_NAME")), IconType.Error);
                 _FieldMappings.IsValid = false;
                 lastName.ValidatorText = "*";
                 lastName.Validator.IsValid = false;
             }
-            if (firstName.DropDownList.SelectedValue == "-")
+            if (firstName.DropDownList.SelectedValue == FieldMapping.BlankItem)
             {
                 _FieldMappings.ErrorMessage += genErrorText(String.Format(getString("SDE_FMTSTR_REQUIRED_FIELD"), getString("SDE_FIRST_NAME")), IconType.Error);
                 _FieldMappings.IsValid = false;
                 firstName.ValidatorText = "*";
                 firstName.Validator.IsValid = false;
             }
-            if (userName.DropDownList.SelectedValue == "-")
+            if (userName.DropDownList.SelectedValue == FieldMapping.BlankItem)
             {
                 _FieldMappings.ErrorMessage += genErrorText(String.Format(getString("SDE_FMTSTR_REQUIRED_FIELD"), getString("SDE_USER_NAME")), IconType.Error);
                 _FieldMappings.IsValid = false;
                 userName.ValidatorText = "*";
                 userName.Validator.IsValid = false;
             }
-            if (networkUserName.DropDownList.SelectedValue == "-")
+            if (networkUserName.DropDownList.SelectedValue == FieldMapping.BlankItem)
             {
                 _FieldMappings.ErrorMessage += genErrorText(String.Format(getString("SDE_FMTSTR_REQUIRED_FIELD"), getString("SDE_NETWORK_USER_NAME")), IconType.Error);
                 _FieldMappings.IsValid = false;
                 networkUserName.ValidatorText = "*";
                 networkUserName.Validator.IsValid = false;
             }
-            if (acctUserName.DropDownList.SelectedValue == "-")
+            if (acctUserName.DropDownList.SelectedValue == FieldMapping.BlankItem)
             {
                 _FieldMappings.ErrorMessage += genErrorText(String.Format(getString("SDE_FMTSTR_REQUIRED_FIELD"), getString("SDE_ACCOUNTING_USER_NAME")), IconType.Error);
                 _FieldMappings.IsValid = false;
