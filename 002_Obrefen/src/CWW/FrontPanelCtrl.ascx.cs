@@ -831,7 +831,10 @@ namespace Obrefen.CWW
             // unpadded numbers.
             _DdDay.SelectedValue = dt.Day.ToString();
             _DdMonth.SelectedValue = dt.Month.ToString();
-            _DdYear.SelectedValue = dt.Year.ToString();
+            if (_DdYear.Items.FindByValue(dt.Year.ToString()) != null)
+            {
+                _DdYear.SelectedValue = dt.Year.ToString();
+            }
             _DdHours.SelectedValue = dt.Hour.ToString();
             _DdMinutes.SelectedValue = dt.Minute.ToString();
         }
