@@ -922,7 +922,7 @@ namespace Obrefen.CWW
             {
                 string[] spl = value.Split('~');
                 text = spl[0];
-                value = spl[0] + "~" + Common.Decrypt(spl[1]);
+                value = spl[0];
             }
             else
             {
@@ -965,7 +965,7 @@ namespace Obrefen.CWW
         for (int i = 0; i < addressList.Count; i++)
         {
             value = addressList[i].ToString("UI");
-            valueBuilder.AppendFormat("{0},", value);
+            valueBuilder.AppendFormat("{0}\t", value);
             string text = value;
             string[] ipMethodSW = text.Split(new string[] { "||" }, StringSplitOptions.RemoveEmptyEntries);
             if (ipMethodSW.Length > 0)
@@ -978,7 +978,7 @@ namespace Obrefen.CWW
             if (value.Contains("~"))
             {
                 string[] ipAdmPW = ipMethodSW[0].Split('~');
-                value = ipAdmPW[0] + "~" + Common.Decrypt(ipAdmPW[1]) + " ||" + ipMethodSW[1];
+                value = ipAdmPW[0] + " ||" + ipMethodSW[1];
             }
             if (text.Contains("~"))
             {
@@ -989,7 +989,7 @@ namespace Obrefen.CWW
                 lbIPAddresses.Items.Add(new ListItem(text, value));
             }
 
-            textBuilder.AppendFormat("{0},", text);
+            textBuilder.AppendFormat("{0}\t", text);
         }
 
         hiddenIPListBoxTexts.Value = textBuilder.ToString().TrimEnd(',');
@@ -1038,7 +1038,7 @@ namespace Obrefen.CWW
                   lbIPAddresses.Items.Add(new ListItem(text, text));
                 }
 
-                valueBuilder.AppendFormat("{0},", text);
+                valueBuilder.AppendFormat("{0}\t", text);
             }
         }
 
@@ -1060,7 +1060,7 @@ namespace Obrefen.CWW
                   lbIPAddresses.Items.Add(new ListItem(text, text));
                 }
 
-                valueBuilder.AppendFormat("{0},", text);
+                valueBuilder.AppendFormat("{0}\t", text);
             }
         }
 
@@ -1082,7 +1082,7 @@ namespace Obrefen.CWW
                   lbIPAddresses.Items.Add(new ListItem(text, text));
                 }
 
-                valueBuilder.AppendFormat("{0},", text);
+                valueBuilder.AppendFormat("{0}\t", text);
 
             }
         }
@@ -1163,8 +1163,8 @@ namespace Obrefen.CWW
             listBox.Items.Clear();
           }
 
-            string[] listItemValues = listboxValues.Split(',');
-            string[] listItemTexts = listboxTexts.Split(',');
+            string[] listItemValues = listboxValues.TrimEnd(IPEntryDelimiter).Split(IPEntryDelimiter);
+            string[] listItemTexts = listboxTexts.TrimEnd(IPEntryDelimiter).Split(IPEntryDelimiter);
             for (int i = 0; i < listItemValues.Length; i++)
             {
               if (listBox != null)
