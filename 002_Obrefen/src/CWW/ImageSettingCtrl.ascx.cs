@@ -1939,7 +1939,7 @@ namespace Obrefen.CWW
         {
             if (_UomAllEdges.IsEnabled)
             {
-                if ((Convert.ToDouble(_UomAllEdges.Value) > _UomAllEdges.MaxValue) || (Convert.ToDouble(_UomAllEdges.Value) < _UomAllEdges.MinValue && Convert.ToDouble(_UomAllEdges.Value) != -1))
+                if ((Convert.ToDouble(AllEdgesValue) > _UomAllEdges.MaxValue) || (Convert.ToDouble(AllEdgesValue) < _UomAllEdges.MinValue && Convert.ToDouble(AllEdgesValue) != -1))
                 {
                     _UomAllEdges.ShowError = true;
                 }
@@ -1951,7 +1951,7 @@ namespace Obrefen.CWW
             }
             if (_UomEdgeEraseTop.IsEnabled)
             {
-                if ((Convert.ToDouble(_UomEdgeEraseTop.Value) > _UomEdgeEraseTop.MaxValue) || (Convert.ToDouble(_UomEdgeEraseTop.Value) < _UomEdgeEraseTop.MinValue))
+                if ((Convert.ToDouble(EdgeEraseTopValue) > _UomEdgeEraseTop.MaxValue) || (Convert.ToDouble(EdgeEraseTopValue) < _UomEdgeEraseTop.MinValue))
                 {
                     _UomEdgeEraseTop.ShowError = true;
                 }
@@ -1963,7 +1963,7 @@ namespace Obrefen.CWW
             }
             if (_UomEdgeEraseRight.IsEnabled)
             {
-                if ((Convert.ToDouble(_UomEdgeEraseRight.Value) > _UomEdgeEraseRight.MaxValue) || (Convert.ToDouble(_UomEdgeEraseRight.Value) < _UomEdgeEraseRight.MinValue))
+                if ((Convert.ToDouble(EdgeEraseRightValue) > _UomEdgeEraseRight.MaxValue) || (Convert.ToDouble(EdgeEraseRightValue) < _UomEdgeEraseRight.MinValue))
                 {
                     _UomEdgeEraseRight.ShowError = true;
                 }
@@ -1975,7 +1975,7 @@ namespace Obrefen.CWW
             }
             if (_UomEdgeEraseBottom.IsEnabled)
             {
-                if ((Convert.ToDouble(_UomEdgeEraseBottom.Value) > _UomEdgeEraseBottom.MaxValue) || (Convert.ToDouble(_UomEdgeEraseBottom.Value) < _UomEdgeEraseBottom.MinValue))
+                if ((Convert.ToDouble(EdgeEraseBottomValue) > _UomEdgeEraseBottom.MaxValue) || (Convert.ToDouble(EdgeEraseBottomValue) < _UomEdgeEraseBottom.MinValue))
                 {
                     _UomEdgeEraseBottom.ShowError = true;
                 }
@@ -1987,7 +1987,7 @@ namespace Obrefen.CWW
             }
             if (_UomEdgeEraseLeft.IsEnabled)
             {
-                if ((Convert.ToDouble(_UomEdgeEraseLeft.Value) > _UomEdgeEraseLeft.MaxValue) || (Convert.ToDouble(_UomEdgeEraseLeft.Value) < _UomEdgeEraseLeft.MinValue))
+                if ((Convert.ToDouble(EdgeEraseLeftValue) > _UomEdgeEraseLeft.MaxValue) || (Convert.ToDouble(EdgeEraseLeftValue) < _UomEdgeEraseLeft.MinValue))
                 {
                     _UomEdgeEraseLeft.ShowError = true;
                 }
