@@ -139,9 +139,11 @@ namespace Obrefen.CWW
 					break;
 			}
 
-			// The codeword is stored whether or not its flag is on.
+			// The codeword is stored whether or not its flag is on, unless the posted value is the
+			// mask or the "-1" placeholder that SetValues puts in the page.
 			SmartConfigSet.SmartScanService.EmbeddedFax.SecureReceiveCodewordEnabled = txtCodeword.IsEnabled;
-			SmartConfigSet.SmartScanService.EmbeddedFax.SecureReceiveCodeword = txtCodeword.Value;
+			if (txtCodeword.Value != "********" && txtCodeword.Value != "-1")
+				SmartConfigSet.SmartScanService.EmbeddedFax.SecureReceiveCodeword = txtCodeword.Value;
 
 			SmartConfigSet.SmartScanService.EmbeddedFax.PermissionPolicyEnabled = ddPermissionPolicy.IsEnabled;
 			switch (Enum.TryParse(ddPermissionPolicy.Value, out PermissionPolicy permission))
