@@ -39,13 +39,13 @@ namespace Obrefen.CWW
                 var section = (HttpRuntimeSection)WebConfigurationManager.OpenWebConfiguration("/" + GS.gs_virtualDirectory).GetSection("system.web/httpRuntime");
                 noteMain.Text = string.Format(getString("SDE_MAXIMUM_FILE_SIZE10"), section.MaxRequestLength/1024);
 
-                // Reads the single character after the first '/', so "Microsoft-IIS/10.0" parses
-                // as 1 and the IIS 7+ note is not shown for it.
+                // Reads the major version after the first '/', so "Microsoft-IIS/10.0" parses
+                // as 10.
                 string serverSoftware = Request.ServerVariables["SERVER_SOFTWARE"].ToString();
                 if (serverSoftware.Contains("Microsoft-IIS"))
                 {
                     int iisVersion = 0;
-                    if (int.TryParse(serverSoftware.Substring(serverSoftware.IndexOf("/") + 1, 1), out iisVersion))
+                    if (int.TryParse(serverSoftware.Substring(serverSoftware.IndexOf("/") + 1).Split('.')[0], out iisVersion))
                     {
                         if (iisVersion >= 7)
                         {
