@@ -629,7 +629,10 @@ namespace Obrefen.CWW
             {
                 // SelectedValue must match an item in the group list; the group ID is compared as
                 // a string.
-                _DdUserGroup.SelectedValue = joboptions.DeployUsersToDeviceValue.ToString();
+                if (_DdUserGroup.Items.FindByValue(joboptions.DeployUsersToDeviceValue.ToString()) != null)
+                {
+                    _DdUserGroup.SelectedValue = joboptions.DeployUsersToDeviceValue.ToString();
+                }
                 AddToSummaryCollection(_DeployUsersToDevice, true, _RdoDeployGroup.Text.GetString() + ": " + _DdUserGroup.SelectedItem.Text, _DeployUsersToDevice, string.Empty);
                 _RdoDeployAll.Checked = false;
                 _RdoDeployGroup.Checked = true;
@@ -836,8 +839,8 @@ namespace Obrefen.CWW
             // clicking their checkboxes, so their own handlers run.
             script.AppendLine("     if($get('" + _RdoOnBoxListOfUsers.ClientID + "').checked)");
             script.AppendLine("     {");
-            script.AppendLine("         if($get('" + _ValidationServer.ClientID + "').checked) $get('" + _ValidationServer.CheckEnabledClientID + "').click();");
-            script.AppendLine("         if($get('" + _CommFailPolicy.ClientID + "').checked) $get('" + _CommFailPolicy.CheckEnabledClientID + "').click();");
+            script.AppendLine("         if($get('" + _ValidationServer.CheckEnabledClientID + "').checked) $get('" + _ValidationServer.CheckEnabledClientID + "').click();");
+            script.AppendLine("         if($get('" + _CommFailPolicy.CheckEnabledClientID + "').checked) $get('" + _CommFailPolicy.CheckEnabledClientID + "').click();");
             script.AppendLine("     }");
             script.AppendLine("     else");
             script.AppendLine("     {");
