@@ -160,7 +160,8 @@ namespace Obrefen.CWW
 				ldapServer.DNSName2Value = _TxtAlternateDNSName.Value;
 
 				ldapServer.Port2Enabled = _TxtAlternateServerPort.IsEnabled;
-				ldapServer.Port2Value = int.Parse(_TxtAlternateServerPort.Value);
+				if (!String.IsNullOrEmpty(_TxtAlternateServerPort.Value))
+					ldapServer.Port2Value = int.Parse(_TxtAlternateServerPort.Value);
 
 				ldapServer.DescriptionEnabled = _TxtLDAPDescription.IsEnabled;
 				ldapServer.DescriptionValue = _TxtLDAPDescription.Value;
