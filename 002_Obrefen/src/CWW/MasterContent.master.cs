@@ -199,8 +199,8 @@ namespace Obrefen.CWW
                 if (this.SelectedLeftItem != "printer"
                     && this.SelectedLeftItem != "queue"
                     && this.SelectedLeftItem != "computer"
-                    && this.SelectedLeftItem != "ConfigSets"
-                    && this.SelectedLeftItem != "ConfigSetTasks"
+                    && this.SelectedLeftItem != "configsets"
+                    && this.SelectedLeftItem != "configsettasks"
                     )
                 {
                     // anything else indicates nothing selected
