@@ -195,8 +195,7 @@ namespace Obrefen.CWW
 
         public bool ApplyButtonVisibility
         {
-            get { return mAdm.Visible; }
-            set { mAdm.Visible = value; }
+            set { mAdm.ApplyButton = value; }
         }
 
         #region Page event handlers
@@ -372,9 +371,9 @@ namespace Obrefen.CWW
             //URL could contain a malicious value!
             if (Request.QueryString["ReturnURL"] != null)
             {
-                // The return URL is HTML-encoded before the check, so the check and the later
-                // redirect both use the encoded form.
-                string returnUrl = SanitizerCenter.EncoderHtmlEncode(Request.QueryString["ReturnURL"]);
+                // The return URL is checked as given, so the check and the later redirect both
+                // use the same form.
+                string returnUrl = Request.QueryString["ReturnURL"];
                 // A return URL that fails the check is ignored, and the master page's existing
                 // ReturnURL is kept.
                 if (IsLocalReturnUrl(returnUrl))
