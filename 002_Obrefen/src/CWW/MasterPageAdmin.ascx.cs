@@ -223,7 +223,7 @@ namespace Obrefen.CWW
             SelectedLeftItem = Request.Path;
 
             // This will add a reference to the common.js to the head of the page since the embedded js of commom.js will only get inserted on the first subpage.
-            this.Page.Header.Attributes.Add(System.Guid.NewGuid().ToString(), "<script type=\\\"text/javascript\\\" src=\\\"../Javascript/common.js\\\"></script");
+            this.Page.Header.Controls.Add(new LiteralControl("<script type=\"text/javascript\" src=\"../Javascript/common.js\"></script>"));
         }
 
         /// <summary>
