@@ -77,13 +77,12 @@ namespace Obrefen.CWW
         #region Web Form Designer generated code
 
         /// <summary>
-        /// The header attribute key is a fresh GUID on every call, so repeated adds never collide
-        /// with an existing key.
+        /// Adds a script reference to common.js to the page header.
         /// </summary>
         protected void Page_Load(object sender, System.EventArgs e)
         {
             // This will add a reference to the common.js to the head of the page since the embedded js of commom.js will only get inserted on the first subpage.
-            this.Page.Header.Attributes.Add(System.Guid.NewGuid().ToString(), "<script type=\\\"text/javascript\\\" src=\\\"../Javascript/common.js\\\"></script");
+            this.Page.Header.Controls.Add(new LiteralControl("<script type=\"text/javascript\" src=\"../Javascript/common.js\"></script>"));
         }
 
 
