@@ -177,12 +177,12 @@ namespace Obrefen.CWW
             get { return GetFromSession<string>("Server", false) ?? string.Empty; }
             set
             {
-                // Empty or invalid values are silently dropped, and the previous session value is
-                // kept. Assigning "" never clears Server.
-                if (!string.IsNullOrEmpty(value) &&
+                // Invalid values are silently dropped, and the previous session value is kept.
+                // Assigning "" clears Server.
+                if (string.IsNullOrEmpty(value) ||
                     SecurityCommon.ValidateRequestData(value, SecurityCommon.ObjectDataType.URL))
                 {
-                    SaveToSession("Server", value);
+                    SaveToSession("Server", value ?? string.Empty);
                 }
             }
         }
@@ -195,7 +195,7 @@ namespace Obrefen.CWW
             get { return GetFromSession<string>("oldServer", false) ?? string.Empty; }
             set
             {
-                // This has the same rule as Server. An empty or invalid old value leaves whatever
+                // Unlike Server, an empty or invalid old value leaves whatever
                 // was stored before, so a later oldServer != Server comparison sees the earlier
                 // value.
                 if (!string.IsNullOrEmpty(value) &&
@@ -752,9 +752,12 @@ namespace Obrefen.CWW
             {
                 regURL = "";
             }
-            // regURL is "" when No Server is chosen or when no radio button matched. Because the
-            // setter ignores empty strings, the previously stored Server stays in place in that
-            // case.
+            else
+            {
+                regURL = Server;
+            }
+            // regURL is "" when No Server is chosen. When no radio button matched, the previously
+            // stored Server stays in place.
             Server = regURL;
 
             int SecurityLevel;
