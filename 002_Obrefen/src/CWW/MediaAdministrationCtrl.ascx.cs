@@ -153,18 +153,18 @@ namespace Obrefen.CWW
 					// that appears in this list.
 					ListItemCollection globalMediaTypesCollection = new ListItemCollection();
 					
-					globalMediaTypesCollection.Add(new ListItem("SDE_PLAIN","1"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_PREPRINTED","2"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_LETTERHEAD","3"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_TRANSPARENCY2","4"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_PREPUNCHED","5"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_LABELS","6"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_BOND","7"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_RECYCLED","8"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_COLOR","9"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_ROUGH_90105_GM2","10"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_CARDSTOCK_163","11"));
-					globalMediaTypesCollection.Add(new ListItem("SDE_ENVELOPE","12"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_PLAIN"),"1"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_PREPRINTED"),"2"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_LETTERHEAD"),"3"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_TRANSPARENCY2"),"4"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_PREPUNCHED"),"5"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_LABELS"),"6"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_BOND"),"7"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_RECYCLED"),"8"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_COLOR"),"9"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_ROUGH_90105_GM2"),"10"));
+					globalMediaTypesCollection.Add(new ListItem(SecurityCommon.DecodeHTML(getString("SDE_CARDSTOCK_163")),"11"));
+					globalMediaTypesCollection.Add(new ListItem(getString("SDE_ENVELOPE"),"12"));
 
 					// Only tray 1's count is checked, but all six lists are filled in the same
 					// loop. The six lists therefore stay in step only while they are filled
