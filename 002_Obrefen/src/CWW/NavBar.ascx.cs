@@ -95,9 +95,9 @@ namespace Obrefen.CWW
                             }
 
                             Obrefen.Gardetra.WidgetsServerControls.GTopNavBar_Button button = new Obrefen.Gardetra.WidgetsServerControls.GTopNavBar_Button();
-                            // Button IDs take a "MenuButton" prefix so they do not clash with the
+                            // Button IDs take a "btn" prefix so they do not clash with the
                             // menu created below, which reuses the bare site map id.
-                            button.ID = "MenuButton" + node["id"];
+                            button.ID = "btn" + node["id"];
                             button.Action = ButtonAction.DisplayPage;
                             button.Target = node["Target"];
 
@@ -247,9 +247,8 @@ namespace Obrefen.CWW
                                                                             continue;
                                                                     }
 
-                                                                    // This test looks at the parent item's roles, not at
-                                                                    // navNode's.
-                                                                    if (childNode.Roles.Contains("FTSecPolicyRestricted"))
+                                                                    // This test looks at navNode's own roles.
+                                                                    if (navNode.Roles.Contains("FTSecPolicyRestricted"))
                                                                     {
                                                                         if (!MimeZo.DMFeatureToggle.Instance.GetFeatureToggleStatus(GlobalSettings.getInstance().Dsn,
                                                                                           MimeZo.DMFeatureToggle.Feature.SecurityPolicy,
