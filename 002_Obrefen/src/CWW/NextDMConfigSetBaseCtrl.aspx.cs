@@ -415,9 +415,8 @@ namespace Obrefen.CWW
           SubtabSelectionForSecurityTab();
           break;
         case 5:
-          // This case marks the job accounting options sub-tab itself as selected, not the job
-          // accounting tab.
-          JobAccountinOptsTab.Selected = true;
+          // This case marks the job accounting tab as selected, like every other case.
+          JobAccoutingTab.Selected = true;
           SubtabSelectionForJobAccountingTab();
           break;
         case 9:
