@@ -95,7 +95,7 @@ namespace Obrefen.CWW {
 			OrderedValues.Value = "";
 			ArrayList alphaSortItems = new ArrayList();
 			for( int i=_startIndexForOrdering; i<listBox.Items.Count; i++ )
-				alphaSortItems.Add( listBox.Items[i].Text );
+				alphaSortItems.Add( listBox.Items[i] );
 
 			ArrayList outItems = new ArrayList();
 			for( int i=0; i<_startIndexForOrdering; i++ )
@@ -103,12 +103,10 @@ namespace Obrefen.CWW {
 				ListItem item = listBox.Items[i];
 				outItems.Add( item );
 			}
-			alphaSortItems.Sort( StringComparer.CurrentCultureIgnoreCase );
-			foreach( string itemText in alphaSortItems )
+			alphaSortItems.Sort( new ItemTextComparer() );
+			foreach( ListItem item in alphaSortItems )
 			{
-				// FindByText returns the first match, so items with duplicate text all resolve to
-				// the same ListItem and that item appears more than once.
-				ListItem item = listBox.Items.FindByText( itemText );
+				// Each ListItem is taken once, so items with duplicate text each keep their own entry.
 				if( item != null )
 					outItems.Add( item );
 			}
@@ -118,6 +116,14 @@ namespace Obrefen.CWW {
 			// The ListItem objects are reused, so each keeps its value and selection state.
 			listBox.Items.AddRange( (ListItem[])outItems.ToArray( typeof( ListItem ) ) );
 
+		}
+
+		private class ItemTextComparer : IComparer
+		{
+			public int Compare( object x, object y )
+			{
+				return StringComparer.CurrentCultureIgnoreCase.Compare( ((ListItem)x).Text, ((ListItem)y).Text );
+			}
 		}
 
         private string _title = "";
