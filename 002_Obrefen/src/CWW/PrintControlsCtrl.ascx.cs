@@ -383,18 +383,18 @@ namespace Obrefen.CWW
          SmartConfigSet.SmartAsset.PrintControls.AllwaysRecommendPrinterEnabled = _AllwaysRecommend.IsEnabled;
          SmartConfigSet.SmartAsset.PrintControls.AllwaysRecommendPrinter = _AllwaysRecommend.BoolValue;
          SmartConfigSet.SmartAsset.PrintControls.ChargebackPerColorEnabled = _TxtCBColor.IsEnabled;
-         SmartConfigSet.SmartAsset.PrintControls.ChargebackPerColorValue = decimal.Parse(_TxtCBColor.Value);
+         SmartConfigSet.SmartAsset.PrintControls.ChargebackPerColorValue = string.IsNullOrEmpty(_TxtCBColor.Value) ? -1 : decimal.Parse(_TxtCBColor.Value);
          SmartConfigSet.SmartAsset.PrintControls.ChargebackPerBlackEnabled = _TxtCBBlack.IsEnabled;
-         SmartConfigSet.SmartAsset.PrintControls.ChargebackPerBlackValue = decimal.Parse(_TxtCBBlack.Value);
+         SmartConfigSet.SmartAsset.PrintControls.ChargebackPerBlackValue = string.IsNullOrEmpty(_TxtCBBlack.Value) ? -1 : decimal.Parse(_TxtCBBlack.Value);
 
          // Job Limits Server
          SmartConfigSet.SmartAsset.PrintControls.JobLimitsServerUrlEnabled = _JobLimitsServer.IsEnabled;
-         SmartConfigSet.SmartAsset.PrintControls.JobLimitsServerUrlValue = !string.IsNullOrEmpty(_JobLimitsServer.Value) ? 
+         SmartConfigSet.SmartAsset.PrintControls.JobLimitsServerUrlValue = _JobLimitsServer.IsReadOnly ? SmartConfigSet.SmartAsset.PrintControls.JobLimitsServerUrlValue : !string.IsNullOrEmpty(_JobLimitsServer.Value) ? 
              _JobLimitsServer.Value : "http://" + GS.gs_localServerDNSName.ToLower() + "/JBAValidationServer/JobLimitsAppServer.asmx";
          SmartConfigSet.SmartAsset.PrintControls.JobLimitsServerTimeoutEnabled = _JobLimitsServerTimeout.IsEnabled;
          // A disabled timeout is stored as 30 without parsing the text box, which may hold a
          // status message rather than a number.
-         SmartConfigSet.SmartAsset.PrintControls.JobLimitsServerTimeoutValue = _JobLimitsServerTimeout.IsEnabled ? Int32.Parse(_JobLimitsServerTimeout.Value) : 30;
+         SmartConfigSet.SmartAsset.PrintControls.JobLimitsServerTimeoutValue = _JobLimitsServerTimeout.IsEnabled ? (_JobLimitsServerTimeout.IsReadOnly ? SmartConfigSet.SmartAsset.PrintControls.JobLimitsServerTimeoutValue : Int32.Parse(_JobLimitsServerTimeout.Value)) : 30;
 
          base.GetValues();
       }
