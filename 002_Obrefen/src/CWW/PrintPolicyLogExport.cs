@@ -168,9 +168,9 @@ namespace Obrefen.CWW
                     sbLine.Append("\"");
                     
                     // Field values are not quote-escaped, so an embedded double quote in a name or
-                    // message breaks that row's columns. HtmlEncode turns such a quote into an
-                    // entity.
-                    writerStream.WriteLine(Server.HtmlEncode(sbLine.ToString()));
+                    // message breaks that row's columns. The line is written as plain text, not
+                    // HTML-encoded.
+                    writerStream.WriteLine(sbLine.ToString());
                 }
             }
 
