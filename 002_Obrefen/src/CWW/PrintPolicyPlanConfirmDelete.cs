@@ -274,7 +274,7 @@ namespace Obrefen.CWW
             IList<int> printersToActOn = new List<int>();
 
             // for direct print
-            if (this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.DirectOutput1].ID.ToString()))
+            if (defaultPolicies.ContainsKey(PrintPolicyPlanDefaultCategory.DirectOutput1) && this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.DirectOutput1].ID.ToString()))
             {
                 using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.LocalPrinter))
                 {
@@ -293,7 +293,7 @@ namespace Obrefen.CWW
             }
 
             // for net color
-            if (this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.NetworkColorDevice1].ID.ToString()))
+            if (defaultPolicies.ContainsKey(PrintPolicyPlanDefaultCategory.NetworkColorDevice1) && this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.NetworkColorDevice1].ID.ToString()))
             {
                 using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.Network))
                 {
@@ -326,7 +326,7 @@ namespace Obrefen.CWW
             }
 
             // for net monochrome
-            if (this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.NetworkMonochromeDevice].ID.ToString()))
+            if (defaultPolicies.ContainsKey(PrintPolicyPlanDefaultCategory.NetworkMonochromeDevice) && this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.NetworkMonochromeDevice].ID.ToString()))
             {
                 using (IDataReader reader = ppManager.GetByPrinterType(PrinterType.Network))
                 {
@@ -378,7 +378,7 @@ namespace Obrefen.CWW
             bool forPrinterLibrary = false;
             // Production center printers are not listed by ID. The flag tells Save to reassign
             // them as a group.
-            if (this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.PCXcel].ID.ToString()))
+            if (defaultPolicies.ContainsKey(PrintPolicyPlanDefaultCategory.PCXcel) && this.m_SelectedPlans.Contains(defaultPolicies[PrintPolicyPlanDefaultCategory.PCXcel].ID.ToString()))
             {
                 forPrinterLibrary = true;
             }
