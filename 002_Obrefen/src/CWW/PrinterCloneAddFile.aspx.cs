@@ -193,10 +193,12 @@ namespace Obrefen.CWW
         {
             Obrefen.CWW.CWWLib.PrinterCloneModelDB db = new Obrefen.CWW.CWWLib.PrinterCloneModelDB(Dsn); 
 
-            IDataReader reader = db.getAllModels();
-            while (reader.Read())
+            using (IDataReader reader = db.getAllModels())
             {
-                drp_ExactModel.Items.Add(SecurityCommon.Escape(reader.GetString(0))); //CWE-79 mitigation
+                while (reader.Read())
+                {
+                    drp_ExactModel.Items.Add(SecurityCommon.Escape(reader.GetString(0))); //CWE-79 mitigation
+                }
             }
             drp_ExactModel.SelectedIndex = 0;
         }
