@@ -59,7 +59,7 @@ namespace Obrefen.CWW
             _DdPowerSaverTimeout.AddItem(new ListItem("SDE_2_HOURS", "7200"),true);
             _DdPowerSaverTimeout.AddItem(new ListItem("SDE_3_HOURS", "10800"),true);
             _DdPowerSaverTimeout.AddItem(new ListItem("SDE_4_HOURS", "14400"),true);
-            _DdPowerSaverTimeout.AddItem(new ListItem("SDE_8_HOURS", "28000"),true);
+            _DdPowerSaverTimeout.AddItem(new ListItem("SDE_8_HOURS", "28800"),true);
         }
 		
         /// <summary>
