@@ -2271,7 +2271,10 @@ public class Devices_ConfigSets_Task_PrinterExpressionsManagementCtrl : CWWConfi
             case groupFilterUtil.enumConditionControlIndex.Condition_Strings:
             case groupFilterUtil.enumConditionControlIndex.Condition_DefaultedStrings:
                 strTmpEntry = (string)dtTmp.Rows[iIndex]["gf_conditionControlSelectedIndex"];
-                SelectDDListItemByValue(ref this.lst_ConditionStrings, strTmpEntry);
+                if (eCondIdx == groupFilterUtil.enumConditionControlIndex.Condition_DefaultedStrings)
+                    SelectDDListItemByValue(ref this.lst_ConditionDefaultedStrings, strTmpEntry);
+                else
+                    SelectDDListItemByValue(ref this.lst_ConditionStrings, strTmpEntry);
 
                 if (strTmpEntry.Equals("6"))
                 {
