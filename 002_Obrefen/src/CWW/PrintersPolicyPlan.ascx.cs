@@ -79,10 +79,13 @@ public class PrintersPolicyPlan : CWWBaseControl
         if (PolicyList.Count > 1)
         {
             // Sorted by plan name for display; the key is what gets posted back.
+            var selectedValue = mPolicyDropdown.SelectedValue;
             mPolicyDropdown.DataSource = PolicyList.OrderBy(x => x.Value);
             mPolicyDropdown.DataTextField = "Value";
             mPolicyDropdown.DataValueField = "Key";
             mPolicyDropdown.DataBind();
+            if (mPolicyDropdown.Items.FindByValue(selectedValue) != null)
+                mPolicyDropdown.SelectedValue = selectedValue;
 
         }
         else
