@@ -497,7 +497,7 @@ namespace Obrefen.CWW
 
         protected void DeviceListPageChanged(Object src, DataGridPageChangedEventArgs e)
         {
-            report_list.CurrentPageIndex = e.NewPageIndex;
+            this.m_current_page = e.NewPageIndex;
             this.bindDataGrid();
         }
 
