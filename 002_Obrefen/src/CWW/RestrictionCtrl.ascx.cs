@@ -60,14 +60,17 @@ namespace Obrefen.CWW
 			// Set initial states
 			if ( _RdoNoRestriction.Checked )
 			{
-				// This only sets the state for the first render; after that the client script
+				// This sets the state for each render; between renders the client script
 				// keeps labels and text box in step as the user clicks.
 				_LblRestricted.Enabled = false;
 				_TxtServerNames.Enabled = false;
+				_LblNotRestricted.Enabled = true;
 			}
 			else
 			{
 				_LblNotRestricted.Enabled = false;
+				_LblRestricted.Enabled = true;
+				_TxtServerNames.Enabled = true;
 			}
 		}
 
