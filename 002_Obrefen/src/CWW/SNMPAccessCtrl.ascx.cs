@@ -1166,9 +1166,9 @@ namespace Obrefen.CWW
                         this._DdAuthMode.DdValue.SelectedValue = _SNMPAccess.AuthMode.ToString();
                         this._DdEncryption.DdValue.SelectedValue = _SNMPAccess.Encryption.ToString();
 
-                        // The keys are loaded only when the keys radio was already checked before
-                        // this point. _RdoPasswords is set from the stored AccessMethod just
-                        // after, so the order of these steps decides which fields are filled.
+                        // The keys radio is set from the stored AccessMethod, and the keys are
+                        // loaded when it is checked. _RdoPasswords is set the same way just after.
+                        this._RdoKeys.Checked = _SNMPAccess.AccessMethod == SNMPConfigBase.AccessMethodValue.UseKeys;
                         if (_RdoKeys.Checked)
                         {
                             this._TxtAuthKey.Value = _SNMPAccess.AuthKey;
