@@ -75,6 +75,7 @@ namespace Obrefen.CWW
             TemplateIdentityCtrl1.TemplateName = SmartConfigSet.SmartScanService.ScanTemplate.TemplateName;
             TemplateIdentityCtrl1.TemplateOwner = SmartConfigSet.SmartScanService.ScanTemplate.TemplateOwner;
             TemplateIdentityCtrl1.TemplateComment = SmartConfigSet.SmartScanService.ScanTemplate.TemplateComment;
+            TemplateLocationCtrl1.TemplateName = SmartConfigSet.SmartScanService.ScanTemplate.TemplateName;
             TemplateLocationCtrl1.LocalEnabled = SmartConfigSet.SmartScanService.ScanTemplate.LocalEnabled;
             TemplateLocationCtrl1.WriteTemplatePoolToDevices = SmartConfigSet.SmartScanService.ScanTemplate.WriteTemplatePoolToDevices;
             BasicSettingsCtrl1.SuppressJobLogEnabled = SmartConfigSet.SmartScanService.ScanTemplate.SuppressJobLogEnabled;
