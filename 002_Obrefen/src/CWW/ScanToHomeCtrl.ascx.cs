@@ -231,7 +231,7 @@ namespace Obrefen.CWW
                 _TxtSubdirectory.IsEnabled = SmartConfigSet.SmartScanService.ScanToHome.SubdirectoryEnabled;
                 if (_TxtSubdirectory.IsEnabled)
                 {
-                    _TxtSubdirectory.Disabled = (!(_DdEnabled.BoolValue) || _DdAutoCreateUsernameDirectory.Disabled ||
+                    _TxtSubdirectory.Disabled = (!(_DdEnabled.BoolValue) || _DdAutoCreateSubdirectory.Disabled ||
                         (!(_DdAutoCreateSubdirectory.Disabled) && (_DdAutoCreateSubdirectory.Value == "0")));
                 }
             }
@@ -256,7 +256,7 @@ namespace Obrefen.CWW
                 _DdAutoCreateUsernameDirectory.IsEnabled = SmartConfigSet.SmartScanService.ScanToHome.AutoUsernameDirectoryCreationEnabled;
                 if (_DdAutoCreateUsernameDirectory.IsEnabled)
                     _DdAutoCreateUsernameDirectory.Disabled = (!(_DdEnabled.BoolValue) || 
-                        !(_DdAppendUsernameToPath.Disabled) || 
+                        _DdAppendUsernameToPath.Disabled || 
                         (!(_DdAppendUsernameToPath.Disabled) && !(_DdAppendUsernameToPath.BoolValue)));
             }
             else
@@ -558,7 +558,8 @@ namespace Obrefen.CWW
                                             if(dependCtrl != null)
                                             {
                                                 dependCtrl.disabled = false;
-                                                var checkEnabled = document.getElementById(dependCtrl.getAttribute('checkboxid')).disabled = false;
+                                                var checkEnabled = document.getElementById(dependCtrl.getAttribute('checkboxid'));
+                                                checkEnabled.disabled = false;
                                                 if(!checkEnabled.checked)
                                                 {
                                                     Label.Set(dependCtrl.getAttribute('LabelID'),'disable');
