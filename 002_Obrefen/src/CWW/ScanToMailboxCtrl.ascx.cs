@@ -287,7 +287,7 @@ namespace Obrefen.CWW
                     labelStr.Type = Gardetra.WidgetsServerControls.LabelType.Type8;
                     if (_RdoCleanupTime.SelectedValue == "0") // Daily
                     {
-                        labelStr.Text = SecurityCommon.DecodeHTML(getString("SDE_DAILY") + "&nbsp;" + getString("SDE_AT") + "&nbsp;" + SmartConfigSet.SmartScanService.ScanToMailbox.FolderFilesCleanupTimeDailyValue.ToString("hh:mm tt").ToUpper());
+                        labelStr.Text = SecurityCommon.DecodeHTML(getString("SDE_DAILY") + "&nbsp;" + getString("SDE_AT") + "&nbsp;" + SmartConfigSet.SmartScanService.ScanToMailbox.FolderFilesCleanupTimeDailyValue.ToString(_DdCleanupAMPM.Visible ? "hh:mm tt" : "HH:mm").ToUpper());
                         _CleanupTime.AddCtrlToCustomControl(labelStr);
                     }
                     else
