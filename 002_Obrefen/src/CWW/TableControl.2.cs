@@ -256,7 +256,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, c_DiscoveryDate)) + '/' + CONVERT(varchar(4), DATEPART(d, c_DiscoveryDate)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, c_DiscoveryDate)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -279,7 +279,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, c_BasicFetchDate)) + '/' + CONVERT(varchar(4), DATEPART(d, c_BasicFetchDate)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, c_BasicFetchDate)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -295,7 +295,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, c_BasicAttemptDate)) + '/' + CONVERT(varchar(4), DATEPART(d, c_BasicAttemptDate)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, c_BasicAttemptDate)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -311,7 +311,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, c_DetailedFetchDate)) + '/' + CONVERT(varchar(4), DATEPART(d, c_DetailedFetchDate)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, c_DetailedFetchDate)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -327,7 +327,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, c_DetailedAttemptDate)) + '/' + CONVERT(varchar(4), DATEPART(d, c_DetailedAttemptDate)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, c_DetailedAttemptDate)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -396,7 +396,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, atl_date)) + '/' + CONVERT(varchar(4), DATEPART(d, atl_date)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, atl_date)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -455,7 +455,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, puf_dateUploaded)) + '/' + CONVERT(varchar(4), DATEPART(d, puf_dateUploaded)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, puf_dateUploaded)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -479,7 +479,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, pt_originalStartDate)) + '/' + CONVERT(varchar(4), DATEPART(d, pt_originalStartDate)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, pt_originalStartDate)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -496,7 +496,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, pt_startTime)) + '/' + CONVERT(varchar(4), DATEPART(d, pt_startTime)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, pt_startTime)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -513,7 +513,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, pt_endTime)) + '/' + CONVERT(varchar(4), DATEPART(d, pt_endTime)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, pt_endTime)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -548,7 +548,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, DateLastEdited)) + '/' + CONVERT(varchar(4), DATEPART(d, DateLastEdited)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, DateLastEdited)) + ' ' + CONVERT(varchar(2), DATEPART(hh, DateLastEdited)) + ':' + CONVERT(varchar(2), DATEPART(mi, DateLastEdited)) + ' ' + RIGHT(DateLastEdited, 2) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -591,7 +591,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, DateLastEdited)) + '/' + CONVERT(varchar(4), DATEPART(d, DateLastEdited)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, DateLastEdited)) + ' ' + CONVERT(varchar(2), DATEPART(hh, DateLastEdited)) + ':' + CONVERT(varchar(2), DATEPART(mi, DateLastEdited)) + ' ' + RIGHT(DateLastEdited, 2) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -628,7 +628,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, DateLastEdited)) + '/' + CONVERT(varchar(4), DATEPART(d, DateLastEdited)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, DateLastEdited)) + ' ' + CONVERT(varchar(2), DATEPART(hh, DateLastEdited)) + ':' + CONVERT(varchar(2), DATEPART(mi, DateLastEdited)) + ' ' + RIGHT(DateLastEdited, 2) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -677,7 +677,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, ResponseTime)) + '/' + CONVERT(varchar(4), DATEPART(d, ResponseTime)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, ResponseTime)) + ' ' + CONVERT(varchar(2), DATEPART(hh, ResponseTime)) + ':' + CONVERT(varchar(2), DATEPART(mi, ResponseTime)) + ' ' + RIGHT(ResponseTime, 2) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -732,7 +732,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, DateLastEdited)) + '/' + CONVERT(varchar(4), DATEPART(d, DateLastEdited)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, DateLastEdited)) + ' ' + CONVERT(varchar(2), DATEPART(hh, DateLastEdited)) + ':' + CONVERT(varchar(2), DATEPART(mi, DateLastEdited)) + ' ' + RIGHT(DateLastEdited, 2) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -919,7 +919,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, auf_dateUploaded)) + '/' + CONVERT(varchar(4), DATEPART(d, auf_dateUploaded)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, auf_dateUploaded)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -1203,7 +1203,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, p_discoveryDate)) + '/' + CONVERT(varchar(4), DATEPART(d, p_discoveryDate)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, p_discoveryDate)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -1429,7 +1429,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, q_lastComm)) + '/' + CONVERT(varchar(4), DATEPART(d, q_lastComm)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, q_lastComm)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -1446,7 +1446,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, q_lastCommAttempt)) + '/' + CONVERT(varchar(4), DATEPART(d, q_lastCommAttempt)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, q_lastCommAttempt)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -2044,7 +2044,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, ps_AMRTotalMeterSentDate)) + '/' + CONVERT(varchar(4), DATEPART(d, ps_AMRTotalMeterSentDate)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, ps_AMRTotalMeterSentDate)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -2061,7 +2061,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, ps_ASRLastPublishDate)) + '/' + CONVERT(varchar(4), DATEPART(d, ps_ASRLastPublishDate)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, ps_ASRLastPublishDate)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
@@ -2078,7 +2078,7 @@ namespace Obrefen.CWW
                         {
                             whereClause.Append(
                                 "CONVERT(varchar(4), DATEPART(m, ps_RMRDLastPublishDate)) + '/' + CONVERT(varchar(4), DATEPART(d, ps_RMRDLastPublishDate)) + '/' + CONVERT(varchar(4), DATEPART(yyyy, ps_RMRDLastPublishDate)) LIKE '%")
-                                .Append(searchTextForSql).Append("%' OR");
+                                .Append(searchTextForSql).Append("%' OR ");
                         }
                         else
                         {
