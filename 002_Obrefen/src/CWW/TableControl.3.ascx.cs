@@ -206,7 +206,7 @@ namespace Obrefen.CWW
                         }
                         else
                         {
-                            ret[i] = new DataGridController.FilterItem((string)values.GetKey(i), String.Format("{0}=N'{1}'", column, values.GetByIndex(i)));
+                            ret[i] = new DataGridController.FilterItem((string)values.GetKey(i), String.Format("{0}=N'{1}'", column, Convert.ToString(values.GetByIndex(i)).Replace("'", "''")));
                         }
                     }
                 }
