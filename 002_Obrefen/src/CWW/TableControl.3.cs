@@ -514,7 +514,7 @@ namespace Obrefen.CWW
 					{
 						if (!CWWPro)
 						{
-							ret.Append(" e_includeInXDMSummary = 0 OR e_includeInXDMSummary is NULL");
+							ret.Append(" (e_includeInXDMSummary = 0 OR e_includeInXDMSummary is NULL) ");
 						}
 					}
 					break;
