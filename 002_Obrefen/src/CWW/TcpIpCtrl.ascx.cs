@@ -160,7 +160,7 @@ namespace Obrefen.CWW
       // overwrite each other's function. "return false" stops further default handling of the
       // change.
       _DdSource.AddControlAttrib("Onchange", "SetDisplay" + this.ClientID + "(this);return false;");
-      _DdTcpIpEnabled.AddControlAttrib("Onchange", "SetDisplay" + _DdSource.ClientID + "(" + _DdSource + ");return false;");
+      _DdTcpIpEnabled.AddControlAttrib("Onchange", "SetDisplay" + this.ClientID + "(document.getElementById('" + _DdSource.ControlID + "'));return false;");
 
       // This server-side pass mirrors the script's branches. The first render shows the right
       // enabled state before the user touches the dropdown.
