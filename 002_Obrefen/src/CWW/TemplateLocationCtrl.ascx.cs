@@ -80,15 +80,17 @@ namespace Obrefen.CWW
             }
             set
             {
-                // Only one radio button is set here. The other is expected to be cleared because
-                // both radio buttons share a group in the markup.
+                // Both radio buttons are set here so the server-side state stays consistent,
+                // even though they share a group in the markup.
                 if (value)
                 {
                     radioTemplateLocationLocal.Checked = true;
+                    radioTemplateLocationRemote.Checked = false;
                 }
                 else
                 {
                     radioTemplateLocationRemote.Checked = true;
+                    radioTemplateLocationLocal.Checked = false;
                 }
                 RemoveFromSummaryCollection("ScanService_ScanTemplate_Remote");
 
