@@ -172,7 +172,7 @@ namespace Obrefen.CWW
                 trapselectsb.Append("document.getElementById('" + this._HidSelectedTraps.ClientID + "').value += '|");
                 trapselectsb.Append(e.Row.RowIndex.ToString() + "'; } else { ");
                 trapselectsb.Append("document.getElementById('" + this._HidSelectedTraps.ClientID + "').value = ");
-                trapselectsb.Append("document.getElementById('" + this._HidSelectedTraps.ClientID + "').value.replace('|" + e.Row.RowIndex.ToString() + "','')" + "; }");
+                trapselectsb.Append("document.getElementById('" + this._HidSelectedTraps.ClientID + "').value.replace(/\\|" + e.Row.RowIndex.ToString() + "(?=\\||$)/,'')" + "; }");
                 if (chkTrapSelect.Visible)
                     chkTrapSelect.Attributes.Add("Onclick", trapselectsb.ToString());
             }
