@@ -185,7 +185,7 @@ using ICMPPing = Obrefen.CWW.CWWLib.ICMPPing;
             // be clicked again while leaving.
             btnBack.JavaScript           = String.Format("{0};{1};window.history.go('{2}');",
                                                          downloadDiagLogs.JavaScript_setDisabled(),
-                                                         downloadAuditLog.JavaScript_setDisabled(), "-2");
+                                                         downloadAuditLog.JavaScript_setDisabled(), historyBack.ToString());
         }       // protected void Page_PreRender(object sender, System.EventArgs e)
 
         /// <summary>
