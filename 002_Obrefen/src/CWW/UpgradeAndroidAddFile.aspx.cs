@@ -134,8 +134,8 @@ namespace Obrefen.CWW
                 int _iisver = 0;
                 //Parse version number from server string.
                 //Server string will be Microsoft-IIS/x.x
-                //where x.x is the version number.  Grab the first digit
-                if (int.TryParse(_ServerSoftWare.Substring(_ServerSoftWare.IndexOf("/") + 1, 1), out _iisver))
+                //where x.x is the version number.  Grab the major version
+                if (int.TryParse(_ServerSoftWare.Substring(_ServerSoftWare.IndexOf("/") + 1).Split('.')[0], out _iisver))
                 {
                     //Only display IIS7 information on IIS 7 or higher
                     if (_iisver >= 7)
@@ -192,6 +192,8 @@ namespace Obrefen.CWW
                 catch (Exception ex)
                 {
                     Logger.logError(ex);
+                    noNewFile.ErrorMessage = genErrorText(ex.Message, CWWLib.IconType.IT_ERROR);
+                    noNewFile.IsValid = false;
                 }
 
             }
@@ -382,7 +384,7 @@ namespace Obrefen.CWW
                     uploadFile.SaveAs(subDirectory + "\\Attachment\\" + fileName);
 
                     System.IO.FileInfo oldFile = new System.IO.FileInfo(subDirectory + "\\Attachment\\" + oldName);
-                    if (oldFile.Exists)
+                    if (oldFile.Exists && !string.Equals(oldName, fileName, StringComparison.OrdinalIgnoreCase))
                     {
                         oldFile.Delete();
                     }
