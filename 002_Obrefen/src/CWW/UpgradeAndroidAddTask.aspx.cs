@@ -67,13 +67,17 @@ namespace Obrefen.CWW
                         string appendedTaskName = matchTaskName.Groups["TaskName"].Value;
                         string appendedDigit = matchTaskName.Groups["AppendedDigit"].Value;
                         int nextNumber;
-                        // If the digits overflow an int, TryParse fails and the name is not
-                        // changed, so the same lookup repeats on the next pass.
+                        // If the digits overflow an int, TryParse fails and ".1" is appended
+                        // instead, so the name still changes on every pass.
                         if (appendedTaskName != null && int.TryParse(appendedDigit, out nextNumber))
                         {
                             nextNumber++;
 
                             strTaskName = appendedTaskName + "." + nextNumber.ToString();
+                        }
+                        else
+                        {
+                            strTaskName += ".1";
                         }
                     }
                     else
