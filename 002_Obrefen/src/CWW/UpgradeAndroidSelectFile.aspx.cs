@@ -38,7 +38,7 @@ namespace Obrefen.CWW
         protected void btnContinue_Click(object sender, EventArgs e)
         {
             // Redirect to UpgradeAndroidSelectGroup.aspx with file id
-            if (androidFileList.SelectedItem.Length > 0 && androidFileList.SelectedItem != null)
+            if (androidFileList.SelectedItem != null && androidFileList.SelectedItem.Length > 0)
             {
                 string tab = Request.Params["tab"];
                 string returnURL = Request.Params["returnUrl"];
