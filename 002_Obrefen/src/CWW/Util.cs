@@ -71,9 +71,10 @@ namespace Obrefen.CWW
 			bool isValid = false;
 			if (IsNonNegativeInteger(value))
 			{
-				// Convert.ToInt32 throws for an empty string and for digit strings above
+				// Int32.TryParse rejects an empty string and digit strings above
 				// Int32.MaxValue, even though they passed the check above.
-				isValid = (Convert.ToInt32(value) > 0);				
+				int number;
+				isValid = Int32.TryParse(value, out number) && number > 0;
 			}
 
 			return isValid;
@@ -123,7 +124,8 @@ namespace Obrefen.CWW
 			bool isValid = false;
 			if (IsNonNegativeDouble(value))
 			{
-				isValid = (Convert.ToDouble(value) > 0);				
+				double number;
+				isValid = Double.TryParse(value, out number) && number > 0;
 			}
 
 			return isValid;
