@@ -96,22 +96,28 @@ namespace Obrefen.CWW
             this.SmartConfigSet.SmartProtocol.Print.WSD.DiscoEnabled = this._DdDiscoEnabled.IsEnabled;
             this.SmartConfigSet.SmartProtocol.Print.WSD.DiscoValue = this._DdDiscoEnabled.BoolValue;
             this.SmartConfigSet.SmartProtocol.Print.WSD.DiscoPortEnabled = this._TxtDiscoPort.IsEnabled;
-            // int.Parse throws on empty or non-numeric port text, and the settings after this line
-            // are then left unset. The same applies to each port below.
-            this.SmartConfigSet.SmartProtocol.Print.WSD.DiscoPortValue = int.Parse(this._TxtDiscoPort.Value);
+            // Empty or non-numeric port text keeps the stored port value, so the settings after this
+            // line are still written. The same applies to each port below.
+            this.SmartConfigSet.SmartProtocol.Print.WSD.DiscoPortValue = ParsePort(this._TxtDiscoPort.Value, this.SmartConfigSet.SmartProtocol.Print.WSD.DiscoPortValue);
             this.SmartConfigSet.SmartProtocol.Print.WSD.DiscoMulticastEnabled = this._DdDiscoMulticast.IsEnabled;
             this.SmartConfigSet.SmartProtocol.Print.WSD.DiscoMulticastValue = this._DdDiscoMulticast.BoolValue;
             this.SmartConfigSet.SmartProtocol.Print.WSD.PrintEnabled = this._DdPrintEnabled.IsEnabled;
             this.SmartConfigSet.SmartProtocol.Print.WSD.PrintValue = this._DdPrintEnabled.BoolValue;
             this.SmartConfigSet.SmartProtocol.Print.WSD.PrintPortEnabled = this._TxtPrintPort.IsEnabled;
-            this.SmartConfigSet.SmartProtocol.Print.WSD.PrintPortValue = int.Parse(this._TxtPrintPort.Value);
+            this.SmartConfigSet.SmartProtocol.Print.WSD.PrintPortValue = ParsePort(this._TxtPrintPort.Value, this.SmartConfigSet.SmartProtocol.Print.WSD.PrintPortValue);
             this.SmartConfigSet.SmartProtocol.Print.WSD.TransferPortEnabled = this._TxtTransferPort.IsEnabled;
-            this.SmartConfigSet.SmartProtocol.Print.WSD.TransferPortValue = int.Parse(this._TxtTransferPort.Value);
+            this.SmartConfigSet.SmartProtocol.Print.WSD.TransferPortValue = ParsePort(this._TxtTransferPort.Value, this.SmartConfigSet.SmartProtocol.Print.WSD.TransferPortValue);
             this.SmartConfigSet.SmartProtocol.Print.WSD.ScanPortEnabled = this._TxtScanPort.IsEnabled;
-            this.SmartConfigSet.SmartProtocol.Print.WSD.ScanPortValue = int.Parse(this._TxtScanPort.Value);
+            this.SmartConfigSet.SmartProtocol.Print.WSD.ScanPortValue = ParsePort(this._TxtScanPort.Value, this.SmartConfigSet.SmartProtocol.Print.WSD.ScanPortValue);
             
             // The base call runs after every WSD property has been written.
             base.GetValues();
+        }
+
+        private static int ParsePort(string text, int current)
+        {
+            int value;
+            return int.TryParse(text, out value) ? value : current;
         }
         #endregion
     }
