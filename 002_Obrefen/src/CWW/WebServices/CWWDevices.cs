@@ -207,6 +207,7 @@ namespace Obrefen.CWW.WebServices
                     int pollingAlerts = 0;
                     int historyDetailedObrefen = 0;
                     groupDB.FindParentNotSetToUseParent(groupID, 0, ref groupID, ref pollingSelection, ref pollingSettings, ref discoverySelection, ref pollingDetailedObrefen, ref pollingAlerts, ref historyDetailedObrefen);
+                    eus = (enumUserSelection)pollingSelection;
                 }
 
                 IntervalEnum eInterval = 0;
@@ -248,6 +249,7 @@ namespace Obrefen.CWW.WebServices
                     int pollingDetailedObrefen = 0;
                     int historyDetailedObrefen = 0;
                     groupDB.FindParentNotSetToUseParent(groupID, 1, ref groupID, ref historySelection, ref pollingSettings, ref historySettings, ref discoverySelection, ref pollingDetailedObrefen, ref historyDetailedObrefen);
+                    eus = (enumUserSelection)historySelection;
                 }
 
                 switch (eus)
