@@ -95,6 +95,10 @@ namespace Obrefen.CWW
                 _TxtSubnetAddressPrefix.ControlHint = getString("SDE_WIFI_HARDWARE_NOT");
                 _TxtSubnetAddressPrefix.AlwaysShowControlHintLabel = true;
                 _TxtSubnetAddressPrefix.Disabled = true;
+                _DdWifiDirectEnabled.IsEnabled = SmartConfigSet.SmartProtocol.IPNetwork.WifiDirectEnabled;
+                _DdWifiDirectEnabled.BoolValue = SmartConfigSet.SmartProtocol.IPNetwork.WifiDirectValue;
+                _TxtSubnetAddressPrefix.IsEnabled = SmartConfigSet.SmartProtocol.IPNetwork.WiFiDirectIPV4AddPrefixEnabled;
+                _TxtSubnetAddressPrefix.Value = SmartConfigSet.SmartProtocol.IPNetwork.WiFiDirectIPV4AddPrefixValue;
                 // The password display setting is still loaded in the no-hardware edit case, so
                 // saving keeps its stored state.
                 _DdDisplayWiFiDirectPassword.IsEnabled = SmartConfigSet.SmartProtocol.IPNetwork.WifiDirectDisplayPswdEnabled;
@@ -201,7 +205,7 @@ namespace Obrefen.CWW
             // The element ids are the child control's ClientID plus the inner control's id suffix,
             // so renaming an inner control breaks this lookup.
             sb.AppendLine("document.getElementById('" + _DdWifiDirectEnabled.ClientID + "__DdWifiDirectEnabled_DdValue').selectedIndex =0;");
-            sb.AppendLine("DisableWifiControls()");
+            sb.AppendLine("DisableWifiControls" + ClientID + "()");
             sb.AppendLine("}");
             sb.AppendLine("else");
             sb.AppendLine("{");
@@ -214,7 +218,7 @@ namespace Obrefen.CWW
             sb.AppendLine("{");
             sb.AppendLine(" if(value == 0)");
             sb.AppendLine("     {");
-            sb.AppendLine("DisableWifiControls()");
+            sb.AppendLine("DisableWifiControls" + ClientID + "()");
             sb.AppendLine("     }");
             sb.AppendLine(" else ");
             sb.AppendLine("{");
@@ -224,9 +228,8 @@ namespace Obrefen.CWW
             sb.AppendLine("document.getElementById('" + _DdDisplayWiFiDirectPassword.ClientID + "__DdDisplayWiFiDirectPassword_chkEnabled').disabled = false; ");
             sb.AppendLine("}");
             sb.AppendLine("}");
-            // Not suffixed with ClientID, so with several instances the last definition on the
-            // page is the one used.
-            sb.AppendLine("function DisableWifiControls()");
+            // Suffixed with ClientID so each instance on the page uses its own definition.
+            sb.AppendLine("function DisableWifiControls" + ClientID + "()");
             sb.AppendLine("{");
             sb.AppendLine("     $get('" + _TxtSubnetAddressPrefix.CheckEnabledClientID + "').checked=false;");
             sb.AppendLine("     $get('" + _DdDisplayWiFiDirectPassword.CheckEnabledClientID + "').checked =false;");
