@@ -34,6 +34,8 @@ namespace Obrefen.CWW
 			}
 			if (!szFilePathD.StartsWith(szAppRoot, StringComparison.OrdinalIgnoreCase))
 				throw new Exception("Download: Attempt to use unsafe path: " + szFilePathD);
+			if (IsServerOnlyFile(szFilePathD, szAppRoot))
+				throw new Exception("Download: Attempt to use unsafe path: " + szFilePathD);
 			FileInfo fiFileD = new FileInfo(szFilePathD);
 			string szName = fiFileD.Name;
 
@@ -50,6 +52,20 @@ namespace Obrefen.CWW
 			{
 				Response.StatusCode = 404;
 			}
+		}
+
+		private static bool IsServerOnlyFile(string szFullPath, string szAppRoot)
+		{
+			string[] aszDirs = { "bin", "App_Code", "App_Data", "App_GlobalResources", "App_LocalResources", "App_WebReferences", "App_Browsers" };
+			string[] aszExts = { ".config", ".cs", ".vb", ".asax", ".aspx", ".ascx", ".ashx", ".asmx", ".master", ".resx", ".sitemap", ".skin", ".browser", ".cshtml", ".vbhtml", ".csproj", ".vbproj", ".licx" };
+			string[] aszParts = szFullPath.Substring(szAppRoot.Length).Split(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+			foreach (string szPart in aszParts)
+			{
+				if (Array.Exists(aszDirs, d => string.Equals(d, szPart, StringComparison.OrdinalIgnoreCase)))
+					return true;
+			}
+			string szExt = Path.GetExtension(szFullPath);
+			return Array.Exists(aszExts, x => string.Equals(x, szExt, StringComparison.OrdinalIgnoreCase));
 		}
 
 		private void Page_Load(object sender, System.EventArgs e)
