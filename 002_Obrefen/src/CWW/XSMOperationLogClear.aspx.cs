@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -38,12 +39,12 @@ namespace Obrefen.CWW
         /// </summary>
         protected void btnConfirm_Click(object sender, System.EventArgs e)
         {
-            String strQuery = "DELETE FROM [CommandQueue] WHERE timeQueued < DATEADD(d,-30,GETDATE())";
-			SqlHelper.ExecuteNonQuery(Dsn,CommandType.Text, strQuery);
-            strQuery = "DELETE FROM [appActionLog] WHERE ArrivalTime < DATEADD(d,-30,GETDATE())";
-			SqlHelper.ExecuteNonQuery(Dsn,CommandType.Text, strQuery);
-            strQuery = "DELETE FROM [appActionLogEntry] WHERE StartTime < DATEADD(d,-30,GETDATE())";
-            SqlHelper.ExecuteNonQuery(Dsn, CommandType.Text, strQuery);
+            String strQuery = "DELETE FROM [CommandQueue] WHERE timeQueued < DATEADD(d,@days,GETDATE())";
+			SqlHelper.ExecuteNonQuery(Dsn,CommandType.Text, strQuery, new SqlParameter("@days", m_daysback));
+            strQuery = "DELETE FROM [appActionLog] WHERE ArrivalTime < DATEADD(d,@days,GETDATE())";
+			SqlHelper.ExecuteNonQuery(Dsn,CommandType.Text, strQuery, new SqlParameter("@days", m_daysback));
+            strQuery = "DELETE FROM [appActionLogEntry] WHERE StartTime < DATEADD(d,@days,GETDATE())";
+            SqlHelper.ExecuteNonQuery(Dsn, CommandType.Text, strQuery, new SqlParameter("@days", m_daysback));
 
             // The redirect after the work means a browser refresh doesn't repeat the delete.
             Response.Redirect("XSMOperationLog.aspx");
