@@ -32,21 +32,28 @@ namespace Obrefen.CWW
             linehdr = date + "," + username + "," + ip + "," + cat + "," + subcat + "," + desc;
             f.WriteLine(linehdr);
 
-            System.Data.IDataReader idr = (new ActionLogDB(GS.Dsn)).getAllLogsOrderByDate(Dsn);
+            using (System.Data.IDataReader idr = (new ActionLogDB(GS.Dsn)).getAllLogsOrderByDate(Dsn))
+            {
             while (idr.Read())
             {
                 System.Text.StringBuilder line = new System.Text.StringBuilder();
-                line.Append(Server.HtmlEncode((idr["al_date"]).ToString()) + ",");
-                line.Append(Server.HtmlEncode((idr["al_originatorUserID"]).ToString()) + ",");
-                line.Append(LangObject.getString(LangID, (idr["al_originatorAddress"]).ToString()) + ",");
-                line.Append(LangObject.getString(LangID, Server.HtmlEncode((idr["al_categoryEnumName"]).ToString())) + ",");
-                line.Append(LangObject.getString(LangID, (idr["al_subCategoryEnumName"]).ToString()) + ",");
-                line.Append(string.Format(LangObject.getString(LangID, (idr["al_descEnumName"]).ToString()), (idr["al_descParams"]).ToString()) + "");
+                line.Append(CsvField(Server.HtmlEncode((idr["al_date"]).ToString())) + ",");
+                line.Append(CsvField(Server.HtmlEncode((idr["al_originatorUserID"]).ToString())) + ",");
+                line.Append(CsvField(LangObject.getString(LangID, (idr["al_originatorAddress"]).ToString())) + ",");
+                line.Append(CsvField(LangObject.getString(LangID, Server.HtmlEncode((idr["al_categoryEnumName"]).ToString()))) + ",");
+                line.Append(CsvField(LangObject.getString(LangID, (idr["al_subCategoryEnumName"]).ToString())) + ",");
+                line.Append(CsvField(string.Format(LangObject.getString(LangID, (idr["al_descEnumName"]).ToString()), (idr["al_descParams"]).ToString())) + "");
                 f.WriteLine(line);
+            }
             }
             f.Flush();
 
             (new FileDownload(GS)).DownloadStream(Response, fs, filename);
+        }
+
+        private static string CsvField(string value)
+        {
+            return "\"" + (value ?? "").Replace("\"", "\"\"") + "\"";
         }
 
     }
