@@ -140,7 +140,7 @@ namespace Obrefen.CWW
                     {
                         continue;
                     }
-                    printersToSubmitADR.Add(selectedPrinterIDs[i]);
+                    if (add) { printersToSubmitADR.Add(selectedPrinterIDs[i]); }
                 }
                 
                 if (add)
