@@ -185,8 +185,6 @@ namespace Obrefen.CWW
 				if (this.uc_UsageStatistics1.GetCounter(UsageCounterType.litho) > 0 ||
 					this.uc_UsageStatistics1.GetCounter(UsageCounterType.impressions_lef) > 0 ||
 					this.uc_UsageStatistics1.GetCounter(UsageCounterType.specialpages) > 0 ||
-					this.uc_UsageStatistics1.GetCounter(UsageCounterType.printed) > 0 ||
-					this.uc_UsageStatistics1.GetCounter(UsageCounterType.copies) > 0 ||
 					this.uc_UsageStatistics1.GetCounter(UsageCounterType.six_color) > 0 
 					)
 				{
