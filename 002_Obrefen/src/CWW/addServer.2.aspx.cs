@@ -553,7 +553,7 @@ namespace Obrefen.CWW
             if (!int.TryParse(server, out serverID))
             {
                 ComputersDB comp = new ComputersDB(GS.Dsn);
-                IDataReader rdr = comp.getComputerByName(server);
+                using (IDataReader rdr = comp.getComputerByName(server))
                 while (rdr.Read())
                 {
                     serverID = int.Parse(rdr["c_ComputersID"].ToString());
