@@ -540,7 +540,7 @@ namespace Obrefen.CWW
             awo.UpdateTaskResults(taskID, "");
             awo.UpdateTaskStatus(taskID, LangObject.getString(LangID, "SDE_COMPUTERS_DOMAIN"));
             Common.getDiscovery().GetComputerNamesInThisDomainFromDbAndTheNetwork(domain);
-            awo.UpdateTaskResults(taskID, LangObject.getString(LangID, "SDE_FINISHED"));
+            awo.UpdateTaskResults(taskID, "Finished");
             // Status is cleared last, after the results are in place.
             awo.UpdateTaskStatus(taskID, "");
         }
