@@ -119,19 +119,27 @@ namespace Obrefen.CWW
 
 		/// <summary>
 		/// Removes the first "name=value" pair from url. When an "&amp;name=" form exists, its
-		/// leading '&amp;' is removed too, so "a=1&amp;D=x&amp;b=2" becomes "a=1&amp;b=2". Plain
-		/// matching on "name=" can also hit a longer name that ends in the same text.
+		/// leading '&amp;' is removed too, so "a=1&amp;D=x&amp;b=2" becomes "a=1&amp;b=2". Only a
+		/// name at the start, after '?' or after '&amp;' is matched.
 		/// </summary>
 		private string RemoveQueryStringFromURL( string url, string queryToRemove)
 		{
-			int index = url.IndexOf(queryToRemove + "=");
-			if (index == -1)
+			int index = url.IndexOf("?" + queryToRemove + "=");
+			if (index != -1)
 			{
-				return url;
+				index++;
+			}
+			else if (url.StartsWith(queryToRemove + "="))
+			{
+				index = 0;
 			}
 			if (url.IndexOf("&" + queryToRemove + "=") > 0)
 			{	// If there is an index found then point to the & in &query
 				index = url.IndexOf("&" + queryToRemove + "=");
+			}
+			if (index == -1)
+			{
+				return url;
 			}
 			// Start the removal search from the index of the query string
 			int endIndex = url.Length;
