@@ -208,9 +208,11 @@ namespace Obrefen.CWW
 			if (!this.Page.IsPostBack)
 			{
 				// Maps the event's log_index from the query string to its position in the current
-				// sorted view. If no row matches, intLogIndex stays 0 and the first entry is
+				// sorted, unfiltered view. If no row matches, intLogIndex stays 0 and the first entry is
 				// shown; a missing or non-numeric logIndex throws here.
 				int logIndex = Int32.Parse(Request.QueryString["logIndex"]);
+				string rowFilter = logTable.DefaultView.RowFilter;
+				logTable.DefaultView.RowFilter = "";
 				for (int i = 0; i < logTable.DefaultView.Count; i++) 
 				{
 					if ((int)logTable.DefaultView[i]["log_index"] == logIndex)
@@ -219,6 +221,7 @@ namespace Obrefen.CWW
 						break;
 					}
 				}
+				logTable.DefaultView.RowFilter = rowFilter;
 			}
 			else
 			{
