@@ -599,6 +599,9 @@ namespace Obrefen.CWW
             string oldToken = CaldaNex.ConstantsLib.XCGProxyConstants.AuthorizationToken;
 
             //Append the publisher path to the URL.
+            urlValue = urlValue.TrimEnd(new char[]{'\\', '/'});
+            if (urlValue.EndsWith("/xcg", true, System.Globalization.CultureInfo.CurrentCulture))
+                urlValue = urlValue.Substring(0, urlValue.Length - 4);
             urlValue += "/xcg/xcg_publisher.asmx";
 
             //Update the authentication GUID.
@@ -675,12 +678,13 @@ namespace Obrefen.CWW
                     {
                         // Leaving early needs a change from the status read before registration,
                         // so a site that was already Registered never exits here and waits for the
-                        // scheduler event to stop.
+                        // timeout to run out or the scheduler event to stop.
                         if ((iPreStatus != iCurStatus) && (iCurStatus == AMRegistrationStatus.Registered))
                         {
                             break;
                         }
                         System.Threading.Thread.Sleep(1000);
+                        registrationTimeout--;
                         iCurStatus = (AMRegistrationStatus)CaldaNex.ConstantsLib.XCGProxyConstants.gs_amRegistrationStatus;
                     }
                 }
