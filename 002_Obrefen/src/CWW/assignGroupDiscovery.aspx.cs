@@ -115,7 +115,7 @@ namespace Obrefen.CWW {
             {
                 if (importFile.PostedFile != null && importFile.PostedFile.ContentLength != 0) {
                     // Validate if the file selected for upload as the CSV extension only. Else throw custom validation error.
-                    if (importFile.PostedFile.FileName.Contains("csv")) {
+                    if (string.Equals(Path.GetExtension(importFile.PostedFile.FileName), ".csv", StringComparison.OrdinalIgnoreCase)) {
                         try {
                             // Saving the file to temporary location
                             string file = Path.GetFileName(fileImport);
@@ -227,7 +227,7 @@ namespace Obrefen.CWW {
                     boxProgress.Visible = true;
                     if (!m_discovery.IsRunning(pk)) {
                         TList<DiscoveryStatistics> stats = m_discovery.GetStatistics(pk);
-                        DiscoveryStatistics stat = stats[0];
+                        DiscoveryStatistics stat = (stats != null && stats.Count > 0) ? stats[0] : null;
                         if (stats != null && stats.Count > 0 && !stat.IsRunning) {
                             if (stat.EndDate != null && stat.EndDate < DateTime.Now) {
                                 displayLabel.Text = getString("SDE_DISCOVERY_COMPLETE");
