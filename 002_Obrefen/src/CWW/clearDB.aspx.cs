@@ -240,7 +240,10 @@ namespace Obrefen.CWW
                 openerURL = DeletePrinters();
             }
 
-            Response.Redirect(openerURL);
+            if (confirmValidator.IsValid)
+            {
+                Response.Redirect(openerURL);
+            }
         }
 
         private void DeleteComputers()
@@ -303,6 +306,7 @@ namespace Obrefen.CWW
                 {
                     confirmValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_CANNOT_PERFORM_ACTION"), CWW.CWWLib.IconType.Error);
                     confirmValidator.IsValid = false;
+                    return openerURL;
                 }
                 else
                 {
@@ -331,8 +335,7 @@ namespace Obrefen.CWW
                     "SDE_DISCOVERY", // Action
                     sLogDescription, // text
                     getRemoteUserID(), DateTime.Now, getRemoteUserAddress()); // who/when/what
-            // The list is cleared even when the task failed to start, so a retry needs a new page
-            // load.
+            // The list is cleared once the delete has been started.
             Session["clearDB_printerList"] = null;
             return openerURL;
         }
