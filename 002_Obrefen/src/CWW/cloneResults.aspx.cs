@@ -241,7 +241,8 @@ namespace Obrefen.CWW
                     clonePrinter(clonedDevice);
                     clonedDevice++;
                     nCurrentPercent = (clonedDevice * 100) / totalPrinters;
-                    Repost = "true";
+                    if (!Repost.Equals("false"))
+                        Repost = "true";
                     }
                 else
                     Repost = "false";
@@ -331,6 +332,7 @@ namespace Obrefen.CWW
             //if it's first time
             if (!Page.IsPostBack)
                 {
+                this.Repost = string.Empty;
                 Setup_ProgressTitle();
                 }
             if (m_dest == ContainerType.Group)
