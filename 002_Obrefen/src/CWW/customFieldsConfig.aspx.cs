@@ -557,6 +557,9 @@ namespace Obrefen.CWW
 				i64originalOkMask = GS.gs_okMask;
 				i64originalWarningMask = GS.gs_warningMask;
 				i64originalErrorMask = GS.gs_errorMask;
+				ViewState["i64originalOkMask"] = GS.gs_okMask;
+				ViewState["i64originalWarningMask"] = GS.gs_warningMask;
+				ViewState["i64originalErrorMask"] = GS.gs_errorMask;
 
 				// This must run before DataBind, so the controls it fills are bound with the
 				// stored values.
@@ -1343,9 +1346,15 @@ namespace Obrefen.CWW
 			// to be back on-line again in the future. In this state, it might come on-line 
 			// without any external intervention.
 			offline_error.Checked = true;
+			offline_warn.Checked = false;
+			offline_ok.Checked = false;
 
 			offline_only_ok.Checked = true;
+			offline_only_error.Checked = false;
+			offline_only_warn.Checked = false;
 			offline_intervention_ok.Checked = true;
+			offline_intervention_error.Checked = false;
+			offline_intervention_warn.Checked = false;
 
 			// This status indicates that some device attention other than those listed 
 			// above is needed to clear the problem that affected the most severe error 
@@ -1781,9 +1790,9 @@ namespace Obrefen.CWW
             // Restore the values back to solve a synchronization issues between because the values were set during the 
             // Save_button or Apply_button method in a child window.  But if the parent cancels then that set is improper
             // because they did not confirm the all the children settings with the final "parent" save button.
-            GS.gs_okMask = i64originalOkMask;
-            GS.gs_warningMask = i64originalWarningMask;
-            GS.gs_errorMask = i64originalErrorMask;
+            GS.gs_okMask = ViewState["i64originalOkMask"] != null ? (long)ViewState["i64originalOkMask"] : i64originalOkMask;
+            GS.gs_warningMask = ViewState["i64originalWarningMask"] != null ? (long)ViewState["i64originalWarningMask"] : i64originalWarningMask;
+            GS.gs_errorMask = ViewState["i64originalErrorMask"] != null ? (long)ViewState["i64originalErrorMask"] : i64originalErrorMask;
 
 			// saveValue is set once the Apply button has saved the settings
 			if (this.saveValue.Value=="Y")
