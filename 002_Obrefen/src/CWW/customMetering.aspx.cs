@@ -120,6 +120,7 @@ namespace Obrefen.CWW
                 {
                     importFileValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_FILE_SPECIFIED_SHOULD") + " [" + tempDirPath + "]", IconType.Error);
                     importFileValidator.IsValid = false;
+                    return;
                 }
 
                 // test that the assembly loads
@@ -252,6 +253,7 @@ namespace Obrefen.CWW
                 {
                     importFileValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_FILE_SPECIFIED_SHOULD") + " [" + tempDirPath + "]", IconType.Error);
                     importFileValidator.IsValid = false;
+                    return;
                 }
 
                 // test that the assembly loads
