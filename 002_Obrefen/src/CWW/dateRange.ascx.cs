@@ -353,9 +353,9 @@ namespace Obrefen.CWW
         this.DataBind();
       }
 
-      // On an async postback the lists are rebuilt from the query or today's date. Any selection
-      // the user made before the async postback is discarded.
-      if (ScriptManager.GetCurrent(this.Page) != null && ScriptManager.GetCurrent(this.Page).IsInAsyncPostBack)
+      // On an async postback the lists are built from the query or today's date only while they
+      // are still empty. A selection the user made before the async postback is kept.
+      if (ScriptManager.GetCurrent(this.Page) != null && ScriptManager.GetCurrent(this.Page).IsInAsyncPostBack && startDay.Items.Count == 0)
       {
         Setup_DateRange();
         this.DataBind();
