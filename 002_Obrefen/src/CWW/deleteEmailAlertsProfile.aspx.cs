@@ -29,7 +29,7 @@ namespace Obrefen.CWW
 
         protected void Confirm_Click(object sender, System.EventArgs e)
         {
-            intProfileID = System.Convert.ToInt32(Request.QueryString["profileID"].ToString());
+            int intProfileID = System.Convert.ToInt32(Request.QueryString["profileID"].ToString());
 
             if (Request.QueryString["groupID"] != null)
             {
@@ -112,7 +112,7 @@ namespace Obrefen.CWW
 
         private void Setup_Page()
         {
-            intProfileID = System.Convert.ToInt32(Request.QueryString["profileID"].ToString());
+            int intProfileID = System.Convert.ToInt32(Request.QueryString["profileID"].ToString());
 
             string strTitle = "";
             if (Request.QueryString["groupID"] != null)
