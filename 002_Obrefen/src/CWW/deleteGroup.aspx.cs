@@ -65,7 +65,7 @@ namespace Obrefen.CWW
             {
                 for (int i = 0; i < reports.Count; i++)
                 {
-                    this.reports.Text += reports[i] + "<br>";
+                    this.reports.Text += Server.HtmlEncode(System.Convert.ToString(reports[i])) + "<br>";
                 }
             }
 
