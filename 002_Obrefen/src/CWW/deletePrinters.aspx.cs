@@ -117,7 +117,7 @@ namespace Obrefen.CWW
             }
             else
             {
-                Response.Redirect(Page.ResolveUrl(nextStep));
+                Response.Redirect(Page.ResolveUrl(nextStep ?? string.Empty));
             }
 
 
@@ -208,6 +208,7 @@ namespace Obrefen.CWW
                 {
                     confirmValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_CANNOT_PERFORM_ACTION"), IconType.ERROR);
                     confirmValidator.IsValid = false;
+                    return;
                 }
                 else
                 {
@@ -224,7 +225,7 @@ namespace Obrefen.CWW
 
                 }
             }
-            else
+            else if (printers != null && printers.Count == 1)
             {
                 Device device = new Device(GS);
                 int deletedPrinterId = (int)printers[0];
@@ -241,7 +242,7 @@ namespace Obrefen.CWW
             {//reload the left tree
                 nextStep += "&reloadLeft=true";
             }
-            Response.Redirect(Page.ResolveUrl(nextStep));
+            Response.Redirect(Page.ResolveUrl(nextStep ?? string.Empty));
 
         }
 
