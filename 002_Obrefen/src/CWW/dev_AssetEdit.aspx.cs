@@ -35,7 +35,7 @@ namespace Obrefen.CWW
 			// Figure out where to return to.
 			string returnURL;
 			string queryReturnURL = (string)Request.QueryString["returnURL"];
-			if (queryReturnURL != null)
+			if (queryReturnURL != null && isLocalURL(queryReturnURL))
 			{
 				returnURL = queryReturnURL;
 			}
@@ -72,6 +72,17 @@ namespace Obrefen.CWW
 
 			// Redirect to the goal page.
 			Response.Redirect(returnURL);
+		}
+
+		private static bool isLocalURL(string url)
+		{
+			string trimmed = url.Trim();
+			if (trimmed.StartsWith("//") || trimmed.StartsWith("/\\") || trimmed.StartsWith("\\"))
+			{
+				return false;
+			}
+			Uri parsed;
+			return !Uri.TryCreate(trimmed, UriKind.Absolute, out parsed);
 		}
 
 		protected void btnCancel_Click(object sender, System.EventArgs e)
