@@ -27,7 +27,25 @@ namespace Obrefen.CWW
 
 		protected void onClick_OK(object sender, System.EventArgs e)
 		{
-			Response.Redirect(Request.QueryString["returnURL"]);
+			string returnURL = Request.QueryString["returnURL"];
+			if (IsLocalUrl(returnURL))
+			{
+				Response.Redirect(returnURL);
+			}
+			else
+			{
+				Response.Redirect(Page.ResolveUrl("~/home.aspx"));
+			}
+		}
+
+		private static bool IsLocalUrl(string url)
+		{
+			Uri uri;
+			if (string.IsNullOrEmpty(url) || url.Trim() != url || url.Contains("\\") || url.StartsWith("//"))
+			{
+				return false;
+			}
+			return Uri.TryCreate(url, UriKind.Relative, out uri);
 		}
 
 		private void Setup_Page()
