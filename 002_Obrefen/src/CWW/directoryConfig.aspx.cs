@@ -74,10 +74,10 @@ namespace Obrefen.CWW
                 string ownerurl = getDBString(rdr, "do_ADOwnerURL");
                 string owneremail = getDBString(rdr, "do_ADOwnerEmail");
                 
-                label_location.Text = getDBString(rdr, "do_ADOwnerLocation");
-                label_phone.Text = getDBString(rdr, "do_ADOwnerPhone");
-                label_comment.Text = getDBString(rdr, "do_ADOwnerComment");
-                hyperlinkOwnerURL.Text = ownername;
+                label_location.Text = Server.HtmlEncode(getDBString(rdr, "do_ADOwnerLocation"));
+                label_phone.Text = Server.HtmlEncode(getDBString(rdr, "do_ADOwnerPhone"));
+                label_comment.Text = Server.HtmlEncode(getDBString(rdr, "do_ADOwnerComment"));
+                hyperlinkOwnerURL.Text = Server.HtmlEncode(ownername);
                 
                 string cleanUrl = validateURL(ownerurl);
                 if (!string.IsNullOrEmpty(cleanUrl) && cleanUrl.Contains("http"))
@@ -92,13 +92,13 @@ namespace Obrefen.CWW
                     owneremail = owneremail.Replace("mailto:", "");
                     string mailto = "mailto:" + owneremail;
 
-                    label_email.Text = owneremail;
+                    label_email.Text = Server.HtmlEncode(owneremail);
                     label_email.NavigateUrl = mailto;
                 }
 
                 
                 // directory configuration section
-                label_directory_name.Text = DirectoryName;
+                label_directory_name.Text = Server.HtmlEncode(DirectoryName);
 
                 // Get the directory properties.
                 string description = CWWActiveDirectoryClient.getProperty(DirectoryName, "description");
