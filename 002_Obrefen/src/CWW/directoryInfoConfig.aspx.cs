@@ -95,7 +95,7 @@ namespace Obrefen.CWW
 
                 //save the Schedule
                 BradaVia dailySched = getScheduler();
-                Common.SaveSchedule(GS, intDirectoryID.ToString(), dailySched, EventType.DirectoryPollingReQueue, uc_config_statistics1.scheduleType,
+                Common.SaveSchedule(GS, intDirectoryID.ToString(), dailySched, EventType.DirectoryStatistics, uc_config_statistics1.scheduleType,
                                         (long)uc_config_statistics1.pollInterval, uc_config_statistics1.pollIntervalType, uc_config_statistics1.nextScheduledDateTime);
 
                 //Save The Directory Identity Information
