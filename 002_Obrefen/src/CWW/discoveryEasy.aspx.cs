@@ -38,11 +38,11 @@ namespace Obrefen.CWW
             MasterPage.SaveClick += Masterpageadmin_SaveClick;
             MasterPage.ApplyButton = true;
             MasterPage.ApplyClick += Masterpageadmin_applyClick;
-            // The return URL is used only when it is local. It is HTML-encoded before it is
-            // stored.
+            // The return URL is used only when it is local. It is stored as given, since it is
+            // only used for redirects.
             if (Request.QueryString["returnUrl"] != null && IsLocalUrl(Request.QueryString["returnUrl"]))
             {
-                MasterPage.ReturnURL = SanitizerCenter.EncoderHtmlEncode(Request.QueryString["returnUrl"]);
+                MasterPage.ReturnURL = Request.QueryString["returnUrl"];
             }
         }
 
