@@ -230,7 +230,12 @@ public class discoveryIdentity : CWWBaseControl
             }
 
             // Past this point NamedMethod is dereferenced, so a null NamedMethod that failed the
-            // first test throws NullReferenceException, which none of the catches handle.
+            // first test is rejected here.
+            if (this.NamedMethod == null)
+            {
+                return false;
+            }
+
             if (this.txtName.Text == this.NamedMethod.Name)
             {
                 return true;
