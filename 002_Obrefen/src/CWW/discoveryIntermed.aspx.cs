@@ -89,10 +89,10 @@ namespace Obrefen.CWW
             MasterPage.SaveClick += new EventHandler(Masterpageadmin_SaveClick);
             MasterPage.ApplyButton = true;
             MasterPage.ApplyClick += new EventHandler(MasterPage_ApplyClick);
-            // Only a return address that resolves to this host is kept, and it is HTML-encoded
-            // before use; otherwise the master page keeps its own ReturnURL.
+            // Only a return address that resolves to this host is kept, as given; otherwise the
+            // master page keeps its own ReturnURL.
             if (Request.QueryString["returnUrl"] != null && IsLocalReturnUrl(Request.QueryString["returnUrl"]))
-                MasterPage.ReturnURL = SanitizerCenter.EncoderHtmlEncode(Request.QueryString["returnUrl"]);
+                MasterPage.ReturnURL = Request.QueryString["returnUrl"];
         }
 
         /// <summary>Checks that a return address points back to this host.</summary>
