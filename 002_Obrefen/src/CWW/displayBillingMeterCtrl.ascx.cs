@@ -194,7 +194,7 @@ public class Devices_ConfigSets_Asset_BillingMeterCtrl : CWWConfigSetBaseCtrl
             /*
              * Get the UsageCount Values
              */
-            List<long> _usageCounts = new List<long>();
+            List<long?> _usageCounts = new List<long?>();
             for (int key = 0; key < Request.Form.Count; key++)
             {
                 _key = Request.Form.GetKey(key);
@@ -237,14 +237,17 @@ public class Devices_ConfigSets_Asset_BillingMeterCtrl : CWWConfigSetBaseCtrl
                                 catch (ArgumentException ex)
                                 {
                                     Obrefen.CWW.CWWLib.ErrorLog.getInstance().logWarning("Unable to parse usageCounter, ex=" + ex.ToString());
+                                    _usageCounts.Add(null);
                                 }
                                 catch (FormatException ex)
                                 {
                                     Obrefen.CWW.CWWLib.ErrorLog.getInstance().logWarning("Unable to parse usageCounter, ex=" + ex.ToString());
+                                    _usageCounts.Add(null);
                                 }
                                 catch (OverflowException ex)
                                 {
                                     Obrefen.CWW.CWWLib.ErrorLog.getInstance().logWarning("Unable to parse usageCounter, ex=" + ex.ToString());
+                                    _usageCounts.Add(null);
                                 }
                             }
                         }
@@ -269,13 +272,15 @@ public class Devices_ConfigSets_Asset_BillingMeterCtrl : CWWConfigSetBaseCtrl
                     if (Meter.UsageCount >= 0)
                     {
 
-                        if (Meter.Category == UsageCounter.CategoryType.PRIMARY || Meter.Category == UsageCounter.CategoryType.SECONDARY_SMALL)
+                        if (Meter.Category == UsageCounter.CategoryType.PRIMARY || Meter.Category == UsageCounter.CategoryType.SECONDARY_SMALL
+                            || Meter.Category == UsageCounter.CategoryType.SECONDARY_COLOR)
                         {
                             if (Meter.UsageCntType != UsageCounterType.D_IMAGE_SMALL_IMPRESSIONS && Meter.UsageCntType != UsageCounterType.D_IMAGE_LARGE_IMPRESSIONS 
                                 && Meter.UsageCntType != UsageCounterType.D_IMAGE_SMALL_SINGLE_SIDED_IMPRESSIONS && Meter.UsageCntType != UsageCounterType.D_IMAGE_LARGE_SINGLE_SIDED_IMPRESSIONS
+                                && Meter.UsageCntType != UsageCounterType.D_IMAGE_SMALL_DOUBLE_SIDED_IMPRESSIONS && Meter.UsageCntType != UsageCounterType.D_IMAGE_LARGE_DOUBLE_SIDED_IMPRESSIONS
                                 && Meter.Editable == true)
                             {
-                                Meter.UsageCount = _usageCounts[_total];
+                                Meter.UsageCount = _usageCounts[_total] ?? Meter.UsageCount;
                                 _total++;
                             }
                         }
@@ -283,7 +288,7 @@ public class Devices_ConfigSets_Asset_BillingMeterCtrl : CWWConfigSetBaseCtrl
                         {
                             if (Meter.Editable == true)
                             {
-                                Meter.UsageCount = _usageCounts[_total];
+                                Meter.UsageCount = _usageCounts[_total] ?? Meter.UsageCount;
                                 _total++;
                             }
                         }
