@@ -40,9 +40,9 @@ namespace Obrefen.CWW
             {
                 Response.Redirect(this.Page.ResolveUrl("~/home.aspx"));
             }
-            string destinationUrl = "computerInfo.aspx?ComputerID=" + idstr;
+            string destinationUrl = "computerInfo.aspx?ComputerID=" + Server.UrlEncode(idstr);
 
-            string DomainID = getValueString(Request.QueryString["DomainID"], "");
+            string DomainID = getValueString(Microsoft.Security.Application.Encoder.UrlEncode(Request.QueryString["DomainID"]), "");
             string strComputersGroupID = getValueString(Microsoft.Security.Application.Encoder.UrlEncode(Request.QueryString["ComputersGroupID"]), "");
             // Exactly one of DomainID or ComputersGroupID must be present. Both or neither means
             // the list page cannot be rebuilt, so the user goes home.
