@@ -208,7 +208,7 @@ namespace Obrefen.CWW
                 if (groups.Contains( Convert.ToInt32(this.GroupID))==false)
                 {
                     // a user without permission for all devices gets the first of the available group IDs
-                    if (System.Convert.ToInt32(GroupID) == 3)
+                    if (System.Convert.ToInt32(GroupID) == 3 && groups.Count > 0)
                     {
                         if (groups.Count > 0 && groups.Contains(3) == false)
                         {
