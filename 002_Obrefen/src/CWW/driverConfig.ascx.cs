@@ -903,10 +903,13 @@ namespace Obrefen.CWW
             // Query the drivers installed on the server for the OS of this bucket.
             if (InstallServer != null)
             {
-                // If there is no install server, enumList still holds the shrinkwrap or
-                // manufacturer list from above (or null), and the next call reads it. A null list
-                // would throw in AddItemsToDropDown.
+                // If there is no install server, enumList is emptied below, so no installed
+                // drivers are listed.
                 objXrxcInstallPrinter.EnumInstalledDrivers(InstallServer.IPAddress, bucket.FirstOSType, InstallServer.Is64Bit, out enumList);
+            }
+            else
+            {
+                enumList = new string[0];
             }
 
 
@@ -948,7 +951,8 @@ namespace Obrefen.CWW
                 {
                     if (dbDriverInstallType.Equals("installed"))
                     {
-                        bucket.Drivers.Add(dbDriverName + "*", "installed|" + dbDriverName);
+                        if (!bucket.Drivers.ContainsKey(dbDriverName + "*"))
+                            bucket.Drivers.Add(dbDriverName + "*", "installed|" + dbDriverName);
                     }
                     else if (dbDriverInstallType.Equals("shrinkwrap"))
                     {
