@@ -328,7 +328,7 @@ namespace Obrefen.CWW
             string[] strAddressArray = emailAddresses.Split(',');
             for (int loop1 = 0; loop1 < strAddressArray.Length; loop1++)
             {
-                strEmailBuilder += strAddressArray[loop1].ToString() + "\n<br>";
+                strEmailBuilder += Server.HtmlEncode(strAddressArray[loop1].ToString()) + "\n<br>";
             }
 
             return strEmailBuilder;
