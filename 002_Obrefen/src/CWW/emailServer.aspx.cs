@@ -723,9 +723,10 @@ namespace Obrefen.CWW
                     changed = true;
                 }
 
-                // int.Parse throws if the port box is not numeric. Callers reach this point even
+                // A port box that is not numeric counts as a change. Callers reach this point even
                 // when pingServer has rejected the port.
-                if (smtpPort != int.Parse(smtp_port_textbox.Text))
+                int newPort;
+                if (!int.TryParse(smtp_port_textbox.Text, out newPort) || smtpPort != newPort)
                 {
                     changeDetails.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_SMTP_PORT", smtpPort.ToString(), smtp_port_textbox.Text));
                     changed = true;
