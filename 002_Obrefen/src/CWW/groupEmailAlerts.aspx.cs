@@ -423,8 +423,8 @@ namespace Obrefen.CWW
                     Common.setAlertThresholdDaysToKeep(maxThreshold / 24 / 60 + 1); // Round Up -- So ADL events will have enough time to trigger
                 }
                 // Checked against the original retention, so when both thresholds exceed it the
-                // trailing one is applied last and decides the final value.
-                if (trailingThreshold >= maxDaysInChangeLog)
+                // larger one decides the final value.
+                if (trailingThreshold >= maxDaysInChangeLog && trailingThreshold > maxThreshold)
                 {
                     Common.setAlertThresholdDaysToKeep(trailingThreshold / 24 / 60 + 1);
                 }
@@ -748,16 +748,19 @@ namespace Obrefen.CWW
                 {
                     currentRow["conditionControlIndex"] = 2;
                 }
-                // A value is required unless the condition is empty or not empty. On failure the
-                // edit ID resets to -1, so the next save creates a new row instead of editing this
-                // one.
+                // A value is required unless the condition is empty or not empty. On failure a new
+                // row's edit ID resets to -1, so the next save still creates it, while an existing
+                // row stays selected for editing.
                 if (txt_ValueString.Text.Trim() == "" &&
                    !(ddlCondition.SelectedValue == CWWLib.AlertFilterBusiness.UtilCONDSTRINGSIsNotEmptyIndex ||
                      ddlCondition.SelectedValue == CWWLib.AlertFilterBusiness.UtilCONDSTRINGSIsEmptyIndex))
                 {
                     validTxtValueString.IsValid = false;
                     validTxtValueString.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_PCTREQUIRED_FIELD").Replace("%s", LangObject.getString(LangID, "SDE_VALUE")), IconType.Error);
-                    this.CurrentEditRowID = -1;
+                    if (newRecord)
+                    {
+                        this.CurrentEditRowID = -1;
+                    }
                     this.txt_ValueString.Text = "";
                     return;
                 }
