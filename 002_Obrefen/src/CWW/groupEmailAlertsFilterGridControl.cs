@@ -350,6 +350,10 @@ namespace Obrefen.CWW
                         if (this.groupFilterRepeater.Items.Count < 1)
                         {
                             operatorList.Items.Remove(orItem);
+                            if (dbValue == "1")
+                            {
+                                dbValue = "0";
+                            }
                         }
                         // On the first row, stored operator 4 is shown as 2 and 5 as 0, so the
                         // first row only offers the operators listed here. Other stored values
