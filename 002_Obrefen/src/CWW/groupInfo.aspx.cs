@@ -1018,7 +1018,7 @@ namespace Obrefen.CWW
             // then omitted.
             if (0 < realParentForNotToUseParent)
             {
-                strScheduleInfo = LangObject.getString(LangID, "SDE_GROUP") + ": " + gdb.getGroupAndParentNames(realParentForNotToUseParent) + "<br><br>";
+                strScheduleInfo = LangObject.getString(LangID, "SDE_GROUP") + ": " + Server.HtmlEncode(gdb.getGroupAndParentNames(realParentForNotToUseParent)) + "<br><br>";
             }
 
             //Get info about the real parent if it set anything but "use parent"
@@ -1083,7 +1083,7 @@ namespace Obrefen.CWW
 			string strScheduleInfo = "";
 			if (0 < realParentForNotToUseParent)
 			{
-				strScheduleInfo = LangObject.getString(LangID, "SDE_GROUP") + ": " + gdb.getGroupAndParentNames(realParentForNotToUseParent) + "<br><br>";
+				strScheduleInfo = LangObject.getString(LangID, "SDE_GROUP") + ": " + Server.HtmlEncode(gdb.getGroupAndParentNames(realParentForNotToUseParent)) + "<br><br>";
 			}
 
             // An ancestor set to Never ends the text after the optional ancestor header.
@@ -1528,7 +1528,7 @@ namespace Obrefen.CWW
             // A non-empty ancestor name is printed on its own line above the schedule.
             if (parentName != "")
             {
-                retVal += parentName;
+                retVal += Server.HtmlEncode(parentName);
                 retVal += "<br>";
             }
 
@@ -1622,7 +1622,7 @@ namespace Obrefen.CWW
 
             if (parentName != "")
             {
-                retVal += parentName;
+                retVal += Server.HtmlEncode(parentName);
                 retVal += "<br>";
             }
 
