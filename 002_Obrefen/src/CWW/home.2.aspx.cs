@@ -150,7 +150,7 @@ namespace Obrefen.CWW
             {
                 XgsBoundBox.Visible = true;
             }
-            this.Page.Header.Attributes.Add(System.Guid.NewGuid().ToString(), "<script type=\\\"text/javascript\\\" src=\\\"../Javascript/common.js\\\"></script");
+            this.Page.Header.Controls.Add(new LiteralControl("<script type=\"text/javascript\" src=\"../Javascript/common.js\"></script>"));
         }
 
         /// <summary>
