@@ -253,7 +253,7 @@ namespace Obrefen.CWW
                     }
                     else
                     {
-                        title += " " + ipAddress;
+                        title += " " + Server.HtmlEncode(ipAddress);
                     }
 					
                     MasterPage.Title = title;
