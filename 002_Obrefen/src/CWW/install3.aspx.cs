@@ -752,6 +752,9 @@ namespace Obrefen.CWW
         {
             bool warning = false;
 
+            if (model == UNKNOWN_MODEL)
+                model = "";
+
             nDevicesForType = 0;
 
             // Show only devices that we are installing
