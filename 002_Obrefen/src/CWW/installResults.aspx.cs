@@ -258,11 +258,11 @@ namespace Obrefen.CWW
 						// is null or empty.
 						if (!(aReader.IsDBNull(aReader.GetOrdinal("p_model"))) && aReader.GetString(aReader.GetOrdinal("p_model")).Length > 0)
 						{
-							progMgrTitle += ": " + aReader.GetString(aReader.GetOrdinal("p_model"));
+							progMgrTitle += ": " + HttpUtility.HtmlEncode(aReader.GetString(aReader.GetOrdinal("p_model")));
 						}
 						else
 						{
-							progMgrTitle += ": " + aReader.GetString(aReader.GetOrdinal("p_ipAddress"));
+							progMgrTitle += ": " + HttpUtility.HtmlEncode(aReader.GetString(aReader.GetOrdinal("p_ipAddress")));
 						}
 					}
 				}
