@@ -55,11 +55,11 @@ namespace Obrefen.CWW
             // call below, or the startup script would call an undefined function.
             ClientScript.RegisterClientScriptBlock(this.GetType(), "updatePrintOptionsEnableState", clientsideJS, true);
 
-            // Start everything disabled
-            clientsideJS = "updatePrintOptionsEnableState(false);";
+            // Start with the options matching the checkbox state
+            clientsideJS = string.Format("updatePrintOptionsEnableState(document.getElementById('{0}').checked);", TrackingCheckbox_Print.ClientID);
             // Startup scripts run after the page's controls exist, so the radio buttons and labels
-            // are found by ClientID; every page load starts with the print options disabled,
-            // whatever the checkbox state.
+            // are found by ClientID; every page load starts with the print options enabled only
+            // when the checkbox is ticked.
             ClientScript.RegisterStartupScript(this.GetType(), "updatePrintOptionsEnableState_startup", clientsideJS, true);
         }
 
