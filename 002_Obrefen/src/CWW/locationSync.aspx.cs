@@ -37,10 +37,10 @@ namespace Obrefen.CWW
         protected StyledButton syncNowButton;
         protected scheduleGeneric scheduleGeneric1;
 
-        public static bool blnPrinterDest = false, blnQueueDest= false, 
+        public bool blnPrinterDest = false, blnQueueDest= false, 
             blnAssetNbrOnly = false;
-        public static string strInterval = "";
-        public static bool blnSchedNever = false;
+        public string strInterval = "";
+        public bool blnSchedNever = false;
         public int devicesAttempted = 0, devicesAnswered = 0;
 
         //////////////////////////////////////////////////////////////////////
@@ -496,6 +496,10 @@ namespace Obrefen.CWW
 
                 Read_FromDB();
             }
+            else
+            {
+                loadFormState();
+            }
             Page.PreRender += new EventHandler(Page_PreRender);
         }
 
@@ -533,6 +537,31 @@ namespace Obrefen.CWW
         protected void Page_PreRender(object sender, System.EventArgs e)
         {
             enableDisableLocSyncRadio();
+            saveFormState();
+        }
+
+        //////////////////////////////////////////////////////////////////////
+        // Method:  loadFormState
+        //////////////////////////////////////////////////////////////////////
+        private void loadFormState()
+        {
+            blnPrinterDest = (ViewState["blnPrinterDest"] as bool?) ?? false;
+            blnQueueDest = (ViewState["blnQueueDest"] as bool?) ?? false;
+            blnAssetNbrOnly = (ViewState["blnAssetNbrOnly"] as bool?) ?? false;
+            blnSchedNever = (ViewState["blnSchedNever"] as bool?) ?? false;
+            strInterval = (ViewState["strInterval"] as string) ?? "";
+        }
+
+        //////////////////////////////////////////////////////////////////////
+        // Method:  saveFormState
+        //////////////////////////////////////////////////////////////////////
+        private void saveFormState()
+        {
+            ViewState["blnPrinterDest"] = blnPrinterDest;
+            ViewState["blnQueueDest"] = blnQueueDest;
+            ViewState["blnAssetNbrOnly"] = blnAssetNbrOnly;
+            ViewState["blnSchedNever"] = blnSchedNever;
+            ViewState["strInterval"] = strInterval;
         }
     }
 }
