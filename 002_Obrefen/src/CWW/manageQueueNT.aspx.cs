@@ -219,7 +219,11 @@ namespace Obrefen.CWW
                         }
                     }
                 }
-                // Only DocumentName is checked for a null job; a null entry still fails here.
+                // A null job adds no row.
+                if (printJobs[i] == null)
+                {
+                    continue;
+                }
                 row["jobStatus"] = errorCode.genJobStatus(Convert.ToInt32(printJobs[i].Status), (LanguageDictionary)this.LangObject, this.LangID);
                 row["jobOwner"] = printJobs[i].Owner;
                 // Convert.ToInt32 throws for sizes above int.MaxValue, even though the result is
