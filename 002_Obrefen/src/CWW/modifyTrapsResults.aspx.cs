@@ -89,11 +89,11 @@ namespace Obrefen.CWW
                         if ((startTime > SqlDateTime.MinValue.Value) && (endTime >= startTime))
                         {
                             TimeSpan duration = endTime - startTime;
-                            // Hours and minutes are each whole totals, rounded: 90 minutes shows
-                            // as "2 hours 90 minutes", not 1 and 30.
+                            // Hours are whole total hours and minutes the remainder: 90 minutes
+                            // shows as 1 hour 30 minutes.
                             taskDuration.Text = String.Format("{0} {1} {2} {3}",
-                                                              Convert.ToInt32(duration.TotalHours), LangObject.getStringByEnumName(LangID, "SDE_HOURS1"),
-                                                              Convert.ToInt32(duration.TotalMinutes), LangObject.getStringByEnumName(LangID, "SDE_MINUTES1"));
+                                                              (int)duration.TotalHours, LangObject.getStringByEnumName(LangID, "SDE_HOURS1"),
+                                                              duration.Minutes, LangObject.getStringByEnumName(LangID, "SDE_MINUTES1"));
                         }
 
                         if (taskStatus == ModifyTrapsTaskStatus.Running)
@@ -146,10 +146,12 @@ namespace Obrefen.CWW
                         currentProgress.PercentComplete = Convert.ToInt32(((double)total / (double)statusDt.Rows.Count) * 100.0);
                 }
 
-                // Only a finished task (Complete or Warning) is logged and shows OK; every other
-                // state, including Stopped and Error, keeps the page refreshing.
+                // Only a finished task (Complete, Warning, Stopped or Error) is logged and shows
+                // OK; every other state keeps the page refreshing.
                 if ((taskStatus == ModifyTrapsTaskStatus.Complete) ||
-                    (taskStatus == ModifyTrapsTaskStatus.Warning))
+                    (taskStatus == ModifyTrapsTaskStatus.Warning) ||
+                    (taskStatus == ModifyTrapsTaskStatus.Stopped) ||
+                    (taskStatus == ModifyTrapsTaskStatus.Error))
                 {
                     // This runs on every load of a finished task, so reloading the page logs the
                     // action again.
