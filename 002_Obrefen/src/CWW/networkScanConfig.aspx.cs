@@ -539,14 +539,14 @@ namespace Obrefen.CWW
                     schedUpdateAssetManager.ExportSettingsToXSM();
                 }
 
-				// This sets saveValue to "Y" before the test below it. As written, the "Added"
-				// branch under it cannot run, so a new method's first Apply falls through to the
-				// change branch.
-				if (Request.QueryString["newMethod"] == "1" && saveValue.Value == "F")
+				// This sets saveValue to "Y" before the test below it. The first-Apply state is
+				// taken beforehand, so a new method's first Apply still runs the "Added" branch.
+				bool logAsAdded = Request.QueryString["newMethod"] == "1" && saveValue.Value == "F";
+				if (logAsAdded)
 				{
 					saveValue.Value = "Y";
 				}
-				if (Request.QueryString["newMethod"] == "1" && MasterPage.NamedMethod.ListOfPropertyChanges.Count > 0 && saveValue.Value == "F")
+				if (logAsAdded)
 				{
                     // Setup_Page reloads the address controls from stored data before the audit
                     // entry is written, so the page shows what was saved.
