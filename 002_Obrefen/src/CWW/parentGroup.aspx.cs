@@ -99,6 +99,20 @@ namespace Obrefen.CWW
             {
                 int newParentID = parentID;
 
+                // The move checks run before any settings are written, so a failure saves nothing.
+                if (parentID > 0 && db.getGroupDepth(parentID) >= GS.gs_maxGroupLevels)
+                {
+                    Validators[0].ErrorMessage = LangObject.getString(LangID, "SDE_MAXIMUM_NUMBER_SUB");
+                    Validators[0].IsValid = false;
+                    return;
+                }
+                if (!group.groupNameValid(((Base)group).getGroupName(LangID, groupID, false), groupID, parentID))
+                {
+                    Validators[0].ErrorMessage = LangObject.getString(LangID, "SDE_ALREADY_GROUP_NAME");
+                    Validators[0].IsValid = false;
+                    return;
+                }
+
                 // The posted control choices replace the stored values. The branches below key off
                 // what the user chose, not what was saved.
                 historySelection = uc_config_statistics1.scheduleType;
@@ -358,9 +372,8 @@ namespace Obrefen.CWW
                 #endregion
                 #region update new parent
 
-                // The move checks run only after all schedule and settings writes above have
-                // already been saved. A depth or name failure returns with those writes kept and
-                // the parent unchanged.
+                // The move checks are repeated here. They already ran before the schedule and
+                // settings writes above, so a depth or name failure returned before any write.
                 if (parentID > 0 && db.getGroupDepth(parentID) >= GS.gs_maxGroupLevels)
                 {
                     // Validators[0] is the page's first registered validator, whichever control
@@ -529,8 +542,8 @@ namespace Obrefen.CWW
                         string eventID = groupID.ToString() + "-GroupStatistics";
 
                         // scheduler comes from getScheduler, which IsSchedulerReady treats as
-                        // possibly null. Here it is dereferenced without a check.
-                        if (scheduler.EventExists(eventID))
+                        // possibly null. Here it is checked before use.
+                        if (scheduler != null && scheduler.EventExists(eventID))
                         {
                             scheduler.GetScheduleForEvent(eventID, ref intervalType, ref IntervalValue, ref nextScheduledDateTime);
 
@@ -554,7 +567,7 @@ namespace Obrefen.CWW
                     if (enumUserSelection.Custom == auditLogSelection)
                     {
                         string Eventid = "PrinterAuditlogRetrievalData-" + groupID.ToString();
-                        if (scheduler.EventExists(Eventid))
+                        if (scheduler != null && scheduler.EventExists(Eventid))
                         {
                             scheduler.GetScheduleForEvent(Eventid, ref pollIntervalType, ref pollInterval, ref pollNextScheduledDateTime);
                             PrinterAuditSchedule.Interval = pollInterval;
@@ -584,7 +597,7 @@ namespace Obrefen.CWW
                             //read the current schedule
                             string eventID = "PrinterExtendedSecurityData-" + groupID.ToString();
 
-                            if (scheduler.EventExists(eventID))
+                            if (scheduler != null && scheduler.EventExists(eventID))
                             {
                                 scheduler.GetScheduleForEvent(eventID, ref pollIntervalType, ref pollInterval, ref pollNextScheduledDateTime);
                                 uc_econfig_statistics1.pollInterval = (int)pollInterval;
