@@ -320,9 +320,8 @@ namespace Obrefen.CWW
      
 
         #region get the default veiw for the one user clicks "restore" on whether they are cww or xdm
-            // This throws if the "prefsRedir" query value is missing, because Contains is called
-            // on a null.
-            if ((Request.QueryString["prefsRedir"].Contains("discoveryResults")) == true)
+            // A missing "prefsRedir" query value is treated as not pointing to discovery results.
+            if (((Request.QueryString["prefsRedir"] ?? string.Empty).Contains("discoveryResults")) == true)
             {
                 dataFieldsControl.defaultItemsValue = C_DATAFIELDCOLUMNS_DISCOVERYRESULTS_DEFAULT.Replace("|", sdelimiter);
             }
@@ -337,7 +336,7 @@ namespace Obrefen.CWW
 
             // This chooses the same default list as the block above, this time so the matching
             // display texts can be built.
-            if ((Request.QueryString["prefsRedir"].Contains("discoveryResults")) == true)
+            if (((Request.QueryString["prefsRedir"] ?? string.Empty).Contains("discoveryResults")) == true)
             {
                 tmpArr = C_DATAFIELDCOLUMNS_DISCOVERYRESULTS_DEFAULT.Split('|');
             }
