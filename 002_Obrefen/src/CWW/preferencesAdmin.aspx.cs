@@ -591,11 +591,11 @@ namespace Obrefen.CWW
         colCookie.HttpOnly = true;
         Response.SetCookie(colCookie);
 
-        // Customer group pages reopen on the customers tab; the query string is appended with "?",
-        // so a return URL that already has one ends up with two.
+        // Customer group pages reopen on the customers tab; the flag is joined with "&" when the
+        // return URL already has a query string, otherwise with "?".
         if (MasterPage.ReturnURL.IndexOf("CustomerGroup") >= 0 && !string.IsNullOrEmpty(MasterPage.ReturnURL))
         {
-          MasterPage.ReturnURL = MasterPage.ReturnURL + "?SetCustomersTab=1";
+          MasterPage.ReturnURL = MasterPage.ReturnURL + (MasterPage.ReturnURL.IndexOf('?') >= 0 ? "&" : "?") + "SetCustomersTab=1";
         }
 
         Response.Redirect(MasterPage.ReturnURL);
