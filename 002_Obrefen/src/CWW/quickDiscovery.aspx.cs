@@ -84,9 +84,9 @@ namespace Obrefen.CWW
 
             if (!IsPostBack)
             {
-                if ((Request.QueryString["IPAddress"] != null) && (Request.QueryString["IPAddress"].ToString() != String.Empty))
+                if ((Request.QueryString["IPAddress"] != null) && (Request.QueryString["IPAddress"].ToString() != String.Empty) && Common.IsAdministrator(LangObject, LangID, false))
                 {
-                    string inputIPAddress = Microsoft.Security.Application.Encoder.UrlEncode(Request.QueryString["IPAddress"].ToString());
+                    string inputIPAddress = Request.QueryString["IPAddress"].ToString().Trim();
 
                     //Set the IP Address input box to the given IP Address (from the url)
                     ip_address_textbox.Text = inputIPAddress;
@@ -194,6 +194,11 @@ namespace Obrefen.CWW
             catch (OverflowException)
             {
                 IsIPAddress = false;
+            }
+            IPAddress literalAddress;
+            if (IPAddress.TryParse(resolvedIPAddress, out literalAddress) && literalAddress.AddressFamily == AddressFamily.InterNetworkV6)
+            {
+                IsIPAddress = true;
             }
 
             // if it's not IpAddress, try to resolve it (unless it is an empty string)
