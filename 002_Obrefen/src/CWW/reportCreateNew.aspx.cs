@@ -50,7 +50,7 @@ namespace Obrefen.CWW {
 				// extract my parameters
 				selectedReport = int.Parse(Request.QueryString["selectedReport"].ToString());
                 
-                if (reportCategory == (int) ReportCategoryType.Graphical)
+                if (reportCategory == (int) ReportCategoryType.Tabular)
                 {
 				    // open to modify the stuff
                     using (IDataReader rs = new ReportDB(GS.Dsn).Get(selectedReport))
@@ -58,7 +58,7 @@ namespace Obrefen.CWW {
 					    if (rs.Read())
 					    {
 						    // set the index of the type
-                            reportCategoryList.SelectedIndex = (int)ReportCategoryType.Tabular - 1;
+                            reportCategoryList.SelectedValue = ((int)ReportCategoryType.Tabular).ToString();
 						    int typeToSelect = getDBInt32(rs, "r_type");
 						    reportTypeList.SelectedIndex = typeToSelect - 1;
 					    }
@@ -70,7 +70,7 @@ namespace Obrefen.CWW {
                     ReportGraph.PopulateFromDB(selectedReport, ReportCategoryType.Tabular, report);
                     if (!report.IsNew)
                     {
-                        reportCategoryList.SelectedIndex = (int)ReportCategoryType.Graphical - 1;
+                        reportCategoryList.SelectedValue = ((int)ReportCategoryType.Graphical).ToString();
                         reportTypeList.SelectedIndex = (int)report.ReportType - 1;
                     }
                 }
@@ -153,7 +153,7 @@ namespace Obrefen.CWW {
 			reportTypeList.Items.Add(new ListItem(getString(Graph.GetTranslatedReportNames(7)), "7"));
 			reportTypeList.Items.Add(new ListItem(getString(Graph.GetTranslatedReportNames(8)), "8"));
 			reportTypeList.Items.Add(new ListItem(getString(Graph.GetTranslatedReportNames(9)), "9"));
-            reportTypeList.Items.Add(new ListItem(getString(Graph.GetTranslatedReportNames(10)), C_ADRTrxPerPage_Default.ToString()));
+            reportTypeList.Items.Add(new ListItem(getString(Graph.GetTranslatedReportNames(10)), "10"));
             reportTypeList.Items.Add(new ListItem(getString(Graph.GetTranslatedReportNames(11)), "11"));
             reportTypeList.Items.Add(new ListItem(getString(Graph.GetTranslatedReportNames(12)), "12"));
 
@@ -184,7 +184,7 @@ namespace Obrefen.CWW {
                 }
                 else
                 {
-                    reportGraphicalSelected();
+                    reportTabularSelected();
                 }
             }
             else
@@ -203,7 +203,7 @@ namespace Obrefen.CWW {
 				string reportName;
 				reportList.Items.Clear();
 				
-				if(reportCategoryList.SelectedIndex == (int) ReportCategoryType.Graphical - 1)
+				if(int.Parse(reportCategoryList.SelectedItem.Value) == (int) ReportCategoryType.Graphical)
 				{
 					reportGraphicalSelected();
 				}
@@ -220,7 +220,7 @@ namespace Obrefen.CWW {
 							r = getDBInt32(rs, "r_reportID");
                             rt = getDBInt32(rs, "r_type");
 							
-							reportName = string.Format((reportName.Length > 0 ? reportName + " - " : "") + "{0} ({1})",Reports.getReportTypeString((ReportType)rt, LangObject, LangID), getString("SDE_STANDARD"));
+							reportName = string.Format("{0}{1} ({2})", (reportName.Length > 0 ? reportName + " - " : ""), Reports.getReportTypeString((ReportType)rt, LangObject, LangID), getString("SDE_STANDARD"));
 
 							reportList.Items.Add(
                                 new ListItem(
