@@ -401,6 +401,9 @@ namespace Obrefen.CWW
 
 			}
 
+			if (includedFields == null)
+				includedFields = "";
+
 			dataFieldsControl.rightItemsValue = includedFields.Replace(',', delimeter);		// initial mappings
 
 			System.Text.StringBuilder mystring = new System.Text.StringBuilder ();
