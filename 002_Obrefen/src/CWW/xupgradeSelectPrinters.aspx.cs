@@ -198,7 +198,7 @@ namespace Obrefen.CWW
 
             if (tab == null)
                 tab = "wizards";
-            if (returnURL == null)
+            if (returnURL == null || !IsLocalUrl(returnURL))
                 returnURL = "~/Wizards/Upgrade/xupgradeStart.aspx";
 
             if (tab == "devices")
@@ -209,6 +209,12 @@ namespace Obrefen.CWW
             {
                 Response.Redirect (returnURL + "?tab=" + tab);
             }
+        }
+
+        private static bool IsLocalUrl(string url)
+        {
+            string path = url.StartsWith("~/") ? url.Substring(1) : url;
+            return path.StartsWith("/") && !path.StartsWith("//") && !path.StartsWith("/\\");
         }
 
         private void showHideUserPasswordControl ()
