@@ -338,11 +338,16 @@ namespace Obrefen.CWW.CustomerView
             String tab = Request.Params["tab"];
             String returnUrl = Request.Params["returnUrl"];
 
-            if (returnUrl == null)
+            if (returnUrl == null || !IsLocalUrl(returnUrl))
             {
                 returnUrl = "~/Devices/CustomerView/Upgrade/xupgradeStart.aspx";
             }
             Response.Redirect(returnUrl + "?groupId=" + GroupID);
+        }
+        private static bool IsLocalUrl(string url)
+        {
+            string path = url.StartsWith("~/") ? url.Substring(1) : url;
+            return path.StartsWith("/") && !path.StartsWith("//") && !path.StartsWith("/\\");
         }
         protected string UpgradableBinder(object container)
         {
