@@ -343,7 +343,7 @@ namespace Obrefen.CWW
             if (serverSoftware.Contains("Microsoft-IIS"))
             {
                 int iISVersionNumber = 0;
-                if (int.TryParse(serverSoftware.Substring(serverSoftware.IndexOf("/") + 1, 1), out iISVersionNumber))
+                if (int.TryParse(serverSoftware.Substring(serverSoftware.IndexOf("/") + 1).Split('.')[0], out iISVersionNumber))
                 {
                     if (iISVersionNumber >= 7)
                     {
