@@ -49,9 +49,9 @@ namespace MimeZo.Controllers
             if (serverSoftware.Contains("Microsoft-IIS"))
             {
                 int sversion = 0;
-                // Reads only the single character after "/", so "Microsoft-IIS/10.0" parses as 1,
+                // Reads the major version after "/", so "Microsoft-IIS/10.0" parses as 10,
                 // and a failed parse leaves 0.
-                int.TryParse(serverSoftware.Substring(serverSoftware.IndexOf("/") + 1, 1), out sversion);
+                int.TryParse(serverSoftware.Substring(serverSoftware.IndexOf("/") + 1).Split('.')[0], out sversion);
                 if (sversion >= 7)
                 {
                     string MessageForIIS7 = "<br /><br />" + StringLocalizer.getString("SDE_IIS7_HIGHER_VERSIONS", 0);
