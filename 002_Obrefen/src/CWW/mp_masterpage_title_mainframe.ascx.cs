@@ -37,9 +37,8 @@ namespace Obrefen.CWW
 
 		private void SetupPage()
 		{
-			// A fresh GUID is used as the attribute name so each call adds a new header attribute
-			// and never overwrites one.
-			Page.Header.Attributes.Add(System.Guid.NewGuid().ToString(), "<script type=\\\"text/javascript\\\" src=\\\"../Javascript/common.js\\\"></script");
+			// Adds a script reference to common.js to the page header.
+			Page.Header.Controls.Add(new LiteralControl("<script type=\"text/javascript\" src=\"../Javascript/common.js\"></script>"));
 
 			// With no top button set by the page, the "Tab" query value picks it; unknown or
 			// missing values fall back to Devices.
