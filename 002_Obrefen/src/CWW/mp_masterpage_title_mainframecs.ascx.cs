@@ -35,8 +35,8 @@ namespace Obrefen.CWW
 		/// </summary>
 		private void SetupPage()
 		{
-			// A fresh GUID as the attribute name means each call adds a new header attribute.
-			Page.Header.Attributes.Add(System.Guid.NewGuid().ToString(), "<script type=\\\"text/javascript\\\" src=\\\"../Javascript/common.js\\\"></script");
+			// Adds a script reference to common.js to the page header.
+			Page.Header.Controls.Add(new LiteralControl("<script type=\"text/javascript\" src=\"../Javascript/common.js\"></script>"));
 
 			// With no top button set, "Tab" picks it; unknown or missing values fall back to
 			// Devices.
