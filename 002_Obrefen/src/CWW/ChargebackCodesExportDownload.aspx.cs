@@ -85,9 +85,8 @@ namespace Obrefen.CWW
 
 					string row = FormatDataRow(chargebackCode);
 					if (!string.IsNullOrEmpty(row)) {
-						// Rows are HTML-encoded, so characters such as & or < appear as entities
-						// in the CSV. The header is written without encoding.
-						tw.WriteLine(Server.HtmlEncode(row));
+						// Rows are written as plain text, like the header.
+						tw.WriteLine(row);
 					}
 				}
 				tw.Flush();
