@@ -85,13 +85,12 @@ namespace Obrefen.CWW
                         // the mobile print column exactly when the header does.
                         if (GS.CWWPro && MobilePrintManager.GetAdminSettings().IsMobilePrintEnabled)
                         {
-                            // Values are HTML-encoded, so characters such as & or < appear as
-                            // entities in the CSV file.
-                            sw.WriteLine(Server.HtmlEncode(FormatDataRow(user)));
+                            // Values are written as plain text, not HTML-encoded.
+                            sw.WriteLine(FormatDataRow(user));
                         }
                         else
                         {
-                            sw.WriteLine(Server.HtmlEncode(FormatDataRowMobileprintnotenables(user)));
+                            sw.WriteLine(FormatDataRowMobileprintnotenables(user));
                         }
 
                         changeList.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_ENABLED", string.Empty, oldData));
