@@ -37,12 +37,12 @@ namespace Obrefen.VELVELIN
                 if (results.ErrorFileData != null)
                 {
                     //include header row
-                    sw.WriteLine(Server.HtmlEncode(string.Format("{0},{1}", results.ErrorFileHeaderRow, getString("SDE_IMPORT_ERRORS"))));
+                    sw.WriteLine(string.Format("{0},{1}", results.ErrorFileHeaderRow, getString("SDE_IMPORT_ERRORS")));
 
                     //include each error line
                     foreach (string line in results.ErrorFileData)
                     {
-                        sw.WriteLine(Server.HtmlEncode(line));
+                        sw.WriteLine(line);
                     }
                 }
             }
