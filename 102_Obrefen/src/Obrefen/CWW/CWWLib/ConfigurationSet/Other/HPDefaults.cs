@@ -439,7 +439,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Other
                     _PowerSaverDefaultTimeoutsInSeconds.Add (7200);
                     _PowerSaverDefaultTimeoutsInSeconds.Add (10800);
                     _PowerSaverDefaultTimeoutsInSeconds.Add (14400);
-                    _PowerSaverDefaultTimeoutsInSeconds.Add (28000);
+                    _PowerSaverDefaultTimeoutsInSeconds.Add (28800);
                 }
                 return _PowerSaverDefaultTimeoutsInSeconds;
             }
