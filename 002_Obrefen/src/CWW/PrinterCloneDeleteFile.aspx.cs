@@ -159,7 +159,7 @@ namespace Obrefen.CWW
                         m_sb.Append(getString("SDE_INVALID_FILE_STORE"));
                         m_sb.Append("<br>");
                         m_sb.Append("fileId=");
-                        m_sb.Append(paramList[i]);
+                        m_sb.Append(Server.HtmlEncode(paramList[i]));
                         ErrorLog.getInstance().logWarning(m_sb.ToString());
                         noSelectedFile.ErrorMessage = genErrorText(m_sb.ToString(), IconType.Error);
                         noSelectedFile.IsValid = false;
