@@ -233,7 +233,7 @@ namespace Obrefen.VELVELIN
             // "a@x\n<br>b@y\n<br>", and an empty input gives "\n<br>".
             string[] emailSplit = emailAddresses.Split(",".ToCharArray());
             for (int i = 0; i < emailSplit.Length; i++)
-                tempString += emailSplit[i].ToString() + "\n" + "<br>";
+                tempString += Server.HtmlEncode(emailSplit[i].ToString()) + "\n" + "<br>";
 
             return tempString;
         }
