@@ -908,7 +908,7 @@ namespace CaldaNex.Process
                     }
                     // -1 marks a profile with no trailing threshold (see the default set above),
                     // so that value must not change retention.
-                    if (-1 != ap.thresholdTrailing.interval && ap.thresholdTrailing.interval >= minAlertThresholdisInMIN)
+                    if (-1 != ap.thresholdTrailing.interval && ap.thresholdTrailing.interval >= minAlertThresholdisInMIN && ap.thresholdTrailing.interval > ap.threshold.interval)
                     {
                         Common.setAlertThresholdDaysToKeep((int)ap.thresholdTrailing.interval / 24 / 60 + 1);
                     }
