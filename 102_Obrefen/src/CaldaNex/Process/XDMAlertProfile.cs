@@ -670,7 +670,7 @@ namespace CaldaNex.Process
                             Common.setAlertThresholdDaysToKeep((alert.threshold.interval / 60 / 24) + 1);
                         }
                         
-                        if (alert.thresholdTrailing.interval != -1 && alert.thresholdTrailing.interval >= KeepDaysallowedInDB)
+                        if (alert.thresholdTrailing.interval != -1 && alert.thresholdTrailing.interval >= KeepDaysallowedInDB && alert.thresholdTrailing.interval > alert.threshold.interval)
                         { 
                             Common.setAlertThresholdDaysToKeep((alert.thresholdTrailing.interval / 60 / 24) + 1);
                         }
