@@ -817,7 +817,7 @@ namespace Obrefen.CWW
         {
             
             // add JavaScript library to the page
-            Header.Attributes.Add(Guid.NewGuid().ToString(), "<script type=\\\"text/javascript\\\" src=\\\"../Javascript/common.js\\\"></script");
+            Header.Controls.Add(new LiteralControl("<script type=\"text/javascript\" src=\"../Javascript/common.js\"></script>"));
 
              //fill in ip address for quick configure linking from discovery pages
             if (Request.QueryString["ipAddress"] != null && MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(Request.QueryString["ipAddress"], MimeZo.SecurityProvider.SecurityCommon.ObjectDataType.IP_ADDRESS_TYPE))
