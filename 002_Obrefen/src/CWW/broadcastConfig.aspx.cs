@@ -67,14 +67,14 @@ namespace Obrefen.CWW
                 this.Apply();
                 MasterPage.NamedMethod.SubnetAddresses = GetSubnets();
 
-                // saveValue is set to "Y" before the check on the next line, so that check, which
-                // needs "F", can never pass here. A new method's first Apply therefore logs
-                // through the change branch below, not as an add.
-                if (Request.QueryString["newMethod"] == "1" && saveValue.Value == "F")
+                // saveValue is set to "Y" before the check on the next line. The first-Apply state
+                // is taken beforehand, so a new method's first Apply still logs as an add.
+                bool logAsAdded = Request.QueryString["newMethod"] == "1" && saveValue.Value == "F";
+                if (logAsAdded)
                 {
                     saveValue.Value = "Y";
                 }
-                if (Request.QueryString["newMethod"] == "1" && MasterPage.NamedMethod.ListOfPropertyChanges.Count > 0 && saveValue.Value == "F")
+                if (logAsAdded)
                 {
                     Setup_Page();
                     MasterPage.NamedMethod.CreateListOfPropertyChangesForNewDiscoveryMethod();
