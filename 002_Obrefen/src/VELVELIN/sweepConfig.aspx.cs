@@ -325,13 +325,14 @@ namespace Obrefen.VELVELIN
 
                 // Marks a new method as saved after the first apply, so a later save or apply on
                 // the same page logs changes instead of a second add entry.
-                if (Request.QueryString["newMethod"] == "1" && saveValue.Value == "F")
+                bool logAsAdded = Request.QueryString["newMethod"] == "1" && saveValue.Value == "F";
+                if (logAsAdded)
                 {
                     saveValue.Value = "Y";
                 }
 
                 // Audit only if the save was successful.                
-                if (Request.QueryString["newMethod"] == "1" && MasterPage.NamedMethod.ListOfPropertyChanges.Count > 0 && saveValue.Value == "F")
+                if (logAsAdded)
                 {
                     Setup_Page();
                     MasterPage.NamedMethod.CreateListOfPropertyChangesForNewDiscoveryMethod();
