@@ -24,7 +24,7 @@ namespace Obrefen.CWW
             if (GS.CWWPro)
             {
                 ContentDisposition cd = new ContentDisposition { FileName = MimeZo.SecurityProvider.SecurityCommon.Escape((GS.gs_sessionTimeOut * 60).ToString()) };
-                Response.AddHeader("Refresh", cd.ToString());
+                Response.AddHeader("Refresh", (GS.gs_sessionTimeOut * 60).ToString());
             }
 
             Server.ScriptTimeout = 180;
