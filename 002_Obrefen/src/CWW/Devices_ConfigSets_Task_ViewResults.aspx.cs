@@ -85,7 +85,6 @@ namespace Obrefen.CWW
                 Repeater featureRepeat = (Repeater)e.Item.FindControl("_FeatureRepeater");
                 featureRepeat.ItemDataBound += new RepeaterItemEventHandler(featureRepeat_ItemDataBound);
                 DataRowView newRow = (DataRowView)e.Item.DataItem;
-                DataView newView = newRow.CreateChildView("Header");
                 featureRepeat.DataSource = newRow.Row.GetChildRows("Header");
                 featureRepeat.DataMember = "FeatureHeader";
                 featureRepeat.DataBind();

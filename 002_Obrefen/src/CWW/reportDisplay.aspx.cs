@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Net.Mime;
 using System.Text;
 using System.Threading;
 using Obrefen.CWW.CWWLib;
@@ -23,7 +22,6 @@ namespace Obrefen.CWW
 
             if (GS.CWWPro)
             {
-                ContentDisposition cd = new ContentDisposition { FileName = MimeZo.SecurityProvider.SecurityCommon.Escape((GS.gs_sessionTimeOut * 60).ToString()) };
                 Response.AddHeader("Refresh", (GS.gs_sessionTimeOut * 60).ToString());
             }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Net.Mime;
 using System.Web;
 using System.Web.UI.WebControls;
 using Obrefen.CWW.CWWLib;
@@ -23,7 +22,6 @@ namespace Obrefen.CWW
 
             if (GS.CWWPro)
             {
-                ContentDisposition cd = new ContentDisposition { FileName = MimeZo.SecurityProvider.SecurityCommon.Escape((GS.gs_sessionTimeOut * 60).ToString()) };
                 Response.AddHeader("Refresh", (GS.gs_sessionTimeOut * 60).ToString());
             }
 
