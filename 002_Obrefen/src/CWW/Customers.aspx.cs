@@ -128,27 +128,17 @@ namespace Obrefen.CWW
             }
             else
             {
-                // If the stored ID list is missing, no users are stored and the page stays.
-                if (SecurityCommon.GetFromSessionContainer<string>(Session["DataGridIdColumnList"]) == null)
+                string ids = SecurityCommon.GetFromSessionContainer<string>(Session["DataGridIdColumnList"]);
+
+                // If the stored ID list is missing or empty, no users are stored and the page stays.
+                if (string.IsNullOrEmpty(ids))
                 {
                     actDeleteUsersValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_NO_USERS_WERE"), IconType.Caution);
                     actDeleteUsersValidator.IsValid = false;
                     return;
                 }
-                else
-                {
-                    string ids = SecurityCommon.GetFromSessionContainer<string>(Session["DataGridIdColumnList"]);
 
-                    //Check to see if there are selected users
-                    if (ids.Length == 0)
-                    {
-                        actDeleteUsersValidator.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_NO_USERS_WERE"), IconType.Caution);
-                        actDeleteUsersValidator.IsValid = false;
-                        return;
-                    }
-
-                    Session["SelectedUserIDList"] = SecurityCommon.SaveToSessionContainer(ids);
-                }
+                Session["SelectedUserIDList"] = SecurityCommon.SaveToSessionContainer(ids);
             }
 
             string redirectString = this.Page.ResolveUrl("~/Administration/JobTracking/userDelete.aspx");

@@ -1076,7 +1076,7 @@ namespace Obrefen.CWW
                 if (lRule == null)                                                              { return false; }
 
                 // make sure the bad set didn't set anything
-                lImpressionsData1 = (lRule.GetImpressionsData() == null) ? null : lRule.GetImpressionsData()[0];
+                lImpressionsData1 = lRule.GetImpressionsData()?[0];
                 if (lImpressionsData1 != null)                                                  { return false; }
 
                 // make sure there isn't any another kind of criteria
@@ -1115,7 +1115,7 @@ namespace Obrefen.CWW
                 if (lRule == null)                                                              { return false; }
 
                 // make sure the bad set didn't set anything
-                lImpressionsData1 = (lRule.GetImpressionsData() == null) ? null : lRule.GetImpressionsData()[0];
+                lImpressionsData1 = lRule.GetImpressionsData()?[0];
                 if (lImpressionsData1 != null)                                                  { return false; }
             }
             catch (System.InvalidCastException) 
@@ -1592,7 +1592,7 @@ namespace Obrefen.CWW
 
                 // get the updated data
                 lRuleSidesInfo = lRule.GetSidesData();
-                lRuleImpressionsInfo = (lRule.GetImpressionsData() == null) ? null : lRule.GetImpressionsData()[0];
+                lRuleImpressionsInfo = lRule.GetImpressionsData()?[0];
                 lRuleChargebackPriceInfo = lRule.GetChargebackPriceData();
 
                 if (lRuleImpressionsInfo != null)                                                   { return false; }

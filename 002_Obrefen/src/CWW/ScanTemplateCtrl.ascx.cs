@@ -75,6 +75,8 @@ namespace Obrefen.CWW
             TemplateIdentityCtrl1.TemplateName = SmartConfigSet.SmartScanService.ScanTemplate.TemplateName;
             TemplateIdentityCtrl1.TemplateOwner = SmartConfigSet.SmartScanService.ScanTemplate.TemplateOwner;
             TemplateIdentityCtrl1.TemplateComment = SmartConfigSet.SmartScanService.ScanTemplate.TemplateComment;
+            // TemplateName has to be set before LocalEnabled is next read or written, because the
+            // location summary entry is added only when the name is non-empty.
             TemplateLocationCtrl1.TemplateName = SmartConfigSet.SmartScanService.ScanTemplate.TemplateName;
             TemplateLocationCtrl1.LocalEnabled = SmartConfigSet.SmartScanService.ScanTemplate.LocalEnabled;
             TemplateLocationCtrl1.WriteTemplatePoolToDevices = SmartConfigSet.SmartScanService.ScanTemplate.WriteTemplatePoolToDevices;
@@ -87,9 +89,6 @@ namespace Obrefen.CWW
             // The file share path is shown only for a remotely stored template. A local template
             // hides it, matching the client-side toggle in TemplateLocationCtrl.
             FileShareCtrl1.SetPathVisible(!SmartConfigSet.SmartScanService.ScanTemplate.LocalEnabled);
-            // TemplateName has to be set before LocalEnabled is next read or written, because the
-            // location summary entry is added only when the name is non-empty.
-            TemplateLocationCtrl1.TemplateName = SmartConfigSet.SmartScanService.ScanTemplate.TemplateName;
             // The path's client ID must be known before SetJavascriptClick builds the radio button
             // scripts that show and hide that element.
             TemplateLocationCtrl1.PathClientID = FileShareCtrl1.PathClientID;

@@ -67,14 +67,8 @@ namespace Obrefen.CWW
                 this.Apply();
                 MasterPage.NamedMethod.SubnetAddresses = GetSubnets();
 
-                // saveValue is set to "Y" before the check on the next line. The first-Apply state
-                // is taken beforehand, so a new method's first Apply still logs as an add.
-                bool logAsAdded = Request.QueryString["newMethod"] == "1" && saveValue.Value == "F";
-                if (logAsAdded)
-                {
-                    saveValue.Value = "Y";
-                }
-                if (logAsAdded)
+                // A new method's first Apply, while saveValue is still "F", logs the method as added.
+                if (Request.QueryString["newMethod"] == "1" && saveValue.Value == "F")
                 {
                     Setup_Page();
                     MasterPage.NamedMethod.CreateListOfPropertyChangesForNewDiscoveryMethod();

@@ -539,14 +539,8 @@ namespace Obrefen.CWW
                     schedUpdateAssetManager.ExportSettingsToXSM();
                 }
 
-				// This sets saveValue to "Y" before the test below it. The first-Apply state is
-				// taken beforehand, so a new method's first Apply still runs the "Added" branch.
-				bool logAsAdded = Request.QueryString["newMethod"] == "1" && saveValue.Value == "F";
-				if (logAsAdded)
-				{
-					saveValue.Value = "Y";
-				}
-				if (logAsAdded)
+				// A new method's first Apply, while saveValue is still "F", logs the method as added.
+				if (Request.QueryString["newMethod"] == "1" && saveValue.Value == "F")
 				{
                     // Setup_Page reloads the address controls from stored data before the audit
                     // entry is written, so the page shows what was saved.

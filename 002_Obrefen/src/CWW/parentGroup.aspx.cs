@@ -102,6 +102,8 @@ namespace Obrefen.CWW
                 // The move checks run before any settings are written, so a failure saves nothing.
                 if (parentID > 0 && db.getGroupDepth(parentID) >= GS.gs_maxGroupLevels)
                 {
+                    // Validators[0] is the page's first registered validator, whichever control
+                    // that is, not a specific named one.
                     Validators[0].ErrorMessage = LangObject.getString(LangID, "SDE_MAXIMUM_NUMBER_SUB");
                     Validators[0].IsValid = false;
                     return;
@@ -372,66 +374,47 @@ namespace Obrefen.CWW
                 #endregion
                 #region update new parent
 
-                // The move checks are repeated here. They already ran before the schedule and
-                // settings writes above, so a depth or name failure returned before any write.
-                if (parentID > 0 && db.getGroupDepth(parentID) >= GS.gs_maxGroupLevels)
+                // The parent must be written before getOrderIndex and the filter-table
+                // refresh. Those run after this and read the group's position in the
+                // hierarchy.
+                db.updateGroupParent(groupID, parentID);
+                int extDataPollInt = 0;
+                int extDataSchedType = 0;
+
+                //Setup Extended data retreival schedule
+                if (uc_econfig_statistics1.Visible == true)
                 {
-                    // Validators[0] is the page's first registered validator, whichever control
-                    // that is, not a specific named one.
-                    Validators[0].ErrorMessage = LangObject.getString(LangID, "SDE_MAXIMUM_NUMBER_SUB");
-                    Validators[0].IsValid = false;
-                    return;
+                    extDataPollInt = uc_econfig_statistics1.pollInterval;
+                    extDataSchedType = (int)uc_econfig_statistics1.scheduleType;
+
+                    scheduler = getScheduler();
+                    Common.SaveSchedule(GS, GroupID, scheduler, EventType.PrinterExtendedDataGroup, uc_econfig_statistics1.scheduleType,
+                            uc_econfig_statistics1.pollInterval, uc_econfig_statistics1.pollIntervalType, uc_econfig_statistics1.nextScheduledDateTime);
                 }
-                else if (!group.groupNameValid(((Base)group).getGroupName(LangID, groupID, false), groupID, parentID))
-                {
-                    Validators[0].ErrorMessage = LangObject.getString(LangID, "SDE_ALREADY_GROUP_NAME");
-                    Validators[0].IsValid = false;
-                    return;
-                }
-                else
-                {
-                    // The parent must be written before getOrderIndex and the filter-table
-                    // refresh. Those run after this and read the group's position in the
-                    // hierarchy.
-                    db.updateGroupParent(groupID, parentID);
-                    int extDataPollInt = 0;
-                    int extDataSchedType = 0;
 
-                    //Setup Extended data retreival schedule
-                    if (uc_econfig_statistics1.Visible == true)
-                    {
-                        extDataPollInt = uc_econfig_statistics1.pollInterval;
-                        extDataSchedType = (int)uc_econfig_statistics1.scheduleType;
+                // When the extended-data control is hidden, type 0 and interval 0 are stored,
+                // because the defaults above stay untouched.
+                db.UpdateExtendedDataSecuritySelection(groupID, extDataSchedType, extDataPollInt);
 
-                        scheduler = getScheduler();
-                        Common.SaveSchedule(GS, GroupID, scheduler, EventType.PrinterExtendedDataGroup, uc_econfig_statistics1.scheduleType,
-                                uc_econfig_statistics1.pollInterval, uc_econfig_statistics1.pollIntervalType, uc_econfig_statistics1.nextScheduledDateTime);
-                    }
+                int orderIndex = group.getOrderIndex(groupID);
+                db.updateGroupOrderIndex(groupID, orderIndex);
 
-                    // When the extended-data control is hidden, type 0 and interval 0 are stored,
-                    // because the defaults above stay untouched.
-                    db.UpdateExtendedDataSecuritySelection(groupID, extDataSchedType, extDataPollInt);
+                #region Membership Inheritance
+                // The filter table is rebuilt once after the parent changes and again after
+                // the inherit flag changes, so both states are reflected. The refresh at 357
+                // must stay after updateGroupInheritParent.
+                groupFilterUtil _groupFilterUtil = new groupFilterUtil(GS, GS.LangObject, "en");
+                _groupFilterUtil.UpdateGroupFilterExpressionTable(groupID);
 
-                    int orderIndex = group.getOrderIndex(groupID);
-                    db.updateGroupOrderIndex(groupID, orderIndex);
+                GroupDB groupDB = new GroupDB(GS.Dsn);
+                int groupId = groupID;
+                groupDB.updateGroupInheritParent(groupId, rad_memInh_parent.Checked);
+                _groupFilterUtil.UpdateGroupFilterExpressionTable(groupId);
+                #endregion //Membership Inheritance
 
-                    #region Membership Inheritance
-                    // The filter table is rebuilt once after the parent changes and again after
-                    // the inherit flag changes, so both states are reflected. The refresh at 357
-                    // must stay after updateGroupInheritParent.
-                    groupFilterUtil _groupFilterUtil = new groupFilterUtil(GS, GS.LangObject, "en");
-                    _groupFilterUtil.UpdateGroupFilterExpressionTable(groupID);
+                ActionLog.addActionLog(GS, "SDE_DEVICES", "SDE_GROUP", "SDE_GROUP_PARENT_SET",
+                        getRemoteUserID(), DateTime.Now, getRemoteUserAddress());
 
-                    GroupDB groupDB = new GroupDB(GS.Dsn);
-                    int groupId = groupID;
-                    groupDB.updateGroupInheritParent(groupId, rad_memInh_parent.Checked);
-                    _groupFilterUtil.UpdateGroupFilterExpressionTable(groupId);
-                    #endregion //Membership Inheritance
-
-                    ActionLog.addActionLog(GS, "SDE_DEVICES", "SDE_GROUP", "SDE_GROUP_PARENT_SET",
-                            getRemoteUserID(), DateTime.Now, getRemoteUserAddress());
-
-                }
                 #endregion
 
                 uc_econfig_statistics1.GroupID = GroupID;

@@ -325,14 +325,8 @@ namespace Obrefen.VELVELIN
 
                 // Marks a new method as saved after the first apply, so a later save or apply on
                 // the same page logs changes instead of a second add entry.
-                bool logAsAdded = Request.QueryString["newMethod"] == "1" && saveValue.Value == "F";
-                if (logAsAdded)
-                {
-                    saveValue.Value = "Y";
-                }
-
                 // Audit only if the save was successful.                
-                if (logAsAdded)
+                if (Request.QueryString["newMethod"] == "1" && saveValue.Value == "F")
                 {
                     Setup_Page();
                     MasterPage.NamedMethod.CreateListOfPropertyChangesForNewDiscoveryMethod();
