@@ -28,10 +28,10 @@ namespace Obrefen.CWW
             string dataDir = Request.MapPath("../data");
 
             // build url to data directory
-            string url = "http://" + Base.LocalServerDNSName;
+            string url = (Request.IsSecureConnection ? "https://" : "http://") + Base.LocalServerDNSName;
 
             string serverPort = Request.ServerVariables["SERVER_PORT"];
-            if (serverPort != "80")
+            if (serverPort != (Request.IsSecureConnection ? "443" : "80"))
                 url += ":" + serverPort;
             url += Request.ServerVariables["PATH_INFO"];
             url = url.Substring(0, url.LastIndexOf("/"));
