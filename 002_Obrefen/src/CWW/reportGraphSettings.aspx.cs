@@ -656,7 +656,7 @@ namespace Obrefen.CWW {
 			}
 
 			// take the list of DRS's and split it up
-			string[] saved_items = strSavedGroups.Split(new char[] {','});
+			string[] saved_items = strSavedGroups.Split(new char[] {','}, StringSplitOptions.RemoveEmptyEntries);
 			System.Text.StringBuilder sb_values = new System.Text.StringBuilder();
 			System.Text.StringBuilder sb_items = new System.Text.StringBuilder();
 			int index = -1;
