@@ -548,6 +548,8 @@ namespace Obrefen.CWW
             if (Page.IsPostBack == false)
             {
                 //Construct the dropdown list 
+                if (reportObj != null)
+                    reportType = (ReportType)Enum.Parse(typeof(ReportType), reportObj.iType.ToString());
                 Construct_Period();
 
                 if (reportObj != null)
