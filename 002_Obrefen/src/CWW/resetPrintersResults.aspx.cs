@@ -177,7 +177,7 @@ namespace Obrefen.CWW
 				currentTotal.Text = string.Format("{0} / {1}", processed, total);
 				 
 				// Set Progress Indicator if we are running
-				if (curStatus == resetPrintersTaskStatus.Running)
+				if (curStatus == resetPrintersTaskStatus.Running && total > 0)
 					currentProgress.PercentComplete = Convert.ToInt32((((double)processed) / ((double)total)) * 100);
 			}
 
