@@ -107,7 +107,7 @@ namespace Obrefen.CWW
 						validFile.IsValid = false;
 						return;
 					}
-					string file = System.IO.Path.GetFileName(inputFile.PostedFile.FileName);
+					string file = Guid.NewGuid().ToString("N");
 					string serverFile = Server.MapPath("~/data") + "\\" + file;
 					inputFile.PostedFile.SaveAs(serverFile);
 					
