@@ -9,6 +9,7 @@
 <uc:uc_config_statistics ID="uc_config_statistics1" runat="server" />
 <gw:BoundBox runat="server">
 <gw:BoundBox_Body runat="server">
+<asp:RadioButton ID="radio_retain_forever" runat="server" />
 <asp:RadioButton ID="radio_retain_for" runat="server" />
 <asp:TextBox ID="text_retain_interval" runat="server" />
 <asp:CustomValidator ID="val_retain_interval" runat="server" />

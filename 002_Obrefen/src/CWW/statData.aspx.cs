@@ -396,9 +396,20 @@ namespace Obrefen.CWW
 			sel_retain_interval_units.Items.Add(new ListItem(Server.HtmlDecode(LangObject.getString(LangID, "SDE_YEARS")), Convert.ToInt32(CWWLib.HistoryRetainIntervalType.years).ToString()));
 			intRetain_interval = GS.gs_historyRetainInterval;
 			intRetain_interval_type = (CWWLib.HistoryRetainIntervalType)GS.gs_historyRetainIntervalType;
-			radio_retain_for.Checked = true;
-			text_retain_interval.Enabled = true;
-			sel_retain_interval_units.Enabled = true;
+			// gs_historyRetain 0 means history is kept forever, so the interval controls start
+			// disabled.
+			if(GS.gs_historyRetain == 0)
+			{
+				radio_retain_forever.Checked = true;
+				text_retain_interval.Enabled = false;
+				sel_retain_interval_units.Enabled = false;
+			}
+			else
+			{
+				radio_retain_for.Checked = true;
+				text_retain_interval.Enabled = true;
+				sel_retain_interval_units.Enabled = true;
+			}
 
 			for (int i = 1; i <= 31; i++)
 			{
