@@ -152,6 +152,10 @@ namespace Obrefen.CWW
 			{
 				CWWLib.ErrorLog.getInstance().logError("deleteHistoryRecords caught exception:\n" + e.ToString());
 			}
+			catch(System.Exception e)
+			{
+				CWWLib.ErrorLog.getInstance().logError("deleteHistoryRecords caught exception:\n" + e.ToString());
+			}
 		}
 	}
 }
