@@ -753,7 +753,7 @@ namespace Obrefen.CWW
                 }
                 else
                 {
-                    sched.IntervalType = IntervalEnum.Hours;
+                    sched.IntervalType = IntervalEnum.Weeks;
                 }
 
                 sched.Interval = this.Interval;
@@ -955,7 +955,7 @@ namespace Obrefen.CWW
         {
             // Interval is cast to PowerUsageDayofWeek, so with the weekly schedule the interval
             // value picks the weekday; hour and minute come from the time drop-downs.
-            return Common.GetNextWeeklyScheduleDate(GetDaysOfWeek((PowerUsageDayofWeek)this.Interval), this.ScheduleDateTime.Hour, this.ScheduleDateTime.Minute);
+            return Common.GetNextWeeklyScheduleDate(GetDaysOfWeek((PowerUsageDayofWeek)this.Interval), Convert.ToInt32(selSchedNextTimeHour.SelectedValue), Convert.ToInt32(selSchedNextTimeMinute.SelectedValue));
         }
     }
 }
