@@ -234,9 +234,9 @@ namespace Obrefen.CWW
             else
                 retStr += "&CredentialSelection=1";
 
-            retStr += "&UserName=" + m_TxtUserName.Text;
-            retStr += "&DomainName=" + m_TxtDomain.Text;
-            retStr += "&Password=" + m_TxtPaswords.Text;
+            retStr += "&UserName=" + HttpUtility.UrlEncode(m_TxtUserName.Text);
+            retStr += "&DomainName=" + HttpUtility.UrlEncode(m_TxtDomain.Text);
+            retStr += "&Password=" + HttpUtility.UrlEncode(m_TxtPaswords.Text);
 
             return retStr;
         }
