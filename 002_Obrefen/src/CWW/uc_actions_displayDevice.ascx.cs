@@ -144,18 +144,21 @@ namespace Obrefen.CWW
                 }
                 // The web page item follows the device's HTTP or HTTPS setting.
                 // SetupActionVisibility can still hide it afterwards by type or role.
-                HttpConfiguration httpConf = new Device(GS).GetHttpConfiguration(strIpAddress);
-                if (httpConf.HttpEnabled || httpConf.HttpsEnabled)
+                if (!Page.IsPostBack)
                 {
-                    actPrinterWebPage.Visible = true;
+                    HttpConfiguration httpConf = new Device(GS).GetHttpConfiguration(strIpAddress);
+                    if (httpConf.HttpEnabled || httpConf.HttpsEnabled)
+                    {
+                        actPrinterWebPage.Visible = true;
+                    }
+                    else
+                    {
+                        actPrinterWebPage.Visible = false;
+                    }
+                    // Visibility is set here on the first request and may be overridden by
+                    // SetupActionVisibility; on postbacks it comes back from view state.
+                    mRemoteControlPanel.Visible = getRemoteConsoleIsViewable(PrinterID);
                 }
-                else
-                {
-                    actPrinterWebPage.Visible = false;
-                }
-                // Visibility is set here on every request and may be overridden by
-                // SetupActionVisibility on the first request.
-                mRemoteControlPanel.Visible = getRemoteConsoleIsViewable(PrinterID);
             }
 
             // SetupActionVisibility runs only on the first request; on postbacks the visibility it
