@@ -302,7 +302,7 @@ namespace Obrefen.CWW
                             int tmpCommRetries = Common.getDBInt32(dr, "g_commRetries", -1);
 
                             int g_parentGroupID = getDBInt32(dr, "g_parentGroupID");
-                            if (g_parentGroupID < 24)
+                            if (g_parentGroupID <= 0)
                             {
                                 this.topLevelGroup = true;
                             }
