@@ -678,6 +678,7 @@ namespace Obrefen.CWW
             // selection is left unchanged.
             if (selPollIntervalUnits1.Items.FindByValue(((int)m_pollIntervalType).ToString()) != null)
             {
+                selPollIntervalUnits1.ClearSelection();
                 selPollIntervalUnits1.Items.FindByValue(((int)m_pollIntervalType).ToString()).Selected = true;
             }
             if (boolLoadHidden) { hidPollIntervalUnits1.Value = Convert.ToInt32(m_pollIntervalType).ToString(); }
@@ -916,7 +917,7 @@ namespace Obrefen.CWW
         /// </summary>
         public override bool OnApply()
         {          
-            SchedulerEvent tmpEvent = new SchedulerEvent(GS, "PrinterExtendedSecurityData", false);
+            SchedulerEvent tmpEvent = new SchedulerEvent(GS, string.IsNullOrEmpty(m_eventID) ? "PrinterExtendedSecurityData" : m_eventID, false);
 
             tmpEvent.IntervalType = radEvery1.Checked ? m_pollIntervalType : IntervalEnum.MANUAL;
             tmpEvent.Interval = m_pollInterval;
