@@ -732,6 +732,7 @@ namespace Obrefen.CWW
 			{
                 if (tr_radUseParent.Visible && hidStatisticsShowParent.Value.Equals("0") && radUseParent.Checked)
                 {
+                    radUseParent.Checked = false;
                     radNever.Checked = true;
                 }
                 tr_radUseParent.Visible = hidStatisticsShowParent.Value.Equals("1");
