@@ -575,6 +575,7 @@ namespace Obrefen.CWW
                     // selection moves to "never" so that a hidden option does not stay selected.
                     if ((tr_radUseParent1.Visible == true) && (hidStatisticsShowParent1.Value.Equals("0")) && (radUseParent1.Checked == true))
                     {
+                        radUseParent1.Checked = false;
                         radNever1.Checked = true;
                     }
                     tr_radUseParent1.Visible = hidStatisticsShowParent1.Value.Equals("1");
@@ -776,6 +777,7 @@ namespace Obrefen.CWW
             // as it is.
             if (selPollIntervalUnits1.Items.FindByValue(((int)(m_pollIntervalType)).ToString()) != null)
             {
+                selPollIntervalUnits1.ClearSelection();
                 selPollIntervalUnits1.Items.FindByValue(((int)(m_pollIntervalType)).ToString()).Selected = true;
             }
             if (boolLoadHidden == true)
@@ -790,9 +792,9 @@ namespace Obrefen.CWW
             {
                 // Setting a drop-down's SelectedIndex outside its item range throws, so this list
                 // shows only the current year and the nine after it. A stored date more than nine
-                // years ahead, or in a past year, makes the index fall outside 0..9 and fails
-                // here. Example: a 2031 date viewed in 2025 gives index 6, and a 2024 date gives
-                // -1.
+                // years ahead, or in a past year, makes the index fall outside 0..9, and the year
+                // selection is then left as it is. Example: a 2031 date viewed in 2025 gives
+                // index 6, and a 2024 date gives -1.
                 hidNextDateDay1.Value = m_nextScheduledDateTime.Day.ToString();
             }
             selNextDateMonth1.SelectedIndex = m_nextScheduledDateTime.Month - 1;
@@ -801,7 +803,11 @@ namespace Obrefen.CWW
                 hidNextDateMonth1.Value = m_nextScheduledDateTime.Month.ToString();
             }
             DateTime l_resultTime = DateTime.Now;
-            selNextDateYear1.SelectedIndex = m_nextScheduledDateTime.Year - l_resultTime.Year;
+            int l_yearIndex = m_nextScheduledDateTime.Year - l_resultTime.Year;
+            if (l_yearIndex >= 0 && l_yearIndex < selNextDateYear1.Items.Count)
+            {
+                selNextDateYear1.SelectedIndex = l_yearIndex;
+            }
             if (boolLoadHidden == true)
             {
                 hidNextDateYear1.Value = m_nextScheduledDateTime.Year.ToString();
