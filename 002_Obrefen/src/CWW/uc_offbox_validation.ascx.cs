@@ -21,8 +21,8 @@ namespace Obrefen.CWW
 		/// </summary>
 		public enum ModeType { DeviceProperties, DeviceEdit, ConfigSetEdit };
 		/// <summary>
-		/// Static, so the mode is shared by every instance and every request in the application;
-		/// setting it for one page changes it for all others until it is set again.
+		/// Default mode, used when no request is in progress; the mode set during a request is
+		/// kept with that request only.
 		/// </summary>
 		private static ModeType mode = ModeType.ConfigSetEdit;
 		private bool checkboxVisible;
@@ -93,11 +93,19 @@ namespace Obrefen.CWW
 		{
 			get
 			{
-				return mode;
+				object m = HttpContext.Current != null ? HttpContext.Current.Items[typeof(uc_offbox_validation)] : null;
+				return m != null ? (ModeType)m : mode;
 			}
 			set
 			{
-				mode = value;
+				if (HttpContext.Current != null)
+				{
+					HttpContext.Current.Items[typeof(uc_offbox_validation)] = value;
+				}
+				else
+				{
+					mode = value;
+				}
 			}
 		}	
 		
