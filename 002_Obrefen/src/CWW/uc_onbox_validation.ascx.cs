@@ -15,11 +15,11 @@ namespace Obrefen.CWW
 	public class uc_onbox_validation : CWWBaseControl
 	{
 		/// <summary>
-		/// Same mode scheme as the off-box panel, but with its own static field shared across all
-		/// requests.
+		/// Same mode scheme as the off-box panel, but with its own value kept per request.
 		/// </summary>
 		public enum ModeType {DeviceProperties, DeviceEdit, ConfigSetEdit};
 		private static ModeType mode = ModeType.ConfigSetEdit;
+		private static readonly object modeKey = new object();
 		private Boolean checkboxVisible;
 
 		#region Widgets with skin
@@ -56,11 +56,25 @@ namespace Obrefen.CWW
 		{
 			get
 			{
-				return mode;
+				HttpContext ctx = HttpContext.Current;
+				if (ctx == null)
+				{
+					return mode;
+				}
+				object stored = ctx.Items[modeKey];
+				return stored != null ? (ModeType)stored : ModeType.ConfigSetEdit;
 			}
 			set
 			{
-				mode = value;
+				HttpContext ctx = HttpContext.Current;
+				if (ctx == null)
+				{
+					mode = value;
+				}
+				else
+				{
+					ctx.Items[modeKey] = value;
+				}
 			}
 		}	
 
