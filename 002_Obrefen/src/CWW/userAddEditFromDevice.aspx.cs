@@ -624,7 +624,7 @@ namespace Obrefen.CWW
                 returnCode = addUpdateUser.Add(ref user);
                 
                 //set up CurrentUser property
-                CurrentUser = user;
+                CurrentUser = (returnCode == UserBusiness.ReturnCode.Success) ? user : null;
 
                 ActionLog.addActionLog(GS, "SDE_ADMINISTRATION", "SDE_DEVICE_BASED_ACCOUNTING", "SDE_1_USER_ADDED", getRemoteUserID(), DateTime.Now, getRemoteUserAddress());
             }
@@ -746,7 +746,7 @@ namespace Obrefen.CWW
 
         /// <summary>
         /// The getter never returns null and returns an unsaved empty list when nothing is stored.
-        /// Setting null removes the key. Otherwise only entries that pass ValidateRequestData are
+        /// Setting null removes the key. Otherwise only entries that are chargeback codes are
         /// kept.
         /// </summary>
         private ArrayList ChargebacksMarkedForRemoval
@@ -777,13 +777,13 @@ namespace Obrefen.CWW
                 }
 
                 ArrayList cleanValue = new ArrayList();
-                // foreach casts each element of value to Guid.
-                foreach (Guid idToClean in value)
+                // Only chargeback code entries are kept.
+                foreach (object idToClean in value)
                 {
-                    Guid cleanId;
-                    if (SecurityCommon.ValidateRequestData(out cleanId, idToClean.ToString()))
+                    CustomerChargebackCode cleanCode = idToClean as CustomerChargebackCode;
+                    if (cleanCode != null)
                     {
-                        cleanValue.Add(cleanId);
+                        cleanValue.Add(cleanCode);
                     }
                 }
 
