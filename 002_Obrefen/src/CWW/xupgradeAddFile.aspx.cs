@@ -231,11 +231,9 @@ namespace Obrefen.CWW
 
                             populateSelectedModels(drp_Manufacturer.SelectedValue);
 
-                            //getting the right manufacturer for the selection box
-                            //doesn't always work but at least it's not always the first
-                            //manufacturer.
+                            //select the record's manufacturer in the selection box
                             txt_ModelContains.Text = (string)tempReader["puf_modelContains"];
-                            drp_Manufacturer.SelectedIndex = 1;
+                            drp_Manufacturer.SelectedIndex = drp_Manufacturer.Items.IndexOf(drp_Manufacturer.Items.FindByValue(tempReader["puf_manufacturerID"].ToString()));
                             this.siteURL.NavigateUrl = PrinterUpgradeFileDB.getManufacturerDownloadURL(tempReader["puf_manufacturerID"].ToString());
                             this.siteURL.Text = PrinterUpgradeFileDB.getManufacturerDownloadURL(tempReader["puf_manufacturerID"].ToString());
                         }
@@ -333,6 +331,7 @@ namespace Obrefen.CWW
                         this.siteURL.Text = PrinterUpgradeFileDB.getManufacturerDownloadURL(tempReader["puf_manufacturerID"].ToString());
                         break;
                 }
+                tempReader.Close();
 			}
 
             HttpRuntimeSection section = (HttpRuntimeSection)System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration("/" + GS.gs_virtualDirectory).GetSection("system.web/httpRuntime");
@@ -542,6 +541,11 @@ namespace Obrefen.CWW
                                     {
                                         uploadFile.SaveAs(strUploadDir + @"\" + localFileDir + "_" + strFileName);
 
+                                        if (!(newAttachment.PostedFile.FileName.Length == 0))
+                                        {
+                                            newAttachment.PostedFile.SaveAs(strUploadDir + @"\" + localFileDir + "_" + attachmentFilename);
+                                        }
+
                                         if (drp_Manufacturer.SelectedIndex.ToString() == "0")
                                         {
                                             printerUpgradeFileDB.addUpdateFile(txt_ModelContains.Text,
@@ -629,6 +633,11 @@ namespace Obrefen.CWW
                                     if (list.Count > 0)
                                     {
                                         uploadFile.SaveAs(strUploadDir + @"\" + localFileDir + "_" + strFileName);
+
+                                        if (!(newAttachment.PostedFile.FileName.Length == 0))
+                                        {
+                                            newAttachment.PostedFile.SaveAs(strUploadDir + @"\" + localFileDir + "_" + attachmentFilename);
+                                        }
 
                                         printerUpgradeFileDB.addUpdateFile(nicModel,
                                             "11", Server.MapPath("~") + @"\upgrades\" + localFileDir,
@@ -754,6 +763,7 @@ namespace Obrefen.CWW
 			{
 				drp_ExactModel.Items.Add(SecurityCommon.Escape(reader.GetString(0)));
 			}
+			reader.Close();
             if (drp_ExactModel.Items.Count > 0)
             {
                 drp_ExactModel.SelectedIndex = 0;
@@ -823,6 +833,15 @@ namespace Obrefen.CWW
                 if ((newFile.PostedFile != null) && (newFile.PostedFile.ContentLength > 0))
                 {
                     System.Web.HttpPostedFile uploadFile = newFile.PostedFile;
+                    string[] allowedFirmwareFileTypes = Obrefen.CWW.CWWLib.GlobalSettings.getInstance().gs_AllowedFirmwareFileTypes;
+                    string upgradeFileExtension = System.IO.Path.GetExtension(uploadFile.FileName);
+                    System.Predicate<string> uploadFileMatch = (ext) => { return ext.Equals(upgradeFileExtension, StringComparison.OrdinalIgnoreCase); };
+                    if (!Array.Exists(allowedFirmwareFileTypes, uploadFileMatch))
+                    {
+                        noNewFile.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_CHOOSE_VALID_FIRMWARE"), IconType.error);
+                        noNewFile.IsValid = false;
+                        return false;
+                    }
                     uploadReplacementFile(uploadFile, printerUpgradeFileDB.getPathById(Int32.Parse(Request.Params["fileId"])));
                     newFileName = GetClientFileName(uploadFile.FileName);
                 }
@@ -869,6 +888,11 @@ namespace Obrefen.CWW
                     {
                         pMfg = "253";
                         upgradeType = (int)DownloadMethod.DIRECT;
+                    }
+                    else if (drp_Manufacturer.SelectedIndex.ToString() == "3")
+                    {
+                        pMfg = "641";
+                        upgradeType = (int)DownloadMethod.ALLUNIX;
                     }
                     else if (drp_Manufacturer.SelectedIndex.ToString() == "4")
                     {
