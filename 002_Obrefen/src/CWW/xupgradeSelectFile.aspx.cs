@@ -44,7 +44,7 @@ namespace Obrefen.CWW
             {
                 // A device list already held in session takes precedence over the printerIds query
                 // parameter.
-                if (SecurityCommon.GetFromSessionContainer<ArrayList>(Session["PrinterIDList"]) != null)
+                if (SecurityCommon.GetFromSessionContainer<string>(Session["PrinterIDList"]) != null)
                 {
                     printerString = SecurityCommon.GetFromSessionContainer<string>(SessionGetObject("PrinterIDList"));
                 }
