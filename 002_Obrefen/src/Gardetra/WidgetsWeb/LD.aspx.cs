@@ -109,7 +109,7 @@ namespace Obrefen.Gardetra.WidgetsWeb
                     Page.Response.Cache.SetExpires(DateTime.Now.AddYears(1));
                     // A fixed last-modified date lets the If-Modified-Since check below recognise
                     // a copy already served by this page.
-                    Page.Response.Cache.SetLastModified(DateTime.Parse("3/4/2007 00:00:01AM"));
+                    Page.Response.Cache.SetLastModified(new DateTime(2007, 3, 4, 0, 0, 1));
                     // Public caching lets intermediate caches store the content as well.
                     Page.Response.Cache.SetCacheability(HttpCacheability.Public);
                     Page.Response.Cache.SetValidUntilExpires(true);
