@@ -20,34 +20,34 @@ public class HeaderTemplate : CWWBaseControl, ITemplate
     StyledLabel _LblHeader = new StyledLabel();
 
     /// <summary>
-    /// Each instantiation adds a fresh HeaderTemplate, so HeaderText, DataText and ShowFilter set
-    /// on this instance are not carried over to it.
+    /// Each instantiation adds a fresh HeaderTemplate carrying over the HeaderText, DataText and
+    /// ShowFilter set on this instance.
     /// </summary>
     public void InstantiateIn(Control container)
     {
         // Create a new HeaderTemplate and add it to the container.  
-        HeaderTemplate template = new HeaderTemplate();
+        HeaderTemplate template = new HeaderTemplate { HeaderText = HeaderText, DataText = DataText, ShowFilter = ShowFilter };
         container.Controls.Add(template);
     }
 
     public HeaderTemplate()
         : base()
     {
-        _LblHeader.DataBinding += _LblHeader_DataBinding;
+        this.DataBinding += _LblHeader_DataBinding;
     }
 
     void _LblHeader_DataBinding(object sender, EventArgs e)
     {
-        StyledLabel _LblHeader = (StyledLabel)sender;
-        // The label must sit inside a GridViewRow; any other naming container makes this cast
+        StyledLabel _LblHeader = this._LblHeader;
+        // The template must sit inside a GridViewRow; any other naming container makes this cast
         // throw.
-        GridViewRow row = (GridViewRow)_LblHeader.NamingContainer;
+        GridViewRow row = (GridViewRow)this.NamingContainer;
 
         if (row.RowType == DataControlRowType.Header)
         {
             _LblHeader.Type = LabelType.bodyBold;
-            // HeaderText names the property of the row's data item to show, not the literal text.
-            _LblHeader.Text = DataBinder.Eval(row.DataItem, this.HeaderText).ToString();
+            // HeaderText names the property of the row's data item to show; without a data item it is shown as is.
+            _LblHeader.Text = (row.DataItem != null && !String.IsNullOrEmpty(this.HeaderText)) ? Convert.ToString(DataBinder.Eval(row.DataItem, this.HeaderText)) : this.HeaderText;
 
             Controls.Add(_LblHeader);
             Controls.Add(_DdFilter);
