@@ -43,7 +43,7 @@ public class PagerCtrl : CWWBaseControl, ITemplate
 
     private int _ListPerPage = 10;
     public int CurrentPage { get { return _CurrentPage; } set { _CurrentPage = value; } }
-    public int ListPerPage { get { return _ListPerPage; } set { _ListPerPage = value; } }
+    public int ListPerPage { get { object o = ViewState["ListPerPage"]; return o == null ? _ListPerPage : (int)o; } set { ViewState["ListPerPage"] = value; } }
 
     /// <summary>
     /// Pages are 1-based: Prev is enabled above 1, Next below PageCount.
@@ -132,9 +132,9 @@ public class PagerCtrl : CWWBaseControl, ITemplate
     {
         if (sender is DropDownList)
         {
-            this._ListPerPage = int.Parse(_DdListPerPage.SelectedValue);
+            this.ListPerPage = int.Parse(_DdListPerPage.SelectedValue);
             // Keeps the dropdown selection in line with the stored page size before listeners run.
-            _DdListPerPage.SelectedValue = _ListPerPage.ToString();
+            _DdListPerPage.SelectedValue = ListPerPage.ToString();
             if (ItemsPerPageChangedHandler != null)
                 ItemsPerPageChangedHandler(this, e);
         }
@@ -143,8 +143,8 @@ public class PagerCtrl : CWWBaseControl, ITemplate
 
     protected override void OnPreRender(EventArgs e)
     {
-        // Lists are filled only once; on postback they come back from view state, so a later
-        // change of PageCount does not add or remove page entries.
+        // The page-size list is filled only once; the page list is rebuilt whenever PageCount
+        // differs from the number of page entries restored from view state.
         if (_DdListPerPage.Items.Count == 0)
         {
             for (int i = 0; i < _ItemsPerPageChoices.Length; i++)
@@ -153,8 +153,9 @@ public class PagerCtrl : CWWBaseControl, ITemplate
             }
         }
 
-        if (_DdCurrentPage.Items.Count == 0)
+        if (_DdCurrentPage.Items.Count != PageCount)
         {
+            _DdCurrentPage.Items.Clear();
             for (int i = 1; i <= PageCount; i++)
             {
                 _DdCurrentPage.Items.Add(new ListItem(i.ToString(), i.ToString()));
