@@ -108,7 +108,8 @@ namespace Obrefen.VELVELIN
     {
       if ((_serverAddress.IsEnabled) && (_rdoDnsOrIPAddress.Checked))
       {
-        _serverAddress.ShowError = String.IsNullOrEmpty(_txtDnsOrIpAddress.Text);
+        int port;
+        _serverAddress.ShowError = String.IsNullOrEmpty(_txtDnsOrIpAddress.Text) || !Int32.TryParse(_txtPort.Text, out port);
         if (_serverAddress.ShowError)
         {
           _serverAddress._CustomValidator.Text = getString("SDE_PCTMUST_BE_IP").Replace("%s1", getString(_LblServerName.Text));
