@@ -131,8 +131,9 @@ namespace Obrefen.VELVELIN
         }
 
         /// <summary>
-        /// Returns the absolute form of strURL, or an empty string when it is blank or does not
-        /// parse. For example "example.com/x" has no scheme, so it fails to parse and gives "".
+        /// Returns the absolute form of strURL, or an empty string when it is blank, does not
+        /// parse, or has a scheme other than http or https. For example "example.com/x" has no
+        /// scheme, so it fails to parse and gives "".
         /// Parse failures are only logged, never thrown.
         /// </summary>
         private string validateURL(string strURL)
@@ -146,7 +147,8 @@ namespace Obrefen.VELVELIN
                 try
                 {
                     System.Uri uri = new System.Uri(strURL);
-                    return uri.AbsoluteUri;
+                    if (uri.Scheme == System.Uri.UriSchemeHttp || uri.Scheme == System.Uri.UriSchemeHttps)
+                        return uri.AbsoluteUri;
                 }
                 catch (ArgumentException argEx)
                 {
