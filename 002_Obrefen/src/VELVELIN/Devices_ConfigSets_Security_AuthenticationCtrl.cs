@@ -384,7 +384,7 @@ namespace Obrefen.VELVELIN
             _DdDeviceInterfaceAuth.AddControlAttrib("Onchange", "SetDeviceAuthDisplay" + ClientID + "(this);");
 
             _DdDeviceInterfaceAuth.ChkEnabledClientScript = GetDeviceCheckEnabledScript();
-            _DdDeviceInterfaceAuth.ChkEnabledClientScript = "SelectWebAuthenticationDisplay();";
+            _DdDeviceInterfaceAuth.ChkEnabledClientScript = GetDeviceCheckEnabledScript() + "SelectWebAuthenticationDisplay();";
 
             //set checkbox client script for checkbox checking
 
