@@ -371,7 +371,7 @@ namespace Obrefen.VELVELIN
                     break;
                 case 6:
                     _FileShare = SmartConfigSet.SmartScanService.ScanToFile.ValidationServer5;
-                    SetupDeviceProperties(DeviceProperty.ScanToFileValidationServer4.ToString());
+                    SetupDeviceProperties(DeviceProperty.ScanToFileValidationServer5.ToString());
                     break;
             }
         }
@@ -1080,10 +1080,13 @@ namespace Obrefen.VELVELIN
             // default the case above just wrote, unless the stored port is -1. For example, with
             // stored FTP on port 2121, picking SMB and then FTP again shows 2121 rather than the
             // FTP default.
-            displayScript.AppendLine("if((SelValue == \"" + ((int)_FileShare.ProtocolValue).ToString() + "\") && (" + _FileShare.PortValue + " != -1) )");
-            displayScript.AppendLine("{");
-            displayScript.AppendLine("        document.getElementById('" + _TxtPort.ControlID + "').value  = '" + (_FileShare.PortValue).ToString() + "';");
-            displayScript.AppendLine("}");
+            if (_FileShare != null)
+            {
+                displayScript.AppendLine("if((SelValue == \"" + ((int)_FileShare.ProtocolValue).ToString() + "\") && (" + _FileShare.PortValue + " != -1) )");
+                displayScript.AppendLine("{");
+                displayScript.AppendLine("        document.getElementById('" + _TxtPort.ControlID + "').value  = '" + (_FileShare.PortValue).ToString() + "';");
+                displayScript.AppendLine("}");
+            }
             // This keeps the NONE credential entry in step with SetupFileShareProtocols. It is
             // added for HTTP and HTTPS and removed for every other protocol.
             displayScript.AppendLine("if( ((SelValue == '" + ((int)FileShareProtocols.HTTP).ToString() + "')||(SelValue=='" + ((int)FileShareProtocols.HTTPS).ToString() + "')) )");

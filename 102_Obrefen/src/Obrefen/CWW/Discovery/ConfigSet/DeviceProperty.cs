@@ -298,6 +298,7 @@ namespace Obrefen.CWW.Discovery.ConfigSet
         ResetDefault_FormSetting_ScanToEmail,
         ResetDefault_FormSetting_InternetFax,
         Asset,
-        SCAN_SCANTOUSBPORT
+        SCAN_SCANTOUSBPORT,
+        ScanToFileValidationServer5
     }
 }
