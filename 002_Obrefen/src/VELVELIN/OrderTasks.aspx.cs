@@ -47,9 +47,9 @@ namespace Obrefen.VELVELIN
             // Get the task names and their ids in their current order.
             string[] Sdelist;
             ConfigSetTasksDB db= new ConfigSetTasksDB(GS.Dsn);
-            // GetAllTaskID gives ids joined by commas in their current order; an empty or
-            // non-numeric entry makes Int32.Parse throw.
-            Sdelist = db.GetAllTaskID().Split(',');
+            // GetAllTaskID gives ids joined by commas in their current order; empty entries are
+            // skipped, and a non-numeric entry makes Int32.Parse throw.
+            Sdelist = db.GetAllTaskID().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             ListItemCollection li = new ListItemCollection();
 
             for (int i = 0; i < Sdelist.Length; i++)
