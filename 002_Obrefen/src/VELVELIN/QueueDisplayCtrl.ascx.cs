@@ -122,7 +122,9 @@ namespace Obrefen.VELVELIN
             // A model map entry for the sysObjectID wins over the device's own model. An unseen
             // sysObjectID is inserted with the device model so later lookups find it.
             string modelMapModel = strModel;
-            if (objModelMapDB.existsBySysObjectID(strSysObjectID)) {
+            if (string.IsNullOrEmpty(strSysObjectID)) {
+                modelMapModel = strModel;
+            } else if (objModelMapDB.existsBySysObjectID(strSysObjectID)) {
                 modelMapModel = objModelMapDB.getModelBySysObjectID(strSysObjectID);
             } else {
                 objModelMapDB.insert(strSysObjectID, strModel);
@@ -157,11 +159,11 @@ namespace Obrefen.VELVELIN
 
             urlString += "&queueID=" + e.CommandArgument.ToString();
             urlString += "&queueServerID=" + intComputerID.ToString();
-            urlString += "&driverName=" + strDriverName;
-            urlString +="&modelMapModel=" + modelMapModel;
+            urlString += "&driverName=" + Server.UrlEncode(strDriverName);
+            urlString +="&modelMapModel=" + Server.UrlEncode(modelMapModel);
 
             Obrefen.CWW.CWWLib.ManufacturerDB objManufacturer = new Obrefen.CWW.CWWLib.ManufacturerDB(GS.Dsn);
-            urlString += "&manufacturer="+objManufacturer.getManufacturerName(manufacturerID);
+            urlString += "&manufacturer="+Server.UrlEncode(objManufacturer.getManufacturerName(manufacturerID));
 
             // The current URL is encoded so that its own query string travels as a single
             // parameter.
@@ -219,7 +221,7 @@ namespace Obrefen.VELVELIN
             }
 
             string editURLString = this.Page.ResolveUrl("~/Devices/Queues/editAccounting.aspx?action=single&queueName=") +
-               strQueueName + "&serverName=" + strServerName + "&installOriginalReference=" + strTarget + "&serverID=" + intComputerID.ToString();
+               Server.UrlEncode(strQueueName) + "&serverName=" + Server.UrlEncode(strServerName) + "&installOriginalReference=" + strTarget + "&serverID=" + intComputerID.ToString();
             string returnURLString = this.Page.ResolveUrl("~/Devices/DisplayDevice/displaydevice.aspx?printerID=") + PrinterID.ToString();
 
 
