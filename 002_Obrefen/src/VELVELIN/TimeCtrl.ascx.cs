@@ -382,10 +382,10 @@ namespace Obrefen.VELVELIN
             sb.AppendLine("     }");
             sb.AppendLine("     else");
             sb.AppendLine("     {");
-            // When the list is re-enabled, the ControlID element is cleared only in device edit,
-            // which mirrors the ids disabled above.
+            // When the list is re-enabled, the ControlID element is cleared in device edit and
+            // template edit, which mirrors the ids disabled above.
             sb.AppendFormat("       $get('{0}').disabled = false; \n", _DdDSTOn.ClientID);
-            if (ModeType == ModeType.DeviceEdit)
+            if (ModeType == ModeType.DeviceEdit || ModeType == ModeType.ConfigSetEdit)
             {
                 sb.AppendFormat("       $get('{0}').disabled = false; \n", _DdDSTOn.ControlID);
             }
@@ -395,7 +395,7 @@ namespace Obrefen.VELVELIN
             sb.AppendFormat("       if(!{0}) \n", SmartConfigSet.SmartDefault.Time.LegacyModeIsReadOnly.ToString().ToLower());
             sb.AppendLine("         {");
             sb.AppendFormat("           $get('{0}').disabled = false; \n", _DdLegacyMode.ClientID);
-            if (ModeType == ModeType.DeviceEdit)
+            if (ModeType == ModeType.DeviceEdit || ModeType == ModeType.ConfigSetEdit)
             {
                 sb.AppendFormat("           $get('{0}').disabled = false; \n", _DdLegacyMode.ControlID);
             }
@@ -609,8 +609,8 @@ namespace Obrefen.VELVELIN
                     string selectedDateTime = "dddd, " + dateString + " " + timeString;
 
                     // Device Time
-                    _LblDeviceTime.Text = SmartConfigSet.SmartDefault.Time.DeviceDateTime.ToUniversalTime().ToString(selectedDateTime);
-                    _lblGmtDeviceTime.Text = SmartConfigSet.SmartDefault.Time.DeviceDateTime.ToString(selectedDateTime);
+                    _LblDeviceTime.Text = SmartConfigSet.SmartDefault.Time.DeviceDateTime.ToString(selectedDateTime);
+                    _lblGmtDeviceTime.Text = SmartConfigSet.SmartDefault.Time.DeviceDateTime.ToUniversalTime().ToString(selectedDateTime);
 
                     // Server Time
                     _LblServerTime.Text = DateTime.Now.ToString(selectedDateTime);
