@@ -34,7 +34,7 @@ namespace Obrefen.VELVELIN
                     // The counter lives in a label so it survives postbacks, and each postback
                     // subtracts 1. For example, b=-1 followed by one postback gives -2.
                     // Convert.ToInt16 throws on text that is not numeric or is out of range.
-                    historyBackValue.Text = Request.QueryString["b"];
+                    historyBackValue.Text = HttpUtility.HtmlEncode(Request.QueryString["b"]);
                 }
                 else
                 {
