@@ -177,8 +177,8 @@ namespace Obrefen.VELVELIN
                 }
                 // name, addres, OS, etc
                 serverNameLabel.Text = Server.HtmlEncode(ServerName);
-                serverIPLabel.Text = getDBStringEmpty(dbrComputer, "c_IPAddress");
-                serverDNSNameLabel.Text = getDBStringEmpty(dbrComputer, "c_DNSName");
+                serverIPLabel.Text = Server.HtmlEncode(getDBStringEmpty(dbrComputer, "c_IPAddress"));
+                serverDNSNameLabel.Text = Server.HtmlEncode(getDBStringEmpty(dbrComputer, "c_DNSName"));
                 int intOSType = getDBInt32(dbrComputer, "c_OSTypeEXStringID");
                 Computers computersHelper = new Computers(GS);
                 computersHelper.GS = GS;
