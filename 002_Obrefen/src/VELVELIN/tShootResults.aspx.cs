@@ -324,9 +324,11 @@ namespace Obrefen.VELVELIN
             {
                 string testString = devPingResult.Text.ToString();
 
-                // Convert.ToInt32 throws on an empty or non-numeric entry. For an empty string
-                // Split gives one empty entry, so that throws here.
-                int printerID = System.Convert.ToInt32(printerList[deviceCounter]);
+                // An empty or non-numeric entry is skipped. For an empty string Split gives one
+                // empty entry, which is skipped here.
+                int printerID;
+                if (!Int32.TryParse(printerList[deviceCounter], out printerID))
+                    continue;
                 string strIndex = PID + printerList[deviceCounter];
 
                 // A substring match, so "PID1" also counts as present when only "PID12" was
