@@ -277,32 +277,33 @@ namespace Obrefen.VELVELIN
 				TimeSpanUnits	timeSpanUnits = (TimeSpanUnits) Convert.ToInt32(ddl_Units.SelectedValue);
 				int	intMin = 0;
 				int	intMax = 0;
+				int[] intBounds = (int[]) ViewState["TimeSpanBounds"];
 
 				// A unit value outside the listed cases leaves min and max at 0, so only 0 passes.
 				switch (timeSpanUnits)
 				{
-					// The hidden bounds are parsed without a guard; a blank or altered hidden
-					// value throws here rather than failing validation.
-					case TimeSpanUnits.Seconds:	intMin = Convert.ToInt32(hid_SecondsMin.Value);	
-												intMax = Convert.ToInt32(hid_SecondsMax.Value); 
+					// The bounds come from view state saved on first load; a missing entry
+					// throws here rather than failing validation.
+					case TimeSpanUnits.Seconds:	intMin = intBounds[0];
+												intMax = intBounds[1];
 												break;
-					case TimeSpanUnits.Minutes:	intMin = Convert.ToInt32(hid_MinutesMin.Value);	
-												intMax = Convert.ToInt32(hid_MinutesMax.Value); 
+					case TimeSpanUnits.Minutes:	intMin = intBounds[2];
+												intMax = intBounds[3];
 												break;
-					case TimeSpanUnits.Hours:	intMin = Convert.ToInt32(hid_HoursMin.Value);	
-												intMax = Convert.ToInt32(hid_HoursMax.Value); 
+					case TimeSpanUnits.Hours:	intMin = intBounds[4];
+												intMax = intBounds[5];
 												break;
-					case TimeSpanUnits.Days:	intMin = Convert.ToInt32(hid_DaysMin.Value);	
-												intMax = Convert.ToInt32(hid_DaysMax.Value); 
+					case TimeSpanUnits.Days:	intMin = intBounds[6];
+												intMax = intBounds[7];
 												break;
-					case TimeSpanUnits.Weeks:	intMin = Convert.ToInt32(hid_WeeksMin.Value);	
-												intMax = Convert.ToInt32(hid_WeeksMax.Value); 
+					case TimeSpanUnits.Weeks:	intMin = intBounds[8];
+												intMax = intBounds[9];
 												break;
-					case TimeSpanUnits.Months:	intMin = Convert.ToInt32(hid_MonthsMin.Value);	
-												intMax = Convert.ToInt32(hid_MonthsMax.Value); 
+					case TimeSpanUnits.Months:	intMin = intBounds[10];
+												intMax = intBounds[11];
 												break;
-					case TimeSpanUnits.Years:	intMin = Convert.ToInt32(hid_YearsMin.Value);	
-												intMax = Convert.ToInt32(hid_YearsMax.Value); 
+					case TimeSpanUnits.Years:	intMin = intBounds[12];
+												intMax = intBounds[13];
 												break;
 				}
 
@@ -472,6 +473,11 @@ namespace Obrefen.VELVELIN
 
 				hid_YearsMin.Value = m_intYearsMin.ToString();
 				hid_YearsMax.Value = m_intYearsMax.ToString();
+
+				ViewState["TimeSpanBounds"] = new int[] { m_intSecondsMin, m_intSecondsMax,
+					m_intMinutesMin, m_intMinutesMax, m_intHoursMin, m_intHoursMax,
+					m_intDaysMin, m_intDaysMax, m_intWeeksMin, m_intWeeksMax,
+					m_intMonthsMin, m_intMonthsMax, m_intYearsMin, m_intYearsMax };
 			}
 		}
         /// <summary>
