@@ -132,9 +132,9 @@ namespace WelriVex
                 context.Request.HttpMethod != null &&
                 context.Request.HttpMethod.Equals("POST", StringComparison.Ordinal) &&
                           // Avoid validating AntiXSRF if page is session time out. 
-                          !context.Request.Url.ToString().Contains("SessionTimeout.aspx") &&
+                          !context.Request.FilePath.EndsWith("SessionTimeout.aspx", StringComparison.Ordinal) &&
                            // Avoid validating AntiXSRF if page is calling from Required via Javascript.
-                           !context.Request.Url.ToString().Contains("Global.asax");
+                           !context.Request.FilePath.EndsWith("Global.asax", StringComparison.Ordinal);
         }
 
         /// <summary>
