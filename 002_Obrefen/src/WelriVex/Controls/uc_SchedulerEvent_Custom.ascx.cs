@@ -328,7 +328,7 @@ namespace WelriVex.Controls
         /// </summary>
         public DateTime CalculateNextScheduledDatetIme()
         {
-            DateTime idatetime = Common.GetNextScheduleDate((int)(ScheduleDateTime.Hour), (int)ScheduleDateTime.Minute);
+            DateTime idatetime = Common.GetNextScheduleDate(Convert.ToInt32(selSchedNextTimeHour.SelectedValue), Convert.ToInt32(selSchedNextTimeMinute.SelectedValue));
             ScheduleDateTime = idatetime;
             return idatetime;
         }
