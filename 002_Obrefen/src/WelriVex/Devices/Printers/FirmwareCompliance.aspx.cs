@@ -34,16 +34,15 @@ namespace WelriVex.Devices.Printers
         protected Obrefen.CWW.TableControl firmwareComplianceList;
 
         /// <summary>
-        /// The printer ID is narrowed through Convert.ToInt16, which throws OverflowException for
-        /// values outside -32768..32767, such as 40000. An invalid or missing ID leaves 0, which
-        /// shows no printer details.
+        /// The printer ID is read through Convert.ToInt32 after validation. An invalid or missing
+        /// ID leaves 0, which shows no printer details.
         /// </summary>
         protected void Page_Load(object sender, System.EventArgs e)
         {
             int printerID = 0;
 
             if (SecurityCommon.ValidateRequestData(out printerID, Request.QueryString["PrinterID"]))
-                printerID = Convert.ToInt16(Request.QueryString["PrinterID"]);
+                printerID = Convert.ToInt32(Request.QueryString["PrinterID"]);
 
             // The labels are filled only on the first request; after that they keep their text
             // through ViewState.
