@@ -38,9 +38,9 @@ namespace WelriVex.Devices.Printers
             int intPrinterID = 0;
             if (SecurityCommon.ValidateRequestData(out intPrinterID, Request.QueryString["PrinterID"]))
             {
-                // Convert.ToInt16 throws OverflowException for IDs above 32767. If validation
+                // The ID is kept at full int range. If validation
                 // fails, intPrinterID stays 0 and is still queried.
-                intPrinterID = Convert.ToInt16(intPrinterID);
+                intPrinterID = Convert.ToInt32(intPrinterID);
             }
 
 
