@@ -78,6 +78,8 @@ namespace WelriVex
 
         private static string Encrypt256(string url)
         {
+            lock (aes)
+            {
             aes.BlockSize = 128;
             aes.KeySize = 256;
             aes.IV = Encoding.UTF8.GetBytes(AesIV256);
@@ -89,9 +91,12 @@ namespace WelriVex
             {
                 return Convert.ToBase64String(encrypt.TransformFinalBlock(src, 0, src.Length));
             }
+            }
         }
         private static string Decrypt256(string url)
         {
+            lock (aes)
+            {
             aes.BlockSize = 128;
             aes.KeySize = 256;
             aes.IV = Encoding.UTF8.GetBytes(AesIV256);
@@ -103,6 +108,7 @@ namespace WelriVex
             {
                 byte[] dest = decrypt.TransformFinalBlock(src, 0, src.Length);
                 return Encoding.Unicode.GetString(dest);
+            }
             }
         }
     }
