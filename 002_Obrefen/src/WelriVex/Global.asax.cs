@@ -457,7 +457,7 @@ namespace Obrefen.CWW
                             {
                                 sInfo = sessionCollections[sessionID];
                                 // This counts the user's live sessions, including the new one.
-                                if (!sInfo.IsExpired && (sInfo.UserName.ToLower() == System.Web.HttpContext.Current.User.Identity.Name.ToLower()))
+                                if (!sInfo.IsExpired && sInfo.UserName != null && (sInfo.UserName.ToLower() == System.Web.HttpContext.Current.User.Identity.Name.ToLower()))
                                 {
                                     userSessions++;
                                     concurrentUserSessions.Add(sessionID, sInfo);
@@ -475,7 +475,7 @@ namespace Obrefen.CWW
 
                                 // MVC requests get no prompt, because the script needs a Web Forms
                                 // page.
-                                if (System.Web.HttpContext.Current.CurrentHandler.ToString() != "System.Web.Mvc.MvcHandler")
+                                if (System.Web.HttpContext.Current.CurrentHandler.ToString() != "System.Web.Mvc.MvcHandler" && System.Web.HttpContext.Current.CurrentHandler is Page)
                                 {
                                     Page page = (Page)System.Web.HttpContext.Current.CurrentHandler;
                                     string confirmScript = "";
