@@ -20,6 +20,10 @@ namespace WelriVex
                  (requestValidationSource == RequestValidationSource.QueryString) ||
                  (requestValidationSource == RequestValidationSource.Cookies))
             {
+                if (!base.IsValidRequestString(context, value, requestValidationSource, collectionKey, out validationFailureIndex))
+                {
+                    return false;
+                }
                 return IsSafeHtml(value, out validationFailureIndex);
             }
 
@@ -94,7 +98,7 @@ namespace WelriVex
 
                 //phone numbers with spaces or dashes in between are not caught by the numeric check above
                 //so if the string was not accepted, check it against the phone number patterns
-                if (!retVal && s.TrimStart().StartsWith("+") && s.Contains("-"))
+                if (!retVal && s.TrimStart().StartsWith("+") && (s.Contains("-") || s.Contains(" ")))
                 {
                     Regex regPhone = new Regex(@"^\+\d{1,3}\s?\(?\d{3}\)?[-\s]?\d{3,4}[-\s]?\d{4}$");
                     retVal = regPhone.IsMatch(s);
