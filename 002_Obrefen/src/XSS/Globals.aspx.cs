@@ -45,26 +45,26 @@ namespace XSS
 
         public static int StartingServiceNumber
         {
-            get { return Globals._StartingServiceNumber; }
-            set { Globals._StartingServiceNumber = value; }
+            get { return GetSessionInt("StartingServiceNumber"); }
+            set { SetSessionValue("StartingServiceNumber", value); }
         }
 
         public static int NumberOfServices
         {
-            get { return Globals._NumberOfServices; }
-            set { Globals._NumberOfServices = value; }
+            get { return GetSessionInt("NumberOfServices"); }
+            set { SetSessionValue("NumberOfServices", value); }
         }
 
         public static int StartingIncidentNumber
         {
-            get { return Globals._StartingIncidentNumber; }
-            set { Globals._StartingIncidentNumber = value; }
+            get { return GetSessionInt("StartingIncidentNumber"); }
+            set { SetSessionValue("StartingIncidentNumber", value); }
         }
 
         public static int NumberOfIncidents
         {
-            get { return Globals._NumberOfIncidents; }
-            set { Globals._NumberOfIncidents = value; }
+            get { return GetSessionInt("NumberOfIncidents"); }
+            set { SetSessionValue("NumberOfIncidents", value); }
         }
 
         public static string SpecifiedService
@@ -83,7 +83,7 @@ namespace XSS
         {
             get
             {
-                if (!_SessionInfoDataSuccess)
+                if (!SessionInfoDataSuccess)
                     return false;
                 if (!string.IsNullOrEmpty(PrinterUsername))
                     return true;
@@ -105,14 +105,15 @@ namespace XSS
         {
             get
             {
-                if (string.IsNullOrEmpty(_PrinterUsername) || _PrinterUsername == "null")
+                string printerUsername = GetSessionValue("PrinterUsername") as string;
+                if (string.IsNullOrEmpty(printerUsername) || printerUsername == "null")
                     return null;
                 else
-                    return _PrinterUsername;
+                    return printerUsername;
             }
             set
             {
-                _PrinterUsername = value;
+                SetSessionValue("PrinterUsername", value);
             }
         }
 
@@ -120,24 +121,48 @@ namespace XSS
         {
             get
             {
-                if (string.IsNullOrEmpty(_PrinterUserID) || _PrinterUserID == "null")
+                string printerUserID = GetSessionValue("PrinterUserID") as string;
+                if (string.IsNullOrEmpty(printerUserID) || printerUserID == "null")
                     return null;
                 else
-                    return _PrinterUserID;
+                    return printerUserID;
             }
-            set { _PrinterUserID = value; }
+            set { SetSessionValue("PrinterUserID", value); }
         }
 
         public static string SessionInfoData
         {
-            get { return _SessionInfoData; }
-            set { _SessionInfoData = value; }
+            get { return (GetSessionValue("SessionInfoData") as string) ?? ""; }
+            set { SetSessionValue("SessionInfoData", value); }
         }
 
         public static bool SessionInfoDataSuccess
         {
-            get { return _SessionInfoDataSuccess; }
-            set { _SessionInfoDataSuccess = value; }
+            get
+            {
+                object success = GetSessionValue("SessionInfoDataSuccess");
+                return success != null && (bool)success;
+            }
+            set { SetSessionValue("SessionInfoDataSuccess", value); }
+        }
+
+        private static object GetSessionValue(string key)
+        {
+            HttpContext context = HttpContext.Current;
+            return (context != null && context.Session != null) ? context.Session[key] : null;
+        }
+
+        private static int GetSessionInt(string key)
+        {
+            object number = GetSessionValue(key);
+            return number != null ? (int)number : 0;
+        }
+
+        private static void SetSessionValue(string key, object value)
+        {
+            HttpContext context = HttpContext.Current;
+            if (context != null && context.Session != null)
+                context.Session[key] = value;
         }
 
         public static DeviceInformation DeviceInformation { get; set; }
@@ -304,7 +329,7 @@ namespace XSS
                 string xdmConnectionElapsed = "InitializeConnection Elapsed= " + swXDMConnection.Elapsed.TotalSeconds.ToString() + Environment.NewLine;
                 writeLogFile(logFileDir, xdmConnectionElapsed);
 
-                _StartingIncidentNumber =_StartingServiceNumber = 0;
+                StartingIncidentNumber = StartingServiceNumber = 0;
             }
         }
 
