@@ -335,8 +335,10 @@ public class xupgradeDeleteFile : CWWBasePage
         }
         ManufacturerDB MFT = new ManufacturerDB(GS.Dsn);
         System.Data.IDataReader manu_reader = MFT.getManufacturerByID((int)reader["puf_manufacturerID"]);
+        reader.Close();
         manu_reader.Read();
         string stManuname = (string)manu_reader["m_manufacturerName"];
+        manu_reader.Close();
         List<LogEntryDetailChange> logChanges = new List<LogEntryDetailChange>();
         //Manufacturer Name
         logChanges.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_MANUFACTURER_NAME", stManuname, string.Empty));
