@@ -267,7 +267,7 @@ namespace DBCreateNT.Business.Base
                                     }
                                     catch (SqlException eSqlException)
                                     {
-                                        if (dbDelta != null)
+                                        if (dbDelta != null && eSqlException.Number == 52030)
                                         {
                                             dbDelta.Close();
                                             dbDelta.Dispose();
@@ -397,12 +397,14 @@ namespace DBCreateNT.Business.Base
                     // this method and ends the script through the loop's general handler.
                     dbScriptSnippetVersion = new System.Version(SQLLineReadFromFile.Trim().ToString().Replace("--DBVersion=", ""));
                     LogOutput("Getting dbScriptVersion=" + dbScriptSnippetVersion.ToString(), isError: false, isWarning: false);
+                    tFlagError = false;
                     return true;
                 }
                 else if (SQLLineReadFromFile.Trim().ToString().StartsWith("--DBDeltaVersion="))
                 {
                     dbScriptSnippetVersion = new System.Version(SQLLineReadFromFile.Trim().ToString().Replace("--DBDeltaVersion=", ""));
                     LogOutput("Getting DBDeltaVersion=" + dbScriptSnippetVersion.ToString(), isError: false, isWarning: false);
+                    tFlagError = false;
                     return true;
                 }
                 else if (SQLLineReadFromFile.Trim().ToString().StartsWith("--<CommandTimeout="))
@@ -552,6 +554,7 @@ namespace DBCreateNT.Business.Base
                     {
                         LogOutput("Setting flgIgnoreError=false", isError: false, isWarning: false);
                         fFlagIgnoreError = false;
+                        tFlagError = false;
                         return true;
                     }
                 }
