@@ -196,9 +196,9 @@ namespace DBCreateNT.Business.WIX.CWW
                     // be launched, which is caught and rethrown below.
                     using (Process proc = Process.Start(process))               // Write log
                     {
-                        // Standard output is read to the end before standard error is touched.
-                        // Both streams are redirected, so a process that fills the error pipe
-                        // while output is still being read can block both sides.
+                        // Standard error is read in the background while standard output is read
+                        // to the end, so neither redirected pipe can fill and block both sides.
+                        var errorReadTask = proc.StandardError.ReadToEndAsync();
                         using (StreamReader outputStreamReader = proc.StandardOutput)
                         {
                             string outputString = outputStreamReader.ReadToEnd();
@@ -212,10 +212,10 @@ namespace DBCreateNT.Business.WIX.CWW
 
                         using (StreamReader errorStreamReader = proc.StandardError)
                         {
-                            string errorString = errorStreamReader.ReadToEnd();
+                            string errorString = errorReadTask.GetAwaiter().GetResult();
                             // Standard error is logged only when it has content, and its presence
-                            // alone raises no exception; failure is detected here only through the
-                            // exceptions caught below.
+                            // alone raises no exception; failure is detected through the exit code
+                            // check below.
                             if (errorString.Length > 0)
                             {
                                 var arrayLog = errorString.Split(new[] { "\r\n" }, StringSplitOptions.None);
@@ -225,6 +225,10 @@ namespace DBCreateNT.Business.WIX.CWW
                                 appParams.Logger.OutputError("SQLPackage StandardError log complete.");
                             }
                         }
+
+                        proc.WaitForExit();
+                        if (proc.ExitCode != 0)
+                            throw new InvalidOperationException("SqlPackage.exe exited with code " + proc.ExitCode);
                     }
                 }
                 catch (Win32Exception ex)
