@@ -56,11 +56,14 @@ namespace DBCreateNT.Business.WIX.CWW
                     // "[dbo].[globalSettings]".
                     cmd.Parameters.AddWithValue("@objectName", "[dbo].[" + tableName + "]");
 
-                    // The reader is not disposed here. A later command on the same connection can
-                    // fail while this reader is still open, unless MARS is enabled.
-                    if (!cmd.ExecuteReader().Read())
+                    // The reader is disposed here, so a later command on the same connection does
+                    // not find it still open.
+                    using (var reader = cmd.ExecuteReader())
                     {
-                        returnValue = false;
+                        if (!reader.Read())
+                        {
+                            returnValue = false;
+                        }
                     }
                 }
             }
@@ -283,12 +286,12 @@ namespace DBCreateNT.Business.WIX.CWW
                 serverName = serverName.Substring(0, serverName.IndexOf(","));
             }
 
-            if ("(local)".Equals(serverName))
+            if ("(local)".Equals(serverName, StringComparison.OrdinalIgnoreCase))
             {
                 return true;
             }
 
-            if (serverName == Environment.MachineName)
+            if (string.Equals(serverName, Environment.MachineName, StringComparison.OrdinalIgnoreCase))
             {
                 return true;
             }
