@@ -116,9 +116,8 @@ namespace DBCreateNT.Business.WIX
                 throw new ApplicationException("Bad registry parameter");
             }
             
-            // Only an exact lowercase "true" sets SQL authentication; unlike the cloud and upgrade
-            // flags, the value is not lowercased first.
-            this.InstallParameters.UseSqlAuthentication = (this.GetLookupValue(PassedFromInstallerParameters.NameValueList.Find(x => x.Name.Contains("UseSqlAuthentication"))) == "true") ? true : false;
+            // Like the cloud and upgrade flags, the value is lowercased before comparing with "true".
+            this.InstallParameters.UseSqlAuthentication = (this.GetLookupValue(PassedFromInstallerParameters.NameValueList.Find(x => x.Name.Contains("UseSqlAuthentication"))).ToLower() == "true") ? true : false;
             this.InstallParameters.SqlUser = this.GetLookupValue(PassedFromInstallerParameters.NameValueList.Find(x => x.Name.Contains("UID")));
             // Contains matching takes the first entry in list order, so the login lookup with
             // "UID" can also match "UIDPassword" if that entry comes first.
