@@ -42,9 +42,9 @@ namespace Obrefen.DotNetLib.Data
 
 		public bool IsClosed
 		{
-			// Always reports closed, and Close does nothing, so the rows stay readable after it is
+			// Always reports open, and Close does nothing, so the rows stay readable after it is
 			// called.
-			get { return true; }
+			get { return false; }
 		}
 
 		public bool NextResult()
@@ -137,10 +137,8 @@ namespace Obrefen.DotNetLib.Data
 
 		public Type GetFieldType(int nColIndex)
 		{
-			// The type comes from the current cell's value, not the column, so a null cell reports
-			// DBNull.
-			object oValue = GetCurrentValue(nColIndex);
-			return oValue.GetType();
+			// The type comes from the column, so a null cell still reports the column's type.
+			return this.Tables[0].Columns[nColIndex].DataType;
 		}
 
 		public float GetFloat(int nColIndex)
