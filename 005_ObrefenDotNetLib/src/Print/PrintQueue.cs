@@ -316,8 +316,7 @@ namespace Obrefen.DotNetLib.Print
 				else
 				{
 					// A bare queue name has no server part, so the caller's server name is used.
-					// It may be null, and the IndexOf(serverName) call below then throws
-					// ArgumentNullException.
+					// It may be null, in which case the server-prefix strip below is skipped.
 					serverName = serverName_;
 				}
 				if (useComServer)
@@ -352,7 +351,7 @@ namespace Obrefen.DotNetLib.Print
 				if (objWSTitle != null)
 				{
 					string ret1 = (string)objWSTitle;
-					if ( ret1.IndexOf( serverName ) >= 0 )
+					if ( serverName != null && ret1.IndexOf( serverName ) >= 0 )
 					{
 						ret1 = ret1.Substring( ret1.IndexOf( @"\", 2 ) + 1, ret1.Length - (ret1.IndexOf( @"\", 2 ) + 1));
 					}
