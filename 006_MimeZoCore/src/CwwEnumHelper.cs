@@ -77,7 +77,7 @@ namespace MimeZo.Core
                     foreach (int bitValue in Enum.GetValues(type))
                     {
                         // Check if we have the current bit element in our list
-                        if ((value & bitValue) > 0)
+                        if (bitValue != 0 && (value & bitValue) == bitValue)
                         {
                             CwwEnumFieldAttribute tmp = GetCwwEnumFieldAttribute(type, bitValue);
 
