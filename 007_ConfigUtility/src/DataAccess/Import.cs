@@ -150,6 +150,11 @@ namespace Config_Utility.DataAccess
                 AppContext.error(unauthorizedEx);
                 pg.DialogResult = DialogResult.Cancel;
             }
+            catch (FailedOperationException failedEx)
+            {
+                AppContext.error(failedEx);
+                pg.DialogResult = DialogResult.Cancel;
+            }
 
 		}
 		/// <summary>
@@ -190,6 +195,11 @@ namespace Config_Utility.DataAccess
                 TalriraEventLog.WriteEntry("Obrefen Configuration Utility", e.ToString(), EventLogEntryType.Error);
             }
             catch (System.UnauthorizedAccessException e)
+            {
+                fileExists = false;
+                TalriraEventLog.WriteEntry("Obrefen Configuration Utility", e.ToString(), EventLogEntryType.Error);
+            }
+            catch (FailedOperationException e)
             {
                 fileExists = false;
                 TalriraEventLog.WriteEntry("Obrefen Configuration Utility", e.ToString(), EventLogEntryType.Error);
