@@ -130,8 +130,7 @@ namespace Config_Utility.DataAccess
       m_port = string.Empty;
       m_isEncrypted = sqlBuilder.Encrypt;
 
-      // An empty data source skips parsing and leaves m_isLocal at its previous value, because the
-      // flag is only ever set to true here and never cleared.
+      // An empty data source skips parsing and leaves m_isLocal at its previous value.
       if (m_server.Length != 0)
       {
         // For "(local)" the port is not parsed, so Port reports the 1433 default even when the DSN
@@ -142,6 +141,7 @@ namespace Config_Utility.DataAccess
         }
         else
         {
+          m_isLocal = false;
           // The port must be read before m_server is cut down to the bare host, because both are
           // parsed from the same string.
           m_port = regGetString(PORT_PATTERN, m_server, "port");
@@ -562,7 +562,15 @@ namespace Config_Utility.DataAccess
       }
 
       Thread thread = new Thread(new ParameterizedThreadStart(changeServerThread));
-      thread.Start(args);
+      // The test starts once the dialog is shown, so ShowDialog cannot reset the result it sets.
+      EventHandler startTest = null;
+      startTest = (s, e) =>
+      {
+        if (!pg.Visible) return;
+        pg.VisibleChanged -= startTest;
+        thread.Start(args);
+      };
+      pg.VisibleChanged += startTest;
       pg.setMessage(AppContext.GetString("SDE_ATTEMPTING_CHANGE_SERVER"));
 
       // The worker thread closes the progress dialog by setting its DialogResult; OK means the
@@ -822,16 +830,15 @@ namespace Config_Utility.DataAccess
     /// <returns>string containing the connection string with database information.</returns>
     private string getConnectionString(string sqlserver, string database, string sqluser, string sqlpassword, bool IsSqlAuth, bool IsAzure)
     {
-      // Values are inserted without quoting, so a ';' in the server, user or password ends that
-      // entry and would corrupt the connection string.
+      // Values holding special characters are quoted, so they stay within their own entry.
       string connString = "Server={0};Database={1};";
-      connString = string.Format(connString, sqlserver, database);
+      connString = string.Format(connString, quoteValue(sqlserver), quoteValue(database));
 
       // Checks if SQL authentication should be used or not
       if (IsSqlAuth)
       {
-        connString += "User ID={0};Password={1};".Replace("{0}", sqluser)
-          .Replace("{1}", sqlpassword);
+        connString += string.Format("User ID={0};Password={1};", quoteValue(sqluser),
+          quoteValue(sqlpassword));
       }
       else
       {
@@ -846,6 +853,16 @@ namespace Config_Utility.DataAccess
       }
 
       return connString;
+    }
+
+    private static string quoteValue(string value)
+    {
+      value = value ?? string.Empty;
+      if (value.IndexOfAny(new char[] { ';', '=', '\'', '"' }) < 0 && value.Trim() == value)
+      {
+        return value;
+      }
+      return "\"" + value.Replace("\"", "\"\"") + "\"";
     }
   }
 }
