@@ -59,7 +59,15 @@ namespace Config_Utility.DataAccess
       // The IIS work runs on a worker thread while the modal progress dialog pumps messages; the
       // worker decides the result by setting pg.DialogResult.
       Thread thread = new Thread(new ParameterizedThreadStart(changeThread));
-      thread.Start(args);
+      // The worker starts once the dialog is shown, so ShowDialog cannot reset the result it sets.
+      EventHandler startChange = null;
+      startChange = (s, e) =>
+      {
+        if (!pg.Visible) return;
+        pg.VisibleChanged -= startChange;
+        thread.Start(args);
+      };
+      pg.VisibleChanged += startChange;
       pg.setMessage(AppContext.GetString("SDE_CHANGING_VIRTUAL_DIRECTORY"));
 
       if (pg.ShowDialog() == DialogResult.OK)
@@ -102,8 +110,8 @@ namespace Config_Utility.DataAccess
       bool createRedirect = (bool)args[1];
 
 			string oldName = null;
-			// This throws NullReferenceException at curName.Equals if AppContext has no current
-			// name, before the null check further down is reached.
+			// If AppContext has no current name, the comparison below does not throw and the
+			// null check further down reports the missing name.
 			string curName = AppContext.curIISVirDirName; // We need to know the old name to be taken out -> grab it.
 			string actualName = null;
 			// get the virtual directory from the database
@@ -125,7 +133,7 @@ namespace Config_Utility.DataAccess
 			{
 				// The rename is done only when the name AppContext remembers matches the database,
 				// so IIS and the database stay in step.
-				if (curName.Equals(actualName))
+				if (String.Equals(curName, actualName))
 				{
 					// We need to know the old name to be taken out -> grab it.
 					if (curName != null) 
@@ -147,9 +155,9 @@ namespace Config_Utility.DataAccess
 
                     // The application entry left behind by an earlier rename is deleted, but only
                     // when it does not carry one of the two product's default names.
-                    if ((oldAppName != null) && (oldAppName != "CentreWareWeb") &&
+                    if (!String.IsNullOrEmpty(oldAppName) && (oldAppName != "CentreWareWeb") &&
                         (oldAppName != "ObrefenDeviceManager") &&
-                        (oldAppPath != null))
+                        !String.IsNullOrEmpty(oldAppPath))
                     {
                       //if we've created a new app in the prev cycle and now
                       //are changing the name try to delete the old object
@@ -236,6 +244,11 @@ namespace Config_Utility.DataAccess
                 AppContext.error(e);
                 pg.DialogResult = DialogResult.Cancel;
 							}
+							catch (System.Runtime.InteropServices.COMException e)
+							{
+                AppContext.error(e);
+                pg.DialogResult = DialogResult.Cancel;
+							}
 							catch (IOException e)
 							{
                 AppContext.error(e);
@@ -262,9 +275,9 @@ namespace Config_Utility.DataAccess
 			}
 			catch (DMException e)
 			{
-				// A DMException only reaches the event log, and pg.DialogResult is never set, so
-				// the progress dialog stays open.
+				// A DMException is written to the event log and the progress dialog is cancelled.
 				TalriraEventLog.WriteEntry("Obrefen Configuration Utility", e.Message);
+				pg.DialogResult = DialogResult.Cancel;
 			}
 		}
 	}
