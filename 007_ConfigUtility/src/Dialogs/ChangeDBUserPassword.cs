@@ -60,14 +60,24 @@ namespace Config_Utility.Dialogs
                                                             System.Windows.Forms.DialogResult.Yes)
                 {
                     // Order matters: the password changes only after the services stop, and IIS
-                    // resets only after the change succeeds. start() and the OK result follow only
-                    // when all three return true; otherwise DialogResult stays unset.
-                    if (w.stop() && account.changePassword(lbl_Name_of_User.Text, txt_Old_Password.Text,
+                    // resets only after the change succeeds. The OK result follows only when all
+                    // three return true; otherwise DialogResult stays unset. start() runs whenever
+                    // stop() succeeded.
+                    if (w.stop())
+                    {
+                        try
+                        {
+                            if (account.changePassword(lbl_Name_of_User.Text, txt_Old_Password.Text,
                                         txt_Confirm_Password.Text, rbtn_SqlAuth.Checked,
                                         cb_Azure.Checked) && w.resetIIS())
-                    {
-                        w.start();
-                        this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                            {
+                                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                            }
+                        }
+                        finally
+                        {
+                            w.start();
+                        }
                     }
                 }
                 else
