@@ -75,6 +75,8 @@ namespace Config_Utility.Dialogs
                 AppContext.error(ex);
                 txt_Export_Path.Text = txt_Export_Path.Text;
                 txt_Export_Path.Focus();
+                if (service.IsStopped)
+                    service.start();
             }
             catch (Exception ex)
             {
@@ -98,11 +100,9 @@ namespace Config_Utility.Dialogs
                 // The file is named after the device database inside the chosen folder. For
                 // example, folder D:\Backups with DeviceDB "Devices" gives D:\Backups\Devices.bak.
                 export = new Export(account, txt_Export_Path.Text + "\\" + account.DeviceDB + ".bak", AppContext.DatabaseType.Device);
-                if (export.start())
-                {
-                    if (service.start())
-                        Close();
-                }
+                bool exported = export.start();
+                if (service.start() && exported)
+                    Close();
             }
         }
 
