@@ -67,9 +67,22 @@ namespace Config_Utility.Dialogs
                     m_validator.validate();
                     if (service.stop())
                     {
-                        m_import = new Import(m_account, txt_Device_DB_Path.Text, AppContext.DatabaseType.Device);
+                        bool restored = false;
+                        try
+                        {
+                            m_import = new Import(m_account, txt_Device_DB_Path.Text, AppContext.DatabaseType.Device);
+                            restored = m_import.start();
+                        }
+                        finally
+                        {
+                            if (!restored)
+                            {
+                                service.start();
+                                service.resetIIS();
+                            }
+                        }
                             
-                        if (m_import.start())
+                        if (restored)
                         {
                             if (service.start())
                             {
