@@ -43,6 +43,7 @@ namespace Config_Utility.Dialogs
         {
             RestartServices restart = new RestartServices();
             m_validator.add(lbl_UserName, txt_New_Password, txt_Confirm_Password);
+            bool stopped = false;
             try
             {
                 m_validator.validate();
@@ -51,6 +52,7 @@ namespace Config_Utility.Dialogs
                 // unset.
                 if (restart.stop())
                 {
+                    stopped = true;
                     //check and create default account, if one doesn't exist
                     if (!account.defaultExists)
                     {
@@ -65,10 +67,17 @@ namespace Config_Utility.Dialogs
 				    {
                         // OK is set only when both the IIS reset and the service start succeed.
                         // Otherwise DialogResult stays unchanged.
-                        if(restart.resetIIS() && restart.start())
+                        stopped = false;
+                        if(restart.resetIIS() & restart.start())
                         {
 				            DialogResult = DialogResult.OK;
                         }
+                    }
+                    else
+                    {
+                        stopped = false;
+                        restart.resetIIS();
+                        restart.start();
                     }
                 }
             }
@@ -81,6 +90,19 @@ namespace Config_Utility.Dialogs
                 txt_Confirm_Password.Clear();
                 txt_New_Password.Text = txt_New_Password.Text;
                 txt_New_Password.Focus();
+
+                if (stopped)
+                {
+                    try
+                    {
+                        restart.resetIIS();
+                        restart.start();
+                    }
+                    catch (Exception restartError)
+                    {
+                        AppContext.error(restartError);
+                    }
+                }
             }
         }
 
