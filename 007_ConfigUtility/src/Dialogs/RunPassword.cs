@@ -54,7 +54,7 @@ namespace Config_Utility.Dialogs
 	            LogEntrySubSubCategoryLocalized = BaseAppContext.GetString("SDE_ACCOUNT"),
                 EventID = 2800
 	        };
-	        m_validator.add(lbl_New_Password.Text, lbl_New_Password);
+	        m_validator.add(txt_New_Password.Text, lbl_New_Password);
             try
             {
                 m_validator.validate();
@@ -65,7 +65,7 @@ namespace Config_Utility.Dialogs
                 {
                     if (account.changeUser(account.Domain + "\\" + account.UserName, txt_New_Password.Text))
                     {
-                        if(restart.resetIIS() && restart.start())
+                        if(restart.resetIIS() & restart.start())
                         {
                             // Close() does not return early. The detail below is still added and
                             // finally still writes the entry.
@@ -95,6 +95,11 @@ namespace Config_Utility.Dialogs
             {
                 logEntry.DescriptionLocalized = BaseAppContext.GetString("SDE_PASSWORD_UPDATE_FAILED");
                 AppContext.error(error);
+
+                if (restart.IsStopped)
+                {
+                    restart.start();
+                }
 
                 txt_New_Password.Text = "";
                 txt_New_Password.Focus();
