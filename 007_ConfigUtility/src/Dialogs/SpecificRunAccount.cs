@@ -137,6 +137,11 @@ namespace Config_Utility.Dialogs
                 logEntry.DescriptionLocalized = BaseAppContext.GetString("SDE_RUN_ACCOUNT_UPDATE");
                 AppContext.error(error);
 
+                if (restart.IsStopped)
+                {
+                    restart.start();
+                }
+
                 txt_UserName.Text = txt_UserName.Text;
                 txt_Password.Text = "";
                 txt_UserName.Focus();
