@@ -174,9 +174,9 @@ namespace Config_Utility
             int stringID = -1;
 
             // This lookup uses the name exactly as given and is case-sensitive. A name absent from
-            // the map throws KeyNotFoundException, and an empty name returns -1.
+            // the map returns -1, and an empty name returns -1.
             if (enumName.ToUpper().Length > 0)
-                return m_dictStringIDs[enumName];
+                return m_dictStringIDs.TryGetValue(enumName, out stringID) ? stringID : -1;
 
             return stringID;
         }
