@@ -62,6 +62,8 @@ namespace Config_Utility.Pages
         {
             // SelectedValue must be a GUID string from Fr_Code; this handler fires when DataSource
             // is assigned, so the first row's details are loaded then.
+            if (cmbFeature.SelectedValue == null)
+                return;
             Guid featureCode = Guid.Parse(Convert.ToString(cmbFeature.SelectedValue));
             FeatureModel featureModel = featureToggle.GetFeatureToggleDetailsByCode(featureCode);
             chkEnable.Checked = featureModel.FeatureEnabled;
@@ -74,6 +76,8 @@ namespace Config_Utility.Pages
         {
             // A new model is built from the controls, so the save writes whatever the controls
             // hold for the selected code.
+            if (cmbFeature.SelectedValue == null)
+                return;
             var featureModel = new FeatureModel();
             featureModel.FeatureEnabled = chkEnable.Checked;
             featureModel.FeatureLicenseRequired = chkFeatureLicenseRequired.Checked;
