@@ -121,23 +121,29 @@ namespace Config_Utility.Pages
                         string DestinationSSLCertFullName = Path.Combine(fleetSettings.baseApplicationPath + "bin", SSLCertName);
                         // File.Copy without overwrite throws if the target exists, so a file of
                         // the same name is removed first.
-                        if (File.Exists(DestinationSSLCertFullName))
+                        if (!string.Equals(Path.GetFullPath(SSLCertFullName), Path.GetFullPath(DestinationSSLCertFullName), StringComparison.OrdinalIgnoreCase))
                         {
-                            File.Delete(DestinationSSLCertFullName); //deleting the existing file which has same name
+                            if (File.Exists(DestinationSSLCertFullName))
+                            {
+                                File.Delete(DestinationSSLCertFullName); //deleting the existing file which has same name
+                            }
+                            File.Copy(SSLCertFullName, DestinationSSLCertFullName);
                         }
-                        File.Copy(SSLCertFullName, DestinationSSLCertFullName);
 
                         // Destination path of Root Certificate
 
                         string DestinationRootCertFullName = Path.Combine(fleetSettings.baseApplicationPath + "bin", RootCertName);
-                        if (File.Exists(DestinationRootCertFullName))
+                        if (!string.Equals(Path.GetFullPath(RootCertFullName), Path.GetFullPath(DestinationRootCertFullName), StringComparison.OrdinalIgnoreCase))
                         {
-                            File.Delete(DestinationRootCertFullName); //deleting the existing file which has same name
+                            if (File.Exists(DestinationRootCertFullName))
+                            {
+                                File.Delete(DestinationRootCertFullName); //deleting the existing file which has same name
+                            }
+                            // Both files are copied before the settings are saved. If either copy
+                            // throws, nothing is saved, but the SSL file may already have been
+                            // replaced.
+                            File.Copy(RootCertFullName, DestinationRootCertFullName);
                         }
-                        // Both files are copied before the settings are saved. If either copy
-                        // throws, nothing is saved, but the SSL file may already have been
-                        // replaced.
-                        File.Copy(RootCertFullName, DestinationRootCertFullName);
                         // Only the file names are stored, not the full destination paths. The
                         // passwords are encrypted with Crypt before storage.
                         FleetSettings.SaveFleetSettings(SSLCertName, Crypt.encryptString(txtSSLPassword.Text),
