@@ -76,9 +76,9 @@ namespace Config_Utility
                 // service is asked to stop.
                 if (sc.Status == System.ServiceProcess.ServiceControllerStatus.Running)
                 {
-                    // This checks CanShutdown, not CanStop, so a running service that does not
-                    // take shutdown notices is reported as not stoppable.
-                    if (sc.CanShutdown)
+                    // This checks CanStop, so a running service that does not accept a stop
+                    // request is reported as not stoppable.
+                    if (sc.CanStop)
                     {
                         sc.Stop();
                         sc.Refresh();
@@ -297,10 +297,20 @@ namespace Config_Utility
                     pg.DialogResult = DialogResult.OK;
                 }
             }
+            catch (DMException dmex)
+            {
+                if (MessageBox.Show(dmex.Message + " " + BaseAppContext.GetString("SDE_PLEASE_TRY_AGAIN1"),
+
+                null,
+                MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
+                {
+                    pg.DialogResult = DialogResult.Cancel;
+                }
+            }
             catch (System.ArgumentException argex)
             {
-                // When a service cannot be stopped, StopService throws a DMException, which none
-                // of these catch blocks handles.
+                // When a service cannot be stopped, StopService throws a DMException, which is
+                // handled in the block above.
                 if (MessageBox.Show(argex.Message + " " + BaseAppContext.GetString("SDE_PLEASE_TRY_AGAIN1"),
 
                 null,
@@ -371,8 +381,17 @@ namespace Config_Utility
             }
             catch (DMException)
             {
-                // Only DMException is caught, so other exceptions from StartService end the thread
-                // and leave the dialog open.
+                // Any failure from StartService closes the dialog with Cancel.
+                pg.DialogResult = DialogResult.Cancel;
+            }
+            catch (System.InvalidOperationException ioe)
+            {
+                AppContext.error(ioe);
+                pg.DialogResult = DialogResult.Cancel;
+            }
+            catch (System.ComponentModel.Win32Exception w32e)
+            {
+                AppContext.error(w32e);
                 pg.DialogResult = DialogResult.Cancel;
             }
         }
@@ -414,13 +433,20 @@ namespace Config_Utility
         public bool resetIIS()
         {
             bool retValue = false;
-            // Here the worker starts before the progress dialog is created, so pg may still hold
-            // an earlier dialog when the worker finishes first.
+            // The progress dialog is created before the worker starts, and the worker starts once
+            // it is shown, so the worker always reports to this dialog after ShowDialog began.
+            pg = new Progress(BaseAppContext.GetString("SDE_RESETTING_INTERNET_INFORMATION"));
+
             System.Threading.Thread t = new System.Threading.Thread(resetProcessThread);
 
-            t.Start();
-
-            pg = new Progress(BaseAppContext.GetString("SDE_RESETTING_INTERNET_INFORMATION"));
+            EventHandler startReset = null;
+            startReset = (s, e) =>
+            {
+                if (!pg.Visible) return;
+                pg.VisibleChanged -= startReset;
+                t.Start();
+            };
+            pg.VisibleChanged += startReset;
 
             if (pg.ShowDialog() == DialogResult.OK)
             {
