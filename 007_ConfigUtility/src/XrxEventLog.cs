@@ -261,6 +261,12 @@ namespace Config_Utility
 					BaseAppContext.GetString("SDE_WARNING"),
 					MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
+			catch (System.Security.SecurityException secex)
+			{
+				MessageBox.Show(secex.Message,
+					BaseAppContext.GetString("SDE_WARNING"),
+					MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
 			finally
 			{
 				
