@@ -107,9 +107,9 @@ namespace UnitTestInterface
         // a recursive method that compares out parameters
         private bool ParamsEqual( object o1, object o2 )
         {
-            // Arrays are compared element by element up to o1's length. bool[] cannot be cast to
-            // object[], so it is boxed into a new object[] first. Other value-type arrays, such as
-            // int[], fail the cast and throw.
+            // Arrays must have the same length and are compared element by element. bool[] cannot be cast to
+            // object[], so it is boxed into a new object[] first. Other arrays, such as
+            // int[], are copied into a new object[] as well.
             object [] oa, ob;
             if( o1.GetType().IsArray == true )
             {   if(o1.GetType().FullName == "System.Boolean[]" ) 
@@ -121,8 +121,11 @@ namespace UnitTestInterface
                     b2.CopyTo( ob, 0 );
                 }
                 else {
-                    oa = (object [])o1;	    
-                    ob = (object [])o2;
+                    oa = new object[((Array)o1).Length]; ((Array)o1).CopyTo( oa, 0 );
+                    ob = new object[((Array)o2).Length]; ((Array)o2).CopyTo( ob, 0 );
+                }
+                if( oa.Length != ob.Length )
+                {   return false;
                 }
                 for( int i=0; i<oa.Length; i++ )
                 {   if( ParamsEqual( oa[i], ob[i]) == false )
