@@ -4,8 +4,7 @@ namespace UnitTestInterface
 {
 	/// <summary>
 	/// A fixed-capacity list of up to maxNumTests tests that acts as its own enumerator. Only one
-	/// foreach can run at a time, and a foreach that stops early leaves pos where it was until
-	/// Reset is called.
+	/// foreach can run at a time; each foreach starts again from the first test.
 	/// </summary>
 	public class MethodTests: IEnumerable,  IEnumerator
 	{
@@ -54,8 +53,9 @@ namespace UnitTestInterface
         // IEnumerable method required to make foreach statement work
         public IEnumerator GetEnumerator()
         {
-            // This returns the same instance without resetting pos, so a second foreach sees no
-            // items unless Reset is called first.
+            // This returns the same instance after resetting pos, so each foreach starts from the
+            // first item.
+            Reset();
             return (IEnumerator)this;
         }
 
