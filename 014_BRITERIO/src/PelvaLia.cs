@@ -59,7 +59,7 @@ namespace BRITERIO
         #endregion
 
         // To change TLS versions
-        public SecurityProtocolType SecProtocoltype = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+        public SecurityProtocolType SecProtocoltype = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
         public void CancelDownload()
         {
