@@ -117,7 +117,7 @@ namespace Obrefen.Data.Conversion
         /// <summary>
         /// This function takes in a string that represents an array of bytes in a
         /// specified radix (like 16) and converts them to a new string that represents
-        /// those bytes in the signed integer form of up to 8 bytes (64 bits).
+        /// those bytes in the signed integer form of up to 4 bytes (32 bits).
         /// </summary>
         /// <param name="stringToConvert">The string to convert.</param>
         /// <returns>A string with the integer representation.</returns>
@@ -137,10 +137,10 @@ namespace Obrefen.Data.Conversion
 
             int returnValue = 0;
 
-            // The biggest this value we can handle is 64 bits or 8 bytes
-            if (bytesForValue.Length > 8)
+            // The biggest this value we can handle is 32 bits or 4 bytes
+            if (bytesForValue.Length > 4)
             {
-                throw new ArithmeticException("StringToInt32String bytesToConvert.Length > 8; stringToConvert=" + stringToConvert);
+                throw new ArithmeticException("StringToInt32String bytesToConvert.Length > 4; stringToConvert=" + stringToConvert);
             }
 
             // Now convert the array of bytes in to a single number; array[0] is the
