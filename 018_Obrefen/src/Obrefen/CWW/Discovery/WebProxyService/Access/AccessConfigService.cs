@@ -503,10 +503,10 @@ namespace Obrefen.CWW.Discovery.WebProxyService.Access {
                 return (new VoidResponse());
             }
             catch (System.Web.Services.Protocols.SoapException) {
-                return (new VoidResponse());
+                throw;
             }
             catch (System.InvalidOperationException) {
-                return (new VoidResponse());
+                throw;
             }
         }
         
