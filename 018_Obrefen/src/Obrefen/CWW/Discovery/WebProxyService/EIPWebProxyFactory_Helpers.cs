@@ -402,7 +402,7 @@ namespace Obrefen.CWW.Discovery.WebProxyService
             ServicePointSSLManager manager = new ServicePointSSLManager();
             manager.SSLCertificationTrustType = SSLCertificationTrustType.Ignore;
 
-            ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(manager.SSLCertificationCheck);
+            ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback((sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None);
             ServicePointManager.MaxServicePointIdleTime = manager.MaxServicePointIdleTime;
             ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls13 | SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11;
         }
