@@ -231,7 +231,7 @@ namespace Obrefen.CWW.Discovery.WebProxyService.FX {
 
         protected override System.Net.WebRequest GetWebRequest(Uri uri)
         {
-            System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)(base.GetWebRequest(new Uri(Url)));
+            System.Net.WebRequest request = base.GetWebRequest(new Uri(Url));
             request.Headers.Add(System.Net.HttpRequestHeader.Authorization, "Basic " + HeaderAttrs);
             return request;
         }
