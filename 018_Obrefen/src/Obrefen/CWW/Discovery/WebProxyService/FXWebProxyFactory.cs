@@ -159,12 +159,12 @@ namespace Obrefen.CWW.Discovery.WebProxyService
         /// <returns>Web service proxy instance</returns>		
         public Obrefen.CWW.Discovery.FX.KeyLocalPortTypeClient GetKeyLocalPortTypeClient(string deviceAddress,  string Uname, string Cword, bool useSSL)
         {
-            string URL = "http://{0}/{1}";
+            string URL = useSSL ? "https://{0}/{1}" : "http://{0}/{1}";
             EndpointAddress endpoint = new EndpointAddress(new Uri(string.Format(URL, deviceAddress, "ssm/Management/KeyManagementLocal")));
 
             TextMessageEncodingBindingElement textBindingElement = new TextMessageEncodingBindingElement(MessageVersion.Soap11, Encoding.UTF8);
 
-            HttpTransportBindingElement httpBindingElement = new HttpTransportBindingElement();
+            HttpTransportBindingElement httpBindingElement = useSSL ? new HttpsTransportBindingElement() : new HttpTransportBindingElement();
             httpBindingElement.AuthenticationScheme = System.Net.AuthenticationSchemes.Basic;
             CustomBinding binding = new CustomBinding(textBindingElement, httpBindingElement);
 
