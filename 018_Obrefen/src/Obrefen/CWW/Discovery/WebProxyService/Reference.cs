@@ -264,7 +264,7 @@ namespace Obrefen.CWW.Discovery.WebProxyService {
         }
 
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://xml.namespaces.obrefen.com/enterprise/CUIRegistration/1/GetRegistration", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://xml.namespaces.obrefen.com/enterprise/CUIRegistration/1/GetWeblet", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("GetWebletResponse", Namespace="http://www.obrefen.com/webservices/office/cuiregistration/1")]
         public GetWebletResponse GetWeblet([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.obrefen.com/webservices/office/cuiregistration/1")] GetWebletRequest GetWebletRequest) {
             object[] results = this.Invoke("GetWeblet", new object[] {
