@@ -56,6 +56,10 @@ namespace Obrefen.CWW.Discovery.WebProxyService
         /// <returns>Whether the certificate is accepted</returns>		
         internal bool SSLCertificationCheck( object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors )
         {
+            if ( sslPolicyErrors == SslPolicyErrors.None )
+            {
+                return ( true );
+            }
             switch ( _certType )
             {
                 // Ignores the certification.
