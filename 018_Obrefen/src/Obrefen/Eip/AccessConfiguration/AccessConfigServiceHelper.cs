@@ -59,9 +59,16 @@ namespace Obrefen.EIP.AccessConfiguration
 
             if (ServiceProxy != null)
             {
-                // The previous client is closed before a new one is created, so repeated setup
-                // does not leave an open channel behind.
-                ServiceProxy.Close();
+                // The previous client is closed (or aborted when faulted) before a new one is
+                // created, so repeated setup does not leave an open channel behind.
+                if (ServiceProxy.State == CommunicationState.Faulted)
+                {
+                    ServiceProxy.Abort();
+                }
+                else
+                {
+                    ServiceProxy.Close();
+                }
             }
 
             // The proxy is rebuilt on every setup so that a change of device or settings made in
