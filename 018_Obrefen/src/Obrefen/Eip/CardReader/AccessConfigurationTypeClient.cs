@@ -191,7 +191,14 @@ namespace Obrefen.EIP.CardReader {
 
            if (ServiceProxy != null)
            {
-               ServiceProxy.Close();
+               if (ServiceProxy.State == System.ServiceModel.CommunicationState.Faulted)
+               {
+                   ServiceProxy.Abort();
+               }
+               else
+               {
+                   ServiceProxy.Close();
+               }
            }
 
            ServiceProxy = CreateClient<CardReaderTypeClient>(false);
