@@ -363,10 +363,9 @@ namespace Obrefen.EIP.Registration
             // Provides Info
             if (Settings.RegistrationItem.Provides != null) {
                 foreach (RegistrationProvides regProv in Settings.RegistrationItem.Provides) {
-                    // Only entries with MustProvide true are written, so optional Provides entries
-                    // are dropped when the file is saved, and MustProvide is always written as
-                    // "True".
-                    if (regProv.MustProvide) {
+                    // Every entry is written, optional ones included, with its own MustProvide
+                    // value.
+                    {
                         regFile.WriteStartElement("Provides", "http://www.obrefen.com/webservices/office/cuiregistration/1");
                         regFile.WriteElementString("Type", "http://www.obrefen.com/webservices/office/cuiregistration/1", regProv.Type.ToString());
                         regFile.WriteElementString("MustProvide", "http://www.obrefen.com/webservices/office/cuiregistration/1", regProv.MustProvide.ToString());
