@@ -275,6 +275,9 @@ namespace Obrefen.EIP.Security {
 				this.SslServiceProxy.RequireMtom = true;
 				return this.SslServiceProxy.ListCertificates(ListCertificatesRequest);
 			}
+			catch (System.Exception Generic) {
+				throw this.HandleExceptions(Generic);
+			}
             finally
             {
                 this.SslServiceProxy.RequireMtom = false;
@@ -285,6 +288,9 @@ namespace Obrefen.EIP.Security {
 			try {
 				this.SslServiceProxy.RequireMtom = true;
 				return this.SslServiceProxy.GetCertificate(GetCertificateRequest);
+			}
+			catch (System.Exception Generic) {
+				throw this.HandleExceptions(Generic);
 			}
             finally
             {
