@@ -186,7 +186,7 @@ namespace Obrefen.DeviceManagement.Business.Devices.MobilePrint
 
                 // The user ID must be a Guid string. An empty or malformed value throws
                 // FormatException, which is logged, and the job is returned unchanged.
-                User user = UserManager.GetUserByUserID(new Guid(job.j_userID.Trim()));
+                User user = UserManager.GetUserByUserID(new Guid((job.j_userID ?? "").Trim()));
                 if (!user.IsNew)
                 {
                     // Replaces the Guid with the accounting user name and the owner with the
