@@ -99,10 +99,14 @@ namespace Obrefen.DeviceManagement.Business.Users
                 pinEntry = GetByChargebackPin(customerChargebackEntry.ChargebackPIN);
             }
 
-            if (pinEntry != null && nameEntry != null)
+            if (nameEntry != null && nameEntry.CustomerChargebackEntryID != System.Guid.Empty)
             {
-                if (nameEntry.CustomerChargebackEntryID != System.Guid.Empty)
-                    pinInTable = true;
+                nameInTable = true;
+            }
+
+            if (pinEntry != null && pinEntry.CustomerChargebackEntryID != System.Guid.Empty)
+            {
+                pinInTable = true;
             }
 
             if (nameInTable && pinInTable)
@@ -125,6 +129,7 @@ namespace Obrefen.DeviceManagement.Business.Users
                 newEntry.CustomerChargebackEntryID = System.Guid.NewGuid();
                 newEntry.ChargebackPIN = customerChargebackEntry.ChargebackPIN;
                 newEntry.Name = customerChargebackEntry.Name;
+                newEntry.Description = customerChargebackEntry.Description;
                 newEntry.Save();
                 resultEntry = newEntry;
             }
