@@ -139,6 +139,10 @@ namespace Obrefen.DeviceManagement.Business.Users
             dataUser = GetUserByUserID(user.UserID);
             if (!dataUser.IsNew)
             {
+                user = new User(dataUser.UserID);
+            }
+            else
+            {
                 dataUser = GetUserByUID(user.UID);
                 if (!dataUser.IsNew)
                 {
