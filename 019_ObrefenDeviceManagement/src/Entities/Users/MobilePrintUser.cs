@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using System.Security.Cryptography;
 using Obrefen.DeviceManagement.Data.Users;
 
 namespace Obrefen.DeviceManagement.Entities.Users
@@ -34,7 +35,12 @@ namespace Obrefen.DeviceManagement.Entities.Users
             int length = 8;
             while (retValue.Length < length)
             {
-                retValue += userid.ToString().GetHashCode().ToString("x");
+                byte[] bytes = new byte[4];
+                using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
+                {
+                    rng.GetBytes(bytes);
+                }
+                retValue += BitConverter.ToUInt32(bytes, 0).ToString("x");
             }
 
             if ((length <= 0) || (length > retValue.Length))
