@@ -169,7 +169,7 @@ namespace Obrefen.DeviceManagement.Entities.Users
 
         internal bool IsValid()
         {
-            _Errors.Clear();
+            Errors.Clear();
             if (_MobilePrint != null)
             {
                 if (_MobilePrint.Enabled)
