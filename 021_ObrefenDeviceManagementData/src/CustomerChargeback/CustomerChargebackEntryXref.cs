@@ -76,6 +76,7 @@ namespace Obrefen.DeviceManagement.Data.CustomerChargeback{
             this._IsNew = tmp.IsNew;
 			this._CustomerID = tmp._CustomerID;
 			this._CustomerChargebackEntryID = tmp._CustomerChargebackEntryID;
+			this._Changed = tmp._Changed;
 			
 		}
 		
@@ -99,8 +100,7 @@ namespace Obrefen.DeviceManagement.Data.CustomerChargeback{
 		
 		public virtual void Save(){
 		    // Only writes when a property setter saw a different value; a new object built with
-		    // its defaults, or filled by the constructor that takes IDs, has _Changed false and is
-		    // not saved.
+		    // its defaults has _Changed false and is not saved.
 		    if(_Changed ){
 			 	SaveToDB(this);
 			}
@@ -312,10 +312,9 @@ namespace Obrefen.DeviceManagement.Data.CustomerChargeback{
                 update_sql.AppendLine("CustomerID uniqueidentifier,");
                 update_sql.AppendLine("CustomerChargebackEntryID uniqueidentifier");
                 update_sql.AppendLine(") xmlCustomerChargebackEntryXref");
-                // Rows are matched on CustomerID alone, so when one customer has several entries
-                // every stored row for that customer is given the values of the matching XML
-                // elements.
+                // Rows are matched on both CustomerID and CustomerChargebackEntryID.
                 update_sql.AppendLine("WHERE [CustomerChargebackEntryXref].[CustomerID] = xmlCustomerChargebackEntryXref.CustomerID");
+                update_sql.AppendLine("AND [CustomerChargebackEntryXref].[CustomerChargebackEntryID] = xmlCustomerChargebackEntryXref.CustomerChargebackEntryID");
 
                 sql.AppendLine(update_sql.ToString());
 
@@ -331,10 +330,9 @@ namespace Obrefen.DeviceManagement.Data.CustomerChargeback{
                 insert_sql.AppendLine("CustomerID uniqueidentifier,");
                 insert_sql.AppendLine("CustomerChargebackEntryID uniqueidentifier");
                 insert_sql.AppendLine(") xmlCustomerChargebackEntryXref");
-                // Rows whose CustomerID already appears in the table are skipped, whatever their
-                // CustomerChargebackEntryID, so a second entry for an existing customer is not
-                // inserted by this statement.
-                insert_sql.AppendLine("WHERE xmlCustomerChargebackEntryXref.CustomerID NOT IN (Select CustomerID from [CustomerChargebackEntryXref])");
+                // Rows whose CustomerID and CustomerChargebackEntryID pair already appears in the
+                // table are skipped.
+                insert_sql.AppendLine("WHERE NOT EXISTS (Select 1 from [CustomerChargebackEntryXref] where [CustomerChargebackEntryXref].[CustomerID] = xmlCustomerChargebackEntryXref.CustomerID and [CustomerChargebackEntryXref].[CustomerChargebackEntryID] = xmlCustomerChargebackEntryXref.CustomerChargebackEntryID)");
 
                 sql.AppendLine(insert_sql.ToString());
 
