@@ -76,7 +76,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
                 // The query reads #tempTable12, so it can only run on the same connection after
                 // that table is created and filled. DISTINCT folds the duplicate rows that several
                 // matching interpreter rows would produce.
-                SecurityCommonDMData.FormatString(out strSqlQuery, @"SELECT distinct QUOTENAME('{0}') As Alias,
+                SecurityCommonDMData.FormatString(out strSqlQuery, @"SELECT distinct {0} As Alias,
                     p.p_printerid, p.p_accountEnabled, p.p_ipAddress, p.p_macAddress, p.p_sysObjectID,
                     p.p_uniqueID as DeviceID,
                     P2.p2_IPv4 As IPv4Address,
