@@ -38,9 +38,9 @@ namespace Obrefen.DeviceManagement.Data.ExternalServices
 		[DataMember]
 		public virtual Guid ExternalServiceID { get { return _ExternalServiceID; } set { _Changed = !_Changed ? !value.Equals(_ExternalServiceID) : _Changed; _ExternalServiceID = value; } }
 		[DataMember]
-		public virtual string Name { get { return _Name; } set { _Changed = !_Changed ? !value.Equals(_Name) : _Changed; _Name = value; } }
+		public virtual string Name { get { return _Name; } set { _Changed = !_Changed ? !string.Equals(value, _Name) : _Changed; _Name = value; } }
 		[DataMember]
-		public virtual string Description { get { return _Description; } set { _Changed = !_Changed ? !value.Equals(_Description) : _Changed; _Description = value; } }
+		public virtual string Description { get { return _Description; } set { _Changed = !_Changed ? !string.Equals(value, _Description) : _Changed; _Description = value; } }
 		[DataMember]
 		public virtual bool IsEnabled { get { return _IsEnabled; } set { _Changed = !_Changed ? !value.Equals(_IsEnabled) : _Changed; _IsEnabled = value; } }
 		#endregion
