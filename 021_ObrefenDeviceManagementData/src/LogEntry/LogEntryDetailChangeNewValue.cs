@@ -85,9 +85,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 			public virtual string FormatString {
 				get { return _FormatString; }
 				set {
-					// Equals is called on the new value, so assigning null throws a
-					// NullReferenceException.
-					_Changed = (_Changed == true) ? _Changed : !value.Equals(_FormatString);
+					// The static string.Equals is used, so assigning null is compared safely.
+					_Changed = (_Changed == true) ? _Changed : !string.Equals(value, _FormatString);
 					_FormatString = value;
 				}
 			}
