@@ -98,9 +98,9 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 			public virtual string Value {
 				get { return _Value; }
 				set {
-					// Equals is called on the incoming string, so assigning null throws. Assigning
-					// an equal string does not mark the part changed.
-					_Changed = (_Changed == true) ? _Changed : !value.Equals(_Value);
+					// The strings are compared with the static string.Equals, so null may be
+					// assigned. Assigning an equal string does not mark the part changed.
+					_Changed = (_Changed == true) ? _Changed : !string.Equals(value, _Value);
 					_Value = value;
 				}
 			}
@@ -276,8 +276,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 						cmd.Parameters.Add(param_valuetype);
 						System.Data.IDbDataParameter param_value = cmd.CreateParameter();
 						param_value.ParameterName = "@Value";
-						// A null Value cannot reach this point through the setter, which throws
-						// first.
+						// A null Value set through the setter is passed to the provider as it is.
 						param_value.Value = logentrydetailchangenewvaluepart.Value;
 						cmd.Parameters.Add(param_value);
 						cmd.Connection.Open();
