@@ -234,7 +234,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 
 			 // After a pure update with no new identity on this connection, this can be NULL. That
 			 // yields an empty string, and the ID is not changed.
-			 sql.AppendLine("Select @@Identity");
+			 if (factory.ToString() != "System.Data.SqlServerCe.SqlCeProviderFactory")
+				 sql.AppendLine("Select @@Identity");
 
             string GeneratedSQL;
             SecurityCommonDMData.FormatString(out GeneratedSQL, sql.ToString(), true);
@@ -268,6 +269,12 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 
 					command.Connection.Open();
 					object newID = command.ExecuteScalar();
+					if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
+					{
+						command.CommandText = "Select @@Identity";
+						command.Parameters.Clear();
+						newID = command.ExecuteScalar();
+					}
 						// The setter marks the record as changed if the returned ID differs from
 						// the current one.
 						if (newID.ToString().Length > 0)
