@@ -236,7 +236,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 
             #region Execute REPLACE SQL
             // Sanitize DB_NAME in query
-            replaceSQL.AppendLine(@"Select @@Identity");
+            if (providerFactory.ToString() != "System.Data.SqlServerCe.SqlCeProviderFactory")
+                replaceSQL.AppendLine(@"Select @@Identity");
             // The command runs the formatted text produced by this call.
             SecurityCommonDMData.FormatString(out formattedSQL, replaceSQL.ToString(), true);
 
@@ -259,6 +260,13 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
                     LocalizationEnumNameParam.Value = logentrytype.LocalizationEnumName;
                     Command.Parameters.Add(LocalizationEnumNameParam);
                     Command.Connection.Open();
+                    if (providerFactory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
+                    {
+                        // CE runs one statement per command; read the identity on the same connection.
+                        Command.ExecuteNonQuery();
+                        Command.CommandText = @"Select @@Identity";
+                        Command.Parameters.Clear();
+                    }
                     object oResult = Command.ExecuteScalar();
                     // On insert the generated identity becomes the id, e.g. -1 is replaced by the
                     // new row's number.
