@@ -244,11 +244,12 @@ namespace Obrefen.DeviceManagement.Data.PrintControl
 			}
 			set {
 				this._Changed = (this._Changed || (_CycleStartDate.Equals(value) != true));
-				// Stored as UTC; a value of Kind Local or Unspecified is converted using the
-				// machine's offset. Change detection compares the value as passed, before that
+				// Stored as UTC; a value of Kind Local or Unspecified that differs from the current
+				// value is converted using the machine's offset, and an equal value is kept as is.
+				// Change detection compares the value as passed, before that
 				// conversion. Values loaded from the database go straight to the field and skip
 				// the conversion.
-				this._CycleStartDate = value.ToUniversalTime();
+				this._CycleStartDate = _CycleStartDate.Equals(value) ? value : value.ToUniversalTime();
 			}
 		}
 
