@@ -20,8 +20,8 @@ namespace Obrefen.DeviceManagement.Data.PrintControl
 		#region Protected Field Declarations
 
 		/// <summary>
-		/// Works as in QuotaSettingsUser: only setters raise it, and Save does nothing while it is
-		/// false.
+		/// Works as in QuotaSettingsUser: only setters raise it, and Save does nothing while it and
+		/// IsNew are false.
 		/// </summary>
 		protected bool	 _Changed;
 		protected bool	 _IsNew	= true;
@@ -121,7 +121,7 @@ namespace Obrefen.DeviceManagement.Data.PrintControl
 
 		public virtual void Save()
 		{
-			if (_Changed)
+			if (_Changed || _IsNew)
 			{
 				SaveToDB(this);
 			}
