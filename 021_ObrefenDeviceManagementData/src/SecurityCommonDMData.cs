@@ -53,15 +53,15 @@ namespace Obrefen.DeviceManagement.Data
                 case ObjectDataType.Boolean: bool booldata; retValue = bool.TryParse(data,out booldata); break;
                 case ObjectDataType.PasswordString: retValue = Regex.IsMatch(data, @"^[a-zA-Z0-9@#%]+$"); break;
                 case ObjectDataType.FileStoreString: retValue = Regex.IsMatch(data, @"^[a-zA-Z0-9\/:.?=&_]+$"); break;
-                case ObjectDataType.EmailString: retValue = Regex.IsMatch(data, @"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$"); break;
-                case ObjectDataType.URLString: retValue = Regex.IsMatch(data, @"^http(s?)\:\/\/[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*(:(0-9)*)*(\/?)([a-zA-Z0-9\-\.\?\,\'\/\\\+&amp;%\$#_]*)?$"); break;
+                case ObjectDataType.EmailString: retValue = Regex.IsMatch(data, @"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.IgnoreCase); break;
+                case ObjectDataType.URLString: retValue = Regex.IsMatch(data, @"^http(s?)\:\/\/[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*(:[0-9]*)*(\/?)([a-zA-Z0-9\-\.\?\,\'\/\\\+&amp;%\$#_]*)?$"); break;
                 case ObjectDataType.CSVString: retValue = Regex.IsMatch(data, @"^[a-zA-Z0-9,]+$"); break;
                 case ObjectDataType.UserString:
                     {
                         if (data.Contains(@"\"))
                         {
                             string[] splits = data.Split(new char[] { '\\' });
-                            if (splits.Length > 1)
+                            if (splits.Length == 2)
                             {
                                 retValue = Regex.IsMatch(splits[0], @"^[a-zA-Z][a-zA-Z0-9.-]+$");
                                 if (retValue)
@@ -132,12 +132,15 @@ namespace Obrefen.DeviceManagement.Data
         {
             bool retValue = true;
             System.Net.IPAddress ipAddress;
-            System.Net.IPAddress.TryParse(IPAdressorDNSName, out ipAddress);
+            bool isIpAddress = System.Net.IPAddress.TryParse(IPAdressorDNSName, out ipAddress);
             string IPadress = IPAdressorDNSName.Replace(".","");
             try
             {
                 //Check if the Adress has only digits or contains DNS name 
                 Int64.Parse(IPadress);
+                // Digits and dots only: valid only as an IP address of four parts, so a plain
+                // number or a short form such as 1.2.3 is rejected.
+                return isIpAddress && IPAdressorDNSName.Split('.').Length == 4;
             }
             catch(FormatException )
             {
@@ -148,15 +151,15 @@ namespace Obrefen.DeviceManagement.Data
                 retValue = false;
             }
 
-            // DNS resolution runs only on the non-numeric path. Success leaves retValue false, so
-            // the result is true only for the numeric form.
+            // DNS resolution runs only on the non-numeric path. The result is true when the name
+            // resolves to at least one address.
             if (!retValue && IPadress!="")
             {
                 try
                 {
-                    // A host that resolves to no addresses throws IndexOutOfRangeException, which
-                    // is not caught.
-                    IPadress = System.Net.Dns.GetHostEntry(IPadress).AddressList[0].ToString();
+                    // A host that resolves to no addresses is rejected.
+                    System.Net.IPAddress[] addressList = System.Net.Dns.GetHostEntry(IPAdressorDNSName).AddressList;
+                    retValue = addressList.Length > 0;
                 }
                 catch (System.Net.Sockets.SocketException)
                 {
