@@ -245,24 +245,29 @@ namespace Obrefen.DeviceManagement.Data.Subscriptions
         #region "static helper methods"
             
         /// <summary>
-        /// Uses SqlClient directly rather than the provider factory, so it needs a SQL Server
-        /// connection string. When nothing matches, nothing is deleted and no error is raised.
+        /// Uses the configured provider factory and connection string. When nothing matches,
+        /// nothing is deleted and no error is raised.
         /// </summary>
         internal static void DeleteBySubscriberID(System.Guid subscriberid)
         {
             System.Data.Common.DbProviderFactory provider = DBManager.Instance.ProviderFactory;
             var connectionstring = DBManager.Instance.ConnectionString;
 
-            using (var myConnection = new System.Data.SqlClient.SqlConnection(DBManager.Instance.ConnectionString))
+            using (var myConnection = provider.CreateConnection())
             {
+                myConnection.ConnectionString = connectionstring;
                 string SQL = "delete from [Subscriber] where SubscriberID = @SubscriberID";
 
-                using (System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand(SQL, myConnection))
+                using (var myCommand = myConnection.CreateCommand())
                 {
+                    myCommand.CommandText = SQL;
                     myCommand.CommandType = System.Data.CommandType.Text;
 
-                    var param1 = myCommand.Parameters.Add("@SubscriberID", System.Data.SqlDbType.UniqueIdentifier);
+                    var param1 = myCommand.CreateParameter();
+                    param1.ParameterName = "@SubscriberID";
+                    param1.DbType = System.Data.DbType.Guid;
                     param1.Value = subscriberid;
+                    myCommand.Parameters.Add(param1);
                     myCommand.Connection.Open();
                     myCommand.ExecuteNonQuery();
                     myCommand.Connection.Close();
@@ -272,23 +277,28 @@ namespace Obrefen.DeviceManagement.Data.Subscriptions
         }
 
         /// <summary>
-        /// Deletes every row whose Data equals data. With no size given, SqlClient sizes the
-        /// NVarChar parameter from the value.
+        /// Deletes every row whose Data equals data. With no size given, the provider sizes the
+        /// string parameter from the value.
         /// </summary>
         public static void DeleteByData(String data)
         {
             System.Data.Common.DbProviderFactory provider = DBManager.Instance.ProviderFactory;
             var connectionstring = DBManager.Instance.ConnectionString;
 
-            using (var myConnection = new System.Data.SqlClient.SqlConnection(DBManager.Instance.ConnectionString))
+            using (var myConnection = provider.CreateConnection())
             {
+                myConnection.ConnectionString = connectionstring;
                 string SQL = "delete from [Subscriber] where Data = @Data";
 
-                using (System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand(SQL, myConnection))
+                using (var myCommand = myConnection.CreateCommand())
                 {
+                    myCommand.CommandText = SQL;
                     myCommand.CommandType = System.Data.CommandType.Text;
-                    var param1 = myCommand.Parameters.Add("@Data", System.Data.SqlDbType.NVarChar);
+                    var param1 = myCommand.CreateParameter();
+                    param1.ParameterName = "@Data";
+                    param1.DbType = System.Data.DbType.String;
                     param1.Value = data;
+                    myCommand.Parameters.Add(param1);
                     myCommand.Connection.Open();
                     myCommand.ExecuteNonQuery();
                     myCommand.Connection.Close();
