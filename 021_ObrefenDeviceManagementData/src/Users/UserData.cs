@@ -58,7 +58,14 @@ namespace Obrefen.DeviceManagement.Data.Users
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                EventLog.WriteEntry(ex.Source, ex.Message, EventLogEntryType.Information);
+                try
+                {
+                    EventLog.WriteEntry(ex.Source, ex.Message, EventLogEntryType.Information);
+                }
+                catch (System.Security.SecurityException)
+                {
+                    Trace.TraceError(ex.Message);
+                }
             }
 
             return isuid;
@@ -108,7 +115,14 @@ namespace Obrefen.DeviceManagement.Data.Users
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                EventLog.WriteEntry(ex.Source, ex.Message, EventLogEntryType.Information);
+                try
+                {
+                    EventLog.WriteEntry(ex.Source, ex.Message, EventLogEntryType.Information);
+                }
+                catch (System.Security.SecurityException)
+                {
+                    Trace.TraceError(ex.Message);
+                }
             }
 
             return res;
@@ -157,7 +171,14 @@ namespace Obrefen.DeviceManagement.Data.Users
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                EventLog.WriteEntry(ex.Source, ex.Message, EventLogEntryType.Information);
+                try
+                {
+                    EventLog.WriteEntry(ex.Source, ex.Message, EventLogEntryType.Information);
+                }
+                catch (System.Security.SecurityException)
+                {
+                    Trace.TraceError(ex.Message);
+                }
             }
 
             return res;
@@ -206,7 +227,14 @@ namespace Obrefen.DeviceManagement.Data.Users
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                EventLog.WriteEntry(ex.Source, ex.Message, EventLogEntryType.Information);
+                try
+                {
+                    EventLog.WriteEntry(ex.Source, ex.Message, EventLogEntryType.Information);
+                }
+                catch (System.Security.SecurityException)
+                {
+                    Trace.TraceError(ex.Message);
+                }
             }
 
             return res;
@@ -272,7 +300,14 @@ namespace Obrefen.DeviceManagement.Data.Users
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                EventLog.WriteEntry(ex.Source, ex.Message, EventLogEntryType.Information);
+                try
+                {
+                    EventLog.WriteEntry(ex.Source, ex.Message, EventLogEntryType.Information);
+                }
+                catch (System.Security.SecurityException)
+                {
+                    Trace.TraceError(ex.Message);
+                }
             }
 
             return userid;
