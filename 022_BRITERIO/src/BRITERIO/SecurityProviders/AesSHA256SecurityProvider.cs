@@ -22,7 +22,7 @@ namespace BRITERIO.SecurityProviders
         public string GetFileHash(string filePath)
         {
             byte[] retVal;
-            using (var file = new FileStream(filePath, FileMode.Open))
+            using (var file = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 SHA256CryptoServiceProvider sha = new SHA256CryptoServiceProvider();
                 retVal = sha.ComputeHash(file);
