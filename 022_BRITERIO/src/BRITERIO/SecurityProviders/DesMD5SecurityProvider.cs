@@ -23,7 +23,7 @@ namespace BRITERIO.SecurityProviders
         {
             byte[] retVal;
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-            using (var file = new FileStream(filePath, FileMode.Open))
+            using (var file = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 retVal = md5.ComputeHash(file);
             }
