@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Collections;
+using System.Globalization;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Data.OleDb;
@@ -180,7 +181,7 @@ namespace CaldaNex.Utilities
                     cmdGroup.StartTime = eventTime;
                     sqlCommand.Remove(sqlCommand.Length - 1, 1);
                 }
-                else if ((status == "SUCCESS") || (status == "FAILED") || (status == "CommandStatusDesc.CANCELLED"))
+                else if ((status == "SUCCESS") || (status == "FAILED") || (status == "CANCELLED"))
                 {
                     sqlCommand = new StringBuilder("UPDATE " + commandQueueTableName + " Set [status]='" + EscapeSqlLiteral(status.ToString()) + "',[endTime]=");
                     AddDBValue(ref sqlCommand, eventTime);  
@@ -547,7 +548,9 @@ namespace CaldaNex.Utilities
             {
                 // The unboxing cast needs the origin column to come back as an int; any other type
                 // throws InvalidCastException, which is logged and 0 returned.
-                commandSrc = (int)ExecuteScalar(m_DBConnection, CommandType.Text, "Select origin From " + commandQueueTableName + " Where [id]='" + EscapeSqlLiteral(commandId) + "'");                
+                object objSrc = ExecuteScalar(m_DBConnection, CommandType.Text, "Select origin From " + commandQueueTableName + " Where [id]='" + EscapeSqlLiteral(commandId) + "'");
+                if (objSrc != null)
+                    commandSrc = (int)objSrc;
             }
             catch (ArgumentException ex) { LogUtils.LogException(ex); }
             catch (FormatException ex) { LogUtils.LogException(ex); }
@@ -565,10 +568,10 @@ namespace CaldaNex.Utilities
         {
             try
             {
-                // The cutoff is formatted with the current culture and wrapped in '#' date
+                // The cutoff is formatted with the invariant culture and wrapped in '#' date
                 // delimiters.
                 string sqlCommand = "SELECT id FROM " + commandQueueTableName 
-                    + " WHERE [endTime] <= #" + (DateTime.Now.Subtract(importantPeriod)).ToString() + "# AND [resultSent]=-1";
+                    + " WHERE [endTime] <= #" + (DateTime.Now.Subtract(importantPeriod)).ToString(CultureInfo.InvariantCulture) + "# AND [resultSent]=-1";
                 using (IDataReader dbReader = GetDataReader(m_DBConnection, CommandType.Text, sqlCommand))
                 {
                     // Associations and log groups are deleted for each old command before the
@@ -589,7 +592,7 @@ namespace CaldaNex.Utilities
                 // The cutoff is recomputed, so commands that aged past it after the select can be
                 // deleted here without their associations having been removed.
                 sqlCommand = "DELETE FROM " + commandQueueTableName 
-                    + " WHERE [endTime] <= #" + (DateTime.Now.Subtract(importantPeriod)).ToString() + "# AND [resultSent]=-1";
+                    + " WHERE [endTime] <= #" + (DateTime.Now.Subtract(importantPeriod)).ToString(CultureInfo.InvariantCulture) + "# AND [resultSent]=-1";
                 int count = ExecuteNonQuery(m_DBConnection, CommandType.Text, sqlCommand);              
             }
             catch (ArgumentException ex) { LogUtils.LogException(ex); }
