@@ -9,7 +9,7 @@ namespace CaldaNex.Utilities
 
         public static object GetInstance(Type type, string dsn)
         {
-            if (m_FactoryBuilder == null)
+            if (m_FactoryBuilder == null || m_FactoryBuilder.GetType() != type)
             {
                 m_FactoryBuilder = type.GetConstructor(Type.EmptyTypes).Invoke(null);
                 return m_FactoryBuilder;    
