@@ -73,6 +73,8 @@ namespace CaldaNex.Utilities
                 else
                 {
                     RegistryKey pKey = RegistryKey32.OpenSubKey(Registry.LocalMachine, REGKEY_BASE, false);
+                    if (pKey == null)
+                        return string.Empty;
 
                     try
                     {
@@ -182,6 +184,8 @@ namespace CaldaNex.Utilities
                 {
 
                     RegistryKey pKey = RegistryKey32.OpenSubKey(Registry.LocalMachine, REGKEY_BASE, false);
+                    if (pKey == null)
+                        return string.Empty;
 
                     try
                     {
