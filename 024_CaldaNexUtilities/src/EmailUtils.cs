@@ -281,6 +281,11 @@ namespace CaldaNex.Utilities
                 {
                     smtpClient.Send((MailMessage)msg);
                 }
+                else
+                {
+                    LogUtils.Error("sendSMTPMail: mail message did not pass request data validation.");
+                    status = SendMailError.Unspecified;
+                }
             }
             catch (System.Net.Mail.SmtpException originalException)
             {
