@@ -146,6 +146,10 @@ namespace CaldaNex.Utilities
             {
                 LogUtils.LogException(e);
             }
+            catch (System.Security.SecurityException e)
+            {
+                LogUtils.LogException(e);
+            }
 		}
 
 
