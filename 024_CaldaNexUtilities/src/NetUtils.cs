@@ -47,7 +47,7 @@ namespace CaldaNex.Utilities
 
 
             int port = 0;
-            if (!Int32.TryParse((string)proxyPortObj, out port))
+            if (!Int32.TryParse(proxyPortObj as string, out port))
             {
                 return (string)proxyServerObj;
             }
@@ -163,7 +163,7 @@ namespace CaldaNex.Utilities
                 }
                 return false;
             }
-            set { AppGlobalSettingsUtils.SetKeyValue("gs_proxyMode", value.ToString(), true); }
+            set { AppGlobalSettingsUtils.SetKeyValue("gs_proxyMode", ((int)(value ? ProxyMode.Specified : ProxyMode.None)).ToString(), true); }
         }
 
         /// <summary>
