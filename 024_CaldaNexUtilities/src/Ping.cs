@@ -248,12 +248,14 @@ namespace CaldaNex.Utilities
             char[] myReadBuff = null;
 
             // Continue reading content from stream while more content is available
-            while (reader.Peek() >= 0)
+            while (true)
             {
                 // Read chunks are 1000 characters. A short read is trimmed so that unused zero
                 // characters are not appended.
                 myReadBuff = new char[1000];
                 int nBytes = reader.Read(myReadBuff, 0, myReadBuff.Length);
+                if (nBytes == 0)
+                    break;
                 if (nBytes < 1000)
                     Array.Resize<char>(ref myReadBuff, nBytes);
                 sb.Append(myReadBuff);
