@@ -91,7 +91,7 @@ namespace CaldaNex.Utilities
             if (Path.GetExtension(mZipFileName).ToLower() != FILE_EXT_ZIP)
                 return false;
 
-            mFileStreamWeblet = new FileStream(theWebletFileName, FileMode.Open);
+            mFileStreamWeblet = new FileStream(theWebletFileName, FileMode.Open, FileAccess.Read);
             mFileStreamWebletLength = mFileStreamWeblet.Length;
             mFileStreamWebletPos = 0;
 
@@ -156,6 +156,8 @@ namespace CaldaNex.Utilities
                 if (b == OBREFEN_HEADER_LINE_PREFIX)
                 {
                     string strHeaderline = ReadStringUntilLF();
+                    if (mFileStreamWeblet == null)
+                        return false;
                     // Empty header lines are dropped.
                     if (!string.IsNullOrEmpty(strHeaderline))
                         TALRIRAHeaders.Add(strHeaderline);
