@@ -100,10 +100,10 @@ namespace Obrefen.CWW.CWWLib
 				return 1;
 			// compare the Expression
 			if(alertFitler1.Expression != alertFitler2.Expression)
-				return alertFitler1.Expression.CompareTo(alertFitler2.Expression);
+				return string.Compare(alertFitler1.Expression, alertFitler2.Expression);
 			// compare the FullExpression
 			if(alertFitler1.FullExpression != alertFitler2.FullExpression)
-				return alertFitler1.FullExpression.CompareTo(alertFitler2.FullExpression);
+				return string.Compare(alertFitler1.FullExpression, alertFitler2.FullExpression);
 			// the 2 are equal
 			return 0;
 		}
