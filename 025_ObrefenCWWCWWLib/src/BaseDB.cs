@@ -78,7 +78,7 @@ namespace Obrefen.CWW.CWWLib
                         m_DbHelper = new DbHelper.DbHelperOleDb();
                     break;
                 default:
-                    // Reached when the Data Source does not end in .sdf, or when neither key is
+                    // Reached when neither key is
                     // present.
                     throw new Exception("Obrefen.CWW.CWWLib.BaseDB.BaseDB(): Unknown Dsn type.");
             }
@@ -139,8 +139,8 @@ namespace Obrefen.CWW.CWWLib
 
                 if (connectionString.ContainsKey("Data Source"))
                 {
-                    // For example, "Data Source=c:\db\x.SDF" is SqlCe. Any other extension leaves
-                    // the kind at None, so detection is retried on the next call.
+                    // For example, "Data Source=c:\db\x.SDF" is SqlCe. Any other extension is
+                    // treated as a server name below.
                     if (Path.GetExtension(connectionString["Data Source"].ToString()).Equals(".sdf", StringComparison.InvariantCultureIgnoreCase))
                     {
                         DatabaseKind = DatabaseProviderKind.SqlCe;
@@ -149,7 +149,7 @@ namespace Obrefen.CWW.CWWLib
                     else
                         DatabaseKind = DatabaseProviderKind.None;
                 }
-                else if (connectionString.ContainsKey("server"))
+                if (DatabaseKind == DatabaseProviderKind.None && (connectionString.ContainsKey("server") || connectionString.ContainsKey("Data Source")))
                 {
                     // Read again here because this method can run without the constructor, as
                     // TableUpdater does.
