@@ -191,9 +191,9 @@ namespace Obrefen.CWW.CWWLib
 
                     cmd.Connection.Open();
 
-                    // ExecuteNonQuery returns the affected row count, not a selected value; a
-                    // procedure that only SELECTs gives -1. The same applies in GetTaskIdByStatus.
-                    int result = cmd.ExecuteNonQuery();
+                    // ExecuteScalar reads the first column of the first row the procedure selects.
+                    // The same applies in GetTaskIdByStatus.
+                    int result = Convert.ToInt32(cmd.ExecuteScalar());
 
                     cmd.Connection.Close();
 
@@ -215,7 +215,7 @@ namespace Obrefen.CWW.CWWLib
 
                     cmd.Connection.Open();
 
-                    int result = cmd.ExecuteNonQuery();
+                    int result = Convert.ToInt32(cmd.ExecuteScalar());
 
                     cmd.Connection.Close();
 
@@ -531,10 +531,15 @@ namespace Obrefen.CWW.CWWLib
                     cmd.CommandTimeout = 30;
                     cmd.Connection.Open();
 
-                    // The conflict flag stored below depends on the row count ExecuteNonQuery
-                    // returns: 0 clears it, and any other value (including -1) sets it. The method
+                    // The conflict flag stored below depends on the number of rows the procedure
+                    // selects: 0 clears it, and any other value sets it. The method
                     // returns true only for a positive count.
-                    int result = cmd.ExecuteNonQuery();
+                    int result = 0;
+                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    {
+                        while (reader.Read())
+                            result++;
+                    }
                     cmd.Connection.Close();
                     if (result == 0)
                     {
