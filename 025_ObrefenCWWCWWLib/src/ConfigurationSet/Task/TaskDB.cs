@@ -75,7 +75,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
                     {
                         command.CommandText = "[configSetTasksDetail_AuditCheckReportLatest]";
                     }
-                    else if (startDate != (DateTime)SqlDateTime.MinValue || endDate != (DateTime)SqlDateTime.MinValue)
+                    else
                     {
                         command.CommandText = "[configSetTasksDetail_AuditCheckReportRange]";
                     }
