@@ -30,9 +30,10 @@ namespace Obrefen.CWW.CWWLib
         }
         public override int GetHashCode()
         {
-            // Uses case-sensitive hashes while Equals ignores case, so equal objects that differ
-            // in case can hash differently in sets and dictionaries.
-            return ContainerName.GetHashCode() + ContainerPath.GetHashCode();
+            // Uses case-insensitive hashes to match Equals, so equal objects that differ
+            // in case hash the same in sets and dictionaries.
+            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(ContainerName) +
+                StringComparer.InvariantCultureIgnoreCase.GetHashCode(ContainerPath);
         }
     }    
 }
