@@ -166,7 +166,7 @@ namespace Obrefen.CWW.CWWLib
             foreach (DataRow row in SourceTable.Select("", string.Join(", ", FieldNames)))
             {
                 // add data only if there is any.
-                if (row[11].ToString().Trim() != "" && row[11].ToString().Trim() != "&nbsp;")
+                if (Array.Exists(FieldNames, f => row[f].ToString().Trim() != "" && row[f].ToString().Trim() != "&nbsp;"))
                     if (!fieldValuesAreEqual(lastValues, row, FieldNames))
                     {
                         newTable.Rows.Add(createRowClone(row, newTable.NewRow(), FieldNames));
