@@ -1784,14 +1784,15 @@ namespace Obrefen.CWW.CWWLib
             {
                 String strCommand = "SELECT m_manufacturerID FROM manufacturer where m_manufacturerName = @Manufacturer";
 
-                IDataReader rdDevice = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, strCommand,
-                    new KeyValuePair<string, object>("@Manufacturer", Manufacturer));
-
-                // If several rows share the name, the last row read wins. The cast requires
-                // m_manufacturerID to come back as an int.
-                while (rdDevice.Read())
+                using (IDataReader rdDevice = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, strCommand,
+                    new KeyValuePair<string, object>("@Manufacturer", Manufacturer)))
                 {
-                    returnValue = (int)rdDevice[0];
+                    // If several rows share the name, the last row read wins. The cast requires
+                    // m_manufacturerID to come back as an int.
+                    while (rdDevice.Read())
+                    {
+                        returnValue = (int)rdDevice[0];
+                    }
                 }
             }
             catch (SqlException)
