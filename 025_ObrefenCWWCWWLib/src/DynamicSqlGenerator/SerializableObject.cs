@@ -83,8 +83,9 @@ namespace Obrefen.CWW.CWWLib.DynamicSqlGenerator
                 if ( srcInfo.CanWrite )
                 {
                     // Returns null when the destination has no property with that name, in which
-                    // case SetValue throws a NullReferenceException.
+                    // case the property is skipped.
                     System.Reflection.PropertyInfo  destInfo = GetDestPropertyInfoObject(destfieldNames,srcInfo);
+                    if (destInfo == null) continue;
                     object val = srcInfo.GetValue(this,null);
                     // Throws if the value's type does not fit the destination property or the
                     // destination property has no setter. Properties already copied stay copied,
