@@ -61,10 +61,10 @@ namespace Obrefen.CWW.CWWLib.Entities {
 			retval.ReportApplicationStatusSchedule = this.ReportApplicationStatusSchedule.Copy();
 			retval.SecurityMode = this.SecurityMode;
 			retval.UnmanagedPrintersExportSettings = this.UnmanagedPrintersExportSettings.Copy();
-			// UnmanagedPrintersStatusRetrievalSettings is assigned by reference, not through Copy,
-			// so the copy and the original share that object, and a change made through one shows
+			// UnmanagedPrintersStatusRetrievalSettings is copied through Copy, so the copy and the
+			// original do not share that object, and a change made through one does not show
 			// in the other.
-			retval.UnmanagedPrintersStatusRetrievalSettings = this.UnmanagedPrintersStatusRetrievalSettings;
+			retval.UnmanagedPrintersStatusRetrievalSettings = this.UnmanagedPrintersStatusRetrievalSettings.Copy();
 			retval.ExportAuditLog = this.ExportAuditLog;
 			retval.SecurityCompDataExportScheule = this.SecurityCompDataExportScheule.Copy();
 
