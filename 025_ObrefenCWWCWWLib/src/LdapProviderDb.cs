@@ -289,7 +289,7 @@ namespace Obrefen.CWW.CWWLib
                         foreach (string attribType in rcoll2[0].Properties["attributetypes"])
                         {
                             string s = attribType;
-                            s = s.Substring(s.IndexOf("NAME '", 0) + 6);	// this extracts the name in single quotes in the attribute description.
+                            s = s.Substring(s.IndexOf('\'', s.IndexOf("NAME", 0)) + 1);	// this extracts the (first) name in single quotes in the attribute description.
                             s = s.Substring(0, s.IndexOf('\''));
                             allAttribNames.Add(s);
                         }
@@ -385,7 +385,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         if (splits[1].Trim().Length > 0)
                         {
-                            ret = string.Format("(|(sn={0})(givenname={1}*)|(cn={2}*))", splits[0].Trim(), splits[1].Trim(), searchName.Trim());
+                            ret = string.Format("(|(sn={0})(givenname={1}*)(cn={2}*))", splits[0].Trim(), splits[1].Trim(), searchName.Trim());
                         }
                         else
                         {
