@@ -182,11 +182,9 @@ namespace Obrefen.CWW.CWWLib.Sql
 			query += " prt_resetPrintersID FROM printerResetTasks ORDER BY prt_resetPrintersID DESC) AND (prt_status >= 2))";
 			SqlHelper.ExecuteNonQuery(Dsn, CommandType.Text, query);
 			
-			// TOP here ranks status rows, not tasks, so a task with many printers can fill the
-			// kept set by itself; rows still at status 20 are never removed.
-			query = "DELETE FROM printerResetTasksStatus WHERE (prts_printerResetTasksID NOT IN (SELECT TOP ";
-			query += numberToKeep;
-			query += " prts_printerResetTasksID FROM printerResetTasksStatus ORDER BY prts_printerResetTasksID DESC) AND (prts_status <> 20))";
+			// Remove the status rows of every task that no longer exists.
+			query = "DELETE FROM printerResetTasksStatus WHERE (prts_printerResetTasksID NOT IN (SELECT ";
+			query += "prt_resetPrintersID FROM printerResetTasks))";
 			SqlHelper.ExecuteNonQuery(Dsn, CommandType.Text, query);
 		}
 	}
