@@ -30,7 +30,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			// so it has to run first.
 			string strSqlQuery = "update [queue] set [q_printerID] = [p_printerID] from [queue] ";
 			strSqlQuery += "inner join [printer] on [p_ipAddress] = [q_ipAddress] ";
-			strSqlQuery += "where [q_ipAddress] <> null and [q_ipAddress] <> ''";
+			strSqlQuery += "where [q_ipAddress] is not null and [q_ipAddress] <> ''";
 			try
 			{
 				XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, strSqlQuery);
@@ -61,8 +61,8 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			strSqlQuery = "update [queue] set [q_printerID] = 4 where (";
 			strSqlQuery += "[q_printerID] not in (select [q_printerID] from [queue] ";
 			strSqlQuery += "inner join [printer] on [p_ipAddress] = [q_ipAddress] ";
-			strSqlQuery += "where [q_ipAddress] <> null and [q_ipAddress] <> ''";
-			strSqlQuery += ") and [q_printerID] <> 5 and [q_ipAddress] <> null and [q_ipAddress] <> '')";
+			strSqlQuery += "where [q_ipAddress] is not null and [q_ipAddress] <> ''";
+			strSqlQuery += ") and [q_printerID] <> 5 and [q_ipAddress] is not null and [q_ipAddress] <> '')";
 			try
 			{
 				XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, strSqlQuery);
@@ -608,17 +608,14 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
 		/// <summary>
 		/// Overwrites every listed column, so a null argument is written as it stands and is not
-		/// skipped. The bool result comes from whether ExecuteScalar returned null, not from the
+		/// skipped. The bool result is true once the update has run, not taken from the
 		/// number of rows changed.
 		/// </summary>
 		public bool updateQueueInfo(int intQueueID, string strQueueName, string strShareName, bool boolShared, bool boolPublished, string strLocation, string strComment, string strDriverName, string strPortName, int intPortType, string strNetworkAddress, string strIPAddress, string strPortMonitorName)
 		{
 			string strSqlQuery = "update [queue]\r\n\t                    set\r\n\t\t                    [queue].[q_queueName] = @strQueueName,\r\n\t\t                    [queue].[q_shareName] = @strShareName,\r\n\t\t                    [queue].[q_shared] = @boolShared,\r\n\t\t                    [queue].[q_published] = @boolPublished,\r\n\t\t                    [queue].[q_location] = @strLocation,\r\n\t\t                    [queue].[q_comment] = @strComment,\r\n\t\t                    [queue].[q_driverName] = @strDriverName,\r\n\t\t                    [queue].[q_portName] = @strPortName,\r\n\t\t                    [queue].[q_portType] = @intPortType,\r\n\t\t                    [queue].[q_networkAddress] = @strNetworkAddress,\r\n\t\t                    [queue].[q_ipAddress] = @strIPAddress,\r\n\t\t                    [queue].[q_portMonitorName] = @strPortMonitorName\r\n\t                    where ( [queue].[q_queueID] = @intQueueID )";
-			if (XDADbHelper.ExecuteScalar(this.Dsn, CommandType.Text, strSqlQuery, new KeyValuePair<string, object>("@strQueueName", strQueueName), new KeyValuePair<string, object>("@strShareName", strShareName), new KeyValuePair<string, object>("@boolShared", boolShared), new KeyValuePair<string, object>("@boolPublished", boolPublished), new KeyValuePair<string, object>("@strLocation", strLocation), new KeyValuePair<string, object>("@strComment", strComment), new KeyValuePair<string, object>("@strDriverName", strDriverName), new KeyValuePair<string, object>("@strPortName", strPortName), new KeyValuePair<string, object>("@intPortType", intPortType), new KeyValuePair<string, object>("@strNetworkAddress", strNetworkAddress), new KeyValuePair<string, object>("@strIPAddress", strIPAddress), new KeyValuePair<string, object>("@strPortMonitorName", strPortMonitorName), new KeyValuePair<string, object>("@intQueueID", intQueueID)) != null)
-			{
-				return true;
-			}
-			return false;
+			XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, strSqlQuery, new KeyValuePair<string, object>("@strQueueName", strQueueName), new KeyValuePair<string, object>("@strShareName", strShareName), new KeyValuePair<string, object>("@boolShared", boolShared), new KeyValuePair<string, object>("@boolPublished", boolPublished), new KeyValuePair<string, object>("@strLocation", strLocation), new KeyValuePair<string, object>("@strComment", strComment), new KeyValuePair<string, object>("@strDriverName", strDriverName), new KeyValuePair<string, object>("@strPortName", strPortName), new KeyValuePair<string, object>("@intPortType", intPortType), new KeyValuePair<string, object>("@strNetworkAddress", strNetworkAddress), new KeyValuePair<string, object>("@strIPAddress", strIPAddress), new KeyValuePair<string, object>("@strPortMonitorName", strPortMonitorName), new KeyValuePair<string, object>("@intQueueID", intQueueID));
+			return true;
 		}
 
 		/// <summary>
@@ -628,11 +625,8 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 		public bool updateQueueInfo(int intQueueID, string strQueueName, string strLocation, string strDriverName, string strPortName)
 		{
 			string strSqlQuery = "update [queue]\r\n\t                    set\r\n\t\t                    [queue].[q_queueName] = @strQueueName,\r\n\t\t                    [queue].[q_location] = @strLocation,\r\n\t\t                    [queue].[q_driverName] = @strDriverName,\r\n\t\t                    [queue].[q_portName] = @strPortName\r\n\t                    where ( [queue].[q_queueID] = @intQueueID )";
-			if (XDADbHelper.ExecuteScalar(this.Dsn, CommandType.Text, strSqlQuery, new KeyValuePair<string, object>("@strQueueName", strQueueName), new KeyValuePair<string, object>("@strLocation", strLocation), new KeyValuePair<string, object>("@strDriverName", strDriverName), new KeyValuePair<string, object>("@strPortName", strPortName), new KeyValuePair<string, object>("@intQueueID", intQueueID)) != null)
-			{
-				return true;
-			}
-			return false;
+			XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, strSqlQuery, new KeyValuePair<string, object>("@strQueueName", strQueueName), new KeyValuePair<string, object>("@strLocation", strLocation), new KeyValuePair<string, object>("@strDriverName", strDriverName), new KeyValuePair<string, object>("@strPortName", strPortName), new KeyValuePair<string, object>("@intQueueID", intQueueID));
+			return true;
 		}
 
 		public bool updateQueueInfo(int intQueueID, string strQueueName, string strShareName, bool boolShared, string strLocation, string strComment)
