@@ -111,9 +111,8 @@ namespace Obrefen.CWW.CWWLib
                 cardReaderIds= Convert.ToString(ConfigurationManager.AppSettings["CardReaderExemptionChar"]);
             }
                 
-            // Only a list that contains a comma is used, so a setting with a single entry and no
-            // comma never strips anything.
-            if (cardReaderIds != null&& cardReaderIds.Contains(","))
+            // A single entry, or a comma-separated list of entries, is used.
+            if (!string.IsNullOrEmpty(cardReaderIds))
             {                
                 string[] Ids = cardReaderIds.Split(',');
                 foreach (var Id in Ids)
