@@ -32,10 +32,10 @@ namespace Obrefen.CWW.CWWLib
                 return base.Equals(obj);
             }
 
-            // A non-null object of any other type throws InvalidCastException instead of returning
-            // false, so mixed-type collections can throw on comparison.
+            // A non-null object of any other type is never equal to a PrinterSimple, so the
+            // result is false.
             if (!(obj is PrinterSimple))
-                throw new System.InvalidCastException("The 'obj' argument is not a PrinterSimple object.");
+                return false;
             else
                 return Equals(obj as PrinterSimple);
         }
