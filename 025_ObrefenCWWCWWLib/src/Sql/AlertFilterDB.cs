@@ -120,6 +120,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                         filter.ConditionControlIndex = DBUtils.getDBInt32(dr, "af_conditionControlIndex", 0);
                         filter.ConditionControlSelectedIndex = DBUtils.getDBString(dr, "af_conditionControlSelectedIndex");
                         filter.Expression = DBUtils.getDBString(dr, "af_expression");
+                        filter.FilterValue = DBUtils.getDBString(dr, "af_value");
                         filter.FullExpression = DBUtils.getDBString(dr, "af_expressionFull");
                         filter.LeftParens = DBUtils.getDBInt32(dr, "af_leftParens", 0);
                         filter.ProfileID = DBUtils.getDBString(dr, "af_profileID");
@@ -143,7 +144,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
             //The profileID should never change
             string sql = " update [AlertFilter] set af_conditionControlIndex = @conditionControlIndex, af_conditionControlSelectedIndex=@af_conditionControlSelectedIndex, af_expression =@af_expression, af_expressionFull=@af_expressionFull, ";
-            sql += " af_leftParens=@af_leftParens, af_rightParens=@af_rightParens, af_rowOperatorIndex=@af_rowOperatorIndex, af_variableIndex=@af_variableIndex " +
+            sql += " af_leftParens=@af_leftParens, af_rightParens=@af_rightParens, af_rowOperatorIndex=@af_rowOperatorIndex, af_variableIndex=@af_variableIndex, af_value=@af_value " +
                    " where af_rowID= @af_rowID and af_profileID= @af_profileID";
             List<SqlParameter> coll = new List<SqlParameter>();
             coll.Add(new SqlParameter("@conditionControlIndex", filter.ConditionControlIndex));
@@ -154,6 +155,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             coll.Add(new SqlParameter("@af_rightParens", filter.RightParens));
             coll.Add(new SqlParameter("@af_rowOperatorIndex", filter.RowOperatorIndex));
             coll.Add(new SqlParameter("@af_variableIndex", filter.VariableIndex));
+            coll.Add(new SqlParameter("@af_value", filter.FilterValue));
             coll.Add(new SqlParameter("@af_rowID", filter.RowID));
             coll.Add(new SqlParameter("@af_profileID", filter.ProfileID));
             SqlUtils.ExecuteSQLNonQuery(Dsn, CommandType.Text, sql, coll);
