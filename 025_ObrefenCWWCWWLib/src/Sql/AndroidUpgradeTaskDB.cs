@@ -49,10 +49,9 @@ namespace Obrefen.CWW.CWWLib.Sql
                 cmd.CommandType = System.Data.CommandType.StoredProcedure;
                 cmd.Connection.Open();
                 Object value = cmd.ExecuteScalar();
-                // ExecuteScalar returns null only when there is no row; a DBNull value passes this
-                // check and Convert.ToInt32 turns it into 0, so a null percentage reads as 0, not
-                // -1.
-                if (value != null)
+                // ExecuteScalar returns null when there is no row and DBNull when the value is
+                // null; both leave the result at -1.
+                if (value != null && !Convert.IsDBNull(value))
                 {
                     percentDone = Convert.ToInt32(value);
                 }
