@@ -101,9 +101,18 @@ namespace Obrefen.CWW.CWWLib.Sql
             groupSelectedIds.Value = 0;
 
             sqlCmd.Parameters.Add(groupSelectedIds);            
-            sqlCmd.Connection.Open();
-            int result = sqlCmd.ExecuteNonQuery();
-            sqlCmd.Connection.Close();
+            int result;
+            try
+            {
+                sqlCmd.Connection.Open();
+                result = sqlCmd.ExecuteNonQuery();
+                sqlCmd.Connection.Close();
+            }
+            finally
+            {
+                sqlCmd.Dispose();
+                sqlConn.Dispose();
+            }
             // A null output means the procedure did not report a binding, so no printer refresh is
             // tried. -1 then replaces the row count, which callers have to tell apart from a real
             // count.
