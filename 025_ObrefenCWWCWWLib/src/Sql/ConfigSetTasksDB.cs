@@ -251,9 +251,8 @@ namespace Obrefen.CWW.CWWLib.Sql
 			cmd.CommandTimeout = 30; // Sec
 
 			cmd.Connection.Open();
-			// As in IsTaskRunning, the value is the rows-affected count, not a task id read from a
-			// result set.
-			int result = cmd.ExecuteNonQuery(); 
+			// The task id is read from the first column of the first row of the result set.
+			int result = Convert.ToInt32( cmd.ExecuteScalar() ); 
 			cmd.Connection.Close();
 
 			return result;
@@ -305,8 +304,16 @@ namespace Obrefen.CWW.CWWLib.Sql
 
 			cmd.Connection.Open();
 			// The cast throws if the procedure returns no row (null) or a non-bit value.
-			bool result = (bool) cmd.ExecuteScalar();
-			cmd.Connection.Close();
+			bool result;
+			try
+			{
+				result = (bool) cmd.ExecuteScalar();
+			}
+			finally
+			{
+				cmd.Connection.Close();
+				conn.Dispose();
+			}
 
 			return result;
 		}
@@ -385,8 +392,16 @@ namespace Obrefen.CWW.CWWLib.Sql
 			cmd.Connection.Open();
 			// The cast throws NullReferenceException when no row matches, because ExecuteScalar
 			// returns null.
-			int result = (int) cmd.ExecuteScalar();
-			cmd.Connection.Close();
+			int result;
+			try
+			{
+				result = (int) cmd.ExecuteScalar();
+			}
+			finally
+			{
+				cmd.Connection.Close();
+				conn.Dispose();
+			}
 
 			return result;
 		}
@@ -410,8 +425,16 @@ namespace Obrefen.CWW.CWWLib.Sql
 
 			cmd.Connection.Open();
 			// Same cast rule as GetConfigSetIdByTaskId: a missing task or a non-int column throws.
-			int result = (int) cmd.ExecuteScalar();
-			cmd.Connection.Close();
+			int result;
+			try
+			{
+				result = (int) cmd.ExecuteScalar();
+			}
+			finally
+			{
+				cmd.Connection.Close();
+				conn.Dispose();
+			}
 
 			return result;
 		}
