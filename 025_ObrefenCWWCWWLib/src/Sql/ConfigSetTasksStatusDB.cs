@@ -11,10 +11,10 @@ namespace Obrefen.CWW.CWWLib.Sql
 	internal class ConfigSetTasksStatusDB : BaseDB, Obrefen.CWW.CWWLib.IConfigSetTasksStatusDB
 	{
 		/// <summary>
-		/// Caches the first nonzero count for the lifetime of this instance, whatever task id is
-		/// asked for later.
+		/// Caches the last nonzero count together with the task id it was read for.
 		/// </summary>
 		private int _recordCount = 0;
+		private int _recordCountTaskId = 0;
 
 		#region Constructor
 		/// <summary>
@@ -223,9 +223,10 @@ namespace Obrefen.CWW.CWWLib.Sql
 		{
 			// Zero is treated as "not loaded", so a task with no rows is queried again on every
 			// call.
-			if( _recordCount == 0 )
+			if( _recordCount == 0 || _recordCountTaskId != configSetTasksId )
 			{
 				_recordCount = GetRecordCount( configSetTasksId );
+				_recordCountTaskId = configSetTasksId;
 			}
 			return _recordCount;
 		}
