@@ -30,7 +30,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 		public bool setCustomColMetaData(int intColID, bool blnEnableFilter, bool blnEnforceUniqueness,bool blnEnable )
 		{
 
-			SqlConnection conn = new SqlConnection(Dsn);
+			using(SqlConnection conn = new SqlConnection(Dsn)){
 			SqlCommand cmd = new SqlCommand("customColumns_Update", conn);
 			// Add(string, object) infers the SQL types from the CLR values (int and bit).
 			cmd.Parameters.Add("@cc_id",intColID);
@@ -42,6 +42,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 			conn.Open();
 			cmd.ExecuteNonQuery();
 			conn.Close();
+			}
 
 			// Always true; failures surface only as exceptions.
 			return true;
