@@ -231,9 +231,8 @@ namespace Obrefen.CWW.CWWLib.Sql
                 dbComand.Parameters.AddWithValue("@ImportDisabledUsers", settings.ImportDisabledUsers);
                 dbComand.Parameters.AddWithValue("@ChargebackPinSeparator", settings.ChargebackPinSeparator);
                 dbComand.Parameters.AddWithValue("@MultipleChargebackCodeSeparator", settings.MultipleChargebackCodeSeparator);
-                // A null DefaulChargebackCodeFormat given to AddWithValue leaves the parameter
-                // without a value, and the update fails on it.
-                dbComand.Parameters.AddWithValue("@DefaulChargebackCodeFormat", settings.DefaulChargebackCodeFormat);
+                // A null DefaulChargebackCodeFormat is sent as DBNull so the column is set to NULL.
+                dbComand.Parameters.AddWithValue("@DefaulChargebackCodeFormat", (object)settings.DefaulChargebackCodeFormat ?? DBNull.Value);
                 dbComand.Parameters.AddWithValue("@MobilePrintSetting", settings.MobilePrintSetting);
                 dbComand.Parameters.AddWithValue("@IsChargebackEntryRestricted", settings.IsChargebackEntryRestricted);
                 dbComand.Parameters.AddWithValue("@CreateNewChargeBackCode", settings.CreateNewChargeBackCode);
@@ -812,13 +811,15 @@ namespace Obrefen.CWW.CWWLib.Sql
                     cmd.Parameters.Add("@FileStore", SqlDbType.NVarChar);
                     SqlParameterCollection p = cmd.Parameters;
 
-                    // A failure on any one customer ends the loop and skips the rest; rows already
+                    // A failed customer is logged and counted, and the loop moves on; rows already
                     // written stay in the table because no transaction wraps the batch.
                     foreach(XdmCustomerIdentificationType c in customers)
                     {
+                        try
+                        {
                         // A missing uid is sent as the empty Guid, not as NULL. On update that
                         // matches only a row whose UID is the empty Guid. A uid that is not a
-                        // valid Guid throws FormatException, which ends the whole batch.
+                        // valid Guid throws FormatException, which skips that customer.
                         SetParameterValue(p, "@UID", string.IsNullOrEmpty(c.uid) ? Guid.Empty : new Guid(c.uid));
                         // A null IsEnabled becomes DBNull, and the update SQL's ISNULL then keeps
                         // the stored value. Every other column is overwritten, so a null field
@@ -851,6 +852,9 @@ namespace Obrefen.CWW.CWWLib.Sql
                         // ExecuteNonQuery returns the rows affected. An update whose UID matches
                         // no row adds 0, so the counts are real writes, not customers attempted.
                         customersStored += cmd.ExecuteNonQuery();
+                        }
+                        catch (FormatException cfx) { Obrefen.CWW.CWWLib.ErrorLog.getInstance().logError(cfx); customersErrored++; }
+                        catch (SqlException csqlex) { Obrefen.CWW.CWWLib.ErrorLog.getInstance().logError(csqlex); customersErrored++; }
                     }
                     stats = new CustomerImportStats();
                     if (performInsert)
@@ -862,9 +866,8 @@ namespace Obrefen.CWW.CWWLib.Sql
                         stats.CustomersUpdated = customersStored;
                     }
                     stats.ErrorCount = customersErrored;
-                    // The counters are only set on the success path, so customersErrored is always
-                    // 0 at this point. The status is therefore always Successful whenever stats is
-                    // not null.
+                    // customersErrored counts customers skipped by a per-customer error, and any
+                    // such error marks the status SuccessfulWithErrors.
                     stats.PercentCompleted = 100;
                     if (customersErrored > 0)
                     {
