@@ -118,7 +118,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             SqlConnection conn = new SqlConnection(this.Dsn);
 
             string strcmd = @"SELECT pa_time, pa_severityLevel, pa_code, pa_subUnit, pa_subUnitIndex, pa_subUnitLocation, pa_trainingLevel, CONVERT(nvarchar, pa_alertDate) as pa_alertDate" +
-            " FROM [printerAlert] WHERE pa_printerID = " + intPrinterID.ToString() + " ORDER BY pa_alertDate";
+            " FROM [printerAlert] WHERE pa_printerID = " + intPrinterID.ToString() + " ORDER BY [printerAlert].pa_alertDate";
 
             SqlCommand cmd = new SqlCommand(strcmd, conn);
             cmd.CommandTimeout = 30;
