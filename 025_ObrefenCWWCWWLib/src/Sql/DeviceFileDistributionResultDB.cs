@@ -300,10 +300,10 @@ namespace Obrefen.CWW.CWWLib.Sql
 
                 }
 
-                // A null serviceCode or enggDescription, unlike the times, is not mapped to
-                // DBNull, so the call fails with a missing parameter, which is then logged.
-                objSqlCommand.Parameters.AddWithValue("@dfdr_downloadServiceCodes", serviceCode);
-                objSqlCommand.Parameters.AddWithValue("@dfdr_downloadEnggDescription", enggDescription);
+                // A null serviceCode or enggDescription, like the times, is mapped to
+                // DBNull so the parameter is still sent.
+                objSqlCommand.Parameters.AddWithValue("@dfdr_downloadServiceCodes", (object)serviceCode ?? DBNull.Value);
+                objSqlCommand.Parameters.AddWithValue("@dfdr_downloadEnggDescription", (object)enggDescription ?? DBNull.Value);
                 objSqlCommand.CommandTimeout = 90;
                 objSqlCommand.CommandType = CommandType.StoredProcedure;
                 objSqlCommand.Connection.Open();
