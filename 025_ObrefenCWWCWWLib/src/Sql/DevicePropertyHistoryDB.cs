@@ -181,7 +181,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             if (theValue == null) return null;
             if (theValue.GetType().IsEnum)
             {
-                return Convert.ChangeType(theValue, theValue.GetType().UnderlyingSystemType).ToString();
+                return Convert.ChangeType(theValue, Enum.GetUnderlyingType(theValue.GetType())).ToString();
             }
             return theValue.ToString();
         }
