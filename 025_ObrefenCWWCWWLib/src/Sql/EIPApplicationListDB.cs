@@ -115,9 +115,10 @@ namespace Obrefen.CWW.CWWLib.Sql
 		{
 			List<EIPApplicationList> ret = new List<EIPApplicationList>();
 
-			// The connection is owned by the command and not disposed by its using block; the
-			// explicit Close below releases it, but only when no exception is thrown first.
-			using (SqlCommand sqlCommand = new SqlCommand("SELECT EIPApplicationListID, DeviceID, DateInserted, ApplicationName FROM EIPApplicationList", new SqlConnection(Dsn)))
+			// The connection is disposed by its own using block, even when an exception is
+			// thrown; the explicit Close below only releases it sooner.
+			using (SqlConnection connection = new SqlConnection(Dsn))
+			using (SqlCommand sqlCommand = new SqlCommand("SELECT EIPApplicationListID, DeviceID, DateInserted, ApplicationName FROM EIPApplicationList", connection))
 			{
 				sqlCommand.CommandType = System.Data.CommandType.Text;
 				sqlCommand.Connection.Open();
