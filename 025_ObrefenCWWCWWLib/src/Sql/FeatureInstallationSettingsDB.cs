@@ -49,9 +49,8 @@ namespace Obrefen.CWW.CWWLib.Sql
             return fisId;
         }
         /// <summary>
-        /// Calls the same procedure as the save method with a real fis_id. The parameter is still
-        /// marked Output, so the procedure receives no input value for it, and the returned ID is
-        /// not read.
+        /// Calls the same procedure as the save method with a real fis_id. The parameter is marked
+        /// InputOutput, so the procedure receives the ID, and the returned ID is not read.
         /// </summary>
         public void updateFeatureInstallationSettings(int fis_id, string sfileName, string sfilePath, int totalPrinters, int appliedPrinters, System.DateTime duploadTime, int status)
         {
@@ -65,7 +64,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                 comm.Parameters.AddWithValue("@fis_appliedPrinters", appliedPrinters);
                 comm.Parameters.AddWithValue("@fis_uploadTime", duploadTime);
                 comm.Parameters.AddWithValue("@fis_Status", status);
-                comm.Parameters["@fis_id"].Direction = System.Data.ParameterDirection.Output;
+                comm.Parameters["@fis_id"].Direction = System.Data.ParameterDirection.InputOutput;
                 comm.CommandTimeout = 90;
                 comm.CommandType = System.Data.CommandType.StoredProcedure;
                 comm.Connection = conn;
