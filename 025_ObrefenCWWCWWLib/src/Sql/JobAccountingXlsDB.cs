@@ -100,6 +100,10 @@ namespace Obrefen.CWW.CWWLib.Sql
                 for (int i = 0; i != fields.Length; i++)
                 {
                     string strValue = values[i].ToString();
+                    if (strValue.IndexOf(',') >= 0 || strValue.IndexOf('"') >= 0)
+                    {
+                        strValue = "\"" + strValue.Replace("\"", "\"\"") + "\"";
+                    }
                     // Every value gets a trailing comma, and the last one is trimmed below. For
                     // example, {"print", 3} becomes "print,3". values must have at least
                     // fields.Length entries or the indexer throws.
