@@ -705,7 +705,17 @@ namespace Obrefen.CWW.CWWLib.Sql
         {
             // Runs on a foreground thread the caller cannot join or observe; a failure there is
             // not reported back, and the process waits for it on shutdown.
-            System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(setAllRowsExportedToZero));
+            System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(() =>
+            {
+                try
+                {
+                    setAllRowsExportedToZero();
+                }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Trace.TraceError(ex.ToString());
+                }
+            }));
             t.Start();
         }
 
@@ -778,7 +788,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             using (SqlConnection conn = new SqlConnection(Dsn))
             {
                 // Counts rows of both the live and the archived job tables together.
-                SqlCommand selectCMD = new SqlCommand("select count (1) from (select * from job union all select * from jobarchive)", conn)
+                SqlCommand selectCMD = new SqlCommand("select count (1) from (select * from job union all select * from jobarchive) as alljobs", conn)
                 {
                     CommandTimeout = DBTimeout,
                     CommandType = CommandType.Text
