@@ -214,7 +214,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 		public void DeleteOld(int numberToKeep)
 		{
 			string sqlCommand = "DELETE FROM modifyTrapsTasks WHERE mt_modifyTrapsID NOT IN (SELECT TOP " + numberToKeep;
-			sqlCommand += " mt_modifyTrapsID FROM modifyTrapsTasks ORDER BY mt_modifyTrapsID DESC)";
+			sqlCommand += " mt_modifyTrapsID FROM modifyTrapsTasks ORDER BY mt_modifyTrapsID DESC) AND mt_status >= 2";
 
 			SqlHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, sqlCommand);
 		}
