@@ -49,7 +49,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 					if( reader.Read() )
 					{
 						trailingEdgeThresholdValue = getDBInt32( reader, "gnp_trailingEdgeThresholdValue" );
-						trailingEdgeThresholdUnits = getDBInt32( reader, "gnp_tailingEdgeThresholdUnits" );
+						trailingEdgeThresholdUnits = getDBInt32( reader, "gnp_trailingEdgeThresholdUnits" );
 					}
 				}
 
@@ -741,7 +741,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 			// Single quotes in langID are doubled so the value stays inside the literal. A null
 			// langID becomes an empty string.
 			sb.AppendFormat( "update groupNotifyProfiles set gnp_langID = '{0}' where gnp_profileId={1} ", ( langID ?? string.Empty ).Replace( "'", "''" ), profileId );
-			OleDbHelper.ExecuteNonQuery( this.Dsn, CommandType.Text, sb.ToString() );
+			SqlUtils.ExecuteSQLNonQuery( this.Dsn, CommandType.Text, sb.ToString(), new List<SqlParameter>() );
 		}
 
         public bool AnyEmailEnabled()
@@ -768,9 +768,9 @@ namespace Obrefen.CWW.CWWLib.Sql
         {
 			string strCommandText = string.Format( "select [gnp_IsRemoteProfile] from [groupNotifyProfiles] where [gnp_profileID] = {0}", ProfileID );
 			object result = SqlUtils.ExecuteScaler( this.Dsn, CommandType.Text, strCommandText );
-			// Returns true whenever a row exists for the ID. The value of gnp_IsRemoteProfile is
-			// not read.
-			return ( result != null );
+			// Returns true only when a row exists for the ID and its gnp_IsRemoteProfile value is
+			// true.
+			return ( result != null && result != DBNull.Value && Convert.ToBoolean( result ) );
         } // GetRemoteProfileBit
 
         /// <summary>
