@@ -115,10 +115,10 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmd.Parameters.AddWithValue("@resultStatusString", result.ResponseStatusID);
             cmd.Parameters.AddWithValue("@numberOfAttempts", numberOfAttempts);
             cmd.Parameters.AddWithValue("@turnAroundTime", result.TurnAroundTime);
-            // Convert.ToDateTime turns a null value into DateTime.MinValue, which is outside the
-            // SQL Server datetime range, so a missing time can make the call fail.
-            cmd.Parameters.AddWithValue("@lastAttemptTime", Convert.ToDateTime(result.LastAttemptTime));
-            cmd.Parameters.AddWithValue("@lastSuccessAttemptTime", Convert.ToDateTime(result.LastSuccessAttemptTime));
+            // A missing time (null, or DateTime.MinValue when never set) is sent as DBNull,
+            // because DateTime.MinValue is outside the SQL Server datetime range.
+            cmd.Parameters.AddWithValue("@lastAttemptTime", GetDBDateValue(result.LastAttemptTime));
+            cmd.Parameters.AddWithValue("@lastSuccessAttemptTime", GetDBDateValue(result.LastSuccessAttemptTime));
             cmd.Parameters.AddWithValue("@isCurrent", true);
             cmd.Parameters.AddWithValue("@isDefaultValue", isDefaultValue);
             cmd.Parameters.AddWithValue("@isOldValue", isPreviousValue);
@@ -174,6 +174,15 @@ namespace Obrefen.CWW.CWWLib.Sql
                 cmd.ExecuteNonQuery();
                 cn.Close();
             }
+        }
+        // Sends a missing time (null or the unset DateTime.MinValue) as DBNull.
+        private object GetDBDateValue(object theValue)
+        {
+            if (theValue == null || Convert.ToDateTime(theValue) == DateTime.MinValue)
+            {
+                return DBNull.Value;
+            }
+            return Convert.ToDateTime(theValue);
         }
         // SQL requires empty values passed as null NOT as an empty string so converting here allowing the generic Log class to produce an empty string
         // This allows the old and new values to be correctly stored when the using the new Log class methods.
@@ -288,8 +297,8 @@ namespace Obrefen.CWW.CWWLib.Sql
                 cmd.Parameters.AddWithValue("@ppar_oldValue", GetDBLogValue(result.OldValue));
                 cmd.Parameters.AddWithValue("@ppar_newValue", GetDBLogValue(result.NewValue));
                 cmd.Parameters.AddWithValue("@ppar_turnAroundTime", result.TurnAroundTime);
-                cmd.Parameters.AddWithValue("@ppar_lastAttemptTime", Convert.ToDateTime(result.LastAttemptTime));
-                cmd.Parameters.AddWithValue("@ppar_lastSuccessAttemptTime", Convert.ToDateTime(result.LastSuccessAttemptTime));
+                cmd.Parameters.AddWithValue("@ppar_lastAttemptTime", GetDBDateValue(result.LastAttemptTime));
+                cmd.Parameters.AddWithValue("@ppar_lastSuccessAttemptTime", GetDBDateValue(result.LastSuccessAttemptTime));
                 cmd.Parameters.AddWithValue("@ppar_isCurrent", true);
                 cmd.Parameters.AddWithValue("@ppar_isDefault", isDefaultValue);
                 cmd.Parameters.AddWithValue("@ppar_isOldValue", isPreviousValue);
