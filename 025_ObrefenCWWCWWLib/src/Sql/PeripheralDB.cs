@@ -129,9 +129,10 @@ namespace Obrefen.CWW.CWWLib.Sql
                         if (!string.IsNullOrEmpty(peripheral.hwInterfaceType.InterfaceProtocol))
                             pp_Interface = pp_Interface + "," + peripheral.hwInterfaceType.InterfaceProtocol;
                     }
-                    // The connection is created inline and is only closed through
-                    // cmd.Connection.Close, so an exception from ExecuteNonQuery leaves it open.
-                    using (SqlCommand cmd = new SqlCommand(query, new SqlConnection(Dsn)))
+                    // The connection is disposed by its using block, so an exception from
+                    // ExecuteNonQuery does not leave it open.
+                    using (SqlConnection sqlConn = new SqlConnection(Dsn))
+                    using (SqlCommand cmd = new SqlCommand(query, sqlConn))
                     {
                         cmd.CommandType = CommandType.Text;
                         // The printer ID is bound as NVarChar, so the conversion of the integer
