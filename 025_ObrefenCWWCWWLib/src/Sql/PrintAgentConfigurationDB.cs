@@ -188,8 +188,8 @@ namespace Obrefen.CWW.CWWLib.Sql
             command.Parameters.Add("@ConfirmationResponseTimeout", data.ConfirmationResponseTimeout);
             command.Parameters.Add("@ConfirmationResponseTimeoutUnit", data.ConfirmationResponseTimeoutUnit);
 
-            command.Parameters.Add("@DocumentPriceDisplay", data.DocumentPriceDisplay);
-            command.Parameters.Add("@EnableLowConsumablesAlert", data.EnableLowConsumablesAlert);
+            command.Parameters.Add("@DocumentPriceDisplay", (object)data.DocumentPriceDisplay ?? System.DBNull.Value);
+            command.Parameters.Add("@EnableLowConsumablesAlert", (object)data.EnableLowConsumablesAlert ?? System.DBNull.Value);
             // Add with a null boxed value would leave the parameter without a value, so null is
             // sent as DBNull explicitly to store SQL NULL.
             if (data.LowConsumablesPercentage != null)
