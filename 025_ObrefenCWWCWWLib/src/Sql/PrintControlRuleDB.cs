@@ -579,9 +579,9 @@ namespace Obrefen.CWW.CWWLib.Sql
                 oCmd.Connection.Close();
             }
             // Because the procedure deletes all messages for the rule, a rule with two or more
-            // languages affects more than one row and returns false. A rule with none returns
-            // false too. Only exactly one deleted row yields true.
-            return (retval == 1);
+            // languages affects more than one row, and any deleted row yields true. A rule with
+            // none returns false.
+            return (retval > 0);
         }
 
         /// <summary>
