@@ -30,7 +30,8 @@ namespace Obrefen.CWW.CWWLib.Sql
             string username = "";
             try
             {
-                using (SqlCommand cmd = new SqlCommand("PrinterAdmin_GetAdminNameByIP", new SqlConnection(Dsn)))
+                using (SqlConnection conn = new SqlConnection(Dsn))
+                using (SqlCommand cmd = new SqlCommand("PrinterAdmin_GetAdminNameByIP", conn))
                 {
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.Add("@PrinterIP", SqlDbType.VarChar).Value = ipAddress;
@@ -79,7 +80,8 @@ namespace Obrefen.CWW.CWWLib.Sql
             string passwordStr = "";
             try
             {
-                using (SqlCommand cmd = new SqlCommand("PrinterAdmin_GetPasswordByIP", new SqlConnection(Dsn)))
+                using (SqlConnection conn = new SqlConnection(Dsn))
+                using (SqlCommand cmd = new SqlCommand("PrinterAdmin_GetPasswordByIP", conn))
                 {
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.Add("@PrinterIP", SqlDbType.VarChar).Value = ipAddress;
@@ -129,7 +131,8 @@ namespace Obrefen.CWW.CWWLib.Sql
             List<string> adminPasswords = new List<string>();
             try
             {
-                using (SqlCommand cmd = new SqlCommand("NewCSSecurityAdminAccessHistory_GetPreviousPasswordByPrinterId", new SqlConnection(Dsn)))
+                using (SqlConnection conn = new SqlConnection(Dsn))
+                using (SqlCommand cmd = new SqlCommand("NewCSSecurityAdminAccessHistory_GetPreviousPasswordByPrinterId", conn))
                 {
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("@printerID", printerId);
