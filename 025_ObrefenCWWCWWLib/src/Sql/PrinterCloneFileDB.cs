@@ -105,9 +105,9 @@ namespace Obrefen.CWW.CWWLib.Sql
                 {   // has been found in the DB
                     pcfd.PcfID = Convert.ToInt32(myReader["pcf_id"].ToString());
                     pcfd.PcfModel = myReader["pcf_modelContains"].ToString();
-                    // A database NULL comes back as DBNull and not as null, so this branch is
-                    // taken for NULL as well. Convert.ToInt32 of an empty string then throws.
-                    if (myReader["pcf_pcmID"] != null)
+                    // A database NULL comes back as DBNull and not as null, so it is tested for
+                    // DBNull and a NULL id takes the lookup below.
+                    if (myReader["pcf_pcmID"] != null && !(myReader["pcf_pcmID"] is DBNull))
                         pcfd.PcfPcmID = Convert.ToInt32(myReader["pcf_pcmID"].ToString());
                     else
                     {
