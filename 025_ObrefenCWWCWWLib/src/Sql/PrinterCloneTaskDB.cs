@@ -338,7 +338,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             builder = new StringBuilder("update printerCloneStatus set pcs_operationStatus=0,pcs_preStatus=null,");
             builder.Append("pcs_sendStatus=null,pcs_pollDate=null,");
             builder.Append("pcs_pollCount=0,pcs_attempt=0,pcs_orignalFirmware=null,pcs_finalFirmware=null ");
-            builder.AppendFormat("where pcs_ptid={0}", taskID);
+            builder.AppendFormat("where pcs_pctid={0}", taskID);
             SqlHelper.ExecuteNonQuery(Dsn, CommandType.Text, builder.ToString());
         }
 
