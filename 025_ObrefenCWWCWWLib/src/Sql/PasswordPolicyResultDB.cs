@@ -193,7 +193,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                 Type theType = theValue.GetType();
                 if (theType.IsEnum)
                 {
-                    return Convert.ChangeType(theValue, theType.UnderlyingSystemType).ToString();
+                    return Convert.ChangeType(theValue, Enum.GetUnderlyingType(theType)).ToString();
                 }
                 else
                 {
