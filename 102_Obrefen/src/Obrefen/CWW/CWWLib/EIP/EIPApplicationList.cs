@@ -82,7 +82,8 @@ namespace Obrefen.CWW.CWWLib.EIP
         protected virtual void LoadFromDB()
         {
             const string sqlQuery = "SELECT * FROM EIPApplicationList WHERE EIPApplicationListID = @EIPApplicationListID";
-            using (SqlCommand cmd = new SqlCommand(sqlQuery, new SqlConnection(_ConnectionString)))
+            using (SqlConnection conn = new SqlConnection(_ConnectionString))
+            using (SqlCommand cmd = new SqlCommand(sqlQuery, conn))
             {
                 #region Initialize Command Fields
                 cmd.CommandType = CommandType.Text;
@@ -162,7 +163,8 @@ namespace Obrefen.CWW.CWWLib.EIP
             string sqlClean = string.Empty;
             SecurityCommonDb.FormatString(out sqlClean, sqlScript.ToString(), true, new string[] { });
 
-            using (SqlCommand cmd = new SqlCommand(sqlClean, new SqlConnection(_ConnectionString)))
+            using (SqlConnection conn = new SqlConnection(_ConnectionString))
+            using (SqlCommand cmd = new SqlCommand(sqlClean, conn))
             {
                 #region Initialize Command Fields
                 cmd.CommandType = CommandType.Text;
@@ -195,7 +197,8 @@ namespace Obrefen.CWW.CWWLib.EIP
             List<string> result = new List<string>();
 
 
-            using (SqlCommand cmd = new SqlCommand("SELECT DISTINCT ApplicationName FROM EIPApplications", new SqlConnection(Common.getDSN())))
+            using (SqlConnection conn = new SqlConnection(Common.getDSN()))
+            using (SqlCommand cmd = new SqlCommand("SELECT DISTINCT ApplicationName FROM EIPApplications", conn))
             {
                 #region Initialize Command Fields
                 cmd.CommandType = CommandType.Text;
