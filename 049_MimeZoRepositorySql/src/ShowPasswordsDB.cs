@@ -111,7 +111,8 @@ namespace MimeZo.Repository.Sql
             string codeword = "";
              try
              {
-                 using (SqlCommand cmd = new SqlCommand("PrinterAdmin_GetPasswordByIP", new SqlConnection(_dsn)))
+                 using (SqlConnection conn = new SqlConnection(_dsn))
+                 using (SqlCommand cmd = new SqlCommand("PrinterAdmin_GetPasswordByIP", conn))
                  {
                      cmd.CommandType = CommandType.StoredProcedure;
                      cmd.Parameters.Add("@PrinterIP", SqlDbType.VarChar).Value = ipAddress;
