@@ -20,7 +20,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
         public Int64 getRowCount()
         {
-            object scalar = XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, "select count (1) from (select * from job union all select * from jobarchive)");
+            object scalar = XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, "select count (1) from (select * from job union all select * from jobarchive) as alljobs");
             return Int64.Parse(scalar.ToString());
         }
 
