@@ -357,13 +357,13 @@ namespace Obrefen.CWW.CWWLib.Sql
             builder.AppendFormat("where pct_id={0}", taskID);
             SqlHelper.ExecuteNonQuery(Dsn, CommandType.Text, builder.ToString());
 
-            builder = new StringBuilder("update printerCloneStatus set pus_preStatus=null,");
-            builder.Append("pus_sendStatus=null,pus_pollDate=null,");
-            builder.Append("pus_pollCount=0,pus_attempt=0,pus_finalFirmware=null ");
+            builder = new StringBuilder("update printerCloneStatus set pcs_preStatus=null,");
+            builder.Append("pcs_sendStatus=null,pcs_pollDate=null,");
+            builder.Append("pcs_pollCount=0,pcs_attempt=0,pcs_finalFirmware=null ");
             // The exclusion keeps rows already at the given status. For example, with status 3 a
             // row at 3 keeps its poll and firmware data, while a row at 1 is cleared. taskID and
             // status are ints, so the formatted text holds only digits and a sign.
-            builder.AppendFormat("where pus_ptid={0} and pus_operationStatus != {1}", taskID, status);
+            builder.AppendFormat("where pcs_pctid={0} and pcs_operationStatus != {1}", taskID, status);
             SqlHelper.ExecuteNonQuery(Dsn, CommandType.Text, builder.ToString());
 
             // The builder is emptied here so the post-status statement built below starts from
@@ -389,9 +389,9 @@ namespace Obrefen.CWW.CWWLib.Sql
                 builder.Append("        inner join ");
                 builder.Append("            printerCloneStatus ");
                 builder.Append("            on ");
-                builder.Append("            PrinterClonePostStatus.PrinterCloneStatusID = printerCloneStatus.pus_id ");
+                builder.Append("            PrinterClonePostStatus.PrinterCloneStatusID = printerCloneStatus.pcs_id ");
                 builder.Append("        where ");
-                builder.Append("            printerCloneStatus.pus_ptid = @TaskID ");
+                builder.Append("            printerCloneStatus.pcs_pctid = @TaskID ");
                 builder.Append("    ) ");
 
                 // This statement takes the task id as a parameter, unlike the two formatted
