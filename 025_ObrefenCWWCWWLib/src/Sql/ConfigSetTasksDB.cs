@@ -221,7 +221,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 		/// </summary>
 		public int IsTaskRunning()
 		{
-			// The connection is never disposed; if ExecuteNonQuery throws, Close is skipped and
+			// The connection is never disposed; if ExecuteScalar throws, Close is skipped and
 			// the connection is left open.
 			SqlConnection conn = new SqlConnection( Dsn );
 			SqlCommand cmd = new SqlCommand( "configSetTasks_IsTaskRunning", conn );
@@ -229,9 +229,8 @@ namespace Obrefen.CWW.CWWLib.Sql
 			cmd.CommandTimeout = 30; // Sec
 
 			cmd.Connection.Open();
-			// The result is the rows-affected count from ExecuteNonQuery, not a selected value or
-			// RETURN value.
-			int result = cmd.ExecuteNonQuery(); 
+			// The result is read from the first column of the first row the procedure selects.
+			int result = Convert.ToInt32( cmd.ExecuteScalar() ); 
 			cmd.Connection.Close();
 
 			return result;
