@@ -90,6 +90,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                     filter.ConditionControlIndex = DBUtils.getDBInt32(rd, "af_conditionControlIndex", 0);
                     filter.ConditionControlSelectedIndex = DBUtils.getDBString(rd, "af_conditionControlSelectedIndex");
                     filter.Expression = DBUtils.getDBString(rd, "af_expression");
+                    filter.FilterValue = DBUtils.getDBString(rd, "af_value");
                     filter.FullExpression = DBUtils.getDBString(rd, "af_expressionFull");
                     filter.LeftParens = DBUtils.getDBInt32(rd, "af_leftParens", 0);
                     filter.ProfileID = DBUtils.getDBString(rd, "af_profileID");
@@ -116,6 +117,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                     filter.ConditionControlIndex = DBUtils.getDBInt32(rd, "af_conditionControlIndex", 0);
                     filter.ConditionControlSelectedIndex = DBUtils.getDBString(rd, "af_conditionControlSelectedIndex");
                     filter.Expression = DBUtils.getDBString(rd, "af_expression");
+                    filter.FilterValue = DBUtils.getDBString(rd, "af_value");
                     filter.FullExpression = DBUtils.getDBString(rd, "af_expressionFull");
                     filter.LeftParens = DBUtils.getDBInt32(rd, "af_leftParens", 0);
                     filter.ProfileID = DBUtils.getDBString(rd, "af_profileID");
@@ -142,7 +144,8 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 sql += "af_leftParens=" + filter.LeftParens + ",";
                 sql += "af_rightParens=" + filter.RightParens + ",";
                 sql += "af_rowOperatorIndex=" + ConverToDBFormat(filter.RowOperatorIndex) + ",";
-                sql += "af_variableIndex=" + ConverToDBFormat(filter.VariableIndex);
+                sql += "af_variableIndex=" + ConverToDBFormat(filter.VariableIndex) + ",";
+                sql += "af_value=" + ConverToDBFormat(filter.FilterValue);
 
                 sql += " where af_rowID=" + filter.RowID;
                 sql += " and af_profileID=" + ConverToDBFormat(filter.ProfileID);
