@@ -65,10 +65,10 @@ namespace Obrefen.CWW.CWWLib
                     // type will throw here.
                     foreach (int enumVal in enumValues)
                     {
-                        // Any shared bit counts as a match, so for 5 the fields 1 and 4 are both
-                        // picked, and a composite field such as 3 would also match. A zero-valued
+                        // A field matches when all its bits are set, so for 5 the fields 1 and 4
+                        // are both picked, and a composite field such as 3 is not. A zero-valued
                         // field never matches.
-                        if ((enumValueInt & enumVal) > 0)
+                        if (enumVal != 0 && (enumValueInt & enumVal) == enumVal)
                         {
                             CwwEnumFieldAttribute cwwEnumFieldAttr = GetCwwEnumFieldAttribute(enumType, enumVal);
                             if (cwwEnumFieldAttr != null)
