@@ -19,8 +19,9 @@ namespace Obrefen.CWW.CWWLib
 
         public override bool Equals(object obj)
         {
-            // Throws InvalidCastException for any object of another type, and
-            // NullReferenceException for null.
+            // An object of another type is not equal; null throws NullReferenceException.
+            if (obj != null && !(obj is LanguageStringIDPair))
+                return false;
             if (((LanguageStringIDPair)obj).languageCode == languageCode &&
               ((LanguageStringIDPair)obj).stringID == stringID)
                 return true;
