@@ -88,8 +88,8 @@ namespace MimeZo.Repository
                     //is Sql Compact Edition
                     var fileExtension = Path.GetExtension(providerConnection["Data Source"].ToString());
 
-                    // Compact Edition is treated as unknown
-                    DatabaseKind = DatabaseProviderKind.None;
+                    // Compact Edition is treated as unknown; any other Data Source names a SQL Server
+                    DatabaseKind = fileExtension.Equals(".sdf", StringComparison.InvariantCultureIgnoreCase) ? DatabaseProviderKind.None : DatabaseProviderKind.Sql;
                 }
                 else if (providerConnection.ContainsKey("server"))
                 {
