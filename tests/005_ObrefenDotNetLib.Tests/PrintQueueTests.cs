@@ -47,5 +47,15 @@ namespace Obrefen.DotNetLib.Tests
             Assert.Equal(unc, job.QueueName);
             Assert.Equal(3, job.Size);
         }
+
+        [Fact]
+        public void BareQueueNameWithoutServerInitializesTheQueue()
+        {
+            Assert.Equal(PrintErrorType.NO_ERROR_RETURN, Install("Office PS"));
+            var queue = new PrintQueue();
+
+            Assert.Equal(PrintErrorType.NO_ERROR_RETURN, queue.InitializeFromUNC(_queue));
+            Assert.Equal(_queue, queue.QueueName);
+        }
     }
 }
