@@ -30,6 +30,12 @@ namespace ObrefenDataConversion.Tests
             Assert.Throws<ArithmeticException>(() => Hexadecimal.StringToUInt64String("0x01 0x02 0x03 0x04 0x05 0x06 0x07 0x08 0x09"));
         }
 
+        [Fact]
+        public void MoreThanFourHexBytesAreRefusedAsInt32()
+        {
+            Assert.Throws<ArithmeticException>(() => Hexadecimal.StringToInt32String("0x01 0x02 0x03 0x04 0x05"));
+        }
+
         [Theory]
         [InlineData("0x01  0x02 ", new byte[] { 0x01, 0x02 })]
         [InlineData("0x0A A 0x0b", new byte[] { 0x0A, 0x0B })]
