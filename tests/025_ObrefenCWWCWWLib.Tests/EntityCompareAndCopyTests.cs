@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using Obrefen.CWW.CWWLib;
+using Obrefen.CWW.CWWLib.Entities;
+using Xunit;
+
+namespace CWWLibTests
+{
+    /// <summary>
+    /// Plain CWWLib objects compared, hashed, sorted and copied without a database.
+    /// </summary>
+    public class EntityCompareAndCopyTests
+    {
+        [Fact]
+        public void AlertFiltersSortWhenOneHasNoExpression()
+        {
+            var filters = new List<AlertFilter> { new AlertFilter(), new AlertFilter { Expression = "a", FullExpression = "a" } };
+
+            filters.Sort(AlertFilter.Comparer);
+
+            Assert.Null(filters[0].Expression);
+        }
+
+        [Fact]
+        public void LdapContainersDifferingOnlyInCaseAreOneSetEntry()
+        {
+            var set = new HashSet<CustomerImportLdapContainer>
+            {
+                new CustomerImportLdapContainer { ContainerName = "Sales", ContainerPath = "OU=Sales,DC=corp" },
+                new CustomerImportLdapContainer { ContainerName = "SALES", ContainerPath = "ou=sales,dc=corp" }
+            };
+
+            Assert.Single(set);
+        }
+
+        [Fact]
+        public void PrinterIsNotEqualToAnObjectOfAnotherType()
+        {
+            Assert.False(new PrinterSimple { PrinterID = 1 }.Equals("1"));
+        }
+
+        [Fact]
+        public void EditingACopiedDataSyncLeavesTheOriginalsUnmanagedSettings()
+        {
+            var original = new XsmSettingsDataSync();
+            XsmSettingsDataSync copy = original.Copy();
+
+            copy.UnmanagedPrintersStatusRetrievalSettings.PrinterStatusRetrievalType = PrinterStatusRetrievalTypes.Full;
+
+            Assert.Equal(PrinterStatusRetrievalTypes.None, original.UnmanagedPrintersStatusRetrievalSettings.PrinterStatusRetrievalType);
+        }
+    }
+}
