@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using Obrefen.CWW.CWWLib;
 using Obrefen.CWW.CWWLib.Entities;
 using Xunit;
@@ -18,6 +19,18 @@ namespace CWWLibTests
             filters.Sort(AlertFilter.Comparer);
 
             Assert.Null(filters[0].Expression);
+        }
+
+        [Fact]
+        public void SelectDistinctKeepsDistinctRowsOfASmallTable()
+        {
+            var table = new DataTable();
+            table.Columns.Add("LASTNAME");
+            table.Rows.Add("Smith");
+            table.Rows.Add("Jones");
+            table.Rows.Add("Smith");
+
+            Assert.Equal(2, DBManager.SelectDistinct(table, "", "", "LASTNAME").Rows.Count);
         }
 
         [Fact]
