@@ -691,9 +691,14 @@ namespace Obrefen.CWW
             selNextDateMonth1.SelectedIndex = m_nextScheduledDateTime.Month - 1;
             if (boolLoadHidden) { hidNextDateMonth1.Value = m_nextScheduledDateTime.Month.ToString(); }
             // The year list starts at the current year and holds ten entries. A date two years
-            // ahead therefore selects index 2. A year before the current one, or nine or more
-            // years ahead, gives an index outside the list.
-            selNextDateYear1.SelectedIndex = m_nextScheduledDateTime.Year - DateTime.Now.Year;
+            // ahead therefore selects index 2. A year before the current one, or ten or more
+            // years ahead, gives an index outside the list, and the year selection is then left
+            // as it is.
+            int yearIndex = m_nextScheduledDateTime.Year - DateTime.Now.Year;
+            if (yearIndex >= 0 && yearIndex < selNextDateYear1.Items.Count)
+            {
+                selNextDateYear1.SelectedIndex = yearIndex;
+            }
             if (boolLoadHidden) { hidNextDateYear1.Value = m_nextScheduledDateTime.Year.ToString(); }
             // The hour list holds 0..23, so the hour value is also its index. For example, 14:00
             // selects index 14.
