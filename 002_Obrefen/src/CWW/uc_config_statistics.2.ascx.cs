@@ -666,8 +666,12 @@ namespace Obrefen.CWW
 				hidNextDateMonth.Value = m_nextScheduledDateTime.Month.ToString();
 			}
 			// The year list starts at the current year, so the index is the offset from it; a year
-			// before the current one gives a negative index and SelectedIndex rejects it.
-			this.selNextDateYear.SelectedIndex = this.m_nextScheduledDateTime.Year - DateTime.Now.Year;
+			// outside the list leaves the year selection as it is.
+			int yearIndex = this.m_nextScheduledDateTime.Year - DateTime.Now.Year;
+			if (yearIndex >= 0 && yearIndex < this.selNextDateYear.Items.Count)
+			{
+				this.selNextDateYear.SelectedIndex = yearIndex;
+			}
 			if (boolLoadHidden == true)
 			{
 				hidNextDateYear.Value = m_nextScheduledDateTime.Year.ToString();
