@@ -1709,11 +1709,11 @@ namespace Obrefen.CWW
                     Reports reports = new Reports(GS, LangObject, LangID);
                     // Exported files are written under the application's data folder.
                     string reportFolder = this.Request.MapPath(@"~/data");
-                    string webAddress = "http://" + CWWLib.Base.LocalServerDNSName;
+                    string webAddress = (this.Request.IsSecureConnection ? "https://" : "http://") + CWWLib.Base.LocalServerDNSName;
                     string port = this.Request.ServerVariables["SERVER_PORT"];
-                    // The port is added only when it is not 80. The address is always built with
-                    // http.
-                    if (port != "80")
+                    // The port is added only when it is not the default one of the request's
+                    // scheme (80 for http, 443 for https).
+                    if (port != (this.Request.IsSecureConnection ? "443" : "80"))
                         webAddress += ":" + port;
                     webAddress += this.Request.ApplicationPath;
 
@@ -1764,9 +1764,9 @@ namespace Obrefen.CWW
                 {
                     Reports reports = new Reports(GS, LangObject, LangID);
                     string reportFolder = this.Request.MapPath(@"~/data");
-                    string webAddress = "http://" + CWWLib.Base.LocalServerDNSName;
+                    string webAddress = (this.Request.IsSecureConnection ? "https://" : "http://") + CWWLib.Base.LocalServerDNSName;
                     string port = this.Request.ServerVariables["SERVER_PORT"];
-                    if (port != "80")
+                    if (port != (this.Request.IsSecureConnection ? "443" : "80"))
                         webAddress += ":" + port;
                     webAddress += this.Request.ServerVariables["PATH_INFO"];
                     webAddress = webAddress.Substring(0, webAddress.LastIndexOf("/"));
