@@ -90,10 +90,10 @@ namespace Obrefen.CWW {
             // Physical data folder and the base URL are handed to the tabular sender.
             string reportFolder = Request.MapPath("~/data");
 
-            string hostUrl = "http://" + Obrefen.CWW.CWWLib.Base.LocalServerDNSName;
+            string hostUrl = (Request.IsSecureConnection ? "https://" : "http://") + Obrefen.CWW.CWWLib.Base.LocalServerDNSName;
             string port = Request.ServerVariables["SERVER_PORT"];
-            if (port != "80")
-            { // 80 is default port number for HTTP, no need to include in URI if 80
+            if (port != (Request.IsSecureConnection ? "443" : "80"))
+            { // 80 (HTTP) and 443 (HTTPS) are the default port numbers, no need to include in URI
                 hostUrl = hostUrl + ":" + port;
             }
 
