@@ -228,8 +228,8 @@ namespace Obrefen.CWW
                 newSetttings.PrinterPowerUsageSchedule.IntervalType = CWWLib.Services.ScheduleService.GetScheduleIntervalType(PrinterPowerUsage.IntervalType);
                 newSetttings.PrinterPowerUsageSchedule.IntervalValue = 1;//Editing this value without fixing up the NextScheduledDateTime logic would result in unknown Results.
                 // The stored next date is the next occurrence of the chosen weekday at the hour
-                // and minute of the control's date, which is why IntervalValue stays at 1.
-                newSetttings.PrinterPowerUsageSchedule.NextScheduledDateTime = Common.GetNextWeeklyScheduleDate(GetDaysOfWeek((PowerUsageDayofWeek)PrinterPowerUsage.Interval), PrinterPowerUsage.ScheduleDateTime.Hour, PrinterPowerUsage.ScheduleDateTime.Minute);
+                // and minute of the control's time drop-downs, which is why IntervalValue stays at 1.
+                newSetttings.PrinterPowerUsageSchedule.NextScheduledDateTime = PrinterPowerUsage.CalculateNextScheduledDatetIme();
 
                 SavePlugInDataRetrieval(newSetttings);
 
@@ -358,7 +358,7 @@ namespace Obrefen.CWW
                 newSetttings.PrinterPowerUsageSchedule.ScheduleType = CWWLib.Services.ScheduleService.GetScheduleType(PrinterPowerUsage.ScheduleType);
                 newSetttings.PrinterPowerUsageSchedule.IntervalType = CWWLib.Services.ScheduleService.GetScheduleIntervalType(PrinterPowerUsage.IntervalType);
                 newSetttings.PrinterPowerUsageSchedule.IntervalValue = 1;//Editing this value without fixing up the NextScheduledDateTime logic would result in unknown Results.
-                newSetttings.PrinterPowerUsageSchedule.NextScheduledDateTime = Common.GetNextWeeklyScheduleDate(GetDaysOfWeek((PowerUsageDayofWeek)PrinterPowerUsage.Interval), PrinterPowerUsage.ScheduleDateTime.Hour, PrinterPowerUsage.ScheduleDateTime.Minute);
+                newSetttings.PrinterPowerUsageSchedule.NextScheduledDateTime = PrinterPowerUsage.CalculateNextScheduledDatetIme();
 
                 SavePlugInDataRetrieval(newSetttings);
                 service.Save(newSetttings);
