@@ -346,6 +346,7 @@ namespace Obrefen.CWW
             {
                 tmp = (String)dr["pcf_modelContains"];
             }
+            dr.Close();
             
             List<LogEntryDetailChange> details = new List<LogEntryDetailChange>();
             details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_PRINTER_MODEL", string.Empty, tmp));
