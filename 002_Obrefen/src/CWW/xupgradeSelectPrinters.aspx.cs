@@ -36,9 +36,9 @@ namespace Obrefen.CWW
             tabName = Request.Params["tab"];
 
             string printerIdList = null;
-            if (SecurityCommon.GetFromSessionContainer<ArrayList>(Session["PrinterIDList"]) != null)
+            if (SecurityCommon.GetFromSessionContainer<string>(Session["PrinterIDList"]) != null)
             {
-                printerIdList = Convert.ToString(SessionGetObject("PrinterIDList"));
+                printerIdList = SecurityCommon.GetFromSessionContainer<string>(SessionGetObject("PrinterIDList"));
             }
             
             if (tabName == "devices")
