@@ -1616,7 +1616,8 @@ namespace Obrefen.CWW
 
 		/// <summary>
 		/// strURL must not be null, because it is trimmed before the try. Relative or malformed
-		/// URLs are logged and give "". Valid ones come back in absolute form.
+		/// URLs are logged and give "", as do URLs whose scheme is not http or https. Valid ones
+		/// come back in absolute form.
 		/// </summary>
 		public string validateURL( string strURL )
 		{
@@ -1627,7 +1628,8 @@ namespace Obrefen.CWW
 				try
 				{
 					Uri uri = new Uri( strURL );
-					return uri.AbsoluteUri;
+					if( uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps )
+						return uri.AbsoluteUri;
 				}
 				catch ( UriFormatException ue )
 				{
