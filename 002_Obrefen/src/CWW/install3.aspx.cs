@@ -1343,7 +1343,9 @@ namespace Obrefen.CWW
             {
                 while (deviceTable.Read())
                 {
-                    sysObjectIDs.Add(getDBStringEmpty(deviceTable, "p_sysObjectID"));
+                    string sysObjectID = getDBStringEmpty(deviceTable, "p_sysObjectID");
+                    if (sysObjectID.Length != 0)
+                        sysObjectIDs.Add(sysObjectID);
                 }
             }
 
