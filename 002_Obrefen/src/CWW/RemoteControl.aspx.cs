@@ -45,7 +45,7 @@ namespace Obrefen.CWW
                     throw new System.Web.HttpException(400, "Bad Request");
                 }
 
-				id = System.Convert.ToInt16(Request.QueryString["PrinterID"]);
+				id = System.Convert.ToInt32(Request.QueryString["PrinterID"]);
 			}
 			catch (Exception physicError)
 			{
