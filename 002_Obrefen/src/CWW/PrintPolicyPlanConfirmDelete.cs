@@ -361,7 +361,7 @@ namespace Obrefen.CWW
                     {
                         // A printer can be added twice if it appears in more than one set. Save
                         // receives the list as built.
-                        printersToActOn.Add(Convert.ToInt16(printerId));
+                        printersToActOn.Add(Convert.ToInt32(printerId));
                     }
                 }
                 catch (FormatException ex)
