@@ -104,7 +104,7 @@ namespace Obrefen.CWW.Discovery.WebProxyService
             spManager.SSLCertificationTrustType = SSLCertificationTrustType.Ignore;
 
             // Set SSL settings for all connections
-            ServicePointManager.ServerCertificateValidationCallback = spManager.SSLCertificationCheck;
+            ServicePointManager.ServerCertificateValidationCallback = ( sender, certificate, chain, sslPolicyErrors ) => sslPolicyErrors == SslPolicyErrors.None;
             ServicePointManager.MaxServicePointIdleTime = spManager.MaxServicePointIdleTime;
             ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls11 |
                                                     SecurityProtocolType.Tls12 |
