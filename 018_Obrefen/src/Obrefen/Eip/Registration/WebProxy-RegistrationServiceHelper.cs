@@ -35,12 +35,20 @@ namespace Obrefen.EIP.Registration
             if (this.Device == String.Empty)
                 return;
 
-            // Existing proxies are closed before replacement so a re-setup after a device change
-            // does not leak open channels.
-            if (this.ServiceProxy != null)
-                this.ServiceProxy.Close();
-            if (this.ServiceProxyMtom != null)
-                this.ServiceProxyMtom.Close();
+            // Existing proxies are closed (or aborted when faulted) before replacement so a
+            // re-setup after a device change does not leak open channels.
+            if (this.ServiceProxy != null) {
+                if (this.ServiceProxy.State == CommunicationState.Faulted)
+                    this.ServiceProxy.Abort();
+                else
+                    this.ServiceProxy.Close();
+            }
+            if (this.ServiceProxyMtom != null) {
+                if (this.ServiceProxyMtom.State == CommunicationState.Faulted)
+                    this.ServiceProxyMtom.Abort();
+                else
+                    this.ServiceProxyMtom.Close();
+            }
 
             this.ServiceProxy = this.CreateClient<CUIRegistrationPortClient>(false);
             this.ServiceProxyMtom = this.CreateClient<CUIRegistrationPortClient>(true);
