@@ -144,6 +144,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                         customerChargeback.CustomerChargebackEntryID = Guid.NewGuid();
                                         customerChargeback.ChargebackPIN = customerChargebackEntry.ChargebackPIN;
                                         customerChargeback.Name = customerChargebackEntry.Name;
+                                        customerChargeback.Description = customerChargebackEntry.Description;
                                         chargebackCodeId = customerChargeback.CustomerChargebackEntryID;
 
                                         iCustomerChargebackEntryListNew.Add(customerChargeback);
@@ -329,6 +330,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                         customerChargeback.CustomerChargebackEntryID = Guid.NewGuid();
                                         customerChargeback.ChargebackPIN = customerChargebackEntry.ChargebackPIN;
                                         customerChargeback.Name = customerChargebackEntry.Name;
+                                        customerChargeback.Description = customerChargebackEntry.Description;
                                         chargebackCodeId = customerChargeback.CustomerChargebackEntryID;
 
                                         iCustomerChargebackEntryListNew.Add(customerChargeback);
@@ -627,6 +629,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                     newChargeBackEntry.CustomerChargebackEntryID = Guid.NewGuid();
                     newChargeBackEntry.ChargebackPIN = customerChargebackEntry.ChargebackPIN;
                     newChargeBackEntry.Name = customerChargebackEntry.Name;
+                    newChargeBackEntry.Description = customerChargebackEntry.Description;
                     newChargeBackEntry.Save();
                     customerChargeback = newChargeBackEntry;
                 }
