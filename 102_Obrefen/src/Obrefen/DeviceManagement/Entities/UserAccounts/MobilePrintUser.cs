@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using System.Security.Cryptography;
 
 namespace Obrefen.DeviceManagement.Entities.UserAccounts
 {
@@ -12,19 +13,23 @@ namespace Obrefen.DeviceManagement.Entities.UserAccounts
         { }
 
         /// <summary>
-        /// Builds an 8-character upper-case hex PIN from the string hash of the user id. The hash
-        /// comes from string.GetHashCode, which is not guaranteed stable across runtimes or
-        /// processes, so the same id may yield a different PIN elsewhere.
+        /// Builds an 8-character upper-case hex PIN from cryptographically random bytes, so the
+        /// PIN cannot be derived from the user id.
         /// </summary>
         public static string GeneratePinFromUserId(Guid userid)
         {
             string hash = "";
             int Length = 8;
-            // One hash formatted as "x" gives up to 8 hex digits and may give fewer, so the loop
-            // appends repeats until there are at least 8 characters.
+            // One random value formatted as "x" gives up to 8 hex digits and may give fewer, so
+            // the loop appends more until there are at least 8 characters.
             while (hash.Length < Length)
             {
-                hash += userid.ToString().GetHashCode().ToString("x");
+                byte[] bytes = new byte[4];
+                using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
+                {
+                    rng.GetBytes(bytes);
+                }
+                hash += BitConverter.ToUInt32(bytes, 0).ToString("x");
             }
 
             if (Length <= 0 || Length > hash.Length)
