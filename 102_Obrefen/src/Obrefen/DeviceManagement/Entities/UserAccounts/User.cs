@@ -197,7 +197,7 @@ namespace Obrefen.DeviceManagement.Entities.UserAccounts
 
         internal bool IsValid()
         {
-            _Errors.Clear();
+            Errors.Clear();
 
             if (_MobilePrint != null)
             {
