@@ -77,5 +77,29 @@ namespace Obrefen.EIP.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A device fault while a certificate is fetched passes through the same mapping as every
+        /// other call: FailedAuthentication comes back as an EipSoapException.
+        /// </summary>
+        [Fact]
+        public void CertificateFetchFaultIsMappedLikeEveryOtherCall()
+        {
+            using (SoapDevice device = new SoapDevice())
+            {
+                device.AnswerAsFault = true;
+                device.ResponseBody = "<soap:Fault xmlns:soap=\"http://www.w3.org/2003/05/soap-envelope\">"
+                    + "<soap:Code><soap:Value>soap:Sender</soap:Value><soap:Subcode><soap:Value xmlns:x=\"" + Ns + "\">x:AuthenticationFailed</soap:Value></soap:Subcode></soap:Code>"
+                    + "<soap:Reason><soap:Text xml:lang=\"en\">user authentication failed</soap:Text></soap:Reason>"
+                    + "<soap:Detail><FailedAuthentication xmlns=\"" + Ns + "\"/></soap:Detail>"
+                    + "</soap:Fault>";
+
+                SecurityServiceHelper helper = EIPWebProxyFactory.GetSecurityServiceHelper("127.0.0.1:" + device.Port, "admin", "wrong", false);
+                Exception thrown = Record.Exception(() => helper.GetCertificate(new CertificateInfoRequestType()));
+
+                EipSoapException eip = Assert.IsType<EipSoapException>(thrown);
+                Assert.Equal("AuthenticationFailed", eip.SubCode);
+            }
+        }
     }
 }
