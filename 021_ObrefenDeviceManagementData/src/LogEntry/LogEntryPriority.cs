@@ -241,7 +241,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 
 			 // This returns the last identity generated on the connection. After a pure update
 			 // that can be NULL, which gives an empty string and leaves the ID as it was.
-			 sql.AppendLine("Select @@Identity");
+			 if (factory.ToString() != "System.Data.SqlServerCe.SqlCeProviderFactory")
+				 sql.AppendLine("Select @@Identity");
 
             string GeneratedSQL;
             // The command text is taken from this call's output, not from sql itself.
@@ -276,6 +277,12 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 
 					command.Connection.Open();
 					object newID = command.ExecuteScalar();
+					if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
+					{
+						command.CommandText = "Select @@Identity";
+						command.Parameters.Clear();
+						newID = command.ExecuteScalar();
+					}
 						// Assigning through the property sets _Changed to true whenever the ID
 						// differs. A later Save will therefore write the record again.
 						if (newID.ToString().Length > 0)
