@@ -240,7 +240,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 
             #region Execute REPLACE SQL
             // Sanitize DB_NAME in query
-            replaceSQL.AppendLine(@"Select @@Identity");
+            if (providerFactory.ToString() != "System.Data.SqlServerCe.SqlCeProviderFactory")
+                replaceSQL.AppendLine(@"Select @@Identity");
             // The command runs the formatted text, not replaceSQL itself.
             SecurityCommonDMData.FormatString(out formattedSQL, replaceSQL.ToString(), true);
 
@@ -265,6 +266,13 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
                     LocalizationEnumNameParam.Value = logentrysubcategory.LocalizationEnumName;
                     Command.Parameters.Add(LocalizationEnumNameParam);
                     Command.Connection.Open();
+                    if (providerFactory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
+                    {
+                        // CE runs one statement per command; read the identity on the same connection.
+                        Command.ExecuteNonQuery();
+                        Command.CommandText = @"Select @@Identity";
+                        Command.Parameters.Clear();
+                    }
                     object oResult = Command.ExecuteScalar();
                     // After an insert the new identity replaces the id, e.g. a record saved with
                     // -1 comes back with the assigned number.
