@@ -240,7 +240,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 
             #region Execute REPLACE SQL
             // Sanitize DB_NAME in query
-            replaceSQL.AppendLine(@"Select @@Identity");
+            if (providerFactory.ToString() != "System.Data.SqlServerCe.SqlCeProviderFactory")
+                replaceSQL.AppendLine(@"Select @@Identity");
             // The command text is the formatted output of this call, not the raw builder contents.
             SecurityCommonDMData.FormatString(out formattedSQL, replaceSQL.ToString(), true);
 
@@ -265,6 +266,13 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
                     LocalizationEnumNameParam.Value = logentrysubsubcategory.LocalizationEnumName;
                     Command.Parameters.Add(LocalizationEnumNameParam);
                     Command.Connection.Open();
+                    if (providerFactory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
+                    {
+                        // CE runs one statement per command; read the identity on the same connection.
+                        Command.ExecuteNonQuery();
+                        Command.CommandText = @"Select @@Identity";
+                        Command.Parameters.Clear();
+                    }
                     object oResult = Command.ExecuteScalar();
                     // An insert replaces the id with the generated one, e.g. -1 becomes the new
                     // row's identity.
