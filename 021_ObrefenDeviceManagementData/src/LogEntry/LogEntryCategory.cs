@@ -226,9 +226,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
             strUpdate.AppendLine("WHERE");
             strUpdate.AppendLine("LogEntryCategoryID = @LogEntryCategoryID");
 
-            // On SQL Server Compact, the separate SELECT @@Identity statement appended below is
-            // part of the same command text, and the existence check is not done in the same
-            // statement as the write.
+            // On SQL Server Compact the existence check is not done in the same statement as the
+            // write, and SELECT @@Identity runs as a command of its own.
             if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
             {
                 if (exists)
@@ -253,7 +252,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
             // After an update, @@Identity gives the last identity made on this connection, which
             // here can be NULL. That value comes back as DBNull, and its empty string leaves the
             // id unchanged.
-            strCommand.AppendLine("Select @@Identity");
+            if (factory.ToString() != "System.Data.SqlServerCe.SqlCeProviderFactory")
+                strCommand.AppendLine("Select @@Identity");
 
             string strCmd = "";
             SecurityCommonDMData.FormatString(out strCmd, strCommand.ToString(), true);
@@ -286,6 +286,12 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
                     // ExecuteScalar returns the first column of the first result row, which here
                     // is the identity value from the final SELECT.
                     object id = cmd.ExecuteScalar();
+                    if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
+                    {
+                        cmd.CommandText = "Select @@Identity";
+                        cmd.Parameters.Clear();
+                        id = cmd.ExecuteScalar();
+                    }
 
                     // DBNull turns into an empty string, so an update keeps the current id. A real
                     // value such as "12" replaces it with 12.
