@@ -543,8 +543,10 @@ namespace Obrefen.DeviceManagement.Data.EIP
       }
 
       // The value from @@Identity is read by ExecuteScalar below and copied into EIPCID when it is
-      // not empty.
-      sbFinalQuery.AppendLine("Select @@Identity");
+      // not empty. Compact runs one statement per command, so there it is read by a second
+      // command on the same connection.
+      if (dbProvFactory.ToString() != "System.Data.SqlServerCe.SqlCeProviderFactory")
+        sbFinalQuery.AppendLine("Select @@Identity");
       string sequerylog = string.Empty;
       SecurityCommonDMData.FormatString(out sequerylog, sbFinalQuery.ToString(), true);
       using (System.Data.IDbConnection connection = (System.Data.IDbConnection)dbProvFactory.CreateConnection())
@@ -609,6 +611,12 @@ namespace Obrefen.DeviceManagement.Data.EIP
           command.Parameters.Add(parameter11);
           command.Connection.Open();
           var id = command.ExecuteScalar();
+          if (dbProvFactory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
+          {
+            command.CommandText = "Select @@Identity";
+            command.Parameters.Clear();
+            id = command.ExecuteScalar();
+          }
           // A DBNull result gives an empty string, so EIPCID is left alone. Otherwise the value is
           // parsed, so a non-integer scalar would throw here.
           if (id.ToString().Length > 0)
