@@ -226,7 +226,8 @@ namespace Obrefen.DeviceManagement.Data.EIP
             // @@IDENTITY is scoped to the connection, not the table, so a trigger that inserts
             // into another table can change the value returned. After an UPDATE it returns the
             // last identity this connection produced, which can be empty.
-            sbConditions.AppendLine("SELECT @@IDENTITY");
+            if (factory.ToString() != "System.Data.SqlServerCe.SqlCeProviderFactory")
+                sbConditions.AppendLine("SELECT @@IDENTITY");
             String sqlCommand = String.Empty;
             SecurityCommonDMData.FormatString(out sqlCommand, sbConditions.ToString(), true);
             using (IDbConnection connection = factory.CreateConnection())
@@ -256,6 +257,14 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
                     command.Connection.Open();
                     Object obj = command.ExecuteScalar();
+                    if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
+                    {
+                        // Compact runs one statement per command; the identity is read on the
+                        // same connection.
+                        command.CommandText = "SELECT @@IDENTITY";
+                        command.Parameters.Clear();
+                        obj = command.ExecuteScalar();
+                    }
                     // An empty scalar result leaves the ID unchanged, which can happen after an
                     // update. Setting the ID through the property raises _Changed, so the next
                     // Save writes again even when nothing else changed.
