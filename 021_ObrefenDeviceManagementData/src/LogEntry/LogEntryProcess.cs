@@ -233,7 +233,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 
 			 // After an update that generated no identity on this connection, the result can be
 			 // NULL. That gives an empty string, and the ID is left unchanged.
-			 sql.AppendLine("Select @@Identity");
+			 if (factory.ToString() != "System.Data.SqlServerCe.SqlCeProviderFactory")
+				 sql.AppendLine("Select @@Identity");
 
             string GeneratedSQL;
             SecurityCommonDMData.FormatString(out GeneratedSQL, sql.ToString(), true);
@@ -267,6 +268,12 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 
 					command.Connection.Open();
 					object newID = command.ExecuteScalar();
+					if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
+					{
+						command.CommandText = "Select @@Identity";
+						command.Parameters.Clear();
+						newID = command.ExecuteScalar();
+					}
 						// Assigning through the setter marks the record as changed whenever the ID
 						// differs, so a later Save writes it again.
 						if (newID.ToString().Length > 0)
@@ -277,9 +284,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 		}
 		
 		/// <summary>
-		/// Builds a SqlConnection directly instead of using the provider factory, so this path
-		/// targets SQL Server only. Deleting an ID that does not exist affects no rows and raises
-		/// no error.
+		/// Uses the configured provider factory and connection string. Deleting an ID that does
+		/// not exist affects no rows and raises no error.
 		/// </summary>
 		internal static void DeleteByLogEntryProcessID(int logentryprocessid)
 		{
@@ -287,13 +293,17 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 			DbProviderFactory factory = DBManager.Instance.ProviderFactory;
 			string connectionString = DBManager.Instance.ConnectionString;
 			
-			// SqlCommand does not dispose its connection when it is disposed. Only the explicit
-			// Close below ends the connection.
-			using (SqlCommand command = new SqlCommand("delete from [LogEntryProcess] where LogEntryProcessID = @LogEntryProcessID", new SqlConnection(DBManager.Instance.ConnectionString)))
+			using (IDbConnection connection = factory.CreateConnection())
+			using (IDbCommand command = connection.CreateCommand())
 			{
-										
+				connection.ConnectionString = connectionString;
+				command.CommandText = "delete from [LogEntryProcess] where LogEntryProcessID = @LogEntryProcessID";
 				command.CommandType = CommandType.Text;
-				command.Parameters.Add("@LogEntryProcessID", SqlDbType.Int).Value = logentryprocessid;
+				IDbDataParameter paramlogentryprocessid = command.CreateParameter();
+				paramlogentryprocessid.ParameterName = "@LogEntryProcessID";
+				paramlogentryprocessid.DbType = DbType.Int32;
+				paramlogentryprocessid.Value = logentryprocessid;
+				command.Parameters.Add(paramlogentryprocessid);
 
 
 				command.Connection.Open();
@@ -304,8 +314,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 
 		
 		/// <summary>
-		/// Removes every process row for the given log entry, not just one. This is SQL Server
-		/// only, like the delete above.
+		/// Removes every process row for the given log entry, not just one. It uses the configured
+		/// provider, like the delete above.
 		/// </summary>
 		internal static void DeleteByLogEntryID(Guid logentryid)
 		{
@@ -313,11 +323,17 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 			DbProviderFactory factory = DBManager.Instance.ProviderFactory;
 			string connectionString = DBManager.Instance.ConnectionString;
 			
-			using (SqlCommand command = new SqlCommand("delete from [LogEntryProcess] where LogEntryID = @LogEntryID", new SqlConnection(DBManager.Instance.ConnectionString)))
+			using (IDbConnection connection = factory.CreateConnection())
+			using (IDbCommand command = connection.CreateCommand())
 			{
-										
+				connection.ConnectionString = connectionString;
+				command.CommandText = "delete from [LogEntryProcess] where LogEntryID = @LogEntryID";
 				command.CommandType = CommandType.Text;
-				command.Parameters.Add("@LogEntryID", SqlDbType.UniqueIdentifier).Value = logentryid;
+				IDbDataParameter paramlogentryid = command.CreateParameter();
+				paramlogentryid.ParameterName = "@LogEntryID";
+				paramlogentryid.DbType = DbType.Guid;
+				paramlogentryid.Value = logentryid;
+				command.Parameters.Add(paramlogentryid);
 
 				command.Connection.Open();
 				command.ExecuteNonQuery();
