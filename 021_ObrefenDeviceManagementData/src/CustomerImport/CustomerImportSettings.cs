@@ -23,8 +23,7 @@ namespace Obrefen.DeviceManagement.Data.CustomerImport {
         /// </summary>
         protected Guid _CustomerImportSettingsID;
         /// <summary>
-        /// Starts as an empty string rather than null. The LdapServer setter calls value.Equals, so
-        /// assigning null throws NullReferenceException.
+        /// Starts as an empty string rather than null.
         /// </summary>
         protected string _LdapServer = "";
         /// <summary>
@@ -71,9 +70,8 @@ namespace Obrefen.DeviceManagement.Data.CustomerImport {
         public virtual string LdapServer {
             get { return _LdapServer; }
             set {
-                // Unlike the other setters, this calls Equals on the incoming value, so null must
-                // never be assigned.
-                this._Changed = this._Changed || !value.Equals(this._LdapServer);
+                // string.Equals compares safely, so null may be assigned.
+                this._Changed = this._Changed || !string.Equals(value, this._LdapServer);
 				this._LdapServer = value;
             }
         }
