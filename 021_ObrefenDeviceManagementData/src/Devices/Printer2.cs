@@ -80,8 +80,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
         protected int _p2_ScannedImagesStoredUnit = -1;	
         /// <summary>
         /// SetFromDataReader keeps the empty string when the column is NULL, so empty and NULL both
-        /// load as "". The setter calls value.Equals, so assigning null throws
-        /// NullReferenceException.
+        /// load as "".
         /// </summary>
         protected string _p2_IPv4 = "";	// will default to "" unless set otherwise.
         	
@@ -488,21 +487,20 @@ namespace Obrefen.DeviceManagement.Data.Devices
         public virtual string p2_IPv4
         {
             get { return _p2_IPv4;}
-            // value.Equals is called on the new value, so null cannot be assigned. Use "" for no
-            // address, which is also what a NULL column loads as.
-            set { _Changed |= !value.Equals(_p2_IPv4); _p2_IPv4 = value;}
+            // A NULL column loads as "", which is also how no address is saved.
+            set { _Changed |= !string.Equals(value, _p2_IPv4); _p2_IPv4 = value;}
         }
         [DataMember]
         public virtual string p2_IPv6
         {
             get { return _p2_IPv6;}
-            set { _Changed |= !value.Equals(_p2_IPv6); _p2_IPv6 = value;}
+            set { _Changed |= !string.Equals(value, _p2_IPv6); _p2_IPv6 = value;}
         }
         [DataMember]
         public virtual string p2_LastKnownIPv6
         {
             get { return _p2_LastKnownIPv6;}
-            set { _Changed |= !value.Equals(_p2_LastKnownIPv6); _p2_LastKnownIPv6 = value;}
+            set { _Changed |= !string.Equals(value, _p2_LastKnownIPv6); _p2_LastKnownIPv6 = value;}
         }
         [DataMember]
         public virtual int p2_IPv6Prefix
@@ -514,7 +512,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
         public virtual string p2_IPv6NetworkAddress
         {
             get { return _p2_IPv6NetworkAddress;}
-            set { _Changed |= !value.Equals(_p2_IPv6NetworkAddress); _p2_IPv6NetworkAddress = value;}
+            set { _Changed |= !string.Equals(value, _p2_IPv6NetworkAddress); _p2_IPv6NetworkAddress = value;}
         }
         [DataMember]
         public virtual int p2_firmWareUpgradeEnabled
@@ -618,7 +616,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
         public virtual string p2_ImpressionsBelowSetDescription
         {
             get { return _p2_ImpressionsBelowSetDescription;}
-            set { _Changed |= !value.Equals(_p2_ImpressionsBelowSetDescription); _p2_ImpressionsBelowSetDescription = value;}
+            set { _Changed |= !string.Equals(value, _p2_ImpressionsBelowSetDescription); _p2_ImpressionsBelowSetDescription = value;}
         }
         [DataMember]
         public virtual long p2_Meter1
@@ -1964,7 +1962,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
             string connectionString = DBManager.Instance.ConnectionString;
 
             Printer2 p2 = new Printer2();
-            // Set through the setter, so a null address throws here before any query runs.
+            // Set through the setter; a null address is passed to the query as it is.
             // Searching for "" finds rows whose IPv4 was stored empty.
             p2.p2_IPv4 = p2_ipv4;
 
@@ -2008,7 +2006,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
             string connectionString = DBManager.Instance.ConnectionString;
 
             Printer2 p2 = new Printer2();
-            // A null argument throws NullReferenceException in the setter. An empty string matches
+            // A null argument is passed to the query as it is. An empty string matches
             // rows whose IPv6 was stored empty, which is how unset addresses are saved.
             p2.p2_IPv6 = p2_ipv6;
 
