@@ -83,8 +83,8 @@ namespace Obrefen.DeviceManagement.Data.ExternalServices
         public virtual string EndPoint
         {
             get { return _EndPoint; }
-            // value.Equals throws on a null value, so this setter does not accept null.
-            set { _Changed = _Changed || !value.Equals(_EndPoint); _EndPoint = value; }
+            // string.Equals compares safely, so this setter accepts null.
+            set { _Changed = _Changed || !string.Equals(value, _EndPoint); _EndPoint = value; }
         }
 
         [DataMember]
@@ -111,8 +111,8 @@ namespace Obrefen.DeviceManagement.Data.ExternalServices
         public virtual string DnsName
         {
             get { return _DnsName; }
-            // Like EndPoint, this setter throws on a null value.
-            set { _Changed = _Changed || !value.Equals(_DnsName); _DnsName = value; }
+            // Like EndPoint, this setter accepts null.
+            set { _Changed = _Changed || !string.Equals(value, _DnsName); _DnsName = value; }
         }
 
 
