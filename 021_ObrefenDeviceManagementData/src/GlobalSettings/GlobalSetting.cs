@@ -43,11 +43,11 @@ namespace Obrefen.DeviceManagement.Data.GlobalSettings
 		[DataMember]
 		public virtual int gs_id { get { return _gs_id; } set { _Changed = !_Changed ? !value.Equals(_gs_id) : _Changed; _gs_id = value; } }
 		[DataMember]
-		public virtual string gs_name { get { return _gs_name; } set { _Changed = !_Changed ? !value.Equals(_gs_name) : _Changed; _gs_name = value; } }
+		public virtual string gs_name { get { return _gs_name; } set { _Changed = !_Changed ? !string.Equals(value, _gs_name) : _Changed; _gs_name = value; } }
 		[DataMember]
-		public virtual string gs_value { get { return _gs_value; } set { _Changed = !_Changed ? !value.Equals(_gs_value) : _Changed; _gs_value = value; } }
+		public virtual string gs_value { get { return _gs_value; } set { _Changed = !_Changed ? !string.Equals(value, _gs_value) : _Changed; _gs_value = value; } }
 		[DataMember]
-		public virtual string gs_type { get { return _gs_type; } set { _Changed = !_Changed ? !value.Equals(_gs_type) : _Changed; _gs_type = value; } }
+		public virtual string gs_type { get { return _gs_type; } set { _Changed = !_Changed ? !string.Equals(value, _gs_type) : _Changed; _gs_type = value; } }
 		[DataMember]
 		public virtual bool gs_restorable { get { return _gs_restorable; } set { _Changed = !_Changed ? !value.Equals(_gs_restorable) : _Changed; _gs_restorable = value; } }
 		#endregion
@@ -350,8 +350,8 @@ namespace Obrefen.DeviceManagement.Data.GlobalSettings
 		
 		/// <summary>
 		/// Same contract as GetByIdentity, keyed on gs_name. Names are not shown to be unique, so
-		/// with duplicates the last row read is returned. A null name throws in the setter before
-		/// any query runs.
+		/// with duplicates the last row read is returned. A null name is passed to the query as
+		/// it is.
 		/// </summary>
 		public static GlobalSetting GetBygs_name(string gs_name)
 		{
