@@ -173,9 +173,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 
             set
             {
-                // A null value throws NullReferenceException here, because Equals is called on the
-                // new value.
-                this._Changed = (this._Changed ? true : !value.Equals(this._LogEntryLiteralName));
+                this._Changed = (this._Changed ? true : !string.Equals(value, this._LogEntryLiteralName));
                 this._LogEntryLiteralName = value;
             }
         }
@@ -227,8 +225,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
             }
             set
             {
-                // A null value throws here, because Equals is called on the new value.
-                this._Changed = (this._Changed ? true : !value.Equals(this._Username));
+                this._Changed = (this._Changed ? true : !string.Equals(value, this._Username));
                 this._Username = value;
             }
         }
