@@ -77,9 +77,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 
             set
             {
-                // A null value throws NullReferenceException, because Equals is called on the new
-                // value.
-                this._Changed = (this._Changed ? true : !value.Equals(this._EnumName));
+                // string.Equals compares safely, so null may be assigned.
+                this._Changed = (this._Changed ? true : !string.Equals(value, this._EnumName));
                 this._EnumName = value;
             }
         }
@@ -96,7 +95,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 
             set
             {
-                this._Changed = (this._Changed ? true : !value.Equals(this._LocalizationEnumName));
+                this._Changed = (this._Changed ? true : !string.Equals(value, this._LocalizationEnumName));
                 this._LocalizationEnumName = value;
             }
         }
