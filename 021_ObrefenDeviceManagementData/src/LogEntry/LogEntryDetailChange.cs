@@ -94,8 +94,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
             get { return _NameFormatStringLocalizationEnum; }
             set
             {
-                // Assigning null throws here because Equals is called on the incoming value.
-                _Changed = _Changed || !value.Equals(_NameFormatStringLocalizationEnum);
+                // string.Equals compares safely, so null may be assigned.
+                _Changed = _Changed || !string.Equals(value, _NameFormatStringLocalizationEnum);
                 _NameFormatStringLocalizationEnum = value;
             }
         }
