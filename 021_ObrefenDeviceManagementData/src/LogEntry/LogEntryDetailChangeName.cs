@@ -110,8 +110,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
             get { return _Value; }
             set
             {
-                // Calling Equals on the incoming value means assigning null throws.
-                _Changed = _Changed || !value.Equals(_Value);
+                // string.Equals compares safely, so null may be assigned.
+                _Changed = _Changed || !string.Equals(value, _Value);
                 _Value = value;
             }
         }
