@@ -80,8 +80,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
     [System.Runtime.Serialization.DataMemberAttribute()]
     public virtual string FormatString
     {
-      // A null value throws here, because Equals is called on the incoming value.
-      get { return this._FormatString; } set{ this._Changed = !this._Changed ? !value.Equals(this._FormatString) : this._Changed;  this._FormatString = value;}
+      // The static string.Equals is used, so assigning null is compared safely.
+      get { return this._FormatString; } set{ this._Changed = !this._Changed ? !string.Equals(value, this._FormatString) : this._Changed;  this._FormatString = value;}
     }
 
     [System.Runtime.Serialization.DataMemberAttribute()]
