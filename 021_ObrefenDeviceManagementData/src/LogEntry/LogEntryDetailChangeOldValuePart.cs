@@ -85,8 +85,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
     [System.Runtime.Serialization.DataMemberAttribute()]
     public virtual string Value
     {
-      // Assigning null throws, because Equals is called on the incoming value.
-      get { return this._Value; } set{ this._Changed = !this._Changed ? !value.Equals(this._Value) : this._Changed;  this._Value = value;}
+      // The static string.Equals is used, so null may be assigned.
+      get { return this._Value; } set{ this._Changed = !this._Changed ? !string.Equals(value, this._Value) : this._Changed;  this._Value = value;}
     }
     
 
