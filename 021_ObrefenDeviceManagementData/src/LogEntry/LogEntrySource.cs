@@ -73,8 +73,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 		{
 			
 			get{return _EnumName;}	
-			// A null value throws here, since Equals is called on the incoming value.
-			set { _Changed = (_Changed) ? true : !value.Equals(_EnumName); _EnumName = value; }
+			// string.Equals compares safely, so null may be assigned.
+			set { _Changed = (_Changed) ? true : !string.Equals(value, _EnumName); _EnumName = value; }
 		}		
 
 
@@ -83,7 +83,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
 		{
 			
 			get{return _LocalizationEnumName;}	
-			set { _Changed = (_Changed) ? true : !value.Equals(_LocalizationEnumName); _LocalizationEnumName = value; }
+			set { _Changed = (_Changed) ? true : !string.Equals(value, _LocalizationEnumName); _LocalizationEnumName = value; }
 		}		
 
 
