@@ -82,9 +82,9 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 			get { return this._EnumName; }
 			set
 			{
-				// Equals is called on the incoming value, so a null name throws here; callers pass
-				// "" for no name.
-				this._Changed = !this._Changed ? !value.Equals(this._EnumName) : this._Changed;
+				// string.Equals compares safely, so null may be assigned; callers pass "" for no
+				// name.
+				this._Changed = !this._Changed ? !string.Equals(value, this._EnumName) : this._Changed;
 				this._EnumName = value;
 			}
 		}
@@ -95,7 +95,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 			get { return this._LocalizationEnumName; }
 			set
 			{
-				this._Changed = !this._Changed ? !value.Equals(this._LocalizationEnumName) : this._Changed;
+				this._Changed = !this._Changed ? !string.Equals(value, this._LocalizationEnumName) : this._Changed;
 				this._LocalizationEnumName = value;
 			}
 		}
