@@ -81,9 +81,8 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 			get { return this._EnumName; }
 			set
 			{
-				// Calls Equals on the new value, so assigning null throws; use "" for an empty
-				// name.
-				this._Changed = !this._Changed ? !value.Equals(this._EnumName) : this._Changed;
+				// string.Equals compares safely, so null may be assigned; "" is the empty name.
+				this._Changed = !this._Changed ? !string.Equals(value, this._EnumName) : this._Changed;
 				this._EnumName = value;
 			}
 		}
@@ -94,7 +93,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 			get { return this._LocalizationEnumName; }
 			set
 			{
-				this._Changed = !this._Changed ? !value.Equals(this._LocalizationEnumName) : this._Changed;
+				this._Changed = !this._Changed ? !string.Equals(value, this._LocalizationEnumName) : this._Changed;
 				this._LocalizationEnumName = value;
 			}
 		}
