@@ -79,9 +79,9 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 			get { return this._EnumName; }
 			set
 			{
-				// The new value's Equals is called, so null cannot be assigned; "" serves as the
-				// empty name.
-				this._Changed = !this._Changed ? !value.Equals(this._EnumName) : this._Changed;
+				// string.Equals compares safely, so null may be assigned; "" serves as the empty
+				// name.
+				this._Changed = !this._Changed ? !string.Equals(value, this._EnumName) : this._Changed;
 				this._EnumName = value;
 			}
 		}
@@ -92,7 +92,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 			get { return this._LocalizationEnumName; }
 			set
 			{
-				this._Changed = !this._Changed ? !value.Equals(this._LocalizationEnumName) : this._Changed;
+				this._Changed = !this._Changed ? !string.Equals(value, this._LocalizationEnumName) : this._Changed;
 				this._LocalizationEnumName = value;
 			}
 		}
