@@ -115,7 +115,7 @@ namespace Obrefen.DeviceManagement.Data.MailServers {
 				return _IpAddressOrDns;
 			}
 			set { 
-				_Changed = !_Changed? !value.Equals(_IpAddressOrDns) : _Changed;
+				_Changed = !_Changed? !string.Equals(value, _IpAddressOrDns) : _Changed;
 				_IpAddressOrDns =  value;
 			}
 		}
@@ -175,7 +175,7 @@ namespace Obrefen.DeviceManagement.Data.MailServers {
 				return _UserName;
 			}
 			set { 
-				_Changed = !_Changed? !value.Equals(_UserName) : _Changed;
+				_Changed = !_Changed? !string.Equals(value, _UserName) : _Changed;
 				_UserName =  value;
 			}
 		}
@@ -190,9 +190,9 @@ namespace Obrefen.DeviceManagement.Data.MailServers {
 				return  _PW;
 			}
 			set { 
-				// Equals is called on the incoming value, so assigning null throws here before the
-				// field is written. The same holds for the other string setters.
-				_Changed = !_Changed? !value.Equals(_PW) : _Changed;
+				// string.Equals compares safely, so null may be assigned here and in the other
+				// string setters.
+				_Changed = !_Changed? !string.Equals(value, _PW) : _Changed;
 				_PW = value;
 			}
 		}
@@ -222,7 +222,7 @@ namespace Obrefen.DeviceManagement.Data.MailServers {
 				return _EmailAddress;
 			}
 			set { 
-				_Changed = !_Changed? !value.Equals(_EmailAddress) : _Changed;
+				_Changed = !_Changed? !string.Equals(value, _EmailAddress) : _Changed;
 				_EmailAddress =  value;
 			}
 		}
@@ -237,7 +237,7 @@ namespace Obrefen.DeviceManagement.Data.MailServers {
 				return _Folder;
 			}
 			set { 
-				_Changed = !_Changed? !value.Equals(_Folder) : _Changed;
+				_Changed = !_Changed? !string.Equals(value, _Folder) : _Changed;
 				_Folder =  value;
 			}
 		}
