@@ -104,9 +104,9 @@ namespace Obrefen.DeviceManagement.Data.MailServers
 			get{ return this._IpAddressOrDns; }
 			set
 			{
-				// value must not be null: Equals is called on it, so assigning null throws a
-				// NullReferenceException here and in the other string setters.
-				this._Changed = !this._Changed?!value.Equals(this._IpAddressOrDns):this._Changed;
+				// string.Equals compares safely, so null may be assigned here and in the other
+				// string setters.
+				this._Changed = !this._Changed?!string.Equals(value, this._IpAddressOrDns):this._Changed;
 				this._IpAddressOrDns = value;
 			}
 		}
@@ -154,7 +154,7 @@ namespace Obrefen.DeviceManagement.Data.MailServers
 			get{ return this._FromEmailAddress; }
 			set
 			{
-				this._Changed = !this._Changed?!value.Equals(this._FromEmailAddress):this._Changed;
+				this._Changed = !this._Changed?!string.Equals(value, this._FromEmailAddress):this._Changed;
 				this._FromEmailAddress = value;
 			}
 		}
@@ -170,7 +170,7 @@ namespace Obrefen.DeviceManagement.Data.MailServers
 			get{ return this._FromName; }
 			set
 			{
-				this._Changed = !this._Changed?!value.Equals(this._FromName):this._Changed;
+				this._Changed = !this._Changed?!string.Equals(value, this._FromName):this._Changed;
 				this._FromName = value;
 			}
 		}
@@ -202,7 +202,7 @@ namespace Obrefen.DeviceManagement.Data.MailServers
 			get{ return this._UserName; }
 			set
 			{
-				this._Changed = !this._Changed?!value.Equals(this._UserName):this._Changed;
+				this._Changed = !this._Changed?!string.Equals(value, this._UserName):this._Changed;
 				this._UserName = value;
 			}
 		}
@@ -218,7 +218,7 @@ namespace Obrefen.DeviceManagement.Data.MailServers
 			get{ return this._PW; }
 			set
 			{
-				this._Changed = !this._Changed?!value.Equals(this._PW):this._Changed;
+				this._Changed = !this._Changed?!string.Equals(value, this._PW):this._Changed;
 				this._PW = value;
 			}
 		}
