@@ -84,12 +84,11 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 // _Changed only ever goes from false to true in these setters. Once it is set,
                 // later assignments skip the comparison, and nothing here resets it after a save.
-                // The comparison calls Equals on the incoming value, so assigning null to a string
-                // property throws NullReferenceException unless _Changed is already true. The same
-                // pattern is used in every setter below.
+                // String properties are compared with the static string.Equals, so null may be
+                // assigned. The same pattern is used in every setter below.
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_clientMachineName);
+                 _Changed : !string.Equals(value, this._j_clientMachineName);
 
                 this._j_clientMachineName = value;
             }
@@ -157,7 +156,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_deviceIP);
+                 _Changed : !string.Equals(value, this._j_deviceIP);
 
                 this._j_deviceIP = value;
             }
@@ -174,7 +173,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_deviceMACAddress);
+                 _Changed : !string.Equals(value, this._j_deviceMACAddress);
 
                 this._j_deviceMACAddress = value;
             }
@@ -191,7 +190,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_deviceModel);
+                 _Changed : !string.Equals(value, this._j_deviceModel);
 
                 this._j_deviceModel = value;
             }
@@ -208,7 +207,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_documentName);
+                 _Changed : !string.Equals(value, this._j_documentName);
                 this._j_documentName = value;
             }
         }
@@ -320,7 +319,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_mediaSize);
+                 _Changed : !string.Equals(value, this._j_mediaSize);
                 this._j_mediaSize = value;
             }
         }
@@ -336,7 +335,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_mediaType);
+                 _Changed : !string.Equals(value, this._j_mediaType);
                 this._j_mediaType = value;
             }
         }
@@ -352,7 +351,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_ownerUser);
+                 _Changed : !string.Equals(value, this._j_ownerUser);
                 this._j_ownerUser = value;
             }
         }
@@ -384,7 +383,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_printServerName);
+                 _Changed : !string.Equals(value, this._j_printServerName);
                 this._j_printServerName = value;
             }
         }
@@ -400,7 +399,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_queueName);
+                 _Changed : !string.Equals(value, this._j_queueName);
                 this._j_queueName = value;
             }
         }
@@ -416,7 +415,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_portName);
+                 _Changed : !string.Equals(value, this._j_portName);
                 this._j_portName = value;
             }
         }
@@ -432,7 +431,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_printServerMacAddress);
+                 _Changed : !string.Equals(value, this._j_printServerMacAddress);
                 this._j_printServerMacAddress = value;
             }
         }
@@ -560,7 +559,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_jobAcctSource);
+                 _Changed : !string.Equals(value, this._j_jobAcctSource);
                 this._j_jobAcctSource = value;
             }
         }
@@ -592,7 +591,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_userID);
+                 _Changed : !string.Equals(value, this._j_userID);
                 this._j_userID = value;
             }
         }
@@ -608,7 +607,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_userAccountID);
+                 _Changed : !string.Equals(value, this._j_userAccountID);
                 this._j_userAccountID = value;
             }
         }
@@ -624,7 +623,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_deviceDnsName);
+                 _Changed : !string.Equals(value, this._j_deviceDnsName);
                 this._j_deviceDnsName = value;
             }
         }
@@ -640,7 +639,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_deviceSerialNumber);
+                 _Changed : !string.Equals(value, this._j_deviceSerialNumber);
                 this._j_deviceSerialNumber = value;
             }
         }
@@ -688,7 +687,7 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             {
                 _Changed =
                 _Changed ?
-                 _Changed : !value.Equals(this._j_inputTrayIndex);
+                 _Changed : !string.Equals(value, this._j_inputTrayIndex);
                 this._j_inputTrayIndex = value;
             }
         }
