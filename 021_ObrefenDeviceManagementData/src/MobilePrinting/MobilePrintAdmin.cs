@@ -167,9 +167,8 @@ namespace Obrefen.DeviceManagement.Data.MobilePrinting
             }
             set
             {
-                // If value is null this throws a NullReferenceException from Equals before the
-                // field is assigned.
-                this._Changed = !this._Changed ? !value.Equals(this._AdminEmailAddressValue) : this._Changed;
+                // string.Equals compares safely, so null may be assigned.
+                this._Changed = !this._Changed ? !string.Equals(value, this._AdminEmailAddressValue) : this._Changed;
                 this._AdminEmailAddressValue = value;
             }
         }
