@@ -73,9 +73,8 @@ namespace Obrefen.DeviceManagement.Data.Subscriptions
             get { return _Data; }
             set 
             {
-                // value.Equals throws NullReferenceException on null, so Data must never be
-                // assigned null.
-                _Changed = (_Changed || !value.Equals(_Data)) ? true : false;
+                // string.Equals compares safely, so null may be assigned.
+                _Changed = (_Changed || !string.Equals(value, _Data)) ? true : false;
                 _Data = value; 
             }
         }
@@ -428,9 +427,8 @@ namespace Obrefen.DeviceManagement.Data.Subscriptions
         }
 
         /// <summary>
-        /// data must not be null, because the Data setter calls Equals on it. When nothing matches,
-        /// the result has IsNew true, and _Changed is true unless data is "". Data need not be
-        /// unique; with several matches, the last row read is returned.
+        /// When nothing matches, the result has IsNew true, and _Changed is true unless data is "".
+        /// Data need not be unique; with several matches, the last row read is returned.
         /// </summary>
         public static Subscriber GetByData(string data)
         {
