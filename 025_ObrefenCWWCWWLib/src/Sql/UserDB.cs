@@ -678,7 +678,14 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             catch (SqlException ex)
             {
-                EventLog.WriteEntry(ex.Source, ex.Message, System.Diagnostics.EventLogEntryType.Information);
+                try
+                {
+                    EventLog.WriteEntry(ex.Source, ex.Message, System.Diagnostics.EventLogEntryType.Information);
+                }
+                catch (System.Security.SecurityException)
+                {
+                    System.Diagnostics.Trace.TraceError(ex.Message);
+                }
             }
            
         }
@@ -704,7 +711,14 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             catch (SqlException ex)
             {
-                EventLog.WriteEntry(ex.Source, ex.Message, System.Diagnostics.EventLogEntryType.Information);
+                try
+                {
+                    EventLog.WriteEntry(ex.Source, ex.Message, System.Diagnostics.EventLogEntryType.Information);
+                }
+                catch (System.Security.SecurityException)
+                {
+                    System.Diagnostics.Trace.TraceError(ex.Message);
+                }
             }
             }
 
@@ -732,7 +746,14 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             catch (SqlException ex)
             {
-                EventLog.WriteEntry(ex.Source, ex.Message, System.Diagnostics.EventLogEntryType.Information);
+                try
+                {
+                    EventLog.WriteEntry(ex.Source, ex.Message, System.Diagnostics.EventLogEntryType.Information);
+                }
+                catch (System.Security.SecurityException)
+                {
+                    System.Diagnostics.Trace.TraceError(ex.Message);
+                }
             }
         }
 
@@ -755,7 +776,14 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             catch (SqlException ex)
             {
-                EventLog.WriteEntry(ex.Source, ex.Message, System.Diagnostics.EventLogEntryType.Information);
+                try
+                {
+                    EventLog.WriteEntry(ex.Source, ex.Message, System.Diagnostics.EventLogEntryType.Information);
+                }
+                catch (System.Security.SecurityException)
+                {
+                    System.Diagnostics.Trace.TraceError(ex.Message);
+                }
             }
         }
     }
