@@ -150,7 +150,14 @@ namespace Obrefen.CWW.CWWLib.Services
                     {
                         // A failure here goes to the Windows event log, not to ErrorLog. The
                         // properties added so far stay in the list.
-                        System.Diagnostics.EventLog.WriteEntry(ex.Source, ex.Message, System.Diagnostics.EventLogEntryType.Information);
+                        try
+                        {
+                            System.Diagnostics.EventLog.WriteEntry(ex.Source, ex.Message, System.Diagnostics.EventLogEntryType.Information);
+                        }
+                        catch (System.Security.SecurityException)
+                        {
+                            System.Diagnostics.Trace.TraceError(ex.Message);
+                        }
                     }
 
                     // Email - Recipients
