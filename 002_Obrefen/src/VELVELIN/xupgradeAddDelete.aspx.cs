@@ -37,7 +37,7 @@ namespace Obrefen.VELVELIN
             string printerIds = Request.Params["printerIds"];
             // The query string value is stored only when the session holds no list, so a list
             // already in the session is kept over printerIds.
-            if (SecurityCommon.GetFromSessionContainer<ArrayList>(Session["PrinterIDList"]) == null && printerIds != null)
+            if (SecurityCommon.GetFromSessionContainer<string>(Session["PrinterIDList"]) == null && printerIds != null)
             {
                 if (DM.SecurityProvider.SecurityCommon.ValidateRequestData(printerIds, DM.SecurityProvider.SecurityCommon.ObjectDataType.String))
                 {
