@@ -99,6 +99,8 @@ namespace Obrefen.CWW.Data.DataContext
                 else
                 {
                         RegistryKey dsnKey = RegistryKey32.OpenSubKey(Registry.LocalMachine, REGKEY_BASE, false);
+                        if (dsnKey == null)
+                            return DEFAULTDSN;
                         System.Data.OleDb.OleDbConnectionStringBuilder BuilderConnString;
                         try
                         {
