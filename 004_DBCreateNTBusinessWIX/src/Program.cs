@@ -86,19 +86,20 @@ namespace DBCreateNT.Business.WIX
             {
                 return string.Empty;
             }
-            baseConnString = string.Format(baseConnString, this.InstallParameters.SqlServerName);
+            baseConnString = string.Format(baseConnString, QuoteValue(this.InstallParameters.SqlServerName));
 
             // Cloud login replaces the whole string, dropping the master database and English
             // language settings used by the other branches.
             if (this.InstallParameters.SqlOnAzure)
             {
                 baseConnString = "Server={0};Database={1};UID={2};Pwd={3};Trusted_Connection=False;Encrypt=True;";
-                baseConnString = string.Format(baseConnString, this.InstallParameters.SqlServerName, this.InstallParameters.DatabaseName, this.InstallParameters.SqlUser, this.InstallParameters.SqlCodeWord);
+                baseConnString = string.Format(baseConnString, QuoteValue(this.InstallParameters.SqlServerName), QuoteValue(this.InstallParameters.DatabaseName), QuoteValue(this.InstallParameters.SqlUser), QuoteValue(this.InstallParameters.SqlCodeWord));
             }else if (this.InstallParameters.UseSqlAuthentication)
             {
                 // Replace is used instead of Format, so braces inside the user name or password
-                // are not read as format placeholders.
-                baseConnString += "User ID={0};Password={1};".Replace("{0}", this.InstallParameters.SqlUser).Replace("{1}", this.InstallParameters.SqlCodeWord);
+                // are not read as format placeholders. Values holding special characters are
+                // quoted, so they stay within their own entry.
+                baseConnString += "User ID={0};Password={1};".Replace("{0}", QuoteValue(this.InstallParameters.SqlUser)).Replace("{1}", QuoteValue(this.InstallParameters.SqlCodeWord));
             }
             else
             {
@@ -106,6 +107,16 @@ namespace DBCreateNT.Business.WIX
                 baseConnString += "integrated security=sspi;";
             }
             return baseConnString;
+        }
+
+        private static string QuoteValue(string value)
+        {
+            value = value ?? string.Empty;
+            if (value.IndexOfAny(new char[] { ';', '=', '\'', '"' }) < 0 && value.Trim() == value)
+            {
+                return value;
+            }
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
         private void GetPropertyValuesFromRegistry(IDBCreateNT PassedFromInstallerParameters)
         {
