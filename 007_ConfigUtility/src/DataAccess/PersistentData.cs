@@ -114,9 +114,16 @@ namespace Config_Utility.DataAccess
 			try
 			{
                 
-				// The worker is started before the modal dialog so the dialog can follow its
-				// progress; ShowDialog blocks until the worker closes it.
-				ts.Start();	
+				// The worker is started once the modal dialog is shown, so ShowDialog cannot reset
+				// the result it sets; ShowDialog blocks until the worker closes it.
+				EventHandler startWork = null;
+				startWork = (s, e) =>
+				{
+					if (!pg.Visible) return;
+					pg.VisibleChanged -= startWork;
+					ts.Start();
+				};
+				pg.VisibleChanged += startWork;
 				if(pg.ShowDialog() == DialogResult.OK)
 				{
 					startResult = true;
