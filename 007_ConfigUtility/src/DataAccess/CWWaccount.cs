@@ -285,7 +285,16 @@ namespace Config_Utility.DataAccess
             object[] o = new object[3] { domain, userName, newPassword };
             pg.setMessage(React.GetString("SDE_CHANGING_PASSWORD"));
             Thread thread = new Thread(new ParameterizedThreadStart(this.changePasswordThread));
-            thread.Start(o);
+            // The thread starts once the dialog is shown, so ShowDialog cannot reset the result it
+            // sets.
+            EventHandler startChange = null;
+            startChange = (s, e) =>
+            {
+                if (!pg.Visible) return;
+                pg.VisibleChanged -= startChange;
+                thread.Start(o);
+            };
+            pg.VisibleChanged += startChange;
             // ShowDialog blocks until the background thread sets pg.DialogResult. Setting it on
             // the modal dialog closes the dialog, and the value set decides the result here.
             if (pg.ShowDialog() == DialogResult.OK)
@@ -355,7 +364,15 @@ namespace Config_Utility.DataAccess
             pg.setMessage(React.GetString("SDE_CHANGING_RUN_ACCOUNT"));
             // The change runs on a thread-pool thread through the delegate, so the modal progress
             // dialog below can stay responsive while the COM+ catalog is updated.
-            new changeUserThreadDelegate(this.changeUserThread).BeginInvoke(userName, password, null, null);
+            // It starts once the dialog is shown, so ShowDialog cannot reset the result it sets.
+            EventHandler startChange = null;
+            startChange = (s, e) =>
+            {
+                if (!pg.Visible) return;
+                pg.VisibleChanged -= startChange;
+                new changeUserThreadDelegate(this.changeUserThread).BeginInvoke(userName, password, null, null);
+            };
+            pg.VisibleChanged += startChange;
             if (pg.ShowDialog() == DialogResult.OK)
             {
                 result = true;
