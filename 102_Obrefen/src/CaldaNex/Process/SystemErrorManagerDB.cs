@@ -88,7 +88,7 @@ namespace CaldaNex.Process
 			{
 				string extraClause = "";
 				if (!reset)
-					extraClause = (", [alertSendDate] = #" + DateTime.Now.ToString() + "#");
+					extraClause = (", [alertSendDate] = #" + DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture) + "#");
 
 				StringBuilder str = new StringBuilder
 				(
