@@ -157,6 +157,11 @@ namespace Obrefen.CWW.CWWLib
 					{
 						smtpClient.Send((MailMessage)securePayload);
 					}
+					else
+					{
+						ErrorLog.getInstance().logError("SendMail: mail message did not pass request data validation.");
+						return SendMailError.Unspecified;
+					}
 
 					SystemAlertGenerator.GetInstance().EmailCommFailed = false;
 				}
