@@ -609,13 +609,15 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
             // an empty string.
             StringBuilder sb = new StringBuilder();
             char[] read = null;
-            // Peek returning -1 means no more characters are available, which ends the loop.
-            while (reader.Peek() >= 0)
+            // A read returning 0 means the end of the content, which ends the loop.
+            while (true)
             {
                 // Text is read in chunks of up to 45000 characters. A fresh buffer is used for
                 // each chunk.
                 read = new char[45000];
                 int size = reader.Read(read, 0, read.Length);
+                if (size == 0)
+                    break;
                 // A short read is trimmed to its real size, so that unused trailing buffer slots
                 // are not appended. For example, a read of 1200 characters becomes a 1200-element
                 // array.
