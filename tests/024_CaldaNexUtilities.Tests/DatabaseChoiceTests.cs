@@ -20,15 +20,15 @@ namespace CaldaNexUtilitiesTests
         }
 
         [Fact]
-        public void FirstConnectionStringFixesTheBackEndForTheProcess()
+        public void EachConnectionStringGetsTheFactoryOfItsBackEnd()
         {
             ConfigUtilClassFactoryInterface first = ConfigUtilFactoryBuilder.GetDBFactory(@"Data Source=C:\data\cww.sdf");
             Assert.IsType<ConfigUtilClassFactoryAccess>(first);
             Assert.IsType<CheckSqlCeDB>(first.GetCheckDBUtil());
             Assert.IsType<CommandInterPreterAccess>(first.GetCommandInterPreter());
 
-            // The factory is kept for the whole process, so a later SQL Server string gets the same one.
-            Assert.Same(first, ConfigUtilFactoryBuilder.GetDBFactory("server=(local);database=CWW"));
+            // A later SQL Server string in the same process gets the SQL Server factory.
+            Assert.IsType<ConfigUtilClassFactorySql>(ConfigUtilFactoryBuilder.GetDBFactory("server=(local);database=CWW"));
         }
     }
 }
