@@ -428,12 +428,7 @@ namespace Obrefen.CWW
 
                 if (uploadFile != null && uploadFile.ContentLength > 0)
                 {
-                    string[] allowedFirmwareFileTypes = Obrefen.CWW.CWWLib.GlobalSettings.getInstance().gs_AllowedFirmwareFileTypes;
-                    string UpgradeFileExtension = System.IO.Path.GetExtension(uploadFile.FileName);
-
-                    System.Predicate<string> uploadFileMatch = (ext) => { return ext.Equals(UpgradeFileExtension, StringComparison.OrdinalIgnoreCase); };
-
-                    if (Array.Exists(allowedFirmwareFileTypes, uploadFileMatch))
+                    if (IsAllowedFirmwareFile(uploadFile))
                     {
                         string strFileName = GetClientFileName(uploadFile.FileName);
 
@@ -833,10 +828,7 @@ namespace Obrefen.CWW
                 if ((newFile.PostedFile != null) && (newFile.PostedFile.ContentLength > 0))
                 {
                     System.Web.HttpPostedFile uploadFile = newFile.PostedFile;
-                    string[] allowedFirmwareFileTypes = Obrefen.CWW.CWWLib.GlobalSettings.getInstance().gs_AllowedFirmwareFileTypes;
-                    string upgradeFileExtension = System.IO.Path.GetExtension(uploadFile.FileName);
-                    System.Predicate<string> uploadFileMatch = (ext) => { return ext.Equals(upgradeFileExtension, StringComparison.OrdinalIgnoreCase); };
-                    if (!Array.Exists(allowedFirmwareFileTypes, uploadFileMatch))
+                    if (!IsAllowedFirmwareFile(uploadFile))
                     {
                         noNewFile.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_CHOOSE_VALID_FIRMWARE"), IconType.error);
                         noNewFile.IsValid = false;
@@ -935,6 +927,14 @@ namespace Obrefen.CWW
             }
             #endregion
             return true;
+        }
+
+        // The upgrade file's extension must be one of the allowed firmware file types.
+        private static bool IsAllowedFirmwareFile(HttpPostedFile uploadFile)
+        {
+            string[] allowedFirmwareFileTypes = Obrefen.CWW.CWWLib.GlobalSettings.getInstance().gs_AllowedFirmwareFileTypes;
+            string upgradeFileExtension = System.IO.Path.GetExtension(uploadFile.FileName);
+            return Array.Exists(allowedFirmwareFileTypes, (ext) => ext.Equals(upgradeFileExtension, StringComparison.OrdinalIgnoreCase));
         }
 
         private bool ValidateAttachment(HttpPostedFile uploadFile)
