@@ -20,9 +20,9 @@ namespace Obrefen.CWW.CWWLib.Sql
 		public bool deleteCustomProperty( string strCustProp	)
 		{
 
-			// The connection is not inside a using block, so Close is the only call that releases
-			// it. If ExecuteNonQuery throws, Close is skipped.
-			SqlConnection testConn = new SqlConnection (Dsn);
+			// The connection is inside a using block, so it is released
+			// even if ExecuteNonQuery throws and Close is skipped.
+			using (SqlConnection testConn = new SqlConnection (Dsn))
 			using (SqlCommand cmd = new SqlCommand ("PrinterCustomColumns_DeleteCustomProperty", testConn))
 			{
 				cmd.CommandTimeout = 30;
