@@ -139,9 +139,9 @@ namespace Obrefen.CWW.CWWLib.Sql
             // The finished SQL text goes through SecurityCommonDb.FormatString, and the command
             // runs the text that comes back in the out variable, not the original builder text.
             SecurityCommonDb.FormatString(out iso88591AccentTable, sb.ToString(), true);
-            // The connection is not in a using block. It is closed only when ExecuteNonQuery
-            // succeeds; disposing the command does not close or dispose its connection.
-            SqlConnection sqlConn = new SqlConnection(Dsn);
+            // The connection has its own using block, because disposing the command does not
+            // close or dispose its connection.
+            using (SqlConnection sqlConn = new SqlConnection(Dsn))
             using (SqlCommand command = new SqlCommand(iso88591AccentTable, sqlConn))
             {
                 command.CommandType = CommandType.Text;
@@ -225,7 +225,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
             string iso88591AccentTable = "";
             SecurityCommonDb.FormatString(out iso88591AccentTable, sb.ToString(), true);
-            SqlConnection sqlConn = new SqlConnection(Dsn);
+            using (SqlConnection sqlConn = new SqlConnection(Dsn))
             using (SqlCommand command = new SqlCommand(iso88591AccentTable, sqlConn))
             {
                 command.CommandType = CommandType.Text;
