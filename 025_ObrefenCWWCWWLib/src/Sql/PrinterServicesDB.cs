@@ -629,6 +629,7 @@ namespace Obrefen.CWW.CWWLib.Sql
         {
             SqlConnection conn = new SqlConnection(base.Dsn);
             SqlCommand cmdStoredProc = new SqlCommand("PrinterServices_Get", conn);
+            cmdStoredProc.Parameters.Add("@iPrinterID", iPrinterID);
             cmdStoredProc.CommandTimeout = 30;
             cmdStoredProc.CommandType = CommandType.StoredProcedure;
             cmdStoredProc.Connection.Open();
@@ -767,8 +768,8 @@ namespace Obrefen.CWW.CWWLib.Sql
         }
 
         /// <summary>
-        /// The last-fault date is nullable. A missing value is passed in its boxed form, which is a
-        /// null reference, together with the fault count.
+        /// The last-fault date is nullable. A missing value is passed as DBNull, together with the
+        /// fault count.
         /// </summary>
         public void updateRMRDP2PublishDatesByPrinterID(int iPrinterID, DateTime dtNow, bool blDataTransmittedToEHSuccessfully, DateTime? dtDateOfLastFault, int iFaultCount)
         {
@@ -779,7 +780,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                 cmdStoredProc.Parameters.Add("@dtNow", dtNow);
                 cmdStoredProc.Parameters.Add("@bSuccess", blDataTransmittedToEHSuccessfully);
                 cmdStoredProc.Parameters.Add("@iFaultCount", iFaultCount);
-                cmdStoredProc.Parameters.Add("@dtDateOfLastFault", dtDateOfLastFault);
+                cmdStoredProc.Parameters.Add("@dtDateOfLastFault", dtDateOfLastFault.HasValue ? (object)dtDateOfLastFault.Value : DBNull.Value);
                 cmdStoredProc.CommandTimeout = 30;
                 cmdStoredProc.CommandType = CommandType.StoredProcedure;
                 cmdStoredProc.Connection.Open();
