@@ -890,8 +890,8 @@ namespace Obrefen.CWW.CWWLib.Sql
 
 			// With ids 5 and 7, server 12 and accounting true, this gives "queue.q_queueID not in
 			// ( 5,7 ) and q_ComputersID = 12 and queue.q_accounting = 1".
-			string strWhereClause = "queue.q_queueID not in ( " + sbDiscard.ToString() + " ) " + 
-				"and q_ComputersID = " + intServerID + 
+			string strWhereClause = (sbDiscard.Length > 0 ? "queue.q_queueID not in ( " + sbDiscard.ToString() + " ) and " : "") + 
+				"q_ComputersID = " + intServerID + 
 				 " and queue.q_accounting = " + strAccounting;
 			
 			cmd.Parameters.Add("@where_clause" , strWhereClause );
