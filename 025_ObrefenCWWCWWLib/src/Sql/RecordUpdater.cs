@@ -273,8 +273,8 @@ namespace Obrefen.CWW.CWWLib.Sql
             try
             {
                 dt.BeginLoadData();
-                // After these catches the failure is only logged as a warning; Update returns
-                // normally to its caller.
+                // After these catches the failure is logged as a warning and passed on to the
+                // caller of Update.
                 sqlDA.Update(dt);
                 dt.EndLoadData();
             }
@@ -283,30 +283,35 @@ namespace Obrefen.CWW.CWWLib.Sql
                 System.Diagnostics.StackTrace st = new System.Diagnostics.StackTrace(true);
                 ErrorLog.getInstance().logWarning(string.Format("Unable to update table {0} with ID {1}.\n{2}\nStack:{3}", m_tableName, m_rowID, 
                     dbe.ToString(), st.ToString()));
+                throw;
             }
             catch (InvalidOperationException io)
             {
                 System.Diagnostics.StackTrace st = new System.Diagnostics.StackTrace(true);
                 ErrorLog.getInstance().logWarning(string.Format("Unable to update table {0} with ID {1}.\n{2}\nStack:{3}", m_tableName, m_rowID, 
                     io.ToString(), st.ToString()));
+                throw;
             }
             catch (ArgumentNullException ane)
             {
                 System.Diagnostics.StackTrace st = new System.Diagnostics.StackTrace(true);
                 ErrorLog.getInstance().logWarning(string.Format("Unable to update table {0} with ID {1}.\n{2}\nStack:{3}", m_tableName, m_rowID,
                     ane.ToString(), st.ToString()));
+                throw;
             }
             catch (SqlException sqle)
             {
                 System.Diagnostics.StackTrace st = new System.Diagnostics.StackTrace(true);
                 ErrorLog.getInstance().logWarning(string.Format("Unable to update table {0} with ID {1}.\n{2}\nStack:{3}", m_tableName, m_rowID,
                     sqle.ToString(), st.ToString()));
+                throw;
             }
             catch (FormatException fe)
             {
                 System.Diagnostics.StackTrace st = new System.Diagnostics.StackTrace(true);
                 ErrorLog.getInstance().logWarning(string.Format("Unable to update table {0} with ID {1}.\n{2}\nStack:{3}", m_tableName, m_rowID,
                     fe.ToString(), st.ToString()));
+                throw;
             }
         }
 
@@ -358,6 +363,10 @@ namespace Obrefen.CWW.CWWLib.Sql
 
             // The key column is named by the caller, while the value is always the row ID given at
             // construction.
+            if (!SecurityCommonDb.ValidatePrimaryKey(keyName))
+            {
+                throw new ArgumentException("RecordUpdater.Update: Invalid primary key name - " + keyName);
+            }
             strSQLCmd.Append(string.Format(" \nWHERE {0} = @{0}", keyName));
 
             param = new SqlParameter(string.Format("@{0}", keyName), m_rowID);
@@ -394,6 +403,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                     ErrorLog.getInstance().logWarning(string.Format("Unable to update table {0} with ID {1}.\n{2}\n{3}\nStack:{4}", 
                         m_tableName, m_rowID, strSQLCmd.ToString(), 
                         io.ToString(), st.ToString()));
+                    throw;
                 }
                 catch (InvalidCastException ice)
                 {
@@ -402,6 +412,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                     ErrorLog.getInstance().logWarning(string.Format("Unable to update table {0} with ID {1}.\n{2}\n{3}\nStack:{4}", 
                         m_tableName, m_rowID, strSQLCmd.ToString(), 
                         ice.ToString(), st.ToString()));
+                    throw;
                 }
                 catch (SqlException sqle)
                 {
@@ -410,6 +421,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                     ErrorLog.getInstance().logWarning(string.Format("Unable to update table {0} with ID {1}.\n{2}\n{3}\nStack:{4}", 
                         m_tableName, m_rowID, strSQLCmd.ToString(), 
                         sqle.ToString(), st.ToString()));
+                    throw;
                 }
                 finally
                 {
