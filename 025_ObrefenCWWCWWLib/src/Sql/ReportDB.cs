@@ -287,6 +287,14 @@ namespace Obrefen.CWW.CWWLib.Sql
 
             strColumns = mergeColumnListsDistinct(groupByColumns, strColumns);
 
+            // Device reports have no column list in SecurityCommonDb, so each column must be a
+            // plain column name.
+            string invalidColumn = strColumns.Split(',').Select(c => c.Trim()).FirstOrDefault(c => c.Length > 0 && !System.Text.RegularExpressions.Regex.IsMatch(c, "^[A-Za-z_][A-Za-z0-9_]*$"));
+            if (invalidColumn != null)
+            {
+                throw new DMException("ReportDB.getAllDevicesForReport: Invalid column name - " + invalidColumn + " in list - " + strColumns);
+            }
+
             bool bRetrieveUnknownPrinters;
             bRetrieveUnknownPrinters = setupRetrieveUnknownPrinters(ref groups, ref strColumns);
 
