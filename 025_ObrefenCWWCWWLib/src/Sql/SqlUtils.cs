@@ -183,10 +183,24 @@ namespace Obrefen.CWW.CWWLib.Sql
         {
             object ret = null;
             List<SqlParameter> commandParameterList = new List<SqlParameter>();
-            commandParameterList.Add(new SqlParameter("@sqlString", sqlString));
+            commandParameterList.Add(new SqlParameter("@stmt", sqlString));
 
             if (commandParams != null)
             {
+                if (commandParams.Count > 0)
+                {
+                    // sp_executesql needs a declaration string such as "@a NVarChar(max),@b Int".
+                    StringBuilder declarations = new StringBuilder();
+                    foreach (SqlParameter param in commandParams)
+                    {
+                        if (declarations.Length > 0)
+                            declarations.Append(",");
+                        declarations.Append(param.ParameterName + " " + param.SqlDbType.ToString());
+                        if (param.SqlDbType == SqlDbType.NVarChar || param.SqlDbType == SqlDbType.VarChar)
+                            declarations.Append("(max)");
+                    }
+                    commandParameterList.Add(new SqlParameter("@param", declarations.ToString()));
+                }
                 commandParameterList.AddRange(commandParams);
             }
 
