@@ -24,9 +24,9 @@ namespace Obrefen.CWW.CWWLib.Sql
         public string GetEmailByProfileID(int ProfileID)
         {
             return
-                SqlUtils.ExecuteScaler(Dsn, CommandType.Text,
+                Convert.ToString(SqlUtils.ExecuteScaler(Dsn, CommandType.Text,
                 String.Format("select EmailAddress from [SystemNotifyProfiles] where ProfileID = {0}",
-                ProfileID.ToString())).ToString();
+                ProfileID.ToString())));
         }
 
         public IDataReader GetAll()
