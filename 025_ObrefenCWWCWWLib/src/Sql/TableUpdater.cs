@@ -235,7 +235,7 @@ namespace Obrefen.CWW.CWWLib.Sql
           }
 
           // If keyName is itself a changed column, the key parameter is added twice, so the
-          // statement fails with a SqlException and the row is only logged.
+          // statement fails with a SqlException, which is logged and rethrown.
           rowQry.Append(string.Format(" \nWHERE {0} = @{0}", keyName));
           // The key uses the Current value, so a row whose key was edited is matched on the new
           // value rather than the one stored in the database.
@@ -272,13 +272,14 @@ namespace Obrefen.CWW.CWWLib.Sql
             catch (IndexOutOfRangeException e)
             {
               StackTrace trace = new StackTrace(true);
-              // A failing row is logged as a warning and the loop goes on, so the caller does not
-              // learn that an update failed. RowState is never reset, so a later call sends the
+              // A failing row is logged as a warning and the exception is rethrown, so rows after
+              // it are not sent. RowState is never reset, so a later call sends the
               // same rows again.
               ErrorLog.getInstance().logWarning(string.Format(
                                      "Unable to update table {0} with ID {1}.\n{2}\n{3}\nStack:{4}",
                                      m_tableName, dr[keyName], rowQry.ToString(),
                                      e.ToString(), trace.ToString()));
+              throw;
             }
             catch (ObjectDisposedException e)
             {
@@ -287,6 +288,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                                      "Unable to update table {0} with ID {1}.\n{2}\n{3}\nStack:{4}",
                                      m_tableName, dr[keyName], rowQry.ToString(),
                                      e.ToString(), trace.ToString()));
+              throw;
             }
             catch (InvalidOperationException e)
             {
@@ -295,6 +297,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                                      "Unable to update table {0} with ID {1}.\n{2}\n{3}\nStack:{4}",
                                      m_tableName, dr[keyName], rowQry.ToString(),
                                      e.ToString(), trace.ToString()));
+              throw;
             }
             catch (SqlException e)
             {
@@ -303,6 +306,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                                      "Unable to update table {0} with ID {1}.\n{2}\n{3}\nStack:{4}",
                                      m_tableName, dr[keyName], rowQry.ToString(),
                                      e.ToString(), trace.ToString()));
+              throw;
             }
             catch (System.Configuration.ConfigurationErrorsException e)
             {
@@ -311,6 +315,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                                      "Unable to update table {0} with ID {1}.\n{2}\n{3}\nStack:{4}",
                                      m_tableName, dr[keyName], rowQry.ToString(),
                                      e.ToString(), trace.ToString()));
+              throw;
             }
             catch (InvalidCastException e)
             {
@@ -319,6 +324,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                                      "Unable to update table {0} with ID {1}.\n{2}\n{3}\nStack:{4}",
                                      m_tableName, dr[keyName], rowQry.ToString(),
                                      e.ToString(), trace.ToString()));
+              throw;
             }
             catch (IOException e)
             {
@@ -327,6 +333,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                                      "Unable to update table {0} with ID {1}.\n{2}\n{3}\nStack:{4}",
                                      m_tableName, dr[keyName], rowQry.ToString(),
                                      e.ToString(), trace.ToString()));
+              throw;
             }
             finally
             {
