@@ -36,7 +36,8 @@ namespace Obrefen.CWW.CWWLib.Sql
       SecurityCommonDb.FormatString(out updQry, "SELECT {0}, {1} FROM {2}", true, columnName, GetPrimaryKey(tableName, Dsn), tableName);
       DataSet dataToUpgrade = new DataSet();
 
-      using (SqlConnection conn = new SqlConnection(Dsn))
+      // The connection is not disposed here: the returned adapter's commands still need it for Update.
+      SqlConnection conn = new SqlConnection(Dsn);
       {
         // Retrieve the data first
         SqlCommand updCmd = new SqlCommand(updQry, conn);
@@ -47,8 +48,8 @@ namespace Obrefen.CWW.CWWLib.Sql
         // The builder attaches itself to the adapter; keeping no reference is enough for it to
         // generate the update commands.
         new SqlCommandBuilder((SqlDataAdapter)dataAdapter);
-        // Fill opens and closes the connection itself. The adapter stays usable after the using
-        // block because it reopens on Update.
+        // Fill opens and closes the connection itself. The adapter stays usable after this method
+        // returns because it reopens on Update.
         dataAdapter.Fill(dataToUpgrade, tableName);
         return dataToUpgrade;
       }
