@@ -382,10 +382,12 @@ namespace Obrefen.CWW.CWWLib.Sql
             catch (InvalidOperationException e)
             {
                 Logger.logError(e);
+                throw;
             }
             catch (SqlException e)
             {
                 Logger.logError(e);
+                throw;
             }
         }
 
@@ -412,6 +414,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             catch (SqlException e)
             {
                 Logger.logError(e);
+                throw;
             }
         }
 
