@@ -58,7 +58,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
          string sql = "SELECT ati_alertThresholdIncidentID FROM alertThresholdIncident INNER JOIN alertThreshold ON ati_alertThresholdID = at_alertThresholdID WHERE (at_itemID = @at_itemID) AND (at_notifyProfileID = @at_notifyProfileID)";
          object intResultResult = XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, sql, new KeyValuePair<string, object>("@at_itemID", printerID), new KeyValuePair<string, object>("@at_notifyProfileID", notifyProfileID));
 			// A NULL ID value is reported as 0.
-			if (Convert.IsDBNull(intResultResult))
+			if (intResultResult == null || Convert.IsDBNull(intResultResult))
 			{
 				return 0; //what we really want is DB_NULL
 			}
@@ -78,7 +78,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
          string sql = "SELECT at_alertThresholdID FROM alertThreshold WHERE (at_itemID = @at_itemID) AND (at_notifyProfileID = @at_notifyProfileID)";
          object intResultResult = XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, sql, new KeyValuePair<string, object>("@at_itemID", printerID), new KeyValuePair<string, object>("@at_notifyProfileID", notifyProfileID));
          // A NULL ID value is reported as 0.
-         if (Convert.IsDBNull(intResultResult))
+         if (intResultResult == null || Convert.IsDBNull(intResultResult))
          {
             return 0; //what we really want is DB_NULL
          }
@@ -929,7 +929,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             object o = XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, strSql);
 
             // A NULL column value is reported as false.
-            return (Convert.IsDBNull(o)) ? false : (bool)o;
+            return (o == null || Convert.IsDBNull(o)) ? false : (bool)o;
         }
 
 
