@@ -83,7 +83,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             }
             else
             {
-                strCommand.AppendFormat("{0},", value);
+                strCommand.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},", value);
             }
         }
 
