@@ -360,12 +360,12 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             // columns keep their database type.
             DataSet dataSet = XDADbHelper.ExecuteDataset(Dsn, CommandType.Text, query);
             DataTable dataTable = new DataTable("Task" + taskId.ToString());
-            if (dataSet.Tables.Count > 0)
+            if (dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
             {
                 DataTable queryTable = dataSet.Tables[0];
                 queryTable.TableName = "Task" + taskId.ToString();
-                // Reads row 0 without checking the row count. An unknown taskId gives a table with
-                // no rows, and this line then throws.
+                // Reads row 0. An unknown taskId gives a table with no rows, and the check above
+                // then returns the empty output table.
                 DataRow queryDataRow = queryTable.Rows[0];
                 // Pass one builds the output columns in the same order as the query columns. The
                 // value loop below relies on that order, because it fills valueList by position i.
@@ -563,9 +563,9 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             cmd = new StringBuilder("update printerUpgradeStatus set pus_preStatus=null,");
             cmd.Append("pus_sendStatus=null,pus_pollDate=null,");
             cmd.Append("pus_pollCount=0,pus_attempt=0,pus_finalFirmware=null ");
-            // This filter applies only to the status rows. The task totals above are still zeroed,
-            // and the post-status update below marks every post-status row of the task, including
-            // those of printers this filter excluded.
+            // This filter applies to the status rows. The task totals above are still zeroed,
+            // and the post-status update below applies the same filter, so printers this filter
+            // excluded keep their post-status rows.
             cmd.AppendFormat("where pus_ptid={0} and pus_operationStatus != {1}", taskID, status);
             XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, cmd.ToString());
 
@@ -587,7 +587,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             cmd.Append("            on ");
             cmd.Append("            PrinterUpgradePostStatus.PrinterUpgradeStatusID = printerUpgradeStatus.pus_id ");
             cmd.Append("        where ");
-            cmd.AppendFormat("            printerUpgradeStatus.pus_ptid = {0} ", taskID);
+            cmd.AppendFormat("            printerUpgradeStatus.pus_ptid = {0} and printerUpgradeStatus.pus_operationStatus != {1} ", taskID, status);
             cmd.Append("    ) ");
 
             XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, cmd.ToString());
