@@ -386,6 +386,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             bool bRecordFound = false;
             while ((iGroupSelection == 0) && (currentParentGroupID != -1))
             {
+                bRecordFound = false;
                 string sql = string.Format("select g_groupID, g_ParentGroupID, {0},g_pollingSettings,g_historySettings,g_assetMgrExportSched,g_assetMgrExportEvent,g_commSelection from [group] where g_groupID ={1}", column, currentParentGroupID);
                 using (IDataReader reader = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sql))
                 {
