@@ -68,8 +68,6 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         /// <param name="filterExpression">filter expression</param>
         public void Update(int groupID, string filterExpression)
         {
-            filterExpression = filterExpression.Replace("'", "''");
-
             string[] resultSlices = new string[4];
             SplitString(filterExpression, 3998).CopyTo(resultSlices);
 
@@ -78,7 +76,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             {
                 if ((resultSlices[i] != null) && resultSlices[i].Length > 0)
                 {
-                    XDADbHelper.ExecuteNonQuery(base.Dsn, CommandType.Text, "INSERT [groupFilterExpression] VALUES (" + groupID.ToString() + ", '" + resultSlices[i] + "')");
+                    XDADbHelper.ExecuteNonQuery(base.Dsn, CommandType.Text, "INSERT [groupFilterExpression] VALUES (" + groupID.ToString() + ", '" + resultSlices[i].Replace("'", "''") + "')");
                 }
             }
         }
