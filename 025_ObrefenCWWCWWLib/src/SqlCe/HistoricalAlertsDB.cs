@@ -19,7 +19,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
         public bool deletePrinterAlertHistoryByDate(System.DateTime pollDateTime)
         {
-            string strDbCmd = String.Format("delete from printerAlertHistory where pah_time < '{0}'", formatCanonicalDate(pollDateTime));
+            string strDbCmd = String.Format("delete from printerAlertHistory where pah_pollDate < '{0}'", formatCanonicalDate(pollDateTime));
             XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, strDbCmd);
 
             return true;
