@@ -119,25 +119,29 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             }
             catch (OleDbException ex)
             {
-                // These handlers catch the error and keep only its message, so the caller is never
-                // told that the insert failed.
+                // These handlers read the error message and pass the error on to the caller.
                 string msg = ex.Message;
+                throw;
             }
             catch (ArgumentNullException ex)
             {
                 string msg = ex.Message;
+                throw;
             }
             catch (ArgumentOutOfRangeException ex)
             {
                 string msg = ex.Message;
+                throw;
             }
             catch (System.ArgumentException ex)
             {
                 string msg = ex.Message;
+                throw;
             }
             catch (System.FormatException ex)
             {
                 string msg = ex.Message;
+                throw;
             }
         }
 
