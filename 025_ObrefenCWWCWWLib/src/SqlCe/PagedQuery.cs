@@ -104,6 +104,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 				strSQL.Append(string.Format("insert into temptable (rowIdentity) select {0} from {1}",
 					QVariables.IdentityColumn,
 					QVariables.TableName));
+				strSQL.Append(" "+QVariables.JoinClause);
 
 				if(QVariables.WhereClause.Length>0)
 				{
