@@ -620,7 +620,6 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             //purpose then we want publish information regardless of the times. So if the bool is true we need to check and see when the last
             //time we published information for this instance..if we have already published in the last "x" amount of time that the printer
             //is configured for we do not want to export...
-            blRunningInSchedProcess = true;
             if (blRunningInSchedProcess == true)
             {
                 // ps_ASRLastPublishDate is compared, not the attempt date. A failed publish
