@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlTypes;
+using System.Globalization;
 using System.Text;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
@@ -183,10 +184,10 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 string strSQL = "";
                 if (lastAttempt != null)
                 {
-                    // The timestamp is formatted with the current culture inside quotes, so
-                    // whether the database can parse it depends on the process's culture settings.
+                    // The timestamp is formatted inside quotes in a fixed, culture-independent
+                    // layout, so the database parses it the same way under any process culture.
                     strSQL = string.Format("UPDATE SuppliesActivation SET sa_lastAttempt = '{0}' WHERE sa_printerID = {1}",
-                       lastAttempt, printerId);
+                       lastAttempt.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), printerId);
                 }
                 else
                 {
@@ -217,7 +218,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 if (lastRefresh != null)
                 {
                     strSQL = string.Format("UPDATE SuppliesActivation SET sa_lastRefresh = '{0}' WHERE sa_printerID = {1}",
-                       lastRefresh, printerId);
+                       lastRefresh.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), printerId);
                 }
                 else
                 {
@@ -339,7 +340,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 if (lastFlipflop != null)
                 {
                     strSQL = string.Format("UPDATE SuppliesActivation SET sa_lastFlipflop = '{0}' WHERE sa_printerID = {1}",
-                       lastFlipflop, printerId);
+                       lastFlipflop.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), printerId);
                 }
                 else
                 {
