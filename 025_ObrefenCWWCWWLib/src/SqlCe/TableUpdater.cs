@@ -221,6 +221,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
         private string GetPrimaryKey(string tableName, string connectionString)
         {
+            DataBaseHelper(connectionString);
             return this.GetPrimaryKeySqlCe(tableName, connectionString);
 
         }
@@ -290,7 +291,10 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                                 case "Int32":
                                 case "Int64":
                                 case "Decimal":
-                                    sqlStatement.Append(string.Format("{0} = {1}", dataColumn.ColumnName, newValue));
+                                case "Double":
+                                case "Single":
+                                    sqlStatement.Append(string.Format("{0} = {1}", dataColumn.ColumnName,
+                                                                              Convert.ToString(row[dataColumn, DataRowVersion.Current], System.Globalization.CultureInfo.InvariantCulture)));
                                     break;
                                 case "DateTime":
                                     DateTime tmpVal = (DateTime)row[dataColumn];
