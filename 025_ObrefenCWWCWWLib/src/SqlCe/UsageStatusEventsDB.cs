@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 
@@ -28,7 +29,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             // Removes events older than twelve months; run on 15 March it keeps events from 15
             // March of the year before onward.
-            string query = string.Format("DELETE FROM UsageStatusEvents where  EventDate <'{0}'", DateTime.Now.AddMonths(-12));
+            string query = string.Format(CultureInfo.InvariantCulture, "DELETE FROM UsageStatusEvents where  EventDate <'{0:yyyy-MM-dd HH:mm:ss}'", DateTime.Now.AddMonths(-12));
             return XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, query);
         }
 
