@@ -46,9 +46,8 @@ namespace MimeZo.Discovery.CommunicationProtocol.Http
             {
                 case HTMLControlType.Text:
                 {
-                    // FirstOrDefault is dereferenced directly, so a page without a matching input
-                    // throws NullReferenceException instead of returning an empty value.
-                    mappedValue = doc.DocumentNode.Descendants("input").Where(a => a.Attributes[attributeName] != null && a.Attributes[attributeName].Value.ToString() == controlID).FirstOrDefault().GetAttributeValue("value", "");
+                    // A page without a matching input returns an empty value.
+                    mappedValue = doc.DocumentNode.Descendants("input").Where(a => a.Attributes[attributeName] != null && a.Attributes[attributeName].Value.ToString() == controlID).Select(a => a.GetAttributeValue("value", "")).FirstOrDefault() ?? string.Empty;
                    
                     break;
                 }
@@ -89,7 +88,7 @@ namespace MimeZo.Discovery.CommunicationProtocol.Http
                 }
                 case HTMLControlType.Hidden:
                 {
-                    mappedValue = doc.DocumentNode.Descendants("input").Where(a => a.Attributes[attributeName] != null && a.Attributes[attributeName].Value.ToString() == controlID).FirstOrDefault().GetAttributeValue("value", "");
+                    mappedValue = doc.DocumentNode.Descendants("input").Where(a => a.Attributes[attributeName] != null && a.Attributes[attributeName].Value.ToString() == controlID).Select(a => a.GetAttributeValue("value", "")).FirstOrDefault() ?? string.Empty;
                     if (!string.IsNullOrEmpty(devicePropertyEnumMapping))
                     {
                         mappedValue = HTTPParser.GetXMLValue(devicePropertyEnumMapping, mappedValue);
@@ -113,8 +112,8 @@ namespace MimeZo.Discovery.CommunicationProtocol.Http
                 case HTMLControlType.RadioButton:
                 {
                     // Only the checked button of the group is taken, so when no button with this
-                    // identifier is checked the dereference throws.
-                    mappedValue = doc.DocumentNode.Descendants("input").Where(a => a.Attributes[attributeName] != null && a.Attributes[attributeName].Value.ToString() == controlID && a.Attributes["checked"] != null).FirstOrDefault().GetAttributeValue("value", "");
+                    // identifier is checked the raw value is empty.
+                    mappedValue = doc.DocumentNode.Descendants("input").Where(a => a.Attributes[attributeName] != null && a.Attributes[attributeName].Value.ToString() == controlID && a.Attributes["checked"] != null).Select(a => a.GetAttributeValue("value", "")).FirstOrDefault() ?? string.Empty;
                     if (!string.IsNullOrEmpty(devicePropertyEnumMapping))
                     {
                         mappedValue = HTTPParser.GetXMLValue(devicePropertyEnumMapping, mappedValue);
@@ -404,13 +403,18 @@ namespace MimeZo.Discovery.CommunicationProtocol.Http
             // The select is found by its "name" attribute only, not by the configurable attribute
             // used for other controls, and the identifier is trimmed first.
             HtmlNode inpElDiv = doc.DocumentNode.Descendants("select").Where(n => n.Attributes["name"] != null && n.Attributes["name"].Value == searchText.Trim()).FirstOrDefault();
+            if (inpElDiv == null)
+            {
+                return string.Empty;
+            }
+
             HtmlDocument doc2 = new HtmlDocument();
             // Reparsing the select's outer HTML limits the option search to this select, so a
             // selected option in another list cannot match.
             doc2.LoadHtml(inpElDiv.OuterHtml);
-            // A select with no option marked "selected" throws here; no fallback to the first
-            // option is made.
-            return doc2.DocumentNode.Descendants("option").Where(n => n.Attributes["selected"] != null).FirstOrDefault().GetAttributeValue("value", "");
+            // A select with no option marked "selected" gives an empty value; no fallback to the
+            // first option is made.
+            return doc2.DocumentNode.Descendants("option").Where(n => n.Attributes["selected"] != null).Select(n => n.GetAttributeValue("value", "")).FirstOrDefault() ?? string.Empty;
         }
 
         /// <summary>
