@@ -202,7 +202,7 @@ namespace MimeZo.Discovery.CommunicationProtocol.Http
                                     // control names by position.
                                     string[] valueList = valueToSet.Split(Convert.ToChar(dpMapping.HTTPProtocolMap.HTTPProtocolProperties.ParserInfo4));
 
-                                    for (int count = 0; count < controlNames_Set.Length; count++)
+                                    for (int count = 0; count < controlNames_Set.Length && count < valueList.Length; count++)
                                     {
                                         postValues.Add(new KeyValuePair<string, string>(controlNames_Set[count], valueList[count]));
                                     }
