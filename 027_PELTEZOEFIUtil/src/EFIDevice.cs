@@ -222,10 +222,9 @@ namespace PELTEZO.EFIUtil
 
 				// The next record starts one marshalled struct size past the current one, so the
 				// native array must use the same layout and field sizes as EFIJobAcctInfo.
-				// Changing any SizeConst shifts every later record. The address is rebuilt through
-				// a 32-bit int, so this stepping only holds in a 32-bit process.
-				pos = int.Parse(ptrJobAcctInfo.ToString()) + Marshal.SizeOf(jsAcctInfo);
-				ptrJobAcctInfo = (System.IntPtr)pos;
+				// Changing any SizeConst shifts every later record. The address is stepped as a
+				// 64-bit value, so this works in both 32-bit and 64-bit processes.
+				ptrJobAcctInfo = new IntPtr(ptrJobAcctInfo.ToInt64() + Marshal.SizeOf(jsAcctInfo));
 
 				// Rewrites both timestamps in place before storing them. A timestamp that does not
 				// split into exactly five space-separated parts is kept unchanged.
@@ -337,10 +336,9 @@ namespace PELTEZO.EFIUtil
                 userlist = (EFIUserList)Marshal.PtrToStructure(ptrUserlist, typeof(EFIUserList));
 
                 // Each user entry is a fixed 128-character block, so the pointer moves by
-                // Marshal.SizeOf(EFIUserList) per entry. As with the job records, the int
-                // arithmetic limits this to a 32-bit process.
-                pos = int.Parse(ptrUserlist.ToString()) + Marshal.SizeOf(userlist);
-                ptrUserlist = (System.IntPtr)pos;
+                // Marshal.SizeOf(EFIUserList) per entry. As with the job records, the address is
+                // stepped as a 64-bit value.
+                ptrUserlist = new IntPtr(ptrUserlist.ToInt64() + Marshal.SizeOf(userlist));
                 listUsers.Add(userlist);
             }
         }
