@@ -21,7 +21,7 @@ namespace Obrefen.Scheduler
 
 		public const	string	DEFAULT_SOURCE	= "Obrefen Scheduler";
 		public const string LOG					= DEFAULT_SOURCE;
-		static private string m_fullPathBackupLogFile;
+		static private string m_fullPathBackupLogFile = Path.Combine( Path.GetTempPath(), DEFAULT_SOURCE + ".evt" );
 
 		private XErrorLog()
 		{
