@@ -36,7 +36,7 @@ namespace Obrefen.SchedulerDB.SqlCe
 				SqlCeCommand dbCommand = new SqlCeCommand( sql );
 				return ( sqlCeDatabase.ExecuteReader( dbCommand ) );
 			}
-			catch ( SqlException ex )
+			catch ( SqlCeException ex )
 			{
 				string msg = string.Format( 
 					"Exception: {0}\n Getting all events: {1}",
@@ -305,7 +305,7 @@ namespace Obrefen.SchedulerDB.SqlCe
                     // those two are caught here as well.
                     NewEventID = Convert.ToInt32( resultSet.GetValue( resultSet.GetOrdinal( "e_eventID" ) ) );
                 }
-                catch ( SqlException ex )
+                catch ( SqlCeException ex )
                 {
                     // Failures are logged under the event name as source and not rethrown.
                     XErrorLog.Initialize().LogError(name, string.Format( "Exception: {0}\n Inserting event: {1}", ex.ToString(), name ) );
