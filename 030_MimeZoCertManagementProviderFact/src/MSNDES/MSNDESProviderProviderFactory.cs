@@ -22,13 +22,13 @@ namespace MimeZo.CertManagement.Provider.Factory.MSNDES
     }
 
     /// <summary>
-    /// The provider receives a new MSNDESDownloadRequest rather than the caller's argument.
+    /// The provider receives the caller's download request.
     /// </summary>
     internal override Entity.IResponse DownloadCert(IDownloadRequest downloadRequest)
     {
       MSNDESProvider instance = MSNDESProvider.Instance;
       Entity.MSNDESResponse msndesResponse = new Entity.MSNDESResponse();
-      instance.DownloadCertificate((IDownloadRequest) new Entity.MSNDESDownloadRequest());
+      instance.DownloadCertificate(downloadRequest);
       return (Entity.IResponse) msndesResponse;
     }
   }
