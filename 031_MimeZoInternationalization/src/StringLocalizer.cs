@@ -33,6 +33,10 @@ namespace MimeZo.Internationalization
         /// </summary>
         private static LanguageData m_languageData;
         /// <summary>
+        /// Guards m_dict and m_languageData during a lookup.
+        /// </summary>
+        private static readonly object m_lock = new object();
+        /// <summary>
         /// get localized string by key name
         /// </summary>
         /// <param name="enumName">the key name</param>
@@ -71,6 +75,8 @@ namespace MimeZo.Internationalization
             }
             string strSubLang = string.Empty;
             string strLang = getLanguageID(out strSubLang, HttpContext.Current.Request, HttpContext.Current);
+            lock (m_lock)
+            {
              if (m_dict != null)
                 ht = (Hashtable)m_dict[strLang];
             if (m_languageData != null && ht != null && strMessage == null)
@@ -118,6 +124,7 @@ namespace MimeZo.Internationalization
                     strMessage = (string)ht[GetStringIDByLanguage
                         (strLang, m_languageData.KeySet[keyName])];
                 }
+            }
             }
             // With no text found, the key itself is shown in its original case, so a missing
             // translation stays visible and readable.
