@@ -134,9 +134,12 @@ namespace Obrefen.VELVELIN.Infra.ThreadModel
             get
             {
                 bool QueueListEmpty = true;
-                foreach (Queue<T> val in _queueList.Values)
+                lock (_dataLock)
                 {
-                    QueueListEmpty = QueueListEmpty && (val.Count == 0);
+                    foreach (Queue<T> val in _queueList.Values)
+                    {
+                        QueueListEmpty = QueueListEmpty && (val.Count == 0);
+                    }
                 }
 
                 return QueueListEmpty && _threadManager.AllThreadsDone();
