@@ -136,7 +136,7 @@ namespace Obrefen.Infra.Snmp
 			{
 				inputOidObj.Clear();
 				//if the last oid still belongs to the first oid, continue operation with the last oid
-				if(("" != firstOutputKey) && nextInputKey.StartsWith(firstOutputKey))
+				if(("" != firstOutputKey) && nextInputKey.StartsWith(firstOutputKey + "."))
 				{
 					_OidValue oidValObj = new _OidValue();
 					oidValObj.OidType = OIDTYPE.interMediateOid;
@@ -522,17 +522,17 @@ namespace Obrefen.Infra.Snmp
 			{
 				Log.WriteEntry("Address: " + strAdrress + " "+ OutOfMemExp.ToString() + "\nCurrent Stack Trace:" + OutOfMemExp.StackTrace, EventLogEntryType.Warning);
 			}
-			// Each callback counts itself finished, then waits until the sending loop has stopped
-			// launching. Only after that can the count test below see the final launched total.
+			// Each callback waits until the sending loop has stopped launching, then counts itself
+			// finished. Only after that can the count test below see the final launched total.
 			// Without the wait, an early callback could find launched equal to finished and
 			// release the main thread too soon.
-			Interlocked.Increment(ref m_TotalFinishedThreadCount);
 			//wait for main thread to complete all sendto calls asynchronously
 			m_SendToManualReset.WaitOne();
-			// The launched and finished counts are compared under one lock. This means exactly one
-			// callback, the last to finish, sets the event that SendIPsAsynchronously waits on.
+			// The finished count is raised and compared with the launched count under one lock. This
+			// means exactly one callback, the last to finish, sets the event that SendIPsAsynchronously waits on.
 			lock ( this )
 			{
+				Interlocked.Increment(ref m_TotalFinishedThreadCount);
 				if(m_TotalLaunchedThreadCnt == m_TotalFinishedThreadCount )
 				{
 					m_AutoReset.Set();
@@ -578,6 +578,10 @@ namespace Obrefen.Infra.Snmp
 					if(null != byteArr)
 					{
 						Socket sock = CreateSocketForSingleDevice();
+						if(null == sock)
+						{
+							continue;
+						}
 						// Binding to port 0 lets the system choose a free local port, so each
 						// device gets its own socket and its replies are not mixed with those of
 						// other devices.
