@@ -120,6 +120,7 @@ namespace Obrefen.Infra.Snmp
                         {
                             string inputOid = string.Empty;
                             string prefix = resOid.Substring(0, resOid.LastIndexOf(Char.Parse(".")));
+                            int scanStart = inputStartIndex;
                             for (; inputStartIndex < inputCollection.Count; inputStartIndex++)
                             {
                                 string possibleMatch = inputCollection.get_Key(inputStartIndex);
@@ -140,6 +141,10 @@ namespace Obrefen.Infra.Snmp
                                 // Moves past the matched input so the next response cannot pair
                                 // with it again.
                                 inputStartIndex++;
+                            }
+                            else
+                            {
+                                inputStartIndex = scanStart;
                             }
                         }
                     }
@@ -299,9 +304,8 @@ namespace Obrefen.Infra.Snmp
 
             foreach (KeyValuePair<string, CachedOidCollection> i in this._deviceCollection)
             {
-                // Prefix match: an address that is a prefix of another device's address also
-                // matches that device's entries.
-                if (i.Key.StartsWith(address))
+                // Matches the Get, GetNext and Bulk entries of this address only.
+                if (i.Key == address || i.Key == address + "GN" || i.Key.StartsWith(address + "B"))
                 {
                     res.Add(i.Value.OidCollection);
                 }
