@@ -121,7 +121,7 @@ namespace Obrefen.Infra.Snmp
                 if (Key != null)
                 {
                     string keyTrim = Key.Trim();
-                    // Only Add takes this lock; Update, Remove, Clear and the readers run without
+                    // Add, Update, Remove and Clear take this lock; the readers run without
                     // it.
                     lock (m_SortedList)
                     {
@@ -173,7 +173,10 @@ namespace Obrefen.Infra.Snmp
                 if (string.Empty != keyTrim)
                 {
                     // Replaces or inserts the entry without merging, unlike Add.
-                    m_SortedList[keyTrim] = oidObj;
+                    lock (m_SortedList)
+                    {
+                        m_SortedList[keyTrim] = oidObj;
+                    }
                 }
             }
         }
@@ -212,16 +215,19 @@ namespace Obrefen.Infra.Snmp
         /// <returns>The returns void.</returns>
         public void Remove(object index)
         {
-            if (index.GetType().Name == "String")
+            lock (m_SortedList)
             {
-                m_SortedList.Remove(((string)index).Trim());
-            }
-            else
-            {
-                // Convert.ToInt32 throws when the value cannot be converted; RemoveAt throws when
-                // the position is out of range.
-                int indx = Convert.ToInt32(index);
-                m_SortedList.RemoveAt(indx);
+                if (index.GetType().Name == "String")
+                {
+                    m_SortedList.Remove(((string)index).Trim());
+                }
+                else
+                {
+                    // Convert.ToInt32 throws when the value cannot be converted; RemoveAt throws when
+                    // the position is out of range.
+                    int indx = Convert.ToInt32(index);
+                    m_SortedList.RemoveAt(indx);
+                }
             }
         }
 
@@ -247,7 +253,10 @@ namespace Obrefen.Infra.Snmp
         /// <returns>The returns void.</returns>
         public void Clear()
         {
-            m_SortedList.Clear();
+            lock (m_SortedList)
+            {
+                m_SortedList.Clear();
+            }
         }
 
         /// <summary>
