@@ -21,6 +21,7 @@ namespace Obrefen.Infra.Snmp
         /// Starts at Int64.MinValue, so the first salt NextSalt hands out is MinValue + 1.
         /// </summary>
         private static long salt = Int64.MinValue;
+        private static readonly object saltLock = new object();
         static AuthenticationModule()
         {
             if (fipsEnabled == null)
@@ -437,15 +438,18 @@ namespace Obrefen.Infra.Snmp
         {
             // When the counter reaches MaxValue it wraps to 1, so the salt is never MaxValue + 1
             // and never overflows.
-            if (salt == Int64.MaxValue)
+            lock (saltLock)
             {
-                salt = 1;
+                if (salt == Int64.MaxValue)
+                {
+                    salt = 1;
+                }
+                else
+                {
+                    salt++;
+                }
+                return salt;
             }
-            else
-            {
-                salt++;
-            }
-            return salt;
         }//---------
 
         //-----interface to decodeDesPDU:for decoding an standard snmp request-----:
