@@ -408,7 +408,21 @@ namespace Obrefen.Infra.Snmp
 
 			while (nextIndex<requiredKeyLength)
 			{
-				byte [] tempKey=this.GetAuthenticationLocalizedKey(authoritativeEngineId);
+				HashAlgorithm keyDigestor = null;
+				if (authProtoType == AuthProtocolType.MD5)
+				{
+					keyDigestor=new CryptoCommon().GetMD5CryptoServiceProvider();
+				}
+				else if (authProtoType == AuthProtocolType.SHA)
+				{
+					keyDigestor=new CryptoCommon().GetSHA1CryptoServiceProvider();
+				}
+				else
+				{
+					keyDigestor=new SHA256CryptoServiceProvider();
+				}
+				byte [] tempKey=keyDigestor.ComputeHash(tempShortKey);
+				keyDigestor.Clear ();
 				if (tempKey == null)
 				{
 					return null;
