@@ -75,8 +75,8 @@ namespace Obrefen.Infra.Snmp
 		/// Message is not in ASN.1 format</exception>
 		public SnmpV3 (byte [] message, int messageLen, SnmpV3 inputV3Obj, ref X690.Universal retPdu)
 		{
-			retPdu = DecodeMessage (message, messageLen, inputV3Obj);
 			m_IsEngineDiscovery = false;
+			retPdu = DecodeMessage (message, messageLen, inputV3Obj);
 		}
 
 		/// <summary>
@@ -370,6 +370,12 @@ namespace Obrefen.Infra.Snmp
 				{
 					m_ScopedPDUObj = new scopedPDUData (contents [3]);
 					decodedPdu = ((X690.Universal[])contents[3].Value)[2];
+				}
+				// Reports of unknown user, wrong digest or security level come without auth (RFC 3414 3.2)
+				if (!m_MessageHeaderObj.AuthFlag && inputV3Obj.m_MessageHeaderObj.AuthFlag &&
+					(decodedPdu == null || decodedPdu.type.ToByte () != (byte) SnmpType.ReportPDU))
+				{
+					throw new SnmpV3Exception ("DecodeMessage: Incoming message is not authenticated while out going message was authenticated", SNMPV3ERROR.USM_AuthenticationFailure);
 				}
 				if (m_MessageHeaderObj.AuthFlag)
 				{
