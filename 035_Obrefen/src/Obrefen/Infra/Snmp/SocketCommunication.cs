@@ -69,11 +69,13 @@ namespace Obrefen.Infra.Snmp
         }
 
         /// <summary>
-        /// Destructor. Calls Cleanup.
+        /// Destructor. Clears the internal working collection only.
         /// </summary>
         ~SocketCommunication()
         {
-            Cleanup();
+            if (m_InDevCollUsedBySock != null)      {
+                m_InDevCollUsedBySock.Clear();
+            }
         }
 
         /// <summary>
@@ -373,6 +375,7 @@ namespace Obrefen.Infra.Snmp
                 List<string> DevicesReceived = new List<string>();
 
                 int count = 0;
+                Boolean receivePending = false;
                 // The loop runs once per expected device. queryDeviceCount holds the number of
                 // devices still waiting for an answer, as set by CopyDeviceCollection and the
                 // retry passes, not the size of the collection.
@@ -388,7 +391,7 @@ namespace Obrefen.Infra.Snmp
 
                 // convert the event to an array.  BeginReceive() below needs it.
                 WaitHandle[] waits = new WaitHandle[2];
-                // Slot 1 is filled on every pass with the wait handle of the new receive, so the
+                // Slot 1 is filled on every pass with the wait handle of the current receive, so the
                 // array is built once and reused.
                 waits[0] = m_StopDiscovery;
 
@@ -402,7 +405,8 @@ namespace Obrefen.Infra.Snmp
                     try
                     {
                         //clear the reception buffer
-                        m_RecvBuff[0] = 0;
+                        if (!receivePending)
+                            m_RecvBuff[0] = 0;
                         if (m_StopSend)
                             break;
 
@@ -410,7 +414,9 @@ namespace Obrefen.Infra.Snmp
                         // address, which becomes the key for the response below. It has to be set
                         // up first by the AddressType setter, which CreateSocket calls before
                         // Bind.
-                        result = m_Socket.BeginReceiveFrom(m_RecvBuff, 0, m_RecvBuff.Length, SocketFlags.None, ref m_EndPoint, null, null);
+                        if (!receivePending)
+                            result = m_Socket.BeginReceiveFrom(m_RecvBuff, 0, m_RecvBuff.Length, SocketFlags.None, ref m_EndPoint, null, null);
+                        receivePending = false;
 
                         waits[1] = result.AsyncWaitHandle;
                         // WaitAny returns 0 when the stop event fires, 1 when the receive
@@ -556,6 +562,7 @@ namespace Obrefen.Infra.Snmp
                             {
                                 // continue skips the count++ below, so a timeout during sending
                                 // does not use up a slot that belongs to a device.
+                                receivePending = true;
                                 continue;
                             }
                         }
