@@ -23,7 +23,7 @@ namespace X690
 				octVal = new byte[0];
 				return;
 			}
-			string s = b.ToString("E");
+			string s = b.ToString("E16");
 			octVal = new byte[s.Length + 1];
 			octVal[0] = 0;
 			ASCIIEncoding e = new ASCIIEncoding(); 
@@ -54,9 +54,9 @@ namespace X690
 				long exp = 0;
 				switch( ibt & 0x03 )
 				{
-					case 0x00:	exp = x.octVal[eLength++]; break;
-					case 0x01:	exp = x.octVal[eLength++] << 8; exp += x.octVal[eLength++]; break;
-					case 0x02:	exp = x.octVal[eLength++] << 16; exp += x.octVal[eLength++] << 8; exp += x.octVal[eLength++]; break;
+					case 0x00:	exp = (sbyte)x.octVal[eLength++]; break;
+					case 0x01:	exp = (sbyte)x.octVal[eLength++] << 8; exp += x.octVal[eLength++]; break;
+					case 0x02:	exp = (sbyte)x.octVal[eLength++] << 16; exp += x.octVal[eLength++] << 8; exp += x.octVal[eLength++]; break;
 					// In form 3 the next octet counts the exponent octets, which are read as a
 					// signed Integer.
 					case 0x03:
@@ -74,7 +74,7 @@ namespace X690
 				}
 				// mantissa
 				byte[] ob = new byte[x.octVal.Length - eLength + 1];
-				int k = 0;
+				int k = 1;	// leading zero octet keeps the mantissa unsigned
 				for( ; eLength < x.octVal.Length; eLength++ )
 				{
 					ob[k] = x.octVal[eLength];
