@@ -163,8 +163,8 @@ namespace Obrefen.Scheduler
                     try
                     {
                         // Events are added both to the master list and to their pool as each row
-                        // is read. A failure partway through a retry keeps the rows already added,
-                        // and the next attempt reads them all again.
+                        // is read. A failed attempt clears the rows already added before the next
+                        // attempt reads them all again.
                         using (IDataReader rdrEvents = DatabaseFactory.EventDB.GetAll())
                         {
                             while (rdrEvents.Read())
@@ -298,6 +298,11 @@ namespace Obrefen.Scheduler
                         }
                         else
                         {
+                            eventList.Clear();
+                            foreach (ThreadPool tp in threadPools)
+                            {
+                                tp.eventList.Clear();
+                            }
                             System.Threading.Thread.Sleep(30000);   // Wait 30 seconds before trying again
                         }
                     }
@@ -382,7 +387,7 @@ namespace Obrefen.Scheduler
                 RegistryManager registryManager = (RegistryManager)ConfigurationManager.GetSection("schedulerConnectionString");
                 // This default is only used when the registry value is absent. The registry's
                 // value then replaces it before "bin" is appended.
-                string cwwWebServerPath = RegistryKeyInstance.getValue("", @"C:\Program Files\Obrefen\CentreWare Web\bin", "InstallDir", ApplicationStore.Registry, registryManager.RootHiveKey());
+                string cwwWebServerPath = RegistryKeyInstance.getValue("", @"C:\Program Files\Obrefen\CentreWare Web", "InstallDir", ApplicationStore.Registry, registryManager.RootHiveKey());
                 pathGarveViaLocal = Path.Combine(Path.Combine(cwwWebServerPath, "bin"), "GarveVia.exe");
             }
             catch (ArgumentException argumentException)
@@ -617,10 +622,8 @@ namespace Obrefen.Scheduler
                 // dropped, and the call returns false.
                 if (IsEventUnique(sEvent))
                 {
-                    // The event joins the master list before it is stored, and its EventID comes
+                    // The event joins the master list once it is stored, and its EventID comes
                     // from the value Insert returns.
-                    eventList.Add(sEvent); 
-
                     if (eventsStoredInDB)
                     {
                         sEvent.EventID = DatabaseFactory.EventDB.Insert(
@@ -637,9 +640,11 @@ namespace Obrefen.Scheduler
                             sEvent.Disabled,
                             sEvent.IncludeInSummary,
                             sEvent.IncludeInXDMSummary);
+                        eventList.Add(sEvent);
                     }
                     else
                     {
+                        eventList.Add(sEvent);
                         // Without a database, every change rewrites the whole event list rather
                         // than just one row.
                         SaveEventList();
@@ -1226,7 +1231,10 @@ namespace Obrefen.Scheduler
             if (eventList != null)
             {
                 ScheduledEvent sEvent = eventList.GetEvent(eventNumber);
-                retVal = sEvent.Name;
+                if (sEvent != null)
+                    retVal = sEvent.Name;
+                else
+                    found = false;
             }
             else
             {
@@ -1429,9 +1437,12 @@ namespace Obrefen.Scheduler
 
             try
             {
-                // This overload has no null check after the lookup. An unknown name throws
-                // NullReferenceException, which none of the handlers below catch.
+                // An unknown name returns false.
                 ScheduledEvent sEvent = eventList.GetEvent(eventName);
+                if (sEvent == null)
+                {
+                    return false;
+                }
                 //  if event is Printerextendetdata make sure the latest data should not get lost
                 if ((sEvent.Name.ToLower().IndexOf("printerextendeddata") > -1) && (sEvent.IntervalType == intervalType) && (intervalType == IntervalEnum.Minutes))
                 {
@@ -1510,9 +1521,12 @@ namespace Obrefen.Scheduler
         {
             try
             {
-                // This overload has no null check after the lookup either, so an unknown name
-                // throws NullReferenceException to the caller.
+                // An unknown name returns false.
                 ScheduledEvent sEvent = eventList.GetEvent(eventName);
+                if (sEvent == null)
+                {
+                    return false;
+                }
 
                 sEvent.IntervalType = intervalType;
                 sEvent.Interval = interval;
@@ -1631,9 +1645,12 @@ namespace Obrefen.Scheduler
 
             try
             {
-                // This overload has no null check after the lookup, so an unknown name throws
-                // NullReferenceException to the caller.
+                // An unknown name returns false.
                 ScheduledEvent sEvent = eventList.GetEvent(eventName);
+                if (sEvent == null)
+                {
+                    return false;
+                }
                 sEvent.IntervalType = intervalType;
                 sEvent.Interval = interval;
                 sEvent.NextScheduledTime = nextScheduledTime;
