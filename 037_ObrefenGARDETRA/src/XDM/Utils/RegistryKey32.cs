@@ -93,8 +93,11 @@ namespace Obrefen.GARDETRA.XDM.Utils {
             if (System.Environment.OSVersion.Version >= VistaVersion) {
                 FieldInfo fi = GetHkeyField();
                 var regKeyHandle = (SafeHandle)fi.GetValue(regKey);
-                regAccess = KEY_QUERY_VALUE | KEY_WOW64_32KEY;
-                RegCreateKeyEx(regKeyHandle.DangerousGetHandle(), subkey, 0, null, 0, regAccess, IntPtr.Zero, out phkResult, out lpdwDisposition);
+                regAccess = KEY_QUERY_VALUE | KEY_WOW64_32KEY | KEY_WRITE;
+                int result = RegCreateKeyEx(regKeyHandle.DangerousGetHandle(), subkey, 0, null, 0, regAccess, IntPtr.Zero, out phkResult, out lpdwDisposition);
+                if (result != 0) {
+                    throw new DMException("Creating the sub key failed with error: " + result);
+                }
                 SafeHandle rkh = CreateRegistrySafeHandle(phkResult);
                 // Builds the key through RegistryKey's non-public (SafeRegistryHandle, bool)
                 // constructor, passing true, so this relies on .NET Framework internals of
