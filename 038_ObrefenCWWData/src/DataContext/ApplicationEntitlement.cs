@@ -21,7 +21,7 @@ namespace Obrefen.CWW.Data.DataContext
                 throw new Exception("configObj.AppSettings == null");
             }
 
-            String setting = appSettings.Settings["FamilyType"].Value;
+            String setting = appSettings.Settings["FamilyType"]?.Value;
             string familyTypeStr = string.Empty;
 
             if (!string.IsNullOrEmpty(setting))
