@@ -216,7 +216,7 @@ namespace Obrefen.CWW.Data.DataContext
 			}
 		}
 		
-		[Column(Storage="_AuthPassword", DbType="NVarChar(250)")]
+		[Column(Storage="_AuthCodeWord", DbType="NVarChar(250)")]
         public string AuthPassword
 		{
 			get
@@ -236,7 +236,7 @@ namespace Obrefen.CWW.Data.DataContext
 			}
 		}
 		
-		[Column(Storage="_PrivacyPassword", DbType="NVarChar(250)")]
+		[Column(Storage="_PrivacyCodeWord", DbType="NVarChar(250)")]
         public string PrivacyPassword
 		{
 			get
