@@ -207,7 +207,7 @@ namespace Obrefen.CWW.Data.DataServices
 
         public List<MethodSettingsSecurity> GetMethodSettingsSecurity(string dsn)
         {
-            IDataReader dr = SqlHelper.ExecuteReader(dsn, CommandType.Text, @"SELECT MSS.MSSID, MSS.MSID, MSS.UserName, MSS.ContextName, MSS.AuthMode, MSS.AccessMethod, MSS.AuthKey, MSS.PrivacyKey, MSS.AuthPassword, MSS.PrivacyPassword, MSS.Encryption, SwpRanIPStart + ',' + SwpRanIPEnd + ',' + SwpRanIPMask + ',' + SwpDnsName SweepSettgingsMapping FROM MethodSettingsSecurity MSS INNER JOIN MethodSettingsSweepSettings MSSS ON MSSS.PrimKey = MSS.MSID INNER JOIN SweepSettings SS ON SS.PrimKey = MSSS.SweepSettingPK"); return ReadGetMethodSettingsSecuritiesSweep(dr);
+            using (IDataReader dr = SqlHelper.ExecuteReader(dsn, CommandType.Text, @"SELECT MSS.MSSID, MSS.MSID, MSS.UserName, MSS.ContextName, MSS.AuthMode, MSS.AccessMethod, MSS.AuthKey, MSS.PrivacyKey, MSS.AuthPassword, MSS.PrivacyPassword, MSS.Encryption, SwpRanIPStart + ',' + SwpRanIPEnd + ',' + SwpRanIPMask + ',' + SwpDnsName SweepSettgingsMapping FROM MethodSettingsSecurity MSS INNER JOIN MethodSettingsSweepSettings MSSS ON MSSS.PrimKey = MSS.MSID INNER JOIN SweepSettings SS ON SS.PrimKey = MSSS.SweepSettingPK")) { return ReadGetMethodSettingsSecuritiesSweep(dr); }
         }
 
         ///<summary>
@@ -243,8 +243,10 @@ namespace Obrefen.CWW.Data.DataServices
 
             // Covers every sweep setting of the method. Returns an empty list when none exist.
             sb.AppendFormat(@"SELECT mss.MSSID, mss.MSID, mss.UserName, mss.ContextName, mss.AuthMode, mss.AccessMethod, mss.AuthKey, mss.PrivacyKey, mss.AuthPassword, mss.PrivacyPassword, mss.Encryption FROM MethodSettingsSweepSettings msss INNER JOIN MethodSettingsSecurity mss ON msss.PrimKey = mss.MSID WHERE msss.MethodPK = {0}", MethodSettingId);
-            IDataReader dr = SqlHelper.ExecuteReader(dsn, CommandType.Text, sb.ToString());
-            return ReadGetMethodSettingsSecurities(dr);
+            using (IDataReader dr = SqlHelper.ExecuteReader(dsn, CommandType.Text, sb.ToString()))
+            {
+                return ReadGetMethodSettingsSecurities(dr);
+            }
         }
 
         /// <summary>
@@ -316,8 +318,10 @@ namespace Obrefen.CWW.Data.DataServices
                 IList<int> listNew = GetMethodSweepCrossIDs(addressList, connectionString);
                 StringBuilder sb = new StringBuilder();
                 sb.AppendFormat(@"SELECT mss.MSSID, mss.MSID, mss.UserName, mss.ContextName, mss.AuthMode, mss.AccessMethod, mss.AuthKey, mss.PrivacyKey, mss.AuthPassword, mss.PrivacyPassword, mss.Encryption FROM MethodSettingsSecurity mss WHERE mss.MSID NOT IN(" + MSIDs + ")");
-                IDataReader dr = SqlHelper.ExecuteReader(connectionString, CommandType.Text, sb.ToString());
-                ReadAddToDBSecurity(connectionString, listNew, dr);
+                using (IDataReader dr = SqlHelper.ExecuteReader(connectionString, CommandType.Text, sb.ToString()))
+                {
+                    ReadAddToDBSecurity(connectionString, listNew, dr);
+                }
             }
             catch (Exception ex)
             {
@@ -410,7 +414,8 @@ namespace Obrefen.CWW.Data.DataServices
                         }
                         else
                         {
-                            // The update keys on the object's own MSID, not on methodSweepCrossId.
+                            // The update keys on the object's MSID, which is set to methodSweepCrossId.
+                            securities[index].MSID = methodSweepCrossId;
                             UpdateMethodSettingSecurity(securities[index], dsn);
                         }
                     }
