@@ -242,8 +242,10 @@ namespace Obrefen.CWW.Data.DataServices
 
             // With string concatenation in SQL, a NULL in any of the four sweep columns usually
             // makes the whole mapping NULL, and Convert.ToString turns that into an empty string.
-            IDataReader dr = OleDbHelper.ExecuteReader(dsn, CommandType.Text, "SELECT MSS.MSSID, MSS.MSID, MSS.UserName, MSS.ContextName, MSS.AuthMode, MSS.AccessMethod, MSS.AuthKey, MSS.PrivacyKey, MSS.AuthPassword, MSS.PrivacyPassword, MSS.Encryption, SwpRanIPStart + ',' + SwpRanIPEnd + ',' + SwpRanIPMask + ',' + SwpDnsName SweepSettgingsMapping FROM MethodSettingsSecurity MSS INNER JOIN MethodSettingsSweepSettings MSSS ON MSSS.PrimKey = MSS.MSID INNER JOIN SweepSettings SS ON SS.PrimKey = MSSS.SweepSettingPK");
-            return ReadGetMethodSettingsSecuritiesSweep(dr);
+            using (IDataReader dr = OleDbHelper.ExecuteReader(dsn, CommandType.Text, "SELECT MSS.MSSID, MSS.MSID, MSS.UserName, MSS.ContextName, MSS.AuthMode, MSS.AccessMethod, MSS.AuthKey, MSS.PrivacyKey, MSS.AuthPassword, MSS.PrivacyPassword, MSS.Encryption, SwpRanIPStart + ',' + SwpRanIPEnd + ',' + SwpRanIPMask + ',' + SwpDnsName SweepSettgingsMapping FROM MethodSettingsSecurity MSS INNER JOIN MethodSettingsSweepSettings MSSS ON MSSS.PrimKey = MSS.MSID INNER JOIN SweepSettings SS ON SS.PrimKey = MSSS.SweepSettingPK"))
+            {
+                return ReadGetMethodSettingsSecuritiesSweep(dr);
+            }
         }
 
         /// <summary>
@@ -258,8 +260,10 @@ namespace Obrefen.CWW.Data.DataServices
             sqlQuery.Append("SELECT MSS.MSSID, MSS.MSID, MSS.UserName, MSS.ContextName, MSS.AuthMode, MSS.AccessMethod, MSS.AuthKey, MSS.PrivacyKey, MSS.AuthPassword, MSS.PrivacyPassword, MSS.Encryption ");
             sqlQuery.Append("FROM MethodSettingsSecurity AS MSS join MethodSettingsSweepSettings as MSSS ");
             sqlQuery.Append("ON MSS.MSID = MSSS.PrimKey WHERE  MSSS.MethodPK = " + MethodSettingId + " AND MSSS.SweepSettingPK = " + sweepSettingId);
-            IDataReader dr = OleDbHelper.ExecuteReader(dsn, CommandType.Text, sqlQuery.ToString());
-            ReadGetMethodSettingsSecurity(methodSettingsSecurity, dr);
+            using (IDataReader dr = OleDbHelper.ExecuteReader(dsn, CommandType.Text, sqlQuery.ToString()))
+            {
+                ReadGetMethodSettingsSecurity(methodSettingsSecurity, dr);
+            }
             return methodSettingsSecurity;
 
         }
@@ -271,8 +275,10 @@ namespace Obrefen.CWW.Data.DataServices
         {
             StringBuilder sqlQuery = new StringBuilder();
             sqlQuery.AppendFormat("SELECT mss.MSSID, mss.MSID, mss.UserName, mss.ContextName, mss.AuthMode, mss.AccessMethod, mss.AuthKey, mss.PrivacyKey, mss.AuthPassword, mss.PrivacyPassword, mss.Encryption FROM MethodSettingsSweepSettings msss INNER JOIN MethodSettingsSecurity mss ON msss.PrimKey = mss.MSID WHERE msss.MethodPK = " + MethodSettingId);
-            IDataReader dr = OleDbHelper.ExecuteReader(dsn, CommandType.Text, sqlQuery.ToString());
-            return ReadGetMethodSettingsSecurities(dr);
+            using (IDataReader dr = OleDbHelper.ExecuteReader(dsn, CommandType.Text, sqlQuery.ToString()))
+            {
+                return ReadGetMethodSettingsSecurities(dr);
+            }
         }
 
         /// <summary>
@@ -355,9 +361,10 @@ namespace Obrefen.CWW.Data.DataServices
                 StringBuilder sqlMethodSettings = new StringBuilder();
 
                 sqlMethodSettings.AppendFormat("SELECT mss.MSSID, mss.MSID, mss.UserName, mss.ContextName, mss.AuthMode, mss.AccessMethod, mss.AuthKey, mss.PrivacyKey, mss.AuthPassword, mss.PrivacyPassword, mss.Encryption FROM MethodSettingsSecurity mss WHERE mss.MSID NOT IN(" + oldPrimaryKeys + ")");
-                IDataReader dr = OleDbHelper.ExecuteReader(connectionString, CommandType.Text, sqlMethodSettings.ToString());
-
-                ReadAddToDBSecurity(connectionString, listNew, dr);
+                using (IDataReader dr = OleDbHelper.ExecuteReader(connectionString, CommandType.Text, sqlMethodSettings.ToString()))
+                {
+                    ReadAddToDBSecurity(connectionString, listNew, dr);
+                }
 
             }
             catch (Exception e)
@@ -397,7 +404,16 @@ namespace Obrefen.CWW.Data.DataServices
                         }
                         else
                         {
-                            UpdateMethodSettingSecurity(securities[i], dsn);
+                            int ownMsid = securities[i].MSID;
+                            securities[i].MSID = msid;
+                            try
+                            {
+                                UpdateMethodSettingSecurity(securities[i], dsn);
+                            }
+                            finally
+                            {
+                                securities[i].MSID = ownMsid;
+                            }
                         }
                     }
                     catch (Exception ex)
@@ -488,15 +504,15 @@ namespace Obrefen.CWW.Data.DataServices
                                         new OleDbParameter("@SwpRanIPMask",(object)mask),
                                         new OleDbParameter("@SwpDnsName",(object)dnsName)
                                       };
-                IDataReader dr = OleDbHelper.ExecuteReader(dsn, CommandType.Text, sqlMethod.ToString(), param);
-
-
-                // Only the first match is used, even if several cross rows share the same sweep
-                // range.
-                while (dr.Read())
+                using (IDataReader dr = OleDbHelper.ExecuteReader(dsn, CommandType.Text, sqlMethod.ToString(), param))
                 {
-                    MethodSettingId = Convert.ToInt32(dr["PrimKey"]);
-                    break;
+                    // Only the first match is used, even if several cross rows share the same sweep
+                    // range.
+                    while (dr.Read())
+                    {
+                        MethodSettingId = Convert.ToInt32(dr["PrimKey"]);
+                        break;
+                    }
                 }
             }
             catch (InvalidCastException e)
