@@ -89,13 +89,13 @@ namespace Obrefen.Workplace.IPP
         }
 
         /// <summary>
-        /// Both parts are lowercased, so credentials differing only in case share one entry. The
+        /// The user name is lowercased, so names differing only in case share one entry. The
         /// "IPP-" prefix keeps these keys apart from others in the default cache.
         /// </summary>
         private string GetCacheKey(AuthenticationInfo authenticationInfo)
         {
-            // if using PIN, it can be lowercase
-            var hashMe = authenticationInfo.UserName.ToLowerInvariant() + ":" + authenticationInfo.Password.ToLowerInvariant();
+            // the password keeps its case
+            var hashMe = authenticationInfo.UserName.ToLowerInvariant() + ":" + authenticationInfo.Password;
             var hash = _sha256Hash.ComputeHash(Encoding.UTF8.GetBytes(hashMe));
             return "IPP-" + Convert.ToBase64String(hash);
         }
