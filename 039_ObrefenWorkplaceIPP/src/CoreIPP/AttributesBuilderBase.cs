@@ -554,13 +554,13 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             byte[] nameBuffer = UTF8Encoding.UTF8.GetBytes(name);
             int nameLen = nameBuffer.Length;
-            // This writes the integer tag with a 2-byte value length. Readers that expect integers
-            // to be exactly 4 bytes may reject it.
+            // This writes the integer tag, so the short value is widened to the 4-byte integer
+            // form that readers expect.
             bw.Write((byte)AttributeType.Integer);
             bw.Write(this.GetShort(nameLen));
             bw.Write(nameBuffer);
-            bw.Write(this.GetShort(2));
-            bw.Write(this.GetShort((int)value));
+            bw.Write(this.GetShort(4));
+            bw.Write(this.GetInt((int)value));
         }
         public void WriteBooleanAttribute(string name, bool value, BinaryWriter bw)
         {
