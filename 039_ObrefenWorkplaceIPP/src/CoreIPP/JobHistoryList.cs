@@ -218,7 +218,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
 
             // The attribute objects themselves are added to dest, not cloned, so both lists hold
             // the same instances.
-            if (dest.PrintTicketAttrChanged || changeAll)
+            if (source.PrintTicketAttrChanged || changeAll)
             {
                 dest.PrintTicketAttributes.Clear();
 
