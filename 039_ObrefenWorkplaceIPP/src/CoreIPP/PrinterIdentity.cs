@@ -49,12 +49,12 @@ namespace Obrefen.Workplace.IPP.CoreIPP
 
         /// <summary>
         /// Builds an RFC 5870 geo URI with five decimals, e.g. (47.6, -122.3) gives
-        /// "geo:47.60000,-122.30000;crs=wgs84". ToString uses the current culture, so a comma
-        /// decimal separator would break the URI.
+        /// "geo:47.60000,-122.30000;crs=wgs84". ToString uses the invariant culture, so the
+        /// decimal separator is always a dot.
         /// </summary>
         public void SetPrinterGEOLocation(float latitude, float longitude)
         {
-            m_PrinterGeoLocation = $"geo:{latitude.ToString("0.00000")},{longitude.ToString("0.00000")};crs=wgs84";
+            m_PrinterGeoLocation = $"geo:{latitude.ToString("0.00000", System.Globalization.CultureInfo.InvariantCulture)},{longitude.ToString("0.00000", System.Globalization.CultureInfo.InvariantCulture)};crs=wgs84";
         }
 
         // Create Printer Device Id String
