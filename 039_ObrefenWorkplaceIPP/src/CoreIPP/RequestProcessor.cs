@@ -94,6 +94,12 @@ namespace Obrefen.Workplace.IPP.CoreIPP
             {
                 // Do GetReasons from callback                
                 JobHistoryItem jobHistoryItem = this.m_JobHistoryList.FindItem(ippRequest.JobId);
+                if (jobHistoryItem == null)
+                {
+                    _logger.LogInfo($@"GetJobAttributes: job not found [reqid={ippRequest.RequestId}][jobid={ippRequest.JobId}]");
+                    ippRequest.ValidationStatusCode = (short)StatusCode.ClientErrorNotFound;
+                    return;
+                }
 
                 // if this is a CreateJob item, then search for the matching sub-item for this 
                 // SendDocument request
