@@ -147,8 +147,8 @@ namespace Obrefen.Workplace.IPP
             {
                 if (settings.ServiceConfiguration.Uri == null)
                 {
-                    printerInfo.Capabilities.AddSisters("ipp://" + hostip + ":631/ipp/print", "none", "tls");
-                    _logger.LogInfo("supporteduri=[" + "ipp://" + hostip + ":631/ipp/print" + "]" + "[authenticationtype=none][security=tls]");
+                    printerInfo.Capabilities.AddSisters("ipp://" + hostip + ":631/ipp/print", "none", "none");
+                    _logger.LogInfo("supporteduri=[" + "ipp://" + hostip + ":631/ipp/print" + "]" + "[authenticationtype=none][security=none]");
 
                 }
                 else
