@@ -69,13 +69,15 @@ namespace Obrefen.Workplace.IPP
         {
             try
             {
-                var context = ((HttpListener)result.AsyncState).EndGetContext(result);
+                var listener = (HttpListener)result.AsyncState;
+                var context = listener.EndGetContext(result);
                 // Printers are found by the port of the request URL, so each printer needs its own
                 // port.
                 var configuredPrinter = this.m_configuredPrinters.GetPrinterByPort(context.Request.Url.Port);
 
                 if (configuredPrinter == null)
                 {
+                    listener.BeginGetContext(new AsyncCallback(ListenerCallback), listener);
                     throw new Exception($"No printer is configured to listen to port {context.Request.Url.Port}");
                 }
 
