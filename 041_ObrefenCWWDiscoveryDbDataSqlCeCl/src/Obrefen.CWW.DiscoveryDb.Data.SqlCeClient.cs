@@ -344,8 +344,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 
-				ModelCapabilityDataXferProviderBaseCore.Fill(reader, rows, 0, Int32.MaxValue);
-				count = rows.Count;
+				TList<ModelCapabilityDataXfer> all = new TList<ModelCapabilityDataXfer>();
+				ModelCapabilityDataXferProviderBaseCore.Fill(reader, all, 0, Int32.MaxValue);
+				count = all.Count;
+				for (int i = start; i < all.Count && i - start < pageLength; i++)
+					rows.Add(all[i]);
 				if (reader.NextResult())
 				{
 					if (reader.Read()) { count = reader.GetInt32(0); }
@@ -518,23 +521,26 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (!String.IsNullOrEmpty(whereClause)) 
 					commandWrapper.CommandText += " WHERE " + whereClause;
 				TList<ModelCapabilityDataXfer> rows = new TList<ModelCapabilityDataXfer>();
+				TList<ModelCapabilityDataXfer> all = new TList<ModelCapabilityDataXfer>();
 				
 				if (transactionManager != null)
 				{
 			        using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader)
 			        {
-				        ModelCapabilityDataXferProviderBaseCore.Fill(reader, rows, start, pageLength);
+				        ModelCapabilityDataXferProviderBaseCore.Fill(reader, all, 0, Int32.MaxValue);
 					}
 				}
 				else
 				{
 					using (SqlCeDataReader reader = Utility.ExecuteReader(database, commandWrapper) as SqlCeDataReader)
 				    {
-					    ModelCapabilityDataXferProviderBaseCore.Fill(reader, rows, start, pageLength);
+					    ModelCapabilityDataXferProviderBaseCore.Fill(reader, all, 0, Int32.MaxValue);
 					}
 				}
 
-				count = rows.Count;
+				count = all.Count;
+				for (int i = start; i < all.Count && i - start < pageLength; i++)
+					rows.Add(all[i]);
 				return rows;
 			}
 		}
