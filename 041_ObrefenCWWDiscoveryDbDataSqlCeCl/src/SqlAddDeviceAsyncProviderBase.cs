@@ -343,7 +343,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, cmd);
 				}
 			
-				AddDeviceAsyncProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				AddDeviceAsyncProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 				if ((reader).NextResult())
 				{
@@ -431,6 +431,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (!string.IsNullOrEmpty(whereClause))
 				{
 					cmd.CommandText += " WHERE " + whereClause;
+				}
+
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					cmd.CommandText += " ORDER BY " + orderBy;
 				}
 
 				// execute the command
