@@ -292,6 +292,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			IDataReader reader = null;
 			TList<AppRequests> rows =  new TList<AppRequests>();
 			
+			SqlCeCommand countCommand = new SqlCeCommand(commandWrapper.CommandText.Replace("SELECT * FROM [AppRequests]", "SELECT COUNT(*) FROM [AppRequests]"));
+			foreach (SqlCeParameter p in commandWrapper.Parameters)
+			{
+				countCommand.Parameters.AddWithValue(p.ParameterName, p.Value);
+			}
+			if (!String.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText += " ORDER BY " + orderBy;
+			}
+			
 			try
 			{
                 if (transactionManager != null)
@@ -302,9 +312,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 {
                     reader = Utility.ExecuteReader(database, commandWrapper);
                 }
-				AppRequestsProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				AppRequestsProviderBaseCore.Fill(reader, rows, start, pageLength);
 
-				count = rows.Count;
+				count = CountRows(transactionManager, database, countCommand);
 
 				if(reader.NextResult() && reader.Read())
 				{
@@ -319,6 +329,27 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		}		
 		
 		#endregion
+		
+		private int CountRows(TransactionManager transactionManager, SqlCeDatabase database, SqlCeCommand countCommand)
+		{
+			IDataReader reader = null;
+			try
+			{
+				if (transactionManager != null)
+				{
+					reader = Utility.ExecuteReader(transactionManager, countCommand);
+				}
+				else
+				{
+					reader = Utility.ExecuteReader(database, countCommand);
+				}
+				return reader.Read() ? reader.GetInt32(0) : 0;
+			}
+			finally
+			{
+				if (reader != null) reader.Close();
+			}
+		}
 		
 		#region Get By Foreign Key Functions
 		
@@ -394,6 +425,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					cmd.CommandText += " WHERE " + whereClause;
 				}
+				if (!String.IsNullOrEmpty(orderBy))
+				{
+					cmd.CommandText += " ORDER BY " + orderBy;
+				}
 						
 				if (transactionManager != null)
 				{
@@ -410,7 +445,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}
 				}
 								
-				count = rows.Count;
+				count = CountRows(transactionManager, database, new SqlCeCommand("SELECT COUNT(*) FROM [AppRequests]" + (String.IsNullOrEmpty(whereClause) ? String.Empty : " WHERE " + whereClause)));
 			}
 						
 			return rows;
