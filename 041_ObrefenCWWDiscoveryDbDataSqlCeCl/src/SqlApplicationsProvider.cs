@@ -426,6 +426,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					commandWrapper.CommandText += " WHERE " + whereClause;
 				}
 
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
+				}
+
 	            if ( transactionManager != null )
 	            {
 	                using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader)
