@@ -258,6 +258,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			var database = new SqlCeDatabase(_connectionString);
 			var command = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [BroadcastSettings]");
+			var countCommand = (SqlCeCommand)database.GetSqlStringCommand("SELECT COUNT(*) FROM [BroadcastSettings]");
 			
 			if (parameters != null)
 			{
@@ -273,7 +274,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}
 					
 					command.Parameters.AddWithValue(parameter.Name, parameter.Value);
+					countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 				}
+			}
+			
+			countCommand.CommandText = command.CommandText.Replace("SELECT * FROM [BroadcastSettings]", "SELECT COUNT(*) FROM [BroadcastSettings]");
+			
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				command.CommandText += " ORDER BY " + orderBy;
 			}
 			
 			TList<BroadcastSettings> rows = new TList<BroadcastSettings>();
@@ -290,8 +299,22 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, command);
 				}
 
-				Fill(reader, rows, 0, int.MaxValue);
+				Fill(reader, rows, start, pageLength);
 				count = rows.Count;
+				reader.Close();
+				reader = null;
+				if(transactionManager != null)
+				{
+					reader = Utility.ExecuteReader(transactionManager, countCommand);
+				}
+				else
+				{
+					reader = Utility.ExecuteReader(database, countCommand);
+				}
+				if(reader.Read())
+				{
+					count = reader.GetInt32(0);
+				}
 				if (reader.NextResult())
 				{
 					if(reader.Read())
@@ -367,6 +390,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					command.CommandText += " WHERE " + whereClause;
 				}
 				
+				if(!string.IsNullOrEmpty(orderBy))
+				{
+					command.CommandText += " ORDER BY " + orderBy;
+				}
+				
 				if(transactionManager != null)
 				{
 					using (var reader = Utility.ExecuteReader(transactionManager, command) as SqlCeDataReader)
@@ -383,6 +411,33 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				count = rows.Count;
+				
+				command.CommandText = "SELECT COUNT(*) FROM [BroadcastSettings]";
+				if(!string.IsNullOrEmpty(whereClause))
+				{
+					command.CommandText += " WHERE " + whereClause;
+				}
+				
+				if(transactionManager != null)
+				{
+					using (var reader = Utility.ExecuteReader(transactionManager, command) as SqlCeDataReader)
+					{
+						if (reader.Read())
+						{
+							count = reader.GetInt32(0);
+						}
+					}
+				}
+				else
+				{
+					using (var reader = Utility.ExecuteReader(database, command) as SqlCeDataReader)
+					{
+						if (reader.Read())
+						{
+							count = reader.GetInt32(0);
+						}
+					}
+				}
 			}
 			
 			return rows;
