@@ -573,7 +573,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				cmd.CommandType = System.Data.CommandType.TableDirect;
 				cmd.IndexName = "PK_BucketSettings";
-				cmd.SetRange(DbRangeOptions.Match, new object[] { entity.Name }, null);
+				cmd.SetRange(DbRangeOptions.Match, new object[] { entity.OriginalName }, null);
 				if( transactionManager != null )
 				{
 					_db = new SqlCeDatabase(transactionManager.ConnectionString);
@@ -587,7 +587,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (resultSet.Read())
 					{
 											
-				resultSet.SetValue(resultSet.GetOrdinal("Name"), entity.OriginalName);
+				resultSet.SetValue(resultSet.GetOrdinal("Name"), entity.Name);
 				resultSet.SetValue(resultSet.GetOrdinal("MaxGlobalThreads"), entity.MaxGlobalThreads);
 				resultSet.SetValue(resultSet.GetOrdinal("MaxDiscThreads"), entity.MaxDiscThreads);
 				resultSet.SetValue(resultSet.GetOrdinal("MinDiscThreads"), entity.MinDiscThreads);
