@@ -37,8 +37,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 	    public override bool Insert(TransactionManager transactionManager, CommunityStrings entity)
 		{
+			EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool result = base.Insert(transactionManager, entity);
+			bool result;
+			try
+			{
+				result = base.Insert(transactionManager, entity);
+			}
+			catch
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
 			ConvertTwoQuoteToOne(entity);
 			return result;
 		}
@@ -51,8 +62,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 	    /// <returns>Returns a bool indicating if the operation succeeded.</returns>
 	    public override bool Update(TransactionManager transactionManager, CommunityStrings entity)
 		{
+			EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool result = base.Update(transactionManager, entity);
+			bool result;
+			try
+			{
+				result = base.Update(transactionManager, entity);
+			}
+			catch
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
 			ConvertTwoQuoteToOne(entity);
 			return result;
 		}
