@@ -278,7 +278,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				Fill(reader, rows, 0, int.MaxValue);
+				Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 				
 				if (reader.NextResult() && reader.Read())
@@ -362,6 +362,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 			if(!string.IsNullOrEmpty(whereClause))
 				commandWrapper.CommandText += " WHERE " + whereClause;
+
+			if(!string.IsNullOrEmpty(orderBy))
+				commandWrapper.CommandText += " ORDER BY " + orderBy;
 
 			if (transactionManager != null)
 			{
