@@ -295,7 +295,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     reader = Utility.ExecuteReader(database, commandWrapper);
                 }
                 
-				ComputerDiscoveredByProviderBaseCore.Fill(reader, list, 0, int.MaxValue);
+				ComputerDiscoveredByProviderBaseCore.Fill(reader, list, start, pageLength);
 				
 				// Should we return the paged count, or the total count of the select statement?
                 count = list.Count;
@@ -376,6 +376,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			   if (!string.IsNullOrEmpty(whereClause))
 			   {
 				 cmdWrapper.CommandText += " WHERE " + whereClause;
+			   }
+			   if (!string.IsNullOrEmpty(orderBy))
+			   {
+				 cmdWrapper.CommandText += " ORDER BY " + orderBy;
 			   }
 			  
 				if (transactionManager != null)
