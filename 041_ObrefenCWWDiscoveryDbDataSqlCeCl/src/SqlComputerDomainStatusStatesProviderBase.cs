@@ -360,6 +360,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					cmd.CommandText += " WHERE " + whereClause;
 				}
 
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					cmd.CommandText += " ORDER BY " + orderBy;
+				}
+
 				if (transactionManager != null)
 				{
 					using (SqlCeDataReader rdr = Utility.ExecuteReader(transactionManager, cmd) as SqlCeDataReader)
@@ -376,6 +381,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				count = rows.Count;
+				using (SqlCeCommand countCmd = new SqlCeCommand("SELECT COUNT(*) FROM [ComputerDomainStatusStates]"))
+				{
+					if (!string.IsNullOrEmpty(whereClause))
+					{
+						countCmd.CommandText += " WHERE " + whereClause;
+					}
+					using (IDataReader countRdr = transactionManager != null ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
+					{
+						if (countRdr.Read())
+						{
+							count = countRdr.GetInt32(0);
+						}
+					}
+				}
 			}
 
 			return rows;
@@ -510,7 +529,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
                 command.CommandType = CommandType.TableDirect;
                 command.IndexName = "PK_DomainStatusStates";
-                command.SetRange(DbRangeOptions.Match, new object[] { entity.Ds_DomStatusCode }, null);
+                command.SetRange(DbRangeOptions.Match, new object[] { entity.OriginalDs_DomStatusCode }, null);
 
 				if (transactionManager != null)
 					database = new SqlCeDatabase(transactionManager.ConnectionString);
@@ -521,7 +540,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 {
                     if (rs.Read())
                     {
-                        rs.SetValue(rs.GetOrdinal("ds_DomStatusCode"), entity.OriginalDs_DomStatusCode);
+                        rs.SetValue(rs.GetOrdinal("ds_DomStatusCode"), entity.Ds_DomStatusCode);
                         rs.SetValue(rs.GetOrdinal("ds_DomStatusStr"), entity.Ds_DomStatusStr);
                         rs.Update();
                         results++;
