@@ -366,6 +366,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 			
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				dbCommand.CommandText += " ORDER BY " + orderBy;
+			}
+			
 			TList<ComputerDomains> rows = new TList<ComputerDomains>();
 			IDataReader reader = null;
 			
@@ -380,7 +385,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, dbCommand);
 				}
 
-				ComputerDomainsProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				ComputerDomainsProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 				
 				if (reader.NextResult()) //attempt to get count
@@ -473,6 +478,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (!string.IsNullOrEmpty(whereClause))
 				{
 					cmd.CommandText += " WHERE " + whereClause;
+				}
+				
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					cmd.CommandText += " ORDER BY " + orderBy;
 				}
 				
 				IDataReader reader = null;
