@@ -277,8 +277,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(db, commandWrapper);
 				}
 				
-				// no start and length
-				Fill(reader, rows, 0, int.MaxValue);
+				// apply start and length
+				Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 
 				if (reader.NextResult() && reader.Read())
