@@ -287,6 +287,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			}
 			#endregion
 
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				cmd.CommandText += " ORDER BY " + orderBy;
+			}
+
 			TList<ComputerOSTypes> rows = new TList<ComputerOSTypes>();
 			IDataReader reader = null;
 			try
@@ -300,7 +305,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(db, cmd);
 				}
 				
-				ComputerOSTypesProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				ComputerOSTypesProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 			
 				// get the count
@@ -389,6 +394,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			using (SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM [ComputerOSTypes]")) 
 			{
 				if ( !string.IsNullOrEmpty(whereClause) )  cmd.CommandText += " WHERE " + whereClause;
+				if ( !string.IsNullOrEmpty(orderBy) )  cmd.CommandText += " ORDER BY " + orderBy;
 				
 				if( transactionManager != null )
 				{
@@ -533,7 +539,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				cmd.CommandType = CommandType.TableDirect;
 				cmd.IndexName = "PK_OSTypes";
-				cmd.SetRange (DbRangeOptions.Match, new object[] { entity.Os_OSTypeID }, null);; 
+				cmd.SetRange (DbRangeOptions.Match, new object[] { entity.OriginalOs_OSTypeID }, null);; 
 				
 				if ( transactionManager != null )
 				{
@@ -547,7 +553,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					if( rdr.Read() )
 					{
-						rdr.SetValue(rdr.GetOrdinal("os_OSTypeID"), entity.OriginalOs_OSTypeID);
+						rdr.SetValue(rdr.GetOrdinal("os_OSTypeID"), entity.Os_OSTypeID);
 						rdr.SetValue(rdr.GetOrdinal("os_OSTypeStr"), entity.Os_OSTypeStr);
 						rdr.Update();
 						results++;
