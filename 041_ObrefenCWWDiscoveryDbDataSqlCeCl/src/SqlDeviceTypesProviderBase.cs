@@ -270,6 +270,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText += " ORDER BY " + orderBy;
+			}
+
             TList<DeviceTypes> rows = new TList<DeviceTypes>();
             IDataReader reader = null;
 
@@ -286,6 +291,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 				DeviceTypesProviderBaseCore.Fill(reader, rows, 0, int.MaxValue); 
 				count = rows.Count;
+				rows = GetPage(rows, start, pageLength);
 				if (reader.NextResult() && reader.Read())
 				{
 					count = reader.GetInt32(0);
@@ -370,22 +376,27 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					commandWrapper.CommandText += " WHERE " + whereClause;
 				}
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
+				}
 				
 				if (transactionManager != null)
 				{
 					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader)
 					{
-						DeviceTypesProviderBaseCore.Fill(reader, rows, start, pageLength);
+						DeviceTypesProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 					}
 				}
 				else
 				{
 					using (SqlCeDataReader reader = Utility.ExecuteReader(database, commandWrapper) as SqlCeDataReader)
 					{
-						DeviceTypesProviderBaseCore.Fill(reader, rows, start, pageLength);
+						DeviceTypesProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 					}
 				}
 				count = rows.Count;
+				rows = GetPage(rows, start, pageLength);
 			} // end using (SqlCeCommand commandWrapper ...
 
 			return rows;
@@ -523,7 +534,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				commandWrapper.CommandType = CommandType.TableDirect;
 				commandWrapper.IndexName = "PK_DeviceTypes";
-				commandWrapper.SetRange(DbRangeOptions.Match, new object[] { entity.Dt_DevType }, null);
+				commandWrapper.SetRange(DbRangeOptions.Match, new object[] { entity.OriginalDt_DevType }, null);
 
 				if (transactionManager != null)
 				{
@@ -537,7 +548,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					if (reader.Read())
 					{
-						reader.SetValue(reader.GetOrdinal("dt_DevType"), entity.OriginalDt_DevType);
+						reader.SetValue(reader.GetOrdinal("dt_DevType"), entity.Dt_DevType);
 						reader.SetValue(reader.GetOrdinal("dt_DevTypeStr"), entity.Dt_DevTypeStr);
 						reader.Update();
 						results++;
@@ -557,5 +568,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		}
 		#endregion
 		#endregion Update Methods
+
+		private static TList<DeviceTypes> GetPage(TList<DeviceTypes> all, int start, int pageLength)
+		{
+			TList<DeviceTypes> page = new TList<DeviceTypes>();
+			for (int i = start; i < all.Count && i - start < pageLength; i++)
+			{
+				page.Add(all[i]);
+			}
+			return page;
+		}
 	} // end class
 } // end namespace
