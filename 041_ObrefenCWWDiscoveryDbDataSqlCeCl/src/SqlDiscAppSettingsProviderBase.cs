@@ -297,7 +297,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(key, cmd);
 				}
 
-				DiscAppSettingsProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				DiscAppSettingsProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 				if (reader.NextResult())
 					if (reader.Read()) count = reader.GetInt32(0);
