@@ -87,7 +87,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			SqlCeCommand commandWrapper = new SqlCeCommand("DiscoveredBy");
 			commandWrapper.CommandType = CommandType.TableDirect;
 			commandWrapper.IndexName = "PK_DiscoveredBy";
-			commandWrapper.SetRange(DbRangeOptions.InclusiveStart, new System.Object[] {primKey}, null);
+			commandWrapper.SetRange(DbRangeOptions.Match, new System.Object[] {primKey}, null);
 			int results = 0;
 			
 			if (transactionManager != null)
@@ -266,6 +266,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText += " ORDER BY " + orderBy;
+			}
+
 			Obrefen.CWW.DiscoveryDb.Entities.TList<DiscoveredBy> tmp = new Obrefen.CWW.DiscoveryDb.Entities.TList<DiscoveredBy>();
 			IDataReader reader = null;
 			try
@@ -279,7 +284,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				Fill(reader, tmp, 0, int.MaxValue);			
+				Fill(reader, tmp, start, pageLength);			
 				count = tmp.Count;
 				
 				if ( reader.NextResult() )
@@ -402,7 +407,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				commandWrapper.CommandType = CommandType.TableDirect;
 				commandWrapper.IndexName = "PK_DiscoveredBy";
-				commandWrapper.SetRange(DbRangeOptions.InclusiveStart, new System.Object[] {primKey}, null);
+				commandWrapper.SetRange(DbRangeOptions.Match, new System.Object[] {primKey}, null);
 
 				if (transactionManager != null)
 				{
@@ -486,6 +491,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					commandWrapper.CommandText += " WHERE " + whereClause;
 				}
+
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
+				}
 				
 				if (transactionManager != null)
 				{
@@ -501,7 +511,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						Fill(reader, tmp, start, pageLength);
 					}
 				}
-				count =  tmp.Count;
+				commandWrapper.CommandText = "SELECT COUNT(*) FROM [DiscoveredBy]" + (string.IsNullOrEmpty(whereClause) ? string.Empty : " WHERE " + whereClause);
+				using (IDataReader countReader = (transactionManager != null) ? Utility.ExecuteReader(transactionManager, commandWrapper) : Utility.ExecuteReader(database, commandWrapper))
+				{
+					count = countReader.Read() ? countReader.GetInt32(0) : tmp.Count;
+				}
 			} 
 			return tmp;
 		}
@@ -558,7 +572,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					record.SetValue(rs.GetOrdinal("DeviceDataPK"), entity.DeviceDataPK);
 					record.SetValue(rs.GetOrdinal("CurrentFound"), entity.CurrentFound);
 					record.SetValue(rs.GetOrdinal("LastDateFoundByMethod"), entity.LastDateFoundByMethod);
-					rs.Insert(record, DbInsertOptions.KeepCurrentPosition);
+					rs.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 					
 					// Retrieve the auto-generated PrimKey key.
 					entity.PrimKey = (int)rs.GetValue( rs.GetOrdinal("PrimKey"));
@@ -589,7 +603,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				commandWrapper.CommandType = CommandType.TableDirect;
 				commandWrapper.IndexName = "PK_DiscoveredBy";
-				commandWrapper.SetRange(DbRangeOptions.InclusiveStart, new System.Object[] {entity.PrimKey}, null);
+				commandWrapper.SetRange(DbRangeOptions.Match, new System.Object[] {entity.PrimKey}, null);
 
 				if (transactionManager != null)
 				{
