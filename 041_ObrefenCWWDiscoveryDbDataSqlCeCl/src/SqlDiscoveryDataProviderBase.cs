@@ -6,6 +6,7 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using System.Data.SqlServerCe;
 using System.Data.SqlTypes;
+using System.Text.RegularExpressions;
 
 
 
@@ -152,6 +153,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				orWhereClause = " OR ";
 			}
+			MatchCollection connectors = Regex.Matches(whereClause, " AND | OR ");
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			
 			String[] evalClause = whereClause.ToLower().Split(new char[]{'|'});
@@ -168,7 +170,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				else
 				{
-					cmd.CommandText += orWhereClause;
+					cmd.CommandText += (i - 1 < connectors.Count) ? connectors[i - 1].Value : orWhereClause;
 				}
 
 				if(sclause.Trim().StartsWith("primkey ") ||  sclause.Trim().StartsWith("primkey=") )
@@ -854,6 +856,22 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		}
 		#endregion
 
+		/// <summary>
+		/// Reads all rows, reports their total and keeps only the requested page.
+		/// </summary>
+		private static void FillPage(IDataReader reader, TList<DiscoveryData> rows, int start, int pageLength, out int count)
+		{
+			TList<DiscoveryData> all = new TList<DiscoveryData>();
+			DiscoveryDataProviderBase.Fill(reader, all, 0, int.MaxValue);
+			count = all.Count;
+			int added = 0;
+			for (int i = Math.Max(start, 0); i < all.Count && added < pageLength; i++)
+			{
+				rows.Add(all[i]);
+				added++;
+			}
+		}
+
 		#region Get By Foreign Key Functions
 		
 		/// <summary>
@@ -892,6 +910,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 
+			if (!String.IsNullOrEmpty(orderBy))
+			{
+				cmd.CommandText += " ORDER BY " + orderBy;
+			}
+
 			TList<DiscoveryData> rows = new TList<DiscoveryData>();
 			IDataReader reader = null;
 
@@ -906,8 +929,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, cmd);
 				}
 				
-				DiscoveryDataProviderBase.Fill(reader, rows, 0, int.MaxValue);
-				count = rows.Count;
+				FillPage(reader, rows, start, pageLength, out count);
 				
 				if( reader.NextResult() && reader.Read() )
 				{
@@ -988,21 +1010,25 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					cmd.CommandText += " WHERE " + whereClause;
 				}
 
+				if (!String.IsNullOrEmpty(orderBy))
+				{
+					cmd.CommandText += " ORDER BY " + orderBy;
+				}
+
 				if(transactionManager != null)
 				{
 					using(SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, cmd) as SqlCeDataReader)
 					{
-						DiscoveryDataProviderBase.Fill(reader, rows, start, pageLength);
+						FillPage(reader, rows, start, pageLength, out count);
 					}
 				}
 				else
 				{
 					using(SqlCeDataReader reader = Utility.ExecuteReader(database, cmd) as SqlCeDataReader)
 					{
-						DiscoveryDataProviderBase.Fill(reader, rows, start, pageLength);
+						FillPage(reader, rows, start, pageLength, out count);
 					}
 				}
-				count = rows.Count;
 			}
 			return rows;
 		}
