@@ -489,6 +489,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 			
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText = commandWrapper.CommandText + " ORDER BY " + orderBy;
+			}
+			
 			TList<DiscoveryStatistics> rows = new TList<DiscoveryStatistics>();
 			IDataReader reader = null;
 			
@@ -505,7 +510,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				Fill(reader, rows, 0, int.MaxValue);
+				Fill(reader, rows, start, pageLength);
 				
 				count = rows.Count;
 				if (reader.NextResult())
@@ -609,6 +614,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (!string.IsNullOrEmpty(whereClause))
 				{
 					commandWrapper.CommandText = commandWrapper.CommandText + " WHERE " + whereClause;
+				}
+				
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					commandWrapper.CommandText = commandWrapper.CommandText + " ORDER BY " + orderBy;
 				}
 				
 				// Return a page of data
