@@ -539,7 +539,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             {
                 commandWrapper.CommandType = CommandType.TableDirect;
                 commandWrapper.IndexName = "PK_DiscoveryTypeSettings";
-                commandWrapper.SetRange(System.Data.SqlServerCe.DbRangeOptions.Match, new object[] { entity.Dt_DiscoveryType }, null);
+                commandWrapper.SetRange(System.Data.SqlServerCe.DbRangeOptions.Match, new object[] { entity.OriginalDt_DiscoveryType }, null);
                 if (transactionManager != null)
                 {
                     database = new SqlCeDatabase(transactionManager.ConnectionString);
@@ -552,7 +552,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 {
                     if (rs.Read())
                     {
-                        rs.SetValue(rs.GetOrdinal("dt_DiscoveryType"), entity.OriginalDt_DiscoveryType);
+                        rs.SetValue(rs.GetOrdinal("dt_DiscoveryType"), entity.Dt_DiscoveryType);
                         rs.SetValue(rs.GetOrdinal("dt_DiscoveryTypeName"), entity.Dt_DiscoveryTypeName);
                         rs.SetValue(rs.GetOrdinal("dt_DiscoveryTypeMaxAvailable"), entity.Dt_DiscoveryTypeMaxAvailable);
 
