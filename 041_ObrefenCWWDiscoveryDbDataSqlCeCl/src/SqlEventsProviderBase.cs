@@ -377,6 +377,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					cmd.CommandText += " WHERE " + whereClause;
 				}
 				
+				string countText = "SELECT COUNT(*)" + cmd.CommandText.Substring("SELECT *".Length);
+				
+				if (!String.IsNullOrEmpty(orderBy))
+				{
+					cmd.CommandText += " ORDER BY " + orderBy;
+				}
+				
 				
 				if (null != transactionManager)
 				{
@@ -394,7 +401,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						EventsProviderBaseCore.Fill(rdr, rows, start, pageLength);
 					}
 				} 
-				count = rows.Count;
+				using (SqlCeCommand countCmd = new SqlCeCommand(countText))
+				using (IDataReader countRdr = (null != transactionManager) ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
+				{
+					count = countRdr.Read() ? Convert.ToInt32(countRdr.GetValue(0)) : rows.Count;
+				}
 			}
 			
 			return rows;
@@ -511,7 +522,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 	            	updRecord.SetValue(resultSet.GetOrdinal("ev_LiveDevicesOnly"), entity.Ev_LiveDevicesOnly);
 	            
 	            	// Insert the record, then close the result set.
-	            	resultSet.Insert(updRecord, DbInsertOptions.KeepCurrentPosition);
+	            	resultSet.Insert(updRecord, DbInsertOptions.PositionOnInsertedRow);
 					
 	            	// set the PK key
 	            	entity.Ev_primKey = (int)resultSet.GetValue(resultSet.GetOrdinal("ev_primKey"));
