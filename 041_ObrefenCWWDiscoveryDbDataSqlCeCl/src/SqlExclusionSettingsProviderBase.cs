@@ -179,7 +179,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			}
 			               
 			// build the query based on the parameters
-			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
+			whereClause = whereClause.Replace(" AND ", "| AND ").Replace(" OR ", "| OR ");
 			string[] statements = whereClause.ToLower().Split('|');
 			
 			char[] charArray = new char[] {'='};
@@ -194,7 +194,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				else
 				{
+					delimiter = statement.StartsWith(" or ") ? " OR " : " AND ";
 					commandWrapper.CommandText += delimiter;
+					statement = statement.Substring(delimiter.Length);
 				}
 				if (statement.Trim().StartsWith("primkey ") || statement.Trim().StartsWith("primkey="))
 				{
@@ -414,6 +416,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 {
                     commandWrapper.CommandText += " WHERE " + whereClause;
                 }
+                if (orderBy != null && orderBy.Length > 0)
+                {
+                    commandWrapper.CommandText += " ORDER BY " + orderBy;
+                }
                 TList<ExclusionSettings> rows = new TList<ExclusionSettings>();
 				if (transactionManager != null)
 				{
@@ -430,7 +436,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}
 				}
                 
-                count = rows.Count;
+                commandWrapper.CommandText = "SELECT COUNT(*) FROM [ExclusionSettings]" + ((whereClause != null && whereClause.Length > 0) ? " WHERE " + whereClause : string.Empty);
+                using (IDataReader countReader = transactionManager != null ? Utility.ExecuteReader(transactionManager, commandWrapper) : Utility.ExecuteReader(database, commandWrapper))
+                {
+                    count = countReader.Read() ? Convert.ToInt32(countReader.GetValue(0)) : rows.Count;
+                }
 				return rows;
             }
 		}
@@ -544,7 +554,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					
 					record.SetValue(rs.GetOrdinal("IPv6Prefix"), entity.IPv6Prefix);
 								
-                    rs.Insert(record, DbInsertOptions.KeepCurrentPosition);
+                    rs.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 					// Retrieve the auto-generated PrimaryKey value
                     entity.PrimKey = (int)rs.GetValue(rs.GetOrdinal("PrimKey"));
 
