@@ -352,8 +352,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 
-				// Read all records				
-				Fill(reader, rows, 0, int.MaxValue);
+				// Read requested records				
+				Fill(reader, rows, start, pageLength);
 				count = rows.Count;	
 					
 				
@@ -452,6 +452,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					cmd.CommandText += " WHERE " + whereClause;
 				}
 				
+				if(!string.IsNullOrEmpty(orderBy))
+				{
+					cmd.CommandText += " ORDER BY " + orderBy;
+				}
+				
 				if(transactionManager != null)
 				{
 					using(SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, cmd) as SqlCeDataReader)
@@ -468,7 +473,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			
 				// get count
-				count = rows.Count;	
+				using(SqlCeCommand countCmd = new SqlCeCommand("SELECT COUNT(*) FROM [IANAPortInfo]" + (string.IsNullOrEmpty(whereClause) ? string.Empty : " WHERE " + whereClause)))
+				using(IDataReader countReader = (transactionManager != null) ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
+				{
+					count = countReader.Read() ? countReader.GetInt32(0) : rows.Count;
+				}
 			}
 			
 			return rows;
@@ -540,7 +549,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				command.CommandType = CommandType.TableDirect;
 				command.IndexName = "PK_IANAPortInfo";
-				command.SetRange(DbRangeOptions.Match, new object[]{entity.PortNumber}, null);
+				command.SetRange(DbRangeOptions.Match, new object[]{entity.OriginalPortNumber}, null);
 
 				if ( transactionManager != null )
 				{
@@ -555,7 +564,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					if( rs.Read() )
 					{
-						rs.SetValue( rs.GetOrdinal("portNumber"), entity.OriginalPortNumber );
+						rs.SetValue( rs.GetOrdinal("portNumber"), entity.PortNumber );
 						rs.SetValue( rs.GetOrdinal("portDescription"), entity.PortDescription );
 						rs.Update();
 						retval = retval + 1;
