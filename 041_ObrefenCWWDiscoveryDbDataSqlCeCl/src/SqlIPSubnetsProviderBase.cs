@@ -94,7 +94,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 				
-			using (SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+			using (SqlCeResultSet rs = (transactionManager != null)
+						? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)
+						: database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if (rs.Read())
 				{
@@ -273,6 +275,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					commandWrapper.Parameters.AddWithValue(currentFilter.Name, currentFilter.Value);
 				}
 			}
+
+			if (!String.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText += " ORDER BY " + orderBy;
+			}
 				
 			TList<IPSubnets> rows = new TList<IPSubnets>();
 			
@@ -388,6 +395,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					cmd.CommandText += " WHERE " + whereClause;
 				}
 
+				if (!String.IsNullOrEmpty(orderBy))
+				{
+					cmd.CommandText += " ORDER BY " + orderBy;
+				}
+
 				if ( transactionManager != null )
 				{
 					using (SqlCeDataReader rdr = Utility.ExecuteReader( transactionManager, cmd ) as SqlCeDataReader)
@@ -499,7 +511,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using (SqlCeResultSet rs = database.ExecuteResultSet(
+				using (SqlCeResultSet rs = (transactionManager != null)
+							? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)
+							: database.ExecuteResultSet(
 							commandWrapper,
 							ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
@@ -554,7 +568,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using (SqlCeResultSet rs = database.ExecuteResultSet(
+				using (SqlCeResultSet rs = (transactionManager != null)
+							? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)
+							: database.ExecuteResultSet(
 							commandWrapper,
 							ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{

@@ -61,6 +61,22 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.SqlCe
             return ceCommand.ExecuteResultSet(options);
         }
 
+        /// <summary>Runs the command as a cursor over its rows, inside the given transaction and on its connection.</summary>
+        public SqlCeResultSet ExecuteResultSet(DbCommand command, DbTransaction transaction, ResultSetOptions options, params DbParameter[] parameters)
+        {
+            SqlCeCommand ceCommand = command as SqlCeCommand;
+            if (ceCommand == null)
+                throw new ArgumentException("The command is not a SQL Server Compact command.", "command");
+            if (parameters != null)
+            {
+                foreach (DbParameter parameter in parameters)
+                    ceCommand.Parameters.Add(parameter);
+            }
+            ceCommand.Connection = (SqlCeConnection)transaction.Connection;
+            ceCommand.Transaction = transaction;
+            return ceCommand.ExecuteResultSet(options);
+        }
+
         public SqlCeResultSet ExecuteResultSet(DbCommand command, params DbParameter[] parameters)
         {
             return ExecuteResultSet(command, ResultSetOptions.None, parameters);
