@@ -285,6 +285,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			    }
 			}
 
+			if (!String.IsNullOrEmpty(orderBy))
+			{
+				cmd.CommandText += " ORDER BY " + orderBy;
+			}
+
 			Obrefen.CWW.DiscoveryDb.Entities.TList<IPXServers> rows = new Obrefen.CWW.DiscoveryDb.Entities.TList<IPXServers>();
  			IDataReader reader = null;
  					
@@ -299,7 +304,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, cmd);
 				}
 				
-				Obrefen.CWW.DiscoveryDb.Data.Bases.IPXServersProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				Obrefen.CWW.DiscoveryDb.Data.Bases.IPXServersProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 				if (reader.NextResult() && reader.Read())
 				    count = reader.GetInt32(0);
@@ -382,6 +387,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					{
 					    cmd.CommandText += " WHERE " + whereClause;
 					}
+					if(!String.IsNullOrEmpty(orderBy))
+					{
+					    cmd.CommandText += " ORDER BY " + orderBy;
+					}
 					if (transactionManager != null)
 					{
 					    using (System.Data.SqlServerCe.SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, cmd) as System.Data.SqlServerCe.SqlCeDataReader)
@@ -396,7 +405,18 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 							Obrefen.CWW.DiscoveryDb.Data.Bases.IPXServersProviderBaseCore.Fill(reader, rows, start, pageLength);
 						}
 					}
-					count = rows.Count;
+					using (System.Data.SqlServerCe.SqlCeCommand countCmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT COUNT(*) FROM [IPXServers]"))
+					{
+						if(!String.IsNullOrEmpty(whereClause))
+						{
+						    countCmd.CommandText += " WHERE " + whereClause;
+						}
+						IDataReader countReader = (transactionManager != null) ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd);
+						using (countReader)
+						{
+							count = countReader.Read() ? System.Convert.ToInt32(countReader.GetValue(0)) : rows.Count;
+						}
+					}
 				}
 			}
 			return rows;
