@@ -150,7 +150,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			if (whereClause.IndexOf(" OR ") > 0)
 				SPACE = " OR ";
 			
-			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
+			whereClause = whereClause.Replace(" AND ", "| AND ").Replace(" OR ", "| OR ");
 			string[] parms = whereClause.ToLower().Split('|');
 			// HandleParameters
 			for (int i = 0; i < parms.Length; i++)
@@ -161,7 +161,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (i == 0)
 					cmd.CommandText += " WHERE ";
 				else
+				{
+					SPACE = whereParam.StartsWith(" or ") ? " OR " : " AND ";
+					whereParam = whereParam.Substring(SPACE.Length);
 					cmd.CommandText += SPACE;
+				}
 
 				if (whereParam.Trim().StartsWith("discoverydatafk ") || whereParam.Trim().StartsWith("discoverydatafk="))
 				{
@@ -263,6 +267,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 
+			if (!string.IsNullOrEmpty(orderBy))
+				cmd.CommandText += " ORDER BY " + orderBy;
+
 			TList<MaintenanceAssistant> rows = new TList<MaintenanceAssistant>();
 			IDataReader reader = null;
 
@@ -280,6 +287,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			
 				MaintenanceAssistantProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
+				rows = PageRows(rows, start, pageLength);
 
 				if (reader.NextResult())
 				{
@@ -297,6 +305,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			return rows;
 		}
 		#endregion
+
+		private static TList<MaintenanceAssistant> PageRows(TList<MaintenanceAssistant> all, int start, int pageLength)
+		{
+			TList<MaintenanceAssistant> page = new TList<MaintenanceAssistant>();
+			for (int i = Math.Max(start, 0); i < all.Count && i - start < pageLength; i++)
+			{
+				page.Add(all[i]);
+			}
+			return page;
+		}
 
 		#region Get Methods
 		
@@ -374,22 +392,28 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					cmd.CommandText += " WHERE " + whereClause;
 				}
 
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					cmd.CommandText += " ORDER BY " + orderBy;
+				}
+
 				if (transactionManager != null)
 				{
 					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, cmd) as SqlCeDataReader)
 					{
-						MaintenanceAssistantProviderBase.Fill(reader, rows, start, pageLength);	
+						MaintenanceAssistantProviderBase.Fill(reader, rows, 0, int.MaxValue);	
 					}
 				}
 				else
 				{
 					using (SqlCeDataReader reader = Utility.ExecuteReader(database, cmd) as SqlCeDataReader)
 					{
-						MaintenanceAssistantProviderBase.Fill(reader, rows, start, pageLength);	
+						MaintenanceAssistantProviderBase.Fill(reader, rows, 0, int.MaxValue);	
 					}
 				}
 
 				count = rows.Count;
+				rows = PageRows(rows, start, pageLength);
 			}
 
 			return rows;
