@@ -382,6 +382,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				
 				Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
+				TList<Manufacturer> all = rows;
+				rows = new TList<Manufacturer>();
+				for (int i = start; i < all.Count && i - start < pageLength; i++)
+				{
+					rows.Add(all[i]);
+				}
 				
 				if (reader.NextResult())
 				{
@@ -503,7 +509,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}
 				}
 			
-				count = tmp.Count;
+				cmd.CommandText = "SELECT COUNT(*) FROM [manufacturer]" + (String.IsNullOrEmpty(whereClause) ? String.Empty : " WHERE " + whereClause);
+				using (IDataReader reader = transactionManager != null ? Utility.ExecuteReader(transactionManager, cmd) : Utility.ExecuteReader(database, cmd))
+				{
+					count = reader.Read() ? reader.GetInt32(0) : tmp.Count;
+				}
 			}
 			
 			return tmp;
@@ -644,7 +654,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			
 			using (SqlCeCommand cmd = new SqlCeCommand("manufacturer") { CommandType = CommandType.TableDirect, IndexName = "PK_manufacturers_t" })
 			{
-				cmd.SetRange(System.Data.SqlServerCe.DbRangeOptions.Match, new object[] { entity.M_manufacturerID }, null);
+				cmd.SetRange(System.Data.SqlServerCe.DbRangeOptions.Match, new object[] { entity.OriginalM_manufacturerID }, null);
 			
 				if (transactionManager != null)
 				{
@@ -660,7 +670,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (rs.Read())
 						{	
 													
-						rs.SetValue(rs.GetOrdinal("m_manufacturerID"), entity.OriginalM_manufacturerID);
+						rs.SetValue(rs.GetOrdinal("m_manufacturerID"), entity.M_manufacturerID);
 								
 								
 						rs.SetValue(rs.GetOrdinal("m_manufacturerName"), entity.M_manufacturerName);
