@@ -154,8 +154,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			DbCommand command = database.GetSqlStringCommand("SELECT * FROM [MethodSettings]");
 			
-			if(whereClause.IndexOf(" OR ") > 0)
-				op = " OR ";
+			MatchCollection ops = Regex.Matches(whereClause, " AND | OR ");
 			
 			//always work lower-case
 			whereClause = whereClause.Replace(" AND ", "|");
@@ -173,7 +172,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if(i == 0)
 					command.CommandText = command.CommandText + " WHERE ";
 				else
-					command.CommandText = command.CommandText + op; 
+					command.CommandText = command.CommandText + ops[i - 1].Value; 
 
 				if (s.Trim().StartsWith("primkey ") || s.Trim().StartsWith("primkey="))
 				{
@@ -405,7 +404,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					reader = Utility.ExecuteReader(database, (DbCommand)command);
 				}
-				MethodSettingsProviderBase.Fill(reader, rows, 0, Int32.MaxValue);  
+				MethodSettingsProviderBase.Fill(reader, rows, start, pageLength);  
 				
 				count = rows.Count;
 				if(reader.NextResult())
@@ -610,6 +609,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (!string.IsNullOrEmpty(whereClause))
 				{
 					command.CommandText = command.CommandText + " WHERE " + whereClause;
+				}
+				
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					command.CommandText = command.CommandText + " ORDER BY " + orderBy;
 				}
 				
 				if (transactionManager != null)
