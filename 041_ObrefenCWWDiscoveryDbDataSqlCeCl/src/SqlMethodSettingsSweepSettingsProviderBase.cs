@@ -280,7 +280,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     reader = Utility.ExecuteReader(database, commandWrapper);
                 }
 
-				Fill(reader, rows, 0, int.MaxValue);
+				Fill(reader, rows, start, pageLength);
                 
 				//CHANGED: Generated sp's and methods do not return total records returned (count)
                 count = rows.Count;
