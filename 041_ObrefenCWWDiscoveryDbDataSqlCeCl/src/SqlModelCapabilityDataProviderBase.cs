@@ -288,7 +288,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     reader = Utility.ExecuteReader(database, commandWrapper);
                 }
                 
-                ModelCapabilityDataProviderBase.Fill(reader, rows, 0, int.MaxValue);
+                ModelCapabilityDataProviderBase.Fill(reader, rows, start, pageLength);
                 
                 count = rows.Count;
                 if (reader.NextResult() && reader.Read())
@@ -464,6 +464,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (!string.IsNullOrEmpty(whereClause))
 					commandWrapper.CommandText += " WHERE " + whereClause;
 				
+				if (!string.IsNullOrEmpty(orderBy))
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
+				
 				if (transactionManager != null)
 				{
 					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader)
@@ -572,7 +575,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				commandWrapper.CommandType = CommandType.TableDirect;
 				// Set index.
 				commandWrapper.IndexName = "PK_ModelCapabilityData";
-				commandWrapper.SetRange(DbRangeOptions.Match, new object[]{entity.ModelCapabilityDataID}, null);
+				commandWrapper.SetRange(DbRangeOptions.Match, new object[]{entity.OriginalModelCapabilityDataID}, null);
 
 				if (transactionManager != null)
 				{
@@ -587,7 +590,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					if (reader.Read())
 					{
-						reader.SetValue(reader.GetOrdinal("ModelCapabilityDataID"), entity.OriginalModelCapabilityDataID);
+						reader.SetValue(reader.GetOrdinal("ModelCapabilityDataID"), entity.ModelCapabilityDataID);
 							reader.SetValue(reader.GetOrdinal("ModelCapabilityDataXferID"), entity.ModelCapabilityDataXferID);
 						reader.SetValue(reader.GetOrdinal("Value"), entity.Value);
 						
