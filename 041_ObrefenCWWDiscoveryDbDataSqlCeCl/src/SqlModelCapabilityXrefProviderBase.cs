@@ -283,6 +283,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 				Fill(reader, rows, 0, int.MaxValue);
 				count = rows.Count;
+				rows = Page(rows, start, pageLength);
                 if (reader.NextResult() && reader.Read())
                     count = reader.GetInt32(0);
 			}
@@ -364,17 +365,18 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					using (SqlCeDataReader rdr = Utility.ExecuteReader(transactionManager, cmd) as SqlCeDataReader)
 					{
-						Fill(rdr, rows, start, pageLength);
+						Fill(rdr, rows, 0, int.MaxValue);
 					}
 				}
 				else
 				{
 					using (SqlCeDataReader rdr = Utility.ExecuteReader(_db, cmd) as SqlCeDataReader)
 					{
-						Fill(rdr, rows, start, pageLength);
+						Fill(rdr, rows, 0, int.MaxValue);
 					}
 				}
 				count = rows.Count;
+				rows = Page(rows, start, pageLength);
 			}
 			return rows;
 		}
@@ -628,5 +630,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			return Convert.ToBoolean(results);
 		}
 		#endregion
+
+		private static TList<ModelCapabilityXref> Page(TList<ModelCapabilityXref> all, int start, int pageLength)
+		{
+			TList<ModelCapabilityXref> page = new TList<ModelCapabilityXref>();
+			int s = Math.Max(start, 0);
+			for (int i = s; i < all.Count && i - s < pageLength; i++)
+				page.Add(all[i]);
+			return page;
+		}
 	} // End Class
 } // End Namespace
