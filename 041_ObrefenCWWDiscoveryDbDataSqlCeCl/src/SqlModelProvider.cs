@@ -61,10 +61,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				sql.Append(item.ModelID);
 				sql.Append(", '");
 				sql.Append(EscapeSqlLiteral(item.SysObjectID));
-				sql.Append("', '");
-				sql.Append(EscapeSqlLiteral(item.Description));
+				sql.Append("', ");
+				sql.Append(SqlLiteralOrNull(item.Description));
 
-				sql.Append("') ");
+				sql.Append(") ");
 
 				dataProvider.ExecuteNonQuery(transactionManager, CommandType.Text, sql.ToString());
 			}
@@ -80,6 +80,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		private static string EscapeSqlLiteral(string value)
 		{
 			return value == null ? null : value.Replace("'", "''");
+		}
+
+		/// <summary>
+		/// Returns a quoted SQL literal for the value, or NULL when the value is null.
+		/// </summary>
+		private static string SqlLiteralOrNull(string value)
+		{
+			return value == null ? "NULL" : "'" + EscapeSqlLiteral(value) + "'";
 		}
 
 		#endregion
