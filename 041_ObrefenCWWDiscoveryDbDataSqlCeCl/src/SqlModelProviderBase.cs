@@ -327,8 +327,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient {
                     reader = Utility.ExecuteReader(database, commandWrapper);
                 }
 
-                Fill(reader, tmp, 0, int.MaxValue);
-                count = tmp.Count;
+                TList<Model> all = new TList<Model>();
+                Fill(reader, all, 0, int.MaxValue);
+                count = all.Count;
+                for (int i = start; i < all.Count && i - start < pageLength; i++)
+                {
+                    tmp.Add(all[i]);
+                }
                 if (reader.NextResult())
                 {
                     if (reader.Read())
@@ -412,26 +417,34 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient {
 		{
             SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			TList<Model> tmp = new TList<Model>();
+			TList<Model> all = new TList<Model>();
 			using(SqlCeCommand commandWrapper = new SqlCeCommand("SELECT * FROM [Model]")){
 				if(!string.IsNullOrEmpty(whereClause)){
 					commandWrapper.CommandText += " WHERE " + whereClause;
+				}
+				if(!string.IsNullOrEmpty(orderBy)){
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
 				}
 				if (transactionManager !=null)
 				{
 					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader)
 					{
-						Fill(reader, tmp, start, pageLength);
+						Fill(reader, all, 0, int.MaxValue);
 					}
 				}
 				else
 				{
                     using (SqlCeDataReader reader = Utility.ExecuteReader(database, commandWrapper) as SqlCeDataReader)
 					{
-						Fill(reader, tmp, start, pageLength);
+						Fill(reader, all, 0, int.MaxValue);
 					}
 				}
 				
-				count = tmp.Count;
+				count = all.Count;
+				for (int i = start; i < all.Count && i - start < pageLength; i++)
+				{
+					tmp.Add(all[i]);
+				}
 			}
 			return tmp;
 		}
@@ -581,7 +594,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient {
                     SqlCeUpdatableRecord record = resultSet.CreateRecord();
                     record.SetValue(resultSet.GetOrdinal("SysObjectID"), entity.SysObjectID);
                     record.SetValue(resultSet.GetOrdinal("Description"), entity.Description);
-                    resultSet.Insert(record, DbInsertOptions.KeepCurrentPosition);
+                    resultSet.Insert(record, DbInsertOptions.PositionOnInsertedRow);
                     entity.ModelID = (int)resultSet.GetValue(resultSet.GetOrdinal("ModelID"));
                     results = results + 1;
                 }
