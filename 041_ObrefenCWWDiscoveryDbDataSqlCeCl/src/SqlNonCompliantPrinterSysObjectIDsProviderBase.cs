@@ -258,6 +258,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 			
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				commandSql.CommandText = commandSql.CommandText + " ORDER BY " + Utility.ParseSortExpression(typeof(NonCompliantPrinterSysObjectIDsColumn), orderBy);
+			}
+			
 			TList<NonCompliantPrinterSysObjectIDs> results = new TList<NonCompliantPrinterSysObjectIDs>(); 
 	
 			IDataReader reader = null;
@@ -273,9 +278,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandSql);
 				}
 
-				NonCompliantPrinterSysObjectIDsProviderBaseCore.Fill(reader, results, 0, int.MaxValue);
+				TList<NonCompliantPrinterSysObjectIDs> all = new TList<NonCompliantPrinterSysObjectIDs>();
+				NonCompliantPrinterSysObjectIDsProviderBaseCore.Fill(reader, all, 0, int.MaxValue);
+				for (int i = start; i < all.Count && i - start < pageLength; i++)
+				{
+					results.Add(all[i]);
+				}
 					
-				count = results.Count;
+				count = all.Count;
 				
 				if (reader.NextResult() && reader.Read())
 				{
@@ -361,22 +371,34 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					commandSql.CommandText = commandSql.CommandText + @" WHERE " + whereClause;
 				}
 				
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					commandSql.CommandText = commandSql.CommandText + " ORDER BY " + orderBy;
+				}
+				
+				TList<NonCompliantPrinterSysObjectIDs> all = new TList<NonCompliantPrinterSysObjectIDs>();
+				
 				if (transactionManager != null)
 				{
 					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandSql) as SqlCeDataReader)
 				{
-						NonCompliantPrinterSysObjectIDsProviderBaseCore.Fill(reader, results, start, pageLength);
+						NonCompliantPrinterSysObjectIDsProviderBaseCore.Fill(reader, all, 0, int.MaxValue);
 					}
 				}
 				else
 				{
 					using (SqlCeDataReader reader = Utility.ExecuteReader(database, commandSql) as SqlCeDataReader)
 				{
-						NonCompliantPrinterSysObjectIDsProviderBaseCore.Fill(reader, results, start, pageLength);
+						NonCompliantPrinterSysObjectIDsProviderBaseCore.Fill(reader, all, 0, int.MaxValue);
 					}
 				}
 				
-				count = results.Count;
+				for (int i = start; i < all.Count && i - start < pageLength; i++)
+				{
+					results.Add(all[i]);
+				}
+				
+				count = all.Count;
 			}
 
 			return results;
@@ -472,7 +494,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						SqlCeUpdatableRecord record = rs.CreateRecord();
 					record.SetValue(rs.GetOrdinal("SysObjectID"), entity.SysObjectID);
 					
-					rs.Insert(record, DbInsertOptions.KeepCurrentPosition);
+					rs.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 					entity.PrimKey = (int)rs.GetValue(rs.GetOrdinal("PrimKey"));
 					results++;
 					}
