@@ -251,6 +251,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					index++;
 				}
 			}
+			if (orderBy != null && orderBy.Length > 0)
+			{
+				dbCommand.CommandText += " ORDER BY " + Utility.ParseSortExpression(typeof(OpenPortsColumn), orderBy);
+			}
 			// START EXEC
 			TList<OpenPorts> tmp = new TList<OpenPorts>();
 			IDataReader rdr = null;
@@ -265,7 +269,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					rdr = Utility.ExecuteReader(database, dbCommand);
 				}	
 				
-				OpenPortsProviderBaseCore.Fill(rdr, tmp, 0, int.MaxValue);
+				OpenPortsProviderBaseCore.Fill(rdr, tmp, start, pageLength);
 				count = tmp.Count;
 
 				if (rdr.NextResult())
@@ -347,6 +351,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (whereClause != null && whereClause.Length > 0)
 				{
 					commandWrapper.CommandText += " WHERE " + whereClause;
+				}
+
+				if (orderBy != null && orderBy.Length > 0)
+				{
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
 				}
 
 				if ( transactionManager != null)
