@@ -276,6 +276,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 			
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText += " ORDER BY " + Utility.ParseSortExpression(typeof(PortScanSettingsColumn), orderBy);
+			}
+			
 			TList<PortScanSettings> tmp = new TList<PortScanSettings>();
 			IDataReader dataReader = null;
 			try
@@ -287,6 +292,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				
 				PortScanSettingsProviderBaseCore.Fill(dataReader, tmp, 0, int.MaxValue);
 				count = tmp.Count;
+				tmp = GetPage(tmp, start, pageLength);
 				if (dataReader.NextResult() && dataReader.Read())
 				{
 					count = dataReader.GetInt32(0);
@@ -371,19 +377,30 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					using(System.Data.SqlServerCe.SqlCeDataReader rdr = Utility.ExecuteReader(transactionManager, cmd) as System.Data.SqlServerCe.SqlCeDataReader)
 					{
-						PortScanSettingsProviderBaseCore.Fill(rdr, items, start, pageLength);
+						PortScanSettingsProviderBaseCore.Fill(rdr, items, 0, int.MaxValue);
 					}
 				}
 				else
 				{
 					using(System.Data.SqlServerCe.SqlCeDataReader rdr = Utility.ExecuteReader(database, cmd) as System.Data.SqlServerCe.SqlCeDataReader)
 					{
-						PortScanSettingsProviderBaseCore.Fill(rdr, items, start, pageLength);
+						PortScanSettingsProviderBaseCore.Fill(rdr, items, 0, int.MaxValue);
 					}
 				}
 				count = items.Count;
+				items = GetPage(items, start, pageLength);
 			}
 			return items;
+		}
+		
+		private static TList<PortScanSettings> GetPage(TList<PortScanSettings> all, int start, int pageLength)
+		{
+			TList<PortScanSettings> page = new TList<PortScanSettings>();
+			for (int i = Math.Max(start, 0); i < all.Count && (long)i - start < pageLength; i++)
+			{
+				page.Add(all[i]);
+			}
+			return page;
 		}
 		
 		/// <summary>
@@ -536,7 +553,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					record.SetValue(rs.GetOrdinal("pss_MethodPk"), entity.Pss_MethodPk);
 					record.SetValue(rs.GetOrdinal("pss_Start"), entity.Pss_Start);
 					record.SetValue(rs.GetOrdinal("pss_End"), entity.Pss_End);
-					rs.Insert(record, DbInsertOptions.KeepCurrentPosition);
+					rs.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 
 					entity.Pss_PrimKey = (int)rs.GetValue(rs.GetOrdinal("pss_PrimKey"));
 					++results;
