@@ -239,6 +239,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				commandWrapper.Parameters.AddWithValue(parameters[i].Name, parameters[i].Value);
 			}
 			}
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText += " ORDER BY " + Utility.ParseSortExpression(typeof(PortTypeEnumColumn), orderBy);
+			}
 			TList<PortTypeEnum> rows = new TList<PortTypeEnum>();
 			IDataReader reader = null;
 		
@@ -253,7 +257,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				PortTypeEnumProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				PortTypeEnumProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = rows.Count;
                 
 				// get the row count if there's more data
@@ -341,6 +345,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				   commandWrapper.CommandText += " WHERE " + whereClause;
 				}
 				
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+				   commandWrapper.CommandText += " ORDER BY " + orderBy;
+				}
+				
 				if (transactionManager != null)
 				{
 				    using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader) 
@@ -355,7 +364,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					    PortTypeEnumProviderBaseCore.Fill(reader, rows, start, pageLength);
 					}
                 }
-                count = rows.Count;
+                commandWrapper.CommandText = "SELECT COUNT(*) FROM [PortTypeEnum]";
+                if(!string.IsNullOrEmpty(whereClause))
+                {
+                   commandWrapper.CommandText += " WHERE " + whereClause;
+                }
+                using (IDataReader countReader = transactionManager != null ? Utility.ExecuteReader(transactionManager, commandWrapper) : Utility.ExecuteReader(database, commandWrapper))
+                {
+                    if (countReader.Read()) count = Convert.ToInt32(countReader.GetValue(0));
+                }
 			}
 			
 			return rows;
@@ -448,7 +465,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					
 					record.SetValue(rs.GetOrdinal("Name"), entity.Name);
 					rs.Insert(record, 
-						System.Data.SqlServerCe.DbInsertOptions.KeepCurrentPosition);
+						System.Data.SqlServerCe.DbInsertOptions.PositionOnInsertedRow);
 					entity.PortTypeID = (System.Int32)rs.GetValue(rs.GetOrdinal("PortTypeID"));
 
 					results++;
