@@ -276,7 +276,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				cmd.CommandText += " ORDER BY " + Utility.ParseSortExpression(typeof(PrinterAdminColumn), orderBy);
+			}
+
 			TList<PrinterAdmin> rows = new TList<PrinterAdmin>();
+			TList<PrinterAdmin> all = new TList<PrinterAdmin>();
 			IDataReader reader = null;
 
 			try
@@ -290,9 +296,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(currentDatabase, cmd);
 				}
 				
-				Fill(reader, rows, 0, int.MaxValue);
+				Fill(reader, all, 0, int.MaxValue);
 				
-				count = rows.Count;
+				count = all.Count;
+				for (int i = start; i < all.Count && i - start < pageLength; i++)
+				{
+					rows.Add(all[i]);
+				}
 				
 				if (reader.NextResult() && reader.Read())
 				{
@@ -371,20 +381,25 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 			using (SqlCeCommand cmdWrapper = new SqlCeCommand("SELECT * FROM [PrinterAdmin]"))
 			{			
+				TList<PrinterAdmin> all = new TList<PrinterAdmin>();
 				if ( whereClause?.Length > 0 )
 					cmdWrapper.CommandText += " WHERE " + whereClause;
+				if (!string.IsNullOrEmpty(orderBy))
+					cmdWrapper.CommandText += " ORDER BY " + orderBy;
 					
 				if (transactionManager != null)
 				{
 					using( SqlCeDataReader dataReader = Utility.ExecuteReader(transactionManager, cmdWrapper) as SqlCeDataReader )
-						Fill(dataReader, rows, start, pageLength);
+						Fill(dataReader, all, 0, int.MaxValue);
 				}
 				else
 				{
 					using ( SqlCeDataReader dataReader = Utility.ExecuteReader(cmdDatabase, cmdWrapper) as SqlCeDataReader )
-					    Fill(dataReader, rows, start, pageLength);
+					    Fill(dataReader, all, 0, int.MaxValue);
 				}
-				count = rows.Count;
+				count = all.Count;
+				for (int i = start; i < all.Count && i - start < pageLength; i++)
+					rows.Add(all[i]);
 			}
 			
 			return rows;
@@ -536,7 +551,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				cmd.CommandType = CommandType.TableDirect;
 				cmd.IndexName = "PK_DeviceAdmin";
-				cmd.SetRange(DbRangeOptions.Match, new object[]{entity.PrimaryKey}, null);
+				cmd.SetRange(DbRangeOptions.Match, new object[]{entity.OriginalPrimaryKey}, null);
 			
 				if (transactionManager != null)
 				{
@@ -551,7 +566,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					if (rs.Read())
 					{
-						rs.SetValue(rs.GetOrdinal(@"primaryKey"), entity.OriginalPrimaryKey);
+						rs.SetValue(rs.GetOrdinal(@"primaryKey"), entity.PrimaryKey);
 						rs.SetValue(rs.GetOrdinal(@"AdminName"), entity.AdminName);
 						rs.SetValue(rs.GetOrdinal(@"AdminPassword"), PrinterAdminProviderBaseCore.EncryptPwd(entity.AdminPassword));
 						
