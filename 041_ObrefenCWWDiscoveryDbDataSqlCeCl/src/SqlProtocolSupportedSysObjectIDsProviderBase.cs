@@ -447,6 +447,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if(whereClause != null && whereClause.Length>0)
 					commandWrapper.CommandText += " WHERE " + whereClause;
 				
+				string countText = "SELECT COUNT(*)" + commandWrapper.CommandText.Substring("SELECT *".Length);
+				
+				if(orderBy != null && orderBy.Length>0)
+					commandWrapper.CommandText += (orderBy.TrimStart().StartsWith("ORDER BY", StringComparison.OrdinalIgnoreCase) ? " " : " ORDER BY ") + orderBy;
+				
 				if(transactionManager != null)
 				{
 					using(SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader)
@@ -462,6 +467,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}				
 				}
 				count = tmp.Count;
+				using (SqlCeCommand countCommand = new SqlCeCommand(countText))
+				{
+					IDataReader countReader = transactionManager != null ? Utility.ExecuteReader(transactionManager, countCommand) : Utility.ExecuteReader(database, countCommand);
+					using (countReader)
+					{
+						if (countReader.Read())
+							count = countReader.GetInt32(0);
+					}
+				}
 			}
 			return tmp;
 		}
@@ -620,7 +634,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					record.SetValue(reader.GetOrdinal( "PCLCommand" ) , entity.PCLCommand );
 					record.SetValue(reader.GetOrdinal( "PostScriptCommand" ) , entity.PostScriptCommand );
 					
-					reader.Insert( record, DbInsertOptions.KeepCurrentPosition);
+					reader.Insert( record, DbInsertOptions.PositionOnInsertedRow);
 					entity.PrimKey = (int)reader.GetValue(reader.GetOrdinal( "PrimKey" ));
 		
 					results++;
