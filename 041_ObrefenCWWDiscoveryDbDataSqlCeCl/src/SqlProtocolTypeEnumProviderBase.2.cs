@@ -233,6 +233,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     cmd.Parameters.AddWithValue(param.Name, param.Value);
                 }
 
+            if (!string.IsNullOrEmpty(orderBy))
+                cmd.CommandText += " ORDER BY " + Utility.ParseSortExpression(typeof(ProtocolTypeEnumColumn), orderBy);
+
 			TList<ProtocolTypeEnum> rows = new TList<ProtocolTypeEnum>();
 			IDataReader reader = null;
 			
@@ -328,6 +331,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             {
                 if( !string.IsNullOrEmpty( whereClause) )
                     cmd.CommandText += " WHERE " + whereClause;
+
+                if (!string.IsNullOrEmpty(orderBy))
+                    cmd.CommandText += " ORDER BY " + orderBy;
 
                 if (transactionManager != null)
                     using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, cmd) as SqlCeDataReader)
