@@ -273,7 +273,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				PrtAlertCodeProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				PrtAlertCodeProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 								
 				//get row count (optional)
@@ -379,7 +379,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				            PrtAlertCodeProviderBaseCore.Fill(reader, rows, start, pageLength);
 			            }	
 		            }
-		            count = rows.Count;									
+		            count = rows.Count;
+		            using(SqlCeCommand countCmd = new SqlCeCommand(@"SELECT COUNT(*) FROM [PrtAlertCode]" + (string.IsNullOrEmpty(whereClause) ? string.Empty : " WHERE " + whereClause)))
+		            using(IDataReader countReader = transactionManager != null ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
+		            {
+		                if (countReader.Read())
+		                {
+		                    count = countReader.GetInt32(0);
+		                }
+		            }
 			}
     			
 			return rows;
@@ -514,7 +522,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 			commandWrapper.CommandType = CommandType.TableDirect;
 			((SqlCeCommand)commandWrapper).IndexName = "PK_PrtAlertCode";
-			((SqlCeCommand)commandWrapper).SetRange(DbRangeOptions.Match, new object[]{entity.PrtAlertCode}, null);
+			((SqlCeCommand)commandWrapper).SetRange(DbRangeOptions.Match, new object[]{entity.OriginalPrtAlertCode}, null);
 						
             if (transactionManager != null)
             {
@@ -530,7 +538,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             {
 				if(rs.Read())
 				{
-                	rs.SetValue(rs.GetOrdinal("prtAlertCode"), entity.OriginalPrtAlertCode);
+                	rs.SetValue(rs.GetOrdinal("prtAlertCode"), entity.PrtAlertCode);
 				rs.SetValue(rs.GetOrdinal("prtAlertCodeType"), entity.PrtAlertCodeType);
 				rs.SetValue(rs.GetOrdinal("prtAlertCodeDesc"), entity.PrtAlertCodeDesc);
 
