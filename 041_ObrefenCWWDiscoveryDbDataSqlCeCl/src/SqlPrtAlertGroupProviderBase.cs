@@ -162,6 +162,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				and = " OR ";
 			}
+			System.Text.RegularExpressions.MatchCollection joiners = System.Text.RegularExpressions.Regex.Matches(whereClause, " AND | OR ");
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			
 			string[] whereSplit = whereClause.ToLower().Split('|');
@@ -178,6 +179,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				else
 				{
+					and = joiners[i - 1].Value;
 					commandWrapper.CommandText +=  and;
 				}
 			
@@ -276,6 +278,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			}
 			
 			
+			if (!String.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText += String.Concat(" ORDER BY ", Utility.ParseSortExpression(typeof(PrtAlertGroupColumn), orderBy));
+			}
+			
 			TList<PrtAlertGroup> tmp = new TList<PrtAlertGroup>(); 
 			IDataReader reader = null;
 			try
@@ -289,7 +296,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				PrtAlertGroupProviderBaseCore.Fill(reader, tmp, 0, int.MaxValue);
+				PrtAlertGroupProviderBaseCore.Fill(reader, tmp, start, pageLength);
 		
 				count = tmp.Count;
 				if (reader.NextResult())
@@ -329,6 +336,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (!String.IsNullOrEmpty(whereClause))
 				{
 					commandWrapper.CommandText = String.Concat(commandWrapper.CommandText, " WHERE ", whereClause);
+				}
+				if (!String.IsNullOrEmpty(orderBy))
+				{
+					commandWrapper.CommandText = String.Concat(commandWrapper.CommandText, " ORDER BY ", orderBy);
 				}
 	
 				if (transactionManager != null)
@@ -515,7 +526,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				commandWrapper.CommandType = CommandType.TableDirect;
 				commandWrapper.IndexName = "PK_PrtAlertGroup";
-				commandWrapper.SetRange(DbRangeOptions.Match, new object[] {entity.PrtAlertGroup}, null);
+				commandWrapper.SetRange(DbRangeOptions.Match, new object[] {entity.OriginalPrtAlertGroup}, null);
 
 				if (transactionManager != null)
 				{
@@ -530,7 +541,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{		
 					if (rs.Read())
 					{  
-						rs.SetValue(rs.GetOrdinal(@"prtAlertGroup"), entity.OriginalPrtAlertGroup);
+						rs.SetValue(rs.GetOrdinal(@"prtAlertGroup"), entity.PrtAlertGroup);
 
 						rs.SetValue(rs.GetOrdinal(@"prtAlertGroupType"), entity.PrtAlertGroupType);				
 						rs.SetValue(rs.GetOrdinal(@"prtAlertGroupDesc"), entity.PrtAlertGroupDesc);
