@@ -305,7 +305,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, cmd);
 				}
 				
-				PrtMarkerColorantTableProviderBaseCore.Fill(reader, tmp, 0, int.MaxValue);
+				PrtMarkerColorantTableProviderBaseCore.Fill(reader, tmp, start, pageLength);
 				count = tmp.Count;
 				
 				// if paging, get the count, else the count is the size of the result
@@ -581,7 +581,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					record.SetValue(rdr.GetOrdinal("DiscoveryDataFK"), entity.DiscoveryDataFK);
 					record.SetValue(rdr.GetOrdinal("PrtMarkerColorantIndex"), entity.PrtMarkerColorantIndex);
 					record.SetValue(rdr.GetOrdinal("PrtMarkerColorantValue"), entity.PrtMarkerColorantValue);
-					rdr.Insert(record, DbInsertOptions.KeepCurrentPosition);
+					rdr.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 					
 					entity.PrimKey = (System.Int32)rdr.GetValue(rdr.GetOrdinal("PrimKey"));
 					results++;
