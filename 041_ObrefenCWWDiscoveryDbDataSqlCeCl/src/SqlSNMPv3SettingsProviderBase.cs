@@ -545,7 +545,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				commandWrapper.CommandType = CommandType.TableDirect;
 				commandWrapper.IndexName = "PK_SNMPv3Settings";
-				commandWrapper.SetRange(DbRangeOptions.Match, new object[] { entity.PrimaryKey }, null);
+				commandWrapper.SetRange(DbRangeOptions.Match, new object[] { entity.OriginalPrimaryKey }, null);
 			
 				if(transactionManager != null)
 				{
@@ -560,7 +560,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					if (rs.Read())
 					{
-						rs.SetValue(rs.GetOrdinal("primaryKey"), entity.OriginalPrimaryKey);																																																												
+						rs.SetValue(rs.GetOrdinal("primaryKey"), entity.PrimaryKey);																																																												
 						rs.SetValue(rs.GetOrdinal("contextName"), entity.ContextName);																																																												
 						rs.SetValue(rs.GetOrdinal("authenticationValue"), entity.AuthenticationValue);																																																												
 						rs.SetValue(rs.GetOrdinal("encryptionValue"), entity.EncryptionValue);																																																												
