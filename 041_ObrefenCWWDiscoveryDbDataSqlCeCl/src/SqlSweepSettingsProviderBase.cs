@@ -300,6 +300,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 			
+			if (!String.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText += " ORDER BY " + Utility.ParseSortExpression(typeof(SweepSettingsColumn), orderBy);
+			}
+			
 			TList<SweepSettings> rows = new TList<SweepSettings>();
 			
 			IDataReader reader = null;
@@ -314,7 +319,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				Fill(reader, rows, 0, int.MaxValue);
+				Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 				
 				// get the row count
@@ -415,6 +420,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (!String.IsNullOrEmpty(whereClause) )
 				{
 					commandWrapper.CommandText += " WHERE " + whereClause;
+				}
+
+				if (!String.IsNullOrEmpty(orderBy))
+				{
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
 				}
 
 				if (transactionManager != null)
