@@ -266,7 +266,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				reader = Utility.ExecuteReader( database, command);
 				}
 
-				Fill(reader, rows, 0, int.MaxValue);
+				Fill(reader, rows, start, pageLength);
 
 
 				count = rows.Count;
@@ -349,6 +349,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				if (!String.IsNullOrEmpty(whereClause))
 					command.CommandText += " WHERE " + whereClause;
+
+				if (!String.IsNullOrEmpty(orderBy))
+					command.CommandText += " ORDER BY " + orderBy;
 
 				if (transactionManager != null)
 				{
