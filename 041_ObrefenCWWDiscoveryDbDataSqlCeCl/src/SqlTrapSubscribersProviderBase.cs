@@ -371,6 +371,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				if (!string.IsNullOrEmpty(whereClause))
 					commandWrapper.CommandText += " WHERE " + whereClause;
+				if (!string.IsNullOrEmpty(orderBy))
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
 				
 				if (transactionManager != null)
 				{
