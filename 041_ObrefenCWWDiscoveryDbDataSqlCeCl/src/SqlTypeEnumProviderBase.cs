@@ -286,7 +286,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				    reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-                TypeEnumProviderBaseCore.Fill(reader, tmp, 0, int.MaxValue);
+                TypeEnumProviderBaseCore.Fill(reader, tmp, start, pageLength);
                 count = tmp.Count;
                 if (reader.NextResult() && reader.Read())
                 {
@@ -370,6 +370,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					commandWrapper.CommandText += " WHERE " + whereClause;
 				}
 				
+				if ( !string.IsNullOrEmpty(orderBy) )
+				{
+					commandWrapper.CommandText += (orderBy.TrimStart().StartsWith("ORDER BY", StringComparison.OrdinalIgnoreCase) ? " " : " ORDER BY ") + orderBy;
+				}
+				
 				if(transactionManager != null)
 				{
 				    using (SqlCeDataReader rdr = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader)
@@ -386,7 +391,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				    }			
 				}
 				
-				count = tmp.Count;				
+				using (SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [TypeEnum]"))
+				{
+					if ( !string.IsNullOrEmpty(whereClause) )
+					{
+						countCommand.CommandText += " WHERE " + whereClause;
+					}
+					count = Convert.ToInt32(transactionManager != null ? Utility.ExecuteScalar(transactionManager, countCommand) : Utility.ExecuteScalar(database, countCommand));
+				}
 			}
 			
 			return tmp;
