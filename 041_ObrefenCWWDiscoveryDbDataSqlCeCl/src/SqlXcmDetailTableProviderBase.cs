@@ -396,6 +396,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					commandWrapper.CommandText = commandWrapper.CommandText + " WHERE " + whereClause;
 				}
 				
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					commandWrapper.CommandText = commandWrapper.CommandText + " ORDER BY " + orderBy;
+				}
+				
 				if (transactionManager != null)
 				{
 					using(SqlCeTypes.SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeTypes.SqlCeDataReader)
