@@ -310,6 +310,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 }//end foreach
             }//end if
 
+            if (!String.IsNullOrEmpty(orderBy))
+            {
+                cmd.CommandText += " ORDER BY " + Utility.ParseSortExpression(typeof(XcmDevDetailTableColumn), orderBy);
+            }
+
             #endregion 
 		
             TList<XcmDevDetailTable> rows = new TList<XcmDevDetailTable>();
@@ -326,7 +331,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     reader = Utility.ExecuteReader(database, cmd);
                 }
                 
-                Fill(reader, rows, 0, int.MaxValue);
+                Fill(reader, rows, start, pageLength);
                 count = rows.Count;
                     
                 if (reader.NextResult() && reader.Read())
@@ -411,6 +416,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 if (!String.IsNullOrEmpty(whereClause))
                 {
                     cmd.CommandText += " WHERE " + whereClause;
+                }
+
+                if (!String.IsNullOrEmpty(orderBy))
+                {
+                    cmd.CommandText += " ORDER BY " + orderBy;
                 }
 
                 if (transactionManager != null)
