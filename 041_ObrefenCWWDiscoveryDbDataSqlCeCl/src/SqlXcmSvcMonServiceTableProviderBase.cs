@@ -177,7 +177,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             if (whereClause.IndexOf(" OR ") > 0)
                 cspos = " OR ";
 
-            whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
+            whereClause = whereClause.Replace(" AND ", "|&").Replace(" OR ", "|^");
 
             string[] clauseSections = whereClause.ToLower().Split('|');
 
@@ -196,6 +196,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     }
                     else
                     {
+                        cspos = section.StartsWith("^") ? " OR " : " AND ";
+                        section = section.Substring(1);
                         dbCommand.CommandText += cspos;
                     }
 
@@ -388,7 +390,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     reader = Utility.ExecuteReader(database, dbCommand);
                 }
 
-                Fill(reader, rows, 0, int.MaxValue);
+                Fill(reader, rows, start, pageLength);
                 count = rows.Count;
                 if (reader.NextResult() && reader.Read())
                 {
@@ -482,6 +484,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             {
                 if (!string.IsNullOrEmpty(whereClause))
                     cmd.CommandText += " WHERE " + whereClause;
+
+                if (!string.IsNullOrEmpty(orderBy))
+                    cmd.CommandText += " ORDER BY " + orderBy;
 
                 if (transactionManager != null)
                 {
