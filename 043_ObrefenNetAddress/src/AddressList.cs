@@ -63,7 +63,7 @@ namespace Obrefen.Net.Address
             {
                 for (int i = 0; i < Count; i++)
                 {
-                    if ((this[i]) is TalriraDnsAddress)
+                    if (this[i].DnsAddress != null)
                         return true;
                 }
                 return false;
@@ -628,11 +628,11 @@ namespace Obrefen.Net.Address
             {
                 ITalriraAddress talriraAddress = this[i];
 
-                // Compares object references, not values, so only the IPAddress instance that
-                // resolving stored matches. An equal address parsed elsewhere is not found.
+                // Compares address values, so an equal address from another instance also
+                // matches.
                 if (talriraAddress.DnsAddress != null && talriraAddress.DnsAddress.IpAddress != null &&
                     talriraAddress.DnsAddress.IpAddress.AddressFamily == ep.AddressFamily &&
-                    (object)talriraAddress.DnsAddress.IpAddress == (object)((System.Net.IPEndPoint)ep).Address)
+                    talriraAddress.DnsAddress.IpAddress.Equals(((System.Net.IPEndPoint)ep).Address))
                 {
                     return talriraAddress;
                 }
