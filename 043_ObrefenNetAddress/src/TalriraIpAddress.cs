@@ -96,10 +96,14 @@ namespace Obrefen.Net.Address
             : base(ip.GetAddressBytes())
         {
 
-            // A dotted mask is tried first; a plain integer becomes the prefix. Either TryParse
-            // writes its out field, so a failed mask parse leaves m_mask null.
-            if (!IPAddress.TryParse(maskOrPrefix, out this.m_mask) &&
-                !Int32.TryParse(maskOrPrefix, out this.m_prefix))
+            // A plain integer becomes the prefix; otherwise a dotted mask is tried. A failed mask
+            // parse leaves m_mask null.
+            int prefix;
+            if (Int32.TryParse(maskOrPrefix, out prefix))
+            {
+                this.m_prefix = prefix;
+            }
+            else if (!IPAddress.TryParse(maskOrPrefix, out this.m_mask))
             {
                 throw new ArgumentException("invalid mask", "maskOrPrefix");
             }
@@ -547,9 +551,9 @@ namespace Obrefen.Net.Address
         {
             get
             {
-                // Throws NullReferenceException when NetworkAddress is null, e.g. an IPv4 address
-                // without a mask.
-                if (AddressUtil.ArraysEqual(GetAddressBytes(), this.NetworkAddress.GetAddressBytes()))
+                // Returns false when NetworkAddress is null, e.g. an IPv4 address without a mask.
+                IPAddress network = this.NetworkAddress;
+                if (network != null && AddressUtil.ArraysEqual(GetAddressBytes(), network.GetAddressBytes()))
                 {
                     return true;
                 }
