@@ -115,7 +115,7 @@ namespace Obrefen.Net.Address
                     {
                         // IncrementBytes fails only when the address cannot go any higher, which
                         // can happen if the end is the top address.
-                        throw new System.Exception("AddressUtil.IncrementBytes problem");
+                        return false;
                     }
                 }
             }
