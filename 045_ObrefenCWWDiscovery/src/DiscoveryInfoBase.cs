@@ -42,8 +42,8 @@ namespace Obrefen.CWW.Discovery
 
         /// <summary>
         /// Only oidColl is deep-copied. Status is shared between the source and the copy. The copy
-        /// is always a DiscoveryInfo, and it takes the base m_ipAddress field, not the
-        /// ITalriraAddress object that DiscoveryInfo's IPAddress reads from. Returns null for a
+        /// is always a DiscoveryInfo, and it takes the address through the IPAddress property,
+        /// which DiscoveryInfo backs with its ITalriraAddress object. Returns null for a
         /// null source.
         /// </summary>
         public static DiscoveryInfo DoDeepCopy(DiscoveryInfo srcObj)
@@ -53,7 +53,7 @@ namespace Obrefen.CWW.Discovery
             {
                 objNewDiscoInfo = new DiscoveryInfo();
                 objNewDiscoInfo.PrinterID = srcObj.PrinterID;
-                objNewDiscoInfo.m_ipAddress = srcObj.m_ipAddress;
+                objNewDiscoInfo.IPAddress = srcObj.IPAddress;
                 objNewDiscoInfo.IPXAddress = srcObj.IPXAddress;
                 objNewDiscoInfo.MACAddr = srcObj.MACAddr;
                 objNewDiscoInfo.SysObjID = srcObj.SysObjID;
