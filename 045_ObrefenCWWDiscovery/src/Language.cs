@@ -12,8 +12,8 @@ namespace Obrefen.CWW.Discovery
 	internal class Language
 	{
 		/// <summary>
-		/// Stays null when the parameterless constructor is used. Any logging path reached through
-		/// that constructor then dereferences null.
+		/// Stays null when the parameterless constructor is used. GetString then skips its
+		/// logging.
 		/// </summary>
 		private EvroLio.Log m_log = null;
 		private string m_currentLanguage = "en";
@@ -78,12 +78,14 @@ namespace Obrefen.CWW.Discovery
 				}
 				else
 				{
-					m_log.WriteEntry("unable to translate enumName=" + enumName, EventLogEntryType.Warning);
+					if(m_log != null)
+						m_log.WriteEntry("unable to translate enumName=" + enumName, EventLogEntryType.Warning);
 				}
 			}
 			catch(Exception ex)
 			{
-				m_log.WriteEntry(ex.ToString(), EventLogEntryType.Warning);
+				if(m_log != null)
+					m_log.WriteEntry(ex.ToString(), EventLogEntryType.Warning);
 			}
 			return str;
 		}
