@@ -18,6 +18,7 @@ namespace Obrefen.Spectre
 		private const int STATUS_ERROR = 1;
 		private const string JTA_SEC_GUID = "7A315B4E-C93E-4A6F-B456-DD29071DBA87";
 		private const string CHARGEBACK_USER = "AA$$BB%%CC";
+		private const string CHARGEBACK_ACCOUNTING_USER = "AA$$BB%%AU";
 
 		private static string mChargeBackChache = string.Empty;
 		private static Object mChargeBackChacheLock = new Object();
@@ -525,7 +526,9 @@ namespace Obrefen.Spectre
 
 			//Define all fields, chargeback codes, assigned users from jtaDbv1
 			chargebackDef.StartChargebackList();
-			chargebackDef.StartUser(userName, domainName, CustomerChargebackCode.GetAccountingUserName(domainName + "\\" + userName));
+			string accountingUserName = CustomerChargebackCode.GetAccountingUserName(domainName + "\\" + userName);
+			//the accounting user name goes in as a token, so a cached list can be handed to any user
+			chargebackDef.StartUser(userName, domainName, CHARGEBACK_ACCOUNTING_USER);
 
 			//Start-Define chargeback account
 			chargebackDef.StartAccount();
@@ -605,14 +608,14 @@ namespace Obrefen.Spectre
 				//after substituting the actual querying user name for the token
 				if (DateTime.Compare( mChargeBackChacheStart.AddMinutes( gs.gs_ChargebackCodeCacheInterval ), DateTime.Now ) > 0 && mChargeBackChache.Length > 0)
 				{
-					return mChargeBackChache.Replace(CHARGEBACK_USER,accountingName );
+					return SubstituteUser(mChargeBackChache.Replace(CHARGEBACK_USER,accountingName ), accountingUserName);
 				}
 
 				lock (mChargeBackChacheLock)
 				{
 					if (DateTime.Compare( mChargeBackChacheStart.AddMinutes( gs.gs_ChargebackCodeCacheInterval ), DateTime.Now ) > 0 && mChargeBackChache.Length > 0)
 					{
-						string xml = mChargeBackChache.Replace(CHARGEBACK_USER,accountingName );
+						string xml = SubstituteUser(mChargeBackChache.Replace(CHARGEBACK_USER,accountingName ), accountingUserName);
 						return xml;
 					}
 
@@ -651,7 +654,10 @@ namespace Obrefen.Spectre
 								chargebackDef.AddChargebackFieldValue(reader["value"].ToString());
 							}
 
-							chargebackDef.EndChargebackCode();
+							if (!string.IsNullOrEmpty(lastID))
+							{
+								chargebackDef.EndChargebackCode();
+							}
 						}
 					}
 				
@@ -665,7 +671,7 @@ namespace Obrefen.Spectre
 					mChargeBackChacheStart = DateTime.Now;
 
 					//return the cached user query after substituting the actual querying user name for the token
-					return mChargeBackChache.Replace(CHARGEBACK_USER,accountingName );
+					return SubstituteUser(mChargeBackChache.Replace(CHARGEBACK_USER,accountingName ), accountingUserName);
 				}
 			}
 
@@ -674,7 +680,7 @@ namespace Obrefen.Spectre
 			chargebackDef.EndChargebackList();
 
 			//return the xml string.
-			return chargebackDef.GetXmlStringFromXDM();
+			return SubstituteUser(chargebackDef.GetXmlStringFromXDM(), accountingUserName);
 		}
 
 		[System.Web.Services.WebMethod]	
@@ -769,6 +775,11 @@ namespace Obrefen.Spectre
 			return retVal;
 		}
 
+
+		private static string SubstituteUser(string xml, string accountingUserName)
+		{
+			return xml.Replace(CHARGEBACK_ACCOUNTING_USER, System.Security.SecurityElement.Escape(accountingUserName));
+		}
 
 		/// <summary>
 		/// Returns the name of the machine making the web service request
