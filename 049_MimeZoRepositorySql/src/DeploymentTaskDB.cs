@@ -193,7 +193,7 @@ namespace MimeZo.Repository.Sql
                 // Earlier values, such as an unset default(DateTime) of 0001-01-01, are raised to
                 // that floor so the parameter does not overflow. Later dates pass through
                 // unchanged.
-                sqlCommand.Parameters.Add("@cdt_scheduleTime", SqlDbType.DateTime).Value = deploymentTask.ScheduleTimeInDate <= System.Data.SqlTypes.SqlDateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : deploymentTask.ScheduleTimeInDate;
+                sqlCommand.Parameters.Add("@cdt_scheduleTime", SqlDbType.DateTime).Value = deploymentTask.ScheduleTimeInDate <= System.Data.SqlTypes.SqlDateTime.MinValue.Value ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : deploymentTask.ScheduleTimeInDate;
                 sqlCommand.Parameters.Add("@cdt_status", SqlDbType.Int).Value = Convert.ToInt32(deploymentTask.Status);
                 // The last-edit and created parameters both get the local server time at the
                 // moment of saving, not UTC.
