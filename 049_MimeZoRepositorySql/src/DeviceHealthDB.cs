@@ -835,11 +835,11 @@ namespace MimeZo.Repository.Sql
                 if (inCompliance)
                 {
                     // Change Parameter For against the new  ppr_status in DB.
-                    command.Parameters.Add("@ppr_status", SqlDbType.Bit).Value = 2;
+                    command.Parameters.Add("@ppr_status", SqlDbType.Int).Value = 2;
                 }
                 else
                 {
-                    command.Parameters.Add("@ppr_status", SqlDbType.Bit).Value = 3;
+                    command.Parameters.Add("@ppr_status", SqlDbType.Int).Value = 3;
                 }
                 command.Connection.Open();
                 return command.ExecuteReader(CommandBehavior.CloseConnection);
