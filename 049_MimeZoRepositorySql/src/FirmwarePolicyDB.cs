@@ -253,7 +253,7 @@ namespace MimeZo.Repository.Sql
             // closes that connection, so its lifetime rests with the caller's handling of the
             // reader.
             cmd.Connection.Open();
-            return cmd.ExecuteReader();
+            return cmd.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -422,9 +422,9 @@ namespace MimeZo.Repository.Sql
                 sqlParmeters.Add("@pufp_randomizeDownloadCheckIn", SqlDbType.Int).Value = model.RandomizeDownloadCheckInUnits;
                 sqlParmeters.Add("@pufp_installFrequency", SqlDbType.Int).Value = model.InstallCheckFrequency;
                 sqlParmeters.Add("@pufp_installFrequencyInterval", SqlDbType.Int).Value = model.InstallFrequencyInterval;
-                // An unset install time is sent as DateTime.MinValue, which lies outside the SQL
-                // DateTime range starting at 1753. The model must carry a real value here.
-                sqlParmeters.Add("@pufp_installTime", SqlDbType.DateTime).Value = model.InstallTime;
+                // An unset install time (DateTime.MinValue, which lies outside the SQL DateTime
+                // range starting at 1753) is sent as NULL, matching how GetById reads it.
+                sqlParmeters.Add("@pufp_installTime", SqlDbType.DateTime).Value = model.InstallTime == DateTime.MinValue ? (object)DBNull.Value : model.InstallTime;
                 sqlParmeters.Add("@pufp_repeatInstall", SqlDbType.Bit).Value = model.RepeatInstall;
                 sqlParmeters.Add("@pufp_defaultPolicyType", SqlDbType.Int).Value = model.DefaultPolicyType;
                 sqlParmeters.Add("@pufp_enableFirmwarePatch", SqlDbType.Bit).Value = model.EnableFirmwarePatch;
