@@ -212,9 +212,8 @@ namespace MimeZo.Repository.Sql
             sqlCommand.Parameters.Add("@pt_startTime", SqlDbType.DateTime).Value = task.StartDate;
             sqlCommand.Parameters.Add("@pt_customerview", SqlDbType.Bit).Value = false;
             sqlCommand.Parameters.Add("@pt_originalStartDate", SqlDbType.DateTime).Value = task.StartDate;
-            // PrinterUpgradeFirmwarePolicyId is nullable elsewhere; a null here is sent as a
-            // missing value rather than DBNull, which the procedure may reject as absent.
-            sqlCommand.Parameters.Add("@pt_pufpId", SqlDbType.Int).Value = task.PrinterUpgradeFirmwarePolicyId;
+            // PrinterUpgradeFirmwarePolicyId is nullable elsewhere; a null here is sent as DBNull.
+            sqlCommand.Parameters.Add("@pt_pufpId", SqlDbType.Int).Value = (object)task.PrinterUpgradeFirmwarePolicyId ?? DBNull.Value;
 
             // The new task id comes back through this output parameter and is read only after the
             // connection is closed.
