@@ -338,7 +338,10 @@ namespace MimeZo.Repository.Sql
                         model.User = Convert.ToString(oDataReader["pp_user"]);
                         model.AuditFrequency = (PasswordEnums.MonitorPasswordFrequency)Convert.ToInt32(oDataReader["pp_auditFrequency"]);
 
-                        model.NextAuditScheduleInDate = Convert.ToDateTime(oDataReader["pp_auditScheduleTime"]);
+                        if (oDataReader["pp_auditScheduleTime"] != DBNull.Value)
+                        {
+                            model.NextAuditScheduleInDate = Convert.ToDateTime(oDataReader["pp_auditScheduleTime"]);
+                        }
 
                         model.UpdateFrequency = (PasswordEnums.UpdatePasswordFrequency)Convert.ToInt32(oDataReader["pp_updateFrequency"]);
                         model.UpdateDays = Convert.ToInt32(oDataReader["pp_updateDays"]);
@@ -363,7 +366,7 @@ namespace MimeZo.Repository.Sql
                         // space are split here. All other default names are translated whole.
                         if (!string.IsNullOrEmpty(model.PolicyName) && model.PolicyName.Contains(" ") && model.PolicyName.StartsWith("SDE_") && model.DefaultPolicyType == PasswordEnums.DefaultPolicyType.Default)
                         {
-                            String str1 = model.PolicyName.Substring(0, model.PolicyName.IndexOf(' ') + 1);
+                            String str1 = model.PolicyName.Substring(0, model.PolicyName.IndexOf(' '));
                             String str2 = model.PolicyName.Substring(model.PolicyName.IndexOf(' ') + 1);
                             model.PolicyName = StringLocalizer.getString(str1) + ' ' + str2;
                         }
