@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Text;
 using MimeZo.Repository.Interfaces;
 using MimeZo.ServiceWrapper;
@@ -78,7 +79,7 @@ namespace MimeZo.Repository.Sql
                                     if(p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType==SqlDbType.VarChar)
                                         cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + p.SqlDbType.ToString() + "(max)");
                                     else
-                                        cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + p.SqlDbType.ToString());
+                                        cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + GetTypeDeclaration(p));
                                 }
                                 else
                                 {
@@ -90,7 +91,7 @@ namespace MimeZo.Repository.Sql
                                     else
                                     {
                                         SqlParameter param = cmd.Parameters[index];
-                                        param.Value = param.Value + "," + p.ParameterName + " " + p.SqlDbType.ToString();
+                                        param.Value = param.Value + "," + p.ParameterName + " " + GetTypeDeclaration(p);
                                     }
                                 }
                             }
@@ -179,7 +180,7 @@ namespace MimeZo.Repository.Sql
                                 if (p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType == SqlDbType.VarChar)
                                     cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + p.SqlDbType.ToString() +"(max)");
                                 else
-                                    cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + p.SqlDbType.ToString());
+                                    cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + GetTypeDeclaration(p));
                             }
                             else
                             {
@@ -191,7 +192,7 @@ namespace MimeZo.Repository.Sql
                                 else
                                 {
                                     SqlParameter param = cmd.Parameters[index];
-                                    param.Value = param.Value + "," + p.ParameterName + " " + p.SqlDbType.ToString();
+                                    param.Value = param.Value + "," + p.ParameterName + " " + GetTypeDeclaration(p);
                                 }
                             }
                         }
@@ -252,7 +253,7 @@ namespace MimeZo.Repository.Sql
                             if (p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType == SqlDbType.VarChar)
                                 cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + p.SqlDbType.ToString() + "(max)");
                             else
-                                cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + p.SqlDbType.ToString());
+                                cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + GetTypeDeclaration(p));
                         }
                         else
                         {
@@ -264,7 +265,7 @@ namespace MimeZo.Repository.Sql
                             else
                             {
                                 SqlParameter param = cmd.Parameters[index];
-                                param.Value = param.Value + "," + p.ParameterName + " " + p.SqlDbType.ToString();
+                                param.Value = param.Value + "," + p.ParameterName + " " + GetTypeDeclaration(p);
                             }
                         }
                     }
@@ -274,8 +275,16 @@ namespace MimeZo.Repository.Sql
             // This overrides timeoutInSeconds, so the caller's value has no effect on execution.
             cmd.CommandTimeout = 90;
             cmd.Connection.Open();
-            // If ExecuteReader throws, nothing disposes the connection opened just above.
-            return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            // If ExecuteReader throws, the connection opened just above is disposed before rethrowing.
+            try
+            {
+                return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                conn.Dispose();
+                throw;
+            }
         }
 
         /// <summary>
@@ -304,9 +313,9 @@ namespace MimeZo.Repository.Sql
             }
             else
             {
-                // Other values use their default ToString under the current culture, e.g. a
-                // decimal can come out with a comma separator in some cultures.
-                strCommand.AppendFormat("{0},", value);
+                // Other values are formatted with the invariant culture, so a decimal always
+                // uses a period separator.
+                strCommand.AppendFormat(CultureInfo.InvariantCulture, "{0},", value);
             }
         }
 
@@ -342,6 +351,21 @@ namespace MimeZo.Repository.Sql
                 }
             }
             return sqlParams;
+        }
+
+        private static string GetTypeDeclaration(SqlParameter p)
+        {
+            if (p.SqlDbType == SqlDbType.VarBinary)
+                return p.SqlDbType.ToString() + "(max)";
+            if (p.SqlDbType == SqlDbType.Decimal)
+            {
+                // Scale can read 0 for a parameter built from a value, so the value's own scale is used then.
+                byte scale = p.Scale;
+                if (scale == 0 && p.Value is decimal)
+                    scale = (byte)((decimal.GetBits((decimal)p.Value)[3] >> 16) & 0xFF);
+                return p.SqlDbType.ToString() + "(38," + scale.ToString(CultureInfo.InvariantCulture) + ")";
+            }
+            return p.SqlDbType.ToString();
         }
     }
 }
