@@ -829,8 +829,8 @@ namespace IxteLor
 		/// <param name="policyNode"></param>
 		public void InitializeColorModificationFlags(XPathNodeIterator policyNode)
 		{
-			// m_AllowColorModification is never read from the XML here. It stays true unless
-			// reading throws, and only the Specified flag takes the element's boolean value.
+			// m_AllowColorModification defaults to true when the element is absent and is set to
+			// false if reading throws.
 			this.m_AllowColorModification = true;
 			this.m_AllowColorModificationSpecified = false;
 
@@ -840,10 +840,10 @@ namespace IxteLor
 
 				if (xNav.MoveToChild(RulesEngineConstants.policyAllowModificationColorTag, string.Empty))
 				{
-					// The element's text sets whether the color element is written back out by
-					// AddToXmlWriter. The log line below reports m_AllowColorModification, not
-					// this value.
-					this.m_AllowColorModificationSpecified = Convert.ToBoolean(xNav.InnerXml);
+					// The element's text sets m_AllowColorModification, and the Specified flag
+					// makes AddToXmlWriter write the color element back out.
+					this.m_AllowColorModification = Convert.ToBoolean(xNav.InnerXml);
+					this.m_AllowColorModificationSpecified = true;
 
 					EventLogger.getInstance().WriteEntry("InitializeSidesModificationFlags: Is print policy certified for duplex printing: " + m_AllowColorModification.ToString(),
 						EventLogger.LogLevelEnum.LogMessage, EventLogger.XPAEventLogEventId.eColorModificationFlagRead);					
