@@ -204,7 +204,7 @@ namespace IxteLor
             if (JobTypeCharacteristic != null && JobTypeCharacteristic.Enabled)
             {
                 writer.WriteStartElement(characteristicAllAssociatedJobTypesTag);
-                writer.WriteAttributeString(characteristicAmountAttribute, JobTypeCharacteristic.ComparisonType.ToString());
+                writer.WriteAttributeString("Value", JobTypeCharacteristic.ComparisonType.ToString());
                 writer.WriteStartElement(characteristicAssociatedJobTypeIdTag);
                 writer.WriteString(JobTypeCharacteristic.PrintJobTypes.ToString());
                 writer.WriteEndElement();
