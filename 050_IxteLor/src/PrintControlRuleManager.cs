@@ -72,6 +72,7 @@ namespace IxteLor
             // Clearing first means a reload with a null document leaves the manager empty, not
             // holding the previous rules.
             m_PrintControlRules.Clear();
+            m_PrintControlRuleNodeString = null;
 
             bool resetCache = false;
 
