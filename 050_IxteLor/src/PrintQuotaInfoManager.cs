@@ -381,7 +381,7 @@ namespace IxteLor
 
                     if (xNavIter != null)
                     {
-                        xNavIter.Current.AppendChild(PrintQuotaInfoXMLTags.propertiesTag);//empty props tag
+                        xNavIter.Current.AppendChildElement(null, PrintQuotaInfoXMLTags.propertiesTag, String.Empty, null);//empty props tag
                     }
                 }
 
@@ -472,6 +472,19 @@ namespace IxteLor
             //providing document is the responsibility of the caller
             #endregion
 
+            static private void SetUserQuotaAttribute(XPathNavigator nav, string attributeName, string value)
+            {
+                if (nav.MoveToAttribute(attributeName, string.Empty))
+                {
+                    nav.SetValue(value);
+                    nav.MoveToParent();
+                }
+                else
+                {
+                    nav.CreateAttribute(null, attributeName, string.Empty, value);
+                }
+            }
+
             public void AddOrUpdateUserPrintQuotaInfo(UserPrintQuotaInfo quotaInfo)
             {
                 // The id is used as given here, unlike GetUserPrintQuotaInfo, which lower-cases it
@@ -507,51 +520,32 @@ namespace IxteLor
                     XPathNavigator nav = thisUserQuotaNode.Current;
 
                     //total allocated
-                    nav.MoveToAttribute(PrintQuotaInfoXMLTags.TotalAllocatedAttribute, string.Empty);
-                    // If an attribute is missing, MoveToAttribute fails and SetValue writes to the
-                    // user element itself, and MoveToParent then moves above it.
-                    nav.SetValue(quotaInfo.TotalImpressionQuotaAllocation.ToString());
-                    nav.MoveToParent();
+                    // If an attribute is missing, it is created on the user element.
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.TotalAllocatedAttribute, quotaInfo.TotalImpressionQuotaAllocation.ToString());
 
                     //color allocated
-                    nav.MoveToAttribute(PrintQuotaInfoXMLTags.ColorAllocatedAttribute, string.Empty);
-                    nav.SetValue(quotaInfo.ColorImpressionQuotaAllocation.ToString());
-                    nav.MoveToParent();
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.ColorAllocatedAttribute, quotaInfo.ColorImpressionQuotaAllocation.ToString());
 
                     //total available
-                    nav.MoveToAttribute(PrintQuotaInfoXMLTags.TotalAvailableAttribute, string.Empty);
-                    nav.SetValue(quotaInfo.TotalImpressionQuotaAvailable.ToString());
-                    nav.MoveToParent();
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.TotalAvailableAttribute, quotaInfo.TotalImpressionQuotaAvailable.ToString());
 
                     //color available
-                    nav.MoveToAttribute(PrintQuotaInfoXMLTags.ColorAvailableAttribute, string.Empty);
-                    nav.SetValue(quotaInfo.ColorImpressionQuotaAvailable.ToString());
-                    nav.MoveToParent();
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.ColorAvailableAttribute, quotaInfo.ColorImpressionQuotaAvailable.ToString());
 
                     //total used
-                    nav.MoveToAttribute(PrintQuotaInfoXMLTags.TotalUsedAttribute, string.Empty);
-                    nav.SetValue(quotaInfo.TotalImpressionQuotaUsage.ToString());
-                    nav.MoveToParent();
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.TotalUsedAttribute, quotaInfo.TotalImpressionQuotaUsage.ToString());
 
                     //color used
-                    nav.MoveToAttribute(PrintQuotaInfoXMLTags.ColorUsedAttribute, string.Empty);
-                    nav.SetValue(quotaInfo.ColorImpressionQuotaUsage.ToString());
-                    nav.MoveToParent();
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.ColorUsedAttribute, quotaInfo.ColorImpressionQuotaUsage.ToString());
 
                     //price available
-                    nav.MoveToAttribute(PrintQuotaInfoXMLTags.PriceAvailableAttribute, string.Empty);
-                    nav.SetValue(quotaInfo.PriceQuotaAvailable.ToString());
-                    nav.MoveToParent();
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.PriceAvailableAttribute, quotaInfo.PriceQuotaAvailable.ToString());
 
                     //price allocated
-                    nav.MoveToAttribute(PrintQuotaInfoXMLTags.PriceAllocatedAttribute, string.Empty);
-                    nav.SetValue(quotaInfo.PriceQuotaAllocation.ToString());
-                    nav.MoveToParent();
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.PriceAllocatedAttribute, quotaInfo.PriceQuotaAllocation.ToString());
 
                     //price used
-                    nav.MoveToAttribute(PrintQuotaInfoXMLTags.PriceUsedAttribute, string.Empty);
-                    nav.SetValue(quotaInfo.PriceQuotaUsage.ToString());
-                    nav.MoveToParent();
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.PriceUsedAttribute, quotaInfo.PriceQuotaUsage.ToString());
                     #endregion
                 }
 
