@@ -457,7 +457,7 @@ namespace IxteLor.PrintQuotas
 
             xmlNodeStr.Append(idAttributeName);
             xmlNodeStr.Append(PrintQuotaInfoXMLTags.xPathAssignPredicate);
-            xmlNodeStr.Append(m_Id);
+            xmlNodeStr.Append(System.Security.SecurityElement.Escape(m_Id));
             xmlNodeStr.Append(@""" ");
             xmlNodeStr.Append(PrintQuotaInfoXMLTags.TotalAvailableAttribute);
             xmlNodeStr.Append(PrintQuotaInfoXMLTags.xPathAssignPredicate);
@@ -487,17 +487,16 @@ namespace IxteLor.PrintQuotas
 
             xmlNodeStr.Append(PrintQuotaInfoXMLTags.PriceAvailableAttribute);
             xmlNodeStr.Append(PrintQuotaInfoXMLTags.xPathAssignPredicate);
-            // Written with the current culture but read back with the invariant culture, so a
-            // comma decimal separator would make the value fail to parse later.
-            xmlNodeStr.Append(m_PriceQuotaAvailable.ToString());
+            // Written with the invariant culture, matching how the value is read back.
+            xmlNodeStr.Append(m_PriceQuotaAvailable.ToString(CultureInfo.InvariantCulture));
             xmlNodeStr.Append(@""" ");
             xmlNodeStr.Append(PrintQuotaInfoXMLTags.PriceAllocatedAttribute);
             xmlNodeStr.Append(PrintQuotaInfoXMLTags.xPathAssignPredicate);
-            xmlNodeStr.Append(m_PriceQuotaAllocation.ToString());
+            xmlNodeStr.Append(m_PriceQuotaAllocation.ToString(CultureInfo.InvariantCulture));
             xmlNodeStr.Append(@""" ");
             xmlNodeStr.Append(PrintQuotaInfoXMLTags.PriceUsedAttribute);
             xmlNodeStr.Append(PrintQuotaInfoXMLTags.xPathAssignPredicate);
-            xmlNodeStr.Append(m_PriceQuotaUsage.ToString());
+            xmlNodeStr.Append(m_PriceQuotaUsage.ToString(CultureInfo.InvariantCulture));
             xmlNodeStr.Append(@""" ");
 
             xmlNodeStr.Append(PrintQuotaInfoXMLTags.xPathSeparator);
