@@ -175,7 +175,7 @@ namespace IxteLor {
 			string bwPrice			= string.Empty;
 			if (m_BWPriceAssigned) {
 				// Don't need to format here, just output unformatted price.
-				bwPrice	= m_BWPrice.ToString();
+				bwPrice	= m_BWPrice.ToString(CultureInfo.InvariantCulture);
 
 			}
 			
@@ -184,7 +184,7 @@ namespace IxteLor {
 			string colorPrice		= string.Empty;
 			if (m_ColorPriceAssigned) {
 				// Don't need to format here, just output unformatted price.
-				colorPrice	= m_ColorPrice.ToString();
+				colorPrice	= m_ColorPrice.ToString(CultureInfo.InvariantCulture);
 
 			}
 			
