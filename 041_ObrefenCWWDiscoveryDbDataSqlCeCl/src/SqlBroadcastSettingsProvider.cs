@@ -47,10 +47,21 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		/// <returns>Returns true if operation suceeded.</returns>
 		public override bool Insert(TransactionManager transactionManager, BroadcastSettings entity)				
 		{
+			EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool retVal = base.Insert(transactionManager, entity);
-            ConvertTwoQuoteToOne(entity);
-		    return retVal;
+			bool retVal;
+			try
+			{
+				retVal = base.Insert(transactionManager, entity);
+			}
+			catch
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
+			ConvertTwoQuoteToOne(entity);
+			return retVal;
 		}
         #endregion
 
@@ -67,10 +78,21 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		/// <returns>Returns true if the row was successfully updated, otherwise false.</returns>
 		public override bool Update(TransactionManager transactionManager, BroadcastSettings entity)
 		{
+			EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool retVal = base.Update(transactionManager, entity);
-            ConvertTwoQuoteToOne(entity);
-		    return retVal;
+			bool retVal;
+			try
+			{
+				retVal = base.Update(transactionManager, entity);
+			}
+			catch
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
+			ConvertTwoQuoteToOne(entity);
+			return retVal;
 		}
 		#endregion
 
