@@ -37,8 +37,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 	/// <returns>true if the record was saved.</returns>
 	public override bool Insert(TransactionManager transactionManager, DiscoveryData entity)
 	{
+		EntityState state = entity.EntityState;
 		ConvertOneQuoteToTwo(entity);
-		bool returnResult = base.Insert(transactionManager,entity);
+		bool returnResult;
+		try
+		{
+			returnResult = base.Insert(transactionManager,entity);
+		}
+		catch
+		{
+			ConvertTwoQuoteToOne(entity);
+			entity.EntityState = state;
+			throw;
+		}
 		ConvertTwoQuoteToOne(entity);
 		return returnResult;
 	}
@@ -50,8 +61,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 	/// <returns>true if the record was updated.</returns>
 	public override bool Update(TransactionManager transactionManager, DiscoveryData entity)
 	{
+		EntityState state = entity.EntityState;
 		ConvertOneQuoteToTwo(entity);
-		bool returnResult = base.Update(transactionManager,entity);
+		bool returnResult;
+		try
+		{
+			returnResult = base.Update(transactionManager,entity);
+		}
+		catch
+		{
+			ConvertTwoQuoteToOne(entity);
+			entity.EntityState = state;
+			throw;
+		}
 		ConvertTwoQuoteToOne(entity);
 		return returnResult;
 	}
