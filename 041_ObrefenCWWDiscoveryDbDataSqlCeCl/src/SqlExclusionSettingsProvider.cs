@@ -23,8 +23,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		/// <returns>Returns true if operation is successful.</returns>
 		public override bool Insert(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.ExclusionSettings entity)
 		{
+			Obrefen.CWW.DiscoveryDb.Entities.EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool result = base.Insert(transactionManager, entity);
+			bool result;
+			try
+			{
+				result = base.Insert(transactionManager, entity);
+			}
+			catch
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
 			ConvertTwoQuoteToOne(entity);
 			return result;
 		}
@@ -37,8 +48,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		/// <returns>Returns true if operation is successful.</returns>
 		public override bool Update(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.ExclusionSettings entity)
 		{
+			Obrefen.CWW.DiscoveryDb.Entities.EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool result = base.Update(transactionManager, entity);
+			bool result;
+			try
+			{
+				result = base.Update(transactionManager, entity);
+			}
+			catch
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
 			ConvertTwoQuoteToOne(entity);
 			return result;
 		}
