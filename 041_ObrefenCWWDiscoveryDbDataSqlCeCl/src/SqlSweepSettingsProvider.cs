@@ -24,8 +24,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		/// <param name="entity">The <see cref="SweepSettings"/> instance.</param>
 		public override bool Insert(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.SweepSettings entity)
 		{
+			EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool result = base.Insert (transactionManager, entity);
+			bool result;
+			try
+			{
+				result = base.Insert(transactionManager, entity);
+			}
+			catch
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
 			ConvertTwoQuoteToOne(entity);
 			return result;
 		}
@@ -37,8 +48,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		/// <param name="entity">The <see cref="SweepSettings"/> instance.</param>
 		public override bool Update(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.SweepSettings entity)
 		{
+			EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool result = base.Update (transactionManager, entity);
+			bool result;
+			try
+			{
+				result = base.Update(transactionManager, entity);
+			}
+			catch
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
 			ConvertTwoQuoteToOne(entity);
 			return result;
 		}
