@@ -44,8 +44,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		///<returns>True if operation is successful.</returns>
 		public override bool Insert(TransactionManager transactionManager, TrapCurrentSettings entity)
 		{
+			EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool ret = base.Insert(transactionManager, entity);
+			bool ret;
+			try
+			{
+				ret = base.Insert(transactionManager, entity);
+			}
+			catch
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
 			ConvertTwoQuoteToOne(entity);
 			return ret;
 		}
@@ -60,8 +71,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		///<remarks>Update based on primary key(s).</remarks>		///<returns>Returns true if operation is successful.</returns>
 		public override bool Update(TransactionManager transactionManager, TrapCurrentSettings entity)
 		{
+			EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool ret = base.Update(transactionManager, entity);
+			bool ret;
+			try
+			{
+				ret = base.Update(transactionManager, entity);
+			}
+			catch
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
 			ConvertTwoQuoteToOne(entity);
 			return ret;
 		}
