@@ -41,11 +41,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		/// <returns>Returns true if operation is successful.</returns>
 		public override bool Insert(TransactionManager transactionManager, TrapSubscribers entity)
 		{
+			EntityState state = entity.EntityState;
 			this.ConvertOneQuoteToTwo(entity);
-
-			bool rtnval = base.Insert(transactionManager, entity);
+			bool rtnval;
+			try
+			{
+				rtnval = base.Insert(transactionManager, entity);
+			}
+			catch
+			{
+				this.ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
 			this.ConvertTwoQuoteToOne(entity);
-
 			return rtnval;
 		}
 
@@ -65,11 +74,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		/// <returns>Returns true if operation is successful.</returns>
 		public override bool Update(TransactionManager transactionManager, TrapSubscribers entity)
 		{
+			EntityState state = entity.EntityState;
 			this.ConvertOneQuoteToTwo(entity);
-
-			bool rtnval = base.Update(transactionManager, entity);
+			bool rtnval;
+			try
+			{
+				rtnval = base.Update(transactionManager, entity);
+			}
+			catch
+			{
+				this.ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+				throw;
+			}
 			this.ConvertTwoQuoteToOne(entity);
-
 			return rtnval;
 		}
 
