@@ -151,7 +151,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			if (transactionManager != null)
 			{
 				database = new SqlCeDatabase(transactionManager.ConnectionString);
-				using (SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+				using (SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					if (rs.Read())
 					{
@@ -589,7 +589,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (transactionManager != null)
 				{
 					database = new SqlCeDatabase(transactionManager.ConnectionString);
-					using (SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+					using (SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 					{
 						SqlCeUpdatableRecord record = rs.CreateRecord();
 						// NOTE: We can't specify the IDENTITY columnvalue
@@ -648,7 +648,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (transactionManager != null)
 				{
 					database = new SqlCeDatabase(transactionManager.ConnectionString);
-					using (SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+					using (SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 					{
 						if (rs.Read())
 						{
