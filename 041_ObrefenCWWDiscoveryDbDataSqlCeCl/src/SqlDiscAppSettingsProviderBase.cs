@@ -122,7 +122,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				sqlDb = new SqlCE.SqlCeDatabase(_connectionString);
 			}
 
-			using (SqlCeResultSet resultSet = sqlDb.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+			using (SqlCeResultSet resultSet = (transactionManager != null ? sqlDb.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : sqlDb.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
 			{
 				if ( resultSet.Read() )
 				{
@@ -495,7 +495,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCE.SqlCeDatabase(_connectionString);
 				}
 
-				using ( SqlCeResultSet results_Set = database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) )
+				using ( SqlCeResultSet results_Set = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)) )
 				{
 					// Create New Record
 					SqlCeUpdatableRecord record;
@@ -555,7 +555,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCE.SqlCeDatabase(_connectionString);
 				}
 
-				using ( SqlCeResultSet resultSet = database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) )
+				using ( SqlCeResultSet resultSet = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)) )
 				{
 					if ( resultSet.Read() )
 					{
