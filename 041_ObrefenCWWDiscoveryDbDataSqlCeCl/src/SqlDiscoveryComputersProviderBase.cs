@@ -110,7 +110,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 			
-			using (SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+			using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
 			{
 				if (rs.Read())
 				{
@@ -1024,7 +1024,7 @@ DiscoveryComputersProviderBaseCore.Fill(reader, rows, start, pageLength);
 			{
 				database = new SqlCeDatabase(_connectionString);
 			}
-			using (SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+			using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
 			{
 				SqlCeUpdatableRecord record = rs.CreateRecord();
 				record.SetValue(rs.GetOrdinal("co_CompUID"), entity.Co_CompUID);
@@ -1114,7 +1114,7 @@ DiscoveryComputersProviderBaseCore.Fill(reader, rows, start, pageLength);
 				database = new SqlCeDatabase(_connectionString);
 			}
 			
-			using (SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+			using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
 			{
 				if (rs.Read())
 				{
