@@ -121,7 +121,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 
-			using (System.Data.SqlServerCe.SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+			using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
 			{
 				if (rs.Read())
 				{
@@ -501,7 +501,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 {
                     database = new SqlCeDatabase(_connectionString);
                 }
-                using (System.Data.SqlServerCe.SqlCeResultSet result = database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+                using (System.Data.SqlServerCe.SqlCeResultSet result = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
                 {
                     System.Data.SqlServerCe.SqlCeUpdatableRecord record = result.CreateRecord();
                     record.SetValue(result.GetOrdinal("dt_DiscoveryType"), entity.Dt_DiscoveryType);
@@ -548,7 +548,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 {
                     database = new SqlCeDatabase(_connectionString);
                 }
-                using (System.Data.SqlServerCe.SqlCeResultSet rs = database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+                using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
                 {
                     if (rs.Read())
                     {
