@@ -82,7 +82,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				database = new SqlCeDatabase(transactionManager.ConnectionString);
 
-				using (SqlCeResultSet resultSet = database.ExecuteResultSet(command, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
+				using (SqlCeResultSet resultSet = database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					if (resultSet.Read())
 					{
@@ -488,7 +488,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					database = new SqlCeDatabase(transactionManager.ConnectionString);
 
-					using (SqlCeResultSet resultset = database.ExecuteResultSet(cmdToExecute, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
+					using (SqlCeResultSet resultset = database.ExecuteResultSet(cmdToExecute, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 					{
 						SqlCeUpdatableRecord record = resultset.CreateRecord();
 
@@ -550,7 +550,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					database = new SqlCeDatabase(transactionManager.ConnectionString);
 
-					using (SqlCeResultSet resultSet = database.ExecuteResultSet(cmdToExecute, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
+					using (SqlCeResultSet resultSet = database.ExecuteResultSet(cmdToExecute, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 					{
 						if (resultSet.Read())
 						{
