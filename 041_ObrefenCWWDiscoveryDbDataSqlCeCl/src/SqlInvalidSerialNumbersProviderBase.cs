@@ -93,7 +93,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			SqlCeCommand commandWrapper = new SqlCeCommand("InvalidSerialNumbers");
 			commandWrapper.CommandType = CommandType.TableDirect;
 			commandWrapper.IndexName  = "PK_InvalidSerialNumbers";
-			commandWrapper.SetRange( DbRangeOptions.InclusiveStart, new Object[]{ is_primKey} , null);
+			commandWrapper.SetRange( DbRangeOptions.Match, new Object[]{ is_primKey} , null);
 			int results = 0;
 
 			if (transactionManager != null)
@@ -149,7 +149,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 			if (whereClause.IndexOf(" OR ") > 0) strOp = " OR ";
 			
-			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
+			whereClause = whereClause.Replace(" AND ", "| AND ").Replace(" OR ", "| OR ");
 			string[] conditions = whereClause.ToLower().Split('|');
 			char[] tr1 = new char[]{'='};
 			char[] tr2 = new char[]{'\''};
@@ -158,7 +158,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				string s = conditions[i];
 				if (i == 0) commandWrapper.CommandText += " WHERE ";
-				else commandWrapper.CommandText += strOp;
+				else
+				{
+					strOp = s.StartsWith(" or ") ? " OR " : " AND ";
+					s = s.Substring(strOp.Length);
+					commandWrapper.CommandText += strOp;
+				}
 				
 				if (s.Trim().StartsWith("is_primkey ")  || s.Trim().StartsWith("is_primkey=") )
 				{
@@ -238,6 +243,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 			
+			if (!String.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText += " ORDER BY " + orderBy;
+			}
+			
 			TList<InvalidSerialNumbers> rows = new TList<InvalidSerialNumbers>();
 			IDataReader reader = null;
 			try
@@ -251,7 +261,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				Fill(reader, rows, 0, int.MaxValue);
+				Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 				
 				if (reader.NextResult() && reader.Read())
@@ -337,6 +347,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					commandWrapper.CommandText += " WHERE " + whereClause;
 				}
 			
+				if (!String.IsNullOrEmpty(orderBy))
+				{
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
+				}
+			
 				if(transactionManager != null)
 				{
 					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader)
@@ -352,7 +367,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}
 				}
 				
-				count = rows.Count;
+				using (SqlCeCommand countCmd = new SqlCeCommand("SELECT COUNT(*) FROM [InvalidSerialNumbers]" + (String.IsNullOrEmpty(whereClause) ? String.Empty : " WHERE " + whereClause)))
+				using (IDataReader countReader = (transactionManager != null) ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
+				{
+					count = countReader.Read() ? countReader.GetInt32(0) : rows.Count;
+				}
 			}
 			return rows;
         }
@@ -370,7 +389,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				commandWrapper.CommandType = CommandType.TableDirect;
 				commandWrapper.IndexName = "PK_InvalidSerialNumbers";
-				commandWrapper.SetRange( DbRangeOptions.InclusiveStart, new Object[] { is_primKey } , null);
+				commandWrapper.SetRange( DbRangeOptions.Match, new Object[] { is_primKey } , null);
 			
 				if (transactionManager != null)
 				{
@@ -484,7 +503,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				commandWrapper.CommandType = CommandType.TableDirect;
 				commandWrapper.IndexName = "PK_InvalidSerialNumbers";
-				commandWrapper.SetRange( DbRangeOptions.InclusiveStart, new Object[] {entity.Is_primKey}, null );
+				commandWrapper.SetRange( DbRangeOptions.Match, new Object[] {entity.Is_primKey}, null );
 
 				if (transactionManager != null)
 				{
