@@ -164,7 +164,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				searchUsingOR = " OR ";
 			}
 						
-			whereClause = whereClause.Replace(" AND ", "|" ).Replace(" OR ", "|" );
+			whereClause = whereClause.Replace(" AND ", "| AND " ).Replace(" OR ", "| OR " );
 			var queryterms = whereClause.ToLower().Split('|');
 
 			char[] trimChars = {'='};
@@ -180,6 +180,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				else 
 				{
+					searchUsingOR = term.StartsWith(" or ") ? " OR " : " AND ";
+					term = term.Substring(searchUsingOR.Length);
 					commandWrapper.CommandText += searchUsingOR;
 				}
 				if (term.Trim().StartsWith("modelcapabilityid ") || term.Trim().StartsWith("modelcapabilityid="))
@@ -274,6 +276,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			}
 
+			if (!string.IsNullOrEmpty(orderBy))
+			{
+				commandWrapper.CommandText += " ORDER BY " + orderBy;
+			}
+
 			TList<ModelCapability> rows = new TList<ModelCapability>();
 			IDataReader reader = null;
 			try
@@ -287,7 +294,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
         		}
 				
-				Fill(reader, rows, 0, int.MaxValue);
+				Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 
 				// get row count
@@ -365,6 +372,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					commandWrapper.CommandText += " WHERE " + whereClause;
 				}
 				
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
+				}
+				
 				if (transactionManager != null)
 	            {
 					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader)
@@ -380,7 +392,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 	                }
         		}
 				
-				count = rows.Count;
+				using (SqlCeCommand countCmd = new SqlCeCommand("SELECT COUNT(*) FROM [ModelCapability]" + (string.IsNullOrEmpty(whereClause) ? string.Empty : " WHERE " + whereClause)))
+				using (IDataReader countReader = (transactionManager != null) ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
+				{
+					count = countReader.Read() ? countReader.GetInt32(0) : rows.Count;
+				}
 			}
 
 			return rows;
