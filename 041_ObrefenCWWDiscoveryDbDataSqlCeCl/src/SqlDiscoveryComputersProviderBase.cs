@@ -171,7 +171,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				appendAnd = " AND ";
 			}
 			
-			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
+			whereClause = whereClause.Replace(" AND ", "| AND ").Replace(" OR ", "| OR ");
 			string[] filters = whereClause.ToLower().Split('|');
 			char[] equalarray = {'='};
 			char[] quotedarray = {'\''};
@@ -185,6 +185,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				else
 				{
+					appendAnd = token.StartsWith(" or ") ? " OR " : " AND ";
+					token = token.Substring(appendAnd.Length);
 					commandWrapper.CommandText += appendAnd;
 				}
 				
