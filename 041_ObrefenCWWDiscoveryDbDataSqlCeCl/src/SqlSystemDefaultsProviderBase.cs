@@ -139,7 +139,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 			if (whereClause.IndexOf(" OR ") > 0)
 				operand = " OR ";
-			whereClause  = whereClause.Replace(" AND ","|").Replace(" OR ","|");
+			whereClause  = whereClause.Replace(" AND ","| AND ").Replace(" OR ","| OR ");
 
 			string[] statements = whereClause.ToLower().Split('|');
 			for (int i=0; i < statements.Length; i++)
@@ -148,7 +148,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (i==0)
 					commandWrapper.CommandText +=" WHERE ";
 				else
+				{
+					operand = s.StartsWith(" or ") ? " OR " : " AND ";
+					s = s.Substring(operand.Length);
 					commandWrapper.CommandText +=operand;
+				}
 
 				if ( s.Trim().StartsWith("sd_id ") || s.Trim().StartsWith("sd_id=") )
 				{
@@ -251,7 +255,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 
-				Fill(reader, tmp, 0, int.MaxValue);
+				Fill(reader, tmp, start, pageLength);
 				count = tmp.Count;
 
 				if (reader.NextResult() && reader.Read() )
@@ -496,7 +500,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						record.SetValue(resultset.GetOrdinal(@"sd_value"), entity.Sd_value);
 						record.SetValue(resultset.GetOrdinal(@"sd_type"), entity.Sd_type);
 
-						resultset.Insert(record, DbInsertOptions.KeepCurrentPosition);						
+						resultset.Insert(record, DbInsertOptions.PositionOnInsertedRow);						
 						entity.Sd_id = (int)resultset.GetValue(resultset.GetOrdinal(@"sd_id"));
 						results++;
 					}
@@ -513,7 +517,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						record.SetValue(resultset.GetOrdinal(@"sd_value"), entity.Sd_value);
 						record.SetValue(resultset.GetOrdinal(@"sd_type"), entity.Sd_type);
 
-						resultset.Insert(record, DbInsertOptions.KeepCurrentPosition);						
+						resultset.Insert(record, DbInsertOptions.PositionOnInsertedRow);						
 						entity.Sd_id = (int)resultset.GetValue(resultset.GetOrdinal(@"sd_id"));
 						results++;
 					}
