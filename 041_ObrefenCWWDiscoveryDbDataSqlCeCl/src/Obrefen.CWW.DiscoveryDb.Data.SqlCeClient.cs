@@ -520,6 +520,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 				if (!String.IsNullOrEmpty(whereClause)) 
 					commandWrapper.CommandText += " WHERE " + whereClause;
+				if (!String.IsNullOrEmpty(orderBy)) 
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
 				TList<ModelCapabilityDataXfer> rows = new TList<ModelCapabilityDataXfer>();
 				TList<ModelCapabilityDataXfer> all = new TList<ModelCapabilityDataXfer>();
 				
