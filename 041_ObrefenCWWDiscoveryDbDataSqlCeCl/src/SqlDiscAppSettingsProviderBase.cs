@@ -374,6 +374,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					cmd.CommandText += " WHERE " + whereClause;
 				}				
+				
+				if ( !string.IsNullOrEmpty(orderBy) )
+				{
+					cmd.CommandText += " ORDER BY " + orderBy;
+				}
 					
 				if (transactionManager != null)
 				{
