@@ -383,6 +383,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					commandWrapper.CommandText += " WHERE " + whereClause;
 				}
 			
+				if (!string.IsNullOrEmpty(orderBy))
+				{
+					commandWrapper.CommandText += " ORDER BY " + orderBy;
+				}
 			
 				if (transactionManager != null)
 				{
