@@ -333,7 +333,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     reader = Utility.ExecuteReader(database, commandWrapper);
                 }
 
-                ApplicationsProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);    // fill the DataReader
+                ApplicationsProviderBaseCore.Fill(reader, rows, start, pageLength);    // fill the DataReader
 
                 count = rows.Count;
                 
