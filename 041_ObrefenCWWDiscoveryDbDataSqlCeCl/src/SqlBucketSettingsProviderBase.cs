@@ -318,7 +318,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(_db, cmd);
 				}
 				
-				BucketSettingsProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				BucketSettingsProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 				if (reader.NextResult() && reader.Read()) 
 				{
