@@ -273,7 +273,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     reader = Utility.ExecuteReader(database, sqlParameterCommand);
                 }
 
-				ComputerDomainStatusStatesProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				ComputerDomainStatusStatesProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = rows.Count;
                 
                 if (reader.NextResult() && reader.Read())
