@@ -292,7 +292,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{					
 					reader = Utility.ExecuteReader(database,commandWrapper);
 				}
-				DiscoveryTypeSettingsProviderBaseCore.Fill(reader, rows, 0, Int32.MaxValue);
+				DiscoveryTypeSettingsProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = rows.Count;
 				
 				if (reader.NextResult())
