@@ -297,7 +297,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
                     reader = Utility.ExecuteReader(database, cmd);
 				}
-				EventsProviderBaseCore.Fill(reader, rows, 0, Int32.MaxValue);
+				EventsProviderBaseCore.Fill(reader, rows, start, pageLength);
                 count = rows.Count;
                 if (reader.NextResult())
                 {
