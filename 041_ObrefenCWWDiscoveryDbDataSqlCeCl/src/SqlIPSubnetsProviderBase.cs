@@ -295,7 +295,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader( database, commandWrapper );
 				}
 
-				Fill( reader, rows, 0, int.MaxValue );
+				Fill( reader, rows, start, pageLength );
 				count = rows.Count;
 				
 				// get row count
