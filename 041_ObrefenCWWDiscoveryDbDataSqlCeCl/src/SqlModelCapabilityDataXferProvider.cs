@@ -54,11 +54,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				sqlCommand.Append( entity.ModelCapabilityDataXferID);
 				sqlCommand.Append(", ");
 				sqlCommand.Append( entity.ModelCapabilityID);
-				sqlCommand.Append(", '");
-				sqlCommand.Append( Convert.ToString((object)entity.Operation).Replace("'", "''"));
-				sqlCommand.Append("', '");
-				sqlCommand.Append( Convert.ToString((object)entity.SNMPOperation).Replace("'", "''"));
-				sqlCommand.Append("') ");
+				sqlCommand.Append(", ");
+				sqlCommand.Append( entity.Operation == null ? "NULL" : "'" + entity.Operation.Replace("'", "''") + "'");
+				sqlCommand.Append(", ");
+				sqlCommand.Append( entity.SNMPOperation == null ? "NULL" : "'" + entity.SNMPOperation.Replace("'", "''") + "'");
+				sqlCommand.Append(") ");
 				dataProvider.ExecuteNonQuery(transactionManager, CommandType.Text, sqlCommand.ToString());
 			}
 			
