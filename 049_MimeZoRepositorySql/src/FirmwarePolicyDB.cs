@@ -198,14 +198,13 @@ namespace MimeZo.Repository.Sql
                         model.DefaultPolicyType = reader["pufp_defaultPolicyType"] != DBNull.Value ? (DefaultPolicyType)Convert.ToInt32(reader["pufp_defaultPolicyType"]) : DefaultPolicyType.None;
 
                         // Stored default names of the form "SDE_<key> <value>" are localized in
-                        // two parts. The key is cut up to and including the first space, so the
-                        // trailing space is part of the lookup text. The remainder after that
-                        // space is appended unchanged. Example: "SDE_X 5" looks up "SDE_X " and
-                        // yields localized("SDE_X ") + " 5". Names that are not defaults are
-                        // returned exactly as stored.
+                        // two parts. The key is cut up to the first space, as the list loader does.
+                        // The remainder after that space is appended unchanged. Example: "SDE_X 5"
+                        // looks up "SDE_X" and yields localized("SDE_X") + " 5". Names that are not
+                        // defaults are returned exactly as stored.
                         if (!string.IsNullOrEmpty(model.PolicyName) && model.PolicyName.Contains(" ") && model.PolicyName.StartsWith("SDE_") && model.DefaultPolicyType == DefaultPolicyType.Default)
                         {
-                            string policyText = model.PolicyName.Substring(0, model.PolicyName.IndexOf(' ') + 1);
+                            string policyText = model.PolicyName.Substring(0, model.PolicyName.IndexOf(' '));
                             string policyValue = model.PolicyName.Substring(model.PolicyName.IndexOf(' ') + 1);
                             model.PolicyName = StringLocalizer.getString(policyText) + " " + policyValue;
                         }
