@@ -71,7 +71,7 @@ namespace CaldaNex.Utilities
             else if (value == null)
                 strCommand.Append("Null,");
             else
-                strCommand.AppendFormat("{0},", value);
+                strCommand.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},", value);
         }
     }
 }
