@@ -459,7 +459,7 @@ namespace CaldaNex.Utilities
             }
             else
             {
-                strCommand.AppendFormat("{0},", value);
+                strCommand.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},", value);
             }
         }
 
