@@ -272,7 +272,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
             else
             {
-                strCommand.AppendFormat("{0},", value);
+                strCommand.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},", value);
             }
         }
 
