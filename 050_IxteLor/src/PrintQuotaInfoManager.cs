@@ -539,13 +539,13 @@ namespace IxteLor
                     SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.ColorUsedAttribute, quotaInfo.ColorImpressionQuotaUsage.ToString());
 
                     //price available
-                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.PriceAvailableAttribute, quotaInfo.PriceQuotaAvailable.ToString());
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.PriceAvailableAttribute, quotaInfo.PriceQuotaAvailable.ToString(CultureInfo.InvariantCulture));
 
                     //price allocated
-                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.PriceAllocatedAttribute, quotaInfo.PriceQuotaAllocation.ToString());
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.PriceAllocatedAttribute, quotaInfo.PriceQuotaAllocation.ToString(CultureInfo.InvariantCulture));
 
                     //price used
-                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.PriceUsedAttribute, quotaInfo.PriceQuotaUsage.ToString());
+                    SetUserQuotaAttribute(nav, PrintQuotaInfoXMLTags.PriceUsedAttribute, quotaInfo.PriceQuotaUsage.ToString(CultureInfo.InvariantCulture));
                     #endregion
                 }
 
