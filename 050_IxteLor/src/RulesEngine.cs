@@ -750,7 +750,7 @@ namespace IxteLor
         {
             m_writer.WriteStartElement(characteristicPriceTag);
             // Formatting specifier can't be culture sensitive -- definitely not for comparisons made in RulesEngine.AnalyzePrintJob()
-            m_writer.WriteAttributeString(characteristicAmountAttribute, price.ToString(@"0.00"));
+            m_writer.WriteAttributeString(characteristicAmountAttribute, price.ToString(@"0.00", System.Globalization.CultureInfo.InvariantCulture));
             m_writer.WriteAttributeString(characteristicComparisonAttribute, priceComparison.ToString());
             m_writer.WriteEndElement();
         }
