@@ -822,14 +822,14 @@ namespace Obrefen.CWW.CWWLib
                 // The color price goes into printerCost. printerCostColor is always sent empty.
                 if (device.GetPricePerImpression(DeviceData.ChargebackPriceType.Color, ref price))
                 {
-                    printerCost = price.ToString();
+                    printerCost = price.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 // printerCostBlack is set only when a black price exists. The price variable may
                 // still hold the color value, but it is used only if this call returns true.
                 if (device.GetPricePerImpression(DeviceData.ChargebackPriceType.Black, ref price))
                 {
-                    printerCostBlack = price.ToString();
+                    printerCostBlack = price.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 printerCostColor = "";
