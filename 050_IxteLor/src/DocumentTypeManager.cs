@@ -37,12 +37,13 @@ namespace IxteLor
         }
         /// <summary>
         /// Reloads document types. It always returns false, and a null document leaves the list
-        /// empty. The cached string is not cleared, so it survives into a document that lacks the
-        /// node.
+        /// empty. The cached string is cleared too, so it does not survive into a document that
+        /// lacks the node.
         /// </summary>
         internal bool InitializeDocumentTypes(XPathDocument doc)
         {
             m_DocumentTypes.Clear();
+            m_DocumentTypesNodeString = null;
             bool retVal = false;
 
             if (doc != null)
