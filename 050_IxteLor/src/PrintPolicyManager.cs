@@ -56,9 +56,10 @@ namespace IxteLor
         internal bool InitializePrintPolicies(XPathDocument doc, PrintControlRuleManager ruleManager)
         {
             // Clearing first means a reload never keeps policies from an earlier document. The
-            // cached node string is not cleared, so a document without AllPolicies keeps the
-            // previous string.
+            // cached node string is cleared too, so a document without AllPolicies does not keep
+            // the previous string.
             m_PrintPolicies.Clear();
+            m_PrintPolicyNodeString = null;
             bool retVal = false;
 
             if (doc != null)
