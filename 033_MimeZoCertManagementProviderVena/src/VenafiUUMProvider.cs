@@ -79,11 +79,11 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
                 if (webRequest != null && authRequest != null && SecurityCommon.ValidateRequestData(authRequest.clientScret, SecurityCommon.ObjectDataType.PlainText) && SecurityCommon.ValidateRequestData(authRequest.clientId, SecurityCommon.ObjectDataType.PlainText) && SecurityCommon.ValidateRequestData(AuthToken, SecurityCommon.ObjectDataType.PlainText))
                 {
                     // This form body asks the service to validate the bearer token. The token,
-                    // client id and secret are appended exactly as given.
+                    // client id and secret are form-encoded.
                     string grantType = "grant_type=urn:pingidentity.com:oauth2:grant_type:validate_bearer";
-                    grantType += "&token=" + AuthToken;
-                    grantType += "&client_id=" + authRequest.clientId;
-                    grantType += "&client_secret=" + authRequest.clientScret;
+                    grantType += "&token=" + HttpUtility.UrlEncode(AuthToken);
+                    grantType += "&client_id=" + HttpUtility.UrlEncode(authRequest.clientId);
+                    grantType += "&client_secret=" + HttpUtility.UrlEncode(authRequest.clientScret);
 
                     if (SecurityCommon.ValidateRequestData(grantType, SecurityCommon.ObjectDataType.PlainText))
                     {
@@ -220,9 +220,9 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
                 {
                     // This form body asks for a new token using the grant type, client id and
                     // secret from the request.
-                    string grantType = "grant_type=" + authRequest.grantType;
-                    grantType += "&client_id=" + authRequest.clientId;
-                    grantType += "&client_secret=" + authRequest.clientScret;
+                    string grantType = "grant_type=" + HttpUtility.UrlEncode(authRequest.grantType);
+                    grantType += "&client_id=" + HttpUtility.UrlEncode(authRequest.clientId);
+                    grantType += "&client_secret=" + HttpUtility.UrlEncode(authRequest.clientScret);
 
                     if (SecurityCommon.ValidateRequestData(grantType, SecurityCommon.ObjectDataType.PlainText))
                     {
@@ -355,7 +355,7 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
 
                     // Only the certRequest part of the request is serialized and posted as JSON.
                     string jsonData = new JavaScriptSerializer().Serialize(((VenafiUUMSignRequest)objRequest).Request.certRequest);
-                    webRequest.ContentLength = jsonData.Length;
+                    webRequest.ContentLength = Encoding.UTF8.GetByteCount(jsonData);
                     using (StreamWriter streamWriter = new StreamWriter(webRequest.GetRequestStream()))
                     {
                         streamWriter.Write(jsonData);
@@ -495,7 +495,7 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
                         
 
                         string jsonData = new JavaScriptSerializer().Serialize(postData);
-                        webRequest.ContentLength = jsonData.Length;
+                        webRequest.ContentLength = Encoding.UTF8.GetByteCount(jsonData);
                         using (StreamWriter streamWriter = new StreamWriter(webRequest.GetRequestStream()))
                         {
                             streamWriter.Write(jsonData);
@@ -509,6 +509,12 @@ namespace MimeZo.CertManagement.Provider.VenafiUUM
                         responseCode = result.responseCode.ToString();
                         message = result.responseMessage;
                         data = Convert.ToString(result.wsAttributes[0].values);
+                    }
+                    else
+                    {
+                        // A rejected retrieval URL would never get an answer; stop polling.
+                        objResponse.DownloadRequestStatus = responsestatus.Failed;
+                        return objResponse;
                     }
                 }
                 // The result stored here comes from the last poll, the one whose code ended the
