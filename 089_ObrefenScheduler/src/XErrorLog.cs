@@ -26,10 +26,10 @@ namespace Obrefen.Scheduler
 		/// </summary>
 		private static int m_win2K_OS = -1;
 		/// <summary>
-		/// Stays null unless assigned elsewhere; the backup wait loop and ClearEventLog below both
-		/// read it.
+		/// Backup file that ClearEventLog saves the log to before clearing it; the backup wait loop
+		/// and ClearEventLog below both read it.
 		/// </summary>
-		private static string m_fullPathBackupLogFile = null;
+		private static string m_fullPathBackupLogFile = Path.Combine(Path.GetTempPath(), BACKUP_LOG_FILENAME);
 		///////////////////////////////////////////////////////////////////////////
 		//
 		//	Local attributes
@@ -63,7 +63,7 @@ namespace Obrefen.Scheduler
 		///////////////////////////////////////////////////////////////////////////
 		private const string REGKEY_INSTALL_DIR	= "installdir";
 		/// <summary>
-		/// Declared but not read by any code in this class.
+		/// Name of the backup file, kept in the temp folder.
 		/// </summary>
 		private const string BACKUP_LOG_FILENAME  = "XSchedLg.evt";
 
