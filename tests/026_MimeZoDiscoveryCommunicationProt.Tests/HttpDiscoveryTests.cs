@@ -60,5 +60,34 @@ namespace MimeZo.Discovery.CommunicationProtocol.Tests
                 Assert.Equal("true", system.ProtocolMap[2].DefaultValue);
             }
         }
+
+        [Fact]
+        public void A_control_missing_from_the_page_reads_empty_and_the_others_are_still_read()
+        {
+            using (var device = new DevicePageServer(0, new Dictionary<string, string> { { "sysName", "printer-01" } }))
+            {
+                device.Start();
+                var system = new HTTPCommunicationSystem("127.0.0.1")
+                {
+                    HttpPort = device.Port,
+                    UserName = "admin",
+                    CodeWord = "",
+                    RetryCount = 1,
+                    TimeOutSeconds = 10,
+                    CommunicationMode = HTTPAccessMode.WebClient,
+                    DeviceAuthInfo = new HTTPAuthInfo(),
+                    ProtocolMap = new List<DevicePropertyHTTPProtocolMap>
+                    {
+                        Map(1, HTMLParsingType.ELEMENT_PARSING, "Text", "id", "location"),
+                        Map(2, HTMLParsingType.ELEMENT_PARSING, "Text", "id", "sysName")
+                    }
+                };
+
+                HttpProtocolManager.GetValuesFromDevice(system);
+
+                Assert.Equal("", system.ProtocolMap[0].DefaultValue);
+                Assert.Equal("printer-01", system.ProtocolMap[1].DefaultValue);
+            }
+        }
     }
 }
