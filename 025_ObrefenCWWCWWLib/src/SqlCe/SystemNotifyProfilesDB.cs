@@ -29,10 +29,9 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             StringBuilder stable = new StringBuilder();
             stable.AppendFormat("select EmailAddress from [SystemNotifyProfiles] where ProfileID = {0}",
                 ProfileID.ToString());
-            // ExecuteScalar returns null when no profile matches, and ToString on that throws
-            // NullReferenceException. A NULL address gives DBNull, whose ToString returns an empty
-            // string.
-            return XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, stable.ToString()).ToString();
+            // ExecuteScalar returns null when no profile matches, and a NULL address gives DBNull;
+            // Convert.ToString turns both into an empty string.
+            return Convert.ToString(XDADbHelper.ExecuteScalar(Dsn, CommandType.Text, stable.ToString()));
         }      
         
         public IDataReader GetAll()
