@@ -409,7 +409,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
             // This UPDATE has no WHERE clause, so it rewrites every row. The table is expected to
             // hold a single row, and an empty table is left unchanged.
-            SqlConnection dbConnection = new SqlConnection(Dsn);
+            using (SqlConnection dbConnection = new SqlConnection(Dsn))
             using (SqlCommand dbComand = new SqlCommand(updateSql, dbConnection))
             {
                 dbComand.CommandTimeout = 90;
@@ -930,7 +930,7 @@ namespace Obrefen.CWW.CWWLib.Sql
         #region Event Stats...
         public void EventStatsStart(int eventStatsID)
         {
-            SqlConnection dbConnection = new SqlConnection(Dsn);
+            using (SqlConnection dbConnection = new SqlConnection(Dsn))
             using (SqlCommand dbComand = new SqlCommand("CustomerImportEventStats_Insert", dbConnection))
             {
                 dbComand.CommandTimeout = 90;
@@ -945,7 +945,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
         public void EventStatsUpdate(int eventStatsID, CustomerImportStats stats)
         {
-            SqlConnection dbConnection = new SqlConnection(Dsn);
+            using (SqlConnection dbConnection = new SqlConnection(Dsn))
             using (SqlCommand dbComand = new SqlCommand("CustomerImportEventStats_Update", dbConnection))
             {
                 dbComand.CommandTimeout = 90;
