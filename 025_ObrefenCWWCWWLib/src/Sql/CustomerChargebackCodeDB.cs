@@ -520,8 +520,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 			string deleteCustomer = @" DELETE [dbo].[CustomerChargebackEntryXref] WHERE ( 
 		        [CustomerChargebackEntryXref].[CustomerID] = @UserID)";
 
-			SqlConnection connection = new SqlConnection (Dsn);
-
+			using (SqlConnection connection = new SqlConnection (Dsn))
 			using (SqlCommand command = new SqlCommand (deleteCustomer, connection))
 			{
 
@@ -532,8 +531,8 @@ namespace Obrefen.CWW.CWWLib.Sql
 
 				command.Connection.Open ();
 
-				// If ExecuteNonQuery throws, the Close below is skipped and the connection is not
-				// disposed.
+				// If ExecuteNonQuery throws, the Close below is skipped; the using block still
+				// disposes the connection.
 				command.ExecuteNonQuery ();
 				command.Connection.Close ();
 			}
