@@ -336,16 +336,16 @@ namespace Obrefen.CWW.CWWLib.Sql
             sBuilder = new StringBuilder("update printerUpgradeStatus set pus_operationStatus=0, pus_preStatus=null,");
             sBuilder.Append("pus_sendStatus=null,pus_pollDate=null,");
             sBuilder.Append("pus_pollCount=0,pus_attempt=0,pus_finalFirmware=null ");
-            // Only the printer rows are filtered by status. The post-status update below still
-            // sets -1 on every post-status row of the task.
+            // The printer rows are filtered by status, and the post-status update below applies
+            // the same filter, so printers already at status keep their post-status rows.
             sBuilder.AppendFormat("where pus_ptid={0} and pus_operationStatus != {1}", taskID, status);
             SqlHelper.ExecuteNonQuery(Dsn, CommandType.Text, sBuilder.ToString());
             sBuilder.Length = 0;
             using (SqlConnection conn = new SqlConnection(Dsn))
             using (SqlCommand cmd = new SqlCommand())
             {
-                // The post-status rows are marked -1 for all printers of the task, whatever their
-                // operation status is.
+                // The post-status rows are marked -1 only for the printers reset above; the reset
+                // set their operation status to 0, so this assumes status is not 0.
                 sBuilder.Append("update ");
                 sBuilder.Append("    PrinterUpgradePostStatus ");
                 sBuilder.Append("set ");
@@ -363,10 +363,11 @@ namespace Obrefen.CWW.CWWLib.Sql
                 sBuilder.Append("            on ");
                 sBuilder.Append("            PrinterUpgradePostStatus.PrinterUpgradeStatusID = printerUpgradeStatus.pus_id ");
                 sBuilder.Append("        where ");
-                sBuilder.Append("            printerUpgradeStatus.pus_ptid = @TaskID ");
+                sBuilder.Append("            printerUpgradeStatus.pus_ptid = @TaskID and printerUpgradeStatus.pus_operationStatus != @Status ");
                 sBuilder.Append("    ) ");
                 cmd.CommandText = sBuilder.ToString();
                 cmd.Parameters.AddWithValue("@TaskID", taskID);
+                cmd.Parameters.AddWithValue("@Status", status);
                 cmd.Connection = conn;
                 cmd.Connection.Open();
                 cmd.ExecuteNonQuery();
