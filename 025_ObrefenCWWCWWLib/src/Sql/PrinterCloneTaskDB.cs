@@ -346,8 +346,8 @@ namespace Obrefen.CWW.CWWLib.Sql
         /// Prepares a task for a retry in three separate statements with no enclosing transaction.
         /// If a later statement fails, the earlier ones stay applied. Status rows whose operation
         /// status equals the status argument keep their values; all other rows for the task are
-        /// cleared. Every post-status row linked to the task is then marked -1, whatever its
-        /// operation status.
+        /// cleared. The post-status rows of the cleared rows are then marked -1; the kept rows
+        /// keep theirs.
         /// </summary>
         public void resetStatusForRetry(int taskID, int status)
         {
@@ -391,13 +391,14 @@ namespace Obrefen.CWW.CWWLib.Sql
                 builder.Append("            on ");
                 builder.Append("            PrinterClonePostStatus.PrinterCloneStatusID = printerCloneStatus.pcs_id ");
                 builder.Append("        where ");
-                builder.Append("            printerCloneStatus.pcs_pctid = @TaskID ");
+                builder.Append("            printerCloneStatus.pcs_pctid = @TaskID and printerCloneStatus.pcs_operationStatus != @Status ");
                 builder.Append("    ) ");
 
                 // This statement takes the task id as a parameter, unlike the two formatted
                 // updates above. It runs on its own connection after both of those have committed.
                 cmd.CommandText = builder.ToString();
                 cmd.Parameters.AddWithValue("@TaskID", taskID);
+                cmd.Parameters.AddWithValue("@Status", status);
                 cmd.Connection = conn;
 
                 cmd.Connection.Open();
