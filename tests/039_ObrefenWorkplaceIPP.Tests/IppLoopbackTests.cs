@@ -168,5 +168,27 @@ namespace Obrefen.Workplace.IPP.Tests
             Assert.Equal(expectedStatus, (short)new Obrefen.MobilePrint.IPPLib.IPP.Message(response).StatusCode.Value);
             Assert.Equal(42, (response[4] << 24) | (response[5] << 16) | (response[6] << 8) | response[7]);
         }
+
+        [Fact]
+        public void GetJobAttributes_ForAJobNotInTheHistory_IsAnsweredNotFound()
+        {
+            var message = new IppMessage { VersionMajor = 1, VersionMinor = 1, OperationId = 0x09, RequestId = 43 };
+            IppRequestParser.SetStringAttribute(message, "attributes-charset", "utf-8", IppValueTag.Charset);
+            IppRequestParser.SetStringAttribute(message, "attributes-natural-language", "en", IppValueTag.NaturalLanguage);
+            IppRequestParser.SetStringAttribute(message, "printer-uri", "ipp://127.0.0.1/ipp/print", IppValueTag.Uri);
+            IppRequestParser.SetStringAttribute(message, "job-id", "", IppValueTag.Integer);
+            message.Groups[0].Attributes.Single(a => a.Name == "job-id").Values[0] = 987654;
+
+            byte[] response;
+            using (var client = new System.Net.Http.HttpClient { Timeout = TimeSpan.FromSeconds(15) })
+            {
+                var content = new System.Net.Http.ByteArrayContent(IppRequestParser.Serialize(message));
+                content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/ipp");
+                response = client.PostAsync("http://127.0.0.1:" + _server.Port + "/ipp/print", content).Result.Content.ReadAsByteArrayAsync().Result;
+            }
+
+            // client-error-not-found
+            Assert.Equal(0x0406, (short)new Obrefen.MobilePrint.IPPLib.IPP.Message(response).StatusCode.Value);
+        }
     }
 }
