@@ -153,8 +153,8 @@ namespace Obrefen.Workplace.IPP
                 }
                 else
                 {
-                    printerInfo.Capabilities.AddSisters(settings.ServiceConfiguration.Uri.ToString(), "none", "tls");
-                    _logger.LogInfo($"supporteduri=[{settings.ServiceConfiguration.Uri}][authenticationtype=none][security=tls]");
+                    printerInfo.Capabilities.AddSisters(settings.ServiceConfiguration.Uri.ToString(), "none", "none");
+                    _logger.LogInfo($"supporteduri=[{settings.ServiceConfiguration.Uri}][authenticationtype=none][security=none]");
 
                 }
 
