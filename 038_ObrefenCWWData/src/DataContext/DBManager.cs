@@ -201,6 +201,13 @@ namespace Obrefen.CWW.Data.DataContext
                 TalriraEventLog eventLog = new TalriraEventLog();
                 eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
             }
+            catch (DMException e)
+            {
+                // RegistryKey32.OpenSubKey throws this, rather than returning null, for a missing key.
+                connString = DEFAULTDSN;
+                TalriraEventLog eventLog = new TalriraEventLog();
+                eventLog.Log(e.Message.ToString(), EventLogEntryType.Error);
+            }
             return connString;
         }
 
