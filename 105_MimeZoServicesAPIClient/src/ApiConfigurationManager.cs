@@ -166,7 +166,7 @@ namespace MimeZo.Services.API.Client
         private static string GetPath()
         {
             string descriptorKeyName = @"SOFTWARE\" + ((Environment.Is64BitOperatingSystem) ? "WOW6432Node\\" : "") + @"Obrefen\CentreWare Web\";
-            return Convert.ToString(Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\" + descriptorKeyName, "InstallDir", @"C:\Program Files\Obrefen\CentreWare Web\bin"));
+            return Convert.ToString(Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\" + descriptorKeyName, "InstallDir", @"C:\Program Files\Obrefen\CentreWare Web"));
         }
     }
 }
