@@ -136,7 +136,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix
 
             // Falls back to the default install folder when the key or the InstallDir value is
             // missing.
-            var val = Registry.GetValue($@"HKEY_LOCAL_MACHINE\{path}", "InstallDir", @"C:\Program Files\Obrefen\CentreWare Web\bin");
+            var val = Registry.GetValue($@"HKEY_LOCAL_MACHINE\{path}", "InstallDir", @"C:\Program Files\Obrefen\CentreWare Web");
 
             return Convert.ToString(val);
         }
