@@ -252,7 +252,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
             Microsoft.Win32.RegistryView registryView = Environment.Is64BitOperatingSystem ? Microsoft.Win32.RegistryView.Registry64 : Microsoft.Win32.RegistryView.Registry32;
             // Reads InstallDir under HKLM, under the WOW6432Node branch on a 64-bit OS; if the key
             // is missing, GetValue returns the given default path instead of null.
-            return Convert.ToString(Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + _configPath, "InstallDir", @"C:\Program Files\Obrefen\CentreWare Web\bin"));
+            return Convert.ToString(Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\" + _configPath, "InstallDir", @"C:\Program Files\Obrefen\CentreWare Web"));
         }
         #endregion
     }
