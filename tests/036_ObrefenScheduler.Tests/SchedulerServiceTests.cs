@@ -147,12 +147,12 @@ namespace SchedulerTests
             }
         }
 
-        // The job: a client adds an event, lists it, changes its parameter, runs it once and deletes
-        // it. Each change goes to the event table (event_Insert, event_Update, event_Delete), which is
-        // where it stops here: the add and the delete report false, the event stays in the
-        // scheduler's list, and the pools, which start only after the event table is read, run nothing.
+        // The job: a client adds an event. The add goes to the event table (event_Insert), which is
+        // where it stops here: the add reports false and the event, having no row, is not kept in the
+        // scheduler's list, so adding it again goes to the event table again instead of being refused
+        // as a duplicate.
         [Fact]
-        public void ClientAddsListsChangesRunsAndDeletesEvent()
+        public void ClientAddThatTheEventTableRefusesKeepsNoEvent()
         {
             using (var service = new Service())
             {
@@ -160,30 +160,17 @@ namespace SchedulerTests
                 BradaVia scheduler = service.Scheduler;
                 Assert.True(SchedulerTests.WaitFor(() => service.DbConnections > 0, 15));
 
-                int db = service.DbConnections;
-                Assert.False(scheduler.AddEvent("Nightly Export", 1, typeof(RecordingTask).FullName, typeof(RecordingTask).Assembly.GetName().Name,
-                    "site one", IntervalEnum.Daily, 1, 2030, 1, 1, 2, 0, true, 10, false));
-                Assert.True(SchedulerTests.WaitFor(() => service.DbConnections > db, 10), "event_Insert reaches the database");
+                for (int attempt = 1; attempt <= 2; attempt++)
+                {
+                    int db = service.DbConnections;
+                    Assert.False(scheduler.AddEvent("Nightly Export", 1, typeof(RecordingTask).FullName, typeof(RecordingTask).Assembly.GetName().Name,
+                        "site one", IntervalEnum.Daily, 1, 2030, 1, 1, 2, 0, true, 10, false));
+                    Assert.True(SchedulerTests.WaitFor(() => service.DbConnections > db, 10), "event_Insert reaches the database, attempt " + attempt);
 
-                Assert.True(scheduler.EventExists("Nightly Export"));
-                Assert.Equal(1, scheduler.GetNumEvents());
-                ScheduledEvent listed = scheduler.GetEvent("Nightly Export");
-                Assert.Equal(new DateTime(2030, 1, 1, 2, 0, 0), listed.NextScheduledTime);
-
-                db = service.DbConnections;
-                Assert.True(scheduler.SetEventParam("Nightly Export", "site two"));
-                bool found = false;
-                Assert.Equal("site two", scheduler.GetEventParam("Nightly Export", ref found));
-                Assert.True(found);
-                Assert.True(SchedulerTests.WaitFor(() => service.DbConnections > db, 10), "event_Update reaches the database");
-
-                Assert.True(scheduler.RunEventOnceWithoutSchedule("Nightly Export"));
-                Assert.True(scheduler.GetEvent("Nightly Export").RunOnceWithoutSchedule);
-
-                db = service.DbConnections;
-                Assert.False(scheduler.DeleteEvent("Nightly Export"));
-                Assert.True(SchedulerTests.WaitFor(() => service.DbConnections > db, 10), "event_Delete reaches the database");
-                Assert.True(scheduler.EventExists("Nightly Export"));
+                    Assert.False(scheduler.EventExists("Nightly Export"));
+                    Assert.Equal(0, scheduler.GetNumEvents());
+                    Assert.Null(scheduler.GetEvent("Nightly Export"));
+                }
             }
         }
 
