@@ -137,8 +137,8 @@ namespace Obrefen.DeviceManagement.Data
                 else 
                 {
                     RegistryKey rkRegKey;
-                    // The last argument opens the key read-only. A missing key gives null, which
-                    // is handled below.
+                    // The last argument opens the key read-only. A missing key throws DMException,
+                    // which is handled below.
                     rkRegKey = RegistryKey32.OpenSubKey(Registry.LocalMachine, this.REGKEY_BASE, false);
                     object oEncryptionEnabled = null;
                     if (null != rkRegKey)
@@ -209,6 +209,11 @@ namespace Obrefen.DeviceManagement.Data
             }
             catch (SqlException)
             {
+                GetConnectionString = "server=(local);Integrated Security=SSPI;database=XrxDBCWW";
+            }
+            catch (DMException)
+            {
+                // RegistryKey32.OpenSubKey throws this, rather than returning null, for a missing key.
                 GetConnectionString = "server=(local);Integrated Security=SSPI;database=XrxDBCWW";
             }
             return GetConnectionString;
