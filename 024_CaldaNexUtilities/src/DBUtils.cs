@@ -144,6 +144,11 @@ namespace CaldaNex.Utilities
             {
                 Cs = string.Empty;
             }
+            catch (DMException)
+            {
+                // RegistryKey32.OpenSubKey throws this, rather than returning null, for a missing key.
+                Cs = string.Empty;
+            }
 
             return Cs;
         }
@@ -257,6 +262,11 @@ namespace CaldaNex.Utilities
             }
             catch (System.UnauthorizedAccessException)
             {
+                Cs = string.Empty;
+            }
+            catch (DMException)
+            {
+                // RegistryKey32.OpenSubKey throws this, rather than returning null, for a missing key.
                 Cs = string.Empty;
             }
             catch (System.Collections.Generic.KeyNotFoundException)
