@@ -113,7 +113,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			}
 
 			// execute the command
-			using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject,ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd,ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd,ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if (rs.Read())
 				{
@@ -573,7 +573,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 
 				// execute the command
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject,ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd,ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd,ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					// Create a record for the result set.
 					SqlCeUpdatableRecord record = rs.CreateRecord();
@@ -642,7 +642,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 
 				// execute the command
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject,ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd,ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd,ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					if (rs.Read())
 					{

@@ -117,7 +117,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 
-			using (SqlCeResultSet resultSet = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable|ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable|ResultSetOptions.Updatable)))
+			using (SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable|ResultSetOptions.Updatable))
 			{
 				if (resultSet.Read())
 				{
@@ -603,7 +603,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using (SqlCeResultSet resultSet = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable|ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable|ResultSetOptions.Updatable)))
+				using (SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable|ResultSetOptions.Updatable))
 				{
 					SqlCeUpdatableRecord record = resultSet.CreateRecord();
 					record.SetValue(resultSet.GetOrdinal("MethodPK"), entity.MethodPK);
@@ -659,7 +659,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 
 				
-				using (SqlCeResultSet resultSet = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable|ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable|ResultSetOptions.Updatable)))
+				using (SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable|ResultSetOptions.Updatable))
 				{
 					if (resultSet.Read())
 					{

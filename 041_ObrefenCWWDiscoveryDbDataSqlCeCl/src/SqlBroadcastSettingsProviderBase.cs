@@ -113,7 +113,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				db = new SqlCeDatabase(_connectionString);
 			}
-			using (var resultSet = (transactionManager != null ? db.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : db.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using (var resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, db, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if(resultSet.Read())
 				{
@@ -575,7 +575,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 
-			using (var result_set = (transactionManager != null ? database.ExecuteResultSet(resultSet, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(resultSet, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using (var result_set = SqlCeUtility.ExecuteResultSet(transactionManager, database, resultSet, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{var rec = result_set.CreateRecord();
 				rec.SetValue(result_set.GetOrdinal(@"MethodPK"), entity.MethodPK);
 				rec.SetValue(result_set.GetOrdinal(@"BCSubnetInt"), entity.BCSubnetInt);
@@ -619,7 +619,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 
-			using (var result_set = (transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using (var result_set = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{if (result_set.Read())
 				{
 					result_set.SetValue(result_set.GetOrdinal(@"MethodPK"), entity.MethodPK);

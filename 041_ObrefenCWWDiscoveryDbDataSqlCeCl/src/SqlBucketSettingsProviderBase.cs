@@ -104,7 +104,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				_db = new SqlCeDatabase(_connectionString);
 			}
-			using( SqlCeResultSet resultSet = (transactionManager != null ? _db.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : _db.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using( SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, _db, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{				
 				if (resultSet.Read())
 				{
@@ -531,7 +531,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					_db = new SqlCeDatabase(_connectionString);
 				}
-				using ( SqlCeResultSet resultSet = (transactionManager != null ? _db.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : _db.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using ( SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, _db, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{			
 					SqlCeUpdatableRecord resultRecord = resultSet.CreateRecord();
 				
@@ -582,7 +582,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					_db = new SqlCeDatabase(_connectionString);
 				}
-				using ( SqlCeResultSet resultSet = (transactionManager != null ? _db.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : _db.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using ( SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, _db, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{			
 					if (resultSet.Read())
 					{

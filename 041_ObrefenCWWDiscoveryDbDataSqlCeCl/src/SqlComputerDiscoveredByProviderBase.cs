@@ -109,7 +109,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 			
-			using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if (rs.Read())
 				{
@@ -590,7 +590,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
     				database = new SqlCeDatabase(_connectionString);
     			  }
 			      
-			      using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmdWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmdWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			      using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmdWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			      {
                       SqlCeUpdatableRecord record = rs.CreateRecord();
 
@@ -642,7 +642,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 }
 			
 			
-                using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmdWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmdWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+                using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmdWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
                 {
                     if (rs.Read())
                     {

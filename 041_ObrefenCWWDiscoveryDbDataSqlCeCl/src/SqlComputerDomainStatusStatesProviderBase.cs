@@ -100,7 +100,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             else
                 database = new SqlCeDatabase(this.ConnectionString);
 				
-            using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+            using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
             {
                 if (rs.Read())
                 {
@@ -493,7 +493,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				else
 					database = new SqlCeDatabase(this.ConnectionString);
 			
-                using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+                using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
                 {
                     SqlCeUpdatableRecord record = rs.CreateRecord();
                     record.SetValue(rs.GetOrdinal("ds_DomStatusCode"), entity.Ds_DomStatusCode);
@@ -536,7 +536,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				else
 					database = new SqlCeDatabase(this.ConnectionString);
 			
-                using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+                using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
                 {
                     if (rs.Read())
                     {

@@ -112,7 +112,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				db = new SqlCeDatabase(_connectionString);
 			}
 
-			using( SqlCeResultSet rdr = (transactionManager != null ? db.ExecuteResultSet( cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable ) : db.ExecuteResultSet( cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable )) )
+			using( SqlCeResultSet rdr = SqlCeUtility.ExecuteResultSet( transactionManager, db, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable ) )
 			{
 				if( rdr.Read() )
 				{
@@ -506,7 +506,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					db = new SqlCeDatabase(_connectionString);
 				}
-				using(SqlCeResultSet rdr = (transactionManager != null ? db.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : db.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using(SqlCeResultSet rdr = SqlCeUtility.ExecuteResultSet(transactionManager, db, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					SqlCeUpdatableRecord record = rdr.CreateRecord();
 					record.SetValue(rdr.GetOrdinal("os_OSTypeID"), entity.Os_OSTypeID);
@@ -549,7 +549,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					db = new SqlCeDatabase(_connectionString);
 				}
-				using( SqlCeResultSet rdr = (transactionManager != null ? db.ExecuteResultSet( cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable ) : db.ExecuteResultSet( cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable )) )
+				using( SqlCeResultSet rdr = SqlCeUtility.ExecuteResultSet( transactionManager, db, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable ) )
 				{
 					if( rdr.Read() )
 					{

@@ -113,7 +113,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 
-			using (SqlCeResultSet reader = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+			using (SqlCeResultSet reader = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 			{
 				if (reader.Read())
 				{
@@ -497,7 +497,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					database = new SqlCeDatabase(_connectionString);
 				}
-				using (SqlCeResultSet reader = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet reader = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					SqlCeUpdatableRecord myRow = reader.CreateRecord();
 					myRow.SetValue(reader.GetOrdinal("dt_DevType"), entity.Dt_DevType);
@@ -544,7 +544,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					database = new SqlCeDatabase(_connectionString);
 				}
-				using (SqlCeResultSet reader = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet reader = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					if (reader.Read())
 					{

@@ -122,7 +122,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				sqlDb = new SqlCE.SqlCeDatabase(_connectionString);
 			}
 
-			using (SqlCeResultSet resultSet = (transactionManager != null ? sqlDb.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : sqlDb.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using (SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, sqlDb, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if ( resultSet.Read() )
 				{
@@ -500,7 +500,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCE.SqlCeDatabase(_connectionString);
 				}
 
-				using ( SqlCeResultSet results_Set = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)) )
+				using ( SqlCeResultSet results_Set = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) )
 				{
 					// Create New Record
 					SqlCeUpdatableRecord record;
@@ -560,7 +560,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCE.SqlCeDatabase(_connectionString);
 				}
 
-				using ( SqlCeResultSet resultSet = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)) )
+				using ( SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) )
 				{
 					if ( resultSet.Read() )
 					{

@@ -102,7 +102,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					if (rs.Read())
 					{
@@ -1450,7 +1450,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					database = new SqlCeDatabase(_connectionString);
 				}
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					SqlCeUpdatableRecord record = rs.CreateRecord();
 					record.SetValue(rs.GetOrdinal("ipAddressInt"), entity.IpAddressInt);
@@ -1599,7 +1599,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					database = new SqlCeDatabase(_connectionString);
 				}
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					if (rs.Read())
 					{

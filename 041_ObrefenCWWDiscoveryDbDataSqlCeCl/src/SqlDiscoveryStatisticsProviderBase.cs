@@ -107,7 +107,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 
-			using(SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using(SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if(rs.Read())
 				{
@@ -790,7 +790,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using(SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using(SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					SqlCeUpdatableRecord record = rs.CreateRecord();
 					record.SetValue(rs.GetOrdinal("MethodPK"), entity.MethodPK);
@@ -852,7 +852,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					if(rs.Read())
 					{

@@ -121,7 +121,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 
-			using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if (rs.Read())
 				{
@@ -505,7 +505,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 {
                     database = new SqlCeDatabase(_connectionString);
                 }
-                using (System.Data.SqlServerCe.SqlCeResultSet result = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+                using (System.Data.SqlServerCe.SqlCeResultSet result = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
                 {
                     System.Data.SqlServerCe.SqlCeUpdatableRecord record = result.CreateRecord();
                     record.SetValue(result.GetOrdinal("dt_DiscoveryType"), entity.Dt_DiscoveryType);
@@ -552,7 +552,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 {
                     database = new SqlCeDatabase(_connectionString);
                 }
-                using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+                using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
                 {
                     if (rs.Read())
                     {

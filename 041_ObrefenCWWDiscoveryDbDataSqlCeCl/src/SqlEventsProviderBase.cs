@@ -102,7 +102,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 			
-			using (var rs = (transactionManager != null ? database.ExecuteResultSet(myCommand, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(myCommand, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+			using (var rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, myCommand, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 			{
            		if (rs.Read())
            		{
@@ -509,7 +509,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using (var resultSet = (transactionManager != null ? database.ExecuteResultSet(myCommand, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(myCommand, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (var resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, myCommand, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 	            	// Create the updatable record, and load it with data.
 	            	var updRecord = resultSet.CreateRecord();
@@ -565,7 +565,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using (var resultSet = (transactionManager != null ? database.ExecuteResultSet(myCommand, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(myCommand, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (var resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, myCommand, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 	           		if (resultSet.Read())
 	           		{

@@ -104,7 +104,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using( SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(command , transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(command , ResultSetOptions.Scrollable | ResultSetOptions.Updatable)) )
+				using( SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command , ResultSetOptions.Scrollable | ResultSetOptions.Updatable) )
 				{
 					if( rs.Read() )
 					{
@@ -511,7 +511,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using( SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(command , transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(command , ResultSetOptions.Scrollable | ResultSetOptions.Updatable)) )
+				using( SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command , ResultSetOptions.Scrollable | ResultSetOptions.Updatable) )
 				{
 					SqlCeUpdatableRecord record = rs.CreateRecord();
 					record.SetValue( rs.GetOrdinal("portNumber"), entity.PortNumber );
@@ -560,7 +560,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using( SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(command , transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(command , ResultSetOptions.Scrollable | ResultSetOptions.Updatable)) )
+				using( SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command , ResultSetOptions.Scrollable | ResultSetOptions.Updatable) )
 				{
 					if( rs.Read() )
 					{

@@ -94,9 +94,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 				
-			using (SqlCeResultSet rs = (transactionManager != null)
-						? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)
-						: database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
+			using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if (rs.Read())
 				{
@@ -511,9 +509,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using (SqlCeResultSet rs = (transactionManager != null)
-							? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)
-							: database.ExecuteResultSet(
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database,
 							commandWrapper,
 							ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
@@ -568,9 +564,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using (SqlCeResultSet rs = (transactionManager != null)
-							? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)
-							: database.ExecuteResultSet(
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database,
 							commandWrapper,
 							ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{

@@ -97,7 +97,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new Microsoft.Practices.EnterpriseLibrary.Data.SqlCe.SqlCeDatabase(_connectionString);
 			}
 				
-			using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, System.Data.SqlServerCe.ResultSetOptions.Updatable | System.Data.SqlServerCe.ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, System.Data.SqlServerCe.ResultSetOptions.Updatable | System.Data.SqlServerCe.ResultSetOptions.Scrollable)))
+			using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, System.Data.SqlServerCe.ResultSetOptions.Updatable | System.Data.SqlServerCe.ResultSetOptions.Scrollable))
 			{				
 				if (rs.Read())
 				{
@@ -508,7 +508,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new Microsoft.Practices.EnterpriseLibrary.Data.SqlCe.SqlCeDatabase(_connectionString);
 				}
 				
-				using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, System.Data.SqlServerCe.ResultSetOptions.Updatable | System.Data.SqlServerCe.ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, System.Data.SqlServerCe.ResultSetOptions.Updatable | System.Data.SqlServerCe.ResultSetOptions.Scrollable)))
+				using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, System.Data.SqlServerCe.ResultSetOptions.Updatable | System.Data.SqlServerCe.ResultSetOptions.Scrollable))
 				{
 					System.Data.SqlServerCe.SqlCeUpdatableRecord record = rs.CreateRecord();
 					record.SetValue((int)rs.GetOrdinal("ServerName"), entity.ServerName);
@@ -560,7 +560,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new Microsoft.Practices.EnterpriseLibrary.Data.SqlCe.SqlCeDatabase(_connectionString);
 				}
 				
-				using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, System.Data.SqlServerCe.ResultSetOptions.Updatable | System.Data.SqlServerCe.ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, System.Data.SqlServerCe.ResultSetOptions.Updatable | System.Data.SqlServerCe.ResultSetOptions.Scrollable)))
+				using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, System.Data.SqlServerCe.ResultSetOptions.Updatable | System.Data.SqlServerCe.ResultSetOptions.Scrollable))
 				{				
 					if (rs.Read())
 					{

@@ -104,7 +104,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				database = new SqlCeDatabase(_connectionString);
 			}
-			using (SqlCeResultSet rs = (SqlCeResultSet)(transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] {}) : database.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] {})))
+			using (SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] {}))
 			{
 				if (rs.Read())
 				{
@@ -685,7 +685,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					database = new SqlCeDatabase(_connectionString);
 				}
-				using (SqlCeResultSet rs = (SqlCeResultSet)(transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] { }) : database.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] { })))
+				using (SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] { }))
 				{
 					SqlCeUpdatableRecord record = rs.CreateRecord();
 					record.SetValue(rs.GetOrdinal("MethodName"), entity.MethodName);
@@ -756,7 +756,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					database = new SqlCeDatabase(_connectionString);
 				}
-				using (SqlCeResultSet rs = (SqlCeResultSet)(transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] { }) : database.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] { })))
+				using (SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] { }))
 				{
 					if (rs.Read()) 
 					{

@@ -108,7 +108,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 database = new SqlCeDatabase(_connectionString);
             }
 
-			using (SqlCeResultSet rs = transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, 
+			using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, 
 				 ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if(rs.Read())
@@ -586,7 +586,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 	                database = new SqlCeDatabase(_connectionString);
 	            }
 				
-				using (SqlCeResultSet rs = transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, 
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, 
 					 ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					SqlCeUpdatableRecord record = rs.CreateRecord();
@@ -634,7 +634,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 	                database = new SqlCeDatabase(_connectionString);
 	            }
 
-				using (SqlCeResultSet rs = transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, 
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, 
 					 ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					if(rs.Read())

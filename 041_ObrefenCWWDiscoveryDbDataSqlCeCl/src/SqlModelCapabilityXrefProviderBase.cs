@@ -108,7 +108,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				_db = new SqlCeDatabase(_connectionString);
 			}
 
-			using (SqlCeResultSet rs = (transactionManager != null ? _db.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : _db.ExecuteResultSet(cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+			using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, _db, cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 			{
 				if (rs.Read())
 				{
@@ -555,7 +555,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					_db = new SqlCeDatabase(_connectionString);
 				}
 
-				using (SqlCeResultSet rs = (transactionManager != null ? _db.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : _db.ExecuteResultSet(cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, _db, cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					SqlCeUpdatableRecord record = rs.CreateRecord();
 					record.SetValue(rs.GetOrdinal("ModelID"), entity.ModelID);
@@ -603,7 +603,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					_db = new SqlCeDatabase(_connectionString);
 				}
 
-				using (SqlCeResultSet rs = (transactionManager != null ? _db.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : _db.ExecuteResultSet(cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, _db, cmd, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{	
 					if (rs.Read())
 					{

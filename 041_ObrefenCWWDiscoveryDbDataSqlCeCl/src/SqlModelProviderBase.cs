@@ -157,7 +157,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient {
             {
                 database = new SqlCeDatabase(_connectionString);
             }
-            using (SqlCeResultSet resultSet = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+            using (SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
             {
                 if (resultSet.Read())
                 {
@@ -589,7 +589,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient {
                     database = new SqlCeDatabase(_connectionString);
                 }
 
-                using (SqlCeResultSet resultSet = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+                using (SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
                 {
                     SqlCeUpdatableRecord record = resultSet.CreateRecord();
                     record.SetValue(resultSet.GetOrdinal("SysObjectID"), entity.SysObjectID);
@@ -633,7 +633,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient {
                     database = new SqlCeDatabase(_connectionString);
                 }
 
-                using (SqlCeResultSet resultSet = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+                using (SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
                 {
                     if (resultSet.Read())
                     {

@@ -110,7 +110,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 				database = transactionManager != null ? new SqlCeDatabase(transactionManager.ConnectionString) : new SqlCeDatabase(_connectionString);
 
-				using(SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandSql, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandSql, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using(SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandSql, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					if(rs.Read())
 					{
@@ -489,7 +489,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					
 					database = transactionManager != null ? new SqlCeDatabase(transactionManager.ConnectionString) : new SqlCeDatabase(_connectionString);
 					
-					using(SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandGet, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandGet, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+					using(SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandGet, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 					{
 						SqlCeUpdatableRecord record = rs.CreateRecord();
 					record.SetValue(rs.GetOrdinal("SysObjectID"), entity.SysObjectID);
@@ -528,7 +528,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				
 				database = transactionManager != null ? new SqlCeDatabase(transactionManager.ConnectionString) : new SqlCeDatabase(_connectionString);
 				
-				using(SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandGet, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandGet, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using(SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandGet, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					if(rs.Read())
 					{

@@ -102,7 +102,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 
-			using(System.Data.SqlServerCe.SqlCeResultSet rdr = (transactionManager != null ? database.ExecuteResultSet(commandWrapper ,transactionManager.TransactionObject ,ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper ,ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using(System.Data.SqlServerCe.SqlCeResultSet rdr = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper ,ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if(rdr.Read())
 				{
@@ -567,7 +567,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 			
-				using(System.Data.SqlServerCe.SqlCeResultSet rdr = (transactionManager != null ? database.ExecuteResultSet(commandWrapper ,transactionManager.TransactionObject ,ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper ,ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using(System.Data.SqlServerCe.SqlCeResultSet rdr = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper ,ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					System.Data.SqlServerCe.SqlCeUpdatableRecord record = rdr.CreateRecord();
 					record.SetValue(rdr.GetOrdinal(@"DiscoveryDataID"), entity.DiscoveryDataID);
@@ -618,7 +618,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 
-				using(System.Data.SqlServerCe.SqlCeResultSet rdr = (transactionManager != null ? database.ExecuteResultSet(commandWrapper ,transactionManager.TransactionObject ,ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(commandWrapper ,ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using(System.Data.SqlServerCe.SqlCeResultSet rdr = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper ,ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					if(rdr.Read())
 					{

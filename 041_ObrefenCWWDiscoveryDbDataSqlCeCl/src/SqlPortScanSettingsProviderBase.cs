@@ -116,7 +116,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 
-			using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+			using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 			{
 				if(rs.Read() == true)
 				{
@@ -547,7 +547,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					System.Data.SqlServerCe.SqlCeUpdatableRecord record = rs.CreateRecord();
 					record.SetValue(rs.GetOrdinal("pss_MethodPk"), entity.Pss_MethodPk);
@@ -591,7 +591,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 
-				using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					if(rs.Read() == true)
 					{

@@ -93,7 +93,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 
-			using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+			using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 			{
 				if (rs.Read())
 				{
@@ -459,7 +459,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					SqlCeUpdatableRecord record = rs.CreateRecord();
 					
@@ -505,7 +505,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 			  
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					if (rs.Read())
 					{

@@ -114,7 +114,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				currentDatabase = new SqlCeDatabase(_connectionString);
 			}
 			
-			using(SqlCeResultSet rs = (transactionManager != null ? currentDatabase.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : currentDatabase.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+			using(SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, currentDatabase, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 			{
 				if (rs.Read())
 				{
@@ -514,7 +514,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					cmdDatabase = new SqlCeDatabase(_connectionString);
 				}
 				
-				using(SqlCeResultSet rs = (transactionManager != null ? cmdDatabase.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : cmdDatabase.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using(SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, cmdDatabase, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					SqlCeUpdatableRecord rec = rs.CreateRecord();
 					rec.SetValue(rs.GetOrdinal(@"primaryKey"), entity.PrimaryKey);
@@ -562,7 +562,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					cmdDatabase = new SqlCeDatabase(_connectionString);
 				}
 				
-				using(SqlCeResultSet rs = (transactionManager != null ? cmdDatabase.ExecuteResultSet(cmd, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : cmdDatabase.ExecuteResultSet(cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+				using(SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, cmdDatabase, cmd, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
 				{
 					if (rs.Read())
 					{

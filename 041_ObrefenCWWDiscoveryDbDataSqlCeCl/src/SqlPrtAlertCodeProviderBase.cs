@@ -105,7 +105,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			}
 						
 			// Execute the query
-			using (SqlCeResultSet rs = (SqlCeResultSet)(transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+			using (SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 			{
 				if(rs.Read())
 				{
@@ -483,7 +483,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 database = new SqlCeDatabase(_connectionString);
             }
 
-            using(SqlCeResultSet rs = (SqlCeResultSet)(transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+            using(SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
             {
                 SqlCeUpdatableRecord record = rs.CreateRecord();
  				
@@ -534,7 +534,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             }
             
             // Execute the query
-            using(SqlCeResultSet rs = (SqlCeResultSet)(transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+            using(SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
             {
 				if(rs.Read())
 				{

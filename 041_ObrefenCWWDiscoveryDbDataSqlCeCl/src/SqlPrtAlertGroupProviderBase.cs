@@ -438,7 +438,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{			
 					if (rs.Read())
 					{
@@ -489,7 +489,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{			
 					// create a new record for insert
 					SqlCeUpdatableRecord record = rs.CreateRecord();
@@ -537,7 +537,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 
-				using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{		
 					if (rs.Read())
 					{  

@@ -95,7 +95,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			else
 				database = new SqlCeDatabase(_connectionString);
 
-			using(SqlCeResultSet resultset = (transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(command, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+			using(SqlCeResultSet resultset = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 			{
 				if(resultset.Read())
 				{
@@ -462,7 +462,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				else
 					database = new SqlCeDatabase(_connectionString);
 
-				using(SqlCeResultSet resultset = (transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(command, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using(SqlCeResultSet resultset = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					// create the new record.
 					SqlCeUpdatableRecord record = resultset.CreateRecord();
@@ -513,7 +513,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				else
 					database = new SqlCeDatabase(_connectionString);
 
-				using(SqlCeResultSet resultset = (transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable) : database.ExecuteResultSet(command, ResultSetOptions.Scrollable | ResultSetOptions.Updatable)))
+				using(SqlCeResultSet resultset = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 				{
 					if (resultset.Read())
 					{

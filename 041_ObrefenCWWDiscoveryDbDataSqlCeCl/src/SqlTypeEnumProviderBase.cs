@@ -108,7 +108,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 database = new SqlCeDatabase(_connectionString);	
 			}
 			
-            using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet( commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable|ResultSetOptions.Updatable, new DbParameter[]{}) : database.ExecuteResultSet( commandWrapper, ResultSetOptions.Scrollable|ResultSetOptions.Updatable, new DbParameter[]{})))
+            using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet( transactionManager, database, commandWrapper, ResultSetOptions.Scrollable|ResultSetOptions.Updatable, new DbParameter[]{}))
             {
                 if (rs.Read())
                 {
@@ -495,7 +495,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				    database = new SqlCeDatabase(_connectionString);
 				}
 
-                using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet( commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable ) : database.ExecuteResultSet( commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable )))
+                using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet( transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable ))
 				{
 					// create a record object for passing data to the result set
 					SqlCeUpdatableRecord rec = rs.CreateRecord();
@@ -540,7 +540,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				    database = new SqlCeDatabase(_connectionString);
 				}
 				
-			    using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet( commandWrapper, transactionManager.TransactionObject, ResultSetOptions.Scrollable | ResultSetOptions.Updatable ) : database.ExecuteResultSet( commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable )))
+			    using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet( transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable ))
 				{
 					// specify which row and col to modify
 					if (rs.Read())

@@ -96,7 +96,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				database = new SqlCeDatabase(_connectionString);
 			}
 			
-			using(SqlCeTypes.SqlCeResultSet reader = transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, SqlCeTypes.ResultSetOptions.Updatable | SqlCeTypes.ResultSetOptions.Scrollable, new SqlCeTypes.SqlCeParameter[0]) : database.ExecuteResultSet(commandWrapper,
+			using(SqlCeTypes.SqlCeResultSet reader = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper,
 															  SqlCeTypes.ResultSetOptions.Updatable | SqlCeTypes.ResultSetOptions.Scrollable,
 															  new SqlCeTypes.SqlCeParameter[0]))
 			{
@@ -583,7 +583,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}
 				
-				SqlCeTypes.SqlCeResultSet resultSet = transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, SqlCeTypes.ResultSetOptions.Updatable | SqlCeTypes.ResultSetOptions.Scrollable, new SqlCeTypes.SqlCeParameter[0]) : database.ExecuteResultSet(commandWrapper,
+				SqlCeTypes.SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper,
 										     SqlCeTypes.ResultSetOptions.Updatable | SqlCeTypes.ResultSetOptions.Scrollable,
 										     new SqlCeTypes.SqlCeParameter[0]);
 
@@ -650,7 +650,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					database = new SqlCeDatabase(_connectionString);
 				}			
 				
-				SqlCeTypes.SqlCeResultSet resultSet = transactionManager != null ? database.ExecuteResultSet(commandWrapper, transactionManager.TransactionObject, SqlCeTypes.ResultSetOptions.Updatable | SqlCeTypes.ResultSetOptions.Scrollable, new SqlCeTypes.SqlCeParameter[0]) : database.ExecuteResultSet(commandWrapper,
+				SqlCeTypes.SqlCeResultSet resultSet = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper,
 										     SqlCeTypes.ResultSetOptions.Updatable | SqlCeTypes.ResultSetOptions.Scrollable,
 										     new SqlCeTypes.SqlCeParameter[0]);
 

@@ -592,7 +592,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     database = new SqlCeDatabase(this._connectionString);
                 }
 
-                using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, System.Data.SqlServerCe.ResultSetOptions.Scrollable | System.Data.SqlServerCe.ResultSetOptions.Updatable) : database.ExecuteResultSet(cmd, System.Data.SqlServerCe.ResultSetOptions.Scrollable | System.Data.SqlServerCe.ResultSetOptions.Updatable)))
+                using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, System.Data.SqlServerCe.ResultSetOptions.Scrollable | System.Data.SqlServerCe.ResultSetOptions.Updatable))
                 {
                     System.Data.SqlServerCe.SqlCeUpdatableRecord record = rs.CreateRecord();
                     record.SetValue(rs.GetOrdinal("DiscoveryDataFK"), (Int32)entity.DiscoveryDataFK);
@@ -645,7 +645,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     database = new SqlCeDatabase(this._connectionString);
                 }
 
-                using (System.Data.SqlServerCe.SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(cmd, transactionManager.TransactionObject, System.Data.SqlServerCe.ResultSetOptions.Scrollable | System.Data.SqlServerCe.ResultSetOptions.Updatable) : database.ExecuteResultSet(cmd, System.Data.SqlServerCe.ResultSetOptions.Scrollable | System.Data.SqlServerCe.ResultSetOptions.Updatable)))
+                using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, System.Data.SqlServerCe.ResultSetOptions.Scrollable | System.Data.SqlServerCe.ResultSetOptions.Updatable))
                 {
                     if (rs.Read())
                     {

@@ -120,7 +120,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     database = new SqlCeDatabase(_connectionString);
                 }
 
-                using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+                using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
                 {
                     if (rs.Read())
                     {
@@ -750,7 +750,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     database = new SqlCeDatabase(_connectionString);
                 }
 
-                using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+                using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
                 {
                     SqlCeUpdatableRecord record = rs.CreateRecord();
                     record.SetValue(rs.GetOrdinal("DiscoveryDataFK"), entity.DiscoveryDataFK);
@@ -812,7 +812,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     database = new SqlCeDatabase(_connectionString);
                 }
 
-                using (SqlCeResultSet rs = (transactionManager != null ? database.ExecuteResultSet(command, transactionManager.TransactionObject, ResultSetOptions.Updatable | ResultSetOptions.Scrollable) : database.ExecuteResultSet(command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable)))
+                using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable))
                 {
                     if (rs.Read())
                     {
