@@ -49,20 +49,21 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.SqlCe
         /// <summary>Runs the command as a cursor over its rows, on the shared connection.</summary>
         public SqlCeResultSet ExecuteResultSet(DbCommand command, ResultSetOptions options, params DbParameter[] parameters)
         {
-            SqlCeCommand ceCommand = command as SqlCeCommand;
-            if (ceCommand == null)
-                throw new ArgumentException("The command is not a SQL Server Compact command.", "command");
-            if (parameters != null)
-            {
-                foreach (DbParameter parameter in parameters)
-                    ceCommand.Parameters.Add(parameter);
-            }
+            SqlCeCommand ceCommand = PrepareResultSetCommand(command, parameters);
             ceCommand.Connection = SharedConnection;
             return ceCommand.ExecuteResultSet(options);
         }
 
         /// <summary>Runs the command as a cursor over its rows, inside the given transaction and on its connection.</summary>
         public SqlCeResultSet ExecuteResultSet(DbCommand command, DbTransaction transaction, ResultSetOptions options, params DbParameter[] parameters)
+        {
+            SqlCeCommand ceCommand = PrepareResultSetCommand(command, parameters);
+            ceCommand.Connection = (SqlCeConnection)transaction.Connection;
+            ceCommand.Transaction = transaction;
+            return ceCommand.ExecuteResultSet(options);
+        }
+
+        private static SqlCeCommand PrepareResultSetCommand(DbCommand command, DbParameter[] parameters)
         {
             SqlCeCommand ceCommand = command as SqlCeCommand;
             if (ceCommand == null)
@@ -72,9 +73,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.SqlCe
                 foreach (DbParameter parameter in parameters)
                     ceCommand.Parameters.Add(parameter);
             }
-            ceCommand.Connection = (SqlCeConnection)transaction.Connection;
-            ceCommand.Transaction = transaction;
-            return ceCommand.ExecuteResultSet(options);
+            return ceCommand;
         }
 
         public SqlCeResultSet ExecuteResultSet(DbCommand command, params DbParameter[] parameters)
