@@ -76,23 +76,12 @@ namespace MimeZo.Repository.Sql
                                     // sp_executesql expects @params to declare each parameter,
                                     // e.g. "@id Int,@name NVarChar(max)"; this branch adds the
                                     // first declaration under the name "@param".
-                                    if(p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType==SqlDbType.VarChar)
-                                        cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + p.SqlDbType.ToString() + "(max)");
-                                    else
-                                        cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + GetTypeDeclaration(p));
+                                    cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + GetTypeDeclaration(p));
                                 }
                                 else
                                 {
-                                    if (p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType == SqlDbType.VarChar)
-                                    {
-                                        SqlParameter param = cmd.Parameters[index];
-                                        param.Value = param.Value + "," + p.ParameterName + " " + p.SqlDbType.ToString() + "(max)";
-                                    }
-                                    else
-                                    {
-                                        SqlParameter param = cmd.Parameters[index];
-                                        param.Value = param.Value + "," + p.ParameterName + " " + GetTypeDeclaration(p);
-                                    }
+                                    SqlParameter param = cmd.Parameters[index];
+                                    param.Value = param.Value + "," + p.ParameterName + " " + GetTypeDeclaration(p);
                                 }
                             }
                             // The value parameter goes in after its declaration, so sp_executesql
@@ -177,23 +166,12 @@ namespace MimeZo.Repository.Sql
                             int index = cmd.Parameters.IndexOf("@param");
                             if (index == -1)
                             {
-                                if (p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType == SqlDbType.VarChar)
-                                    cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + p.SqlDbType.ToString() +"(max)");
-                                else
-                                    cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + GetTypeDeclaration(p));
+                                cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + GetTypeDeclaration(p));
                             }
                             else
                             {
-                                if (p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType == SqlDbType.VarChar)
-                                {
-                                    SqlParameter param = cmd.Parameters[index];
-                                    param.Value = param.Value + "," + p.ParameterName + " " + p.SqlDbType.ToString() + "(max)";
-                                }
-                                else
-                                {
-                                    SqlParameter param = cmd.Parameters[index];
-                                    param.Value = param.Value + "," + p.ParameterName + " " + GetTypeDeclaration(p);
-                                }
+                                SqlParameter param = cmd.Parameters[index];
+                                param.Value = param.Value + "," + p.ParameterName + " " + GetTypeDeclaration(p);
                             }
                         }
                         cmd.Parameters.Add(p);
@@ -250,23 +228,12 @@ namespace MimeZo.Repository.Sql
                         int index = cmd.Parameters.IndexOf("@param");
                         if (index == -1)
                         {
-                            if (p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType == SqlDbType.VarChar)
-                                cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + p.SqlDbType.ToString() + "(max)");
-                            else
-                                cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + GetTypeDeclaration(p));
+                            cmd.Parameters.AddWithValue("@param", p.ParameterName + " " + GetTypeDeclaration(p));
                         }
                         else
                         {
-                            if (p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType == SqlDbType.VarChar)
-                            {
-                                SqlParameter param = cmd.Parameters[index];
-                                param.Value = param.Value + "," + p.ParameterName + " " + p.SqlDbType.ToString() + "(max)";
-                            }
-                            else
-                            {
-                                SqlParameter param = cmd.Parameters[index];
-                                param.Value = param.Value + "," + p.ParameterName + " " + GetTypeDeclaration(p);
-                            }
+                            SqlParameter param = cmd.Parameters[index];
+                            param.Value = param.Value + "," + p.ParameterName + " " + GetTypeDeclaration(p);
                         }
                     }
                     cmd.Parameters.Add(p);
@@ -355,7 +322,7 @@ namespace MimeZo.Repository.Sql
 
         private static string GetTypeDeclaration(SqlParameter p)
         {
-            if (p.SqlDbType == SqlDbType.VarBinary)
+            if (p.SqlDbType == SqlDbType.NVarChar || p.SqlDbType == SqlDbType.VarChar || p.SqlDbType == SqlDbType.VarBinary)
                 return p.SqlDbType.ToString() + "(max)";
             if (p.SqlDbType == SqlDbType.Decimal)
             {
