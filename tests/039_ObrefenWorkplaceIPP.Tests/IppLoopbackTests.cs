@@ -121,9 +121,9 @@ namespace Obrefen.Workplace.IPP.Tests
             Assert.True(_server.DocumentProcessor.ParsedData.ContainsKey(jobFolder));
         }
     
-        private byte[] Post(byte[] request)
+        private byte[] Post(byte[] request, int timeoutSeconds = 100)
         {
-            using (var client = new System.Net.Http.HttpClient())
+            using (var client = new System.Net.Http.HttpClient { Timeout = TimeSpan.FromSeconds(timeoutSeconds) })
             {
                 var content = new System.Net.Http.ByteArrayContent(request);
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/ipp");
@@ -179,13 +179,7 @@ namespace Obrefen.Workplace.IPP.Tests
             IppRequestParser.SetStringAttribute(message, "job-id", "", IppValueTag.Integer);
             message.Groups[0].Attributes.Single(a => a.Name == "job-id").Values[0] = 987654;
 
-            byte[] response;
-            using (var client = new System.Net.Http.HttpClient { Timeout = TimeSpan.FromSeconds(15) })
-            {
-                var content = new System.Net.Http.ByteArrayContent(IppRequestParser.Serialize(message));
-                content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/ipp");
-                response = client.PostAsync("http://127.0.0.1:" + _server.Port + "/ipp/print", content).Result.Content.ReadAsByteArrayAsync().Result;
-            }
+            byte[] response = Post(IppRequestParser.Serialize(message), 15);
 
             // client-error-not-found
             Assert.Equal(0x0406, (short)new Obrefen.MobilePrint.IPPLib.IPP.Message(response).StatusCode.Value);
