@@ -197,8 +197,6 @@ namespace PELTEZO.EFIUtil
 			// totalJobs is 0 the loop below adds nothing.
 			p=getJobAccountingInfo(ref ptrJobAcctInfo, ref totalJobs, m_strhostname, m_struserid, m_strpassword, ref m, timeout, encryptON);
 
-
-			int pos=0;
 			// On failure, numjobs is reset before throwing, so callers see 0 jobs. The exception
 			// message is the raw harmony code followed by its decoded text, and Source holds the
 			// native error context.
@@ -317,8 +315,6 @@ namespace PELTEZO.EFIUtil
             // passed to this call.
             p = getEFIUserList(ref ptrUserlist, ref totalUsers, m_strhostname, ref m, timeout, encryptON);
 
-
-            int pos = 0;
             if (p == 0)
             {
                 numusers = 0;
