@@ -278,18 +278,7 @@ namespace Obrefen.Infra.Snmp
 			HashAlgorithm authigestor = null;
 			try 
 			{
-				if (authProtoType == AuthProtocolType.MD5)
-				{
-					authigestor=new CryptoCommon().GetMD5CryptoServiceProvider(); 
-				}
-				else if (authProtoType == AuthProtocolType.SHA)
-				{
-					authigestor=new CryptoCommon().GetSHA1CryptoServiceProvider(); 
-				}
-				else
-				{
-					authigestor=new SHA256CryptoServiceProvider();
-				}
+				authigestor=CreateAuthDigestor();
 				authKeyArr = authigestor.ComputeHash (MessUpPassword (authKey));
 				byte [] firstArr = new byte [(2 * authKeyArr.Length) + authoritativeEngineId.Length];
 				Buffer.BlockCopy (authKeyArr, 0, firstArr, 0, authKeyArr.Length);
@@ -339,18 +328,7 @@ namespace Obrefen.Infra.Snmp
 			HashAlgorithm authDigestor = null;
 			try 
 			{
-				if (authProtoType == AuthProtocolType.MD5)
-				{
-					authDigestor=new CryptoCommon().GetMD5CryptoServiceProvider();
-				}
-				else if (authProtoType == AuthProtocolType.SHA)
-				{
-					authDigestor=new CryptoCommon().GetSHA1CryptoServiceProvider();
-				}
-				else
-				{
-					authDigestor=new SHA256CryptoServiceProvider();
-				}
+				authDigestor=CreateAuthDigestor();
 				privKeyArr = authDigestor.ComputeHash (MessUpPassword (privKey));
 				byte [] firstArr = new byte [(2 * privKeyArr.Length) + authoritativeEngineId.Length];
 				Buffer.BlockCopy (privKeyArr, 0, firstArr, 0, privKeyArr.Length);
@@ -388,6 +366,25 @@ namespace Obrefen.Infra.Snmp
 			return localizedKey;
 		}
 		/// <summary>
+		/// Creates the digest algorithm of the user's authentication protocol: MD5, SHA-1, or
+		/// SHA-256 for any other protocol.
+		/// </summary>
+		private HashAlgorithm CreateAuthDigestor ()
+		{
+			if (authProtoType == AuthProtocolType.MD5)
+			{
+				return new CryptoCommon().GetMD5CryptoServiceProvider();
+			}
+			else if (authProtoType == AuthProtocolType.SHA)
+			{
+				return new CryptoCommon().GetSHA1CryptoServiceProvider();
+			}
+			else
+			{
+				return new SHA256CryptoServiceProvider();
+			}
+		}
+		/// <summary>
 		/// Method that extends the key length
 		/// To match the privacy protocol
 		/// Refer RFC3414 for more details
@@ -408,19 +405,7 @@ namespace Obrefen.Infra.Snmp
 
 			while (nextIndex<requiredKeyLength)
 			{
-				HashAlgorithm keyDigestor = null;
-				if (authProtoType == AuthProtocolType.MD5)
-				{
-					keyDigestor=new CryptoCommon().GetMD5CryptoServiceProvider();
-				}
-				else if (authProtoType == AuthProtocolType.SHA)
-				{
-					keyDigestor=new CryptoCommon().GetSHA1CryptoServiceProvider();
-				}
-				else
-				{
-					keyDigestor=new SHA256CryptoServiceProvider();
-				}
+				HashAlgorithm keyDigestor=CreateAuthDigestor();
 				byte [] tempKey=keyDigestor.ComputeHash(tempShortKey);
 				keyDigestor.Clear ();
 				if (tempKey == null)
