@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
 using System.Text;
 using System.Collections.Generic;
 
@@ -73,76 +72,47 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             string selectedColumns, int thresholdValue, int thresholdUnits, int trailingEdgethresholdValue,
             int trailingEdgethresholdUnits, bool enabled, string alertFilterInExpression, int hiddenGroup)
         {
-            try
+            // Column list and value list must stay in the same order; each AddOleDbValue call
+            // fills the next column in the list.
+            StringBuilder strSql = new StringBuilder("INSERT INTO [groupNotifyProfiles]");
+            strSql.Append("([gnp_displayName],[gnp_groupID],[gnp_statusMask],[gnp_suppliesStatusMask],");
+            strSql.Append("[gnp_selectedColumns],[gnp_thresholdValue],[gnp_thresholdUnits],[gnp_trailingEdgeThresholdValue], [gnp_trailingEdgeThresholdUnits],[gnp_helpDeskEnabled],[gnp_alertFilterInExpression], [gnp_HiddenGroupID]");
+            strSql.Append(") values ( ");
+            strSql.Append("@displayName,");
+            // Each AddOleDbValue call appears to append a value followed by a trailing comma,
+            // which is why the last comma is trimmed below.
+            AddOleDbValue(ref strSql, groupID);
+            AddOleDbValue(ref strSql, statusMask);
+            AddOleDbValue(ref strSql, suppliesStatusMask);
+            strSql.Append("@selectedColumns,");
+            AddOleDbValue(ref strSql, thresholdValue);
+            AddOleDbValue(ref strSql, thresholdUnits);
+            AddOleDbValue(ref strSql, trailingEdgethresholdValue);
+            AddOleDbValue(ref strSql, trailingEdgethresholdUnits);
+            // The enabled flag goes into gnp_helpDeskEnabled, the tenth column in the list,
+            // stored as 1 or 0.
+            if (enabled)
             {
-                // Column list and value list must stay in the same order; each AddOleDbValue call
-                // fills the next column in the list.
-                StringBuilder strSql = new StringBuilder("INSERT INTO [groupNotifyProfiles]");
-                strSql.Append("([gnp_displayName],[gnp_groupID],[gnp_statusMask],[gnp_suppliesStatusMask],");
-                strSql.Append("[gnp_selectedColumns],[gnp_thresholdValue],[gnp_thresholdUnits],[gnp_trailingEdgeThresholdValue], [gnp_trailingEdgeThresholdUnits],[gnp_helpDeskEnabled],[gnp_alertFilterInExpression], [gnp_HiddenGroupID]");
-                strSql.Append(") values ( ");
-                strSql.Append("@displayName,");
-                // Each AddOleDbValue call appears to append a value followed by a trailing comma,
-                // which is why the last comma is trimmed below.
-                AddOleDbValue(ref strSql, groupID);
-                AddOleDbValue(ref strSql, statusMask);
-                AddOleDbValue(ref strSql, suppliesStatusMask);
-                strSql.Append("@selectedColumns,");
-                AddOleDbValue(ref strSql, thresholdValue);
-                AddOleDbValue(ref strSql, thresholdUnits);
-                AddOleDbValue(ref strSql, trailingEdgethresholdValue);
-                AddOleDbValue(ref strSql, trailingEdgethresholdUnits);
-                // The enabled flag goes into gnp_helpDeskEnabled, the tenth column in the list,
-                // stored as 1 or 0.
-                if (enabled)
-                {
-                    AddOleDbValue(ref strSql, 1);
-                }
-                else
-                {
-                    AddOleDbValue(ref strSql, 0);
-                }
-                // The text values go in as parameters so that quotes in the filter expression or
-                // in names cannot break the statement.
-                strSql.Append("@alertFilterInExpression,");
-                AddOleDbValue(ref strSql, hiddenGroup);
-                // Drops the trailing comma left by the last value before the list is closed,
-                // giving "..., value)" and not "..., value,)".
-                strSql = strSql.Remove(strSql.Length - 1, 1);
-                strSql.Append(")");
-                // Null strings are sent as DBNull so the columns are stored as NULL rather than
-                // failing parameter binding.
-                XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, strSql.ToString(),
-                    new KeyValuePair<string, object>("@displayName", (object)displayName ?? DBNull.Value),
-                    new KeyValuePair<string, object>("@selectedColumns", (object)selectedColumns ?? DBNull.Value),
-                    new KeyValuePair<string, object>("@alertFilterInExpression", (object)alertFilterInExpression ?? DBNull.Value));
+                AddOleDbValue(ref strSql, 1);
             }
-            catch (OleDbException ex)
+            else
             {
-                // These handlers read the error message and pass the error on to the caller.
-                string msg = ex.Message;
-                throw;
+                AddOleDbValue(ref strSql, 0);
             }
-            catch (ArgumentNullException ex)
-            {
-                string msg = ex.Message;
-                throw;
-            }
-            catch (ArgumentOutOfRangeException ex)
-            {
-                string msg = ex.Message;
-                throw;
-            }
-            catch (System.ArgumentException ex)
-            {
-                string msg = ex.Message;
-                throw;
-            }
-            catch (System.FormatException ex)
-            {
-                string msg = ex.Message;
-                throw;
-            }
+            // The text values go in as parameters so that quotes in the filter expression or
+            // in names cannot break the statement.
+            strSql.Append("@alertFilterInExpression,");
+            AddOleDbValue(ref strSql, hiddenGroup);
+            // Drops the trailing comma left by the last value before the list is closed,
+            // giving "..., value)" and not "..., value,)".
+            strSql = strSql.Remove(strSql.Length - 1, 1);
+            strSql.Append(")");
+            // Null strings are sent as DBNull so the columns are stored as NULL rather than
+            // failing parameter binding.
+            XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, strSql.ToString(),
+                new KeyValuePair<string, object>("@displayName", (object)displayName ?? DBNull.Value),
+                new KeyValuePair<string, object>("@selectedColumns", (object)selectedColumns ?? DBNull.Value),
+                new KeyValuePair<string, object>("@alertFilterInExpression", (object)alertFilterInExpression ?? DBNull.Value));
         }
 
         /// <summary>
