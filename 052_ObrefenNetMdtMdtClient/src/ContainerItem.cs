@@ -124,9 +124,9 @@ namespace Obrefen.Net.Mdt.MdtClient
             _serviceKeys = keys;
             _topic = topic;
 
-            // Only Unknown topics honour the name argument; for any other topic a supplied name is
-            // ignored and the name is built from format and topic.
-            if (_topic == DataTopic.Unknown)
+            // A supplied name is used as given; without one, a name is built from format and topic
+            // for any topic other than Unknown.
+            if (_topic == DataTopic.Unknown || !string.IsNullOrEmpty(name))
             {
                 // With no name given an Unknown item is named after the topic itself, i.e.
                 // "Unknown".
