@@ -708,10 +708,10 @@ namespace Obrefen.Net.Mdt.MdtClient
                         {
                             _retryCount++;
                             Thread.Sleep(5000);  //5 seconds just to give the error timeout a chance to self-resolve.
-                            // The retry restarts the whole container from chunk 1. The stream and
-                            // offset in this frame go on to the next chunk afterwards, so chunks
-                            // after the failed one are sent again from this frame.
+                            // The retry restarts the whole container from chunk 1. This frame
+                            // then stops, because the retry has already handled every chunk.
                             success = Step4a_UploadContainer(container);
+                            break;
                         }
                         else
                         {
@@ -724,8 +724,8 @@ namespace Obrefen.Net.Mdt.MdtClient
 
                         }
                     }
-                    // The offset advances even after a retried exception, because this is reached
-                    // whenever the catch does not break.
+                    // The offset advances only after a chunk upload that did not throw, because
+                    // the catch always breaks.
                     dataOfffset = dataOfffset + c; //add this amount to the data point...
                     chunkNumber++;
                    
