@@ -64,7 +64,10 @@ namespace Obrefen.Net.Mdt.MdtClient
             PublisherId = publisherId;
 
             //set default proxy so we can use this for the session server too later.
-            WebRequest.DefaultWebProxy = proxy;
+            if (proxy != null)
+            {
+                WebRequest.DefaultWebProxy = proxy;
+            }
 
             // Only null or empty gets the configured default. A whitespace-only endpoint name is
             // kept as given.
