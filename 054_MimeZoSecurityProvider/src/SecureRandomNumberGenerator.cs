@@ -36,10 +36,12 @@ namespace MimeZo.SecurityProvider
         }
         public static int Next(int MinValue, int MaxValue)
         {
-            // The result lies in MinValue..MaxValue-1. For example, Next(0, 10) rounds
-            // NextDouble()*9 to 0..9.
-            return (int)Math.Round(NextDouble() * (MaxValue - MinValue - 1))
-                + MinValue;
+            // The result lies in MinValue..MaxValue-1. For example, Next(0, 10) scales
+            // a value in [0, 1) by 10 and takes the floor, giving 0..9.
+            byte[] randomBytes = new byte[4];
+            rngNumber.GetBytes(randomBytes);
+            return (int)((long)Math.Floor(BitConverter.ToUInt32(randomBytes, 0) / 4294967296.0 * ((long)MaxValue - MinValue))
+                + MinValue);
         }
     }
 
