@@ -367,7 +367,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             sb.Append("deviceType");
             sb.Append(" <> ");
             sb.Append("1");
-            ConnectionScope.Current.DataProvider.ExecuteNonQuery(sb.ToString(), new object[] { });
+            ConnectionScope.Current.DataProvider.ExecuteNonQuery(CommandType.Text, sb.ToString());
         }
 	}
 }
