@@ -72,7 +72,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
                     sql = sql.Replace("@Name", SqlUtil.Encode(names[i]));
                     sql = sql.Replace("@Version", SqlUtil.Encode(versions[i]));
                     sql = sql.Replace("@Url", SqlUtil.Encode(urls[i]));
-					sql = sql.Replace("@TimeDetected", times[i].ToString());
+					sql = sql.Replace("@TimeDetected", "'" + times[i].ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff", System.Globalization.CultureInfo.InvariantCulture) + "'");
 					sql = sql.Replace("@MethodOfDetection", detections[i].ToString());
 
 					provider.ExecuteNonQuery(System.Data.CommandType.Text, sql);
