@@ -889,10 +889,9 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<DeviceTypes> entityCollection)
 		{
-		    // base.DeepLoad calls the base class implementation directly, not the override in this
-		    // class. The collection is therefore loaded without the "DeepLoad" check made in this
-		    // class's four-argument overload.
-		    base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+		    // Calls this class's four-argument overload, so the collection is loaded under the
+		    // "DeepLoad" check made there.
+		    DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -905,8 +904,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<DeviceTypes> entityCollection, bool deep)
 		{
-		    // Like the overload above, this goes straight to the base class implementation.
-		    base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+		    // Like the overload above, this goes through this class's four-argument overload.
+		    DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -921,8 +920,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public override void DeepLoad(TList<DeviceTypes> entityCollection, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
 		{
-            // Reached only when callers use the four-argument overload directly or through a
-            // virtual call from elsewhere.
+            // Reached from the shorter collection overloads and from callers using this overload
+            // directly.
             SecurityContext.IsAuthorized("DeepLoad");
 			TransactionManager tx = null;
 			try 
