@@ -75,7 +75,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		/// <returns></returns>
 		public override int GetHashCode()
 		{
-			return _supportedModel.GetHashCode();
+			return _supportedModel == null ? 0 : _supportedModel.GetHashCode();
 		}
 
 		public override string ToString()
