@@ -176,7 +176,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
         }
         
         /// <summary>
-        /// Gets the first non-empty end date of the given method, ordered by EndDate.
+        /// Gets the latest non-empty end date of the given method.
         /// </summary>
         /// <returns></returns>
         public System.DateTime GetLastRunEndDate(int methodPk)
@@ -186,9 +186,9 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             string sql = @"SELECT EndDate
                              FROM DiscoveryStatistics
                              WHERE MethodPK = " + methodPk;
-            // The order is ascending, so the first row read holds the earliest non-null EndDate.
+            // The order is descending, so the first row read holds the latest non-null EndDate.
             // When no row matches, the result is DateTime.MinValue.
-            sql = sql + @"  AND EndDate is not null ORDER BY EndDate";
+            sql = sql + @"  AND EndDate is not null ORDER BY EndDate DESC";
             
             NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
 
@@ -316,15 +316,15 @@ namespace Obrefen.CWW.DiscoveryDb.Services
         }
 
         /// <summary>
-        /// Gets the end date of the first statistics row, ordered by EndDate.
+        /// Gets the latest end date of the statistics rows.
         /// </summary>
         public System.DateTime GetLatestDiscoveryDate()
         {
-           // The sort is ascending with no filter. On SQL Server, null EndDate rows sort first, so
-           // one open row makes this return DateTime.MinValue.
+           // Rows with no EndDate are skipped and the sort is descending, so the first row read
+           // holds the latest end date.
            const string sql = @"SELECT    EndDate
                                     FROM DiscoveryStatistics
-                             ORDER BY EndDate ASC";
+                             WHERE EndDate is not null ORDER BY EndDate DESC";
             
             NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
 
