@@ -46,30 +46,33 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             String sql = @"INSERT INTO Events
                             (ev_Method, ev_Class, ev_Interface, ev_Assembly, ev_Disabled, ev_Applicability) 
                             VALUES 
-                            (@Method, @Class, @Interface, @Assembly, @Disabled, @Applicability)";
+                            ({0}, {1}, {2}, {3}, {4}, {5})";
 
             // The provider comes from the current connection scope, so the insert runs on that
             // scope's connection.
             Obrefen.CWW.DiscoveryDb.Data.Bases.NetTiersProvider net = ConnectionScope.Current.DataProvider;
 
-            // Each placeholder is swapped by plain text replacement, so the values are spliced
+            // All placeholders are filled in a single String.Format pass, so the values are spliced
             // into the SQL text through SqlUtil.Encode rather than sent as command parameters.
-            sql = sql.Replace("@Method", CnvData.SqlUtil.Encode(method));
-            sql = sql.Replace("@Class", CnvData.SqlUtil.Encode(className));
-            sql = sql.Replace("@Interface", CnvData.SqlUtil.Encode(interfaceName));
-            sql = sql.Replace("@Assembly", CnvData.SqlUtil.Encode(assembly));
+            string disabledText;
 
             // The flag is written as the literal 1 or 0.
             if (disabled)
             {
-                sql = sql.Replace("@Disabled", "1");
+                disabledText = "1";
             }
             else
             {
-                sql = sql.Replace("@Disabled", "0");
+                disabledText = "0";
             }
 
-            sql = sql.Replace("@Applicability", CnvData.SqlUtil.Encode(applicablity));
+            sql = String.Format(sql,
+                CnvData.SqlUtil.Encode(method),
+                CnvData.SqlUtil.Encode(className),
+                CnvData.SqlUtil.Encode(interfaceName),
+                CnvData.SqlUtil.Encode(assembly),
+                disabledText,
+                CnvData.SqlUtil.Encode(applicablity));
 
             net.ExecuteNonQuery(
                 CommandType.Text, sql);
