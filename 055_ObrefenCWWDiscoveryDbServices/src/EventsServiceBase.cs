@@ -143,7 +143,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				// pulls the entity from the database
 				entityList = ConnectionScope.Current.DataProvider.EventsProvider.GetAll(tm, start, pageLength, out totalCount);				
 			}
-			catch (System.ArgumentException exp)
+			catch (System.Exception exp)
 			{
 				// log this exception 
 				// wrap it and rethrow
