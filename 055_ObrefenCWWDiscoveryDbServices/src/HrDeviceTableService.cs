@@ -74,7 +74,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
             string strSQL = String.Format("SELECT count(*) FROM HrDeviceTable where HrDeviceAddress='{0}'", EscapeSql(address));
             object result = DataRepo.ExecuteScalar(CommandType.Text, strSQL);
 
-            if (result == null)
+            if (result == null || Convert.ToInt32(result, CultureInfo.InvariantCulture) == 0)
             {
                 return false;
             }
