@@ -99,7 +99,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				entity = ConnectionScope.Current.DataProvider.PrinterAdminProvider.GetByPrimaryKey(tm, primaryKey, start, pageLength, out totalCount);
 			}
-			catch (ArgumentException ex)
+			catch (Exception ex)
 			{
 				// The rollback runs even when the transaction belongs to an outer caller, so a
 				// failed read here undoes the caller's earlier work too.
