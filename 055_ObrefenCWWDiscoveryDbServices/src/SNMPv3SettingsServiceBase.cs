@@ -112,7 +112,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(_noTranByDefault);
 				entity = ConnectionScope.Current.DataProvider.SNMPv3SettingsProvider.GetByPrimaryKey(transactionManager, primaryKey, start, pageLength, out totalCount);
 			}
-			catch(ArgumentException ex)
+			catch(Exception ex)
 			{
 				if(transactionManager != null && transactionManager.IsOpen)
 					transactionManager.Rollback();
