@@ -237,6 +237,18 @@ namespace Obrefen.CWW.DiscoveryDb.Services
                         {
                             hasMask = true;
                         }
+                        // An IPv6 range is kept as one range entry instead of being expanded.
+                        if (AddressUtil.IsIPv6Address(address.SwpRanIPStart))
+                        {
+                            ITalriraAddress rangeEntry = new TalriraAddress();
+                            rangeEntry.IpRange = new TalriraIpRange(address.SwpRanIPStart, address.SwpRanIPEnd);
+                            if (!string.IsNullOrEmpty(address.SwpComment))
+                            {
+                                rangeEntry.Comment = address.SwpComment;
+                            }
+                            entryList.Add(rangeEntry);
+                        }
+                        else
                         // The mask is parsed once and then copied onto every expanded address.
                         foreach(string rangeAddr in this.ExpandIpRange(address.SwpRanIPStart, address.SwpRanIPEnd))
                         {
@@ -304,9 +316,13 @@ namespace Obrefen.CWW.DiscoveryDb.Services
                     // add security to all entries
                     foreach(ITalriraAddress entry in entryList)
                     {
-                        // Every entry from the same sweep row gets the same security record. This
-                        // code uses the record without a null check.
+                        // Every entry from the same sweep row gets the same security record. An
+                        // entry without a security record is skipped.
                         MethodSettingsSecurity methodSettingsSec = DiscoveryMethodFactory.GetInstance(this.IsSQLSupport(DBManager.Instance.ConnectionString.ToString())).GetMethodSettingsSecurity(methodPk, address.PrimKey, DBManager.Instance.ConnectionString);
+                        if (null == methodSettingsSec)
+                        {
+                            continue;
+                        }
                        
                         BaseLiveAddressInfo liveAddr = new BaseLiveAddressInfo();
                         var authKey = new SecureString();
@@ -387,6 +403,10 @@ namespace Obrefen.CWW.DiscoveryDb.Services
                 // IPAddress(long) constructor reads.
                 System.Net.IPAddress address = new System.Net.IPAddress(reverseBytesArray(i));
                 vals.Add(address.ToString());
+                if (i == end)
+                {
+                    break;
+                }
             }
 
             return vals;
