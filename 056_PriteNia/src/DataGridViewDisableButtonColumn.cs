@@ -113,12 +113,12 @@ public class DataGridViewDisableButtonCell : DataGridViewButtonCell
                 PushButtonState.Disabled);
 
             // Draw the disabled button text. 
-            if (this.FormattedValue is String)
+            if (formattedValue is String)
             {
-                // Uses the cell's own formatted value, not the formattedValue argument, and draws
+                // Uses the formattedValue argument and draws
                 // the text in the system grey text colour.
                 TextRenderer.DrawText(graphics,
-                                      (string)this.FormattedValue,
+                                      (string)formattedValue,
                                       this.DataGridView.Font,
                                       buttonArea, SystemColors.GrayText);
             }
