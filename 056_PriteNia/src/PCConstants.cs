@@ -78,9 +78,9 @@ public class PCConstants
     public const string ChineseTraditionalLangName = "tw";
     public const string ChineseSimplifiedLangName = "cn";
     public const string ChineseTraditionalName1 = "zh-CHT";
-    public const string ChineseTraditionalName2 = "zh-Hans";
+    public const string ChineseTraditionalName2 = "zh-Hant";
     public const string ChineseSimplifiedName1 = "zh-CHS";
-    public const string ChineseSimplifiedName2 = "zh-Hant";
+    public const string ChineseSimplifiedName2 = "zh-Hans";
 
     /// <summary>
     /// The leading space is part of the value so the suffix can be appended straight after a
