@@ -77,7 +77,14 @@ namespace PCM_Utils
             // default to base language if resource manager is null or message file open failed
             if (rmMsg != null)
             {
-                sMsg = rmMsg.GetString(msgName);
+                try
+                {
+                    sMsg = rmMsg.GetString(msgName);
+                }
+                catch (MissingManifestResourceException)
+                {
+                    sMsg = null;
+                }
             }
 
             // resource not found in language-specific or base resources so default to passed in label
@@ -188,7 +195,14 @@ namespace PCM_Utils
             // default to base language if resource manager is null or label file open failed
             if (rmLbl != null)
             {
-                sLbl = rmLbl.GetString(lblName);
+                try
+                {
+                    sLbl = rmLbl.GetString(lblName);
+                }
+                catch (MissingManifestResourceException)
+                {
+                    sLbl = null;
+                }
             }
 
             // resource not found in language-specific or base resources so default to passed in label
