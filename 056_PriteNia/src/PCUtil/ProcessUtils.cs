@@ -734,8 +734,16 @@ namespace PCUtil
                         if (IsIPAddress(lclServerName))
                         {
                             //This is an IP Address. Enumerate the host name and IP both.
-                            string computerName = (System.Net.Dns.GetHostEntry(lclServerName)).HostName;
-                            string computerNameNoDomain = computerName.Split(new char[] { '.' })[0];
+                            string computerNameNoDomain = string.Empty;
+                            try
+                            {
+                                string computerName = (System.Net.Dns.GetHostEntry(lclServerName)).HostName;
+                                computerNameNoDomain = computerName.Split(new char[] { '.' })[0];
+                            }
+                            catch (System.Net.Sockets.SocketException)
+                            {
+                                // Host name could not be resolved; only the IP is considered.
+                            }
 
                             // The IP is added only if neither it nor the short host name is
                             // already in the list, so a server already known by name is not listed
@@ -749,7 +757,15 @@ namespace PCUtil
                         {
                             // Any IP entry that resolves to this name is removed, so the name
                             // takes priority over the raw IP.
-                            System.Net.IPAddress[] ipAddr = System.Net.Dns.GetHostAddresses(lclServerName);
+                            System.Net.IPAddress[] ipAddr = new System.Net.IPAddress[0];
+                            try
+                            {
+                                ipAddr = System.Net.Dns.GetHostAddresses(lclServerName);
+                            }
+                            catch (System.Net.Sockets.SocketException)
+                            {
+                                // Name could not be resolved; no IP entries are removed.
+                            }
 
                             foreach (System.Net.IPAddress ip in ipAddr)
                             {
