@@ -98,7 +98,7 @@ namespace PriteNia
 
                 // Row and true enablement are the defaults; column is always 0 here, not the real
                 // column index.
-                DataGridButtonEventArgs e = new DataGridButtonEventArgs(rowNum, 0, false);
+                DataGridButtonEventArgs e = new DataGridButtonEventArgs(rowNum, 0, true);
                 if (DataGridDisableButton != null)
                     DataGridDisableButton(this, e);
 
