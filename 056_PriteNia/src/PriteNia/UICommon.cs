@@ -17,6 +17,10 @@ namespace PriteNia
             int nHeightEllipse // height of ellipse
         );
 
+        [DllImport("Gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         /// <summary>
         /// Stores the negated click position less the border and caption sizes, so adding it to the
         /// screen cursor yields the form's new top-left for dragging.
@@ -61,7 +65,9 @@ namespace PriteNia
         public Region GetRegion(int width, int height)
         {
             IntPtr ptr = CreateRoundRectRgn(2, 3, width - 1, height - 1, 5, 5);
-            return Region.FromHrgn(ptr);
+            Region region = Region.FromHrgn(ptr);
+            DeleteObject(ptr);
+            return region;
         }
 
         private Point mouseOffset;
