@@ -83,9 +83,9 @@ namespace MimeZo.Logging
                         else
                         {
                             // Only an exact, case-sensitive "DSC" switches the log type; any other
-                            // value keeps Application (0). A missing FamilyType key throws
-                            // NullReferenceException, which none of the catches below handle.
-                            String deviceFamilyType = config.AppSettings.Settings["FamilyType"].Value;
+                            // value keeps Application (0), as does a missing FamilyType key.
+                            KeyValueConfigurationElement familyTypeSetting = config.AppSettings.Settings["FamilyType"];
+                            String deviceFamilyType = familyTypeSetting == null ? null : familyTypeSetting.Value;
                             if (deviceFamilyType == (String)"DSC")
                             {
                                 logObj.logType = (int)LogType.DSC;
