@@ -21,14 +21,20 @@ namespace Obrefen.ZendeNex.Utility.Helpers
         public static void LogData(string message, EventLogEntryType level, string logName = "Obrefen Discovery", string source = "talriraDiscoveryEventSource")
         {
             // Creating an event source needs administrator rights, so the first call without them
-            // throws, and LogData does not catch it.
-            if (!EventLog.SourceExists(source))
+            // throws; LogData catches that and the message is not written.
+            try
             {
-                EventLog.CreateEventSource(source, logName);
+                if (!EventLog.SourceExists(source))
+                {
+                    EventLog.CreateEventSource(source, logName);
+                }
+                // The prefix lets entries from this library be told apart from others in the shared
+                // source.
+                EventLog.WriteEntry(source, "VelvarioWebService.Utility: " + message, level);
             }
-            // The prefix lets entries from this library be told apart from others in the shared
-            // source.
-            EventLog.WriteEntry(source, "VelvarioWebService.Utility: " + message, level);
+            catch (System.Security.SecurityException)
+            {
+            }
         }
         #region Exception LOgger to the SYSTEM EVENT LOG
 
