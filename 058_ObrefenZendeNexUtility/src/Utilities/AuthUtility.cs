@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -103,10 +104,7 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                     {
                         Log.LogData("Recevied token from GetBearerToken", System.Diagnostics.EventLogEntryType.Information);
 
-                        if (_client.DefaultRequestHeaders?.Authorization == null)
-                        {
-                            _client.DefaultRequestHeaders?.Add("Authorization", "Bearer " + token.Access_Token);
-                        }
+                        _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token.Access_Token);
 
                         var updatedUser="{\"password\":" + JsonConvert.ToString(userUpdate?.Password ?? string.Empty) + "}";
 
@@ -126,7 +124,7 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                         catch (Exception ex)
                         {
                             Log.LogData("UpdateUser Http Request failed.Trying to reconnect with HTTPS " + Convert.ToString(ex.InnerException?.Message), System.Diagnostics.EventLogEntryType.Warning);
-                            result = await _client.PutAsync(endPoint.Replace("http:","https:"), content);
+                            result = await _client.PutAsync(endPoint.Replace("http:","https:"), new StringContent(updatedUser, Encoding.UTF8, "application/json"));
                         }
 
                         var resultString = await result.Content.ReadAsStringAsync();
@@ -177,14 +175,11 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                 var endPoint = Helper.GetUserDetailEndPoint(ipAddress);
                 LogInfo($"Generated endpoint for getting user detail.EndPoint:{endPoint}");
 
-                if (token != null)
+                if (token != null && token.IsSuccess)
                 {
                     LogInfo("Recevied token from GetBearerToken");
 
-                    if (_client.DefaultRequestHeaders?.Authorization == null)
-                    {
-                        _client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token.Access_Token);
-                    }
+                    _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token.Access_Token);
 
                     LogInfo("Invoking Brivotix api for getting user detail.");
 
@@ -260,10 +255,7 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                 if (token != null && token.IsSuccess)
                 {
                     LogInfo("Received token from GetBearerToken");
-                    if (_client.DefaultRequestHeaders.Authorization == null)
-                    {
-                        _client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token.Access_Token);
-                    }
+                    _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token.Access_Token);
 
                     LogInfo("Invoking Brivotix api for getting permission list.");
 
@@ -335,7 +327,7 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                 if (token != null && token.IsSuccess)
                 {
                     LogInfo("Received token from GetBearerToken");
-                    _client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token.Access_Token);
+                    _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token.Access_Token);
 
                     LogInfo("Invoking Brivotix api for getting *All permission list.");
 
