@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using Obrefen.ZendeNex.Utility.DTOs.Auth;
@@ -42,10 +43,7 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                 if (authResponse != null && authResponse.IsSuccess)
                 {
                     LogInfo("Recevied token from GetBearerToken.");
-                    if (_client.DefaultRequestHeaders.Authorization == null)
-                    {
-                        _client.DefaultRequestHeaders.Add("Authorization", "Bearer " + authResponse.Access_Token);
-                    }
+                    _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", authResponse.Access_Token);
 
                     LogInfo("Invoking Brivotix api for updating default certificate.");
                     HttpResponseMessage result;
@@ -149,10 +147,7 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                 if (authResponse != null && authResponse.IsSuccess)
                 {
                     LogInfo("Received token from GetBearerToken.");
-                    if (_client.DefaultRequestHeaders.Authorization == null)
-                    {
-                        _client.DefaultRequestHeaders.Add("Authorization", "Bearer " + authResponse.Access_Token);
-                    }
+                    _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", authResponse.Access_Token);
 
                     LogInfo("Invoking Brivotix api to get default certificate.");
                     HttpResponseMessage result;
