@@ -21,7 +21,6 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                     return true;
                 }
             });
-            ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, sslPolicyErrors) => { return true; };
         }
 
         /// <summary>
