@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Obrefen.ZendeNex.Utility.DTOs.Common;
 using Obrefen.ZendeNex.Utility.DTOs.Auth;
@@ -34,6 +35,13 @@ namespace Obrefen.ZendeNex.Utility.Utilities
             _authUtility = new AuthUtility();
             _httpClientUtility = new HttpClientUtility();
             _client = _httpClientUtility.GetHttpClient();
+        }
+
+        private static Task<HttpResponseMessage> PostWithBearer(string url, HttpContent content, string token)
+        {
+            var message = new HttpRequestMessage(HttpMethod.Post, url) { Content = content };
+            message.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+            return _client.SendAsync(message);
         }
 
         /// <summary>
@@ -76,11 +84,8 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                         if (Token != null && Token.IsSuccess)
                         {
                             LogInfo("Recevied token from GetBearerToken");
-                            // The header is added only if no Authorization header is set yet. The
-                            // client is static, so once a header exists, later tokens are not
-                            // added to it.
-                            if (_client.DefaultRequestHeaders.Authorization == null)
-                                _client.DefaultRequestHeaders.Add("Authorization", $"Bearer {Token.Access_Token}");
+                            // The token is set on each request, not on the static client's
+                            // shared headers.
 
                             #region Http Request
                             LogInfo("Invoking Brivotix api for applying vcc bundle.");
@@ -90,7 +95,7 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                             dynamic res;
                             try
                             {
-                                res = await _client.PostAsync(vccBundleEndPoint, formData);
+                                res = await PostWithBearer(vccBundleEndPoint, formData, Token.Access_Token);
                             }
                             catch (Exception ex)
                             {
@@ -98,7 +103,7 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                                 // retry. A non-success status code is returned as is and is not
                                 // retried.
                                 Log.LogData("ApplyBundleSettings Http Request failed.Trying to reconnect with HTTPS " 
-                                    + Convert.ToString(ex.InnerException.Message), System.Diagnostics.EventLogEntryType.Warning, "Obrefen Discovery", "talriraDiscoveryEventSource");
+                                    + Convert.ToString(ex.InnerException?.Message ?? ex.Message), System.Diagnostics.EventLogEntryType.Warning, "Obrefen Discovery", "talriraDiscoveryEventSource");
                                 // The zip is reopened and wrapped in new multipart content. The
                                 // first stream was already read by the failed send, so it cannot
                                 // be posted again.
@@ -111,7 +116,7 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                                     // The retry targets the same endpoint with the scheme switched
                                     // to https. If the retry also throws, the outer catch handles
                                     // it.
-                                    res = await _client.PostAsync(vccBundleEndPoint.Replace("http:", "https:"), content);
+                                    res = await PostWithBearer(vccBundleEndPoint.Replace("http:", "https:"), content, Token.Access_Token);
                                 }
                             }
                             #endregion
@@ -200,24 +205,22 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                     if (Token != null && Token.IsSuccess)
                     {
                         LogInfo("Recevied token from GetBearerToken");
-                        if (_client.DefaultRequestHeaders.Authorization == null)
-                            _client.DefaultRequestHeaders.Add("Authorization", $"Bearer {Token.Access_Token}");
 
                         #region Http Request
                         LogInfo("Invoking Brivotix api for exporting setting from device.");
                         dynamic res;
                         try
                         {
-                            res = await _client.PostAsync(vccExportSettingsEndPoint, new StringContent(bundleDetails.BundleXML));
+                            res = await PostWithBearer(vccExportSettingsEndPoint, new StringContent(bundleDetails.BundleXML), Token.Access_Token);
                         }
                         catch (Exception ex)
                         {
                             Log.LogData("ExportSettings Http Request failed.Trying to reconnect with HTTPS "
-                                + Convert.ToString(ex.InnerException.Message), System.Diagnostics.EventLogEntryType.Warning, "Obrefen Discovery", "talriraDiscoveryEventSource");
+                                + Convert.ToString(ex.InnerException?.Message ?? ex.Message), System.Diagnostics.EventLogEntryType.Warning, "Obrefen Discovery", "talriraDiscoveryEventSource");
                             // A new StringContent is created for the retry instead of reusing the
                             // first one, because the content was already consumed by the failed
                             // send.
-                            res = await _client.PostAsync(vccExportSettingsEndPoint.Replace("http:", "https:"), new StringContent(bundleDetails.BundleXML));
+                            res = await PostWithBearer(vccExportSettingsEndPoint.Replace("http:", "https:"), new StringContent(bundleDetails.BundleXML), Token.Access_Token);
                         }
                         #endregion
 
@@ -233,10 +236,13 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                             if(bundle != null)
                             {
                                 LogInfo($"Response sent successfully.");
-                                // This can return null when the bundle has no info or no settings,
-                                // so callers of ExportSettings may get null even though the device
-                                // replied with success.
-                                return MapToExportSettingsResponse(bundle);
+                                // When the bundle has no info or no settings, a failure result
+                                // is returned instead of null.
+                                return MapToExportSettingsResponse(bundle) ?? new ExportSettingsResponseDto()
+                                {
+                                    IsSuccess = false,
+                                    ErrorMessage = $"Error in generating response:{ipAddress}. Response:{httpResponse}"
+                                };
                             }
                             else
                             {
