@@ -23,8 +23,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		private AddDeviceAsyncEntityData entityData;
 		/// <summary>
-		/// _originalData is only set by AcceptChanges; until then IsPropertyChanged, HasDataChanged
-		/// and CancelChanges dereference it and need it to be set first.
+		/// _originalData is only set by AcceptChanges; until then IsPropertyChanged and HasDataChanged
+		/// dereference it and need it to be set first, and CancelChanges keeps the current data.
 		/// </summary>
 		private AddDeviceAsyncEntityData _originalData;
 		private AddDeviceAsyncEntityData backupData;
@@ -551,6 +551,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((System.ComponentModel.IEditableObject)this).CancelEdit();
+			if (_originalData == null) return;
 			this.entityData = null;
 			// Restores a copy so further edits do not alter the accepted values.
 			this.entityData = _originalData.Clone() as AddDeviceAsyncEntityData;
