@@ -39,7 +39,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		private AppRequestsEntityData entityData;
 		/// <summary>
 		/// This holds the snapshot from the last AcceptChanges, and it stays null until that call.
-		/// The change checks and CancelChanges dereference it.
+		/// The change checks dereference it; CancelChanges keeps the current data while it is null.
 		/// </summary>
 		private AppRequestsEntityData _originalData;
 		/// <summary>
@@ -458,10 +458,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			((IEditableObject)this).CancelEdit();
 
 			// undo changes made to object
-			entityData = null;
-			// This throws if AcceptChanges has never run, because _originalData is only set there.
+			// If AcceptChanges has never run, _originalData is null, so the current data is kept.
 			// Entities built through the constructors or the factory have no original snapshot
 			// until then.
+			if (_originalData == null)
+				return;
+			entityData = null;
 			entityData = _originalData.Clone() as AppRequestsEntityData;
 		}
 		
