@@ -593,8 +593,10 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{	
             ((IEditableObject)this).CancelEdit();
-            // Throws NullReferenceException if AcceptChanges was never called, because
+            // Nothing is restored if AcceptChanges was never called, because
             // _originalData is still null.
+            if (this._originalData == null)
+                return;
             this.entityData = null;
             this.entityData = this._originalData.Clone() as ApplicationsEntityData;			
 		}
