@@ -564,6 +564,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
+			if (_originalData == null)
+				return;
 			this.entityData = null;
 			// Restores the values saved by the last AcceptChanges; this needs _originalData to be
 			// set and replaces any edit backup that CancelEdit restored.
