@@ -380,9 +380,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((System.ComponentModel.IEditableObject) this).CancelEdit();
-            this.entityData = null;
-			// Resets to the AcceptChanges snapshot, which must already exist.
-			this.entityData = _originalData.Clone() as CommunityStringsEntityData;
+			// Resets to the AcceptChanges snapshot, when one exists.
+			if (_originalData != null)
+			{
+				this.entityData = null;
+				this.entityData = _originalData.Clone() as CommunityStringsEntityData;
+			}
 		}
 		
 		#endregion
