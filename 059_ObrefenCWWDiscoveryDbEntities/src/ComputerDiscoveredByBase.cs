@@ -571,10 +571,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			((IEditableObject)this).CancelEdit();
 			// Any open edit is cancelled first, then the data goes back to the snapshot from the
 			// last AcceptChanges.
-			this.entityData = null;
-			// _originalData is set only in AcceptChanges, so this needs AcceptChanges to have been
-			// called before.
-			this.entityData =  _originalData.Clone() as ComputerDiscoveredByEntityData;
+			// _originalData is set only in AcceptChanges; until then the current data is kept.
+			if (_originalData != null)
+			{
+				this.entityData = null;
+				this.entityData =  _originalData.Clone() as ComputerDiscoveredByEntityData;
+			}
 		}
 	
 		/// <summary>
