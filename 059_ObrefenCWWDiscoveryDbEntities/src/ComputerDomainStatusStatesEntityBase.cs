@@ -472,8 +472,10 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
+			// Nothing to restore if AcceptChanges has never run, because _originalData is only set there.
+			if (this._originalData == null)
+				return;
 			entityData = null;
-			// Throws if AcceptChanges has never run, because _originalData is only set there.
 			entityData = (ComputerDomainStatusStatesEntityData)this._originalData.Clone();
 		}
 
