@@ -451,8 +451,10 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			((System.ComponentModel.IEditableObject)this).CancelEdit();
 			// CancelEdit runs first so any open BeginEdit transaction is closed; otherwise a later
-			// EndEdit or CancelEdit would act on a stale backup. This throws if AcceptChanges has
-			// never been called, because _originalData is only set there.
+			// EndEdit or CancelEdit would act on a stale backup. The current values are kept if
+			// AcceptChanges has never been called, because _originalData is only set there.
+			if (_originalData == null)
+				return;
 			this.entityData = null;
 			// The snapshot is cloned rather than assigned so later edits do not change the saved
 			// original. Clone copies only the scalar fields, so both child collections come back
@@ -465,8 +467,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			base.AcceptChanges();
 			this._originalData = null;
 			// The new baseline is a clone, so later property sets change entityData without
-			// touching it. Until this runs, _originalData is null, and IsPropertyChanged,
-			// HasDataChanged and CancelChanges will throw.
+			// touching it. Until this runs, _originalData is null, and IsPropertyChanged and
+			// HasDataChanged will throw.
 			this._originalData = this.entityData.Clone() as ComputerDomainsEntityData;
 		}
 		#endregion
