@@ -21,8 +21,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		private ComputerNamesInDomainBase.ComputerNamesInDomainEntityData entityData;
 		/// <summary>
-		/// Snapshot taken at AcceptChanges; IsPropertyChanged, HasDataChanged and CancelChanges
-		/// compare against or restore from it, so they need AcceptChanges to have run first.
+		/// Snapshot taken at AcceptChanges; IsPropertyChanged and HasDataChanged compare against it,
+		/// so they need AcceptChanges to have run first. CancelChanges restores from it when set.
 		/// </summary>
 		private ComputerNamesInDomainBase.ComputerNamesInDomainEntityData _originalData;
 		/// <summary>
@@ -415,7 +415,11 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
-			// Requires AcceptChanges to have run at least once; otherwise _originalData is null.
+			// Without a prior AcceptChanges there is no snapshot, so the working data is kept.
+			if(_originalData == null)
+			{
+				return;
+			}
 			this.entityData = null;
 			// The working data is rebuilt from a clone of the original snapshot, so later edits
 			// cannot alter the snapshot.
