@@ -427,8 +427,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			(this as IEditableObject).CancelEdit();
-			// Requires AcceptChanges to have run at least once, as the original snapshot is
-			// otherwise null.
+			// Before AcceptChanges has run there is no original snapshot, so the data is kept.
+			if (this._originalData == null)
+				return;
 			this.entityData = null;
 			this.entityData = this._originalData.Clone() as ComputerOSTypesEntityData;
 		}
