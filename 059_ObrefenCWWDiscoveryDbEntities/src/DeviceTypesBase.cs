@@ -390,12 +390,14 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((System.ComponentModel.IEditableObject) this).CancelEdit();
+			if (_originalData != null)
+			{
             // The edit is cancelled first, then the data is reset to the snapshot taken by the
             // last AcceptChanges.
             this.entityData = null;
-			// _originalData is set only by AcceptChanges, so this needs a prior AcceptChanges
-			// call.
+			// _originalData is set only by AcceptChanges; without it the current data is kept.
 			this.entityData = _originalData.Clone() as DeviceTypesEntityData;
+			}
 		}
 		
 		#endregion
