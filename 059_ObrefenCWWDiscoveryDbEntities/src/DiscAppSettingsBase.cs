@@ -412,15 +412,18 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		
 		#region Changed Methods
 		/// <summary>
-		/// Reverts to the snapshot taken at the last AcceptChanges, so AcceptChanges must have run
-		/// first or _originalData is null.
+		/// Reverts to the snapshot taken at the last AcceptChanges; if AcceptChanges has not run,
+		/// the live data is kept.
 		/// </summary>
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
-			entityData = null;
-			// The clone is assigned directly, so no change events fire for the reverted values.
-			entityData = _originalData.Clone() as DiscAppSettingsEntityData;
+			if (_originalData != null)
+			{
+				entityData = null;
+				// The clone is assigned directly, so no change events fire for the reverted values.
+				entityData = _originalData.Clone() as DiscAppSettingsEntityData;
+			}
 		}
 		
 		public override void AcceptChanges()
