@@ -16,7 +16,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		#region Private Instance Fields
 
 		/// <summary>
-		/// The default constructor leaves this at the enum's zero value.
+		/// The default constructor sets this to the enum's first defined column.
 		/// </summary>
 		private DiscAppSettingsColumn whichComparison;
 
@@ -28,6 +28,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public DiscAppSettingsComparer()
 		{
+			whichComparison = (DiscAppSettingsColumn)Enum.GetValues(typeof(DiscAppSettingsColumn)).GetValue(0);
 		}
 				
 		/// <summary>
