@@ -518,6 +518,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((System.ComponentModel.IEditableObject)this).CancelEdit();
+			if (_originalData == null)
+				return;
 			entityData = null;
 			// Runs after CancelEdit, so it overrides whatever the edit backup restored. The result
 			// is the snapshot from the last AcceptChanges call. A clone is taken so later edits
