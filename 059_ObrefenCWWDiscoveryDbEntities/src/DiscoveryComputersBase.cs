@@ -2019,9 +2019,12 @@ kDevType_NetBSD_Unix 			= 39
 			((System.ComponentModel.IEditableObject)this).CancelEdit();
 			// Replaces the working data with a fresh clone of the original snapshot. Later edits
 			// therefore cannot change the stored originals. The CancelEdit call above first closes
-			// any open binding edit.
-			this.entityData = null;
-			this.entityData = this._originalData.Clone() as DiscoveryComputersEntityData;
+			// any open binding edit. Without an original snapshot the working data is kept.
+			if (this._originalData != null)
+			{
+				this.entityData = null;
+				this.entityData = this._originalData.Clone() as DiscoveryComputersEntityData;
+			}
 		}
 		#endregion
 		
