@@ -53,9 +53,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
         /// <returns><c>true</c> if the a DiscoveryData is equal to this one; <c>false</c> otherwise.</returns>
         public bool CompareSettings(DiscoveryData a, DiscoveryData b)
         {
-            // Equality here means equal on the single selected column, not on every field; two
-            // records that differ elsewhere still count as equal.
-            return this.Compare(a, b) == 0;
+            // Equality here means equal on every field, whatever column is selected for sorting.
+            return DiscoveryDataBase.Equals(a, b);
         }
 
         /// <summary>
