@@ -1052,10 +1052,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{			
             ((IEditableObject)this).CancelEdit();
+			if (this._originalData == null)
+				return;
 			this.entityData = null;
 			// CancelChanges rolls back to the snapshot taken by the last AcceptChanges, not to the
-			// BeginEdit backup; _originalData is only assigned in AcceptChanges, so calling this
-			// on an entity that was never accepted dereferences a null snapshot.
+			// BeginEdit backup; _originalData is only assigned in AcceptChanges, so on an entity
+			// that was never accepted the current data is kept.
 			this.entityData = (this._originalData.Clone() as DiscoveryStatisticsEntityData);
 		}
 		
