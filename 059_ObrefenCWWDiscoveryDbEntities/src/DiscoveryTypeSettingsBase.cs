@@ -69,8 +69,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		private DiscoveryTypeSettingsEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; IsPropertyChanged, HasDataChanged and CancelChanges
-		/// dereference it, so they throw until AcceptChanges has run at least once.
+		/// Snapshot taken by AcceptChanges; IsPropertyChanged and HasDataChanged dereference it,
+		/// so they throw until AcceptChanges has run at least once.
 		/// </summary>
 		private DiscoveryTypeSettingsEntityData _originalData;
 		/// <summary>
@@ -459,9 +459,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			((System.ComponentModel.IEditableObject)this).CancelEdit();
 			// Runs after CancelEdit and replaces its restored data with the last accepted
-			// snapshot; this throws if AcceptChanges was never called.
-			entityData = null;
-			entityData = this._originalData.Clone() as DiscoveryTypeSettingsEntityData;
+			// snapshot; if AcceptChanges was never called, the current data is kept.
+			if (this._originalData != null)
+			{
+				entityData = null;
+				entityData = this._originalData.Clone() as DiscoveryTypeSettingsEntityData;
+			}
 		}
 		/// <summary>
 		/// Commits all changes made to the entity since it was loaded, or the last time AcceptChanges was called.
