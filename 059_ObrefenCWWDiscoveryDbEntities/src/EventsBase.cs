@@ -28,8 +28,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		private EventsBase.EventsEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges. IsPropertyChanged, HasDataChanged and CancelChanges
-		/// read it, so they need AcceptChanges to have run once, or they hit a null reference.
+		/// Snapshot taken by AcceptChanges. IsPropertyChanged and HasDataChanged read it, so they
+		/// need AcceptChanges to have run once, or they hit a null reference.
 		/// </summary>
 		private EventsBase.EventsEntityData _originalData;
 		/// <summary>
@@ -602,10 +602,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			((IEditableObject)this).CancelEdit();
 			// CancelEdit runs first so any open transaction is closed. The accepted snapshot then
 			// replaces its result.
-			entityData = null;
-			// Assigning a clone, not the snapshot itself, lets the snapshot survive later edits,
-			// so CancelChanges can be called more than once.
-			entityData = _originalData.Clone() as EventsBase.EventsEntityData; 
+			if (_originalData != null)
+			{
+				entityData = null;
+				// Assigning a clone, not the snapshot itself, lets the snapshot survive later edits,
+				// so CancelChanges can be called more than once.
+				entityData = _originalData.Clone() as EventsBase.EventsEntityData; 
+			}
 		}
  
        /// <summary>
