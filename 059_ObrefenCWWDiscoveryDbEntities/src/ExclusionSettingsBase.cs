@@ -750,9 +750,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			IEditableObject obj = this as IEditableObject;
 			obj.CancelEdit();
 			// CancelEdit may have restored the backup first, but the original data then replaces
-			// it. If AcceptChanges has never run, _originalData is null and Clone throws.
-			this.entityData = null;
-			this.entityData = _originalData.Clone() as ExclusionSettingsEntityData;
+			// it. If AcceptChanges has never run, there is no original data and the current data is kept.
+			if (_originalData != null)
+			{
+				this.entityData = null;
+				this.entityData = _originalData.Clone() as ExclusionSettingsEntityData;
+			}
 		}
 		
 		/// <summary>
