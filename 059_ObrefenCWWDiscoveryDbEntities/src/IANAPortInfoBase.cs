@@ -387,10 +387,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			((IEditableObject)this).CancelEdit();
 			
 			// reset data
-			this.entityData = null;
-			// _originalData is set only by AcceptChanges, so calling this before any AcceptChanges
-			// throws a NullReferenceException.
-			this.entityData = _originalData.Clone() as IANAPortInfoEntityData;
+			// _originalData is set only by AcceptChanges, so before any AcceptChanges the current
+			// data is kept.
+			if (this._originalData != null)
+			{
+				this.entityData = null;
+				this.entityData = _originalData.Clone() as IANAPortInfoEntityData;
+			}
 		}
 
 		public override void AcceptChanges()
