@@ -437,10 +437,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			((IEditableObject)this).CancelEdit();
 			
 			// refresh data
-			entityData = null;
-			// The live data is rebuilt from the snapshot taken by the last AcceptChanges, which
-			// discards edits made outside an IEditableObject edit as well.
-			entityData = _originalData.Clone() as IPSubnetsEntityData;
+			if (_originalData != null)
+			{
+				entityData = null;
+				// The live data is rebuilt from the snapshot taken by the last AcceptChanges, which
+				// discards edits made outside an IEditableObject edit as well.
+				entityData = _originalData.Clone() as IPSubnetsEntityData;
+			}
 		}		
 		
 		/// <summary>
