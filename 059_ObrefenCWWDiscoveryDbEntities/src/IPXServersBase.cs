@@ -780,12 +780,15 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((System.ComponentModel.IEditableObject)this).CancelEdit();
-			entityData  = null;
-			// _originalData is set only by AcceptChanges, so this throws a NullReferenceException
-			// if AcceptChanges has never run. The baseline is cloned so that later edits do not
-			// alter it. CancelEdit runs first to close an open edit and to remove a new binding
-			// row from its list.
-			entityData = _originalData.Clone() as IPXServersEntityData;
+			if (_originalData != null)
+			{
+				entityData  = null;
+				// _originalData is set only by AcceptChanges, so the current data is kept
+				// if AcceptChanges has never run. The baseline is cloned so that later edits do not
+				// alter it. CancelEdit runs first to close an open edit and to remove a new binding
+				// row from its list.
+				entityData = _originalData.Clone() as IPXServersEntityData;
+			}
 		}
 		
 		#endregion
