@@ -74,8 +74,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public MaintenanceAssistantBase()
 		{
 			entityData = new MaintenanceAssistantEntityData();
-			// _originalData stays null until AcceptChanges runs, so IsPropertyChanged,
-			// HasDataChanged and CancelChanges need AcceptChanges to have been called first.
+			// _originalData stays null until AcceptChanges runs, so IsPropertyChanged and
+			// HasDataChanged need AcceptChanges to have been called first.
 			backupData = null;
 		}
 
@@ -479,7 +479,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			((IEditableObject)this).CancelEdit();
 			// CancelEdit above is a no-op outside a binding edit; the data is then reset from the
-			// AcceptChanges snapshot, which must already exist, or this throws.
+			// AcceptChanges snapshot when one exists, and left as it is otherwise.
+			if (_originalData == null)
+				return;
 			entityData = null;
 			// A fresh clone is used so later edits do not alter the snapshot itself.
 			entityData = _originalData.Clone() as MaintenanceAssistantEntityData;
