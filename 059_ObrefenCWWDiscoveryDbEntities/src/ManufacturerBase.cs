@@ -840,10 +840,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
-			// Any open inline edit is rolled back first. The data is then replaced by a copy of
-			// the last accepted state, so the two never share one instance.
-			this.entityData = null;
-			this.entityData = this._originalData.Clone() as ManufacturerEntityData;
+			// Any open inline edit is rolled back first. If a state was accepted before, the data is
+			// then replaced by a copy of it, so the two never share one instance.
+			if (this._originalData != null)
+			{
+				this.entityData = null;
+				this.entityData = this._originalData.Clone() as ManufacturerEntityData;
+			}
 		}
 		#endregion
 
