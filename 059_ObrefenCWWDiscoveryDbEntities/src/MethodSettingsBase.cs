@@ -1632,10 +1632,14 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
-			// This requires a prior AcceptChanges. _originalData is only set there. The restored
-			// data is a clone, so later edits do not touch the baseline.
-			entityData = null;
-			entityData = _originalData.Clone() as MethodSettingsEntityData;
+			// Without a prior AcceptChanges there is no baseline, so only the edit is undone.
+			// _originalData is only set there. The restored data is a clone, so later edits do
+			// not touch the baseline.
+			if (_originalData != null)
+			{
+				entityData = null;
+				entityData = _originalData.Clone() as MethodSettingsEntityData;
+			}
 
 		}
 		
