@@ -22,8 +22,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		ModelEntityData entityData;
 		/// <summary>
-		/// Null until AcceptChanges first runs. CancelChanges and the change checks need that call
-		/// first.
+		/// Null until AcceptChanges first runs. The change checks need that call first; CancelChanges
+		/// keeps the current data until then.
 		/// </summary>
 		ModelEntityData _originalData;
 		ModelEntityData backupData;
@@ -425,8 +425,11 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			((IEditableObject)this).CancelEdit();
 
+			if (this._originalData == null)
+				return;
+
 			this.entityData = null;
-			// Assumes AcceptChanges has run. The clone starts with empty child collections.
+			// Restores the data only once AcceptChanges has run. The clone starts with empty child collections.
 			this.entityData = _originalData.Clone() as ModelEntityData;
 		}
 		#endregion
