@@ -20,8 +20,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		private ModelCapabilityEntityData entityData;
 		/// <summary>
-		/// Stays null until AcceptChanges runs, so CancelChanges, IsPropertyChanged and
-		/// HasDataChanged need AcceptChanges first.
+		/// Stays null until AcceptChanges runs, so IsPropertyChanged and HasDataChanged need
+		/// AcceptChanges first, and CancelChanges keeps the current data until then.
 		/// </summary>
 		private ModelCapabilityEntityData _originalData;
 		private ModelCapabilityEntityData backupData;
@@ -429,7 +429,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{			
 			((System.ComponentModel.IEditableObject) this).CancelEdit();
-			// Throws if AcceptChanges has never run, because _originalData is still null.
+			// Keeps the current data if AcceptChanges has never run, because _originalData is still null.
+			if (_originalData == null) return;
 			this.entityData = null;
 			this.entityData = _originalData.Clone() as ModelCapabilityEntityData;	
 		}
