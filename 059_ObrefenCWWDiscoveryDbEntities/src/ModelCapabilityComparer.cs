@@ -16,7 +16,7 @@ namespace  Obrefen.CWW.DiscoveryDb.Entities
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ModelCapabilityComparer"/> class.
 		/// </summary>
-		public ModelCapabilityComparer() { }
+		public ModelCapabilityComparer() { this.whichComparison = (ModelCapabilityColumn)System.Enum.GetValues(typeof(ModelCapabilityColumn)).GetValue(0); }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ModelCapabilityComparer"/> class.
 		/// </summary>
