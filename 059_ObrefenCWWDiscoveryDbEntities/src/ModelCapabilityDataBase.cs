@@ -487,9 +487,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		    ((IEditableObject)this).CancelEdit();
 		    
 		    // Throw out the current data and make a copy of the original
-		    this.entityData = null;
-		    // Throws if AcceptChanges has never run, because the snapshot is still null.
-		    this.entityData = _originalData.Clone() as ModelCapabilityDataBase.ModelCapabilityDataEntityData;
+		    // The current data is kept if AcceptChanges has never run, because the snapshot is still null.
+		    if (_originalData != null)
+		    {
+		        this.entityData = null;
+		        this.entityData = _originalData.Clone() as ModelCapabilityDataBase.ModelCapabilityDataEntityData;
+		    }
 		}
 		#endregion
 
