@@ -571,10 +571,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
-			entityData = null;
-			// Relies on AcceptChanges having been called at least once. Before that, _originalData
-			// is null.
-			entityData = _originalData.Clone() as ModelCapabilityDataXferBase.ModelCapabilityDataXferEntityData;
+			// Before AcceptChanges has been called at least once, _originalData is null and the
+			// current data is kept.
+			if (_originalData != null)
+			{
+				entityData = null;
+				entityData = _originalData.Clone() as ModelCapabilityDataXferBase.ModelCapabilityDataXferEntityData;
+			}
 		}
 		
 		///<summary>
