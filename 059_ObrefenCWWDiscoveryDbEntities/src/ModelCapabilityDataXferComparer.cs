@@ -17,6 +17,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public ModelCapabilityDataXferComparer()
 		{
+			whichComparison = (ModelCapabilityDataXferColumn)System.Enum.GetValues(typeof(ModelCapabilityDataXferColumn)).GetValue(0);
 		}
 	
 		/// <summary>
