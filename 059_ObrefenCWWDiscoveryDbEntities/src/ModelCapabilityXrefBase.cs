@@ -117,8 +117,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public ModelCapabilityXrefBase()
 		{	
-			// _originalData stays null here, so IsPropertyChanged, HasDataChanged and
-			// CancelChanges throw until AcceptChanges has run once.
+			// _originalData stays null here, so IsPropertyChanged and HasDataChanged throw and
+			// CancelChanges only closes an open edit until AcceptChanges has run once.
 			this.entityData = new ModelCapabilityXrefEntityData();
 			this.backupData = null;
 		}	
@@ -590,9 +590,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{			
 			((IEditableObject)this).CancelEdit();
 			// CancelEdit runs first so an open edit is closed before the values go back to the
-			// last AcceptChanges snapshot; _originalData must not be null at this point.
-			this.entityData = null;		
-			this.entityData = _originalData.Clone() as ModelCapabilityXrefEntityData;
+			// last AcceptChanges snapshot; with no snapshot yet the values are kept.
+			if (_originalData != null)
+			{
+				this.entityData = null;		
+				this.entityData = _originalData.Clone() as ModelCapabilityXrefEntityData;
+			}
 		}
 
 		
