@@ -33,8 +33,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		private OpenPortsEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; IsPropertyChanged, HasDataChanged and CancelChanges
-		/// read it, so they fail with a null reference until AcceptChanges has run at least once.
+		/// Snapshot taken by AcceptChanges; IsPropertyChanged and HasDataChanged read it, so they
+		/// fail with a null reference until AcceptChanges has run at least once.
 		/// </summary>
 		private OpenPortsEntityData _originalData;
 		/// <summary>
@@ -755,7 +755,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			((IEditableObject)this).CancelEdit();
 			// Runs after CancelEdit, so the last accepted snapshot wins over the backup from
 			// BeginEdit.
-			this.entityData = this._originalData.Clone() as OpenPortsEntityData;
+			if (this._originalData != null)
+				this.entityData = this._originalData.Clone() as OpenPortsEntityData;
 		}
 				
 		/// <summary>
