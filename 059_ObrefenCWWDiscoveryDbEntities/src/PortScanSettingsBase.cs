@@ -415,8 +415,11 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
-			entityData = null;
-			entityData = this._originalData.Clone() as PortScanSettingsEntityData;
+			if (this._originalData != null)
+			{
+				entityData = null;
+				entityData = this._originalData.Clone() as PortScanSettingsEntityData;
+			}
 			
 		}
 		
