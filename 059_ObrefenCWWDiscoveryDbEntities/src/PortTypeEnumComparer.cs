@@ -23,7 +23,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
         /// Constructs a new instance of the PortTypeEnumComparer class.
         /// </summary>
         public PortTypeEnumComparer()
-        { }
+        {
+            whichComparison = (PortTypeEnumColumn)System.Enum.GetValues(typeof(PortTypeEnumColumn)).GetValue(0);
+        }
         
         /// <summary>
         /// Constructs a new instance of the PortTypeEnumComparer class.
