@@ -53,9 +53,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
         /// <returns><c>true</c> if the a PrinterAdmin is equal to this one; <c>false</c> otherwise.</returns>
         public bool CompareSettings(PrinterAdmin a, PrinterAdmin b)
         {
-            // Equality here means equal on the single selected column, not on every field; two
-            // records that differ elsewhere still count as equal.
-            return this.Compare(a, b) == 0;
+            // Equality here is the entity's own value equality, independent of the selected column.
+            return PrinterAdminBase.Equals(a, b);
         }
 
         /// <summary>
