@@ -456,10 +456,13 @@ PrtAlertCodeDesc
 			((IEditableObject)this).CancelEdit();
 			
             // The cancel above restores only the BeginEdit backup. This step then resets the data
-            // to the snapshot from the last AcceptChanges. _originalData must be set before this
-            // runs, otherwise the Clone call throws.
-            this.entityData = null;
-            this.entityData = this._originalData.Clone() as PrtAlertCodeEntityData;
+            // to the snapshot from the last AcceptChanges. When no snapshot has been taken yet,
+            // the data is left as it is.
+            if (this._originalData != null)
+            {
+                this.entityData = null;
+                this.entityData = this._originalData.Clone() as PrtAlertCodeEntityData;
+            }
 		}
 		
 		/// <summary>
