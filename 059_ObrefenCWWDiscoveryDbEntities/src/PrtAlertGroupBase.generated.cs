@@ -512,10 +512,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
-			entityData = null;
-			// Assumes AcceptChanges has run at least once, because _originalData is only set
-			// there.
-			entityData = _originalData.Clone() as PrtAlertGroupEntityData;
+			// _originalData is only set by AcceptChanges; before that the current data is kept.
+			if (_originalData != null)
+			{
+				entityData = null;
+				entityData = _originalData.Clone() as PrtAlertGroupEntityData;
+			}
 		}
 
 		public override void AcceptChanges()
