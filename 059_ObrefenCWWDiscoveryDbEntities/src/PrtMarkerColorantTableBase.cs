@@ -27,8 +27,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		private PrtMarkerColorantTableEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; IsPropertyChanged, HasDataChanged and CancelChanges
-		/// compare or restore against it, so it must be set before any of them run.
+		/// Snapshot taken by AcceptChanges; IsPropertyChanged and HasDataChanged compare against it,
+		/// so it must be set before they run. CancelChanges restores from it once it is set.
 		/// </summary>
 		private PrtMarkerColorantTableEntityData _originalData;
 		/// <summary>
@@ -440,9 +440,10 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			(this as IEditableObject).CancelEdit();
 
+			if (_originalData == null)
+				return;
 			this.entityData = null;
-			// Needs AcceptChanges to have run first; with no snapshot this throws
-			// NullReferenceException.
+			// Without a snapshot from AcceptChanges only the edit session above is cancelled.
 			entityData = _originalData.Clone() as PrtMarkerColorantTableEntityData;
 		}
 		
