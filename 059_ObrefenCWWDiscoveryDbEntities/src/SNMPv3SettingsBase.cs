@@ -931,11 +931,14 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			// cancel edit
 			((System.ComponentModel.IEditableObject)this).CancelEdit();
 			
-			// clear current data
-			this.entityData = null;
+			if (_originalData != null)
+			{
+				// clear current data
+				this.entityData = null;
 			
-			// copy the original data into the current data.
-			this.entityData = _originalData.Clone() as SNMPv3SettingsBase.SNMPv3SettingsEntityData;
+				// copy the original data into the current data.
+				this.entityData = _originalData.Clone() as SNMPv3SettingsBase.SNMPv3SettingsEntityData;
+			}
 		}
 
 		/// <summary>
