@@ -571,8 +571,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			// always restores the state from when the edit began.
 			if (!this.inTxn)
 			{
-				// The clone is shallow, so the SwpRanIPStartInt array is shared with the live
-				// data, and the clone does not copy the child collection.
+				// The clone is shallow, so the SwpRanIPStartInt array and the child collection
+				// are shared with the live data.
 				this.backupData = this.entityData.Clone() as SweepSettings.SweepSettingsEntityData;
 				this.inTxn = true;
 			}
@@ -582,8 +582,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			if (this.inTxn)
 			{
-				// Restores the snapshot, which has no child collection; the next access to the
-				// collection creates an empty one.
+				// Restores the snapshot, which refers to the same child collection as the live
+				// data did when the edit began.
 				this.entityData = this.backupData;
 				this.backupData = null;
 				this.inTxn = false;
@@ -668,10 +668,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			((IEditableObject)this).CancelEdit();
 
-			// Requires AcceptChanges to have run at least once; otherwise _originalData is null
-			// and Clone throws.
-			this.entityData = null;
-			this.entityData = _originalData.Clone() as SweepSettings.SweepSettingsEntityData;
+			// If AcceptChanges has never run, _originalData is null and the current data is kept.
+			if (this._originalData != null)
+			{
+				this.entityData = null;
+				this.entityData = _originalData.Clone() as SweepSettings.SweepSettingsEntityData;
+			}
 		}
 
 		/// <summary>
@@ -1064,7 +1066,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			// Initialize Primary Key 
 			public System.Int32 PrimKey = 0;
 		/// <summary>
-		/// Created lazily by the collection property and never copied by Clone.
+		/// Created lazily by the collection property; Clone shares it by reference.
 		/// </summary>
 		private TList<MethodSettingsSweepSettings> methodSettingsSweepSettingsSweepSettingPK;
 
@@ -1074,7 +1076,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <returns>A shallow copy of the SweepSettings entity.</returns>
 		public object Clone()
 		{
-			// Does not copy the child collection, and shares the byte array with the source.
+			// Shares the child collection and the byte array with the source.
 			return new SweepSettings.SweepSettingsEntityData() 
 			{
 				PrimKey = this.PrimKey
@@ -1085,6 +1087,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				, SwpDnsName = this.SwpDnsName
 				, SwpComment = this.SwpComment
 				, IPv6Prefix = this.IPv6Prefix
+				, methodSettingsSweepSettingsSweepSettingPK = this.methodSettingsSweepSettingsSweepSettingPK
 			};
 		}
 		#region WalkThru
