@@ -71,8 +71,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		// Variable declarations
 		private SystemDefaultsEntityData entityData;
         /// <summary>
-        /// This is null until AcceptChanges runs, so CancelChanges, IsPropertyChanged and
-        /// HasDataChanged all dereference it and throw if AcceptChanges has never been called.
+        /// This is null until AcceptChanges runs, so IsPropertyChanged and HasDataChanged
+        /// dereference it and throw if AcceptChanges has never been called.
         /// </summary>
         private SystemDefaultsEntityData _originalData = null;
 		/// <summary>
@@ -499,9 +499,11 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
+            if (_originalData == null)
+                return;
             this.entityData = null;
-            // This copies the data so later edits do not change the saved originals, and it needs
-            // AcceptChanges to have run first.
+            // This copies the data so later edits do not change the saved originals, and it is
+            // skipped until AcceptChanges has run.
             this.entityData = _originalData.Clone() as SystemDefaultsEntityData;
 		}
 
