@@ -24,9 +24,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
         /// </summary>
         private TrapCurrentSettingsEntityData entityData;
         /// <summary>
-        /// Snapshot taken by AcceptChanges; IsPropertyChanged, HasDataChanged and CancelChanges
-        /// compare against or restore from it, so calling them before any AcceptChanges
-        /// dereferences null.
+        /// Snapshot taken by AcceptChanges; IsPropertyChanged and HasDataChanged compare against
+        /// it, so calling them before any AcceptChanges dereferences null. CancelChanges restores
+        /// from it once it is set.
         /// </summary>
         private TrapCurrentSettingsEntityData _originalData;
         /// <summary>
@@ -591,8 +591,11 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
             
             // Restores the values saved by the last AcceptChanges, replacing whatever CancelEdit
             // just put back.
-            entityData = null;
-            entityData = _originalData.Clone() as TrapCurrentSettingsEntityData;
+            if (_originalData != null)
+            {
+                entityData = null;
+                entityData = _originalData.Clone() as TrapCurrentSettingsEntityData;
+            }
         }
 
         /// <summary>
