@@ -537,10 +537,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
-			// This needs _originalData to be set, which AcceptChanges does; before that it throws
-			// a NullReferenceException.
-			this.entityData = null;
-			this.entityData = this._originalData.Clone() as TrapSubscribersEntityData;
+			// This needs _originalData to be set, which AcceptChanges does; before that the data
+			// is left as it is.
+			if (this._originalData != null)
+			{
+				this.entityData = null;
+				this.entityData = this._originalData.Clone() as TrapSubscribersEntityData;
+			}
 		}
 
 		/// <summary>
