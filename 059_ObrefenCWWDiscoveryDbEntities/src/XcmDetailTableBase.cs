@@ -607,9 +607,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((System.ComponentModel.IEditableObject)this).CancelEdit();
+			if (_originalData == null)
+			{
+				return;
+			}
 			this.entityData = null;
-			// Reverts to the data captured by the last AcceptChanges; this needs AcceptChanges to
-			// have run at least once, since _originalData starts as null.
+			// Reverts to the data captured by the last AcceptChanges; until AcceptChanges has run,
+			// _originalData is null and the current data is kept.
 			this.entityData = _originalData.Clone() as XcmDetailTableEntityData;
 		}
 		
