@@ -702,7 +702,10 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			((System.ComponentModel.IEditableObject)this).CancelEdit();
 			
 			//This causes a dependency on some of the generated code. Requires the _originalData variable
-			this.entityData = (XcmDevDetailTableBase.XcmDevDetailTableEntityData) this._originalData.Clone();
+			if (this._originalData != null)
+			{
+				this.entityData = (XcmDevDetailTableBase.XcmDevDetailTableEntityData) this._originalData.Clone();
+			}
 		}
 
 		/// <summary>
