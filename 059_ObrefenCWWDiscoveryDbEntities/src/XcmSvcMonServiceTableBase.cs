@@ -714,8 +714,11 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			// around and a later CancelEdit could overwrite the values restored here. A clone is
 			// assigned rather than _originalData itself, so later edits cannot change the baseline
 			// that IsPropertyChanged and HasDataChanged compare against.
-			this.entityData = null;
-			this.entityData = _originalData.Clone() as XcmSvcMonServiceTableEntityData;
+			if (_originalData != null)
+			{
+				this.entityData = null;
+				this.entityData = _originalData.Clone() as XcmSvcMonServiceTableEntityData;
+			}
 		}
 
 		/// <summary>
