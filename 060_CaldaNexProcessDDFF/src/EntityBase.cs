@@ -35,7 +35,7 @@ namespace CaldaNex.Process.DDFF
 				// The stream must be rewound to the start, or the reader would begin at the end of
 				// the written XML.
 				stream.Seek(0, SeekOrigin.Begin);
-				reader = new StreamReader(stream);
+				reader = new StreamReader(stream, encoding);
 				return GetFileContent(reader);
 			} finally {
 				if(reader!=null) {
@@ -151,7 +151,7 @@ namespace CaldaNex.Process.DDFF
 			try {
 				string xmlString = Serialize(encoding);
 				// Passing false for append overwrites any existing file of that name.
-				streamWriter = new StreamWriter(fileName, false, Encoding.UTF8);
+				streamWriter = new StreamWriter(fileName, false, encoding);
 				streamWriter.WriteLine(xmlString);
 				streamWriter.Close();
 			} finally {
