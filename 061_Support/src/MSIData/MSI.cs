@@ -94,6 +94,7 @@ namespace MSIData
 				throw(new Exception("Installer MSI Corrupted"));
 			}
 			status=true;
+			isClosed = true;
 			Log.CurrentLog.Output("status="+status.ToString());
 
 			return status;
