@@ -9,7 +9,7 @@ using Support;
 
 namespace MSIData
 {
-   public class MSIDatabase : DataSet
+   public class MSIDatabase : DataSet, IDisposable
    {
       /// <summary>
       /// The MSI file opened by this instance.
