@@ -246,8 +246,8 @@ namespace Support
             if (!logEnabled) return;
 
             // Text without a trailing newline is only buffered in currentLine. Text that ends with
-            // a newline is written, but only that call's text is written; the buffered text is
-            // cleared and never printed.
+            // a newline is written together with the buffered text, and the buffer is then
+            // cleared.
             if (pvString.EndsWith(Environment.NewLine))
             {
 
@@ -257,7 +257,7 @@ namespace Support
                     // block then drops the line.
                     string tPadding = "                                                  ".Substring(0, LogPadding);
                     String tLogID = "[" + LogLineCount.ToString("000000") + "]" + DateTime.Now.Minute.ToString("00") + ":" +
-                        DateTime.Now.Second.ToString("00") + ":" + DateTime.Now.Millisecond.ToString("0000") + "] " + tPadding + pvString.Trim();
+                        DateTime.Now.Second.ToString("00") + ":" + DateTime.Now.Millisecond.ToString("0000") + "] " + tPadding + (currentLine + pvString).Trim();
                     SWLogFile.Write(tLogID.PadLeft(100) + "[" + FID + "]");
                     SWLogFile.Flush();
                     LogLineCount++;
