@@ -75,7 +75,7 @@ namespace Support
       {
          // The file is opened with default sharing, and the stream is not closed when hashing
          // throws. The output is 32 uppercase hex characters.
-         System.IO.FileStream tFS = new System.IO.FileStream(PVFile, System.IO.FileMode.Open);
+         System.IO.FileStream tFS = new System.IO.FileStream(PVFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
          System.Security.Cryptography.MD5CryptoServiceProvider tMD5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
          byte[] tHash = tMD5.ComputeHash(tFS);
          tFS.Close();
