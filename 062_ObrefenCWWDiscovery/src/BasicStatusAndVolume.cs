@@ -524,9 +524,8 @@ namespace Obrefen.CWW.Discovery
 
                     // If the standard marker counter is present with an integer type, it
                     // overwrites any count set by the 20998 branch above.
-                    if (obj != null)
                     {
-                        if (l_Type == 2 || l_Type == 3)
+                        if (obj != null && (l_Type == 2 || l_Type == 3))
                         {
                             if (l_Type == 2)
                             {
