@@ -121,28 +121,28 @@ namespace Obrefen.CWW.Discovery
                     w.WriteLine(Appendtime(logText));
                 }
             }
-            if (Type == 2)
+            else if (Type == 2)
             {
                 using (StreamWriter w = File.AppendText(path2))
                 {
                     w.WriteLine(Appendtime(logText));
                 }
             }
-            if (Type == 4)
+            else if (Type == 4)
             {
                 using (StreamWriter w = File.AppendText(path4))
                 {
                     w.WriteLine(Appendtime(logText));
                 }
             }
-            if (Type == 5)
+            else if (Type == 5)
             {
                 using (StreamWriter w = File.AppendText(path5))
                 {
                     w.WriteLine(Appendtime(logText));
                 }
             }
-            if (Type == 6)
+            else if (Type == 6)
             {
                 using (StreamWriter w = File.AppendText(path6))
                 {
