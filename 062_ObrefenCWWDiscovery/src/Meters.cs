@@ -208,10 +208,10 @@ namespace Obrefen.CWW.Discovery
             {
                 return;
             }
+            IDeviceCollection inputDevCollection = m_deviceStatusBase.DevStatusCommunicator.SocketComm.InputDevCollection;
+            IDeviceCollection outputDevCollection = m_deviceStatusBase.DevStatusCommunicator.SocketComm.OutputDevCollection;
             try
             {
-                IDeviceCollection inputDevCollection = m_deviceStatusBase.DevStatusCommunicator.SocketComm.InputDevCollection;
-                IDeviceCollection outputDevCollection = m_deviceStatusBase.DevStatusCommunicator.SocketComm.OutputDevCollection;
                 // Fresh collections are swapped in so each SNMP get below targets only the single
                 // device copied in at 201, not every device found during discovery.
                 m_deviceStatusBase.DevStatusCommunicator.SocketComm.InputDevCollection = Obrefen.Infra.Snmp.DeviceCollection.DeviceCollectionFactory();
@@ -242,14 +242,17 @@ namespace Obrefen.CWW.Discovery
                     // are not also sent to this one.
                     m_deviceStatusBase.DevStatusCommunicator.SocketComm.InputDevCollection.Clear();
                 }
-                // The original collections are put back because the rest of discovery keeps using
-                // them. This only happens when the loop finishes without throwing.
-                m_deviceStatusBase.DevStatusCommunicator.SocketComm.InputDevCollection = inputDevCollection;
-                m_deviceStatusBase.DevStatusCommunicator.SocketComm.OutputDevCollection = outputDevCollection;
             }
             catch (ArgumentException ex)
             {
                 m_deviceStatusBase.DevStatusCommunicator.Log("Exception ex=" + ex.ToString(), EventLogEntryType.Error);
+            }
+            finally
+            {
+                // The original collections are put back because the rest of discovery keeps using
+                // them, whether or not the loop throws.
+                m_deviceStatusBase.DevStatusCommunicator.SocketComm.InputDevCollection = inputDevCollection;
+                m_deviceStatusBase.DevStatusCommunicator.SocketComm.OutputDevCollection = outputDevCollection;
             }
         }
 
@@ -405,9 +408,9 @@ namespace Obrefen.CWW.Discovery
                             {
                                 //do nothing && continue loop
                             }
-                            else if (long.TryParse(modelCapDto.DeviceData.ToString(), out sum))
+                            else if (long.TryParse(modelCapDto.DeviceData.ToString(), out long elseIfValue))
                             {
-                                return sum;
+                                return elseIfValue;
                             }
                             break;
                     }// end of switch
