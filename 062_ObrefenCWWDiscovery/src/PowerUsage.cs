@@ -106,7 +106,7 @@ namespace Obrefen.CWW.Discovery
 
         /// <summary>
         /// Walks every returned OID once and builds one timeout per timeout-table row and one log
-        /// entry per log-table row, keyed by the last OID part.
+        /// entry per log-table row, keyed by the row index after the column prefix.
         /// </summary>
         Tuple<List<TimeOut>, List<PowerStateLogEntry>> ProcessData(Obrefen.Infra.Snmp.IOidCollection xerData)
         {
@@ -161,7 +161,7 @@ namespace Obrefen.CWW.Discovery
                     if (oidString.StartsWith("1.3.6.1.4.1.2699.1.6.1.3.1.1.3."))
                     {
                         PowerStateLogEntry entry = new PowerStateLogEntry();
-                        string suffix = oidString.Split('.').Last();
+                        string suffix = oidString.Substring("1.3.6.1.4.1.2699.1.6.1.3.1.1.3.".Length);
                         // Set before the call; GetItem overwrites it, so the check after it tests
                         // the reply's type.
                         syntax = 4;
