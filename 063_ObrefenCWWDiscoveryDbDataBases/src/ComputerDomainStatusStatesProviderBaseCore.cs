@@ -306,8 +306,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				return false;
 			}
 			// The parent is saved first so its Ds_DomStatusCode is persisted before the children
-			// that point to it are saved.
-			Save(transactionManager, entity);
+			// that point to it are saved, unless it is being deleted, in which case it is saved last.
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 			// Each child's Do_DomStatusCode comes from its Do_DomStatusCodeSource when that is
 			// set, and otherwise from this entity's code. The collection is saved when it has
 			// items or pending deletions, so removals are written even from an empty list. Its
@@ -317,6 +318,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			foreach (KeyValuePair<Delegate, object> kvp in props)
 			    kvp.Key.DynamicInvoke((object[])kvp.Value);
 			props = null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			// True only means a non-null entity went through the save steps.
 			return true;
 		}
