@@ -231,7 +231,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			entity.PrimaryKey = (System.Int32)reader["primaryKey"];
 			entity.OriginalPrimaryKey = (System.Int32)reader["primaryKey"];
 			entity.AdminName = (System.String)reader["AdminName"];
-			entity.AdminPassword = (System.String)reader["AdminPassword"];
+			entity.AdminPassword = DecryptPwd((System.String)reader["AdminPassword"]);
 			entity.AcceptChanges();
 		}
 		
@@ -247,7 +247,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			entity.PrimaryKey = (System.Int32)dataRow["primaryKey"];
 			entity.OriginalPrimaryKey = (System.Int32)dataRow["primaryKey"];
 			entity.AdminName = (System.String)dataRow["AdminName"];
-			entity.AdminPassword = (System.String)dataRow["AdminPassword"];
+			entity.AdminPassword = DecryptPwd((System.String)dataRow["AdminPassword"]);
 			entity.AcceptChanges();
 		}
 		
