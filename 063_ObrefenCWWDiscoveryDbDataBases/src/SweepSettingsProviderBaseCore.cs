@@ -282,8 +282,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				
 				// An entity is overwritten only when tracking is off, it is newly added, or the
 				// load policy allows replacing its state: PreserveChanges refreshes only Unchanged
-				// entities, DiscardChanges also overwrites Deleted ones. A tracked entity with
-				// pending edits is left as is but is still added to the result list.
+				// entities, DiscardChanges also overwrites Changed and Deleted ones. Under
+				// PreserveChanges a tracked entity with pending edits is left as is but is still
+				// added to the result list.
 				if (!DataRepository.Provider.EnableEntityTracking ||
 					entity.EntityState == EntityState.Added || (
 						DataRepository.Provider.EnableEntityTracking && 
@@ -292,7 +293,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 						(
 						DataRepository.Provider.EnableEntityTracking && 
 						DataRepository.Provider.CurrentLoadPolicy == LoadPolicy.DiscardChanges && 
-						(entity.EntityState == EntityState.Unchanged || entity.EntityState == EntityState.Deleted)))
+						(entity.EntityState == EntityState.Unchanged || entity.EntityState == EntityState.Changed || entity.EntityState == EntityState.Deleted)))
 				{
 					#region Set Property Values
 					// Events are suppressed while the columns are copied so that each setter does
