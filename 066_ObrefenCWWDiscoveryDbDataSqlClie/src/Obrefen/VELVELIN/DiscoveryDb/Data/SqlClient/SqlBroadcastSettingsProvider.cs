@@ -34,13 +34,23 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
         /// <returns>Returns true if operation is successful.</returns>
         public override bool Insert(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings entity)
         {
+            EntityState state = entity.EntityState;
             // The comment is doubled only for the duration of base.Insert. The caller sees its own
             // text once this method returns.
             ConvertOneQuoteToTwo(entity);
-            bool returnValue = base.Insert(transactionManager, entity);
-            // This runs whatever base.Insert returned, so the text is restored on a false result
-            // too.
-            ConvertTwoQuoteToOne(entity);
+            bool returnValue;
+            try
+            {
+                returnValue = base.Insert(transactionManager, entity);
+                state = EntityState.Unchanged;
+            }
+            finally
+            {
+                // This runs whatever base.Insert returned, so the text is restored on a false result
+                // too.
+                ConvertTwoQuoteToOne(entity);
+                entity.EntityState = state;
+            }
             return returnValue;
         }
 
@@ -56,10 +66,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
         /// <returns>Returns true if operation is successful.</returns>
         public override bool Update(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.BroadcastSettings entity)
         {
+            EntityState state = entity.EntityState;
             ConvertOneQuoteToTwo(entity);
-            bool returnValue = base.Update(transactionManager, entity);
-            // This mirrors Insert and restores BCComment whatever base.Update returned.
-            ConvertTwoQuoteToOne(entity);
+            bool returnValue;
+            try
+            {
+                returnValue = base.Update(transactionManager, entity);
+                state = EntityState.Unchanged;
+            }
+            finally
+            {
+                // This mirrors Insert and restores BCComment whatever base.Update returned.
+                ConvertTwoQuoteToOne(entity);
+                entity.EntityState = state;
+            }
             return returnValue;
         }
 
