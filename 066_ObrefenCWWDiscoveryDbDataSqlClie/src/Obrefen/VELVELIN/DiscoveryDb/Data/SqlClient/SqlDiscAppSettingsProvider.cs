@@ -635,7 +635,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				
 				// All rows are sent in one call. If the call throws, no entity is accepted below,
 				// so every entity stays in the Added state.
-				copy.WriteToServer(table);
+				try
+				{
+					copy.WriteToServer(table);
+				}
+				finally
+				{
+					copy.Close();
+				}
 				
 				// States are accepted only after WriteToServer returns, so an entity is marked
 				// unchanged only once its row has been sent.
