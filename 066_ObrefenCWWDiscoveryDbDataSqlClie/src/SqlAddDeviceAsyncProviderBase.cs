@@ -613,7 +613,14 @@ using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 				}
 			}
 
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			// Changes are accepted only after WriteToServer succeeds, so a failed copy leaves
 			// every entity still marked Added.
