@@ -635,7 +635,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 			// If this throws, no entity is accepted below, so the list keeps its Added state and
 			// can be retried.
-			sbc.WriteToServer(table);
+			try
+			{
+				sbc.WriteToServer(table);
+			}
+			finally
+			{
+				sbc.Close();
+			}
 
 			foreach (Applications item in entities)
 			{
