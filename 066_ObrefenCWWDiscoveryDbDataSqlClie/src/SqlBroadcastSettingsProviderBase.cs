@@ -580,7 +580,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				
 			// The entity states change only after the copy succeeds. If WriteToServer throws, the
 			// entities stay Added and can be sent again.
-			bulkCopy.WriteToServer(batchUpdateDataTable);
+			try
+			{
+				bulkCopy.WriteToServer(batchUpdateDataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			foreach (BroadcastSettings entity in entities)
 			{
