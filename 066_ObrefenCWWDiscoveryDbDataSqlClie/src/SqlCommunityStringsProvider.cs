@@ -54,23 +54,40 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
         /// <summary>
         /// Quotes are doubled for the write and restored afterwards, so the caller gets its own
-        /// string back. If the base call throws, the restore step never runs and the entity keeps
-        /// the doubled quotes.
+        /// string back. The restore step runs even if the base call throws.
         /// </summary>
         public override bool Insert(TransactionManager transactionManager, CommunityStrings entity)
         {
+            EntityState state = entity.EntityState;
             ConvertOneQuoteToTwo(entity);
-            bool ret = base.Insert(transactionManager, entity);
-            ConvertTwoQuoteToOne(entity);
-            return ret;
+            try
+            {
+                bool ret = base.Insert(transactionManager, entity);
+                state = EntityState.Unchanged;
+                return ret;
+            }
+            finally
+            {
+                ConvertTwoQuoteToOne(entity);
+                entity.EntityState = state;
+            }
         }
 
         public override bool Update(TransactionManager transactionManager, CommunityStrings entity)
         {
+            EntityState state = entity.EntityState;
             ConvertOneQuoteToTwo(entity);
-            bool ret = base.Update(transactionManager, entity);
-            ConvertTwoQuoteToOne(entity);
-            return ret;
+            try
+            {
+                bool ret = base.Update(transactionManager, entity);
+                state = EntityState.Unchanged;
+                return ret;
+            }
+            finally
+            {
+                ConvertTwoQuoteToOne(entity);
+                entity.EntityState = state;
+            }
         }
          
         private void ConvertOneQuoteToTwo(CommunityStrings entity)
