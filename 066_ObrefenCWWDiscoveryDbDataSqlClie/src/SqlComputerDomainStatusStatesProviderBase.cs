@@ -551,7 +551,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 			// All the rows go in one call; if it throws, the loop below never runs and every
 			// entity keeps its Added state.
-			bulkcopy.WriteToServer(dataTable);
+			try
+			{
+				bulkcopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				((IDisposable)bulkcopy).Dispose();
+			}
 
 			// Entities are marked clean only after the copy has succeeded, so a failed copy can be
 			// retried with the same list.
