@@ -953,7 +953,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			
 			// All rows go to the server in one call. If it throws, no entity has had AcceptChanges
 			// called, so all of them stay in the Added state.
-			bulkcopy.WriteToServer(dt);	
+			try
+			{
+				bulkcopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkcopy.Close();
+			}
 			
 			// States are accepted only after the write succeeds. The same Added test is used so
 			// that only the copied entities change state.
