@@ -633,6 +633,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 					copy = new SqlBulkCopy(_connectionString, SqlBulkCopyOptions.CheckConstraints);
 				}
 
+				try
+				{
 				copy.BulkCopyTimeout = 360;
 				copy.DestinationTableName = "ComputerNamesInDomain";
 
@@ -669,6 +671,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				    {
 						entity.AcceptChanges();
 					}
+				}
+				}
+				finally
+				{
+					copy.Close();
 				}
 		}
 		
