@@ -558,6 +558,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				copy = new SqlBulkCopy(this._connectionString, SqlBulkCopyOptions.CheckConstraints);
 			}
 			
+			try
+			{
 			// The timeout is in seconds, so 360 gives the copy six minutes.
 			copy.BulkCopyTimeout = 360;
 			copy.DestinationTableName = "ComputerOSTypes";
@@ -585,6 +587,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			}
 			
 			copy.WriteToServer(table);
+			}
+			finally
+			{
+				copy.Close();
+			}
 			
 			// AcceptChanges runs only after WriteToServer returns. If the copy throws, entities
 			// stay in the Added state and can be sent again.
