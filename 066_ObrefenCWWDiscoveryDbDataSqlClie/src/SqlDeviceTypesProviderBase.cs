@@ -638,6 +638,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			{
 				bulkCopy = new SqlBulkCopy(_connectionString, SqlBulkCopyOptions.CheckConstraints);
 			}
+			try
+			{
 			// The timeout is in seconds; 360 is six minutes for the whole copy.
 			bulkCopy.BulkCopyTimeout = 360;
 
@@ -668,6 +670,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			}
 			// All rows go in one write; if it throws, no entity is marked accepted.
 			bulkCopy.WriteToServer(schemaTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Entities are marked accepted only after the write succeeds, which keeps their state
 			// matching the table.
