@@ -588,7 +588,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			}
 			// AcceptChanges runs only after the write succeeds, so on failure the entities stay
 			// Added and can be retried.
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Unlike Insert, PrimKey is not read back, so entities keep the key they had before
 			// the copy.
