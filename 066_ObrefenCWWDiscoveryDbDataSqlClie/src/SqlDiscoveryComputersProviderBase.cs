@@ -1291,7 +1291,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 			// All selected rows are sent in one call, within the 360-second BulkCopyTimeout. An
 			// empty table still makes the call and writes nothing.
-			bulkCopy.WriteToServer(dataTable);
+			try
+				{
+				bulkCopy.WriteToServer(dataTable);
+				}
+			finally
+				{
+				// Close releases the connection that the bulk copy opened itself. A connection
+				// supplied by the caller stays open.
+				bulkCopy.Close();
+				}
 
 			// States are accepted only after WriteToServer returns. If the copy throws, every
 			// entity stays Added and can be sent again.
