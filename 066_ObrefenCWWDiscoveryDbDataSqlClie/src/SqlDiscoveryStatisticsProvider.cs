@@ -26,19 +26,37 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
         /// </summary>
         public override bool Insert(TransactionManager transactionManager, DiscoveryStatistics entity)
         {
+            EntityState state = entity.EntityState;
             ConvertOneQuoteToTwo(entity);
-            bool ret = base.Insert(transactionManager, entity);
-            // Skipped if base.Insert throws, leaving the name doubled.
-            ConvertTwoQuoteToOne(entity);
-            return ret;
+            try
+            {
+                bool ret = base.Insert(transactionManager, entity);
+                state = EntityState.Unchanged;
+                return ret;
+            }
+            finally
+            {
+                // Runs even if base.Insert throws, so the name is restored.
+                ConvertTwoQuoteToOne(entity);
+                entity.EntityState = state;
+            }
         }
 
         public override bool Update(TransactionManager transactionManager, DiscoveryStatistics entity)
         {
+            EntityState state = entity.EntityState;
             ConvertOneQuoteToTwo(entity);
-            bool ret = base.Update(transactionManager, entity);
-            ConvertTwoQuoteToOne(entity);
-            return ret;
+            try
+            {
+                bool ret = base.Update(transactionManager, entity);
+                state = EntityState.Unchanged;
+                return ret;
+            }
+            finally
+            {
+                ConvertTwoQuoteToOne(entity);
+                entity.EntityState = state;
+            }
         }
 
         private void ConvertOneQuoteToTwo(DiscoveryStatistics entity)
