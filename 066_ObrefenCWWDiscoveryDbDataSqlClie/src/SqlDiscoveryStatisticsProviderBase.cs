@@ -827,7 +827,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			}					
 			// All rows go in one write; if it throws, no entity below has AcceptChanges called, so
 			// they stay Added and can be retried.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			// The same Added filter is reapplied so exactly the entities just written are marked
 			// as saved.
 			foreach(DiscoveryStatistics entity in entities)
