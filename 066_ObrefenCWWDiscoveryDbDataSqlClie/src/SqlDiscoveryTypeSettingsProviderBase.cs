@@ -569,7 +569,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			}
 			
 			// write the data in the "dataTable" to the  "DiscoveryTypeSettings" table
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// commit changes
 			foreach (DiscoveryTypeSettings entity in entities)
