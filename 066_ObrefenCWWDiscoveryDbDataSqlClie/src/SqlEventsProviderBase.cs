@@ -455,6 +455,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				bulkcopy = new SqlBulkCopy(this._connectionString, SqlBulkCopyOptions.CheckConstraints);
 			}
 			
+			try
+			{
 			// Timeout is in seconds, so the copy may run up to six minutes.
 			bulkcopy.BulkCopyTimeout = 360;
 			bulkcopy.DestinationTableName = "Events";
@@ -517,6 +519,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 					entity.AcceptChanges();
 				}
 			}			
+			}
+			finally
+			{
+				bulkcopy.Close();
+			}
 		}
 		
 		/// <summary>
