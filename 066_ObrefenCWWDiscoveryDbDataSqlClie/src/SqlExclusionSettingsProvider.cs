@@ -35,12 +35,21 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
         public override bool Insert(TransactionManager transactionManager, ExclusionSettings entity)
         {
+            EntityState state = entity.EntityState;
             ConvertOneQuoteToTwo( entity );
-            bool inserted = base.Insert (transactionManager, entity);
-            // Restores the single quotes so the caller's entity shows the original Comment once
-            // the save returns; if the base insert throws, this never runs and the Comment stays
-            // doubled.
-            ConvertTwoQuoteToOne( entity);
+            bool inserted;
+            try
+            {
+                inserted = base.Insert (transactionManager, entity);
+                state = EntityState.Unchanged;
+            }
+            finally
+            {
+                // Restores the single quotes so the caller's entity shows the original Comment once
+                // the save returns or throws.
+                ConvertTwoQuoteToOne( entity);
+                entity.EntityState = state;
+            }
             return inserted;
         }
 
@@ -50,10 +59,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
         
         public override bool Update(TransactionManager transactionManager, ExclusionSettings entity)
         {
+            EntityState state = entity.EntityState;
             // Same quote round trip as Insert.
             ConvertOneQuoteToTwo( entity );
-            bool updated = base.Update (transactionManager, entity);
-            ConvertTwoQuoteToOne( entity );
+            bool updated;
+            try
+            {
+                updated = base.Update (transactionManager, entity);
+                state = EntityState.Unchanged;
+            }
+            finally
+            {
+                ConvertTwoQuoteToOne( entity );
+                entity.EntityState = state;
+            }
             return updated;            
         }
         #endregion
