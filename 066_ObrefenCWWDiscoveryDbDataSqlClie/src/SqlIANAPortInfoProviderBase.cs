@@ -580,7 +580,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				}
 			}
 
-			bulkCopy.WriteToServer(bulkData);
+			try
+			{
+				bulkCopy.WriteToServer(bulkData);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (IANAPortInfo entity in entities)
 			{
