@@ -573,6 +573,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			bulkCopy = new SqlBulkCopy(_connectionString, SqlBulkCopyOptions.CheckConstraints);
 		}
 
+		try
+		{
 		// The timeout is in seconds, so the copy may run for up to six minutes.
 		bulkCopy.BulkCopyTimeout = 360; 
 		bulkCopy.DestinationTableName = "IPSubnets";
@@ -620,6 +622,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 		// An empty table still opens the connection but writes no rows.
 		bulkCopy.WriteToServer(dataTable);
+		}
+		finally
+		{
+			bulkCopy.Close();
+		}
 		
 		// States are accepted only after the write returns, so a failed copy leaves every entity
 		// marked Added for a retry.
