@@ -643,7 +643,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			
 			// If the write throws, no entity is marked accepted, so all stay Added and can be
 			// retried.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (IPXServers entity in entities)
 			{
