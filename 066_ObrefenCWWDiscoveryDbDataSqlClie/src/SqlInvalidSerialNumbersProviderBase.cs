@@ -502,7 +502,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			   }
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// State is reset only after WriteToServer returns, so if the copy throws, the entities
 			// stay Added and can be sent again.
