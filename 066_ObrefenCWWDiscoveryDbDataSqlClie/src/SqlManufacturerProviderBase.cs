@@ -579,6 +579,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				bulkCopy = new SqlBulkCopy(_connectionString, SqlBulkCopyOptions.CheckConstraints);
 			}
 			
+			try
+			{
 			// The timeout is in seconds: 360 allows up to six minutes for the whole copy.
 			bulkCopy.BulkCopyTimeout = 360;
 			//Specify the name of the destination table on the server
@@ -714,6 +716,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					entity.AcceptChanges();
 				}
+			}
+			}
+			finally
+			{
+				bulkCopy.Close();
 			}
 			
 		}
