@@ -62,14 +62,24 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		/// <returns>Returns a boolean true value or throw an Exception.</returns>
 		public override bool Insert(TransactionManager transactionManager, MethodSettings entity)
 		{
+			EntityState state = entity.EntityState;
 			// Quotes are doubled on the record itself before the data layer builds its command,
 			// for example "O'Brien" becomes "O''Brien".
 			ConvertOneQuoteToTwo(entity);
-			bool ret = base.Insert(transactionManager,entity);
-			// Restores the single quotes after the data layer call, so the caller's record holds
-			// the original text again, for example "O''Brien" back to "O'Brien".
-			ConvertTwoQuoteToOne(entity);
-			return ret;
+			try
+			{
+				bool ret = base.Insert(transactionManager,entity);
+				state = EntityState.Unchanged;
+				return ret;
+			}
+			finally
+			{
+				// Restores the single quotes after the data layer call, so the caller's record holds
+				// the original text again, for example "O''Brien" back to "O'Brien". A failed call
+				// keeps the record's former state, so a later Save sends it again.
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+			}
 		}
 		#endregion
 		
@@ -84,10 +94,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override bool Update(TransactionManager transactionManager, MethodSettings entity)
 		{
 			// Update follows the same double, save and restore order as Insert.
+			EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			bool ret = base.Update(transactionManager, entity);
-			ConvertTwoQuoteToOne(entity);
-			return ret;
+			try
+			{
+				bool ret = base.Update(transactionManager, entity);
+				state = EntityState.Unchanged;
+				return ret;
+			}
+			finally
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+			}
 		}
 		#endregion
 	}
