@@ -666,7 +666,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			
 			// All added rows go to the server in one call. If it throws, no entity is marked as
 			// accepted.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// since there is no way of getting the identity back, we terminate the entity right away
 			foreach(ModelCapabilityDataXfer entity in entities)
