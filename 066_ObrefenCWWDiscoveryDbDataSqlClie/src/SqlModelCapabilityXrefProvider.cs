@@ -54,8 +54,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				sb.Append(") ");
 			}
 			// All rows go to the server in a single command inside the caller's transaction, so
-			// they succeed or fail together with that transaction. An empty list still makes this
-			// call, with empty command text.
+			// they succeed or fail together with that transaction. An empty list makes no call.
+			if (sb.Length == 0)
+				return;
 			dataProvider.ExecuteNonQuery(transactionManager, CommandType.Text, sb.ToString());
 		}
 		#endregion
