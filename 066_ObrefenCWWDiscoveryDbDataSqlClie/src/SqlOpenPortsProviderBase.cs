@@ -664,7 +664,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			}
 			
 			// If this throws, the loop below never runs, so the entities stay in the Added state.
-			bulkCopy.WriteToServer(dataTable);			
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// sync up with TrackChanges
 			foreach (OpenPorts entity in entities)
