@@ -534,6 +534,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			helper = new SqlBulkCopy(_connectionString, SqlBulkCopyOptions.CheckConstraints);
 		}
 		
+		try
+		{
 		// The timeout is in seconds: 360 allows six minutes for the whole copy.
 		helper.BulkCopyTimeout = 360;
 		
@@ -565,7 +567,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				
 				row["primaryKey"] = entity.PrimaryKey;
 				row["AdminName"] = entity.AdminName;
-				row["AdminPassword"] = entity.AdminPassword;
+				row["AdminPassword"] = PrinterAdminProviderBaseCore.EncryptPwd(entity.AdminPassword);
 
 				table.Rows.Add(row);
 			}
@@ -582,6 +584,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			{
 				entity.AcceptChanges();
 			}
+		}
+		}
+		finally
+		{
+			helper.Close();
 		}
 	}
 	#endregion
