@@ -706,7 +706,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 			// WriteToServer raises an exception on any failure, so the loop below that accepts
 			// changes is reached only after the copy succeeds.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			 // The Added test is repeated here because AcceptChanges changes EntityState. Only the
 			 // rows that were sent get marked accepted.
