@@ -600,7 +600,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		    #region Bulk Insert		    
 		    // If the copy fails, the exception propagates before any AcceptChanges, so the
 		    // entities stay in the Added state and can be retried.
-		    bulkCopy.WriteToServer(dataTable);
+		    try
+		    {
+		        bulkCopy.WriteToServer(dataTable);
+		    }
+		    finally
+		    {
+		        bulkCopy.Close();
+		    }
 		    #endregion
 		    
 		    #region AcceptChanges
