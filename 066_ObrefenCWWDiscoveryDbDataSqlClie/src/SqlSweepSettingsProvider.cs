@@ -36,15 +36,25 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		/// <param name="entity">A <see cref="SweepSettings"/> object.</param>
 		public override bool Insert(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.SweepSettings entity)
 		{
+			Obrefen.CWW.DiscoveryDb.Entities.EntityState state = entity.EntityState;
+
 			// Double the quotes in the string properties.
 			ConvertOneQuoteToTwo(entity);
 
-			// If the base call throws, the restore below is skipped and the caller's entity keeps
-			// its doubled quotes.
-			bool result = base.Insert (transactionManager, entity);
-
-			// Convert back to original format.
-			ConvertTwoQuoteToOne(entity);
+			// The restore in the finally block runs even if the base call throws; a failed call
+			// keeps the entity's former state, so a later Save sends it again.
+			bool result;
+			try
+			{
+				result = base.Insert (transactionManager, entity);
+				state = Obrefen.CWW.DiscoveryDb.Entities.EntityState.Unchanged;
+			}
+			finally
+			{
+				// Convert back to original format.
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+			}
 
 			// The result is taken before the restore, so the restore never changes what is
 			// reported.
@@ -59,15 +69,25 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		/// <param name="entity">A <see cref="SweepSettings" /> object.</param>
 		public override bool Update(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.SweepSettings entity)
 		{
+			Obrefen.CWW.DiscoveryDb.Entities.EntityState state = entity.EntityState;
+
 			// Double the quotes in the string properties.
 			this.ConvertOneQuoteToTwo(entity);
 
-			// If the base call throws, the restore below is skipped and the caller's entity keeps
-			// its doubled quotes.
-			bool result = base.Update (transactionManager, entity);
-
-			// Convert back to original format.
-			ConvertTwoQuoteToOne(entity);
+			// The restore in the finally block runs even if the base call throws; a failed call
+			// keeps the entity's former state, so a later Save sends it again.
+			bool result;
+			try
+			{
+				result = base.Update (transactionManager, entity);
+				state = Obrefen.CWW.DiscoveryDb.Entities.EntityState.Unchanged;
+			}
+			finally
+			{
+				// Convert back to original format.
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+			}
 
 			// The caller sees the entity's comment in its original form, whatever the update did
 			// to the copy sent to the database.
