@@ -30,12 +30,21 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override bool Insert(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.TrapCurrentSettings entity)
 		{
             // Double the single quotes in TrapCommunity before the base insert writes it, then
-            // undo the change so the caller's entity holds its original text again. If base.Insert
-            // throws, the restore step is skipped and the entity keeps the doubled quotes.
+            // undo the change so the caller's entity holds its original text again. The restore
+            // step also runs if base.Insert throws, and then the entity keeps its former state.
+            EntityState state = entity.EntityState;
             ConvertOneQuoteToTwo(entity);
-            bool result = base.Insert(transactionManager, entity);
-            ConvertTwoQuoteToOne(entity);
-            return result;
+            try
+            {
+                bool result = base.Insert(transactionManager, entity);
+                state = EntityState.Unchanged;
+                return result;
+            }
+            finally
+            {
+                ConvertTwoQuoteToOne(entity);
+                entity.EntityState = state;
+            }
         }
 		#endregion
 		
@@ -43,11 +52,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
         public override bool Update(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.TrapCurrentSettings entity)
         {
             // Same sequence as Insert: double the quotes for the write, then undo it afterwards.
-            // If base.Update throws, TrapCommunity stays doubled.
+            // The undo also runs if base.Update throws, and then the entity keeps its former state.
+            EntityState state = entity.EntityState;
             ConvertOneQuoteToTwo(entity);
-            bool result = base.Update(transactionManager, entity);
-            ConvertTwoQuoteToOne(entity);
-            return result;
+            try
+            {
+                bool result = base.Update(transactionManager, entity);
+                state = EntityState.Unchanged;
+                return result;
+            }
+            finally
+            {
+                ConvertTwoQuoteToOne(entity);
+                entity.EntityState = state;
+            }
         }
         #endregion
 
