@@ -26,22 +26,40 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 		public override System.Boolean Insert(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.TrapSubscribers entity)
 		{
+			Obrefen.CWW.DiscoveryDb.Entities.EntityState state = entity.EntityState;
 			// Doubles single quotes in Community before the base call writes the row, so a value
 			// like O'Brien is stored as O''Brien in the command text.
 			ConvertOneQuoteToTwo(entity);
-			System.Boolean retVal = base.Insert(transactionManager, entity);
-			// Restores the caller's original Community text after saving. If the base call throws,
-			// this step does not run and the entity keeps the doubled quotes.
-			ConvertTwoQuoteToOne(entity);
-			return retVal;
+			try
+			{
+				System.Boolean retVal = base.Insert(transactionManager, entity);
+				state = Obrefen.CWW.DiscoveryDb.Entities.EntityState.Unchanged;
+				return retVal;
+			}
+			finally
+			{
+				// Restores the caller's original Community text after saving, also when the base call throws;
+				// a failed save keeps the entity's former state, so a later Save sends it again.
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+			}
 		}
 
 		public override System.Boolean Update(TransactionManager transactionManager, Obrefen.CWW.DiscoveryDb.Entities.TrapSubscribers entity)
 		{
+			Obrefen.CWW.DiscoveryDb.Entities.EntityState state = entity.EntityState;
 			ConvertOneQuoteToTwo(entity);
-			System.Boolean retVal = base.Update(transactionManager, entity);
-			ConvertTwoQuoteToOne(entity);
-			return retVal;
+			try
+			{
+				System.Boolean retVal = base.Update(transactionManager, entity);
+				state = Obrefen.CWW.DiscoveryDb.Entities.EntityState.Unchanged;
+				return retVal;
+			}
+			finally
+			{
+				ConvertTwoQuoteToOne(entity);
+				entity.EntityState = state;
+			}
 		}
 
 		private void ConvertOneQuoteToTwo(Obrefen.CWW.DiscoveryDb.Entities.TrapSubscribers entity)
