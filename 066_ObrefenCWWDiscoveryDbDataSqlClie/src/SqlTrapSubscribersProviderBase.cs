@@ -554,7 +554,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				dataTable.Rows.Add(dataRow);
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (TrapSubscribers entity in entities)
 			{
