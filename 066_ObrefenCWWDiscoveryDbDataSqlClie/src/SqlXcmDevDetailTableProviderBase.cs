@@ -607,7 +607,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				}	
 			}
 
-			copy.WriteToServer(table);
+			try
+			{
+				copy.WriteToServer(table);
+			}
+			finally
+			{
+				copy.Close();
+			}
 			
 			foreach(XcmDevDetailTable e in entities)
 			{
