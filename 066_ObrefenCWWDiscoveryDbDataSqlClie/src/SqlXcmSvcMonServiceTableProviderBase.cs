@@ -845,7 +845,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				}
 			 }
 
-			bulkWorker.WriteToServer(dataTable);
+			try
+			{
+				bulkWorker.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkWorker.Close();
+			}
 			
 			foreach(XcmSvcMonServiceTable entity in entities)
 			{
