@@ -14,10 +14,11 @@ namespace Obrefen.MobilePrint.IPPLib.IPP
         public static void GetStatus(string ipAddress, int port, StringBuilder sbLogger)
         {
             string printerUri;
+            HttpClientHandler handler = new HttpClientHandler();
             if (port == 443)
             {
                 printerUri = @"https://" + ipAddress + ":" + port.ToString() + @"/ipp";
-                ServicePointManager.ServerCertificateValidationCallback += (sender, cert, chain, sslPolicyErrors) =>
+                handler.ServerCertificateCustomValidationCallback = (sender, cert, chain, sslPolicyErrors) =>
                 {
                     return true;
                 };
@@ -29,7 +30,7 @@ namespace Obrefen.MobilePrint.IPPLib.IPP
             var request = new GetPrinterAttributes(printerUri, System.Guid.NewGuid().ToString());
             byte[] ippRequestBytes = request.Build();
 
-            HttpClient postClient = new HttpClient();
+            HttpClient postClient = new HttpClient(handler);
             ProtectedApiCallHelper apiCaller = new ProtectedApiCallHelper(postClient);
             string requestType = request.GetType().Name;
             apiCaller.PostWebApiAndProcessResult(request.PrinterUrl, "", ippRequestBytes, response =>
