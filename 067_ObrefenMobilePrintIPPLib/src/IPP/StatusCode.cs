@@ -57,8 +57,8 @@ namespace Obrefen.MobilePrint.IPPLib.IPP
                 return;
             }
 
-            //Status code is always 2 bytes long
-            this.Value = serializedValue.Take(2);
+            //Status code is the 2 bytes at offset 2, read by Value
+            this.Value = serializedValue;
         }
 
         public override byte[] Serialize()
