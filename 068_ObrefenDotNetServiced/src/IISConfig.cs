@@ -72,9 +72,8 @@ namespace Obrefen.DotNetServiced
             {
                 System.OperatingSystem os=System.Environment.OSVersion; 
                 bool rc=false; 
-                // The minor version must be greater than 1, so any major version with minor 0 or 1
-                // returns false. Version 5.2 gives true, 6.0 gives false, and 6.1 gives false.
-                if( os.Platform==System.PlatformID.Win32NT && os.Version.Major>=5 && os.Version.Minor>1) 
+                // The version must be 5.2 or later. Version 5.2 gives true, 6.0 gives true, and 6.1 gives true.
+                if( os.Platform==System.PlatformID.Win32NT && (os.Version.Major>5 || (os.Version.Major==5 && os.Version.Minor>1))) 
                     rc=true; 
                 return rc; 
             }
