@@ -304,11 +304,11 @@ namespace Obrefen.DotNetServiced.NonComPlus
             DirectoryEntry directoryEntry = CreateDirectoryEntry(strPath);
             try
             {
-               // A missing property gives a null Value, so ToString throws NullReferenceException,
-               // which this catch does not handle.
-               strPropertyValue = directoryEntry.Properties[strPropertyName].Value.ToString();
+               // A missing property gives a null Value, which Convert.ToString turns into an
+               // empty string.
+               strPropertyValue = Convert.ToString(directoryEntry.Properties[strPropertyName].Value);
             }
-            catch (System.DirectoryServices.DirectoryServicesCOMException ex)
+            catch (System.Runtime.InteropServices.COMException ex)
             {
                // Appends to the shared m_sb without clearing it, so earlier text is logged again.
                m_sb.Append("\n");
@@ -318,7 +318,10 @@ namespace Obrefen.DotNetServiced.NonComPlus
                cwwLog.logWarning(m_sb.ToString());
             }
             
-            directoryEntry.Close();
+            finally
+            {
+               directoryEntry.Close();
+            }
           }
 
          return strPropertyValue;
@@ -443,7 +446,7 @@ namespace Obrefen.DotNetServiced.NonComPlus
 
          if (string.IsNullOrEmpty(path))
          {
-            directoryEntry = new DirectoryEntry();
+            directoryEntry = CreateDirectoryEntry(string.Empty);
             // The domain name is taken only for path; the default entry is what is searched.
             path = GetDomainDefault();
          }
@@ -451,7 +454,7 @@ namespace Obrefen.DotNetServiced.NonComPlus
          {
             strPath = "LDAP://" + path;
             strPath = SecurityCommon.ValidateLDAPpath(strPath);
-            directoryEntry = new DirectoryEntry(strPath);
+            directoryEntry = CreateDirectoryEntry(strPath);
          }
        
          using (directoryEntry)
@@ -487,7 +490,13 @@ namespace Obrefen.DotNetServiced.NonComPlus
       
       public List<DomainUser> GetDomainGroupUsersAD(string path, bool subtree, string propertyName)
       {
+         return GetDomainGroupUsersAD(path, subtree, propertyName, new HashSet<string>(StringComparer.OrdinalIgnoreCase));
+      }
+
+      private List<DomainUser> GetDomainGroupUsersAD(string path, bool subtree, string propertyName, HashSet<string> groupsInProgress)
+      {
          path = SecurityCommon.ValidateLDAPpath(path);
+         groupsInProgress.Add(path);
          using (DirectoryEntry gEntry = new DirectoryEntry(path))
          {
             // Calls the native Members method, which returns the direct members as COM objects.
@@ -500,11 +509,15 @@ namespace Obrefen.DotNetServiced.NonComPlus
                {
                   using (DirectoryEntry memberEntry = new DirectoryEntry(member))
                   {
-                     // Nested groups are expanded in place when subtree is true; there is no
-                     // visited set, so groups that contain each other recurse without end.
+                     // Nested groups are expanded in place when subtree is true; a group already
+                     // being expanded further up is skipped, so groups that contain each other end.
                      if (subtree && memberEntry.SchemaClassName == "group")
                      {
-                        domainUsers.AddRange(GetDomainGroupUsersAD(memberEntry.Path, subtree, propertyName));
+                        if (groupsInProgress.Add(memberEntry.Path))
+                        {
+                           domainUsers.AddRange(GetDomainGroupUsersAD(memberEntry.Path, subtree, propertyName, groupsInProgress));
+                           groupsInProgress.Remove(memberEntry.Path);
+                        }
                      }
                      else
                      {
@@ -537,7 +550,13 @@ namespace Obrefen.DotNetServiced.NonComPlus
 
       public IList<IDictionary<string, string>> GetDomainGroupUsersPropertyAD(string path, bool subtree)
       {
+         return GetDomainGroupUsersPropertyAD(path, subtree, new HashSet<string>(StringComparer.OrdinalIgnoreCase));
+      }
+
+      private IList<IDictionary<string, string>> GetDomainGroupUsersPropertyAD(string path, bool subtree, HashSet<string> groupsInProgress)
+      {
          path = SecurityCommon.ValidateLDAPpath(path);
+         groupsInProgress.Add(path);
          using (DirectoryEntry gEntry = new DirectoryEntry(path))
          {
             IEnumerable members = (IEnumerable)gEntry.Invoke("Members", null);
@@ -551,7 +570,11 @@ namespace Obrefen.DotNetServiced.NonComPlus
                   {
                      if (subtree && memberEntry.SchemaClassName == "group")
                      {
-                        domainUsersProperty.AddRange(GetDomainGroupUsersPropertyAD(memberEntry.Path, subtree));
+                        if (groupsInProgress.Add(memberEntry.Path))
+                        {
+                           domainUsersProperty.AddRange(GetDomainGroupUsersPropertyAD(memberEntry.Path, subtree, groupsInProgress));
+                           groupsInProgress.Remove(memberEntry.Path);
+                        }
                      }
                      else
                      {
