@@ -191,6 +191,7 @@ namespace Obrefen.DotNetServiced.NonComPlus {
 	    public void logError (string msg, int logType) {
         bool caughtArgumentException = false;
 		    m_log = GetCurrentLog (logType);
+        if (m_log == null) return;
         m_log.Source = EventLogSourceName;
 		    try {
 			    m_log.WriteEntry (msg, EventLogEntryType.Error);
@@ -213,6 +214,7 @@ namespace Obrefen.DotNetServiced.NonComPlus {
 	    public void logError (string msg, string source, int logType) {
         bool caughtArgumentException = false;
 		    m_log = GetCurrentLog (logType);
+        if (m_log == null) return;
         doSetSource (source);
 		    try {
 			    m_log.WriteEntry (msg, EventLogEntryType.Error);
@@ -235,6 +237,7 @@ namespace Obrefen.DotNetServiced.NonComPlus {
 	    public void logError (string msg, Exception e, int logType) {
         bool caughtArgumentException = false;
 		    m_log = GetCurrentLog (logType);
+        if (m_log == null) return;
         doSetSource (null);
 		    try {
 			    m_log.WriteEntry (string.Format ("{0}\n{1}\n{2}", msg, e.Message, e.StackTrace), EventLogEntryType.Error);
@@ -255,6 +258,7 @@ namespace Obrefen.DotNetServiced.NonComPlus {
 	    public void logError (string msg, Exception e, string source, int logType) {
         bool caughtArgumentException = false;
 		    m_log = GetCurrentLog (logType);
+        if (m_log == null) return;
         doSetSource (source);
 		    try {
 			    m_log.WriteEntry (string.Format ("{0}\n{1}\n{2}", msg, e.Message, e.StackTrace), EventLogEntryType.Error);
@@ -284,6 +288,7 @@ namespace Obrefen.DotNetServiced.NonComPlus {
       /// </summary>
       public void logWarning (string msg, int logType) {
 		    m_log = GetCurrentLog (logType);
+        if (m_log == null) return;
         doSetSource (null);
         bool caughtArgumentException = false;
 		    try {
@@ -302,6 +307,7 @@ namespace Obrefen.DotNetServiced.NonComPlus {
 
 	    public void logWarning (string msg, string source, int logType) {
 		    m_log = GetCurrentLog (logType);
+        if (m_log == null) return;
         doSetSource (source);
         bool caughtArgumentException = false;
 		    try {
@@ -330,6 +336,7 @@ namespace Obrefen.DotNetServiced.NonComPlus {
 
 	    public void logInfo (string msg, string source, int logType) {
 		    m_log = GetCurrentLog (logType);
+        if (m_log == null) return;
         doSetSource (source);
         bool caughtArgumentException = false;
 		    try {
@@ -348,6 +355,7 @@ namespace Obrefen.DotNetServiced.NonComPlus {
 
 	    public void logInfo (string msg, int logType) {
 		    m_log = GetCurrentLog (logType);
+        if (m_log == null) return;
         doSetSource (null);
         bool caughtArgumentException = false;
 		    try {
@@ -488,7 +496,7 @@ namespace Obrefen.DotNetServiced.NonComPlus {
             }
 
             // log_user and log_description are not filled here and stay DBNull.
-            newRow["log_event"] = log.InstanceId;
+            newRow["log_event"] = unchecked((int)log.InstanceId);
             newRow["log_computer"] = log.MachineName;
             logTable.Rows.Add(newRow);
             numberOfEntries++;
