@@ -155,15 +155,16 @@ namespace DeviceManagementServices.Tests
 
                 Assert.Equal("Hello device", client.SayHello("device"));
                 // A session the server never opened gets neither a prompt nor access: the
-                // server's session fault is caught and logged inside the operation.
-                ValidateAndContinueResponse response = client.ValidateAndContinue(new ValidateAndContinueRequest
+                // server's abort fault reaches the device (Mono's client names it while failing to
+                // read its detail).
+                Exception fault = Record.Exception(() => client.ValidateAndContinue(new ValidateAndContinueRequest
                 {
                     SessionID = Guid.NewGuid().ToString(),
                     LastFieldID = "UserName",
                     LastFieldValue = "DOMAIN\\user"
-                });
-                Assert.Null(response.Prompt);
-                Assert.Null(response.AccessAllowed);
+                }));
+                Assert.NotNull(fault);
+                Assert.Contains("AbortException", fault.Message);
             }
         }
 

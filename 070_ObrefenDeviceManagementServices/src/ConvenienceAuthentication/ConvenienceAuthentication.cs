@@ -329,8 +329,9 @@ namespace Obrefen.DeviceManagement.Services.ConvenienceAuthentication
             }
             catch (CommunicationException ex)
             {
-                if (!(ex is FaultException))
-                    LogAppMessage.LogError("Exception in ValidateAndContinueResponse:", ex);
+                if (ex is FaultException)
+                    throw;
+                LogAppMessage.LogError("Exception in ValidateAndContinueResponse:", ex);
             }
             catch (ArgumentException ex)
             {
@@ -731,7 +732,10 @@ namespace Obrefen.DeviceManagement.Services.ConvenienceAuthentication
             {
                 if (null != client && client.State != CommunicationState.Closed)
                 {
-                    client.Close();
+                    if (client.State == CommunicationState.Faulted)
+                        client.Abort();
+                    else
+                        client.Close();
                 }
             }
         }
