@@ -1790,7 +1790,7 @@ namespace Obrefen.DeviceManagement.Services
             bool enable = false;
             int r = 25;
             FirmwareAuditNotificationCheckReport far = null;
-            System.Data.IDataReader dr = new PrinterUpgradeFirmwarePolicyDB(this.GetDSN()).GetById(policyId);
+            using (System.Data.IDataReader dr = new PrinterUpgradeFirmwarePolicyDB(this.GetDSN()).GetById(policyId))
             // If several rows come back, the last row's flag wins. If there are no rows, the flag
             // stays false and nothing is sent.
             while (dr.Read())
