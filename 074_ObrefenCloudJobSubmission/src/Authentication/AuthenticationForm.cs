@@ -456,7 +456,7 @@ namespace Obrefen.Cloud.JobSubmission.Authentication {
           // Error text is matched against localized phrases, ignoring case, to place the message
           // beside the field it concerns. The order decides which field gets the message when
           // several phrases appear. Any other text goes to the fault label.
-          if (message.ToLower().Contains(Obrefen.Cloud.CommonVPClient.Properties.Strings.SDE_TEMPORARY.ToLower()))
+          if (message.ToLower().Contains(Obrefen.Cloud.CommonVPClient.Properties.Strings.SDE_TEMPORARY.ToLower()) && FindTextboxByName("tempPassword") != null)
           {
             TextBox passwordTextBox = FindTextboxByName("tempPassword");
             focusedControl = this.showErrorMessage(passwordTextBox, Obrefen.Cloud.CommonVPClient.Properties.Strings.SDE_TEMPORARY_PASSWORD_INCORRECT1);
@@ -469,7 +469,7 @@ namespace Obrefen.Cloud.JobSubmission.Authentication {
 
           }
           //Loosening the criteria
-          else if (message.ToLower().Contains(Obrefen.Cloud.CommonVPClient.Properties.Strings.SDE_INVALID_CREDENTIALS.ToLower()) || message.ToLower().Contains(Obrefen.Cloud.CommonVPClient.Properties.Strings.SDE_USERNAME_NOT_USERNAME.ToLower()))
+          else if ((message.ToLower().Contains(Obrefen.Cloud.CommonVPClient.Properties.Strings.SDE_INVALID_CREDENTIALS.ToLower()) || message.ToLower().Contains(Obrefen.Cloud.CommonVPClient.Properties.Strings.SDE_USERNAME_NOT_USERNAME.ToLower())) && FindTextboxByName("password") != null)
           {
             TextBox passwordTextBox = FindTextboxByName("password");
             focusedControl = this.showErrorMessage(passwordTextBox, Obrefen.Cloud.CommonVPClient.Properties.Strings.SDE_INVALID_DOMAIN_INCORRECT);
