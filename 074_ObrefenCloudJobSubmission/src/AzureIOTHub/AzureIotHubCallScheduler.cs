@@ -61,12 +61,25 @@ namespace Obrefen.Cloud.JobSubmission.AzureIOTHub
                    _dequeueTask.Status == TaskStatus.RanToCompletion;
         }
 
+        private bool TryDequeueWorkItem(out JobReleaseContext workItem)
+        {
+            lock (_taskQueue)
+            {
+                if (_taskQueue.TryDequeue(out workItem))
+                {
+                    return true;
+                }
+                _dequeueTask = null;
+                return false;
+            }
+        }
+
         private void RunSchedule()
         {
             JobReleaseContext workItem;
             // The loop ends as soon as the queue is empty, which is why every enqueue calls Run to
             // restart it.
-            while (_taskQueue.TryDequeue(out workItem))
+            while (TryDequeueWorkItem(out workItem))
             {
 
                 ClientLogger.Log($"Process work item:{workItem.SerializeToLog()}", 
@@ -113,10 +126,23 @@ namespace Obrefen.Cloud.JobSubmission.AzureIOTHub
                    _dequeueBatchJobTask.Status == TaskStatus.RanToCompletion;
         }
 
+        private bool TryDequeueBatchJobMessage(out BatchJobReleaseMessage batchJobMessage)
+        {
+            lock (_batchJobTaskQueue)
+            {
+                if (_batchJobTaskQueue.TryDequeue(out batchJobMessage))
+                {
+                    return true;
+                }
+                _dequeueBatchJobTask = null;
+                return false;
+            }
+        }
+
         private void RunBatchJobSchedule()
         {
             BatchJobReleaseMessage batchJobMessage;
-            while (_batchJobTaskQueue.TryDequeue(out batchJobMessage))
+            while (TryDequeueBatchJobMessage(out batchJobMessage))
             {
                 // Assumes each batch holds at least one job; an empty Jobs array throws here,
                 // outside the try, and faults the loop.
