@@ -192,7 +192,17 @@ namespace Obrefen.Cloud.JobSubmission.Task
 			{
 				// This runs on a thread-pool thread, so the PrintResult setter and its
 				// PropertyChanged events fire off the UI thread.
-				this.PrintResult = JobPrintTask.OfflinePrintDirect(selectedItem, this.Job);
+				try
+				{
+					this.PrintResult = JobPrintTask.OfflinePrintDirect(selectedItem, this.Job);
+				}
+				catch (Exception ex)
+				{
+					ClientLogger.Log(string.Format("Offline direct print has failed: {0}", ex.Message), "JobSubmission", ClientLogLevel.Debug);
+					PrintStatusImage = "../Resources/icon_fault_48.png";
+					PrintStatusMessage = CommonVPClient.Properties.Strings.SDE_PRINTING + " " + CommonVPClient.Properties.Strings.SDE_FAILED;
+					PrintingStatus = VPOfflinePrintingStatus.PrintingFailed;
+				}
 			});
 		}
 
