@@ -35,6 +35,7 @@ namespace MimeZo.Models
                     // Every colon-separated part except the last is a localization key; the last
                     // part is kept verbatim. For example "A : B : 42" becomes "loc(A) : loc(B) :
                     // 42".
+                    string displayValue = AttemptedValue;
                     if (AttemptedValue.Contains(':'))
                     {
                         char[] splitChar = { ':' };
@@ -63,17 +64,16 @@ namespace MimeZo.Models
                         }
                         builder.Append(validValue);
 
-                        // This getter writes AttemptedValue back, so each read rewrites it with
-                        // localized parts, and later reads localize the already-localized text
-                        // again.
-                        AttemptedValue = builder.ToString();
+                        // The localized parts go into a local copy, so AttemptedValue itself
+                        // stays as it was set.
+                        displayValue = builder.ToString();
                                                
                     }
 
 
-                    // The whole AttemptedValue is passed through the localizer again, and the
+                    // The whole display value is passed through the localizer again, and the
                     // format leaves a trailing space.
-                    return string.Format("{0} : {1} ", devicePropertyLocalizationEnum, StringLocalizer.getString(AttemptedValue));
+                    return string.Format("{0} : {1} ", devicePropertyLocalizationEnum, StringLocalizer.getString(displayValue));
                 }
                 else
                 {
