@@ -7,8 +7,8 @@ using System.Web.UI;
 namespace MimeZo.Models.Devices
 {
     /// <summary>
-    /// Extends RequiredAttribute with only a new message. The required check itself is inherited
-    /// unchanged, so the value is still required whatever DesiredValue holds.
+    /// Extends RequiredAttribute with a new message. The inherited required check applies only
+    /// when the property named PropertyName holds DesiredValue.
     /// </summary>
     public class RequiredIfAttribute : RequiredAttribute
 	{
@@ -26,6 +26,20 @@ namespace MimeZo.Models.Devices
 			 ErrorMessage = errormessage;  
          }
 		 		
+		 protected override ValidationResult IsValid(object value, ValidationContext validationContext)
+		 {
+			 var property = validationContext.ObjectType.GetProperty(PropertyName);
+			 if (property != null)
+			 {
+				 var otherValue = property.GetValue(validationContext.ObjectInstance, null);
+				 if (!object.Equals(otherValue, DesiredValue))
+				 {
+					 return ValidationResult.Success;
+				 }
+			 }
+			 return base.IsValid(value, validationContext);
+		 }
+
 		 /// <summary>
 		 /// The localized message is returned only when PropertyName equals the text of the
 		 /// licensed certificate provider. Any other name gives an empty message, so validation can
