@@ -22,6 +22,7 @@ namespace MimeZo.Models
                 {
                     // Colon-separated values localise each part except the last, for example
                     // "A:B:5" becomes "loc(A) : loc(B) : 5".
+                    string displayValue = AttemptedValue;
                     if (AttemptedValue.Contains(":"))
                     {
                         char[] delimiterChars = { ':' };
@@ -49,13 +50,12 @@ namespace MimeZo.Models
                             stringBuilder.Append(item).Append(" : ");
                         }
                         stringBuilder.Append(lastValue);
-                        // The getter writes back AttemptedValue, so each read localises and
-                        // reformats the already changed text again.
-                        AttemptedValue = stringBuilder.ToString();
+                        // The rebuilt text is kept locally, so AttemptedValue stays as given.
+                        displayValue = stringBuilder.ToString();
                     }
 
                     // The whole rebuilt value is passed to the localizer once more.
-                    return string.Format("{0} : {1}", settingName, StringLocalizer.getString(AttemptedValue));
+                    return string.Format("{0} : {1}", settingName, StringLocalizer.getString(displayValue));
                 }
                 return settingName;
             }
