@@ -262,10 +262,10 @@ namespace Obrefen.CWW.Discovery
             {
                 List<ModelCapablityDataTransferObject> listNew = new List<ModelCapablityDataTransferObject>();
                 ModelCapablityDataTransferObject dataTransferObjectModified = null;
-                // Only the first entry is kept and changed in place; the object in the original
-                // list is the same instance, so its Value changes too.
+                // Only the first entry is kept and changed in place; the list is built fresh for
+                // this call, so no other caller sees the change.
                 dataTransferObjectModified = listDTO[0];
-                dataTransferObjectModified.Value = "Endeavor" ;
+                dataTransferObjectModified.Value = "External" ;
                 listNew.Add(dataTransferObjectModified);
                 return listNew;
             }
