@@ -178,10 +178,10 @@ namespace Obrefen.CWW.Discovery.SNMPSupport
 		public void SetInt32Bits(int int32, int startIndex, int Length)
 		{
 			CBitSetArray bits = new CBitSetArray(0x20);
-			bits.Bytes[3] = Convert.ToByte((int) ((int32 >> 24) % 0x100));
-			bits.Bytes[2] = Convert.ToByte((int) ((int32 >> 16) % 0x100));
-			bits.Bytes[1] = Convert.ToByte((int) ((int32 >> 8) % 0x100));
-			bits.Bytes[0] = Convert.ToByte((int) (((int) int32) % 0x100));
+			bits.Bytes[3] = Convert.ToByte((int) ((int32 >> 24) & 0xFF));
+			bits.Bytes[2] = Convert.ToByte((int) ((int32 >> 16) & 0xFF));
+			bits.Bytes[1] = Convert.ToByte((int) ((int32 >> 8) & 0xFF));
+			bits.Bytes[0] = Convert.ToByte((int) (((int) int32) & 0xFF));
 			int num = 0;
 			while (num < Length)
 			{
