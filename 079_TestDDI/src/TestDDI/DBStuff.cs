@@ -267,8 +267,8 @@ namespace TestDDI
         } //GetDeviceCountFromDB()
 
         /// <summary>
-        /// Refills the derived lists from the database. m_DeviceData is not cleared, so calling
-        /// this again appends duplicate devices to what was loaded before.
+        /// Refills the device data and the derived lists from the database. Any previously
+        /// loaded devices are discarded first.
         /// </summary>
         public void GetDevicesFromDB()
         {
@@ -285,6 +285,7 @@ namespace TestDDI
             }
 
             // Zero out our stats first
+            m_DeviceData.Clear();
             m_DeviceTypes.Clear();
             m_IPAddresses.Clear();
             m_IPXNetworks.Clear();
@@ -381,8 +382,7 @@ namespace TestDDI
 
                         //final add to m_DeviceData
                         m_DeviceData.Add(dev);
-                        // Counts all of m_DeviceData, including rows from earlier calls, not just
-                        // the rows from this query.
+                        // Counts all of m_DeviceData, which holds only the rows from this query.
                         adv.m_CurrCount = m_DeviceData.Count;
                         OnAmtCompleteChanged(adv);
                     }
