@@ -253,17 +253,17 @@ namespace TestDDI
 			String s;
 
 			if (chkMatchWholeWord.Checked)
-				s = @"\b+" + cboFind.Text + @"\b";
+				s = @"\b+" + System.Text.RegularExpressions.Regex.Escape(cboFind.Text) + @"\b";
 			else
-				s = cboFind.Text;
+				s = System.Text.RegularExpressions.Regex.Escape(cboFind.Text);
 
 			// Each match attempt gives up after 10 seconds with a RegexMatchTimeoutException.
 			if (!chkMatchCase.Checked)
-				r = new System.Text.RegularExpressions.Regex(SecurityElement.Escape(s), 
+				r = new System.Text.RegularExpressions.Regex(s, 
 					System.Text.RegularExpressions.RegexOptions.IgnoreCase,
 					new TimeSpan(0, 0, 10));
 			else
-				r = new System.Text.RegularExpressions.Regex(SecurityElement.Escape(s),
+				r = new System.Text.RegularExpressions.Regex(s,
 					System.Text.RegularExpressions.RegexOptions.None,
 					new TimeSpan(0, 0, 10));
 			int columnIndex;
@@ -367,16 +367,16 @@ namespace TestDDI
 			String s;
 
 			if (chkMatchWholeWord.Checked)
-				s = @"\b+" + cboFind.Text + @"\b";
+				s = @"\b+" + System.Text.RegularExpressions.Regex.Escape(cboFind.Text) + @"\b";
 			else
-				s = cboFind.Text;
+				s = System.Text.RegularExpressions.Regex.Escape(cboFind.Text);
 
 			if (!chkMatchCase.Checked)
-				r = new System.Text.RegularExpressions.Regex(SecurityElement.Escape(s), 
+				r = new System.Text.RegularExpressions.Regex(s, 
 					System.Text.RegularExpressions.RegexOptions.IgnoreCase,
 					new TimeSpan(0, 0, 10));
 			else
-				r = new System.Text.RegularExpressions.Regex(SecurityElement.Escape(s), 
+				r = new System.Text.RegularExpressions.Regex(s, 
 					System.Text.RegularExpressions.RegexOptions.None,
 					new TimeSpan(0, 0, 10));
 			if (rdoSearchAll.Checked)
