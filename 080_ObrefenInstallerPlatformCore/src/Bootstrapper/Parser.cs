@@ -108,11 +108,11 @@ namespace Obrefen.Installer.Platform.Core.Bootstrapper
                 dict["(TRUE)"] = "TRUE";
                 dict["(FALSE)"] = "FALSE";
 
-                foreach (var key in dict.Keys)
+                foreach (var key in dict.Keys.OrderBy(k => !k.StartsWith("!")))
                 {
-                    // There is no operator precedence; substitutions follow the dictionary's
-                    // enumeration order, so mixed "|" and "&" without parentheses may not follow
-                    // the usual precedence.
+                    // There is no operator precedence beyond negation; negations are reduced first,
+                    // then substitutions follow the dictionary's enumeration order, so mixed "|" and
+                    // "&" without parentheses may not follow the usual precedence.
                     if (OSCondition.Contains(key))
                     {
                         correct = true;
