@@ -154,10 +154,7 @@ namespace Obrefen.CWW.CWWLib.Logger
 		                {
                             newEventLogEntryAsDR["log_category"] = strNone;
 		                }
-                        // InstanceId is a long, but log_event is an Int32 column. DataRow converts
-                        // the value on assignment, so an instance id above Int32.MaxValue would
-                        // throw and fall into the catch below.
-                        newEventLogEntryAsDR["log_event"] = curEventLogEntry.InstanceId;
+                        newEventLogEntryAsDR["log_event"] = unchecked((int)curEventLogEntry.InstanceId);
 
                         newEventLogEntryAsDR["log_computer"]  = curEventLogEntry.MachineName;
 
