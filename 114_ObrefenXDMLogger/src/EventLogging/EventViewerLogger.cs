@@ -182,7 +182,7 @@ namespace Obrefen.XDM.Logger.EventLogging
                             newRow["log_category"] = strNone;
                         }
 
-                        newRow["log_event"] = logEntry.InstanceId;
+                        newRow["log_event"] = unchecked((int)logEntry.InstanceId);
                         newRow["log_computer"] = logEntry.MachineName;
                         logTable.Rows.Add(newRow);
                         count++;
