@@ -929,33 +929,32 @@ namespace IxteLor
         }
 
         /// <summary>
-        /// Overwrites the shared m_stringBuilder and m_writer under only a reader lock. Two readers
-        /// serialising at once would share these fields, and both would also disturb an XML build
-        /// that the builder methods have in progress.
+        /// Builds the XML in a local builder and writer, so concurrent serialisations and an XML
+        /// build that the builder methods have in progress do not share state.
         /// </summary>
         public String GetXmlAsStringFromMemory()
         {
-            m_stringBuilder = new StringBuilder();
+            StringBuilder stringBuilder = new StringBuilder();
 
             if (AcquireReaderLock())
             {
                 try
                 {
                     XmlWriterSettings settings = CreateXmlWriterSettings();
-                    m_writer = XmlWriter.Create(m_stringBuilder, settings);
+                    XmlWriter writer = XmlWriter.Create(stringBuilder, settings);
     
-                    m_writer.WriteStartElement(rootTag);
+                    writer.WriteStartElement(rootTag);
                     // Element order here, with currency first and rules last, is the order the
                     // cache file and rules XML are read back in.
-                    m_writer.WriteElementString(currencySymbolTag, this.GetCurrencySymbol());
-                    m_DocumentTypeManager.AddDocumentTypesToXmlWriter(ref m_writer);
-                    m_CustomerGroupManager.AddCustomerGroupsToXmlWriter(ref m_writer);
-                    m_PrinterPropertiesManager.AddPrinterPropertiesToXmlWriter(ref m_writer);
-                    m_PrintPolicyManager.AddPrintPoliciesToXmlWriter(ref m_writer);
-                    m_PrintControlRuleManager.AddPrintControlRuleToXmlWriter(ref m_writer);
-                    m_writer.WriteEndElement();
+                    writer.WriteElementString(currencySymbolTag, this.GetCurrencySymbol());
+                    m_DocumentTypeManager.AddDocumentTypesToXmlWriter(ref writer);
+                    m_CustomerGroupManager.AddCustomerGroupsToXmlWriter(ref writer);
+                    m_PrinterPropertiesManager.AddPrinterPropertiesToXmlWriter(ref writer);
+                    m_PrintPolicyManager.AddPrintPoliciesToXmlWriter(ref writer);
+                    m_PrintControlRuleManager.AddPrintControlRuleToXmlWriter(ref writer);
+                    writer.WriteEndElement();
     
-                    m_writer.Close();
+                    writer.Close();
                 }
                 catch (Exception e)
                 {
@@ -965,30 +964,30 @@ namespace IxteLor
                 ReleaseReaderLock();
             }
 
-            return m_stringBuilder.ToString();
+            return stringBuilder.ToString();
         }
 
 		public String GetXmlAsStringFromMemory(String serverName, String[] ipV4addresses, String[] ipV6addresses, StringCollection customerCollection)
         {
-            m_stringBuilder = new StringBuilder();
+            StringBuilder stringBuilder = new StringBuilder();
 
             if (AcquireReaderLock())
             {
                 try
                 {
                     XmlWriterSettings settings = CreateXmlWriterSettings();
-                    m_writer = XmlWriter.Create(m_stringBuilder, settings);
+                    XmlWriter writer = XmlWriter.Create(stringBuilder, settings);
     
-                    m_writer.WriteStartElement(rootTag);
-                    m_writer.WriteElementString(currencySymbolTag, this.GetCurrencySymbol());
-                    m_DocumentTypeManager.AddDocumentTypesToXmlWriter(ref m_writer);
-                    m_CustomerGroupManager.AddCustomerGroupsToXmlWriter(customerCollection, ref m_writer);
-                    m_PrinterPropertiesManager.AddPrinterPropertiesToXmlWriter(serverName, ipV4addresses, ipV6addresses, ref m_writer);
-                    m_PrintPolicyManager.AddPrintPoliciesToXmlWriter(ref m_writer);
-                    m_PrintControlRuleManager.AddPrintControlRuleToXmlWriter(ref m_writer);
-                    m_writer.WriteEndElement();
+                    writer.WriteStartElement(rootTag);
+                    writer.WriteElementString(currencySymbolTag, this.GetCurrencySymbol());
+                    m_DocumentTypeManager.AddDocumentTypesToXmlWriter(ref writer);
+                    m_CustomerGroupManager.AddCustomerGroupsToXmlWriter(customerCollection, ref writer);
+                    m_PrinterPropertiesManager.AddPrinterPropertiesToXmlWriter(serverName, ipV4addresses, ipV6addresses, ref writer);
+                    m_PrintPolicyManager.AddPrintPoliciesToXmlWriter(ref writer);
+                    m_PrintControlRuleManager.AddPrintControlRuleToXmlWriter(ref writer);
+                    writer.WriteEndElement();
     
-                    m_writer.Close();
+                    writer.Close();
                 }
                 catch (Exception e)
                 {
@@ -998,7 +997,7 @@ namespace IxteLor
                 ReleaseReaderLock();
             }
 
-            return m_stringBuilder.ToString();
+            return stringBuilder.ToString();
         }
 
         public String GetQuotaXmlString()
