@@ -53,9 +53,9 @@ namespace Obrefen.Net.Mdt.MdtClient
 
             foreach (var item in items)
             {
-                // Items go through base.Add so names are rebuilt once after the whole range
+                // Items go through base.InsertItem so names are rebuilt once after the whole range
                 // instead of once per item.
-                base.Add(item);
+                base.InsertItem(this.Count, item);
             }
 
             this.SetUniqueNames();
@@ -88,9 +88,31 @@ namespace Obrefen.Net.Mdt.MdtClient
             {
                 // The index is advanced per item so the range keeps its source order starting at
                 // the requested position.
-                base.Insert(index++, item);
+                base.InsertItem(index++, item);
             }
 
+            this.SetUniqueNames();
+        }
+
+        /// <summary>
+        /// Inserts an item into the collection and keeps names unique.
+        /// </summary>
+        /// <param name="index"> The index for the item. </param>
+        /// <param name="item"> The item to insert. </param>
+        protected override void InsertItem(int index, ContainerItem item)
+        {
+            base.InsertItem(index, item);
+            this.SetUniqueNames();
+        }
+
+        /// <summary>
+        /// Replaces an item in the collection and keeps names unique.
+        /// </summary>
+        /// <param name="index"> The index of the item. </param>
+        /// <param name="item"> The new item. </param>
+        protected override void SetItem(int index, ContainerItem item)
+        {
+            base.SetItem(index, item);
             this.SetUniqueNames();
         }
 
