@@ -62,6 +62,18 @@ namespace IxteLor.Tests
             Assert.Empty(small.TriggeredRules);
         }
 
+        [Fact]
+        public void SerialisingTheEngineFromMemoryDuringABuildLeavesTheBuiltRulesWhole()
+        {
+            string rules = BuildRules(b =>
+            {
+                b.GetXmlAsStringFromMemory();
+                b.AddImpressionsCharacteristic(10, C.RuleComparison.LessThan);
+            }, C.RuleBehavior.Reject);
+
+            Assert.Equal(C.JobState.Reject, Analyze(rules, 20, 0).JobState);
+        }
+
         [Theory]
         [InlineData(C.RuleComparison.LessThan, 10u, C.JobState.Pass)]
         [InlineData(C.RuleComparison.LessThan, 11u, C.JobState.Reject)]
