@@ -944,9 +944,9 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		[ DataObjectMethod ( DataObjectMethodType.Select ) ]
 		public virtual void DeepLoad(TList<IPXServers> entityCollection)
 		{
-			// Calling through base reaches ServiceBase's implementation directly rather than the
-			// override in this class.
-			base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			// Goes through this class's four-argument overload, so the collection is loaded under
+			// the "DeepLoad" check made there.
+			DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 		
 		///<summary>
@@ -957,8 +957,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		[ DataObjectMethod ( DataObjectMethodType.Select ) ]
 		public virtual void DeepLoad(TList<IPXServers> entityCollection, bool deep)
 		{
-			// This is also a direct base call, so the override below is not entered from here.
-			base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			// Like the overload above, this goes through the overload below.
+			DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 		
 		///<summary>
