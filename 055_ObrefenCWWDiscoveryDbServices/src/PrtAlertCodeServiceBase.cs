@@ -1054,7 +1054,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		{
 			// Default deep load for a list: children are included, no types are excluded and deep
 			// is false.
-			base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 					
 		}
 
@@ -1072,7 +1072,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		{
 			// Like the one-argument overload, except that the caller chooses whether to do a full
 			// deep load.
-			base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);		
+			DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);		
 		}
 
 		/// <summary>
