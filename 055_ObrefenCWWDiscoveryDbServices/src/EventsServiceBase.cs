@@ -815,9 +815,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<Events> entityCollection)
 		{
-			// Goes through the base class rather than this class's overload; the base may dispatch
-			// back to the override below.
-			base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			// Goes through this class's four-argument overload below.
+			DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 
 		/// <summary>
@@ -828,7 +827,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<Events> entityCollection, bool deep)
 		{
-			base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 
 		/// <summary>
