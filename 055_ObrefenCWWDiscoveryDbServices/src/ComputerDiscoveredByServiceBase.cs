@@ -1003,8 +1003,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services {
 		[System.ComponentModel.DataObjectMethod(System.ComponentModel.DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<ComputerDiscoveredBy> entityCollection)
 		{
-			// Calls the base implementation directly, not this class's override.
-			base.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			// Calls this class's four-argument overload.
+			DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -1019,8 +1019,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services {
 		[System.ComponentModel.DataObjectMethod(System.ComponentModel.DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<ComputerDiscoveredBy> entityCollection, bool deep)
 		{
-			// Calls the base implementation directly, not this class's override.
-			base.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			// Calls this class's four-argument overload.
+			DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 
 		/// <summary>
