@@ -54,26 +54,25 @@ namespace Obrefen.CWW.DiscoveryDb.Services
                             )
                             VALUES
                             (
-                            @CompRowID,
-                            @Name,
-                            @Version,
-                            @Url,
-                            @TimeDetected,
-                            @MethodOfDetection
+                            {0},
+                            {1},
+                            {2},
+                            {3},
+                            {4},
+                            {5}
                             )";
 
 			for (int i = 0; i < names.Count && i < versions.Count && i < urls.Count && i < times.Length && i < detections.Length; i++)
 			{
 				try
 				{
-					string sql = sqlTemplate;
-
-					sql = sql.Replace("@CompRowID", compRowID.ToString());
-                    sql = sql.Replace("@Name", SqlUtil.Encode(names[i]));
-                    sql = sql.Replace("@Version", SqlUtil.Encode(versions[i]));
-                    sql = sql.Replace("@Url", SqlUtil.Encode(urls[i]));
-					sql = sql.Replace("@TimeDetected", "'" + times[i].ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff", System.Globalization.CultureInfo.InvariantCulture) + "'");
-					sql = sql.Replace("@MethodOfDetection", detections[i].ToString());
+					string sql = String.Format(sqlTemplate,
+						compRowID.ToString(),
+						SqlUtil.Encode(names[i]),
+						SqlUtil.Encode(versions[i]),
+						SqlUtil.Encode(urls[i]),
+						"'" + times[i].ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff", System.Globalization.CultureInfo.InvariantCulture) + "'",
+						detections[i].ToString());
 
 					provider.ExecuteNonQuery(System.Data.CommandType.Text, sql);
 				}
