@@ -580,7 +580,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			#endregion 
 
 			// Save Root Entity through Provider
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 			
 			//used to hold DeepSave method delegates and fire after all the local children have been saved.
 			Dictionary<Delegate, object> deepHandles = new Dictionary<Delegate, object>();
@@ -660,6 +661,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				pair.Key.DynamicInvoke(pair.Value as object[]);
 				
 			deepHandles = null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			
 			// True means only that the steps ran; the results of the individual provider saves are
 			// not checked.
