@@ -397,7 +397,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			#region Save Root Entity through Provider
 			// The root entity is saved first so that its id is current before it is copied into
 			// the children.
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 			#endregion 
 
 			Dictionary<Delegate, object> deepMethodCalls = new Dictionary<Delegate, object>();
@@ -442,6 +443,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					kvp.Key.DynamicInvoke((object[])kvp.Value);
 			}
 			deepMethodCalls = null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			return true;
 		}
 		#endregion 
