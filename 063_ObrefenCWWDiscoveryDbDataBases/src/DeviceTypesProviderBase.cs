@@ -403,7 +403,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 
 			// The parent is saved before its children so they can take its Dt_DevType as their
 			// foreign key.
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 
 			#region List<DiscoveryComputers>
 			Dictionary<Delegate, object> deepHandles = new Dictionary<Delegate, object>();
@@ -446,6 +447,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				pair.Key.DynamicInvoke(pair.Value as object[]);
 			}
 			deepHandles=null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			#endregion 
 
 			
