@@ -1059,7 +1059,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			}
 		
 			// Save my self first
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 			// Collection of the above delegates to invoke after saving Me
 			Dictionary<Delegate, object> deepHandles = new Dictionary<Delegate, object>();
 			
@@ -1138,6 +1139,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				((System.Delegate)pair.Key).DynamicInvoke((object[])pair.Value);
 			}
 			deepHandles = null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			
 			// True is returned once all steps have run; failures in the saves surface as
 			// exceptions rather than a false result.
