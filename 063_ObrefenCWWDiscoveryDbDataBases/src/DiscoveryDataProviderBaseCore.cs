@@ -1520,7 +1520,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 	
 			// This entity must be saved before any child, because an insert is what assigns
 			// PrimKey, and the children below copy it into their foreign keys.
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 	
 			//used for 'setting' delegates. Objects are only saved during
 			//Business Rules (if autosave is true) or if user explicitly calls Save.
@@ -1779,6 +1780,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				pair.Key.DynamicInvoke(pair.Value as object[]);
 			}
 			deepHandles = null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			
 			// True is returned once the loop finishes. A failure inside Save or a deep save comes
 			// out as an exception, not as false.
