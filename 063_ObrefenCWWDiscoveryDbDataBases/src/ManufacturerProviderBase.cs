@@ -472,7 +472,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				
 
 			// save the object
-			Save(transactionManager, entity); // this will only save the top level object.
+			if (!entity.IsDeleted)
+				Save(transactionManager, entity); // this will only save the top level object.
 
 
             // Dictionary for all deep saved objects.
