@@ -656,7 +656,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			
 			// The parent is saved before any child. On insert this gives it the PrimKey that the
 			// children copy below.
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 			
 			// Keyed by the provider's DeepSave delegate, so each child provider runs one recursive
 			// save per call.
@@ -871,6 +872,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 						
 			// All recursive saves have run before this point.
 			deepHandles = null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			// True means this call ran to the end. It does not report whether any child collection
 			// was written.
 			return true;
