@@ -568,7 +568,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			#endregion 
 			
 			// Save root entity through provider
-			this.Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				this.Save(transactionManager, entity);
 			
 			// handle call the deep save methods
 			Dictionary<System.Delegate, object> deepHandlesLocal = new Dictionary<System.Delegate, object>();
@@ -664,6 +665,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			}
 			
 			deepHandlesLocal = null;
+			if (entity.EntityState == EntityState.Deleted)
+				this.Save(transactionManager, entity);
 			// This returns true whenever the entity is not null. Failures show up as exceptions
 			// from the providers, not as false.
 			return true;
