@@ -509,7 +509,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			#endregion TypeEnum
 	
 			// Save primary entity
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 
 			Dictionary<Delegate, object> deepHandles = new Dictionary<Delegate, object>();
 
@@ -554,6 +555,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				pair.Key.DynamicInvoke(pair.Value as object[]);							
 			}
 			deepHandles = null;     
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			
 			// True is returned once the handles have run. The results of the Save calls and of the
 			// queued deep saves are not inspected.
