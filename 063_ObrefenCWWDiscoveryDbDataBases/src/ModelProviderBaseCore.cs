@@ -548,7 +548,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				return false;
 			
 			// Save Root Entity through Provider, styled as an If Not Exists in the case that the data has no primary key, prevents double saves.
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 			
 			#region List<T> Properties
 			
@@ -626,6 +627,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					
 			}
 			deepHandles = null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			return true;
 			
 		}
