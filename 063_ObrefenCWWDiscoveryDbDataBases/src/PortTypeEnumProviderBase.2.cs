@@ -357,7 +357,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			
 			// The parent is saved before its children so a database-assigned PortTypeID is set
 			// before it is copied into each child's foreign key.
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 			Dictionary<System.Delegate, System.Object> deepHandles = new Dictionary<System.Delegate, System.Object>();
 			
 			#region OpenPortsCollection
@@ -402,6 +403,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				pair.Key.DynamicInvoke(pair.Value as object[]);
 			}
 			deepHandles = null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			
 			return true;
 		}
