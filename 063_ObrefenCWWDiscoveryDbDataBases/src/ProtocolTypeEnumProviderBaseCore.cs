@@ -386,7 +386,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
                 return false;
 
             // Save Root Entity through Provider, added from outer loop
-            Save(transactionManager, entity);
+            if (entity.EntityState != EntityState.Deleted)
+                Save(transactionManager, entity);
 
             // Save bits and pieces
             // Create new Dictionary to hold list of Type that cannot be saved via the Provider methods, to be done via an ORM independent Mechanism.
@@ -440,6 +441,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
             }
 
             deepHandles = null;
+            if (entity.EntityState == EntityState.Deleted)
+                Save(transactionManager, entity);
 
             // Returns true whatever the individual saves reported.
             return true;
