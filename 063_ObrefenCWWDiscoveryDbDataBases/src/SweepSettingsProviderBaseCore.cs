@@ -451,7 +451,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 
 			// The parent is saved first so that its PrimKey is assigned before the children copy
 			// it as their foreign key.
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 
 			#region Custom Input params for DeepSave
 
@@ -502,6 +503,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			}
 
         	deepHandles=null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 			// True means only that the entity was not null; the result of Save is not checked.
 			return true;
 		}
