@@ -333,7 +333,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 
 			// The parent is saved first, so a newly inserted TypeEnum has its key before the
 			// children copy it below.
-			Save(transactionManager, entity);
+			if (entity.EntityState != EntityState.Deleted)
+				Save(transactionManager, entity);
 
 			Dictionary<Delegate, object> deepHandles = new Dictionary<Delegate, object>();
 
@@ -392,6 +393,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				pair.Key.DynamicInvoke((object[])pair.Value);
 			}
 			deepHandles = null;
+			if (entity.EntityState == EntityState.Deleted)
+				Save(transactionManager, entity);
 
 			return true;
 		}
