@@ -52,8 +52,6 @@ namespace Obrefen.ZendeNex.Utility.Utilities
                     new KeyValuePair<string, string>("password", password)
                 };
 
-                ServicePointManager.ServerCertificateValidationCallback =
-                    (s, x, y, a) => true; //Temporary fix for accepting self signed certificates.
                 // https://stackoverflow.com/questions/51217009/api-call-suddenly-giving-error-could-not-create-ssl-tls-secure-channel-policy
                 ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
