@@ -199,10 +199,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			((IEditableObject)this).CancelEdit();
 
 			// Wipe Current Entity Data with Original Data
+			// Before the first AcceptChanges, _originalData is null and the current data is kept.
+			if (this._originalData == null)
+				return;
 			entityData = null;
 			// Works on a clone of the original data so that editing the restored values cannot
-			// alter _originalData; this requires AcceptChanges to have run at least once, because
-			// _originalData is otherwise null.
+			// alter _originalData.
 			entityData = this._originalData.Clone() as DiscoveryDataEntityData;
 		}
 
