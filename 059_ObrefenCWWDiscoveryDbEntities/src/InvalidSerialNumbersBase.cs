@@ -350,8 +350,10 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			((IEditableObject)this).CancelEdit();
 			
 			// reset data
+			// Kept as it is if AcceptChanges has never run, because _originalData is then null.
+			if (_originalData == null)
+				return;
 			this.entityData = null;
-			// Throws if AcceptChanges has never run, because _originalData is then null.
 			this.entityData = _originalData.Clone() as InvalidSerialNumbersEntityData;
 		}
 
