@@ -26,7 +26,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <summary>
 		/// Default constructor
 		/// </summary>
-		public AddDeviceAsyncComparer() {}
+		public AddDeviceAsyncComparer() { whichComparison = (AddDeviceAsyncColumn)Enum.GetValues(typeof(AddDeviceAsyncColumn)).GetValue(0); }
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="AddDeviceAsyncComparer"/> class.
@@ -34,7 +34,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <param name="column">The column to sort on.</param>
 		public AddDeviceAsyncComparer(AddDeviceAsyncColumn column)
 		{
-			// Without this constructor the comparison column stays at the enum's default value.
+			// Without this constructor the comparison column is the enum's first defined column.
 			this.whichComparison = column;
 		}
 		
