@@ -849,6 +849,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 
 		public AppRequestsComparer()
 		{
+			whichComparison = (AppRequestsColumn)Enum.GetValues(typeof(AppRequestsColumn)).GetValue(0);
 		}
 
 		public AppRequestsComparer(AppRequestsColumn column)
@@ -870,7 +871,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public int Compare(AppRequests a, AppRequests b)
 		{
 			// The comparison goes by property name reflected through the column enum. A comparer
-			// built with the default constructor compares on the enum's default value.
+			// built with the default constructor compares on the enum's first defined column.
 			EntityPropertyComparer comparer = new EntityPropertyComparer(whichComparison.ToString());
 			return comparer.Compare(a, b);
 		}
