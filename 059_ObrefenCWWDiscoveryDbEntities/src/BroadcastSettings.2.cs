@@ -995,7 +995,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	/// </remarks>
 	public class BroadcastSettingsComparer: IComparer<BroadcastSettings> {
 		/// <summary>
-		/// When the parameterless constructor is used, this holds the enum's default member.
+		/// When the parameterless constructor is used, this holds the enum's first defined member.
 		/// </summary>
 		private BroadcastSettingsColumn whichComparison;
 		#region Constructors
@@ -1005,6 +1005,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public BroadcastSettingsComparer()
 		{
+			whichComparison = (BroadcastSettingsColumn)Enum.GetValues(typeof(BroadcastSettingsColumn)).GetValue(0);
 		}
 		
 		/// <summary>
