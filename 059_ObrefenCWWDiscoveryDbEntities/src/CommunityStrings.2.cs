@@ -16,7 +16,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	public class CommunityStringsComparer : System.Collections.Generic.IComparer<CommunityStrings >
 	{
 		/// <summary>
-		/// Defaults to the enum's zero value when the parameterless constructor is used, so sorting
+		/// Defaults to the enum's first defined column when the parameterless constructor is used, so sorting
 		/// then goes by that column.
 		/// </summary>
 		private CommunityStringsColumn whichComparison;
@@ -26,6 +26,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public CommunityStringsComparer()
 		{
+			whichComparison = (CommunityStringsColumn)Enum.GetValues(typeof(CommunityStringsColumn)).GetValue(0);
 		}
 		
 		/// <summary>
