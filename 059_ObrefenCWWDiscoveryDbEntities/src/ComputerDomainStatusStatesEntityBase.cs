@@ -781,6 +781,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		
 		public ComputerDomainStatusStatesComparer()
 		{
+			whichComparison = (ComputerDomainStatusStatesColumn)Enum.GetValues(typeof(ComputerDomainStatusStatesColumn)).GetValue(0);
 		}
 		
 		public ComputerDomainStatusStatesComparer( ComputerDomainStatusStatesColumn column)
@@ -801,7 +802,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public int Compare(ComputerDomainStatusStates a, ComputerDomainStatusStates b)
 		{
 			// Compares by the property whose name equals the selected column's name; with the
-			// default constructor that is the enum's default member.
+			// default constructor that is the enum's first defined member.
 			EntityPropertyComparer epc = new EntityPropertyComparer(this.whichComparison.ToString());
 			return epc.Compare(a, b);
 		}
