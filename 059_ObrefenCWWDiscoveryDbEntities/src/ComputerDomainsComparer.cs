@@ -16,6 +16,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public ComputerDomainsComparer()
 		{
+			whichComparison = (ComputerDomainsColumn)System.Enum.GetValues(typeof(ComputerDomainsColumn)).GetValue(0);
 		}
 
 		/// <summary>
