@@ -21,6 +21,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public ComputerNamesInDomainComparer()
 		{
 			// The default comparison method
+			whichComparison = (ComputerNamesInDomainColumn)Enum.GetValues(typeof(ComputerNamesInDomainColumn)).GetValue(0);
 		}
 		
 		/// <summary>
@@ -80,7 +81,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <value>The comparison type.</value>
 		public ComputerNamesInDomainColumn WhichComparison
 		{
-			// With the default constructor this holds the enum's default value.
+			// With the default constructor this holds the enum's first defined column.
 			get {return this.whichComparison;}
 			set {this.whichComparison = value;}
 		}
