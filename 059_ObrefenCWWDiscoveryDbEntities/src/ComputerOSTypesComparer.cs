@@ -16,7 +16,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	public class ComputerOSTypesComparer : System.Collections.Generic.IComparer<ComputerOSTypes >
 	{
 		/// <summary>
-		/// Defaults to the enum's zero value when the parameterless constructor is used.
+		/// Defaults to the enum's first defined column when the parameterless constructor is used.
 		/// </summary>
 		private ComputerOSTypesColumn whichComparison;
 	
@@ -25,6 +25,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public ComputerOSTypesComparer()
 		{
+			whichComparison = (ComputerOSTypesColumn)Enum.GetValues(typeof(ComputerOSTypesColumn)).GetValue(0);
 		}
 		
 		/// <summary>
