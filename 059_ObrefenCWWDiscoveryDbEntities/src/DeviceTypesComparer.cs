@@ -18,6 +18,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public DeviceTypesComparer()
 		{
+			whichComparison = (DeviceTypesColumn)System.Enum.GetValues(typeof(DeviceTypesColumn)).GetValue(0);
 		}
 	
 		/// <summary>
@@ -29,7 +30,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </param>
 		public DeviceTypesComparer(DeviceTypesColumn column)
 		{
-			// The parameterless constructor leaves the column at the enum default.
+			// The parameterless constructor sets the column to the enum's first defined column.
 			whichComparison = column;
 		}
 		#endregion
