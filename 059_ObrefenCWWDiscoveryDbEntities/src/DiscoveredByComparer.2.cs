@@ -9,7 +9,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	public class DiscoveredByComparer : IComparer<DiscoveredBy>
 	{
 		/// <summary>
-		/// When the parameterless constructor is used, this holds the enum's zero value.
+		/// When the parameterless constructor is used, this holds the enum's first defined column.
 		/// </summary>
 		private DiscoveredByColumn whichComparison;
 
@@ -18,6 +18,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public DiscoveredByComparer()
 		{
+			whichComparison = (DiscoveredByColumn)System.Enum.GetValues(typeof(DiscoveredByColumn)).GetValue(0);
 		}
 
 		/// <summary>
