@@ -9,8 +9,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	public class DiscoveryComputersComparer : IComparer<DiscoveryComputers>
 	{
 		/// <summary>
-		/// With the default constructor this stays at the enum's zero value, so comparisons use
-		/// whatever column that value names until WhichComparison is set.
+		/// With the default constructor this is the enum's first defined column, so comparisons use
+		/// that column until WhichComparison is set.
 		/// </summary>
 		private DiscoveryComputersColumn whichComparison;
 		
@@ -19,6 +19,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public DiscoveryComputersComparer() 
 		{
+			whichComparison = (DiscoveryComputersColumn)System.Enum.GetValues(typeof(DiscoveryComputersColumn)).GetValue(0);
 		}
 
 		/// <summary>
