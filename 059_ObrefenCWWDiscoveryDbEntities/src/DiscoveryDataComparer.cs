@@ -10,8 +10,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
     {
         #region Private members		
         /// <summary>
-        /// Left at the enum default when the parameterless constructor is used, so Compare then
-        /// works on whichever column that default names.
+        /// Set to the enum's first defined column when the parameterless constructor is used, so
+        /// Compare then works on that column.
         /// </summary>
         private DiscoveryDataColumn  whichComparison;
         #endregion
@@ -27,6 +27,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
         /// </remarks>
         public DiscoveryDataComparer()
         {
+            whichComparison = (DiscoveryDataColumn)Enum.GetValues(typeof(DiscoveryDataColumn)).GetValue(0);
         }
 
         /// <summary> 
