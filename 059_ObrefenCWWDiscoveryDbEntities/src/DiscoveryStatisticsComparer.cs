@@ -16,8 +16,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		#region Member Variables
 
 		/// <summary>
-		/// Defaults to the enum's zero value when the parameterless constructor is used, so an
-		/// unset comparer still sorts by whichever column that value names.
+		/// Defaults to the enum's first defined column when the parameterless constructor is used, so an
+		/// unset comparer still sorts by that column.
 		/// </summary>
 		private DiscoveryStatisticsColumn whichComparison;
 
@@ -29,6 +29,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public DiscoveryStatisticsComparer()
 		{ 
+			whichComparison = (DiscoveryStatisticsColumn)Enum.GetValues(typeof(DiscoveryStatisticsColumn)).GetValue(0);
 		} 
 		
 		/// <summary>
