@@ -741,13 +741,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
     public class DiscoveryTypeSettingsComparer : System.Collections.Generic.IComparer<DiscoveryTypeSettings>
     {
         /// <summary>
-        /// When the default constructor is used, this stays at the enum's default value, and that
+        /// When the default constructor is used, this is the enum's first defined column, and that
         /// value picks the property compared.
         /// </summary>
         DiscoveryTypeSettingsColumn whichComparison;
 
         public DiscoveryTypeSettingsComparer()
-        { }
+        { whichComparison = (DiscoveryTypeSettingsColumn)Enum.GetValues(typeof(DiscoveryTypeSettingsColumn)).GetValue(0); }
 
         public DiscoveryTypeSettingsComparer(DiscoveryTypeSettingsColumn column)
         {
