@@ -18,14 +18,14 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	public class ExclusionSettingsComparer : IComparer<ExclusionSettings>
 	{
 		/// <summary>
-		/// When the parameterless constructor is used, this holds the enum's default value.
+		/// When the parameterless constructor is used, this holds the enum's first defined column.
 		/// </summary>
 		ExclusionSettingsColumn whichComparison;
 		
 		/// <summary>
 		///	Initializes a new instance of the <see cref="ExclusionSettingsComparer"/> class.
 		/// </summary>
-		public ExclusionSettingsComparer() {}
+		public ExclusionSettingsComparer() { whichComparison = (ExclusionSettingsColumn)System.Enum.GetValues(typeof(ExclusionSettingsColumn)).GetValue(0); }
 		
 		/// <summary>
 		///	Initializes a new instance of the <see cref="ExclusionSettingsComparer"/> class.
