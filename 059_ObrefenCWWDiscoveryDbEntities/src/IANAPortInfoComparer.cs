@@ -8,7 +8,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 {
 	/// <summary>
 	/// Orders ports by the one column chosen in WhichComparison; with the default constructor that
-	/// is the enum's default value.
+	/// is the enum's first defined column.
 	/// </summary>
 	public class IANAPortInfoComparer : System.Collections.Generic.IComparer<IANAPortInfo>
 	{
@@ -16,6 +16,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 
 		public IANAPortInfoComparer() 
 		{
+			whichComparison = (IANAPortInfoColumn)System.Enum.GetValues(typeof(IANAPortInfoColumn)).GetValue(0);
 		}
 
 		public IANAPortInfoComparer(IANAPortInfoColumn column) 
