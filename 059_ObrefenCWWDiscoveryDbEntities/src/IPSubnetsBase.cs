@@ -849,7 +849,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <summary>
 		/// Initializes a new instance of the <see cref="IPSubnetsComparer"/> class.
 		/// </summary>
-		public IPSubnetsComparer() : base(){}
+		public IPSubnetsComparer() : base(){ whichComparison = (IPSubnetsColumn)Enum.GetValues(typeof(IPSubnetsColumn)).GetValue(0); }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="IPSubnetsComparer"/> class.
 		/// </summary>
