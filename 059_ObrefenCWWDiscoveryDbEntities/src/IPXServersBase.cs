@@ -1208,6 +1208,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public IPXServersComparer() 
 		{
+			whichComparison = (IPXServersColumn)Enum.GetValues(typeof(IPXServersColumn)).GetValue(0);
 		}
 		
 		/// <summary>
@@ -1250,7 +1251,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public int Compare(IPXServers a, IPXServers b) {
 			// The enum member name is used as the property name to compare, so each
 			// IPXServersColumn name has to match a property of IPXServers. A comparer made with
-			// the default constructor sorts on the enum's default value.
+			// the default constructor sorts on the enum's first defined column.
 			EntityPropertyComparer epc = new EntityPropertyComparer(whichComparison.ToString());
 			return epc.Compare(a, b);
 		}
