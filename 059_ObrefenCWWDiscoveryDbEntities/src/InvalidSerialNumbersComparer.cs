@@ -16,6 +16,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 
 		public InvalidSerialNumbersComparer() 
 		{
+			whichComparison = (InvalidSerialNumbersColumn)System.Enum.GetValues(typeof(InvalidSerialNumbersColumn)).GetValue(0);
 		}
 
 		public InvalidSerialNumbersComparer(InvalidSerialNumbersColumn column) 
