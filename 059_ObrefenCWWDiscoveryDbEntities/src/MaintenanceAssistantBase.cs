@@ -880,7 +880,7 @@ Environment.NewLine, this.GetType());
 		/// <summary>
 		/// Initializes a new instance of the <see cref="MaintenanceAssistantComparer"/> class.
 		/// </summary>
-		public MaintenanceAssistantComparer(){}
+		public MaintenanceAssistantComparer(){ whichComparison = (MaintenanceAssistantColumn)Enum.GetValues(typeof(MaintenanceAssistantColumn)).GetValue(0); }
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="MaintenanceAssistantComparer"/> class.
@@ -924,8 +924,8 @@ Environment.NewLine, this.GetType());
 		public int Compare(MaintenanceAssistant a, MaintenanceAssistant b)
 		{
 			// The comparison goes by property name through reflection, so the column enum names
-			// must match property names; with the parameterless constructor the enum's default
-			// value is used.
+			// must match property names; with the parameterless constructor the enum's first
+			// defined column is used.
 			EntityPropertyComparer s = new EntityPropertyComparer(whichComparison.ToString());
 			return s.Compare(a, b);
 		}
