@@ -87,5 +87,14 @@ namespace Obrefen.CWW.DiscoveryDb.Entities.Tests
             model.CancelChanges();
             Assert.Equal("Phaser 6180", model.Description);
         }
+
+        [Fact]
+        public void CancelChangesOnANewEntityKeepsItsData()
+        {
+            IPSubnets subnet = new IPSubnets();
+            subnet.Address = "10.1.2.0";
+            subnet.CancelChanges();
+            Assert.Equal("10.1.2.0", subnet.Address);
+        }
     }
 }
