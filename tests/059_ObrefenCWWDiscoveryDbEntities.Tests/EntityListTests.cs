@@ -96,5 +96,15 @@ namespace Obrefen.CWW.DiscoveryDb.Entities.Tests
             subnet.CancelChanges();
             Assert.Equal("10.1.2.0", subnet.Address);
         }
+
+        [Fact]
+        public void AComparerMadeWithoutAColumnSortsByTheFirstColumn()
+        {
+            TList<DiscAppSettings> list = new TList<DiscAppSettings>();
+            list.Add(new DiscAppSettings { Da_primKey = 2, Da_name = "b" });
+            list.Add(new DiscAppSettings { Da_primKey = 1, Da_name = "a" });
+            list.Sort(new DiscAppSettingsComparer());
+            Assert.Equal(new[] { 1, 2 }, list.Select(s => s.Da_primKey).ToArray());
+        }
     }
 }
