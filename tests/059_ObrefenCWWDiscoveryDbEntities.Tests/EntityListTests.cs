@@ -106,5 +106,16 @@ namespace Obrefen.CWW.DiscoveryDb.Entities.Tests
             list.Sort(new DiscAppSettingsComparer());
             Assert.Equal(new[] { 1, 2 }, list.Select(s => s.Da_primKey).ToArray());
         }
+
+        [Fact]
+        public void DiscoveryDataComparerComparesEveryValue()
+        {
+            DiscoveryData a = new DiscoveryData { IpAddressDecimal = "10.0.0.5", SysName = "printer-1" };
+            DiscoveryData b = new DiscoveryData { IpAddressDecimal = "10.0.0.5", SysName = "printer-1" };
+            DiscoveryDataComparer comparer = new DiscoveryDataComparer();
+            Assert.True(comparer.CompareSettings(a, b));
+            b.SysName = "printer-2";
+            Assert.False(comparer.CompareSettings(a, b));
+        }
     }
 }
