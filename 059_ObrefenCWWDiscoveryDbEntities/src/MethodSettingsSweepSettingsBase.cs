@@ -35,8 +35,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		private MethodSettingsSweepSettingsEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; IsPropertyChanged, HasDataChanged and CancelChanges all
-		/// dereference it, so they need AcceptChanges to have run at least once.
+		/// Snapshot taken by AcceptChanges; IsPropertyChanged and HasDataChanged dereference it,
+		/// so they need AcceptChanges to have run at least once.
 		/// </summary>
 		private MethodSettingsSweepSettingsEntityData _originalData;
 		/// <summary>
@@ -513,10 +513,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			((System.ComponentModel.IEditableObject) this).CancelEdit();
 			
-			// Requires _originalData to be set; without a prior AcceptChanges the clone call
-			// throws.
-			this.entityData = null;
-			this.entityData = _originalData.Clone() as MethodSettingsSweepSettingsEntityData;
+			// Without a prior AcceptChanges _originalData is null and the current data is kept.
+			if (_originalData != null)
+			{
+				this.entityData = null;
+				this.entityData = _originalData.Clone() as MethodSettingsSweepSettingsEntityData;
+			}
 		}
 		
 		/// <summary>
