@@ -22,7 +22,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		NonCompliantPrinterSysObjectIDsEntityData entityData;
 		/// <summary>
 		/// Snapshot taken by AcceptChanges. It is null until AcceptChanges first runs, so
-		/// CancelChanges, IsPropertyChanged and HasDataChanged need that call first.
+		/// IsPropertyChanged and HasDataChanged need that call first.
 		/// </summary>
 		NonCompliantPrinterSysObjectIDsEntityData _originalData;
 		/// <summary>
@@ -383,8 +383,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			((IEditableObject)this).CancelEdit();
 
-			// Assumes AcceptChanges has run. Otherwise _originalData is null and this throws
-			// NullReferenceException.
+			// If AcceptChanges has not run, _originalData is null and the current data is kept.
+			if (this._originalData == null)
+				return;
 			this.entityData = null;
 			this.entityData = _originalData.Clone() as NonCompliantPrinterSysObjectIDsEntityData;
 		}
