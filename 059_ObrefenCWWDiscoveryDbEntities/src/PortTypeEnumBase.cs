@@ -378,9 +378,10 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			((IEditableObject) this).CancelEdit();
 			
+			// If AcceptChanges has never run, _originalData is null and the current data is kept.
+			if (this._originalData == null)
+				return;
 			this.entityData = null;
-			// Requires AcceptChanges to have run at least once; otherwise _originalData is null
-			// and this throws.
 			this.entityData = this._originalData.Clone() as PortTypeEnumEntityData;
 		}
 		#endregion
