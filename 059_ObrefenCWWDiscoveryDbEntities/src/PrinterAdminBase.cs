@@ -214,6 +214,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((IEditableObject)this).CancelEdit();
+			if (_originalData == null)
+				return;
 			this.entityData = null;
 			this.entityData = _originalData.Clone() as PrinterAdminEntityData;
 		}
