@@ -871,6 +871,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		public override void CancelChanges()
 		{
 			((System.ComponentModel.IEditableObject)this).CancelEdit();	// cancel editing (if any)
+			if (this._originalData == null)
+				return;	// no AcceptChanges yet: the current data is kept
 			this.entityData = null;
 			// The data is restored from a clone of the original snapshot, so later edits never
 			// alter that snapshot.
