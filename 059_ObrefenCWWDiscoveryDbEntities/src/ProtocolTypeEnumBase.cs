@@ -23,8 +23,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		private ProtocolTypeEnumEntityData entityData;
 		/// <summary>
-		/// Snapshot taken by AcceptChanges; IsPropertyChanged, HasDataChanged and CancelChanges
-		/// compare with or restore from it, so they need AcceptChanges to have run first.
+		/// Snapshot taken by AcceptChanges; IsPropertyChanged and HasDataChanged compare with it,
+		/// so they need AcceptChanges to have run first. CancelChanges restores from it once set.
 		/// </summary>
 		private ProtocolTypeEnumEntityData _originalData;
 		/// <summary>
@@ -432,7 +432,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		    (this as IEditableObject).CancelEdit();
 			
 			// Any open edit is undone first, then the fields go back to the last AcceptChanges
-			// snapshot; this throws if AcceptChanges was never called.
+			// snapshot; if AcceptChanges was never called, the current data is kept.
+			if (_originalData == null)
+				return;
 			this.entityData = null;
 			this.entityData = _originalData.Clone() as ProtocolTypeEnumEntityData;
 		}
