@@ -398,9 +398,12 @@ Name
 			// Cancel Edit 
 			((IEditableObject)this).CancelEdit();
 			
+            // This restores the data from the last AcceptChanges snapshot; until AcceptChanges
+            // has run, _originalData is null and the current data is kept.
+            if (this._originalData == null)
+                return;
             this.entityData = null;
-            // This restores the data from the last AcceptChanges snapshot, and _originalData must
-            // be set first. The related collection is reset as well.
+            // The related collection is reset as well.
             this.entityData = this._originalData.Clone() as TypeEnumEntityData;
 		}
 		
