@@ -23,7 +23,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
         /// Constructs a new instance of the ManufacturerComparer class.
         /// </summary>
         public ManufacturerComparer()
-        { }
+        {
+            whichComparison = (ManufacturerColumn)System.Enum.GetValues(typeof(ManufacturerColumn)).GetValue(0);
+        }
         
         /// <summary>
         /// Constructs a new instance of the ManufacturerComparer class.
