@@ -18,6 +18,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public MethodSettingsComparer()
 		{
+			whichComparison = (MethodSettingsColumn)System.Enum.GetValues(typeof(MethodSettingsColumn)).GetValue(0);
 		}
 	
 		/// <summary>
@@ -29,8 +30,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </param>
 		public MethodSettingsComparer(MethodSettingsColumn column)
 		{
-			// With the parameterless constructor the column stays at the enum's default value
-			// until WhichComparison is set.
+			// With the parameterless constructor the column is the first enum value until
+			// WhichComparison is set.
 			whichComparison = column;
 		}
 		#endregion
