@@ -15,7 +15,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	public class MethodSettingsSweepSettingsComparer : IComparer<MethodSettingsSweepSettings>
 	{
 		/// <summary>
-		/// Defaults to the enum's zero value when the parameterless constructor is used.
+		/// Defaults to the enum's first value when the parameterless constructor is used.
 		/// </summary>
 		private MethodSettingsSweepSettingsColumn whichComparison;
 		/// <summary>
@@ -23,6 +23,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public MethodSettingsSweepSettingsComparer()
 		{
+			this.whichComparison = (MethodSettingsSweepSettingsColumn)System.Enum.GetValues(typeof(MethodSettingsSweepSettingsColumn)).GetValue(0);
 			}
 		/// <summary>
 		/// Initializes a new instance of the MethodSettingsSweepSettingsComparer class.
