@@ -806,6 +806,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public ModelCapabilityDataComparer()
 		{
+			this.whichComparison = (ModelCapabilityDataColumn)System.Enum.GetValues(typeof(ModelCapabilityDataColumn)).GetValue(0);
 		}
 
 		/// <summary>
