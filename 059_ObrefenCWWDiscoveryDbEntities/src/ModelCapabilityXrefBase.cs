@@ -902,6 +902,7 @@ public class ModelCapabilityXrefComparer : System.Collections.Generic.IComparer<
     /// </summary>
     public ModelCapabilityXrefComparer()
     {
+        this.whichComparison = (ModelCapabilityXrefColumn)Enum.GetValues(typeof(ModelCapabilityXrefColumn)).GetValue(0);
     }
 
     /// <summary>
@@ -942,8 +943,7 @@ public class ModelCapabilityXrefComparer : System.Collections.Generic.IComparer<
 	public int Compare(ModelCapabilityXref a, ModelCapabilityXref b)
 	{
 		// Compares by the property whose name matches the enum value, so enum member names must
-		// match property names; the parameterless constructor leaves the enum's default member
-		// selected.
+		// match property names; the parameterless constructor selects the enum's first member.
 		EntityPropertyComparer c = new EntityPropertyComparer(this.whichComparison.ToString());
 		return c.Compare(a, b);
 	}
