@@ -10,7 +10,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		#region Private Instance Variable
 
 			/// <summary>
-			/// Defaults to the column enum's default value when the parameterless constructor is
+			/// Defaults to the column enum's first value when the parameterless constructor is
 			/// used.
 			/// </summary>
 			NonCompliantPrinterSysObjectIDsColumn whichComparison;
@@ -22,7 +22,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// Initializes a new instance of this class.
 		/// </summary>
 		public NonCompliantPrinterSysObjectIDsComparer()
-		{}
+		{
+			this.whichComparison = (NonCompliantPrinterSysObjectIDsColumn)System.Enum.GetValues(typeof(NonCompliantPrinterSysObjectIDsColumn)).GetValue(0);
+		}
 
 		/// <summary>
 		/// Initializes a new instance of this class.
