@@ -9,14 +9,14 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	public class OpenPortsComparer : IComparer<OpenPorts>
 	{
 		/// <summary>
-		/// With the parameterless constructor this is the enum default value.
+		/// With the parameterless constructor this is the enum's first value.
 		/// </summary>
 		private OpenPortsColumn whichComparison;
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="OpenPortsComparer"/> class.
 		/// </summary>
-		public OpenPortsComparer(){}
+		public OpenPortsComparer() { whichComparison = (OpenPortsColumn)System.Enum.GetValues(typeof(OpenPortsColumn)).GetValue(0); }
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="OpenPortsComparer"/> class.
