@@ -760,7 +760,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
         /// <summary>
         /// Initializes a new instance of the <see cref="PortScanSettingsComparer"/> class.
         /// </summary>
-        public PortScanSettingsComparer() { }
+        public PortScanSettingsComparer() { this.whichComparison = (PortScanSettingsColumn)Enum.GetValues(typeof(PortScanSettingsColumn)).GetValue(0); }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="PortScanSettingsComparer"/> class.
