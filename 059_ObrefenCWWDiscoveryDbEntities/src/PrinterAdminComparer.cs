@@ -10,8 +10,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
     {
         #region Private members		
         /// <summary>
-        /// Left at the enum default when the parameterless constructor is used, so Compare then
-        /// works on whichever column that default names.
+        /// Set to the enum's first value when the parameterless constructor is used, so Compare
+        /// then works on that column.
         /// </summary>
         private PrinterAdminColumn whichComparison;
         #endregion
@@ -27,6 +27,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
         /// </remarks>
         public PrinterAdminComparer()
         {
+            this.whichComparison = (PrinterAdminColumn)Enum.GetValues(typeof(PrinterAdminColumn)).GetValue(0);
         }
 
         /// <summary> 
