@@ -19,6 +19,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public ProtocolSupportedSysObjectIDsComparer()
 		{
+			this.whichComparison = (ProtocolSupportedSysObjectIDsColumn)System.Enum.GetValues(typeof(ProtocolSupportedSysObjectIDsColumn)).GetValue(0);
 		}
 
 		/// <summary>
