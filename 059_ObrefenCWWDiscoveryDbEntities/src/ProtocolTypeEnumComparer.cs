@@ -12,12 +12,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	public class ProtocolTypeEnumComparer : System.Collections.Generic.IComparer<ProtocolTypeEnum>
 	{
 		/// <summary>
-		/// Defaults to the enum's zero value when the parameterless constructor is used.
+		/// Defaults to the enum's first value when the parameterless constructor is used.
 		/// </summary>
 		private ProtocolTypeEnumColumn whichComparison;
 
 		public ProtocolTypeEnumComparer()
 		{
+			this.whichComparison = (ProtocolTypeEnumColumn)System.Enum.GetValues(typeof(ProtocolTypeEnumColumn)).GetValue(0);
 		}
 
 		public ProtocolTypeEnumComparer(ProtocolTypeEnumColumn column)
