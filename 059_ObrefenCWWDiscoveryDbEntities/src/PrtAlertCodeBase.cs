@@ -858,7 +858,7 @@ PrtAlertCodeDesc
 	public class PrtAlertCodeComparer: IComparer<PrtAlertCode>
 	{
 		/// <summary>
-		/// If no column is chosen, this holds the enum's default member.
+		/// If no column is chosen, this holds the enum's first member.
 		/// </summary>
 		PrtAlertCodeColumn whichComparison;
 
@@ -867,6 +867,7 @@ PrtAlertCodeDesc
 		/// </summary>
 		public PrtAlertCodeComparer()
 		{
+			this.whichComparison = (PrtAlertCodeColumn)Enum.GetValues(typeof(PrtAlertCodeColumn)).GetValue(0);
 		}
 
 		///<summary>
