@@ -12,7 +12,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		private PrtAlertGroupColumn whichComparison;
 		
 		public PrtAlertGroupComparer()
-		{}
+		{
+			whichComparison = (PrtAlertGroupColumn)System.Enum.GetValues(typeof(PrtAlertGroupColumn)).GetValue(0);
+		}
 
 		public PrtAlertGroupComparer(PrtAlertGroupColumn column)
 		{
