@@ -790,6 +790,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public PrtMarkerColorantTableComparer() 
 		{
+			this.whichComparison = (PrtMarkerColorantTableColumn)Enum.GetValues(typeof(PrtMarkerColorantTableColumn)).GetValue(0);
 		}
 
 		/// <summary>
@@ -836,7 +837,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </returns>
 		public int Compare(PrtMarkerColorantTable a, PrtMarkerColorantTable b)
 		{
-			// With the default constructor the column is the enum's default value; compares by the
+			// With the default constructor the column is the enum's first value; compares by the
 			// property whose name matches the enum member.
 			EntityPropertyComparer c = new EntityPropertyComparer(this.whichComparison.ToString());
 			return c.Compare(a, b);
