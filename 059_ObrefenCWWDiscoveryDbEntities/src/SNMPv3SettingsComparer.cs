@@ -29,6 +29,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public SNMPv3SettingsComparer()
 		{
+			this.whichComparison = (SNMPv3SettingsColumn)Enum.GetValues(typeof(SNMPv3SettingsColumn)).GetValue(0);
 		}
 		/// <summary>
 		/// The External Comparer  <see cref="SNMPv3SettingsComparer"/>  accepts a parameter of 
@@ -37,7 +38,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <param name="column">The column to sort by.</param>
 		public SNMPv3SettingsComparer(SNMPv3SettingsColumn column)
 		{
-			// The parameterless constructor leaves the column at the enum's default value.
+			// The parameterless constructor sets the column to the enum's first value.
 			this.whichComparison = column;
 		}
 		/// <summary>
