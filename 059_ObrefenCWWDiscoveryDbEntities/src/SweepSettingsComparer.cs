@@ -20,6 +20,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public SweepSettingsComparer()
 		{
+			this.whichComparison = (SweepSettingsColumn)System.Enum.GetValues(typeof(SweepSettingsColumn)).GetValue(0);
 		}
 		/// <summary>
 		/// Initializes an entity property comparer.
@@ -61,7 +62,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <param name="b">second object</param>
 		public int Compare(SweepSettings a, SweepSettings b)
 		{
-			// A comparer built with the parameterless constructor compares by the enum's default
+			// A comparer built with the parameterless constructor compares by the enum's first
 			// value, and a new property comparer is created on every call.
 			EntityPropertyComparer entityPropertyComparer = new EntityPropertyComparer(this.whichComparison.ToString());
 			return entityPropertyComparer.Compare(a, b);
