@@ -20,8 +20,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	public class SystemDefaultsComparer : System.Collections.Generic.IComparer<SystemDefaults>
 	{
 		/// <summary>
-		/// This defaults to 0, which is not a defined column, so the parameterless constructor
-		/// needs WhichComparison set before Compare is called.
+		/// The parameterless constructor sets this to the first defined column.
 		/// </summary>
 		private SystemDefaultsColumn whichComparison;
 		
@@ -30,6 +29,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public SystemDefaultsComparer()
 		{
+			whichComparison = (SystemDefaultsColumn)Enum.GetValues(typeof(SystemDefaultsColumn)).GetValue(0);
 		}
 		
 		/// <summary>
