@@ -18,6 +18,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public TrapCurrentSettingsComparer()
 		{
+			this.whichComparison = (TrapCurrentSettingsColumn)System.Enum.GetValues(typeof(TrapCurrentSettingsColumn)).GetValue(0);
 		}
 		
 		/// <summary>
@@ -26,7 +27,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <param name="column"></param>
 		public TrapCurrentSettingsComparer(TrapCurrentSettingsColumn column)
 		{
-			// The parameterless constructor leaves this at the enum's default value.
+			// The parameterless constructor sets this to the enum's first value.
 			this.whichComparison = column;
 		}
 		
