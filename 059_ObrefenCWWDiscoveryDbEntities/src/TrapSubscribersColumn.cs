@@ -21,7 +21,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <summary>
 		/// Default constructor
 		/// </summary>
-		public TrapSubscribersComparer() {}
+		public TrapSubscribersComparer() { this.whichComparison = (TrapSubscribersColumn)Enum.GetValues(typeof(TrapSubscribersColumn)).GetValue(0); }
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TrapSubscribersComparer"/> class.
@@ -29,7 +29,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <param name="column">The column to sort on.</param>
 		public TrapSubscribersComparer(TrapSubscribersColumn column)
 		{
-			// The default constructor leaves the enum's default value as the sort column.
+			// The default constructor uses the enum's first value as the sort column.
 			this.whichComparison = column;
 		}
 		
