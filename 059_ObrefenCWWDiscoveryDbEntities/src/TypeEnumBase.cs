@@ -768,6 +768,7 @@ Name
 		/// </summary>
 		public TypeEnumComparer()
 		{
+			this.whichComparison = (TypeEnumColumn)Enum.GetValues(typeof(TypeEnumColumn)).GetValue(0);
 		}
 
 		///<summary>
