@@ -23,8 +23,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	{
 		#region Variables
 		/// <summary>
-		/// Left at the enum's default value when the parameterless constructor is used, so Compare
-		/// then sorts by whichever column that default names.
+		/// Set to the enum's first value when the parameterless constructor is used, so Compare
+		/// then sorts by that column.
 		/// </summary>
 		private Obrefen.CWW.DiscoveryDb.Entities.XcmDetailTableColumn whichComparison;
 		#endregion
@@ -35,6 +35,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public XcmDetailTableComparer()
 		{
+			this.whichComparison = (XcmDetailTableColumn)Enum.GetValues(typeof(XcmDetailTableColumn)).GetValue(0);
 		}
 
 		/// <summary>
