@@ -17,6 +17,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public XcmDevDetailTableComparer()
 		{
+			whichComparison = (XcmDevDetailTableColumn)System.Enum.GetValues(typeof(XcmDevDetailTableColumn)).GetValue(0);
 		}
 
 		/// <summary>
@@ -25,7 +26,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <param name="column">enum indictating the specific Property of the XcmDevDetailTable entity.</param>
 		public XcmDevDetailTableComparer(XcmDevDetailTableColumn column)
 		{
-			// With the default constructor the column is the enum's default member.
+			// With the default constructor the column is the enum's first member.
 			whichComparison = column;
 		}
 
