@@ -12,7 +12,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	public class XcmSvcMonServiceTableComparer : IComparer<XcmSvcMonServiceTable>
 	{
 		/// <summary>
-		/// Defaults to the enum member valued 0 when the parameterless constructor is used, so an
+		/// Defaults to the enum's first member when the parameterless constructor is used, so an
 		/// unset comparer sorts by that column.
 		/// </summary>
 		private XcmSvcMonServiceTableColumn whichComparison;
@@ -22,6 +22,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		///</summary>
 		public XcmSvcMonServiceTableComparer()
 		{
+			this.whichComparison = (XcmSvcMonServiceTableColumn)Enum.GetValues(typeof(XcmSvcMonServiceTableColumn)).GetValue(0);
 		}
 
 		///<summary>
