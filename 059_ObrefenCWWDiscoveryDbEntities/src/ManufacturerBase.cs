@@ -691,9 +691,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 
 
 		/// <summary>
-		/// This list is held in the data structure, but the data structure's Clone does not copy
-		/// it. A CancelEdit or CancelChanges therefore swaps in data whose list is empty and is
-		/// created on first access.
+		/// This list is held in the data structure, and the data structure's Clone shares it. A
+		/// CancelEdit or CancelChanges therefore swaps in data that still holds the same list.
 		/// </summary>
 		[Bindable(true)]
 		public TList<DiscoveryData> DiscoveryDataCollection
@@ -1525,7 +1524,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
             public object Clone()
 			{
 				// Strings are shared, which is harmless because they are immutable. The
-				// DiscoveryData list is not copied, so the clone starts without one.
+				// DiscoveryData list is shared as well, so the clone keeps the loaded children.
 				ManufacturerEntityData _tmp = new ManufacturerEntityData();
 				_tmp.M_manufacturerID = this.M_manufacturerID;
 				_tmp.OriginalM_manufacturerID = this.OriginalM_manufacturerID;
@@ -1546,6 +1545,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				_tmp.M_ref5URL = this.M_ref5URL;
 				_tmp.M_ref5Desc = this.M_ref5Desc;
 				_tmp.M_siteURL = this.M_siteURL;
+				_tmp.discoveryDataManufacturer = this.discoveryDataManufacturer;
 				return _tmp;
 			}
 			#endregion
