@@ -122,7 +122,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			/// <returns>A new object that is a copy of this instance.</returns>
 			public object Clone()
 			{
-				// All 25 columns are copied, and the related collections are left out. Adding a
+				// All 25 columns are copied, and the related collections are shared. Adding a
 				// column means adding it here too, or BeginEdit and AcceptChanges will lose it.
 				return new MethodSettingsEntityData()
 				{
@@ -150,7 +150,14 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 					ImportErrorCode = ImportErrorCode,
 					ImportErrorString = ImportErrorString,
 					AssociationID = AssociationID,
-					SkipIcmpPing = SkipIcmpPing
+					SkipIcmpPing = SkipIcmpPing,
+					broadcastSettingsMethodPK = broadcastSettingsMethodPK,
+					discoveredByMethodPK = discoveredByMethodPK,
+					portScanSettingsPss_MethodPk = portScanSettingsPss_MethodPk,
+					discoveryStatisticsMethodPK = discoveryStatisticsMethodPK,
+					methodSettingsSweepSettingsMethodPK = methodSettingsSweepSettingsMethodPK,
+					appRequestsMethodPK = appRequestsMethodPK,
+					computerDiscoveredByCdb_MethodPK = computerDiscoveredByCdb_MethodPK
 				};
 			}
 			#endregion Clone Method
@@ -1496,9 +1503,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			// stays the one that CancelEdit restores.
 			if (!inTxn)
 			{
-				// The snapshot copies only the scalar columns. EntityData.Clone does not carry the
-				// related collections, so a later CancelEdit restores a data object whose
-				// collection getters start from new empty lists.
+				// The snapshot copies the scalar columns. EntityData.Clone shares the related
+				// collections, so a later CancelEdit restores a data object that still holds the
+				// same lists.
 				this.backupData = this.entityData.Clone() as MethodSettingsEntityData;
 				inTxn = true;			
 			}
