@@ -355,8 +355,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			if (inTxn)
 			{
-				// The backup's Clone leaves both child collections null, so after a cancel they
-				// come back as new empty lists and the loaded children are dropped.
+				// The backup's Clone shares both child collections, so after a cancel the loaded
+				// children are still there.
 				this.entityData = backupData;
 				backupData = null;
 				inTxn = false;
@@ -429,7 +429,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				return;
 
 			this.entityData = null;
-			// Restores the data only once AcceptChanges has run. The clone starts with empty child collections.
+			// Restores the data only once AcceptChanges has run. The clone shares the child collections.
 			this.entityData = _originalData.Clone() as ModelEntityData;
 		}
 		#endregion
@@ -443,7 +443,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			base.AcceptChanges();
 
 			this._originalData = null;
-			// The snapshot holds scalar fields only. The child collections are not part of it.
+			// The snapshot holds the scalar fields and shares the child collections.
 			this._originalData = this.entityData.Clone() as ModelEntityData;
 		}
 		#endregion
@@ -762,13 +762,14 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		
 			public object Clone()
 			{
-				// Leaves both child collections out, so a clone gets new empty lists the first
-				// time they are read.
+				// Shares both child collections, so a clone keeps the loaded children.
 				return new ModelEntityData()
 				{
 					ModelID = this.ModelID,
 					SysObjectID = this.SysObjectID,
 					Description = this.Description,
+					IDFromModelCapabilityXref = this.IDFromModelCapabilityXref,
+					modelCapabilityXrefModelID = this.modelCapabilityXrefModelID,
 					
 				};
 			}
