@@ -322,8 +322,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			if (this.inTxn) return;
 			
 	
-			// The snapshot copies only the scalar fields; the ModelCapabilityDataXferCollection is
-			// not part of it and is not restored on cancel.
+			// The snapshot copies the scalar fields and shares the ModelCapabilityDataXferCollection,
+			// so a cancel keeps the loaded list.
 			backupData = entityData.Clone() as ModelCapabilityEntityData;
 			inTxn = true;
 			
@@ -704,12 +704,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			#region ICloneable Members
 			public object Clone()
 			{
-				// Shallow scalar copy; the child collection is left out and rebuilds empty when
-				// read.
+				// Shallow copy; the child collection is shared with the source.
 				ModelCapabilityEntityData newInstance = new ModelCapabilityEntityData();
 				newInstance.ModelCapabilityID = this.ModelCapabilityID;
 				newInstance.Name = this.Name;
 				newInstance.TypeEnumID = this.TypeEnumID;
+				newInstance.modelCapabilityDataXferModelCapabilityID = this.modelCapabilityDataXferModelCapabilityID;
 				
 				return newInstance;
 			}
