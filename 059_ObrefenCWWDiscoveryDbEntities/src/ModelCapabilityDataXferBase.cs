@@ -37,8 +37,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 
 			#region ICloneable Members
 			/// <summary>
-			/// Copies only the four column values. The three related collections are not carried
-			/// over, so a clone gets new empty lists when they are next read.
+			/// Copies the four column values. The three related collections are shared, so a clone
+			/// keeps the loaded lists.
 			/// </summary>
 			public object Clone()
 			{
@@ -47,6 +47,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				_data.ModelCapabilityID = this.ModelCapabilityID;
 				_data.Operation = this.Operation;
 				_data.SNMPOperation = this.SNMPOperation;
+				_data.modelCapabilityXrefModelCapabilityDataXferID = this.modelCapabilityXrefModelCapabilityDataXferID;
+				_data.CapabilityDataXferIDFromModelCapabilityXref = this.CapabilityDataXferIDFromModelCapabilityXref;
+				_data.modelCapabilityDataModelCapabilityDataXferID = this.modelCapabilityDataModelCapabilityDataXferID;
 				return _data;
 			}
 			#endregion
@@ -485,8 +488,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			if (inTxn)
 			{
-				// Restores the record as it was at BeginEdit, which also restores the related
-				// collections, because the clone did not copy them.
+				// Restores the record as it was at BeginEdit; the clone shares the related
+				// collections, so the loaded lists are kept.
 				this.entityData = this.backupData;
 				this.backupData = null;
 				inTxn = false;
