@@ -457,8 +457,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			PortTypeEnum copy = new PortTypeEnum();
 			copy.PortTypeID = this.PortTypeID;
 			copy.Name = this.Name;
-			// The copy does not take OpenPortsCollection, because the entity data clone leaves the
-			// child list out.
+			// The copy does not take OpenPortsCollection; only the columns are copied.
 			copy.AcceptChanges();
 			return copy;
 		}
@@ -698,11 +697,12 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
             private TList<OpenPorts> openPortsPortTypeEnumID;
             public object Clone()
             {
-                // The clone leaves out the child collection, so an undo or an accepted snapshot
-                // never holds the OpenPorts list.
+                // The clone shares the child collection, so an undo or an accepted snapshot
+                // keeps the OpenPorts list.
                 PortTypeEnumEntityData clone = new PortTypeEnumEntityData();
 				clone.PortTypeID = this.PortTypeID;
 				clone.Name = this.Name;
+				clone.openPortsPortTypeEnumID = this.openPortsPortTypeEnumID;
                 return clone;
             }
             /// <summary>
