@@ -289,8 +289,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			if (!inTxn)
 			{
-				// Snapshot of the fields only; the child collection is not cloned, so CancelEdit
-				// restores the values but leaves it out.
+				// Snapshot of the fields; the child collection is shared, so CancelEdit restores
+				// the values and keeps it.
 				this.backupData = entityData.Clone() as ProtocolTypeEnumEntityData;
 				inTxn=true;
 			}
@@ -660,11 +660,11 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			/// <exclude/>
 			public object Clone()
 			{
-				// Copies the scalar fields only; the clone's child collection starts out null and
-				// is created empty on first read.
+				// Copies the scalar fields and shares the child collection.
 				ProtocolTypeEnumEntityData _tmp = new ProtocolTypeEnumEntityData();
 				_tmp.ProtocolTypeEnumID = this.ProtocolTypeEnumID;
 				_tmp.Name = this.Name;
+				_tmp.trapSubscribersProtocolTypeEnumID = this.trapSubscribersProtocolTypeEnumID;
 				return _tmp;
 			}
 			
