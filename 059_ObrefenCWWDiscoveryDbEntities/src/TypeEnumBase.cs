@@ -280,9 +280,8 @@ Name
 		[Bindable(BindableSupport.Yes)]
 		public Obrefen.CWW.DiscoveryDb.Entities.TList<ModelCapability> ModelCapabilityCollection
 		{
-			// This collection lives in the entity data but is not copied by Clone, Copy,
-			// CancelEdit or CancelChanges. Those operations leave it empty, or lazily recreate it
-			// as empty.
+			// This collection lives in the entity data and is shared by its Clone, so CancelEdit
+			// and CancelChanges keep it. Copy does not take it.
 			get {return entityData.ModelCapabilityCollection;}
 			set {entityData.ModelCapabilityCollection = value;}
 		}
@@ -310,8 +309,8 @@ Name
 		{
 			if(inTxn)
 			{
-				// Restoring the backup also swaps in a data object whose ModelCapabilityCollection
-				// is empty, because Clone does not carry it over.
+				// Restoring the backup keeps the ModelCapabilityCollection, because Clone shares
+				// it.
 				this.entityData = this.backupData;
 				this.backupData = null;
 				inTxn = false;
@@ -403,7 +402,7 @@ Name
             if (this._originalData == null)
                 return;
             this.entityData = null;
-            // The related collection is reset as well.
+            // The related collection is kept, because Clone shares it.
             this.entityData = this._originalData.Clone() as TypeEnumEntityData;
 		}
 		
@@ -683,6 +682,7 @@ Name
 				
 			_tmp.TypeEnumID = this.TypeEnumID;
 			_tmp.Name = this.Name;
+			_tmp.modelCapabilityTypeEnumID = this.modelCapabilityTypeEnumID;
 				return _tmp;
 			}
 			/// <summary>
