@@ -781,7 +781,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			
 			// If WriteToServer throws, no entity has been accepted yet, so all of them keep their
 			// Added state and can be retried.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// AcceptChanges runs only after the write succeeds. It clears the Added state, so a
 			// second BulkInsert call would not copy these rows again.
