@@ -523,7 +523,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             }
          
             //Send it to the server
-            sqlBulkCopy.WriteToServer(tmp);
+            try
+            {
+                sqlBulkCopy.WriteToServer(tmp);
+            }
+            finally
+            {
+                sqlBulkCopy.Close();
+            }
 			    
 			foreach (Entities.AddDeviceAsync entity in entities)
 			{
