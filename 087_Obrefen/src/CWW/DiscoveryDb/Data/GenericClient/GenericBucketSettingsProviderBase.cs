@@ -507,7 +507,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				dataTable.Rows.Add(row);
 			}
 
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (BucketSettings entity in entities)
 			{
