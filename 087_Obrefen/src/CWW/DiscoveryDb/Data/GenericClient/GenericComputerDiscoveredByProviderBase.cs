@@ -699,7 +699,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             }
             
             // Write from the source to the destination.
-            bulkCopy.WriteToServer(dataTable);
+            try
+            {
+                bulkCopy.WriteToServer(dataTable);
+            }
+            finally
+            {
+                bulkCopy.Close();
+            }
             
             // States are accepted only after WriteToServer returns, so a failed copy leaves every
             // entity still marked Added for a retry.
