@@ -822,7 +822,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 				// All rows are sent in one call. If it throws, no entity has been accepted yet, so
 				// the list can be retried.
-				bulkCopy.WriteToServer(dataTable);
+				try
+				{
+					bulkCopy.WriteToServer(dataTable);
+				}
+				finally
+				{
+					bulkCopy.Close();
+				}
 			
 				//call AcceptChanges to avoid repeated inserts
 				foreach (ComputerDomains entity in entities)
