@@ -637,7 +637,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					dt.Rows.Add(dr);
 				}
 			}
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// States are accepted only after WriteToServer returns, so if the copy throws every
 			// entity stays Added and can be sent again.
