@@ -498,7 +498,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             
             // Rows are sent in one operation, with CheckConstraints so table constraints are
             // checked during the load.
-            bulkCopy.WriteToServer(_copyTable);
+            try
+            {
+                bulkCopy.WriteToServer(_copyTable);
+            }
+            finally
+            {
+                bulkCopy.Close();
+            }
             
             // The Added state is cleared only after the write returns, so a failed copy leaves the
             // entities marked as Added.
