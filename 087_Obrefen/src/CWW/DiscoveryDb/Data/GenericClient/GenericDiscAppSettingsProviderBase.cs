@@ -539,7 +539,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			// This sends every row in a single call, so an error leaves all the entities still
 			// marked Added.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (DiscAppSettings entity in entities)
 			{	
