@@ -1119,7 +1119,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					table.Rows.Add(dataRow);
 				}
 			}
-			copy.WriteToServer(table);
+			try
+			{
+				copy.WriteToServer(table);
+			}
+			finally
+			{
+				copy.Close();
+			}
 			foreach ( DiscoveryComputers row in entities )
 			{
 				if ( row.EntityState == EntityState.Added ) 
