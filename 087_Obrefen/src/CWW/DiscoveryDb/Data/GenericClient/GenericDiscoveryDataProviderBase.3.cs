@@ -473,7 +473,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// and the entities stay in the Added state. Within a caller's transaction, the outcome
 			// of rows already sent depends on whether that transaction is committed or rolled
 			// back.
-			bulkCopyObject.WriteToServer(dataTable);
+			try
+			{
+				bulkCopyObject.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopyObject.Close();
+			}
 			// This pass runs only after WriteToServer returns, so entities are marked unchanged
 			// only once the server has taken their rows. When the write ran inside an open
 			// transaction, a later rollback on that transaction does not reset these entities to
