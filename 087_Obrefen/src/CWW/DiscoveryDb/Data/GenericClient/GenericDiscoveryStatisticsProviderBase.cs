@@ -851,7 +851,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// All rows are sent in a single write; if the write throws, the entity states below
 			// are never changed.
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			#region Set EntityState and End Edit if success
 			// Only the entities that were copied are accepted, using the same Added test as the
