@@ -634,7 +634,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 
 			// write the rows to the server
-			sbc.WriteToServer(dt);
+			try
+			{
+				sbc.WriteToServer(dt);
+			}
+			finally
+			{
+				sbc.Close();
+			}
 
 			// accept changes
 			foreach (IPSubnets entity in entities)
