@@ -604,7 +604,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					dt.Rows.Add(dr);
 				}
 			}
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 		
 			// States are accepted only after WriteToServer returns. If the copy throws, the
 			// entities stay Added and can be sent again.
