@@ -489,7 +489,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 			} 
 
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (InvalidSerialNumbers entity in entities)
 			{
