@@ -542,7 +542,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (Obrefen.CWW.DiscoveryDb.Entities.MaintenanceAssistant item in entities)
 			{
