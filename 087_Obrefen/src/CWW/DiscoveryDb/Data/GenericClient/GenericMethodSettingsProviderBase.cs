@@ -700,7 +700,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 
 			// perform the BulkInsert
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			// loop through the entities and call AcceptChanges for each of the entities that were just Inserted into the database
 			foreach (MethodSettings entity in entities)
