@@ -575,7 +575,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// If WriteToServer throws, the loop below is never reached, so the entities keep their
 			// Added state and can be sent again.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (ModelCapabilityData entity in entities)
 			{
