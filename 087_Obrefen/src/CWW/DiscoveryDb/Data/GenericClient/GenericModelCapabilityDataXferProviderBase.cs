@@ -619,7 +619,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// If WriteToServer throws, the loop below does not run and the entities stay in the
 			// Added state.
-			bulkCopy.WriteToServer(tbl);
+			try
+			{
+				bulkCopy.WriteToServer(tbl);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// States are accepted only after the whole table has been written, so a later call
 			// will not copy the same rows again.
