@@ -555,7 +555,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					dtRows.Rows.Add(row);
 				}
 			}
-			bulkCopy.WriteToServer(dtRows);
+			try
+			{
+				bulkCopy.WriteToServer(dtRows);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach(ModelCapability entity in entities)
 			{
