@@ -631,7 +631,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			// Entities are marked accepted only after the write returns, so a failed copy leaves
 			// them in the Added state and a retry sends them again.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			foreach(ModelCapabilityXref entity in entities)
 			{
 				if (entity.EntityState == EntityState.Added)
