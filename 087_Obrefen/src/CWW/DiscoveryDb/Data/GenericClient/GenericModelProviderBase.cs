@@ -736,7 +736,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             
             // Entity states change only after the server write returns. A failed copy therefore
             // leaves every entity still marked Added.
-            bulkCopy.WriteToServer(dataTable);
+            try
+            {
+                bulkCopy.WriteToServer(dataTable);
+            }
+            finally
+            {
+                bulkCopy.Close();
+            }
             
             foreach (Model entity in entities)
             {
