@@ -493,7 +493,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			foreach(NonCompliantPrinterSysObjectIDs entity in entities)
 			{
 				if (entity.EntityState == EntityState.Added)
