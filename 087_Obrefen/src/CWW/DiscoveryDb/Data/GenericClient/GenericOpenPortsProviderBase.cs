@@ -655,7 +655,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// Entities are marked accepted only after the write returns, so a failed copy leaves
 			// them in the Added state for a retry.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			foreach( OpenPorts entity in entities)
 			{
 				if (entity.EntityState == EntityState.Added)
