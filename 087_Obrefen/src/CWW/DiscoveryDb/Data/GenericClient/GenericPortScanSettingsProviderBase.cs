@@ -569,7 +569,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 
 			// push datatable into database
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// mark entities as saved
 			foreach(PortScanSettings entity in entities)
