@@ -513,7 +513,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 			}
 			
-			sqlBulkCopy.WriteToServer(dataTable);
+			try
+			{
+				sqlBulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				sqlBulkCopy.Close();
+			}
 			// AcceptChanges runs only after WriteToServer returns, so a failed copy leaves every
 			// entity still marked Added.
 			foreach(PortTypeEnum entity in entities)
