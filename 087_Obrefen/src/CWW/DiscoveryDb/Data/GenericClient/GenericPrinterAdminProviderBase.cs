@@ -488,7 +488,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 			}
 			
-			bulkcopy.WriteToServer(table);
+			try
+			{
+				bulkcopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkcopy.Close();
+			}
 			
 			#endregion
 			
