@@ -642,7 +642,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					dataTable.Rows.Add(row);
 				}			
 			}
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			foreach (ProtocolSupportedSysObjectIDs entity in entities)
 			{
 				if (entity.EntityState == EntityState.Added)
