@@ -444,7 +444,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					source_table.Rows.Add(row);
 				}
 			}
-			bulkcopy.WriteToServer(source_table);
+			try
+			{
+				bulkcopy.WriteToServer(source_table);
+			}
+			finally
+			{
+				bulkcopy.Close();
+			}
 			foreach (ProtocolTypeEnum entity in entities)
 			{
 				if (entity.EntityState == EntityState.Added)
