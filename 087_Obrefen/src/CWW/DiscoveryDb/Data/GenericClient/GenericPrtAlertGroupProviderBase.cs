@@ -610,7 +610,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					dataTable.Rows.Add(row);
 				}
 			}
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			foreach (PrtAlertGroup entity in entities)
 			{
 				if (entity.EntityState == EntityState.Added)
