@@ -651,7 +651,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 
 			// write the data in the "dataTable"
-			bc.WriteToServer(table); 
+			try
+			{
+				bc.WriteToServer(table);
+			}
+			finally
+			{
+				bc.Close();
+			}
 			
 			// Mark the written entities as unchanged
 			foreach ( PrtMarkerColorantTable e in entities )
