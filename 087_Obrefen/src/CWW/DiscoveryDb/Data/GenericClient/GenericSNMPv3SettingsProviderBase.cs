@@ -556,7 +556,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 		}
 
-			bulkCopy.WriteToServer(schemaTable);
+			try
+			{
+				bulkCopy.WriteToServer(schemaTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 		foreach(SNMPv3Settings entity in entities)
 		{
