@@ -563,7 +563,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			foreach(SweepSettings entity in entities)
 			{
