@@ -600,7 +600,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// If the write fails, the method throws before the reset below, so the entities stay
 			// in the Added state and can be inserted again.
-			bulkCopy.WriteToServer(schemaTable);
+			try
+			{
+				bulkCopy.WriteToServer(schemaTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			// Reset EntityState
 			foreach(SystemDefaults entity in entities)
