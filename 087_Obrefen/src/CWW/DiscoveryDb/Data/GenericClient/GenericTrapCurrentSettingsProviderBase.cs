@@ -548,7 +548,14 @@ using System.Data.Common;
 				}
 			}
 			
-			sqlBulkCopy.WriteToServer(dataTable);
+			try
+			{
+				sqlBulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				sqlBulkCopy.Close();
+			}
 			
 			// accept changes after successful insert - no way to return PK
 			foreach(TrapCurrentSettings entity in entities)
