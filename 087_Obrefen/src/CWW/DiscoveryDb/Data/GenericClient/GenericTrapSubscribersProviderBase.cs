@@ -739,7 +739,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			// One call sends every row. If it throws, no entity reaches AcceptChanges, so they all
 			// stay Added.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Accept Changes
 			foreach (TrapSubscribers entity in entities)
