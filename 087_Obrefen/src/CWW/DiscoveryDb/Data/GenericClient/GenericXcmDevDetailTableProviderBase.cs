@@ -625,7 +625,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 			}
 
-			copy.WriteToServer(table);
+			try
+			{
+				copy.WriteToServer(table);
+			}
+			finally
+			{
+				copy.Close();
+			}
 
 			// States are accepted only after WriteToServer returns. If the copy throws, no entity
 			// is marked as saved.
