@@ -628,7 +628,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					table.Rows.Add(row);
 				}
 			}
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			foreach (XcmSvcMonServiceTable entity in entities)
 			{
 				if (entity.EntityState == EntityState.Added)
