@@ -604,7 +604,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 }
             }
 
-            bulkCopy.WriteToServer(dt);
+            try
+            {
+                bulkCopy.WriteToServer(dt);
+            }
+            finally
+            {
+                bulkCopy.Close();
+            }
 
             // State is accepted only after WriteToServer succeeds. A failed copy leaves every
             // entity still marked Added.
