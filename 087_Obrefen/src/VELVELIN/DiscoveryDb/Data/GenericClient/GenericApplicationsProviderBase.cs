@@ -610,7 +610,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			#endregion Fill Datatable
 		
 			#region Finish Him
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (Applications entity in entities)
 			{
