@@ -594,7 +594,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			
 			// If the write fails, the loop below never runs, so no entity is marked as saved.
-			bulkCopy.WriteToServer(dropDownDataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dropDownDataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			// Entities are marked unchanged only after the server write has returned.
 			foreach (BroadcastSettings entity in entities)
