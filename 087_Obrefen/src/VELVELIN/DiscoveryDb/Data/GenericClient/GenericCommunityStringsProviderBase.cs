@@ -621,7 +621,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// AcceptChanges runs only after the write; if WriteToServer throws, entities stay
 			// Added and can be resent.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			// Clean up
 			foreach(CommunityStrings entity in entities)
 			{
