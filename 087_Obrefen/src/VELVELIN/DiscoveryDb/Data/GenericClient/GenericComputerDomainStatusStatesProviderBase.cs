@@ -537,7 +537,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				
 				dt.Rows.Add(row);
 			}
-			sqlCopy.WriteToServer(dt);
+			try
+			{
+				sqlCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				sqlCopy.Close();
+			}
 			
 			// AcceptChanges runs only after WriteToServer succeeds, so when the copy fails the
 			// entities stay Added and can be retried.
