@@ -712,7 +712,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					schemaTable.Rows.Add(row);
 				}
 			}
-			bulkCopy.WriteToServer(schemaTable);
+			try
+			{
+				bulkCopy.WriteToServer(schemaTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// AcceptChanges runs only after WriteToServer succeeds, so a failed copy leaves the
 			// entities marked Added for a retry.
