@@ -544,7 +544,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			// AcceptChanges runs only after WriteToServer returns, so a failed copy leaves every
 			// entity still marked Added.
 			foreach(DiscoveryTypeSettings entity in entities)
