@@ -496,7 +496,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 
 			//Write data
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			//Accept changes (so that the input entities know that they are persisted)
 			foreach(IANAPortInfo entity in entities)
