@@ -492,7 +492,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		        }
 	        }
 			
-	        SBC.WriteToServer(table);
+	        try
+	        {
+		        SBC.WriteToServer(table);
+	        }
+	        finally
+	        {
+		        SBC.Close();
+	        }
 	        
 	        // Accept the changes
 	        foreach (Manufacturer entity in entities)
