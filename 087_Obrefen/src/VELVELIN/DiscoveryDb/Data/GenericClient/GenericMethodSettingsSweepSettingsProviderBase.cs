@@ -749,7 +749,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// Every row goes to the server in one call, so a failure leaves no entity marked as
 			// accepted.
-			bulkCopy.WriteToServer(tmp);
+			try
+			{
+				bulkCopy.WriteToServer(tmp);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// States are reset only after the write succeeds, so a failed copy can be retried with
 			// the same list.
