@@ -465,7 +465,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 			}
 
-			bulkCopy.WriteToServer( table );
+			try
+			{
+				bulkCopy.WriteToServer( table );
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (PrtAlertCode entity in entities)
 			{
