@@ -506,7 +506,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 }
             }
             
-            bulkCopy.WriteToServer( dataTable );
+            try
+            {
+                bulkCopy.WriteToServer( dataTable );
+            }
+            finally
+            {
+                bulkCopy.Close();
+            }
             
             // States are accepted only after WriteToServer returns. If the copy throws, every
             // entity stays Added.
