@@ -521,7 +521,14 @@ using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 				}
 			}
 			
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			foreach (Entities.BucketSettings entity in entities)
 			{
