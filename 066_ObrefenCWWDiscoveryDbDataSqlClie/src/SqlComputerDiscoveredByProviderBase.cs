@@ -738,7 +738,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			
 			// If the copy throws, the loop below does not run and entities keep their Added state,
 			// so they can be retried.
-			sbc.WriteToServer(dt);
+			try
+			{
+				sbc.WriteToServer(dt);
+			}
+			finally
+			{
+				sbc.Close();
+			}
 
 			foreach (ComputerDiscoveredBy entity in entities)
 			{
