@@ -603,7 +603,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				dataTable.Rows.Add(row);
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			// States are reset only after WriteToServer returns, so on failure the entities stay
 			// Added and can be retried.
 			foreach (ExclusionSettings entity in entities)
