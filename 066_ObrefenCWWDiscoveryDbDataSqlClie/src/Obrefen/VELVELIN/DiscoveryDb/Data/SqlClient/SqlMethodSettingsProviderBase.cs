@@ -827,7 +827,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 			// All rows go in one call. If it throws, the loop below never runs and every entity
 			// keeps its Added state.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			//	change entities state so that subsequent 
 			//	calls to GetChanges will not return them.
