@@ -59,18 +59,25 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
         /// </remarks>
 		public override bool Insert(TransactionManager transactionManager, DiscoveryData entity)
 		{
+            EntityState state = entity.EntityState;
             //convert OneQuote to TwoQuote
             this.ConvertOneQuoteToTwo(entity);
             //call the Base Class Insert method for insert the records into the database
-			bool result = base.Insert(transactionManager, entity);
+			bool result;
+            try
+            {
+				result = base.Insert(transactionManager, entity);
+				state = EntityState.Unchanged;
+            }
+            finally
+            {
             //After Insert callback the DiscoveryData object updated with DiscoveryDataId,
             //here converting TwoQuote back to OneQuote, to keep UI with Single Quote data.
             //As pseudo properties(_Patch_Items in ClusterType entities) are not exists in DB.
             //Those properties are not lost if we do the conversion of data after the insert.
             this.ConvertTwoQuoteToOne(entity);
-            // When base.Insert throws, this line is not reached, so the caller's entity keeps the
-            // doubled quotes in all eight fields. Only a normal return, true or false, restores
-            // the original text.
+            entity.EntityState = state;
+            }
             return result;
 		}
 
@@ -96,18 +103,25 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
         /// </remarks>
 		public override bool Update(TransactionManager transactionManager, DiscoveryData entity)
 		{
+            EntityState state = entity.EntityState;
             //convert OneQuote to TwoQuote
             this.ConvertOneQuoteToTwo(entity);
             //call the Base Class Update method for update the records into the database
-			bool result = base.Update(transactionManager, entity);
+			bool result;
+            try
+            {
+				result = base.Update(transactionManager, entity);
+				state = EntityState.Unchanged;
+            }
+            finally
+            {
             //After Update callback the DiscoveryData object updated with DiscoveryDataId,
             //here converting TwoQuote back to OneQuote, to keep UI with Single Quote data.
             //As pseudo properties(_Patch_Items in ClusterType entities) are not exists in DB.
             //Those properties are not lost if we do the conversion of data after the Update.
             this.ConvertTwoQuoteToOne(entity);
-            // When base.Update throws, this line is not reached, so the entity is left with
-            // doubled quotes. Callers that catch the exception and retry would double them again,
-            // turning O'Brien into O''''Brien.
+            entity.EntityState = state;
+            }
             return result;
 		}
 
