@@ -207,7 +207,7 @@ namespace Support
                 + DateTime.Now.Minute.ToString("00") + ":"
                 + DateTime.Now.Second.ToString("00") + ":"
                 + DateTime.Now.Millisecond.ToString("0000") + "] "
-                + pad + pvString.Trim();
+                + pad + (currentLine + pvString).Trim();
                 SWLogFile.Write(frontInfo.PadLeft(100) + "[" + FID + "]");
                 // We Flush. 
                 SWLogFile.Flush();
