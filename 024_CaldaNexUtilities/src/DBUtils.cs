@@ -51,7 +51,7 @@ namespace CaldaNex.Utilities
             {
                 System.Configuration.Configuration config = ConfigFileManagerCWW.GetConfiguration();
                 AppSettingsSection appSection = config.AppSettings;
-                String famType = appSection.Settings["FamilyType"].Value;
+                String famType = appSection.Settings["FamilyType"]?.Value;
 
                 if (famType == "DSC")
                 {
@@ -165,7 +165,7 @@ namespace CaldaNex.Utilities
 
                 System.Configuration.Configuration config = ConfigFileManagerCWW.GetConfiguration();
                 AppSettingsSection appSection = config.AppSettings;
-                String famType = appSection.Settings["FamilyType"].Value;
+                String famType = appSection.Settings["FamilyType"]?.Value;
 
                 if (famType == "DSC")
                 {
