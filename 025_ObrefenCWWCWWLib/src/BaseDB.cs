@@ -53,9 +53,8 @@ namespace Obrefen.CWW.CWWLib
         /// <param name="dsn">Database connection string</param>
         public BaseDB(string dsn)
         {
-            // The FamilyType app setting must exist. If it is missing, Settings returns null and
-            // .Value throws before the connection string is checked.
-            string familyType = Convert.ToString(CommonConfigFileManager.GetConfiguration().AppSettings.Settings["FamilyType"].Value);
+            // A missing FamilyType app setting reads as empty, so the connection string is checked.
+            string familyType = Convert.ToString(CommonConfigFileManager.GetConfiguration().AppSettings.Settings["FamilyType"]?.Value);
 
             // DSC installations skip connection string validation.
             if (familyType.ToUpper().Trim() != "DSC")
@@ -153,7 +152,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     // Read again here because this method can run without the constructor, as
                     // TableUpdater does.
-                    string familyType = Convert.ToString(CommonConfigFileManager.GetConfiguration().AppSettings.Settings["FamilyType"].Value);
+                    string familyType = Convert.ToString(CommonConfigFileManager.GetConfiguration().AppSettings.Settings["FamilyType"]?.Value);
 
                     if (familyType.ToUpper().Trim() == "DSC")
                     {
