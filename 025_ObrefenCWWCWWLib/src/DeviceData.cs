@@ -287,9 +287,8 @@ namespace Obrefen.CWW.CWWLib
             }
 
             // Every column in this block is read only outside "DSC" installs, so those queries may
-            // leave these columns out. A missing FamilyType setting causes NullReferenceException
-            // here.
-            if (CommonConfigFileManager.GetConfiguration().AppSettings.Settings["FamilyType"].Value != "DSC")
+            // leave these columns out. A missing FamilyType setting counts as not "DSC".
+            if (CommonConfigFileManager.GetConfiguration().AppSettings.Settings["FamilyType"]?.Value != "DSC")
             {
                 // The indexer with "as int?" turns DBNull, or a value that is not an int, into 0
                 // instead of throwing.
