@@ -47,7 +47,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 
 			/// <summary>
 			/// Lazily created by ComputerDomainsCollection, so it stays null until first read;
-			/// Clone does not copy it, so a cloned data object starts with an empty child list.
+			/// Clone shares it, so a cloned data object keeps the loaded child list.
 			/// </summary>
 			private TList<ComputerDomains> computerDomainsDo_DomStatusCode;
 
@@ -56,14 +56,15 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			/// </summary>
 			public object Clone()
 			{
-				// Only the column values and the original key are copied; the child collection is
-				// left out, so CancelEdit or CancelChanges swaps in data with no children loaded.
+				// The column values and the original key are copied and the child collection is
+				// shared, so CancelEdit or CancelChanges swaps in data that keeps the loaded children.
 				return new ComputerDomainStatusStatesEntityData
 				{
 					Ds_DomStatusCode = this.Ds_DomStatusCode,
 					OriginalDs_DomStatusCode = this.OriginalDs_DomStatusCode,
 					
 					Ds_DomStatusStr = this.Ds_DomStatusStr,
+					computerDomainsDo_DomStatusCode = this.computerDomainsDo_DomStatusCode,
 				};
 			}
 
