@@ -54,8 +54,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			
 
 			/// <summary>
-			/// Only the scalar column fields are copied. The child collections stay null in the
-			/// clone and come back empty on first read.
+			/// The scalar column fields are copied. The child collections are shared with the
+			/// clone, so it keeps the loaded lists.
 			/// </summary>
 			public object Clone()
 			{
@@ -75,6 +75,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				_tmp.Do_NewCompDiscovered = this.Do_NewCompDiscovered;
 				_tmp.Do_CompChangedDom = this.Do_CompChangedDom;
 				_tmp.Do_CompRemFromDom = this.Do_CompRemFromDom;
+				_tmp.computerNamesInDomainCnd_DomainPk = this.computerNamesInDomainCnd_DomainPk;
+				_tmp.discoveryComputersCo_DomNameCurrent = this.discoveryComputersCo_DomNameCurrent;
 				return _tmp;
 			}
 
@@ -342,9 +344,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			if( inTxn )
 				return;
 
-			// The backup is a shallow clone of the scalar fields only. The child collections are
-			// not copied, so a later CancelEdit restores a record whose ComputerNamesInDomain and
-			// DiscoveryComputers lists are empty until next accessed.
+			// The backup is a shallow clone of the scalar fields. The child collections are
+			// shared, so a later CancelEdit restores a record that still holds the same
+			// ComputerNamesInDomain and DiscoveryComputers lists.
 			this.backupData = this.entityData.Clone() as ComputerDomainsEntityData;
 			inTxn = true;
 		}
@@ -457,8 +459,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				return;
 			this.entityData = null;
 			// The snapshot is cloned rather than assigned so later edits do not change the saved
-			// original. Clone copies only the scalar fields, so both child collections come back
-			// empty and are rebuilt lazily on next access.
+			// original. Clone copies the scalar fields and shares both child collections, so the
+			// loaded children are kept.
 			this.entityData = _originalData.Clone() as ComputerDomainsEntityData;
 		}
 		
