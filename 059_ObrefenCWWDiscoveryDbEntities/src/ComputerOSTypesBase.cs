@@ -751,12 +751,13 @@ if (false
 
 			public object Clone()
 			{
-				// The child collection is not copied, so restoring a backup drops any collection
-				// assigned during the edit.
+				// The child collection is shared, so restoring a backup keeps the collection that
+				// was loaded when the backup was taken.
 				ComputerOSTypesEntityData _tmp = new ComputerOSTypesEntityData();				
 				_tmp.Os_OSTypeID = this.Os_OSTypeID;
 				_tmp.OriginalOs_OSTypeID = this.OriginalOs_OSTypeID;
 				_tmp.Os_OSTypeStr = this.Os_OSTypeStr;
+				_tmp.discoveryComputersCo_OSTypeID = this.discoveryComputersCo_OSTypeID;
 				return _tmp;
 			}
 			
