@@ -735,9 +735,10 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				DeviceTypesEntityData _tmp = new DeviceTypesEntityData();
 				_tmp.Dt_DevType = this.Dt_DevType;
 				_tmp.OriginalDt_DevType = this.OriginalDt_DevType;
-				// Only the scalar fields are copied; the DiscoveryComputers collection is not part
-				// of the snapshot.
+				// The scalar fields are copied; the DiscoveryComputers collection is shared with
+				// the snapshot.
 				_tmp.Dt_DevTypeStr = this.Dt_DevTypeStr;
+				_tmp.discoveryComputersCo_DevType = this.discoveryComputersCo_DevType;
 				
 				return _tmp;
 			}
