@@ -2844,9 +2844,9 @@ kDevType_NetBSD_Unix 			= 39
 			/// </summary>
 			public object Clone()
 			{
-				// Copies only the column fields. The child collections are left null in the clone
-				// and are rebuilt as new empty lists on first access. Restoring a snapshot
-				// therefore does not bring back the child lists that were loaded before.
+				// Copies the column fields and shares the child collections with the clone.
+				// Restoring a snapshot therefore keeps the child lists that were loaded when it
+				// was taken.
 				DiscoveryComputersEntityData addData = new DiscoveryComputersEntityData();
 				addData.Co_CompRowID = this.Co_CompRowID;
 					addData.Co_CompUID = this.Co_CompUID;
@@ -2895,6 +2895,8 @@ kDevType_NetBSD_Unix 			= 39
 					addData.Co_CwwVersion = this.Co_CwwVersion;
 					addData.Co_OSTypeString = this.Co_OSTypeString;
 					addData.Co_OSArchitectureType = this.Co_OSArchitectureType;
+					addData.applicationsAp_CompRowID = this.applicationsAp_CompRowID;
+					addData.computerDiscoveredByCdb_CompRowID = this.computerDiscoveredByCdb_CompRowID;
 				return addData;
             }
 
