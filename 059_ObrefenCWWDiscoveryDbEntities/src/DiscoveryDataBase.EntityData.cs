@@ -21,7 +21,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <summary>
 		/// The private members behind the DiscoveryData properties, kept together so that copies,
 		/// edits and CancelChanges act on all the values at once. The NOT NULL text columns start
-		/// empty; the child collections and the one-to-one rows are not part of a clone.
+		/// empty; a clone shares the child collections, and the one-to-one rows are not part of it.
 		/// </summary>
 		[Serializable, EditorBrowsable(EditorBrowsableState.Never)]
 		protected internal class DiscoveryDataEntityData : ICloneable
@@ -340,6 +340,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				copy.RemoteConsolePanelValue = this.RemoteConsolePanelValue;
 				copy.CloneFileEnabled = this.CloneFileEnabled;
 				copy.FirmwarePatchVersion = this.FirmwarePatchVersion;
+				copy.openPortsCollection_ = this.openPortsCollection_;
+				copy.discoveredByCollection_ = this.discoveredByCollection_;
+				copy.xcmDetailTableCollection_ = this.xcmDetailTableCollection_;
+				copy.xcmDevDetailTableCollection_ = this.xcmDevDetailTableCollection_;
+				copy.xcmSvcMonServiceTableCollection_ = this.xcmSvcMonServiceTableCollection_;
+				copy.prtMarkerColorantTableCollection_ = this.prtMarkerColorantTableCollection_;
+				copy.trapSubscribersCollection_ = this.trapSubscribersCollection_;
 				return copy;
 			}
 		}
