@@ -112,7 +112,7 @@ namespace Obrefen.Installer.Platform.Core.Bootstrapper
             while (OSCondition != "TRUE" && OSCondition != "FALSE")
             {
                 bool matchMade = false;
-                foreach (string regexValue in replaceCombos.Keys)
+                foreach (string regexValue in replaceCombos.Keys.OrderBy(k => !k.StartsWith("!")))
                 {
                     if (OSCondition.Contains(regexValue))
                     {
