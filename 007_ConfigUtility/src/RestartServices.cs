@@ -439,16 +439,7 @@ namespace Config_Utility
 
             System.Threading.Thread t = new System.Threading.Thread(resetProcessThread);
 
-            EventHandler startReset = null;
-            startReset = (s, e) =>
-            {
-                if (!pg.Visible) return;
-                pg.VisibleChanged -= startReset;
-                t.Start();
-            };
-            pg.VisibleChanged += startReset;
-
-            if (pg.ShowDialog() == DialogResult.OK)
+            if (pg.ShowDialogAndStart(t.Start) == DialogResult.OK)
             {
                 retValue = true;
             }

@@ -286,18 +286,9 @@ namespace Config_Utility.DataAccess
             pg.setMessage(React.GetString("SDE_CHANGING_PASSWORD"));
             Thread thread = new Thread(new ParameterizedThreadStart(this.changePasswordThread));
             // The thread starts once the dialog is shown, so ShowDialog cannot reset the result it
-            // sets.
-            EventHandler startChange = null;
-            startChange = (s, e) =>
-            {
-                if (!pg.Visible) return;
-                pg.VisibleChanged -= startChange;
-                thread.Start(o);
-            };
-            pg.VisibleChanged += startChange;
-            // ShowDialog blocks until the background thread sets pg.DialogResult. Setting it on
-            // the modal dialog closes the dialog, and the value set decides the result here.
-            if (pg.ShowDialog() == DialogResult.OK)
+            // sets. ShowDialog blocks until the background thread sets pg.DialogResult. Setting it
+            // on the modal dialog closes the dialog, and the value set decides the result here.
+            if (pg.ShowDialogAndStart(() => thread.Start(o)) == DialogResult.OK)
             {
                 result = true;
             }
@@ -365,15 +356,7 @@ namespace Config_Utility.DataAccess
             // The change runs on a thread-pool thread through the delegate, so the modal progress
             // dialog below can stay responsive while the COM+ catalog is updated.
             // It starts once the dialog is shown, so ShowDialog cannot reset the result it sets.
-            EventHandler startChange = null;
-            startChange = (s, e) =>
-            {
-                if (!pg.Visible) return;
-                pg.VisibleChanged -= startChange;
-                new changeUserThreadDelegate(this.changeUserThread).BeginInvoke(userName, password, null, null);
-            };
-            pg.VisibleChanged += startChange;
-            if (pg.ShowDialog() == DialogResult.OK)
+            if (pg.ShowDialogAndStart(() => new changeUserThreadDelegate(this.changeUserThread).BeginInvoke(userName, password, null, null)) == DialogResult.OK)
             {
                 result = true;
                 // The stored user name and domain are read again so UserName, Domain and isLocal

@@ -116,15 +116,7 @@ namespace Config_Utility.DataAccess
                 
 				// The worker is started once the modal dialog is shown, so ShowDialog cannot reset
 				// the result it sets; ShowDialog blocks until the worker closes it.
-				EventHandler startWork = null;
-				startWork = (s, e) =>
-				{
-					if (!pg.Visible) return;
-					pg.VisibleChanged -= startWork;
-					ts.Start();
-				};
-				pg.VisibleChanged += startWork;
-				if(pg.ShowDialog() == DialogResult.OK)
+				if(pg.ShowDialogAndStart(ts.Start) == DialogResult.OK)
 				{
 					startResult = true;
 				}

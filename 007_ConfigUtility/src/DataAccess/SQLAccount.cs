@@ -563,19 +563,11 @@ namespace Config_Utility.DataAccess
 
       Thread thread = new Thread(new ParameterizedThreadStart(changeServerThread));
       // The test starts once the dialog is shown, so ShowDialog cannot reset the result it sets.
-      EventHandler startTest = null;
-      startTest = (s, e) =>
-      {
-        if (!pg.Visible) return;
-        pg.VisibleChanged -= startTest;
-        thread.Start(args);
-      };
-      pg.VisibleChanged += startTest;
       pg.setMessage(AppContext.GetString("SDE_ATTEMPTING_CHANGE_SERVER"));
 
       // The worker thread closes the progress dialog by setting its DialogResult; OK means the
       // connection test and the version check both passed.
-      if (pg.ShowDialog() == DialogResult.OK)
+      if (pg.ShowDialogAndStart(() => thread.Start(args)) == DialogResult.OK)
       {
         success = true;
         // The connection string is built the same way as in changeServerThread, so the DSN that is

@@ -60,17 +60,9 @@ namespace Config_Utility.DataAccess
       // worker decides the result by setting pg.DialogResult.
       Thread thread = new Thread(new ParameterizedThreadStart(changeThread));
       // The worker starts once the dialog is shown, so ShowDialog cannot reset the result it sets.
-      EventHandler startChange = null;
-      startChange = (s, e) =>
-      {
-        if (!pg.Visible) return;
-        pg.VisibleChanged -= startChange;
-        thread.Start(args);
-      };
-      pg.VisibleChanged += startChange;
       pg.setMessage(AppContext.GetString("SDE_CHANGING_VIRTUAL_DIRECTORY"));
 
-      if (pg.ShowDialog() == DialogResult.OK)
+      if (pg.ShowDialogAndStart(() => thread.Start(args)) == DialogResult.OK)
       {
         success = true;
       }

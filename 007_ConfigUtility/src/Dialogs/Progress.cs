@@ -83,6 +83,23 @@ namespace Config_Utility.Dialogs
 		    lbl_Progress.Text = text;
 		}
 
+		/// <summary>
+		/// Shows the dialog modally and calls start once it is visible, so ShowDialog cannot reset
+		/// a DialogResult that the started worker sets.
+		/// </summary>
+		public DialogResult ShowDialogAndStart(Action start)
+		{
+		    EventHandler startWhenShown = null;
+		    startWhenShown = (s, e) =>
+		    {
+		        if (!Visible) return;
+		        VisibleChanged -= startWhenShown;
+		        start();
+		    };
+		    VisibleChanged += startWhenShown;
+		    return ShowDialog();
+		}
+
 		private delegate void SetFinishedCallback();
 		private delegate void SetMessageCallback(string text);
 
