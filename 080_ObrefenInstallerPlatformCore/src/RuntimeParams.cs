@@ -70,12 +70,12 @@ namespace Obrefen.Installer.Platform.Core
             {
                 // Attributes are looked up with inherit set to true, so marks on an overridden
                 // property in a base class still apply.
-                if( prop.GetCustomAttributes( typeof( DoNotLogAttribute ), true ).Any() ) continue; // DO *NOT* log this property
+                if( Attribute.IsDefined( prop, typeof( DoNotLogAttribute ), true ) ) continue; // DO *NOT* log this property
                 var propVal = prop.GetValue( this, null );
                 var tmpVal = propVal == null ? "null" : propVal.ToString();
                 // Masking replaces the value after it has been read, so a getter with side effects
                 // still runs for masked properties.
-                if( prop.GetCustomAttributes( typeof( MaskInLogsAttribute ), true ).Any() )
+                if( Attribute.IsDefined( prop, typeof( MaskInLogsAttribute ), true ) )
                 {
                     tmpVal = "[SECRET]";  // Hide this property from view
                 }
@@ -92,10 +92,10 @@ namespace Obrefen.Installer.Platform.Core
             string[] moreMaskedNames = maskedPropertyNames as string[] ?? maskedPropertyNames.ToArray();
             foreach( var prop in properties )
             {
-                if( prop.GetCustomAttributes( typeof( DoNotLogAttribute ), true ).Any() ) continue; // DO *NOT* log this property
+                if( Attribute.IsDefined( prop, typeof( DoNotLogAttribute ), true ) ) continue; // DO *NOT* log this property
                 var propVal = prop.GetValue( this, null );
                 var tmpVal = propVal == null ? "null" : propVal.ToString();
-                if( prop.GetCustomAttributes( typeof( MaskInLogsAttribute ), true ).Any() )
+                if( Attribute.IsDefined( prop, typeof( MaskInLogsAttribute ), true ) )
                 {
                     tmpVal = "[SECRET]";    // Hide this property from view
                 }
