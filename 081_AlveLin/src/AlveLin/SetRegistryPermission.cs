@@ -220,10 +220,10 @@ namespace AlveLin
         {
             foreach (DirectoryEntry ChildDirectoryEntry in AD.Children)
             {
-                if (ChildDirectoryEntry.SchemaClassName.ToLower() == "user")
+                if (ChildDirectoryEntry.SchemaClassName.ToLower() == "user" || ChildDirectoryEntry.SchemaClassName.ToLower() == "group")
                 {
                     // The name must match exactly, case included, and only entries whose schema
-                    // class is "user" count, so local groups never match here.
+                    // class is "user" or "group" count.
                     if (ChildDirectoryEntry.Name == username)
                     {
                         return true;
