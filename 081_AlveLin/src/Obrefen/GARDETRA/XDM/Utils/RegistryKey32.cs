@@ -86,9 +86,9 @@ namespace Obrefen.GARDETRA.XDM.Utils
         /// <returns></returns>
         public static int DeleteSubKey(RegistryKey regKey, string subkey)
         {
-            // On 5.1 and later the key is deleted from the 32-bit view and the Win32 result is
-            // returned; older systems fall back to the managed call, which throws on failure
-            // instead of returning a code.
+            // On 5.1 and later, where RegDeleteKeyEx is exported, the key is deleted from the 32-bit
+            // view and the Win32 result is returned; other systems fall back to the managed call,
+            // which throws on failure instead of returning a code.
             Version win2000Version = new Version("5.1");
 
             // append KEY_WOW64_32KEY
@@ -96,7 +96,14 @@ namespace Obrefen.GARDETRA.XDM.Utils
             {
                 System.Runtime.InteropServices.SafeHandle safe = (System.Runtime.InteropServices.SafeHandle)GetHkeyField().GetValue(regKey);
                 int options = KEY_WOW64_32KEY | KEY_QUERY_VALUE;
-                return RegDeleteKeyEx(safe.DangerousGetHandle(), subkey, options, 0);
+                try
+                {
+                    return RegDeleteKeyEx(safe.DangerousGetHandle(), subkey, options, 0);
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // RegDeleteKeyEx is not exported here; use the managed call below.
+                }
             }
             // delete the first leaf subkey
             regKey.DeleteSubKey(subkey);
