@@ -213,9 +213,11 @@ namespace Obrefen.Installer.Platform.Parameters
                     _Location = @"SOFTWARE\Obrefen\InstallRuntimeParams\" + pvLocation;
                 }
 
-                // A missing key makes OpenSubKey return null; the resulting NullReferenceException
-                // is not among the caught types and escapes to the caller.
-                string _Value = (string)Registry.LocalMachine.OpenSubKey(_Location).GetValue(pvName);
+                // A missing key makes OpenSubKey return null, and null is returned to the caller.
+                RegistryKey _Key = Registry.LocalMachine.OpenSubKey(_Location);
+                if (_Key == null)
+                    return null;
+                string _Value = (string)_Key.GetValue(pvName);
                 if (pvDelete)
                 {
                     try
