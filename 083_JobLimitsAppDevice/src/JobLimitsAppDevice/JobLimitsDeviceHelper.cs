@@ -16,8 +16,8 @@ namespace JobLimitsAppDevice
         private string fmt_url = "{0}://{1}/webservices/JobLimits/1";
 
         /// <summary>
-        /// The port argument is never used; the address takes the scheme's default port unless
-        /// deviceAddr itself carries one.
+        /// The address takes the port argument unless deviceAddr itself carries a non-default
+        /// port.
         /// </summary>
         public JobLimitsDeviceHelper(string deviceAddr, int port, bool useSSL)
         {
@@ -26,7 +26,14 @@ namespace JobLimitsAppDevice
 
             // The Uri constructor throws UriFormatException when deviceAddr does not form a valid
             // host.
-            proxy.Destination = new EndpointReference(new Uri(String.Format(fmt_url, httpProtocol, deviceAddr)));
+            Uri destUri = new Uri(String.Format(fmt_url, httpProtocol, deviceAddr));
+            if (destUri.IsDefaultPort)
+            {
+                UriBuilder builder = new UriBuilder(destUri);
+                builder.Port = port;
+                destUri = builder.Uri;
+            }
+            proxy.Destination = new EndpointReference(destUri);
             // The device endpoint uses SOAP 1.2.
             proxy.SoapVersion = SoapProtocolVersion.Soap12;
         }
