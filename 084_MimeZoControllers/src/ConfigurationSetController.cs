@@ -79,8 +79,8 @@ namespace MimeZo.Controllers
         }
 
         /// <summary>
-        /// Flattens the menu into menuListView. Every child list comes from GetTreeMenu(""), not
-        /// from TreeMenu, so the recursion ends only when that call returns an empty list.
+        /// Flattens the menu into menuListView. Each child list holds the nodes of GetTreeMenu("")
+        /// whose ParentId is the current item, so the recursion ends at the leaves.
         /// </summary>
         public List<TreeMenu> Recursion(List<TreeMenu> TreeMenu, List<TreeMenu> menuListView)
         {
@@ -95,7 +95,7 @@ namespace MimeZo.Controllers
                 h.ParentId = TreeMenu[i].ParentId;
                 h.DisplaySequence = TreeMenu[i].DisplaySequence;
                 h.Navigation = TreeMenu[i].Navigation;
-                List<TreeMenu> recursionChild = _iMenu.GetTreeMenu("");
+                List<TreeMenu> recursionChild = _iMenu.GetTreeMenu("").Where(m => m.ParentId == h.MenuItemId).ToList();
                 if (recursionChild.Count > 0)
                 {
                     if (h.ParentId == 0)
@@ -111,7 +111,7 @@ namespace MimeZo.Controllers
 
 
 
-                    // Recurses on the full menu again, not on the children of h.
+                    // Recurses on the children of h.
                     Recursion(recursionChild, menuListView);
                 }
 
@@ -212,10 +212,9 @@ namespace MimeZo.Controllers
                         List<TreeMenu> chnodes = new List<TreeMenu>();
                         foreach (var item1 in AllNodeData.Where(m => m.ParentId == currentparent).ToList())
                         {
-                            // Decides whether a sibling has already been written by a substring
-                            // test on its id. A short id such as 1 also matches inside 12, which
-                            // can make a sibling count as written when it is not.
-                            if (mystr.Contains(item1.MenuItemId.ToString()))
+                            // Decides whether a sibling has already been written by looking for
+                            // its complete id entry in the output string.
+                            if (mystr.Contains("{id:\"" + item1.MenuItemId + "\""))
                             {
 
                                 if (item1.ParentId == currentparent)
