@@ -507,8 +507,8 @@ namespace MimeZo.Controllers
                     if (model.RootCertFile.ContentLength > 0)
                     {
                         // Browsers may send a full client path such as C:\certs\root.cer. Only the
-                        // part after the last backslash is kept, here "root.cer".
-                        string fName = model.RootCertFile.FileName.Substring(model.RootCertFile.FileName.LastIndexOf("\\") + 1);
+                        // part after the last backslash or forward slash is kept, here "root.cer".
+                        string fName = model.RootCertFile.FileName.Substring(model.RootCertFile.FileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                         model.rootCertificate.CertificateFileName = fName;
                         fileLocation = Server.MapPath("../data/");
                         // The folder name is day, month, year and hour run together with no
@@ -835,6 +835,7 @@ namespace MimeZo.Controllers
         }
 
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult RestartTask(string id)
         {
             TempData["HighlightField"] = StringLocalizer.getString("SDE_SECURITY_CERTIFICATE_POLICIES");
@@ -1597,6 +1598,7 @@ namespace MimeZo.Controllers
         }
         
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult UpdatePolicyStatus(string policyIds, string isEnabled)
         {
             if (!string.IsNullOrEmpty(policyIds))
