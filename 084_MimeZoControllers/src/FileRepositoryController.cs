@@ -245,6 +245,7 @@ namespace MimeZo.Controllers
         //
         // POST: /FileRepository/UpdateQualified
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult UpdateQualified(int[] fileIds)
         {
             List<int> fileIdList = new List<int>(fileIds);
