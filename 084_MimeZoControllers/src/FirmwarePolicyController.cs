@@ -204,13 +204,13 @@ namespace MimeZo.Controllers
         public JsonResult GetPrinterModels(int manufacturerId)
         {
             // Supplies the models list for the chosen manufacturer, for a cascading dropdown.
-            return Json(oIFirmwarePolicy.GetPrinterModelsDisplay(manufacturerId));
+            return Json(oIFirmwarePolicy.GetPrinterModelsDisplay(manufacturerId), JsonRequestBehavior.AllowGet);
         }
 
         [Authorize, AcceptVerbs(HttpVerbs.Get)]
         public JsonResult GetManufacturers()
         {
-            return Json(oIFirmwarePolicy.GetManufacturersForUpgrade());
+            return Json(oIFirmwarePolicy.GetManufacturersForUpgrade(), JsonRequestBehavior.AllowGet);
         }
 
 
@@ -252,7 +252,7 @@ namespace MimeZo.Controllers
                 Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(MimeZo.Models.FirmwarePolicyActions), value),
                 Value = ((int)value).ToString()
             });
-            return Json(menu);
+            return Json(menu, JsonRequestBehavior.AllowGet);
         }
     }
 }
