@@ -47,6 +47,7 @@ namespace MimeZo.Controllers
         //
         // POST: /FirmwareTask/RestartTask
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult RestartTask(int[] ids)
         {
             List<int> taskIdList = new List<int>(ids);
@@ -56,6 +57,7 @@ namespace MimeZo.Controllers
         //
         // POST: /FirmwareTask/RestartFailedTask
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult RestartFailedTask(int[] ids)
         {
             List<int> taskIdList = new List<int>(ids);
@@ -65,6 +67,7 @@ namespace MimeZo.Controllers
         //
         // POST: /FirmwareTask/StopTask
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult StopTask(int[] ids)
         {
             List<int> taskIdList = new List<int>(ids);
