@@ -186,7 +186,7 @@ namespace MimeZo.Controllers
                         if (model.Printers == null)
                         {
                             var selectedPrintersList = new List<Printer>();
-                            var ptrs = selectedPrinters.Split(new Char[] { ',' }).ToList();
+                            var ptrs = (selectedPrinters ?? string.Empty).Split(new Char[] { ',' }).ToList();
                             foreach (var item in ptrs)
                             {
                                 Printer p = new Printer() { PrinterId = Convert.ToInt32(item), IsPrinterSelected = true };
