@@ -721,13 +721,13 @@ namespace MimeZo.Controllers
             resultTable = iPolicy.GetDashbordReport(model);
 
             // For certificate reports grouped by device (RowGrouping 2), SDE_RESULT holds a
-            // numeric status that is replaced with its localized text. Here every row must hold a
-            // number.
+            // numeric status that is replaced with its localized text. Empty or null results
+            // become an empty string.
             if (model.GraphType == "Cert" && Convert.ToInt16(model.RowGrouping) == 2)
             {
                 foreach (DataRow row in resultTable.Rows)
                 {
-                    row["SDE_RESULT"] = GetStatusStringEnum(Convert.ToInt16(row["SDE_RESULT"]));
+                    row["SDE_RESULT"] = row["SDE_RESULT"].ToString() != "" ? GetStatusStringEnum(Convert.ToInt16(row["SDE_RESULT"])) : string.Empty;
                 }
 
             }
@@ -1137,7 +1137,8 @@ namespace MimeZo.Controllers
             foreach (var group in groups)
             {
 
-                ViewBag.GroupList.Destroy(group);
+                if (ViewBag.GroupList != null)
+                    ViewBag.GroupList.Destroy(group);
             }
             // The posted groups are echoed back through ToDataSourceResult with ModelState, so the
             // grid receives any errors alongside the rows.
@@ -1237,7 +1238,8 @@ namespace MimeZo.Controllers
                 foreach (GroupFilter item in filter)
                 {
 
-                    ViewBag.GroupList.Destroy(item);
+                    if (ViewBag.GroupList != null)
+                        ViewBag.GroupList.Destroy(item);
                 }
                 return Json(filter.ToDataSourceResult(request, ModelState));
             }
