@@ -24,6 +24,7 @@ namespace MimeZo.Controllers
             // recover the policy and compliance type without the client sending them.
             TempData["PolicyId"] = policyId;
             TempData["ComplianceType"] = ComplianceType;
+            TempData["RemidiationChart"] = RemidiationChart;
             // Maps the numeric compliance type to a resource key for the view title; any value
             // outside 1 to 10 leaves ViewBag.ComplianceType as the raw number.
             if (ComplianceType == 1)
@@ -101,9 +102,8 @@ namespace MimeZo.Controllers
             }
             int policyId = Convert.ToInt32(TempData.Peek("PolicyId"));
             int complianceType = Convert.ToInt32(TempData.Peek("ComplianceType"));
-            // RemidiationChart is only read from TempData here and is never written in this
-            // controller, so unless it is set elsewhere Convert.ToBoolean sees null and yields
-            // false.
+            // RemidiationChart comes from TempData stored by the drill-down action; if it is
+            // missing, Convert.ToBoolean sees null and yields false.
             bool RemidiationChart = Convert.ToBoolean(TempData.Peek("RemidiationChart"));
             DataSourceResult result = iDeviceHealth.GetPasswordPWPrinterList(dsRequest.Page, dsRequest.PageSize, policyId, complianceType,RemidiationChart).ToDataSourceResult(dsRequest);
             return Json(result);
