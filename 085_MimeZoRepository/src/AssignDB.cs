@@ -38,7 +38,7 @@ namespace MimeZo.Repository
                     // The policy's selected printer ids are fetched once before the loop, so each
                     // row only needs a lookup in memory.
                     List<int> printerList = oAssignDB.GetSelectedPrintersByPolicyId(policyId);
-                    IDataReader dr = oAssignDB.GetPrinters(modelName, groups);
+                    using (IDataReader dr = oAssignDB.GetPrinters(modelName, groups))
                     while (dr.Read())
                     {
                         Printer printer = MapToModel(dr);
@@ -79,7 +79,7 @@ namespace MimeZo.Repository
                 // An empty family list skips the query and returns an empty list.
                 if(modelFamily.Count > 0)
                 {
-                    IDataReader dr = oAssignDB.GetPrintersByModelFamily(modelFamily, groupList);
+                    using (IDataReader dr = oAssignDB.GetPrintersByModelFamily(modelFamily, groupList))
                     while (dr.Read())
                     {
                         Printer printer = MapToModel(dr);
