@@ -224,7 +224,7 @@ namespace MimeZo.Repository
             string certificateAuthorityName = string.Empty;
             certificateAuthoritiesAssociated = new StringCollection();
 
-            // The reader is not closed on any path of this method.
+            // The reader is closed once all rows have been read, before the delete decision.
             IDataReader idr = certificateAuthorityDB.GetIncludedCANames(certificateAuthorityIds);
 
             while (idr.Read())
@@ -236,6 +236,7 @@ namespace MimeZo.Repository
                     certificateAuthoritiesAssociated.Add(certificateAuthorityName);
                 }
             }
+            idr.Close();
             // Any single referencing policy blocks the whole batch, so a partial delete never
             // happens.
             if (certificateAuthoritiesAssociated.Count > 0)
