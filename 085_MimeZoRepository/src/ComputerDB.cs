@@ -26,7 +26,6 @@ namespace MimeZo.Repository
         {
             var serverNamesList = new List<Computer>();
             Computer serverName = null;
-            computerDB.GetAllServerNames();
             // A null reader is allowed here, and disposing closes the reader even if a getter
             // throws partway through.
             using (var _DataReader = computerDB.GetAllServerNames())
