@@ -28,7 +28,8 @@ namespace MimeZo.Repository
 		public IList<MimeZo.Models.ConfigurationSet> GetAll()
 		{
 			IList<MimeZo.Models.ConfigurationSet> objReturn = new List<MimeZo.Models.ConfigurationSet>();
-			IDataReader dr = oConfigurationSetDB.GetAll();
+			using (IDataReader dr = oConfigurationSetDB.GetAll())
+			{
 			while (dr.Read())
 			{
 				MimeZo.Models.ConfigurationSet m = this.MapToModel(dr);
@@ -36,6 +37,7 @@ namespace MimeZo.Repository
 				// object each time.
 				m.Identity = new IdentityDB().MapToModel(dr);
 				objReturn.Add(m);
+			}
 			}
 			return objReturn;
 		}
@@ -188,7 +190,7 @@ namespace MimeZo.Repository
 			}
 
 			// All-or-nothing: if any set is in use, none of the listed sets is deleted.
-			if (configSetAssociated == null)
+			if (configSetAssociated == null && !String.IsNullOrEmpty(configset))
 			{
 				foreach (string strConfigID in arrConfigs)
 				{
