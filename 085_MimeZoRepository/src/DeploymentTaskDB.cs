@@ -1239,6 +1239,7 @@ namespace MimeZo.Repository
             {
                 startTime.Add(new KeyValuePair<int, DateTime>(Convert.ToInt32(dr["cdtd_id"]), Convert.ToDateTime(dr["cdtd_TaskStartTime"])));
             }
+            dr.Close();
             return startTime;
         }
 
