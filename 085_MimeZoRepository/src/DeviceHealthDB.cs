@@ -330,14 +330,15 @@ namespace MimeZo.Repository
       {
         while (dataReader.Read())
         {
-          // For ChartType.CertificateCompliance the mapper is skipped, so one null entry is added
-          // per row read.
+          // For ChartType.CertificateCompliance the mapper is skipped, so no entry is added for
+          // those rows.
           PrinterModelCompliance mapToModel = null;
           if (ChartType.CertificateCompliance != chartType)
           {
             mapToModel = MapToModelPolicyCompliancePercentageModel(dataReader);
           }
-          trendcomplianceList.Add(mapToModel);
+          if (mapToModel != null)
+            trendcomplianceList.Add(mapToModel);
         }
         dataReader.Close();
       }
@@ -383,9 +384,7 @@ namespace MimeZo.Repository
         }
       }
 
-      // Unlike the methods above, Close is called outside the null check, so this method expects
-      // the reader to be non-null.
-      dataReader.Close();
+      if (dataReader != null) dataReader.Close();
 
       return printerStatusList;
     }
@@ -426,8 +425,7 @@ namespace MimeZo.Repository
         }
       }
 
-      // Close is called outside the null check here too, so the reader must be non-null.
-      dataReader.Close();
+      if (dataReader != null) dataReader.Close();
 
       return printerStatusList;
     }
@@ -1717,21 +1715,21 @@ namespace MimeZo.Repository
       {
         // Only the first five characters of each percentage are parsed. For example, "33.333333"
         // is read as 33.33, which truncates rather than rounds.
-        if (CommonDB.ValidateDatabaseValue(out DoubleValue, dr["notsupportedPercentage"].ToString().Substring(0, 5)))
+        if (CommonDB.ValidateDatabaseValue(out DoubleValue, FirstFiveChars(dr["notsupportedPercentage"].ToString())))
         {
           securityModel.notsupportedPercentage = DoubleValue;
         }
       }
       if (dr["AttentionNeededPercentage"] != DBNull.Value)
       {
-        if (CommonDB.ValidateDatabaseValue(out DoubleValue, dr["AttentionNeededPercentage"].ToString().Substring(0, 5)))
+        if (CommonDB.ValidateDatabaseValue(out DoubleValue, FirstFiveChars(dr["AttentionNeededPercentage"].ToString())))
         {
           securityModel.AttentionNeededPercentage = DoubleValue;
         }
       }
       if (dr["SecuredPercentage"] != DBNull.Value)
       {
-        if (CommonDB.ValidateDatabaseValue(out DoubleValue, dr["SecuredPercentage"].ToString().Substring(0, 5)))
+        if (CommonDB.ValidateDatabaseValue(out DoubleValue, FirstFiveChars(dr["SecuredPercentage"].ToString())))
         {
           securityModel.SecuredPercentage = DoubleValue;
         }
@@ -1808,21 +1806,21 @@ namespace MimeZo.Repository
       double DoubleValue;
       if (dr["notsupportedPercentage"] != DBNull.Value)
       {
-        if (CommonDB.ValidateDatabaseValue(out DoubleValue, dr["notsupportedPercentage"].ToString().Substring(0, 5)))
+        if (CommonDB.ValidateDatabaseValue(out DoubleValue, FirstFiveChars(dr["notsupportedPercentage"].ToString())))
         {
           securityModel.notsupportedPercentage = DoubleValue;
         }
       }
       if (dr["AttentionNeededPercentage"] != DBNull.Value)
       {
-        if (CommonDB.ValidateDatabaseValue(out DoubleValue, dr["AttentionNeededPercentage"].ToString().Substring(0, 5)))
+        if (CommonDB.ValidateDatabaseValue(out DoubleValue, FirstFiveChars(dr["AttentionNeededPercentage"].ToString())))
         {
           securityModel.AttentionNeededPercentage = DoubleValue;
         }
       }
       if (dr["SecuredPercentage"] != DBNull.Value)
       {
-        if (CommonDB.ValidateDatabaseValue(out DoubleValue, dr["SecuredPercentage"].ToString().Substring(0, 5)))
+        if (CommonDB.ValidateDatabaseValue(out DoubleValue, FirstFiveChars(dr["SecuredPercentage"].ToString())))
         {
           securityModel.SecuredPercentage = DoubleValue;
         }
@@ -1909,21 +1907,21 @@ namespace MimeZo.Repository
           if (dr["notsupportedPercentage"] != DBNull.Value)
           {
             // Only the first five characters are parsed, so "66.6667" is read as 66.66.
-            if (CommonDB.ValidateDatabaseValue(out DoubleValue, dr["notsupportedPercentage"].ToString().Substring(0, 5)))
+            if (CommonDB.ValidateDatabaseValue(out DoubleValue, FirstFiveChars(dr["notsupportedPercentage"].ToString())))
             {
               securityModel.notsupported = DoubleValue;
             }
           }
           if (dr["AttentionNeededPercentage"] != DBNull.Value)
           {
-            if (CommonDB.ValidateDatabaseValue(out DoubleValue, dr["AttentionNeededPercentage"].ToString().Substring(0, 5)))
+            if (CommonDB.ValidateDatabaseValue(out DoubleValue, FirstFiveChars(dr["AttentionNeededPercentage"].ToString())))
             {
               securityModel.AttentionNeeded = DoubleValue;
             }
           }
           if (dr["SecuredPercentage"] != DBNull.Value)
           {
-            if (CommonDB.ValidateDatabaseValue(out DoubleValue, dr["SecuredPercentage"].ToString().Substring(0, 5)))
+            if (CommonDB.ValidateDatabaseValue(out DoubleValue, FirstFiveChars(dr["SecuredPercentage"].ToString())))
             {
               securityModel.Secured = DoubleValue;
             }
@@ -2539,8 +2537,8 @@ namespace MimeZo.Repository
         {
           if (CommonDB.ValidateDatabaseValue(out DoubleValue, dataReader["Percentage"].ToString()))
           {
-            // The percentage is parsed from the double's text into an int.
-            model.Percentage = int.Parse(DoubleValue.ToString());
+            // The percentage is converted from the double to the nearest int.
+            model.Percentage = Convert.ToInt32(DoubleValue);
           }
         }
         if (dataReader["PolicyID"] != DBNull.Value)
@@ -2559,6 +2557,7 @@ namespace MimeZo.Repository
         }
         printerViewModellist.Add(model);
       }
+      dataReader.Close();
       return printerViewModellist;
     }
     /// <summary>
@@ -2646,7 +2645,7 @@ namespace MimeZo.Repository
         {
           if (CommonDB.ValidateDatabaseValue(out DoubleValue, dataReader["Percentage"].ToString()))
           {
-            model.Percentage = int.Parse(DoubleValue.ToString());
+            model.Percentage = Convert.ToInt32(DoubleValue);
           }
         }
         if (dataReader["PolicyID"] != DBNull.Value)
@@ -2665,6 +2664,7 @@ namespace MimeZo.Repository
         }
         printerViewModellist.Add(model);
       }
+      dataReader.Close();
       return printerViewModellist;
     }
     /// <summary>
@@ -3150,6 +3150,7 @@ namespace MimeZo.Repository
 
         schedulerTasksList.Add(model);
       }
+      dataReader.Close();
       return schedulerTasksList;
     }
 
@@ -3253,6 +3254,7 @@ namespace MimeZo.Repository
         }
         Progresslist.Add(model);
       }
+      dataReader.Close();
       return Progresslist;
     }
     /// <summary>
@@ -3402,6 +3404,7 @@ namespace MimeZo.Repository
         }
         ProgressList.Add(model);
       }
+      dataReader.Close();
       return ProgressList;
     }
     /// <summary>
@@ -3524,6 +3527,7 @@ namespace MimeZo.Repository
         }
         PrinterList.Add(printerModel);
       }
+      dataReader.Close();
       return PrinterList;
     }
     /// <summary>
@@ -3640,6 +3644,7 @@ namespace MimeZo.Repository
         }
         PrinterList.Add(printerModel);
       }
+      dataReader.Close();
       return PrinterList;
     }
     /// <summary>
@@ -3728,6 +3733,7 @@ namespace MimeZo.Repository
         }
         PrinterList.Add(printerModel);
       }
+      dataReader.Close();
       return PrinterList;
     }
     /// <summary>
@@ -3810,6 +3816,7 @@ namespace MimeZo.Repository
         }
         PrinterList.Add(printerModel);
       }
+      dataReader.Close();
       return PrinterList;
     }
     /// <summary>
@@ -3952,6 +3959,7 @@ namespace MimeZo.Repository
         }
         PrinterList.Add(printerModel);
       }
+      dataReader.Close();
       return PrinterList;
     }
     #region Left Over
@@ -4007,6 +4015,11 @@ namespace MimeZo.Repository
     {
       // Reads the reader's schema table on every call, so each check scans all the columns.
       return reader.GetSchemaTable().Rows.OfType<DataRow>().Any(row => row["ColumnName"].ToString() == columnName);
+    }
+
+    private static string FirstFiveChars(string value)
+    {
+      return value.Length > 5 ? value.Substring(0, 5) : value;
     }
     /// <summary>
     /// This method is used to model to getcertificatepolicycompliancestatistics
@@ -4134,6 +4147,7 @@ namespace MimeZo.Repository
         CertificatePolicyStatistics securityModel = MapToCertificatePolicyComplianceById(dataReader, unitFilter);
         Progresslist.Add(securityModel);
       }
+      dataReader.Close();
       return Progresslist;
     }
     /// <summary>
