@@ -69,7 +69,7 @@ namespace MimeZo.Repository
                     printerStatus.Add(printer);
                 }
             }
-            printerReader.Close();
+            if (printerReader != null) printerReader.Close();
             return printerStatus;
         }
 
@@ -117,7 +117,7 @@ namespace MimeZo.Repository
                 }
 
             }
-            assessmentDataReader.Close();
+            if (assessmentDataReader != null) assessmentDataReader.Close();
             return firmwareAssessment;
         }
         /// <summary>
@@ -185,7 +185,7 @@ namespace MimeZo.Repository
                     deviceStatus.Add(assessmentDevice);
                 }
             }
-            assessmentDataReader.Close();
+            if (assessmentDataReader != null) assessmentDataReader.Close();
             return deviceStatus;
         }
 
@@ -229,7 +229,7 @@ namespace MimeZo.Repository
                     printerStatus.Add(printer);
                 }
             }
-            printerReader.Close();
+            if (printerReader != null) printerReader.Close();
             return printerStatus;
         }
 
@@ -272,7 +272,7 @@ namespace MimeZo.Repository
                     firmwareAssessment.TotalDevicesAssessed = count;
                 }
             }
-            assessmentDataReader.Close();
+            if (assessmentDataReader != null) assessmentDataReader.Close();
             return firmwareAssessment;
         }
     }
