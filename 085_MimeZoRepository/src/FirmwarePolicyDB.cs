@@ -104,7 +104,7 @@ namespace MimeZo.Repository
         {
             // Returns false on the first default name that matches. Returns true when none match,
             // including when there are no default policies.
-            IDataReader policies = oFirmwarePolicyDB.GetAllDefaultPolicies();
+            using (IDataReader policies = oFirmwarePolicyDB.GetAllDefaultPolicies())
             while (policies.Read())
             {
                 // Convert.ToString turns DBNull into an empty string, so an empty name falls
