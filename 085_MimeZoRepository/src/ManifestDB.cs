@@ -32,8 +32,8 @@ namespace MimeZo.Repository
         {
             List<Content> contentList = new List<Content>();
 
-            // The reader is read to the end but never closed or disposed here.
-            IDataReader readerManifest = oManifestDB.GetSoftwareManifestContent(modelController, modelVersion);
+            // The reader is read to the end and disposed here.
+            using (IDataReader readerManifest = oManifestDB.GetSoftwareManifestContent(modelController, modelVersion))
             while (readerManifest.Read())
             {
                 // Nullable columns map to their type defaults: false, DateTime.MinValue and 0. An
@@ -81,7 +81,7 @@ namespace MimeZo.Repository
         {
             List<Content> contentList = new List<Content>();
 
-            IDataReader readerManifest = oManifestDB.GetSoftwarePostupgradeFile(firmwareVersion);
+            using (IDataReader readerManifest = oManifestDB.GetSoftwarePostupgradeFile(firmwareVersion))
             while (readerManifest.Read())
             {
                 Content content = new Content
