@@ -78,7 +78,8 @@ namespace MimeZo.Repository
         /// </summary>
         public bool GetAllDefaultPolicies(string policyName)
         {
-            IDataReader dr = passwordPolicyDB.GetAllDefaultPolicies();
+            using (IDataReader dr = passwordPolicyDB.GetAllDefaultPolicies())
+            {
             //if no default policy with the entered name, check if the policy names from DB match after translation
             while (dr.Read())
             {
@@ -101,6 +102,7 @@ namespace MimeZo.Repository
                 // Both sides are trimmed, so names differing only in outer spaces still count as a
                 // clash; the comparison is case-sensitive.
                 if (policyName.Trim() == _policyName.Trim()) { return false; }
+            }
             }
           
           
