@@ -369,12 +369,11 @@ namespace MimeZo.Repository
         /// <summary>
         /// Returns false when policyName, after trimming, equals the localized name of any default
         /// policy. Names are localized with the same first-word rule as GetAll, but default names
-        /// are recognized here by the "SDE_" prefix. The reader is not closed when the method
-        /// returns early.
+        /// are recognized here by the "SDE_" prefix.
         /// </summary>
         public bool GetAllDefaultPolicies(string policyName)
         {
-            IDataReader dr = policyDB.GetAllDefaultPolicies();
+            using (IDataReader dr = policyDB.GetAllDefaultPolicies())
             while (dr.Read())
             {
                 string strPolicyName = Convert.ToString(dr["cst_name"]);
@@ -595,10 +594,10 @@ namespace MimeZo.Repository
                 IDataReader dataReaderPrinterTaskSetting = policyDB.GetCredentialsById(policy.AdminAccessID);
                 while (dataReaderPrinterTaskSetting.Read())
                 {
-                    // When several credential rows come back, the last one wins. This reader is
-                    // never closed.
+                    // When several credential rows come back, the last one wins.
                     policy.AdminAccess = MaptoModelAdminAccess(dataReaderPrinterTaskSetting);
                 }
+                dataReaderPrinterTaskSetting.Close();
 
                 IDataReader dataReaderPrinterTaskResult = policyDB.GetPolicyResults(policyId);
                 while (dataReaderPrinterTaskResult.Read())
@@ -1661,6 +1660,7 @@ namespace MimeZo.Repository
                 Printer objPrinter = PrintersMapToModel(dr);
                 lstPrinter.Add(objPrinter);
             }
+            dr.Close();
             return lstPrinter;
         }
         public void SetAssignPrintersandGroups(IList<int> lstPrinters, int PolicyID, int GroupID, List<int> PolicyGroupsList)
