@@ -35,7 +35,7 @@ namespace MimeZo.Repository
 
             if (dr["pupg_groupID"] != DBNull.Value && CommonDB.ValidateDatabaseValue(out valueInt, dr["pupg_groupID"].ToString()))
             {
-                oPolicyGroups.PolicyGroupsId = valueInt;
+                oPolicyGroups.GroupId = valueInt;
             }
 
             return oPolicyGroups;
