@@ -31,8 +31,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 {
                     if (DbCommandProvider._instances == null)
                     {
-                        DbCommandProvider._instances = new Dictionary<string, DbCommandProvider>();
-                        DbCommandProvider._instances.Add("System.Data.SQLite", DbCommandProvider.Create("System.Data.SQLite"));
+                        Dictionary<string, DbCommandProvider> instances = new Dictionary<string, DbCommandProvider>();
+                        instances.Add("System.Data.SQLite", DbCommandProvider.Create("System.Data.SQLite"));
+                        DbCommandProvider._instances = instances;
                     }
                 }
             }
