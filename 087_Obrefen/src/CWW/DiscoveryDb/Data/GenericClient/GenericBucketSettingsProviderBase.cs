@@ -77,7 +77,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName 
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}		
 
 		#endregion
@@ -148,7 +148,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			// For unsafeness, search for an " OR " clause.
 			bool searchUsingOR = false; 
-			if (whereClause.IndexOf("OR") > 0) searchUsingOR = true; 
+			if (whereClause.IndexOf(" OR ") > 0) searchUsingOR = true; 
 
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);		
 			database.AddInParameter(commandWrapper, "@Name", DbType.AnsiString, DBNull.Value);
@@ -160,7 +160,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@MaxGlobalItems", DbType.Int32, DBNull.Value);
 			database.AddInParameter(commandWrapper, "@MinItemsPerThread", DbType.Int32, DBNull.Value);
 			
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] paramList = whereClause.ToLower().Split('|');
 
 			// the where clause passed in used field names rather than parameter names
@@ -374,6 +374,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null)
+					reader.Close();
+				if (manageTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -387,7 +391,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(countCommandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(countCommandWrapper, "@OrderBy", DbType.String, orderBy);
 
-			object countResult = Utility.ExecuteScalar(transactionManager, countCommandWrapper);
+			object countResult;
+			try
+			{
+				countResult = Utility.ExecuteScalar(transactionManager, countCommandWrapper);
+			}
+			catch(Exception)
+			{
+				if (manageTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(countResult);
 			
 			if (manageTransaction)
@@ -565,12 +579,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			System.Data.Common.DbDataReader reader = null;
+			try
+			{
+			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
 			DbCommand selectCommand = DbCommandProvider.GetCommandWrapper(_database, "dbo.BucketSettingsLast_Insert", _useStoredProcedure, _providerInvariantName);
 			
 			// get back the auto generated column
-			System.Data.Common.DbDataReader reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, selectCommand);
+			reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, selectCommand);
 
 			if (reader.HasRows)
 			{
@@ -579,6 +597,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			reader.Close();
 			
 			if (manageTransaction)	transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null)
+					reader.Close();
+				if (manageTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			
 			entity.OriginalName = entity.Name;
 			entity.AcceptChanges();
@@ -632,6 +659,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			System.Data.Common.DbDataReader rdr = null;
+			try
+			{
+			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -643,7 +674,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(resultCommand, "@Name", DbType.AnsiString, entity.Name);
 			
 			// refetch the row from the database
-			System.Data.Common.DbDataReader rdr = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, resultCommand);
+			rdr = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, resultCommand);
 
 			if (rdr.HasRows)
 			{
@@ -654,6 +685,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			if (manageTransaction)
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (rdr != null)
+					rdr.Close();
+				if (manageTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			entity.AcceptChanges();
 			return Convert.ToBoolean(results);
 		}
