@@ -48,9 +48,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
-			// The factory is resolved once here from the invariant name; an unregistered name
-			// throws at construction, and later changes to ProviderInvariantName or
-			// ConnectionString do not re-resolve it.
+			// The factory is resolved here from the invariant name, and again whenever
+			// ProviderInvariantName is set; an unregistered name throws.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion
@@ -71,7 +70,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
         /// <summary>
         /// Provider invariant name.
         /// </summary>
-        public string ProviderInvariantName { get { return _providerInvariantName; } set { _providerInvariantName = value; } }
+        public string ProviderInvariantName { get { return _providerInvariantName; } set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); } }
 		#endregion
 
         #region Delete Methods
@@ -161,10 +160,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
             // Check to see if OR was used.
             bool isOR = false;
-            // IndexOf greater than zero means an OR at position zero is not seen, and any value or
-            // column text containing the capitalized letters OR also switches the search to OR
-            // mode.
-            if(whereClause.IndexOf("OR") > 0)
+            // IndexOf greater than zero means an " OR " at position zero is not seen.
+            if(whereClause.IndexOf(" OR ") > 0)
             {
                 isOR = true;
             }
@@ -176,9 +173,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             ((Database)database).AddInParameter(commandWrapper, "@Cdb_CompRowID", System.Data.DbType.Int32, System.DBNull.Value);
             ((Database)database).AddInParameter(commandWrapper, "@Cdb_CurrentlyFound", System.Data.DbType.Boolean, System.DBNull.Value);
             // Splitting on the capitalized keywords happens before lowercasing, so lowercase "and"
-            // or "or" stay inside one filter item and that item is rejected below; "AND" inside a
+            // or "or" stay inside one filter item and that item is rejected below; " AND " inside a
             // value is also split.
-            whereClause = whereClause.Replace("AND","|").Replace("OR","|");
+            whereClause = whereClause.Replace(" AND ","|").Replace(" OR ","|");
             // Lowercasing lets the column prefixes below match regardless of case, but it also
             // lowercases every filter value passed to the parameters.
             string[] filterItems = whereClause.ToLower().Split('|');            
@@ -206,9 +203,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 {
                     ((Database)database).SetParameterValue(commandWrapper, "@cdb_CurrentlyFound", filterItem.Replace("cdb_currentlyfound","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
                 }
-                else
+                else if(filterItem.Trim().Length > 0)
                 {
-                    // Any item that is not a simple column comparison, including operators such as
+                    // Any non-empty item that is not a simple column comparison, including operators such as
                     // '<' or LIKE on an unknown prefix, aborts the whole Find with this exception.
                     throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + filterItem);
                 }
@@ -409,8 +406,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             }
             catch(Exception)
             {
-                // Rethrowing keeps the original stack; a locally created transaction is not
-                // committed on this path.
+                // Rethrowing keeps the original stack; a locally created transaction is rolled
+                // back on this path.
+                if (reader != null) reader.Close();
+                if (createdTransaction && transactionManager.IsOpen) transactionManager.Rollback();
                 throw;
             }
             finally
@@ -423,7 +422,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDiscoveredBy_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
             ((Database)database).AddInParameter(commandWrapper, "@WhereClause", System.Data.DbType.String, whereClause);
             ((Database)database).AddInParameter(commandWrapper, "@OrderBy", System.Data.DbType.String, orderBy);
-            object scalar = Utility.ExecuteScalar(transactionManager, commandWrapper);
+            object scalar;
+            try
+            {
+                scalar = Utility.ExecuteScalar(transactionManager, commandWrapper);
+            }
+            catch(Exception)
+            {
+                if (createdTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+                throw;
+            }
             #region Standard Template Methods Code
             // Convert.ToInt32 turns a DBNull scalar into an exception rather than zero.
             count = Convert.ToInt32(scalar);
@@ -755,13 +763,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction(); 
 			}
 
+			DbDataReader rdr = null;
+			try
+			{
             results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 		
 			//After Insertion - Grab ALL Column values for those that are defined as Returning Values 
 			commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDiscoveredByLast_Insert", _useStoredProcedure, _providerInvariantName);
             // The follow-up query reads back the generated identity key; it must run in the same
             // transaction as the insert to see that row.
-            DbDataReader rdr = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapper);
+            rdr = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapper);
             if (rdr.HasRows)
             {
                 rdr.Read();
@@ -773,10 +784,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             #endregion			
 
 			// Only a transaction opened by this method is committed here; an exception before this
-			// point leaves it uncommitted.
+			// point rolls it back.
 			if(mustCloseConnection)
 			{			
 				transactionManager.Commit(); 
+			}
+			}
+			catch(Exception)
+			{
+				if (rdr != null) rdr.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 
 			#region EntityTracking
@@ -826,6 +844,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction(); 
 			}
 
+			DbDataReader rdr = null;
+			try
+			{
             results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			#endregion
 
@@ -842,7 +863,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// back to the entity.
 			commandWrapper = DbCommandProvider.GetCommandWrapper(database, "ComputerDiscoveredBy_GetByCdb_primKey", _useStoredProcedure, _providerInvariantName);
 			((Database)database).AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, (object) entity.Cdb_primKey);
-            DbDataReader rdr = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapper);
+            rdr = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapper);
             if (rdr.HasRows)
             {
                 rdr.Read();
@@ -853,6 +874,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if(mustCloseConnection)
 			{			
 				transactionManager.Commit(); 
+			}
+			}
+			catch(Exception)
+			{
+				if (rdr != null) rdr.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			#region Tracking Code
