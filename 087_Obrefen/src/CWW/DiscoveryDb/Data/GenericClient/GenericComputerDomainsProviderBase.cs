@@ -46,8 +46,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// The factory is resolved once from the invariant name, so an unregistered provider
-			// name fails at construction. The parameterless constructor leaves it null.
+			// The factory is resolved from the invariant name here and again whenever
+			// ProviderInvariantName is set, so an unregistered provider name fails at once.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion
@@ -77,7 +77,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
         public string ProviderInvariantName
         {
             get { return _providerInvariantName; }
-            set { _providerInvariantName = value; }
+            set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
         }
 
         #endregion
@@ -155,10 +155,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database,"dbo.ComputerDomains_Find", _useStoredProcedure, _providerInvariantName);
 			bool searchUsingOR = false;
 
-			// The test is case-sensitive and skips index 0, so only an upper-case "OR" after the
-			// first character switches the procedure to OR mode. Any "OR" inside a value or column
-			// name counts too.
-			if (whereClause.IndexOf("OR") > 0)
+			// The test is case-sensitive and skips index 0, so only an upper-case " OR " after the
+			// first character switches the procedure to OR mode.
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -182,8 +181,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Do_CompRemFromDom", DbType.Int32, DBNull.Value);
 			
 			// Both AND and OR become one separator, so the clause is split into "column op value"
-			// pieces. An "AND" or "OR" inside a quoted value splits that value as well.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// pieces. A space-delimited " AND " or " OR " inside a quoted value splits that value as well.
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 	
 			// Lower-casing comes after the split, so the separators must be upper case. The values
 			// passed on are lower case too.
@@ -450,7 +449,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
-				// Rethrown unchanged. A transaction opened above is left uncommitted on this path.
+				// Rethrown unchanged. A transaction opened above is rolled back on this path.
+				if (reader != null)
+					reader.Close();
+				if (tmpIsTxNull && transactionManager.IsOpen)
+					transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -463,7 +466,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				database.AddInParameter(commandWrapperCount, "@OrderBy", DbType.String, orderBy); 
 				// The total comes from a second procedure with the same filter, since the page
 				// query returns only one page.
-				object objCount = Utility.ExecuteScalar(transactionManager, commandWrapperCount);				
+				object objCount;
+				try
+				{
+					objCount = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
+				}
+				catch(Exception)
+				{
+					if (tmpIsTxNull && transactionManager.IsOpen)
+						transactionManager.Rollback();
+					throw;
+				}
 				count = Convert.ToInt32(objCount);
 				// Only a transaction opened by this method is committed here. A caller's
 				// transaction stays open for the caller to finish.
@@ -883,13 +896,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			transactionManager.BeginTransaction();
 		}
 
-		int results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+		int results = 0;
+		System.Data.Common.DbDataReader reader = null;
+		try
+		{
+		results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
 		// To SELECT if we are Identity
 		DbCommand commandWrapperTwo = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDomainsLast_Insert", _useStoredProcedure, _providerInvariantName);
 		// This procedure returns the key of the newly inserted row, which is written back to the
 		// entity.
-		System.Data.Common.DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperTwo);
+		reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperTwo);
 		// If no row comes back, the entity keeps the ID it had before the insert.
 		if (reader.HasRows)
 		{
@@ -904,6 +921,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				transactionManager.Commit();
 			}
+		}
+		catch(Exception)
+		{
+			if (reader != null)
+				reader.Close();
+			if (tmpTxIsNull && transactionManager.IsOpen)
+				transactionManager.Rollback();
+			throw;
+		}
 			
 			// Commit
 			entity.AcceptChanges();
@@ -959,6 +985,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			System.Data.Common.DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// The old tracked instance is dropped so later lookups do not return stale values.
 			if(DataRepository.Provider.EnableEntityTracking)
@@ -969,7 +998,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// has no "dbo." prefix, unlike the other procedures.
 			DbCommand commandWrapperGet = DbCommandProvider.GetCommandWrapper(database, "ComputerDomains_GetByDo_DomRowID", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(commandWrapperGet, "@Do_DomRowID", DbType.Int32, entity.Do_DomRowID);
-			System.Data.Common.DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperGet);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperGet);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -980,6 +1009,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if(tmpTxIsNull)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch(Exception)
+			{
+				if (reader != null)
+					reader.Close();
+				if (tmpTxIsNull && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
 			}
 			
 			// Commit
