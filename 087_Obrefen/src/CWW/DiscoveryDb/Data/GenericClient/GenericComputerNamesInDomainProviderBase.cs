@@ -39,9 +39,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
-			// The factory is resolved once from the invariant name, so changing
-			// ProviderInvariantName afterwards does not change the factory used by the data
-			// methods.
+			// The factory is resolved from the invariant name here and again whenever
+			// ProviderInvariantName is set.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);	
 		}
 
@@ -75,8 +74,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		{
 			get { return _providerInvariantName; }	
 			// Setting this after construction changes the name passed to command building and
-			// transactions but not the factory captured in the constructor.
-			set { _providerInvariantName = value; }	
+			// transactions, and the factory.
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }	
 		}
 		
 		#region Delete Methods
@@ -150,10 +149,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerNamesInDomain_Find", _useStoredProcedure, _providerInvariantName);
 				
 			bool bSearchUsingOR = false;
-			// The check is case-sensitive and needs "OR" past position zero, so "cnd_compname='X'
-			// or cnd_domainpk=1" in lower case searches with AND semantics, and any value holding
-			// the letters "OR" switches the whole search to OR.
-			if (whereClause.IndexOf("OR") > 0)
+			// The check is case-sensitive and needs " OR " past position zero, so "cnd_compname='X'
+			// or cnd_domainpk=1" in lower case searches with AND semantics.
+			if (whereClause.IndexOf(" OR ") > 0)
 				bSearchUsingOR = true;
 			
 			// MUST ADD *ALL* PARAMETERS ... so set all to NULL ... values then get set below (by whoever!)
@@ -165,7 +163,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Cnd_CompName", DbType.String, DBNull.Value);
 				
 			// parse the where clause
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");	// this could be bad if they have the words 'AND' or 'OR' in a varchar value
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");	// this could be bad if they have the words 'AND' or 'OR' in a varchar value
 			// Lower-casing happens after the split, so the keywords must be upper case to act as
 			// separators while column names match in any case.
 			string [] searchParams = whereClause.ToLower().Split('|');	
@@ -387,9 +385,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
-				// An exception leaves the private transaction neither committed nor rolled back
-				// here; the rethrow only passes it on after the reader is closed in the finally
-				// block.
+				// An exception rolls back the private transaction before it is passed on.
+				if (reader != null) reader.Close();
+				if (hasTransaction && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -402,7 +400,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(countCommandWrapper, "@OrderBy", DbType.String, orderBy);
 			
 			// get the count of the table
-			object countResult = Utility.ExecuteScalar(transactionManager, countCommandWrapper);
+			object countResult;
+			try
+			{
+				countResult = Utility.ExecuteScalar(transactionManager, countCommandWrapper);
+			}
+			catch (Exception)
+			{
+				if (hasTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(countResult);
 
 			// Only a transaction opened by this method is committed; a caller's transaction is
@@ -683,11 +690,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 						
+			DbDataReader r = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// The new key is read back by a second command in the same transaction; if it returns
 			// no row, Cnd_PrimKey keeps its old value.
 			DbCommand lastInsertCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerNamesInDomainLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader r = (DbDataReader)Utility.ExecuteReader(transactionManager, lastInsertCommandWrapper);
+			r = (DbDataReader)Utility.ExecuteReader(transactionManager, lastInsertCommandWrapper);
 			if (r.HasRows)
 			{
 				r.Read();
@@ -698,6 +708,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// not final until the caller commits.
 			if ( bTransactionClosure )
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (r != null) r.Close();
+				if (bTransactionClosure && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 		
 			// The entity is marked unchanged even when the insert affected no rows and returned
 			// false.
@@ -736,6 +753,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			DbDataReader r = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
 			// The entity leaves the tracking cache after the write so later reads do not return a
@@ -749,7 +769,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// never copied into the entity.
 			DbCommand getByPrimKeyCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "ComputerNamesInDomain_GetByCnd_PrimKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(getByPrimKeyCommandWrapper, "@Cnd_PrimKey", DbType.Int32, entity.Cnd_PrimKey);
-			DbDataReader r = (DbDataReader)Utility.ExecuteReader(transactionManager, getByPrimKeyCommandWrapper);
+			r = (DbDataReader)Utility.ExecuteReader(transactionManager, getByPrimKeyCommandWrapper);
 			if (r.HasRows)
 			{
 				r.Read();
@@ -760,6 +780,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// open.
 			if ( bTransactionClosure )
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (r != null) r.Close();
+				if (bTransactionClosure && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 				
 			entity.AcceptChanges();
 			
