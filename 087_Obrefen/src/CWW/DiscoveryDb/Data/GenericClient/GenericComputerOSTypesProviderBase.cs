@@ -42,8 +42,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
-			// The factory is resolved once here, so setting ProviderInvariantName later does not
-			// change the factory used by the data methods.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion
@@ -77,7 +76,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		#endregion
 				
@@ -149,9 +148,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			bool searchUsingOR = false;
 			
-			// Only an "OR" after position 0 switches the procedure to OR matching; the check is
+			// Only an " OR " after position 0 switches the procedure to OR matching; the check is
 			// case-sensitive, so a lowercase "or" is treated as part of a term.
-			if(whereClause.IndexOf("OR") > 0)
+			if(whereClause.IndexOf(" OR ") > 0)
 				searchUsingOR = true;
 			
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
@@ -159,8 +158,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Os_OSTypeStr", DbType.AnsiStringFixedLength, DBNull.Value);			
 			
 			// Both connectors become one separator, so every term must name a known column; the
-			// upper-case check also means a value containing "AND" or "OR" is split too.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// upper-case check also means a value containing " AND " or " OR " is split too.
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			
 			// Lower-casing happens after the split markers are inserted, so the column names below
 			// are matched in lower case, and values reach the parameters lower-cased as well.
@@ -363,6 +362,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (tmSelf && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -377,7 +378,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 				// The count comes from a separate query with the same where clause; order does not
 				// affect it.
-				object scalarResult = Utility.ExecuteScalar(transactionManager, countCommandWrapper);
+				object scalarResult;
+				try
+				{
+					scalarResult = Utility.ExecuteScalar(transactionManager, countCommandWrapper);
+				}
+				catch(Exception)
+				{
+					if (tmSelf && transactionManager.IsOpen) transactionManager.Rollback();
+					throw;
+				}
 				count = Convert.ToInt32(scalarResult);			
 			// Only a transaction created here is committed; a caller's transaction is left open
 			// for the caller. If an exception is thrown, this one is not committed.
@@ -550,12 +560,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 		 	transactionManager.BeginTransaction();
 		}
+			DbDataReader reader = null;
+			try
+			{
     		results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
  
 				// The reader is read and closed, but none of its values are copied into the
 				// entity.
 				DbCommand commandWrapperIdentity = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerOSTypesLast_Insert", _useStoredProcedure, _providerInvariantName);
-				DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperIdentity);
+				reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperIdentity);
 							
 				if(reader.HasRows)
 				{ 
@@ -563,6 +576,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}	
 				reader.Close();
  			
+			}
+			catch(Exception)
+			{
+				if (reader != null) reader.Close();
+				if (tmSelf && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 				if (tmSelf)
 				{
 					transactionManager.Commit();
@@ -605,6 +625,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 		 	transactionManager.BeginTransaction();
 		}
+			DbDataReader reader = null;
+			try
+			{
     		results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
     		
 			// Tracking stops after the write so a stale tracked copy is not handed out later.
@@ -617,7 +640,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				// exists, the original key is moved to the new value.
 				DbCommand commandWrapperIdentity = DbCommandProvider.GetCommandWrapper(database, "ComputerOSTypes_GetByOs_OSTypeID", _useStoredProcedure, _providerInvariantName);
 					database.AddInParameter(commandWrapperIdentity, "@Os_OSTypeID", DbType.Int32, entity.Os_OSTypeID);
-				DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperIdentity);
+				reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperIdentity);
 							
 				if(reader.HasRows) { 
 					reader.Read(); 
@@ -625,6 +648,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 				reader.Close();
  			
+			}
+			catch(Exception)
+			{
+				if (reader != null) reader.Close();
+				if (tmSelf && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			// Only a transaction opened here is committed; a caller's transaction stays under the
 			// caller's control.
 			if (tmSelf)
