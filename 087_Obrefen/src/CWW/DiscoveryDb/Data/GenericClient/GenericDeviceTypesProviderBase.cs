@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Text.RegularExpressions;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
 using Obrefen.CWW.DiscoveryDb.Entities;
@@ -31,8 +32,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
-			// The factory is resolved only here, so setting ProviderInvariantName later changes
-			// the name passed to commands but not the factory used to build each GenericDatabase.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			// An unknown invariant name makes construction throw.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		} // End constructor
@@ -55,7 +55,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-            set { _providerInvariantName = value; }
+            set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 
 		// Private members
@@ -147,7 +147,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			bool OR_Operator = false;		
 			// The check is case-sensitive, so only an uppercase OR switches the search to OR mode.
 			// Position 0 is excluded because a clause cannot start with an operator.
-			if(whereClause.IndexOf("OR") > 0)
+			if(Regex.Match(whereClause, @"\bOR\b").Index > 0)
 			{
 				OR_Operator = true;
 			}
@@ -159,7 +159,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// The operators are replaced before ToLower, so only capitalized AND and OR split the
 			// clause. For example, "dt_DevType = 3 AND dt_DevTypeStr = 'x'" becomes " dt_devtype =
 			// 3 " and " dt_devtypestr = 'x'".
-			whereClause = whereClause.Replace("AND","|").Replace("OR","|");
+			whereClause = Regex.Replace(whereClause, @"\bAND\b|\bOR\b", "|");
 			string[] filterarray= whereClause.ToLower().Split('|');		
 			foreach(string item in filterarray)
 			{
@@ -382,6 +382,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (isTransSet && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -395,7 +397,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapper, "@OrderBy", DbType.String, orderBy);
 
-			Object results = Utility.ExecuteScalar(transactionManager, commandWrapper);
+			Object results;
+			try
+			{
+				results = Utility.ExecuteScalar(transactionManager, commandWrapper);
+			}
+			catch (Exception)
+			{
+				if (isTransSet && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			// A null scalar converts to 0.
 			count = Convert.ToInt32(results);
 			if (isTransSet) transactionManager.Commit();
@@ -566,10 +577,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);	
 
 			DbCommand dbCommandEntityPK = DbCommandProvider.GetCommandWrapper(database, "dbo.DeviceTypesLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, dbCommandEntityPK);
+			reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, dbCommandEntityPK);
 			if(reader.HasRows)
 			{
 				reader.Read();
@@ -577,6 +591,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             reader.Close();				
 			// A caller-supplied transaction is left open for the caller to commit.
 			if (isTransSet) transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isTransSet && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 
 			// Set original values	
 			entity.OriginalDt_DevType = entity.Dt_DevType;
@@ -616,6 +637,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);	
 		
 			// The tracked instance is dropped so later reads load fresh data instead of a cached
@@ -630,7 +654,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand dbCommand = DbCommandProvider.GetCommandWrapper(database, "DeviceTypes_GetByDt_DevType", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(dbCommand,"@Dt_DevType" , DbType.Int32 , entity.Dt_DevType);
 			
-			DbDataReader reader = (System.Data.Common.DbDataReader) Utility.ExecuteReader(transactionManager, dbCommand);
+			reader = (System.Data.Common.DbDataReader) Utility.ExecuteReader(transactionManager, dbCommand);
 			if(reader.HasRows)
 			{
 				reader.Read();
@@ -640,6 +664,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			reader.Close();				
 			// Only a transaction created by this method is committed here.
 			if (isTransSet) transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isTransSet && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 
 			entity.AcceptChanges();
 			
