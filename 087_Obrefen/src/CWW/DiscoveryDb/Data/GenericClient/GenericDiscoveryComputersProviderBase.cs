@@ -76,7 +76,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		///</summary>
 		public string ProviderInvariantName
 		{
-			set{ _providerInvariantName = value; }
+			set{ _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 			get{ return _providerInvariantName; }
 		}
 		#endregion
@@ -163,7 +163,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			bool _searchUsingOR = false;
 			
-			if ( whereClause.IndexOf("OR") > 0 )
+			if ( whereClause.IndexOf(" OR ") > 0 )
 				_searchUsingOR = true;		
 			
 				
@@ -217,7 +217,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Co_OSTypeString", DbType.String, DBNull.Value);
 			database.AddInParameter(commandWrapper, "@Co_OSArchitectureType", DbType.String, DBNull.Value);
 			
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] parts = whereClause.ToLower().Split('|');
 			foreach ( string p in parts)
 			{
@@ -602,6 +602,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (hasTransaction && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -615,7 +617,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapperCount, "@OrderBy", DbType.String, orderBy);
 
 			// Execute the command
-			object sqlCount = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
+			object sqlCount;
+			try
+			{
+				sqlCount = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
+			}
+			catch (Exception)
+			{
+				if (hasTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(sqlCount);
 			
 			if ( hasTransaction ) transactionManager.Commit();
@@ -1208,11 +1219,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// Read back the identity of the inserted row
 			DbCommand lastInsertCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.DiscoveryComputersLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, lastInsertCommand);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, lastInsertCommand);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -1221,6 +1235,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			reader.Close();
 			
 			if (ownsTransaction) transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (ownsTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			entity.AcceptChanges();
 			
@@ -1300,6 +1321,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// Stop entity tracking
@@ -1310,7 +1334,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			DbCommand refreshCommand = DbCommandProvider.GetCommandWrapper(database, "DiscoveryComputers_GetByCo_CompRowID", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(refreshCommand, "@Co_CompRowID", DbType.Int32, entity.Co_CompRowID);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, refreshCommand);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, refreshCommand);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -1318,6 +1342,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			reader.Close();
 			
 			if (ownsTransaction) transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (ownsTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			entity.AcceptChanges();
 			
