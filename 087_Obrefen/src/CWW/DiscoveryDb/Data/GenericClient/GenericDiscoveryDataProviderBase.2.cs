@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Text.RegularExpressions;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;
 using Obrefen.CWW.DiscoveryDb.Data.Bases;
@@ -52,10 +53,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			System.Data.Common.DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(db, "dbo.DiscoveryData_Find", _useStoredProcedure, _providerInvariantName);
 			//parse whereclause to see if it contains operators or use AND operator
         	bool useOrSearch = false;
-		    // The match is case-sensitive and ignores position 0, so only a capitalized OR after
-		    // the first character switches the mode. One flag covers the whole filter: a clause
+		    // The match is case-sensitive and ignores position 0, so only a capitalized whole-word
+		    // OR after the first character switches the mode. One flag covers the whole filter: a clause
 		    // mixing AND and OR is searched entirely as OR.
-		    if(whereClause.IndexOf("OR") >0)
+		    if(Regex.Match(whereClause, @"\bOR\b").Index >0)
 		    {
 		        // From here on, every condition in the filter is treated as an alternative rather
 		        // than a requirement.
@@ -190,12 +191,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
  
 			
 			// The replacement is case-sensitive, so only capitalized operators split the filter.
-			// Any capitalized AND or OR inside a value is also turned into a separator. This is
+			// Any capitalized whole-word AND or OR inside a value is also turned into a separator. This is
 			// why the pipe may not appear in a filter.
-			whereClause = whereClause.Replace("AND", "|");
+			whereClause = Regex.Replace(whereClause, @"\bAND\b", "|");
 			// After both replacements, "SysName='abc' AND Model=x" becomes "SysName='abc' |
 			// Model=x".
-			whereClause = whereClause.Replace("OR", "|");
+			whereClause = Regex.Replace(whereClause, @"\bOR\b", "|");
 			
 			// Lowercasing happens after the split, so both the column names and the values reach
 			// the procedure in lower case. The example above splits into "sysname='abc' " and "
