@@ -153,6 +153,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader dataReader = null;
+			try {
 			results = ( int )Utility.ExecuteNonQuery(transactionManager, dbCommand);
 
 			// This read-back must come after the insert and use the same transaction manager. Both
@@ -160,7 +162,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// uncommitted row and return its key. Running it on a separate connection would break
 			// that link.
 			DbCommand dbCommand1 = DbCommandProvider.GetCommandWrapper(database, "dbo.DiscoveryDataLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader dataReader = ( System.Data.Common.DbDataReader )Utility.ExecuteReader(transactionManager, dbCommand1);
+			dataReader = ( System.Data.Common.DbDataReader )Utility.ExecuteReader(transactionManager, dbCommand1);
 			// If the procedure returns no row, PrimKey keeps whatever value the entity already
 			// had, and the method still reports success based on the insert's row count.
 			if (dataReader.HasRows) {
@@ -177,6 +179,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// other work.
 			if (shouldCloseTransaction) {
 				transactionManager.Commit();
+			}
+			} catch {
+				if (dataReader != null) {
+					dataReader.Close();
+				}
+				if (shouldCloseTransaction && transactionManager.IsOpen) {
+					transactionManager.Rollback();
+				}
+				throw;
 			}
 			// Marks the entity as unchanged once it has been saved, so a later save does not
 			// insert it again. This also happens when the caller's transaction is still
