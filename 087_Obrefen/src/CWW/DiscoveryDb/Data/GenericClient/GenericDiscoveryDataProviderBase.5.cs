@@ -171,8 +171,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			
 			// Exceptions from the update pass straight out of this method. A transaction begun
-			// above is then neither committed nor rolled back here, and the entity keeps its
+			// above is then rolled back here, and the entity keeps its
 			// changed state.
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// If tracking changes
@@ -207,6 +209,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (mustCommit)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (mustCommit && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
 			}
 
 			((Obrefen.CWW.DiscoveryDb.Entities.EntityBaseCore)entity).AcceptChanges();
