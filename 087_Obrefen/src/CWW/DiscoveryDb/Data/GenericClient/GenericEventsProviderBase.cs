@@ -80,7 +80,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = System.Data.Common.DbProviderFactories.GetFactory(value); }
 		}
 		#endregion
 				
@@ -148,7 +148,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			GenericDatabase database = new GenericDatabase(this._connectionString, _providerFactory); 
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.Events_Find", this._useStoredProcedure, this._providerInvariantName);
 			bool containsAnd = false;
-			if(whereClause.IndexOf("OR") > 0)
+			if(whereClause.IndexOf(" OR ") > 0)
 			{
 				containsAnd = true;
 			}
@@ -161,7 +161,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Ev_Applicability", DbType.AnsiString, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@Ev_Disabled", DbType.Boolean, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@Ev_LiveDevicesOnly", DbType.Boolean, System.DBNull.Value);
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] paramsArray = whereClause.ToLower().Split('|');
 			char[] trimChars1 = {'='};
 			char[] trimChars2 = {'\''};
@@ -383,6 +383,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null)
+				{
+					reader.Close();
+				}
+				if (hasTransaction)
+				{
+					transactionManager.Rollback();
+				}
 				throw;
 			}
 			finally
@@ -397,7 +405,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand invokerCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.Events_GetPagedCount", this._useStoredProcedure, this._providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(invokerCommandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(invokerCommandWrapper, "@OrderBy", DbType.String, orderBy);
-			object resultCount = Utility.ExecuteScalar(transactionManager, invokerCommandWrapper);
+			object resultCount;
+			try
+			{
+				resultCount = Utility.ExecuteScalar(transactionManager, invokerCommandWrapper);
+			}
+			catch
+			{
+				if (hasTransaction)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
+			}
 			count = System.Convert.ToInt32(resultCount);
 			
 			if (hasTransaction)
@@ -564,17 +584,31 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
 			{
 				returnValue = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 				// Create Command Wrapper
 				DbCommand invokerCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.EventsLast_Insert", this._useStoredProcedure, this._providerInvariantName);
-				DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, invokerCommandWrapper);
+				reader = (DbDataReader)Utility.ExecuteReader(transactionManager, invokerCommandWrapper);
 				if (reader.HasRows)
 				{
 					reader.Read();
 					entity.Ev_primKey = (System.Int32)reader["ev_primKey"];
 				}
 				reader.Close();
+			}
+			catch
+			{
+				if (reader != null)
+				{
+					reader.Close();
+				}
+				if (hasTransaction)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
 			}
 			
 			
@@ -616,6 +650,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
 			{
 				returnResult = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 				if (DataRepository.Provider.EnableEntityTracking)
@@ -626,12 +662,24 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				// Create command wrapper
 				DbCommand invokerCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "Events_GetByEv_primKey", this._useStoredProcedure, this._providerInvariantName);
 				database.AddInParameter(invokerCommandWrapper, "@Ev_primKey", DbType.Int32, entity.Ev_primKey);
-				DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, invokerCommandWrapper);
+				reader = (DbDataReader)Utility.ExecuteReader(transactionManager, invokerCommandWrapper);
 				if (reader.HasRows)
 				{
 					reader.Read();
 				}
 				reader.Close();
+			}
+			catch
+			{
+				if (reader != null)
+				{
+					reader.Close();
+				}
+				if (hasTransaction)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
 			}
 			
 			// Check whether the Transaction is set
