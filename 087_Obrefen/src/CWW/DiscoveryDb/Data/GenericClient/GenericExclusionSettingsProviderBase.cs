@@ -32,7 +32,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		
 		/// <summary>
 		/// Leaves connection string, provider name and factory unset, so the properties must be
-		/// assigned before use and the factory still stays null.
+		/// assigned before use; setting ProviderInvariantName resolves the factory.
 		/// </summary>
 		public GenericExclusionSettingsProviderBase()
 		{
@@ -43,9 +43,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// The factory is resolved once here, so changing ProviderInvariantName afterwards does
-			// not change the factory that every method uses; the parameterless constructor leaves
-			// it null.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			this._providerFactory = DbProviderFactories.GetFactory(this._providerInvariantName);
 		}		
 		#endregion
@@ -104,6 +102,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			set
 			{
 			 	_providerInvariantName = value;
+			 	this._providerFactory = DbProviderFactories.GetFactory(value);
 			}
 		}
 		#endregion Public Properties
@@ -194,9 +193,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ExclusionSettings_Find", _useStoredProcedure, _providerInvariantName);
 			bool searchUsingOR = false;
 
-			// The test is case-sensitive and runs before lowercasing, so only an uppercase OR
+			// The test is case-sensitive and runs before lowercasing, so only an uppercase " OR "
 			// after the first character switches the whole search to OR.
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -214,8 +213,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@IPv6Prefix", DbType.Int32, System.DBNull.Value);
 
 			// AND and OR are both turned into one separator, so mixed conditions lose their
-			// grouping; any uppercase AND or OR inside a value is split as well.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// grouping; an uppercase " AND " or " OR " inside a value is split as well.
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			// Lowercasing happens after the split markers are set, so column names match in any
 			// case but values are lowercased too.
 			string[] paramsValuePairs = whereClause.ToLower().Split(new char[] {'|'});
@@ -487,6 +486,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			TList<ExclusionSettings> tmpCollection = new TList<ExclusionSettings>();
 			try
 			{
+			try
+			{
 				reader = Utility.ExecuteReader(transactionManager, commandWrapper);
 				// The procedure already returns one page, so nothing is skipped on the client.
 				Fill(reader, tmpCollection, 0, Int32.MaxValue);
@@ -517,6 +518,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (ownTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (ownTransaction && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
 			}
 
 			return tmpCollection;
@@ -744,6 +754,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
@@ -768,6 +780,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// result is shown only by the return value.
 			entity.AcceptChanges();
 			return ( System.Convert.ToBoolean( results ) );
+			}
+			catch (Exception)
+			{
+				if (ownTransaction && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
+			}
 		}
 		#endregion Insert Methods
 		
@@ -809,6 +830,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// The entity is dropped from tracking after the update so a stale tracked copy is not
 			// handed out.
@@ -834,6 +857,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// tells the caller.
 			entity.AcceptChanges();
 			return ( System.Convert.ToBoolean( results ) );
+			}
+			catch (Exception)
+			{
+				if (ownTransaction && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
+			}
 		}
 		#endregion Update Methods
 		
