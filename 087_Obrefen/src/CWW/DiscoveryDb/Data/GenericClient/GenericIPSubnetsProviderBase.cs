@@ -51,8 +51,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
-			// The factory is resolved once, at construction; setting ProviderInvariantName later
-			// changes the name passed to command helpers but never this factory.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			_providerFactory = System.Data.Common.DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion 
@@ -86,7 +85,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get {return _providerInvariantName; }
-			set {_providerInvariantName = value; }
+			set {_providerInvariantName = value; _providerFactory = System.Data.Common.DbProviderFactories.GetFactory(value); }
 		}
 		#endregion		
 		
@@ -195,10 +194,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// the method it os interpreted as a signal to conduct the search
 			// with OR operators, rather than AND.
 			bool _useOR = false;
-			// Matching is case-sensitive and position must be above zero, so "OR" inside a value
-			// such as an uppercase address also switches the search to OR, while lowercase "or"
-			// never does.
-			if (whereClause.IndexOf("OR") > 0)
+			// Matching is case-sensitive and position must be above zero, so only an uppercase
+			// " OR " switches the search to OR, while lowercase "or" never does.
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				_useOR = true;
 			}
@@ -219,7 +217,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		    // Description: Get values following the "=" sign
 
 		    // replace AND and OR with a single-character string to split on.
-		    whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+		    whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 
 		    string[] _filterColumns = whereClause.ToLower().Split('|');
 		    foreach (string _filterColumn in _filterColumns)
@@ -457,9 +455,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 				catch (Exception)
 				{
-					
+					if (reader != null)
+					{
+						reader.Close();
+					}
 
-					// A failure leaves a locally created transaction uncommitted.
+					if (callerManagesTransaction && transactionManager.IsOpen)
+					{
+						transactionManager.Rollback();
+					}
+					// A failure rolls back a locally created transaction.
 					throw;
 				}
 					finally
@@ -478,7 +483,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapperCount, "@OrderBy", System.Data.DbType.String, orderBy);
 			
 			// return the result as a count.
-			object o = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
+			object o;
+			try
+			{
+				o = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
+			}
+			catch (Exception)
+			{
+				if (callerManagesTransaction && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
+			}
 			// A null scalar converts to 0.
 			count = Convert.ToInt32(o);
 			
@@ -682,6 +699,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			try
+			{
 				// The same transaction is used for the identity query that follows.
 				intResult = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
@@ -699,6 +718,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 				// Closed before Commit, because an open reader would keep the connection busy.
 				identityReader.Close();
+			}
+			catch (Exception)
+			{
+				if (_transactionIsLocal && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
+			}
 
 			
 			if (_transactionIsLocal)
@@ -748,6 +776,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			try
+			{
 				intResult = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
 			
@@ -773,6 +803,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                     refetchReader.Close();
             }			
 			
+
+			}
+			catch (Exception)
+			{
+				if (_transactionIsLocal && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
+			}
 
 			// Only a transaction opened here is committed; a caller's transaction stays open for
 			// the caller.
