@@ -46,8 +46,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
 			// GetFactory throws if the invariant name is not registered. The factory is resolved
-			// only here, so setting ProviderInvariantName later changes the name passed to
-			// commands but not the factory used by GenericDatabase.
+			// here and again whenever ProviderInvariantName is set.
 			_providerFactory = System.Data.Common.DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion
@@ -80,9 +79,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			// This does not re-resolve _providerFactory. The name and the factory can therefore
-			// refer to different providers.
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = System.Data.Common.DbProviderFactories.GetFactory(value); }
 		}
 		#endregion
 		
@@ -151,10 +148,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.IPXServers_Find", _useStoredProcedure, _providerInvariantName);
 			// Use the SearchUsingOR parameter to determine if we should search using AND or OR
 			bool searchUsingOR = false;
-			// This test is case-sensitive and matches "OR" anywhere after the first character,
-			// even inside a value. The whole search then uses OR for every term, for example
+			// This test is case-sensitive and matches " OR " anywhere after the first character.
+			// The whole search then uses OR for every term, for example
 			// "ServerName='A' OR HopCount=2". There is no per-term grouping.
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -175,8 +172,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@SelectedAdd", DbType.Boolean, DBNull.Value);
 			// Only uppercase AND and OR are treated as separators, because this split happens
 			// before ToLower. For example, "ServerName='FS1' AND HopCount=2" becomes
-			// "servername='fs1' " and " hopcount=2".
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// "servername='fs1'" and "hopcount=2".
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			// Values are lowercased together with the column names. A quoted 'FS1' is sent as
 			// "fs1".
 			string[] words = whereClause.ToLower().Split(new char[]{'|'});
@@ -417,6 +414,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			TList<IPXServers> rowCollection = new TList<IPXServers>();
 			try
 			{
+			try
+			{
 			reader = Utility.ExecuteReader(transactionManager, commandWrapper);	
 				// The procedure already returns only the requested page, so every row it sends is
 				// kept.
@@ -445,6 +444,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			
 			return rowCollection;
+			}
+			finally
+			{
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+			}
 			#endregion
 		}
 		
@@ -660,8 +664,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
-			// When a transaction was created above, it is never rolled back here. An exception
-			// leaves the commit unrun and the TransactionManager undisposed.
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// Get the Inserted Id
 				commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.IPXServersLast_Insert", _useStoredProcedure, _providerInvariantName);
@@ -681,6 +685,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if(mustCloseConnection)
 			{
 				transactionManager.Commit();
+			}
+			}
+			finally
+			{
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
 			}
 			
 			// Called even when results is 0, so a failed insert still clears the entity's changed
@@ -725,6 +734,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// The tracked copy is dropped so that later lookups do not return the pre-update state
 			// from the cache.
@@ -748,6 +759,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if(mustCloseConnection)
 			{
 				transactionManager.Commit();
+			}
+			}
+			finally
+			{
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
 			}
 			
 			// The entity is marked unchanged even when no row matched its PrimKey and results is
