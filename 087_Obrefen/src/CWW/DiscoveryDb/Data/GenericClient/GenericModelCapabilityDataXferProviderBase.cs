@@ -42,8 +42,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// The factory is resolved once, here. Setting ProviderInvariantName later changes the
-			// name passed to the command provider but not the factory used for GenericDatabase.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			// GetFactory throws if the name is not registered.
 			this._providerFactory = DbProviderFactories.GetFactory(this._providerInvariantName);
 		}//End of Constructor GenericModelCapabilityDataXferProviderBase(connectionString, useStoredProcedure, providerInvariantName)
@@ -82,6 +81,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			set 
 			{ 
 				this._providerInvariantName = value;
+				this._providerFactory = DbProviderFactories.GetFactory(value);
 			}
 		}//End of Property ProviderInvariantName
 		#endregion
@@ -209,10 +209,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			 
  			bool searchUsingOR = false;
 			
-			// Only an uppercase "OR" past the first character sets this flag. The stored procedure
+			// Only an uppercase " OR " past the first character sets this flag. The stored procedure
 			// then gets one flag that covers the whole clause, so mixing AND and OR cannot be
 			// expressed.
-			if ( whereClause.IndexOf("OR") > 0 )
+			if ( whereClause.IndexOf(" OR ") > 0 )
 				searchUsingOR = true;
 			
 			db.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
@@ -222,9 +222,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			db.AddInParameter(commandWrapper, "@SNMPOperation", DbType.String, (System.DBNull.Value));
 			
 			// build query based on whereClause
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			// Each piece and its value are lowercased. "ModelCapabilityID = 5 AND Operation =
-			// 'Get'" yields "modelcapabilityid = 5 " and " operation = 'get'", which set
+			// 'Get'" yields "modelcapabilityid = 5" and "operation = 'get'", which set
 			// @ModelCapabilityID to "5" and @Operation to "get".
 			string[] arrWhere = whereClause.ToLower().Split (new char[] {'|'});
 			char[] charsToTrim = new char[] {'='};
@@ -423,6 +423,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (TransactionExists==true)
+				{
+					if (reader != null) reader.Close();
+					transactionManager.Rollback();
+				}
 				throw;
 			}
 			finally
@@ -438,7 +443,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			db.AddInParameter(sqlCmd, "@WhereClause", DbType.String, whereClause);
 			db.AddInParameter(sqlCmd, "@OrderBy", DbType.String, orderBy);
 			
-			object RetVal = Utility.ExecuteScalar(transactionManager, sqlCmd);
+			object RetVal = null;
+			try
+			{
+				RetVal = Utility.ExecuteScalar(transactionManager, sqlCmd);
+			}
+			catch(Exception)
+			{
+				if (TransactionExists==true) transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(RetVal);
 			
 			if (TransactionExists==true) transactionManager.Commit();
@@ -669,6 +683,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader dataReader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
@@ -677,13 +694,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 		// Retrieve the lastest insert _ModelCapabilityDataXferID 
 			DbCommand commandWrapperEntRetrieve = DbCommandProvider.GetCommandWrapper(db, "dbo.ModelCapabilityDataXferLast_Insert", this._useStoredProcedure, this._providerInvariantName);
-			DbDataReader dataReader=(DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperEntRetrieve);
+			dataReader=(DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperEntRetrieve);
 			if(dataReader.HasRows)
 			{
 				dataReader.Read(); 
 				entity.ModelCapabilityDataXferID = (int)dataReader["ModelCapabilityDataXferID"];
 			}
 			dataReader.Close();
+			}
+			catch(Exception)
+			{
+				if (dataReader != null) dataReader.Close();
+				if ( localTransaction ) transactionManager.Rollback();
+				throw;
+			}
 			
 			// A caller-supplied transaction is left open for the caller to commit or roll back.
 			if ( localTransaction )
@@ -729,6 +753,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader dataReader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
@@ -745,7 +772,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				// The row is re-read inside the same transaction, but no values are copied into
 				// the entity from it.
 				db.AddInParameter(commandWrapperEnt, "@ModelCapabilityDataXferID", DbType.Int32, entity.ModelCapabilityDataXferID);
-			DbDataReader dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperEnt);
+			dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperEnt);
 			
 			//if record exists then update entity with the lastest data
 			if (dataReader.HasRows)
@@ -753,6 +780,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				dataReader.Read();
 			}
 			dataReader.Close();
+			}
+			catch(Exception)
+			{
+				if (dataReader != null) dataReader.Close();
+				if (localTransaction == true) transactionManager.Rollback();
+				throw;
+			}
 			if (localTransaction == true)
 			{
 				transactionManager.Commit();
