@@ -48,9 +48,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// The factory is resolved once here from the invariant name, so setting
-			// ProviderInvariantName later changes command building but not the factory used for
-			// connections.
+			// The factory is resolved here from the invariant name, and again whenever
+			// ProviderInvariantName is set.
 			_providerFactory = System.Data.Common.DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion
@@ -81,7 +80,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = System.Data.Common.DbProviderFactories.GetFactory(value); }
 		}
 		
 		#endregion
@@ -181,10 +180,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// To verify if the where clause is using the OR operator ("SqlFilterParameter" cannot be used with it)
 			bool containsOrOperator = false;
-			// The check needs "OR" past index 0 and is case-sensitive, so a lower-case "or" leaves
-			// @SearchUsingOR false. Column names containing the upper-case letters "OR" would also
-			// set it.
-			if (whereClause.IndexOf("OR") > 0)
+			// The check needs " OR " past index 0 and is case-sensitive, so a lower-case "or" leaves
+			// @SearchUsingOR false.
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				containsOrOperator = true;
 			}
@@ -196,7 +194,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// The operator keywords are replaced before lowercasing, so only upper-case AND and OR
 			// split the clause; "modelid=3 and modelcapabilitydataxferid=7" stays one piece and
 			// ends in the ArgumentException below.
-			whereClause = whereClause.Replace("AND","|").Replace("OR","|");
+			whereClause = whereClause.Replace(" AND ","|").Replace(" OR ","|");
 			string[] stringParam = whereClause.ToLower().Split('|');
 			char[] charToTrim = { '=' };
 			char[] charToTrim2 = { '\'' };
@@ -410,6 +408,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(System.Exception)
 			{
+				if (reader != null) reader.Close();
+				if (needToCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally 
@@ -422,7 +422,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			System.Data.Common.DbCommand commandWrapperCount = DbCommandProvider.GetCommandWrapper(database, "dbo.ModelCapabilityXref_GetPagedCount", _useStoredProcedure, this._providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(commandWrapperCount, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapperCount, "@OrderBy", DbType.String, orderBy);
-			object _result = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
+			object _result = null;
+			try
+			{
+				_result = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
+			}
+			catch(System.Exception)
+			{
+				if (needToCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(_result);
 			
 			// The local transaction is committed only when this method opened it; a caller's
@@ -677,19 +686,29 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 					transactionManager.BeginTransaction();
 				}
+				System.Data.Common.DbDataReader reader = null;
+				try
+				{
 				
 				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 					
 				// Retrieve the last created ID
 				System.Data.Common.DbCommand commandWrapperLast = DbCommandProvider.GetCommandWrapper(database, "dbo.ModelCapabilityXrefLast_Insert", _useStoredProcedure, this._providerInvariantName);
 				// The follow-up read only advances past its first row; no value is taken from it.
-				System.Data.Common.DbDataReader reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperLast);
+				reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperLast);
 				if(reader.HasRows)
 				{
 					//success
 					reader.Read();
 				}
 				reader.Close();
+				}
+				catch(System.Exception)
+				{
+					if (reader != null) reader.Close();
+					if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+					throw;
+				}
 				
 				if (localTransaction)
 				{
@@ -736,6 +755,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					transactionManager.BeginTransaction();
 				}
 				
+				System.Data.Common.DbDataReader reader = null;
+				try
+				{
 				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 				if (DataRepository.Provider.EnableEntityTracking)
 				{
@@ -746,7 +768,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				System.Data.Common.DbCommand commandWrapperGet = DbCommandProvider.GetCommandWrapper(database, "ModelCapabilityXref_GetByModelIDModelCapabilityDataXferID", _useStoredProcedure, this._providerInvariantName);
 				database.AddInParameter(commandWrapperGet, "@ModelID", DbType.Int32, entity.ModelID);
 				database.AddInParameter(commandWrapperGet, "@ModelCapabilityDataXferID", DbType.Int32, entity.ModelCapabilityDataXferID);
-				System.Data.Common.DbDataReader reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperGet);
+				reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperGet);
 				if(reader.HasRows)
 				{
 					reader.Read();
@@ -754,6 +776,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					entity.OriginalModelCapabilityDataXferID = entity.ModelCapabilityDataXferID;
 				}
 				reader.Close();
+				}
+				catch(System.Exception)
+				{
+					if (reader != null) reader.Close();
+					if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+					throw;
+				}
 				
 				if (localTransaction)
 				{
