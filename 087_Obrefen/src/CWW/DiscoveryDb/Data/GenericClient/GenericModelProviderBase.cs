@@ -37,10 +37,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
-			// The factory is resolved once, here. Setting ProviderInvariantName later does not
-			// change the factory that every method passes to GenericDatabase. GetFactory throws if
-			// the invariant name is not registered, so a bad name fails at construction rather
-			// than at the first query.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
+			// GetFactory throws if the invariant name is not registered, so a bad name fails at
+			// construction rather than at the first query.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion
@@ -74,7 +73,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get {return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		#endregion
 
@@ -225,10 +224,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.Model_Find", _useStoredProcedure, _providerInvariantName);
 
 			bool searchUsingOR = false;
-            // IndexOf is case-sensitive and requires a position above zero. Only an uppercase "OR"
-            // after the first character switches the procedure to OR matching. A lowercase "or"
+            // IndexOf is case-sensitive and requires a position above zero. Only an uppercase " OR "
+            // with a space on each side switches the procedure to OR matching. A lowercase "or"
             // leaves the search in AND mode.
-            if (whereClause.IndexOf("OR") > 0)
+            if (whereClause.IndexOf(" OR ") > 0)
             {
                 searchUsingOR = true;
             }
@@ -240,11 +239,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@SysObjectID", DbType.String, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@Description", DbType.String, System.DBNull.Value);
 
-            // The connectors are replaced before lowercasing, so only uppercase AND and OR split
-            // the clause. The replacement also hits those letters inside a value or field name.
-            // Splitting "ModelID = 5 AND Description = 'x'" gives "modelid = 5 " and " description
+            // The connectors are replaced before lowercasing, so only uppercase AND and OR with a
+            // space on each side split the clause.
+            // Splitting "ModelID = 5 AND Description = 'x'" gives "modelid = 5" and "description
             // = 'x'".
-            whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+            whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
             // The whole clause is lowercased, values included, so the lowercased text is what
             // reaches the parameters. An empty where clause splits into one empty part, which
             // matches no field and throws below.
@@ -521,7 +520,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			catch (Exception)
 			{
 			    // The rethrow keeps the original stack trace. If a private transaction was opened,
-			    // it is neither committed nor closed on this path.
+			    // it is rolled back and its connection closed on this path.
+			    if (reader != null)
+			        reader.Close();
+			    if (closeConnection && transactionManager.IsOpen)
+			        transactionManager.Rollback();
 			    throw;
 			}
 			finally
@@ -535,7 +538,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.Model_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(commandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapper, "@OrderBy", DbType.String, orderBy); 				
-			object count1 = Utility.ExecuteScalar(transactionManager, commandWrapper);
+			object count1 = null;
+			try
+			{
+				count1 = Utility.ExecuteScalar(transactionManager, commandWrapper);
+			}
+			catch (Exception)
+			{
+				if (closeConnection && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			
 			count = System.Convert.ToInt32(count1);
 
@@ -787,6 +800,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			IDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// retrieve the newly inserted record
@@ -794,7 +810,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// The new key is read inside the same transaction as the insert. If no row comes back,
 			// ModelID keeps whatever value it had before.
-			IDataReader reader = Utility.ExecuteReader(transactionManager, lastInsertedCommandWrapper);
+			reader = Utility.ExecuteReader(transactionManager, lastInsertedCommandWrapper);
 			if (reader.Read())
 			{
 				entity.ModelID = (int) reader["ModelID"];
@@ -806,6 +822,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				// Only a privately opened transaction is committed. A caller's transaction stays
 				// open, and the new row is not durable until the caller commits.
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null)
+					reader.Close();
+				if (closeConnection && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
 			}
 			// The entity is marked unchanged even when results is zero.
 			entity.AcceptChanges();
@@ -845,6 +870,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			IDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// Tracking is dropped after the update so that a later load of this key builds a fresh
@@ -858,7 +886,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// record is read, and its values are not copied into the entity.
 			DbCommand selectCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "Model_GetByModelID", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(selectCommandWrapper, "@ModelID", DbType.Int32, entity.ModelID);
-			IDataReader reader = Utility.ExecuteReader(transactionManager, selectCommandWrapper);
+			reader = Utility.ExecuteReader(transactionManager, selectCommandWrapper);
 			
 			reader.Read();
 			reader.Close();
@@ -867,6 +895,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				// As with Insert, a caller's transaction is left for the caller to commit.
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null)
+					reader.Close();
+				if (closeConnection && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
