@@ -69,7 +69,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; this._providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 
 
@@ -179,7 +179,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.PrtAlertGroup_Find", _useStoredProcedure, _providerInvariantName);
 			
 			bool searchUsingOR = false;
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 				searchUsingOR = true;
 
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
@@ -192,10 +192,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@PrtAlertGroupDesc", DbType.AnsiString, System.DBNull.Value);
 
 			// Replace AND and OR keywords with | (pipe) to make NTokenize easier on us
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = TokenizeWhereClause(whereClause);
 	        
 			// Now Tokenize using the |
-			string[] parts = whereClause.ToLower().Split('|');
+			string[] parts = whereClause.Split('|');
 			char[] operand = new char[] { '=' };
 			char[] quote = new char[]{'\''};
 
@@ -475,6 +475,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null)
+					reader.Close();
+				if (transactionIsNull && transactionManager.IsOpen)
+					transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -487,7 +491,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand countCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.PrtAlertGroup_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(countCommand, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(countCommand, "@OrderBy", DbType.String, orderBy);
-			object scalarobj = Utility.ExecuteScalar(transactionManager, countCommand);
+			object scalarobj;
+			try
+			{
+				scalarobj = Utility.ExecuteScalar(transactionManager, countCommand);
+			}
+			catch(Exception)
+			{
+				if (transactionIsNull && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(scalarobj);
 			if (transactionIsNull)
 				transactionManager.Commit();
@@ -557,6 +571,43 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
         #endregion
 
         #region Custom Private Methods
+
+		/// <summary>
+		/// Replaces AND and OR keywords outside quoted values with | and lowercases text outside quoted values.
+		/// </summary>
+		private static string TokenizeWhereClause(string whereClause)
+		{
+			System.Text.StringBuilder sb = new System.Text.StringBuilder(whereClause.Length);
+			bool inQuote = false;
+			for (int i = 0; i < whereClause.Length; i++)
+			{
+				char c = whereClause[i];
+				if (c == '\'')
+				{
+					inQuote = !inQuote;
+					sb.Append(c);
+				}
+				else if (inQuote)
+				{
+					sb.Append(c);
+				}
+				else if (string.CompareOrdinal(whereClause, i, "AND", 0, 3) == 0)
+				{
+					sb.Append('|');
+					i += 2;
+				}
+				else if (string.CompareOrdinal(whereClause, i, "OR", 0, 2) == 0)
+				{
+					sb.Append('|');
+					i += 1;
+				}
+				else
+				{
+					sb.Append(char.ToLower(c));
+				}
+			}
+			return sb.ToString();
+		}
         
         #endregion
 
@@ -654,10 +705,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, dbCommand);
 
 			DbCommand dbCommand2 = DbCommandProvider.GetCommandWrapper(database, "dbo.PrtAlertGroupLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
 			
 			if(reader.HasRows)
 			{
@@ -666,6 +720,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			reader.Close();
 
 			if(IsTransactionNull) transactionManager.Commit();	
+			}
+			catch(Exception)
+			{
+				if (reader != null)
+					reader.Close();
+				if (IsTransactionNull && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			
 			
 			entity.OriginalPrtAlertGroup = entity.PrtAlertGroup;
@@ -707,6 +770,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, dbCommand);
 
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -716,7 +782,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			DbCommand dbCommand2 = DbCommandProvider.GetCommandWrapper(database, "PrtAlertGroup_GetByPrtAlertGroup", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(dbCommand2, "@PrtAlertGroup", DbType.Int32, entity.PrtAlertGroup);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
 			
 			if(reader.HasRows)
 			{
@@ -726,6 +792,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			reader.Close();
 
 			if(IsTransactionNull) transactionManager.Commit();	
+			}
+			catch(Exception)
+			{
+				if (reader != null)
+					reader.Close();
+				if (IsTransactionNull && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			
 			entity.AcceptChanges();
 				
