@@ -47,8 +47,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		 	_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
-			// The factory is resolved only here. Setting ProviderInvariantName later changes the
-			// name sent to commands and transactions, but not this factory.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion "Constructors"
@@ -78,7 +77,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public new string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		
 		#endregion
@@ -152,9 +151,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			bool searchUsingOR = false;
 			
-			// OR mode is switched on only when "OR" appears after position 0. One OR anywhere
+			// OR mode is switched on only when " OR " appears after position 0. One OR anywhere
 			// makes the whole search use OR, even when AND conditions are mixed in.
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -167,8 +166,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Sd_value", DbType.String, DBNull.Value);
 			database.AddInParameter(commandWrapper, "@Sd_type", DbType.AnsiString, DBNull.Value);
 			// Keyword splitting is case-sensitive and runs on raw text, so lowercase "and"/"or"
-			// stay inside one condition, and a value that contains "AND" or "OR" gets split apart.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// stay inside one condition, and a value that contains " AND " or " OR " gets split apart.
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			// The conditions are lowercased before matching, so the column prefixes below must be
 			// written in lowercase. The values that get passed on are lowercased as well.
 			string[] whereClauses = whereClause.ToLower().Split('|');
@@ -397,6 +396,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(System.Exception)
 			{
+				if (mustCommit && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -407,14 +407,22 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// The count is read only after the page reader has been closed, because both commands
 			// share one connection inside the transaction.
-			DbCommand commandCount = DbCommandProvider.GetCommandWrapper(database, "dbo.SystemDefaults_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
-			database.AddInParameter(commandCount, "@WhereClause", DbType.String, whereClause);
-			database.AddInParameter(commandCount, "@OrderBy", DbType.String, orderBy);
-			object count_temp = Utility.ExecuteScalar(transactionManager, commandCount);
-			// The scalar result is converted, so the count query may return any numeric type that
-			// can be converted to Int32.
-			count = (int) System.Convert.ToInt32(count_temp);
-			if (mustCommit) transactionManager.Commit();
+			try
+			{
+				DbCommand commandCount = DbCommandProvider.GetCommandWrapper(database, "dbo.SystemDefaults_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
+				database.AddInParameter(commandCount, "@WhereClause", DbType.String, whereClause);
+				database.AddInParameter(commandCount, "@OrderBy", DbType.String, orderBy);
+				object count_temp = Utility.ExecuteScalar(transactionManager, commandCount);
+				// The scalar result is converted, so the count query may return any numeric type that
+				// can be converted to Int32.
+				count = (int) System.Convert.ToInt32(count_temp);
+				if (mustCommit) transactionManager.Commit();
+			}
+			catch(System.Exception)
+			{
+				if (mustCommit && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			return rows;
 		}
@@ -650,6 +658,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			try
+			{
 			// The insert and the read of the new id run on the same transaction, so the read sees
 			// the row that was just inserted.
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -671,6 +681,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			reader.Close();
 			// Commit Transaction
 			if (mustCommit) transactionManager.Commit();
+			}
+			catch(System.Exception)
+			{
+				if (mustCommit && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			// Only AcceptChanges when the transaction was committed
 			entity.AcceptChanges();
 
@@ -710,6 +726,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// Stop tracking the entity, if enabled
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -730,6 +748,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			reader.Close();
 			// Commit Transaction
 			if (mustCommit) transactionManager.Commit();
+			}
+			catch(System.Exception)
+			{
+				if (mustCommit && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 
 			// AcceptChanges runs even when the caller owns the transaction and has not yet
