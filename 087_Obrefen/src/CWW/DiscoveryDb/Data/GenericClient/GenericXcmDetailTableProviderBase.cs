@@ -54,7 +54,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName 
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = System.Data.Common.DbProviderFactories.GetFactory(value); }
 		}
 		#endregion
 
@@ -127,7 +127,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// Specify column selection (special-case for OR)
 			bool searchUsingOR = false;
 			// check for OR
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -141,7 +141,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@XcmDetail_PollTime", DbType.DateTime, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@XcmDetail_Unit", DbType.Int32, System.DBNull.Value);
 			
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|"); // parse out the logical operators
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|"); // parse out the logical operators
 			string[] items = whereClause.ToLower().Split('|'); // get all the single criteria
 
 			// for each single criteria, set corresponding parameters
@@ -149,6 +149,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			char[] quote = new char[] { '\'' };
       foreach(string item in items)
 			{
+				// skip empty criteria (e.g. no search clause specified)
+				if (item.Trim().Length == 0) continue;
 				// is it a xcmDetail_Id search term?
 				if(item.Trim().StartsWith("xcmdetail_id ") || item.Trim().StartsWith("xcmdetail_id="))
 				{
@@ -373,6 +375,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null){ reader.Close(); }
+				if (CreatedTransaction && transactionManager.IsOpen){ transactionManager.Rollback(); }
 				throw;
 			}
 			finally
@@ -384,7 +388,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(sCommandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(sCommandWrapper, "@OrderBy", DbType.String, orderBy);
 			
-			object sCountResult = Utility.ExecuteScalar(transactionManager, sCommandWrapper);
+			object sCountResult;
+			try
+			{
+				sCountResult = Utility.ExecuteScalar(transactionManager, sCommandWrapper);
+			}
+			catch(Exception)
+			{
+				if (CreatedTransaction && transactionManager.IsOpen){ transactionManager.Rollback(); }
+				throw;
+			}
 			count = Convert.ToInt32(sCountResult);
 			if (CreatedTransaction)
 			{
@@ -604,9 +617,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
-			int results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+			int results = 0;
+			DbDataReader identityReader = null;
+			try
+			{
+			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			DbCommand identityCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.XcmDetailTableLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader identityReader = (DbDataReader) Utility.ExecuteReader(transactionManager, identityCommand);
+			identityReader = (DbDataReader) Utility.ExecuteReader(transactionManager, identityCommand);
 			if (identityReader.HasRows)
 			{
 				identityReader.Read();
@@ -618,6 +635,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (shouldCloseTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch(Exception)
+			{
+				if (identityReader != null){ identityReader.Close(); }
+				if (shouldCloseTransaction && transactionManager.IsOpen){ transactionManager.Rollback(); }
+				throw;
 			}
 			entity.AcceptChanges();
 			return Convert.ToBoolean(results);
@@ -654,6 +678,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader joinResults = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			if (DataRepository.Provider.EnableEntityTracking)
 			{
@@ -664,7 +691,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			database.AddInParameter(joinCommand, "@XcmDetail_Id", DbType.Int32, entity.XcmDetail_Id);
 				
-			DbDataReader joinResults = (DbDataReader) Utility.ExecuteReader(transactionManager, joinCommand);
+			joinResults = (DbDataReader) Utility.ExecuteReader(transactionManager, joinCommand);
 			
 			if (joinResults.HasRows)
 			{
@@ -676,6 +703,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (shouldCloseTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch(Exception)
+			{
+				if (joinResults != null){ joinResults.Close(); }
+				if (shouldCloseTransaction && transactionManager.IsOpen){ transactionManager.Rollback(); }
+				throw;
 			}
 			
 			entity.AcceptChanges();
