@@ -45,9 +45,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
-			// The factory is resolved once here. Later changes to ProviderInvariantName change
-			// only the name passed to command creation and transactions, not the factory. The
-			// parameterless constructor leaves the factory null.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		/// <summary>
@@ -74,7 +72,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		
 		#region Delete Methods
@@ -148,9 +146,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			Database database = new GenericDatabase(_connectionString, _providerFactory);
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.XcmDevDetailTable_Find", _useStoredProcedure, _providerInvariantName);
 			bool searchUsingOR = false;
-			// This is a plain substring test on the clause as passed in. Any uppercase "OR" after
+			// This is a plain substring test on the clause as passed in. Any uppercase " OR " after
 			// position 0 switches the procedure to OR matching, even when it sits inside a value.
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -165,10 +163,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@XcmDevDetail_Eol", DbType.Int64, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@XcmDevDetail_PollTime", DbType.DateTime, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@XcmDevDetail_Unit", DbType.Int32, System.DBNull.Value);
-			// Splitting happens before lowercasing, so only uppercase AND and OR act as
+			// Splitting happens before lowercasing, so only uppercase " AND " and " OR " act as
 			// separators. A value holding either word in uppercase is split as well; for example
 			// "xcmdevdetail_desc = 'A AND B'" yields two parts, and the second part throws.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			// Parts are lowercased before prefix matching, so column names match in any case. The
 			// values are lowercased too, including string values for the description.
 			string[] parameters  = whereClause.ToLower().Split('|');
@@ -374,7 +372,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			// Without a caller transaction, a local one is opened so that the page query and the
 			// count query run on the same connection. It is committed only when both succeed. If
-			// either throws, it is neither committed nor rolled back here.
+			// either throws, it is rolled back here.
 			if (transactionManager == null)
 			{
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
@@ -392,6 +390,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 			catch(Exception)
 			{
+				if (reader != null)
+					reader.Close();
+				if (closeReader && transactionManager.IsOpen)
+					transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -405,7 +407,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapperTotal, "@OrderBy", DbType.String, orderBy);
 			
 			// Convert.ToInt32 turns a null scalar into 0, so an empty count result reports 0 rows.
-			object _rowCount = Utility.ExecuteScalar(transactionManager, commandWrapperTotal);
+			object _rowCount = null;
+			try
+			{
+				_rowCount = Utility.ExecuteScalar(transactionManager, commandWrapperTotal);
+			}
+			catch(Exception)
+			{
+				if (closeReader && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(_rowCount);
 			
 			if (closeReader)
@@ -682,6 +694,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -690,7 +705,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// insert. If it returns no row, the entity keeps its previous id.
 			DbCommand commandWrapperXcmDevDetailTableLast = DbCommandProvider.GetCommandWrapper(database, "dbo.XcmDevDetailTableLast_Insert", _useStoredProcedure, _providerInvariantName);
 			
-			DbDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapperXcmDevDetailTableLast) as DbDataReader;
+			reader = Utility.ExecuteReader(transactionManager, commandWrapperXcmDevDetailTableLast) as DbDataReader;
 			if(reader.HasRows)
 			{
 				reader.Read();
@@ -703,6 +718,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (lookupAutoGeneratedKeys)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch(Exception)
+			{
+				if (reader != null)
+					reader.Close();
+				if (lookupAutoGeneratedKeys && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
 			}
 			
 			// Reset flags after insert operation
@@ -745,13 +769,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			bool lookupAutoGeneratedKeys = false;
 			// Without a caller transaction, the update and the re-read share a local transaction
-			// that is committed at the end. An exception leaves it uncommitted here.
+			// that is committed at the end. An exception rolls it back here.
 			if (transactionManager == null)
 			{
 				lookupAutoGeneratedKeys = true;
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader fkDataReader = null;
+			try
+			{
 			
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -764,7 +791,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// only to advance the reader, and none of its values are copied into the entity.
 			DbCommand DbCommandWrapperXcmDevDetailTable_GetByXcmDevDetail_Id = DbCommandProvider.GetCommandWrapper(database, "XcmDevDetailTable_GetByXcmDevDetail_Id", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(DbCommandWrapperXcmDevDetailTable_GetByXcmDevDetail_Id, "@XcmDevDetail_Id", DbType.Int32, entity.XcmDevDetail_Id);
-			DbDataReader fkDataReader = Utility.ExecuteReader(transactionManager, DbCommandWrapperXcmDevDetailTable_GetByXcmDevDetail_Id) as DbDataReader;
+			fkDataReader = Utility.ExecuteReader(transactionManager, DbCommandWrapperXcmDevDetailTable_GetByXcmDevDetail_Id) as DbDataReader;
 			if (fkDataReader.HasRows)
 			{
 				fkDataReader.Read();
@@ -774,6 +801,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (lookupAutoGeneratedKeys)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch(Exception)
+			{
+				if (fkDataReader != null)
+					fkDataReader.Close();
+				if (lookupAutoGeneratedKeys && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
 			}
 			// Reset flags after update operation
 			entity.AcceptChanges();
