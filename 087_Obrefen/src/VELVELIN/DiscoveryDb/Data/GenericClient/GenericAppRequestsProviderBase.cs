@@ -68,8 +68,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			// Setting this later does not rebuild the provider factory created in the constructor.
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		#endregion
 
@@ -152,7 +151,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             bool containsOR = false;
             // A match at position zero does not count, and only upper-case OR switches the
             // procedure to OR semantics.
-            if (whereClause.IndexOf("OR") > 0)
+            if (whereClause.IndexOf(" OR ") > 0)
             {
                 containsOR = true;
             }
@@ -166,7 +165,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             database.AddInParameter(commandWrapper, "@RequestParam1", DbType.String, DBNull.Value);
             database.AddInParameter(commandWrapper, "@RequestParam2", DbType.String, DBNull.Value);
 
-            whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+            whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
             // Splitting happens before lowercasing, so only upper-case AND and OR separate terms.
             // Each term is then matched by its lower-cased column name.
             string[] parameterpairs = whereClause.ToLower().Split(new char[] { '|' });
@@ -399,6 +398,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+                if (reader != null) reader.Close();
+                if (ownTransaction && transactionManager.IsOpen) transactionManager.Rollback();
                 throw;
 			}
 			finally
@@ -413,8 +414,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper2, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapper2, "@OrderBy", DbType.String, orderBy);
 
+			try
+			{
 			object o = Utility.ExecuteScalar(transactionManager, commandWrapper2);
 			count = Convert.ToInt32(o);
+			}
+			catch (Exception)
+			{
+                if (ownTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+                throw;
+			}
 		
             // Commits only a transaction this method began. A caller's transaction is left open
             // for the caller to finish.
@@ -653,12 +662,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
                 transactionManager.BeginTransaction();
             }
+            DbDataReader reader2 = null;
+            try
+            {
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
             // Runs on the same transaction as the insert, before any commit. If it returns no
             // rows, entity.PrimKey keeps its previous value.
             DbCommand commandWrapper2 = DbCommandProvider.GetCommandWrapper(database, "dbo.AppRequestsLast_Insert", _useStoredProcedure, this._providerInvariantName);
-            DbDataReader reader2 = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
+            reader2 = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
             if (reader2.HasRows)
             {
                 reader2.Read();
@@ -668,6 +680,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             if (ownTransaction)
             {
                 transactionManager.Commit();
+            }
+            }
+            catch (Exception)
+            {
+                if (reader2 != null) reader2.Close();
+                if (ownTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+                throw;
             }
 						
 			// AcceptChanges runs only after every command succeeded. If a command throws, the
@@ -708,6 +727,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
                 transactionManager.BeginTransaction();
             }
+            DbDataReader reader2 = null;
+            try
+            {
             results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// Removes the cached instance before commit, so the tracker cannot keep serving the
@@ -720,7 +742,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             DbCommand commandWrapper2 = DbCommandProvider.GetCommandWrapper(database, "AppRequests_GetByPrimKey", _useStoredProcedure, this._providerInvariantName);
             
             database.AddInParameter(commandWrapper2,"@PrimKey", DbType.Int64, entity.PrimKey);
-            DbDataReader reader2 = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
+            reader2 = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
             if (reader2.HasRows)
             {
                 reader2.Read();
@@ -730,6 +752,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             if (ownTransaction)
             {
                 transactionManager.Commit();
+            }
+            }
+            catch (Exception)
+            {
+                if (reader2 != null) reader2.Close();
+                if (ownTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+                throw;
             }
 			
 			entity.AcceptChanges();
