@@ -71,7 +71,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get{ return _providerInvariantName; }
-			set{ _providerInvariantName = value; }
+			set{ _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		
 		#endregion
@@ -145,7 +145,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.Applications_Find" ,_useStoredProcedure, _providerInvariantName);
 		
 			bool searchUsingOR = false;
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 				searchUsingOR = true;
 		
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);	
@@ -159,7 +159,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		
 			// replace both ANDs & ORs with | character
 			// i.e. name='a' OR name='b' OR name = 'c' becomes name='a' | name='b' | name='c'
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 		
 			// split the parameter from the value. split using '=' and quotes.
 			// note: names will still be enclosed in quotes (') if they are part of the where clause.
@@ -389,6 +389,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			try
 			{
+			try
+			{
 				reader = Utility.ExecuteReader(transactionManager, commandWrapper);
 				ApplicationsProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 			}
@@ -407,6 +409,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			if (localTransaction)
 				transactionManager.Commit();
+			}
+			catch
+			{
+				if (localTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			
 			return rows;
 		}
@@ -668,6 +677,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
@@ -675,6 +686,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				DbCommand commandLast = DbCommandProvider.GetCommandWrapper(database, "dbo.ApplicationsLast_Insert" , _useStoredProcedure, _providerInvariantName);
 					System.Data.Common.DbDataReader readerLast = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, commandLast);
+					try
+					{
 					if (readerLast.HasRows)
 					{
 						readerLast.Read();
@@ -684,10 +697,21 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					
 					}
 					
-					readerLast.Close();
+					}
+					finally
+					{
+						readerLast.Close();
+					}
 			}
 			if (localTransaction)
 				transactionManager.Commit();
+			}
+			catch
+			{
+				if (localTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			
 			entity.AcceptChanges();
 			
@@ -733,6 +757,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -746,6 +772,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				database.AddInParameter(commandSelect, "@PrimKey", DbType.Int32, entity.PrimKey);
 				
 				System.Data.Common.DbDataReader readerSelect = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, commandSelect);
+				try
+				{
 				if (readerSelect.HasRows)
 				{
 					readerSelect.Read();
@@ -753,11 +781,22 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				
 				}
 				
-				readerSelect.Close();
+				}
+				finally
+				{
+					readerSelect.Close();
+				}
 			}
 			
 			if (localTransaction)
 				transactionManager.Commit();
+			}
+			catch
+			{
+				if (localTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			
 			entity.AcceptChanges();
 			
