@@ -15,8 +15,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 	{
 		#region Declarations
 		/// <summary>
-		/// These fields are filled only by the three-argument constructor. With the parameterless
-		/// one, the factory stays null until a derived type sets things up.
+		/// These fields are filled by the three-argument constructor. With the parameterless
+		/// one, setting ProviderInvariantName resolves the factory.
 		/// </summary>
 		private string _connectionString;
 		private bool _useStoredProcedure;
@@ -43,8 +43,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// The factory is resolved once, here. Setting ProviderInvariantName later changes the
-			// name passed to commands and transactions but not this factory.
+			// The factory is resolved here, and again whenever ProviderInvariantName is set.
 			this._providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 
@@ -80,7 +79,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 	    public string ProviderInvariantName
 	    {
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 	    }
 		#endregion
 		
@@ -150,10 +149,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// @SearchUsingOR bit
 
 			bool searchUsingOR = false;
-			// OR mode is chosen when "OR" appears past position 0 anywhere in the clause,
-			// including inside a value or a column name. The whole search then uses OR for every
-			// condition.
-			if (whereClause.IndexOf("OR") > 0) searchUsingOR = true;
+			// OR mode is chosen when " OR " appears past position 0; the whole search then uses OR
+			// for every condition.
+			if (whereClause.IndexOf(" OR ") > 0) searchUsingOR = true;
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
 			
 			// @PrimKey int = Null
@@ -175,9 +173,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@BCComment", DbType.String, System.DBNull.Value);
 
 		    // Operator words are replaced before lower-casing, so only upper-case AND and OR split
-		    // the clause. The replace also hits those letters inside values, so a value holding
-		    // "OR" or "AND" in upper case is cut in two.
-		    whereClause = whereClause.Replace("AND","|").Replace("OR","|");
+		    // the clause. Only whole words outside single-quoted values are taken as operators.
+		    whereClause = MarkWhereClauseOperators(whereClause);
 		    // Each piece is lower-cased as a whole, so every string value passed to a parameter
 		    // below reaches the database in lower case.
 		    string[] wcs = whereClause.ToLower().Split('|');
@@ -248,6 +245,37 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			return rows;
 		}
 		
+		/// <summary>
+		/// Replaces whole upper-case AND and OR words outside single quotes with '|'.
+		/// </summary>
+		private static string MarkWhereClauseOperators(string whereClause)
+		{
+			System.Text.StringBuilder result = new System.Text.StringBuilder(whereClause.Length);
+			bool inQuotes = false;
+			for (int i = 0; i < whereClause.Length; i++)
+			{
+				char c = whereClause[i];
+				if (c == '\'') inQuotes = !inQuotes;
+				if (!inQuotes && (i == 0 || !IsWordChar(whereClause[i - 1])))
+				{
+					int length = string.CompareOrdinal(whereClause, i, "AND", 0, 3) == 0 ? 3 : (string.CompareOrdinal(whereClause, i, "OR", 0, 2) == 0 ? 2 : 0);
+					if (length > 0 && (i + length == whereClause.Length || !IsWordChar(whereClause[i + length])))
+					{
+						result.Append('|');
+						i += length - 1;
+						continue;
+					}
+				}
+				result.Append(c);
+			}
+			return result.ToString();
+		}
+
+		private static bool IsWordChar(char c)
+		{
+			return char.IsLetterOrDigit(c) || c == '_';
+		}
+
 		/// <summary>
 		/// Finds the rows that match the specified filter parameters.
 		/// </summary>
@@ -403,8 +431,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
-				// This rethrow keeps the original stack trace. The finally block still closes the
-				// reader before the exception leaves the method.
+				// This rethrow keeps the original stack trace. A local transaction is rolled back.
+				if (reader != null) reader.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -419,13 +448,22 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandCount, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandCount, "@OrderBy", DbType.String, orderBy);
 			
-			Object results = Utility.ExecuteScalar(transactionManager,commandCount);
+			Object results;
+			try
+			{
+				results = Utility.ExecuteScalar(transactionManager,commandCount);
+			}
+			catch (Exception)
+			{
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			// A null result from the count query converts to 0.
 			count = Convert.ToInt32(results);
 		
 			
 			// This commit runs only on the success path. If the reader or the count throws, the
-			// local transaction is neither committed nor disposed here.
+			// local transaction is rolled back above.
 			if (mustCloseConnection)
 				transactionManager.Commit();
 
@@ -648,13 +686,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			#region Identity
 			// The new key is read by a separate command in the same transaction. If it returns no
 			// rows, PrimKey keeps its prior value.
 			DbCommand selectCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.BroadcastSettingsLast_Insert", _useStoredProcedure, _providerInvariantName);
-		    DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommandWrapper);
+		    reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommandWrapper);
 		    
 		    if (reader.HasRows)
 			{
@@ -670,10 +711,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			#endregion
 		
-			// The commit happens only after the key has been read. An exception on the way leaves
-			// the local transaction uncommitted.
+			// The commit happens only after the key has been read. An exception on the way rolls
+			// back the local transaction.
 			if (mustCloseConnection)
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			// The entity is marked unchanged even when no rows were affected.
 			entity.AcceptChanges();
@@ -716,6 +764,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// Tracking stops before the entity's state is reset below, so a later lookup by this
 			// key does not return the cached copy.
@@ -730,7 +781,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand selectCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "BroadcastSettings_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(selectCommandWrapper, "@PrimKey", DbType.Int32, entity.PrimKey);
 
-    			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommandWrapper);
+    			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommandWrapper);
 			
 			    if (reader.HasRows)
 			    {
@@ -742,10 +793,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			#endregion
 						
-			// The commit comes after both commands, so a failure in either leaves the local
-			// transaction uncommitted.
+			// The commit comes after both commands, so a failure in either rolls back the local
+			// transaction.
 			if (mustCloseConnection)
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			entity.AcceptChanges();
 			
