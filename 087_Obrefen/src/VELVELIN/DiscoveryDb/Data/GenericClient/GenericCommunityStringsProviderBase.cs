@@ -31,8 +31,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		
 	#region Constructors
 		/// <summary>
-		/// The parameterless constructor leaves the factory null; methods that build a
-		/// GenericDatabase need the other constructor.
+		/// The parameterless constructor leaves the factory null until ProviderInvariantName is
+		/// set.
 		/// </summary>
 		public GenericCommunityStringsProviderBase() {}
 
@@ -71,8 +71,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{ 
 			get { return this._providerInvariantName; }
-			// Setting this later does not change the factory chosen in the constructor.
-			set { this._providerInvariantName = value; }
+			set { this._providerInvariantName = value; this._providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 	#endregion
 		
@@ -189,9 +188,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// The procedure receives one OR/AND flag for all conditions; mixing AND and OR in one
 			// clause cannot be expressed.
 			bool _outputSearchUsingOR = false;
-			// IndexOf("OR") > 0 ignores a clause that starts with OR and matches OR inside any
-			// word or value, so one such value switches the whole search to OR mode.
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 				_outputSearchUsingOR = true;
 
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, _outputSearchUsingOR);
@@ -201,8 +198,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@CommStringType", DbType.Int32, DBNull.Value);
 			database.AddInParameter(commandWrapper, "@CommString", DbType.String, DBNull.Value);
 			// Splitting is case-sensitive on uppercase AND/OR only, and runs before lowercasing;
-			// it also splits inside values, so a string such as 'PORT' is cut at its OR.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// only a space-delimited AND or OR splits, so a string such as 'PORT' stays whole.
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string [] whereConditions = whereClause.ToLower().Split('|');
 			char [] conditionSplitter = new char[]{'='};
 			char [] wordTrimmer = new char[]{'\''};
@@ -472,6 +469,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (localTransactionManager && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -479,15 +478,23 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				if (reader != null) reader.Close();
 			}
 			
-			// Count uses the same where clause but is a separate query, so it covers all matching
-			// rows rather than this page.
-			DbCommand cmd = DbCommandProvider.GetCommandWrapper(database, "dbo.CommunityStrings_GetPagedCount", _useStoredProcedure, this._providerInvariantName, whereClause, orderBy);
-			
-			database.AddInParameter(cmd, "@WhereClause", DbType.String, whereClause);
-			database.AddInParameter(cmd, "@OrderBy", DbType.String, orderBy);
-			
-			object test = Utility.ExecuteScalar(transactionManager, cmd);
-			count = Convert.ToInt32(test);
+			try
+			{
+				// Count uses the same where clause but is a separate query, so it covers all matching
+				// rows rather than this page.
+				DbCommand cmd = DbCommandProvider.GetCommandWrapper(database, "dbo.CommunityStrings_GetPagedCount", _useStoredProcedure, this._providerInvariantName, whereClause, orderBy);
+				
+				database.AddInParameter(cmd, "@WhereClause", DbType.String, whereClause);
+				database.AddInParameter(cmd, "@OrderBy", DbType.String, orderBy);
+				
+				object test = Utility.ExecuteScalar(transactionManager, cmd);
+				count = Convert.ToInt32(test);
+			}
+			catch(Exception)
+			{
+				if (localTransactionManager && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			// A caller's transaction is left open for the caller to commit or roll back.
 			if(localTransactionManager)
@@ -670,25 +677,35 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
-			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
-
-			// Read back the key of the inserted row
-			DbCommand lastInsertCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.CommunityStringsLast_Insert", _useStoredProcedure, this._providerInvariantName);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, lastInsertCommand);
-			// With no row from the read-back, PrimKey keeps its previous value.
-			if (reader.HasRows)
+			DbDataReader reader = null;
+			try
 			{
-				reader.Read();
-				// Cast assumes the column is a non-null int; a null or other type throws
-				// InvalidCastException.
-				entity.PrimKey = (int)reader["PrimKey"];
+				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+
+				// Read back the key of the inserted row
+				DbCommand lastInsertCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.CommunityStringsLast_Insert", _useStoredProcedure, this._providerInvariantName);
+				reader = (DbDataReader)Utility.ExecuteReader(transactionManager, lastInsertCommand);
+				// With no row from the read-back, PrimKey keeps its previous value.
+				if (reader.HasRows)
+				{
+					reader.Read();
+					// Cast assumes the column is a non-null int; a null or other type throws
+					// InvalidCastException.
+					entity.PrimKey = (int)reader["PrimKey"];
+				}
+				reader.Close();
+
+				// Only a transaction created here is committed; the caller's stays open.
+				if (localTransactionManager)
+				{
+					transactionManager.Commit();
+				}
 			}
-			reader.Close();
-
-			// Only a transaction created here is committed; the caller's stays open.
-			if (localTransactionManager)
+			catch(Exception)
 			{
-				transactionManager.Commit();
+				if (reader != null) reader.Close();
+				if (localTransactionManager && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 
 			// Marks the entity unchanged after the write, whatever the row count.
@@ -728,28 +745,38 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
-			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
-
-			// The entity is removed from tracking so later lookups do not return the cached copy.
-			if (DataRepository.Provider.EnableEntityTracking)
+			DbDataReader reader = null;
+			try
 			{
-				EntityManager.StopTracking(entity.EntityTrackingKey);
+				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+
+				// The entity is removed from tracking so later lookups do not return the cached copy.
+				if (DataRepository.Provider.EnableEntityTracking)
+				{
+					EntityManager.StopTracking(entity.EntityTrackingKey);
+				}
+
+				// This reads the updated row inside the same transaction but copies no values onto the
+				// entity.
+				DbCommand selectCommand = DbCommandProvider.GetCommandWrapper(database, "CommunityStrings_GetByPrimKey", _useStoredProcedure, this._providerInvariantName);
+				database.AddInParameter(selectCommand, "@PrimKey", DbType.Int32, entity.PrimKey);
+				reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommand);
+				if (reader.HasRows)
+				{
+					reader.Read();
+				}
+				reader.Close();
+
+				if (localTransactionManager)
+				{
+					transactionManager.Commit();
+				}
 			}
-
-			// This reads the updated row inside the same transaction but copies no values onto the
-			// entity.
-			DbCommand selectCommand = DbCommandProvider.GetCommandWrapper(database, "CommunityStrings_GetByPrimKey", _useStoredProcedure, this._providerInvariantName);
-			database.AddInParameter(selectCommand, "@PrimKey", DbType.Int32, entity.PrimKey);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommand);
-			if (reader.HasRows)
+			catch(Exception)
 			{
-				reader.Read();
-			}
-			reader.Close();
-
-			if (localTransactionManager)
-			{
-				transactionManager.Commit();
+				if (reader != null) reader.Close();
+				if (localTransactionManager && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 
 			entity.AcceptChanges();
