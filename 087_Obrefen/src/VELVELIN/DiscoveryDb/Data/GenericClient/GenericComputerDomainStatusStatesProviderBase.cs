@@ -56,7 +56,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }	
+			set
+			{
+				_providerInvariantName = value;
+				_providerFactory = DbProviderFactories.GetFactory(value);
+			}
 		}
 		#endregion
 		
@@ -133,7 +137,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		
 			// "OR" at position 0 is not counted, because IndexOf must be greater than zero. The
 			// test is case sensitive, so a lowercase "or" leaves @SearchUsingOR false.
-			if(whereClause.IndexOf("OR") > 0)
+			if(whereClause.IndexOf(" OR ") > 0)
 			{
 				NoRecelim = true;			
 			}
@@ -143,10 +147,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Ds_DomStatusCode", DbType.Int32, DBNull.Value);
 			database.AddInParameter(commandWrapper, "@Ds_DomStatusStr", DbType.AnsiString, DBNull.Value);
 
-			// Only uppercase AND and OR are treated as separators. Each one is replaced with '|'
-			// before the lowercase split, so a value that itself contains "AND" or "OR" in
-			// capitals is cut in two.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// Only uppercase, space-delimited AND and OR are treated as separators. Each one is
+			// replaced with '|' before the lowercase split.
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			
 			char[] splitchar = {'|'};
 
@@ -390,8 +393,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}			
 			catch(Exception)
 			{
-				// Rethrowing leaves a self-created transaction uncommitted. The commit below runs
+				// A self-created transaction is rolled back before rethrowing. The commit below runs
 				// only after both queries succeed.
+				if (reader != null)
+				{
+					reader.Close();
+				}
+				if (mustCloseReader && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
 				throw;
 			}
 			finally
@@ -409,7 +420,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// The count query must run after the page reader is closed, because both use the same
 			// transaction connection.
-			object objCount = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
+			object objCount = null;
+			try
+			{
+				objCount = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
+			}
+			catch(Exception)
+			{
+				if (mustCloseReader && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
+			}
 			count = Convert.ToInt32(objCount);
 			
 			if (mustCloseReader)
@@ -587,6 +610,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			//Added for identity
@@ -595,7 +621,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 		    // The row read here is not used to change the entity. The key is caller-supplied, so
 		    // no identity value is read back.
-		    DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperIdentity);
+		    reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperIdentity);
 			
 			if(reader.HasRows)
 			{
@@ -605,6 +631,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 				
 			reader.Close();
+			}
+			catch(Exception)
+			{
+				if (reader != null)
+				{
+					reader.Close();
+				}
+				if (retresult && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
+			}
 			
 			if (retresult)
 			{
@@ -651,6 +690,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// The entity is dropped from the tracking cache so that stale state is not served
@@ -663,7 +705,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			//added for identity 
 			DbCommand commandWrapperIdentity = DbCommandProvider.GetCommandWrapper(database, "ComputerDomainStatusStates_GetByDs_DomStatusCode", this._useStoredProcedure, this._providerInvariantName);
 			database.AddInParameter(commandWrapperIdentity, "@Ds_DomStatusCode", DbType.Int32, entity.Ds_DomStatusCode);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperIdentity);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperIdentity);
 			
 			if(reader.HasRows)
 			{
@@ -674,6 +716,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 
 			reader.Close();
+			}
+			catch(Exception)
+			{
+				if (reader != null)
+				{
+					reader.Close();
+				}
+				if (retresult && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
+			}
 			
 			if (retresult)
 			{
