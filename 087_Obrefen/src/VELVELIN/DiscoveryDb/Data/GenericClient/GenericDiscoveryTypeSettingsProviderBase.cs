@@ -96,7 +96,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get {return _providerInvariantName;}
-			set {_providerInvariantName = value;}
+			set {_providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value);}
 		}
 		#endregion
 		
@@ -161,7 +161,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             count = -1;
 
             // A semicolon is treated as a statement separator and never passed on.
-            if(whereClause.IndexOf(";") > -1)
+            if(whereClause != null && whereClause.IndexOf(";") > -1)
             {
                 return new TList<DiscoveryTypeSettings>();
             }
@@ -172,7 +172,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
             bool searchUsingOR = false;
             // ok for sql injection, only select == 1 is executed
-            if(whereClause.IndexOf("OR") > 0)
+            if(whereClause != null && whereClause.IndexOf(" OR ") > 0)
             {
                 searchUsingOR = true;
             }
@@ -183,11 +183,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			usedDatabase.AddInParameter(dbCommand, "@Dt_DiscoveryTypeMaxAvailable", DbType.Int32, System.DBNull.Value);
 
             // Splitting on AND/OR is case-sensitive and runs before lowercasing, so "and"/"or" in
-            // lowercase stay inside a statement and end up in the value. The replace also hits
-            // those letters inside values, e.g. 'ORANGE' becomes '|ANGE' and splits in two.
-            whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+            // lowercase stay inside a statement and end up in the value. Only space-delimited
+            // operators split, so a value such as 'ORANGE' stays whole.
+            if (whereClause != null) whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			
-            string[] statements = whereClause.ToLower().Split('|');
+            string[] statements = whereClause == null ? new string[0] : whereClause.ToLower().Split('|');
             char[] specials = "=".ToCharArray();
             char[] apostrophes = "'".ToCharArray();			
 			
@@ -404,6 +404,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             }
             catch (Exception)
             {
+                if (reader != null) reader.Close();
+                if (isTransactionManagerAvailable == false && transactionManager.IsOpen)
+                {
+                    transactionManager.Rollback();
+                }
                 throw;
             }
             finally
@@ -418,12 +423,23 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// The count query uses the same filter as the page query but no paging, so count is
 			// the total number of matching rows.
-			object temp = Utility.ExecuteScalar(transactionManager, dbCommand);
-			count = Convert.ToInt32(temp);
-            if (isTransactionManagerAvailable == false)
-            {
-                transactionManager.Commit();
-            }
+			try
+			{
+				object temp = Utility.ExecuteScalar(transactionManager, dbCommand);
+				count = Convert.ToInt32(temp);
+				if (isTransactionManagerAvailable == false)
+				{
+					transactionManager.Commit();
+				}
+			}
+			catch (Exception)
+			{
+				if (isTransactionManagerAvailable == false && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
+			}
 			return entities;
 		}
 		#endregion
@@ -598,12 +614,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
                 transactionManager.BeginTransaction();
             }
+            DbDataReader identityReader = null;
+            try
+            {
             results = Utility.ExecuteNonQuery(transactionManager, dbCommand);
             dbCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.DiscoveryTypeSettingsLast_Insert", _useStoredProcedure, _providerInvariantName);
 
             // The row from this read is consumed but none of its values are copied onto the
             // entity.
-            DbDataReader identityReader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand);
+            identityReader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand);
 
             if (identityReader.HasRows) {
                 identityReader.Read();
@@ -613,6 +632,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             if (isTransactionManagerAvailable == false)
             {
                 transactionManager.Commit();
+            }
+            }
+            catch (Exception)
+            {
+                if (identityReader != null) identityReader.Close();
+                if (isTransactionManagerAvailable == false && transactionManager.IsOpen)
+                {
+                    transactionManager.Rollback();
+                }
+                throw;
             }
 			
 			// The key is supplied by the caller rather than generated, so the original key simply
@@ -661,6 +690,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
                 transactionManager.BeginTransaction();
             }
+            DbDataReader identityReader = null;
+            try
+            {
             results = Utility.ExecuteNonQuery(transactionManager, dbCommand);
 			// The entity is dropped from the tracking cache so later reads do not return the
 			// pre-update copy.
@@ -672,7 +704,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			dbCommand = DbCommandProvider.GetCommandWrapper(database, "DiscoveryTypeSettings_GetByDt_DiscoveryType", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(dbCommand, "@Dt_DiscoveryType", DbType.Int32, entity.Dt_DiscoveryType);
-			DbDataReader identityReader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand);
+			identityReader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand);
 			if (identityReader.HasRows) {
 				identityReader.Read();
 				
@@ -686,6 +718,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (isTransactionManagerAvailable == false)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (identityReader != null) identityReader.Close();
+				if (isTransactionManagerAvailable == false && transactionManager.IsOpen)
+				{
+					transactionManager.Rollback();
+				}
+				throw;
 			}
 			
 			entity.AcceptChanges();		
