@@ -77,7 +77,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName 
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 
 		#endregion
@@ -148,7 +148,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand dbCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.IANAPortInfo_Find", _useStoredProcedure, this._providerInvariantName);
 
 			bool useWildcard = false;
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				useWildcard = true;
 			}
@@ -160,7 +160,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			database.AddInParameter(dbCommand, "@PortDescription", DbType.AnsiString, DBNull.Value);
 
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] arrayWhere = whereClause.ToLower().Split('|');
 			char[] splitChar =  { '=' };
 			char[] splitChar2 = { '\'' };
@@ -357,6 +357,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			} 
 			catch (Exception) 
 			{ 
+				if (reader != null) reader.Close();
+				if (localTransaction) transactionManager.Rollback();
 				throw; 
 			} 
 			finally 
@@ -373,7 +375,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(cmdCount, "@OrderBy", DbType.String, orderBy ); 
 			
 
-			object objCount = Utility.ExecuteScalar( transactionManager, cmdCount );
+			object objCount;
+			try
+			{
+				objCount = Utility.ExecuteScalar( transactionManager, cmdCount );
+			}
+			catch
+			{
+				if (localTransaction) transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(objCount);
  
 			if (localTransaction != false) 
@@ -546,17 +557,27 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, dbCommand);
 			
 			// retrieve last inserted item from database
 			DbCommand dbCommand2 =  DbCommandProvider.GetCommandWrapper(database, "dbo.IANAPortInfoLast_Insert", _useStoredProcedure, this._providerInvariantName);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
 		
 			if (reader.HasRows)
 			{
 				reader.Read();
 			 }
 			 reader.Close();
+			}
+			catch
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction) transactionManager.Rollback();
+				throw;
+			}
  
 			if (localTransaction)
 			{
@@ -602,6 +623,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, dbCommand);
 			if (DataRepository.Provider.EnableEntityTracking)
 			{
@@ -612,13 +636,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand dbCommand2 =  DbCommandProvider.GetCommandWrapper(database, "IANAPortInfo_GetByPortNumber", _useStoredProcedure, this._providerInvariantName);
 			database.AddInParameter(dbCommand2, "@PortNumber", DbType.Int32, entity.PortNumber);
 			
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
 			if (reader.HasRows)
 			{
 				reader.Read();
 				entity.OriginalPortNumber = entity.PortNumber;
 	}
 			reader.Close();
+			}
+			catch
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction) transactionManager.Rollback();
+				throw;
+			}
 	 
 			if (localTransaction)
 			{
