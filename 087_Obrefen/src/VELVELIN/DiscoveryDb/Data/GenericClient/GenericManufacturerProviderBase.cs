@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.ComponentModel;
+using System.Text.RegularExpressions;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Obrefen.CWW.DiscoveryDb.Entities;
 using Obrefen.CWW.DiscoveryDb.Data;
@@ -62,7 +63,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 	
 		
@@ -120,7 +121,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			DbCommand dbCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.manufacturer_Find", _useStoredProcedure, _providerInvariantName);
 			bool bSearchUsingOR = false;
-			if(whereClause.IndexOf("OR") > 0) {
+			if(whereClause.IndexOf(" OR ") > 0) {
 				bSearchUsingOR = true;
 			}
 			database.AddInParameter(dbCommandWrapper, "@SearchUsingOR", System.Data.DbType.Boolean, bSearchUsingOR);
@@ -144,7 +145,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					database.AddInParameter(dbCommandWrapper, "@M_siteURL", System.Data.DbType.String, DBNull.Value);
 							
 			// parse the filter conditions
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = Regex.Replace(whereClause, @"\s+(AND|OR)\s+", "|");
 			string[] args = whereClause.ToLower().Split('|');
 			char[] splitter = {'='};
 			foreach(string arg in args){
@@ -305,6 +306,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (hadToCreateTransaction) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -317,7 +320,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(dbCommandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(dbCommandWrapper, "@OrderBy", DbType.String, orderBy);
 			
-			object _count = Utility.ExecuteScalar(transactionManager, dbCommandWrapper);
+			object _count;
+			try
+			{
+				_count = Utility.ExecuteScalar(transactionManager, dbCommandWrapper);
+			}
+			catch(Exception)
+			{
+				if (hadToCreateTransaction) transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(_count);
 			if (hadToCreateTransaction) transactionManager.Commit();
 			return rows;
@@ -553,15 +565,25 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, dbCommandWrapper);
 
 			DbCommand identityCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.manufacturerLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (DbDataReader) Utility.ExecuteReader(transactionManager, identityCommand);
+			reader = (DbDataReader) Utility.ExecuteReader(transactionManager, identityCommand);
 			if (reader.HasRows)
 			{
 				reader.Read();
 			}
 			reader.Close();
+			}
+			catch(Exception)
+			{
+				if (reader != null) reader.Close();
+				if (hadToCreateTransaction) transactionManager.Rollback();
+				throw;
+			}
 			
 			if (hadToCreateTransaction)
 			{
@@ -615,6 +637,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, dbCommandWrapper);
 			
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -625,7 +650,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand identityCommand = DbCommandProvider.GetCommandWrapper(database, "manufacturer_GetByM_manufacturerID", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(identityCommand, "@M_manufacturerID", System.Data.DbType.Int32, entity.M_manufacturerID);
 			      
-			DbDataReader reader = (DbDataReader) Utility.ExecuteReader(transactionManager, identityCommand);
+			reader = (DbDataReader) Utility.ExecuteReader(transactionManager, identityCommand);
 		   
 			if (reader.HasRows)
 			{
@@ -633,6 +658,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				entity.OriginalM_manufacturerID = entity.M_manufacturerID;
 			}
 			reader.Close();
+			}
+			catch(Exception)
+			{
+				if (reader != null) reader.Close();
+				if (hadToCreateTransaction) transactionManager.Rollback();
+				throw;
+			}
 			
 			if (hadToCreateTransaction)
 			{
