@@ -28,8 +28,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		bool _useStoredProcedure;
 		string _providerInvariantName;
 		/// <summary>
-		/// Set only by the three-argument constructor; after the parameterless constructor it stays
-		/// null and every method that builds a GenericDatabase depends on it.
+		/// Set by the three-argument constructor or by ProviderInvariantName; every method that
+		/// builds a GenericDatabase depends on it.
 		/// </summary>
 		DbProviderFactory _providerFactory;
 		#endregion
@@ -72,6 +72,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			set
 			{
 				_providerInvariantName = value;
+				_providerFactory = DbProviderFactories.GetFactory(value);
 			}
 			get
 			{
@@ -89,8 +90,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}//End Constructor
     
 		/// <summary>
-		/// Resolves the DbProviderFactory once here, so changing ProviderInvariantName later does
-		/// not change the factory that commands use.
+		/// Resolves the DbProviderFactory here; setting ProviderInvariantName later resolves it
+		/// again.
 		/// </summary>
 		public GenericMethodSettingsSweepSettingsProviderBase (string connectionString, bool useStoredProcedure, string providerInvariantName)
 			{
@@ -198,7 +199,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// A case-sensitive search that skips position 0, so only an upper-case OR after the
 			// first character switches the procedure to OR matching.
 			bool searchUsingOR = false;
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 				searchUsingOR = true;
 
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, spName, this.UseStoredProcedure, this._providerInvariantName);
@@ -211,7 +212,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@SweepSettingPK", DbType.Int32, DBNull.Value);
 
 			// replace "and" to "|", later we split with | delimiter.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			// Splitting happens before lower-casing, so only upper-case AND and OR act as
 			// separators; "a and b" stays one part and fails the checks below.
 			string[] parts = whereClause.ToLower().Split(new char[] {'|'});
@@ -648,6 +649,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch ( Exception )
 			{
+				if (reader != null) reader.Close();
+				if (mustCloseReader) transactionManager.Rollback();
 				// Rethrowing keeps the original stack trace; the finally block still closes the
 				// reader.
 				throw;
@@ -664,7 +667,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper2, "@OrderBy", DbType.String, orderBy);
 			// The count is read from a second procedure, so it reflects the whereClause rather
 			// than the page size.
-			object resultObj = Utility.ExecuteScalar(transactionManager, commandWrapper2);
+			object resultObj;
+			try
+			{
+				resultObj = Utility.ExecuteScalar(transactionManager, commandWrapper2);
+			}
+			catch ( Exception )
+			{
+				if (mustCloseReader) transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(resultObj);
 			
 			// Only a transaction created here is committed; a caller's transaction is left open
@@ -816,20 +828,30 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
-			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
-			
-			// ======================================================
-			// Start; Retrieve primary key values from Last Insert Id
-			// ======================================================
-			DbCommand commandWrapperRetrievePK = DbCommandProvider.GetCommandWrapper(database, "dbo.MethodSettingsSweepSettingsLast_Insert", this.UseStoredProcedure, this._providerInvariantName);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader( transactionManager, commandWrapperRetrievePK);
-			// If the lookup returns no row, entity.PrimKey keeps its previous value.
-			if (reader.HasRows)
+			DbDataReader reader = null;
+			try
 			{
-				reader.Read();
-				entity.PrimKey = (Int32)reader["PrimKey"];
+				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+				
+				// ======================================================
+				// Start; Retrieve primary key values from Last Insert Id
+				// ======================================================
+				DbCommand commandWrapperRetrievePK = DbCommandProvider.GetCommandWrapper(database, "dbo.MethodSettingsSweepSettingsLast_Insert", this.UseStoredProcedure, this._providerInvariantName);
+				reader = (DbDataReader)Utility.ExecuteReader( transactionManager, commandWrapperRetrievePK);
+				// If the lookup returns no row, entity.PrimKey keeps its previous value.
+				if (reader.HasRows)
+				{
+					reader.Read();
+					entity.PrimKey = (Int32)reader["PrimKey"];
+				}
+				reader.Close();
 			}
-			reader.Close();
+			catch ( Exception )
+			{
+				if (reader != null) reader.Close();
+				if (mustCloseConnection) transactionManager.Rollback();
+				throw;
+			}
 			// ====================================================
 			// End; Retrieve primary key values from Last Insert Id
 			// ====================================================
@@ -886,27 +908,37 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
-			// A failure here throws before the commit, leaving a locally created transaction
-			// uncommitted.
-			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+			DbDataReader reader = null;
+			try
+			{
+				// A failure here throws before the commit, and a locally created transaction is
+				// rolled back.
+				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
-			if (DataRepository.Provider.EnableEntityTracking)
-			{
-				EntityManager.StopTracking(entity.EntityTrackingKey);
-			}
-			
-			// Reload Identity values and Defaults.
-			DbCommand commandWrapper2 = DbCommandProvider.GetCommandWrapper(database, "MethodSettingsSweepSettings_GetByPrimKey", this.UseStoredProcedure, this._providerInvariantName);
-			database.AddInParameter(commandWrapper2, "@PrimKey", DbType.Int32, entity.PrimKey);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader( transactionManager, commandWrapper2);
-			if (reader.HasRows)
-			{
-				// The row is read but no values are copied back, so the entity keeps the values it
-				// was saved with.
-				reader.Read();
+				if (DataRepository.Provider.EnableEntityTracking)
+				{
+					EntityManager.StopTracking(entity.EntityTrackingKey);
+				}
 				
+				// Reload Identity values and Defaults.
+				DbCommand commandWrapper2 = DbCommandProvider.GetCommandWrapper(database, "MethodSettingsSweepSettings_GetByPrimKey", this.UseStoredProcedure, this._providerInvariantName);
+				database.AddInParameter(commandWrapper2, "@PrimKey", DbType.Int32, entity.PrimKey);
+				reader = (DbDataReader)Utility.ExecuteReader( transactionManager, commandWrapper2);
+				if (reader.HasRows)
+				{
+					// The row is read but no values are copied back, so the entity keeps the values it
+					// was saved with.
+					reader.Read();
+					
+				}
+				reader.Close();
 			}
-			reader.Close();
+			catch ( Exception )
+			{
+				if (reader != null) reader.Close();
+				if (mustCloseConnection) transactionManager.Rollback();
+				throw;
+			}
 
 			// Only a transaction created in this method is committed here.
 			if (mustCloseConnection)
