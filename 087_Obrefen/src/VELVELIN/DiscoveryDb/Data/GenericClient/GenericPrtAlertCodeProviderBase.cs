@@ -67,7 +67,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get {return _providerInvariantName;}
-			set {_providerInvariantName = value;}
+			set {_providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value);}
 		}
 		#endregion
 
@@ -139,7 +139,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			Database database = new GenericDatabase(_connectionString, _providerFactory);
 			DbCommand dbCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.PrtAlertCode_Find", _useStoredProcedure, _providerInvariantName);	
 			bool searchUsingOR = false;
-			if ( whereClause.IndexOf("OR") > 0)
+			if ( whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -150,7 +150,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(dbCommand, "@PrtAlertCodeType", DbType.AnsiString, System.DBNull.Value);
 			database.AddInParameter(dbCommand, "@PrtAlertCodeDesc", DbType.AnsiStringFixedLength, System.DBNull.Value);
 	
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|"); // get rid of operators, only care about values
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|"); // get rid of operators, only care about values
 			string[] clauseItems = whereClause.ToLower().Split('|');
 			char[] equalOperator = {'='};
 			char[] quote = {'\''};
@@ -343,6 +343,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (closeReader) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -353,7 +355,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand dbCommandGetCount = DbCommandProvider.GetCommandWrapper(database, "dbo.PrtAlertCode_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);	
 			database.AddInParameter(dbCommandGetCount, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(dbCommandGetCount, "@OrderBy", DbType.String, orderBy);
-			object o = Utility.ExecuteScalar(transactionManager, dbCommandGetCount);
+			object o;
+			try
+			{
+				o = Utility.ExecuteScalar(transactionManager, dbCommandGetCount);
+			}
+			catch
+			{
+				if (closeReader) transactionManager.Rollback();
+				throw;
+			}
 			count = Convert.ToInt32(o);
 				
 			if(closeReader) transactionManager.Commit();
@@ -513,17 +524,27 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, dbCommand);
 
 			#region PrtAlertCodeLast
 			DbCommand dbCommand2 = DbCommandProvider.GetCommandWrapper(database, "dbo.PrtAlertCodeLast_Insert", _useStoredProcedure, _providerInvariantName);
 
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
 			if (reader.HasRows)
 			{
 				reader.Read();
 			}
 			reader.Close();
+			}
+			catch
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction) transactionManager.Rollback();
+				throw;
+			}
 						
 			#endregion
 			
@@ -564,6 +585,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, dbCommand);
 
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -575,7 +599,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand dbCommand2 = DbCommandProvider.GetCommandWrapper(database, "PrtAlertCode_GetByPrtAlertCode", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(dbCommand2, "@PrtAlertCode", DbType.Int32, entity.PrtAlertCode);
 			
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, dbCommand2);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -583,6 +607,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				entity.OriginalPrtAlertCode = entity.PrtAlertCode;
 			}
 			reader.Close();
+			}
+			catch
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction) transactionManager.Rollback();
+				throw;
+			}
             
 			if (localTransaction)
 			{
