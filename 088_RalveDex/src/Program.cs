@@ -146,7 +146,8 @@ namespace RalveDex
       // that exception is not caught here.
       EventLog.WriteEntry("RalveDex", string.Format("{0}\n\n{1}", userMsg, ex.ToString()));
 
-      MessageBox.Show(userMsg, "RalveDex", MessageBoxButtons.OK, MessageBoxIcon.Information);
+      MessageBox.Show(userMsg, "RalveDex", MessageBoxButtons.OK, MessageBoxIcon.Information,
+                      MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
     }
   } //class Program
 }
