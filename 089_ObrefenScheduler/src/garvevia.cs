@@ -70,6 +70,8 @@ class GarveVia
 
 			// call the wakeup method with the parameter and the event name
 			meth = o.GetType().GetMethod("wakeUp");
+			if (meth == null)
+				throw new MissingMethodException(className, "wakeUp");
 			// Builds one slot per declared parameter so Invoke gets the right count; slots that
 			// are not filled stay null.
 			object[] wakeupArgs = new object[meth.GetParameters().Length];
