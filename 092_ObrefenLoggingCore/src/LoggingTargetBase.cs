@@ -78,7 +78,7 @@ namespace Obrefen.Logging.Core
             foreach (var keyValuePair in source)
             {
                if (!String.IsNullOrEmpty(keyValuePair.Key) && !target.ContainsKey(keyValuePair.Key))
-                  target[keyValuePair.Key] = (keyValuePair.Value).ToString();
+                  target[keyValuePair.Key] = (keyValuePair.Value)?.ToString();
             }
          }
       }
