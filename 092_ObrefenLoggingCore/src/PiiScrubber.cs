@@ -317,7 +317,7 @@ namespace Obrefen.Logging.Core
             }
 
             var result = string.Copy(input);
-            foreach (var partToScrub in partsToScrub)
+            foreach (var partToScrub in partsToScrub.OrderByDescending(p => p.Length))
             {
                 try
                 {
