@@ -29,6 +29,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
                     $"GenesisAadHelper.GetUiParams: It is not OAuth authentication {JsonConvert.SerializeObject(authResponse)}",
                     "UserAuthentication"
                 );
+                return new Dictionary<string, string>();
             }
             var ssoToken = await jop.GetTokens();
             ClientLogger.LogInfo($"GetUiParams.GetToken: {ssoToken?.Count ?? 0}", "UserAuthentication");
