@@ -67,10 +67,21 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
 
             // Attached only after the browser core is ready.
             _webView2.NavigationStarting += webView21_NavigationStarting;
+            _webViewReady = true;
+            if (_pendingNavigateUri != null)
+            {
+                _webView2.Source = new Uri(_pendingNavigateUri);
+                _pendingNavigateUri = null;
+            }
         }
 
         public void Navigate(string navigateUri)
         {
+            if (!_webViewReady)
+            {
+                _pendingNavigateUri = navigateUri;
+                return;
+            }
             _webView2.Source = new Uri(navigateUri);
         }
 
@@ -173,5 +184,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
         private IContainer components = null;
         private WebView2 _webView2;
         private Obrefen.Cloud.CommonVPClient.XmlFile.WebView2Environment _webView2Environemnt;
+        private bool _webViewReady;
+        private string _pendingNavigateUri;
     }
 }
