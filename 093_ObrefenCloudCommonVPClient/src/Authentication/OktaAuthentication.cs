@@ -24,8 +24,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
         private OktaAuthForm _authForm;
         private OktaTokenResponse _tokenResponse;
         /// <summary>
-        /// Shared across calls to GetTokens; a second call on the same instance would hit Add on
-        /// existing keys and throw.
+        /// Replaced at each call to GetTokens, so a second call on the same instance starts empty.
         /// </summary>
         private Dictionary<string, string> _tokens = new Dictionary<string, string>();
 
@@ -44,6 +43,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
             // Cookies are cleared before every sign-in so the embedded browser starts without a
             // previous session.
             ClearCookies();
+            _tokens = new Dictionary<string, string>();
             GetNativeApp();
             if (_nativeApp == null)
             {
@@ -111,6 +111,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
                 if (string.IsNullOrEmpty(_tokenResponse.id_token))
                 {
                     ClientLogger.Log("Cached Okta Token doesn't have Id_token", "CommonVPClient", ClientLogLevel.Warning, null);
+                    _tokenResponse = null;
                     return;
                 }
                 // The later checks rely on Parse returning null for an unreadable token rather
@@ -119,12 +120,19 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
                 if (token == null)
                 {
                     ClientLogger.Log("Cached Okta Token doesn't have valid Id_token", "CommonVPClient", ClientLogLevel.Error, null);
+                    _tokenResponse = null;
                     return;
                 }
                 if (string.IsNullOrEmpty(token.UPN) || string.IsNullOrEmpty(token.Issuer))
                 {
                     _tokenResponse = null;
                     ClientLogger.Log($"Okta cached token doesn't have identifier, email or issueruri:{JsonConvert.SerializeObject(token)}", "CommonVPClient", ClientLogLevel.Warning, null);
+                    return;
+                }
+                if (string.Compare(token.UPN, _email, true) != 0)
+                {
+                    _tokenResponse = null;
+                    ClientLogger.Log("Okta cached token belongs to a different user", "CommonVPClient", ClientLogLevel.Warning, null);
                     return;
                 }
 
