@@ -37,6 +37,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
             // Cookies are cleared first so an earlier browser session can't answer the login page
             // on its own.
             ClearCookies();
+            _tokens = new Dictionary<string, string>();
             GetNativeApp();
             if (_nativeApp == null)
             {
@@ -98,12 +99,14 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
                 if (string.IsNullOrEmpty(_openIdTokenResponse.id_token))
                 {
                     ClientLogger.Log("Cached Okta Token doesn't have Id_token", "CommonVPClient", ClientLogLevel.Warning);
+                    _openIdTokenResponse = null;
                     return;
                 }
                 var idToken = OktaIdToken.Parse(_openIdTokenResponse.id_token);
                 if (idToken == null)
                 {
                     ClientLogger.Log(string.Format("Cached Okta Token doesn't have valid Id_token:{0}", _openIdTokenResponse.id_token), "CommonVPClient", ClientLogLevel.Error);
+                    _openIdTokenResponse = null;
                     return;
                 }
                 // A cached token needs a user identifier (UPN or email) and an issuer, or it is
