@@ -71,6 +71,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
                 _webView2.CoreWebView2.AddWebResourceRequestedFilter("*", CoreWebView2WebResourceContext.All, CoreWebView2WebResourceRequestSourceKinds.All);
             }
 
+            _webView2.CoreWebView2.WebResourceRequested -= CoreWebView2_WebResourceRequested;
             _webView2.CoreWebView2.WebResourceRequested += CoreWebView2_WebResourceRequested;
 
             // Without a host the control is never parented, so nothing is shown and the exchange
@@ -114,7 +115,14 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
         public IDictionary<string, string> AttemptSilentSSO(int? timeoutInSeconds = null)
         {
             // Blocks the caller until the control is initialised, because RedirectToIDP needs it.
-            LoadAsync().ConfigureAwait(continueOnCapturedContext: false).GetAwaiter().GetResult();
+            // Messages are pumped meanwhile so continuations posted to this thread can run.
+            var loadTask = LoadAsync();
+            while (!loadTask.IsCompleted)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            loadTask.GetAwaiter().GetResult();
 
             RedirectToIDP();
 
