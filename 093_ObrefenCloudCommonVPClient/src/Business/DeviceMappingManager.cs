@@ -385,12 +385,12 @@ namespace Obrefen.Cloud.CommonVPClient.Business
             DeviceDriverMapping mapping;
             if (TryGet(deviceId, out mapping))
             {
-                // Unlike the driver overload, name comparison here does not trim and throws if
-                // either stored or given name is null; a missing package file also forces an
+                // Unlike the driver overload, name comparison here does not trim and a null name
+                // matches only a null name; a missing package file also forces an
                 // install.
                 return (!mapping.DefinitionFileId.Equals(definitionFileId) ||
                     mapping.DefinitionFileVersion != version ||
-                    !mapping.DeviceName.Equals(deviceName, StringComparison.InvariantCultureIgnoreCase) ||
+                    !string.Equals(mapping.DeviceName, deviceName, StringComparison.InvariantCultureIgnoreCase) ||
                     (!File.Exists(GetDefinitionFilePath(definitionFileId, version))));
             }
 
