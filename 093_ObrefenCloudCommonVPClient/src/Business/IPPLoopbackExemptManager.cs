@@ -91,11 +91,10 @@ namespace Obrefen.Cloud.CommonVPClient.Business
 
                         return "";
                     }
-                    // Both streams are read to the end before waiting, which blocks until the
-                    // process closes them; stdout is read fully first, so heavy stderr output can
-                    // stall it.
-                    string output = process.StandardOutput.ReadToEnd();
-                    string error = process.StandardError.ReadToEnd();
+                    // Both streams are read concurrently while waiting, so neither can fill up
+                    // and the timeout still applies.
+                    var outputTask = process.StandardOutput.ReadToEndAsync();
+                    var errorTask = process.StandardError.ReadToEndAsync();
                     bool exited = process.WaitForExit(_ippWaitTimeout);
                     if (!exited && !process.HasExited)
                     {
@@ -112,6 +111,8 @@ namespace Obrefen.Cloud.CommonVPClient.Business
                         }
                         return "";
                     }
+                    string output = outputTask.Result;
+                    string error = errorTask.Result;
                     ClientLogger.Log($"The IPPLoopback process to execute the command arguments {arguments} exited with code {process.ExitCode}", "DeviceIPPManager", ClientLogLevel.Information, "IPPInstallation");
                     if (!string.IsNullOrWhiteSpace(error))
                     {
