@@ -40,11 +40,11 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             }
             catch (Exception ex)
             {
-                ClientLogger.Log(String.Format(@"DeviceName: {0}, DeviceDriverId : {1}, Model: {2} Message: {3}", installInfo.Device.DeviceName, installInfo.Device.DeviceDriver.DeviceDriverId, installInfo.Device.DeviceDriver.Model, ex.Message), "ClientExec", ClientLogLevel.Error);
+                ClientLogger.Log(String.Format(@"DeviceName: {0}, DeviceDriverId : {1}, Model: {2} Message: {3}", installInfo.Device.DeviceName, installInfo.Device.DeviceDriver?.DeviceDriverId, installInfo.Device.DeviceDriver?.Model, ex.Message), "ClientExec", ClientLogLevel.Error);
                 result = new InstallResult() { Success = false, InternalMessage = ex.Message };
             }
 
-            ClientLogger.Log(String.Format(@"DeviceName: {0}, DeviceDriverId : {1}, Model: {2} Success: {3}, Message: {4}", installInfo.Device.DeviceName, installInfo.Device.DeviceDriver.DeviceDriverId, installInfo.Device.DeviceDriver.Model, result.Success, result.InternalMessage), "ClientExec", ClientLogLevel.Information);
+            ClientLogger.Log(String.Format(@"DeviceName: {0}, DeviceDriverId : {1}, Model: {2} Success: {3}, Message: {4}", installInfo.Device.DeviceName, installInfo.Device.DeviceDriver?.DeviceDriverId, installInfo.Device.DeviceDriver?.Model, result.Success, result.InternalMessage), "ClientExec", ClientLogLevel.Information);
 
             return result;
         }
@@ -236,9 +236,9 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
                             return DriverConfigUpdateEligibilityResult.CreateIneligibleResult(); //Not initial case. File exist, and SHA512 didn't update
                         else
                         {
-                            if (File.Exists(driverConfigCurrentPath))
+                            if (File.Exists(PathUtils.GetDriverConfigurationFile()))
                             {
-                                string driverConfigSHA512 = HashGenerator.GetHashSha512(driverConfigCurrentPath);
+                                string driverConfigSHA512 = HashGenerator.GetHashSha512(PathUtils.GetDriverConfigurationFile());
                                 if (fileContent == driverConfigSHA512)
                                     return DriverConfigUpdateEligibilityResult.CreateEligibleResult(); //Initial case This SHA512 sidecar file exist. Driver configuration stored compare to current sidecar
                                 else
@@ -321,7 +321,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
         }
 
         /// <summary>
-        /// Grants everyone full control access to the passed in directory when creating it.
+        /// Grants everyone read access and administrators and the system full control to the passed in directory when creating it.
         /// If directory already exists, it keeps the current access rules that might have been applied in a previous execution
         /// </summary>
         private static void CreateDriverConfigurationFileDirectory(string xmlFilePath)
@@ -332,7 +332,14 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
 
                 SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
 
-                sec.AddAccessRule(new FileSystemAccessRule(everyone, FileSystemRights.FullControl, AccessControlType.Allow));
+                SecurityIdentifier admins = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
+                SecurityIdentifier system = new SecurityIdentifier(WellKnownSidType.LocalSystemSid, null);
+                InheritanceFlags inherit = InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit;
+
+                sec.SetAccessRuleProtection(true, false);
+                sec.AddAccessRule(new FileSystemAccessRule(everyone, FileSystemRights.ReadAndExecute, inherit, PropagationFlags.None, AccessControlType.Allow));
+                sec.AddAccessRule(new FileSystemAccessRule(admins, FileSystemRights.FullControl, inherit, PropagationFlags.None, AccessControlType.Allow));
+                sec.AddAccessRule(new FileSystemAccessRule(system, FileSystemRights.FullControl, inherit, PropagationFlags.None, AccessControlType.Allow));
 
                 Directory.CreateDirectory(xmlFilePath, sec);
             }
