@@ -32,6 +32,8 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             startInfo.RedirectStandardOutput = true;
 
             Process process = Process.Start(startInfo);
+            var stdErrTask = process.StandardError.ReadToEndAsync();
+            var stdOutTask = process.StandardOutput.ReadToEndAsync();
             process.WaitForExit();
 
             var stdErr = string.Empty;
@@ -39,7 +41,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             {
                 if (process.StandardError != null)
                 {
-                    stdErr = process.StandardError.ReadToEnd();
+                    stdErr = stdErrTask.Result;
                 }
             }
             catch (Exception ex)
@@ -52,7 +54,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             {
                 if (process.StandardOutput != null)
                 {
-                    stdOut = process.StandardOutput.ReadToEnd();
+                    stdOut = stdOutTask.Result;
                 }
             }
             catch (Exception ex)
