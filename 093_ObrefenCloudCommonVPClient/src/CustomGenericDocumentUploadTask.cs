@@ -42,7 +42,7 @@ namespace Obrefen.Cloud.CommonVPClient
             var args = new TaskEventArgs
             {
                 IsAuthenticationError = false,
-                Succeed = true,
+                Succeed = !(e.Result is Exception),
                 UserState = e.Result
             };
 
@@ -59,6 +59,7 @@ namespace Obrefen.Cloud.CommonVPClient
             {
                 ClientLogger.Log($"CustomGenericDocumentUploadTask excep: {eEx.Message}:{eEx.StackTrace}"
                     , LogComponentName.JobSubmission, ClientLogLevel.Error);
+                e.Result = eEx;
             }
         }
 
