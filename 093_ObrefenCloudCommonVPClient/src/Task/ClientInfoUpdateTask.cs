@@ -112,7 +112,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 {
                     var urlIndex = token.IndexOf("UserEmail", StringComparison.InvariantCultureIgnoreCase);
 
-                    if (urlIndex > 0)
+                    if (urlIndex >= 0)
                     {
                         loggedInUser = token.Substring(urlIndex + 10);
                     }
@@ -133,7 +133,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 {
                     var urlIndex = token.IndexOf("HomeAccountId", StringComparison.InvariantCultureIgnoreCase);
 
-                    if (urlIndex > 0)
+                    if (urlIndex >= 0)
                     {
                         // The offset 14 skips the thirteen letters of "HomeAccountId" plus one
                         // separator. A value that is not a Guid throws.
@@ -156,7 +156,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 {
                     var urlIndex = token.IndexOf("IsUserAuthenticated", StringComparison.InvariantCultureIgnoreCase);
 
-                    if (urlIndex > 0)
+                    if (urlIndex >= 0)
                     {
                         // The offset 20 skips the nineteen letters of "IsUserAuthenticated" plus
                         // one separator.
