@@ -180,7 +180,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                     LPRQueueName = virtualPrintDeviceInformation.LPRQueueName,
                     RAWPortNumber = virtualPrintDeviceInformation.RawPortNumber,
                     UserName = virtualPrintDeviceInformation.UserName,
-                    ContentFilePath = job.GetJobContentFilePath(),
+                    ContentFilePath = jobContentFileInfo.FullName,
                     DocumentName = job.GetDocumentName(),
                     FileSize = job.GetSize(),
                     AccountingDetail = context.AccountingDetail,
@@ -210,11 +210,11 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 var notifyComletion = notifyPrintStarting.ContinueWith((t, objState) =>
                 {
                     var state = (objState as Tuple<JobReleaseContext, PrintCompletedResult>);
-                    if (!state.Item1.IsBatchJob || (state.Item1.VirtualPrintDeviceInformation?.PreAuthorizationEnabled ?? false)) NotifyPrintCompleted(state.Item1, state.Item2);
+                    if (!state.Item1.IsBatchJob || (virtualPrintDeviceInformation?.PreAuthorizationEnabled ?? false)) NotifyPrintCompleted(state.Item1, state.Item2);
                 }, new Tuple<JobReleaseContext, PrintCompletedResult>(context, result));
                 // With pre-authorization, the release blocks until completion is reported;
                 // otherwise the notice runs in the background after the method returns.
-                if (context.VirtualPrintDeviceInformation?.PreAuthorizationEnabled ?? false) notifyComletion.Wait();
+                if (virtualPrintDeviceInformation?.PreAuthorizationEnabled ?? false) notifyComletion.Wait();
             }
             catch (Exception excep)
             {
@@ -257,9 +257,16 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                     var diagnosticsFilesRootPath = LocalUser.GetDiagnosticsJobFileDirectoryPath();
                     var diagnosticsFileFolderName = GetDiagnosticsJobFilesFolderName(context.JobId, context.JobSessionId);
                     var diagnosticsFilePath = Path.Combine(diagnosticsFilesRootPath, diagnosticsFileFolderName);
-                    // An exception here comes from the finally block and replaces the result, for
-                    // example when the job failed before jobDirectoryPath was set.
-                    CopyFilestoDiagnosticsFolder(jobDirectoryPath, diagnosticsFilePath);
+                    // A copy failure is only logged, for example when the job failed before
+                    // jobDirectoryPath was set, so the result is kept and Cleanup still runs.
+                    try
+                    {
+                        CopyFilestoDiagnosticsFolder(jobDirectoryPath, diagnosticsFilePath);
+                    }
+                    catch (Exception ex)
+                    {
+                        ClientLogger.Log($"ReleaseJobToDevice diagnostics copy failed for jobSession:{context.JobSessionId} excep:{ex.ToString()}", "TaskDispatcher", ClientLogLevel.Error);
+                    }
                 }
 
                 Cleanup(jobDirectoryPath);
