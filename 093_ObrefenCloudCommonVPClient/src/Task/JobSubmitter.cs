@@ -330,8 +330,8 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                         
                         uploadToCloud = false;
                         // The home-worker record is reported instead of uploading content. Its
-                        // status comes from SubmitHomeWorkerJobInformationToCloud, which reports
-                        // success even if the request failed and returned no session.
+                        // status comes from SubmitHomeWorkerJobInformationToCloud; a service or
+                        // network failure of the request reaches the catches below.
                         jobStatus = SubmitHomeWorkerJobInformationToCloud(homeWorkerJob);
                         break;
                     case SubmitWorkflow.OfflineCloudForHomeWorker:
@@ -669,7 +669,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
 
             // A non-empty session id marks a device-side job. A first part whose status text is
             // "Converted" marks agentless printing. No session id means a plain document upload.
-            if (jobSession.JobSessionId != Guid.Empty)
+            if (jobSession != null && jobSession.JobSessionId != Guid.Empty)
             {
                 jobStatus.JobPrintPath = JobPrintPath.DirectPrint;
                 if (jobSession.JobSessionParts != null && 0 < jobSession.JobSessionParts.Count && jobSession.JobSessionParts[0].JobStatus != null && "Converted" == jobSession.JobSessionParts[0].JobStatus.Status)
@@ -681,7 +681,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
             {
                 jobStatus.JobPrintPath = JobPrintPath.DocumentUpload;
             }
-            if (jobSession.Job != null && jobSession.Job.JobRelease != null)
+            if (jobSession != null && jobSession.Job != null && jobSession.Job.JobRelease != null)
             {
                 // The quick release code is passed back only when the cloud set up a release for
                 // the job.
@@ -810,6 +810,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
             catch (Exception ex)
             {
                 ClientLogger.Log(string.Format("Exception with Home Worker print, sending job information to cloud. Exception: {0}", ex), "JobSubmitter", ClientLogLevel.Error, null);
+                if (ex is ServiceProviderException || ex is WebException) throw;
                 return null;
             }
         }
