@@ -76,20 +76,14 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                             AutoInstallDefinitionFileMetadata definition = installParams.Definitions.FirstOrDefault(d => d.OperatingSystem.ToString() == clientOS.ToString());
                             if (definition == null)
                             {
-                                // If there is no definition for the current OS.
-                                if (installParams.Definitions.Any(d => d.OperatingSystem.ToString() == clientOS.ToString()))
-                                {
-                                    ClientLogger.LogDeviceInstallError(Name, null, string.Format(CultureInfo.InvariantCulture,
-                                        "There is no definition file for the current desktop operating system [{0}].", clientOS));
-                                    throw new PlatformNotSupportedException(string.Format(
-                                        Strings.SDE_PRINTER_FMTSTR_FAILED, installParams.DeviceName) + "  " + Strings.SDE_OPERATING_SYSTEM_NOT1);
-                                }
-
-                                // The log lists every operating system the definitions cover, so a
-                                // missing match can be traced.
+                                // If there is no definition for the current OS. The log lists every
+                                // operating system the definitions cover, so a missing match can be
+                                // traced.
                                 var definitionOsList = string.Join(", ", installParams.Definitions.Select(d => d.OperatingSystem.ToString()));
                                 ClientLogger.LogDeviceInstallError(Name, null, string.Format(CultureInfo.InvariantCulture,
                                     "There is no definition file for the current desktop operating system [{0}].Available definition operating systems:[{1}]", clientOS, definitionOsList));
+                                throw new PlatformNotSupportedException(string.Format(
+                                    Strings.SDE_PRINTER_FMTSTR_FAILED, installParams.DeviceName) + "  " + Strings.SDE_OPERATING_SYSTEM_NOT1);
                             }
                             else
                             {
