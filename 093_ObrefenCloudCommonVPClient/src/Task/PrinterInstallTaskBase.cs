@@ -36,20 +36,21 @@ namespace Obrefen.Cloud.CommonVPClient.Task
         {
             try
             {
-                // Reading e.Result rethrows when DoWork ended with an exception. The empty catch
-                // then swallows it, so in that case State is not set and no completed event is
-                // raised.
-                object result = e.Result;
+                // Reading e.Result rethrows when DoWork ended with an exception or was cancelled,
+                // so it is read only when the run ended normally.
+                bool ranToEnd = e.Error == null && !e.Cancelled;
+                object result = ranToEnd ? e.Result : null;
 
                 this.State = VirtualPrintTaskState.Completed;
 
                 TaskEventArgs eArgs = new TaskEventArgs();
                 eArgs.IsAuthenticationError = false;
-                // Every run that gets this far is reported as succeeded. Failures reach listeners
-                // only through progress events.
-                eArgs.Succeed = true;
+                // A run that ended with an exception or was cancelled is reported as failed. Other
+                // failures reach listeners only through progress events.
+                eArgs.Succeed = ranToEnd;
 
                 if (result != null) eArgs.StatusMessage = result.ToString();
+                else if (e.Error != null) eArgs.StatusMessage = e.Error.Message;
 
                 this.RaiseCompletedEvent(eArgs);
 
