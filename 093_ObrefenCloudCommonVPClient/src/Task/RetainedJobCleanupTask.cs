@@ -46,7 +46,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
             {
                 IsAuthenticationError = false,
                 Succeed = true,
-                UserState = e.Result
+                UserState = e.Error == null ? e.Result : null
             };
 
             RaiseCompletedEvent(completeReport);
