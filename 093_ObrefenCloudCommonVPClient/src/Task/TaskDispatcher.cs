@@ -422,9 +422,10 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 }
                 finally
                 {
-                    // The head of the queue is always dequeued, even if the steps above throw, so
-                    // the loop can move on.
-                    DequeueTask(sender);
+                    // The head of the queue is dequeued, even if the steps above throw, so the
+                    // loop can move on. An offline task started outside the queue leaves it alone.
+                    if (!(sender is VPOfflineTaskBase) || GetNextTask() == sender)
+                        DequeueTask(sender);
                 }
             }
         }
@@ -493,7 +494,10 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                     {
                         ClientLogger.Log(string.Format("Dequeuing Task [{0}].", taskFront.Name), "TaskDispatcher", ClientLogLevel.Information, "Dispatcher");
                     }
-                    taskFront.Dispose();
+                    // A task that failed for lack of a token is not disposed: it is queued again
+                    // once the authentication task gets one.
+                    if (taskFront != task || task.LastCompletedEventArgs == null || !task.LastCompletedEventArgs.IsAuthenticationError)
+                        taskFront.Dispose();
                 }
             }
         }
@@ -569,8 +573,8 @@ namespace Obrefen.Cloud.CommonVPClient.Task
         {
             AuthenticationTask task = AuthenticationTask.GetInstance(_taskDispatcherParam.AuthenticationForm);
             VirtualPrintTaskState currentState = task.GetState();
-            // When authentication is already running, the call does nothing and the given task is
-            // not attached as a child.
+            // When authentication is already running, the given task, if any, is attached as a
+            // child and nothing else is started.
             if (currentState == VirtualPrintTaskState.Ready)
             {
                 ClientLogger.Log("Authentication task has been started...", "TaskDispatcher", ClientLogLevel.Information, "Dispatcher");
@@ -586,6 +590,10 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 // Post runs the authentication UI on the UI thread without blocking the timer
                 // thread.
                 _uiContext.Post(task.StartAuthenticationTask, _taskDispatcherParam.AuthenticationToken);
+            }
+            else if (state is VirtualPrintTask)
+            {
+                task.ChildTasks.Add((VirtualPrintTask)state);
             }
         }
 
