@@ -167,6 +167,7 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
             var tasktimeStart = DateTime.Now;
          
             string iteration = string.Empty;
+            bool renamedToOriginal = false;
             try
             {
                 ClientLogger.Log("Applying Job Owner Email Address to file: " + JobFilePath, "JobContentProcessor", ClientLogLevel.Information);
@@ -187,6 +188,7 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
                         // because the new file is written under the original JobContent name that
                         // this rename frees.
                         RenameJobContentFileToOriginal();
+                        renamedToOriginal = true;
                         iteration += string.Format("RenameJobContentFileToOriginal execution time: {0}{1}",
                        DateTime.Now - tasktimeStart, Environment.NewLine);
 
@@ -200,10 +202,14 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
             {
                 ClientLogger.Log("Error Applying Job Owner Email Address to file: " + JobFilePath + Environment.NewLine +
                                          "Exception: " + ex.Message + Environment.NewLine + "StackTrace: " + ex.StackTrace, "JobContentProcessor", ClientLogLevel.Information);
-                // If the rename already happened before the failure, JobFilePath may no longer
-                // exist; the copy then fails and the empty catch in CreateOriginalJobContentFile
-                // swallows it.
-                CreateOriginalJobContentFile();
+                // If the rename already happened before the failure, the job file is restored
+                // from the _Original backup, which is kept.
+                if (renamedToOriginal)
+                {
+                    try { File.Copy(Path.Combine(_jobFolder, _jobContentOriginalFileName), JobFilePath, true); } catch { }
+                }
+                else
+                    CreateOriginalJobContentFile();
             }
             ClientLogger.Log(String.Format("Applied Job Owner Email Address to file: '{0}' in total of '{1}' seconds, bifurcation: {2}{3}", 
                 JobFilePath, DateTime.Now - tasktimeStart,
@@ -345,8 +351,8 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
                     originalJobContentStream.Seek(0, SeekOrigin.Begin);
                     int bytesRead1 = originalJobContentStream.Read(jobData, 0, jobData.Length);
                     // The text is lowercased only for detection; the replacements below search the
-                    // original-case text. Indexes measured here are character positions, so
-                    // bytesToReplace equals the byte length only when the header is plain ASCII.
+                    // original-case text. Indexes measured here are character positions; the XPIF
+                    // branch converts its cut to bytes, the others match bytes only for plain ASCII.
                     String content = Encoding.UTF8.GetString(jobData).ToLower();
 
 
@@ -357,7 +363,7 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
                         // The first block read is cut exactly after the marker. For example, if
                         // "</xpif>" starts at 500, bytesToReplace is 507, and only those 507 bytes
                         // go through the tag replacement.
-                        bytesToReplace = content.IndexOf("</xpif>") + "</xpif>".Length;
+                        bytesToReplace = Encoding.UTF8.GetByteCount(Encoding.UTF8.GetString(jobData).Substring(0, content.IndexOf("</xpif>") + "</xpif>".Length));
                         jobOriginatingUserDomainToken = (content.Contains("<job-originating-user-domain syntax=\"name\" xml:space=\"preserve\">")) ? true : false;
                         jobOriginatingUserNameToken = (content.Contains("<job-originating-user-name syntax=\"name\" xml:space=\"preserve\">")) ? true : false;
                         requestingUserNameToken = (content.Contains("<requesting-user-name syntax=\"name\" xml:space=\"preserve\">")) ? true : false;
