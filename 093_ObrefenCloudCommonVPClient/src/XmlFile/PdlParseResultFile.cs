@@ -126,13 +126,14 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
             info.UseShellExecute = false;
             info.ErrorDialog = false;
             info.WorkingDirectory = current;
-            // Standard error is redirected but never read; a parser that writes a lot to stderr
-            // could block until the timeout kills it.
+            // Standard error is redirected and drained asynchronously, so a parser that writes a
+            // lot to stderr does not block on a full pipe.
             info.RedirectStandardError = true;            
             info.CreateNoWindow = true;
 
             using (Process process = Process.Start(info))
             {
+                process.BeginErrorReadLine();
                 if (_parserSettings.UseTimeout)
                 {
                     process.WaitForExit(_parserSettings.TimeoutInMilliseconds);
@@ -177,6 +178,7 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
 
             using (Process process = Process.Start(info))
             {
+                process.BeginErrorReadLine();
                 if (_parserSettings.UseTimeout)
                 {
                     process.WaitForExit(_parserSettings.TimeoutInMilliseconds);
