@@ -38,8 +38,14 @@ namespace Obrefen.GARDETRA.WinFormsControls {
 			Text = BaseAppContext.ProductName;
 			lblAction.Text = actionText;
 			btnCancel.Text = "Cancel";
-			StartProgressThread();
-			StartWorkerThread();
+		}
+
+		protected override void OnLoad(EventArgs e) {
+			base.OnLoad(e);
+			if (m_workMethod != null) {
+				StartProgressThread();
+				StartWorkerThread();
+			}
 		}
 
 		public String Action {
@@ -57,11 +63,7 @@ namespace Obrefen.GARDETRA.WinFormsControls {
 				while (runThread) {
 					// The bar wraps to 0 at 100 and keeps cycling. The delay is not reset on wrap,
 					// so it keeps growing.
-					if (progressBar1.Value >= 100) {
-						progressBar1.Value = 0;
-					} else {
-						progressBar1.PerformStep();
-					}
+					Invoke(new MethodInvoker(StepProgress));
 					Thread.Sleep(msToWait);
 					if (progressBar1.Value >= 40) {
 						// From value 40 on, each step waits 1.2 times longer than the last: 500,
@@ -72,6 +74,14 @@ namespace Obrefen.GARDETRA.WinFormsControls {
 			} catch (ThreadInterruptedException) {
 			} catch (Exception ex) {
 				BaseAppContext.HandleException(ex);
+			}
+		}
+
+		private void StepProgress() {
+			if (progressBar1.Value >= 100) {
+				progressBar1.Value = 0;
+			} else {
+				progressBar1.PerformStep();
 			}
 		}
 
@@ -126,7 +136,7 @@ namespace Obrefen.GARDETRA.WinFormsControls {
 			// Unhooked first so Close does not run StopWorkerThread, which would abort this very
 			// thread.
 			Closing -= new CancelEventHandler(ProgressBox_Closing);
-			Close();
+			Invoke(new MethodInvoker(Close));
 			// Runs on the worker thread, after the dialog has closed.
 			m_onFinished(result);
 		}
