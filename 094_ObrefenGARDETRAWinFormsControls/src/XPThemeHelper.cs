@@ -18,10 +18,10 @@ namespace Obrefen.GARDETRA.WinFormsControls {
 		private extern static bool IsThemeActive();
 
 		[DllImport("uxtheme.dll", EntryPoint="OpenThemeData")]
-		private extern static int OpenThemeData(IntPtr hwnd, [In, MarshalAs(UnmanagedType.LPWStr)] string pszClassList);
+		private extern static IntPtr OpenThemeData(IntPtr hwnd, [In, MarshalAs(UnmanagedType.LPWStr)] string pszClassList);
 
 		[DllImport("uxtheme.dll", EntryPoint="GetThemeColor")]
-		private extern static int GetThemeColor(int hTheme, int Part, int State, int iColorID, out int ColorRef);
+		private extern static int GetThemeColor(IntPtr hTheme, int Part, int State, int iColorID, out int ColorRef);
 
 		[DllImport("uxtheme.dll", EntryPoint="GetThemeAppProperties")]
 		private extern static int GetThemeAppProperties();
@@ -47,9 +47,9 @@ namespace Obrefen.GARDETRA.WinFormsControls {
 			// No window is passed; theme data is opened by class name alone.
 			IntPtr hwnd = IntPtr.Zero;
 
-			int hTheme = OpenThemeData(hwnd, "TAB");
+			IntPtr hTheme = OpenThemeData(hwnd, "TAB");
 			// A zero handle means no theme data for "TAB", so fall back.
-			if (hTheme == 0) {
+			if (hTheme == IntPtr.Zero) {
 				return defaultColor;
 			}
 
