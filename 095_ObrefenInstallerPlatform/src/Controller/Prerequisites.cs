@@ -270,9 +270,10 @@ namespace Controller
 
                 ILoggerExtension.Output(logger, "Determined StartUpType: " + strStartUpType);
 
-                // WMI reports StartMode values such as "Auto" rather than "Automatic", so this
-                // comparison may only match Manual.
+                // WMI reports StartMode values such as "Auto" rather than "Automatic", so both
+                // spellings are matched along with Manual.
                 if ((string.Equals(strStartUpType, "Automatic", StringComparison.OrdinalIgnoreCase)) ||
+                    (string.Equals(strStartUpType, "Auto", StringComparison.OrdinalIgnoreCase)) ||
                     (string.Equals(strStartUpType, "manual", StringComparison.OrdinalIgnoreCase)))
                 {
                     // The Service exists.  Stop the service and disable auto-start.
