@@ -112,11 +112,10 @@ namespace Controller
                         //Support self-logging bootstrappers
                         if (CommandLine.ContainsKey("LOG"))
                         {
-                            //Grab the logs from the passed in location and dump it into the parent log
-                            ((HTMLLogger)Log).LoadLogFile(new RawEntryLogFileLoader(CommandLine["LOG"]));
-
-                            //Now delete the old file that was passed in
-                            File.Delete(CommandLine["LOG"]);
+                            //Grab the logs from the passed in location and dump it into the parent log,
+                            //then delete the old file that was passed in; a failed merge keeps it
+                            if (((HTMLLogger)Log).LoadLogFile(new RawEntryLogFileLoader(CommandLine["LOG"])))
+                                File.Delete(CommandLine["LOG"]);
                         }
                     }
                     Logging.SetDefaultLogger(Log);
@@ -141,7 +140,7 @@ namespace Controller
                         }
                     }
                 }
-                string SetupEXEDir = System.IO.Path.GetDirectoryName(parent.MainModule.FileName);
+                string SetupEXEDir = null != parent ? System.IO.Path.GetDirectoryName(parent.MainModule.FileName) : string.Empty;
                 //Create a temporary directory
 
 
@@ -545,9 +544,11 @@ namespace Controller
                                 Log.Output("Use an existing database path taken using database: " + DatabaseName);
 
                                 // The upgradeable list is read over the connection built from
-                                // Sql_Server alone; SQLUSER and SQLPASSWORD are not passed to this
-                                // call.
-                                UpgradeableDBs valid_Dbs = DBVersionDetect.GetValidDatabases(Sql_Server, "SELECT gs_value FROM dbo.globalSettings WHERE gs_name = 'gs_version'", Build.GetBuildProperty("XIP_DBDeltaVersion"));
+                                // Sql_Server; SQLUSER and SQLPASSWORD are passed when SQL
+                                // authentication is used.
+                                UpgradeableDBs valid_Dbs = Convert.ToBoolean(UiInputs["UseSQLAuthentication"])
+                                    ? DBVersionDetect.GetValidDatabases(Sql_Server, "SELECT gs_value FROM dbo.globalSettings WHERE gs_name = 'gs_version'", Build.GetBuildProperty("XIP_DBDeltaVersion"), CommandLine["SQLUSER"].Trim(), CommandLine["SQLPASSWORD"].Trim())
+                                    : DBVersionDetect.GetValidDatabases(Sql_Server, "SELECT gs_value FROM dbo.globalSettings WHERE gs_name = 'gs_version'", Build.GetBuildProperty("XIP_DBDeltaVersion"));
 
                                 //check to see if DBNAME is in the upgradeable database list
 
@@ -831,6 +832,7 @@ namespace Controller
 
                             sqlServerDBControl.UpgradeableDBs = DBVersionDetect.GetValidDatabases(sqlServerSelectControl.Sql_Server, "SELECT gs_value FROM dbo.globalSettings WHERE gs_name = 'gs_version'", Build.GetBuildProperty("XIP_DBDeltaVersion"),
                             sqlServerSelectControl.SQLUserName, sqlServerSelectControl.SQLUserPassword);
+                            sqlServerDBControl.DBDeltaVersion = Build.GetBuildProperty("XIP_DBDeltaVersion");
                         }
 
                         // SQL credentials are copied into UiInputs only when the SQL
@@ -1032,6 +1034,7 @@ namespace Controller
             catch (System.Exception ex)
             {
                 Log.OutputError("[Program.cs] ERROR: " + ex.Message);
+                results.ResultCode = (int)ExitCode.Failure;
             }
             //A catch all exit procedure
             Exit(results.ResultCode);
