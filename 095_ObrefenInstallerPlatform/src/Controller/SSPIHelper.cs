@@ -107,6 +107,8 @@ namespace Controller
                 }
                 else
                 {
+                    token.Kill();
+                    token.WaitForExit();
                     File.Delete(DestRoleExe);
                     throw new Exception("isAdmin[Exception]: TimedOut Exceeded > 5000ms");
                 }
