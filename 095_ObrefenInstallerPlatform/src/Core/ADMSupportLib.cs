@@ -18,12 +18,12 @@ namespace Obrefen.Installer.Platform.Core
     [Obsolete("Use individual methods from SqlCommands, SqlServerTests and ObrefenSql")]
     public class SQLServer : LoggingClass
     {
-        private static SqlConnection sQLConnection = null;//Don't want to make a new connection all the time;
+        private SqlConnection sQLConnection = null;//Don't want to make a new connection all the time;
 
         [Obsolete("Use individual methods from SqlCommands, SqlServerTests and ObrefenSql")]
         public SqlConnection SQLConnection
         {
-            // The connection is kept in a static field, so every SQLServer instance shares it. It
+            // The connection is kept in an instance field, so each SQLServer instance has its own. It
             // is remade only when it is missing or not Open. In that case ConnectionValid is
             // refreshed, and the getter returns null when the connection could not be opened.
             get
@@ -144,7 +144,7 @@ namespace Obrefen.Installer.Platform.Core
                     logger.OutputImportant("Using NT Authentication");
                     myConnection.IntegratedSecurity = true;
                 }
-                // This replaces the shared static connection for all instances. The earlier
+                // This replaces this instance's connection. The earlier
                 // connection object is not closed here.
                 sQLConnection = new SqlConnection();
                 sQLConnection.ConnectionString = myConnection.ConnectionString;
@@ -211,7 +211,7 @@ namespace Obrefen.Installer.Platform.Core
                         continue;
                     if (pvAllDatabases[i].ToString().ToLower() == "master")
                         continue;
-                    if (pvAllDatabases[i].ToString().ToLower() == "temp")
+                    if (pvAllDatabases[i].ToString().ToLower() == "tempdb")
                         continue;
                     result.Add(pvAllDatabases[i].ToString().ToLower());
                 }
