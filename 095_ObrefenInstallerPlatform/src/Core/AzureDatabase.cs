@@ -10,7 +10,7 @@ namespace Obrefen.Installer.Platform.Core
     {
         public static bool ExceptionOccurred;
 
-        public void Create(string Username, string Password, string Subscriptionname, string TenantId, string ResourceGroupName, string Location, string SqlServerService, string DatabaseName, string FirewallRuleName, string StartIpAddress, string EndIpAddress)
+        public bool Create(string Username, string Password, string Subscriptionname, string TenantId, string ResourceGroupName, string Location, string SqlServerService, string DatabaseName, string FirewallRuleName, string StartIpAddress, string EndIpAddress)
         {
             logger.OutputImportant("Username: " + Username, callingMethod: 3);
             logger.OutputImportant("ResourceGroupName: " + ResourceGroupName, callingMethod: 3);
@@ -82,7 +82,15 @@ namespace Obrefen.Installer.Platform.Core
                 command = string.Format(AzureCommands.LoginWithTenantId, EscapeArgument(TenantId), EscapeArgument(Username), EscapeArgument(Password));
             }
 
-            ExecutePowerShellCommand(command, out outputStd, out outputErr);
+            if (ExecutePowerShellCommand(command, out outputStd, out outputErr) != 0)
+            {
+                logger.OutputError("Login failed", callingMethod: 3);
+                if (outputErr != null)
+                {
+                    AzureCleansers.StringArrayToLog(outputErr);
+                }
+                return false;
+            }
             logger.OutputImportant("Returned output from login", callingMethod: 3);
 
             if (outputStd != null)
@@ -104,13 +112,14 @@ namespace Obrefen.Installer.Platform.Core
 
             command = string.Format(AzureCommands.NewSqlDatabase, EscapeArgument(ResourceGroupName), EscapeArgument(SqlServerService), EscapeArgument(DatabaseName), "S0");
 
-            ExecutePowerShellCommand(command, out outputStd, out outputErr);
+            int createExitCode = ExecutePowerShellCommand(command, out outputStd, out outputErr);
             logger.Output("returned output from creating database", callingMethod: 3);
 
             if (outputStd != null)
             {
                 AzureCleansers.StringArrayToLog(outputStd);
             }
+            return createExitCode == 0;
         }
 
         // getResourceGroups ()            : Get a list of available Azure resource groups
@@ -416,8 +425,9 @@ namespace Obrefen.Installer.Platform.Core
                         }
                     }
 
+                    var errOutTask = p.StandardError.ReadToEndAsync();
                     stdOutString = p.StandardOutput.ReadToEnd();
-                    errOutString = p.StandardError.ReadToEnd();
+                    errOutString = errOutTask.Result;
 
                     p.WaitForExit();
                     exitCode = p.ExitCode;
