@@ -95,18 +95,19 @@ namespace Obrefen.Installer.Platform.Core.Bootstrapper
 
             // Set up dictionary for replacement combos
             Dictionary<string, string> replaceCombos = new Dictionary<string, string>();
-            replaceCombos["TRUE|TRUE"] = "TRUE";
-            replaceCombos["TRUE|FALSE"] = "TRUE";
-            replaceCombos["FALSE|TRUE"] = "TRUE";
-            replaceCombos["FALSE|FALSE"] = "FALSE";
-            replaceCombos["TRUE&TRUE"] = "TRUE";
-            replaceCombos["TRUE&FALSE"] = "FALSE";
-            replaceCombos["FALSE&TRUE"] = "FALSE";
-            replaceCombos["FALSE&FALSE"] = "FALSE";
-            replaceCombos["!TRUE"] = "FALSE";
-            replaceCombos["!FALSE"] = "TRUE";
-            replaceCombos["(TRUE)"] = "TRUE";
-            replaceCombos["(FALSE)"] = "FALSE";
+            // Keys are regular expressions in precedence order: NOT, parentheses, AND, then OR
+            replaceCombos[@"!TRUE"] = "FALSE";
+            replaceCombos[@"!FALSE"] = "TRUE";
+            replaceCombos[@"\(TRUE\)"] = "TRUE";
+            replaceCombos[@"\(FALSE\)"] = "FALSE";
+            replaceCombos[@"TRUE&TRUE"] = "TRUE";
+            replaceCombos[@"TRUE&FALSE"] = "FALSE";
+            replaceCombos[@"FALSE&TRUE"] = "FALSE";
+            replaceCombos[@"FALSE&FALSE"] = "FALSE";
+            replaceCombos[@"(?<![&!])TRUE\|TRUE(?!&)"] = "TRUE";
+            replaceCombos[@"(?<![&!])TRUE\|FALSE(?!&)"] = "TRUE";
+            replaceCombos[@"(?<![&!])FALSE\|TRUE(?!&)"] = "TRUE";
+            replaceCombos[@"(?<![&!])FALSE\|FALSE(?!&)"] = "FALSE";
 
             // Go through the boolean expression starting on the inside and reducing to true or false
             while (OSCondition != "TRUE" && OSCondition != "FALSE")
@@ -114,10 +115,11 @@ namespace Obrefen.Installer.Platform.Core.Bootstrapper
                 bool matchMade = false;
                 foreach (string regexValue in replaceCombos.Keys.OrderBy(k => !k.StartsWith("!")))
                 {
-                    if (OSCondition.Contains(regexValue))
+                    if (Regex.IsMatch(OSCondition, regexValue))
                     {
                         matchMade = true;
-                        OSCondition = OSCondition.Replace(regexValue, replaceCombos[regexValue]);
+                        OSCondition = Regex.Replace(OSCondition, regexValue, replaceCombos[regexValue]);
+                        break;
                     }
                 }
 
