@@ -26,7 +26,7 @@ namespace Obrefen.Installer.Platform.Core
             string returnValue = null;
             try
             {
-                string val = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(pvRegPath.Trim(new char[] { '\\' })).GetValue(pvKey).ToString();
+                string val = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(pvRegPath.Trim(new char[] { '\\' })).GetValue(pvKey).ToString();
                 if (val != null)
                 {
                     returnValue = Crypt2.decryptString(val);
