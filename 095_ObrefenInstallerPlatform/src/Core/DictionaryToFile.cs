@@ -35,10 +35,14 @@ namespace Obrefen.Installer.Platform.Core
 
         string contents;
 
+        string serialized = DictionaryToString(paramDictionary);
+        if (String.IsNullOrEmpty(serialized))
+          return false;
+
         if (Encrypt == true)
-          contents = Crypt2.encryptString(DictionaryToString(paramDictionary));
+          contents = Crypt2.encryptString(serialized);
         else
-          contents = DictionaryToString(paramDictionary);
+          contents = serialized;
 
         // File.WriteAllText does not create missing folders, so the parent directory is created
         // first.
@@ -56,8 +60,8 @@ namespace Obrefen.Installer.Platform.Core
       return false;
     }
     /// <summary>
-    /// Returns an empty string when serialization fails, so Write can then store an empty or
-    /// encrypted-empty file rather than fail.
+    /// Returns an empty string when serialization fails, so Write then refuses to store it and
+    /// reports failure.
     /// </summary>
     public static string DictionaryToString(XmlParametersDictionary parameters)
     {
