@@ -285,7 +285,7 @@ namespace Obrefen.Installer.Platform.Core
                         }
                     }
 
-                    if (File.Exists(FilePath))
+                    if (result == ReturnValues.UnknownError && File.Exists(FilePath))
                     {
                         logger.Output("[DownloadPackage] Success!");
                         result = ReturnValues.Success;
