@@ -202,7 +202,7 @@ namespace Obrefen.Installer.Platform.Core
 			{
 				Regex reg = new Regex(PVRegExp);
 
-				return !(reg.IsMatch(PVCompare));
+				return reg.IsMatch(PVCompare);
 			}
 			catch (Exception ex)
 			{
