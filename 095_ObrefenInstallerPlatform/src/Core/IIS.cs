@@ -1673,7 +1673,7 @@ namespace Obrefen.Installer.Platform.Core
         }
 
         /// <summary>
-        /// Binds the first certificate of an issuer to every binding on the given port
+        /// Binds the first certificate of an issuer to every binding of the given site on the given port
         /// http://technet.microsoft.com/en-us/library/cc731028(WS.10).aspx
         /// </summary>
         /// <param name="issuerName"></param>
@@ -1700,15 +1700,20 @@ namespace Obrefen.Installer.Platform.Core
 
                     foreach (Site currSite in manager.Sites)
                     {
+                        if (!String.Equals(currSite.Name, siteName, StringComparison.OrdinalIgnoreCase))
+                        {
+                            continue;
+                        }
+
                         foreach (Binding currentBinding in currSite.Bindings)
                         {
                             try
                             {
-                                // Port is matched across all sites, not just siteName, and the
-                                // protocol is not checked.
+                                // Port is matched on siteName only, and the protocol is not
+                                // checked.
                                 if (currentBinding.EndPoint.Port == port)
                                 {
-                                    // Every matching binding on every site gets the first
+                                    // Every matching binding on the site gets the first
                                     // certificate from the search, in store order. An empty search
                                     // result throws here; the inner catch logs it and the loop
                                     // goes on to the next binding.
