@@ -109,7 +109,7 @@ namespace Obrefen.Installer.Platform.Core.InstallActions
 
 
 
-        private System.Windows.Forms.Timer _ElapsedTimeTimer;
+        private System.Timers.Timer _ElapsedTimeTimer;
 
         // The amount of time we've spent extracting in seconds
         private Int64 _ElapsedExtractionTimeInSeconds;
@@ -330,10 +330,10 @@ namespace Obrefen.Installer.Platform.Core.InstallActions
 
 
             // For estimating time - we need to create a timer to track how much time we've executed
-            _ElapsedTimeTimer = new System.Windows.Forms.Timer();
+            _ElapsedTimeTimer = new System.Timers.Timer();
             _ElapsedTimeTimer.Interval = 1000;
             _ElapsedTimeTimer.Enabled = true;
-            _ElapsedTimeTimer.Tick += _ElapsedTimeTimer_Tick;
+            _ElapsedTimeTimer.Elapsed += _ElapsedTimeTimer_Tick;
 
 
             try
@@ -594,6 +594,8 @@ namespace Obrefen.Installer.Platform.Core.InstallActions
             }
             finally
             {
+                _ElapsedTimeTimer.Stop();
+
                 try
                 {
                     // Restore the original UI handler if there was one
