@@ -35,7 +35,7 @@ namespace Obrefen.Installer.Platform.Core
                 RegistryKey reg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath, true);
                 // A missing key or value throws NullReferenceException here, which the catch turns
                 // into false.
-                oldVal = reg.GetValue(key).ToString();
+                oldVal = reg.GetValue(key, null, RegistryValueOptions.DoNotExpandEnvironmentNames).ToString();
                 // This is a plain substring test, so a longer entry that merely contains the value
                 // also counts as present, and the value is not added.
                 if ((oldVal.IndexOf(keyToAdd) < 0) && (oldVal.IndexOf(keyToAdd + Path.DirectorySeparatorChar.ToString()) < 0))
@@ -54,7 +54,7 @@ namespace Obrefen.Installer.Platform.Core
                         regToSet = oldVal + ";" + val + ";";
                     }
                     //Set registry for computer
-                    reg.SetValue(key, regToSet);
+                    reg.SetValue(key, regToSet, reg.GetValueKind(key) == RegistryValueKind.ExpandString ? RegistryValueKind.ExpandString : RegistryValueKind.String);
                     reg.Close();
 
 
@@ -101,7 +101,7 @@ namespace Obrefen.Installer.Platform.Core
                 string newVal = "";
                 bool entryFound = false;
                 RegistryKey reg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath, true);
-                string[] oldEntries = reg.GetValue(key).ToString().Split(new char[] { ';' });
+                string[] oldEntries = reg.GetValue(key, null, RegistryValueOptions.DoNotExpandEnvironmentNames).ToString().Split(new char[] { ';' });
                 //remove the entry
                 for (int i = 0; i < oldEntries.Length; i++)
                 {
@@ -125,7 +125,7 @@ namespace Obrefen.Installer.Platform.Core
                     // had none or had several.
                     newVal = newVal.TrimEnd(';');
                     newVal = newVal + ";";
-                    reg.SetValue(key, newVal);
+                    reg.SetValue(key, newVal, reg.GetValueKind(key) == RegistryValueKind.ExpandString ? RegistryValueKind.ExpandString : RegistryValueKind.String);
                     reg.Close();
                     return true;
                 }
