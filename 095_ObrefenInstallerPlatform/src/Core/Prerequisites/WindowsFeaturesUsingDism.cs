@@ -21,8 +21,8 @@ namespace Obrefen.Installer.Platform.Core.Prerequisites
 	{
 		public static string DismExe = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "Dism.exe");
         /// <summary>
-        /// 0 and 3010 are the exit codes treated as acceptable. RunDismEnableFeature compares
-        /// against them but still returns false after the loop.
+        /// 0 and 3010 are the exit codes treated as acceptable. RunDismEnableFeature returns true
+        /// when the exit code matches one of them.
         /// </summary>
         private static int[] ExitCodes = new int[] { 0, 3010 };
 
@@ -397,7 +397,7 @@ namespace Obrefen.Installer.Platform.Core.Prerequisites
 						if (eCode == proc.ExitCode)
 						{
 							logger.Output("Exit code criteria met");
-							break;//exit criteria- how can we tell whether a restart is needed from here?
+							return true;//exit criteria- how can we tell whether a restart is needed from here?
 						}
 					}
 				}
