@@ -53,10 +53,18 @@ namespace Obrefen.Installer.Platform.Core {
             #region properties
             public T Value {
                 get {
-                    // A missing key or value reads as null. The cast then fails for non-nullable
-                    // value types, and it also fails when the stored registry type is not T, for
-                    // example a DWORD read as long.
-                    return (T)Registry.ReadValue(this.Hive, this.KeyPath, this.ValueName, this.x86);
+                    // A missing key or value reads as the default of T. When the stored registry
+                    // type is not T, for example a DWORD read as long, it is converted, and a
+                    // value that cannot be converted also reads as the default.
+                    object raw = Registry.ReadValue(this.Hive, this.KeyPath, this.ValueName, this.x86);
+                    if (raw == null) return default(T);
+                    if (raw is T) return (T)raw;
+                    Type target = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+                    try {
+                        return (T)Convert.ChangeType(raw, target);
+                    } catch (Exception) {
+                        return default(T);
+                    }
                 }
                 set {
                     // Each set goes straight to the registry with nothing cached. Write failures
