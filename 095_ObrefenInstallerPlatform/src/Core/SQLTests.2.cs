@@ -69,7 +69,7 @@ namespace Obrefen.Installer.Platform.Core
 						LoggingClass.logger.Output("DatabaseName=" + DatabaseName, null);
 						//  (\w) - any word (letter,digit, underscore)
 						//  (\W) - any non-word character or whitespace
-						if (!Helpers.RegExpMatch(DatabaseName, @"\w{64}|\W"))
+						if (Helpers.RegExpMatch(DatabaseName, @"\w{64}|\W"))
 						{
 							return DialogError("SDE_DATABASE_NAME_SHOULD1", SilentInstall);
 						}
