@@ -246,9 +246,9 @@ namespace Obrefen.Installer.Platform.Core
                            return SqlDialogs.Error("SDE_DATABASE_NAME_CANNOT", SilentInstall);
 
                        logger.Output("DatabaseName:" +  DatabaseName);
-                       // The name must pass this pattern check through Helpers.RegExpMatch before
+                       // The name must not match this pattern through Helpers.RegExpMatch before
                        // the list of existing databases is searched.
-                       if (!Helpers.RegExpMatch(DatabaseName, @"\w{64}|\W"))
+                       if (Helpers.RegExpMatch(DatabaseName, @"\w{64}|\W"))
                            return SqlDialogs.Error("SDE_DATABASE_NAME_SHOULD1", SilentInstall);
 
                        logger.Output("Passed Database name validation");
@@ -570,11 +570,10 @@ namespace Obrefen.Installer.Platform.Core
                     }
                     catch (Exception x)
                     {
-                        // A failure here is logged only and the method returns normally, so the
-                        // install goes on without the mapping.
+                        // A failure here is logged and then thrown, so the install does not go on
+                        // without the mapping.
                         logger.Output("[CreateNewUserLogin]exception: " + x.Message);
-                        new Exception("[CreateNewUserLogin]Unable to create login for user: " + pvLoginName);
-                        return;
+                        throw new Exception("[CreateNewUserLogin]Unable to create login for user: " + pvLoginName);
                     }
                 }
 
