@@ -38,13 +38,15 @@ namespace Obrefen.Installer.Platform.Core.Security
             {
                 // Any failure building the WMI class is logged and results in null, so callers
                 // must check for null.
-                return new ManagementClass(new ManagementPath("Win32_ACE"), manObs)
+                using (ManagementClass aceClass = new ManagementClass(new ManagementPath("Win32_ACE"), manObs))
                 {
-                    ["AccessMask"] = AccessMask,
-                    ["AceFlags"] = AceFlags,
-                    ["AceType"] = AceType,
-                    ["Trustee"] = Trustee
-                };
+                    ManagementObject ace = aceClass.CreateInstance();
+                    ace["AccessMask"] = AccessMask;
+                    ace["AceFlags"] = AceFlags;
+                    ace["AceType"] = AceType;
+                    ace["Trustee"] = Trustee;
+                    return ace;
+                }
             }
             catch (Exception e)
             {
