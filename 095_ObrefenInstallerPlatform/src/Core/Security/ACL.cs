@@ -233,7 +233,7 @@ namespace Obrefen.Installer.Platform.Core.Security
             }
 
             string user = null;
-            user = "S-1-5-21-861567501-630328440-682003330-1027";
+            user = (domain != null ? new System.Security.Principal.NTAccount(domain, trustee) : new System.Security.Principal.NTAccount(trustee)).Translate(typeof(System.Security.Principal.SecurityIdentifier)).Value;
 
             ManagementClass trES = new ManagementClass("Win32_Trustee");
             trES["Name"] = ((string)(trustee)).ToLower();
@@ -437,7 +437,7 @@ namespace Obrefen.Installer.Platform.Core.Security
             {
                 ManagementBaseObject n = (ManagementBaseObject)m.Properties["Trustee"].Value;
                 if (trustee == ((string)n.Properties["Name"].Value).ToLower(System.Globalization.CultureInfo.InvariantCulture)
-              && (object)flags == (object)(AccessFlags)m.Properties["AccessMask"].Value && (uint)type == (uint)m.Properties["AceType"].Value)
+              && flags == (AccessFlags)m.Properties["AccessMask"].Value && (uint)type == (uint)m.Properties["AceType"].Value)
                 {
                     if ((n.Properties["Domain"].Value == null && machine == domain) ||
                          domain == ((string)n.Properties["Domain"].Value).ToLower(System.Globalization.CultureInfo.InvariantCulture)) return true;
