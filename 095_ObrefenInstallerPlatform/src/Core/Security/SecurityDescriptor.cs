@@ -26,8 +26,9 @@ namespace Obrefen.Installer.Platform.Core.Security
             try
             {
                 ManagementPath trusteePath = new ManagementPath("Win32_SecurityDescriptor");
-                using (ManagementClass Descriptor = new ManagementClass(trusteePath, manObs))
+                using (ManagementClass DescriptorClass = new ManagementClass(trusteePath, manObs))
                 {
+                    ManagementObject Descriptor = DescriptorClass.CreateInstance();
                     Descriptor["ControlFlags"] = (UInt32)ControlFlags;
                     Descriptor["DACL"] = Aces;
                     return Descriptor;
