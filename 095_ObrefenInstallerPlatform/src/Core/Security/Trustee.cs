@@ -25,8 +25,9 @@ namespace Obrefen.Installer.Platform.Core.Security
 			try
 			{
                 ManagementPath trusteePath = new ManagementPath("Win32_Trustee");
-				using(ManagementClass Trustee = new ManagementClass(trusteePath, manObs))
+				using(ManagementClass TrusteeClass = new ManagementClass(trusteePath, manObs))
 				{
+					ManagementObject Trustee = TrusteeClass.CreateInstance();
 					Trustee["Domain"] = Domain;
 					Trustee["Name"] = UserName;
 					Trustee["SID"] = SidArray;
