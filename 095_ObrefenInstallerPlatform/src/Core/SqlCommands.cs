@@ -200,6 +200,7 @@ namespace Obrefen.Installer.Platform.Core
 			{
 				using(SqlCommand lCommand = new SqlCommand("xp_logininfo",Connection)) {
 					lCommand.CommandType = CommandType.Text;
+					lCommand.ExecuteNonQuery();
 					result = true;
 					logger.Output("User evaluates to sa");
 				}
