@@ -176,12 +176,13 @@ namespace Obrefen.Installer.Platform.Core.UI.DownloadProgress
                 UIManager.ApplicationUIContext.Post(d =>
                 {
                     // Maps the byte fraction onto the bar's range. Example: Minimum 0, Maximum
-                    // 100, 512 of 2048 bytes gives 0.25, which floors to 25. This expects
-                    // TotalBytes > 0 and BytesDownloaded <= TotalBytes. The try below covers only
-                    // the posting, so an exception inside this delegate is raised later on the UI
-                    // thread.
+                    // 100, 512 of 2048 bytes gives 0.25, which floors to 25. An unknown or zero
+                    // TotalBytes leaves the bar as it is, and the fraction is kept within 0..1, as
+                    // the try below covers only the posting, not this delegate on the UI thread.
                     int progressValuePercentage = this.downloadProgressBar.Maximum - this.downloadProgressBar.Minimum;
-                    double bytesDownloadedPercentage = Convert.ToDouble(status.BytesDownloaded) / Convert.ToDouble(status.TotalBytes);
+                    if (status.TotalBytes <= 0)
+                        return;
+                    double bytesDownloadedPercentage = Math.Min(1.0, Math.Max(0.0, Convert.ToDouble(status.BytesDownloaded) / Convert.ToDouble(status.TotalBytes)));
                     int newValue = Convert.ToInt32(Math.Floor((progressValuePercentage * bytesDownloadedPercentage) + this.downloadProgressBar.Minimum));
                     this.downloadProgressBar.Value = newValue;
                 }, null);
@@ -212,7 +213,10 @@ namespace Obrefen.Installer.Platform.Core.UI.DownloadProgress
                         // block unpauses even after cancelling, so the worker is not left paused.
                         string title = StringResolver.Resolve(DownloadErrorCaption);
 
-                        ObrefenMessageBox.ShowMessageBox(ErrorMessage, title, ObrefenMessageBox.ObrefenMessageBoxButtons.Ok, Resource.MB_Error, this != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen, this);
+                        UIManager.ApplicationUIContext.Send(d =>
+                        {
+                            ObrefenMessageBox.ShowMessageBox(ErrorMessage, title, ObrefenMessageBox.ObrefenMessageBoxButtons.Ok, Resource.MB_Error, this != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen, this);
+                        }, null);
 
                         //cancel download
                         cts.Cancel();
