@@ -73,8 +73,9 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.SqlServerDatabase {
 
                 try {
                     // The search runs when either the flag is set or a previous name exists. The
-                    // first entry comparing equal wins. With no match the index keeps its old
-                    // value, -1 if none was ever found.
+                    // first entry comparing equal wins. The index is reset first, so a value
+                    // from an earlier list is not reused; it stays -1 when no match is found.
+                    this.PreviousDatabaseIndex = -1;
                     if (UsePreviousDBValues || !string.IsNullOrWhiteSpace(PreviousDatabaseName)) {
                         logger.OutputImportant("Attempting to find previous database name in list: " + PreviousDatabaseName, verbosity: 3);
                         for (int i = 0; i < this.UpgradeableDBs.ValidDatabaseNames.Length; i++) {
@@ -318,7 +319,9 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.SqlServerDatabase {
                 dbName = SelectedDatabaseName;
 
                 selectOnly = true;
-                upgradeType = SelectedDatabase.DetermineUpgradeType(this.SelectedDatabaseVersion, this.UpgradeableDBs.DbDeltaVersionNumber.ToString());
+                upgradeType = this.UpgradeableDBs == null
+                    ? SelectedDatabase.UpgradeType.na
+                    : SelectedDatabase.DetermineUpgradeType(this.SelectedDatabaseVersion, this.UpgradeableDBs.DbDeltaVersionNumber.ToString());
             }
             else {
                 throw new Exception("Invalid select type!");
