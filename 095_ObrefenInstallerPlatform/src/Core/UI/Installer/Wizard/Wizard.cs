@@ -299,6 +299,14 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.Wizard
             _WizardPages.RemoveAt(pageIndex);
             this.wizardPageContent.Controls.Remove(wizardPage);
 
+            // Takes the removed page's label out of the navigation panel too.
+            Control navigationPageLabel = navigationFlowLayoutPanel.Controls.Cast<Control>().Where(c => c.Tag == wizardPage).FirstOrDefault();
+            if (navigationPageLabel != null)
+            {
+                navigationFlowLayoutPanel.Controls.Remove(navigationPageLabel);
+                navigationPageLabel.Dispose();
+            }
+
             UpdateWizardPagesControl();
         }
 
