@@ -9,14 +9,14 @@ namespace Obrefen.Installer.Platform.Core.UI
     public static class WinFormsUtilities
     {
         /// <summary>
-        /// Every control is cast to T, so a child of any other type makes enumeration throw
-        /// InvalidCastException. The results list descendants before the control's direct children.
+        /// Every descendant is searched, and only controls of type T are returned.
+        /// The results list descendants before the control's direct children.
         /// </summary>
         public static IEnumerable<T> GetControlsOfType<T>(Control control) where T : Control
         {
-            var controls = control.Controls.Cast<T>();
+            var controls = control.Controls.Cast<Control>();
  
-            return controls.SelectMany(ctrl => GetControlsOfType<T>(ctrl)).Concat(controls);
+            return controls.SelectMany(ctrl => GetControlsOfType<T>(ctrl)).Concat(controls.OfType<T>());
         }
 
         /// <summary>
