@@ -32,10 +32,15 @@ namespace Obrefen.Installer.Platform.Core
                 string orginalValue = rx.Match(connString).Value;
                 // This keeps everything after the first '=', including any leading spaces. For
                 // example "Data Source = db1" yields " db1". If the attribute is absent, the match
-                // is empty, Replace throws on the empty old value, and the method logs the error
+                // is empty, an exception is thrown for the empty old value, and the method logs the error
                 // and returns an empty string.
                 string originalValueWithoutLabel = orginalValue.Substring(orginalValue.IndexOf('=') + 1);
-                returnValue = connString.Replace(originalValueWithoutLabel, newAttributeValue);
+                if (originalValueWithoutLabel.Length == 0)
+                {
+                    throw new ArgumentException("String cannot be of zero length.", "oldValue");
+                }
+                int valueStart = rx.Match(connString).Index + orginalValue.IndexOf('=') + 1;
+                returnValue = connString.Substring(0, valueStart) + newAttributeValue + connString.Substring(valueStart + originalValueWithoutLabel.Length);
                 logger.Output("[SubConnStringAttributeValue]success");
             }
             catch (Exception x)
@@ -82,12 +87,12 @@ namespace Obrefen.Installer.Platform.Core
                 myDoc.Load(xmlFile);
                 ((XmlElement)(myDoc.SelectSingleNode(xPath))).SetAttribute(attributeName, attributeValue);
                 myDoc.Save(xmlFile);
+                logger.Output("[SetNodeAttribute]success");
             }
             catch (Exception x)
             {
                 logger.OutputError("[SetNodeAttribute]exception: " + x.Message.ToString());
             }
-            logger.Output("[SetNodeAttribute]success");
         }
 
         /// <summary>
@@ -257,6 +262,10 @@ namespace Obrefen.Installer.Platform.Core
                 throw new Exception("Unable to create modified connection string");
             }
             SetNodeAttribute(xmlFile, xPath, "connectionString", newConnString);
+            if (GetSingleNodeAttributeValue(xmlFile, xPath, "connectionString") != newConnString)
+            {
+                throw new Exception("Unable to write the modified connection string to file: " + xmlFile);
+            }
             logger.Output("[ProcessInitCatDataSource]success");
         }
 
@@ -283,6 +292,10 @@ namespace Obrefen.Installer.Platform.Core
                 throw new Exception("Unable to create modified connection string");
             }
             SetNodeAttribute(xmlFile, xPath, "connectionString", newConnString);
+            if (GetSingleNodeAttributeValue(xmlFile, xPath, "connectionString") != newConnString)
+            {
+                throw new Exception("Unable to write the modified connection string to file: " + xmlFile);
+            }
             logger.Output("[ProcessInitCatDataSource]success");
         }
 
