@@ -302,7 +302,10 @@ namespace Obrefen.Installer.Platform.InfoLogging
           // merged twice.
           if (File.Exists(dumpFile))
           {
-            LoadLogFile(new LogFileLoaders.RawEntryLogFileLoader(dumpFile));
+            if (!LoadLogFile(new LogFileLoaders.RawEntryLogFileLoader(dumpFile)))
+            {
+              return false;
+            }
             File.Delete(dumpFile);
           }
 
@@ -376,6 +379,7 @@ namespace Obrefen.Installer.Platform.InfoLogging
           }
 
           File.WriteAllLines(logFile, lines.ToArray());
+          return true;
         }
       }
       catch (System.Exception)
