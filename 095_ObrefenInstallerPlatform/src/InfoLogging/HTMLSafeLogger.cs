@@ -312,7 +312,10 @@ namespace Obrefen.Installer.Platform.InfoLogging
           // entries are not merged twice.
           if (File.Exists(dumpFile))
           {
-            LoadLogFile(new LogFileLoaders.RawEntryLogFileLoader(dumpFile));
+            if (!LoadLogFile(new LogFileLoaders.RawEntryLogFileLoader(dumpFile)))
+            {
+              return false;
+            }
             File.Delete(dumpFile);
           }
 
@@ -389,6 +392,7 @@ namespace Obrefen.Installer.Platform.InfoLogging
           }
 
           File.WriteAllLines(logFile, lines.ToArray());
+          return true;
         }
       }
       catch (System.Exception)
