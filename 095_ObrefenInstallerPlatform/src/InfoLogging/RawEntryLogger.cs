@@ -71,31 +71,38 @@ namespace Obrefen.Installer.Platform.InfoLogging
                 using (LogFileMutex mutex = new LogFileMutex(this.LogFile))
                 {
                     StreamWriter sw = new StreamWriter(this.LogFile, true);
-                    sw.AutoFlush = true;
+                    try
+                    {
+                        sw.AutoFlush = true;
 
-                    //Make sure we have a timestamp
-                    if (logEntry.Timestamp == null) { logEntry.Timestamp = System.DateTime.Now; }
-                    // The defaults are written into the caller's LogEntry, so the caller sees the
-                    // filled-in Timestamp and Source afterwards.
-                    if (string.IsNullOrEmpty(logEntry.Source)) { logEntry.Source = "RawEntryLogger"; }
+                        //Make sure we have a timestamp
+                        if (logEntry.Timestamp == null) { logEntry.Timestamp = System.DateTime.Now; }
+                        // The defaults are written into the caller's LogEntry, so the caller sees the
+                        // filled-in Timestamp and Source afterwards.
+                        if (string.IsNullOrEmpty(logEntry.Source)) { logEntry.Source = "RawEntryLogger"; }
 
-                    //Now try to write it...
-                    string text = "[" + logEntry.EntryType.ToString() + "][" + logEntry.Timestamp.Value.ToString(Logging.dateTimeFormat) + "][" + logEntry.Source + "]" + logEntry.LogObject.ToString();
-                    // The line layout is [Type][MM/dd/yyyy HH:mm:ss.fff][Source]message, which
-                    // RawEntryLogFileLoader parses back. A Source containing ']' would be split
-                    // wrongly on reading. A null LogObject throws here and gives false.
-                    sw.WriteLine(text);
+                        //Now try to write it...
+                        string text = "[" + logEntry.EntryType.ToString() + "][" + logEntry.Timestamp.Value.ToString(Logging.dateTimeFormat) + "][" + logEntry.Source + "]" + logEntry.LogObject.ToString();
+                        // The line layout is [Type][MM/dd/yyyy HH:mm:ss.fff][Source]message, which
+                        // RawEntryLogFileLoader parses back. A Source containing ']' would be split
+                        // wrongly on reading. A null LogObject throws here and gives false.
+                        sw.WriteLine(text);
 
-                    // Each cleanup step is guarded on its own, so one failure neither skips the
-                    // rest nor turns a written line into a false return.
-                    try { sw.Flush(); }
-                    catch { }
-                    try { sw.Close(); }
-                    catch { }
-                    try { sw.Dispose(); }
-                    catch { }
-                    try { sw = null; }
-                    catch { }
+                        // Each cleanup step is guarded on its own, so one failure neither skips the
+                        // rest nor turns a written line into a false return.
+                        try { sw.Flush(); }
+                        catch { }
+                        try { sw.Close(); }
+                        catch { }
+                        try { sw.Dispose(); }
+                        catch { }
+                        try { sw = null; }
+                        catch { }
+                    }
+                    finally
+                    {
+                        if (sw != null) { sw.Dispose(); }
+                    }
                 }
                 return true; /*Success*/
             }
