@@ -85,5 +85,15 @@ namespace GarveViaTests
             string err;
             Assert.Equal(1, Run(Path.GetTempFileName(), out err, "Ev", TestAssembly, className, "p"));
         }
+
+        // A class without a wakeUp method is logged the same way and gives exit code 1; the
+        // process does not end on an unhandled exception.
+        [Fact]
+        public void TaskClassWithoutWakeUpGivesExitCodeOne()
+        {
+            string err;
+            Assert.Equal(1, Run(Path.GetTempFileName(), out err, "Ev", TestAssembly, "GarveViaTests.TaskWithoutWakeUp", "p"));
+            Assert.DoesNotContain("Unhandled", err);
+        }
     }
 }

@@ -21,4 +21,9 @@ namespace GarveViaTests
             throw new InvalidOperationException("task failed");
         }
     }
+
+    /// <summary>Task class with no wakeUp method.</summary>
+    public class TaskWithoutWakeUp
+    {
+    }
 }
