@@ -27,5 +27,21 @@ namespace MimeZo.Controllers.Tests
             Assert.Equal(1, result.Total);
             Assert.Same(row, result.Data.Cast<object>().Single());
         }
+
+        // A group or a filter row deleted in the policy's device grid comes back to the grid as
+        // the data-source result, as the other grid actions answer.
+        [Fact]
+        public void PolicyGroupAndFilterDeletesAnswerTheGridWithThePostedRows()
+        {
+            var controller = (NewPolicyController)FormatterServices.GetUninitializedObject(typeof(NewPolicyController));
+            var group = new MimeZo.Models.Devices.PolicyDeviceGroup { PolicyDeviceGroupID = 3 };
+            var filter = new MimeZo.Models.Devices.GroupFilter { PrimID = 4 };
+
+            var groups = (DataSourceResult)((JsonResult)controller.Group_Delete(new DataSourceRequest(), new[] { group })).Data;
+            var filters = (DataSourceResult)((JsonResult)controller.Filter_Delete(new DataSourceRequest(), new[] { filter })).Data;
+
+            Assert.Same(group, groups.Data.Cast<object>().Single());
+            Assert.Same(filter, filters.Data.Cast<object>().Single());
+        }
     }
 }
