@@ -25,7 +25,7 @@ namespace MimeZo.Repository
 
         /// <summary>
         /// Lists the panels for a user type, mapped the same way as in GetHomePagePanels but left
-        /// in query order. The reader is not closed here.
+        /// in query order.
         /// </summary>
         public List<HomePagePanel> PopulatePanelList(int userType)
         {
@@ -36,6 +36,7 @@ namespace MimeZo.Repository
             {
                 lstEntities.Add(MapToModel(dr));
             }
+            dr.Close();
 
             return lstEntities;
         }
@@ -177,8 +178,7 @@ namespace MimeZo.Repository
             DateTime dateTimeValue;
             ConfigurationAssessment confAssess = new ConfigurationAssessment();
             dr = iHomeDB.GetSecurityAssessmentDates();
-            // With no row, the returned model keeps its default values. Close below runs even when
-            // dr is null.
+            // With no row, the returned model keeps its default values.
             if (dr != null && dr.Read())
             {
                 if (dr["ExtendedSecurityRetrievalEnabled"] != DBNull.Value && CommonDB.ValidateDatabaseValue(out boolValue, dr["ExtendedSecurityRetrievalEnabled"].ToString()))
@@ -196,7 +196,7 @@ namespace MimeZo.Repository
                     confAssess.NextAssessmentSchedule = dateTimeValue;
                 }
             }
-            dr.Close();
+            if (dr != null) dr.Close();
 
             return confAssess;
         }
@@ -336,6 +336,7 @@ namespace MimeZo.Repository
             {
                 output = SecurityCommon.HttpUtilityHtmlEncode(dr[0].ToString());
             }
+            dr.Close();
             return output;
         }
 
@@ -351,7 +352,7 @@ namespace MimeZo.Repository
             // error is logged and the caller still gets a bool.
             try
              {
-                IDataReader dr = iHomeDB.GetUserAnnouncementStatus(username);
+                using (IDataReader dr = iHomeDB.GetUserAnnouncementStatus(username))
                 while (dr.Read())
                 {
                     // This checks for null, not DBNull, so a DBNull in the column goes to
