@@ -75,8 +75,7 @@ namespace MimeZo.Repository
             {
                 IList<UpgradeFile> oUpgradeFile = new List<UpgradeFile>();
 
-                IDataReader dr = oUpgradeFileDB.GetAll();
-
+                using (IDataReader dr = oUpgradeFileDB.GetAll())
                 while (dr.Read())
                 {
                     var upgradeFile = MapToModel(dr);
@@ -100,8 +99,7 @@ namespace MimeZo.Repository
                 IList<UpgradeFile> oUpgradeFile = new List<UpgradeFile>();
                 if (!string.IsNullOrEmpty(modelName))
                 {
-                    IDataReader dr = oUpgradeFileDB.GetFileList(modelName, isExactModel);
-
+                    using (IDataReader dr = oUpgradeFileDB.GetFileList(modelName, isExactModel))
                     while (dr.Read())
                     {
                         var upgradeFile = MapToModel(dr);
