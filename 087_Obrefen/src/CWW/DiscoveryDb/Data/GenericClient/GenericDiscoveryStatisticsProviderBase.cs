@@ -46,8 +46,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;			
-			// The factory is resolved once, here; changing ProviderInvariantName later does not
-			// replace it, and the parameterless constructor leaves it null.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			this._providerFactory = System.Data.Common.DbProviderFactories.GetFactory(this._providerInvariantName);
 		}
 		#endregion
@@ -78,7 +77,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get{ return _providerInvariantName; }
-			set{ _providerInvariantName = value; }
+			set{ _providerInvariantName = value; this._providerFactory = System.Data.Common.DbProviderFactories.GetFactory(value); }
 		}
 		
 		#endregion
@@ -158,12 +157,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			Database database = new GenericDatabase(_connectionString, _providerFactory);				
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.DiscoveryStatistics_Find", _useStoredProcedure, _providerInvariantName);	
 			
-			// Only an upper-case "OR" at a position after the first character switches the search
+			// Only an upper-case " OR " at a position after the first character switches the search
 			// to OR mode; "or" in lower case leaves it in AND mode.
 			bool useWhere = false;
 			
 			//if we are using OR, then all the parameters default to NULL
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				useWhere = true;
 			}
@@ -198,8 +197,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			// Terms are split on upper-case AND and OR before lowercasing, so lower-case "and" or
 			// "or" does not separate terms. For example "PrimKey = 5 AND IsRunning = 1" becomes
-			// "PrimKey = 5 | IsRunning = 1", giving the terms "primkey = 5 " and " isrunning = 1".
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// "PrimKey = 5|IsRunning = 1", giving the terms "primkey = 5" and "isrunning = 1".
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			
 			// The whole clause is lowercased before parsing, so column names match
 			// case-insensitively and string values such as StatisticsName reach the parameter in
@@ -533,6 +532,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally 
@@ -548,7 +549,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapper, "@OrderBy", DbType.String, orderBy);
 			
-			object _count = Utility.ExecuteScalar(transactionManager, commandWrapper);
+			object _count;
+			try
+			{
+				_count = Utility.ExecuteScalar(transactionManager, commandWrapper);
+			}
+			catch (Exception)
+			{
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			count = Convert.ToInt32(_count);
 			
@@ -927,6 +937,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			
@@ -935,7 +948,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// The new key comes from a second command in the same transaction. When that command
 			// returns no row, entity.PrimKey keeps its previous value.
 			DbCommand commandDiscoveryStatisticsLastInsert = DbCommandProvider.GetCommandWrapper(database, "dbo.DiscoveryStatisticsLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandDiscoveryStatisticsLastInsert);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandDiscoveryStatisticsLastInsert);
 
 			if(reader.HasRows)
 			{
@@ -951,6 +964,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				transactionManager.Commit();
 			}   	
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 
 
 			// AcceptChanges runs after the commit, so the entity is marked unchanged only once its
@@ -1015,6 +1035,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 					
 			// The tracked copy is dropped after the update so that later lookups do not return
@@ -1030,7 +1053,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandDiscoveryStatisticsGetByPrimKey = DbCommandProvider.GetCommandWrapper(database, "DiscoveryStatistics_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(commandDiscoveryStatisticsGetByPrimKey, "@PrimKey", DbType.Int32, entity.PrimKey);
 
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandDiscoveryStatisticsGetByPrimKey);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandDiscoveryStatisticsGetByPrimKey);
 			if(reader.HasRows)
 			{
 				reader.Read();
@@ -1043,6 +1066,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (mustCloseConnection)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 
 
