@@ -49,8 +49,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
 			// The provider factory is resolved once from the invariant name, so an unknown name
-			// fails here rather than on first use. Setting ProviderInvariantName later does not
-			// change this factory.
+			// fails here rather than on first use. Setting ProviderInvariantName later resolves
+			// it again.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion
@@ -83,7 +83,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		#endregion 
 		
@@ -168,9 +168,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			bool searchUsingOR = false;
 		
 			// Any "OR" after the first character switches the whole search to OR semantics, so
-			// mixed AND/OR clauses are not supported. IndexOf here is case-sensitive and also
-			// matches "OR" inside a value or column name written in upper case.
-			if (whereClause.IndexOf("OR") > 0)
+			// mixed AND/OR clauses are not supported. IndexOf here is case-sensitive.
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -182,7 +181,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@PrtMarkerColorantValue", System.Data.DbType.String, System.DBNull.Value);
 			
 			// replace the field names with column values
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			// Separators are replaced before lowering, so only upper-case "AND"/"OR" split
 			// clauses; a lower-case "and" stays inside one clause and reaches the column tests
 			// below as part of it.
@@ -424,8 +423,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
-				// If the page query fails, the local transaction is neither committed nor rolled
-				// back here.
+				// If the page query fails, a local transaction is rolled back here.
+				if (reader != null)
+					reader.Close();
+				if (localTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -439,7 +441,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.PrtMarkerColorantTable_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(commandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapper, "@OrderBy", DbType.String, orderBy);
-			object temp = Utility.ExecuteScalar(transactionManager, commandWrapper);
+			object temp;
+			try
+			{
+				temp = Utility.ExecuteScalar(transactionManager, commandWrapper);
+			}
+			catch (Exception)
+			{
+				if (localTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
+			}
 			// Convert.ToInt32 turns a null scalar into 0.
 			count = Convert.ToInt32(temp);
 			// Only a locally created transaction is committed; a caller's transaction is left for
@@ -708,12 +720,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, insertCommand);
 
 			// The generated key is read with a separate command inside the same transaction rather
 			// than through an output parameter.
 			DbCommand getLastInsertedIdcommand =  DbCommandProvider.GetCommandWrapper(database, "dbo.PrtMarkerColorantTableLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (DbDataReader) Utility.ExecuteReader(transactionManager, getLastInsertedIdcommand);
+			reader = (DbDataReader) Utility.ExecuteReader(transactionManager, getLastInsertedIdcommand);
           
 			// If the lookup returns no row, PrimKey keeps whatever value the entity had before the
 			// insert.
@@ -728,6 +743,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null)
+					reader.Close();
+				if (localTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
 			}
 			// The entity is marked unchanged even when no row was affected; the return value is
 			// the only sign of that.
@@ -767,6 +791,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, updateCommand);
 
 			// The updated entity leaves the tracking cache so that later reads do not return the
@@ -781,7 +808,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand getCommand = DbCommandProvider.GetCommandWrapper(database, "PrtMarkerColorantTable_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(getCommand, "@PrimKey", System.Data.DbType.Int32, entity.PrimKey);
 
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, getCommand);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, getCommand);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -795,6 +822,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null)
+					reader.Close();
+				if (localTransaction && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
