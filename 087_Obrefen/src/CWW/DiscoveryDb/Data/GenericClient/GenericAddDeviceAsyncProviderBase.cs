@@ -77,7 +77,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
         public string ProviderInvariantName
         {
             get { return _providerInvariantName; }
-            set { _providerInvariantName = value; }
+            set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
         }		
 
 		#endregion
@@ -153,7 +153,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.AddDeviceAsync_Find",this._useStoredProcedure, this._providerInvariantName);
 			
 			bool searchUsingOR = false;
-			if(whereClause.IndexOf("OR") > 0)
+			if(whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -167,7 +167,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@DiscoveryParam1", DbType.String, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@DiscoveryParam2", DbType.String, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@IPv6Prefix", DbType.Int32, System.DBNull.Value);
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] arrayParameters = whereClause.ToLower().Split(new Char[] {'|'});
 	
 			char[] charArray1 = new char[]{'='};
@@ -420,6 +420,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{				
+				if (reader != null) reader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -433,6 +435,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(countCommandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(countCommandWrapper, "@OrderBy", DbType.String, orderBy);
 			
+			try
+			{
 			object value = Utility.ExecuteScalar(transactionManager, countCommandWrapper);
 			count = Convert.ToInt32(value);
 			#endregion
@@ -440,6 +444,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if(localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
             
 			return rows;
@@ -577,13 +587,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			int results = 0;
+			DbDataReader dataReader = null;
+			try
+			{
 
-			int results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
 			// retrieve identity value				
 			DbCommand identityCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.AddDeviceAsyncLast_Insert",this._useStoredProcedure, this._providerInvariantName);
 			
-			DbDataReader dataReader = (DbDataReader) Utility.ExecuteReader(transactionManager, identityCommandWrapper);
+			dataReader = (DbDataReader) Utility.ExecuteReader(transactionManager, identityCommandWrapper);
 			if (dataReader.HasRows)
 			{
 				dataReader.Read();							
@@ -594,6 +608,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (dataReader != null) dataReader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
@@ -652,6 +673,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader dataReader = null;
+			try
+			{
 
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
@@ -670,7 +694,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 							
 			database.AddInParameter(refreshCommandWrapper, "@PrimKey", DbType.Int32, entity.PrimKey);
 			
-			DbDataReader dataReader = (DbDataReader) Utility.ExecuteReader(transactionManager, refreshCommandWrapper);
+			dataReader = (DbDataReader) Utility.ExecuteReader(transactionManager, refreshCommandWrapper);
 			if (dataReader.HasRows)
 			{
 				dataReader.Read();
@@ -681,6 +705,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (dataReader != null) dataReader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
