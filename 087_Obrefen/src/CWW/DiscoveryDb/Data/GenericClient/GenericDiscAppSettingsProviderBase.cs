@@ -18,7 +18,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		#region Private Variables
 		/// <summary>
 		/// These hold null and false when the parameterless constructor is used, and the factory is
-		/// then never set.
+		/// set when ProviderInvariantName is.
 		/// </summary>
 		private string _connectionString;
 		private bool _useStoredProcedure;
@@ -40,9 +40,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// The factory is resolved once, here. Changing ProviderInvariantName later does not
-			// change the factory used by the data methods, although command creation does receive
-			// the new name.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			this._providerFactory = System.Data.Common.DbProviderFactories.GetFactory(this._providerInvariantName);
 		}
 		#endregion Constructor
@@ -72,7 +70,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get {return _providerInvariantName;}
-			set {_providerInvariantName = value;}
+			set {_providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value);}
 		}
 		#endregion Properties
 
@@ -153,9 +151,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.DiscAppSettings_Find", this._useStoredProcedure, this._providerInvariantName);
 			
 			bool searchUsingOR = false;
-			// Any upper-case "OR" after the first character switches the whole search to OR
-			// matching, including one inside a value. A clause that starts with "OR" does not.
-			if (whereClause.IndexOf("OR") > 0)
+			// Any upper-case " OR " after the first character switches the whole search to OR
+			// matching. A clause that starts with "OR" does not.
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -171,7 +169,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// Only upper-case AND and OR act as separators, because this runs before lower-casing.
 			// For example "da_name = 'x' AND da_type = 'y'" becomes two conditions, while "da_name
 			// = 'x' and da_type = 'y'" stays one.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			// The whole condition is lower-cased, so the values passed to the procedure are
 			// lower-case too.
 			string[] conditions = whereClause.ToLower().Split(new char[] {'|'});
@@ -389,6 +387,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (usedTransaction && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -401,11 +401,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			database.AddInParameter(countCommand, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(countCommand, "@OrderBy", DbType.String, orderBy);
+			try
+			{
 			object count1 = Utility.ExecuteScalar(transactionManager, countCommand);
 			// A null or DBNull scalar would make this conversion throw or give zero, depending on
 			// its type.
 			count = Convert.ToInt32(count1);
 			if (usedTransaction) transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (usedTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			return tmp;
 		}
 		
@@ -591,13 +599,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader dataReader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// The new key is read by a second command in the same transaction. If it returns no
 			// row, Da_primKey keeps its previous value.
 			DbCommand commandWrapperLast = DbCommandProvider.GetCommandWrapper(database, "dbo.DiscAppSettingsLast_Insert", this._useStoredProcedure, this._providerInvariantName);
 
-			DbDataReader dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperLast);
+			dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperLast);
 			if(dataReader.HasRows)
 			{
 				dataReader.Read();
@@ -605,6 +616,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			dataReader.Close();
 			if(useTransaction) transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (dataReader != null) dataReader.Close();
+				if (useTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			entity.AcceptChanges();
 			// Any non-zero row count gives true; zero gives false.
 			return Convert.ToBoolean(results);
@@ -638,6 +656,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader dataReader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// The tracked copy is dropped, so that later reads do not return the entity as it was
 			// before the update.
@@ -651,13 +672,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapperGet = DbCommandProvider.GetCommandWrapper(database, "DiscAppSettings_GetByDa_primKey", this._useStoredProcedure, this._providerInvariantName);
 			database.AddInParameter(commandWrapperGet, "@Da_primKey", DbType.Int32, entity.Da_primKey);
 
-			DbDataReader dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperGet);
+			dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperGet);
 			if(dataReader.HasRows)
 			{
 				dataReader.Read();
 			}
 			dataReader.Close();
 			if(useTransaction) transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (dataReader != null) dataReader.Close();
+				if (useTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			entity.AcceptChanges();
 			return Convert.ToBoolean(results);
 		}	
