@@ -45,8 +45,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
-			// The factory is resolved only here; setting ProviderInvariantName later does not
-			// change it, and the default constructor leaves it null.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}//End Constructor
 
@@ -78,7 +77,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value;}
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value);}
 		}
 		#endregion Properties
 		
@@ -96,7 +95,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public override bool Delete(TransactionManager transactionManager, int primKey)
 		{
 			// A new database object is built per call from the current connection string and the
-			// factory chosen at construction.
+			// current factory.
 			GenericDatabase database = new GenericDatabase(_connectionString, _providerFactory);
 			
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.DiscoveryData_Delete",_useStoredProcedure, _providerInvariantName);
