@@ -95,7 +95,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; 
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); 
 			}
 		}
 		#endregion Properties
@@ -162,7 +162,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.InvalidSerialNumbers_Find", _useStoredProcedure, _providerInvariantName);
 
 			bool useOR = false;
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				useOR = true;
 			}
@@ -172,7 +172,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Is_serialNumber", DbType.String, System.DBNull.Value);
 
 			//Replacing "AND" and "OR" with "|" - We need this so we can split the operands using | in the case that the wherealuse contains AND / OR operands.
-			whereClause = whereClause.Replace("AND","|").Replace("OR","|");
+			whereClause = whereClause.Replace(" AND ","|").Replace(" OR ","|");
 			string[] operands = whereClause.ToLower().Split('|');
 			char[] anyEqual = new char[]{'='};
 			char[] anyQuote = new char[]{'\''};
@@ -367,6 +367,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (transactionCreated && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally 
@@ -377,11 +379,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.InvalidSerialNumbers_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(commandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapper, "@OrderBy", DbType.String, orderBy);
+			try
+			{
 			object results = Utility.ExecuteScalar(transactionManager, commandWrapper);
 			count = System.Convert.ToInt32(results);
 			if (transactionCreated)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (transactionCreated && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			return rows;
 		}
@@ -533,11 +543,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
 			DbCommand unqiueIdentifierCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.InvalidSerialNumbersLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (System.Data.Common.DbDataReader) Utility.ExecuteReader(transactionManager, unqiueIdentifierCommandWrapper);
+			reader = (System.Data.Common.DbDataReader) Utility.ExecuteReader(transactionManager, unqiueIdentifierCommandWrapper);
 			if (reader.HasRows) 
 			{
 				reader.Read();
@@ -548,6 +561,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (transactionCreated)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (transactionCreated && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 
 			entity.AcceptChanges();
@@ -580,6 +600,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -590,7 +613,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand selectCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "InvalidSerialNumbers_GetByIs_primKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(selectCommandWrapper, "@Is_primKey", DbType.Int32, entity.Is_primKey);
 			
-			DbDataReader reader = (System.Data.Common.DbDataReader) Utility.ExecuteReader(transactionManager, selectCommandWrapper);
+			reader = (System.Data.Common.DbDataReader) Utility.ExecuteReader(transactionManager, selectCommandWrapper);
 			if (reader.HasRows) {
 				reader.Read();
 			}
@@ -599,6 +622,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (transactionCreated)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (transactionCreated && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
             
 			entity.AcceptChanges();
