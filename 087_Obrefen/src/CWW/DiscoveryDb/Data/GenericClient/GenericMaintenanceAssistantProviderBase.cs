@@ -85,6 +85,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			set
 			{
 				_providerInvariantName = value;
+				_providerFactory = DbProviderFactories.GetFactory(value);
 			}
 		}
 		
@@ -165,7 +166,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			Database database = new GenericDatabase(_connectionString, _providerFactory);
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.MaintenanceAssistant_Find", this.UseStoredProcedure, this._providerInvariantName);
 			bool useOperator = false;
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				useOperator = true;
 			}
@@ -177,8 +178,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			
 			//if the param contained "AND" or "OR"
-			whereClause = whereClause.Replace("AND", "|");
-			whereClause = whereClause.Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|");
+			whereClause = whereClause.Replace(" OR ", "|");
 			
 			string[] parameters = whereClause.ToLower().Split('|');
 			foreach (string parameter in parameters)
@@ -397,6 +398,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (isLocalTransaction && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -408,6 +411,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand countCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.MaintenanceAssistant_GetPagedCount", this.UseStoredProcedure, this._providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(countCommandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(countCommandWrapper, "@OrderBy", DbType.String, orderBy);
+			try
+			{
 			object scalarObject = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteScalar(transactionManager, countCommandWrapper);
 			count = Convert.ToInt32(scalarObject);
 			
@@ -415,6 +420,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (isLocalTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (isLocalTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			return rows;
 		}
@@ -589,6 +600,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			
 			results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
@@ -597,7 +611,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// any output parameters from the stored procedure
 			DbCommand commandWrapperLastId = DbCommandProvider.GetCommandWrapper(database, "dbo.MaintenanceAssistantLast_Insert", this.UseStoredProcedure, this._providerInvariantName);
 			
-			DbDataReader reader = (System.Data.Common.DbDataReader)Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapperLastId);
+			reader = (System.Data.Common.DbDataReader)Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapperLastId);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -607,6 +621,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (isLocalTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isLocalTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			// set the original_Key properties for concurrency edits
@@ -650,6 +671,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			
 			results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
@@ -665,7 +689,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// original command to return any output parameters from the stored procedure
 			DbCommand commandWrapperGW = DbCommandProvider.GetCommandWrapper(database, "MaintenanceAssistant_GetByDiscoveryDataFK", this.UseStoredProcedure, this._providerInvariantName);
 			database.AddInParameter(commandWrapperGW, "@DiscoveryDataFK", DbType.Int32, entity.DiscoveryDataFK);
-			DbDataReader reader = (DbDataReader)Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapperGW);
+			reader = (DbDataReader)Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapperGW);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -680,6 +704,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (isLocalTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isLocalTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
