@@ -63,7 +63,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		
 		public string ProviderInvariantName
 		{
-			set{ _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 			get{ return _providerInvariantName; }
 		}
 
@@ -137,7 +137,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			// Find Orer By Operator
 			bool searchUsingOR = false;
-			if (whereClause.IndexOf("OR") > 0) searchUsingOR = true;
+			if (whereClause.IndexOf(" OR ") > 0) searchUsingOR = true;
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
 	
 			database.AddInParameter(commandWrapper, "@PrimKey", DbType.Int32, System.DBNull.Value);
@@ -166,7 +166,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@AssociationID", DbType.String, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@SkipIcmpPing", DbType.Boolean, System.DBNull.Value);
 
-			whereClause = whereClause.Replace("AND","|").Replace("OR","|");
+			whereClause = whereClause.Replace(" AND ","|").Replace(" OR ","|");
 	
 			string[] whereArray = whereClause.ToLower().Split('|');
 	
@@ -428,6 +428,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 	
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (closeReader && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			
@@ -442,6 +444,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			database.AddInParameter(commandWrapper1, "@OrderBy", DbType.String, orderBy);
 			
+			try
+			{
 			object count1 = Utility.ExecuteScalar(transactionManager, commandWrapper1);
 			
 			count = System.Convert.ToInt32(count1);
@@ -449,6 +453,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (closeReader)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (closeReader && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			return tmpList;
@@ -789,11 +799,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new Obrefen.CWW.DiscoveryDb.Data.TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			System.Data.Common.DbDataReader returnReader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			DbCommand commandWrapperGet = DbCommandProvider.GetCommandWrapper(database, "dbo.MethodSettingsLast_Insert", _useStoredProcedure, _providerInvariantName);
 
-			System.Data.Common.DbDataReader returnReader;
 			returnReader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperGet);
 			if (returnReader.HasRows)
 			{
@@ -807,6 +819,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (performCommit)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (returnReader != null) returnReader.Close();
+				if (performCommit && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			entity.AcceptChanges();
 			return System.Convert.ToBoolean(results);
@@ -886,6 +905,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new Obrefen.CWW.DiscoveryDb.Data.TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			System.Data.Common.DbDataReader returnReader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -897,7 +919,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			database.AddInParameter(commandWrapperGet, "@PrimKey", DbType.Int32, entity.PrimKey);
 
-			System.Data.Common.DbDataReader returnReader;
 			returnReader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperGet);
 			if (returnReader.HasRows)
 			{
@@ -908,6 +929,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (performCommit)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (returnReader != null) returnReader.Close();
+				if (performCommit && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			entity.AcceptChanges();
 			return System.Convert.ToBoolean(results);
