@@ -60,7 +60,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName 
 		{
 			get { return this._providerInvariantName; }
-			set { this._providerInvariantName = value; }
+			set { this._providerInvariantName = value; this._providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		#endregion
 
@@ -83,9 +83,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// The provider factory is resolved once here from the invariant name. Setting
-			// ProviderInvariantName or ConnectionString later does not change _providerFactory. An
-			// unregistered invariant name makes DbProviderFactories throw at construction.
+			// The provider factory is resolved here and again whenever ProviderInvariantName is
+			// set. An unregistered invariant name makes DbProviderFactories throw at construction.
 			this._providerFactory = DbProviderFactories.GetFactory(this._providerInvariantName); 
 		}
 		#endregion
@@ -158,11 +157,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ModelCapabilityData_Find", _useStoredProcedure, _providerInvariantName);
 			
 			bool searchUsingOR = false;
-			// The OR test is case-sensitive and runs on the raw clause, so any uppercase "OR"
-			// after position 0 switches the whole search to OR. This includes one inside a value
-			// such as 'COLOR'. An "OR" at position 0 does not count, and lowercase "or" never
-			// does.
-			if ( whereClause.IndexOf("OR") > 0 )
+			// The OR test is case-sensitive and runs on the raw clause, so an uppercase " OR "
+			// after position 0 switches the whole search to OR. An "OR" at position 0 does not
+			// count, and lowercase "or" never does.
+			if ( whereClause.IndexOf(" OR ") > 0 )
 			{
 				searchUsingOR = true;
 			}//otherwise default to "AND"
@@ -174,11 +172,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             database.AddInParameter(commandWrapper, "@ModelCapabilityDataXferID", DbType.Int32, DBNull.Value);
             // handle @Value - A included in Where Clause
             database.AddInParameter(commandWrapper, "@Value", DbType.String, DBNull.Value);
-			// Only uppercase AND and OR split the clause, and they are replaced before
-			// lowercasing, including inside values. For example, "ModelCapabilityDataID = 5 AND
-			// Value = 'x'" gives the tokens "modelcapabilitydataid = 5 " and " value = 'x'". That
-			// sets @ModelCapabilityDataID to "5" and @Value to "x".
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// Only uppercase AND and OR with a space on each side split the clause, and they are
+			// replaced before lowercasing. For example, "ModelCapabilityDataID = 5 AND Value = 'x'"
+			// gives the tokens "modelcapabilitydataid = 5" and "value = 'x'". That sets
+			// @ModelCapabilityDataID to "5" and @Value to "x".
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			// Lowercasing happens after splitting, so values passed to @Value arrive lowercased.
 			// An empty where clause still yields one empty token, and that token falls through to
 			// the exception below.
@@ -390,6 +388,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (mustCloseTransaction && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -404,11 +404,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapperCount, "@OrderBy", DbType.String, orderBy);
 			
 			//Read Resultset Count Value
+			try
+			{
 			object resultCount = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
 			// Convert.ToInt32 turns a DBNull scalar into an exception and a null reference into 0.
 			count = Convert.ToInt32(resultCount);
 			if (mustCloseTransaction)
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (mustCloseTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			return rows;
 		}
@@ -624,13 +632,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader postExecutionDataReader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery( transactionManager, commandWrapper );
 			// The follow-up command runs in the same transaction as the insert so that it sees the
 			// new row before commit.
 			DbCommand commandWrapperIdentity = DbCommandProvider.GetCommandWrapper(database, "dbo.ModelCapabilityDataLast_Insert", _useStoredProcedure, _providerInvariantName);
 			
-			DbDataReader postExecutionDataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperIdentity);
+			postExecutionDataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperIdentity);
 
 			if (postExecutionDataReader.HasRows)
 			{
@@ -641,6 +652,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			postExecutionDataReader.Close();
 			if (mustCloseTransaction)
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (postExecutionDataReader != null) postExecutionDataReader.Close();
+				if (mustCloseTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			// The original key is set to the inserted key so that a later Update can find this row
 			// by @OriginalModelCapabilityDataID.
@@ -678,6 +696,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader dataReader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery( transactionManager, commandWrapper );
 			// Tracking is stopped before the key may change, so the cache does not keep an entry
 			// under a stale key.
@@ -692,7 +713,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// The re-read uses the new key. When the row is found, the original key is moved
 			// forward so the next update targets it.
 			database.AddInParameter(commandWrapperGet, "@ModelCapabilityDataID", DbType.Int32, entity.ModelCapabilityDataID);
-			DbDataReader dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperGet);
+			dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperGet);
 			if (dataReader.HasRows)
 			{
 				dataReader.Read();
@@ -703,6 +724,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			dataReader.Close();
 			if (mustCloseTransaction)
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (dataReader != null) dataReader.Close();
+				if (mustCloseTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			// AcceptChanges runs after the commit and regardless of the affected-row count. The
 			// return value is the only sign that no row matched.
