@@ -75,7 +75,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		///	</value>
 		public string ProviderInvariantName
 		{		
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 			get { return _providerInvariantName; }
 		}
 		#endregion
@@ -144,7 +144,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			bool SearchUsingOR = false;
 
-			if (whereClause.IndexOf("OR") > 0) 
+			if (whereClause.IndexOf(" OR ") > 0) 
 			{	
 				SearchUsingOR = true;
 			}
@@ -153,7 +153,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@ModelCapabilityID", DbType.Int32, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@Name", DbType.String, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@TypeEnumID", DbType.Int32, System.DBNull.Value);
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string [] statements = whereClause.ToLower().Split('|');
 			char[] splitChar = { '=' };
 			char[] charsToTrim = { '\'' };
@@ -337,6 +337,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -347,10 +349,18 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             DbCommand countCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.ModelCapability_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
             database.AddInParameter(countCommand, "@WhereClause", DbType.String, whereClause);
             database.AddInParameter(countCommand, "@OrderBy", DbType.String, orderBy);
+            try
+            {
             object results = Utility.ExecuteScalar(transactionManager, countCommand);
 			count = System.Convert.ToInt32(results);
 			if (localTransaction)
             	transactionManager.Commit();
+            }
+            catch (Exception)
+            {
+                if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+                throw;
+            }
             return rows;
 		}
 				
@@ -603,13 +613,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader readerLast = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			//Identity table
 			DbCommand cmdLast = DbCommandProvider.GetCommandWrapper(database, "dbo.ModelCapabilityLast_Insert", _useStoredProcedure, _providerInvariantName);
 			
-			DbDataReader readerLast = (DbDataReader)Utility.ExecuteReader(transactionManager, cmdLast);
+			readerLast = (DbDataReader)Utility.ExecuteReader(transactionManager, cmdLast);
 			if (readerLast.HasRows)
 			{
 				readerLast.Read();
@@ -619,6 +632,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (readerLast != null) readerLast.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
@@ -654,6 +674,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 					
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
@@ -664,7 +687,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			DbCommand select = DbCommandProvider.GetCommandWrapper(database, "ModelCapability_GetByModelCapabilityID", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(select, "@ModelCapabilityID", DbType.Int32, entity.ModelCapabilityID);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, select);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, select);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -673,6 +696,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
