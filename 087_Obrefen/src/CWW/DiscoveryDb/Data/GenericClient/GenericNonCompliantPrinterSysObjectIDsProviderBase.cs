@@ -74,7 +74,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = System.Data.Common.DbProviderFactories.GetFactory(value); }
 		}		
 		#endregion
 		
@@ -154,7 +154,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			//This part is a bit ugly. It checks the whereClause string to see if the logical operator is an "AND" or an "OR". If found then the parameter
 			//@SearchUsingOR in the sproc is set to 0 - we are using the AND logical. Else it is set to 1 - the OR logical.
 			bool bInsertOR = false;
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				bInsertOR = true;
 			}
@@ -165,7 +165,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			//
 			//This next section parses through the parameter whereClause and gets the values for each of the stored proceure parameters. It only handles equals values
-            whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+            whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
             string[] whereClauseSplit = whereClause.ToLower().Split('|');
 
             foreach (string whereClausePart in whereClauseSplit)
@@ -365,6 +365,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (hasCreatedTx && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -378,10 +380,18 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(pagedReader, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(pagedReader, "@OrderBy", DbType.String, orderBy);
 
+			try
+			{
 			object objCount = Utility.ExecuteScalar(transactionManager, pagedReader);
 			count = Convert.ToInt32(objCount);
 
 			if (hasCreatedTx) transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (hasCreatedTx && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			return rows;
 		}
 		#endregion		
@@ -536,11 +546,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			System.Data.Common.DbDataReader reader = null;
+			try
+			{
 			// Execute the query passing in the objUserEntity
 			results = Utility.ExecuteNonQuery(transactionManager, dbCommand);
 			
 			System.Data.Common.DbCommand dbIden = DbCommandProvider.GetCommandWrapper(database, "dbo.NonCompliantPrinterSysObjectIDsLast_Insert", this.UseStoredProcedure, this.ProviderInvariantName);
-			System.Data.Common.DbDataReader reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, dbIden);
+			reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, dbIden);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -549,6 +562,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			reader.Close();
 			
 			if (hasCreatedTx) transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (hasCreatedTx && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 		
 			((EntityBase)entity).AcceptChanges();
 			return System.Convert.ToBoolean(results);
@@ -587,6 +607,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			System.Data.Common.DbDataReader reader = null;
+			try
+			{
 			// Execute the query passing in the objUserEntity
 			results = Utility.ExecuteNonQuery(transactionManager, dbCommand);
 			
@@ -597,7 +620,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			System.Data.Common.DbCommand dbNew = DbCommandProvider.GetCommandWrapper(database, "NonCompliantPrinterSysObjectIDs_GetByPrimKey", this.UseStoredProcedure, this.ProviderInvariantName);
 			database.AddInParameter(dbNew, "@PrimKey", DbType.Int32, ((NonCompliantPrinterSysObjectIDsBase) entity).PrimKey);
-			System.Data.Common.DbDataReader reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, dbNew);
+			reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, dbNew);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -605,6 +628,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			reader.Close();
 			
 			if (hasCreatedTx) transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (hasCreatedTx && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 
 			((EntityBase)entity).AcceptChanges();
 			return System.Convert.ToBoolean(results);
