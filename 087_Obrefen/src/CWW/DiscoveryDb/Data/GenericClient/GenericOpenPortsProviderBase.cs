@@ -75,7 +75,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 
 		#endregion
@@ -148,9 +148,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// search type
 			bool searchUsingOR = false;
 			// The position must be greater than zero, so an "OR" at index 0 does not switch on OR
-			// mode. Any capital "OR" later in the text switches it on, even one inside a value or
-			// a name.
-			if (whereClause.IndexOf("OR") > 0) { searchUsingOR = true; }
+			// mode. A capital " OR " later in the text switches it on.
+			if (whereClause.IndexOf(" OR ") > 0) { searchUsingOR = true; }
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);		
 
 
@@ -165,10 +164,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 						
 			// Each condition maps onto one fixed procedure parameter, so the clause is cut at the
 			// connectors and each piece is matched by column name. The replace is case-sensitive
-			// and runs on the text before lowering, so only upper-case AND and OR split it. Any
-			// column or value containing "AND" or "OR" in capitals is also cut, and the pieces
-			// that result fail the match.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// and runs on the text before lowering, so only upper-case AND and OR with a space on
+			// each side split it.
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] comps = whereClause.ToLower().Split('|');
 			char[] splitter = {'='} ;
 			char[] splitter2 = {'\''} ;
@@ -380,6 +378,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				// is kept.
 				OpenPortsProviderBaseCore.Fill(reader, recordsList, 0, int.MaxValue);
 			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isConnectionAlreadyCreated && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			finally
 			{
 				if (reader != null) reader.Close();
@@ -391,6 +395,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper2, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapper2, "@OrderBy", DbType.String, orderBy);
 
+			try
+			{
 			object rowCount = Utility.ExecuteScalar(transactionManager, commandWrapper2);
 			count = Convert.ToInt32(rowCount);
 
@@ -399,6 +405,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (isConnectionAlreadyCreated)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (isConnectionAlreadyCreated && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 
 			return recordsList;
@@ -703,11 +715,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// The follow-up reader's row is read, but no value from it is applied to the entity.
 			DbCommand commandWrapper2 = DbCommandProvider.GetCommandWrapper(database, "dbo.OpenPortsLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -718,6 +733,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (isConnectionAlreadyCreated)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isConnectionAlreadyCreated && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 		
 			// After insert, the current key becomes the original key, so a later Update locates
@@ -772,6 +794,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
@@ -788,7 +813,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper2, "@DiscoveryDataID", DbType.Int32, entity.DiscoveryDataID);
 			database.AddInParameter(commandWrapper2, "@PortNumber", DbType.Int32, entity.PortNumber);
 			database.AddInParameter(commandWrapper2, "@PortTypeEnumID", DbType.Int32, entity.PortTypeEnumID);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -802,6 +827,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (isConnectionAlreadyCreated)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isConnectionAlreadyCreated && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
