@@ -79,7 +79,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
         public string ProviderInvariantName
         {
             get { return this._providerInvariantName; }
-            set { this._providerInvariantName = value; }
+            set { this._providerInvariantName = value; this._providerFactory = DbProviderFactories.GetFactory(value); }
         }
 
 
@@ -154,7 +154,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			bool searchUsingOR = false;
 			
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 			}
@@ -166,7 +166,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Pss_Start", DbType.Int32, DBNull.Value);
 			database.AddInParameter(commandWrapper, "@Pss_End", DbType.Int32, DBNull.Value);
 			
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|"); // Formatting for next split
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|"); // Formatting for next split
 
 			string[] queryElements = whereClause.ToLower().Split('|');
 		    Char[] charEqual = new Char[] { '=' };
@@ -374,6 +374,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (closeReader && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -388,12 +390,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapperCount, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapperCount, "@OrderBy", DbType.String, orderBy);
 
+			try
+			{
 			object scalar = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
 			count = Convert.ToInt32(scalar);
 
 			if (closeReader)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (closeReader && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			return rows;
@@ -620,11 +630,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
                 closeReader = true;
             }
+			DbDataReader reader = null;
+			try
+			{
             
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// Get current identity value
 			DbCommand commandWrapperSelect = DbCommandProvider.GetCommandWrapper(database, "dbo.PortScanSettingsLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapperSelect);
+			reader = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapperSelect);
 
 			if(reader.HasRows)
 			{
@@ -636,6 +649,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (closeReader)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (closeReader && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
@@ -678,6 +698,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
                 closeReader = true;
             }
+			DbDataReader reader = null;
+			try
+			{
             
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -689,7 +712,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			DbCommand commandWrapperSelect = DbCommandProvider.GetCommandWrapper(database, "PortScanSettings_GetByPss_PrimKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(commandWrapperSelect, "@Pss_PrimKey", DbType.Int32, entity.Pss_PrimKey);
-			DbDataReader reader = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapperSelect);
+			reader = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapperSelect);
 
 			if(reader.HasRows)
 			{
@@ -700,6 +723,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (closeReader)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (closeReader && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
