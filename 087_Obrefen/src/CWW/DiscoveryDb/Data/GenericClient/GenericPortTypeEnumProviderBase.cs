@@ -44,8 +44,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-            // The factory is resolved once here, so an unknown invariant name fails at
-            // construction.
+            // The factory is resolved here, so an unknown invariant name fails at construction,
+            // and again whenever ProviderInvariantName is set.
             this._providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
         }
 		
@@ -77,7 +77,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get {return _providerInvariantName; }
-			set {_providerInvariantName = value; }
+			set {_providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		#endregion Properties
 						
@@ -151,7 +151,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			bool _searchUsingOR = false;
 			// The check is case-sensitive and needs "OR" past the first character, so a lowercase
 			// "or" leaves the search in AND mode.
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				_searchUsingOR = true;
 			}
@@ -161,9 +161,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Name", DbType.AnsiString, DBNull.Value);
 			
 			
-			// AND and OR are replaced before lowercasing, so only uppercase connectors split the
-			// clause. Any column value containing "AND" or "OR" in capitals is split too.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// " AND " and " OR " are replaced before lowercasing, so only uppercase connectors
+			// split the clause.
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] definitions =  whereClause.ToLower().Split('|');
 
 			foreach(string definition in definitions)
@@ -381,6 +381,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (needToClose == true && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -397,11 +399,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapper, "@OrderBy", DbType.String, orderBy);	
 		
+			try
+			{
 			object results = Utility.ExecuteScalar(transactionManager, commandWrapper);
 			count = Convert.ToInt32(results);
 			
 			if (needToClose == true)
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (needToClose == true && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 		
 			return rows;        
 		}
@@ -560,11 +570,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader identityResult = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// The new key is read back by a second command in the same transaction; if it returns
 			// no rows the entity keeps its previous PortTypeID.
 			DbCommand getIdentity = DbCommandProvider.GetCommandWrapper(database, "dbo.PortTypeEnumLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader identityResult = (DbDataReader)Utility.ExecuteReader(transactionManager, getIdentity);
+			identityResult = (DbDataReader)Utility.ExecuteReader(transactionManager, getIdentity);
 			if (identityResult.HasRows) 
 			{
 				identityResult.Read();
@@ -576,6 +589,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (mustCloseConnection)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (identityResult != null) identityResult.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			// The entity is marked unchanged even when results is zero.
@@ -616,6 +636,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// The cached entity is dropped from tracking so later reads do not return the stale
@@ -630,7 +653,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper1 = DbCommandProvider.GetCommandWrapper(database,"PortTypeEnum_GetByPortTypeID", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(commandWrapper1, "@PortTypeID", DbType.Int32, entity.PortTypeID);
 
-            DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper1);
+            reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper1);
 			if (reader.HasRows) 
 			{
 				reader.Read();
@@ -640,6 +663,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (mustCloseConnection)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 
 			entity.AcceptChanges();
