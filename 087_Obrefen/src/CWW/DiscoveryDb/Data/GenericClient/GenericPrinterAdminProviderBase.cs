@@ -42,7 +42,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 		public bool UseStoredProcedure { get { return _useStoredProcedure; } set { _useStoredProcedure = value; } }
 
-		public string ProviderInvariantName { get { return _providerInvariantName; } set { _providerInvariantName = value; } }
+		public string ProviderInvariantName { get { return _providerInvariantName; } set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); } }
 
 		#endregion
 
@@ -109,7 +109,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// Set a flag if the where Clause has a OR in it.
 			bool searchUsingOR = false;
-			if (whereClause.IndexOf("OR") > 0) {
+			if (whereClause.IndexOf(" OR ") > 0) {
 				searchUsingOR = true;
 			}
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
@@ -124,7 +124,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@AdminPassword", DbType.String, DBNull.Value);
 				
 			// Create Where array with And
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] whereConditions = whereClause.ToLower().Split('|');
 	
 			char[] splitEqual = new char[] {'='};
@@ -331,6 +331,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -344,11 +346,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper2, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapper2, "@OrderBy", DbType.String, orderBy);
 
+			try
+			{
 			object results2 = Utility.ExecuteScalar(transactionManager, commandWrapper2);
 			count = Convert.ToInt32(results2);
 			if (mustCloseConnection)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			return results;
@@ -549,13 +559,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 
 			{
 				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 				#region "save Identities"
 				DbCommand commandWrapper1 = DbCommandProvider.GetCommandWrapper(database, "dbo.PrinterAdminLast_Insert", _useStoredProcedure, _providerInvariantName);
 				// return the results in an reader
-				DbDataReader reader = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapper1);
+				reader = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapper1);
 				if (reader.HasRows)
 					reader.Read();
 				reader.Close();
@@ -565,6 +578,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (mustCommit)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (mustCommit && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			#endregion
 			
@@ -616,6 +636,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 				
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			#region Update Identities
@@ -625,7 +648,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper1, "@PrimaryKey", DbType.Int32, entity.PrimaryKey);
 			
 			// return the results in an reader
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper1);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper1);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -638,6 +661,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (mustCommit)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (mustCommit && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			#endregion
