@@ -66,7 +66,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = System.Data.Common.DbProviderFactories.GetFactory(value); }
 		}
 
 		#endregion
@@ -132,7 +132,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			System.Data.Common.DbCommand commandWrapper = Data.GenericClient.DbCommandProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDs_Find", _useStoredProcedure, _providerInvariantName);
 			// if we apparently have a by OR clause convert it accordingly
 			bool searchUsingOR = false;
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOR = true;
 				
@@ -157,7 +157,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@PostScriptCommand", System.Data.DbType.Int32, System.DBNull.Value);
 
 			// Split the clause on AND/OR and hand each column comparison to its parameter.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] keyValuePairs = whereClause.ToLower().Split('|');
 			foreach (string keyValuePair in keyValuePairs)
 			{
@@ -418,6 +418,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (transactionOwned && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -429,6 +431,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@WhereClause", System.Data.DbType.String, whereClause);
 			database.AddInParameter(commandWrapper, "@OrderBy", System.Data.DbType.String, orderBy);
 		    
+			try
+			{
 			object resultCount = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteScalar(transactionManager, commandWrapper);
 
 			count = System.Convert.ToInt32(resultCount);
@@ -436,6 +440,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (transactionOwned)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (transactionOwned && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 		    
 			return rows;
@@ -697,11 +707,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}			
-			int results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+			int results = 0;
+			System.Data.Common.DbDataReader returnValues = null;
+			try
+			{
+			results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// Get the new PrimKey
 			commandWrapper = Data.GenericClient.DbCommandProvider.GetCommandWrapper(database, "dbo.ProtocolSupportedSysObjectIDsLast_Insert", _useStoredProcedure, _providerInvariantName);
-			System.Data.Common.DbDataReader returnValues = (System.Data.Common.DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
+			returnValues = (System.Data.Common.DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 			
 			if (returnValues.HasRows)
 			{
@@ -714,6 +728,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (transactionOwned)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (returnValues != null) returnValues.Close();
+				if (transactionOwned && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			entity.AcceptChanges();
 			return System.Convert.ToBoolean(results);
@@ -760,6 +781,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			System.Data.Common.DbDataReader returnValues = null;
+			try
+			{
 			results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			if (DataRepository.Provider.EnableEntityTracking)
 			{
@@ -767,7 +791,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			commandWrapper = Data.GenericClient.DbCommandProvider.GetCommandWrapper(database, "ProtocolSupportedSysObjectIDs_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(commandWrapper, "@PrimKey", System.Data.DbType.Int32, entity.PrimKey);
-			System.Data.Common.DbDataReader returnValues = (System.Data.Common.DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
+			returnValues = (System.Data.Common.DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper);
 			if (returnValues.HasRows)
 			{
 				returnValues.Read();
@@ -776,6 +800,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (transactionOwned)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (returnValues != null) returnValues.Close();
+				if (transactionOwned && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			entity.AcceptChanges();
 			return System.Convert.ToBoolean(results);
