@@ -70,7 +70,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 
 		#endregion
@@ -123,7 +123,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				        	
 			System.Data.Common.DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database,"dbo.ProtocolTypeEnum_Find", _useStoredProcedure, _providerInvariantName);
 			bool searchUsingOR = false;
-            if (whereClause.IndexOf("OR") > 0)
+            if (whereClause.IndexOf(" OR ") > 0)
             {
                 searchUsingOR = true;
             }
@@ -132,7 +132,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Name", DbType.AnsiString, System.DBNull.Value);
 			
 			// replacing with pipe now so can be split using '|'
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			
 			string[] conditions = whereClause.ToLower().Split('|');
 			char[] separator= {'='};
@@ -322,6 +322,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -332,12 +334,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			System.Data.Common.DbCommand sc = DbCommandProvider.GetCommandWrapper(database, "dbo.ProtocolTypeEnum_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(sc, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(sc, "@OrderBy", DbType.String, orderBy);
+			try
+			{
 			object tmpCount = Utility.ExecuteScalar(transactionManager, sc);
 			count = Convert.ToInt32(tmpCount);
 			
 			if (localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 						
 			// return the collection.
@@ -498,13 +508,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader rdr = null;
+			try
+			{
 			
 			results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			//get the Inserted ProtocolTypeEnumID
 			System.Data.Common.DbCommand cmd = DbCommandProvider.GetCommandWrapper(database,"dbo.ProtocolTypeEnumLast_Insert", _useStoredProcedure, _providerInvariantName);
 			
-			DbDataReader rdr = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, cmd);
+			rdr = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, cmd);
 			
 
 			if(rdr.HasRows==true)
@@ -517,6 +530,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (rdr != null) rdr.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
@@ -549,6 +569,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader rdr = null;
+			try
+			{
 			
 			results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			if (DataRepository.Provider.EnableEntityTracking) EntityManager.StopTracking(entity.EntityTrackingKey);
@@ -557,7 +580,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			database.AddInParameter(cmd, "@ProtocolTypeEnumID", DbType.Int32, entity.ProtocolTypeEnumID);
 			
-			DbDataReader rdr = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, cmd);
+			rdr = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, cmd);
 			
 			if(rdr.HasRows==true)
 			{
@@ -567,6 +590,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (rdr != null) rdr.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
