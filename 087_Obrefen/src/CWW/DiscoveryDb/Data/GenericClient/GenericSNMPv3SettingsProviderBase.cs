@@ -73,7 +73,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
         #endregion Properties
 		
@@ -154,7 +154,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.SNMPv3Settings_Find", _useStoredProcedure, _providerInvariantName);
 			bool useOR = false;
 	
- 			if (whereClause.IndexOf("OR") > 0)
+ 			if (whereClause.IndexOf(" OR ") > 0)
  			{
  				useOR = true; 	
  			}
@@ -168,7 +168,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@EncryptionProtocol", DbType.String, DBNull.Value);
 			database.AddInParameter(commandWrapper, "@EncryptionPrivacyProtocol", DbType.String, DBNull.Value);
  			 			
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] conditions = whereClause.ToLower().Split('|');
 			char[] trimChars = new char[] { '=' };
 			char[] trimQuote = new char[] { '\'' };			
@@ -397,6 +397,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (newTx && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -409,11 +411,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand cmdCount = DbCommandProvider.GetCommandWrapper(database, "dbo.SNMPv3Settings_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(cmdCount, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(cmdCount, "@OrderBy", DbType.String, orderBy);
+			try
+			{
 			object countResult = Utility.ExecuteScalar(transactionManager, cmdCount);
 			count = Convert.ToInt32(countResult);
 			
 			if (newTx) 
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (newTx && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 
 			return rows;
 		}
@@ -607,10 +617,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);	
 			DbCommand commandWrapperident1 = DbCommandProvider.GetCommandWrapper(database, "dbo.SNMPv3SettingsLast_Insert", _useStoredProcedure, _providerInvariantName);
-            DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperident1);
+            reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperident1);
 	
 			if (reader.HasRows)
 			{
@@ -621,6 +634,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			if (isNewTransaction) 
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isNewTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			
 			entity.OriginalPrimaryKey = entity.PrimaryKey;
 
@@ -664,6 +684,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			if(DataRepository.Provider.EnableEntityTracking)
@@ -672,7 +695,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}		
 			DbCommand commandWrapperident2 = DbCommandProvider.GetCommandWrapper(database, "SNMPv3Settings_GetByPrimaryKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(commandWrapperident2, "@PrimaryKey", DbType.Int32, entity.PrimaryKey);
-            DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperident2);
+            reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperident2);
 			
 			if (reader.HasRows)
 			{
@@ -685,6 +708,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			if (isNewTransaction) 
 				transactionManager.Commit();
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isNewTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 
 				entity.AcceptChanges();
       
