@@ -78,7 +78,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get {return _providerInvariantName;}
-			set {_providerInvariantName = value;}
+			set {_providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value);}
 		}
 	
 		#endregion Properties
@@ -144,7 +144,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			//check if OR is in the whereClause, if so set it to OR search
 			bool searchOR = false;
-			if(whereClause.IndexOf("OR") > 0)
+			if(whereClause.IndexOf(" OR ") > 0)
 			{
 				searchOR = true;
 			}
@@ -162,7 +162,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			//Clean up parts of whereclause not required (AND/OR keywords) by converting to a value denoting end of block
 			//following with separating these blocks.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			
 			string[] whereParts = whereClause.ToLower().Split('|');
 			
@@ -377,6 +377,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (localTransaction == true && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -388,12 +390,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper2 = DbCommandProvider.GetCommandWrapper(database, "dbo.SweepSettings_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(commandWrapper2, "@WhereClause", DbType.String, whereClause); 
 			database.AddInParameter(commandWrapper2, "@OrderBy", DbType.String, orderBy);
+			try
+			{
 			object scalarValue = Utility.ExecuteScalar(transactionManager, commandWrapper2);
 			count = Convert.ToInt32(scalarValue);
 
 			if (localTransaction == true)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (localTransaction == true && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			return tmp;
 		}
@@ -610,6 +620,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 
 			if (transactionManager != null)
 			{
@@ -617,7 +630,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 
 			DbCommand commandWrapper2 = DbCommandProvider.GetCommandWrapper(database, "dbo.SweepSettingsLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -627,6 +640,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction == true)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction == true && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			entity.AcceptChanges();
 
@@ -664,6 +684,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			
 			if (transactionManager != null)
 			{
@@ -677,7 +700,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper2 = DbCommandProvider.GetCommandWrapper(database, "SweepSettings_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(commandWrapper2, "@PrimKey", DbType.Int32, entity.PrimKey); 
 			
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -687,6 +710,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction == true)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction == true && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			entity.AcceptChanges();
 
