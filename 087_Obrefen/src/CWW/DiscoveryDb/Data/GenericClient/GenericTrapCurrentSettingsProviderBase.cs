@@ -87,7 +87,7 @@ using System.Data.Common;
 		public string ProviderInvariantName
 		{
 			get {return _providerInvariantName;}
-			set {_providerInvariantName = value;}
+			set {_providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value);}
 		}
 	
 		#endregion
@@ -156,7 +156,7 @@ using System.Data.Common;
 			Database database = new GenericDatabase(_connectionString, _providerFactory);
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.TrapCurrentSettings_Find", _useStoredProcedure, _providerInvariantName);
 			bool hasRows = false;
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				hasRows = true;
 			}
@@ -168,7 +168,7 @@ using System.Data.Common;
 			database.AddInParameter(commandWrapper, "@TrapIPAddress", DbType.AnsiString, DBNull.Value);
 			database.AddInParameter(commandWrapper, "@TrapIPXAddress", DbType.AnsiString, DBNull.Value);
 			
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			char[] delimiterChars = { '=' };
 			char[] delimiterTrimChar = { '\'' };
 			string[] whereClauses = whereClause.ToLower().Split('|');
@@ -398,6 +398,8 @@ using System.Data.Common;
 			}
 			catch(Exception)
 			{
+				if (reader != null) reader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -409,12 +411,20 @@ using System.Data.Common;
 			DbCommand commandWrapperCount = DbCommandProvider.GetCommandWrapper(database, "dbo.TrapCurrentSettings_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(commandWrapperCount, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapperCount, "@OrderBy", DbType.String, orderBy);
+			try
+			{
 			Object scalarCount = Utility.ExecuteScalar(transactionManager, commandWrapperCount);
 			count = Convert.ToInt32(scalarCount);
 
 			if(localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			return tmpCollection;
 		}
@@ -592,10 +602,13 @@ using System.Data.Common;
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);				
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			DbCommand selectCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.TrapCurrentSettingsLast_Insert", _useStoredProcedure, _providerInvariantName); 
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommandWrapper);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommandWrapper);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -605,6 +618,13 @@ using System.Data.Common;
 			if(localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			entity.AcceptChanges();
 			return Convert.ToBoolean(results);
@@ -638,6 +658,9 @@ using System.Data.Common;
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			if (DataRepository.Provider.EnableEntityTracking)
@@ -647,7 +670,7 @@ using System.Data.Common;
 
 			DbCommand selectCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "TrapCurrentSettings_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(selectCommandWrapper, "@PrimKey", DbType.Int32, entity.PrimKey);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommandWrapper);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommandWrapper);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -656,6 +679,13 @@ using System.Data.Common;
 			if(localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			entity.AcceptChanges();
 			return Convert.ToBoolean(results);
