@@ -41,9 +41,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// The factory is resolved once, here. GetFactory throws if the invariant name is not
-			// registered. The parameterless constructor leaves the factory null, so every method
-			// that builds a GenericDatabase depends on this constructor having run.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
+			// GetFactory throws if the invariant name is not registered.
 			this._providerFactory = DbProviderFactories.GetFactory(providerInvariantName);
 		}
 		#endregion
@@ -75,9 +74,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return this._providerInvariantName; }
-			// Setting this later changes only the name passed to command and transaction creation;
-			// the factory resolved in the constructor stays the same.
-			set { this._providerInvariantName = value; }
+			// Setting this later also resolves the factory again.
+			set { this._providerInvariantName = value; this._providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		
 		#endregion
@@ -154,7 +152,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			bool _searchUsingOR = false;
 			// The test is case-sensitive and needs "OR" after position 0. The procedure gets a
 			// single flag, so mixing AND and OR in one clause is treated as all-OR.
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				_searchUsingOR = true;
 			}
@@ -170,7 +168,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Community", DbType.String, System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@TypeFlag", DbType.Int32, System.DBNull.Value);
 			
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] TestList = whereClause.ToLower().Split('|');
 			foreach (string Str in TestList)
 			{
@@ -440,6 +438,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch
 			{
+				if (reader != null) reader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -457,6 +457,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// The total comes from a separate count procedure that uses the same where clause.
 			// Convert.ToInt32 turns a null result into 0.
+			try
+			{
 			object _count = Utility.ExecuteScalar(transactionManager, tmpCommandWrapper);
 			count = System.Convert.ToInt32(_count);
 			
@@ -464,6 +466,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			return rows;
@@ -794,13 +802,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			int results = 0;
+			DbDataReader reader = null;
+			try
+			{
 
-			int results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+			results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			// The generated TrapSubscribersID is read back with a second procedure in the same
 			// transaction.
 			DbCommand commandWrapper2 = DbCommandProvider.GetCommandWrapper(database, "dbo.TrapSubscribersLast_Insert", _useStoredProcedure, _providerInvariantName);
-			DbDataReader reader = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper2);
+			reader = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper2);
 
 			// If the read-back returns no row, TrapSubscribersID keeps whatever value it had
 			// before the call.
@@ -818,6 +830,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				transactionManager.Commit();
 			}		   	
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 		   	// The entity is marked unchanged only after the insert, and any local commit, has
 		   	// succeeded.
 		   	entity.AcceptChanges();
@@ -864,6 +883,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 
 			results = Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 		
@@ -877,7 +899,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// This procedure name has no schema prefix, unlike the other calls.
 			DbCommand commandWrapper2 = DbCommandProvider.GetCommandWrapper(database, "TrapSubscribers_GetByTrapSubscribersID", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(commandWrapper2, "@TrapSubscribersID", DbType.Int32, entity.TrapSubscribersID);
-			DbDataReader reader = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper2);
+			reader = (DbDataReader) Obrefen.CWW.DiscoveryDb.Data.Utility.ExecuteReader(transactionManager, commandWrapper2);
 			if (reader.HasRows) 
 			{		
 				reader.Read();
@@ -888,6 +910,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (localTransaction) 
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (localTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			entity.AcceptChanges();
 			
