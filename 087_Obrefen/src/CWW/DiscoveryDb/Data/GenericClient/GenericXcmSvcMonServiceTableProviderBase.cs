@@ -76,7 +76,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get {return this._providerInvariantName; }
-			set {this._providerInvariantName = value; }
+			set {this._providerInvariantName = value; this._providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		#endregion
 		
@@ -144,7 +144,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			bool searchUsingOR = false;
 			
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			searchUsingOR = true;
 
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);			
@@ -162,7 +162,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@ServiceStatus", DbType.Int32, DBNull.Value);
 			database.AddInParameter(commandWrapper, "@RetrievalDate", DbType.DateTime, DBNull.Value);
 			
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] words = whereClause.ToLower().Split('|');
 			char[] delimiters = new char[]{'='};
 			
@@ -389,6 +389,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				reader = Utility.ExecuteReader(transactionManager, commandWrapper); 
 				Fill(reader, rows, 0, int.MaxValue);
 			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isLocalTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 			finally
 			{
 				if (reader != null)
@@ -398,12 +404,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand countCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.XcmSvcMonServiceTable_GetPagedCount", this._useStoredProcedure, this._providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(countCommandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(countCommandWrapper, "@OrderBy", DbType.String, orderBy);
+			try
+			{
 			object scalarResult = Utility.ExecuteScalar(transactionManager, countCommandWrapper);
 			count = Convert.ToInt32(scalarResult);
 
 			if (isLocalTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (isLocalTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 
 			return rows;
@@ -673,12 +687,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			int results = 0;
+			DbDataReader reader = null;
+			try
+			{
 
-			int results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 
 			#region Get Identity column Value
 			DbCommand identityCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.XcmSvcMonServiceTableLast_Insert", this._useStoredProcedure, this._providerInvariantName);
-			DbDataReader reader = (DbDataReader) Utility.ExecuteReader(transactionManager, identityCommandWrapper);
+			reader = (DbDataReader) Utility.ExecuteReader(transactionManager, identityCommandWrapper);
 			if(reader.HasRows)
 			{
 				reader.Read();
@@ -692,6 +710,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if(isLocalTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isLocalTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
@@ -730,6 +755,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(this._connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
+			try
+			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			
 			if(DataRepository.Provider.EnableEntityTracking)
@@ -742,7 +770,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			DbCommand refreshCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "XcmSvcMonServiceTable_GetByPrimKey", this._useStoredProcedure, this._providerInvariantName);
 			database.AddInParameter(refreshCommandWrapper, "@PrimKey", DbType.Int32, entity.PrimKey);
-			DbDataReader reader = (DbDataReader) Utility.ExecuteReader(transactionManager, refreshCommandWrapper);
+			reader = (DbDataReader) Utility.ExecuteReader(transactionManager, refreshCommandWrapper);
 			if(reader.HasRows)
 			{
 				reader.Read();
@@ -755,6 +783,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if(isLocalTransaction)
 			{
 				transactionManager.Commit();
+			}
+			}
+			catch (Exception)
+			{
+				if (reader != null) reader.Close();
+				if (isLocalTransaction && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
 			}
 			
 			entity.AcceptChanges();
