@@ -73,7 +73,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get{ return _providerInvariantName; }
-			set{ _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 		
 		
@@ -167,7 +167,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// The test is case-sensitive and ignores position 0. "a=1 OR b=2" sets OR mode, but
 			// "a=1 or b=2" does not. A single flag covers the whole clause, so mixed AND/OR is not
 			// kept.
-			if (whereClause.IndexOf("OR") > 0)
+			if (whereClause.IndexOf(" OR ") > 0)
 			{
 				searchUsingOr = true;
 			}
@@ -180,10 +180,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_database.AddInParameter(commandWrapper, "@CurrentFound", DbType.Boolean, System.DBNull.Value);
 			_database.AddInParameter(commandWrapper, "@LastDateFoundByMethod", DbType.DateTime, System.DBNull.Value);
 			
-			// Only upper-case AND and OR are split on. The replace also hits those letters inside
-			// values or names. For example, "MethodPK = 3 AND CurrentFound = 1" becomes "methodpk
-			// = 3 ", " currentfound = 1".
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			// Only upper-case AND and OR with a space on each side are split on. For example,
+			// "MethodPK = 3 AND CurrentFound = 1" becomes "methodpk = 3", "currentfound = 1".
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] ar = whereClause.ToLower().Split('|');
 			
 			foreach (string s in ar)
@@ -428,8 +427,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(Exception)
 			{
-				// If this throws, a locally created transaction is neither committed nor rolled
-				// back here.
+				// If this throws, a locally created transaction is rolled back here.
+				if (reader != null) reader.Close();
+				if (sqlTransCreated && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -443,6 +443,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             commandWrapper = DbCommandProvider.GetCommandWrapper(_database, "dbo.DiscoveredBy_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
 			_database.AddInParameter(commandWrapper, "@WhereClause", DbType.String, whereClause);
 			_database.AddInParameter(commandWrapper, "@OrderBy", DbType.String, orderBy);
+            try
+            {
             Object obj = Utility.ExecuteScalar(transactionManager, commandWrapper);
 			// Convert.ToInt32 turns a DBNull scalar into 0.
 			count = Convert.ToInt32(obj);
@@ -453,6 +455,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				transactionManager.Commit();
 			}
+            }
+            catch (Exception)
+            {
+                if (sqlTransCreated && transactionManager.IsOpen) transactionManager.Rollback();
+                throw;
+            }
 
 			return rows;
 		}
@@ -766,14 +774,18 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
                 transactionManager.BeginTransaction();
 		    }
+		    int results = 0;
+		    DbDataReader selectReader = null;
+		    try
+		    {
 		
-			int results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
+			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 	
 			// This must run in the same transaction right after the insert to get the new row's
 			// key. If it returns no row, PrimKey keeps its old value.
 			DbCommand selectCommandWrapper = DbCommandProvider.GetCommandWrapper(_database, "dbo.DiscoveredByLast_Insert", _useStoredProcedure, _providerInvariantName);
 			IDataReader reader = Utility.ExecuteReader(transactionManager, selectCommandWrapper);
-			DbDataReader selectReader = (DbDataReader)(object)reader;
+			selectReader = (DbDataReader)(object)reader;
 			if (selectReader.HasRows)
 			{
 				selectReader.Read();
@@ -787,6 +799,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				transactionManager.Commit();
 			}	
+		    }
+		    catch (Exception)
+		    {
+		    	if (selectReader != null) selectReader.Close();
+		    	if (sqlTransCreated && transactionManager.IsOpen) transactionManager.Rollback();
+		    	throw;
+		    }
 			
 			// The entity is marked unchanged even when no row was inserted. The return value is
 			// what reports that case.
@@ -829,6 +848,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
                 transactionManager.BeginTransaction();
 		    }
+		    DbDataReader selectReader = null;
+		    try
+		    {
 		
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 		
@@ -844,7 +866,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
   			DbCommand selectCommandWrapper = DbCommandProvider.GetCommandWrapper(_database, "DiscoveredBy_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
  			_database.AddInParameter(selectCommandWrapper, "@PrimKey", DbType.Int32, entity.PrimKey);
  			IDataReader reader = Utility.ExecuteReader(transactionManager, selectCommandWrapper);
-			DbDataReader selectReader = (DbDataReader)(object)reader;
+			selectReader = (DbDataReader)(object)reader;
 			if (selectReader.HasRows)
 			{
 				selectReader.Read();
@@ -854,6 +876,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 	 		{
 		 		transactionManager.Commit();
 		 	}
+		    }
+		    catch (Exception)
+		    {
+		    	if (selectReader != null) selectReader.Close();
+		    	if (sqlTransCreated && transactionManager.IsOpen) transactionManager.Rollback();
+		    	throw;
+		    }
 		
 			entity.AcceptChanges();
 			// Zero affected rows, for example a missing key, returns false without an exception.
