@@ -43,8 +43,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// The factory is resolved once here. Setting ProviderInvariantName later does not
-			// change it.
+			// The factory is resolved here and again whenever ProviderInvariantName is set.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion
@@ -77,7 +76,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		public string ProviderInvariantName
 		{
 			get { return _providerInvariantName; }
-			set { _providerInvariantName = value; }
+			set { _providerInvariantName = value; _providerFactory = DbProviderFactories.GetFactory(value); }
 		}
 
 		#endregion
@@ -154,9 +153,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand cmd = DbCommandProvider.GetCommandWrapper(database, "dbo." + "TypeEnum_Find", _useStoredProcedure, _providerInvariantName);
 			bool searchUsingOR = false;
 			// The test is "> 0", not "> -1", so an OR at the very start of the clause is not
-			// counted. Any column name or value that contains the capital letters OR also switches
-			// the search to OR mode.
-			if (whereClause.IndexOf("OR") > 0) searchUsingOR = true;
+			// counted.
+			if (whereClause.IndexOf(" OR ") > 0) searchUsingOR = true;
 			database.AddInParameter(cmd, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
 			database.AddInParameter(cmd, "@TypeEnumID", DbType.Int32, DBNull.Value);
 			database.AddInParameter(cmd, "@Name", DbType.AnsiString, DBNull.Value);
@@ -166,7 +164,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// OR through @SearchUsingOR, and mixed operators are treated as all OR. The replace is
 			// case-sensitive and runs before lowercasing, so only capitalized operators split the
 			// clause.
-			whereClause = whereClause.Replace("AND", "|").Replace("OR", "|");
+			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] searchItems = whereClause.ToLower().Split(new char[]{'|'});
 			
 			char[] trimChars1 = {'='};
@@ -414,6 +412,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
+				if (needToClose && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
 			finally
@@ -427,6 +427,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(cmd2, "@OrderBy", DbType.String, orderBy);
 			// The count comes from a separate procedure with the same filter, so it is the total
 			// for the query, not the size of this page.
+			try
+			{
 			object outVal = Utility.ExecuteScalar(transactionManager, cmd2);
 			
 			count = System.Convert.ToInt32(outVal);
@@ -436,6 +438,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
       { 
           transactionManager.Commit();
       }
+			}
+			catch (Exception)
+			{
+				if (needToClose && transactionManager.IsOpen) transactionManager.Rollback();
+				throw;
+			}
 
 			
 			return rows;
@@ -553,6 +561,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
                 transactionManager.BeginTransaction();
             }
+            DbDataReader reader = null;
+            try
+            {
             
 			results = Utility.ExecuteNonQuery(transactionManager, cmd);
 
@@ -560,7 +571,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// belongs to this insert.
 			DbCommand cmd2 = DbCommandProvider.GetCommandWrapper(database, "dbo.TypeEnumLast_Insert", _useStoredProcedure, _providerInvariantName);
 
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, cmd2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, cmd2);
 
 			// If no key row comes back, entity.TypeEnumID keeps its previous value.
 			if (reader.HasRows)
@@ -574,6 +585,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		    
 			if (isNested)
 				transactionManager.Commit();
+            }
+            catch (Exception)
+            {
+                if (reader != null) reader.Close();
+                if (isNested && transactionManager.IsOpen) transactionManager.Rollback();
+                throw;
+            }
 			
 			// The entity is marked unchanged after the commit, whatever the value of results.
 			entity.AcceptChanges();
@@ -607,6 +625,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
                 transactionManager.BeginTransaction();
             }
+            DbDataReader reader = null;
+            try
+            {
             
 			results = Utility.ExecuteNonQuery(transactionManager, cmd);
 			// The entity leaves the tracking cache so that later reads do not return the stale
@@ -615,8 +636,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				EntityManager.StopTracking(entity.EntityTrackingKey);
 			}
-
-			DbDataReader reader;
 
 			// The name has no "dbo." prefix, unlike the other command names.
 			DbCommand cmd2 = DbCommandProvider.GetCommandWrapper(database, "TypeEnum_GetByTypeEnumID", _useStoredProcedure, _providerInvariantName);
@@ -633,6 +652,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// open for the caller.
 			if (isNested)
 				transactionManager.Commit();
+            }
+            catch (Exception)
+            {
+                if (reader != null) reader.Close();
+                if (isNested && transactionManager.IsOpen) transactionManager.Rollback();
+                throw;
+            }
 			// Accept the changes
 			entity.AcceptChanges();
 			
