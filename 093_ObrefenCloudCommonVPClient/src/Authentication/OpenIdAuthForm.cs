@@ -21,6 +21,8 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
         private string _error;
         private string _error_description;
         private IContainer components;
+        private bool _webViewReady;
+        private string _pendingNavigateUri;
 
         public OpenIdAuthForm(string redirectUri)
         {
@@ -57,10 +59,21 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
             await _webView2.EnsureCoreWebView2Async(webView2Environment);
             // The handler is attached only after the core has finished initializing.
             _webView2.NavigationStarting += webView21_NavigationStarting;
+            _webViewReady = true;
+            if (_pendingNavigateUri != null)
+            {
+                _webView2.Source = new Uri(_pendingNavigateUri);
+                _pendingNavigateUri = null;
+            }
         }
 
         public void Navigate(string navigateUri)
         {
+            if (!_webViewReady)
+            {
+                _pendingNavigateUri = navigateUri;
+                return;
+            }
             _webView2.Source = new Uri(navigateUri);
         }
 
