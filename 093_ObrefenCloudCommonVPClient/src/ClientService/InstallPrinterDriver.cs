@@ -247,7 +247,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
 
         /// <summary>
         /// Runs rundll32 with the given arguments and blocks with no timeout. Both output streams
-        /// are read only after the process exits.
+        /// are read while it runs, so neither pipe can fill up.
         /// </summary>
         internal static int RunInstallProcess(string printerQueueName, string args)
         {
@@ -261,6 +261,8 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             };
 
             var proc = Process.Start(psi);
+            var stdErrTask = proc.StandardError.ReadToEndAsync();
+            var stdOutTask = proc.StandardOutput.ReadToEndAsync();
             proc.WaitForExit();
 
             string stdErr = string.Empty;
@@ -268,7 +270,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             {
                 if (proc.StandardError != null)
                 {
-                    stdErr = proc.StandardError.ReadToEnd();
+                    stdErr = stdErrTask.Result;
                 }
             }
             catch (Exception e)
@@ -281,7 +283,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             {
                 if (proc.StandardOutput != null)
                 {
-                    stdOut = proc.StandardOutput.ReadToEnd();
+                    stdOut = stdOutTask.Result;
                 }
             }
             catch (Exception e)
