@@ -175,6 +175,56 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
     }
 
     /// <summary>
+    /// The client's helpers for tasks, sign-in and tools it starts, on plain input.
+    /// </summary>
+    public class ClientHelperTests
+    {
+        private class FailingInstallTask : PrinterInstallTaskBase
+        {
+            public FailingInstallTask() : base(null)
+            {
+            }
+
+            protected override void DoWork(object sender, System.ComponentModel.DoWorkEventArgs evt)
+            {
+                throw new IOException("The driver package could not be read.");
+            }
+        }
+
+        [Fact]
+        public void AnInstallTaskWhoseWorkFails_CompletesAsFailed()
+        {
+            var task = new FailingInstallTask();
+            TaskEventArgs args = null;
+            var completed = new ManualResetEventSlim();
+            task.CompletedEvent += (sender, e) => { args = e; completed.Set(); };
+            System.Threading.Tasks.Task.Run(() => task.Start("token"));
+
+            Assert.True(completed.Wait(TimeSpan.FromSeconds(30)), "The install task never completed.");
+            Assert.False(args.Succeed);
+            Assert.Equal("The driver package could not be read.", args.StatusMessage);
+            Assert.Equal(VirtualPrintTaskState.Completed, task.GetState());
+        }
+
+        [Fact]
+        public void AToolThatWritesMuchToStandardError_StillGivesItsOutput()
+        {
+            var run = System.Threading.Tasks.Task.Run(() => Business.IPPLoopbackExemptManager.ExecuteCommand("sh", "-c \"head -c 200000 /dev/zero >&2; echo done\""));
+
+            Assert.True(run.Wait(TimeSpan.FromSeconds(30)), "The command never returned.");
+            Assert.Equal("done", run.Result.Trim());
+        }
+
+        [Fact]
+        public void AnOAuthAnswerWithNeitherProvidersSettings_GivesNoSignInParameters()
+        {
+            var parameters = Authentication.GenesisAadHelper.GetUiParams(new Capi.AuthenticationResponse()).GetAwaiter().GetResult();
+
+            Assert.Empty(parameters);
+        }
+    }
+
+    /// <summary>
     /// What the client told the user about a job.
     /// </summary>
     [Serializable]
