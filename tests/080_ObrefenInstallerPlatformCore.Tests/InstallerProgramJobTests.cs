@@ -139,6 +139,20 @@ namespace ObrefenInstallerPlatformCore.Tests
             Assert.Contains("Silent validations failed, exiting with error code 1602", log);
         }
 
+        [Fact]
+        public void SilentRun_ReportsFailureWhenAnArgumentCannotBeRead()
+        {
+            using (Process p = Start("/S verboselogging=maybe"))
+            {
+                bool exited = p.WaitForExit(60000);
+                if (!exited) p.Kill();
+                Assert.True(exited);
+                Assert.Equal(1603 & 0xFF, p.ExitCode & 0xFF);
+            }
+
+            Assert.Contains("[Program.cs] ERROR", LogText());
+        }
+
         public void Dispose()
         {
             SetPrereqBypass(false);
