@@ -263,12 +263,14 @@ namespace Obrefen.Installer.Platform.InfoLogging
                     // If a log file has been specified merge it with our new log file
                     if (cmdLine.ContainsKey("LOG"))
                     {
-                        ((HTMLLogger)defaultLogger).LoadLogFile(
-                            new LogFileLoaders.RawEntryLogFileLoader(cmdLine["LOG"]));
-                        // Deleted only after its entries are loaded. If loading or deleting
-                        // throws, the method returns false and the new logger is never made the
-                        // default.
-                        File.Delete(cmdLine["LOG"]);
+                        // Deleted only after its entries are merged; a failed merge keeps it. If
+                        // deleting throws, the method returns false and the new logger is never
+                        // made the default.
+                        if (((HTMLLogger)defaultLogger).LoadLogFile(
+                            new LogFileLoaders.RawEntryLogFileLoader(cmdLine["LOG"])))
+                        {
+                            File.Delete(cmdLine["LOG"]);
+                        }
                    }
                 }
                 Logging.SetDefaultLogger(defaultLogger);
@@ -303,10 +305,12 @@ namespace Obrefen.Installer.Platform.InfoLogging
                         defaultLogger.Output("msiLogName: " + msiLogName);
                         if (System.IO.File.Exists(msiLogName))
                         {
-                            // Merged first, then deleted. Any failure in this block is swallowed
-                            // so that LoadDumpLog still runs.
-                            hLogger.LoadLogFile(new LogFileLoaders.MSILogFileLoader(msiLogName));
-                            System.IO.File.Delete(msiLogName);
+                            // Merged first, then deleted, and kept if the merge fails. Any failure
+                            // in this block is swallowed so that LoadDumpLog still runs.
+                            if (hLogger.LoadLogFile(new LogFileLoaders.MSILogFileLoader(msiLogName)))
+                            {
+                                System.IO.File.Delete(msiLogName);
+                            }
                         }
                     }
                     catch
