@@ -153,6 +153,26 @@ namespace ObrefenInstallerPlatformCore.Tests
             Assert.Contains("[Program.cs] ERROR", LogText());
         }
 
+        // The web site's connection string pointed at the chosen server, where the database is
+        // named like the server it came from.
+        [Fact]
+        public void WebConfig_GetsTheNewServerAndKeepsTheDatabaseName()
+        {
+            string webConfig = Path.Combine(Path.GetTempPath(), "odm-web-" + Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(webConfig, "<configuration><connectionStrings><add name=\"ODM\" connectionString=\"Data Source=ODM;Initial Catalog=ODM;Integrated Security=True\" /></connectionStrings></configuration>");
+            try
+            {
+                Obrefen.Installer.Platform.Core.WebConfigFile.ProcessInitCatDataSource(webConfig, "ODM", @"db01\SQL", "ODM");
+
+                Assert.Equal(@"Data Source=db01\SQL;Initial Catalog=ODM;Integrated Security=True",
+                    Obrefen.Installer.Platform.Core.WebConfigFile.GetSingleNodeAttributeValue(webConfig, "/configuration/connectionStrings/add[@name='ODM']", "connectionString"));
+            }
+            finally
+            {
+                File.Delete(webConfig);
+            }
+        }
+
         public void Dispose()
         {
             SetPrereqBypass(false);
