@@ -1,3 +1,5 @@
+using System.Data;
+using System.Runtime.Serialization;
 using MimeZo.Models;
 using MimeZo.Repository;
 using Xunit;
@@ -35,6 +37,27 @@ namespace MimeZo.Controllers.Tests
         public void CommunicationResultGivesItsLanguageKey(CommunicationResponse response, string expected)
         {
             Assert.Equal(expected, PolicyDB.GetResponseStatusLangString(response));
+        }
+
+        // A certificate task's percentages of 0 or 100 are shorter than five characters; the row
+        // still maps (the mapper needs no database, so the constructor is skipped).
+        [Fact]
+        public void ShortCertificatePercentagesMap()
+        {
+            var table = new DataTable();
+            foreach (string name in new[] { "Total", "notsupported", "AttentionNeeded", "Secured", "notsupportedPercentage", "AttentionNeededPercentage", "SecuredPercentage", "LastRun", "TaskName", "TaskId" })
+                table.Columns.Add(name);
+            table.Rows.Add(3, 0, 1, 2, 0, 33.333333, 100, null, "Task", 7);
+            var repository = (DeviceHealthDB)FormatterServices.GetUninitializedObject(typeof(DeviceHealthDB));
+            using (IDataReader reader = table.CreateDataReader())
+            {
+                reader.Read();
+                CertificatePolicyStatistics model = repository.MapToPolicybyStatusModel(reader);
+
+                Assert.Equal(0, model.notsupportedPercentage);
+                Assert.Equal(33.33, model.AttentionNeededPercentage);
+                Assert.Equal(100, model.SecuredPercentage);
+            }
         }
     }
 }
