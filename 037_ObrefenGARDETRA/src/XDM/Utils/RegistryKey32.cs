@@ -74,14 +74,15 @@ namespace Obrefen.GARDETRA.XDM.Utils {
                 var regKeyHandle = (SafeHandle)fi.GetValue(regKey);
                 regAccess = KEY_QUERY_VALUE | KEY_WOW64_32KEY;
                 // Returns the Win32 code, 0 on success; a key that still has subkeys is not
-                // removed.
-                return RegDeleteKeyEx(regKeyHandle.DangerousGetHandle(), subkey, regAccess, 0);
-
-            } else {
-                // On this path failures surface as exceptions rather than a return code.
-                regKey.DeleteSubKey(subkey);
-                return 0;
+                // removed. Where RegDeleteKeyEx is not exported, the managed call below is used.
+                try {
+                    return RegDeleteKeyEx(regKeyHandle.DangerousGetHandle(), subkey, regAccess, 0);
+                } catch (EntryPointNotFoundException) {
+                }
             }
+            // On this path failures surface as exceptions rather than a return code.
+            regKey.DeleteSubKey(subkey);
+            return 0;
         }
 
         public static RegistryKey CreateSubKey(RegistryKey regKey, string subkey) {
