@@ -289,12 +289,12 @@ namespace Obrefen.Workplace.IPP
 
             Process process = Process.Start(psi);
 
-            // Output is read only after exit; output large enough to fill the pipe would make
-            // WaitForExit wait indefinitely.
-            process.WaitForExit();
-
-            string stdErr = process.StandardError.ReadToEnd();
+            // Both pipes are read before the wait for exit, stderr on another thread, so neither
+            // can fill up and block netsh.
+            var stdErrTask = process.StandardError.ReadToEndAsync();
             string stdOut = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            string stdErr = stdErrTask.Result;
 
             m_Logger.LogInfo("Deleting certificates binding to port {3}{2}stderr: {0}{2}stdout: {1}{2}", stdErr, stdOut, Environment.NewLine, port);
 
@@ -309,10 +309,10 @@ namespace Obrefen.Workplace.IPP
             startInfo.RedirectStandardOutput = true;
 
             Process proc = Process.Start(startInfo);
-            proc.WaitForExit();
-
-            stdErr = proc.StandardError.ReadToEnd();
+            stdErrTask = proc.StandardError.ReadToEndAsync();
             stdOut = proc.StandardOutput.ReadToEnd();
+            proc.WaitForExit();
+            stdErr = stdErrTask.Result;
 
             m_Logger.LogInfo("Adding certificate [Name: {4} Issue: {5}] binding to port {3}{2}stderr: {0}{2}stdout: {1}{2}", stdErr, stdOut, Environment.NewLine, port, cert.Subject, cert.Issuer);
         }
