@@ -45,10 +45,11 @@ namespace Obrefen.CWW.CWWLib.EIP.FollowMeDriver
             try
             {
                 proc.Start();
-                // Stderr is read to the end before stdout. If the child fills the stdout pipe
-                // buffer first, both sides can deadlock.
-                processErrorOutput = SecurityCommon.GetFileContent(proc.StandardError);
+                // Stderr is read on another thread while stdout is read here, so neither pipe
+                // can fill up and block the child.
+                var errorReadTask = System.Threading.Tasks.Task.Run(() => SecurityCommon.GetFileContent(proc.StandardError));
                 processStandartOutput = SecurityCommon.GetFileContent(proc.StandardOutput);
+                processErrorOutput = errorReadTask.Result;
                 proc.WaitForExit(); 
 
             }
