@@ -8,7 +8,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 {
 	/// <summary>
 	/// Orders records by the one column chosen in WhichComparison; with the default constructor
-	/// that is the enum's default value.
+	/// that is the enum's first defined column.
 	/// </summary>
 	public class InvalidSerialNumbersComparer : System.Collections.Generic.IComparer<InvalidSerialNumbers>
 	{
