@@ -397,6 +397,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			#region Save Root Entity through Provider
 			// The root entity is saved first so that its id is current before it is copied into
 			// the children.
+			// A deleted parent is saved last instead, after its children.
 			if (entity.EntityState != EntityState.Deleted)
 				Save(transactionManager, entity);
 			#endregion 

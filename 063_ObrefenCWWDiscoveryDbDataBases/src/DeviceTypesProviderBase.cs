@@ -403,6 +403,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 
 			// The parent is saved before its children so they can take its Dt_DevType as their
 			// foreign key.
+			// A deleted parent is saved last instead, after its children.
 			if (entity.EntityState != EntityState.Deleted)
 				Save(transactionManager, entity);
 

@@ -1059,6 +1059,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			}
 		
 			// Save my self first
+			// A deleted parent is saved last instead, after its children.
 			if (entity.EntityState != EntityState.Deleted)
 				Save(transactionManager, entity);
 			// Collection of the above delegates to invoke after saving Me

@@ -1520,6 +1520,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 	
 			// This entity must be saved before any child, because an insert is what assigns
 			// PrimKey, and the children below copy it into their foreign keys.
+			// A deleted parent is saved last instead, after its children.
 			if (entity.EntityState != EntityState.Deleted)
 				Save(transactionManager, entity);
 	

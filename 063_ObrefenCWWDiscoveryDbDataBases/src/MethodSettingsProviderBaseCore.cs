@@ -656,6 +656,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			
 			// The parent is saved before any child. On insert this gives it the PrimKey that the
 			// children copy below.
+			// A deleted parent is saved last instead, after its children.
 			if (entity.EntityState != EntityState.Deleted)
 				Save(transactionManager, entity);
 			

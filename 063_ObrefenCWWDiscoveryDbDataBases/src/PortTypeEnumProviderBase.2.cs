@@ -357,6 +357,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			
 			// The parent is saved before its children so a database-assigned PortTypeID is set
 			// before it is copied into each child's foreign key.
+			// A deleted parent is saved last instead, after its children.
 			if (entity.EntityState != EntityState.Deleted)
 				Save(transactionManager, entity);
 			Dictionary<System.Delegate, System.Object> deepHandles = new Dictionary<System.Delegate, System.Object>();

@@ -451,6 +451,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 
 			// The parent is saved first so that its PrimKey is assigned before the children copy
 			// it as their foreign key.
+			// A deleted parent is saved last instead, after its children.
 			if (entity.EntityState != EntityState.Deleted)
 				Save(transactionManager, entity);
 

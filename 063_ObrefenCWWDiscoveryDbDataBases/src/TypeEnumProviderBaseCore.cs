@@ -333,6 +333,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 
 			// The parent is saved first, so a newly inserted TypeEnum has its key before the
 			// children copy it below.
+			// A deleted parent is saved last instead, after its children.
 			if (entity.EntityState != EntityState.Deleted)
 				Save(transactionManager, entity);
 
