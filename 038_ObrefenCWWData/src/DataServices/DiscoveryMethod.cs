@@ -45,10 +45,10 @@ namespace Obrefen.CWW.Data.DataServices
         }
 
         /// <summary>
-        /// The stored procedure receives MSID but not MSSID, so the row to change is picked by
+        /// The stored procedure receives MSID (taken from msid) but not MSSID, so the row to change is picked by
         /// MSID. Parameter names must match the procedure's own.
         /// </summary>
-        private void UpdateMethodSettingSecurity(MethodSettingsSecurity methodSettingsSecurity, string dsn)
+        private void UpdateMethodSettingSecurity(MethodSettingsSecurity methodSettingsSecurity, string dsn, int msid)
         {
             try
             {
@@ -62,7 +62,7 @@ namespace Obrefen.CWW.Data.DataServices
                     new SqlParameter("@mss_AuthPassword",methodSettingsSecurity.AuthPW),
                     new SqlParameter("@mss_PrivacyPassword",methodSettingsSecurity.PrivacyPW),
                     new SqlParameter("@mss_Encryption",methodSettingsSecurity.Encryption),
-                    new SqlParameter("@mss_MSID",methodSettingsSecurity.MSID)
+                    new SqlParameter("@mss_MSID",msid)
                 };
                 SqlHelper.ExecuteNonQuery(dsn, CommandType.StoredProcedure, "UpdateMethodSettingsSecurity", sp);
             }
@@ -414,9 +414,8 @@ namespace Obrefen.CWW.Data.DataServices
                         }
                         else
                         {
-                            // The update keys on the object's MSID, which is set to methodSweepCrossId.
-                            securities[index].MSID = methodSweepCrossId;
-                            UpdateMethodSettingSecurity(securities[index], dsn);
+                            // The update keys on methodSweepCrossId, not on the object's own MSID.
+                            UpdateMethodSettingSecurity(securities[index], dsn, methodSweepCrossId);
                         }
                     }
                     catch (ArgumentException argEx)
@@ -535,7 +534,7 @@ namespace Obrefen.CWW.Data.DataServices
                 }
                 else
                 {
-                    UpdateMethodSettingSecurity(methodSettingsSecurity, dsn);
+                    UpdateMethodSettingSecurity(methodSettingsSecurity, dsn, methodSettingsSecurity.MSID);
                 }
             }
             catch (Exception ex)

@@ -59,10 +59,10 @@ namespace Obrefen.CWW.Data.DataServices
 
 
         /// <summary>
-        /// Runs the stored procedure by name and matches the row by MSID, so every security row
+        /// Runs the stored procedure by name and matches the row by msid, so every security row
         /// sharing that MSID gets these values.
         /// </summary>
-        private void UpdateMethodSettingSecurity(MethodSettingsSecurity methodSettingsSecurity, string dsn)
+        private void UpdateMethodSettingSecurity(MethodSettingsSecurity methodSettingsSecurity, string dsn, int msid)
         {
 
             SqlParameter[] param ={new SqlParameter("@mss_UserName",methodSettingsSecurity.UserName),
@@ -74,7 +74,7 @@ namespace Obrefen.CWW.Data.DataServices
                                   new SqlParameter("@mss_AuthPassword",methodSettingsSecurity.AuthPW),
                                   new SqlParameter("@mss_PrivacyPassword",methodSettingsSecurity.PrivacyPW),
                                   new SqlParameter("@mss_Encryption",methodSettingsSecurity.Encryption),
-                                  new SqlParameter("@mss_MSID",methodSettingsSecurity.MSID)
+                                  new SqlParameter("@mss_MSID",msid)
                                   };
             OleDbHelper.ExecuteNonQuery(dsn, "UpdateMethodSettingsSecurity", param);
         }
@@ -404,16 +404,7 @@ namespace Obrefen.CWW.Data.DataServices
                         }
                         else
                         {
-                            int ownMsid = securities[i].MSID;
-                            securities[i].MSID = msid;
-                            try
-                            {
-                                UpdateMethodSettingSecurity(securities[i], dsn);
-                            }
-                            finally
-                            {
-                                securities[i].MSID = ownMsid;
-                            }
+                            UpdateMethodSettingSecurity(securities[i], dsn, msid);
                         }
                     }
                     catch (Exception ex)
