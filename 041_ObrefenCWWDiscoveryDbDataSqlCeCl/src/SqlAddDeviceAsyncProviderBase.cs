@@ -307,6 +307,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 	        SqlCeCommand cmd = (SqlCeCommand) database.GetSqlStringCommand("SELECT * FROM [AddDeviceAsync]");
+	        SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [AddDeviceAsync]");
 	        
 	        if (parameters != null)
 	        {
@@ -317,13 +318,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						if (i == 0)
 						{
 							cmd.CommandText += " WHERE " + param.Column + " = " + param.Name;
+							countCommand.CommandText += " WHERE " + param.Column + " = " + param.Name;
 						}
 						else
 						{
 							cmd.CommandText += " AND " + param.Column + " = " + param.Name;
+							countCommand.CommandText += " AND " + param.Column + " = " + param.Name;
 						}
 
 						cmd.Parameters.AddWithValue(param.Name, param.Value);
+						countCommand.Parameters.AddWithValue(param.Name, param.Value);
 	
 						i++;
 					}
@@ -344,12 +348,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			
 				AddDeviceAsyncProviderBaseCore.Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-				if ((reader).NextResult())
-				{
-					// get the total rows available
-					if ((reader).Read()) count = (reader).GetInt32(0);
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

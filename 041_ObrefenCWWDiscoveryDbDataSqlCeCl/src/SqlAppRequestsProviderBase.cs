@@ -314,12 +314,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 }
 				AppRequestsProviderBaseCore.Fill(reader, rows, start, pageLength);
 
-				count = CountRows(transactionManager, database, countCommand);
-
-				if(reader.NextResult() && reader.Read())
-				{
-				    count = reader.GetInt32(0); 
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{
@@ -329,27 +324,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		}		
 		
 		#endregion
-		
-		private int CountRows(TransactionManager transactionManager, SqlCeDatabase database, SqlCeCommand countCommand)
-		{
-			IDataReader reader = null;
-			try
-			{
-				if (transactionManager != null)
-				{
-					reader = Utility.ExecuteReader(transactionManager, countCommand);
-				}
-				else
-				{
-					reader = Utility.ExecuteReader(database, countCommand);
-				}
-				return reader.Read() ? reader.GetInt32(0) : 0;
-			}
-			finally
-			{
-				if (reader != null) reader.Close();
-			}
-		}
 		
 		#region Get By Foreign Key Functions
 		
@@ -445,7 +419,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}
 				}
 								
-				count = CountRows(transactionManager, database, new SqlCeCommand("SELECT COUNT(*) FROM [AppRequests]" + (String.IsNullOrEmpty(whereClause) ? String.Empty : " WHERE " + whereClause)));
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, new SqlCeCommand("SELECT COUNT(*) FROM [AppRequests]" + (String.IsNullOrEmpty(whereClause) ? String.Empty : " WHERE " + whereClause)));
 			}
 						
 			return rows;

@@ -298,6 +298,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand) database.GetSqlStringCommand("SELECT * FROM [Applications]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [Applications]");
 			
 			if (parameters != null)
 			{
@@ -307,13 +308,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (count1 == 0)
 					{
 						commandWrapper.CommandText += " WHERE " + param.Column + " = " + param.Name;
+						countCommand.CommandText += " WHERE " + param.Column + " = " + param.Name;
 					}
 					else
 					{
 						commandWrapper.CommandText += " AND " + param.Column + " = " + param.Name;
+						countCommand.CommandText += " AND " + param.Column + " = " + param.Name;
 					}
 					
 					commandWrapper.Parameters.AddWithValue(param.Name, param.Value);
+					countCommand.Parameters.AddWithValue(param.Name, param.Value);
 					count1++;
 				}
 			}
@@ -335,12 +339,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
                 ApplicationsProviderBaseCore.Fill(reader, rows, start, pageLength);    // fill the DataReader
 
-                count = rows.Count;
-                
-				if (reader.NextResult() && reader.Read())
-				{
-					count = reader.GetInt32(0);
-				}
+                count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 
             }
             finally

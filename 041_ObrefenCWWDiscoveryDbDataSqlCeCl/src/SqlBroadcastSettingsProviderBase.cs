@@ -267,18 +267,18 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (parameters.IndexOf(parameter) == 0)
 					{
 						command.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;
+						countCommand.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;
 					}
 					else
 					{
 						command.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
+						countCommand.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
 					}
 					
 					command.Parameters.AddWithValue(parameter.Name, parameter.Value);
 					countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 				}
 			}
-			
-			countCommand.CommandText = command.CommandText.Replace("SELECT * FROM [BroadcastSettings]", "SELECT COUNT(*) FROM [BroadcastSettings]");
 			
 			if (!string.IsNullOrEmpty(orderBy))
 			{
@@ -300,28 +300,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 
 				Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-				reader.Close();
-				reader = null;
-				if(transactionManager != null)
-				{
-					reader = Utility.ExecuteReader(transactionManager, countCommand);
-				}
-				else
-				{
-					reader = Utility.ExecuteReader(database, countCommand);
-				}
-				if(reader.Read())
-				{
-					count = reader.GetInt32(0);
-				}
-				if (reader.NextResult())
-				{
-					if(reader.Read())
-					{
-						count = reader.GetInt32(0);
-					}
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

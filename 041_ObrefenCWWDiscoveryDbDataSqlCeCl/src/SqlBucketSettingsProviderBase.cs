@@ -289,6 +289,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			Database _db = new SqlCeDatabase(_connectionString);
 			SqlCeCommand cmd = (SqlCeCommand) _db.GetSqlStringCommand("SELECT * FROM [BucketSettings]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [BucketSettings]");
 			
 			if (parameters != null)
 			{
@@ -301,6 +302,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						cmd.CommandText += " AND " + param.Column + " = " + param.Name;
 						
 					cmd.Parameters.AddWithValue(param.Name, param.Value);
+					countCommand.CommandText += (i == 0 ? " WHERE " : " AND ") + param.Column + " = " + param.Name;
+					countCommand.Parameters.AddWithValue(param.Name, param.Value);
 				}
 			}
 
@@ -319,11 +322,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				BucketSettingsProviderBaseCore.Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-				if (reader.NextResult() && reader.Read()) 
-				{
-					count = reader.GetInt32(0);
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, _db, countCommand);
 			}
 			finally
 			{

@@ -1,5 +1,7 @@
+using System;
 using System.Data.Common;
 using System.Data.SqlServerCe;
+using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.SqlCe;
 using Obrefen.CWW.DiscoveryDb.Data;
 
@@ -16,6 +18,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			return transactionManager != null
 				? database.ExecuteResultSet(command, transactionManager.TransactionObject, options, parameters)
 				: database.ExecuteResultSet(command, options, parameters);
+		}
+
+		/// <summary>
+		/// Runs a <c>SELECT COUNT(*)</c> command through <see cref="Utility"/>, inside the open
+		/// transaction where there is one, and returns the number of rows matching its criteria.
+		/// </summary>
+		public static int ExecuteCount(TransactionManager transactionManager, Database database, SqlCeCommand countCommand)
+		{
+			return Convert.ToInt32(transactionManager != null
+				? Utility.ExecuteScalar(transactionManager, countCommand)
+				: Utility.ExecuteScalar(database, countCommand));
 		}
 	}
 }

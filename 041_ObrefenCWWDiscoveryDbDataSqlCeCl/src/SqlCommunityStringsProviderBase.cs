@@ -246,6 +246,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [CommunityStrings]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [CommunityStrings]");
 			
 			if (parameters != null)
 			{
@@ -255,12 +256,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (i == 0)
 					{
 						commandWrapper.CommandText = string.Concat(commandWrapper.CommandText, " WHERE ", parameter.Column, " = ", parameter.Name);
+						countCommand.CommandText = string.Concat(countCommand.CommandText, " WHERE ", parameter.Column, " = ", parameter.Name);
 					}
 					else
 					{
 						commandWrapper.CommandText = string.Concat(commandWrapper.CommandText, " AND ", parameter.Column, " = ", parameter.Name);
+						countCommand.CommandText = string.Concat(countCommand.CommandText, " AND ", parameter.Column, " = ", parameter.Name);
 					}
 					commandWrapper.Parameters.AddWithValue(parameter.Name, parameter.Value);
+					countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 				}
 			}
 			
@@ -279,12 +283,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-				
-				if (reader.NextResult() && reader.Read())
-				{
-					count = reader.GetInt32(0);
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

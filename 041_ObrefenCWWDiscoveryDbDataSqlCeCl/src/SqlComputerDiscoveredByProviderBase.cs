@@ -264,6 +264,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand) database.GetSqlStringCommand("SELECT * FROM [ComputerDiscoveredBy]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [ComputerDiscoveredBy]");
 			
 			if (parameters != null)
 			{
@@ -272,12 +273,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     if (i == 0)
                     {
                         commandWrapper.CommandText += " WHERE " + parameters[i].Column + " = " + parameters[i].Name;
+                        countCommand.CommandText += " WHERE " + parameters[i].Column + " = " + parameters[i].Name;
                     }
                     else
                     {
                         commandWrapper.CommandText += " AND " + parameters[i].Column + " = " + parameters[i].Name;
+                        countCommand.CommandText += " AND " + parameters[i].Column + " = " + parameters[i].Name;
                     }
                     commandWrapper.Parameters.AddWithValue(parameters[i].Name, parameters[i].Value);
+                    countCommand.Parameters.AddWithValue(parameters[i].Name, parameters[i].Value);
                 }
 			}
 
@@ -298,11 +302,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				ComputerDiscoveredByProviderBaseCore.Fill(reader, list, start, pageLength);
 				
 				// Should we return the paged count, or the total count of the select statement?
-                count = list.Count;
-				if (reader.NextResult() && reader.Read())
-				{
-					count = reader.GetInt32(0);
-				}
+                count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

@@ -239,6 +239,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand sqlParameterCommand = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [ComputerDomainStatusStates]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [ComputerDomainStatusStates]");
 			
 			if (parameters != null)
 			{
@@ -249,13 +250,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (i == 0)
 					{
 						sqlParameterCommand.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;
+						countCommand.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;
 					}
 					else
 					{
 						sqlParameterCommand.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
+						countCommand.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
 					}
 					
 					sqlParameterCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
+					countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 				}
 			}
 			
@@ -274,12 +278,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 }
 
 				ComputerDomainStatusStatesProviderBaseCore.Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-                
-                if (reader.NextResult() && reader.Read())
-                {
-                    count = reader.GetInt32(0);
-                }
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

@@ -242,6 +242,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase db = new SqlCeDatabase(ConnectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)db.GetSqlStringCommand("SELECT * FROM [ComputerNamesInDomain]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [ComputerNamesInDomain]");
 			
 			if (parameters != null)
 			{
@@ -252,13 +253,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (index == 0)
 					{
 						commandWrapper.CommandText += " WHERE " + item.Column + " = " + item.Name;
+						countCommand.CommandText += " WHERE " + item.Column + " = " + item.Name;
 					}
 					else
 					{
 						commandWrapper.CommandText += " AND " + item.Column + " = " + item.Name;
+						countCommand.CommandText += " AND " + item.Column + " = " + item.Name;
 					}
 					
 					commandWrapper.Parameters.AddWithValue(item.Name, item.Value);
+					countCommand.Parameters.AddWithValue(item.Name, item.Value);
 				}
 			}
 
@@ -279,12 +283,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				
 				// apply start and length
 				Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-
-				if (reader.NextResult() && reader.Read())
-                {
-    			    count = reader.GetInt32(0);
-                }
+				count = SqlCeUtility.ExecuteCount(transactionManager, db, countCommand);
 			}
 			finally
 			{

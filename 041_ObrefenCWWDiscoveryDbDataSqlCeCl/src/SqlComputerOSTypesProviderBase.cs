@@ -266,6 +266,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			
 			// create the command
 			SqlCeCommand cmd = (SqlCeCommand)db.GetSqlStringCommand("SELECT * FROM [ComputerOSTypes]" );
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [ComputerOSTypes]");
 
 			#region Filter Parameter
 			if (parameters != null)
@@ -276,13 +277,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if ( i == 0 )
 					{
 						cmd.CommandText += " WHERE " + param.Column + " = " +  param.Name;
+						countCommand.CommandText += " WHERE " + param.Column + " = " +  param.Name;
 					}
 					else
 					{
 						cmd.CommandText += " AND " + param.Column + " = " +  param.Name;
+						countCommand.CommandText += " AND " + param.Column + " = " +  param.Name;
 					}
 					
 					cmd.Parameters.AddWithValue(param.Name, param.Value);
+					countCommand.Parameters.AddWithValue(param.Name, param.Value);
 				}
 			}
 			#endregion
@@ -306,16 +310,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				ComputerOSTypesProviderBaseCore.Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-			
-				// get the count
-				if ( reader.NextResult() )
-				{
-					if ( reader.Read() )
-					{
-						count = reader.GetInt32(0);
-					}
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, db, countCommand);
 			}
 			finally
 			{

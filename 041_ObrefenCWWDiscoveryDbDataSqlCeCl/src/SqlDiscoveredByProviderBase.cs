@@ -252,6 +252,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [DiscoveredBy]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [DiscoveredBy]");
 			
 			if (parameters != null)
 			{
@@ -263,6 +264,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					else					
 						commandWrapper.CommandText += " AND " + p.Column + " = " + p.Name;	
 					commandWrapper.Parameters.AddWithValue(p.Name, p.Value);
+					countCommand.CommandText += (i == 0 ? " WHERE " : " AND ") + p.Column + " = " + p.Name;
+					countCommand.Parameters.AddWithValue(p.Name, p.Value);
 				}
 			}
 
@@ -285,11 +288,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				Fill(reader, tmp, start, pageLength);			
-				count = tmp.Count;
-				
-				if ( reader.NextResult() )
-				if ( reader.Read() )
-					count = reader.GetInt32( 0 );
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

@@ -470,6 +470,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [DiscoveryStatistics]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [DiscoveryStatistics]");
 			
 			if (parameters != null)
 			{
@@ -479,13 +480,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (i == 0)
 					{
 						commandWrapper.CommandText = commandWrapper.CommandText + " WHERE " + parameters[i].Column  + " = " + parameters[i].Name;
+						countCommand.CommandText = countCommand.CommandText + " WHERE " + parameters[i].Column  + " = " + parameters[i].Name;
 					}
 					else
 					{
 						commandWrapper.CommandText = commandWrapper.CommandText + " AND " + parameters[i].Column + " = " + parameters[i].Name;
+						countCommand.CommandText = countCommand.CommandText + " AND " + parameters[i].Column + " = " + parameters[i].Name;
 					}
 					
 					commandWrapper.Parameters.AddWithValue(parameters[i].Name, parameters[i].Value);
+					countCommand.Parameters.AddWithValue(parameters[i].Name, parameters[i].Value);
 				}
 			}
 			
@@ -512,14 +516,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				
 				Fill(reader, rows, start, pageLength);
 				
-				count = rows.Count;
-				if (reader.NextResult())
-				{
-					if (reader.Read())
-					{
-						count = reader.GetInt32(0);
-					}
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

@@ -262,6 +262,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{	
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			System.Data.SqlServerCe.SqlCeCommand commandWrapper = (System.Data.SqlServerCe.SqlCeCommand) database.GetSqlStringCommand("SELECT * FROM [DiscoveryTypeSettings]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [DiscoveryTypeSettings]");
 		    
 			if (parameters != null)
             {
@@ -271,12 +272,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			        if ( i == 0 )
 			        {	
 			            commandWrapper.CommandText += " WHERE " + p.Column + " = " + p.Name;			        	
+			            countCommand.CommandText += " WHERE " + p.Column + " = " + p.Name;			        	
 			        }
 			        else
 			        {
 			            commandWrapper.CommandText += " AND " + p.Column + " = " + p.Name;
+			            countCommand.CommandText += " AND " + p.Column + " = " + p.Name;
 			        }
 			        commandWrapper.Parameters.AddWithValue(p.Name, p.Value);
+			        countCommand.Parameters.AddWithValue(p.Name, p.Value);
 			    }
 			}
 			TList<DiscoveryTypeSettings> rows = new TList<DiscoveryTypeSettings>();
@@ -293,13 +297,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					reader = Utility.ExecuteReader(database,commandWrapper);
 				}
 				DiscoveryTypeSettingsProviderBaseCore.Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-				
-				if (reader.NextResult())
-				{
-					if (reader.Read())
-						count = reader.GetInt32(0);
-				}				
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

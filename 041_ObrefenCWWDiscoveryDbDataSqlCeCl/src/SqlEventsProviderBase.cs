@@ -272,6 +272,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			var database = new SqlCeDatabase(this._connectionString);
 			SqlCeCommand cmd = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [Events]");		
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [Events]");
 			if (null != parameters)
 			{
 				for (int i = 0; i < parameters.Count; i++)
@@ -282,6 +283,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					else
 						cmd.CommandText += " AND " + item.Column + " = " + item.Name;
 					cmd.Parameters.AddWithValue(item.Name, item.Value);
+					countCommand.CommandText += (i == 0 ? " WHERE " : " AND ") + item.Column + " = " + item.Name;
+					countCommand.Parameters.AddWithValue(item.Name, item.Value);
 				}
 			}
 			
@@ -298,12 +301,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     reader = Utility.ExecuteReader(database, cmd);
 				}
 				EventsProviderBaseCore.Fill(reader, rows, start, pageLength);
-                count = rows.Count;
-                if (reader.NextResult())
-                {
-                    if (reader.Read())
-                        count = reader.GetInt32(0);
-                }
+                count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

@@ -319,6 +319,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand) database.GetSqlStringCommand("SELECT * FROM [IANAPortInfo]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [IANAPortInfo]");
 		
 			if(parameters != null)
 			{
@@ -328,12 +329,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if ( i == 0 )
 					{
 						commandWrapper.CommandText += " WHERE " + p.Column + " = " + p.Name;
+						countCommand.CommandText += " WHERE " + p.Column + " = " + p.Name;
 					}
 					else
 					{
 						commandWrapper.CommandText += " AND " + p.Column + " = " + p.Name;
+						countCommand.CommandText += " AND " + p.Column + " = " + p.Name;
 					}
 					commandWrapper.Parameters.AddWithValue(p.Name, p.Value);
+					countCommand.Parameters.AddWithValue(p.Name, p.Value);
 				}
 			}
 
@@ -354,14 +358,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 				// Read requested records				
 				Fill(reader, rows, start, pageLength);
-				count = rows.Count;	
-					
-				
-				// the next result set will be the total row count
-				if (reader.NextResult() && reader.Read())
-				{
-					count = reader.GetInt32(0);
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 				
 			}
 			finally

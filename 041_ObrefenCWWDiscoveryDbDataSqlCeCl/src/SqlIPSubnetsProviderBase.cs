@@ -255,6 +255,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [IPSubnets]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [IPSubnets]");
 				
 			if (parameters != null)
 			{
@@ -265,12 +266,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (i == 0)
 					{
 						commandWrapper.CommandText += " WHERE " + currentFilter.Column + " = " + currentFilter.Name;
+						countCommand.CommandText += " WHERE " + currentFilter.Column + " = " + currentFilter.Name;
 					}
 					else
 					{
 						commandWrapper.CommandText += " AND " + currentFilter.Column + " = " + currentFilter.Name;
+						countCommand.CommandText += " AND " + currentFilter.Column + " = " + currentFilter.Name;
 					}
 					commandWrapper.Parameters.AddWithValue(currentFilter.Name, currentFilter.Value);
+					countCommand.Parameters.AddWithValue(currentFilter.Name, currentFilter.Value);
 				}
 			}
 
@@ -294,16 +298,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 
 				Fill( reader, rows, start, pageLength );
-				count = rows.Count;
-				
-				// get row count
-				if (reader.NextResult())
-				{
-					if (reader.Read())
-					{
-						count = reader.GetInt32(0);
-					}
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

@@ -266,6 +266,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
  			Microsoft.Practices.EnterpriseLibrary.Data.SqlCe.SqlCeDatabase database = new Microsoft.Practices.EnterpriseLibrary.Data.SqlCe.SqlCeDatabase(_connectionString);
 			System.Data.SqlServerCe.SqlCeCommand cmd = (System.Data.SqlServerCe.SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [IPXServers]");
+			System.Data.SqlServerCe.SqlCeCommand countCommand = new System.Data.SqlServerCe.SqlCeCommand("SELECT COUNT(*) FROM [IPXServers]");
  
 			if (parameters != null)
 			{
@@ -276,12 +277,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				        				if (index == 0)
 			        {
 				            cmd.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;
+				            countCommand.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;
 				        	        	}
 			        else
 			        {
 				            cmd.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
+				            countCommand.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
 				        	        	}
 				cmd.Parameters.AddWithValue(parameter.Name, parameter.Value);
+				countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 			    }
 			}
 
@@ -305,9 +309,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				Obrefen.CWW.DiscoveryDb.Data.Bases.IPXServersProviderBaseCore.Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-				if (reader.NextResult() && reader.Read())
-				    count = reader.GetInt32(0);
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
  			}
  			finally
 			{

@@ -223,6 +223,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 
 			 SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [InvalidSerialNumbers]");
+			 SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [InvalidSerialNumbers]");
 			
 			if (parameters != null)
 			{
@@ -233,13 +234,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (i == 0)
 					{
 						commandWrapper.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;
+						countCommand.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;
 					}
 					else
 					{
 						commandWrapper.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
+						countCommand.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
 					}
 					
 					commandWrapper.Parameters.AddWithValue(parameter.Name, parameter.Value);
+					countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 				}
 			}
 			
@@ -262,12 +266,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-				
-				if (reader.NextResult() && reader.Read())
-				{
-					count = reader.GetInt32(0);
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			} 
 			finally 
 			{

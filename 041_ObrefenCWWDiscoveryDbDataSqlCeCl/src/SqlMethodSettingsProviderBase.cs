@@ -376,6 +376,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand command = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [MethodSettings]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [MethodSettings]");
 			
 			if (parameters != null)
 			{
@@ -388,6 +389,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					else
 						command.CommandText += " AND " + param.Column + " = " + param.Name;
 					command.Parameters.AddWithValue(param.Name, param.Value);
+					countCommand.CommandText += (i == 0 ? " WHERE " : " AND ") + param.Column + " = " + param.Name;
+					countCommand.Parameters.AddWithValue(param.Name, param.Value);
 				}
 			}
 			
@@ -406,11 +409,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				MethodSettingsProviderBase.Fill(reader, rows, start, pageLength);  
 				
-				count = rows.Count;
-				if(reader.NextResult())
-				{
-					if(reader.Read()) count = (int) reader.GetInt32(0);
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

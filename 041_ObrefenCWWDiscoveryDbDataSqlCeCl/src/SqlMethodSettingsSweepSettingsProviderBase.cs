@@ -247,6 +247,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
             SqlCeDatabase database = new SqlCeDatabase(_connectionString);
             SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [MethodSettingsSweepSettings]");
+            SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [MethodSettingsSweepSettings]");
 			
 			if (parameters != null)
 			{
@@ -256,13 +257,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (index == 0)
 					{
 						commandWrapper.CommandText += " WHERE " + param.Column + " = " + param.Name;
+						countCommand.CommandText += " WHERE " + param.Column + " = " + param.Name;
 					}
 					else
 					{
 						commandWrapper.CommandText += " AND " + param.Column + " = " + param.Name;
+						countCommand.CommandText += " AND " + param.Column + " = " + param.Name;
 					}
 				
 					commandWrapper.Parameters.AddWithValue(param.Name, param.Value);
+					countCommand.Parameters.AddWithValue(param.Name, param.Value);
 					index++;
 				}
 			}
@@ -283,12 +287,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				Fill(reader, rows, start, pageLength);
                 
 				//CHANGED: Generated sp's and methods do not return total records returned (count)
-                count = rows.Count;
-				
-				if (reader.NextResult() && reader.Read()) 
-				{
-					count = reader.GetInt32(0);
-                }
+                count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 		    }
             finally
             {

@@ -260,6 +260,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(this.ConnectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [ModelCapabilityData]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [ModelCapabilityData]");
 
 			if (parameters != null)
 			{
@@ -272,6 +273,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						commandWrapper.CommandText += @" AND " + param.Column + " = " + param.Name;
 					
 					commandWrapper.Parameters.AddWithValue(param.Name, param.Value);
+					countCommand.CommandText += (i == 0 ? " WHERE " : " AND ") + param.Column + " = " + param.Name;
+					countCommand.Parameters.AddWithValue(param.Name, param.Value);
 				}
 			}
             IDataReader reader = null;
@@ -290,11 +293,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 
                 ModelCapabilityDataProviderBase.Fill(reader, rows, start, pageLength);
                 
-                count = rows.Count;
-                if (reader.NextResult() && reader.Read())
-                {
-                    count = reader.GetInt32(0);
-                }
+                count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
             }
             finally
             {

@@ -258,6 +258,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [ModelCapability]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [ModelCapability]");
 
 			if(parameters != null)
 			{
@@ -267,12 +268,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (i == 0)
 					{
 						commandWrapper.CommandText += string.Format(" WHERE {0} = {1}", parameter.Column, parameter.Name);
+						countCommand.CommandText += string.Format(" WHERE {0} = {1}", parameter.Column, parameter.Name);
 					}
 					else
 					{
 						commandWrapper.CommandText += string.Format(" AND {0} = {1}", parameter.Column, parameter.Name);
+						countCommand.CommandText += string.Format(" AND {0} = {1}", parameter.Column, parameter.Name);
 					}
 					commandWrapper.Parameters.AddWithValue(parameter.Name, parameter.Value);
+					countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 				}
 			}
 
@@ -295,10 +299,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
         		}
 				
 				Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-
-				// get row count
-                if (reader.NextResult() && reader.Read()) count = reader.GetInt32(0);
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

@@ -234,6 +234,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			Database database = new SqlCeDatabase(_connectionString);
 			System.Data.SqlServerCe.SqlCeCommand dbCommand = (System.Data.SqlServerCe.SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [OpenPorts]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [OpenPorts]");
 			if ( parameters != null)
 			{  
 				int index = 0;
@@ -242,12 +243,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if(0==index)
 					{
 						dbCommand.CommandText += " WHERE " + filter.Column + " = " + filter.Name;
+						countCommand.CommandText += " WHERE " + filter.Column + " = " + filter.Name;
 					}
 					else
 					{
 						dbCommand.CommandText += " AND " + filter.Column + " = " + filter.Name;
+						countCommand.CommandText += " AND " + filter.Column + " = " + filter.Name;
 					}
 					dbCommand.Parameters.AddWithValue(filter.Name, filter.Value);
+					countCommand.Parameters.AddWithValue(filter.Name, filter.Value);
 					index++;
 				}
 			}
@@ -270,11 +274,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}	
 				
 				OpenPortsProviderBaseCore.Fill(rdr, tmp, start, pageLength);
-				count = tmp.Count;
-
-				if (rdr.NextResult())
-					if(rdr.Read())
-						count = rdr.GetInt32(0);
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			} 
 			finally 
 			{

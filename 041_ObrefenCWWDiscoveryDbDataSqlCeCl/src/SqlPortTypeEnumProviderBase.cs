@@ -223,6 +223,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)(object)database.GetSqlStringCommand("SELECT * FROM [PortTypeEnum]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [PortTypeEnum]");
 			if (parameters != null) 
 			{
 			for (int i = 0; i < parameters.Count; i++)
@@ -230,13 +231,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (i == 0)
 				{
 					commandWrapper.CommandText += " WHERE " + parameters[i].Column + " = " + parameters[i].Name;
+					countCommand.CommandText += " WHERE " + parameters[i].Column + " = " + parameters[i].Name;
 				}
 				else
 				{
 					commandWrapper.CommandText += " AND " + parameters[i].Column + " = " + parameters[i].Name;
+					countCommand.CommandText += " AND " + parameters[i].Column + " = " + parameters[i].Name;
 				}
 				
 				commandWrapper.Parameters.AddWithValue(parameters[i].Name, parameters[i].Value);
+				countCommand.Parameters.AddWithValue(parameters[i].Name, parameters[i].Value);
 			}
 			}
 			if (!string.IsNullOrEmpty(orderBy))
@@ -258,16 +262,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				PortTypeEnumProviderBaseCore.Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-                
-				// get the row count if there's more data
-				if (reader.NextResult())
-				{
-					if (reader.Read())
-					{
-						count = reader.GetInt32(0);
-					}
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

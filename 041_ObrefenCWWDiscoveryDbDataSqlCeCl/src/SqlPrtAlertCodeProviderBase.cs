@@ -240,6 +240,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand(@"SELECT * FROM [PrtAlertCode]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [PrtAlertCode]");
 			
 			// Build custom Where clause using SqlFilterParameters
 			if(parameters != null)
@@ -253,6 +254,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						commandWrapper.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
 						
 					commandWrapper.Parameters.AddWithValue(parameter.Name, parameter.Value);
+					countCommand.CommandText += (index == 0 ? " WHERE " : " AND ") + parameter.Column + " = " + parameter.Name;
+					countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 				}
 			}
 	
@@ -274,13 +277,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				PrtAlertCodeProviderBaseCore.Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-								
-				//get row count (optional)
-				if(reader.NextResult() && reader.Read())
-				{
-					count = reader.GetInt32(0);
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 
 			}	
 			finally

@@ -257,6 +257,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [PrtAlertGroup]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [PrtAlertGroup]");
 			
 			if (parameters != null)
 			{
@@ -266,14 +267,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (i == 0)
 					{
 						commandWrapper.CommandText += String.Concat(" WHERE ", parameter.Column, " = ", parameter.Name);
+						countCommand.CommandText += String.Concat(" WHERE ", parameter.Column, " = ", parameter.Name);
 					}
 	
 					else
 					{
 						commandWrapper.CommandText += String.Concat(" ", "AND", " ", parameter.Column, " = " + parameter.Name);
+						countCommand.CommandText += String.Concat(" ", "AND", " ", parameter.Column, " = " + parameter.Name);
 					}
 							
 					commandWrapper.Parameters.AddWithValue(parameter.Name, parameter.Value);
+					countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 				}				
 			}
 			
@@ -298,14 +302,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				
 				PrtAlertGroupProviderBaseCore.Fill(reader, tmp, start, pageLength);
 		
-				count = tmp.Count;
-				if (reader.NextResult())
-				{
-					if (reader.Read())
-					{
-						count = reader.GetInt32(0);
-					}
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

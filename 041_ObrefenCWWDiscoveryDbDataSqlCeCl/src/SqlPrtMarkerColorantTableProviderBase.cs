@@ -271,6 +271,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{		
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand cmd = database.GetSqlStringCommand("SELECT * FROM [PrtMarkerColorantTable]") as SqlCeCommand;
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [PrtMarkerColorantTable]");
 
 			if(parameters != null)
 			{
@@ -280,13 +281,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if(i == 0)
 					{
 						cmd.CommandText = cmd.CommandText + " WHERE " + parameter.Column + " = " + parameter.Name;
+						countCommand.CommandText = countCommand.CommandText + " WHERE " + parameter.Column + " = " + parameter.Name;
 					}
 					else
 					{
 						cmd.CommandText = cmd.CommandText + " AND " + parameter.Column + " = " + parameter.Name;
+						countCommand.CommandText = countCommand.CommandText + " AND " + parameter.Column + " = " + parameter.Name;
 					}
 
 					cmd.Parameters.AddWithValue(parameter.Name, parameter.Value);
+					countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 				}
 			}
 
@@ -306,13 +310,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				PrtMarkerColorantTableProviderBaseCore.Fill(reader, tmp, start, pageLength);
-				count = tmp.Count;
-				
-				// if paging, get the count, else the count is the size of the result
-				if(reader.NextResult() && reader.Read())
-				{
-					count = reader.GetInt32(0);
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

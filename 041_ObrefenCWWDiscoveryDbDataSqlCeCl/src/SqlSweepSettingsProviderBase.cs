@@ -280,6 +280,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			// create the SQL statement first
 			Microsoft.Practices.EnterpriseLibrary.Data.SqlCe.SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand) database.GetSqlStringCommand("SELECT * FROM [SweepSettings]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [SweepSettings]");
 			
 			if ( parameters != null )
 			{
@@ -290,13 +291,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if ( paramCount == 0 )
 					{
 						commandWrapper.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;
+						countCommand.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;
 					}
 					else
 					{
 						commandWrapper.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
+						countCommand.CommandText += " AND " + parameter.Column + " = " + parameter.Name;
 					}
 					
 					commandWrapper.Parameters.AddWithValue(parameter.Name, parameter.Value);
+					countCommand.Parameters.AddWithValue(parameter.Name, parameter.Value);
 				}
 			}
 			
@@ -320,16 +324,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				Fill(reader, rows, start, pageLength);
-				count = rows.Count;
-				
-				// get the row count
-				if ( reader.NextResult() )
-				{
-					if ( reader.Read() )
-					{
-						count = reader.GetInt32(0);
-					}
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

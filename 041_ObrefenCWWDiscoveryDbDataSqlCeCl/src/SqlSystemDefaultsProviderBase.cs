@@ -225,6 +225,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand commandWrapper = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [SystemDefaults]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [SystemDefaults]");
 			if (parameters != null)
 			{
 				for (int i = 0; i < parameters.Count; i++)
@@ -233,12 +234,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (i == 0)
 					{
 						commandWrapper.CommandText += " WHERE " + param.Column + " = " + param.Name;
+						countCommand.CommandText += " WHERE " + param.Column + " = " + param.Name;
 					}
 					else
 					{
 						commandWrapper.CommandText += " AND " + param.Column + " = " + param.Name;
+						countCommand.CommandText += " AND " + param.Column + " = " + param.Name;
 					}
 					commandWrapper.Parameters.AddWithValue(param.Name, param.Value);
+					countCommand.Parameters.AddWithValue(param.Name, param.Value);
 				}
 			}
 
@@ -256,10 +260,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 
 				Fill(reader, tmp, start, pageLength);
-				count = tmp.Count;
-
-				if (reader.NextResult() && reader.Read() )
-					count = reader.GetInt32(0);
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 			}
 			finally
 			{

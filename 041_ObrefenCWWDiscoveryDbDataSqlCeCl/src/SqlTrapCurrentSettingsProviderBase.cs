@@ -238,6 +238,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			SqlCeCommand command = (SqlCeCommand)database.GetSqlStringCommand("SELECT * FROM [TrapCurrentSettings]");
+			SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [TrapCurrentSettings]");
 			if (parameters != null)
 			{
 				for (int i = 0; i < parameters.Count; i++)
@@ -249,6 +250,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						command.CommandText += " AND " + p.Column + " = " + p.Name;
 
 					command.Parameters.AddWithValue(p.Name, p.Value);
+					countCommand.CommandText += (i == 0 ? " WHERE " : " AND ") + p.Column + " = " + p.Name;
+					countCommand.Parameters.AddWithValue(p.Name, p.Value);
 				}
 			}
 			
@@ -269,9 +272,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				Fill(reader, rows, start, pageLength);
 
 
-				count = rows.Count;
-				if (reader.NextResult() && reader.Read())
-						count = reader.GetInt32(0);
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 				
 			}
 			finally 

@@ -251,6 +251,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
             SqlCeCommand commandWrapper = (SqlCeCommand) database.GetSqlStringCommand("SELECT * FROM [TypeEnum]");
+            SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [TypeEnum]");
 		
 			#region Create sql command	to perform SELECT
 			if ( parameters != null )
@@ -262,13 +263,16 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if ( i == 0 )
 					{
 					    commandWrapper.CommandText += " WHERE " + param.Column + " = " + param.Name;
+					    countCommand.CommandText += " WHERE " + param.Column + " = " + param.Name;
 					}
 					else
 					{
 					    commandWrapper.CommandText += " AND " + param.Column + " = " + param.Name;
+					    countCommand.CommandText += " AND " + param.Column + " = " + param.Name;
 					}
 
                     commandWrapper.Parameters.AddWithValue(param.Name, param.Value);
+                    countCommand.Parameters.AddWithValue(param.Name, param.Value);
 			    }
 			}			
 			#endregion		
@@ -287,11 +291,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
                 TypeEnumProviderBaseCore.Fill(reader, tmp, start, pageLength);
-                count = tmp.Count;
-                if (reader.NextResult() && reader.Read())
-                {
-                    count = reader.GetInt32(0);
-                }
+                count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 
 				return tmp;
 			}

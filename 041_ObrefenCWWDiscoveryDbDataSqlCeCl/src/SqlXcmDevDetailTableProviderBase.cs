@@ -287,6 +287,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 
             SqlCeCommand cmd = (SqlCeCommand)database.GetSqlStringCommand(sql);
+            SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [XcmDevDetailTable]");
 
             #region Parameter Generation
                    
@@ -299,14 +300,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                     if (i == 0)
                     {
                         cmd.CommandText += " WHERE " + param.Column + " = " + param.Name;
+                        countCommand.CommandText += " WHERE " + param.Column + " = " + param.Name;
                     }
                     else
                     {
                         cmd.CommandText += " AND " + param.Column + " = " + param.Name;
+                        countCommand.CommandText += " AND " + param.Column + " = " + param.Name;
                     }
 
                     i++;
                     cmd.Parameters.AddWithValue(param.Name, param.Value);
+                    countCommand.Parameters.AddWithValue(param.Name, param.Value);
                 }//end foreach
             }//end if
 
@@ -332,10 +336,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 }
                 
                 Fill(reader, rows, start, pageLength);
-                count = rows.Count;
-                    
-                if (reader.NextResult() && reader.Read())
-                    count = reader.GetInt32(0);
+                count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
             }
             finally
             {

@@ -356,6 +356,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             DbCommand dbCommand = null;
             SqlCeDatabase database = new SqlCeDatabase(_connectionString);
             dbCommand = (DbCommand)((SqlCeCommand)database.GetSqlStringCommand(sql));
+            SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [XcmSvcMonServiceTable]");
 
             if (parameters != null)
             {
@@ -367,12 +368,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		            if (i==0)
 		            {
 		                dbCommand.CommandText += " WHERE " + filter.Column + " = " + filter.Name;
+		                countCommand.CommandText += " WHERE " + filter.Column + " = " + filter.Name;
 		            }
 		            else
 		            {
 		                dbCommand.CommandText += " AND " + filter.Column + " = " + filter.Name;
+		                countCommand.CommandText += " AND " + filter.Column + " = " + filter.Name;
 		            }
 		            ((SqlCeCommand)dbCommand).Parameters.AddWithValue(filter.Name, filter.Value);
+		            countCommand.Parameters.AddWithValue(filter.Name, filter.Value);
                 }
             }
 
@@ -391,11 +395,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 }
 
                 Fill(reader, rows, start, pageLength);
-                count = rows.Count;
-                if (reader.NextResult() && reader.Read())
-                {
-                    count = reader.GetInt32(0);
-                }
+                count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
             }
             finally
             {
