@@ -389,34 +389,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}
 				}
 				
-				count = rows.Count;
-				
 				command.CommandText = "SELECT COUNT(*) FROM [BroadcastSettings]";
 				if(!string.IsNullOrEmpty(whereClause))
 				{
 					command.CommandText += " WHERE " + whereClause;
 				}
 				
-				if(transactionManager != null)
-				{
-					using (var reader = Utility.ExecuteReader(transactionManager, command) as SqlCeDataReader)
-					{
-						if (reader.Read())
-						{
-							count = reader.GetInt32(0);
-						}
-					}
-				}
-				else
-				{
-					using (var reader = Utility.ExecuteReader(database, command) as SqlCeDataReader)
-					{
-						if (reader.Read())
-						{
-							count = reader.GetInt32(0);
-						}
-					}
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, command);
 			}
 			
 			return rows;

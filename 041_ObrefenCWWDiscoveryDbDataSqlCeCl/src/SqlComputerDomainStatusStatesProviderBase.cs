@@ -379,20 +379,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}
 				}
 				
-				count = rows.Count;
 				using (SqlCeCommand countCmd = new SqlCeCommand("SELECT COUNT(*) FROM [ComputerDomainStatusStates]"))
 				{
 					if (!string.IsNullOrEmpty(whereClause))
 					{
 						countCmd.CommandText += " WHERE " + whereClause;
 					}
-					using (IDataReader countRdr = transactionManager != null ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
-					{
-						if (countRdr.Read())
-						{
-							count = countRdr.GetInt32(0);
-						}
-					}
+					count = SqlCeUtility.ExecuteCount(transactionManager, database, countCmd);
 				}
 			}
 

@@ -511,10 +511,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}
 				}
 				commandWrapper.CommandText = "SELECT COUNT(*) FROM [DiscoveredBy]" + (string.IsNullOrEmpty(whereClause) ? string.Empty : " WHERE " + whereClause);
-				using (IDataReader countReader = (transactionManager != null) ? Utility.ExecuteReader(transactionManager, commandWrapper) : Utility.ExecuteReader(database, commandWrapper))
-				{
-					count = countReader.Read() ? countReader.GetInt32(0) : tmp.Count;
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, commandWrapper);
 			} 
 			return tmp;
 		}

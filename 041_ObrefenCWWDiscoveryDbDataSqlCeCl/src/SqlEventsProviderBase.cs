@@ -400,9 +400,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					}
 				} 
 				using (SqlCeCommand countCmd = new SqlCeCommand(countText))
-				using (IDataReader countRdr = (null != transactionManager) ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
 				{
-					count = countRdr.Read() ? Convert.ToInt32(countRdr.GetValue(0)) : rows.Count;
+					count = SqlCeUtility.ExecuteCount(transactionManager, database, countCmd);
 				}
 			}
 			

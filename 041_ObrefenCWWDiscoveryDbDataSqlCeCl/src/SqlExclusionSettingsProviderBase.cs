@@ -437,10 +437,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
                 
                 commandWrapper.CommandText = "SELECT COUNT(*) FROM [ExclusionSettings]" + ((whereClause != null && whereClause.Length > 0) ? " WHERE " + whereClause : string.Empty);
-                using (IDataReader countReader = transactionManager != null ? Utility.ExecuteReader(transactionManager, commandWrapper) : Utility.ExecuteReader(database, commandWrapper))
-                {
-                    count = countReader.Read() ? Convert.ToInt32(countReader.GetValue(0)) : rows.Count;
-                }
+                count = SqlCeUtility.ExecuteCount(transactionManager, database, commandWrapper);
 				return rows;
             }
 		}

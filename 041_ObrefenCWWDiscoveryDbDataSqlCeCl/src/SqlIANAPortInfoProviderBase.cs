@@ -471,9 +471,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			
 				// get count
 				using(SqlCeCommand countCmd = new SqlCeCommand("SELECT COUNT(*) FROM [IANAPortInfo]" + (string.IsNullOrEmpty(whereClause) ? string.Empty : " WHERE " + whereClause)))
-				using(IDataReader countReader = (transactionManager != null) ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
 				{
-					count = countReader.Read() ? countReader.GetInt32(0) : rows.Count;
+					count = SqlCeUtility.ExecuteCount(transactionManager, database, countCmd);
 				}
 			}
 			

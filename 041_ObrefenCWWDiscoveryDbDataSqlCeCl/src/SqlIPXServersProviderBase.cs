@@ -413,11 +413,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						{
 						    countCmd.CommandText += " WHERE " + whereClause;
 						}
-						IDataReader countReader = (transactionManager != null) ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd);
-						using (countReader)
-						{
-							count = countReader.Read() ? System.Convert.ToInt32(countReader.GetValue(0)) : rows.Count;
-						}
+						count = SqlCeUtility.ExecuteCount(transactionManager, database, countCmd);
 					}
 				}
 			}

@@ -367,9 +367,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				
 				using (SqlCeCommand countCmd = new SqlCeCommand("SELECT COUNT(*) FROM [InvalidSerialNumbers]" + (String.IsNullOrEmpty(whereClause) ? String.Empty : " WHERE " + whereClause)))
-				using (IDataReader countReader = (transactionManager != null) ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
 				{
-					count = countReader.Read() ? countReader.GetInt32(0) : rows.Count;
+					count = SqlCeUtility.ExecuteCount(transactionManager, database, countCmd);
 				}
 			}
 			return rows;

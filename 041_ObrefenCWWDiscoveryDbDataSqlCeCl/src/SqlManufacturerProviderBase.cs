@@ -515,10 +515,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 			
 				cmd.CommandText = "SELECT COUNT(*) FROM [manufacturer]" + (String.IsNullOrEmpty(whereClause) ? String.Empty : " WHERE " + whereClause);
-				using (IDataReader reader = transactionManager != null ? Utility.ExecuteReader(transactionManager, cmd) : Utility.ExecuteReader(database, cmd))
-				{
-					count = reader.Read() ? reader.GetInt32(0) : tmp.Count;
-				}
+				count = SqlCeUtility.ExecuteCount(transactionManager, database, cmd);
 			}
 			
 			return tmp;

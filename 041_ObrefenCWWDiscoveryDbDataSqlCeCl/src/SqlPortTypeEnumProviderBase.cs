@@ -364,10 +364,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 {
                    commandWrapper.CommandText += " WHERE " + whereClause;
                 }
-                using (IDataReader countReader = transactionManager != null ? Utility.ExecuteReader(transactionManager, commandWrapper) : Utility.ExecuteReader(database, commandWrapper))
-                {
-                    if (countReader.Read()) count = Convert.ToInt32(countReader.GetValue(0));
-                }
+                count = SqlCeUtility.ExecuteCount(transactionManager, database, commandWrapper);
 			}
 			
 			return rows;

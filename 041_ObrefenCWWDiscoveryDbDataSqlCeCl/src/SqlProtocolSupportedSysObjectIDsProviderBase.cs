@@ -466,15 +466,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						Fill(reader, tmp, start, pageLength);
 					}				
 				}
-				count = tmp.Count;
 				using (SqlCeCommand countCommand = new SqlCeCommand(countText))
 				{
-					IDataReader countReader = transactionManager != null ? Utility.ExecuteReader(transactionManager, countCommand) : Utility.ExecuteReader(database, countCommand);
-					using (countReader)
-					{
-						if (countReader.Read())
-							count = countReader.GetInt32(0);
-					}
+					count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 				}
 			}
 			return tmp;

@@ -376,14 +376,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				            PrtAlertCodeProviderBaseCore.Fill(reader, rows, start, pageLength);
 			            }	
 		            }
-		            count = rows.Count;
 		            using(SqlCeCommand countCmd = new SqlCeCommand(@"SELECT COUNT(*) FROM [PrtAlertCode]" + (string.IsNullOrEmpty(whereClause) ? string.Empty : " WHERE " + whereClause)))
-		            using(IDataReader countReader = transactionManager != null ? Utility.ExecuteReader(transactionManager, countCmd) : Utility.ExecuteReader(database, countCmd))
 		            {
-		                if (countReader.Read())
-		                {
-		                    count = countReader.GetInt32(0);
-		                }
+		                count = SqlCeUtility.ExecuteCount(transactionManager, database, countCmd);
 		            }
 			}
     			

@@ -397,7 +397,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					{
 						countCommand.CommandText += " WHERE " + whereClause;
 					}
-					count = Convert.ToInt32(transactionManager != null ? Utility.ExecuteScalar(transactionManager, countCommand) : Utility.ExecuteScalar(database, countCommand));
+					count = SqlCeUtility.ExecuteCount(transactionManager, database, countCommand);
 				}
 			}
 			
