@@ -56,7 +56,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					sb.Append("([ModelCapabilityDataID],[ModelCapabilityDataXferID],[value]) VALUES (");
 					sb.Append(entity.ModelCapabilityDataID + ", ");
 					sb.Append(entity.ModelCapabilityDataXferID + ", ");
-					sb.Append(entity.Value == null ? "NULL" : "'" + entity.Value.Replace("'", "''") + "'");
+					sb.Append(SqlUtil.Encode(entity.Value));
 				sb.Append(") ");
 				
 				dataProvider.ExecuteNonQuery(transactionManager, CommandType.Text, sb.ToString());

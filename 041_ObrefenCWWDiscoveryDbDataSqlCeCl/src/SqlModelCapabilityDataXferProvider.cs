@@ -55,9 +55,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				sqlCommand.Append(", ");
 				sqlCommand.Append( entity.ModelCapabilityID);
 				sqlCommand.Append(", ");
-				sqlCommand.Append( entity.Operation == null ? "NULL" : "'" + entity.Operation.Replace("'", "''") + "'");
+				sqlCommand.Append( SqlUtil.Encode(entity.Operation));
 				sqlCommand.Append(", ");
-				sqlCommand.Append( entity.SNMPOperation == null ? "NULL" : "'" + entity.SNMPOperation.Replace("'", "''") + "'");
+				sqlCommand.Append( SqlUtil.Encode(entity.SNMPOperation));
 				sqlCommand.Append(") ");
 				dataProvider.ExecuteNonQuery(transactionManager, CommandType.Text, sqlCommand.ToString());
 			}

@@ -62,7 +62,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				sql.Append(", '");
 				sql.Append(EscapeSqlLiteral(item.SysObjectID));
 				sql.Append("', ");
-				sql.Append(SqlLiteralOrNull(item.Description));
+				sql.Append(SqlUtil.Encode(item.Description));
 
 				sql.Append(") ");
 
@@ -80,14 +80,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		private static string EscapeSqlLiteral(string value)
 		{
 			return value == null ? null : value.Replace("'", "''");
-		}
-
-		/// <summary>
-		/// Returns a quoted SQL literal for the value, or NULL when the value is null.
-		/// </summary>
-		private static string SqlLiteralOrNull(string value)
-		{
-			return value == null ? "NULL" : "'" + EscapeSqlLiteral(value) + "'";
 		}
 
 		#endregion
