@@ -162,15 +162,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			Database database = new SqlCeDatabase(_connectionString);
 			DbCommand commandWrapper = database.GetSqlStringCommand(@"SELECT * FROM [DiscoveryComputers]");
 			
-			if (whereClause.IndexOf(" OR ") > 0)
-			{
-				appendAnd = " OR ";
-			}
-			else
-			{
-				appendAnd = " AND ";
-			}
-			
 			whereClause = whereClause.Replace(" AND ", "| AND ").Replace(" OR ", "| OR ");
 			string[] filters = whereClause.ToLower().Split('|');
 			char[] equalarray = {'='};

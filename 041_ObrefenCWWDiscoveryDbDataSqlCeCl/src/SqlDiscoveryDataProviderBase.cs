@@ -137,8 +137,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		/// <returns>Returns a typed collection of DiscoveryDataEntity objects.</returns>
 		public override TList<DiscoveryData> Find(TransactionManager transactionManager, string whereClause, int start, int pageLength, out int count)
 		{
-			String orWhereClause = " AND ";
-			
 			// Default to retrieve nothing
 			count = -1;
 			
@@ -149,10 +147,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			}
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			DbCommand cmd = database.GetSqlStringCommand("SELECT * FROM [DiscoveryData]");
-			if( whereClause.IndexOf(" OR ") > 0)
-			{
-				orWhereClause = " OR ";
-			}
 			MatchCollection connectors = Regex.Matches(whereClause, " AND | OR ");
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			
@@ -170,7 +164,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				}
 				else
 				{
-					cmd.CommandText += (i - 1 < connectors.Count) ? connectors[i - 1].Value : orWhereClause;
+					cmd.CommandText += connectors[i - 1].Value;
 				}
 
 				if(sclause.Trim().StartsWith("primkey ") ||  sclause.Trim().StartsWith("primkey=") )

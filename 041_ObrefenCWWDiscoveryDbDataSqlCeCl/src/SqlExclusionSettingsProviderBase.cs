@@ -173,11 +173,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			DbCommand commandWrapper = database.GetSqlStringCommand("SELECT * FROM [ExclusionSettings]");
 
 
-			if (whereClause.IndexOf(" OR ") > 0)
-			{
-				delimiter = " OR ";
-			}
-			               
 			// build the query based on the parameters
 			whereClause = whereClause.Replace(" AND ", "| AND ").Replace(" OR ", "| OR ");
 			string[] statements = whereClause.ToLower().Split('|');

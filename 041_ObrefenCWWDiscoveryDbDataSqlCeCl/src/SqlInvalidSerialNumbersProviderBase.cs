@@ -147,8 +147,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 			DbCommand commandWrapper = database.GetSqlStringCommand("SELECT * FROM [InvalidSerialNumbers]");
 
-			if (whereClause.IndexOf(" OR ") > 0) strOp = " OR ";
-			
 			whereClause = whereClause.Replace(" AND ", "| AND ").Replace(" OR ", "| OR ");
 			string[] conditions = whereClause.ToLower().Split('|');
 			char[] tr1 = new char[]{'='};

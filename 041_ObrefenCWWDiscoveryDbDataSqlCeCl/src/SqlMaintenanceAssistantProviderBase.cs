@@ -147,9 +147,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			
 			System.Data.Common.DbCommand cmd = database.GetSqlStringCommand("SELECT * FROM [MaintenanceAssistant]");
 
-			if (whereClause.IndexOf(" OR ") > 0)
-				SPACE = " OR ";
-			
 			whereClause = whereClause.Replace(" AND ", "| AND ").Replace(" OR ", "| OR ");
 			string[] parms = whereClause.ToLower().Split('|');
 			// HandleParameters

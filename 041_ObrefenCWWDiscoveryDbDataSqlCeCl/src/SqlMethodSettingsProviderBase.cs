@@ -143,8 +143,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		/// <exception cref="ArgumentException">Invalid Syntax.</exception>
 		public override TList<MethodSettings> Find(TransactionManager transactionManager, string whereClause, int start, int pageLength, out int count)
 		{
-			string op = " AND ";
-
 			count = -1;
 			
 			if(whereClause.IndexOf(";")>-1)

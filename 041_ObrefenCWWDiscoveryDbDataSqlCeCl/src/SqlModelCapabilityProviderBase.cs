@@ -159,11 +159,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						
 			DbCommand commandWrapper = database.GetSqlStringCommand("SELECT * FROM [ModelCapability]");
 		
-			if (whereClause.IndexOf(" OR ") > 0)
-			{
-				searchUsingOR = " OR ";
-			}
-						
 			whereClause = whereClause.Replace(" AND ", "| AND " ).Replace(" OR ", "| OR " );
 			var queryterms = whereClause.ToLower().Split('|');
 

@@ -158,10 +158,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			count = -1;
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			DbCommand commandWrapper = database.GetSqlStringCommand((("SELECT * FROM [PrtAlertGroup]")));
-			if(whereClause.IndexOf(" OR ") > 0)
-			{
-				and = " OR ";
-			}
 			System.Text.RegularExpressions.MatchCollection joiners = System.Text.RegularExpressions.Regex.Matches(whereClause, " AND | OR ");
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			

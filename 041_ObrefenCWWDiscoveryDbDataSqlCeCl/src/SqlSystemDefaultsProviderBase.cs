@@ -137,8 +137,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
 			DbCommand commandWrapper = database.GetSqlStringCommand("SELECT * FROM [SystemDefaults]");
 
-			if (whereClause.IndexOf(" OR ") > 0)
-				operand = " OR ";
 			whereClause  = whereClause.Replace(" AND ","| AND ").Replace(" OR ","| OR ");
 
 			string[] statements = whereClause.ToLower().Split('|');

@@ -174,9 +174,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             SqlCeDatabase database = new SqlCeDatabase(_connectionString);
             DbCommand dbCommand = database.GetSqlStringCommand("SELECT * FROM [XcmSvcMonServiceTable]");
 
-            if (whereClause.IndexOf(" OR ") > 0)
-                cspos = " OR ";
-
             whereClause = whereClause.Replace(" AND ", "|&").Replace(" OR ", "|^");
 
             string[] clauseSections = whereClause.ToLower().Split('|');
