@@ -178,9 +178,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			GenericDatabase database = new GenericDatabase(_connectionString, _providerFactory);
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.PrtAlertGroup_Find", _useStoredProcedure, _providerInvariantName);
 			
-			bool searchUsingOR = false;
-			if (whereClause.IndexOf(" OR ") > 0)
-				searchUsingOR = true;
+			// Replace AND and OR keywords with | (pipe) to make NTokenize easier on us; OR mode is
+			// chosen when that same scan replaces an OR.
+			bool searchUsingOR;
+			whereClause = TokenizeWhereClause(whereClause, out searchUsingOR);
 
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
 
@@ -191,9 +192,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// @prtAlertGroupDesc - allow wildcards
 			database.AddInParameter(commandWrapper, "@PrtAlertGroupDesc", DbType.AnsiString, System.DBNull.Value);
 
-			// Replace AND and OR keywords with | (pipe) to make NTokenize easier on us
-			whereClause = TokenizeWhereClause(whereClause);
-	        
 			// Now Tokenize using the |
 			string[] parts = whereClause.Split('|');
 			char[] operand = new char[] { '=' };
@@ -574,9 +572,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 		/// <summary>
 		/// Replaces AND and OR keywords outside quoted values with | and lowercases text outside quoted values.
+		/// hasOr tells whether an OR was replaced.
 		/// </summary>
-		private static string TokenizeWhereClause(string whereClause)
+		private static string TokenizeWhereClause(string whereClause, out bool hasOr)
 		{
+			hasOr = false;
 			System.Text.StringBuilder sb = new System.Text.StringBuilder(whereClause.Length);
 			bool inQuote = false;
 			for (int i = 0; i < whereClause.Length; i++)
@@ -598,6 +598,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				}
 				else if (string.CompareOrdinal(whereClause, i, "OR", 0, 2) == 0)
 				{
+					hasOr = true;
 					sb.Append('|');
 					i += 1;
 				}

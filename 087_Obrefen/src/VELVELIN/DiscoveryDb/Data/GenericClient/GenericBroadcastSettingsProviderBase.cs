@@ -148,10 +148,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 						
 			// @SearchUsingOR bit
 
-			bool searchUsingOR = false;
-			// OR mode is chosen when " OR " appears past position 0; the whole search then uses OR
-			// for every condition.
-			if (whereClause.IndexOf(" OR ") > 0) searchUsingOR = true;
+			bool searchUsingOR;
+			// Operator words are replaced before lower-casing, so only upper-case AND and OR split
+			// the clause. Only whole words outside single-quoted values are taken as operators.
+			// OR mode is chosen when the same scan finds an OR operator; the whole search then uses
+			// OR for every condition.
+			whereClause = MarkWhereClauseOperators(whereClause, out searchUsingOR);
 			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
 			
 			// @PrimKey int = Null
@@ -172,9 +174,6 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// @BCComment nvarchar = Null
 			database.AddInParameter(commandWrapper, "@BCComment", DbType.String, System.DBNull.Value);
 
-		    // Operator words are replaced before lower-casing, so only upper-case AND and OR split
-		    // the clause. Only whole words outside single-quoted values are taken as operators.
-		    whereClause = MarkWhereClauseOperators(whereClause);
 		    // Each piece is lower-cased as a whole, so every string value passed to a parameter
 		    // below reaches the database in lower case.
 		    string[] wcs = whereClause.ToLower().Split('|');
@@ -247,9 +246,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 		
 		/// <summary>
 		/// Replaces whole upper-case AND and OR words outside single quotes with '|'.
+		/// hasOr tells whether any of the replaced words was OR.
 		/// </summary>
-		private static string MarkWhereClauseOperators(string whereClause)
+		private static string MarkWhereClauseOperators(string whereClause, out bool hasOr)
 		{
+			hasOr = false;
 			System.Text.StringBuilder result = new System.Text.StringBuilder(whereClause.Length);
 			bool inQuotes = false;
 			for (int i = 0; i < whereClause.Length; i++)
@@ -261,6 +262,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					int length = string.CompareOrdinal(whereClause, i, "AND", 0, 3) == 0 ? 3 : (string.CompareOrdinal(whereClause, i, "OR", 0, 2) == 0 ? 2 : 0);
 					if (length > 0 && (i + length == whereClause.Length || !IsWordChar(whereClause[i + length])))
 					{
+						if (length == 2) hasOr = true;
 						result.Append('|');
 						i += length - 1;
 						continue;
