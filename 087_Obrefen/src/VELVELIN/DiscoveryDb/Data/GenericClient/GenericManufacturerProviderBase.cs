@@ -121,7 +121,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			DbCommand dbCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.manufacturer_Find", _useStoredProcedure, _providerInvariantName);
 			bool bSearchUsingOR = false;
-			if(whereClause.IndexOf(" OR ") > 0) {
+			// The same whitespace-bounded OR that splits the filter conditions below.
+			if(Regex.IsMatch(whereClause, @"\s+OR\s+")) {
 				bSearchUsingOR = true;
 			}
 			database.AddInParameter(dbCommandWrapper, "@SearchUsingOR", System.Data.DbType.Boolean, bSearchUsingOR);
