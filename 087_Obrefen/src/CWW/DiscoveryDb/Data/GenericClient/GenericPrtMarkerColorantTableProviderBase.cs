@@ -48,7 +48,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			_connectionString = connectionString;
 			_useStoredProcedure = useStoredProcedure;
 			_providerInvariantName = providerInvariantName;
-			// The provider factory is resolved once from the invariant name, so an unknown name
+			// The provider factory is resolved here from the invariant name, so an unknown name
 			// fails here rather than on first use. Setting ProviderInvariantName later resolves
 			// it again.
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);

@@ -41,8 +41,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// Resolved once here from the invariant name. The name must be registered with
-			// DbProviderFactories or this throws.
+			// Resolved here from the invariant name, and again whenever ProviderInvariantName is
+			// set. The name must be registered with DbProviderFactories or this throws.
 			this._providerFactory = DbProviderFactories.GetFactory(this._providerInvariantName);
 		}
 

@@ -34,8 +34,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// Resolves the ADO.NET factory once per instance. An unregistered invariant name
-			// throws here, at construction.
+			// Resolves the ADO.NET factory here and again whenever ProviderInvariantName is set.
+			// An unregistered invariant name throws here, at construction.
 			this._providerFactory = DbProviderFactories.GetFactory(this._providerInvariantName);
 		}
 		#endregion

@@ -53,7 +53,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			this._connectionString = connectionString;
 			this._useStoredProcedure = useStoredProcedure;
 			this._providerInvariantName = providerInvariantName;
-			// store the provider instance, it's thread safe, so store once and reuse
+			// store the provider instance, it's thread safe, so store and reuse it; setting
+			// ProviderInvariantName stores it again
 			_providerFactory = DbProviderFactories.GetFactory(_providerInvariantName);
 		}
 		#endregion
@@ -387,7 +388,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
             IDataReader reader = null;
             // When no transaction is supplied, one is opened so the page and its count read the
-            // same data. It is committed only on success; an exception leaves it uncommitted.
+            // same data. It is committed only on success; an exception rolls it back.
             bool isTransactionManagerAvailable = true;
             if (transactionManager == null)
             {
