@@ -161,34 +161,39 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
         {
             count = -1;
 
-            // A semicolon is treated as a statement separator and never passed on.
-            if(whereClause != null && whereClause.IndexOf(";") > -1)
+            // A null where clause gives no statements, so every parameter stays null.
+            bool searchUsingOR = false;
+            string[] statements = new string[0];
+            if(whereClause != null)
             {
-                return new TList<DiscoveryTypeSettings>();
+                // A semicolon is treated as a statement separator and never passed on.
+                if(whereClause.IndexOf(";") > -1)
+                {
+                    return new TList<DiscoveryTypeSettings>();
+                }
+
+                // ok for sql injection, only select == 1 is executed
+                if(whereClause.IndexOf(" OR ") > 0)
+                {
+                    searchUsingOR = true;
+                }
+
+                // Splitting on AND/OR is case-sensitive and runs before lowercasing, so "and"/"or"
+                // in lowercase stay inside a statement and end up in the value. Only
+                // space-delimited operators split, so a value such as 'ORANGE' stays whole.
+                statements = whereClause.Replace(" AND ", "|").Replace(" OR ", "|").ToLower().Split('|');
             }
 			
             Database usedDatabase = new GenericDatabase(_connectionString, _providerFactory);
 			
             DbCommand dbCommand = DbCommandProvider.GetCommandWrapper(usedDatabase, "dbo.DiscoveryTypeSettings_Find", _useStoredProcedure, _providerInvariantName);
 
-            bool searchUsingOR = false;
-            // ok for sql injection, only select == 1 is executed
-            if(whereClause != null && whereClause.IndexOf(" OR ") > 0)
-            {
-                searchUsingOR = true;
-            }
             // ok for sql injection  @searchUsingOR = 1 ==> searchUsingOR = true
             usedDatabase.AddInParameter(dbCommand, "@SearchUsingOR", DbType.Boolean, searchUsingOR);			
 			usedDatabase.AddInParameter(dbCommand, "@Dt_DiscoveryType", DbType.Int32, System.DBNull.Value);
 			usedDatabase.AddInParameter(dbCommand, "@Dt_DiscoveryTypeName", DbType.AnsiString, System.DBNull.Value);
 			usedDatabase.AddInParameter(dbCommand, "@Dt_DiscoveryTypeMaxAvailable", DbType.Int32, System.DBNull.Value);
 
-            // Splitting on AND/OR is case-sensitive and runs before lowercasing, so "and"/"or" in
-            // lowercase stay inside a statement and end up in the value. Only space-delimited
-            // operators split, so a value such as 'ORANGE' stays whole.
-            if (whereClause != null) whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
-			
-            string[] statements = whereClause == null ? new string[0] : whereClause.ToLower().Split('|');
             char[] specials = "=".ToCharArray();
             char[] apostrophes = "'".ToCharArray();			
 			
