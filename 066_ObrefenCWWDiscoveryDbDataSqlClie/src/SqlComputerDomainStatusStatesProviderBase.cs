@@ -557,7 +557,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			}
 			finally
 			{
-				((IDisposable)bulkcopy).Dispose();
+				bulkcopy.Close();
 			}
 
 			// Entities are marked clean only after the copy has succeeded, so a failed copy can be
