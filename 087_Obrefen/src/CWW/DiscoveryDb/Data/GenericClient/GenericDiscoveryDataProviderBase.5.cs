@@ -173,6 +173,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// Exceptions from the update pass straight out of this method. A transaction begun
 			// above is then rolled back here, and the entity keeps its
 			// changed state.
+			DbDataReader reader = null;
 			try
 			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -194,7 +195,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// written even when the caller's transaction is still open. Only the first row is
 			// advanced to and nothing is copied back into the entity; the entity keeps the values
 			// it was sent with.
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper2);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -213,6 +214,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
 				if (mustCommit && transactionManager.IsOpen)
 					transactionManager.Rollback();
 				throw;

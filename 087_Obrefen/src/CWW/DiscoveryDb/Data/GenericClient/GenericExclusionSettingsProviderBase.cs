@@ -754,6 +754,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, this._providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader reader = null;
 			try
 			{
 			
@@ -763,7 +764,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand selectCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ExclusionSettingsLast_Insert", _useStoredProcedure, _providerInvariantName);
 			// Reads the generated key inside the same transaction as the insert; if no row comes
 			// back PrimKey keeps its old value.
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommandWrapper);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, selectCommandWrapper);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -783,6 +784,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
 				if (ownTransaction && transactionManager.IsOpen)
 				{
 					transactionManager.Rollback();
@@ -830,6 +832,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader reader = null;
 			try
 			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -842,7 +845,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// Get a updated copy from the database.
 			DbCommand getCommandWrapper = DbCommandProvider.GetCommandWrapper(database, "ExclusionSettings_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(getCommandWrapper, "@PrimKey", DbType.Int32, entity.PrimKey);
-			DbDataReader reader = (DbDataReader)Utility.ExecuteReader(transactionManager, getCommandWrapper);
+			reader = (DbDataReader)Utility.ExecuteReader(transactionManager, getCommandWrapper);
 			if (reader.HasRows)
 			{
 				reader.Read();
@@ -860,6 +863,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (reader != null) reader.Close();
 				if (ownTransaction && transactionManager.IsOpen)
 				{
 					transactionManager.Rollback();

@@ -699,6 +699,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			DbDataReader identityReader = null;
 			try
 			{
 				// The same transaction is used for the identity query that follows.
@@ -708,7 +709,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				DbCommand identityCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.IPSubnetsLast_Insert", _useStoredProcedure, _providerInvariantName);
 				// The key comes from a separate procedure in the same transaction; if it returns
 				// no row the entity keeps its old PrimKey.
-				DbDataReader identityReader = (DbDataReader)Utility.ExecuteReader(transactionManager, identityCommand);
+				identityReader = (DbDataReader)Utility.ExecuteReader(transactionManager, identityCommand);
 				if (identityReader.HasRows)
 				{
 					identityReader.Read();
@@ -721,6 +722,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (identityReader != null) identityReader.Close();
 				if (_transactionIsLocal && transactionManager.IsOpen)
 				{
 					transactionManager.Rollback();
@@ -776,6 +778,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader refetchReader = null;
 			try
 			{
 				intResult = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -794,7 +797,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                     // read and then discarded, so the entity's fields are not changed.
                     DbCommand commandWrapperRefetch = DbCommandProvider.GetCommandWrapper(database, "IPSubnets_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
                     database.AddInParameter(commandWrapperRefetch, "@PrimKey", System.Data.DbType.Int32, ((IPSubnetsBase)entity).PrimKey);
-                    DbDataReader refetchReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperRefetch);
+                    refetchReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperRefetch);
                     
                     if (refetchReader.HasRows)
                     {
@@ -807,6 +810,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch (Exception)
 			{
+				if (refetchReader != null) refetchReader.Close();
 				if (_transactionIsLocal && transactionManager.IsOpen)
 				{
 					transactionManager.Rollback();

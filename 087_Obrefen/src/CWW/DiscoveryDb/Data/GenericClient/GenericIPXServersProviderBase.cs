@@ -664,12 +664,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader dataReader = null;
 			try
 			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
 			// Get the Inserted Id
 				commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.IPXServersLast_Insert", _useStoredProcedure, _providerInvariantName);
-				DbDataReader dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper);
+				dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper);
 				if (dataReader.HasRows)
 				{
 					dataReader.Read();
@@ -689,6 +690,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			finally
 			{
+				if (dataReader != null) dataReader.Close();
 				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
 			}
 			
@@ -734,6 +736,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager = new TransactionManager(_connectionString, _providerInvariantName);
 				transactionManager.BeginTransaction();
 			}
+			DbDataReader dataReader = null;
 			try
 			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -748,7 +751,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// is copied back into the entity.
 			commandWrapper = DbCommandProvider.GetCommandWrapper(database, "IPXServers_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(commandWrapper, "@PrimKey", DbType.Int32, entity.PrimKey);
-			DbDataReader dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper);
+			dataReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapper);
 			if (dataReader.HasRows)
 			{
 				dataReader.Read();
@@ -763,6 +766,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			finally
 			{
+				if (dataReader != null) dataReader.Close();
 				if (mustCloseConnection && transactionManager.IsOpen) transactionManager.Rollback();
 			}
 			

@@ -396,6 +396,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(System.Exception)
 			{
+				if (reader != null) reader.Close();
 				if (mustCommit && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
@@ -658,6 +659,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 			
+			DbDataReader reader = null;
 			try
 			{
 			// The insert and the read of the new id run on the same transaction, so the read sees
@@ -670,7 +672,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandGet = DbCommandProvider.GetCommandWrapper(database, lastCommand, _useStoredProcedure, _providerInvariantName);
 			// The new key is fetched with a separate command. If it returns no row, entity.Sd_id
 			// keeps its old value.
-			DbDataReader reader = (DbDataReader) Utility.ExecuteReader(transactionManager, commandGet);
+			reader = (DbDataReader) Utility.ExecuteReader(transactionManager, commandGet);
 			if(reader.HasRows)
 			{
 				reader.Read();
@@ -684,6 +686,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(System.Exception)
 			{
+				if (reader != null) reader.Close();
 				if (mustCommit && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
@@ -726,6 +729,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				transactionManager.BeginTransaction();
 			}
 
+			DbDataReader reader = null;
 			try
 			{
 			results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -740,7 +744,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// onto the entity.
 			DbCommand commandGet = DbCommandProvider.GetCommandWrapper(database, "SystemDefaults_GetBySd_id", _useStoredProcedure, _providerInvariantName);
 			database.AddInParameter(commandGet, "@Sd_id", DbType.Int32, entity.Sd_id);
-			DbDataReader reader = (DbDataReader) Utility.ExecuteReader(transactionManager, commandGet);
+			reader = (DbDataReader) Utility.ExecuteReader(transactionManager, commandGet);
 			if(reader.HasRows)
 			{
 				reader.Read();
@@ -751,6 +755,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			}
 			catch(System.Exception)
 			{
+				if (reader != null) reader.Close();
 				if (mustCommit && transactionManager.IsOpen) transactionManager.Rollback();
 				throw;
 			}
