@@ -149,7 +149,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database,"dbo.PortTypeEnum_Find", _useStoredProcedure, _providerInvariantName);			
 			
 			bool _searchUsingOR = false;
-			// The check is case-sensitive and needs "OR" past the first character, so a lowercase
+			// The check is case-sensitive and needs " OR " past the first character, so a lowercase
 			// "or" leaves the search in AND mode.
 			if (whereClause.IndexOf(" OR ") > 0)
 			{

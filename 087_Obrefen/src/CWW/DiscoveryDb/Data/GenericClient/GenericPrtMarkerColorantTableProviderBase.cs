@@ -167,7 +167,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			bool searchUsingOR = false;
 		
-			// Any "OR" after the first character switches the whole search to OR semantics, so
+			// Any " OR " after the first character switches the whole search to OR semantics, so
 			// mixed AND/OR clauses are not supported. IndexOf here is case-sensitive.
 			if (whereClause.IndexOf(" OR ") > 0)
 			{

@@ -150,7 +150,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// Create parameter for searchusingOR
 			bool _searchUsingOR = false;
-			// The test is case-sensitive and needs "OR" after position 0. The procedure gets a
+			// The test is case-sensitive and needs " OR " after position 0. The procedure gets a
 			// single flag, so mixing AND and OR in one clause is treated as all-OR.
 			if (whereClause.IndexOf(" OR ") > 0)
 			{
