@@ -54,7 +54,7 @@ namespace Obrefen.CWW.CWWLib
         public BaseDB(string dsn)
         {
             // A missing FamilyType app setting reads as empty, so the connection string is checked.
-            string familyType = Convert.ToString(CommonConfigFileManager.GetConfiguration().AppSettings.Settings["FamilyType"]?.Value);
+            string familyType = CommonConfigFileManager.GetConfiguration().AppSettings.Settings["FamilyType"]?.Value ?? string.Empty;
 
             // DSC installations skip connection string validation.
             if (familyType.ToUpper().Trim() != "DSC")
@@ -152,7 +152,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     // Read again here because this method can run without the constructor, as
                     // TableUpdater does.
-                    string familyType = Convert.ToString(CommonConfigFileManager.GetConfiguration().AppSettings.Settings["FamilyType"]?.Value);
+                    string familyType = CommonConfigFileManager.GetConfiguration().AppSettings.Settings["FamilyType"]?.Value ?? string.Empty;
 
                     if (familyType.ToUpper().Trim() == "DSC")
                     {
