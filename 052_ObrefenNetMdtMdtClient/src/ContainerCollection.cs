@@ -34,10 +34,10 @@ namespace Obrefen.Net.Mdt.MdtClient
         /// <param name="item"> The item to add. </param>
         public new void Add(Container item)
         {
+            // base.Add goes through InsertItem, which recomputes every name, so a new item whose
+            // name clashes with an earlier one gets a numeric suffix, e.g. a second "A.xml" becomes
+            // "A1.xml".
             base.Add(item);
-            // Every name is recomputed after each add, so a new item whose name clashes with an
-            // earlier one gets a numeric suffix, e.g. a second "A.xml" becomes "A1.xml".
-            this.SetUniqueNames();
         }
 
         /// <summary>
@@ -68,8 +68,8 @@ namespace Obrefen.Net.Mdt.MdtClient
         /// <param name="item"> The item to insert. </param>
         public new void Insert(int index, Container item)
         {
+            // base.Insert goes through InsertItem, which recomputes the names.
             base.Insert(index, item);
-            this.SetUniqueNames();
         }
 
         /// <summary>

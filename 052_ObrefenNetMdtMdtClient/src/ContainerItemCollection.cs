@@ -34,10 +34,9 @@ namespace Obrefen.Net.Mdt.MdtClient
         /// <param name="item"> The item to add. </param>
         public new void Add(ContainerItem item)
         {
+            // base.Add goes through InsertItem, which recomputes the names, so a clashing name gets
+            // a numeric suffix, e.g. a second "EIP7_Capability.xml" becomes "EIP7_Capability1.xml".
             base.Add(item);
-            // Names are recomputed after each add so a clashing name gets a numeric suffix, e.g. a
-            // second "EIP7_Capability.xml" becomes "EIP7_Capability1.xml".
-            this.SetUniqueNames();
         }
 
         /// <summary>
@@ -68,8 +67,8 @@ namespace Obrefen.Net.Mdt.MdtClient
         /// <param name="item"> The item to insert. </param>
         public new void Insert(int index, ContainerItem item)
         {
+            // base.Insert goes through InsertItem, which recomputes the names.
             base.Insert(index, item);
-            this.SetUniqueNames();
         }
 
         /// <summary>
