@@ -552,15 +552,9 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         }
         public void WriteShortAttribute(string name, short value, BinaryWriter bw)
         {
-            byte[] nameBuffer = UTF8Encoding.UTF8.GetBytes(name);
-            int nameLen = nameBuffer.Length;
             // This writes the integer tag, so the short value is widened to the 4-byte integer
-            // form that readers expect.
-            bw.Write((byte)AttributeType.Integer);
-            bw.Write(this.GetShort(nameLen));
-            bw.Write(nameBuffer);
-            bw.Write(this.GetShort(4));
-            bw.Write(this.GetInt((int)value));
+            // form that readers expect: the same bytes as an integer attribute.
+            this.WriteIntAttribute(name, value, bw);
         }
         public void WriteBooleanAttribute(string name, bool value, BinaryWriter bw)
         {
