@@ -277,12 +277,29 @@ namespace Obrefen.Workplace.IPP
         {
             String arguments = String.Format("http delete sslcert ipport=0.0.0.0:{0}", port);
 
+            string stdOut;
+            string stdErr;
+            RunNetsh(arguments, out stdOut, out stdErr);
+
+            m_Logger.LogInfo("Deleting certificates binding to port {3}{2}stderr: {0}{2}stdout: {1}{2}", stdErr, stdOut, Environment.NewLine, port);
+
+            arguments = String.Format("http add sslcert ipport=0.0.0.0:{0} certhash={1} appid={2} certstorename=MY", port, cert.Thumbprint, "{" + appId + "}");
+
+            RunNetsh(arguments, out stdOut, out stdErr);
+
+            m_Logger.LogInfo("Adding certificate [Name: {4} Issue: {5}] binding to port {3}{2}stderr: {0}{2}stdout: {1}{2}", stdErr, stdOut, Environment.NewLine, port, cert.Subject, cert.Issuer);
+        }
+
+        /// <summary>
+        /// Runs netsh with the given arguments, hidden, and returns what it wrote to stdout and stderr.
+        /// </summary>
+        private void RunNetsh(string arguments, out string stdOut, out string stdErr)
+        {
             ProcessStartInfo psi = new ProcessStartInfo("netsh", arguments);
 
             psi.Verb = "runas";
             psi.CreateNoWindow = true;
             psi.WindowStyle = ProcessWindowStyle.Hidden;
-            psi.UseShellExecute = true;
             psi.UseShellExecute = false;
             psi.RedirectStandardError = true;
             psi.RedirectStandardOutput = true;
@@ -292,29 +309,9 @@ namespace Obrefen.Workplace.IPP
             // Both pipes are read before the wait for exit, stderr on another thread, so neither
             // can fill up and block netsh.
             var stdErrTask = process.StandardError.ReadToEndAsync();
-            string stdOut = process.StandardOutput.ReadToEnd();
+            stdOut = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
-            string stdErr = stdErrTask.Result;
-
-            m_Logger.LogInfo("Deleting certificates binding to port {3}{2}stderr: {0}{2}stdout: {1}{2}", stdErr, stdOut, Environment.NewLine, port);
-
-            arguments = String.Format("http add sslcert ipport=0.0.0.0:{0} certhash={1} appid={2} certstorename=MY", port, cert.Thumbprint, "{" + appId + "}");
-
-            ProcessStartInfo startInfo = new ProcessStartInfo("netsh", arguments);
-            startInfo.Verb = "runas";
-            startInfo.CreateNoWindow = true;
-            startInfo.WindowStyle = ProcessWindowStyle.Hidden;
-            startInfo.UseShellExecute = false;
-            startInfo.RedirectStandardError = true;
-            startInfo.RedirectStandardOutput = true;
-
-            Process proc = Process.Start(startInfo);
-            stdErrTask = proc.StandardError.ReadToEndAsync();
-            stdOut = proc.StandardOutput.ReadToEnd();
-            proc.WaitForExit();
             stdErr = stdErrTask.Result;
-
-            m_Logger.LogInfo("Adding certificate [Name: {4} Issue: {5}] binding to port {3}{2}stderr: {0}{2}stdout: {1}{2}", stdErr, stdOut, Environment.NewLine, port, cert.Subject, cert.Issuer);
         }
 
         /// <summary>
