@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 namespace Obrefen.MobilePrint.IPPLib.IPP
 {
@@ -52,12 +51,12 @@ namespace Obrefen.MobilePrint.IPPLib.IPP
 
         public override void Deserialize(byte[] serializedValue)
         {
-            if (serializedValue == null || 2 > serializedValue.Length)
+            if (serializedValue == null || 4 > serializedValue.Length)
             {
                 return;
             }
 
-            //Status code is the 2 bytes at offset 2, read by Value
+            //Status code is the 2 bytes at offset 2, read by Value, so at least 4 bytes are needed
             this.Value = serializedValue;
         }
 
