@@ -12,8 +12,8 @@ namespace Obrefen.CWW.Discovery
 	internal class Language
 	{
 		/// <summary>
-		/// Stays null when the parameterless constructor is used. GetString then skips its
-		/// logging.
+		/// Stays null when the parameterless constructor is used. That constructor and GetString
+		/// then skip their logging.
 		/// </summary>
 		private EvroLio.Log m_log = null;
 		private string m_currentLanguage = "en";
@@ -37,7 +37,8 @@ namespace Obrefen.CWW.Discovery
 			catch(Exception ex)
 			{
 			
-				m_log.WriteEntry(ex.ToString(), EventLogEntryType.Warning);
+				if(m_log != null)
+					m_log.WriteEntry(ex.ToString(), EventLogEntryType.Warning);
 			} 
 		}
 
