@@ -150,8 +150,8 @@ namespace Obrefen.DeviceManagement.Data
                         bEncryptDSN = true;
                     }
                     // The fallback is encrypted first so that decryptString receives ciphertext
-                    // whether or not the value exists. If the key is missing, rkRegKey is null
-                    // here, and the resulting NullReferenceException is not caught.
+                    // whether or not the value exists. A missing key does not get here:
+                    // OpenSubKey throws DMException for it, caught below as the default DSN.
                     if (bEncryptDSN)
                     {
                         GetConnectionString = Crypt.decryptString((string)rkRegKey.GetValue("newCwwDSN",
