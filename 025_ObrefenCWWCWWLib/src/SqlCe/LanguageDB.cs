@@ -32,11 +32,6 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private static string EscapeSqlIdentifier(string value)
-        {
-            return value == null ? null : value.Replace("]", "]]");
-        }
-
         public int GetLanguageCultureID(string lanugageCode)
         {
             string cmdText = string.Format("select  LanguageCultureID from [LocalizationLanguageCulture] where Name='{0}' ", EscapeSqlLiteral(lanugageCode));
@@ -95,7 +90,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
         public IDataReader getStringForLanguage(string strLang, string enumName)
         {
-            string strDbCmd = string.Format("select  LocalizedStringID as l_stringID, LocalizedStringEnum as l_enumName,  LocalizedString as [l_{0}] from [localizationString] as ls inner join [LocalizationLanguageCulture] as lc on ls.LanguageId=\r\n                            lc.LanguageCultureId inner join [localizationLanguage] as ll on lc.LanguageId = ll.languageID where lc.Name='{1}' and ls.LocalizedStringEnum='{2}'", EscapeSqlIdentifier(strLang), EscapeSqlLiteral(strLang), EscapeSqlLiteral(enumName));
+            string strDbCmd = string.Format("select  LocalizedStringID as l_stringID, LocalizedStringEnum as l_enumName,  LocalizedString as {0} from [localizationString] as ls inner join [LocalizationLanguageCulture] as lc on ls.LanguageId=\r\n                            lc.LanguageCultureId inner join [localizationLanguage] as ll on lc.LanguageId = ll.languageID where lc.Name='{1}' and ls.LocalizedStringEnum='{2}'", MimeZo.SecurityProvider.SecurityCommon.QuoteName("l_" + strLang), EscapeSqlLiteral(strLang), EscapeSqlLiteral(enumName));
 
             return XDADbHelper.ExecuteReader(Dsn, CommandType.Text, strDbCmd);
         }
@@ -116,7 +111,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
         public IDataReader getStringForLanguage(string strLang, int stringID)
         {
-            string strDbCmd = string.Format("select  LocalizedStringID as l_stringID, LocalizedStringEnum as l_enumName,  LocalizedString as [l_{0}] from [localizationString] as ls inner join [LocalizationLanguageCulture] as lc on ls.LanguageId=\r\n                            lc.LanguageCultureId inner join [localizationLanguage] as ll on lc.LanguageId = ll.languageID where lc.Name='{1}' and ls.LocalizedStringID={2}", EscapeSqlIdentifier(strLang), EscapeSqlLiteral(strLang), stringID);
+            string strDbCmd = string.Format("select  LocalizedStringID as l_stringID, LocalizedStringEnum as l_enumName,  LocalizedString as {0} from [localizationString] as ls inner join [LocalizationLanguageCulture] as lc on ls.LanguageId=\r\n                            lc.LanguageCultureId inner join [localizationLanguage] as ll on lc.LanguageId = ll.languageID where lc.Name='{1}' and ls.LocalizedStringID={2}", MimeZo.SecurityProvider.SecurityCommon.QuoteName("l_" + strLang), EscapeSqlLiteral(strLang), stringID);
 
             return XDADbHelper.ExecuteReader(Dsn, CommandType.Text, strDbCmd);
         }
