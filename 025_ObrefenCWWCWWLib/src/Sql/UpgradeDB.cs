@@ -38,21 +38,19 @@ namespace Obrefen.CWW.CWWLib.Sql
 
       // The connection is not disposed here: the returned adapter's commands still need it for Update.
       SqlConnection conn = new SqlConnection(Dsn);
-      {
-        // Retrieve the data first
-        SqlCommand updCmd = new SqlCommand(updQry, conn);
-        updCmd.CommandTimeout = 30;
-        updCmd.CommandType = CommandType.Text;
-        dataAdapter = new SqlDataAdapter(updCmd);
+      // Retrieve the data first
+      SqlCommand updCmd = new SqlCommand(updQry, conn);
+      updCmd.CommandTimeout = 30;
+      updCmd.CommandType = CommandType.Text;
+      dataAdapter = new SqlDataAdapter(updCmd);
 
-        // The builder attaches itself to the adapter; keeping no reference is enough for it to
-        // generate the update commands.
-        new SqlCommandBuilder((SqlDataAdapter)dataAdapter);
-        // Fill opens and closes the connection itself. The adapter stays usable after this method
-        // returns because it reopens on Update.
-        dataAdapter.Fill(dataToUpgrade, tableName);
-        return dataToUpgrade;
-      }
+      // The builder attaches itself to the adapter; keeping no reference is enough for it to
+      // generate the update commands.
+      new SqlCommandBuilder((SqlDataAdapter)dataAdapter);
+      // Fill opens and closes the connection itself. The adapter stays usable after this method
+      // returns because it reopens on Update.
+      dataAdapter.Fill(dataToUpgrade, tableName);
+      return dataToUpgrade;
     }
 
     private string GetPrimaryKey(string tableName, string connectionString)
