@@ -67,42 +67,17 @@ namespace Obrefen.CWW.CWWLib.Sql
                     //command parameters
                     if (parameters != null && parameters.Count > 0)
                     {
+                        if (commType == CommandType.Text)
+                        {
+                            sqlComm.Parameters.AddWithValue("@param", GetParameterDeclarations(parameters));
+                        }
+
                         foreach (SqlParameter param in parameters)
                         {
                             // A null Value would make SqlClient drop the parameter, so it is sent
                             // as DBNull instead.
                             if (param.Value == null)
                                 param.Value = DBNull.Value;
-
-                            if (commType == CommandType.Text)
-                            {
-                                // sp_executesql needs a @param declaration string such as "@a
-                                // NVarChar(max),@b Int". The first parameter creates it, and each
-                                // later one adds a comma and its own declaration.
-                                int index = sqlComm.Parameters.IndexOf("@param");
-                                if (index == -1)
-                                {
-                                    // Character types are declared as (max) so values are never
-                                    // cut short by a declared length.
-                                    if (param.SqlDbType == SqlDbType.NVarChar || param.SqlDbType == SqlDbType.VarChar)
-                                        sqlComm.Parameters.AddWithValue("@param", param.ParameterName + " " + param.SqlDbType.ToString() + "(max)");
-                                    else
-                                        sqlComm.Parameters.AddWithValue("@param", param.ParameterName + " " + param.SqlDbType.ToString());
-                                }
-                                else
-                                {
-                                    if (param.SqlDbType == SqlDbType.NVarChar || param.SqlDbType == SqlDbType.VarChar)
-                                    {
-                                        SqlParameter sp = sqlComm.Parameters[index];
-                                        sp.Value = sp.Value + "," + param.ParameterName + " " + param.SqlDbType.ToString() + "(max)";
-                                    }
-                                    else
-                                    {
-                                        SqlParameter sp = sqlComm.Parameters[index];
-                                        sp.Value = sp.Value + "," + param.ParameterName + " " + param.SqlDbType.ToString();
-                                    }
-                                }
-                            }
 
                             sqlComm.Parameters.Add(param);
                         }
@@ -189,17 +164,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             {
                 if (commandParams.Count > 0)
                 {
-                    // sp_executesql needs a declaration string such as "@a NVarChar(max),@b Int".
-                    StringBuilder declarations = new StringBuilder();
-                    foreach (SqlParameter param in commandParams)
-                    {
-                        if (declarations.Length > 0)
-                            declarations.Append(",");
-                        declarations.Append(param.ParameterName + " " + param.SqlDbType.ToString());
-                        if (param.SqlDbType == SqlDbType.NVarChar || param.SqlDbType == SqlDbType.VarChar)
-                            declarations.Append("(max)");
-                    }
-                    commandParameterList.Add(new SqlParameter("@param", declarations.ToString()));
+                    commandParameterList.Add(new SqlParameter("@param", GetParameterDeclarations(commandParams)));
                 }
                 commandParameterList.AddRange(commandParams);
             }
@@ -210,6 +175,25 @@ namespace Obrefen.CWW.CWWLib.Sql
             }
 
             return ret;
+        }
+
+        /// <summary>
+        /// Builds the declaration string sp_executesql needs for its parameters, such as "@a
+        /// NVarChar(max),@b Int". Character types are declared as (max) so values are never cut
+        /// short by a declared length.
+        /// </summary>
+        private static string GetParameterDeclarations(List<SqlParameter> parameters)
+        {
+            StringBuilder declarations = new StringBuilder();
+            foreach (SqlParameter param in parameters)
+            {
+                if (declarations.Length > 0)
+                    declarations.Append(",");
+                declarations.Append(param.ParameterName + " " + param.SqlDbType.ToString());
+                if (param.SqlDbType == SqlDbType.NVarChar || param.SqlDbType == SqlDbType.VarChar)
+                    declarations.Append("(max)");
+            }
+            return declarations.ToString();
         }
 
         public static SqlDataReader GetSQLDataReader(string dsn, CommandType commType, string sqlString)
