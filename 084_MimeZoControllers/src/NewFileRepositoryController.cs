@@ -84,9 +84,9 @@ namespace MimeZo.Controllers
             {
                 if (model.FirmwareFile.ContentLength > 0)
                 {
-                    // Keeps only the text after the last backslash, because some browsers send a
-                    // full client path; a name with no backslash stays unchanged.
-                    string filename0 = model.FirmwareFile.FileName.Substring(model.FirmwareFile.FileName.LastIndexOf("\\") + 1);
+                    // Keeps only the text after the last backslash or forward slash, because some
+                    // browsers send a full client path; a name with neither stays unchanged.
+                    string filename0 = model.FirmwareFile.FileName.Substring(model.FirmwareFile.FileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                     model.FileName = filename0;
                     strPath = Server.MapPath("../upgrades/");
 
@@ -118,7 +118,7 @@ namespace MimeZo.Controllers
                         if (model.AttachmentFile != null && model.AttachmentFile.ContentLength > 0)
                         {
                             string attachedFileName = model.AttachmentFile.FileName;
-                            filename_att = attachedFileName.Substring(attachedFileName.LastIndexOf("\\") + 1);
+                            filename_att = attachedFileName.Substring(attachedFileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                             model.AttachedFileName = filename_att;
                             model.AttachmentFile.SaveAs(strPath + "\\" + filename + "_" + filename_att);
                         }
