@@ -39,10 +39,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             var stdErr = string.Empty;
             try
             {
-                if (process.StandardError != null)
-                {
-                    stdErr = stdErrTask.Result;
-                }
+                stdErr = stdErrTask.Result;
             }
             catch (Exception ex)
             {
@@ -52,10 +49,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             var stdOut = string.Empty;
             try
             {
-                if (process.StandardOutput != null)
-                {
-                    stdOut = stdOutTask.Result;
-                }
+                stdOut = stdOutTask.Result;
             }
             catch (Exception ex)
             {

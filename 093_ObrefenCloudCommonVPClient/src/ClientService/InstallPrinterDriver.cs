@@ -268,10 +268,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             string stdErr = string.Empty;
             try
             {
-                if (proc.StandardError != null)
-                {
-                    stdErr = stdErrTask.Result;
-                }
+                stdErr = stdErrTask.Result;
             }
             catch (Exception e)
             {
@@ -281,10 +278,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
             string stdOut = string.Empty;
             try
             {
-                if (proc.StandardOutput != null)
-                {
-                    stdOut = stdOutTask.Result;
-                }
+                stdOut = stdOutTask.Result;
             }
             catch (Exception e)
             {
