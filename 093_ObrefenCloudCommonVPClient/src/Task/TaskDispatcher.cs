@@ -423,9 +423,9 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 finally
                 {
                     // The head of the queue is dequeued, even if the steps above throw, so the
-                    // loop can move on. An offline task started outside the queue leaves it alone.
-                    if (!(sender is VPOfflineTaskBase) || GetNextTask() == sender)
-                        DequeueTask(sender);
+                    // loop can move on. An offline task started outside the queue leaves it alone
+                    // (DequeueTask checks that).
+                    DequeueTask(sender);
                 }
             }
         }
@@ -476,6 +476,12 @@ namespace Obrefen.Cloud.CommonVPClient.Task
             {
                 if (0 < _taskQueue.Count)
                 {
+                    // An offline task may have been started outside the queue; the queue is left
+                    // alone unless that task is at its head. Checked under the same lock as the
+                    // Dequeue below, so the head cannot change in between.
+                    if (task is VPOfflineTaskBase && _taskQueue.Peek() != task)
+                        return;
+
                     VirtualPrintTask taskFront = _taskQueue.Dequeue();
                     string taskNameTodequeue = task?.Name ?? string.Empty;
                     // The dispatcher assumes the completing task is at the head of the queue. On a
