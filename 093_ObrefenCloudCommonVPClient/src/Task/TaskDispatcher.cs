@@ -579,27 +579,23 @@ namespace Obrefen.Cloud.CommonVPClient.Task
         {
             AuthenticationTask task = AuthenticationTask.GetInstance(_taskDispatcherParam.AuthenticationForm);
             VirtualPrintTaskState currentState = task.GetState();
+            VirtualPrintTask printTask = state as VirtualPrintTask;
+            if (null != printTask)
+            {
+                task.ChildTasks.Add(printTask);
+            }
+
             // When authentication is already running, the given task, if any, is attached as a
             // child and nothing else is started.
             if (currentState == VirtualPrintTaskState.Ready)
             {
                 ClientLogger.Log("Authentication task has been started...", "TaskDispatcher", ClientLogLevel.Information, "Dispatcher");
 
-                VirtualPrintTask printTask = state as VirtualPrintTask;
-                if (null != printTask)
-                {
-                    task.ChildTasks.Add(printTask);
-                }
-
                 task.CompletedEvent -= task_CompletedEvent;
                 task.CompletedEvent += task_CompletedEvent;
                 // Post runs the authentication UI on the UI thread without blocking the timer
                 // thread.
                 _uiContext.Post(task.StartAuthenticationTask, _taskDispatcherParam.AuthenticationToken);
-            }
-            else if (state is VirtualPrintTask)
-            {
-                task.ChildTasks.Add((VirtualPrintTask)state);
             }
         }
 
