@@ -332,13 +332,10 @@ namespace MimeZo.Repository
         {
           // For ChartType.CertificateCompliance the mapper is skipped, so no entry is added for
           // those rows.
-          PrinterModelCompliance mapToModel = null;
           if (ChartType.CertificateCompliance != chartType)
           {
-            mapToModel = MapToModelPolicyCompliancePercentageModel(dataReader);
+            trendcomplianceList.Add(MapToModelPolicyCompliancePercentageModel(dataReader));
           }
-          if (mapToModel != null)
-            trendcomplianceList.Add(mapToModel);
         }
         dataReader.Close();
       }
@@ -382,9 +379,8 @@ namespace MimeZo.Repository
           }
           printerStatusList.Add(printerStatus);
         }
+        dataReader.Close();
       }
-
-      if (dataReader != null) dataReader.Close();
 
       return printerStatusList;
     }
@@ -423,9 +419,8 @@ namespace MimeZo.Repository
           }
           printerStatusList.Add(printerStatus);
         }
+        dataReader.Close();
       }
-
-      if (dataReader != null) dataReader.Close();
 
       return printerStatusList;
     }

@@ -68,8 +68,8 @@ namespace MimeZo.Repository
                     }
                     printerStatus.Add(printer);
                 }
+                printerReader.Close();
             }
-            if (printerReader != null) printerReader.Close();
             return printerStatus;
         }
 
@@ -184,8 +184,8 @@ namespace MimeZo.Repository
                     }
                     deviceStatus.Add(assessmentDevice);
                 }
+                assessmentDataReader.Close();
             }
-            if (assessmentDataReader != null) assessmentDataReader.Close();
             return deviceStatus;
         }
 
@@ -228,8 +228,8 @@ namespace MimeZo.Repository
                     }
                     printerStatus.Add(printer);
                 }
+                printerReader.Close();
             }
-            if (printerReader != null) printerReader.Close();
             return printerStatus;
         }
 
