@@ -187,14 +187,14 @@ namespace MimeZo.Repository
 						}
 					}
 				}
-			}
 
-			// All-or-nothing: if any set is in use, none of the listed sets is deleted.
-			if (configSetAssociated == null && !String.IsNullOrEmpty(configset))
-			{
-				foreach (string strConfigID in arrConfigs)
+				// All-or-nothing: if any set is in use, none of the listed sets is deleted.
+				if (configSetAssociated == null)
 				{
-					this.oConfigurationSetDB.Delete(Convert.ToInt32(strConfigID));
+					foreach (string strConfigID in arrConfigs)
+					{
+						this.oConfigurationSetDB.Delete(Convert.ToInt32(strConfigID));
+					}
 				}
 			}
 		}
