@@ -84,6 +84,12 @@ namespace MimeZo.Controllers
         /// </summary>
         public List<TreeMenu> Recursion(List<TreeMenu> TreeMenu, List<TreeMenu> menuListView)
         {
+            // The full menu is read once here and the children of every node are taken from it.
+            return Recursion(TreeMenu, menuListView, _iMenu.GetTreeMenu(""));
+        }
+
+        private List<TreeMenu> Recursion(List<TreeMenu> TreeMenu, List<TreeMenu> menuListView, List<TreeMenu> allMenu)
+        {
             var menuList = new List<TreeMenu>();
 
             for (int i = 0; i < TreeMenu.Count; i++)
@@ -95,7 +101,7 @@ namespace MimeZo.Controllers
                 h.ParentId = TreeMenu[i].ParentId;
                 h.DisplaySequence = TreeMenu[i].DisplaySequence;
                 h.Navigation = TreeMenu[i].Navigation;
-                List<TreeMenu> recursionChild = _iMenu.GetTreeMenu("").Where(m => m.ParentId == h.MenuItemId).ToList();
+                List<TreeMenu> recursionChild = allMenu.Where(m => m.ParentId == h.MenuItemId).ToList();
                 if (recursionChild.Count > 0)
                 {
                     if (h.ParentId == 0)
@@ -112,7 +118,7 @@ namespace MimeZo.Controllers
 
 
                     // Recurses on the children of h.
-                    Recursion(recursionChild, menuListView);
+                    Recursion(recursionChild, menuListView, allMenu);
                 }
 
                 else if (h.ParentId == 0)
