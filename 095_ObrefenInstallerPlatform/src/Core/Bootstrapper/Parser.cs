@@ -95,7 +95,8 @@ namespace Obrefen.Installer.Platform.Core.Bootstrapper
 
             // Set up dictionary for replacement combos
             Dictionary<string, string> replaceCombos = new Dictionary<string, string>();
-            // Keys are regular expressions in precedence order: NOT, parentheses, AND, then OR
+            // Keys are regular expressions, tried in the order added (a Dictionary with no removals
+            // enumerates in insertion order), which is precedence order: NOT, parentheses, AND, then OR
             replaceCombos[@"!TRUE"] = "FALSE";
             replaceCombos[@"!FALSE"] = "TRUE";
             replaceCombos[@"\(TRUE\)"] = "TRUE";
@@ -113,7 +114,7 @@ namespace Obrefen.Installer.Platform.Core.Bootstrapper
             while (OSCondition != "TRUE" && OSCondition != "FALSE")
             {
                 bool matchMade = false;
-                foreach (string regexValue in replaceCombos.Keys.OrderBy(k => !k.StartsWith("!")))
+                foreach (string regexValue in replaceCombos.Keys)
                 {
                     if (Regex.IsMatch(OSCondition, regexValue))
                     {
