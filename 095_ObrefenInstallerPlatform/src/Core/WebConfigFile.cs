@@ -29,7 +29,8 @@ namespace Obrefen.Installer.Platform.Core
             {
                 RegexOptions options = RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Compiled | RegexOptions.IgnorePatternWhitespace;
                 Regex rx = new Regex(regExAttributeValue, options);
-                string orginalValue = rx.Match(connString).Value;
+                Match match = rx.Match(connString);
+                string orginalValue = match.Value;
                 // This keeps everything after the first '=', including any leading spaces. For
                 // example "Data Source = db1" yields " db1". If the attribute is absent, the match
                 // is empty, an exception is thrown for the empty old value, and the method logs the error
@@ -39,7 +40,7 @@ namespace Obrefen.Installer.Platform.Core
                 {
                     throw new ArgumentException("String cannot be of zero length.", "oldValue");
                 }
-                int valueStart = rx.Match(connString).Index + orginalValue.IndexOf('=') + 1;
+                int valueStart = match.Index + orginalValue.IndexOf('=') + 1;
                 returnValue = connString.Substring(0, valueStart) + newAttributeValue + connString.Substring(valueStart + originalValueWithoutLabel.Length);
                 logger.Output("[SubConnStringAttributeValue]success");
             }
@@ -75,9 +76,10 @@ namespace Obrefen.Installer.Platform.Core
         }
 
         /// <summary>
-        /// Sets a single nodes attribute value.
+        /// Sets a single nodes attribute value. Returns false, after logging the error, when the
+        /// file could not be read, changed or saved.
         /// </summary>
-        public static void SetNodeAttribute(string xmlFile, string xPath, string attributeName, string attributeValue)
+        public static bool SetNodeAttribute(string xmlFile, string xPath, string attributeName, string attributeValue)
         {
             logger.Output("[SetNodeAttribute]");
             try
@@ -88,10 +90,12 @@ namespace Obrefen.Installer.Platform.Core
                 ((XmlElement)(myDoc.SelectSingleNode(xPath))).SetAttribute(attributeName, attributeValue);
                 myDoc.Save(xmlFile);
                 logger.Output("[SetNodeAttribute]success");
+                return true;
             }
             catch (Exception x)
             {
                 logger.OutputError("[SetNodeAttribute]exception: " + x.Message.ToString());
+                return false;
             }
         }
 
@@ -261,8 +265,7 @@ namespace Obrefen.Installer.Platform.Core
             {
                 throw new Exception("Unable to create modified connection string");
             }
-            SetNodeAttribute(xmlFile, xPath, "connectionString", newConnString);
-            if (GetSingleNodeAttributeValue(xmlFile, xPath, "connectionString") != newConnString)
+            if (!SetNodeAttribute(xmlFile, xPath, "connectionString", newConnString))
             {
                 throw new Exception("Unable to write the modified connection string to file: " + xmlFile);
             }
@@ -291,8 +294,7 @@ namespace Obrefen.Installer.Platform.Core
             {
                 throw new Exception("Unable to create modified connection string");
             }
-            SetNodeAttribute(xmlFile, xPath, "connectionString", newConnString);
-            if (GetSingleNodeAttributeValue(xmlFile, xPath, "connectionString") != newConnString)
+            if (!SetNodeAttribute(xmlFile, xPath, "connectionString", newConnString))
             {
                 throw new Exception("Unable to write the modified connection string to file: " + xmlFile);
             }
