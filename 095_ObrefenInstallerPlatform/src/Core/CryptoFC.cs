@@ -26,10 +26,13 @@ namespace Obrefen.Installer.Platform.Core
             string returnValue = null;
             try
             {
-                string val = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(pvRegPath.Trim(new char[] { '\\' })).GetValue(pvKey).ToString();
-                if (val != null)
+                using (RegistryKey root = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
                 {
-                    returnValue = Crypt2.decryptString(val);
+                    string val = root.OpenSubKey(pvRegPath.Trim(new char[] { '\\' })).GetValue(pvKey).ToString();
+                    if (val != null)
+                    {
+                        returnValue = Crypt2.decryptString(val);
+                    }
                 }
             }
             catch (Exception ex)
