@@ -824,7 +824,6 @@ namespace Controller
                             Log.Output("Use NT Auth for getting valid databases");
 
                             sqlServerDBControl.UpgradeableDBs = DBVersionDetect.GetValidDatabases(sqlServerSelectControl.Sql_Server, "SELECT gs_value FROM dbo.globalSettings WHERE gs_name = 'gs_version'", Build.GetBuildProperty("XIP_DBDeltaVersion"));
-                            sqlServerDBControl.DBDeltaVersion = Build.GetBuildProperty("XIP_DBDeltaVersion");
                         }
                         else
                         {
@@ -832,8 +831,8 @@ namespace Controller
 
                             sqlServerDBControl.UpgradeableDBs = DBVersionDetect.GetValidDatabases(sqlServerSelectControl.Sql_Server, "SELECT gs_value FROM dbo.globalSettings WHERE gs_name = 'gs_version'", Build.GetBuildProperty("XIP_DBDeltaVersion"),
                             sqlServerSelectControl.SQLUserName, sqlServerSelectControl.SQLUserPassword);
-                            sqlServerDBControl.DBDeltaVersion = Build.GetBuildProperty("XIP_DBDeltaVersion");
                         }
+                        sqlServerDBControl.DBDeltaVersion = Build.GetBuildProperty("XIP_DBDeltaVersion");
 
                         // SQL credentials are copied into UiInputs only when the SQL
                         // authentication option is checked, and the password is stored encrypted.
