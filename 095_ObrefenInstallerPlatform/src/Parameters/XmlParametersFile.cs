@@ -83,7 +83,11 @@ namespace Obrefen.Installer.Platform.Parameters
                         doc.AppendChild(node);
 
                         // create needed folders
-                        Directory.CreateDirectory(Path.GetDirectoryName(params_file));
+                        string folder = Path.GetDirectoryName(params_file);
+                        if (!string.IsNullOrEmpty(folder))
+                        {
+                            Directory.CreateDirectory(folder);
+                        }
 
                         // Directory creation must come before Save, which fails if the folder is
                         // missing.
