@@ -27,10 +27,9 @@ namespace MimeZo.Domain
 
         public int Next()
         {
-            mRNG.GetBytes(mRNGBytes);
-            // Masking with 0x7FFFFFFE clears the sign bit and the lowest bit, so the result is
-            // always a non-negative even number from 0 to Int32.MaxValue - 1.
-            return BitConverter.ToInt32(mRNGBytes, 0) & MAX_INT_MINUS_ONE;
+            // Scales a random double into the range, so the result is a non-negative number
+            // (odd or even) from 0 to Int32.MaxValue - 1.
+            return Next(0, int.MaxValue);
         }
 
         public double NextDouble()
