@@ -116,7 +116,8 @@ namespace MimeZo.Domain
                             if (postupgradeFileList.Count > 0 && isMonitoring != false)
                                 if (IsFirmwareMatch(device.FirmwareLevel, postupgradeFileList[0].FirmwareVersion) && IsPatchInstalledOnPrinter(device.FirmwareLevel, postupgradeFileList[0].Version))
                             {
-                                          if (IsFirmwareMatch(device.FirmwareLevel, contentList.Find(m => m.Category == "majorRelease").Version.ToString()))
+                                          Content majorRelease = contentList.Find(m => m.Category == "majorRelease");
+                                          if (majorRelease != null && IsFirmwareMatch(device.FirmwareLevel, majorRelease.Version.ToString()))
                                           {
                                               _auditCheckDB.UpdateComplianceStatus(_policyId, device.PrinterId, device.FirmwareLevel, true);
                                           }
