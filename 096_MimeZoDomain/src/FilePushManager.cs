@@ -80,6 +80,11 @@ namespace MimeZo.Domain
                             }
 
                             FirmwareModelVersion firmwareVersion = GetFirmwareVersion(printer.FirmwareLevel);
+                            if (firmwareVersion.FirmwareVersion == null)
+                            {
+                                Logger.logInfo(string.Format("Printer: {0}, unrecognised firmware level: {1}", printer.IPAddress, printer.FirmwareLevel));
+                                continue;
+                            }
                             printer.ModelController = firmwareVersion.ModelName;
                             printer.ModelVersion = firmwareVersion.FirmwareVersion;
                             bool isLaunchDlmExist = true;
