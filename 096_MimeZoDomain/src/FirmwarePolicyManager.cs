@@ -163,7 +163,7 @@ namespace MimeZo.Domain
                             else
                             {
                                 string err = StringLocalizer.getString("SDE_CANNOT_STOP_IDLE");
-                                return;
+                                continue;
                             }
                         }
                     }
