@@ -84,10 +84,8 @@ namespace MimeZo.Domain
             }
             if (taskIdsbyLegacy.Count > 0)
             {
-                // When any legacy task is present, the method returns here, so DFD tasks in the
-                // same request are not restarted.
+                // Legacy tasks are restarted first; DFD tasks in the same request are restarted below.
                 LibCommonServiceProvider.OnRestartUpgrade(taskIdsbyLegacy, restartOnlyFailed, user, checkRemoteUserAddress(address));
-                return;
             }
             if (taskIdsbyDFD.Count > 0)
             {
@@ -108,12 +106,12 @@ namespace MimeZo.Domain
             {
                 FirmwareTask task = _firmwareTaskDB.GetById(taskId);
                 FirmwareEnums.FirmwareTaskStatus status = task.TaskStatus;
-                // A completed task ends the whole loop, so any tasks after it in the list are not
-                // stopped.
+                // A completed task cannot be stopped, so it is skipped and the tasks after it in
+                // the list are still processed.
                 if (status == FirmwareEnums.FirmwareTaskStatus.COMPLETED)
                 {
                     string errMessage = StringLocalizer.getString("SDE_CANNOT_STOP_COMPLETED");
-                    return;
+                    continue;
                 }
                 if (status == FirmwareEnums.FirmwareTaskStatus.IN_PROGRESS || status == FirmwareEnums.FirmwareTaskStatus.CREATED ||
                     status == FirmwareEnums.FirmwareTaskStatus.PENDING)
@@ -143,7 +141,7 @@ namespace MimeZo.Domain
                 else
                 {
                     string errMessage = StringLocalizer.getString("SDE_CANNOT_STOP_ERROR");
-                    return;
+                    continue;
                 }
             }
         }
