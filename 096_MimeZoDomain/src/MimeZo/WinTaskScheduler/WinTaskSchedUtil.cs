@@ -587,8 +587,9 @@ namespace MimeZo.WinTaskScheduler
                 // Sets both the live enabled flag and the definition setting. The definition is
                 // then re-registered so the change is stored.
                 theRegTask.Enabled = theEnabledBool;
-                theRegTask.Definition.Settings.Enabled = theEnabledBool;
-                AppFolder.RegisterTaskDefinition(theTaskName, theRegTask.Definition, (int)TaskScheduler._TASK_CREATION.TASK_CREATE_OR_UPDATE, null, null, TaskScheduler._TASK_LOGON_TYPE.TASK_LOGON_NONE, null);
+                TaskScheduler.ITaskDefinition theDefinition = theRegTask.Definition;
+                theDefinition.Settings.Enabled = theEnabledBool;
+                AppFolder.RegisterTaskDefinition(theTaskName, theDefinition, (int)TaskScheduler._TASK_CREATION.TASK_CREATE_OR_UPDATE, theDefinition.Principal.UserId, null, theDefinition.Principal.LogonType, null);
                 return true;
             }
             return false;
