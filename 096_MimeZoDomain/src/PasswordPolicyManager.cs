@@ -956,10 +956,10 @@ namespace MimeZo.Domain
                             Value = DeviceDetails.Rows[0]["deviceInfo"].ToString()
                         };
 
-                        // The duplicate check uses Contains on the stored value, so a device
-                        // string that is a substring of one already added also counts as a
+                        // The duplicate check compares the stored value for equality, so only
+                        // a device string identical to one already added counts as a
                         // duplicate.
-                        if (list.Where(lst => lst.Value.Contains(DeviceDetails.Rows[0]["deviceInfo"].ToString())).ToList().Count == 0)
+                        if (list.Where(lst => lst.Value == DeviceDetails.Rows[0]["deviceInfo"].ToString()).ToList().Count == 0)
                         {
                             list.Add(prn);
                         }
