@@ -2693,10 +2693,10 @@ namespace MimeZo.Domain
             UtilVARIABLES_LoadTable(ref dt);
             foreach (DataRow row in dt.Rows)
             {
-                // Exact match on the translated label, so a custom property label with the
-                // trailing "*" does not match. When nothing matches, the result is an empty
+                // Matches the translated label, or for custom properties the label with the
+                // trailing "*". When nothing matches, the result is an empty
                 // string.
-                if (StringLocalizer.getString(row["DisplayIdentifier"].ToString()) == DisplayIdentifier)
+                if (StringLocalizer.getString(row["DisplayIdentifier"].ToString()) == DisplayIdentifier || (row["DisplayIdentifier"].ToString().StartsWith("SDE_CUSTPROP") && StringLocalizer.getString(row["DisplayIdentifier"].ToString()) + ("*") == DisplayIdentifier))
                 {
                     strIndex = Convert.ToString(row["EnumValue"]);
                     break;
