@@ -419,12 +419,14 @@ namespace MimeZo.Domain
                     bool isConnected = false;
                     using (TcpClient tcpClient = new TcpClient())
                     {
-                        // Returns true when the connect attempt completes within 5 seconds. No
+                        // Returns true when the connect attempt succeeds within 5 seconds. No
                         // data is sent, and no handshake is made.
-                        isConnected = tcpClient.BeginConnect(Server, Port, null, null).AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(5));
+                        IAsyncResult connectResult = tcpClient.BeginConnect(Server, Port, null, null);
+                        isConnected = connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(5));
 
                         if (isConnected)
                         {
+                            tcpClient.EndConnect(connectResult);
                             isAvailable = true;
                         }
                     }
