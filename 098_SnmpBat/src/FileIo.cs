@@ -90,6 +90,10 @@ namespace SnmpBat
             int ich;
             StringBuilder sb = new StringBuilder();
 
+            // skip line breaks left over from the previous line and blank lines
+            while (reader.Peek() == '\n' || reader.Peek() == '\r')
+                reader.Read();
+
             //Read a character until we reach a '\n' char or EOF
             while ((ich = reader.Read()) != -1 && ((char)ich) != '\n' && ((char)ich) != '\r')
             {
