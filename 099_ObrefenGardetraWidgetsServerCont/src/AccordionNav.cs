@@ -56,8 +56,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					}
 				}
 			}
-			if(c==null) c=FindControl(id);
-			if(c==null && id.IndexOf("_")!=-1)
+			if(c==null && id!=null) c=FindControl(id);
+			if(c==null && id!=null && id.IndexOf("_")!=-1)
 			{
 				return FindItem(id.Substring(id.IndexOf("_")+1));
 			}
@@ -241,7 +241,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		{
 			get {
 				object rightsBehavior = ViewState["RightsBehavior"];
-				return (rightsBehavior==null) ? RightsBehaviorType.Ask : (RightsBehaviorType) rightsBehavior;
+				return (rightsBehavior==null) ? RightsBehaviorType.Disable : (RightsBehaviorType) rightsBehavior;
 			}
 			set {
 				ViewState["RightsBehavior"] = value;
