@@ -360,9 +360,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 				// Kill This Panel!
 				if(!foundButton)
 				{
-					// Zero marks the slot as dropped, and the compaction below skips any slot
-					// whose head index is 0.
-					headIndex[boundBoxCounter] = 0;
+					// Minus one marks the slot as dropped, and the compaction below skips any slot
+					// whose head index is -1.
+					headIndex[boundBoxCounter] = -1;
 					bodyIndex[boundBoxCounter] = 0;
 					footIndex[boundBoxCounter] = 0;
 					--noVisibleBoxes;
@@ -372,14 +372,14 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			if(noVisibleBoxes > 0)
 			{
 				// This moves the kept slots to the front while keeping their order. Example: head
-				// indexes [1, 3, 5] with the middle box dropped become [1, 0, 5] with two boxes
+				// indexes [1, 3, 5] with the middle box dropped become [1, -1, 5] with two boxes
 				// left. Pass g=0 takes h=0 (index 1), and pass g=1 takes h=2 (index 5), which
 				// leaves [1, 5] in the first two slots.
 				int next = 0;
 				for(int g = 0; g < noVisibleBoxes; ++g)
 				{
 					for(int h = next; h < 3; ++h)
-						if(headIndex[h] != 0)
+						if(headIndex[h] != -1)
 						{
 							headIndex[g] = headIndex[h];
 							bodyIndex[g] = bodyIndex[h];
