@@ -26,7 +26,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		/// Accessor/Attribute for Type.
 		/// </summary>
 		[Category ("Appearance"),
-		DefaultValue (BusyIndicatorType.Standard),
+		DefaultValue (BusyIndicatorType.ClockFadeLarge),
 		Description ("Type of Indicator. {Standard, Small, GearLarge, GearSmall, GearLargeDouble, GearSmallDouble, ClockFadeSmall, ClockFadeLarge, VistaSmall, VistaLarge, SphereSmall, SphereLarge, FileCopySmall, FileCopyLarge}")
 		]
 		public virtual BusyIndicatorType Type {
