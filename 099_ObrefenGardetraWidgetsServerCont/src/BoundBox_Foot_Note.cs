@@ -474,6 +474,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			{
 				writer.Write("\r\n\t\t\t<tr><td");
 				RenderUtils.RenderIdentity(writer, this, GetRightsGranted, GetVisibilityGranted);
+				RenderHidden(writer);
 				writer.Write(" class=\"");
 				writer.Write(Type);
 				RenderTextClass(writer);
