@@ -72,7 +72,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         [
         Bindable(true),
         Category("Appearance"),
-        DefaultValue(LabelType.bodyReg),
+        DefaultValue(LabelType.None),
         Description("The Type of the text displayed on the Widget. e.g. bodyReg...")
         ]
         public virtual LabelType Font
