@@ -270,7 +270,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			// When the control is not rendered, no script is returned, so nothing points at
 			// elements missing from the page.
 			if (Visible) {
-				return "KEnable('"+Controls[textBoxIndex].ClientID+"');"+((StyledButton) Controls[styledButtonIndex]).JavaScript_setEnabled();
+				return "KEnable('"+Controls[textBoxIndex].ClientID+"');"+(Controls[styledButtonIndex] is StyledButton ? ((StyledButton) Controls[styledButtonIndex]).JavaScript_setEnabled() : string.Empty);
 			}
 			return string.Empty;
 		}
@@ -281,7 +281,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		public virtual string JavaScript_setDisabled() {
 			CheckParentsAndChildren();
 			if (Visible) {
-				return "KDisable('"+Controls[textBoxIndex].ClientID+"');"+((StyledButton) Controls[styledButtonIndex]).JavaScript_setDisabled();
+				return "KDisable('"+Controls[textBoxIndex].ClientID+"');"+(Controls[styledButtonIndex] is StyledButton ? ((StyledButton) Controls[styledButtonIndex]).JavaScript_setDisabled() : string.Empty);
 			}
 			return string.Empty;
 		}
