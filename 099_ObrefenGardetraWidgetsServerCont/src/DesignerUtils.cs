@@ -37,8 +37,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         static DesignerUtils()
         {
             // Decided once, when the class is first used. If the current request cannot be read,
-            // the access throws and design mode is assumed. That result then holds for the whole
-            // AppDomain, even when later code runs inside a request.
+            // the access throws and design mode is assumed. That result is cleared by the
+            // InDesignMode property once a current request can be read.
             _inDesignMode = false;
 
             try
@@ -60,7 +60,21 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 
         public static bool InDesignMode
         {
-            get { return _inDesignMode; }
+            get
+            {
+                if (_inDesignMode)
+                {
+                    try
+                    {
+                        string s = HttpContext.Current.Request.PhysicalApplicationPath;
+                        _inDesignMode = false;
+                    }
+                    catch
+                    {
+                    }
+                }
+                return _inDesignMode;
+            }
         }
 
 
