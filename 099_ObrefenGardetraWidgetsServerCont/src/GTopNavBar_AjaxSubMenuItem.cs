@@ -155,9 +155,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 				writer.Write("\r\n\t\t\t\tonclick=\"KCancelEventBubble(event)\""); 
 				writer.Write("\r\n\t\t\t\toncontextmenu=\"return false;\"");
 			} else {
-				// Single quotes in Value are escaped so the value stays inside the script string
-				// literal; for example, O'Neil is written as O\'Neil.
-				writer.Write("\r\n\t\t\t\tonclick=\"AjaxMenus.ItemAct('"); writer.Write(Parent.ClientID); writer.Write("',this.id,'click','"); writer.Write(Value.Replace("'", "\\'")); writer.Write("')\"");
+				// Backslashes and single quotes in Value are escaped so the value stays inside the
+				// script string literal (O'Neil becomes O\'Neil), and the result is attribute-encoded.
+				writer.Write("\r\n\t\t\t\tonclick=\"AjaxMenus.ItemAct('"); writer.Write(Parent.ClientID); writer.Write("',this.id,'click','"); writer.Write(HttpUtility.HtmlAttributeEncode(Value.Replace("\\", "\\\\").Replace("'", "\\'"))); writer.Write("')\"");
 				writer.Write("\r\n\t\t\t\tonmouseover=\"AjaxMenus.ItemAct('"); writer.Write(Parent.ClientID); writer.Write("',this.id,'over')\""); 		
 				writer.Write("\r\n\t\t\t\toncontextmenu=\"return false;\"");
 			}
