@@ -45,6 +45,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			get {
 				// Selection is one id stored on the parent bar, so selecting this button deselects
 				// every other button in the bar.
+				if (Parent == null) return Internal_SelectedInHtml;
 				return ((GTopNavBar)Parent).SelectedButtonId == this.ClientID;
 			}
 			set {
