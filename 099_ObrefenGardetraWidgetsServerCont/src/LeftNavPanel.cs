@@ -1525,6 +1525,10 @@ namespace Obrefen.Gardetra.WidgetsServerControls
             AddChildren();
             // store the selection in the hidden variable for postback
             string selectedId = SelectedItemId;
+            // A posted id that no longer names an item in the tree is dropped.
+            Control selectedCtl = FindItem(selectedId);
+            if (!(selectedCtl is LeftNavPanel_Item) && !(selectedCtl is LeftNavPanel_SubItem) && !(selectedCtl is LeftNavPanel_SubSubItem))
+                selectedId = "";
             SelectedItemId = selectedId;
             if (Scrollable != ScrollType.Off)
             {
