@@ -302,8 +302,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		internal virtual RightsBehaviorType GetRightsBehavior {
 			get {
 				// Ask marks the behaviour as not yet resolved. Any other result is cached for this
-				// request. If the page itself answers Ask, nothing is cached and the next read
-				// asks the page again.
+				// request. If the page itself answers Ask, Disable is used and cached instead.
 				if (_GetRightsBehavior != RightsBehaviorType.Ask) return _GetRightsBehavior;
 				if (RightsBehavior != RightsBehaviorType.Ask) {
 					// This is the normal scenario
@@ -314,6 +313,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 					IRightsAskInfo iRightsAskInfo = Page as IRightsAskInfo;
 					if (iRightsAskInfo != null) {
 						_GetRightsBehavior = (RightsBehaviorType)iRightsAskInfo.rightsBehaviorPreference(this);
+						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
 					}
 				}
 				return _GetRightsBehavior;
