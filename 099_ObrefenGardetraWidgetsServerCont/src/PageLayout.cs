@@ -949,8 +949,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			if (foundBody)
 			{
 				writer.Write("\r\n\t<td"); if (foundBody) RenderUtils.RenderId(writer, Controls[foundBodyIndex]); writer.Write(" valign=\"top\""); RenderHeight(writer); writer.Write(">");
-				// The body table is written with display:none. Its id ends in "_bd_C".
-				writer.Write("\r\n\t<table"); RenderUtils.RenderId(writer, this, "_bd_C"); writer.Write(" style=\"display:none;\" border=\"0\" cellspacing=\"0\" cellpadding=\"0\""); RenderHeight(writer); RenderWidth(writer); writer.Write(">\r\n");
+				// The body table's id ends in "_bd_C".
+				writer.Write("\r\n\t<table"); RenderUtils.RenderId(writer, this, "_bd_C"); writer.Write(" border=\"0\" cellspacing=\"0\" cellpadding=\"0\""); RenderHeight(writer); RenderWidth(writer); writer.Write(">\r\n");
 				RenderHeadMinimize(writer);
 				RenderBodyChild(writer);
 				writer.Write("\r\n\t</table>\r\n\t</td>");
