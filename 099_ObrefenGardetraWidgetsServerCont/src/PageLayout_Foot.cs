@@ -70,8 +70,12 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		{
 			get
 			{
-				// The cache fields are static. The first resolved value is shared by every footer
-				// in the application domain, and the configuration is not read again.
+				// A text assigned to this footer wins. Otherwise the configured text is cached in
+				// static fields, shared by every footer in the application domain, and the
+				// configuration is not read again.
+				string assigned = (string)ViewState["TextForCopyright"];
+				if (assigned != null)
+					return assigned;
 				if (gotTextForCopyright)
 					return textForCopyright;
 				else
@@ -93,8 +97,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			}
 			set
 			{
-				textForCopyright = value;
-				gotTextForCopyright = true;
+				ViewState["TextForCopyright"] = value;
 			}
 		}
 		private static string textForCopyright = "";
