@@ -26,7 +26,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			get
 			{
 				Object o = ViewState["Type"];
-				// Unset means NonCollapsible, which renders no collapsible row id.
+				// Unset means NonCollapsible, which renders no display style on the row.
 				return (o == null ? CollapseType.NonCollapsible : (CollapseType)o);
 			}
 			set
@@ -147,8 +147,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 				throw new ApplicationException("The control (" + ClientID + ") must be added to the control tree before JavaScript_setHide() function can be called.");
 			if (Visible)
 			{
-				// The _hd_B suffix matches the row id, which is written only when Type is not
-				// NonCollapsible.
+				// The _hd_B suffix matches the row id, which is written for every Type.
 				return "KNoDisplay('" + Parent.ClientID + "_hd_B');";
 			}
 			else
@@ -218,11 +217,13 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 
 		private void RenderContent(HtmlTextWriter writer)
 		{
-			// A non-collapsible row carries only this control's id, with no _hd_B id and no
+			// A non-collapsible row carries the _hd_B id and this control's id, with no
 			// display style.
 			if (Type == CollapseType.NonCollapsible)
 			{
-				writer.Write("\r\n<tr><td");
+				writer.Write("\r\n<tr");
+				RenderUtils.RenderId(writer, Parent, "_hd_B");
+				writer.Write("><td");
 				RenderUtils.RenderId(writer, this);
 				writer.Write(">\r\n");
 			}
