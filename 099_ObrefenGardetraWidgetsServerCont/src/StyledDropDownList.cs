@@ -39,7 +39,7 @@ public class StyledDropDownList : System.Web.UI.WebControls.DropDownList, IWidge
 	/// </summary>
 	void IPostBackEventHandler.RaisePostBackEvent(string eventArgument)	{
 		// This function is called to process the post back event.
-		if (CausesValidation) this.Page.Validate();
+		if (CausesValidation) this.Page.Validate(ValidationGroup);
 
 		OnSelectedIndexChanged(System.EventArgs.Empty);
 		OnTextChanged(System.EventArgs.Empty);
