@@ -869,9 +869,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		/// </summary>
 		private void RenderHiddenAndColor(HtmlTextWriter writer)
 		{
-			// Hidden and the colour override share one style attribute, written only when either
-			// applies.
-			if ((Hidden) || (TextColorOverride!=Color.Empty))
+			// Hidden and the colour override share one style attribute, written here only when either
+			// applies and no Width is set.
+			if ((Width == Unit.Empty) && ((Hidden) || (TextColorOverride!=Color.Empty)))
 			{
 				// render style information all together
 				writer.Write(" style=\"");
@@ -913,7 +913,12 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 				// This style width enforces a text overflow & will not work in the browser unless the parent is inline-block
 				writer.Write(" style=\"width:");
 				writer.Write(Width);
-				writer.Write("; white-space:nowrap; overflow:hidden; text-overflow:ellipsis;display:inline-block;\"");
+				writer.Write("; white-space:nowrap; overflow:hidden; text-overflow:ellipsis;display:inline-block;");
+				if(Hidden)
+					writer.Write("display:none;");
+				if(TextColorOverride!=Color.Empty)
+					RenderUtils.RenderCSSColor(writer, TextColorOverride);
+				writer.Write("\"");
 			}
 		}
 		
