@@ -726,7 +726,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 
 
 		public virtual string JavaScript_getText() {
-			if (! Visible) return string.Empty;
+			if (! Visible) return "''";
 			return "Subsection.GetText('" + ClientID + "')";
 		}
 
