@@ -189,7 +189,7 @@ public class TimedAction : WidgetWithSkin_TextButton, IWidgetEnableByJavaScript,
             }
         }
 
-	[Bindable(true),Category("Behavior"),DefaultValue(ButtonAction.URL),
+	[Bindable(true),Category("Behavior"),DefaultValue(ButtonAction.Refresh),
 	Description("Action to Perform. {None, Event, URL, JavaScript, FileDownload, Refresh, PopupLaunch, PopupCloseOk, PopupNoCloseApply, PopupCloseCancel}. The default is Refresh.")]
 	public override ButtonAction Action
 	{
