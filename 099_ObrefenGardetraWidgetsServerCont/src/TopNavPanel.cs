@@ -75,10 +75,10 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 				}
 			}
 
-            if (ctrl == null)
+            if (ctrl == null && id != null)
                 ctrl = FindControl(id);
 
-            if (ctrl == null && id.IndexOf("_") != -1) 
+            if (ctrl == null && id != null && id.IndexOf("_") != -1) 
             {
                 return FindItem(id.Substring(id.IndexOf("_") + 1));
             }
@@ -438,7 +438,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 							throw new System.ApplicationException( "TopNavPanel (" + ClientID + ") must have TopNavPanel_Item as child. Currently has " + Controls[i].GetType() + " (" + Controls[i].ClientID + ")." );
 						if ( Controls[i] is TopNavPanel_Item && Controls[i].Visible )
 						{
-							if ( firstItemIndex == 0 )
+							if ( firstItemIndex == 0 && !(Controls[0] is TopNavPanel_Item && Controls[0].Visible) )
 								firstItemIndex = i;
 							
 							lastItemIndex = i;
