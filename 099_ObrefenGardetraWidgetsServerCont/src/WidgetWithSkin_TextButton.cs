@@ -1818,7 +1818,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
                 {
                     if (ctl is StyledHyperLink)
                     {
-                        output.Append("CJS_" + BeforeOrAfter + "_" + ctl.ClientID + "();");
+                        output.Append("CJS_" + BeforeOrAfter + "_" + ctl.ClientID + "()");
                         ScriptRegistration.RegisterStartupScript(ctl, "CJS_" + BeforeOrAfter + "_" + ctl.ClientID, "function CJS_" + BeforeOrAfter + "_" + ctl.ClientID + "(){" + CJavaScript + "};");
                     }
                     else
@@ -1835,7 +1835,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
                 {
                     if (ctl is StyledHyperLink)
                     {
-                        output.Append("CJS_" + BeforeOrAfter + "_" + ctl.ClientID + "();");
+                        output.Append("CJS_" + BeforeOrAfter + "_" + ctl.ClientID + "()");
                         ScriptRegistration.RegisterStartupScript(ctl, "CJS_" + BeforeOrAfter + "_" + ctl.ClientID, "function CJS_" + BeforeOrAfter + "_" + ctl.ClientID + "(){ return(" + CJavaScript + ");};");
                     }
                     else
