@@ -49,8 +49,9 @@ namespace Obrefen.Cloud.Cryptography
 
             // The certificate's public key must be an RSACryptoServiceProvider here; any other key
             // type makes this cast throw InvalidCastException.
-            using (RSACryptoServiceProvider rsaCryptoServiceProvider =
-                (RSACryptoServiceProvider)_certificate.PublicKey.Key)
+            // The key object is cached by the certificate and shared, so it is not disposed here.
+            RSACryptoServiceProvider rsaCryptoServiceProvider =
+                (RSACryptoServiceProvider)_certificate.PublicKey.Key;
             {
                 // With false, RSA uses PKCS#1 v1.5 padding. The output is as long as the modulus:
                 // a 2048-bit key gives 256 bytes.
