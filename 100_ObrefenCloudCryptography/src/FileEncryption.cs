@@ -80,7 +80,7 @@ namespace Obrefen.Cloud.Cryptography
 
             // Despite its name, sourceStream is the output file. The encrypted bytes are written
             // to it.
-            using (Stream sourceStream = File.OpenWrite(_destFile))
+            using (Stream sourceStream = File.Create(_destFile))
             {
                 // Despite its name, destinationStream is the plaintext input file.
                 using (Stream destinationStream = File.OpenRead(_sourceFile))
