@@ -93,10 +93,10 @@ namespace Obrefen.Cloud.PdlParser
         /// </summary>
         public int DowngradeFile(string inputFilePath, string outputFilePath, bool forceDuplex, bool forceGrayscale, int forcedCopyCount)
         {
-            string tempFilePath = Path.Combine(Path.GetDirectoryName(inputFilePath), "tempJobContent.out");
+            string tempFilePath = Path.Combine(Path.GetDirectoryName(inputFilePath), "tempJobContent_" + System.Guid.NewGuid().ToString("N") + ".out");
             // The native call reads a copy next to the input, which lets the output path be the
-            // input file itself. File.Copy throws if a temp file with this name is already there,
-            // for example one left behind by an earlier run that failed.
+            // input file itself. Each call uses its own temp file name, so concurrent runs and
+            // files left behind by an earlier run that failed do not collide.
             File.Copy(inputFilePath, tempFilePath);
 
             // The native entry point takes duplex as an int flag: 0 for false, 1 for true.

@@ -225,12 +225,12 @@ namespace Obrefen.Cloud.PdlParser.Tests
         }
 
         [Fact]
-        public void Rewrite_RefusesWhileAnEarlierTempCopyIsLeft()
+        public void Rewrite_WorksWhileAnEarlierTempCopyIsLeft()
         {
             string job = WriteJob("job.ps", PostScriptJob);
             WriteJob("tempJobContent.out", "left over");
 
-            Assert.Throws<IOException>(() => new ParsingProcessor(job).DowngradeFile(job, job, true, false, 0));
+            Assert.Equal(0, new ParsingProcessor(job).DowngradeFile(job, job, true, false, 0));
         }
     }
 }
