@@ -98,6 +98,7 @@ namespace CaldaNex.Process
                 case "GR":
                     ret = 18;
                     break;
+                case "KR":
                 case "KP":
                     ret = 19;
                     break;
@@ -718,8 +719,8 @@ namespace CaldaNex.Process
 
             // Retention is kept in days but profile intervals are in minutes, so the current
             // setting is converted once before the loop. For example, 7 days gives 7 * 24 * 60 =
-            // 10080 minutes. Later calls that raise the setting do not update this value, so every
-            // profile is compared against the starting retention.
+            // 10080 minutes. This value is updated whenever a profile raises the setting, so a
+            // later profile with a shorter interval does not lower the retention.
             int minAlertThresholdisInMIN = Common.getAlertThresholdDaysToKeep() * 24 * 60;
 
             //call xDM stuff to store aps
@@ -905,12 +906,14 @@ namespace CaldaNex.Process
                         // truncates. ap.threshold is dereferenced without a null check, so every
                         // stored profile must carry one.
                         Common.setAlertThresholdDaysToKeep((int)ap.threshold.interval / 24 / 60 + 1);
+                        minAlertThresholdisInMIN = Common.getAlertThresholdDaysToKeep() * 24 * 60;
                     }
                     // -1 marks a profile with no trailing threshold (see the default set above),
                     // so that value must not change retention.
                     if (-1 != ap.thresholdTrailing.interval && ap.thresholdTrailing.interval >= minAlertThresholdisInMIN && ap.thresholdTrailing.interval > ap.threshold.interval)
                     {
                         Common.setAlertThresholdDaysToKeep((int)ap.thresholdTrailing.interval / 24 / 60 + 1);
+                        minAlertThresholdisInMIN = Common.getAlertThresholdDaysToKeep() * 24 * 60;
                     }
                     Obrefen.CWW.CWWLib.ExtendedStatusMasks xStatus = new ExtendedStatusMasks();
                     xStatus.SuppliesMask = GetStatusMaskFromSuppliesMask(ap.printerExtendedSuppliesType);
