@@ -53,6 +53,7 @@ namespace CaldaNex.Process
             try
             {
                 CommandStatusDesc transactionStatus = CommandStatusDesc.Failure;
+                bool anyDeviceFailed = false;
                 ArrayList passportsPassedDown = new ArrayList();
                 Hashtable managedDeviceList = new Hashtable();
                 foreach (DevicePassportType passport in commandInfo.commandParameters.devicePassport)
@@ -69,6 +70,7 @@ namespace CaldaNex.Process
                         passportsPassedDown.Add(passport.uniqueId);
                         CommandInterpreterDB.SetStatusForDevice(_command.id, printerID, (int)CommandStatusDesc.Failure_Dev_Not_Available);
                         transactionStatus = CommandStatusDesc.Failure_Dev_Not_Available;
+                        anyDeviceFailed = true;
                     }
                     else
                     {
@@ -109,6 +111,7 @@ namespace CaldaNex.Process
                         {
                             ErrorLog.getInstance().logError(e);
                             transactionStatus = CommandStatusDesc.Failure_Exception;
+                            anyDeviceFailed = true;
                         }
                     }
                     CommandInterpreterDB.SetStatusForDevice(_command.id, printerID, (int)transactionStatus);
@@ -127,9 +130,9 @@ namespace CaldaNex.Process
                 }
                 else
                 {
-                    // Overall success depends on the last value of transactionStatus, not on every
-                    // device succeeding.
-                    if (transactionStatus == CommandStatusDesc.Success)
+                    // Overall success requires the last value of transactionStatus to be Success
+                    // and no device to have failed.
+                    if (transactionStatus == CommandStatusDesc.Success && !anyDeviceFailed)
                     {
                         CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Success);
                         GS.gs_assetMgrRemoteCmdLastStatus = 11;
