@@ -96,6 +96,7 @@ namespace CaldaNex.Process
 
 				//do the actual updating
 				bool passFlag = false;
+				bool canceled = false;
 				// Only resolved printers get a page, so invalid devices never count toward
 				// progress.
 				foreach( int iPrinter in alValidDevices )
@@ -104,10 +105,10 @@ namespace CaldaNex.Process
 					//THREADED Operation
 					if ( ati != null && !awoObj.ContinueTask ( iTaskID ) )
 					{
-						// After a cancel, the overall status set below still replaces CANCELED
-						// with SUCCESSFULLY_COMPLETED or FAILED, depending on whether any earlier
-						// page printed.
+						// After a cancel, the overall status set below keeps CANCELED rather than
+						// replacing it with SUCCESSFULLY_COMPLETED or FAILED.
 						CommandInterpreterDB.UpdateCommandStatus ( _command.id, CommandStatusDesc.CANCELED );
+						canceled = true;
 						break;
 					}//if
 					try
@@ -191,12 +192,14 @@ namespace CaldaNex.Process
 				// devices failed or were invalid.
 				if ( passFlag )
 				{
-					CommandInterpreterDB.UpdateCommandStatus ( _command.id, CommandStatusDesc.SUCCESSFULLY_COMPLETED );
+					if ( !canceled )
+						CommandInterpreterDB.UpdateCommandStatus ( _command.id, CommandStatusDesc.SUCCESSFULLY_COMPLETED );
 					GS.gs_assetMgrRemoteCmdLastStatus = ( int ) CommandManager.CommandStatus.LASTCMD_PRINTTESTPAGE_SUCCESS ;
 				}//if
 				else
 				{
-					CommandInterpreterDB.UpdateCommandStatus ( _command.id, CommandStatusDesc.FAILED );
+					if ( !canceled )
+						CommandInterpreterDB.UpdateCommandStatus ( _command.id, CommandStatusDesc.FAILED );
 					GS.gs_assetMgrRemoteCmdLastStatus = ( int ) CommandManager.CommandStatus.LASTCMD_PRINTTESTPAGE_FAILURE ;
 				}//else
 
