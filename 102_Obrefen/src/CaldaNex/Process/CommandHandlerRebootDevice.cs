@@ -73,6 +73,7 @@ namespace CaldaNex.Process
 
                 // Execute commands for devices that were found in the passport list
                 Boolean bSucceeded = false;
+                Boolean bCanceled = false;
                 foreach (int devId in arlstDevices)
                 {
                     if (aiParameters != null)
@@ -85,10 +86,10 @@ namespace CaldaNex.Process
                         if (asyncWorkerObject.ContinueTask(iTaskID) == false)
                         {
 
-                            // The loop stops here, but the code below still runs. It overwrites
-                            // CANCELED with SUCCESS or FAILED depending on whether any earlier
-                            // device succeeded.
+                            // The loop stops here, but the code below still runs. It leaves
+                            // CANCELED in place instead of writing SUCCESS or FAILED.
                             CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.CANCELED);
+                            bCanceled = true;
                             break;
                         }
                     }
@@ -167,14 +168,14 @@ namespace CaldaNex.Process
 
                 if (bSucceeded)
                 {
-                    CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.SUCCESS);
+                    if (!bCanceled) CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.SUCCESS);
                     // 6 and 5 are the success and failure codes kept in the shared last-status
                     // field that every outer handler also writes.
                     GS.gs_assetMgrRemoteCmdLastStatus = 6; //Successful
                 }
                 else
                 {
-                    CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.FAILED);
+                    if (!bCanceled) CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.FAILED);
                     GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
                 }
 
