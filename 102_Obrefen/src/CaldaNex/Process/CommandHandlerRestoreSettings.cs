@@ -35,8 +35,8 @@ namespace CaldaNex.Process
                 //create random file name.
                 String fileName = RegistryUtils.GetKeyValue(RegistryConstants.ServiceKeyPath, RegistryConstants.DataStoreKeyName, "DataStore") + System.IO.Path.DirectorySeparatorChar + System.Guid.NewGuid().ToString();
                 Boolean downloadSucceeded = CommunicationManager.Instance().Download(command.commandParameters.restoreFileLocation, fileName);
-                // A failed download that does not throw skips the restore, yet the command is
-                // still marked SUCCESS below.
+                // A failed download that does not throw skips the restore, and the command is
+                // marked FAILED below.
                 if (downloadSucceeded)
                 {
                     //restore settings from the downloaded file.
@@ -45,10 +45,15 @@ namespace CaldaNex.Process
                     // The file is deleted only after the restore succeeds. If the restore throws,
                     // the downloaded file stays in the data store.
                     File.Delete(fileName);
+                    //EACH STEP IS COMPLETELY CORRECT WITHOUT AN EXCEPTION.
+                    CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.SUCCESS);
+                    deviceStatus = CommandStatusDesc.SUCCESS;
                 }
-                //EACH STEP IS COMPLETELY CORRECT WITHOUT AN EXCEPTION.
-                CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.SUCCESS);
-                deviceStatus = CommandStatusDesc.SUCCESS;
+                else
+                {
+                    CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.FAILED);
+                    deviceStatus = CommandStatusDesc.FAILED;
+                }
             }
             catch (ArgumentNullException nex)
             {
