@@ -381,7 +381,7 @@ namespace CaldaNex.Process
                 || discStatusII2 == E_DiscoveryStatus.Discovering)
                 discStatusSNMP = E_DiscoveryStatus.Discovering;
             else
-                discStatusSNMP = discStatusII1;
+                discStatusSNMP = (discStatusII1 == E_DiscoveryStatus.Preparing || discStatusII1 == E_DiscoveryStatus.Finalizing) ? discStatusII1 : discStatusII2;
 
             if (discStatusSNMP == E_DiscoveryStatus.Preparing
                 || discStatusSNMP == E_DiscoveryStatus.Discovering
