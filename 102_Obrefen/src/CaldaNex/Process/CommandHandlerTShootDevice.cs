@@ -102,6 +102,7 @@ namespace CaldaNex.Process
                 // success even if every other device failed. With no resolvable devices it stays
                 // false and the command is reported as a failure.
                 bool devicesOK = false;
+                bool canceled = false;
                 foreach (Int32 printID in goodPrinters)
                 {
 
@@ -110,9 +111,10 @@ namespace CaldaNex.Process
                     // just stop processing
                     if ((taskInfo != null) && !awoObj.ContinueTask(iTaskID))
                     {
-                        // After cancel the loop exits, but execution still falls through to the
-                        // summary below, which overwrites this status with success or failure.
+                        // After cancel the loop exits, and the summary below leaves this status
+                        // in place instead of writing success or failure.
                         CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.CS_CANCELED);
+                        canceled = true;
                         break;  // break out of for loop
                     }                        
 
@@ -185,12 +187,12 @@ namespace CaldaNex.Process
                 cmdRet.returnParameters.deviceStatus = GetDeviceStatuses(_command.id, errorPrinters);
                 if (devicesOK)
                 {
-                    CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.CS_SUCCESS);
+                    if (!canceled) CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.CS_SUCCESS);
                     GS.gs_assetMgrRemoteCmdLastStatus = (int)AssetMgrRemoteCmdLastStatus.ALS_DEV_INFO_SUCCEEDED;
                 }
                 else
                 {
-                    CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.CS_FAILURE);
+                    if (!canceled) CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.CS_FAILURE);
                     GS.gs_assetMgrRemoteCmdLastStatus = (int)AssetMgrRemoteCmdLastStatus.ALS_DEV_INFO_FAILED;
                 }
                 // Results are reported before returnCmdExecuted is set; if reporting throws one of
