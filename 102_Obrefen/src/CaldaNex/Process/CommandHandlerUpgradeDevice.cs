@@ -536,6 +536,16 @@ namespace CaldaNex.Process
 		{
 			res_stat = statReturn.status.statusDesc = CommandStatusDesc.unexpectederr;
 			CommandInterpreterDB.UpdateCommandStatus(command.id, res_stat);
+			System.Collections.ArrayList devicesNotFound = new System.Collections.ArrayList();
+			foreach (DevicePassportType dev in command.commandParameters.devicePassport)
+			{
+				int devId = this.GetPrinterID(dev);
+				if (devId >= 0)
+					CommandInterpreterDB.SetStatusForDevice(command.id, devId, (int)res_stat);
+				else
+					devicesNotFound.Add(dev.uniqueId);
+			}
+			statReturn.returnParameters.deviceStatus = this.GetDeviceStatuses(command.id, devicesNotFound);
 			CommandInterpreter.ReportCommandResults(command.id, statReturn);
 			Logger.logError(ex);
 			//Removes the file from file system and database.
