@@ -472,7 +472,7 @@ namespace CaldaNex.Process
                     CommandInterpreterDB.UpdateCommandStatus(comm.id, Obrefen.GALDELOR.RemoteDeviceManagement.CommandStatusDesc.InProgress);
                     CommandInterpreterDB.SetCommandTaskId(comm.id, 0);
                     CommandInterpreterDB.UpdateCommandStatus(comm.id, Obrefen.GALDELOR.RemoteDeviceManagement.CommandStatusDesc.Success);
-                    UpdateFirmwareCommandReturnType cmdRet = new UpdateFirmwareCommandReturnType();
+                    RebootCommandReturnType cmdRet = new RebootCommandReturnType();
 
                     ReportCommandResults(comm.id, cmdRet);
                     return true;
