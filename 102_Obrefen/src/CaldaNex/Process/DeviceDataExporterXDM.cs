@@ -117,6 +117,10 @@ namespace CaldaNex.Process
                         endRow += maxDeviceExportSize;
 
                     }
+                    else
+                    {
+                        break;
+                    }
                 }
                 else
                 {
@@ -153,6 +157,10 @@ namespace CaldaNex.Process
                         }
 
                         endRow += maxDeviceExportSize;
+                    }
+                    else
+                    {
+                        break;
                     }
                 }
 
