@@ -562,14 +562,14 @@ namespace CaldaNex.Process.DeviceManager
                     pb.printerExtendedMeter.copyCountColorUnitSpecified = true;
                 }
                 if (dataService.GetShouldExport("PrintCount", exportFieldsList))
+                {
                     pb.printerExtendedMeter.printCount = DBUtils.getDBInt64(dReader, "p_printCount");
-                // The print count value is read only when exported, but its Specified flags and
-                // unit are set on every row. When not exported, the value stays at the type's
-                // default. The flags treat -1 as "no value", so that default is reported as
-                // specified.
-                pb.printerExtendedMeter.printCountSpecified = !(pb.printerExtendedMeter.printCount == -1);
-                pb.printerExtendedMeter.printCountUnit = GetMarkerUnit(DBUtils.getDBInt32(dReader, "p_printCountUnit"));
-                pb.printerExtendedMeter.printCountUnitSpecified = !(pb.printerExtendedMeter.printCount == -1);
+                    // The print count value, its Specified flags and its unit are set only when
+                    // exported. The flags treat -1 as "no value".
+                    pb.printerExtendedMeter.printCountSpecified = !(pb.printerExtendedMeter.printCount == -1);
+                    pb.printerExtendedMeter.printCountUnit = GetMarkerUnit(DBUtils.getDBInt32(dReader, "p_printCountUnit"));
+                    pb.printerExtendedMeter.printCountUnitSpecified = !(pb.printerExtendedMeter.printCount == -1);
+                }
                 if (dataService.GetShouldExport("PrintCountMono", exportFieldsList))
                 {
                     pb.printerExtendedMeter.printCountMono = DBUtils.getDBInt64(dReader, "p_printCountMono");
@@ -692,10 +692,9 @@ namespace CaldaNex.Process.DeviceManager
                 }
                 if (dataService.GetShouldExport("MarkerMarkTech", exportFieldsList))
                 {
-                    // Read with Convert.ToInt32 directly. A DBNull in this column throws
-                    // InvalidCastException, which is caught at the bottom and leaves the partly
-                    // filled object in place.
-                    pb.printerInformation.prtMarkerMarkTech = Convert.ToInt32(dReader["p_prtMarkerMarkTech"]);    
+                    // Read with DBUtils like the other integer columns, so a NULL in this column
+                    // is handled by its NULL rule.
+                    pb.printerInformation.prtMarkerMarkTech = DBUtils.getDBInt32(dReader, "p_prtMarkerMarkTech");
                     pb.printerInformation.prtMarkerMarkTechSpecified = true;
                 }
                 if (dataService.GetShouldExport("MemorySize", exportFieldsList))
