@@ -37,7 +37,9 @@ namespace CaldaNex.Process.DeviceManager
             {
                 // One query per group, so loading N groups costs N+1 round trips.
                 Group g = GetGroupByID((int)id);
-                tc.GroupTreeNode.Add(g);
+                // A group deleted since its id was read is left out.
+                if (g != null)
+                    tc.GroupTreeNode.Add(g);
             }
             tc.BuildTree();
 
@@ -113,9 +115,12 @@ namespace CaldaNex.Process.DeviceManager
 
             System.Data.IDataReader rdr = gd.getGroupByGroupID(groupId);
 
-            // The return value of Read is not checked, so an unknown id reaches the column reads
-            // with no current row.
-            rdr.Read();
+            // An unknown id has no row, so null is returned.
+            if (!rdr.Read())
+            {
+                rdr.Close();
+                return null;
+            }
 
             // Every group starts with an empty child list, so BuildTree can add children without a
             // null check.
