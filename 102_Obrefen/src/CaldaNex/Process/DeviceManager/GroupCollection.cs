@@ -89,6 +89,8 @@ namespace CaldaNex.Process.DeviceManager
             {
                 if (pnode.groupID == cnode.parentGroupID)
                 {
+                    if (pnode.children == null)
+                        pnode.children = new ArrayList();
                     pnode.children.Add(cnode);
                     return true;
                 }
