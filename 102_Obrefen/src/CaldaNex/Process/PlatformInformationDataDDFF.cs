@@ -162,8 +162,8 @@ namespace CaldaNex.Process
                     {
                         // The IP address is read from deviceIdentification, which the guard above
                         // does not require. If identification is null but information is present,
-                        // this throws a NullReferenceException, and neither catch handles it.
-                        o.ProtocolVersion = GetProtocolVersion(deviceToExport.device.deviceInformation.protocolVersion, deviceToExport.device.deviceIdentification.ipAddress);
+                        // no IP address is passed.
+                        o.ProtocolVersion = GetProtocolVersion(deviceToExport.device.deviceInformation.protocolVersion, deviceToExport.device.deviceIdentification != null ? deviceToExport.device.deviceIdentification.ipAddress : null);
                         o.ProtocolVersionSpecified = true;
                     }
 
@@ -314,7 +314,7 @@ namespace CaldaNex.Process
                     {
                         // printerIdentification may be null here, since the guard allows
                         // information without identification.
-                        o.ProtocolVersion = GetProtocolVersion(deviceToExport.printer.printerInformation.protocolVersion, deviceToExport.printer.printerIdentification.ipAddress);
+                        o.ProtocolVersion = GetProtocolVersion(deviceToExport.printer.printerInformation.protocolVersion, deviceToExport.printer.printerIdentification != null ? deviceToExport.printer.printerIdentification.ipAddress : null);
                         o.ProtocolVersionSpecified = true;
                     }
 
