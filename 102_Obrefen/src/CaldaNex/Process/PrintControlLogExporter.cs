@@ -78,6 +78,10 @@ namespace CaldaNex.Process
                         {
                             MarkAsExported(new List<PrintControlActivityLog>(logEntries));
                         }
+                        else if (--maxRetriesForError == 0)
+                        {
+                            break;
+                        }
 
                     }
                 }
