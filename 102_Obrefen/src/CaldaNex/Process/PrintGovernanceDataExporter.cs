@@ -24,9 +24,9 @@ namespace CaldaNex.Process
         int chunkSizeQuota = 1000000;
         private string SerializeData(bool exportData, IList<PrintPlan> planEntries, IList<PrintRule> rulesEntries, int intSkip)
         {
-            // The stop test looks only at the plan count. Rules beyond the plan count are never
+            // The stop test looks at both the plan and the rule counts, so all of each list is
             // sent.
-            if (intSkip >= planEntries.Count)
+            if (intSkip >= planEntries.Count && intSkip >= rulesEntries.Count)
                 return string.Empty;
             PrintGovernancePkgType printGovernanceData = new PrintGovernancePkgType();
             printGovernanceData.sendDate = DateTime.Now;
@@ -59,6 +59,7 @@ namespace CaldaNex.Process
             {
                 try
                 {
+                    int nextSkip = intSkip;
                     string messageBody = SerializeData(exportData, planEntries,rulesEntries,intSkip);
                     if (string.IsNullOrEmpty(messageBody))
                     {
@@ -78,9 +79,10 @@ namespace CaldaNex.Process
                     }
                     else
                     {
-                        intSkip = intSkip + chunkSizeQuota;
+                        nextSkip = intSkip + chunkSizeQuota;
                     }
                     retValue = CommunicationManager.Instance().SendMessage("PrintGovernance", messageBody);
+                    intSkip = nextSkip;
                     // Set after the call returns, even if SendMessage reported false. An exception
                     // leaves it unset, so the header is tried again.
                     bSend = true;
@@ -125,9 +127,9 @@ namespace CaldaNex.Process
                 {
                     library.GetPrintGovernanceData(out planEntries, out rulesEntries);
                 }
-                // Its result is ignored. This method returns false only when WebException escapes
+                // Its result is returned. This method also returns false when WebException escapes
                 // here.
-                ExportToXsmInternal(exportData, groupType, planEntries, rulesEntries);
+                retValue = ExportToXsmInternal(exportData, groupType, planEntries, rulesEntries);
             }
             catch (WebException ex)
             {
