@@ -54,15 +54,20 @@ namespace CaldaNex.Process
                         historyPackage.alerts = alerts;
                         string messageBody = Utilities.XMLSerializerUtils.SerializeObject(historyPackage);
                         bool messageStatus = CommunicationManager.Instance().SendMessage("XDMDeviceStatus", messageBody);
+                        bool entriesMarked = false;
                         if (messageStatus)
                         {
                             // Marking happens only after a successful send. Unmarked entries come
-                            // back in the next fetch.
-                            MarkEntriesAsExported(printerAlertEntries);
+                            // back in a later run.
+                            entriesMarked = MarkEntriesAsExported(printerAlertEntries);
                         }
                         // True once any non-empty batch was built, even if its send returned
                         // false.
                         result = true;
+                        if (!entriesMarked)
+                        {
+                            break;
+                        }
                     }
                 }
                 catch (WebException ex)
