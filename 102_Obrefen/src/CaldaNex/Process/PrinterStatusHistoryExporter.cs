@@ -59,6 +59,12 @@ namespace CaldaNex.Process
                         {
                             MarkEntriesAsExported(printerStatusEntries);
                         }
+                        else
+                        {
+                            ErrorLog.getInstance().logError(string.Format("Sending Printer Status History failed as part of {0} Device export: Sleep for a second and retrying again.", groupType.ToString()));
+                            Thread.Sleep(1000);
+                            if (--maxRetriesForError == 0) break;
+                        }
                     }
 
                     // Set after any pass that throws nothing, including the final empty fetch. So
@@ -68,7 +74,7 @@ namespace CaldaNex.Process
                 catch (WebException ex)
                 {
                     ErrorLog.getInstance().logError(string.Format("Communication Error exporting Printer Status History as part of {0} Device export: Retrying again. Exception is: {1} ", groupType.ToString(), ex.ToString()));
-                    // WebException and SqlException share one budget of 10 retries.
+                    // Failed sends, WebException and SqlException share one budget of 10 retries.
                     if (--maxRetriesForError == 0) break;
                 }
                 catch (SqlException ex)
