@@ -454,7 +454,7 @@ namespace CaldaNex.Process
                     featureCapability = new DDFF.FeatureCapability();
                     featureCapability.FeatureDisplayName = "Scan Internet Fax Capable";
                     featureCapability.FeatureCapabilityDescriptionID =
-                        (uint) FeatureCapabilityDescriptionIDType.Server_Fax_Service;
+                        (uint) FeatureCapabilityDescriptionIDType.Internet_Fax_Service;
                     featureCapability.FeatureIsCapable =
                         GetCapability(deviceToExport.device.deviceInformation.printer2Information.scanIFaxCapable);
                     featureCapability.FeatureIsEnabled = 0; //Feature is disabled by default, cannot be reported
