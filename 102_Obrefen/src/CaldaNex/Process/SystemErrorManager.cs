@@ -56,9 +56,10 @@ namespace CaldaNex.Process
 
 						string dateFormat = "dd/MMM/yy hh:mm:ss";
 
-						// Both settings must hold parseable dates here or DateTime.Parse throws
-						// before any mail is sent.
-						string lastComm = DateTime.Parse((string)AppGlobalSettingsUtils.GetValueForKey("gs_XcgLastCommunication")).ToString(dateFormat);
+						// The last-attempt setting must hold a parseable date here or DateTime.Parse
+						// throws before any mail is sent; an empty last-communication date is left blank.
+						string lastCommValue = (string)AppGlobalSettingsUtils.GetValueForKey("gs_XcgLastCommunication");
+						string lastComm = string.IsNullOrEmpty(lastCommValue) ? "" : DateTime.Parse(lastCommValue).ToString(dateFormat);
 						string lastAttempt = DateTime.Parse((string)AppGlobalSettingsUtils.GetValueForKey("gs_XcgLastAttempt")).ToString(dateFormat);
 						strBody = strBody + langObj.getString(lang, "SDE_LAST_COMMUNICATION_ATTEMPT") + ": " + lastAttempt + "\r\n\r\n\r\n\r\n";
 						strBody = strBody + langObj.getString(lang, "SDE_LAST_SUCCESSFUL_COMMUNICATION") + ": " + lastComm + "\r\n\r\n\r\n\r\n";
