@@ -53,7 +53,7 @@ namespace NWebsec.Modules.Configuration
         /// </summary>
         public void Remove(RedirectUriConfigurationElement element)
         {
-            BaseRemove(element);
+            BaseRemove(GetElementKey(element));
         }
 
         public void Remove(string name)
