@@ -327,7 +327,7 @@ namespace Obrefen.CWW.CWWLib
 				t = string.Format( s, i );
 			}
 
-			if ( userInformation != null && userInformation.Length > 0 ) message += string.Format( " [{0}]", userInformation );
+			if ( userInformation != null && userInformation.Length > 0 ) message += string.Format( " [{0}]", blHTMLEncoded ? MimeZo.SecurityProvider.SecurityCommon.HttpUtilityHtmlEncode( userInformation ) : userInformation );
 
 			// The whole message, including the appended user information, is translated again
 			// after substitution, so text inside substituted parameters is also subject to this
