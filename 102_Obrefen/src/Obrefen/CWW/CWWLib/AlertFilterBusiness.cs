@@ -391,8 +391,8 @@ namespace Obrefen.CWW.CWWLib
                     enumFieldType eFieldType = UtilVariablesTableGetTypeByValue(alertFilter.VariableIndex);
                     string strSelectedIndex = alertFilter.ConditionControlSelectedIndex;
 					bool ttrue;
-					// Selected index "0" means IN and any other value means NOT IN. This is used
-					// only by the alert skill and alert type branch.
+					// Selected index "0" means equal (IN) and any other value means not equal
+					// (NOT IN). This is used by the text, alert skill and alert type branches.
 					ttrue = strSelectedIndex.Equals("0");
 
 					switch(eFieldType)
@@ -402,7 +402,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case enumFieldType.TxtString:
-							strTemplateSQLExpression = IsNumericValue(alertFilter.FilterValue) ? "(#1!=#2)" : "(#1!='#2')";
+							strTemplateSQLExpression = IsNumericValue(alertFilter.FilterValue) ? (ttrue ? "(#1=#2)" : "(#1!=#2)") : (ttrue ? "(#1='#2')" : "(#1!='#2')");
 							strWhatColumnToCheck	 = UtilVariablesTableGetColumnByValue(alertFilter.VariableIndex);
 							strOperandValue		= alertFilter.FilterValue;
 							break;
