@@ -664,8 +664,8 @@ namespace Obrefen.CWW.CWWLib
 
                 try
                 {
-                // Ends only through the return when a batch produces no alerts, or through an
-                // exception caught below.
+                // Ends through the return when a batch produces no alerts or a send fails, or
+                // through an exception caught below.
                 while (true)
                 {
                     PrinterAlertsPkgType alertPackage = new PrinterAlertsPkgType();
@@ -988,7 +988,10 @@ namespace Obrefen.CWW.CWWLib
                             if (success)
                                 alertThreshold.alertThresholdIncidentExport_DeleteExportedRecords();
                             else
+                            {
                                 ErrorLog.getInstance().logError("data send to xsm failed");
+                                return sentAlertPackages;
+                            }
                         }
 
 
@@ -1856,12 +1859,12 @@ namespace Obrefen.CWW.CWWLib
                             statusDate = Common.getDBDateTime(devReader, "p_basicMeterReadDate");
                             if (alertItem.SuppliesStatusMask != 0)
                                 supplyDate = Common.getDBDateTime(devReader, "s_CollectedAt");
-                        }
 
-                        // Reads the poll date from the reader after its Read loop has ended.
-                        if (bCheckPollDate)
-                        {
-                            pollDate = Common.getDBDateTime(devReader, "pa_pollDate");
+                            // Reads the poll date from the current row.
+                            if (bCheckPollDate)
+                            {
+                                pollDate = Common.getDBDateTime(devReader, "pa_pollDate");
+                            }
                         }
                     }
                     if (statusDate != (DateTime)System.Data.SqlTypes.SqlDateTime.MinValue &&
@@ -2217,6 +2220,7 @@ namespace Obrefen.CWW.CWWLib
                 AlertThresholdItem alertItem = alertItems[i];
 
                 ulong newStatusID = 0;
+                SuppliesExtendedStatusFlags = 0;
 
                 if (alertThresholdType == AlertThresholdType.Group)
                 {
