@@ -454,13 +454,13 @@ namespace Obrefen.CWW.CWWLib
 				// In the default unchecked context, masks above long.MaxValue turn negative in
 				// this cast while keeping the same bits.
 				notifyProfileStatuses = errorCode.getDeviceEmailAlertList((long)aggregatedStatusBits, LangObject, LangID, GS);
-				// These supply and detailed-alert checks test the raw changed bits, not the bits
-				// filtered by the profile's supplies mask.
-				if ((ulng_AlertThreshold_ChangedSuppliesStatusBits & (UInt64)ExtendedStatusMasks.MARKERSUPPLIESBITSMASK) != 0)
+				// The supply checks test the bits filtered by the profile's supplies mask; the
+				// detailed-alert check tests the raw changed bits.
+				if ((aggregatedSuppliesStatusBits & (UInt64)ExtendedStatusMasks.MARKERSUPPLIESBITSMASK) != 0)
 				{
 					notifyProfileStatuses.Add(LangObject.getString(LangID, "SDE_TONER_ALERT_ADVANCED"));
 				}
-				if ((ulng_AlertThreshold_ChangedSuppliesStatusBits & (UInt64)ExtendedStatusMasks.ALERTGENERATEDBITSMASK) != 0)
+				if ((aggregatedSuppliesStatusBits & (UInt64)ExtendedStatusMasks.ALERTGENERATEDBITSMASK) != 0)
 				{
 					notifyProfileStatuses.Add(LangObject.getString(LangID, "SDE_EXTENDED_STATUS_ALERTS"));
 				}
