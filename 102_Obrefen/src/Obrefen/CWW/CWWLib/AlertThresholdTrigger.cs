@@ -105,7 +105,7 @@ namespace Obrefen.CWW.CWWLib
                         // requires one specific bit in the profile's status mask.
                         if ( !bIncidentExists && alertThresholdItemExists &&
                                    ( ( ( long )rowProfile[ "gnp_statusMask" ] & intNewPrinterStatus ) == 0 &&
-                                     ( ( long )rowProfile[ "gnp_suppliesStatusMask" ] & intNewPrinterStatus ) == 0 &&
+                                     ( ( long )rowProfile[ "gnp_suppliesStatusMask" ] & newSuppliesMask ) == 0 &&
                                      ( ( long )rowProfile[ "gnp_statusMask" ] & 67108864L ) == 67108864L ) )
                         {
                             // need to clear any trailing edge rows
@@ -387,7 +387,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     long alertThresholdID = alertThresholdDB.GetAlertThresholdIdByPrinterIdAndProfileId( printerID, ( int )rowProfile[ "gnp_profileID" ] );
 
-                    bool bEmailEnabled = ( bool )rowProfile[ "gnp_emailEnabled" ];
+                    bool bEmailEnabled = rowProfile[ "gnp_emailEnabled" ] is bool && ( bool )rowProfile[ "gnp_emailEnabled" ];
 
                     // Equals DateTime.MinValue when no row is found, which makes the delay below
                     // always elapsed.
