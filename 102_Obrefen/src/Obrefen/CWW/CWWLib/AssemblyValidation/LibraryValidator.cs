@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using CaldaNex.Utilities;
@@ -133,7 +134,7 @@ namespace Obrefen.CWW.CWWLib.AssemblyValidation
             try
             {
                 var cert = X509Certificate.CreateFromSignedFile(assemblyPath);
-                if(cert != null && cert.Subject.Trim().ToUpper() == "CN=OBREFEN CORPORATION, O=OBREFEN CORPORATION, S=CONNECTICUT, C=US")
+                if(cert != null && cert.Subject.Trim().ToUpper() == "CN=OBREFEN CORPORATION, O=OBREFEN CORPORATION, S=CONNECTICUT, C=US" && IsTrustedChain(cert) && IsFileSignatureValid(assemblyPath))
                 {
                     return true;
                 }
@@ -147,6 +148,75 @@ namespace Obrefen.CWW.CWWLib.AssemblyValidation
                 ErrorLog.getInstance().logError("Dll signature validation failed. " + assemblyPath + " ", ex);
             }
             return false;
+        }
+
+        private static bool IsTrustedChain(X509Certificate cert)
+        {
+            var chain = new X509Chain();
+            chain.ChainPolicy.VerificationFlags = X509VerificationFlags.IgnoreNotTimeValid
+                | X509VerificationFlags.IgnoreEndRevocationUnknown
+                | X509VerificationFlags.IgnoreCertificateAuthorityRevocationUnknown;
+            return chain.Build(new X509Certificate2(cert));
+        }
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        private struct WinTrustFileInfo
+        {
+            public uint cbStruct;
+            public string pcwszFilePath;
+            public IntPtr hFile;
+            public IntPtr pgKnownSubject;
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct WinTrustData
+        {
+            public uint cbStruct;
+            public IntPtr pPolicyCallbackData;
+            public IntPtr pSIPClientData;
+            public uint dwUIChoice;
+            public uint fdwRevocationChecks;
+            public uint dwUnionChoice;
+            public IntPtr pFile;
+            public uint dwStateAction;
+            public IntPtr hWVTStateData;
+            public IntPtr pwszURLReference;
+            public uint dwProvFlags;
+            public uint dwUIContext;
+            public IntPtr pSignatureSettings;
+        }
+
+        [DllImport("wintrust.dll", CharSet = CharSet.Unicode)]
+        private static extern int WinVerifyTrust(IntPtr hwnd, [MarshalAs(UnmanagedType.LPStruct)] Guid pgActionID, ref WinTrustData pWVTData);
+
+        /// <summary>
+        /// Verifies the Authenticode signature over the file content. An expired signer certificate
+        /// (CERT_E_EXPIRED, reported only after the content matched its signature) is left to the
+        /// caller's own chain check.
+        /// </summary>
+        internal static bool IsFileSignatureValid(string path)
+        {
+            WinTrustFileInfo fileInfo = new WinTrustFileInfo { cbStruct = (uint)Marshal.SizeOf(typeof(WinTrustFileInfo)), pcwszFilePath = path };
+            IntPtr pFile = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(WinTrustFileInfo)));
+            try
+            {
+                Marshal.StructureToPtr(fileInfo, pFile, false);
+                try
+                {
+                    // UI none, no revocation here (the chain checks handle it), file choice.
+                    WinTrustData data = new WinTrustData { cbStruct = (uint)Marshal.SizeOf(typeof(WinTrustData)), dwUIChoice = 2, fdwRevocationChecks = 0, dwUnionChoice = 1, pFile = pFile };
+                    int result = WinVerifyTrust(IntPtr.Zero, new Guid("00AAC56B-CD44-11d0-8CC2-00C04FC295EE"), ref data);
+                    return result == 0 || result == unchecked((int)0x800B0101);
+                }
+                finally
+                {
+                    Marshal.DestroyStructure(pFile, typeof(WinTrustFileInfo));
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(pFile);
+            }
         }
 
         private static string GetSHA2HashFromFile(string fileName)
