@@ -35,8 +35,8 @@ namespace Obrefen.CWW.CWWLib.AutoUpgrade
                 // the part before it is the blob address. A URL without '?' makes index 1 out of
                 // range, which throws IndexOutOfRangeException, and that is not caught here.
                 AzureSasCredential credential = new AzureSasCredential(sasUrl.Split(new char[] { '?' })[1]);
-                // If any caught exception occurs, _blob stays null and a later download throws
-                // NullReferenceException, which that method does not catch.
+                // If any caught exception occurs, _blob stays null and a later download
+                // returns false without contacting Azure.
                 _blob = new BlobClient(new Uri(sasUrl.Split(new char[] { '?' })[0]), credential);
             }
             catch (NotSupportedException ex)
@@ -68,6 +68,10 @@ namespace Obrefen.CWW.CWWLib.AutoUpgrade
 		public async Task<bool> DownloadBlobFromURLAsync(IProgress<long> progressHandler = null)
         {
             bool isCompleted = false;
+            if (_blob == null)
+            {
+                return isCompleted;
+            }
             try
             {
                 string blobName = _blob.Name;
