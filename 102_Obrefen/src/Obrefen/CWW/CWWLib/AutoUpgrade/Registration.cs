@@ -396,24 +396,29 @@ namespace Obrefen.CWW.CWWLib.AutoUpgrade
             }
             return dt;
         }
+        private static bool HasDomainTypes(DataTable dt, params string[] domainTypes)
+        {
+            return domainTypes.All(t => dt.AsEnumerable().Any(r => r.Field<string>("DomainType") == t));
+        }
         public void SetUpgradeCompatableToXSM(Uri WebServiceUri)
         {
             DataTable dt = GetServiceUrlFromDB();
             // Each DomainType is looked up with SingleOrDefault, so a duplicate DomainType row
-            // throws InvalidOperationException, and a missing row yields null, making the
-            // following Field call throw NullReferenceException. A null dt from a failed read
-            // throws here as well. None of these are caught in this method.
-            if (WebServiceUri.ToString().ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "XSM_PRODUCTION").Field<string>("Keyword")) && (!GS.gs_AutoUpgradeServiceUrl.ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_PROD").Field<string>("Keyword"))))
+            // throws InvalidOperationException, which is not caught in this method. A null dt
+            // from a failed read, or a missing DomainType row for a branch, skips that update.
+            if (dt == null)
+                return;
+            if (HasDomainTypes(dt, "XSM_PRODUCTION", "UPGRADE_PROD") && WebServiceUri.ToString().ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "XSM_PRODUCTION").Field<string>("Keyword")) && (!GS.gs_AutoUpgradeServiceUrl.ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_PROD").Field<string>("Keyword"))))
             {
                 GS.gs_AutoUpgradeServiceUrl = dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_PROD").Field<string>("ServiceUrl");
                 GS.gs_AutoUpgradeHostKey = dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_PROD").Field<string>("AuthorizationKey");
             }
-            else if (WebServiceUri.ToString().ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "XSM_DEV").Field<string>("Keyword")) && (!GS.gs_AutoUpgradeServiceUrl.ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_DEV").Field<string>("Keyword"))))
+            else if (HasDomainTypes(dt, "XSM_DEV", "UPGRADE_DEV") && WebServiceUri.ToString().ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "XSM_DEV").Field<string>("Keyword")) && (!GS.gs_AutoUpgradeServiceUrl.ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_DEV").Field<string>("Keyword"))))
             {
                 GS.gs_AutoUpgradeServiceUrl = dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_DEV").Field<string>("ServiceUrl");
                 GS.gs_AutoUpgradeHostKey = dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_DEV").Field<string>("AuthorizationKey");
             }
-            else if ((WebServiceUri.ToString().ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "XSM_STAGING").Field<string>("Keyword")) || WebServiceUri.ToString().ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "XSM_PREPRODUCTION").Field<string>("Keyword")) || WebServiceUri.ToString().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "XSM_UAT").Field<string>("Keyword"))) && (!GS.gs_AutoUpgradeServiceUrl.ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_STAGING").Field<string>("Keyword"))))
+            else if (HasDomainTypes(dt, "XSM_STAGING", "XSM_PREPRODUCTION", "XSM_UAT", "UPGRADE_STAGING") && (WebServiceUri.ToString().ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "XSM_STAGING").Field<string>("Keyword")) || WebServiceUri.ToString().ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "XSM_PREPRODUCTION").Field<string>("Keyword")) || WebServiceUri.ToString().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "XSM_UAT").Field<string>("Keyword"))) && (!GS.gs_AutoUpgradeServiceUrl.ToLower().Contains(dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_STAGING").Field<string>("Keyword"))))
             {
                 GS.gs_AutoUpgradeServiceUrl = dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_STAGING").Field<string>("ServiceUrl");
                 GS.gs_AutoUpgradeHostKey = dt.AsEnumerable().SingleOrDefault(r => r.Field<string>("DomainType") == "UPGRADE_STAGING").Field<string>("AuthorizationKey");
