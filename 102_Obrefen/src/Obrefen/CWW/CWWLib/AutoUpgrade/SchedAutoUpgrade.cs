@@ -13,6 +13,7 @@ using System.Security;
 using System.DirectoryServices.ActiveDirectory;
 using System.Security.Cryptography;
 using System.Net;
+using Obrefen.CWW.CWWLib.AssemblyValidation;
 namespace Obrefen.CWW.CWWLib.AutoUpgrade
 {
     /// <summary>
@@ -216,10 +217,14 @@ namespace Obrefen.CWW.CWWLib.AutoUpgrade
                     {
                         timeinMinutes = Interval * 60;
                     }
-                    else if (IntervalType == IntervalEnum.MINUTES || IntervalType == IntervalEnum.MONTHLY)
+                    else if (IntervalType == IntervalEnum.MINUTES)
                     {
-                        // MONTHLY uses the raw interval as minutes, the same as MINUTES.
                         timeinMinutes = Interval;
+                    }
+                    else if (IntervalType == IntervalEnum.MONTHLY)
+                    {
+                        // MONTHLY converts the month count into the minutes until the same day that many months on.
+                        timeinMinutes = (scheduleStartTime.AddMonths((int)Interval) - scheduleStartTime).TotalMinutes;
                     }
                 }
                 else
@@ -435,9 +440,10 @@ namespace Obrefen.CWW.CWWLib.AutoUpgrade
                 string upgradeManager = Path.Combine(filePath, GS.gs_AutoUpgradeUpgradeManagerName);
                 // Get the certificate from the signed file
                 X509Certificate2 certificate = new X509Certificate2(X509Certificate2.CreateFromSignedFile(upgradeManager));
-                // The chain, the code-signing usage and the signer's simple name must all match
-                // before the file is handed to the upgrade service.
+                // The file signature, the chain, the code-signing usage and the signer's simple name
+                // must all match before the file is handed to the upgrade service.
                 if (certificate != null &&
+                  LibraryValidator.IsFileSignatureValid(upgradeManager) &&
                   IsCodeSigningChainValid(certificate) &&
                   string.Equals(certificate.GetNameInfo(X509NameType.SimpleName, false), "Obrefen Corporation", StringComparison.InvariantCultureIgnoreCase))
                 {
