@@ -42,21 +42,26 @@ namespace Obrefen.CWW.CWWLib
             if (opArray.Length > threadingThreshold)
             {
                 WaitHandle[] waitHandles = new WaitHandle[opArray.Length];
+                IAsyncResult[] asyncCalls = new IAsyncResult[opArray.Length];
 
                 SingleOpDelegate singleOpDelegate = new SingleOpDelegate(PerformSingleDeviceInfoOp);
 
                 //Perform each discovery operation in a separate thread
                 for (int i = 0; i < opArray.Length; i++)
                 {
-                    // The delegate runs on the thread pool. EndInvoke is never called, so an
-                    // exception thrown inside a call is not seen here.
+                    // The delegate runs on the thread pool. EndInvoke is called after all calls
+                    // finish, so an exception thrown inside a call is rethrown here.
                     IAsyncResult singleOpAsyncCall = singleOpDelegate.BeginInvoke(opArray[i], null, null);
+                    asyncCalls[i] = singleOpAsyncCall;
                     waitHandles[i] = singleOpAsyncCall.AsyncWaitHandle;
                 }
 
                 //Wait for all threads to finish
                 foreach (WaitHandle singleOpWaitHandle in waitHandles)
                     singleOpWaitHandle.WaitOne();
+
+                foreach (IAsyncResult singleOpAsyncCall in asyncCalls)
+                    singleOpDelegate.EndInvoke(singleOpAsyncCall);
             }
             else
                 devInfo.GetDeviceInfo(ref ht, ops);
