@@ -239,12 +239,11 @@ namespace CaldaNex.Process.CommunicationProxy
                     }
                 }
            
-                // In agent-override mode the message is written to a file and reported as sent; no
-                // network call is made.
+                // In agent-override mode the message is written to a file and reported as sent
+                // when the file was written; no network call is made.
                 if (XDMAgentOverride.IsOverride())
                 {
-                    XDMAgentOverride.WriteToFile(serviceName, message);
-                    return true;
+                    return XDMAgentOverride.WriteToFile(serviceName, message);
                 }
 
                 if (SendMessageOverride != null)

@@ -31,7 +31,7 @@ namespace Obrefen.CWW.CWWLib.CaldaNexPort.Process
             return isOverride;
         }
 
-        public static void WriteToFile(string serviceName, byte[] message)
+        public static bool WriteToFile(string serviceName, byte[] message)
         {
             try
             {
@@ -75,14 +75,15 @@ namespace Obrefen.CWW.CWWLib.CaldaNexPort.Process
                     f.Write(response, 0, response.Length);
                     f.Close();
                 }
-
+                return true;
             }
             catch (Exception e)
                 when ((e is SqlException || e is ArgumentException || e is ArgumentNullException || e is InvalidOperationException ||
                     e is NullReferenceException || e is ArgumentOutOfRangeException)
                     || e != null)
             {
-                ErrorLog.getInstance().logInfo(e.Message);
+                ErrorLog.getInstance().logError(e.Message);
+                return false;
             }
         }
 
