@@ -138,7 +138,7 @@ namespace Obrefen.CWW.CWWLib.CaldaNexPort.Process.XDMChanges
                     if (!String.IsNullOrEmpty(deviceGUID))
                     {
                         // A malformed unique id makes the Guid constructor throw FormatException,
-                        // which none of the catches below handle, so it leaves this method.
+                        // which is caught below with the other per-entry errors.
                         printerId = deviceDB.getPrinterIDByGUID(new Guid(deviceGUID));
                     }
                     else
@@ -195,6 +195,11 @@ namespace Obrefen.CWW.CWWLib.CaldaNexPort.Process.XDMChanges
                     success = false;
                 }
                 catch (InvalidOperationException ex)
+                {
+                    ErrorLog.getInstance().logError("ProcessInScopeAssetList Failed while processing in scope list pulled down", ex);
+                    success = false;
+                }
+                catch (FormatException ex)
                 {
                     ErrorLog.getInstance().logError("ProcessInScopeAssetList Failed while processing in scope list pulled down", ex);
                     success = false;
@@ -298,7 +303,7 @@ namespace Obrefen.CWW.CWWLib.CaldaNexPort.Process.XDMChanges
 
                 StringBuilder printerIDs = new StringBuilder();
                 // Only the first reply is used; an empty reply array makes the index throw
-                // IndexOutOfRangeException, which is not caught here.
+                // IndexOutOfRangeException, which is caught below and marks the command failed.
                 printers = ConvertRawPrinterData(dataArray[0]);
 
                 // Clears the registration error code once data was received; the failure paths set
@@ -307,6 +312,13 @@ namespace Obrefen.CWW.CWWLib.CaldaNexPort.Process.XDMChanges
                 return true;
             }
             catch (SqlException ex)
+            {
+                ErrorLog.getInstance().logError("GetInScopeAssets Failed while retrieving data.", ex);
+                CommandInterpreterDB.UpdateCommandStatus(cmdType.id, CommandStatusDesc.Failed);
+                gs.gs_xcgRegistrationError = 5;
+                return false;
+            }
+            catch (IndexOutOfRangeException ex)
             {
                 ErrorLog.getInstance().logError("GetInScopeAssets Failed while retrieving data.", ex);
                 CommandInterpreterDB.UpdateCommandStatus(cmdType.id, CommandStatusDesc.Failed);
