@@ -111,16 +111,16 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                                                 // Dates are parsed with an optional trailing Z, but
                                                 // the result is compared against local DateTime.Now
                                                 // without converting; a date that does not match the
-                                                // format throws out of Cleanup.
+                                                // format is not selected.
                                                 CTCertificateInfoTypes = CTCertificates.Where(p =>
                                                     !(String.IsNullOrWhiteSpace(p.ExpirationDate))
-                                                    && (DateTime.ParseExact(p.ExpirationDate, p.ExpirationDate.IndexOf("Z") != -1 ? "yyyyMMddHHmmssZ" : "yyyyMMddHHmmss", CultureInfo.InvariantCulture) < DateTime.Now)).ToList();
+                                                    && ExpiresBefore(p.ExpirationDate, DateTime.Now)).ToList();
                                             }
                                             else
                                             {
                                                 CTCertificateInfoTypes = CTCertificates.Where(p =>
                                                     !(String.IsNullOrWhiteSpace(p.ExpirationDate))
-                                                    && (DateTime.ParseExact(p.ExpirationDate, p.ExpirationDate.IndexOf("Z") != -1 ? "yyyyMMddHHmmssZ" : "yyyyMMddHHmmss", CultureInfo.InvariantCulture) < DateTime.Now)
+                                                    && ExpiresBefore(p.ExpirationDate, DateTime.Now)
                                                     && p.Type.Equals(certType)).ToList();
                                             }
 
@@ -134,13 +134,13 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                                                 // one expiring in 31 days is not.
                                                 CTCertificateInfoTypes = CTCertificates.Where(p =>
  !(String.IsNullOrWhiteSpace(p.ExpirationDate))
- && (DateTime.ParseExact(p.ExpirationDate, p.ExpirationDate.IndexOf("Z") != -1 ? "yyyyMMddHHmmssZ" : "yyyyMMddHHmmss", CultureInfo.InvariantCulture) < DateTime.Now.AddDays(certificateExpires))).ToList();
+ && ExpiresBefore(p.ExpirationDate, DateTime.Now.AddDays(certificateExpires))).ToList();
                                             }
                                             else
                                             {
                                                 CTCertificateInfoTypes = CTCertificates.Where(p =>
  !(String.IsNullOrWhiteSpace(p.ExpirationDate))
- && (DateTime.ParseExact(p.ExpirationDate, p.ExpirationDate.IndexOf("Z") != -1 ? "yyyyMMddHHmmssZ" : "yyyyMMddHHmmss", CultureInfo.InvariantCulture) < DateTime.Now.AddDays(certificateExpires))
+ && ExpiresBefore(p.ExpirationDate, DateTime.Now.AddDays(certificateExpires))
  && p.Type.Equals(certType)).ToList();
                                             }
                                         }
@@ -206,19 +206,24 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
             // failed still counts toward Completed.
             if (printerResults.Any(p => p.Value == false))
             {
-                // Unlike UpdateDeploymentStatus, the final status is written even when the task
-                // was stopped.
+                // A stopped task keeps its Stopped status; only the end time is written.
                 if (db.GetTaskStatus(deploymentTaskID) != Convert.ToInt32(DeploymentTaskStatus.Stopped))
                 {
                     db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.CompletedError, DateTime.Now);
                 }
                 else
                 {
-                    db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.CompletedError, DateTime.Now);
+                    db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.Stopped, DateTime.Now);
                 }
             }
             else
-                db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.Completed, DateTime.Now);
+                db.UpdateProgress(deploymentTaskID, db.GetTaskStatus(deploymentTaskID) != Convert.ToInt32(DeploymentTaskStatus.Stopped) ? (int)DeploymentTaskStatus.Completed : (int)DeploymentTaskStatus.Stopped, DateTime.Now);
+        }
+
+        private static bool ExpiresBefore(string expirationDate, DateTime limit)
+        {
+            DateTime expires;
+            return DateTime.TryParseExact(expirationDate, expirationDate.IndexOf("Z") != -1 ? "yyyyMMddHHmmssZ" : "yyyyMMddHHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out expires) && expires < limit;
         }
 
         #endregion
