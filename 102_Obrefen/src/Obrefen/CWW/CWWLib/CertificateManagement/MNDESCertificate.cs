@@ -51,7 +51,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
 						    result = certificateCollection.Export(X509ContentType.Pkcs7);
 							ErrorLog.getVerboseInstance().logVerboseInfo(@"MSNDESCertificate -> GetCertificate - X509Certificate2Collection  response set if IsIncludeChain", logSource);
 						}
-						Status = true;
+						Status = result != null;
                     }
                     else
                     {
@@ -334,6 +334,12 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
             enrollmentResponse.Decode(data);
 
             enrollmentResponse.CheckSignature(caChain, true);
+            // A signer certificate carried in the response must be one of the CA chain's, matched by
+            // thumbprint; without one, CheckSignature has already taken the signer from the chain.
+            if (enrollmentResponse.SignerInfos.Cast<SignerInfo>().Any(si => si.Certificate != null && caChain.Find(X509FindType.FindByThumbprint, si.Certificate.Thumbprint, false).Count == 0))
+            {
+                throw new CryptographicException("Response signer certificate is not part of the CA chain.");
+            }
 
             IEnumerable<CryptographicAttributeObject> atts = enrollmentResponse.SignerInfos
                                                 .Cast<SignerInfo>()
