@@ -283,7 +283,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
         private void UpdateApplyCertTaskEventStatus(int taskId, int intCompletedPrinters, int resultStatus, DeploymentTaskStatus deploymentTaskStatus)
         {
             EventStatsDB esDB = new EventStatsDB(Dsn);
-            IDataReader dr = esDB.GetLastRun(EventName);
+            using (IDataReader dr = esDB.GetLastRun(EventName))
             // If no previous run exists for EventName, nothing is updated. The
             // deploymentTaskStatus argument is not written.
             if (dr.Read())
