@@ -86,7 +86,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                         ckSelfSignedCertificateRequest.HashAlgorithm = Convert.ToInt16(dataSourceData["HashAlgorithm"].ToString()) == 1 ? "sha256WithRSAEncryption" : "sha1WithRSAEncryption";
                     }
                     //Get the list of printers selected
-                    IDataReader printerSourceData = certificateManagementDB.GetPrintersByTaskID(deploymentTaskID);
+                    using (IDataReader printerSourceData = certificateManagementDB.GetPrintersByTaskID(deploymentTaskID))
                     while (printerSourceData.Read() == true)
                     {
                         signRequest = new CertificateManager.SignRequest();
@@ -180,7 +180,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                             // cdt_DeviceExpires = 30 gives 20 < 30, so the printer is queued. A
                             // date equal to DateTime.MinValue is treated as no date and never
                             // queues the printer.
-                            if (certificateDeploymentType == CertificateDeploymentType.AddConfigure && httpExpirydate.Value != DateTime.MinValue && (httpExpirydate.Value - DateTime.Now).TotalDays < Convert.ToInt32(dataSourceData["cdt_DeviceExpires"]))
+                            if (certificateDeploymentType == CertificateDeploymentType.AddConfigure && httpExpirydate.HasValue && httpExpirydate.Value != DateTime.MinValue && (httpExpirydate.Value - DateTime.Now).TotalDays < Convert.ToInt32(dataSourceData["cdt_DeviceExpires"]))
                             {
                                 //Process the device if certificate is expiring in given number of days
                                 signRequests.Add(signRequest);
@@ -198,7 +198,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                             // The three checks here are independent and each has its own else. For
                             // a single deployment type, one check can queue the printer while
                             // another adds it to printerIdsProcessed in the same pass.
-                            if (certificateDeploymentType == CertificateDeploymentType.AddCertConfig8021x && licEnd8021x.Value != DateTime.MinValue && (licEnd8021x.Value - DateTime.Now).TotalDays < Convert.ToInt32(dataSourceData["cdt_DeviceExpires"]))
+                            if (certificateDeploymentType == CertificateDeploymentType.AddCertConfig8021x && licEnd8021x.HasValue && licEnd8021x.Value != DateTime.MinValue && (licEnd8021x.Value - DateTime.Now).TotalDays < Convert.ToInt32(dataSourceData["cdt_DeviceExpires"]))
                             {
                                 //Process the device if certificate is expiring in given number of days
                                 signRequests.Add(signRequest);
@@ -214,8 +214,8 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                             if (certificateDeploymentType == CertificateDeploymentType.AddCertConfigureHTTPS8021x)
                             {
                                 //check the certificate if they are expiring
-                                if ((httpExpirydate.Value != DateTime.MinValue && (httpExpirydate.Value - DateTime.Now).TotalDays < Convert.ToInt32(dataSourceData["cdt_DeviceExpires"])) || 
-                                    (licEnd8021x.Value != DateTime.MinValue && (licEnd8021x.Value - DateTime.Now).TotalDays < Convert.ToInt32(dataSourceData["cdt_DeviceExpires"])))
+                                if ((httpExpirydate.HasValue && httpExpirydate.Value != DateTime.MinValue && (httpExpirydate.Value - DateTime.Now).TotalDays < Convert.ToInt32(dataSourceData["cdt_DeviceExpires"])) || 
+                                    (licEnd8021x.HasValue && licEnd8021x.Value != DateTime.MinValue && (licEnd8021x.Value - DateTime.Now).TotalDays < Convert.ToInt32(dataSourceData["cdt_DeviceExpires"])))
                                 {
                                     //Process the device if certificate is expiring in given number of days
                                     signRequests.Add(signRequest);
