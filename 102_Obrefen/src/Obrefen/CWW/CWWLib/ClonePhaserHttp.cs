@@ -19,11 +19,17 @@ namespace Obrefen.CWW.CWWLib
             postUrl = "";
 
             status = HttpStatusCode.Unused;
-            if (sourceHost.IndexOf(":") >= 0)
+            // An IPv6 host comes bracketed, with its port after the bracket; the loop below
+            // brackets it again.
+            if (sourceHost.StartsWith("[") && sourceHost.IndexOf("]") > 0)
+            {
+                sourceHost = sourceHost.Substring(1, sourceHost.IndexOf("]") - 1);
+            }
+            else if (sourceHost.IndexOf(":") >= 0 && sourceHost.IndexOf(":") == sourceHost.LastIndexOf(":"))
             {                
                 sourceHost = sourceHost.Substring(0, sourceHost.IndexOf(":"));
             }
-            Uri targetUri = new Uri(string.Format("https://{0}/{1}", sourceHost, URLClonePhaser));
+            Uri targetUri = null;
 
             Device dev = new Device();
 
