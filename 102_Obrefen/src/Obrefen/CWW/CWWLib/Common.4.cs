@@ -1018,7 +1018,7 @@ namespace Obrefen.CWW.CWWLib
                 return false;
             }
 
-            Regex testDomainName = new Regex(@"^[0-9a-zA-Z]([-.\w\s]*[0-9a-zA-Z])*(:(0-9)*)*(\/?)([a-zA-Z0-9\-\.\?\,\'\/\\\+&amp;%\$#_]*)?$"); //DM Fix to add support for requirement on URLs for device com log files. 9/8/2017
+            Regex testDomainName = new Regex(@"^[0-9a-zA-Z]([-.\w\s]*[0-9a-zA-Z])?(:(0-9)*)*(\/?)([a-zA-Z0-9\-\.\?\,\'\/\\\+&amp;%\$#_]*)?$"); //DM Fix to add support for requirement on URLs for device com log files. 9/8/2017
 
             return testDomainName.IsMatch(strDomainNameToValidate);
         }
@@ -1046,7 +1046,7 @@ namespace Obrefen.CWW.CWWLib
                 }
             }
 
-            Regex testDomainNameSMB = new Regex(@"^([a-zA-Z0-9](([a-zA-Z0-9\-]*[a-zA-Z0-9])*([a-zA-Z0-9_]*[a-zA-Z0-9])*)*)(\.([a-zA-Z0-9](([a-zA-Z0-9\-]*[a-zA-Z0-9])*([a-zA-Z0-9_]*[a-zA-Z0-9])*)*))*$");
+            Regex testDomainNameSMB = new Regex(@"^([a-zA-Z0-9]((-+|_+)?[a-zA-Z0-9])*)(\.([a-zA-Z0-9]((-+|_+)?[a-zA-Z0-9])*))*$");
             return testDomainNameSMB.IsMatch(strDomainNameToValidate);
         }
 
