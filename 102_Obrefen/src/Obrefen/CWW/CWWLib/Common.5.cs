@@ -89,7 +89,7 @@ namespace Obrefen.CWW.CWWLib
         /// <returns>True if the string passed in is IPv6 address. False otherwise.</returns>
         public static bool isIPv6Address(string ipAddress)
         {
-            Regex regEx = new Regex("^([0-9a-fA-F]{0,4})");
+            Regex regEx = new Regex("^([0-9a-fA-F]{0,4}|[0-9]{1,3}(\\.[0-9]{1,3}){3})$");
 
             if (string.IsNullOrEmpty(ipAddress)) return false;
             else if (isIPAddress(ipAddress)) return false;
@@ -103,8 +103,9 @@ namespace Obrefen.CWW.CWWLib
                 }
             }
             string[] strParts = ipAddress.Split(':');
-            // Groups are counted by splitting on ':'. More than 8 groups is rejected.
-            if (strParts.Length > 8)
+            // Groups are counted by splitting on ':'. More than 8 groups is rejected, and so is
+            // text with fewer than two colons, which no IPv6 address has.
+            if (strParts.Length > 8 || strParts.Length < 3)
             {
                 return false;
             }
@@ -205,10 +206,10 @@ namespace Obrefen.CWW.CWWLib
                 regexOpt = RegexOptions.IgnoreCase;
             }
 
-            Regex regexStringOnly = new Regex("^" + strValue + "$", regexOpt);
-            Regex regexStringFirst = new Regex("^" + strValue + strDelimiter, regexOpt);
-            Regex regexStringLast = new Regex(strDelimiter + strValue + "$", regexOpt);
-            Regex regexStringMiddle = new Regex(strDelimiter + strValue + strDelimiter, regexOpt);
+            Regex regexStringOnly = new Regex("^" + Regex.Escape(strValue) + "$", regexOpt);
+            Regex regexStringFirst = new Regex("^" + Regex.Escape(strValue) + strDelimiter, regexOpt);
+            Regex regexStringLast = new Regex(strDelimiter + Regex.Escape(strValue) + "$", regexOpt);
+            Regex regexStringMiddle = new Regex(strDelimiter + Regex.Escape(strValue) + strDelimiter, regexOpt);
 
             // The replacements run in this order: whole list, first entry, last entry, middle
             // entries. Each step works on the previous step's result. Null or empty inputs return
@@ -244,9 +245,9 @@ namespace Obrefen.CWW.CWWLib
             switch (eventType)
             {
                 case EventType.Status: //Legacy.
-                    // For Status, the name becomes "Status", or empty when eventName already
-                    // contains "Status". The incoming name is not kept.
-                    strMainName = strMainName.Contains("Status") ? string.Empty : "Status";
+                    // For Status, a name that already contains "Status" is kept; any other
+                    // name becomes "Status", the legacy system event's name.
+                    strMainName = strMainName.Contains("Status") ? strMainName : "Status";
                     className += "SchedStatus";
                     if (strMainName.Contains("-"))
                     {
