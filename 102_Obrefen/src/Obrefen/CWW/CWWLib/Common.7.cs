@@ -287,6 +287,7 @@ namespace Obrefen.CWW.CWWLib
                     // replaces Unused. An unreachable host leaves statusCode as Unused because it
                     // has no response.
                     statusCode = ((HttpWebResponse)webEx.Response).StatusCode;
+                    ((HttpWebResponse)webEx.Response).Close();
                 }
                 // // If calling from the intranet, typically we will get "ProtocolError"
                 // with the status code "407 (Proxy Authentication Required), which is a
