@@ -99,7 +99,7 @@ namespace Obrefen.CWW.CWWLib
 			// A computer whose name matches the local machine name, ignoring case, is flagged
 			// local. Its stored IP is replaced with the loopback address, so later calls reach it
 			// locally.
-			if( m_name.Equals( System.Environment.MachineName, StringComparison.InvariantCultureIgnoreCase ) )
+			if( null != m_name && m_name.Equals( System.Environment.MachineName, StringComparison.InvariantCultureIgnoreCase ) )
 			{
 				m_isLocal = true;
 				m_ipAddress = "127.0.0.1";
@@ -986,6 +986,7 @@ namespace Obrefen.CWW.CWWLib
 			}
 
 			intNewServerID = DB.getComputerIDByName( strServerName );
+			bool isNewServer = ( intNewServerID == 0 );
 			// A server that is new is inserted with Winnt4 as a placeholder OS type until
 			// discovery fills in the real one. A server that already exists is switched to managed
 			// status, and its stored IP is reconciled against DNS.
@@ -1007,9 +1008,9 @@ namespace Obrefen.CWW.CWWLib
 			int numQueuesExamined;
 			int numQueuesAdded;
 			// Discovery of the server is started only if its queues could be enumerated. Otherwise
-			// the computer row is deleted and false is returned. This applies whether the row was
-			// just inserted or already existed. strErrorEnumString keeps the value set by
-			// updateServerQueues.
+			// false is returned: the computer row is deleted if it was just inserted here, and
+			// an existing row is demoted from managed again. strErrorEnumString keeps the value
+			// set by updateServerQueues.
 			if( queue.updateServerQueues( intNewServerID, useThreads, false, out strErrorEnumString, out numQueuesExamined, out numQueuesAdded ) )
 			{
 				objDisc.AddComputerAsync( true, strServerName, "" );
@@ -1022,7 +1023,10 @@ namespace Obrefen.CWW.CWWLib
 				try
 				{
 					ComputersDB db = new ComputersDB( GS.Dsn );
-					db.deleteComputer( intNewServerID );
+					if( isNewServer )
+						db.deleteComputer( intNewServerID );
+					else
+						db.demoteFromManaged( intNewServerID );
 				}
 				catch( ArgumentException ex )
 				{
