@@ -835,7 +835,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
                         res.Add(CreateResult(DeviceProperty.ChargebackPricesColor, CommunicationResponse.CompConfigNotMatched, ConfigurationResult.NotSupported, OldChargebackPerColor, newChargebackPerColor));
                     }
                 }
-                if (printControls.JobLimitsServerUrlEnabled)
+                if (printControls.JobLimitsServerUrlEnabled && isNetworkPrinter && assetService != null)
                 {
                     Discovery.WebProxyService.Access.JobLimitsSettings jl = assetService.PrintControlService.GetPrintControlUrlAndTimeOut();
                     // A null reply means the device does not support job limits. The result is
@@ -854,7 +854,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
                     }
                 }//end for PrintControlUrl
 
-                if (printControls.JobLimitsServerTimeoutEnabled) {
+                if (printControls.JobLimitsServerTimeoutEnabled && isNetworkPrinter && assetService != null) {
 
                     Discovery.WebProxyService.Access.JobLimitsSettings jl = assetService.PrintControlService.GetPrintControlUrlAndTimeOut();
                     if (jl == null)
@@ -2485,6 +2485,14 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             if (mobilePrint.IsMobilePrintEnabled)
             {
                 bool oldMobilePrintState = mid.IsMobilePrint;
+                if (bCompCheck)
+                {
+                    if (oldMobilePrintState == mobilePrint.IsMobilePrintValue)
+                        res.Add(CreateResult(DeviceProperty.MobilePrint, CommunicationResponse.NoCommunicationResponse, ConfigurationResult.Successful, oldMobilePrintState.ToString(), oldMobilePrintState.ToString()));
+                    else
+                        res.Add(CreateResult(DeviceProperty.MobilePrint, CommunicationResponse.CompConfigNotMatched, ConfigurationResult.NotSupported, oldMobilePrintState.ToString(), mobilePrint.IsMobilePrintValue.ToString()));
+                    return res;
+                }
                 mid.IsMobilePrint = mobilePrint.IsMobilePrintValue;
                 res.Add(new ConfigSetResult(DeviceProperty.MobilePrint, ConfigurationResult.Successful, oldMobilePrintState, mobilePrint.IsMobilePrintValue, DateTime.Now, CommunicationResponse.NoCommunicationResponse, Discovery.ConfigSet.SnmpResponse.NoSnmpResponse, 0, null, null));
 
