@@ -316,10 +316,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             sql.AppendLine("SupportLink = @SupportLink,");
             sql.AppendLine("DateUploaded = @DateUploaded,");
             sql.AppendLine("EIPActionMode = @EIPActionMode");
-            // The update is keyed by EIPWebletsID alone, not by the condition used in the
-            // existence test above.
+            // The update is keyed by the same condition used in the existence test above.
             sql.AppendLine("WHERE");
-            sql.AppendLine("	EIPWebletsID = @EIPWebletsID");
+            sql.AppendLine("	((EIPWebletsID = @EIPWebletsID AND EntityID=@EntityID) OR (EntityID=@EntityID AND Name=@Name AND EIPActionMode=@EIPActionMode ))");
             sql.AppendLine("END");
             string strSql = "";
             SecurityCommonDb.FormatString(out strSql, sql.ToString());
@@ -407,7 +406,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
             sql.AppendLine("DateUploaded = @DateUploaded,");
             sql.AppendLine("EIPActionMode = @EIPActionMode");
             sql.AppendLine("WHERE");
-            sql.AppendLine("	EIPWebletsID = @EIPWebletsID");
+            sql.AppendLine("	((EIPWebletsID = @EIPWebletsID AND EntityID=@EntityID) OR (EntityID=@EntityID AND Name=@Name AND EIPActionMode=@EIPActionMode ))");
             sql.AppendLine("END");
             string strSql = "";
             // The query text is passed through FormatString before it runs, and every value still
