@@ -132,9 +132,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
     {
         public static MobilePrint GetByPrinterID(long printerid, CommunicationSystem comm)
         {
-            // Returns an instance with only the communication system set; printerid is not used
-            // and nothing is loaded.
-            MobilePrint m = new MobilePrint(comm);
+            // Returns an instance loaded from the device for the given printer.
+            MobilePrint m = new MobilePrint(printerid, comm);
             return m;
         }
 
