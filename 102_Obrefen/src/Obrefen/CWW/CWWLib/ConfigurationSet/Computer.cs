@@ -255,10 +255,11 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
         /// </summary>
         protected virtual void LoadFromDB()
         {
-            // The connection is created inline and is not itself in a using block. It is closed
-            // explicitly after the reader is done.
+            // The connection is in its own using block, so it is disposed even if loading throws.
+            // It is also closed explicitly after the reader is done.
+            using (SqlConnection conn = new SqlConnection(Common.getDSN()))
             using (SqlCommand cmd = new SqlCommand("select * from Computers where c_ComputersID = @c_ComputersID",
-            new SqlConnection(Common.getDSN())))
+            conn))
             {
                 cmd.CommandType = CommandType.Text;
                 cmd.Parameters.Add("@c_ComputersID", SqlDbType.Int).Value = _c_ComputersID;
@@ -376,7 +377,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
 SELECT @@Identity";
 
 
-            using (SqlCommand cmd = new SqlCommand(SQL, new SqlConnection(Common.getDSN())))
+            using (SqlConnection conn = new SqlConnection(Common.getDSN()))
+            using (SqlCommand cmd = new SqlCommand(SQL, conn))
             {
 
                 cmd.CommandType = CommandType.Text;
@@ -501,7 +503,8 @@ SELECT @@Identity";
             // the out parameter is assigned before any database work.
             computerAgentList = new List<Computer>();
 
-            using (SqlCommand cmd = new SqlCommand("select * from Computers", new SqlConnection(Common.getDSN())))
+            using (SqlConnection conn = new SqlConnection(Common.getDSN()))
+            using (SqlCommand cmd = new SqlCommand("select * from Computers", conn))
             {
                 cmd.CommandType = CommandType.Text;
                 cmd.Connection.Open();
