@@ -16,6 +16,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
         /// </summary>
         private static Dictionary<Guid, ConfigSetRunData> _dataMap = new Dictionary<Guid, ConfigSetRunData>();
 
+        private static readonly object _dataMapLock = new object();
+
         /// <summary>
         /// initialize a ConfigSetRunData to an RunID
         /// </summary>
@@ -23,15 +25,18 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
         {
             // Re-initializing an existing run replaces its data with a fresh, empty instance
             // rather than keeping the old one.
-            if (_dataMap.ContainsKey(runId))
+            lock (_dataMapLock)
             {
-                _dataMap[runId] = new ConfigSetRunData(runId);
+                if (_dataMap.ContainsKey(runId))
+                {
+                    _dataMap[runId] = new ConfigSetRunData(runId);
+                }
+                else
+                {
+                    _dataMap.Add(runId, new ConfigSetRunData(runId));
+                }
+                return _dataMap[runId];
             }
-            else
-            {
-                _dataMap.Add(runId, new ConfigSetRunData(runId));
-            }
-            return _dataMap[runId];
         }
         
         /// <summary>
@@ -40,9 +45,12 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
         public static void CleanRun(Guid runId)
         {
             // Removing an unknown run ID does nothing, so calling this twice is harmless.
-            if (_dataMap.ContainsKey(runId))
+            lock (_dataMapLock)
             {
-                _dataMap.Remove(runId);
+                if (_dataMap.ContainsKey(runId))
+                {
+                    _dataMap.Remove(runId);
+                }
             }
         }
 
@@ -52,11 +60,14 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
         public static ConfigSetRunData GetDataByRunID(Guid runId) {
             // Returns null rather than throwing for an unknown or already cleaned run, so callers
             // must check the result.
-            if (_dataMap.ContainsKey(runId))
+            lock (_dataMapLock)
             {
-                return _dataMap[runId];
+                if (_dataMap.ContainsKey(runId))
+                {
+                    return _dataMap[runId];
+                }
+                return null;
             }
-            return null;
         }
     }
 
