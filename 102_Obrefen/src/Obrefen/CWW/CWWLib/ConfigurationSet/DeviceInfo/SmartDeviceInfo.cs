@@ -133,7 +133,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.DeviceInfo
                                 value.Description = entry.prtChannelProtocolVersion;
                                 // Information is shown only when both it and the protocol version
                                 // are non-empty. Otherwise Parameters becomes the literal "[1]".
-                                if (entry.prtChannelInformation != null && entry.prtChannelInformation.Length > 0 && entry.prtChannelProtocolVersion.Length > 0) {
+                                if (entry.prtChannelInformation != null && entry.prtChannelInformation.Length > 0 && !string.IsNullOrEmpty(entry.prtChannelProtocolVersion)) {
                                     value.Parameters = entry.prtChannelInformation;
                                 }
                                 else
@@ -812,7 +812,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.DeviceInfo
                 returnVal += _LangObj.getString(_LangID, "SDE_SERVICE_NOT_ENABLED") + ", ";
 
             // Drops the ", " left after the last phrase appended above.
-            return returnVal.Substring(0, returnVal.Length - 2);
+            return returnVal.Length >= 2 ? returnVal.Substring(0, returnVal.Length - 2) : returnVal;
         }
 
         /// <summary>
