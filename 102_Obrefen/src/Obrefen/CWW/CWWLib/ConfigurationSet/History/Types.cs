@@ -86,9 +86,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.History
                     alert.AlertHistory.time = Obrefen.CWW.CWWLib.Common.getDBInt64(rdr, "pah_Time");
                     alert.AlertHistory.index = Obrefen.CWW.CWWLib.Common.getDBInt32(rdr, "pah_index");
                     alert.AlertHistory.severityLevel = Obrefen.CWW.CWWLib.Common.getDBInt32(rdr, "pah_severityLevel");
-                    // The code field is filled from the pah_severityLevel column, so code and
-                    // severityLevel always hold the same value.
-                    alert.AlertHistory.code = Obrefen.CWW.CWWLib.Common.getDBInt32(rdr, "pah_severityLevel");
+                    // The code field is filled from the pah_code column.
+                    alert.AlertHistory.code = Obrefen.CWW.CWWLib.Common.getDBInt32(rdr, "pah_code");
                     alert.AlertHistory.subUnit = Obrefen.CWW.CWWLib.Common.getDBInt32(rdr, "pah_subUnit");
                     alert.AlertHistory.subUnitIndex = Obrefen.CWW.CWWLib.Common.getDBInt32(rdr, "pah_subUnitIndex");
                     alert.AlertHistory.trainingLevel = Obrefen.CWW.CWWLib.Common.getDBInt32(rdr, "pah_trainingLevel");
