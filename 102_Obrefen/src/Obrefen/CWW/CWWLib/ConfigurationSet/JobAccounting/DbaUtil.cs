@@ -216,7 +216,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
                 // No sysObjectID row, or an empty value, leaves the stored config untouched.
                 if (!string.IsNullOrEmpty(sysObjectID))
                 {
-                    Config.ProtocolSupportedSysObjectIDsDB ppjumpDSN = new Config.ProtocolSupportedSysObjectIDsDB(gs.Dsn);
+                    Config.ProtocolSupportedSysObjectIDsDB ppjumpDSN = new Config.ProtocolSupportedSysObjectIDsDB(gs.DiscoDsn);
                     Obrefen.CWW.DiscoveryDb.Entities.ProtocolSupportedSysObjectIDs ppjump = ppjumpDSN.GetBySysObjectID(sysObjectID);
                     if (ppjump.JBASupported)
                     {
