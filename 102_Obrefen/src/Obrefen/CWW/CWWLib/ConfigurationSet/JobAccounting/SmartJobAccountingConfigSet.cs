@@ -111,6 +111,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
                 // child reference.
                 if (_JobAccountingOptsID == Guid.Empty) { _JobAccountingOptsID = System.Guid.NewGuid(); }
                 if (_JobValidOptsID == Guid.Empty) { _JobValidOptsID = System.Guid.NewGuid(); }
+                if (_JobAccountingID == Guid.Empty) { _JobAccountingID = System.Guid.NewGuid(); }
 
                 SaveToDB();
             }
