@@ -166,7 +166,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Other
 
                 _ResetCopySendTimeoutEnabled = copyService.ResetCopySendTimeoutInSecondsIsSupported;
                 if (_ResetCopySendTimeoutEnabled)
-                    _ResetCopySendTimeoutValue = copyService.ResetCopyTimeoutInSeconds;
+                    _ResetCopySendTimeoutValue = copyService.ResetCopySendTimeoutInSeconds;
 
                 _ResetCopyTimeoutEnabled = copyService.ResetCopyTimeoutInSecondsIsSupported;
                 if (_ResetCopyTimeoutEnabled)
