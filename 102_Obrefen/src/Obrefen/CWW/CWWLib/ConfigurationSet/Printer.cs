@@ -1927,7 +1927,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
             // the same effect as a WHERE filter for an inner join.
             string sqlSelect = "select P.*,P2.p2_ServicePlanMode,P2.p2_LowSupplyWarning,P2.p2_discoveryProtocol from [dbo].[Printer] P inner join [dbo].[Printer2] P2 on p.p_printerID = p2.p2_printerID and P.p_printerID = @p_printerID";
             
-            using (SqlCommand command = new SqlCommand(sqlSelect, new SqlConnection(_ConnectionString)))
+            using (SqlConnection connection = new SqlConnection(_ConnectionString))
+            using (SqlCommand command = new SqlCommand(sqlSelect, connection))
             {
                 command.CommandType = System.Data.CommandType.Text;
                 // The value is bound as a parameter, so the id is never concatenated into the SQL
@@ -2613,7 +2614,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
             // the builder text itself.
             SecurityCommonDb.FormatString(out sqlIdentityx, sqlIdentity.ToString(), true);
 
-           using (SqlCommand command = new SqlCommand(sqlIdentityx, new SqlConnection(_ConnectionString)))
+           using (SqlConnection connection = new SqlConnection(_ConnectionString))
+           using (SqlCommand command = new SqlCommand(sqlIdentityx, connection))
             {
                 command.CommandType = System.Data.CommandType.Text;
                 command.Parameters.Add("@p_printerID", System.Data.SqlDbType.Int).Value = _p_printerID;
@@ -2791,9 +2793,10 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
         public static System.Collections.Generic.List<Printer> GetListByp_ipAddress(string p_ipaddress)
         {
             System.Collections.Generic.List<Printer> list = new System.Collections.Generic.List<Printer>();
-            // This query reads only the Printer table. The rows are passed to the same
-            // SetFromDataReader that the joined load uses.
-            using (SqlCommand command = new SqlCommand("select * from [dbo].[Printer] where p_ipAddress = @p_ipAddress", new SqlConnection(Common.getDSN())))
+            // This query reads the Printer table with its Printer2 columns. The rows are passed to
+            // the same SetFromDataReader that the joined load uses.
+            using (SqlConnection connection = new SqlConnection(Common.getDSN()))
+            using (SqlCommand command = new SqlCommand("select P.*,P2.p2_ServicePlanMode,P2.p2_LowSupplyWarning,P2.p2_discoveryProtocol from [dbo].[Printer] P left join [dbo].[Printer2] P2 on P.p_printerID = P2.p2_printerID where P.p_ipAddress = @p_ipAddress", connection))
             {
 
                 command.CommandType = System.Data.CommandType.Text;
