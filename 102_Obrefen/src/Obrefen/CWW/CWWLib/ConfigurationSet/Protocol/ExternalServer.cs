@@ -641,15 +641,15 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
         }
         /// <summary>
-        /// Copies every setting from source to dest, including IsNew and LdapServerIndex. The
+        /// Copies every setting from source to dest, including LdapServerIndex, and marks dest as new. The
         /// record ID is not copied, so dest keeps the new ID its caller gave it. A field added to
         /// ExternalServerLdap must also be added here, or copied sets will silently drop it.
         /// </summary>
         protected void CopyLdapServer(ExternalServerLdap source, ExternalServerLdap dest)
         {
-            // IsNew is carried over so that dest is saved the same way (insert or update) the
-            // source would have been.
-            dest.IsNew = source.IsNew;
+            // dest lives under a fresh ID with no stored record yet, so it must be inserted
+            // when saved.
+            dest.IsNew = true;
             dest.LdapServerIndex = source.LdapServerIndex;
             // copy the fields into the dest server..
             dest.DNSNameEnabled = source.DNSNameEnabled;
