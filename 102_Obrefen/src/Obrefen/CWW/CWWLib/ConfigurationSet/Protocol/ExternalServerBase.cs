@@ -377,7 +377,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 			// A positive PolicyID takes precedence over _ExternalServerID. The stored procedure is
 			// called with only @PolicyID, and the GUID is ignored. Zero or a negative PolicyID
 			// falls back to the text query by ExternalServerID.
-			using (SqlCommand cmd = new SqlCommand(sSQL, new SqlConnection(_ConnectionString)))
+			using (SqlConnection conn = new SqlConnection(_ConnectionString))
+			using (SqlCommand cmd = new SqlCommand(sSQL, conn))
 			{
 				if (PolicyID > 0)
 				{
@@ -639,7 +640,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 			// The command runs the text produced by FormatString into SQL, not the builder
 			// contents directly.
 			MimeZo.SecurityProvider.SecurityCommonDb.FormatString(out SQL, sSP.ToString(), true);
-			using (SqlCommand cmd = new SqlCommand(SQL, new SqlConnection(_ConnectionString)))
+			using (SqlConnection conn = new SqlConnection(_ConnectionString))
+			using (SqlCommand cmd = new SqlCommand(SQL, conn))
 			{
 				// setup the command to execute the batch as text
 				cmd.CommandType = System.Data.CommandType.Text;
