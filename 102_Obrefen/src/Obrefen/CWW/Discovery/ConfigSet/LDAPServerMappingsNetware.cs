@@ -17,6 +17,8 @@ namespace Obrefen.CWW.Discovery.ConfigSet
 
         public bool LDAPBusinessPhoneIsReadOnly { get; set; }
 
+        public bool LDAPBusinessPhoneIsSupported { get; set; }
+
         public string LDAPCity { get; set; }
 
         public bool LDAPCityIsReadOnly { get; set; }

@@ -844,7 +844,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 				if (_MappingsBusinessAddressEnabled)
 					_MappingsBusinessAddressValue = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsExchange.LDAPBusinessAddress;
 
-				_MappingsBusinessPhoneEnabled = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsExchange.LDAPBusinessAddressIsSupported;
+				_MappingsBusinessPhoneEnabled = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsExchange.LDAPBusinessPhoneIsSupported;
 				if (_MappingsBusinessPhoneEnabled)
 					_MappingsBusinessPhoneValue = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsExchange.LDAPBusinessPhone;
 
@@ -902,7 +902,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 				if (_MappingsBusinessAddressEnabled)
 					_MappingsBusinessAddressValue = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsDomino.LDAPBusinessAddress;
 
-				_MappingsBusinessPhoneEnabled = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsDomino.LDAPBusinessAddressIsSupported;
+				_MappingsBusinessPhoneEnabled = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsDomino.LDAPBusinessPhoneIsSupported;
 				if (_MappingsBusinessPhoneEnabled)
 					_MappingsBusinessPhoneValue = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsDomino.LDAPBusinessPhone;
 
@@ -960,7 +960,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 				if (_MappingsBusinessAddressEnabled)
 					_MappingsBusinessAddressValue = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsNetware.LDAPBusinessAddress;
 
-				_MappingsBusinessPhoneEnabled = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsNetware.LDAPBusinessAddressIsSupported;
+				_MappingsBusinessPhoneEnabled = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsNetware.LDAPBusinessPhoneIsSupported;
 				if (_MappingsBusinessPhoneEnabled)
 					_MappingsBusinessPhoneValue = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsNetware.LDAPBusinessPhone;
 
@@ -1018,7 +1018,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 				if (_MappingsBusinessAddressEnabled)
 					_MappingsBusinessAddressValue = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsADS.LDAPBusinessAddress;
 
-				_MappingsBusinessPhoneEnabled = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsADS.LDAPBusinessAddressIsSupported;
+				_MappingsBusinessPhoneEnabled = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsADS.LDAPBusinessPhoneIsSupported;
 				if (_MappingsBusinessPhoneEnabled)
 					_MappingsBusinessPhoneValue = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsADS.LDAPBusinessPhone;
 
@@ -1076,7 +1076,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 				if (_MappingsBusinessAddressEnabled)
 					_MappingsBusinessAddressValue = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsNetscape.LDAPBusinessAddress;
 
-				_MappingsBusinessPhoneEnabled = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsNetscape.LDAPBusinessAddressIsSupported;
+				_MappingsBusinessPhoneEnabled = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsNetscape.LDAPBusinessPhoneIsSupported;
 				if (_MappingsBusinessPhoneEnabled)
 					_MappingsBusinessPhoneValue = ldapDirectoryService.LdapMultipleMappingsService.LDAPServerMappingsNetscape.LDAPBusinessPhone;
 
