@@ -732,6 +732,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 		_WPAWPA2EAPMagicWordValue = d.WPAWPA2EAPMagicWordValue;
 		_WPAWPA2EnterpriseDeviceCertificateEnabled = d.WPAWPA2EnterpriseDeviceCertificateEnabled;
 		_WPAWPA2EnterpriseDeviceCertificateValue = d.WPAWPA2EnterpriseDeviceCertificateValue;
+		_WPSNameEnabled = d.WPSNameEnabled;
+		_WPSNameValue = d.WPSNameValue;
 			
 		}
 	}
