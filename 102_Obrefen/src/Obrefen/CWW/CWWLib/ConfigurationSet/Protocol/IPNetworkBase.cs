@@ -240,13 +240,11 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                // Change tracking for strings runs only when both the stored and the incoming
-                // value are non-null. Going from null to text, or from text to null, never sets
-                // _Changed, even though the field itself changes.
-                if (this._ManualAddressValue != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._ManualAddressValue));
-                // The assignment sits outside the if, so nulls are still stored. Only the change
-                // flag is skipped in those cases.
+                // Change tracking runs whenever either the stored or the incoming value is
+                // non-null, so going from null to text, or from text to null, sets _Changed.
+                if (this._ManualAddressValue != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._ManualAddressValue));
+                // The assignment sits outside the if, so nulls are still stored.
                 this._ManualAddressValue = value;
             }
         }
@@ -314,10 +312,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                // Same null rule as ManualAddressValue: the first assignment of a name to a null
-                // field never marks the record changed.
-                if (this._IPv6DomainNameValue != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._IPv6DomainNameValue));
+                // Same rule as ManualAddressValue: going from null to a name, or back, sets _Changed.
+                if (this._IPv6DomainNameValue != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6DomainNameValue));
                 this._IPv6DomainNameValue = value;
             }
         }
@@ -353,8 +350,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             {
                 // DNS server values are stored as raw strings with no address validation. Only
                 // exact text equality decides whether the record counts as changed.
-                if (this._IPv6PreferredDNSServerValue != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._IPv6PreferredDNSServerValue));
+                if (this._IPv6PreferredDNSServerValue != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6PreferredDNSServerValue));
                 this._IPv6PreferredDNSServerValue = value;
             }
         }
@@ -388,8 +385,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                if (this._IPv6AlternateDNSServer1Value != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._IPv6AlternateDNSServer1Value));
+                if (this._IPv6AlternateDNSServer1Value != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6AlternateDNSServer1Value));
                 this._IPv6AlternateDNSServer1Value = value;
             }
         }
@@ -423,8 +420,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                if (this._IPv6AlternateDNSServer2Value != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._IPv6AlternateDNSServer2Value));
+                if (this._IPv6AlternateDNSServer2Value != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6AlternateDNSServer2Value));
                 this._IPv6AlternateDNSServer2Value = value;
             }
         }
@@ -526,8 +523,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                if (this._BonjourServiceNameValue != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._BonjourServiceNameValue));
+                if (this._BonjourServiceNameValue != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._BonjourServiceNameValue));
                 this._BonjourServiceNameValue = value;
             }
         }
@@ -765,10 +762,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                // The three additional search domains are tracked separately. Each follows the
-                // null rule on its own, so clearing one to null leaves _Changed untouched.
-                if (this._AdditionalSearchDomainValue1 != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._AdditionalSearchDomainValue1));
+                // The three additional search domains are tracked separately.
+                if (this._AdditionalSearchDomainValue1 != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._AdditionalSearchDomainValue1));
                 this._AdditionalSearchDomainValue1 = value;
             }
         }
@@ -785,8 +781,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                if (this._AdditionalSearchDomainValue2 != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._AdditionalSearchDomainValue2));
+                if (this._AdditionalSearchDomainValue2 != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._AdditionalSearchDomainValue2));
                 this._AdditionalSearchDomainValue2 = value;
             }
         }
@@ -803,8 +799,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                if (this._AdditionalSearchDomainValue3 != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._AdditionalSearchDomainValue3));
+                if (this._AdditionalSearchDomainValue3 != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._AdditionalSearchDomainValue3));
                 this._AdditionalSearchDomainValue3 = value;
             }
         }
@@ -897,10 +893,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             get { return this._IPv6DefaultGatewayValue; }
             set
             {
-                // The gateway is a free-form string; the null rule applies as for the other string
-                // values.
-                if (this._IPv6DefaultGatewayValue != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._IPv6DefaultGatewayValue));
+                // The gateway is a free-form string, tracked as the other string values are.
+                if (this._IPv6DefaultGatewayValue != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6DefaultGatewayValue));
                 this._IPv6DefaultGatewayValue = value;
             }
         }
@@ -927,8 +922,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             get { return this._IPv6HostNameValue; }
             set
             {
-                if (this._IPv6HostNameValue != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._IPv6HostNameValue));
+                if (this._IPv6HostNameValue != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6HostNameValue));
                 this._IPv6HostNameValue = value;
             }
         }
@@ -1169,8 +1164,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             {
                 // The prefix is held as a string, not an int, so "24" and "024" count as different
                 // values and mark the record changed.
-                if (this._WiFiDirectIPV4AddPrefixValue != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._WiFiDirectIPV4AddPrefixValue));
+                if (this._WiFiDirectIPV4AddPrefixValue != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._WiFiDirectIPV4AddPrefixValue));
                 this._WiFiDirectIPV4AddPrefixValue = value;
             }
         }
@@ -1303,10 +1298,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             set
             {
 
-                // SSIDs are compared ordinally, so case or trailing spaces count as a change. A
-                // null SSID, on either side, is not tracked.
-                if (this._WirelessNameSSIDValue != null && value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !value.Equals(this._WirelessNameSSIDValue));
+                // SSIDs are compared ordinally, so case or trailing spaces count as a change.
+                if (this._WirelessNameSSIDValue != null || value != null)
+                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._WirelessNameSSIDValue));
                 this._WirelessNameSSIDValue = value;
 
             }
