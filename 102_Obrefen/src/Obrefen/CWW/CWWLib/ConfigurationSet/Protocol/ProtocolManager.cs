@@ -358,7 +358,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             if (ipNetwork.TelnetEnabled)
             {
                 if ((protocolService.TelnetService.EnabledIsReadOnly == false) || bConfigset)
-                    protocolService.TelnetService.Enabled = ipNetwork.TelnetEnabled;
+                    protocolService.TelnetService.Enabled = ipNetwork.TelnetValue;
             }
             if (ipNetwork.BroadcastEnabled)
             {
@@ -642,7 +642,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             if (otherNetwork.NetWareConnectionModeEnabled)
             {
                 if (protocolService.NetwareService.ConnectionModeIsReadOnly == false | bConfigset)
-                    protocolService.NetwareService.ConnectionMode = (NetwareConnectionMode)otherNetwork.MicrosoftNetworkingConnectionModeValue;
+                    protocolService.NetwareService.ConnectionMode = (NetwareConnectionMode)otherNetwork.NetWareConnectionModeValue;
             }
             if (otherNetwork.NetWareSapEnabled)
             {
@@ -1431,7 +1431,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
                 // the primary service.
                 if (protocolService.LdapDirectoryServices.IsAlternateLdapServersSupported)
                 {
-                    LdapMappingAlternateServersProtocolUpdateDevice(externalServerLdap, ref directoryService, bConfigset);
+                    if (directoryService != null)
+                        LdapMappingAlternateServersProtocolUpdateDevice(externalServerLdap, ref directoryService, bConfigset);
                 }
                 else
                 {
