@@ -83,9 +83,10 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             mCommunicationSystem = comm;         
         }
 
-        public EmbeddedFaxRule(Guid embeddedFaxID, int ruleNumber, CommunicationSystem comm)
+        public EmbeddedFaxRule(Guid embeddedFaxID, int ruleNumber, CommunicationSystem comm) : base(embeddedFaxID)
         {
             mCommunicationSystem = comm;         
+            RuleNumber = ruleNumber;
         }
         #endregion Constructors
 
