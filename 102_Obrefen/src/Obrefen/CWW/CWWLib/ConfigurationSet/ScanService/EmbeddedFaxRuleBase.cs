@@ -52,6 +52,12 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             // LoadFromDB takes the policy path only when PolicyID is greater than 0. With zero or
             // a negative PolicyID it looks up the empty rule id instead.
             LoadFromDB();
+            // When no row matches, the new rule keeps the given number and gets its own id.
+            if (this._IsNew)
+            {
+                this._EmbeddedFaxRuleID = Guid.NewGuid();
+                this._RuleNumber = ruleNumber;
+            }
         }
 
         /// <summary>
