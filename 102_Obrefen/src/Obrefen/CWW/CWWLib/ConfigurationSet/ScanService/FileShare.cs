@@ -342,8 +342,11 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             _EmbeddedFaxRuleRepService = _RepositoryService.EmbeddedFaxRuleRepository5;
         }
 
-        // Unlike the other loaders, there is no null or IsSupported check here, so a missing
-        // repository object throws.
+        // When the repository object is missing nothing is changed, so the fields keep their
+        // previous values.
+        if (_EmbeddedFaxRuleRepService == null)
+            return;
+
         _EnabledEnabled = _EmbeddedFaxRuleRepService.EnabledIsSupported;
         if (_EnabledEnabled) _EnabledValue = _EmbeddedFaxRuleRepService.Enabled;
 
