@@ -901,8 +901,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 
         /// <summary>
         /// Overwrites this instance's fields from a freshly fetched entry, bypassing the setters,
-        /// so _Changed is not touched. If no row matches, the fetched entry holds defaults and
-        /// IsNew stays true. PolicyID itself is not copied back.
+        /// so _Changed is not touched. If no row matches, IsNew stays true and this instance keeps
+        /// its own fields instead of the fetched defaults. PolicyID itself is not copied back.
         /// </summary>
         protected virtual void LoadFromDB()
         {
@@ -917,6 +917,12 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             // IsNew must be copied first-class: Save relies on the loaded state, and callers use
             // IsNew to tell a found row from an empty entry.
             this._IsNew = _FileShareBase.IsNew;
+            if (this._IsNew)
+            {
+                if (this.PolicyID > 0 && this._FileShareID == System.Guid.Empty)
+                    this._FileShareID = System.Guid.NewGuid();
+                return;
+            }
             this._FileShareID = _FileShareBase.FileShareID;
             this._EntityID = _FileShareBase.EntityID;
             this._RepositoryIndex = _FileShareBase.RepositoryIndex;
