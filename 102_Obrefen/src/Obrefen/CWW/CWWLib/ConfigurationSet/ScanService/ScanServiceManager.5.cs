@@ -485,7 +485,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
                         if( fs.IPAddressOrDNSNameEnabled )
                             tfds.SystemNameOrAddress        =  fs.IPAddressOrDNSNameValue;
                         if( fs.PortEnabled )
-                            tfds.SystemNameOrAddressPort    = fs.ProtocolValue;
+                            tfds.SystemNameOrAddressPort    = fs.PortValue;
 
                         tfds.UserNetworkFilingLoginName =  fs.LoginNameValue;
                         // The stored password is kept encrypted and decrypted only at this point,
