@@ -528,7 +528,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
         {
           if (fileshare.SMBShareNameEnabled && (!serverSystemService.ShareNameIsReadOnly || bConfigset))
           {
-            serverSystemService.SystemVolume = fileshare.SMBShareNameValue;
+            serverSystemService.ShareName = fileshare.SMBShareNameValue;
           }
 
           if (fileshare.IPAddressOrDNSNameEnabled && (!serverSystemService.SystemNameOrAddressIsReadOnly || bConfigset))
