@@ -137,10 +137,11 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             if (emailSetting.SignatureText4Enabled)
             {
                 CreateScanToSrvServiceByEmailSettingInstance(emailSetting, ref scanServiceServices, ref iScanToSrvService);
-                // This block sets the signature but does not set IsScanToSrvService, so if
-                // Signature 4 is the only enabled setting nothing is applied or checked.
+                // This block sets the signature and IsScanToSrvService, so even when
+                // Signature 4 is the only enabled setting it is applied or checked.
                 if ((iScanToSrvService != null && !iScanToSrvService.S2ESignature4IsReadOnly) || bConfigset)
                     iScanToSrvService.S2ESignature4 = emailSetting.SignatureText4Value;
+                IsScanToSrvService = true;
             }
             if (emailSetting.SignatureText5Enabled)
             {
