@@ -235,6 +235,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
                         docm.Save();
                     }
                 }
+                ScanTempalteIsCopyConfigSet = false;
+                DocMngandDistributionID = ScanTemplateID;
             }
         }
         public override void Copy()
@@ -245,8 +247,11 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             ScanTemplateID = Guid.NewGuid();
             ScanningDefault.Copy();
             _ScanningDefaultID = _ScanningDefault.ImageSettingID;
-            TemplatePool.Copy();
-            _TemplatePoolID = _TemplatePool.FileShareID;
+            if (TemplatePool != null)
+            {
+                TemplatePool.Copy();
+                _TemplatePoolID = _TemplatePool.FileShareID;
+            }
             base.Copy();
         }
         protected override void SaveToDevice()
