@@ -818,6 +818,14 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 							_AirprintLocked = (bool)theReader["AirprintLocked"];
 						if (theReader["Pop3Locked"] != DBNull.Value)
 							_Pop3Locked = (bool)theReader["Pop3Locked"];
+						if (theReader["ScanToFileLocked"] != DBNull.Value)
+							_ScanToFileLocked = (bool)theReader["ScanToFileLocked"];
+						if (theReader["ScanToFaxLocked"] != DBNull.Value)
+							_ScanToFaxLocked = (bool)theReader["ScanToFaxLocked"];
+						if (theReader["ScanToEmailLocked"] != DBNull.Value)
+							_ScanToEmailLocked = (bool)theReader["ScanToEmailLocked"];
+						if (theReader["IFaxSendLocked"] != DBNull.Value)
+							_IFaxSendLocked = (bool)theReader["IFaxSendLocked"];
 						if (theReader["IFaxRecLocked"] != DBNull.Value)
 							_IFaxRecLocked = (bool)theReader["IFaxRecLocked"];			
 						if (theReader["FirmwareUpgradeEnabled"] != DBNull.Value)
