@@ -308,8 +308,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
                 _Changed = !_Changed ? !value.Equals(_CodewordEnabled) : _Changed; _CodewordEnabled = value; 
             }
         }
-        [DataMember]
-        [XmlAttribute]
+        [XmlIgnore]
         public virtual string CodewordValue
         {
             get { return _CodewordValue; }
@@ -328,6 +327,16 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
                     _Changed = !_Changed ? !temp.Equals(_CodewordValue) : _Changed; _CodewordValue = temp;
                 }
             }
+        }
+        /// <summary>
+        /// Carries the stored, already encrypted codeword through both serializers as is.
+        /// </summary>
+        [DataMember(Name = "CodewordValue")]
+        [XmlAttribute("CodewordValue")]
+        public string CodewordValueStored
+        {
+            get { return _CodewordValue; }
+            set { _CodewordValue = value; }
         }
         [DataMember]
         [XmlAttribute]
@@ -686,7 +695,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
                     cmd.Parameters.Add(parRegisteredServerEnabled);
                     IDbDataParameter parRegisteredServerValue = cmd.CreateParameter();
                     parRegisteredServerValue.ParameterName = "@RegisteredServerValue";
-                    parRegisteredServerValue.Value = mcafeebase.RegisteredServerValue;
+                    parRegisteredServerValue.Value = (object)mcafeebase.RegisteredServerValue ?? DBNull.Value;
                     cmd.Parameters.Add(parRegisteredServerValue);
                     IDbDataParameter parAuditLogRemoteTransferEnabled = cmd.CreateParameter();
                     parAuditLogRemoteTransferEnabled.ParameterName = "@AuditLogRemoteTransferEnabled";
@@ -702,7 +711,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
                     cmd.Parameters.Add(parHostNameandPortEnabled);
                     IDbDataParameter parHostNameandPortValue = cmd.CreateParameter();
                     parHostNameandPortValue.ParameterName = "@HostNameAndPortValue";
-                    parHostNameandPortValue.Value = mcafeebase.HostNameandPortValue;
+                    parHostNameandPortValue.Value = (object)mcafeebase.HostNameandPortValue ?? DBNull.Value;
                     cmd.Parameters.Add(parHostNameandPortValue);
                     IDbDataParameter parIPAddressandPortEnabled = cmd.CreateParameter();
                     parIPAddressandPortEnabled.ParameterName = "@IPAddressandPortEnabled";
@@ -710,7 +719,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
                     cmd.Parameters.Add(parIPAddressandPortEnabled);
                     IDbDataParameter parIPAddressandPortValue = cmd.CreateParameter();
                     parIPAddressandPortValue.ParameterName = "@IPAddressandPortValue";
-                    parIPAddressandPortValue.Value = mcafeebase.IPAddressandPortValue;
+                    parIPAddressandPortValue.Value = (object)mcafeebase.IPAddressandPortValue ?? DBNull.Value;
                     cmd.Parameters.Add(parIPAddressandPortValue);
                     IDbDataParameter parPathEnabled = cmd.CreateParameter();
                     parPathEnabled.ParameterName = "@PathEnabled";
@@ -718,7 +727,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
                     cmd.Parameters.Add(parPathEnabled);
                     IDbDataParameter parPathValue = cmd.CreateParameter();
                     parPathValue.ParameterName = "@PathValue";
-                    parPathValue.Value = mcafeebase.PathValue;
+                    parPathValue.Value = (object)mcafeebase.PathValue ?? DBNull.Value;
                     cmd.Parameters.Add(parPathValue);
                     IDbDataParameter parLoginNameEnabled = cmd.CreateParameter();
                     parLoginNameEnabled.ParameterName = "@LoginNameEnabled";
@@ -726,7 +735,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
                     cmd.Parameters.Add(parLoginNameEnabled);
                     IDbDataParameter parLoginNameValue = cmd.CreateParameter();
                     parLoginNameValue.ParameterName = "@LoginNameValue";
-                    parLoginNameValue.Value = mcafeebase.LoginNameValue;
+                    parLoginNameValue.Value = (object)mcafeebase.LoginNameValue ?? DBNull.Value;
                     cmd.Parameters.Add(parLoginNameValue);
                     IDbDataParameter parCodewordEnabled = cmd.CreateParameter();
                     parCodewordEnabled.ParameterName = "@PasswordEnabled";
