@@ -617,8 +617,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 
 		/// <summary>
 		/// Turns a port mismatch into a "not supported, no-auth checked" result instead of a plain
-		/// failure. Both values must be numeric strings: int.Parse throws on empty, non-numeric or
-		/// out-of-range text, so one bad port aborts the whole compliance pass. Example: old "389",
+		/// failure. Both values must be numeric strings: empty, non-numeric or out-of-range text
+		/// leaves the result as the device reported it. Example: old "389",
 		/// new "636" gives 389 != 636, so the result is rewritten; "389" and "389" leave it as is.
 		/// </summary>
 		private static ConfigSetResult FixPortResult(ConfigSetResult res)
@@ -630,10 +630,10 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
 
 			if (res.OldValue is string && res.NewValue is string )
 			{
-				int port1 = int.Parse((string)res.OldValue);
-				int port2 = int.Parse((string)res.NewValue);
+				int port1;
+				int port2;
 
-				if (port1 != port2)
+				if (int.TryParse((string)res.OldValue, out port1) && int.TryParse((string)res.NewValue, out port2) && port1 != port2)
 				{
 					res.CommunicationResponse = CommunicationResponse.cuNotSupported;
 					res.ConfigurationResult = ConfigurationResult.csrLdapNoAuthChecked;
