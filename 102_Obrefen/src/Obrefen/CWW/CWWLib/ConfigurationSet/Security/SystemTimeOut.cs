@@ -54,41 +54,41 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             // Unlike UserPermissions, this never falls back to the inherited service when loading.
             if (_SecurityService == null) return;
            
-            _WebSystemTimeOutEnabled = SecurityService.SystemTimeOutService.WebSystemTimeOutMinutesIsSupported;
+            _WebSystemTimeOutEnabled = _SecurityService.SystemTimeOutService.WebSystemTimeOutMinutesIsSupported;
             if (_WebSystemTimeOutEnabled)
-                _WebSystemTimeOutValue = SecurityService.SystemTimeOutService.WebSystemTimeOutMinutes;
+                _WebSystemTimeOutValue = _SecurityService.SystemTimeOutService.WebSystemTimeOutMinutes;
 
-            _TouchUserTimeOutEnabled = SecurityService.SystemTimeOutService.TouchSystemTimeOutSecondsIsSupported;
+            _TouchUserTimeOutEnabled = _SecurityService.SystemTimeOutService.TouchSystemTimeOutSecondsIsSupported;
             if (_TouchUserTimeOutEnabled)
             {
                 // Whole minutes of the touch timeout, for example 135 seconds gives 2.
-                _TouchUserTimeOutValueMinutes = SecurityService.SystemTimeOutService.TouchSystemTimeOutSeconds / 60;
+                _TouchUserTimeOutValueMinutes = _SecurityService.SystemTimeOutService.TouchSystemTimeOutSeconds / 60;
                 
                 // The leftover seconds are rounded up to a 15-second step: 135 leaves 15 and stays
                 // 15, 140 leaves 20 and becomes 30, 0 stays 0.
-                int remainSec = SecurityService.SystemTimeOutService.TouchSystemTimeOutSeconds % 60;
+                int remainSec = _SecurityService.SystemTimeOutService.TouchSystemTimeOutSeconds % 60;
                 if ((remainSec % 15) == 0)
                     _TouchUserTimeOutValueSeconds = (remainSec / 15) * 15;
                 else
                     _TouchUserTimeOutValueSeconds = (remainSec / 15 + 1) * 15;
             }
 
-            _WarningScreenEnabled = SecurityService.SystemTimeOutService.TouchSystemWarningIsSupported;
+            _WarningScreenEnabled = _SecurityService.SystemTimeOutService.TouchSystemWarningIsSupported;
             if (_WarningScreenEnabled)
-                _WarningScreenValue = SecurityService.SystemTimeOutService.TouchSystemWarning;
+                _WarningScreenValue = _SecurityService.SystemTimeOutService.TouchSystemWarning;
 
             // These go through the public properties, so they may mark the set as changed, unlike
             // the direct field writes above.
-            AutoResumeEnabled = SecurityService.SystemTimeOutService.AutoResumeEnabledIsSupported;
+            AutoResumeEnabled = _SecurityService.SystemTimeOutService.AutoResumeEnabledIsSupported;
             if (AutoResumeEnabled)
             {
-                AutoResumeValue = (int)SecurityService.SystemTimeOutService.AutoResumeEnabled;
+                AutoResumeValue = (int)_SecurityService.SystemTimeOutService.AutoResumeEnabled;
             }
 
-            AutoResumeTimeOutEnabled = SecurityService.SystemTimeOutService.AutoResumeTimeOutSecondsIsSupported;
+            AutoResumeTimeOutEnabled = _SecurityService.SystemTimeOutService.AutoResumeTimeOutSecondsIsSupported;
             if (AutoResumeTimeOutEnabled)
             {
-                AutoResumeTimeOutValueSeconds = SecurityService.SystemTimeOutService.AutoResumeTimeOutSeconds;
+                AutoResumeTimeOutValueSeconds = _SecurityService.SystemTimeOutService.AutoResumeTimeOutSeconds;
             }
         }
 
