@@ -369,9 +369,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
 
                 command.Connection.Open();
                 object ret = command.ExecuteScalar();
-                // A NULL parent comes back as DBNull, not null, and Convert.ToInt32 turns DBNull
-                // into 0, so it also returns false.
-                if (ret != null)
+                // A NULL parent comes back as DBNull, not null, and is skipped, so it also
+                // returns false.
+                if (ret != null && ret != DBNull.Value)
                     if (Convert.ToInt32(ret) == 5)
                         _ret = true;
 
