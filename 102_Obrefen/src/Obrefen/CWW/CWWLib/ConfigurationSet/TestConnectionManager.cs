@@ -159,10 +159,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
                     new Obrefen.CWW.Discovery.ConfigSet.CommunicationSystem());
 
                 Web.ServerFaxConfiguration oServerFaxRepo = oScanService.GetServerFaxRepository();
-                // Dns.GetHostEntry accepts either a host name or an IP literal. The first address
-                // returned replaces server, so the tests below always dial an address, while
-                // HostName keeps the name for SystemName.
-                IPHostEntry phostEntry = Dns.GetHostEntry(server);
+                // The first address replaces server, so the tests below always dial an address,
+                // while HostName keeps the name for SystemName.
+                IPHostEntry phostEntry = GetHostEntry(server);
                 server = phostEntry.AddressList[0].ToString();
 
                 oServerFaxRepo.LoginName = login;
@@ -259,6 +258,18 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
             return connectionTestResult;
         }
 
+        /// <summary>
+        /// An IP literal is used as is, with no reverse lookup that could fail; a host name is
+        /// resolved with Dns.GetHostEntry.
+        /// </summary>
+        private static IPHostEntry GetHostEntry(string server)
+        {
+            IPAddress ipAddress;
+            return IPAddress.TryParse(server, out ipAddress)
+                ? new IPHostEntry { HostName = server, AddressList = new IPAddress[] { ipAddress } }
+                : Dns.GetHostEntry(server);
+        }
+
         private static ConnectionTestResult TestSMTPConnection(string langID, string server, string port, string login,
             string pass, CommunicationSystem comm)
         {
@@ -271,7 +282,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
                 // NullReferenceException is not among the caught types.
                 if (server.Length > 0)
                 {
-                    IPHostEntry phostEntry = Dns.GetHostEntry(server);
+                    IPHostEntry phostEntry = GetHostEntry(server);
                     server = phostEntry.AddressList[0].ToString();
 
                     Web.ScanServicesConfigurations oScanService =
@@ -352,7 +363,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
             {
                 // Unlike the SMTP test, there is no empty check before the lookup, so an empty
                 // server name reaches Dns.GetHostEntry and ends in one of the catches below.
-                IPHostEntry phostEntry = Dns.GetHostEntry(server);
+                IPHostEntry phostEntry = GetHostEntry(server);
                 server = phostEntry.AddressList[0].ToString();
 
                 Web.ScanServicesConfigurations oScanService =
@@ -489,7 +500,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
             LanguageDictionary oLang = LanguageDictionary.getInstance(new GlobalSettings());
             try
             {
-                IPHostEntry phostEntry = Dns.GetHostEntry(server);
+                IPHostEntry phostEntry = GetHostEntry(server);
                 server = phostEntry.AddressList[0].ToString();
 
                 Web.ScanServicesConfigurations oScanService =
