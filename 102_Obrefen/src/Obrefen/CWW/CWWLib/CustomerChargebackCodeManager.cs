@@ -613,10 +613,9 @@ namespace Obrefen.CWW.CWWLib
                         if (excTable.Rows[j][3].ToString() == "0" || excTable.Rows[j][3].ToString() == "-1")
                         {
                             excTable.Rows[j][3] = "1";
-                            // This records row i, the row that was kept, with code 4, while
-                            // DuplicateMsg records row j, the row that was rejected. The two lists
-                            // therefore name different rows for the same clash.
-                            ErrorRows.Add((excTable.Rows[i][0].ToString() + "," + excTable.Rows[i][1].ToString() + "," + excTable.Rows[i][2].ToString() + ";" + "4"));
+                            // This records row j, the row that was rejected, with code 4, and
+                            // DuplicateMsg records the same row.
+                            ErrorRows.Add((excTable.Rows[j][0].ToString() + "," + excTable.Rows[j][1].ToString() + "," + excTable.Rows[j][2].ToString() + ";" + "4"));
                             DuplicateMsg.AppendLine(excTable.Rows[j][0].ToString() + "," + excTable.Rows[j][1].ToString() + "," + excTable.Rows[j][2].ToString() + "; \n");
                         }
                     }
