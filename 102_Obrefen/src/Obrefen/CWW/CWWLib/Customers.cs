@@ -882,12 +882,12 @@ namespace Obrefen.CWW.CWWLib
                                     // On an update, the customer is first removed from all groups,
                                     // so the file's group replaces earlier memberships. A new
                                     // customer is only added.
-                                    if (!usr.IsNew && cis.UpdateExistingCustomers)
+                                    if (!validateOnly && usr.Errors.Count == 0 && !usr.IsNew && cis.UpdateExistingCustomers)
                                     {
                                         cGroupDB.UnassignCustomerFromAllGroups(usr.UserID);
                                         cGroupDB.AssignCustomer(usr.UserID, customerGroupID);
                                     }
-                                    else
+                                    else if (!validateOnly && usr.Errors.Count == 0 && usr.IsNew && cis.CreateNewCustomers)
                                     {
                                         cGroupDB.AssignCustomer(usr.UserID, customerGroupID);
                                     }
@@ -1723,7 +1723,7 @@ namespace Obrefen.CWW.CWWLib
                         if (entries.Count == 1)
                             customerToAddOrModify.DefaultChargebackEntry = entries[0];
                         else if (entries.Count > 1)
-                            throw new Exception("Only one entry is allowed for Default ChargeBack Code column.");
+                            throw new ArgumentException("Only one entry is allowed for Default ChargeBack Code column.");
                         break;
 
                     default:
