@@ -11,12 +11,11 @@ namespace Obrefen.CWW.CWWLib.Data.Conversion
     {
         public static T GetBitmaskFromListOf<T>(List<T> values) where T : struct, IConvertible
         {
-            // The boxed ulong can only be unboxed to T when T is ulong, so any other T throws
-            // InvalidCastException; an empty list returns 0.
-            T bitmask = (T)(object)0UL;
+            // The combined value is converted back to T, including enum types; an empty list returns 0.
+            T bitmask = ConvertFromUInt64<T>(0UL);
             foreach (T value in values)
             {
-                bitmask = (T)(object)(bitmask.ToUInt64(CultureInfo.InvariantCulture) | value.ToUInt64(CultureInfo.InvariantCulture));
+                bitmask = ConvertFromUInt64<T>(bitmask.ToUInt64(CultureInfo.InvariantCulture) | value.ToUInt64(CultureInfo.InvariantCulture));
             }
             return bitmask;
         }
@@ -46,15 +45,22 @@ namespace Obrefen.CWW.CWWLib.Data.Conversion
                     values.Add(current);
                 }
 
-                // Stops at the largest ulong so that the shift cannot wrap past the maximum.
-                if (currentValue == ulong.MaxValue)
+                // Stops when the shift would wrap past the top bit or go beyond the maximum.
+                if (currentValue > (ulong.MaxValue >> 1) || (currentValue << 1) > maximum)
                     return values;
 
-                // Shifting past the top bit gives 0, which is still at or below the maximum, so a
-                // maximum with the top bit set keeps the loop running.
-                current = (T)(object)(currentValue << 1);
+                // Shifting past the top bit would give 0, which is still at or below the maximum, so
+                // that case returns above.
+                current = ConvertFromUInt64<T>(currentValue << 1);
             }
             return values;
+        }
+
+        private static T ConvertFromUInt64<T>(ulong value) where T : struct, IConvertible
+        {
+            if (typeof(T).IsEnum)
+                return (T)Enum.ToObject(typeof(T), value);
+            return (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
         }
     }
 }
