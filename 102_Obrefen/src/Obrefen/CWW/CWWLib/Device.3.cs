@@ -498,8 +498,8 @@ namespace Obrefen.CWW.CWWLib
             dReader.Close();
 
             printErrorType = PrintErrorType.Success;
-            // printAccessErrorType is declared outside the server loop. When a server has no
-            // explicit credentials, it keeps the result left by the previous server.
+            // printAccessErrorType is declared outside the server loop and is reset for each
+            // server before its connection is checked.
             PrintErrorType printAccessErrorType = PrintErrorType.Success;
             ComputersDB CDB = new ComputersDB(GS.Dsn);
 
@@ -528,6 +528,7 @@ namespace Obrefen.CWW.CWWLib
                 // doesn't exist in the db while >=0 will be valid.
                 Obrefen.CWW.Discovery.CWWDB.UserCredentialsInfo authCredentials = userCredDB.GetUserCredentials(domainID, 0);
 
+                printAccessErrorType = PrintErrorType.Success;
                 //Got print server access
                 if (authCredentials.AuthType == Obrefen.CWW.Discovery.CWWDB.AuthTypesEnum.Explicit)
                 {
@@ -555,6 +556,8 @@ namespace Obrefen.CWW.CWWLib
                                 catch (Exception ex)
                                 {
                                     ErrorLog.getInstance().logError("objPQ.InitializeFromUNC:\n" + ex.ToString());
+                                    htPQs.Add((int)perCompAuthInfo[queueName], new QInfo());
+                                    continue;
                                 }
                             }
                         }
@@ -616,7 +619,7 @@ namespace Obrefen.CWW.CWWLib
                                 {
                                     arPrintersToDiscover.Add(qinfo.ipAddress);
                                 }
-                                else if (qinfo.ipAddress.Length > 0)
+                                else if (!String.IsNullOrEmpty(qinfo.ipAddress))
                                 {
                                     try
                                     {
