@@ -120,7 +120,7 @@ namespace Obrefen.CWW.CWWLib
                             //If this is an IP address, try to resolve it via DNS
                             if (Common.isIPAddress(ipAddress))
                             {
-                                ipHEResult = System.Net.Dns.GetHostByName( ipAddress );
+                                ipHEResult = System.Net.Dns.GetHostEntry( ipAddress );
                                 ipDNSName = ipHEResult.HostName;
                                 if ( ipDNSName.Length > 0 )
                                 {
@@ -737,8 +737,8 @@ namespace Obrefen.CWW.CWWLib
             {
                 localizationEntry = (PrinterLocalizationEntry)localizationTable.LocalizationEntries[n];
                 // Entries without both a language and a country are skipped, so n indexes the
-                // device table, not the list. The current-language indexes only match the list
-                // while no earlier entry has been skipped.
+                // device table, not the list. The current-language indexes are taken from the
+                // list itself.
                 if ( ((object)localizationEntry.prtLocalizationLanguage != null) &&
                     ((object)localizationEntry.prtLocalizationCountry != null) &&
                     (localizationEntry.prtLocalizationLanguage.Length > 0) &&
@@ -755,9 +755,9 @@ namespace Obrefen.CWW.CWWLib
 
                     // See if this is the current language
                     if (localizationEntry.prtLocalizationIndex == localizationTable.prtConsoleLocalization)
-                        currentConsoleLanguage = n;
+                        currentConsoleLanguage = supportedLanguages.Count - 1;
                     if (localizationEntry.prtLocalizationIndex == localizationTable.prtGeneralCurrentLocalization)
-                        currentPrinterLanguage = n;
+                        currentPrinterLanguage = supportedLanguages.Count - 1;
                 };
             };
 
