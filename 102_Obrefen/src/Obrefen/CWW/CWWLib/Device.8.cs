@@ -207,7 +207,7 @@ namespace Obrefen.CWW.CWWLib
                 retConfig.HttpEnabled = true;
             }
 
-            if (portsScan.HttpsPortStatus == Const.PortAvailability.Http_Only)
+            if (portsScan.HttpsPortStatus == Const.PortAvailability.Https_Only)
             {
                 retConfig.httpsPort = portsScan.HttpsPortNumber;
                 retConfig.HttpsEnabled = true;
@@ -353,7 +353,7 @@ namespace Obrefen.CWW.CWWLib
                         discovery.FindSNMPv3SettingsByIpxAddress(strIpxAddress, strIpxNetwork, out isAuthenticated, out UserName, out Password, out PrivacyPassword, out PrivacyType, out AuthenticationType, out snmpError, out isXSAAuth);
                         if (isAuthenticated)
                         {
-                            status = this.DiscoverOneDeviceSNMPV3(PrinterChangeSourceType.Discovery, getString("SDE_MANUAL_REFRESH"), strHostAddress, strIpxNetwork, false, false, false, false, UserName, Password, isXSAAuth, PrivacyPassword, PrivacyType, AuthenticationType, snmpError, comm, out _);
+                            status = this.DiscoverOneDeviceSNMPV3(PrinterChangeSourceType.Discovery, getString("SDE_MANUAL_REFRESH"), strIpxAddress, strIpxNetwork, true, false, false, false, UserName, Password, isXSAAuth, PrivacyPassword, PrivacyType, AuthenticationType, snmpError, comm, out _);
                         }
                         else
                         {
@@ -523,24 +523,26 @@ namespace Obrefen.CWW.CWWLib
                 byte[] buf = new byte[8192];
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + IPV4AddressDecimal);
                 request.UserAgent = "Mozilla/5.0 (Windows NT 6.3; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0";
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                System.IO.Stream resStream = response.GetResponseStream();
-                string tempString = null;
-                int count = 0;
-
-                do
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                using (System.IO.Stream resStream = response.GetResponseStream())
                 {
-                    count = resStream.Read(buf, 0, buf.Length);
-                    if (count != 0)
+                    string tempString = null;
+                    int count = 0;
+
+                    do
                     {
-                        tempString = Encoding.ASCII.GetString(buf, 0, count);
-                        if (tempString.ToUpper().Contains("CREO"))
+                        count = resStream.Read(buf, 0, buf.Length);
+                        if (count != 0)
                         {
-                            return true;
+                            tempString = Encoding.ASCII.GetString(buf, 0, count);
+                            if (tempString.ToUpper().Contains("CREO"))
+                            {
+                                return true;
+                            }
                         }
                     }
+                    while (count > 0); // any more data to read? 
                 }
-                while (count > 0); // any more data to read? 
             }
             catch (Exception excp)
             {
