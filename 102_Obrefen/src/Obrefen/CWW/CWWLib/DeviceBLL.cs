@@ -48,9 +48,9 @@ namespace Obrefen.CWW.CWWLib
             detail = statusID;
 
             // The administrator-set status order is a comma-separated list of flag values in
-            // priority order; each entry must parse as Int64 or Convert.ToInt64 throws in the loop
-            // below. An empty order string splits to one empty entry, which also fails to convert
-            // once a network or local printer reaches that loop.
+            // priority order; each non-blank entry must parse as Int64 or Convert.ToInt64 throws in
+            // the loop below. Blank entries, including the single empty entry of an empty order
+            // string, are skipped by that loop.
             string[] statusIDs = statusOrder.Split(',');
 
             // If this is a non-network printer, get the String ID
@@ -130,6 +130,8 @@ namespace Obrefen.CWW.CWWLib
                         // bits set, the text is chosen from 4.
                         for (int s = 0; s < statusIDs.Length; s++)
                         {
+                            if (statusIDs[s].Trim().Length == 0)
+                                continue;
                             if ((((Int64)statusID) & Convert.ToInt64(statusIDs[s])) != 0)
                             {
                                 // Only the chosen flag is kept on top of the bits in unspecMask,
