@@ -89,7 +89,7 @@ namespace Obrefen.CWW.CWWLib
                 return false;
 
             // A null new value never counts as a change, even when the old value was set.
-            return (valueNew != null) && (valueNew != valueOld);
+            return (valueNew != null) && !valueNew.Equals(valueOld);
         }
 
 
@@ -286,12 +286,13 @@ namespace Obrefen.CWW.CWWLib
                 ManufacturerDB dbMfg = new ManufacturerDB(gs.Dsn);
                 // The stored values are read as manufacturer IDs and replaced by manufacturer
                 // names. Convert.ToInt32 throws on text that is not a number.
-                row["ValueOld"] = dbMfg.getManufacturerName(Convert.ToInt32(row["ValueOld"]));
+                if (!String.IsNullOrEmpty(row["ValueOld"].ToString()))
+                    row["ValueOld"] = dbMfg.getManufacturerName(Convert.ToInt32(row["ValueOld"]));
                 row["ValueNew"] = dbMfg.getManufacturerName(Convert.ToInt32(row["ValueNew"]));
                 break;
 
-                // Protocol passwords mask both values. The community string passwords below mask
-                // only the old value, and the new value stays as translated.
+                // Protocol passwords mask both values. The community string passwords below also
+                // mask both values.
                 case DeviceProperty.SnmpV3ProtocolPassword:
                 row["ValueOld"] = PasswordDisplayString;
                 row["ValueNew"] = PasswordDisplayString;
@@ -301,6 +302,7 @@ namespace Obrefen.CWW.CWWLib
                 case DeviceProperty.SnmpV3SetCommunityStringPassword:
                 case DeviceProperty.SnmpV3TrapCommunityStringPassword:
                 row["ValueOld"] = PasswordDisplayString;
+                row["ValueNew"] = PasswordDisplayString;
                 break;
             }
 
