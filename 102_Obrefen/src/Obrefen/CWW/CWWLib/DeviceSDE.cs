@@ -120,9 +120,9 @@ namespace Obrefen.CWW.CWWLib
                 {
                     ExtendedStatusMasks extstatusmask = new ExtendedStatusMasks();
                     extstatusmask.SuppliesMask = (ExtendedSuppliesStatus)(ulong)Printer2.p2_suppliesStatusMask;
-                    // _PType and _StatusID are never assigned in this class, so these warnings are
-                    // always built with Unknown and Unspecified, not with the printer's actual
-                    // type and status.
+                    // The warnings are built with the printer's actual type and status.
+                    _PType = (PrinterType)Printer.p_type;
+                    _StatusID = (PrinterStatusIDType)(ulong)Printer.p_statusID;
                     _SuppliesStatus = errorCode.genExtendedWarnings(this._PType,this._StatusID,extstatusmask, _LangObj, _LangID, _GS);
                 }
 
