@@ -25,7 +25,7 @@ namespace Obrefen.CWW.CWWLib
             lock (syncLock)
             {
                 // Created under the lock so concurrent first calls get one instance; the cache
-                // itself is not locked on later reads.
+                // is guarded by its own lock on later reads.
                 if (singleton == null)
                 {
                     singleton = new DocumentTypeCacheManager();
@@ -35,6 +35,7 @@ namespace Obrefen.CWW.CWWLib
         }
 
         private static object syncLock = new object();
+        private readonly object cacheLock = new object();
         private static DocumentTypeCacheManager singleton = null;
         
         
@@ -60,14 +61,18 @@ namespace Obrefen.CWW.CWWLib
         public int GetDocIDFromFullDocName(string documentFileName)
         {
             int id = -1;
+            lock (cacheLock)
             try
             {
                 //make it lower cased for doc type comparisons
                 documentFileName = documentFileName.ToLower();
                 
-                // If loading fails the cache becomes null and the lookups below throw
-                // NullReferenceException, which is not caught here.
+                // If loading fails the cache becomes null and no type is found.
                 EnsureDocumentTypeTableIsCached();
+                if (m_documentTypeCache == null)
+                {
+                    return id;
+                }
 
                 //ok - now I have all of the items cached in m_documentTypeCache, and there will be only one pass through the file, and past that
                 //it will be easy, because there will be no disk reads or network reads
@@ -130,6 +135,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     //reinitialize our document type cache object
                     m_documentTypeCache = new List<DocumentTypeRow>();
+                    m_NumberOfTableReads = 0;
 
                     //here we would access the database all of these other times
                     DocumentTypeDB documentTypeDB = new DocumentTypeDB(GlobalSettings.getInstance().Dsn);
@@ -235,7 +241,7 @@ namespace Obrefen.CWW.CWWLib
                     {
                         // Plain suffix match: an extension stored without a dot, such as "doc",
                         // also matches "mydoc".
-                        if (documentFileName.EndsWith(currentExtension.Trim(), StringComparison.OrdinalIgnoreCase))
+                        if (currentExtension.Trim().Length > 0 && documentFileName.EndsWith(currentExtension.Trim(), StringComparison.OrdinalIgnoreCase))
                         {
                             id = currentRow.TypeID;
                             return id;
@@ -259,7 +265,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     foreach (string currentPrefix in currentRow.FilePrefixes)
                     {
-                        if (documentFileName.StartsWith(currentPrefix.Trim(), StringComparison.OrdinalIgnoreCase))
+                        if (currentPrefix.Trim().Length > 0 && documentFileName.StartsWith(currentPrefix.Trim(), StringComparison.OrdinalIgnoreCase))
                         {
                             id = currentRow.TypeID;
                             return id;
@@ -284,8 +290,8 @@ namespace Obrefen.CWW.CWWLib
                 {
                     foreach (string currentSubstring in currentRow.FileSubstrings)
                     {
-                        // An entry that is blank after trimming never matches here, while in the
-                        // extension and prefix passes a blank entry matches every name.
+                        // An entry that is blank after trimming never matches here, as in the
+                        // extension and prefix passes.
                         if (StringContainsIgnoreCase(documentFileName, currentSubstring.Trim()))
                         {
                             id = currentRow.TypeID;
