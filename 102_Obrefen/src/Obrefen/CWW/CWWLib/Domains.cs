@@ -337,9 +337,9 @@ namespace Obrefen.CWW.CWWLib
             userInfo = m_UserCred.GetUserCredentials(DirectoryID, 0);
 
             // With stored user credentials the scheduler owns the run, so its state is
-            // authoritative and the in-process list is ignored. This dereferences userInfo, so a
-            // directory without a credentials row throws here.
-            if (userInfo.AuthType == AuthTypesEnum.User)
+            // authoritative and the in-process list is ignored. A directory without a credentials
+            // row uses the in-process list.
+            if (userInfo != null && userInfo.AuthType == AuthTypesEnum.User)
             {//using user profile and entered password do not let status re-run until scheduler runs it
                 SchedStatusDirectory scheStatDir = new SchedStatusDirectory(GS, DirectoryID);
                 return scheStatDir.IsRunning();
@@ -528,7 +528,7 @@ namespace Obrefen.CWW.CWWLib
 
                                 // This code checks to see if we have optional user credentials
                                 //
-                                if (userInfo.AuthType == AuthTypesEnum.User)
+                                if (userInfo != null && userInfo.AuthType == AuthTypesEnum.User)
                                 {
                                     connectError = objServerQueue.EstablishConnectionWithRemoteMachine(
                                         strADComputer, boolIsIPAddress, userInfo.UserDomain, userInfo.UserName, userInfo.UserPasswd);
@@ -541,7 +541,7 @@ namespace Obrefen.CWW.CWWLib
                                     // NONE.
                                     if (connectError == PrintErrorType.NONE)
                                     {
-                                        if (userInfo.AuthType == AuthTypesEnum.User)
+                                        if (userInfo != null && userInfo.AuthType == AuthTypesEnum.User)
                                             lstPrtError = objServerQueue.InitializeFromUNC_Managed(AFqueueUNC);
                                         else
                                         {
@@ -555,6 +555,7 @@ namespace Obrefen.CWW.CWWLib
                                             catch (InvalidOperationException ex)
                                             {
                                                 ErrorLog.getInstance().logError("printQueue.InitializeFromUNC:\n" + ex.ToString());
+                                                lstPrtError = PrintErrorType.E_DEFAULT_ERROR;
                                             }
                                         }
                                     }
