@@ -621,7 +621,8 @@ namespace Obrefen.CWW.CWWLib
             if (diInfo.Exists)
             {
                 fiInfFile = diInfo.GetFiles("*.inf");
-                htPathOSPair.Add(OSType.WIN2K, fiInfFile[0].FullName);
+                if (fiInfFile.Length > 0)
+                    htPathOSPair.Add(OSType.WIN2K, fiInfFile[0].FullName);
             }
 
             string fullPath_winnt = Path.Combine(path, directory_winnt);
@@ -629,7 +630,8 @@ namespace Obrefen.CWW.CWWLib
             if (diInfo.Exists)
             {
                 fiInfFile = diInfo.GetFiles("*.inf");
-                htPathOSPair.Add(OSType.WINNT, fiInfFile[0].FullName);
+                if (fiInfFile.Length > 0)
+                    htPathOSPair.Add(OSType.WINNT, fiInfFile[0].FullName);
             }
 
             string fullPath_win9x = Path.Combine(path, directory_win9x);
@@ -730,7 +732,7 @@ namespace Obrefen.CWW.CWWLib
                                 Directory.CreateDirectory(directoryLocalPath);
                             }
                             filePath = downloadFile(directoryLocalPath, strDriverURL);  // -- this could take quite some time
-                            if (!SecurityCommon.ValidatePath(filePath,
+                            if (filePath != null && !SecurityCommon.ValidatePath(filePath,
                                        SecurityCommon.PathValidatorDirectories.NativeFile
                                        | SecurityCommon.PathValidatorDirectories.PerfLogPath))
                                 throw new InvalidOperationException("updateNetworkDrivers: Attempt to access invalid path:" + filePath);
@@ -1005,6 +1007,7 @@ namespace Obrefen.CWW.CWWLib
                 request.UserAgent = "Mozilla/5.0 (Windows NT 6.3; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0";
                 request.Proxy = new Proxy(GS).GetWebProxy(uri.ToString());
                 response = request.GetResponse();
+                response.Close();
                 canConnectToOPB = true;
             }
             catch (ArgumentNullException)
