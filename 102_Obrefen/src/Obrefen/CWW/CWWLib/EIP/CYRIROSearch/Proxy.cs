@@ -61,6 +61,7 @@ namespace Obrefen.CWW.CWWLib.EIP.CYRIROSearch
                 request.Proxy = Utils.GetProxy();
                 request.Timeout = 5000;
                 response = request.GetResponse();
+                response.Close();
             }
             catch (WebException)
             {
@@ -118,7 +119,7 @@ namespace Obrefen.CWW.CWWLib.EIP.CYRIROSearch
 
                 string fcontent = "";
 
-                System.Text.Encoding enc = System.Text.Encoding.ASCII;
+                System.Text.Encoding enc = System.Text.Encoding.UTF8;
 
                 using (StreamReader loReader = new StreamReader(request.InputStream, enc))
                 {
@@ -174,6 +175,7 @@ namespace Obrefen.CWW.CWWLib.EIP.CYRIROSearch
                 }
 
                 response.ContentType = remoteResponse.ContentType;
+                remoteResponse.Close();
                 
 
 
@@ -254,19 +256,7 @@ namespace Obrefen.CWW.CWWLib.EIP.CYRIROSearch
         {
 
             
-            string fcont = "";
             Stream strm = remoteResponse.GetResponseStream();
-
-            System.Text.Encoding enc = System.Text.Encoding.ASCII;
-
-
-            using (StreamReader loReader = new StreamReader(remoteResponse.GetResponseStream(), enc))
-            {
-
-                fcont = SecurityCommonDb.GetFileContent(loReader);
-            }
-
-            strm = StringToStream(fcont);
 
             byte[] buffer = new byte[2048];
             int bytesRead = 0;
