@@ -57,6 +57,7 @@ namespace Obrefen.CWW.CWWLib.EIP.FindPrinter
                     CaldaNex.Utilities.XMLSerializerUtils.SerializeObject(cpkg));
                 
                 byte[][] returnData = CaldaNex.Process.CommunicationProxy.CommunicationManager.Instance().PollForData("GALDELOR_XDM_AssetQuery", request, true);
+                if (returnData == null || returnData.Length == 0) return printers;
                 printers = ProcessFindSimilarPrinterResults(returnData[0]);
                
 
