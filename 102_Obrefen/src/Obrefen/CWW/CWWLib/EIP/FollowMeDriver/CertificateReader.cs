@@ -177,6 +177,11 @@ namespace Obrefen.CWW.CWWLib.EIP.FollowMeDriver
 
             // Only the first alias is used. Any further entries in the file are ignored.
             X509CertificateEntry[] certChain = store.GetCertificateChain(alias);
+            if (certChain == null || certChain.Length == 0)
+            {
+                string message = string.Format("No certificate chain found in PKCS Store.");
+                throw new CertificateReaderException(message);
+            }
 
             //root certificte is at index 0 so don't need to search it.
             X509CertificateEntry rootCertEntry = (X509CertificateEntry)certChain.GetValue(0);
