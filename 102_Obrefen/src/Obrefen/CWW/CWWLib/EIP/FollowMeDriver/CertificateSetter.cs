@@ -110,9 +110,9 @@ namespace Obrefen.CWW.CWWLib.EIP.FollowMeDriver
         public void SetCertificate(string installationPath, string password)
         {
             RsaKeyPairGenerator rsaKeyPairGen = new RsaKeyPairGenerator();
-            // Public exponent 0x11 (17), 1024-bit modulus, and certainty 10 for the prime tests.
+            // Public exponent 0x11 (17), 2048-bit modulus, and certainty 100 for the prime tests.
             RsaKeyGenerationParameters keyGenerationParameters = new RsaKeyGenerationParameters(
-                BigInteger.ValueOf(0x11), new SecureRandom(), 1024, 10);
+                BigInteger.ValueOf(0x11), new SecureRandom(), 2048, 100);
             rsaKeyPairGen.Init(keyGenerationParameters);
             AsymmetricCipherKeyPair keyPair = rsaKeyPairGen.GenerateKeyPair();
 
@@ -139,18 +139,29 @@ namespace Obrefen.CWW.CWWLib.EIP.FollowMeDriver
             order.Add(X509Name.EmailAddress);
             order.Add(X509Name.CN);
 
+            X509Name certName = null;
+            try
+            {
+                certName = new X509Name(order, attributes);
+            }
+            catch (ArgumentException e)
+            {
+                string message = "Error when building certificate name, all name attributes must be set.";
+                throw new CertificateSetterException(message, e);
+            }
+
             //Generate X509 certificate using public key, x509 name
             X509V3CertificateGenerator certGenerator = new X509V3CertificateGenerator();
             // Every generated certificate gets serial number 1.
             certGenerator.SetSerialNumber(new BigInteger(SERIAL_NUMBER));
-            certGenerator.SetIssuerDN(new X509Name(order, attributes));
+            certGenerator.SetIssuerDN(certName);
             // NotBefore is one day before today, so the certificate is already valid if clocks
             // differ slightly. ValidityDays counts from midnight today. For example, 365 gives an
             // expiry 365 days after today's date.
             certGenerator.SetNotBefore(DateTime.Today.Subtract(new TimeSpan(1, 0, 0, 0)));
             certGenerator.SetNotAfter(DateTime.Today.AddDays(ValidityDays));
             // Subject and issuer are the same name, which makes the certificate self-signed.
-            certGenerator.SetSubjectDN(new X509Name(order, attributes));
+            certGenerator.SetSubjectDN(certName);
             certGenerator.SetPublicKey(keyPair.Public);
             certGenerator.SetSignatureAlgorithm(ENCRYPTION_ALGORITHM);
 
