@@ -97,12 +97,14 @@ namespace Obrefen.CWW.CWWLib.EIP.FollowMeDriver
             stringWriter.WriteLine("<body>");
             stringWriter.WriteLine("<h2>" + mobileExpress + "</h2>");
             stringWriter.WriteLine("<p>" + requestedAutomaticDriverSetup + "</p>");
-            // exeUrl and the localized texts are inserted into the markup without encoding. Unlike
-            // the text builder, no URL check is made here.
-            stringWriter.WriteLine("<p><a href=\"" + exeUrl + "\"> " + clickHere +
+            // The localized texts are inserted into the markup without encoding. As in the text
+            // builder, each URL line is written only if the URL passes the security check.
+            if (SecurityCommon.ValidateRequestData(exeUrl, SecurityCommon.ObjectDataType.Url))
+                stringWriter.WriteLine("<p><a href=\"" + HttpUtility.HtmlAttributeEncode(exeUrl) + "\"> " + clickHere +
                                     " </a>" + toBeginInstallation + "<sup>*</sup></p>");
             // Adding Xdm driver
-            stringWriter.WriteLine("<br/><hr/><span class=\"footer\">(*) " + It_requires + " <a href=\"" + xMedDriverUrl + "\">"
+            if (SecurityCommon.ValidateRequestData(xMedDriverUrl, SecurityCommon.ObjectDataType.Url))
+                stringWriter.WriteLine("<br/><hr/><span class=\"footer\">(*) " + It_requires + " <a href=\"" + HttpUtility.HtmlAttributeEncode(xMedDriverUrl) + "\">"
                                     + langObject.getString(language,"SDE_OBREFEN_MOBILE_DRIVER")     
                                     + "</a></span>");
             // Adding Firefox notifications
