@@ -143,8 +143,7 @@ namespace Obrefen.CWW.CWWLib
 
         public void GetEasyScanData()
         {
-            SqlConnection conn = new SqlConnection(Common.getDSN());
-
+            using (SqlConnection conn = new SqlConnection(Common.getDSN()))
             using (SqlCommand cmd = new SqlCommand("SELECT * FROM dbo.EIPEasyScanAdmin",
               conn))
             {
@@ -177,8 +176,7 @@ namespace Obrefen.CWW.CWWLib
         public void SaveEasyScanData(String EIPCID, String resolution, String documentFormat, String contentType,
             String loginName, SecureString codeword, String filestore)
         {
-            SqlConnection conn = new SqlConnection(Common.getDSN());
-
+            using (SqlConnection conn = new SqlConnection(Common.getDSN()))
             // Only updates; if no row has this EIPCID, nothing is written and no error is raised.
             using (SqlCommand cmd = new SqlCommand("UPDATE dbo.EIPEasyScanAdmin "
                 + "SET Resolution = @Resolution, DocumentFormat = @documentFormat, ContentType = @contentType,"
