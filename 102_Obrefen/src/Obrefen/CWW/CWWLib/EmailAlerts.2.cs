@@ -127,6 +127,12 @@ namespace Obrefen.CWW.CWWLib
                             continue;
                         }
 
+                        // Without a loaded queue, the single-queue columns have nothing to show.
+                        if (QueuesDR == null && IsSingleQueueColumn(colData))
+                        {
+                            continue;
+                        }
+
                         switch (colData)
                         {
                             case "deviceAgentInfo":
@@ -1067,6 +1073,15 @@ namespace Obrefen.CWW.CWWLib
                     QueuesDR.Close();
                 }
             }
+        }
+
+        private static bool IsSingleQueueColumn(string colData)
+        {
+            string[] queueColumns = { "shareName", "queueLocation", "queueShared", "queueName", "queueStatus",
+                "queueStatusDate", "lastQueueStatusAttempt", "portName", "portMonitorName", "portNetworkAddress",
+                "portIpAddress", "printerDriver", "portType", "queueComment", "printServerOS", "activeDirectory",
+                "jobTracking" };
+            return Array.IndexOf(queueColumns, colData) >= 0;
         }
     }
 }
