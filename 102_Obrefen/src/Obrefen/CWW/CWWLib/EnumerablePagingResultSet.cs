@@ -86,15 +86,15 @@ namespace Obrefen.CWW.CWWLib
             using (SqlConnection connection = new SqlConnection(dbConnString))
             {
                 string strQuery = "";
-                // CommandType is always forced to StoredProcedure, so the commandType passed to
-                // the constructor is ignored. The page number is never sent to the query, so each
+                // CommandType is taken from the commandType passed to the constructor.
+                // The page number is never sent to the query, so each
                 // page is only the same parameters run again.
                 SecurityCommon.ValidateSQLCommandText(out strQuery, sqlQuery);
 
                 using (SqlCommand command = new SqlCommand(strQuery, connection))
                 {
                     command.CommandTimeout = sqlTimeoutSeconds;
-                    command.CommandType = CommandType.StoredProcedure;
+                    command.CommandType = sqlCommandType;
 
                     if (sqlParameters != null && sqlParameters.Length > 0)
                     {
