@@ -199,8 +199,8 @@ namespace Obrefen.CWW.CWWLib
 
         /// <summary>
         /// Doubles as its own comparer so that List.Sort can order by numeric Unix-seconds date. An
-        /// unparsable date compares as smaller on either side, so the order is not consistent for
-        /// such items.
+        /// unparsable date compares as smaller than any parsable date and equal to another
+        /// unparsable date.
         /// </summary>
         private class FaultItem : IComparer<FaultItem>
         {
@@ -211,8 +211,11 @@ namespace Obrefen.CWW.CWWLib
             {
                 try
                 {
-                    long dateX = long.Parse(x.FaultDate);
-                    long dateY = long.Parse(y.FaultDate);
+                    long dateX = 0;
+                    long dateY = 0;
+                    bool okX = long.TryParse(x.FaultDate, out dateX);
+                    bool okY = long.TryParse(y.FaultDate, out dateY);
+                    if (!okX || !okY) return okX == okY ? 0 : (okX ? 1 : -1);
                     if (dateX == dateY) return 0;
                     if (dateX > dateY) return 1;
                     return -1;
