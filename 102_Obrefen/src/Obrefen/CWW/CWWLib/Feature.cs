@@ -5,10 +5,10 @@ namespace Obrefen.CWW.CWWLib
     public class Feature : Base
     {
         /// <summary>
-        /// Sum of the FeatureType flags: 1 + 2 + 4 must be kept in step by hand when a flag is
+        /// Sum of the FeatureType flags: 1 + 2 + 8 must be kept in step by hand when a flag is
         /// added or changed.
         /// </summary>
-        public const int ALL_FEATURES_ENABLED = 7; //must be adjusted manually
+        public const int ALL_FEATURES_ENABLED = 11; //must be adjusted manually
 
         public enum FeatureType
         {
