@@ -40,7 +40,7 @@ namespace Obrefen.CWW.CWWLib
 
         public void DownloadFile(HttpResponse httpResponse, Uri uri, string defaultFilename)
         {
-            // Both file and HTTP sources are read fully as text before sending; any other scheme
+            // Both file and HTTP sources are read fully into memory before sending; any other scheme
             // gives a null stream and the write step throws.
             Stream stream = GetFileStream(uri);
             WriteStreamToHttpResponse(httpResponse, stream, defaultFilename, uri.LocalPath);
@@ -94,15 +94,11 @@ namespace Obrefen.CWW.CWWLib
             Stream stream = null;
             if (uri.Scheme == Uri.UriSchemeFile)
             {
-                StreamReader readStream = new StreamReader( uri.LocalPath );
-                string StreamContent = SecurityCommonDb.GetFileContent(readStream);
-                readStream.Close();
-                stream = StringToStream(StreamContent);
+                stream = new MemoryStream(File.ReadAllBytes(uri.LocalPath));
 
             }
             else if (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
             {
-                string StreamContent = "";
 				// Adds TLS 1.1 through 1.3 to the process-wide protocol set; this affects every
 				// later request in the application domain.
 				System.Net.ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
@@ -112,13 +108,14 @@ namespace Obrefen.CWW.CWWLib
                 // GetResponse is called twice here; the second call supplies the body that is
                 // actually read.
                 var headers = request.GetResponse().Headers;
-                // The body is decoded as ASCII, so any non-ASCII byte becomes "?".
-                var encoding = System.Text.Encoding.ASCII;
-                using (StreamReader readStream = new StreamReader(request.GetResponse().GetResponseStream(), encoding))
+                // The body is copied as raw bytes.
+                using (Stream responseStream = request.GetResponse().GetResponseStream())
                 {
-                    StreamContent = SecurityCommonDb.GetFileContent(readStream);
+                    MemoryStream memStream = new MemoryStream();
+                    responseStream.CopyTo(memStream);
+                    memStream.Position = 0;
+                    stream = memStream;
                 }
-                stream = StringToStream(StreamContent);
             }
 
             return stream;
