@@ -50,9 +50,9 @@ namespace Obrefen.CWW.CWWLib
                             if (Convert.ToInt32(deviceFirmwareSplit[3].Substring(0, 3)) == Convert.ToInt32(remFirmwareSplit[3].Substring(0, 3)))
                             {
                                 // Reached only when the earlier segments are equal. If the two
-                                // leading digits of field 2 differ in either direction, the result
+                                // leading digits of field 2 are lower on the device, the result
                                 // is non-compliant.
-                                if (Convert.ToInt32(deviceFirmwareSplit[2].Substring(0, 2)) == Convert.ToInt32(remFirmwareSplit[2].Substring(0, 2)))
+                                if (Convert.ToInt32(deviceFirmwareSplit[2].Substring(0, 2)) >= Convert.ToInt32(remFirmwareSplit[2].Substring(0, 2)))
                                 {
                                     return true;
                                 }
