@@ -57,7 +57,7 @@ namespace Obrefen.CWW.CWWLib
 				// rows with 7 compliant gives 3 > 0, so it sends. Rows with a null
 				// puac_inCompliance count as non-compliant here because the test is total minus
 				// compliant.
-				if (!isDevicesAreOutOfCompliance || (isDevicesAreOutOfCompliance && printerUpgradeFirmwareAuditCheckDataByPolicyID.Rows.Count - num > 0))
+				if (!isDevicesAreOutOfCompliance || (isDevicesAreOutOfCompliance && printerUpgradeFirmwareAuditCheckDataByPolicyID != null && printerUpgradeFirmwareAuditCheckDataByPolicyID.Rows.Count - num > 0))
 				{
 					this.EmailAuditNotificationMonitorOnly(taskID, buildMsgBody, comm, errorsWarningsOff, policyID);
 					return;
@@ -406,8 +406,8 @@ namespace Obrefen.CWW.CWWLib
 			if (dataTable != null && !(dataTable.Rows[0]["puan_emailAddresses"] == (object)""))
 			{
 				DataTable printerUpgradeFirmwareAuditCheckDataByPolicyID = printerUpgradeAuditReportDB.GetPrinterUpgradeFirmwareAuditCheckDataByPolicyID(policyID);
-				DataRow[] array = printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 1");
-				DataRow[] array2 = printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 0");
+				DataRow[] array = (printerUpgradeFirmwareAuditCheckDataByPolicyID == null) ? new DataRow[0] : printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 1");
+				DataRow[] array2 = (printerUpgradeFirmwareAuditCheckDataByPolicyID == null) ? new DataRow[0] : printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 0");
 				int num = Convert.ToInt32(array.Count<DataRow>());
 				int value = 0;
 				int num2 = Convert.ToInt32(array2.Count<DataRow>());
