@@ -168,9 +168,8 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             set
             {
                 m_puda.PollCount = value;
-                // Finished is set when the new count is at or below the maximum, not above it; a
-                // maintainer relying on the name should check this comparison.
-                if (value <= PollCountMaximum)
+                // Finished is set once the new count reaches the maximum.
+                if (value >= PollCountMaximum)
                 {
                     Finished = true;
                 }
