@@ -87,7 +87,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                         // Exists is read before Save() runs, so this captures the state from
                         // before the save. The flag is then used to reapply Disabled on the
                         // scheduler once the save has succeeded.
-                        bool eventExistedAlready = !Exists;
+                        bool eventExistedAlready = Exists;
 
                         // set the firmware policy id to Newly added event
                         newEvent = policy.FirmwarePolicyID;
