@@ -71,7 +71,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                 {
                     // Read before Save, because after saving the event always exists and a new
                     // entry could not be told from an existing one.
-                    bool eventExists = !Exists;
+                    bool eventExists = Exists;
 
                     model = item.FirmwarePolicyID;
                     EventName = "FirmwareMonitor-" + policyId.ToString();
@@ -546,10 +546,14 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                 winStart = UpdateDate(GS.gs_FirmwareUpgradeWindowStartTime);
             }
             // A start later than the end means the window crosses midnight. For example, 22:00 to
-            // 02:00 becomes today 22:00 to tomorrow 02:00.
+            // 02:00 becomes yesterday 22:00 to today 02:00 before 02:00, otherwise today 22:00 to
+            // tomorrow 02:00.
             if (winStart > winEnd)
             {
-                winEnd = winEnd.AddDays(1);
+                if (nextAttempt < winEnd)
+                    winStart = winStart.AddDays(-1);
+                else
+                    winEnd = winEnd.AddDays(1);
             }
             // Past today's window end, the window moves to tomorrow, and its start moves too if it
             // was already passed.
@@ -665,9 +669,9 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                 minF = GetFirmwareVersionAdapter((FirmwareUpgradeEnums.FirmwarePolicyRangeMatchType)policy.MinFirmwareType, acObj.DeviceFirmware);
                 maxF = GetFirmwareVersionAdapter((FirmwareUpgradeEnums.FirmwarePolicyRangeMatchType)policy.MaxFirmwareType, acObj.DeviceFirmware);
 
-                // The bounds are compared as ordinal-free culture strings, not as numbers, so "10"
-                // sorts before "9".
-                if (minF.CompareTo(policy.MinFirmwareValue) >= 0 && maxF.CompareTo(policy.MaxFirmwareValue) <= 0)
+                // The bounds are compared part by part, numerically where both parts are numbers,
+                // so "10" sorts after "9".
+                if (CompareFirmwareVersions(minF, policy.MinFirmwareValue) >= 0 && CompareFirmwareVersions(maxF, policy.MaxFirmwareValue) <= 0)
                 {
                     printers = printers + acObj.PrinterId.ToString() + ",";
                 }
@@ -677,6 +681,20 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                 printers = printers.TrimEnd(',');
 
             return printers;
+        }
+
+        private static int CompareFirmwareVersions(string a, string b)
+        {
+            string[] pa = (a ?? "").Split('.');
+            string[] pb = (b ?? "").Split('.');
+            for (int i = 0; i < Math.Min(pa.Length, pb.Length); i++)
+            {
+                long na, nb;
+                int c = (long.TryParse(pa[i], out na) && long.TryParse(pb[i], out nb)) ? na.CompareTo(nb) : string.Compare(pa[i], pb[i]);
+                if (c != 0)
+                    return c;
+            }
+            return pa.Length.CompareTo(pb.Length);
         }
 
         private string GetFirmwareVersionAdapter(FirmwareUpgradeEnums.FirmwarePolicyRangeMatchType type, string firmware)
