@@ -28,9 +28,9 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
         /// </summary>
         public override void upgrade()
         {
-            // Starts as the success string. The switch below maps this string to stored statuses,
+            // Starts as the communications-error string. The switch below maps this string to stored statuses,
             // and any value it does not list falls to the communications-error default.
-            string setStatus = "SDE_FILE_SUCCESSFULLY_SENT";
+            string setStatus = "SDE_CANNOT_COMMUNICATE_PRINTER1";
             int result;
             Constants.LogSource theLogSource = Constants.LogSource.PrinterUpgrade;
 
