@@ -46,9 +46,10 @@ namespace Obrefen.Installer.Platform.Core
 
         // File.WriteAllText does not create missing folders, so the parent directory is created
         // first.
-        if(Directory.Exists(Path.GetDirectoryName(Filename))==false)
+        string folder = Path.GetDirectoryName(Filename);
+        if(!String.IsNullOrEmpty(folder) && Directory.Exists(folder)==false)
         {
-          Directory.CreateDirectory(Path.GetDirectoryName(Filename));
+          Directory.CreateDirectory(folder);
         }
         File.WriteAllText(Filename, contents);
         return true;
