@@ -110,6 +110,11 @@ namespace MimeZo.Domain
 
                         foreach (Printer device in devices)
                         {
+                            if (device.ModelVersion == null)
+                            {
+                                this.Logger.logInfo(string.Format("Printer: {0}, unrecognised firmware level: {1}", device.IPAddress, device.FirmwareLevel));
+                                continue;
+                            }
                             List<Content> contentList = _manifestDB.GetSoftwareManifestContent(device.ModelController,
                                 device.ModelVersion);
                             List<Content> postupgradeFileList = _manifestDB.GetSoftwarePostupgradeFile(device.ModelVersion.Replace("SS.", ""));
