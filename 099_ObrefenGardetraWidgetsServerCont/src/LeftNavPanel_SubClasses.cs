@@ -502,6 +502,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			} else {
 				writer.Write("\r\n\t\t\t<tr><td");
 				RenderUtils.RenderIdentity(writer, this, GetRightsGranted, GetVisibilityGranted);
+				RenderHidden(writer);
 				writer.Write(" class=\"");
 				writer.Write(Type);
 				RenderTextClass(writer);
