@@ -94,7 +94,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 
 		/// <summary>The Type of the text displayed on the Widget. e.g. bodyReg...</summary>
 		[Category("Appearance")]
-		[Bindable(true),DefaultValue(LabelType.bodyReg)]
+		[Bindable(true),DefaultValue(LabelType.None)]
 		[Description("The Type of the text displayed on the Widget. e.g. bodyReg...")]
 		public virtual LabelType Font
 		{
