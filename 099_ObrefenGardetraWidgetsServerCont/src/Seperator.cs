@@ -78,7 +78,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			get
 			{
 				object o = ViewState["RightsBehavior"];
-				return (o == null) ? RightsBehaviorType.Ask : (RightsBehaviorType)o;
+				return (o == null) ? RightsBehaviorType.Disable : (RightsBehaviorType)o;
 			}
 			set
 			{
