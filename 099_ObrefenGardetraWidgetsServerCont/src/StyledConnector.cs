@@ -101,8 +101,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			get
 			{
 				object o = ViewState["RightsBehavior"];
-				// An unset value reads as Ask.
-				return (o == null) ? RightsBehaviorType.Ask : (RightsBehaviorType)o;
+				// An unset value reads as Disable.
+				return (o == null) ? RightsBehaviorType.Disable : (RightsBehaviorType)o;
 			}
 			set
 			{
