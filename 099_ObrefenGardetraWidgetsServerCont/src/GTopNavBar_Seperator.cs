@@ -40,8 +40,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		public RightsBehaviorType RightsBehavior {
 			get {
 				object rightsBehavior=ViewState["RightsBehavior"];
-				// An unset value reads as Ask.
-				return (rightsBehavior==null ? RightsBehaviorType.Ask : (RightsBehaviorType)rightsBehavior);
+				// An unset value reads as Disable.
+				return (rightsBehavior==null ? RightsBehaviorType.Disable : (RightsBehaviorType)rightsBehavior);
 			}
 			set {ViewState["RightsBehavior"]=value;}
 		}
