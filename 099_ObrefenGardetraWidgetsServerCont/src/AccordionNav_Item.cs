@@ -51,8 +51,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		[Description("Selected or Not. {true, false}.")]
 		public override bool Selected
 		{
-			// Reads the parent's selection, so this throws unless the parent is an AccordionNav.
+			// Reads the parent's selection; before the item is in the tree, the remembered flag.
 			get {
+				if(Parent==null) return Internal_SelectedInHtml;
 				return ((AccordionNav)Parent).SelectedItemId == ClientID;
 			}
 			set {
