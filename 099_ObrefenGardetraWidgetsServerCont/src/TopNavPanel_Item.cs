@@ -76,8 +76,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		{
 			get
 			{
-				// This needs a TopNavPanel parent: with no parent it throws
-				// NullReferenceException, and with any other parent the cast throws.
+				// With no parent the held flag is returned. Any parent other than a TopNavPanel
+				// makes the cast throw.
+				if (Parent == null) return Internal_SelectedInHtml;
 				return ( ((TopNavPanel)Parent).SelectedItemId == ClientID );
 			}
 			set 
