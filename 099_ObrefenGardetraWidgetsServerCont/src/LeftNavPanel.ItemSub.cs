@@ -83,6 +83,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 				// The owning LeftNavPanel is taken to be three parents up. Selection is held once
 				// on the panel as a single client ID, so at most one entry is selected, and
 				// selecting another entry clears this one.
+				if (Parent == null || Parent.Parent == null || Parent.Parent.Parent == null)
+					return Internal_SelectedInHtml;
 				return ((LeftNavPanel) (Parent.Parent.Parent)).SelectedItemId == this.ClientID;
 			}
 			set
