@@ -80,6 +80,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 				// A third-level entry has the panel four parents up. It shares the panel's single
 				// SelectedItemId with the second-level entries, so selecting it clears any other
 				// selection.
+				if ((Parent == null) || (Parent.Parent == null) || (Parent.Parent.Parent == null) || (Parent.Parent.Parent.Parent == null))
+					return Internal_SelectedInHtml;
 				return ((LeftNavPanel) (Parent.Parent.Parent.Parent)).SelectedItemId == this.ClientID;
 			}
 			set
