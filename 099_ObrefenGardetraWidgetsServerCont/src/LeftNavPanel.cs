@@ -92,13 +92,13 @@ namespace Obrefen.Gardetra.WidgetsServerControls
             }
             // Falls back to FindControl for matches the body walk does not reach, such as the
             // head, the foot or the hidden fields.
-            if (ctl == null) ctl = this.FindControl(id); // found in skipped non-BoundBox controls
+            if (ctl == null && id != null) ctl = this.FindControl(id); // found in skipped non-BoundBox controls
 			// When nothing matched, the part up to and including the first underscore is dropped
 			// and the whole search runs again, so a prefixed client id still finds an item by its
 			// shorter ID. Example: "ctl00_Main_Item1" is tried, then "Main_Item1", then "Item1".
 			// Once no underscore is left the result is null. Each round works on a shorter string,
 			// so the recursion always ends.
-			if (ctl == null && id.IndexOf("_") != -1)
+			if (ctl == null && id != null && id.IndexOf("_") != -1)
 			{
 				return FindItem(id.Substring(id.IndexOf("_") + 1));
 			}
