@@ -46,10 +46,10 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 				}
 			}
 
-			if (retValue == null) retValue = this.FindControl(id);
+			if (retValue == null && id != null) retValue = this.FindControl(id);
 			// The recursion ends once the remaining id has no underscore left, so each step
 			// shortens the id and the chain stays finite.
-			if (retValue == null && id.IndexOf("_") != -1) return FindTab(
+			if (retValue == null && id != null && id.IndexOf("_") != -1) return FindTab(
 				id.Substring(id.IndexOf("_") + 1));
 
 			return retValue;
@@ -75,8 +75,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 				}
 			}
 
-			if (retValue == null) retValue = this.FindControl(id);
-			if (retValue == null && id.IndexOf("_") != -1) return FindSubTab(
+			if (retValue == null && id != null) retValue = this.FindControl(id);
+			if (retValue == null && id != null && id.IndexOf("_") != -1) return FindSubTab(
 				id.Substring(id.IndexOf("_") + 1));
 
 			return retValue;
