@@ -535,8 +535,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			// content.
 			AddChildren();
 			// Reading and then writing back resolves a pending id into the item's ClientID and
-			// refreshes the hidden field. An id that names no item throws here.
+			// refreshes the hidden field. An id that names no item is dropped.
 			string s=SelectedItemId;
+			if(!(FindItem(s) is AccordionNav_Item)) s="";
 			SelectedItemId=s;
 
 			if(HtmlComments)
