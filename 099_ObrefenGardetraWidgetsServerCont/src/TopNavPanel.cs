@@ -396,6 +396,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			AddChildren();
 
 			string s = SelectedItemId; // This forces any selection entered via SelectItemById to fill the text box.
+			if (!(FindItem(s) is TopNavPanel_Item)) s = ""; // A posted id that no longer names an item is dropped.
 			
 			SelectedItemId = s;   // This converts the string containing the idSelectedLater back into SelectedItemTextBox.
 	
