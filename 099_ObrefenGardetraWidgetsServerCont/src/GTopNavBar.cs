@@ -350,11 +350,12 @@ namespace     Obrefen.Gardetra.WidgetsServerControls
 			// Careful on SelectedButtonId property
 			string idBAK = SelectedButtonId;// backup for use in multiple postback
 			// Reading and then writing SelectedButtonId back runs the setter's checks and
-			// resolution before anything is drawn. The setter throws if the selected id no longer
-			// names an existing GTopNavBar_Button, turns an ID into a ClientID, and copies the
+			// resolution before anything is drawn. An id that no longer names an existing
+			// GTopNavBar_Button is dropped; the setter turns an ID into a ClientID and copies the
 			// value into the hidden field so it posts back. This must come after
 			// CheckParentsAndChildren, which fills idSelectedInHtmlByChild, and after the hidden
 			// field has been added.
+			if (!(FindItem(idBAK) is GTopNavBar_Button)) idBAK = "";
 			SelectedButtonId=idBAK;
 
 
