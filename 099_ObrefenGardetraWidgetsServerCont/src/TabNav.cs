@@ -700,12 +700,12 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			AddChildren();
 
 			// Fill with an intelligent value.
-			if (Internal_hasTabs) SelectedTabId = SelectedTabId;
+			if (Internal_hasTabs) SelectedTabId = (FindTab(SelectedTabId) is TabNav_Tab) ? SelectedTabId : "";
 			// Like the tab assignment just above, reading and then writing back runs the getter's
 			// fallback chain through the setter's checks. A disabled choice becomes the first
 			// enabled one, and the value becomes a client id. A posted id that no longer exists
-			// throws here.
-			if (Internal_hasSubTabs) SelectedSubTabId = SelectedSubTabId;
+			// is dropped.
+			if (Internal_hasSubTabs) SelectedSubTabId = (SelectedSubTabId == "none" || FindSubTab(SelectedSubTabId) is TabNav_SubTab) ? SelectedSubTabId : "";
 
 			// Fill with an intelligent value.
 			if (Scrollable != ScrollType.Off) {
