@@ -795,6 +795,10 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			// Enabled writes back the rights-adjusted value, so a slider whose rights are denied
 			// under Disable renders "false" in its input.
 			string currentvalue = SelectedItemId;
+			// A posted id that no longer names an item is dropped.
+			bool currentFound = false;
+			foreach (Control c in Controls) if ((c is SliderDiscreet_Item) && ((c.ClientID == currentvalue) || (c.ID == currentvalue))) currentFound = true;
+			if (!currentFound) currentvalue = "";
 			SelectedItemId = currentvalue;
 			bool b = Enabled;
 			Enabled = b;
