@@ -178,9 +178,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
                     // change if user page has a preference
                     IRightsAskInfo ri = this.Page as IRightsAskInfo;
                     if (ri != null) {
-                        // If the page preference itself returns Ask, nothing is cached and the
-                        // page is asked again on every read.
+                        // If the page preference itself returns Ask, Disable is used instead.
                         _GetRightsBehavior = (RightsBehaviorType)ri.rightsBehaviorPreference(this);
+                        if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
                     }
                 }
                 return (_GetRightsBehavior);
