@@ -196,8 +196,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		internal virtual RightsBehaviorType GetRightsBehavior {
 			get {
 				// Ask is used as the "not yet resolved" marker, so a resolved behavior is cached
-				// for the rest of the request. If the page preference itself returns Ask, nothing
-				// is cached and the page is asked again on every read.
+				// for the rest of the request. If the page preference itself returns Ask, Disable
+				// is used instead.
 				if (this._GetRightsBehavior != RightsBehaviorType.Ask) {
 					// Do nothing, as it is already set.
 				} else if (this.RightsBehavior != RightsBehaviorType.Ask) {
@@ -209,6 +209,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 					IRightsAskInfo f = this.Page as IRightsAskInfo ;
 					if (f != null) {
 						this._GetRightsBehavior = (RightsBehaviorType)f.rightsBehaviorPreference(this) ;
+						if (this._GetRightsBehavior == RightsBehaviorType.Ask) this._GetRightsBehavior = RightsBehaviorType.Disable ;
 					}
 				}
 				return this._GetRightsBehavior ;
