@@ -160,6 +160,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					if (mypage != null)
 					{
 						_GetRightsBehavior = (RightsBehaviorType)mypage.rightsBehaviorPreference(this);
+						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
 					}
 				}
 				return _GetRightsBehavior;
