@@ -146,8 +146,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		private RightsBehaviorType _GetRightsBehavior = RightsBehaviorType.Ask;
 		internal virtual RightsBehaviorType GetRightsBehavior {
 			get {
-				// Ask is the "not decided yet" marker. If the page itself answers Ask, the page is
-				// asked again on the next read.
+				// Ask is the "not decided yet" marker. If the page itself answers Ask, Disable is
+				// used instead.
 				if (_GetRightsBehavior != RightsBehaviorType.Ask) {
 					// return last time decided value
 				} else if (RightsBehavior != RightsBehaviorType.Ask) {
@@ -159,6 +159,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 					IRightsAskInfo varIRAI = Page as IRightsAskInfo;
 					if (varIRAI != null) {
 						_GetRightsBehavior = (RightsBehaviorType) varIRAI.rightsBehaviorPreference(this);
+						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
 					}
 				}
 				return _GetRightsBehavior;
