@@ -213,8 +213,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			{
 				// Ask serves as the "not yet resolved" marker. An explicit RightsBehavior other
 				// than Ask wins. Otherwise the page's IRightsAskInfo preference is used, or
-				// Disable when the page does not implement it. If the page answers Ask, the cache
-				// stays unresolved and the page is asked again on every read.
+				// Disable when the page does not implement it. If the page answers Ask, Disable is
+				// used instead.
 				if (_GetRightsBehavior != RightsBehaviorType.Ask)
 				{
 					// already done
@@ -230,6 +230,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					if (p != null)
 					{
 						_GetRightsBehavior = (RightsBehaviorType) p.rightsBehaviorPreference(this);
+						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
 					}
 				}
 				// Temporarily keep a private value for this instance.
