@@ -189,6 +189,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					if (info != null)
 					{
 						_GetRightsBehavior = (RightsBehaviorType) info.rightsBehaviorPreference(this);  
+						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
 					}
 				}
 				return _GetRightsBehavior;
