@@ -367,8 +367,8 @@ public class StyledDropDownList : System.Web.UI.WebControls.DropDownList, IWidge
 	internal virtual RightsBehaviorType GetRightsBehavior	{
 		get	{
       // Ask doubles as "not yet resolved". A resolved Remove, Hide or Disable is cached for the
-      // life of this instance. If the page's preference itself returns Ask, nothing is cached and
-      // the page is asked again on the next read.
+      // life of this instance. If the page's preference itself returns Ask, Disable is used
+      // instead.
       if (_GetRightsBehavior != RightsBehaviorType.Ask) return _GetRightsBehavior;
 
       if (RightsBehavior != RightsBehaviorType.Ask)
@@ -382,6 +382,7 @@ public class StyledDropDownList : System.Web.UI.WebControls.DropDownList, IWidge
         IRightsAskInfo pageInterface = this.Page as IRightsAskInfo;
         if (pageInterface != null) {
           _GetRightsBehavior = (RightsBehaviorType) pageInterface.rightsBehaviorPreference(this);
+          if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
         }
       }
       return _GetRightsBehavior;
