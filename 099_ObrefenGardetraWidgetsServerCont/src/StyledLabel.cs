@@ -283,10 +283,11 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					// ask the page
 					_GetRightsBehavior = RightsBehaviorType.Disable;
 					// A page without IRightsAskInfo makes the behaviour Disable. The page's answer
-					// is cast straight to RightsBehaviorType.
+					// is cast straight to RightsBehaviorType, and an answer of Ask becomes Disable.
 					if (Page as IRightsAskInfo != null)
 					{
 						_GetRightsBehavior = (RightsBehaviorType)((IRightsAskInfo)Page).rightsBehaviorPreference(this);
+						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
 					}
 				}
 				return _GetRightsBehavior;
