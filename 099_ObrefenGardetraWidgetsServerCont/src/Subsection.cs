@@ -155,7 +155,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		}
 
 		/// <summary>
-		/// Ask is the "unresolved" marker. A page that answers Ask is asked again on every read.
+		/// Ask is the "unresolved" marker. A page that answers Ask gets Disable instead.
 		/// </summary>
 		internal virtual RightsBehaviorType GetRightsBehavior {
 			get {
@@ -169,6 +169,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 					IRightsAskInfo rp = Page as IRightsAskInfo;
 					if (rp != null) {
 						_GetRightsBehavior = (RightsBehaviorType) rp.rightsBehaviorPreference(this);
+						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
 					} 
 				}
 				return _GetRightsBehavior;
