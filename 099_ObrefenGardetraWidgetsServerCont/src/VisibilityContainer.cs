@@ -114,7 +114,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		{
 			// An explicit RightsBehavior wins. With Ask, the page's IRightsAskInfo preference is
 			// used, or Disable when the page lacks that interface. If the page itself answers Ask,
-			// the field stays Ask and the page is asked again on the next read.
+			// Disable is used instead.
 			get
 			{
 				if (_GetRightsBehavior != RightsBehaviorType.Ask) {}
@@ -131,6 +131,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					if(_RKI != null)
 					{
 						_GetRightsBehavior = (RightsBehaviorType) _RKI.rightsBehaviorPreference(this);
+						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
 					}
 				}
 				return _GetRightsBehavior;
