@@ -247,14 +247,14 @@ namespace Obrefen.Gardetra.WidgetsServerControls
                 }
                 else
                 {
-                    // Disable is the fallback when the Page doesn't implement IRightsAskInfo. The
-                    // page's answer is cast as it is, so if it returns Ask, the page is asked
-                    // again on the next read.
+                    // Disable is the fallback when the Page doesn't implement IRightsAskInfo, or
+                    // when the page's answer is Ask.
                     _GetRightsBehavior = RightsBehaviorType.Disable;
                     IRightsAskInfo page = this.Page as IRightsAskInfo;
                     if (page != null)
                     {
                         _GetRightsBehavior = (RightsBehaviorType)page.rightsBehaviorPreference(this);
+                        if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
                     }
                 }
 
