@@ -185,7 +185,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		public virtual string JavaScript_getText() 
 		{
 			if(Visible) return "AccordionNav.GetText('" + ClientID + "')";
-			else return string.Empty;
+			else return "''";
 		}
 		
 		public virtual string JavaScript_setTextFromJavascriptVariable(string varName) 
