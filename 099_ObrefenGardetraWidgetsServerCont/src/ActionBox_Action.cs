@@ -127,7 +127,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			if (this.Visible)
 				return "ExtButton.GetText('" + this.ClientID + "')";
 			else
-				return string.Empty;
+				return "''";
 		}
 		
 		public string JavaScript_setToolTip(string s) {
