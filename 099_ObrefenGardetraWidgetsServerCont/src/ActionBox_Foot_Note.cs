@@ -426,7 +426,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			if (this.Visible)
 				return ("BoundBox.GetNoteText('" + this.ClientID + "')"); 
 
-			return(string.Empty);
+			return("''");
 		}
 
 		/// <summary>
