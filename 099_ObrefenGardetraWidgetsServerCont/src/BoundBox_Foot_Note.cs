@@ -383,7 +383,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 
 		public virtual string JavaScript_getText()
 		{
-			return Visible ? "BoundBox.GetNoteText('" + ClientID + "')" : String.Empty;
+			return Visible ? "BoundBox.GetNoteText('" + ClientID + "')" : "''";
 		}
 
 		protected override void OnLoad(EventArgs e)
