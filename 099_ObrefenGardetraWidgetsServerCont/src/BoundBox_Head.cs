@@ -140,7 +140,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			// There is no trailing semicolon, so the result can be used inside a larger expression
 			// such as an assignment.
 			if (Visible) return "BoundBox.GetText('" + Parent.ClientID + "')";
-			return String.Empty;
+			return "''";
 		}
 		#endregion
 		
