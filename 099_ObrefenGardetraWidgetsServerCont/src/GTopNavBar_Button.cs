@@ -137,7 +137,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		public virtual string JavaScript_getText() {
 			// This is an expression with no trailing semicolon, meant to be used inside other
 			// script.
-			if (!Visible) return string.Empty;
+			if (!Visible) return "''";
 			else return "GTopNavBar.GetText('" + this.ClientID + "')"; 
 		}
 		/// <summary> JavaScript String to Set Tooltip. (ex) GTopNavBar_Button1.JavaScript_setToolTip(s)); </summary>
