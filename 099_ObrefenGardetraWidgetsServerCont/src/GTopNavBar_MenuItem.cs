@@ -134,7 +134,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 
 		public virtual String JavaScript_getText() {
 			if(Visible) return "Menus.GetItemText('"+this.ClientID+"')";
-			return String.Empty;
+			return "''";
 		} // JavaScript_getText
 
 		public virtual String JavaScript_setClicked() {
