@@ -112,7 +112,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		}
 		public virtual string JavaScript_getText() {
 			if (Visible) return "Menus.GetItemText('" + ClientID + "')";
-			else return String.Empty;
+			else return "''";
 		}
 		public virtual string JavaScript_setClicked() {
             if (Parent == null)
