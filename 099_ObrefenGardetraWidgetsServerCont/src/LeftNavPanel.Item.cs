@@ -119,7 +119,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		public virtual string JavaScript_getText()
 		{
 			if (Visible) return "LeftNavPanel.GetText('" + ClientID + "')";
-			return string.Empty;
+			return "''";
 		}
 		public string JavaScript_setToolTip(string s)
 		{
