@@ -295,7 +295,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			if (Visible)
 				return "LeftNavPanel.GetText('" + ClientID + "')";
 			else
-				return string.Empty;
+				return "''";
 		}
 
 
