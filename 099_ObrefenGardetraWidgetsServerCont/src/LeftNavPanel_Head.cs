@@ -150,7 +150,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			if (Parent == null)
 				throw new System.ApplicationException("The control (" + ClientID + ") must be added to the control tree before JavaScript_getText() function can be called.");
 			if (Visible == false)
-				return String.Empty;
+				return "''";
 			// No trailing semicolon, so the result can be embedded in a larger script expression.
 			return "BoundBox.GetText('" + Parent.ClientID + "')";
 		}
