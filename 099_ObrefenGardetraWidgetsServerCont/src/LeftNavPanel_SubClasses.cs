@@ -419,7 +419,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		}
 		public virtual String JavaScript_getText() {
 			if (Visible) return "BoundBox.GetNoteText('" + ClientID + "')";
-			return String.Empty;
+			return "''";
 		}
 
 		/// <summary>
