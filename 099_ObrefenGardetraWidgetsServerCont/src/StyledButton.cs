@@ -639,8 +639,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		/// Returns a string that contains the text of the StyledButton.
 		/// </summary>
 		public virtual string JavaScript_getText() {
-			// Phantom and invisible buttons yield an empty string, which gives callers no
-			// expression to place in script.
+			// Phantom buttons yield an empty string, which gives callers no expression to place in
+			// script. Invisible buttons yield the empty literal '' so the caller's expression
+			// stays valid.
 			if (Visible) {
 				switch (Type) {
 					case ButtonType.System:
@@ -664,7 +665,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 				}
 				return "";
 			} else {
-				return String.Empty;
+				return "''";
 			}
 		}
 
