@@ -332,7 +332,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 		}
 		public virtual string JavaScript_getText()
 		{
-			if (Visible == true) return "Label.GetText('" + this.ClientID + "_TXT')"; else return string.Empty;
+			if (Visible == true) return "Label.GetText('" + this.ClientID + "_TXT')"; else return "''";
 		}
 		public virtual string JavaScript_setHide()
 		{
