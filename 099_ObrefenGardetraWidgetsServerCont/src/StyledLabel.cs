@@ -738,7 +738,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			if(Visible)
 				return "Label.GetText('" + ClientID + "')";
 			else
-				return string.Empty;
+				return "''";
 		}
 
 		/// <summary>
