@@ -204,7 +204,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         new public virtual string JavaScript_getText()
         {
             if (this.Visible) return "ExtButton.GetText('" + ClientID + "')";
-            return string.Empty;
+            return "''";
         }
 
         new public virtual string JavaScript_setHide()
