@@ -493,7 +493,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		}
 		public virtual string JavaScript_getText() {
 			if (Visible) return "DoubleSubTab.GetText('" + this.ClientID + "')";
-			return "";
+			return "''";
 		}
 
 		public string JavaScript_setToolTip(string s) {
