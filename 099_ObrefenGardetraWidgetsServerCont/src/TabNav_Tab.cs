@@ -249,7 +249,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		}
 		public virtual string JavaScript_getText() {
 			if (Visible) return "DoubleSubTab.GetText('" + this.ClientID + "')";
-			return "";
+			return "''";
 		}
 		public string JavaScript_setToolTip(string s) {
 			if (Visible) return "ToolTip.ChangeToolTip('" + this.ClientID + "','" + TranslateText.getTooltipTranslation(this, s) + "');";
