@@ -313,7 +313,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
                 if (Visible)
 					return "TopNavPanel.GetText('" + ClientID + "')";
 				else
-					return string.Empty;
+					return "''";
 			}
 			
 
