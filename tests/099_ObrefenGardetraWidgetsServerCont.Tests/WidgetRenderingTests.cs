@@ -67,5 +67,36 @@ namespace WidgetsServerControls.Tests
             Assert.Contains("<span id=\"deviceName\" class=\"bodyBold\">Device &lt;name&gt; &amp; model</span>", html);
             Assert.Contains("<span id=\"adminOnly\" rights=\"false\" class=\"bodyReg StyledLabelDisabled\">Reset</span>", html);
         }
+
+        [Fact]
+        public void AHiddenStyledLabelWithAWidthIsHidden()
+        {
+            Directory.CreateDirectory(Path.Combine(site, "bin"));
+            foreach (Type t in new[] { typeof(StyledLabel), typeof(SiteHost) })
+                File.Copy(t.Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(t.Assembly.Location)));
+            File.WriteAllText(Path.Combine(site, "hidden.aspx"),
+                "<%@ Page Language=\"C#\" Inherits=\"WidgetsServerControls.Tests.TranslatingPage\" %>\n" +
+                "<%@ Register Assembly=\"WidgetsServerControls\" Namespace=\"Obrefen.Gardetra.WidgetsServerControls\" TagPrefix=\"sdi\" %>\n" +
+                "<html><body><form id=\"form1\" runat=\"server\">\n" +
+                "<sdi:StyledLabel ID=\"rack\" runat=\"server\" Text=\"Rack 4\" Width=\"80px\" Hidden=\"true\" />\n" +
+                "</form></body></html>");
+
+            SiteHost host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
+            string html = host.Get("hidden.aspx");
+
+            int at = html.IndexOf("<span id=\"rack\"");
+            Assert.True(at >= 0, html);
+            string tag = html.Substring(at, html.IndexOf('>', at) - at);
+            Assert.Contains("display:none;", tag);
+            Assert.Equal(1, tag.Split(new[] { "style=" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void ANavBarButtonKeepsItsSelectionBeforeItIsAdded()
+        {
+            GTopNavBar_Button button = new GTopNavBar_Button("Devices");
+            button.Selected = true;
+            Assert.True(button.Selected);
+        }
     }
 }
