@@ -40,8 +40,10 @@ namespace Obrefen.CWW.Discovery.IxdeLix.SecurityProvider
         {
             Int32 c = 0;
             StringBuilder sb = new StringBuilder();
-            // Stops at the first '\n' or '\r'; a "\r\n" pair leaves the '\n' for the next call,
-            // which then returns null.
+            // Line breaks left over from the previous line and blank lines are skipped first.
+            while (reader.Peek() == '\n' || reader.Peek() == '\r')
+                reader.Read();
+            // Stops at the first '\n' or '\r'.
             while ((c = reader.Read()) != -1 && ((c != '\n') && (c != '\r')))
             {
                 // A byte-order mark is skipped only as the first character of the line; later ones
@@ -63,8 +65,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.SecurityProvider
             {
                 sb.Append('\n'); //Add the delimitor if any char was read
             }
-            // Null, not an empty string, signals end of input or an empty line, so callers cannot
-            // tell those apart.
+            // Null, not an empty string, signals end of input.
             if (sb.Length > 0)
             {
                 return sb.ToString();
