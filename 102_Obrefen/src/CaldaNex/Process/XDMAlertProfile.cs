@@ -668,11 +668,13 @@ namespace CaldaNex.Process
                         if (alert.threshold.interval >= KeepDaysallowedInDB)
                         {
                             Common.setAlertThresholdDaysToKeep((alert.threshold.interval / 60 / 24) + 1);
+                            KeepDaysallowedInDB = Common.getAlertThresholdDaysToKeep() * CommonConstants.NO_OF_HOURS_PER_DAY * CommonConstants.NO_OF_MINS_PER_HOUR;
                         }
                         
                         if (alert.thresholdTrailing.interval != -1 && alert.thresholdTrailing.interval >= KeepDaysallowedInDB && alert.thresholdTrailing.interval > alert.threshold.interval)
                         { 
                             Common.setAlertThresholdDaysToKeep((alert.thresholdTrailing.interval / 60 / 24) + 1);
+                            KeepDaysallowedInDB = Common.getAlertThresholdDaysToKeep() * CommonConstants.NO_OF_HOURS_PER_DAY * CommonConstants.NO_OF_MINS_PER_HOUR;
                         }
 
 
