@@ -71,12 +71,12 @@ namespace CaldaNex.Process
                     {
                         break;
                     }
-                    // The offset moves on before sending, so a chunk whose send throws
-                    // WebException is not sent again. For example, 2,500,000 records go as chunks
-                    // starting at 0, 1,000,000 and 2,000,000.
-                    intSkip = intSkip + chunkSizeQuota;
                     // Only the last chunk's send status is returned.
                     result = CommunicationManager.Instance().SendMessage("XDMJobData", messageBody);
+                    // The offset moves on after sending, so a chunk whose send throws WebException
+                    // is sent again. For example, 2,500,000 records go as chunks starting at 0,
+                    // 1,000,000 and 2,000,000.
+                    intSkip = intSkip + chunkSizeQuota;
                 }
                 catch (WebException ex)
                 {
