@@ -61,5 +61,18 @@ namespace CWWLibTests
 
             Assert.Equal(PrinterStatusRetrievalTypes.None, original.UnmanagedPrintersStatusRetrievalSettings.PrinterStatusRetrievalType);
         }
+
+        [Fact]
+        public void GroupTreeTakesAChildUnderAParentMadeWithoutAChildList()
+        {
+            var parent = new CaldaNex.Process.DeviceManager.Group { groupID = 1, parentGroupID = -1 };
+            var child = new CaldaNex.Process.DeviceManager.Group { groupID = 2, parentGroupID = 1 };
+            var tree = new CaldaNex.Process.DeviceManager.GroupCollection { GroupTreeNode = new System.Collections.ArrayList { parent, child } };
+
+            tree.BuildTree();
+
+            Assert.Same(parent, Assert.Single(tree.GroupTreeNode));
+            Assert.Same(child, Assert.Single(parent.children));
+        }
     }
 }
