@@ -388,11 +388,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _Line1NumberValue; }
             set
             {
-                // Change detection is skipped when either the old or the new string is null.
-                // Switching between null and text therefore does not mark the object changed,
-                // although the new value is still stored.
-                if(_Line1NumberValue != null && value != null)
-                    _Changed = _Changed != true ? !value.Equals(_Line1NumberValue) : _Changed;
+                // Switching between null and text also marks the object changed.
+                if (_Line1NumberValue != null || value != null)
+                    _Changed = _Changed != true ? !string.Equals(value, _Line1NumberValue) : _Changed;
                 
                 _Line1NumberValue = value;
             }
@@ -417,8 +415,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _Line2NumberValue; }
             set
             {
-                if (_Line2NumberValue != null && value != null)
-                    _Changed = _Changed != true ? !value.Equals(_Line2NumberValue) : _Changed;
+                if (_Line2NumberValue != null || value != null)
+                    _Changed = _Changed != true ? !string.Equals(value, _Line2NumberValue) : _Changed;
 
                 _Line2NumberValue = value;
             }
@@ -443,8 +441,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _Line1NameValue; }
             set
             {
-                if (_Line1NameValue != null && value != null)
-                    _Changed = _Changed != true ? !value.Equals(_Line1NameValue) : _Changed;
+                if (_Line1NameValue != null || value != null)
+                    _Changed = _Changed != true ? !string.Equals(value, _Line1NameValue) : _Changed;
 
                 _Line1NameValue = value;
             }
@@ -469,8 +467,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _Line2NameValue; }
             set
             {
-                if (_Line2NameValue != null && value != null)
-                    _Changed = _Changed != true ? !value.Equals(_Line2NameValue) : _Changed;
+                if (_Line2NameValue != null || value != null)
+                    _Changed = _Changed != true ? !string.Equals(value, _Line2NameValue) : _Changed;
 
                 _Line2NameValue = value;
             }
