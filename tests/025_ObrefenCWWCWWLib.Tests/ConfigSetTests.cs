@@ -122,5 +122,28 @@ namespace Obrefen.CWW.CWWLib.Tests
             Assert.Equal(property, skipped.DeviceProperty);
             Assert.Equal(ConfigurationResult.SkippedByConfigSet, skipped.ConfigurationResult);
         }
+
+        /// <summary>
+        /// Job: a printer's system timeouts are read from the security service SmartSecurityConfigSet hands over:
+        /// 20 web minutes and a 140-second touch timeout, shown as 2 minutes 30 seconds.
+        /// </summary>
+        [Fact]
+        public void SystemTimeOutIsReadFromTheGivenService()
+        {
+            SecurityService securityService = new SecurityService
+            {
+                SystemTimeOutService = new SystemTimeOutService
+                {
+                    WebSystemTimeOutMinutesIsSupported = true, WebSystemTimeOutMinutes = 20,
+                    TouchSystemTimeOutSecondsIsSupported = true, TouchSystemTimeOutSeconds = 140
+                }
+            };
+
+            SystemTimeOut timeOut = new SystemTimeOut(5, securityService, new CommunicationSystem());
+
+            Assert.Equal(20, timeOut.WebSystemTimeOutValue);
+            Assert.Equal(2, timeOut.TouchUserTimeOutValueMinutes);
+            Assert.Equal(30, timeOut.TouchUserTimeOutValueSeconds);
+        }
     }
 }
