@@ -298,7 +298,7 @@ namespace Obrefen.CWW.CWWLib
                         Param = strParam;
                         ClassName = "SchedConfigSet";
                         eventDB = new EventStatsDB(Dsn);
-                        rdr = eventDB.GetLastRun(EventName);
+                        using (rdr = eventDB.GetLastRun(EventName))
                         if (rdr.Read())
                         {
                             int status = (int)rdr["es_status"];
@@ -698,7 +698,7 @@ namespace Obrefen.CWW.CWWLib
         private void UpdateApplyConfigSetEventStatus(int taskId, int intCompletedPrinters, int resultStatus, ConfigSetTaskStatus configSetTaskStatus)
         {
             EventStatsDB db = new EventStatsDB(Dsn);
-            IDataReader rdr = db.GetLastRun(EventName);
+            using (IDataReader rdr = db.GetLastRun(EventName))
             if (rdr.Read())
             {
                 int id = (int)rdr["es_id"];
