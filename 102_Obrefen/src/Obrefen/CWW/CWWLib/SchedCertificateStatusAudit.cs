@@ -134,7 +134,7 @@ namespace Obrefen.CWW.CWWLib
         private void UpdateCertificateStatusAuditEventStatus(int devicesAttempted, int devicesAnswered, int resultStatus)
         {
             EventStatsDB es = new EventStatsDB(Dsn);
-            IDataReader idr = es.GetLastRun(EventName);
+            using (IDataReader idr = es.GetLastRun(EventName))
             if (idr.Read())
             {
                 int es_id = (int)idr["es_id"];
