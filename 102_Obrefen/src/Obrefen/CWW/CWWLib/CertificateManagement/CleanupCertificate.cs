@@ -51,6 +51,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                     // A CleanUpCertType of 0 is treated as 1, which means all certificate types;
                     // other values filter by the CertificateTypes name.
                     var cleanupCertType = Convert.ToInt32(dr["CleanUpCertType"]);
+                    using (printers)
                     while (printers.Read())
                     {
                         var noOfCertificatesDetected = 0;
