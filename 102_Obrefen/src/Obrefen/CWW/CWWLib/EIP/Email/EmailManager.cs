@@ -226,9 +226,9 @@ namespace Obrefen.CWW.CWWLib.EIP.Email
 
                 //send command to XDM service.
                 byte[] xmlDeviceData = System.Text.Encoding.UTF8.GetBytes(XMLSerializerUtils.SerializeObject(GetDeviceInstallURLCommandPkg));
-                // Only the first buffer is used; an empty result array makes the index below throw
-                // IndexOutOfRangeException, which none of these catches handle.
+                // Only the first buffer is used; no result or an empty result array returns null.
                 byte[][] returnBuffers = CommunicationManager.Instance().PollForData("GALDELOR_XDM_AssetQuery", xmlDeviceData, true);
+                if (returnBuffers == null || returnBuffers.Length == 0) return retInstallURL;
                 //process return buffers.
                 retInstallURL = ProcessGetDeviceInstallUrlResults(returnBuffers[0]);
             }
