@@ -54,7 +54,7 @@ namespace Obrefen.DeviceManagement.Data
                 case ObjectDataType.PasswordString: retValue = Regex.IsMatch(data, @"^[a-zA-Z0-9@#%]+$"); break;
                 case ObjectDataType.FileStoreString: retValue = Regex.IsMatch(data, @"^[a-zA-Z0-9\/:.?=&_]+$"); break;
                 case ObjectDataType.EmailString: retValue = Regex.IsMatch(data, @"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.IgnoreCase); break;
-                case ObjectDataType.URLString: retValue = Regex.IsMatch(data, @"^http(s?)\:\/\/[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*(:[0-9]*)*(\/?)([a-zA-Z0-9\-\.\?\,\'\/\\\+&amp;%\$#_]*)?$"); break;
+                case ObjectDataType.URLString: retValue = Regex.IsMatch(data, @"^http(s?)\:\/\/[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?(:[0-9]*)*(\/?)([a-zA-Z0-9\-\.\?\,\'\/\\\+&amp;%\$#_]*)?$"); break;
                 case ObjectDataType.CSVString: retValue = Regex.IsMatch(data, @"^[a-zA-Z0-9,]+$"); break;
                 case ObjectDataType.UserString:
                     {
