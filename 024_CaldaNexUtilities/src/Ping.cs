@@ -214,6 +214,9 @@ namespace CaldaNex.Utilities
             catch (InvalidOperationException err)
             {
                 string sss = err.Message;
+                // A 4xx or 5xx answer comes as a WebException carrying the response.
+                if (err is WebException && ((WebException)err).Response != null)
+                    ((WebException)err).Response.Close();
             }
             catch (NotSupportedException err1)
             {
