@@ -111,7 +111,10 @@ namespace Obrefen.CWW.CWWLib
                 catch (WebException webex)
                 {
                     if (webex.Response != null)
+                    {
                         status = ((HttpWebResponse)webex.Response).StatusCode;
+                        webex.Response.Close();
+                    }
 
                     ErrorLog.getInstance().logError(webex);
                     if (tryAll < 1
@@ -263,6 +266,7 @@ namespace Obrefen.CWW.CWWLib
                 if (webex.Response != null)
                 {
                     status = ((HttpWebResponse)webex.Response).StatusCode;
+                    webex.Response.Close();
                 }
             }
             catch (ObjectDisposedException)
