@@ -1,0 +1,37 @@
+using System.Threading.Tasks;
+using Obrefen.CWW.CWWLib;
+using Xunit;
+
+namespace CWWLibTests
+{
+    /// <summary>
+    /// CWWLib checks and SQL filter building on plain input, without a database.
+    /// </summary>
+    public class CommonCheckTests
+    {
+        [Fact]
+        public void SmbDomainNameWithAnInvalidLastCharacterIsRefusedPromptly()
+        {
+            var check = Task.Run(() => Common.IsValidDomainNameSMB(new string('a', 30) + "!", 255));
+
+            Assert.True(check.Wait(10000));
+            Assert.False(check.Result);
+        }
+
+        [Fact]
+        public void HostNameIsNotAnIPv6Address()
+        {
+            Assert.False(Common.isIPv6Address("printer01"));
+            Assert.True(Common.isIPv6Address("fe80::1"));
+        }
+
+        [Fact]
+        public void BoolEqualsOnTheDescriptionTestsEquality()
+        {
+            var filter = new AlertFilter { VariableIndex = "1985", ConditionControlIndex = 1, ConditionControlSelectedIndex = "0", FilterValue = "Paper jam" };
+            string full;
+
+            Assert.Equal("(pa_description='Paper jam')", new AlertFilterBusiness().GenerateSQLFilterExpression(filter, true, out full));
+        }
+    }
+}
