@@ -73,6 +73,10 @@ namespace Obrefen.CWW.CWWLib
                     string[] columnArray = strNotifyColumns.Split(',');
                     foreach (string columnText in columnArray)
                     {
+                        // Without a loaded queue, the single-queue columns have nothing to show.
+                        if (drQueue == null && IsSingleQueueColumn(columnText))
+                            continue;
+
                         // Matching is ordinal and case-sensitive, so each name must be spelled
                         // exactly as its case label. A name listed twice adds its rows twice.
                         switch (columnText)
@@ -324,9 +328,9 @@ namespace Obrefen.CWW.CWWLib
                                 }
                                 AddPrinterDataRowToTable(dtPrinterData, LangObject.getString(LangID, "SDE_PRINTER_WEB_PAGE1"), dataString, false, false, SNL);
                                 break;
-                            // This case and the other drQueue cases below read from drQueue with
-                            // no check on intQueueID or boolDirectoryAlert. They rely on the
-                            // earlier query having opened the reader and found a row.
+                            // This case and the other drQueue cases below are skipped above when
+                            // no queue was loaded. They rely on the earlier query having found a
+                            // row.
                             case "shareName":
                                 AddPrinterDataRowToTable(dtPrinterData, LangObject.getString(LangID, "SDE_SHARE_NAME"), getDBStringEmpty(drQueue, "q_shareName"), false, false, SNL);
                                 break;
