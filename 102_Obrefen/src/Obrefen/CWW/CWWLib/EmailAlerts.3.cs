@@ -158,7 +158,8 @@ namespace Obrefen.CWW.CWWLib
                                 }
                             }
                         }
-                        else
+                        // Without a loaded queue, the single-queue columns have nothing to show.
+                        else if (drTemp != null || !IsSingleQueueColumn(s))
                         {
                             switch (s)
                             {
