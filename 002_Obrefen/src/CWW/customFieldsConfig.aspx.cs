@@ -775,9 +775,11 @@ namespace Obrefen.CWW
 				// Enter the order into the list box.
 				foreach(string statusID in statusOrder.Split(','))
 				{
-					// Each entry of the comma-separated order must be a number. An empty entry,
-					// such as one left by a doubled or trailing comma, or any text that is not a
-					// number, makes Convert.ToInt64 throw and stops the page load.
+					// Each non-blank entry of the comma-separated order must be a number, or
+					// Convert.ToInt64 throws and stops the page load. A blank entry, such as one
+					// left by a doubled or trailing comma, is skipped.
+					if(statusID.Trim().Length == 0)
+						continue;
 					PrinterStatusIDType status = (PrinterStatusIDType)Convert.ToInt64(statusID);
 
 					// 67108864
@@ -2656,7 +2658,7 @@ namespace Obrefen.CWW
 					// This loop runs only when the hidden field comes back empty, and then the
 					// list's current order is used. The comma is added before the validation
 					// check, so an item that fails validation leaves an empty entry, which the
-					// reading code cannot convert to a number.
+					// reading code skips.
 					for(i=0; i<StatusList.Items.Count;i++)
 					{
 						if(i != 0)
