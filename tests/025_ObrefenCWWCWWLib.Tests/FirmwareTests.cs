@@ -48,6 +48,7 @@ namespace Obrefen.CWW.CWWLib.Tests
         [InlineData("101.008.009.14000", "101.008.009.13900", true)]   // newer build
         [InlineData("101.008.009.13800", "101.008.009.13900", false)]  // older build
         [InlineData("101.008.008.99900", "101.008.009.13900", false)]  // older release digit
+        [InlineData("101.008.019.13900", "101.008.009.13900", true)]   // newer leading digits of field 2
         public void AltaLinkFirmwareIsAssessed(string device, string latest, bool current)
         {
             Assert.Equal(current, new FirmwareAssessmentLogic().FirmwareAssessmentCheck(device, latest, FirmwareAssessmentModelFamily.AltaLink));
