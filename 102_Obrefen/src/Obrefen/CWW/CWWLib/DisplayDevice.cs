@@ -788,7 +788,7 @@ namespace Obrefen.CWW.CWWLib
 							dr["description"] = HWprint.prtChannelProtocolVersion;
 							// Parameters are used only when both the information and the version
 							// strings are non-empty. Otherwise the row shows the literal "[1]".
-							if ( HWprint.prtChannelInformation != null && HWprint.prtChannelInformation.Length > 0 &&  HWprint.prtChannelProtocolVersion.Length > 0 )
+							if ( HWprint.prtChannelInformation != null && HWprint.prtChannelInformation.Length > 0 &&  !string.IsNullOrEmpty(HWprint.prtChannelProtocolVersion) )
 								dr["parameters"] = HWprint.prtChannelInformation;
 							else
 								dr["parameters"] = "[" + 1 + "]";
