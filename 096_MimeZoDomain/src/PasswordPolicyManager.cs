@@ -718,10 +718,10 @@ namespace MimeZo.Domain
                         isValid = Regex.IsMatch(data, "^(?(\")(\".+?(?<!\\\\)\"@)|(([0-9a-z]((\\.(?!\\.))|[-!#\\$%&'\\*\\+/=\\?\\^`\\{\\}\\|~\\w])*)(?<=[0-9a-z])@))(?(\\[)(\\[(\\d{1,3}\\.){3}\\d{1,3}\\])|(([0-9a-z][-\\w]*[0-9a-z]*\\.)+[a-z0-9][\\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.IgnoreCase);
                         break;
                     case PasswordEnums.ObjectDataType.URL:
-                        isValid = Regex.IsMatch(data, "^http(s?)\\:\\/\\/[0-9a-zA-Z]([-.\\w]*[0-9a-zA-Z])*(:(0-9)*)*(\\/?)([a-zA-Z0-9\\-\\.\\?\\,\\'\\/\\\\\\+&amp;%\\$#_]*)?$");
+                        isValid = Regex.IsMatch(data, "^http(s?)\\:\\/\\/[0-9a-zA-Z]([-.\\w]*[0-9a-zA-Z])?(:(0-9)*)*(\\/?)([a-zA-Z0-9\\-\\.\\?\\,\\'\\/\\\\\\+&amp;%\\$#_]*)?$");
                         break;
                     case PasswordEnums.ObjectDataType.URLWithLDAP:
-                        isValid = Regex.IsMatch(data, "^LDAP\\:\\/\\/[0-9a-zA-Z]([-.\\w]*[0-9a-zA-Z])*(:(0-9)*)*(\\/?)([a-zA-Z0-9=\\-\\.\\?\\,\\'\\/\\\\\\+&amp;%\\$#_]*)?$");
+                        isValid = Regex.IsMatch(data, "^LDAP\\:\\/\\/[0-9a-zA-Z]([-.\\w]*[0-9a-zA-Z])?(:(0-9)*)*(\\/?)([a-zA-Z0-9=\\-\\.\\?\\,\\'\\/\\\\\\+&amp;%\\$#_]*)?$");
                         break;
 
                     case PasswordEnums.ObjectDataType.AlphaNumericWithSpaceAndSpecilChar:
@@ -798,7 +798,7 @@ namespace MimeZo.Domain
                         isValid = IsIpAddressValidStrict(data);
                         if (!isValid)
                         {
-                            isValid = Regex.IsMatch(data, "^[0-9a-zA-Z]([-.\\w]*[0-9a-zA-Z])*(:(0-9)*)*(\\/?)([a-zA-Z0-9\\-\\.\\?\\,\\'\\/\\\\\\+&amp;%\\$#_]*)?$");
+                            isValid = Regex.IsMatch(data, "^[0-9a-zA-Z]([-.\\w]*[0-9a-zA-Z])?(:(0-9)*)*(\\/?)([a-zA-Z0-9\\-\\.\\?\\,\\'\\/\\\\\\+&amp;%\\$#_]*)?$");
                         }
                         break;
                     case PasswordEnums.ObjectDataType.SolutionProperties:
