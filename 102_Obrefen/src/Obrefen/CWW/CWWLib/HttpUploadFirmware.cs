@@ -222,6 +222,7 @@ namespace Obrefen.CWW.CWWLib
             dev.GetHttpPortFromDevice(origIPAddress);
             ipAddress = origIPAddress;
           }
+          if (ex.Response != null) ex.Response.Close();
         }
         retryCount++;
       }
@@ -316,6 +317,7 @@ namespace Obrefen.CWW.CWWLib
             {
               try
               {
+                ex.Response.Close();
                 if (sendStream != null)
                 {
                   sendStream.Close();
@@ -357,6 +359,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                   ErrorLog.getInstance().logError("HttpUploadFirmware.UploadFile received exception sending " + fileName + " to IP: " + ipAddress, exFE);
                 }
+                if (exFE.Response != null) exFE.Response.Close();
                 if (fileStream != null)
                 {
                   fileStream.Close();
@@ -377,6 +380,7 @@ namespace Obrefen.CWW.CWWLib
               {
                 ErrorLog.getInstance().logError("HttpUploadFirmware.UploadFile received exception sending " + fileName + " to IP: " + ipAddress, ex);
               }
+              if (ex.Response != null) ex.Response.Close();
               if (fileStream != null)
               {
                 fileStream.Close();
@@ -424,6 +428,7 @@ namespace Obrefen.CWW.CWWLib
             }
             else 
               ErrorLog.getInstance().logError("HttpUploadFirmware.UploadFile received exception sending " + fileName + " to IP: " + ipAddress, exFw);
+            if (exFw.Response != null) exFw.Response.Close();
             if (fileStream != null) fileStream.Close();
             return false;
           }
