@@ -161,11 +161,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             get { return _RegisteredServerValue; }
             set 
             { 
-                // If either the current or the incoming string is null, the value is still
-                // assigned, but _Changed is left as it was. So setting null, or replacing a null,
-                // does not by itself mark the object as changed.
-                if (_RegisteredServerValue != null && value != null)
-                    _Changed = !_Changed ? !value.Equals(_RegisteredServerValue) : _Changed;
+                // Setting null, or replacing a null, also marks the object as changed.
+                if (_RegisteredServerValue != null || value != null)
+                    _Changed = !_Changed ? !string.Equals(value, _RegisteredServerValue) : _Changed;
                 _RegisteredServerValue = value; 
             }
         }
@@ -215,8 +213,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             get { return _HostNameandPortValue; }
             set 
             {
-                if (_HostNameandPortValue != null && value != null)
-                    _Changed = !_Changed ? !value.Equals(_HostNameandPortValue) : _Changed;
+                if (_HostNameandPortValue != null || value != null)
+                    _Changed = !_Changed ? !string.Equals(value, _HostNameandPortValue) : _Changed;
                 _HostNameandPortValue = value; 
             }
         }
@@ -240,8 +238,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             get { return _IPAddressandPortValue; }
             set 
             {
-                if (_IPAddressandPortValue != null && value != null)
-                    _Changed = !_Changed ? !value.Equals(_IPAddressandPortValue) : _Changed;
+                if (_IPAddressandPortValue != null || value != null)
+                    _Changed = !_Changed ? !string.Equals(value, _IPAddressandPortValue) : _Changed;
                 _IPAddressandPortValue = value; 
             }
         }
@@ -265,8 +263,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             get { return _PathValue; }
             set 
             {
-                if (_PathValue != null && value != null)
-                    _Changed = !_Changed ? !value.Equals(_PathValue) : _Changed;
+                if (_PathValue != null || value != null)
+                    _Changed = !_Changed ? !string.Equals(value, _PathValue) : _Changed;
                 _PathValue = value; 
             }
         }
@@ -290,8 +288,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             get { return _LoginNameValue; }
             set 
             {
-                if (_LoginNameValue != null && value != null)
-                    _Changed = !_Changed ? !value.Equals(_LoginNameValue) : _Changed;
+                if (_LoginNameValue != null || value != null)
+                    _Changed = !_Changed ? !string.Equals(value, _LoginNameValue) : _Changed;
                 _LoginNameValue = value; 
             }
         }
