@@ -187,10 +187,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _RuleNameValue;}
 		    set
 		    {
-                // When the old or the new string is null, the comparison is skipped. Setting null,
-                // or setting any value over null, does not mark the object changed. The same rule
-                // holds for every string Value property below.
-                if ( _RuleNameValue != null && value != null ) _Changed |= !value.Equals(this._RuleNameValue); 
+                // Setting null, or setting any value over null, also marks the object changed. The
+                // same rule holds for every string Value property below.
+                if ( _RuleNameValue != null || value != null ) _Changed |= !string.Equals(value, this._RuleNameValue); 
 			    _RuleNameValue = value;
 		    }
 	    }
@@ -278,7 +277,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAddress1Value;}
 		    set
 		    {
-                if ( _ForwardToEmailAddress1Value != null && value != null ) _Changed |= !value.Equals(this._ForwardToEmailAddress1Value); 
+                if ( _ForwardToEmailAddress1Value != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAddress1Value); 
 			    _ForwardToEmailAddress1Value = value;
 		    }
 	    }
@@ -300,7 +299,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAddress2Value;}
 		    set
 		    {
-                if ( _ForwardToEmailAddress2Value != null && value != null ) _Changed |= !value.Equals(this._ForwardToEmailAddress2Value); 
+                if ( _ForwardToEmailAddress2Value != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAddress2Value); 
 			    _ForwardToEmailAddress2Value = value;
 		    }
 	    }
@@ -322,7 +321,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAddress3Value;}
 		    set
 		    {
-                if ( _ForwardToEmailAddress3Value != null && value != null ) _Changed |= !value.Equals(this._ForwardToEmailAddress3Value); 
+                if ( _ForwardToEmailAddress3Value != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAddress3Value); 
 			    _ForwardToEmailAddress3Value = value;
 		    }
 	    }
@@ -344,7 +343,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAddress4Value;}
 		    set
 		    {
-                if ( _ForwardToEmailAddress4Value != null && value != null ) _Changed |= !value.Equals(this._ForwardToEmailAddress4Value); 
+                if ( _ForwardToEmailAddress4Value != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAddress4Value); 
 			    _ForwardToEmailAddress4Value = value;
 		    }
 	    }
@@ -366,7 +365,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAddress5Value;}
 		    set
 		    {
-                if ( _ForwardToEmailAddress5Value != null && value != null ) _Changed |= !value.Equals(this._ForwardToEmailAddress5Value); 
+                if ( _ForwardToEmailAddress5Value != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAddress5Value); 
 			    _ForwardToEmailAddress5Value = value;
 		    }
 	    }
@@ -388,7 +387,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailFromAddressValue;}
 		    set
 		    {
-                if ( _ForwardToEmailFromAddressValue != null && value != null ) _Changed |= !value.Equals(this._ForwardToEmailFromAddressValue); 
+                if ( _ForwardToEmailFromAddressValue != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailFromAddressValue); 
 			    _ForwardToEmailFromAddressValue = value;
 		    }
 	    }
@@ -410,7 +409,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailFromNameValue;}
 		    set
 		    {
-                if ( _ForwardToEmailFromNameValue != null && value != null ) _Changed |= !value.Equals(this._ForwardToEmailFromNameValue); 
+                if ( _ForwardToEmailFromNameValue != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailFromNameValue); 
 			    _ForwardToEmailFromNameValue = value;
 		    }
 	    }
@@ -432,7 +431,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailSubjectValue;}
 		    set
 		    {
-                if ( _ForwardToEmailSubjectValue != null && value != null ) _Changed |= !value.Equals(this._ForwardToEmailSubjectValue); 
+                if ( _ForwardToEmailSubjectValue != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailSubjectValue); 
 			    _ForwardToEmailSubjectValue = value;
 		    }
 	    }
@@ -454,7 +453,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAttachmentNameValue;}
 		    set
 		    {
-                if ( _ForwardToEmailAttachmentNameValue != null && value != null ) _Changed |= !value.Equals(this._ForwardToEmailAttachmentNameValue); 
+                if ( _ForwardToEmailAttachmentNameValue != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAttachmentNameValue); 
 			    _ForwardToEmailAttachmentNameValue = value;
 		    }
 	    }
@@ -476,7 +475,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailMessageValue;}
 		    set
 		    {
-                if ( _ForwardToEmailMessageValue != null && value != null ) _Changed |= !value.Equals(this._ForwardToEmailMessageValue); 
+                if ( _ForwardToEmailMessageValue != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailMessageValue); 
 			    _ForwardToEmailMessageValue = value;
    		    }
 	    }
@@ -498,7 +497,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _ForwardToEmailSignature1Value; }
             set
             {
-                if (_ForwardToEmailSignature1Value != null && value != null) _Changed |= !value.Equals(this._ForwardToEmailSignature1Value);
+                if (_ForwardToEmailSignature1Value != null || value != null) _Changed |= !string.Equals(value, this._ForwardToEmailSignature1Value);
                 _ForwardToEmailSignature1Value = value;
             }
         }
@@ -520,7 +519,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _ForwardToEmailSignature2Value; }
             set
             {
-                if (_ForwardToEmailSignature2Value != null && value != null) _Changed |= !value.Equals(this._ForwardToEmailSignature2Value);
+                if (_ForwardToEmailSignature2Value != null || value != null) _Changed |= !string.Equals(value, this._ForwardToEmailSignature2Value);
                 _ForwardToEmailSignature2Value = value;
             }
         }
@@ -542,7 +541,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _ForwardToEmailSignature3Value; }
             set
             {
-                if (_ForwardToEmailSignature3Value != null && value != null) _Changed |= !value.Equals(this._ForwardToEmailSignature3Value);
+                if (_ForwardToEmailSignature3Value != null || value != null) _Changed |= !string.Equals(value, this._ForwardToEmailSignature3Value);
                 _ForwardToEmailSignature3Value = value;
             }
         }
