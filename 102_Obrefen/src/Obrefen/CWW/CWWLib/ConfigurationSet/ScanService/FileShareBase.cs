@@ -210,11 +210,10 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                // Same rule for every string setter: a change to or from null never marks the
-                // entry dirty. For example, setting null over "abc" stores null but leaves
-                // _Changed as it was.
-                if (this._AliasNameValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_AliasNameValue) : this._Changed;
+                // Same rule for every string setter: a change to or from null also marks the
+                // entry dirty.
+                if (this._AliasNameValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _AliasNameValue) : this._Changed;
                 this._AliasNameValue = value;
             }
         }
@@ -274,8 +273,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._IPAddressOrDNSNameValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_IPAddressOrDNSNameValue) : this._Changed;
+                if (this._IPAddressOrDNSNameValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _IPAddressOrDNSNameValue) : this._Changed;
                 this._IPAddressOrDNSNameValue = value;
             }
         }
@@ -365,8 +364,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._LoginNameValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_LoginNameValue) : this._Changed;
+                if (this._LoginNameValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _LoginNameValue) : this._Changed;
                 this._LoginNameValue = value;
             }
         }
@@ -399,8 +398,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
                 // The field name differs from the property and the database column
                 // (PasswordValue). Renaming one side without the others breaks the load and save
                 // mapping.
-                if (this._PWValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_PWValue) : this._Changed;
+                if (this._PWValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _PWValue) : this._Changed;
                 this._PWValue = value;
             }
         }
@@ -430,8 +429,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._PathValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_PathValue) : this._Changed;
+                if (this._PathValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _PathValue) : this._Changed;
                 this._PathValue = value;
             }
         }
@@ -461,8 +460,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._HttpScriptPathValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_HttpScriptPathValue) : this._Changed;
+                if (this._HttpScriptPathValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _HttpScriptPathValue) : this._Changed;
                 this._HttpScriptPathValue = value;
             }
         }
@@ -492,8 +491,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._NWServerNameValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_NWServerNameValue) : this._Changed;
+                if (this._NWServerNameValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _NWServerNameValue) : this._Changed;
                 this._NWServerNameValue = value;
             }
         }
@@ -523,8 +522,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._NWSystemVolumeValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_NWSystemVolumeValue) : this._Changed;
+                if (this._NWSystemVolumeValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _NWSystemVolumeValue) : this._Changed;
                 this._NWSystemVolumeValue = value;
             }
         }
@@ -554,8 +553,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._NWNDSTreeValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_NWNDSTreeValue) : this._Changed;
+                if (this._NWNDSTreeValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _NWNDSTreeValue) : this._Changed;
                 this._NWNDSTreeValue = value;
             }
         }
@@ -585,8 +584,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._NWNDSContextValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_NWNDSContextValue) : this._Changed;
+                if (this._NWNDSContextValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _NWNDSContextValue) : this._Changed;
                 this._NWNDSContextValue = value;
             }
         }
@@ -616,8 +615,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._SMBShareNameValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_SMBShareNameValue) : this._Changed;
+                if (this._SMBShareNameValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _SMBShareNameValue) : this._Changed;
                 this._SMBShareNameValue = value;
             }
         }
@@ -677,8 +676,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._SMTPDomainNameValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_SMTPDomainNameValue) : this._Changed;
+                if (this._SMTPDomainNameValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _SMTPDomainNameValue) : this._Changed;
                 this._SMTPDomainNameValue = value;
             }
         }
@@ -829,8 +828,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._FileNameValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_FileNameValue) : this._Changed;
+                if (this._FileNameValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _FileNameValue) : this._Changed;
                 this._FileNameValue = value;
             }
         }
@@ -890,8 +889,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._NotificationAddressValue != null && value != null)
-                    this._Changed = (!this._Changed) ? !value.Equals(_NotificationAddressValue) : this._Changed;
+                if (this._NotificationAddressValue != null || value != null)
+                    this._Changed = (!this._Changed) ? !string.Equals(value, _NotificationAddressValue) : this._Changed;
                 this._NotificationAddressValue = value;
             }
         }
