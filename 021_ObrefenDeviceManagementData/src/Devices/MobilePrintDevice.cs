@@ -101,12 +101,10 @@ namespace Obrefen.DeviceManagement.Data.Devices
 			get { return _Alias; }
 			set
 			{
-				// When either the old or the new string is null, the comparison is skipped and the
-				// flag is left as it was. Changing "a" to null, or null to "a", therefore does not
-				// mark the object dirty, though the value is still stored.
-				if (this._Alias != null && value != null)
+				// Changing "a" to null, or null to "a", also marks the object dirty.
+				if (this._Alias != null || value != null)
 				{
-					_Changed = !_Changed ? !value.Equals(this._Alias) : _Changed;
+					_Changed = !_Changed ? !string.Equals(value, this._Alias) : _Changed;
 				}
 				_Alias = value;
 			}
@@ -118,9 +116,9 @@ namespace Obrefen.DeviceManagement.Data.Devices
 			get { return _IncomingEmailAddress; }
 			set
 			{
-				if (this._IncomingEmailAddress != null && value != null)
+				if (this._IncomingEmailAddress != null || value != null)
 				{
-					_Changed = !_Changed ? !value.Equals(this._IncomingEmailAddress) : _Changed;
+					_Changed = !_Changed ? !string.Equals(value, this._IncomingEmailAddress) : _Changed;
 				}
 				_IncomingEmailAddress = value;
 			}
@@ -132,9 +130,9 @@ namespace Obrefen.DeviceManagement.Data.Devices
 			get { return _OutgoingEmailAddress; }
 			set
 			{
-				if (this._OutgoingEmailAddress != null && value != null)
+				if (this._OutgoingEmailAddress != null || value != null)
 				{
-					_Changed = !_Changed ? !value.Equals(this._OutgoingEmailAddress) : _Changed;
+					_Changed = !_Changed ? !string.Equals(value, this._OutgoingEmailAddress) : _Changed;
 				}
 				_OutgoingEmailAddress = value;
 			}
