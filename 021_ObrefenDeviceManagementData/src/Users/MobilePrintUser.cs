@@ -87,10 +87,8 @@ namespace Obrefen.DeviceManagement.Data.Users
             get { return _PIN; }
             set
             {
-                // The change flag is raised only when both the old and the new value are non-null
-                // and they differ. Setting the PIN to or from null leaves the flag as it was, so
-                // that change alone does not make Save write.
-                _Changed |= _PIN != null && value != null && !(object.Equals(value, _PIN));
+                // The change flag is raised when the old and the new value differ, null included.
+                _Changed |= !(object.Equals(value, _PIN));
                 _PIN = value;
             }
         }
@@ -126,7 +124,7 @@ namespace Obrefen.DeviceManagement.Data.Users
             get { return _ExtendedData; }
             set
             {
-                _Changed |= _ExtendedData != null && value != null && !(object.Equals(value, _ExtendedData));
+                _Changed |= !(object.Equals(value, _ExtendedData));
                 _ExtendedData = value;
             }
         }
@@ -138,7 +136,7 @@ namespace Obrefen.DeviceManagement.Data.Users
             get { return _MobilePrintHistory; }
             set
             {
-                _Changed |= _MobilePrintHistory != null && value != null && !(object.Equals(value, _MobilePrintHistory));
+                _Changed |= !(object.Equals(value, _MobilePrintHistory));
                 _MobilePrintHistory = value;
             }
         }
@@ -824,9 +822,8 @@ namespace Obrefen.DeviceManagement.Data.Users
             DbProviderFactory factory = DBManager.Instance.ProviderFactory;
             string connectionstring = DBManager.Instance.ConnectionString;
             MobilePrintUser _result = new MobilePrintUser();
-            // This goes through the setter, so a non-empty pin with no matching row returns an
-            // object already marked changed. Because of the setter's null rule, a null pin does
-            // not mark it changed.
+            // This goes through the setter, so a pin other than "" (null included) with no
+            // matching row returns an object already marked changed.
             _result.PIN = pin;
             using (IDbConnection connection = factory.CreateConnection())
             {
