@@ -66,11 +66,10 @@ namespace Obrefen.DeviceManagement.Data.CustomerChargeback
 			get{ return _ChargebackPIN; }
 			set
 			{ 
-				// If the old or the new value is null, the flag is left as it was, but the new
-				// value is still stored.
-				if (_ChargebackPIN != null && value != null)
+				// Going from null to a value, or back to null, also raises the flag.
+				if (_ChargebackPIN != null || value != null)
 				{
-					_Changed = !_Changed? !value.Equals( _ChargebackPIN ):_Changed;
+					_Changed = !_Changed? !string.Equals( value, _ChargebackPIN ):_Changed;
 				}
 				_ChargebackPIN = value;
 			}
@@ -83,9 +82,9 @@ namespace Obrefen.DeviceManagement.Data.CustomerChargeback
 			get{ return _Description; }
 			set
 			{ 
-				if (_Description != null && value != null)
+				if (_Description != null || value != null)
 				{
-					_Changed = !_Changed? !value.Equals( _Description ):_Changed;
+					_Changed = !_Changed? !string.Equals( value, _Description ):_Changed;
 				}
 				_Description = value;
 			}
@@ -98,9 +97,9 @@ namespace Obrefen.DeviceManagement.Data.CustomerChargeback
 			get{ return _Name; }
 			set
 			{ 
-				if (_Name != null && value != null)
+				if (_Name != null || value != null)
 				{
-					_Changed = !_Changed? !value.Equals( _Name ):_Changed;
+					_Changed = !_Changed? !string.Equals( value, _Name ):_Changed;
 				}
 				_Name = value;
 			}
