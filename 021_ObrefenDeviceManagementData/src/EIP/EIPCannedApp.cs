@@ -101,11 +101,10 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        // When either the old or the new value is null, no comparison is made. Assigning null, or
-        // replacing a null, does not mark the object as changed.
-        if (this._Name != null && value != null)
+        // Assigning null, or replacing a null, also marks the object as changed.
+        if (this._Name != null || value != null)
         {
-          this._Changed = this._Changed ? this._Changed : !value.Equals(this._Name);
+          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._Name);
         }
 
         this._Name = value;
@@ -143,9 +142,9 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._Description != null && value != null)
+        if (this._Description != null || value != null)
         {
-          this._Changed = this._Changed ? this._Changed : !value.Equals(this._Description);
+          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._Description);
         }
 
         this._Description = value;
@@ -165,9 +164,9 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._VendorName != null && value != null)
+        if (this._VendorName != null || value != null)
         {
-          this._Changed = this._Changed ? this._Changed : !value.Equals(this._VendorName);
+          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._VendorName);
         }
 
         this._VendorName = value;
@@ -187,9 +186,9 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._ApplicationUrl != null && value != null)
+        if (this._ApplicationUrl != null || value != null)
         {
-          this._Changed = this._Changed ? this._Changed : !value.Equals(this._ApplicationUrl);
+          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._ApplicationUrl);
         }
 
         this._ApplicationUrl = value;
@@ -209,9 +208,9 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._DescriptionUrl != null && value != null)
+        if (this._DescriptionUrl != null || value != null)
         {
-          this._Changed = this._Changed ? this._Changed : !value.Equals(this._DescriptionUrl);
+          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._DescriptionUrl);
         }
 
         this._DescriptionUrl = value;
@@ -231,9 +230,9 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._LargeIconUrl != null && value != null)
+        if (this._LargeIconUrl != null || value != null)
         {
-          this._Changed = this._Changed ? this._Changed : !value.Equals(this._LargeIconUrl);
+          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._LargeIconUrl);
         }
 
         this._LargeIconUrl = value;
@@ -253,9 +252,9 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._SmallIconUrl != null && value != null)
+        if (this._SmallIconUrl != null || value != null)
         {
-          this._Changed = this._Changed ? this._Changed : !value.Equals(this._SmallIconUrl);
+          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._SmallIconUrl);
         }
 
         this._SmallIconUrl = value;
@@ -293,9 +292,9 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._HostedUrl != null && value != null)
+        if (this._HostedUrl != null || value != null)
         {
-          this._Changed = this._Changed ? this._Changed : !value.Equals(this._HostedUrl);
+          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._HostedUrl);
         }
 
         this._HostedUrl = value;
@@ -718,8 +717,8 @@ namespace Obrefen.DeviceManagement.Data.EIP
       System.Data.Common.DbProviderFactory dbProvFactory = DBManager.Instance.ProviderFactory;
       string conStr = DBManager.Instance.ConnectionString;
       EIPCannedApp p_eipcannedapp = new EIPCannedApp();
-      // With a non-null name that is not "", the setter marks the placeholder as changed. With no
-      // matching row, the caller gets a new object carrying only this name, with EIPCID -1.
+      // With a name other than "" (null included), the setter marks the placeholder as changed.
+      // With no matching row, the caller gets a new object carrying only this name, with EIPCID -1.
       p_eipcannedapp.Name = name;
       using (System.Data.IDbConnection connection = (System.Data.IDbConnection)dbProvFactory.CreateConnection())
       {
