@@ -81,9 +81,8 @@ namespace Obrefen.DeviceManagement.Data.EIP
         public virtual string ApplicationName
         {
             get { return _ApplicationName; }
-            // When either the old or the new name is null, the comparison is skipped and _Changed
-            // is not raised, so setting a name to or from null alone does not make Save write.
-            set { if (_ApplicationName != null && value != null) _Changed |= !Object.Equals(_ApplicationName, value); _ApplicationName = value; }
+            // Setting a name to or from null also raises _Changed, so Save writes it.
+            set { if (_ApplicationName != null || value != null) _Changed |= !Object.Equals(_ApplicationName, value); _ApplicationName = value; }
         }
 
 
