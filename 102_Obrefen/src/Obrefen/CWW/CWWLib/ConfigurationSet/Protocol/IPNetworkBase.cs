@@ -240,11 +240,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                // Change tracking runs whenever either the stored or the incoming value is
-                // non-null, so going from null to text, or from text to null, sets _Changed.
-                if (this._ManualAddressValue != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._ManualAddressValue));
-                // The assignment sits outside the if, so nulls are still stored.
+                // string.Equals takes nulls on either side, so going from null to text, or from
+                // text to null, sets _Changed.
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._ManualAddressValue));
                 this._ManualAddressValue = value;
             }
         }
@@ -313,8 +311,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             set
             {
                 // Same rule as ManualAddressValue: going from null to a name, or back, sets _Changed.
-                if (this._IPv6DomainNameValue != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6DomainNameValue));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6DomainNameValue));
                 this._IPv6DomainNameValue = value;
             }
         }
@@ -350,8 +347,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             {
                 // DNS server values are stored as raw strings with no address validation. Only
                 // exact text equality decides whether the record counts as changed.
-                if (this._IPv6PreferredDNSServerValue != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6PreferredDNSServerValue));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6PreferredDNSServerValue));
                 this._IPv6PreferredDNSServerValue = value;
             }
         }
@@ -385,8 +381,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                if (this._IPv6AlternateDNSServer1Value != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6AlternateDNSServer1Value));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6AlternateDNSServer1Value));
                 this._IPv6AlternateDNSServer1Value = value;
             }
         }
@@ -420,8 +415,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                if (this._IPv6AlternateDNSServer2Value != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6AlternateDNSServer2Value));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6AlternateDNSServer2Value));
                 this._IPv6AlternateDNSServer2Value = value;
             }
         }
@@ -523,8 +517,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                if (this._BonjourServiceNameValue != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._BonjourServiceNameValue));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._BonjourServiceNameValue));
                 this._BonjourServiceNameValue = value;
             }
         }
@@ -763,8 +756,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             set
             {
                 // The three additional search domains are tracked separately.
-                if (this._AdditionalSearchDomainValue1 != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._AdditionalSearchDomainValue1));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._AdditionalSearchDomainValue1));
                 this._AdditionalSearchDomainValue1 = value;
             }
         }
@@ -781,8 +773,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                if (this._AdditionalSearchDomainValue2 != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._AdditionalSearchDomainValue2));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._AdditionalSearchDomainValue2));
                 this._AdditionalSearchDomainValue2 = value;
             }
         }
@@ -799,8 +790,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             }
             set
             {
-                if (this._AdditionalSearchDomainValue3 != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._AdditionalSearchDomainValue3));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._AdditionalSearchDomainValue3));
                 this._AdditionalSearchDomainValue3 = value;
             }
         }
@@ -894,8 +884,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             set
             {
                 // The gateway is a free-form string, tracked as the other string values are.
-                if (this._IPv6DefaultGatewayValue != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6DefaultGatewayValue));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6DefaultGatewayValue));
                 this._IPv6DefaultGatewayValue = value;
             }
         }
@@ -922,8 +911,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             get { return this._IPv6HostNameValue; }
             set
             {
-                if (this._IPv6HostNameValue != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6HostNameValue));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._IPv6HostNameValue));
                 this._IPv6HostNameValue = value;
             }
         }
@@ -1164,8 +1152,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             {
                 // The prefix is held as a string, not an int, so "24" and "024" count as different
                 // values and mark the record changed.
-                if (this._WiFiDirectIPV4AddPrefixValue != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._WiFiDirectIPV4AddPrefixValue));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._WiFiDirectIPV4AddPrefixValue));
                 this._WiFiDirectIPV4AddPrefixValue = value;
             }
         }
@@ -1299,8 +1286,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
             {
 
                 // SSIDs are compared ordinally, so case or trailing spaces count as a change.
-                if (this._WirelessNameSSIDValue != null || value != null)
-                    this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._WirelessNameSSIDValue));
+                this._Changed = (this._Changed == true ? this._Changed : !string.Equals(value, this._WirelessNameSSIDValue));
                 this._WirelessNameSSIDValue = value;
 
             }

@@ -389,8 +389,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             set
             {
                 // Switching between null and text also marks the object changed.
-                if (_Line1NumberValue != null || value != null)
-                    _Changed = _Changed != true ? !string.Equals(value, _Line1NumberValue) : _Changed;
+                _Changed = _Changed != true ? !string.Equals(value, _Line1NumberValue) : _Changed;
                 
                 _Line1NumberValue = value;
             }
@@ -415,8 +414,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _Line2NumberValue; }
             set
             {
-                if (_Line2NumberValue != null || value != null)
-                    _Changed = _Changed != true ? !string.Equals(value, _Line2NumberValue) : _Changed;
+                _Changed = _Changed != true ? !string.Equals(value, _Line2NumberValue) : _Changed;
 
                 _Line2NumberValue = value;
             }
@@ -441,8 +439,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _Line1NameValue; }
             set
             {
-                if (_Line1NameValue != null || value != null)
-                    _Changed = _Changed != true ? !string.Equals(value, _Line1NameValue) : _Changed;
+                _Changed = _Changed != true ? !string.Equals(value, _Line1NameValue) : _Changed;
 
                 _Line1NameValue = value;
             }
@@ -467,8 +464,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _Line2NameValue; }
             set
             {
-                if (_Line2NameValue != null || value != null)
-                    _Changed = _Changed != true ? !string.Equals(value, _Line2NameValue) : _Changed;
+                _Changed = _Changed != true ? !string.Equals(value, _Line2NameValue) : _Changed;
 
                 _Line2NameValue = value;
             }

@@ -189,7 +189,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    {
                 // Setting null, or setting any value over null, also marks the object changed. The
                 // same rule holds for every string Value property below.
-                if ( _RuleNameValue != null || value != null ) _Changed |= !string.Equals(value, this._RuleNameValue); 
+                _Changed |= !string.Equals(value, this._RuleNameValue); 
 			    _RuleNameValue = value;
 		    }
 	    }
@@ -277,7 +277,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAddress1Value;}
 		    set
 		    {
-                if ( _ForwardToEmailAddress1Value != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAddress1Value); 
+                _Changed |= !string.Equals(value, this._ForwardToEmailAddress1Value); 
 			    _ForwardToEmailAddress1Value = value;
 		    }
 	    }
@@ -299,7 +299,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAddress2Value;}
 		    set
 		    {
-                if ( _ForwardToEmailAddress2Value != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAddress2Value); 
+                _Changed |= !string.Equals(value, this._ForwardToEmailAddress2Value); 
 			    _ForwardToEmailAddress2Value = value;
 		    }
 	    }
@@ -321,7 +321,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAddress3Value;}
 		    set
 		    {
-                if ( _ForwardToEmailAddress3Value != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAddress3Value); 
+                _Changed |= !string.Equals(value, this._ForwardToEmailAddress3Value); 
 			    _ForwardToEmailAddress3Value = value;
 		    }
 	    }
@@ -343,7 +343,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAddress4Value;}
 		    set
 		    {
-                if ( _ForwardToEmailAddress4Value != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAddress4Value); 
+                _Changed |= !string.Equals(value, this._ForwardToEmailAddress4Value); 
 			    _ForwardToEmailAddress4Value = value;
 		    }
 	    }
@@ -365,7 +365,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAddress5Value;}
 		    set
 		    {
-                if ( _ForwardToEmailAddress5Value != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAddress5Value); 
+                _Changed |= !string.Equals(value, this._ForwardToEmailAddress5Value); 
 			    _ForwardToEmailAddress5Value = value;
 		    }
 	    }
@@ -387,7 +387,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailFromAddressValue;}
 		    set
 		    {
-                if ( _ForwardToEmailFromAddressValue != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailFromAddressValue); 
+                _Changed |= !string.Equals(value, this._ForwardToEmailFromAddressValue); 
 			    _ForwardToEmailFromAddressValue = value;
 		    }
 	    }
@@ -409,7 +409,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailFromNameValue;}
 		    set
 		    {
-                if ( _ForwardToEmailFromNameValue != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailFromNameValue); 
+                _Changed |= !string.Equals(value, this._ForwardToEmailFromNameValue); 
 			    _ForwardToEmailFromNameValue = value;
 		    }
 	    }
@@ -431,7 +431,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailSubjectValue;}
 		    set
 		    {
-                if ( _ForwardToEmailSubjectValue != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailSubjectValue); 
+                _Changed |= !string.Equals(value, this._ForwardToEmailSubjectValue); 
 			    _ForwardToEmailSubjectValue = value;
 		    }
 	    }
@@ -453,7 +453,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailAttachmentNameValue;}
 		    set
 		    {
-                if ( _ForwardToEmailAttachmentNameValue != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailAttachmentNameValue); 
+                _Changed |= !string.Equals(value, this._ForwardToEmailAttachmentNameValue); 
 			    _ForwardToEmailAttachmentNameValue = value;
 		    }
 	    }
@@ -475,7 +475,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 		    get{return _ForwardToEmailMessageValue;}
 		    set
 		    {
-                if ( _ForwardToEmailMessageValue != null || value != null ) _Changed |= !string.Equals(value, this._ForwardToEmailMessageValue); 
+                _Changed |= !string.Equals(value, this._ForwardToEmailMessageValue); 
 			    _ForwardToEmailMessageValue = value;
    		    }
 	    }
@@ -497,7 +497,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _ForwardToEmailSignature1Value; }
             set
             {
-                if (_ForwardToEmailSignature1Value != null || value != null) _Changed |= !string.Equals(value, this._ForwardToEmailSignature1Value);
+                _Changed |= !string.Equals(value, this._ForwardToEmailSignature1Value);
                 _ForwardToEmailSignature1Value = value;
             }
         }
@@ -519,7 +519,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _ForwardToEmailSignature2Value; }
             set
             {
-                if (_ForwardToEmailSignature2Value != null || value != null) _Changed |= !string.Equals(value, this._ForwardToEmailSignature2Value);
+                _Changed |= !string.Equals(value, this._ForwardToEmailSignature2Value);
                 _ForwardToEmailSignature2Value = value;
             }
         }
@@ -541,7 +541,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             get { return _ForwardToEmailSignature3Value; }
             set
             {
-                if (_ForwardToEmailSignature3Value != null || value != null) _Changed |= !string.Equals(value, this._ForwardToEmailSignature3Value);
+                _Changed |= !string.Equals(value, this._ForwardToEmailSignature3Value);
                 _ForwardToEmailSignature3Value = value;
             }
         }

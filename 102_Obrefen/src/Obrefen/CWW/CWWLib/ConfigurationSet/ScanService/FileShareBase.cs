@@ -212,8 +212,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             {
                 // Same rule for every string setter: a change to or from null also marks the
                 // entry dirty.
-                if (this._AliasNameValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _AliasNameValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _AliasNameValue) : this._Changed;
                 this._AliasNameValue = value;
             }
         }
@@ -273,8 +272,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._IPAddressOrDNSNameValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _IPAddressOrDNSNameValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _IPAddressOrDNSNameValue) : this._Changed;
                 this._IPAddressOrDNSNameValue = value;
             }
         }
@@ -364,8 +362,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._LoginNameValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _LoginNameValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _LoginNameValue) : this._Changed;
                 this._LoginNameValue = value;
             }
         }
@@ -398,8 +395,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
                 // The field name differs from the property and the database column
                 // (PasswordValue). Renaming one side without the others breaks the load and save
                 // mapping.
-                if (this._PWValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _PWValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _PWValue) : this._Changed;
                 this._PWValue = value;
             }
         }
@@ -429,8 +425,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._PathValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _PathValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _PathValue) : this._Changed;
                 this._PathValue = value;
             }
         }
@@ -460,8 +455,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._HttpScriptPathValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _HttpScriptPathValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _HttpScriptPathValue) : this._Changed;
                 this._HttpScriptPathValue = value;
             }
         }
@@ -491,8 +485,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._NWServerNameValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _NWServerNameValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _NWServerNameValue) : this._Changed;
                 this._NWServerNameValue = value;
             }
         }
@@ -522,8 +515,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._NWSystemVolumeValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _NWSystemVolumeValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _NWSystemVolumeValue) : this._Changed;
                 this._NWSystemVolumeValue = value;
             }
         }
@@ -553,8 +545,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._NWNDSTreeValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _NWNDSTreeValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _NWNDSTreeValue) : this._Changed;
                 this._NWNDSTreeValue = value;
             }
         }
@@ -584,8 +575,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._NWNDSContextValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _NWNDSContextValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _NWNDSContextValue) : this._Changed;
                 this._NWNDSContextValue = value;
             }
         }
@@ -615,8 +605,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._SMBShareNameValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _SMBShareNameValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _SMBShareNameValue) : this._Changed;
                 this._SMBShareNameValue = value;
             }
         }
@@ -676,8 +665,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._SMTPDomainNameValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _SMTPDomainNameValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _SMTPDomainNameValue) : this._Changed;
                 this._SMTPDomainNameValue = value;
             }
         }
@@ -828,8 +816,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._FileNameValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _FileNameValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _FileNameValue) : this._Changed;
                 this._FileNameValue = value;
             }
         }
@@ -889,8 +876,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             }
             set
             {
-                if (this._NotificationAddressValue != null || value != null)
-                    this._Changed = (!this._Changed) ? !string.Equals(value, _NotificationAddressValue) : this._Changed;
+                this._Changed = (!this._Changed) ? !string.Equals(value, _NotificationAddressValue) : this._Changed;
                 this._NotificationAddressValue = value;
             }
         }

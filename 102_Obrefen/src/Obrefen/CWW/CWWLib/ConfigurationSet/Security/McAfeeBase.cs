@@ -162,8 +162,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             set 
             { 
                 // Setting null, or replacing a null, also marks the object as changed.
-                if (_RegisteredServerValue != null || value != null)
-                    _Changed = !_Changed ? !string.Equals(value, _RegisteredServerValue) : _Changed;
+                _Changed = !_Changed ? !string.Equals(value, _RegisteredServerValue) : _Changed;
                 _RegisteredServerValue = value; 
             }
         }
@@ -213,8 +212,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             get { return _HostNameandPortValue; }
             set 
             {
-                if (_HostNameandPortValue != null || value != null)
-                    _Changed = !_Changed ? !string.Equals(value, _HostNameandPortValue) : _Changed;
+                _Changed = !_Changed ? !string.Equals(value, _HostNameandPortValue) : _Changed;
                 _HostNameandPortValue = value; 
             }
         }
@@ -238,8 +236,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             get { return _IPAddressandPortValue; }
             set 
             {
-                if (_IPAddressandPortValue != null || value != null)
-                    _Changed = !_Changed ? !string.Equals(value, _IPAddressandPortValue) : _Changed;
+                _Changed = !_Changed ? !string.Equals(value, _IPAddressandPortValue) : _Changed;
                 _IPAddressandPortValue = value; 
             }
         }
@@ -263,8 +260,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             get { return _PathValue; }
             set 
             {
-                if (_PathValue != null || value != null)
-                    _Changed = !_Changed ? !string.Equals(value, _PathValue) : _Changed;
+                _Changed = !_Changed ? !string.Equals(value, _PathValue) : _Changed;
                 _PathValue = value; 
             }
         }
@@ -288,8 +284,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
             get { return _LoginNameValue; }
             set 
             {
-                if (_LoginNameValue != null || value != null)
-                    _Changed = !_Changed ? !string.Equals(value, _LoginNameValue) : _Changed;
+                _Changed = !_Changed ? !string.Equals(value, _LoginNameValue) : _Changed;
                 _LoginNameValue = value; 
             }
         }
