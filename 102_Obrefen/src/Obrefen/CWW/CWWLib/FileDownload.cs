@@ -121,22 +121,6 @@ namespace Obrefen.CWW.CWWLib
             return stream;
         }
 
-        /// <summary>
-        /// Writes the text back as UTF-8 bytes starting at position 0. The encoded result of the
-        /// earlier call is discarded, so the content is unchanged.
-        /// </summary>
-        private Stream StringToStream(string StreamContent)
-        {
-            MimeZo.SecurityProvider.SecurityCommon.WebUtilityHtmlEncode(StreamContent);
-            // now convert to a stream
-            MemoryStream memStrem = new MemoryStream();
-            StreamWriter sw = new StreamWriter(memStrem);
-            sw.Write(StreamContent);
-            sw.Flush();
-            memStrem.Position = 0;
-            return memStrem;
-        }
-
         private void WriteStreamToHttpResponse(HttpResponse httpResponse, Stream stream, string defaultFilename, string filepath = null)
         {
             // A name without an extension gives an empty string and so the generic download type.
