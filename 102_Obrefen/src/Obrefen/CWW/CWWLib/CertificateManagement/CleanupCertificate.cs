@@ -203,22 +203,19 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                 }
             }
 
+            // A stopped task keeps its Stopped status; only the end time is written.
+            if (db.GetTaskStatus(deploymentTaskID) == Convert.ToInt32(DeploymentTaskStatus.Stopped))
+            {
+                db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.Stopped, DateTime.Now);
+            }
             // Only communication or listing failures add entries, so a printer whose removals all
             // failed still counts toward Completed.
-            if (printerResults.Any(p => p.Value == false))
+            else if (printerResults.Any(p => p.Value == false))
             {
-                // A stopped task keeps its Stopped status; only the end time is written.
-                if (db.GetTaskStatus(deploymentTaskID) != Convert.ToInt32(DeploymentTaskStatus.Stopped))
-                {
-                    db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.CompletedError, DateTime.Now);
-                }
-                else
-                {
-                    db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.Stopped, DateTime.Now);
-                }
+                db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.CompletedError, DateTime.Now);
             }
             else
-                db.UpdateProgress(deploymentTaskID, db.GetTaskStatus(deploymentTaskID) != Convert.ToInt32(DeploymentTaskStatus.Stopped) ? (int)DeploymentTaskStatus.Completed : (int)DeploymentTaskStatus.Stopped, DateTime.Now);
+                db.UpdateProgress(deploymentTaskID, (int)DeploymentTaskStatus.Completed, DateTime.Now);
         }
 
         private static bool ExpiresBefore(string expirationDate, DateTime limit)
