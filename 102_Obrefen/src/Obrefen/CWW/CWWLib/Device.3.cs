@@ -498,9 +498,6 @@ namespace Obrefen.CWW.CWWLib
             dReader.Close();
 
             printErrorType = PrintErrorType.Success;
-            // printAccessErrorType is declared outside the server loop and is reset for each
-            // server before its connection is checked.
-            PrintErrorType printAccessErrorType = PrintErrorType.Success;
             ComputersDB CDB = new ComputersDB(GS.Dsn);
 
             foreach (DictionaryEntry computerQueues in perCompQueuesHash)
@@ -528,7 +525,9 @@ namespace Obrefen.CWW.CWWLib
                 // doesn't exist in the db while >=0 will be valid.
                 Obrefen.CWW.Discovery.CWWDB.UserCredentialsInfo authCredentials = userCredDB.GetUserCredentials(domainID, 0);
 
-                printAccessErrorType = PrintErrorType.Success;
+                // printAccessErrorType is declared per server, so each server starts from Success
+                // before its connection is checked.
+                PrintErrorType printAccessErrorType = PrintErrorType.Success;
                 //Got print server access
                 if (authCredentials.AuthType == Obrefen.CWW.Discovery.CWWDB.AuthTypesEnum.Explicit)
                 {
