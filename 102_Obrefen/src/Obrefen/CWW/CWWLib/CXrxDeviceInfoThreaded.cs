@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Threading;
 using Obrefen.CWW.Discovery;
 using CaldaNex.Utilities;
 
@@ -41,7 +40,6 @@ namespace Obrefen.CWW.CWWLib
             // instance, and two or more are split across threads.
             if (opArray.Length > threadingThreshold)
             {
-                WaitHandle[] waitHandles = new WaitHandle[opArray.Length];
                 IAsyncResult[] asyncCalls = new IAsyncResult[opArray.Length];
 
                 SingleOpDelegate singleOpDelegate = new SingleOpDelegate(PerformSingleDeviceInfoOp);
@@ -51,14 +49,12 @@ namespace Obrefen.CWW.CWWLib
                 {
                     // The delegate runs on the thread pool. EndInvoke is called after all calls
                     // finish, so an exception thrown inside a call is rethrown here.
-                    IAsyncResult singleOpAsyncCall = singleOpDelegate.BeginInvoke(opArray[i], null, null);
-                    asyncCalls[i] = singleOpAsyncCall;
-                    waitHandles[i] = singleOpAsyncCall.AsyncWaitHandle;
+                    asyncCalls[i] = singleOpDelegate.BeginInvoke(opArray[i], null, null);
                 }
 
                 //Wait for all threads to finish
-                foreach (WaitHandle singleOpWaitHandle in waitHandles)
-                    singleOpWaitHandle.WaitOne();
+                foreach (IAsyncResult singleOpAsyncCall in asyncCalls)
+                    singleOpAsyncCall.AsyncWaitHandle.WaitOne();
 
                 foreach (IAsyncResult singleOpAsyncCall in asyncCalls)
                     singleOpDelegate.EndInvoke(singleOpAsyncCall);
