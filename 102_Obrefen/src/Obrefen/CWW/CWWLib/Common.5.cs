@@ -206,10 +206,11 @@ namespace Obrefen.CWW.CWWLib
                 regexOpt = RegexOptions.IgnoreCase;
             }
 
-            Regex regexStringOnly = new Regex("^" + Regex.Escape(strValue) + "$", regexOpt);
-            Regex regexStringFirst = new Regex("^" + Regex.Escape(strValue) + strDelimiter, regexOpt);
-            Regex regexStringLast = new Regex(strDelimiter + Regex.Escape(strValue) + "$", regexOpt);
-            Regex regexStringMiddle = new Regex(strDelimiter + Regex.Escape(strValue) + strDelimiter, regexOpt);
+            string escapedValue = Regex.Escape(strValue);
+            Regex regexStringOnly = new Regex("^" + escapedValue + "$", regexOpt);
+            Regex regexStringFirst = new Regex("^" + escapedValue + strDelimiter, regexOpt);
+            Regex regexStringLast = new Regex(strDelimiter + escapedValue + "$", regexOpt);
+            Regex regexStringMiddle = new Regex(strDelimiter + escapedValue + strDelimiter, regexOpt);
 
             // The replacements run in this order: whole list, first entry, last entry, middle
             // entries. Each step works on the previous step's result. Null or empty inputs return
