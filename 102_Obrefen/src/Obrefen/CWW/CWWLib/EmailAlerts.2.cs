@@ -1075,13 +1075,14 @@ namespace Obrefen.CWW.CWWLib
             }
         }
 
+        private static readonly string[] singleQueueColumns = { "shareName", "queueLocation", "queueShared", "queueName", "queueStatus",
+            "queueStatusDate", "lastQueueStatusAttempt", "portName", "portMonitorName", "portNetworkAddress",
+            "portIpAddress", "printerDriver", "portType", "queueComment", "printServerOS", "activeDirectory",
+            "jobTracking" };
+
         private static bool IsSingleQueueColumn(string colData)
         {
-            string[] queueColumns = { "shareName", "queueLocation", "queueShared", "queueName", "queueStatus",
-                "queueStatusDate", "lastQueueStatusAttempt", "portName", "portMonitorName", "portNetworkAddress",
-                "portIpAddress", "printerDriver", "portType", "queueComment", "printServerOS", "activeDirectory",
-                "jobTracking" };
-            return Array.IndexOf(queueColumns, colData) >= 0;
+            return Array.IndexOf(singleQueueColumns, colData) >= 0;
         }
     }
 }
