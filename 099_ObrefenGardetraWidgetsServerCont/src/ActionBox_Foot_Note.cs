@@ -179,8 +179,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
                     IRightsAskInfo ri = this.Page as IRightsAskInfo;
                     if (ri != null) {
                         // If the page preference itself returns Ask, Disable is used instead.
-                        _GetRightsBehavior = (RightsBehaviorType)ri.rightsBehaviorPreference(this);
-                        if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+                        _GetRightsBehavior = RightsBehaviorFromPreference(ri.rightsBehaviorPreference(this));
                     }
                 }
                 return (_GetRightsBehavior);

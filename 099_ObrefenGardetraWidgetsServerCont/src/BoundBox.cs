@@ -208,8 +208,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 					this._GetRightsBehavior = RightsBehaviorType.Disable ;
 					IRightsAskInfo f = this.Page as IRightsAskInfo ;
 					if (f != null) {
-						this._GetRightsBehavior = (RightsBehaviorType)f.rightsBehaviorPreference(this) ;
-						if (this._GetRightsBehavior == RightsBehaviorType.Ask) this._GetRightsBehavior = RightsBehaviorType.Disable ;
+						this._GetRightsBehavior = RightsBehaviorFromPreference(f.rightsBehaviorPreference(this)) ;
 					}
 				}
 				return this._GetRightsBehavior ;

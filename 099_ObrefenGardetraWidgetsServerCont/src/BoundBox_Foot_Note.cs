@@ -159,8 +159,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					IRightsAskInfo mypage = Page as IRightsAskInfo;
 					if (mypage != null)
 					{
-						_GetRightsBehavior = (RightsBehaviorType)mypage.rightsBehaviorPreference(this);
-						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+						_GetRightsBehavior = RightsBehaviorFromPreference(mypage.rightsBehaviorPreference(this));
 					}
 				}
 				return _GetRightsBehavior;

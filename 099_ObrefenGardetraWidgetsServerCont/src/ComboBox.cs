@@ -158,8 +158,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 					_GetRightsBehavior=RightsBehaviorType.Disable;
 					IRightsAskInfo varIRAI = Page as IRightsAskInfo;
 					if (varIRAI != null) {
-						_GetRightsBehavior = (RightsBehaviorType) varIRAI.rightsBehaviorPreference(this);
-						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+						_GetRightsBehavior = RightsBehaviorFromPreference(varIRAI.rightsBehaviorPreference(this));
 					}
 				}
 				return _GetRightsBehavior;

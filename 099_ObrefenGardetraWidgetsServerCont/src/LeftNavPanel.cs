@@ -229,8 +229,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					IRightsAskInfo p = Page as IRightsAskInfo;
 					if (p != null)
 					{
-						_GetRightsBehavior = (RightsBehaviorType) p.rightsBehaviorPreference(this);
-						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+						_GetRightsBehavior = RightsBehaviorFromPreference(p.rightsBehaviorPreference(this));
 					}
 				}
 				// Temporarily keep a private value for this instance.

@@ -312,8 +312,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 					_GetRightsBehavior = RightsBehaviorType.Disable; // set this in advance to avoid recursion in the IRightsAsk if it asks this component
 					IRightsAskInfo iRightsAskInfo = Page as IRightsAskInfo;
 					if (iRightsAskInfo != null) {
-						_GetRightsBehavior = (RightsBehaviorType)iRightsAskInfo.rightsBehaviorPreference(this);
-						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+						_GetRightsBehavior = RightsBehaviorFromPreference(iRightsAskInfo.rightsBehaviorPreference(this));
 					}
 				}
 				return _GetRightsBehavior;

@@ -188,8 +188,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					IRightsAskInfo info = Page as IRightsAskInfo;
 					if (info != null)
 					{
-						_GetRightsBehavior = (RightsBehaviorType) info.rightsBehaviorPreference(this);  
-						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+						_GetRightsBehavior = RightsBehaviorFromPreference(info.rightsBehaviorPreference(this));
 					}
 				}
 				return _GetRightsBehavior;

@@ -381,8 +381,7 @@ public class StyledDropDownList : System.Web.UI.WebControls.DropDownList, IWidge
         _GetRightsBehavior = RightsBehaviorType.Disable;
         IRightsAskInfo pageInterface = this.Page as IRightsAskInfo;
         if (pageInterface != null) {
-          _GetRightsBehavior = (RightsBehaviorType) pageInterface.rightsBehaviorPreference(this);
-          if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+          _GetRightsBehavior = WidgetWithSkin.RightsBehaviorFromPreference(pageInterface.rightsBehaviorPreference(this));
         }
       }
       return _GetRightsBehavior;

@@ -286,8 +286,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					// is cast straight to RightsBehaviorType, and an answer of Ask becomes Disable.
 					if (Page as IRightsAskInfo != null)
 					{
-						_GetRightsBehavior = (RightsBehaviorType)((IRightsAskInfo)Page).rightsBehaviorPreference(this);
-						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+						_GetRightsBehavior = RightsBehaviorFromPreference(((IRightsAskInfo)Page).rightsBehaviorPreference(this));
 					}
 				}
 				return _GetRightsBehavior;

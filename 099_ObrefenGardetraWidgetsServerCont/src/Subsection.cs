@@ -168,8 +168,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 					_GetRightsBehavior = RightsBehaviorType.Disable;
 					IRightsAskInfo rp = Page as IRightsAskInfo;
 					if (rp != null) {
-						_GetRightsBehavior = (RightsBehaviorType) rp.rightsBehaviorPreference(this);
-						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+						_GetRightsBehavior = RightsBehaviorFromPreference(rp.rightsBehaviorPreference(this));
 					} 
 				}
 				return _GetRightsBehavior;

@@ -130,8 +130,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 					IRightsAskInfo _RKI = this.Page as IRightsAskInfo;
 					if(_RKI != null)
 					{
-						_GetRightsBehavior = (RightsBehaviorType) _RKI.rightsBehaviorPreference(this);
-						if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+						_GetRightsBehavior = RightsBehaviorFromPreference(_RKI.rightsBehaviorPreference(this));
 					}
 				}
 				return _GetRightsBehavior;

@@ -152,6 +152,14 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 				if (s != null) ((IWidgetVisibilityAware)this).VisibilityString = s;
 			}
 		}
+		/// <summary>
+		/// The behaviour a page's IRightsAskInfo answer stands for. An answer of Ask (3, which
+		/// RightsBehaviorPreferenceType has no name for) becomes Disable.
+		/// </summary>
+		internal static RightsBehaviorType RightsBehaviorFromPreference(RightsBehaviorPreferenceType answer) {
+			RightsBehaviorType behavior = (RightsBehaviorType)answer;
+			return (behavior == RightsBehaviorType.Ask) ? RightsBehaviorType.Disable : behavior;
+		}
 		#endregion
 
 		/// <summary>Registers the widgets' client script (served by ld.aspx) once per page.</summary>

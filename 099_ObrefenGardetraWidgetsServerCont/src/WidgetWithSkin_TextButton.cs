@@ -253,8 +253,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
                     IRightsAskInfo page = this.Page as IRightsAskInfo;
                     if (page != null)
                     {
-                        _GetRightsBehavior = (RightsBehaviorType)page.rightsBehaviorPreference(this);
-                        if (_GetRightsBehavior == RightsBehaviorType.Ask) _GetRightsBehavior = RightsBehaviorType.Disable;
+                        _GetRightsBehavior = RightsBehaviorFromPreference(page.rightsBehaviorPreference(this));
                     }
                 }
 
