@@ -875,12 +875,20 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			{
 				// render style information all together
 				writer.Write(" style=\"");
-				if(Hidden)
-					writer.Write("display:none;");
-				if(TextColorOverride!=Color.Empty)
-					RenderUtils.RenderCSSColor(writer, TextColorOverride);
+				RenderHiddenAndColorDeclarations(writer);
 				writer.Write("\"");
 			}
+		}
+
+		/// <summary>
+		/// The display:none and colour declarations, for whichever style attribute is written.
+		/// </summary>
+		private void RenderHiddenAndColorDeclarations(HtmlTextWriter writer)
+		{
+			if(Hidden)
+				writer.Write("display:none;");
+			if(TextColorOverride!=Color.Empty)
+				RenderUtils.RenderCSSColor(writer, TextColorOverride);
 		}
 
 		/// <summary>
@@ -914,10 +922,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 				writer.Write(" style=\"width:");
 				writer.Write(Width);
 				writer.Write("; white-space:nowrap; overflow:hidden; text-overflow:ellipsis;display:inline-block;");
-				if(Hidden)
-					writer.Write("display:none;");
-				if(TextColorOverride!=Color.Empty)
-					RenderUtils.RenderCSSColor(writer, TextColorOverride);
+				RenderHiddenAndColorDeclarations(writer);
 				writer.Write("\"");
 			}
 		}
