@@ -217,25 +217,15 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 
 		private void RenderContent(HtmlTextWriter writer)
 		{
-			// A non-collapsible row carries the _hd_B id and this control's id, with no
+			// The row carries the _hd_B id and this control's id. A non-collapsible row has no
 			// display style.
-			if (Type == CollapseType.NonCollapsible)
-			{
-				writer.Write("\r\n<tr");
-				RenderUtils.RenderId(writer, Parent, "_hd_B");
-				writer.Write("><td");
-				RenderUtils.RenderId(writer, this);
-				writer.Write(">\r\n");
-			}
-			else
-			{
-				writer.Write("\r\n<tr");
-				RenderUtils.RenderId(writer, Parent, "_hd_B");	
+			writer.Write("\r\n<tr");
+			RenderUtils.RenderId(writer, Parent, "_hd_B");
+			if (Type != CollapseType.NonCollapsible)
 				RenderHeadDisplay(writer);
-				writer.Write(@"><td");
-				RenderUtils.RenderId(writer, this);
-				writer.Write(">\r\n");
-			}
+			writer.Write("><td");
+			RenderUtils.RenderId(writer, this);
+			writer.Write(">\r\n");
 			RenderChildren(writer);
 			writer.Write("\r\n</td></tr>\r\n");
 		}
