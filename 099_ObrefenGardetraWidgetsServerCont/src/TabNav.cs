@@ -700,12 +700,20 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			AddChildren();
 
 			// Fill with an intelligent value.
-			if (Internal_hasTabs) SelectedTabId = (FindTab(SelectedTabId) is TabNav_Tab) ? SelectedTabId : "";
+			if (Internal_hasTabs) {
+				string tabId = SelectedTabId;
+				if (!(FindTab(tabId) is TabNav_Tab)) tabId = "";
+				SelectedTabId = tabId;
+			}
 			// Like the tab assignment just above, reading and then writing back runs the getter's
 			// fallback chain through the setter's checks. A disabled choice becomes the first
 			// enabled one, and the value becomes a client id. A posted id that no longer exists
 			// is dropped.
-			if (Internal_hasSubTabs) SelectedSubTabId = (SelectedSubTabId == "none" || FindSubTab(SelectedSubTabId) is TabNav_SubTab) ? SelectedSubTabId : "";
+			if (Internal_hasSubTabs) {
+				string subTabId = SelectedSubTabId;
+				if (subTabId != "none" && !(FindSubTab(subTabId) is TabNav_SubTab)) subTabId = "";
+				SelectedSubTabId = subTabId;
+			}
 
 			// Fill with an intelligent value.
 			if (Scrollable != ScrollType.Off) {
