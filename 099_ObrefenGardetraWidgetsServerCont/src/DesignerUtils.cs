@@ -39,15 +39,20 @@ namespace Obrefen.Gardetra.WidgetsServerControls
             // Decided once, when the class is first used. If the current request cannot be read,
             // the access throws and design mode is assumed. That result is cleared by the
             // InDesignMode property once a current request can be read.
-            _inDesignMode = false;
+            _inDesignMode = !CanReadCurrentRequest();
+        }
 
+        /// <summary>Whether the current request can be read; the access throws when it cannot.</summary>
+        private static bool CanReadCurrentRequest()
+        {
             try
             {
                 string s = HttpContext.Current.Request.PhysicalApplicationPath;
+                return true;
             }
-            catch 
+            catch
             {
-                _inDesignMode = true;
+                return false;
             }
         }
 
@@ -62,17 +67,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         {
             get
             {
-                if (_inDesignMode)
-                {
-                    try
-                    {
-                        string s = HttpContext.Current.Request.PhysicalApplicationPath;
-                        _inDesignMode = false;
-                    }
-                    catch
-                    {
-                    }
-                }
+                if (_inDesignMode && CanReadCurrentRequest())
+                    _inDesignMode = false;
                 return _inDesignMode;
             }
         }
