@@ -67,10 +67,7 @@ namespace Obrefen.DeviceManagement.Data.CustomerChargeback
 			set
 			{ 
 				// Going from null to a value, or back to null, also raises the flag.
-				if (_ChargebackPIN != null || value != null)
-				{
-					_Changed = !_Changed? !string.Equals( value, _ChargebackPIN ):_Changed;
-				}
+				_Changed = !_Changed? !string.Equals( value, _ChargebackPIN ):_Changed;
 				_ChargebackPIN = value;
 			}
 		}
@@ -82,10 +79,7 @@ namespace Obrefen.DeviceManagement.Data.CustomerChargeback
 			get{ return _Description; }
 			set
 			{ 
-				if (_Description != null || value != null)
-				{
-					_Changed = !_Changed? !string.Equals( value, _Description ):_Changed;
-				}
+				_Changed = !_Changed? !string.Equals( value, _Description ):_Changed;
 				_Description = value;
 			}
 		}
@@ -97,10 +91,7 @@ namespace Obrefen.DeviceManagement.Data.CustomerChargeback
 			get{ return _Name; }
 			set
 			{ 
-				if (_Name != null || value != null)
-				{
-					_Changed = !_Changed? !string.Equals( value, _Name ):_Changed;
-				}
+				_Changed = !_Changed? !string.Equals( value, _Name ):_Changed;
 				_Name = value;
 			}
 		}

@@ -102,10 +102,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 			set
 			{
 				// Changing "a" to null, or null to "a", also marks the object dirty.
-				if (this._Alias != null || value != null)
-				{
-					_Changed = !_Changed ? !string.Equals(value, this._Alias) : _Changed;
-				}
+				_Changed = !_Changed ? !string.Equals(value, this._Alias) : _Changed;
 				_Alias = value;
 			}
 		}
@@ -116,10 +113,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 			get { return _IncomingEmailAddress; }
 			set
 			{
-				if (this._IncomingEmailAddress != null || value != null)
-				{
-					_Changed = !_Changed ? !string.Equals(value, this._IncomingEmailAddress) : _Changed;
-				}
+				_Changed = !_Changed ? !string.Equals(value, this._IncomingEmailAddress) : _Changed;
 				_IncomingEmailAddress = value;
 			}
 		}
@@ -130,10 +124,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 			get { return _OutgoingEmailAddress; }
 			set
 			{
-				if (this._OutgoingEmailAddress != null || value != null)
-				{
-					_Changed = !_Changed ? !string.Equals(value, this._OutgoingEmailAddress) : _Changed;
-				}
+				_Changed = !_Changed ? !string.Equals(value, this._OutgoingEmailAddress) : _Changed;
 				_OutgoingEmailAddress = value;
 			}
 		}

@@ -102,10 +102,7 @@ namespace Obrefen.DeviceManagement.Data.EIP
       set
       {
         // Assigning null, or replacing a null, also marks the object as changed.
-        if (this._Name != null || value != null)
-        {
-          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._Name);
-        }
+        this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._Name);
 
         this._Name = value;
       }
@@ -142,10 +139,7 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._Description != null || value != null)
-        {
-          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._Description);
-        }
+        this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._Description);
 
         this._Description = value;
       }
@@ -164,10 +158,7 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._VendorName != null || value != null)
-        {
-          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._VendorName);
-        }
+        this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._VendorName);
 
         this._VendorName = value;
       }
@@ -186,10 +177,7 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._ApplicationUrl != null || value != null)
-        {
-          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._ApplicationUrl);
-        }
+        this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._ApplicationUrl);
 
         this._ApplicationUrl = value;
       }
@@ -208,10 +196,7 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._DescriptionUrl != null || value != null)
-        {
-          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._DescriptionUrl);
-        }
+        this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._DescriptionUrl);
 
         this._DescriptionUrl = value;
       }
@@ -230,10 +215,7 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._LargeIconUrl != null || value != null)
-        {
-          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._LargeIconUrl);
-        }
+        this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._LargeIconUrl);
 
         this._LargeIconUrl = value;
       }
@@ -252,10 +234,7 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._SmallIconUrl != null || value != null)
-        {
-          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._SmallIconUrl);
-        }
+        this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._SmallIconUrl);
 
         this._SmallIconUrl = value;
       }
@@ -292,10 +271,7 @@ namespace Obrefen.DeviceManagement.Data.EIP
 
       set
       {
-        if (this._HostedUrl != null || value != null)
-        {
-          this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._HostedUrl);
-        }
+        this._Changed = this._Changed ? this._Changed : !string.Equals(value, this._HostedUrl);
 
         this._HostedUrl = value;
       }

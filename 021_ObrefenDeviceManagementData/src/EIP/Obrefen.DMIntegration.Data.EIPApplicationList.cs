@@ -82,7 +82,7 @@ namespace Obrefen.DeviceManagement.Data.EIP
         {
             get { return _ApplicationName; }
             // Setting a name to or from null also raises _Changed, so Save writes it.
-            set { if (_ApplicationName != null || value != null) _Changed |= !Object.Equals(_ApplicationName, value); _ApplicationName = value; }
+            set { _Changed |= !Object.Equals(_ApplicationName, value); _ApplicationName = value; }
         }
 
 
