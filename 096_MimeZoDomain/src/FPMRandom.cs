@@ -13,7 +13,6 @@ namespace MimeZo.Domain
     /// </summary>
     public class FPMRandom
     {
-        const int MAX_INT_MINUS_ONE = 2147483646; // Int.MaxValue - 1
         const double MAX_UINT_PLUS_ONE = 4294967296.0; // UInt.MaxValue + 1.0
 
         private readonly RNGCryptoServiceProvider mRNG;
