@@ -52,11 +52,9 @@ namespace Obrefen.Cloud.Cryptography
             // The key object is cached by the certificate and shared, so it is not disposed here.
             RSACryptoServiceProvider rsaCryptoServiceProvider =
                 (RSACryptoServiceProvider)_certificate.PublicKey.Key;
-            {
-                // With false, RSA uses PKCS#1 v1.5 padding. The output is as long as the modulus:
-                // a 2048-bit key gives 256 bytes.
-                encryptedKey = rsaCryptoServiceProvider.Encrypt(content, false);
-            };
+            // With false, RSA uses PKCS#1 v1.5 padding. The output is as long as the modulus:
+            // a 2048-bit key gives 256 bytes.
+            encryptedKey = rsaCryptoServiceProvider.Encrypt(content, false);
 
             return encryptedKey;
         }
