@@ -416,7 +416,7 @@ namespace MimeZo.Domain
                 {
                     // Custom property entries are shown with a trailing "*" in the drop list, so
                     // both the plain and the starred label must match.
-                    if (StringLocalizer.getString(row["DisplayIdentifier"].ToString()) == GFrow.Variable.Text || (row["DisplayIdentifier"].ToString().StartsWith("SDE_CUSTPROP") && StringLocalizer.getString(row["DisplayIdentifier"].ToString()) + ("*") == GFrow.Variable.Text))
+                    if (IsVariableLabel(row, GFrow.Variable.Text))
                     {
                         // When no label matches, Variable.Value keeps whatever it held before.
                         GFrow.Variable.Value = Convert.ToString(row["EnumValue"]);
@@ -2696,13 +2696,24 @@ namespace MimeZo.Domain
                 // Matches the translated label, or for custom properties the label with the
                 // trailing "*". When nothing matches, the result is an empty
                 // string.
-                if (StringLocalizer.getString(row["DisplayIdentifier"].ToString()) == DisplayIdentifier || (row["DisplayIdentifier"].ToString().StartsWith("SDE_CUSTPROP") && StringLocalizer.getString(row["DisplayIdentifier"].ToString()) + ("*") == DisplayIdentifier))
+                if (IsVariableLabel(row, DisplayIdentifier))
                 {
                     strIndex = Convert.ToString(row["EnumValue"]);
                     break;
                 }
             }
             return strIndex;
+        }
+
+        /// <summary>
+        /// True when label is the row's translated DisplayIdentifier or, for a custom property,
+        /// that translation with the trailing "*" the drop list shows.
+        /// </summary>
+        private static bool IsVariableLabel(DataRow row, string label)
+        {
+            string identifier = row["DisplayIdentifier"].ToString();
+            string translated = StringLocalizer.getString(identifier);
+            return translated == label || (identifier.StartsWith("SDE_CUSTPROP") && translated + "*" == label);
         }
 
         /// <summary>
