@@ -45,24 +45,35 @@ namespace WidgetsServerControls.Tests
             try { Directory.Delete(site, true); } catch (IOException) { }
         }
 
-        [Fact]
-        public void StyledLabelsRenderTranslatedEncodedTextAndTheRightsOutcome()
+        /// <summary>
+        /// Puts the widgets and this assembly in the site's bin, writes a TranslatingPage holding
+        /// the given controls in its form, and returns the page as the site serves it.
+        /// </summary>
+        private string Render(string page, string controls)
         {
             Directory.CreateDirectory(Path.Combine(site, "bin"));
             foreach (Type t in new[] { typeof(StyledLabel), typeof(SiteHost) })
                 File.Copy(t.Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(t.Assembly.Location)));
-            File.WriteAllText(Path.Combine(site, "Web.config"),
-                "<?xml version=\"1.0\"?><configuration><system.web><compilation debug=\"true\"/></system.web></configuration>");
-            File.WriteAllText(Path.Combine(site, "label.aspx"),
+            File.WriteAllText(Path.Combine(site, page),
                 "<%@ Page Language=\"C#\" Inherits=\"WidgetsServerControls.Tests.TranslatingPage\" %>\n" +
                 "<%@ Register Assembly=\"WidgetsServerControls\" Namespace=\"Obrefen.Gardetra.WidgetsServerControls\" TagPrefix=\"sdi\" %>\n" +
                 "<html><body><form id=\"form1\" runat=\"server\">\n" +
-                "<sdi:StyledLabel ID=\"deviceName\" runat=\"server\" Type=\"bodyBold\" Text=\"SDE_DEVICE_NAME\" HtmlEncodeText=\"true\" />\n" +
-                "<sdi:StyledLabel ID=\"adminOnly\" runat=\"server\" Text=\"Reset\" RightsString=\"admin\" />\n" +
+                controls +
                 "</form></body></html>");
 
             SiteHost host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
-            string html = host.Get("label.aspx");
+            return host.Get(page);
+        }
+
+        [Fact]
+        public void StyledLabelsRenderTranslatedEncodedTextAndTheRightsOutcome()
+        {
+            Directory.CreateDirectory(site);
+            File.WriteAllText(Path.Combine(site, "Web.config"),
+                "<?xml version=\"1.0\"?><configuration><system.web><compilation debug=\"true\"/></system.web></configuration>");
+            string html = Render("label.aspx",
+                "<sdi:StyledLabel ID=\"deviceName\" runat=\"server\" Type=\"bodyBold\" Text=\"SDE_DEVICE_NAME\" HtmlEncodeText=\"true\" />\n" +
+                "<sdi:StyledLabel ID=\"adminOnly\" runat=\"server\" Text=\"Reset\" RightsString=\"admin\" />\n");
 
             Assert.Contains("<span id=\"deviceName\" class=\"bodyBold\">Device &lt;name&gt; &amp; model</span>", html);
             Assert.Contains("<span id=\"adminOnly\" rights=\"false\" class=\"bodyReg StyledLabelDisabled\">Reset</span>", html);
@@ -71,18 +82,8 @@ namespace WidgetsServerControls.Tests
         [Fact]
         public void AHiddenStyledLabelWithAWidthIsHidden()
         {
-            Directory.CreateDirectory(Path.Combine(site, "bin"));
-            foreach (Type t in new[] { typeof(StyledLabel), typeof(SiteHost) })
-                File.Copy(t.Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(t.Assembly.Location)));
-            File.WriteAllText(Path.Combine(site, "hidden.aspx"),
-                "<%@ Page Language=\"C#\" Inherits=\"WidgetsServerControls.Tests.TranslatingPage\" %>\n" +
-                "<%@ Register Assembly=\"WidgetsServerControls\" Namespace=\"Obrefen.Gardetra.WidgetsServerControls\" TagPrefix=\"sdi\" %>\n" +
-                "<html><body><form id=\"form1\" runat=\"server\">\n" +
-                "<sdi:StyledLabel ID=\"rack\" runat=\"server\" Text=\"Rack 4\" Width=\"80px\" Hidden=\"true\" />\n" +
-                "</form></body></html>");
-
-            SiteHost host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", site);
-            string html = host.Get("hidden.aspx");
+            string html = Render("hidden.aspx",
+                "<sdi:StyledLabel ID=\"rack\" runat=\"server\" Text=\"Rack 4\" Width=\"80px\" Hidden=\"true\" />\n");
 
             int at = html.IndexOf("<span id=\"rack\"");
             Assert.True(at >= 0, html);
