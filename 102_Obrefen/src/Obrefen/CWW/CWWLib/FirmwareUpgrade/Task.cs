@@ -875,7 +875,8 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                     pollingStarted = true;
                 }
                 bool outputVerifyMessage = false, fullyDone = false;
-                // The method waits in 10-second steps until every printer is Verifying or Failed.
+                // The method waits in 10-second steps until every printer is Verifying, Failed,
+                // Passed or Warning.
                 // Once the task is stopped, every printer counts as done, so the loop ends on its
                 // next pass.
                 while (!fullyDone)
@@ -886,6 +887,8 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                     {
                         if (upgrade.OperationStatus == FirmwareUpgradeEnums.PrinterUpgradeStatus.Verifying ||
                             upgrade.OperationStatus == FirmwareUpgradeEnums.PrinterUpgradeStatus.Failed
+                            || upgrade.OperationStatus == FirmwareUpgradeEnums.PrinterUpgradeStatus.Passed
+                            || upgrade.OperationStatus == FirmwareUpgradeEnums.PrinterUpgradeStatus.Warning
                             || isStopped())
                         {
                             percentDone++;
