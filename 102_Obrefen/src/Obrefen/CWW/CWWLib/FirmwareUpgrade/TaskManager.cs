@@ -75,10 +75,10 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                         PollingManager tmpPM = new PollingManager();
                         tmpPM.RunOnce(true);
                     }
-                    // This call sits inside the loop, so the base wakeUp runs once per printer in
-                    // the running task and not at all when the collection is empty.
-                    base.wakeUp(strParam, eventName);
                 }
+                // This call sits after the loop, so the base wakeUp runs once whatever the size
+                // of the running task's collection.
+                base.wakeUp(strParam, eventName);
             }
             else
             {
@@ -102,11 +102,11 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                 this.NextScheduledTime = task.GetScheduledTime();
 
                 TimeSpan span = this.NextScheduledTime.Subtract(DateTime.Now);
-                // TimeSpan.Minutes is only the minutes component (0 to 59), not total minutes; a
-                // task 2 hours 10 minutes away gives an interval of 10.
-                if (span.Minutes > 0)
+                // TimeSpan.TotalMinutes covers the whole span, truncated to whole minutes; a
+                // task 2 hours 10 minutes away gives an interval of 130.
+                if ((long)span.TotalMinutes > 0)
                 {
-                    this.Interval = (long)span.Minutes;
+                    this.Interval = (long)span.TotalMinutes;
                 }
                 else
                 {
