@@ -70,9 +70,10 @@ namespace Obrefen.CWW.CWWLib
 			{
 				return dataTable;
 			}
-			var enumerable = (from row in dataTable.AsEnumerable()
-					  orderby row[sortField] descending
-					  select row).ToList();
+			bool ascending = direction != null && direction.StartsWith("asc", StringComparison.OrdinalIgnoreCase);
+			var enumerable = (ascending
+					  ? dataTable.AsEnumerable().OrderBy(row => row[sortField])
+					  : dataTable.AsEnumerable().OrderByDescending(row => row[sortField])).ToList();
 			// Clone copies only the schema. Values are copied field by field into new rows because
 			// a DataRow can belong to only one table, and adding the original rows would throw.
 			DataTable dataTable2 = dataTable.Clone();
