@@ -804,6 +804,7 @@ namespace Obrefen.CWW.CWWLib
                         {
                             continue;
                         }
+                        throw;
                     }
                 }
             } //end parsing printerIDs and groupIDs
