@@ -156,13 +156,18 @@ namespace Obrefen.CWW.CWWLib
                 {
                     strGFValue = getDBStringEmpty(devicefilterDt, "gf_value");
 
-                    // Each stored value list is rewritten with every key of the map. Hashtable key
-                    // order is not defined, and the target IDs overlap the source IDs, for example
-                    // 0 to 24 and 24 to 12.
-                    foreach (string id in conversionMap.Keys)
+                    // Each ID in a stored value list is mapped once. The target IDs overlap the
+                    // source IDs, for example 0 to 24 and 24 to 12.
+                    string[] gfParts = strGFValue.Split(',');
+                    for (int k = 0; k < gfParts.Length; k++)
                     {
-                        strGFValue = Common.replaceValueInStringList(id, strGFValue, Convert.ToString(conversionMap[id]), ",", false);
+                        string id = gfParts[k].Trim();
+                        if (conversionMap.ContainsKey(id))
+                        {
+                            gfParts[k] = Convert.ToString(conversionMap[id]);
+                        }
                     }
+                    strGFValue = String.Join(",", gfParts);
 
                     dt.UpdateValue(getDBInt32(devicefilterDt, "gf_groupID"), getDBInt32(devicefilterDt, "gf_rowID"), strGFValue);
                 }
@@ -866,7 +871,7 @@ namespace Obrefen.CWW.CWWLib
                     // The first row of a group may only carry NOT or no operator, and a blank or
                     // empty operator was normalised to a single space above. Later rows must use
                     // AND, OR, AND NOT or OR NOT.
-                    if (logicalOpRow["CSVFileIdentifierEN"] != _LangObject.getString(_strCsvLangID, "SDE_NOT") && logicalOpRow["CSVFileIdentifierEN"] != " ")
+                    if (Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != _LangObject.getString(_strCsvLangID, "SDE_NOT") && Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != " ")
                     {
                         ErrorRows.Add(filter.groupPath + "'" + filter.logicalOp + "'" + filter.variable + "'" + filter.condition + "'" + filter.value + "'" + ";" + "5");
                         ErrorRowsIndexed[5].AppendLine(filter.groupPath + "," + filter.logicalOp + "," + filter.variable + "," + filter.condition + "," + filter.value + "; " + "\n");
@@ -875,7 +880,7 @@ namespace Obrefen.CWW.CWWLib
                 }
                 else
                 {
-                    if (((logicalOpRow["CSVFileIdentifierEN"] != _LangObject.getString(_strCsvLangID, "SDE_AND"))) && (logicalOpRow["CSVFileIdentifierEN"] != _LangObject.getString(_strCsvLangID, "SDE_OR")) && (logicalOpRow["CSVFileIdentifierEN"] != _LangObject.getString(_strCsvLangID, "SDE_AND_NOT")) && (logicalOpRow["CSVFileIdentifierEN"] != _LangObject.getString(_strCsvLangID, "SDE_OR_NOT")))
+                    if (((Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != _LangObject.getString(_strCsvLangID, "SDE_AND"))) && (Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != _LangObject.getString(_strCsvLangID, "SDE_OR")) && (Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != _LangObject.getString(_strCsvLangID, "SDE_AND_NOT")) && (Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != _LangObject.getString(_strCsvLangID, "SDE_OR_NOT")))
                     {
                         ErrorRows.Add(filter.groupPath + "'" + filter.logicalOp + "'" + filter.variable + "'" + filter.condition + "'" + filter.value + "'" + ";" + "5");
                         ErrorRowsIndexed[5].AppendLine(filter.groupPath + "," + filter.logicalOp + "," + filter.variable + "," + filter.condition + "," + filter.value + "; " + "\n");
