@@ -132,7 +132,7 @@ namespace Obrefen.CWW.CWWLib
 
       Device dev = new Device();
       HttpConfiguration hcsFound = dev.GetHttpConfiguration(ipAddress);
-      Uri uri = new Uri(String.Format("http://{0}:{1}/{2}", ipAddress, port, m_uploadUrl));
+      Uri uri = null;
 
       int retryCount = 0;
       while (retryCount < 2)
@@ -144,7 +144,7 @@ namespace Obrefen.CWW.CWWLib
           System.Net.IPAddress ipStruct;
           if (System.Net.IPAddress.TryParse(ipAddress, out ipStruct))
           {
-            if (ipStruct.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
+            if (ipStruct.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6 && !ipAddress.StartsWith("["))
             {
               // create ipv6 deviceid to make Devices use ipv6 in POST url address
               ipAddress = "[" + ipAddress + "]";
@@ -181,6 +181,7 @@ namespace Obrefen.CWW.CWWLib
             webrequest = (HttpWebRequest)WebRequest.Create(response.ResponseUri);
           else
             webrequest = (HttpWebRequest)WebRequest.Create(uri);
+          response.Close();
           webrequest.UserAgent = "Mozilla/5.0 (Windows NT 6.3; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0";
 
           AddBasicCredentialsToWebRequest(ref webrequest, uri, credential); 
@@ -202,7 +203,7 @@ namespace Obrefen.CWW.CWWLib
             CredentialCache cred = new CredentialCache();
             cred.Add(uri, "Basic", credential);
             webrequest.Credentials = cred;
-            webrequest.Headers.Add("Authorization", "Basic" + Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(credential.UserName + ":" + credential.Password)));
+            webrequest.Headers["Authorization"] = "Basic " + Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(credential.UserName + ":" + credential.Password));
           }
           errorStringEnum = null;
           return true;
@@ -237,7 +238,7 @@ namespace Obrefen.CWW.CWWLib
         CredentialCache cred = new CredentialCache();
         cred.Add(uri, "Basic", credential);
         webrequest.Credentials = cred;
-        webrequest.Headers.Add("Authorization", "Basic" + Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(credential.UserName + ":" + credential.Password)));
+        webrequest.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(credential.UserName + ":" + credential.Password)));
       }
     }
     /// <summary>
