@@ -65,7 +65,7 @@ namespace Obrefen.CWW.CWWLib
                     // Deferred query: it runs against the database when enumerated here, so the
                     // source rows are read through the same data context that receives the
                     // inserts.
-                    foreach (var s in query)
+                    foreach (var s in query.ToList())
                     {
                         // Sweep settings are matched between the methods by SweepSettingPK, so the
                         // new method's sweep settings must already exist before this call; a sweep
