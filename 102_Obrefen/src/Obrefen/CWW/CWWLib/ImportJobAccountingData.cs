@@ -54,6 +54,8 @@ namespace Obrefen.CWW.CWWLib
                     AccountingSources = GS.gs_JobAccountingSources.Split(charSeparator);
                 }
             }
+            if (AccountingSources == null)
+                return false;
             foreach (string source in AccountingSources)
             {
                 if (source.CompareTo(acctSource) == 0)
