@@ -256,7 +256,7 @@ namespace Obrefen.CWW.CWWLib
 			Assembly asm = Assembly.LoadFrom(fileName);
 			try 
 			{
-				String typeLibName = asm.GetName().Name + ".tlb";
+				String typeLibName = Path.ChangeExtension(fileName, ".tlb");
 				ITypeLibConverter converter = new TypeLibConverter();
 				typeLib = (UCOMICreateITypeLib)converter.ConvertAssemblyToTypeLib(asm, typeLibName, TypeLibExporterFlags.None, eventHandler);
 				try
