@@ -36,9 +36,12 @@ namespace Obrefen.CWW.CWWLib
                 {
                     case '\\':
                     case '"':
-                    case '>':
                         escaped.Append('\\');
                         escaped.Append(ch);
+                        break;
+
+                    case '>':
+                        escaped.Append("\\u003E");
                         break;
 
                     case '\b':
