@@ -265,32 +265,35 @@ namespace Obrefen.CWW.CWWLib
                     {
                         int tmpKey = int.Parse(rs["l_stringID"].ToString());
                         string keyName = (string)rs["l_enumName"];
-                        // A database NULL in the language column fails this cast, unlike
-                        // getDBString in fillTable.
-                        finalString = ReplaceStringMnemonics((string)rs["l_" + strLang]);
+                        // A database NULL in the language column becomes an empty string, as in
+                        // fillTable.
+                        finalString = ReplaceStringMnemonics(getDBString(rs, "l_" + strLang));
 
                         // save the string being requested away...
-                        if (langTable[tmpKey] == null)
+                        lock (m_dict)
                         {
-                            // Writes to langTable and langKeys here happen outside the m_dict
-                            // lock.
-                            langTable.Add(tmpKey, (string)finalString);
-                        }
-                        else
-                        {
-                            langTable[tmpKey] = (string)finalString;
-                        }
-                        string enumName = (string)rs["l_enumName"];
-                        if (!langKeys.ContainsKey(enumName))
-                        {
-                            List<LanguageStringIDPair> k = new List<LanguageStringIDPair>();
-                            k.Add(new LanguageStringIDPair(tmpKey, strLang));
-                            langKeys.Add(enumName, k);
-                        }
-                        else
-                        {
-                            LanguageStringIDPair k = new LanguageStringIDPair(tmpKey, strLang);
-                            if (!langKeys[enumName].Contains(k)) langKeys[enumName].Add(k);
+                            if (langTable[tmpKey] == null)
+                            {
+                                // Writes to langTable and langKeys here happen under the m_dict
+                                // lock.
+                                langTable.Add(tmpKey, (string)finalString);
+                            }
+                            else
+                            {
+                                langTable[tmpKey] = (string)finalString;
+                            }
+                            string enumName = (string)rs["l_enumName"];
+                            if (!langKeys.ContainsKey(enumName))
+                            {
+                                List<LanguageStringIDPair> k = new List<LanguageStringIDPair>();
+                                k.Add(new LanguageStringIDPair(tmpKey, strLang));
+                                langKeys.Add(enumName, k);
+                            }
+                            else
+                            {
+                                LanguageStringIDPair k = new LanguageStringIDPair(tmpKey, strLang);
+                                if (!langKeys[enumName].Contains(k)) langKeys[enumName].Add(k);
+                            }
                         }
 
                     }
