@@ -36,6 +36,7 @@ namespace Obrefen.CWW.CWWLib
 
             //get the table here
             SqlCommand cmd = new SqlCommand("getTableName", conn);
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add("@tableName", SqlDbType.VarChar).Value = tableName;
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             // The command builder generates the update commands that da.Update uses; the table
