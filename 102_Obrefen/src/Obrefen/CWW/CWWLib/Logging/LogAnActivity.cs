@@ -671,7 +671,6 @@ namespace Obrefen.CWW.CWWLib.Logging
             newLogEntry.Username = username;
             newLogEntry.SourceAddress = SourceIPAddress;
             newLogEntry.Description = Description;
-            newLogEntry.LogEntryLiteralName = "";
             // Configuration set entries always use event ID 1900.
             newLogEntry.EventID = 1900;
 
