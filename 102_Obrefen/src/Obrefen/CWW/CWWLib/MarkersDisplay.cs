@@ -231,6 +231,7 @@ namespace Obrefen.CWW.CWWLib
                 return null;
             }
 
+            this.LangID = LangID;
             dtDetails = PrepareMarkersForDisplay(alDiscInfo, true);
 
             return dtDetails;
