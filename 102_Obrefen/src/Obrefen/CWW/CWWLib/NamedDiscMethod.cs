@@ -1246,6 +1246,10 @@ namespace Obrefen.CWW.CWWLib
 				{
 					different = true;
 				} // end else if
+				else if (m_SubnetAddresses == null || value == null)
+				{
+					different = false;
+				} // end else if
 				else if (m_SubnetAddresses.Count != value.Count)
 				{
 					different = true;
@@ -1302,6 +1306,10 @@ namespace Obrefen.CWW.CWWLib
 				else if ((m_DomainList != null && m_DomainList.Count > 0) && value == null)
 				{
 					different = true;
+				} // end else if
+				else if (m_DomainList == null || value == null)
+				{
+					different = false;
 				} // end else if
 				else
 				{
@@ -1363,6 +1371,10 @@ namespace Obrefen.CWW.CWWLib
 				else if ((m_IpxAddressList != null && m_IpxAddressList.Count > 0) && value == null)
 				{
 					different = true;
+				} // end else if
+				else if (m_IpxAddressList == null || value == null)
+				{
+					different = false;
 				} // end else if
 				else if (m_IpxAddressList.Count != value.Count)
 				{
@@ -1428,6 +1440,10 @@ namespace Obrefen.CWW.CWWLib
 				else if ((m_IpxServerList != null && m_IpxServerList.Count > 0) && value == null)
 				{
 					different = true;
+				} // end else if
+				else if (m_IpxServerList == null || value == null)
+				{
+					different = false;
 				} // end else if
 				else if (m_IpxServerList.Count != value.Count)
 				{
