@@ -60,13 +60,16 @@ namespace Obrefen.CWW.CWWLib
         public bool instanceAlreadyRunning(string taskName)
 		{
 		    bool blTaskRunning = false;
-			foreach(int taskID in taskTable.Keys)
+			lock( taskTable )
 			{
-				AsyncTaskInfo taskInfo = GetTaskInfo( taskID );
-				if( taskInfo.TaskName == taskName && !taskInfo.TaskComplete )
+				foreach(int taskID in taskTable.Keys)
 				{
-			        blTaskRunning = true;
-					break;
+					AsyncTaskInfo taskInfo = GetTaskInfo( taskID );
+					if( taskInfo.TaskName == taskName && !taskInfo.TaskComplete )
+					{
+				        blTaskRunning = true;
+						break;
+					}
 				}
 			}
 			return blTaskRunning;
@@ -82,9 +85,12 @@ namespace Obrefen.CWW.CWWLib
 		public void SignalTasksToQuit()
 		{
 			this.shutdownFlag = true;
-			foreach(int taskID in taskTable.Keys)
+			lock( taskTable )
 			{
-				StopAsyncTask( taskID );
+				foreach(int taskID in taskTable.Keys)
+				{
+					StopAsyncTask( taskID );
+				}
 			}
 		}
 
@@ -107,7 +113,7 @@ namespace Obrefen.CWW.CWWLib
 			bool blOK = true;
 			if( taskTable.ContainsKey( completedTaskID ) )
 			{
-				taskTable.Remove( completedTaskID );
+				lock( taskTable ) taskTable.Remove( completedTaskID );
 			}
 			else
 				blOK = false;
@@ -152,11 +158,14 @@ namespace Obrefen.CWW.CWWLib
 		public int GetNumRunningTasks()
 		{
 			int numTasks = 0;
-			foreach(int taskID in taskTable.Keys)
+			lock( taskTable )
 			{
-				AsyncTaskInfo taskInfo = GetTaskInfo( taskID );
-				if( !taskInfo.TaskComplete )
-					numTasks++;
+				foreach(int taskID in taskTable.Keys)
+				{
+					AsyncTaskInfo taskInfo = GetTaskInfo( taskID );
+					if( !taskInfo.TaskComplete )
+						numTasks++;
+				}
 			}
 			return numTasks;
 		}
@@ -195,9 +204,9 @@ namespace Obrefen.CWW.CWWLib
 
 		private void setTaskEndDate( int taskID )
 		{
-			if( taskTable.ContainsKey( taskID ) )
+			lock( taskTable )
 			{
-				lock( taskTable )
+				if( taskTable.ContainsKey( taskID ) )
 				{
 					((AsyncTaskInfo)taskTable[taskID]).TaskEnd = DateTime.Now;
 				}
@@ -375,7 +384,7 @@ namespace Obrefen.CWW.CWWLib
 			int currentTaskID = Interlocked.Increment( ref newTaskID );
 			// The entry is added before the work item is queued, so the worker's status updates
 			// always find it.
-			taskTable.Add( currentTaskID, taskInfo );
+			lock( taskTable ) taskTable.Add( currentTaskID, taskInfo );
 			WorkerItem wi = new WorkerItem();
 			wi.TaskID = currentTaskID;
 			wi.AssemblyName = assemblyName;
@@ -416,10 +425,14 @@ namespace Obrefen.CWW.CWWLib
                 {
                     Assembly assm = Assembly.Load(assemblyName);
                     targetObj = assm.CreateInstance(fullClassName);
+                    if (targetObj == null)
+                        throw new ArgumentException(fullClassName);
                 }
 
                 //  Get information about the method we want to invoke
                 MethodInfo metInfo = targetObj.GetType().GetMethod(methodName);
+                if (metInfo == null)
+                    throw new MissingMethodException(fullClassName, methodName);
                 ParameterInfo[] paramInfoArray = metInfo.GetParameters();
                 int paramCount = paramInfoArray.Length;
 
