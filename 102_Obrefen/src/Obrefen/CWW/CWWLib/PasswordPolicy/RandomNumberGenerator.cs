@@ -87,7 +87,7 @@ namespace Obrefen.CWW.CWWLib.PasswordPolicy
                 if (lastRemainingIndex == 0)
                     pwdIndex = 0;
                 else
-                    pwdIndex = SecureRandomNumberGenerator.Next(0, lastRemainingIndex);
+                    pwdIndex = SecureRandomNumberGenerator.Next(0, lastRemainingIndex + 1);
 
                 // Convert the slot that was drawn into a real set index, because the mapping gets
                 // reordered by the swaps below.
