@@ -124,6 +124,7 @@ namespace Obrefen.CWW.CWWLib.PasswordPolicy
                  
                 dataAccess.UpdateEndDateForReport(passwordPolicy.pwPolicyName, passwordPolicy.auditStartTime, passwordPolicy.auditEndTime);
                 VerboseLogger.logVerboseInfo(string.Format("SchedAuditPasswordPolicy -> SchedPasswordPolicy_WakeUpEvent - Completed Updating Audit Ent time, Policy Status to Idle & End Date for Report for the Policy ID - {0}", passId), logSource);
+                success = true;
 
                 if (passwordPolicy.emailNotificationEnabled)
                 {
