@@ -170,8 +170,19 @@ namespace Obrefen.CWW.CWWLib
 
                     if (IsOneImageInSource(ref pictUrl))
                     {
-                        result.image = createImageFromURL(pictUrl);
-                        result.resultCode = PictureResultCode.Image;
+                        try
+                        {
+                            result.image = createImageFromURL(pictUrl);
+                            result.resultCode = PictureResultCode.Image;
+                        }
+                        catch (ArgumentException)
+                        {
+                            result.resultCode = PictureResultCode.NoPicture;
+                        }
+                        catch (System.Net.WebException)
+                        {
+                            result.resultCode = PictureResultCode.NoPicture;
+                        }
                     }
                     else
                     {
@@ -490,7 +501,7 @@ namespace Obrefen.CWW.CWWLib
                                     int nTableIndex = lowerPart.IndexOf("<table") + 6;
                                     int nLastTable = lowerPart.IndexOf("<table", nTableIndex);
                                     int nBeforeTableFirstTD = lowerPart.IndexOf("<td");
-                                    if (nLastTable < nBeforeTableFirstTD)
+                                    if (nLastTable != -1 && nLastTable < nBeforeTableFirstTD)
                                     {
                                         nTableIndex = nLastTable;
                                         nLastTable = lowerPart.LastIndexOf("</table");
@@ -507,7 +518,7 @@ namespace Obrefen.CWW.CWWLib
                                 else
                                 {
                                     if (targetURL.ToLower().StartsWith("http://"))
-                                        return string.Format("<img src=\"{0}\" border=\"0\"/><br>", targetURL);
+                                        return bUrlOnly ? targetURL : string.Format("<img src=\"{0}\" border=\"0\"/><br>", targetURL);
                                     return "";
                                 }
                             }
@@ -894,7 +905,8 @@ namespace Obrefen.CWW.CWWLib
 
                     if (IsOneImageInSource(ref pictureURL))
                     {
-                        pictureURL = targetURL + pictureURL.Substring(pictureURL.IndexOf("/"));
+                        if (!pictureURL.ToLower().StartsWith("http"))
+                            pictureURL = targetURL + "/" + pictureURL.TrimStart('/');
                         break;
                     }
                 }
