@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net;
 using System.Xml;
 
@@ -799,7 +800,7 @@ namespace Obrefen.CWW.CWWLib
             {
                 try
                 {
-                    return Convert.ToDateTime(dateTimeString);
+                    return Convert.ToDateTime(dateTimeString, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException fe)
                 {
@@ -827,7 +828,7 @@ namespace Obrefen.CWW.CWWLib
                 int year = int.Parse(dateElements[2]);
 
                 // A string with no time part raises IndexOutOfRangeException here. That exception
-                // is not one of the types caught below.
+                // is caught below.
                 string[] timeElements = dateAndTime[1].Split(colon);
                 int hour = int.Parse(timeElements[0]);
                 int minute = int.Parse(timeElements[1]);
@@ -848,6 +849,12 @@ namespace Obrefen.CWW.CWWLib
                 return DateTime.MinValue;
             }
             catch (OverflowException e)
+            {
+                ErrorLog.getInstance().logError("PrintAgentProperties:ParseCustomDateTimeString():: parsing custom date time string failed for string: " +
+                        dateTimeString + " from " + xmlAgentPropertiesData + " with exception=> " + e);
+                return DateTime.MinValue;
+            }
+            catch (IndexOutOfRangeException e)
             {
                 ErrorLog.getInstance().logError("PrintAgentProperties:ParseCustomDateTimeString():: parsing custom date time string failed for string: " +
                         dateTimeString + " from " + xmlAgentPropertiesData + " with exception=> " + e);
