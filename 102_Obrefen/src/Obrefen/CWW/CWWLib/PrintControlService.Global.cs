@@ -572,14 +572,14 @@ namespace Obrefen.CWW.CWWLib
                 return;
             }
 
-            // Multiply the pagecounts by the number of copies
-            prnJob.intBWPageCount = prnJob.intBWPageCount * prnJob.intCopies;
-            prnJob.intColorPageCount = prnJob.intColorPageCount * prnJob.intCopies;
-
             // Apply Customer Rules
             ApplyCustomRules(prnJob);
 
             ApplyDefaultRules (prnJob);
+
+            // Multiply the pagecounts by the number of copies
+            prnJob.intBWPageCount = prnJob.intBWPageCount * prnJob.intCopies;
+            prnJob.intColorPageCount = prnJob.intColorPageCount * prnJob.intCopies;
 
             JobAccountingMgr jobMgr = new JobAccountingMgr(this.GS);  
             bool addJobResult = jobMgr.addJob(prnJob, true);
@@ -722,35 +722,38 @@ namespace Obrefen.CWW.CWWLib
         {            
             PrintPolicyPlanDefault print_policy_plan = new PrintPolicyPlanDefault(this.GS);
             bool usePolicyCache = print_policy_plan.UsePolicyCache;
-            // This overload reads and rebuilds the cache without taking mPrintControlDataLock.
-            if (DoesValidPrintControlDataCacheExist(usePolicyCache))
+            // This overload reads and rebuilds the cache while holding mPrintControlDataLock.
+            lock (mPrintControlDataLock)
             {
-                return mPrintControlData;
-            }
+                if (DoesValidPrintControlDataCacheExist(usePolicyCache))
+                {
+                    return mPrintControlData;
+                }
 
-            RulesEngine rules_engine = new RulesEngine();
+                RulesEngine rules_engine = new RulesEngine();
 
-            rules_engine.StartRulesRoot();
+                rules_engine.StartRulesRoot();
             
-            bool isXDMDataSourceInConnected = isXDMDataSourceInConnectedMode();
+                bool isXDMDataSourceInConnected = isXDMDataSourceInConnectedMode();
 
-            rules_engine.AddCurrencySymbol(this.GS.gs_CurrencySymbol);
+                rules_engine.AddCurrencySymbol(this.GS.gs_CurrencySymbol);
 
-            // An empty id list gives a rules root with only the currency symbol. No printer list
-            // and no production printer entry is built.
-            if (printerIDs.Count > 0)
-                BuildPrinterInformationList(rules_engine, printerIDs, isXDMDataSourceInConnected);
+                // An empty id list gives a rules root with only the currency symbol. No printer list
+                // and no production printer entry is built.
+                if (printerIDs.Count > 0)
+                    BuildPrinterInformationList(rules_engine, printerIDs, isXDMDataSourceInConnected);
 
-            rules_engine.EndRulesRoot();
+                rules_engine.EndRulesRoot();
 
-            if (usePolicyCache)
-            {
-                SetPrintControlDataCache(rules_engine);
-                return mPrintControlData;
+                if (usePolicyCache)
+                {
+                    SetPrintControlDataCache(rules_engine);
+                    return mPrintControlData;
+                }
+
+                // With the cache disabled, the data is rebuilt on every call and nothing is stored.
+                return rules_engine.GetXmlStringFromXDM();
             }
-
-            // With the cache disabled, the data is rebuilt on every call and nothing is stored.
-            return rules_engine.GetXmlStringFromXDM();
         }
 
         /// <summary>
