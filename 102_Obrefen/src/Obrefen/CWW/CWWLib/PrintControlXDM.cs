@@ -192,6 +192,7 @@ namespace Obrefen.CWW.CWWLib
             }
 
             PrintAgent printAgent = new PrintAgent(GlobalSettings.getInstance());
+            bool anySendFailed = false;
 
             // send all the updated qvu to those print servers
             foreach (Computers printserver in updatedPrintServers)
@@ -243,21 +244,27 @@ namespace Obrefen.CWW.CWWLib
                 }
                 catch (System.Data.SqlClient.SqlException sqlEx)
                 {
+                    anySendFailed = true;
                     ErrorLog.getInstance().logError("Exception occured in PrintControlQuotaCycleXPA.QuotaCycle", sqlEx);
                 }
                 catch (System.NotSupportedException notSupportedEx)
                 {
+                    anySendFailed = true;
                     ErrorLog.getInstance().logError("Exception occured in PrintControlQuotaCycleXPA.QuotaCycle", notSupportedEx);
                 }
                 catch (ArgumentException argEx)
                 {
+                    anySendFailed = true;
                     ErrorLog.getInstance().logError("Exception occured in PrintControlQuotaCycleXPA.QuotaCycle", argEx);
                 }
             }
 
-            // Set only after every server has been tried, so a pass that throws is redone over the
-            // same rows.
-            m_LastCycleTime = currentTime;
+            // Set only after every server has been sent to, so a pass that throws or fails for a
+            // server is redone over the same rows.
+            if (!anySendFailed)
+            {
+                m_LastCycleTime = currentTime;
+            }
         }
     }
 
