@@ -282,7 +282,8 @@ namespace Obrefen.CWW.CWWLib.PrinterClone
                     }
                     else
                     {
-                        throw ae;
+                        ErrorLog.getInstance().logWarning("SendGetVersion() : " + ae.Flatten().ToString());
+                        return;
                     }
                 }
 
