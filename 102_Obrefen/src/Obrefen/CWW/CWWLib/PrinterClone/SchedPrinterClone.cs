@@ -49,7 +49,7 @@ namespace Obrefen.CWW.CWWLib.PrinterClone
                 NextScheduledTime = task.GetScheduledTime();
                 TimeSpan time = NextScheduledTime.Subtract(DateTime.Now);
                 // Needs to have an interval of at least 1 minute
-                if (time.Minutes <= 0)
+                if ((int)time.TotalMinutes <= 0)
                 {
                     Interval = 1;
                     IntervalType = IntervalEnum.Minutes;
@@ -57,7 +57,7 @@ namespace Obrefen.CWW.CWWLib.PrinterClone
                 }
                 else
                 {
-                    Interval = time.Minutes;
+                    Interval = (int)time.TotalMinutes;
                 }
                 Disabled = false;
                 Save();
