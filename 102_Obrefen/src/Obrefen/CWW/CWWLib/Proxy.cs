@@ -257,6 +257,11 @@ namespace Obrefen.CWW.CWWLib
                     m_bypassOnLocal = true;
                     PROXY_VERIFY_URL = "http://www.obrefen.com";
                 }
+                catch (NullReferenceException)
+                {
+                    m_bypassOnLocal = true;
+                    PROXY_VERIFY_URL = "http://www.obrefen.com";
+                }
 
                 // UseIE is only a placeholder; gs_proxyMode overwrites it further down unless that
                 // read throws.
@@ -266,6 +271,7 @@ namespace Obrefen.CWW.CWWLib
                 m_httpsServer = GS.gs_proxyServerHttps;
                 m_httpsPort = GS.gs_proxyPortHttps;
                 #region set bypass list
+                m_bypassList = new string[0];
                 try
                 {
                     // A null bypass setting is treated as empty; the else branch then stores ""
@@ -282,8 +288,8 @@ namespace Obrefen.CWW.CWWLib
                         {
                             // Entries are split on ";" and turned into regular expressions, e.g.
                             // "*.local;10.*" becomes [".*\.local$", "10\..*$"]. Empty entries
-                            // between doubled semicolons are kept.
-                            string[] tmpStrings = bypass.Split(Proxy.SEMI_COLON.ToCharArray());
+                            // between doubled semicolons are dropped.
+                            string[] tmpStrings = bypass.Split(Proxy.SEMI_COLON.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                             for (int idx = 0; idx < tmpStrings.Length; idx++)
                                 tmpStrings[idx] = FormatBypassValue(tmpStrings[idx]);
                             m_bypassList = tmpStrings;
@@ -968,12 +974,12 @@ namespace Obrefen.CWW.CWWLib
                         {
                             // The cache key uses the same host and port as the proxy for this
                             // protocol; the backslashes are normalized to "//" by Uri parsing.
-                            Uri uri = new Uri("http:\\\\" + m_httpServer + ":" + m_httpPort);
+                            Uri uri = new Uri("http:\\\\" + JoinServerAndPort(m_httpServer, m_httpPort));
                             cacheCredential.Add(uri, m_authenticationType.ToString(), CreateCredential());
                         }
                         else //Https
                         {
-                            Uri uri = new Uri("http:\\\\" + m_httpsServer + ":" + m_httpsPort);
+                            Uri uri = new Uri("http:\\\\" + JoinServerAndPort(m_httpsServer, m_httpsPort));
                             cacheCredential.Add(uri, m_authenticationType.ToString(), CreateCredential());
                         }
 
