@@ -557,8 +557,8 @@ namespace Obrefen.CWW.CWWLib
             ReportDB rptdb;
             DataTable Audit_Engine_Dt;
 
-            // If the file cannot be opened, the error is only logged. The writes that follow then
-            // use whatever objHTMLWriter already holds, which may be null or an earlier writer.
+            // If the file cannot be opened, the error is logged and CouldNotOverwriteFile is
+            // returned, so nothing is written.
             try
             {
                 Encoding languageEncoding = GetEncodingForLang(_LangID, Encoding.Unicode);
@@ -567,18 +567,22 @@ namespace Obrefen.CWW.CWWLib
             catch (System.IO.IOException e)
             {
                 ErrorLog.getInstance().logInfo(e.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (ArgumentOutOfRangeException e)
             {
                 ErrorLog.getInstance().logInfo(e.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (ArgumentException e)
             {
                 ErrorLog.getInstance().logInfo(e.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (NotSupportedException e)
             {
                 ErrorLog.getInstance().logInfo(e.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
             WriteHTMLHeader();
             objHTMLWriter.WriteLine("<table cellspacing=0 cellpadding=0 bordercolor=Black border=1 style=\"border: 1px Solid Black; width:100%\"; border-collapse:collapse;>");
