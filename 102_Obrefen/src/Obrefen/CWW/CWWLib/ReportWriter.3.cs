@@ -71,8 +71,9 @@ namespace Obrefen.CWW.CWWLib
                     }
                 }
 
-                // The difference is computed even when the count column itself is excluded above.
-                if (col.ColumnName.IndexOf("pmh_") == 0 && 
+                // The difference is written only when the count column itself is written above.
+                if (!IsExcludedColumn(col.ColumnName) &&
+                    col.ColumnName.IndexOf("pmh_") == 0 && 
                     col.ColumnName.IndexOf("Unit") == -1 && 
                     col.ColumnName.IndexOf("Count") != -1)
                 {
@@ -238,6 +239,10 @@ namespace Obrefen.CWW.CWWLib
                 if (row.Table.Columns.Contains("p_printerID"))
                 {
                     strings.AppendFormat("    <record id=\"{0}\">\n", row["p_printerID"]);
+                }
+                else
+                {
+                    strings.Append("    <record>\n");
                 }
             }
             // Writes nothing for the branches that wrote their tag directly.
