@@ -526,21 +526,25 @@ namespace Obrefen.CWW.CWWLib
             catch (IOException e)
             {
                 ErrorLog.getInstance().logInfo(e.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (ArgumentOutOfRangeException e)
             {
                 ErrorLog.getInstance().logInfo(e.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (ArgumentException e)
             {
                 ErrorLog.getInstance().logInfo(e.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (NotSupportedException e)
             {
                 ErrorLog.getInstance().logInfo(e.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
-            // Open failures are only logged, so if the stream could not be created these writes
-            // run against whatever objHTMLWriter holds.
+            // Open failures are logged and returned as CouldNotOverwriteFile, so the writes below
+            // only run once the stream has been created.
             WriteHTMLHeader();
             objHTMLWriter.WriteLine("<table cellspacing=0 cellpadding=0 bordercolor=Black border=1 style=\"border: 1px Solid Black; width:100%\"; border-collapse:collapse;>");
             bool noDataFound = true;
