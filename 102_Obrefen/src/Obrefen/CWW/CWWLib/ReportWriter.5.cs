@@ -194,18 +194,22 @@ namespace Obrefen.CWW.CWWLib
             catch (System.IO.IOException ex)
             {
                 ErrorLog.getInstance().logInfo(ex.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (ArgumentOutOfRangeException ex)
             {
                 ErrorLog.getInstance().logInfo(ex.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (ArgumentException ex)
             {
                 ErrorLog.getInstance().logInfo(ex.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (NotSupportedException ex)
             {
                 ErrorLog.getInstance().logInfo(ex.Message);
+                return ReportError.CouldNotOverwriteFile;
             }
 
             WriteHTMLHeader();
