@@ -265,13 +265,12 @@ namespace Obrefen.CWW.CWWLib
                                     if (module.Type == E_DiscoveryType.OnlyCAS)
                                     {
                                         System.Collections.ArrayList subNetList;
-                                        // This call dereferences discovery before the null check
-                                        // on the next lines, so a null result throws here rather
-                                        // than being skipped.
-                                        discovery.GetSubnetProperties(out subNetList);
+                                        // The subnet list is read only when a discovery object
+                                        // was returned.
                                         List<IpSubnet> allSubNetList= new List<IpSubnet>();
                                         if (discovery != null)
                                         {
+                                            discovery.GetSubnetProperties(out subNetList);
                                             // Copies the untyped ArrayList into a typed list. The
                                             // loop casts each element to IpSubnet, so any element
                                             // of another type throws InvalidCastException.
@@ -568,7 +567,7 @@ namespace Obrefen.CWW.CWWLib
                         else
                             ipsubnet = objIXrxAddress.IpAddress.ToString() + " | " + objIXrxAddress.IpAddress.Mask + " (" + objIXrxAddress.IpAddress.Comment + ")";
                     }
-                    ipSubnetStrBuilder.AppendFormat("{0} {1}", ipsubnet,"<br/>");
+                    ipSubnetStrBuilder.AppendFormat("{0} {1}", fixSpecialChars(ipsubnet),"<br/>");
                 }
                 if (objIXrxAddress.ClassFamily == ClassFamily.IP_RANGE)
                 {
@@ -578,7 +577,7 @@ namespace Obrefen.CWW.CWWLib
                             iprange = objIXrxAddress.IpRange.StartIpAddress.ToString() + " - " + objIXrxAddress.IpRange.EndIpAddress.ToString() + " | " + objIXrxAddress.IpRange.Mask.ToString();
                         else
                             iprange = objIXrxAddress.IpRange.StartIpAddress.ToString() + " - " + objIXrxAddress.IpRange.EndIpAddress.ToString() + " | " + objIXrxAddress.IpRange.Mask.ToString() + " (" + objIXrxAddress.IpRange.Comment + ")";
-                        ipRangeStrBuilder.AppendFormat("{0} {1}", iprange,"<br/>");
+                        ipRangeStrBuilder.AppendFormat("{0} {1}", fixSpecialChars(iprange),"<br/>");
                         
                     }
                 }
@@ -587,15 +586,15 @@ namespace Obrefen.CWW.CWWLib
                     if (objIXrxAddress.DnsAddress != null)
                     {
                         if (String.IsNullOrEmpty(objIXrxAddress.DnsAddress.Comment))
-                            dnsname = objIXrxAddress.DnsAddress.Name + " | " + objIXrxAddress.DnsAddress.Mask.ToString();
+                            dnsname = fixSpecialChars(objIXrxAddress.DnsAddress.Name + " | " + objIXrxAddress.DnsAddress.Mask.ToString());
                         else
-                            dnsname = objIXrxAddress.DnsAddress.Name + " | " + objIXrxAddress.DnsAddress.Mask.ToString() + " (" + objIXrxAddress.DnsAddress.Comment + ")";
+                            dnsname = fixSpecialChars(objIXrxAddress.DnsAddress.Name + " | " + objIXrxAddress.DnsAddress.Mask.ToString() + " (" + objIXrxAddress.DnsAddress.Comment + ")");
                         dnsnameStrBuilder.AppendFormat("{0} {1}", dnsname,"<br/>");                        
                     }
                 }
             }
             // The accumulated text is written without fixSpecialChars because it contains the
-            // "<br/>" markup, so comments and names are inserted into the HTML as they are.
+            // "<br/>" markup; each entry is passed through fixSpecialChars before it is appended.
             objHTMLWriter.Write(WrapStringWithTagsSubheadingBorder(ipSubnetStrBuilder.ToString()));
             objHTMLWriter.WriteLine("</tr>");
             objHTMLWriter.WriteLine("<tr>");
