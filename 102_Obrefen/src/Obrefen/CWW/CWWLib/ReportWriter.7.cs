@@ -92,7 +92,7 @@ namespace Obrefen.CWW.CWWLib
             {
 
                 // The entries here are written by the same row scheme as the get names above.
-                if (arrPrtNames.Count > 1)
+                if (arrPrtNames.Count > 0)
                 {
                     for (int i = 0; i < arrPrtNames.Count; i++)
                     {
