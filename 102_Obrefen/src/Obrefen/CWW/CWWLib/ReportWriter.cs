@@ -656,7 +656,7 @@ namespace Obrefen.CWW.CWWLib
                     // With grouping, a new table starts whenever p_location changes, so rows must
                     // be ordered by location. Without grouping only the first row opens a table,
                     // and the empty filter selects every row.
-                    table = firstTime || p_location.CompareTo(dr["p_location"].ToString()) != 0;
+                    table = firstTime || p_location.CompareTo(dr["p_location"].ToString().Replace("'", "''")) != 0;
                 }
                 else
                 {
@@ -964,18 +964,22 @@ namespace Obrefen.CWW.CWWLib
 			catch ( InvalidOperationException ioe )
 			{
 				ErrorLog.getInstance().logError( ioe.ToString());
+				return ReportError.CouldNotOverwriteFile;
 			}
 			catch ( ArgumentException ae)
 			{
 				ErrorLog.getInstance().logError( ae.ToString() );
+				return ReportError.CouldNotOverwriteFile;
 			}
 			catch ( SqlException sqle )
 			{
 				ErrorLog.getInstance().logError( sqle.ToString() );
+				return ReportError.CouldNotOverwriteFile;
 			}
 			catch ( IOException ie )
 			{
 				ErrorLog.getInstance().logError( ie.ToString() );
+				return ReportError.CouldNotOverwriteFile;
 			}
             finally
             {
