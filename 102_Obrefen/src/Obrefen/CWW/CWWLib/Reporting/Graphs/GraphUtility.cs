@@ -27,9 +27,8 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
        /// <returns></returns>
         public static bool DateExceedInterval(System.DateTime oldDate, System.DateTime newDate, Interval interval)
         {
-            // The checks below read a single component of the TimeSpan, not its total, so 1 hour 0
-            // minutes has Minutes equal to 0 and does not exceed a Minute interval; a negative
-            // difference never exceeds.
+            // The checks below compare the total length of the TimeSpan in the interval's unit;
+            // a negative difference never exceeds.
             System.TimeSpan difference = newDate - oldDate;
             bool exceeded = false;
 
@@ -38,15 +37,15 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
             switch (interval.DateUnit)
             {
                 case DateUnit.Second:
-                    if (difference.Seconds >= 1)
+                    if (difference.TotalSeconds >= 1)
                         exceeded = true;
                     break;
                 case DateUnit.Minute:
-                    if (difference.Minutes >= 1)
+                    if (difference.TotalMinutes >= 1)
                         exceeded = true;
                     break;
                 case DateUnit.Hour:
-                    if (difference.Hours >= 1)
+                    if (difference.TotalHours >= 1)
                         exceeded = true;
                     break;
                 case DateUnit.Day:
