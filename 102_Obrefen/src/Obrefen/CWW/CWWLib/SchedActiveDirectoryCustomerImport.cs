@@ -181,17 +181,15 @@ namespace Obrefen.CWW.CWWLib
 						}
 
 
-						// Returning here also ends the loop over the remaining containers and
-						// skips the final stats update.
-						if (users == null || users.Count == 0)
+						// An empty container has no user errors to log, so the loop moves on to
+						// the remaining containers.
+						if (users != null && users.Count > 0)
 						{
-							return;
+							#region error logging
+							LogUserErrors(users);
+							users.Clear();
+							#endregion
 						}
-
-						#region error logging
-						LogUserErrors(users);
-						users.Clear();
-						#endregion
 					}
 					catch (System.ArgumentNullException e)
 					{
