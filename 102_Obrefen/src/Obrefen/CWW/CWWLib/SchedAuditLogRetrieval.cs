@@ -348,7 +348,7 @@ namespace Obrefen.CWW.CWWLib
 
             try
             {
-                directory = GS.gs_AuditLogRootDirectory + String.Format("{0:yyyyMMdd}", DateTime.Now);
+                directory = GS.gs_AuditLogRootDirectory + Path.DirectorySeparatorChar + String.Format("{0:yyyyMMdd}", DateTime.Now);
 
                 if (!MimeZo.SecurityProvider.SecurityCommon.ValidatePath(directory, MimeZo.SecurityProvider.SecurityCommon.PathValidatorDirectories.AuditLogFiles))
                     throw new InvalidDataException("Invalid path : " + directory);
@@ -495,7 +495,7 @@ namespace Obrefen.CWW.CWWLib
                                     int colLen = line.Split(new char[] { '\t' }).Length;
                                     DataRow drow = auditFileDataTable.NewRow();
 
-                                    for (int j = 0; j < colLen; j++)
+                                    for (int j = 0; j < colLen && j < colCount; j++)
                                     {
                                         drow[j] = tabLine[j];
                                     }
