@@ -29,6 +29,7 @@ namespace Obrefen.CWW.CWWLib
         public SchedCertificateStatusAudit(GlobalSettings GS)
             : base(GS, "DeviceCertificateStatusAudit")
         {
+            WakeUpEvent += SchedCertificateStatusAudit_WakeUpEvent;
         }
 
         /// <summary>
