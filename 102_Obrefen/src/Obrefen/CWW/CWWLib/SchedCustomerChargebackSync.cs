@@ -165,6 +165,7 @@ namespace Obrefen.CWW.CWWLib
               CommandInterpreterDB.UpdateCommandStatus(getCustomerCommand.id, RemoteDeviceManagement.CommandStatusDesc.CommandCanceled); 
                     
             ErrorLog.getInstance().logError("Error synchronizing Customer and Chargeback data with XSM:", sqlEx);
+            syncSuccess = false;
           }
           catch(System.Net.WebException webEx)
           {
@@ -172,6 +173,7 @@ namespace Obrefen.CWW.CWWLib
             if (getCustomerCommand!=null)
               CommandInterpreterDB.UpdateCommandStatus(getCustomerCommand.id, RemoteDeviceManagement.CommandStatusDesc.CommandCanceled); 
             ErrorLog.getInstance().logError("Error synchronizing Customer and Chargeback data with XSM:", webEx);
+            syncSuccess = false;
           }
           catch(System.InvalidOperationException InvOpnEx)
           {
@@ -179,6 +181,7 @@ namespace Obrefen.CWW.CWWLib
             if (getCustomerCommand != null)
               CommandInterpreterDB.UpdateCommandStatus(getCustomerCommand.id, RemoteDeviceManagement.CommandStatusDesc.CommandCanceled);
             ErrorLog.getInstance().logError("Error synchronizing Customer and Chargeback data with XSM:", InvOpnEx);
+            syncSuccess = false;
           }
           catch(System.ArgumentException ArgEx)
           {
@@ -186,6 +189,7 @@ namespace Obrefen.CWW.CWWLib
             if (getCustomerCommand != null)
               CommandInterpreterDB.UpdateCommandStatus(getCustomerCommand.id, RemoteDeviceManagement.CommandStatusDesc.CommandCanceled);
             ErrorLog.getInstance().logError("Error synchronizing Customer and Chargeback data with XSM:", ArgEx);
+            syncSuccess = false;
           }
             catch ( Exception ex )
             {
@@ -193,6 +197,7 @@ namespace Obrefen.CWW.CWWLib
                 if (getCustomerCommand != null)
                     CommandInterpreterDB.UpdateCommandStatus(getCustomerCommand.id, RemoteDeviceManagement.CommandStatusDesc.CommandCanceled);
                 ErrorLog.getInstance().logError("Error synchronizing Customer and Chargeback data with XSM:", ex);
+                syncSuccess = false;
             }
 
             return syncSuccess;
