@@ -134,15 +134,17 @@ namespace Obrefen.CWW.CWWLib
             // cutoffs call DateTime.Now separately, so they can differ by a few milliseconds.
             deleteConfigTaskByDate(DateTime.Now.AddDays(-GS.gs_RetentionDays));
             // This uses nowLessHistoryRetainInterval, not gs_RetentionDays. When historyRetain is
-            // 0 that value is still the initial now, so all dated policy statistics are removed.
-            deletePolicyStatiticsDataByDate(nowLessHistoryRetainInterval);
+            // 0 the policy statistics are kept.
+            if (historyRetain != 0)
+                deletePolicyStatiticsDataByDate(nowLessHistoryRetainInterval);
             // ================= Config Task - end =================
 
             // ================= Printer Upgrade - start ===============
             deletePrinterUpgradeResultsByDate(DateTime.Now.AddDays(-GS.gs_RetentionDays));
             // This has the same dependency on nowLessHistoryRetainInterval. With historyRetain 0
-            // the cutoff is the moment DeleteStatistics started.
-            deletePrinterUpgradeAuditCheckByDate(nowLessHistoryRetainInterval);
+            // the audit check records are kept.
+            if (historyRetain != 0)
+                deletePrinterUpgradeAuditCheckByDate(nowLessHistoryRetainInterval);
             // ================= Printer Upgrade - end =================
 
             // ================= Cloning - start =================
