@@ -122,11 +122,10 @@ namespace Obrefen.CWW.CWWLib
                         SettingsManager sm = new SettingsManager();
                         success = sm.ExportSettingsToGALDELOR(true);
                     }
-                    else
+                    else if (scheduler != null)
                     {
                         DateTime nextScheduledEvent = DateTime.Now.AddMinutes(1);
-                        // This branch is also reached when scheduler is null, so the call here can
-                        // fail with a null scheduler.
+                        // This branch is reached only when a scheduler is available.
                         scheduler.SetEventNextScheduledTime("ExportXDMSettingsXSM", nextScheduledEvent);
                     }
                 }
