@@ -567,9 +567,9 @@ namespace Obrefen.CWW.CWWLib
             {
                 PrinterHistoryTestAndLogChanges(
                     printerID,
-                    (string) printer.Row["p_location"],
+                    Common.getDBStringEmpty(printer.Row, "p_location"),
                     location,
-                    (string) printer.Row["p_obrefenAssetNumber"],
+                    Common.getDBStringEmpty(printer.Row, "p_obrefenAssetNumber"),
                     assetNumber,
                     locSyncXANOnly);
                 if(!locSyncXANOnly)
@@ -641,7 +641,7 @@ namespace Obrefen.CWW.CWWLib
                 discInfo = (Obrefen.CWW.Discovery.DiscoveryInfo) al[0];
 
                 // Here the old values come through getDBStringEmpty, so NULL columns compare as
-                // empty strings instead of throwing as in the local branch.
+                // empty strings, as in the local branch.
                 PrinterHistoryTestAndLogChanges(
                     printerID,
                     Common.getDBStringEmpty(printer.Row, "p_location"),
