@@ -31,6 +31,7 @@ namespace Obrefen.CWW.CWWLib
         public SchedPowerUsage(IGlobalSettings GS)
             : base(GS, SchedPowerUsageEventName /* EventName - third party developers should not change this line !!! */, false)
         {
+            WakeUpEvent += new wakeUpDelegate(this.WakeUpEventHandler);
         }
 
         private void WakeUpEventHandler(String strParam, out int devicesAttempted, out int devicesAnswered, out bool success)
@@ -79,11 +80,12 @@ namespace Obrefen.CWW.CWWLib
                 }
 
             }
+            CXrxDeviceInfo DeviceInfo = null;
             try
             {
                 //Going to collect real data:
                 devicesAttempted = Devices.Count;
-                CXrxDeviceInfo DeviceInfo = Common.getDeviceInfo(GS);
+                DeviceInfo = Common.getDeviceInfo(GS);
                 DeviceInfo.GetDeviceInfo(ref Devices, flags);
             }
 
@@ -151,7 +153,7 @@ namespace Obrefen.CWW.CWWLib
                         devicesAnswered = devsChecked;
                     }
 
-                    DeviceInfo.Cleanup();
+                    DeviceInfo?.Cleanup();
 
                     // Row changes are only committed here, after every device has been processed.
                     u_printer.Update();
