@@ -106,6 +106,7 @@ namespace Obrefen.CWW.CWWLib
         public SchedStatus(IGlobalSettings GS)
             : base(GS, "Status")
         {
+            WakeUpEvent += new wakeUpDelegate(SchedStatus_WakeUpEvent);
             if (GS != null)
             {
                 GS.Refresh();
@@ -857,16 +858,27 @@ namespace Obrefen.CWW.CWWLib
                 Device dev = new Device(GS);
                 // Local printers get a direct status update with no SNMP, and each one always
                 // counts as answered.
-                for (int i = 0; i < collectStatusDataLists.aListIDLocalPrinter.Count; i++)
+                try
                 {
-                    dev.updateDeviceStatusNow((int)collectStatusDataLists.aListIDLocalPrinter[i], true, comm, true);
-                    this.numAnswered++;
+                    for (int i = 0; i < collectStatusDataLists.aListIDLocalPrinter.Count; i++)
+                    {
+                        dev.updateDeviceStatusNow((int)collectStatusDataLists.aListIDLocalPrinter[i], true, comm, true);
+                        this.numAnswered++;
+                    }
+                }
+                catch (ThreadAbortException)
+                {
+                    throw;
+                }
+                catch (Exception e)
+                {
+                    ErrorLog.getInstance().logError("SchedStatus.collectStatusEx() failed to update local printer status.", e);
+                    success = false;
                 }
                 // clean up meter plugin if there is one
                 if (pluginMeter != null)
                 {
-                    // The plugin is released only after the last use above. An exception earlier
-                    // in this method skips this cleanup.
+                    // The plugin is released only after the last use above.
                     pluginMeter.uninit();
                     pluginMeter = null;
                 }
@@ -975,17 +987,30 @@ namespace Obrefen.CWW.CWWLib
                             CollectDebugStats(arrayDiscoveryInfo, ref numOK, ref numNoResponse, ref numMACChange, ref numNoCommunity, ref numOther, ref numBasicStatus);
                         // Rows are staged in the three table updaters, and numAnswered is
                         // increased by reference inside this call.
-                        bool devBuzzer = dev.updatePrinterNetworkInfo(key, arrayDiscoveryInfo, Printer1Updater, Printer2Updater, Printer3Updater, false, pluginMeter, ref numAnswered);
-                        if (devBuzzer)
+                        try
                         {
-                            aPrinterStatusChanges.Add(key);
+                            bool devBuzzer = dev.updatePrinterNetworkInfo(key, arrayDiscoveryInfo, Printer1Updater, Printer2Updater, Printer3Updater, false, pluginMeter, ref numAnswered);
+                            if (devBuzzer)
+                            {
+                                aPrinterStatusChanges.Add(key);
+                            }
+                        }
+                        catch (ThreadAbortException)
+                        {
+                            throw;
+                        }
+                        catch (Exception e)
+                        {
+                            ErrorLog.getInstance().logError("Error updating network info for printer " + key.ToString() + ".", e);
+                            success = false;
                         }
                     }
 
                 }
-                catch(Exception)
+                catch(Exception e)
                 {
-                    ErrorLog.getInstance().logInfo(string.Format("Got back {0} devices from GetDeviceInfo()", ht.Count.ToString()));
+                    ErrorLog.getInstance().logError("Error parsing device information from GetDeviceInfo().", e);
+                    success = false;
                 }
                 finally
                 {
