@@ -196,6 +196,10 @@ namespace Obrefen.CWW.CWWLib
             {
                 ErrorLog.getInstance().logInfo(tae.Message);
             }
+            catch (ThreadInterruptedException tie)
+            {
+                ErrorLog.getInstance().logInfo(tie.Message);
+            }
             catch (System.Net.WebException wex)
             {
                 ErrorLog.getInstance().logError("SchedXGGWebRequest Poll caught an exception " + wex.ToString());
@@ -338,7 +342,7 @@ namespace Obrefen.CWW.CWWLib
                                     {
                                         if (!isXdm && !didBasicAuth)
                                         {
-                                            string printerIP = proxyRequest.RequestUri.Host;
+                                            string printerIP = ip;
                                             Device d = new Device();
                                             d.GetHttpPortFromDevice(printerIP);
                                             didBasicAuth = true;
@@ -353,6 +357,10 @@ namespace Obrefen.CWW.CWWLib
                                     {
                                         exceptionMessage = wex.Message;
                                         webResponse = CreateFailedResponse(webRequest, System.Net.HttpStatusCode.OK, wex.Message);
+                                    }
+                                    else
+                                    {
+                                        break;
                                     }
                                 }
                             }
@@ -517,9 +525,7 @@ namespace Obrefen.CWW.CWWLib
                 if (wwwAuth.IndexOf("NTLM") >= 0)
                 {
                     wwwAuth = wwwAuth.Replace("NTLM", "");
-                    ContentDisposition contentDispositionObj = new ContentDisposition();
-                    contentDispositionObj.FileName = SecurityCommon.Escape(wwwAuth);
-                    response.Headers.Add("WWW-Authenticate", contentDispositionObj.ToString());
+                    response.Headers["WWW-Authenticate"] = wwwAuth;
                 }
             }
         }
@@ -547,7 +553,7 @@ namespace Obrefen.CWW.CWWLib
             param.responseStream = BinarySerializer.Serialize(responseStream);
             param.status = status;
             param.exceptionMessage = exceptionMessage;
-            param.cookieCollection = BinarySerializer.Serialize(clientResponse.Cookies);
+            param.cookieCollection = clientResponse != null ? BinarySerializer.Serialize(clientResponse.Cookies) : null;
             webRequestReturn.returnParameters = param;
 
             CommandReturnPkgType returnPkg = new CommandReturnPkgType();
