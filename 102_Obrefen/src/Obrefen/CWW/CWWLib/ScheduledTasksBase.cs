@@ -52,9 +52,11 @@ namespace Obrefen.CWW.CWWLib
         public virtual ScheduledPrinterTask GetTask(int printerID)
         {
             ScheduledTasksBaseDB db = new ScheduledTasksBaseDB(GS.Dsn);
-            System.Data.IDataReader reader = db.Get(EventID, printerID);
-            if (reader.Read())
-                return ScheduledPrinterTaskFromDataReader(reader);
+            using (System.Data.IDataReader reader = db.Get(EventID, printerID))
+            {
+                if (reader.Read())
+                    return ScheduledPrinterTaskFromDataReader(reader);
+            }
 
             return null;
         }
