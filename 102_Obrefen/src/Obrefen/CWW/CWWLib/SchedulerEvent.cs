@@ -734,7 +734,7 @@ namespace Obrefen.CWW.CWWLib
             int answered = 0;
             bool success = true;
             // The result stays Failed unless the handler returns success. An exception other than
-            // ThreadAbortException is not caught, so it leaves the row marked Running.
+            // ThreadAbortException marks the row Failed and is then passed on.
             StatusResults result = StatusResults.Failed;
             try
             {
@@ -745,6 +745,11 @@ namespace Obrefen.CWW.CWWLib
             {
                 UpdateEventAsAborted();
                 result = StatusResults.Aborted;
+            }
+            catch (Exception)
+            {
+                eventStatsDB.Update(m_eventStatsID, startTime, DateTime.Now, (int)StatusResults.Failed, 100, attempted, answered);
+                throw;
             }
 
             DateTime endTime = DateTime.Now;
