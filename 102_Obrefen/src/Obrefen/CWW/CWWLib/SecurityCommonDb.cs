@@ -372,9 +372,8 @@ namespace Obrefen.CWW.CWWLib
             htNameTable.Add("pufp_matchType", "SDE_MATCH_TYPE");
             htNameTable.Add("pufp_complianceVersion", "SDE_DESIRED_FIRMWARE_VERSION");
             htNameTable.Add("puac_deviceFirmware", "SDE_ACTUAL_FIRMWARE_VERSION");
-            // This key ends with a comma, so a lookup for "pufp_lastEnforceStartDate" without it
-            // will not find the start-date label.
-            htNameTable.Add("pufp_lastEnforceStartDate,", "SDE_START_DATE");
+            // Start-date label for the last enforcement run.
+            htNameTable.Add("pufp_lastEnforceStartDate", "SDE_START_DATE");
             htNameTable.Add("pufp_lastEnforceEndDate", "SDE_END_DATE");
 
             return htNameTable;
