@@ -41,7 +41,7 @@ namespace Obrefen.CWW.CWWLib.SecurityPolicy
         /// <see cref="T:Obrefen.Scheduler.Scheduler"/>
         /// </summary>
         public SchedSecurityPolicy(GlobalSettings GS, int taskID)
-            : base(GS, "SchedSecurityPolicy_WakeUpEvent", false)
+            : base(GS, "SecurityMonitoringPolicy-" + taskID.ToString(), false)
         {
             WakeUpEvent += SchedSecurityPolicy_WakeUpEvent;
         }
