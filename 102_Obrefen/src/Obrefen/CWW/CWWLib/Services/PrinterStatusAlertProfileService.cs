@@ -138,9 +138,8 @@ namespace Obrefen.CWW.CWWLib.Services
                     // Printer Fields
                     try
                     {
-                        // Splitting an empty column gives one empty string. That empty string is
-                        // added as a property name.
-                        string[] propertyNames = getDBString(notifyProfilesDataReader, "gnp_selectedColumns").Split(',');
+                        // A null or empty column gives no property names. Empty entries are skipped.
+                        string[] propertyNames = (getDBString(notifyProfilesDataReader, "gnp_selectedColumns") ?? String.Empty).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string propertyName in propertyNames)
                         {
                             printerStatusAlertSettings.PrinterProperties.Add(propertyName);
@@ -513,7 +512,8 @@ namespace Obrefen.CWW.CWWLib.Services
             NotifyProfilesDB notifyProfilesDataEntity = new NotifyProfilesDB(Dsn);
             // A negative ID marks a profile not yet in the database. Zero or greater is treated as
             // an existing row and updated.
-            if (printerStatusAlertProfile.ID < 0)
+            bool isNewProfile = printerStatusAlertProfile.ID < 0;
+            if (isNewProfile)
             {
                 // The insert returns the new database ID. That ID replaces the negative
                 // placeholder on the passed object.
@@ -579,8 +579,8 @@ namespace Obrefen.CWW.CWWLib.Services
             // Filters are processed after the profile row is written, using the final ID.
             alertProfileProcess.ProcessAlertFilters(printerStatusAlertProfile.ID, printerStatusAlertProfile.DetailedAlertConditions);
 
-            // This test reads the ID after the insert above has assigned it.
-            if (printerStatusAlertProfile.ID < 0)
+            // This test uses whether the profile was new before the insert above assigned its ID.
+            if (isNewProfile)
             {
                 // send email alerts if needed for new profiles...
                 AlertThresholdTrigger notifyEmailAlert = new AlertThresholdTrigger();
