@@ -36,10 +36,13 @@ namespace Obrefen.CWW.CWWLib.Services
             }
 
             ScheduleService scheduleService = new ScheduleService();
-            // This replaces the whole Schedule object, so the ScheduleType read from the group row
-            // above is lost; the returned type is Never or UserEntered, depending only on the
-            // scheduler's interval.
+            // This replaces the whole Schedule object; a UseParent or UseSystemDefault type read
+            // from the group row above is kept, otherwise the type is Never or UserEntered,
+            // depending only on the scheduler's interval.
+            ScheduleTypes storedScheduleType = printerStatusRetrievalSettings.Schedule.ScheduleType;
             printerStatusRetrievalSettings.Schedule = scheduleService.GetByEventName(printerGroupID + "-GroupStatus");
+            if ((storedScheduleType == ScheduleTypes.UseParent) || (storedScheduleType == ScheduleTypes.UseSystemDefault))
+                printerStatusRetrievalSettings.Schedule.ScheduleType = storedScheduleType;
 
             // Group 15 with a Never interval gets an interval value of 15; the interval type stays
             // Never.
