@@ -848,6 +848,12 @@ namespace Obrefen.CWW.CWWLib
                 consoleResult = false;
                 MIBResult = false;
             }
+            catch( IndexOutOfRangeException e7 )
+            {
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e7 );
+                consoleResult = false;
+                MIBResult = false;
+            }
 
         }// setConsoleAndMIBLanguage()
 
