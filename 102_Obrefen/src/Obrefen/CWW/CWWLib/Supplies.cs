@@ -95,7 +95,7 @@ namespace Obrefen.CWW.CWWLib {
                             string ipAddress = Common.getDBString(idrPrinters, "p_ipAddress");
 
                             // get the ipx address
-                            string ipxAddress = Common.getDBString(idrPrinters, "p_ipAddress");
+                            string ipxAddress = Common.getDBString(idrPrinters, "p_ipxAddress");
 
                             // only continue if we have a valid ip or ipx address
                             if (ipAddress != null || ipxAddress != null) {
@@ -231,7 +231,7 @@ namespace Obrefen.CWW.CWWLib {
                         string ipAddress = Common.getDBString(idrPrinters, "p_ipAddress");
 
                         // get the ipx address
-                        string ipxAddress = Common.getDBString(idrPrinters, "p_ipAddress");
+                        string ipxAddress = Common.getDBString(idrPrinters, "p_ipxAddress");
 
                         // only continue if we have a valid ip or ipx address
                         if (ipAddress != null || ipxAddress != null) {
