@@ -51,6 +51,7 @@ namespace Obrefen.CWW.CWWLib.SuppliesActivation
 
         public void ShowCompileErrors(object sender, ValidationEventArgs args)
         {
+            if (args.Severity == XmlSeverityType.Error) throw args.Exception;
         }
 
         public void LoadsuppliesActivationInformationAndStoreIntoDB()
@@ -471,6 +472,7 @@ namespace Obrefen.CWW.CWWLib.SuppliesActivation
                     }
                     DeviceDB devicedb = new DeviceDB(GS.Dsn);
                     devicedb.UpdatePagePackInfo(printerID, isSKSPinPagePack, isSupportSixDigitPin, isPPConfigured);
+                    if (isSKSPinPagePack == 1) break;
                     
                 }
             }
