@@ -297,13 +297,12 @@ namespace Obrefen.CWW.CWWLib.SuppliesActivation
             // fails, no wait happens at all.
             if (SecurityCommon.ValidateRequestData(out sleepDuration, (GS.gs_ppPinActivationDelaysec * 1000).ToString()))
             {
-                // Only 0 to 6000 ms (up to 6 seconds) is accepted. A 7 second setting gives 7000
-                // and throws after PerformActivation has already run, so no outcome is logged or
-                // recorded for that batch.
+                // The wait is held within 0 to 6000 ms (up to 6 seconds). A value outside that
+                // range waits for the nearest bound, so a 7 second setting waits 6 seconds.
                 if (sleepDuration >= SLEEP_MIN && sleepDuration <= SLEEP_MAX)
                     System.Threading.Thread.Sleep(sleepDuration);
                 else
-                    throw new InvalidOperationException("Invalid sleep duation");
+                    System.Threading.Thread.Sleep(sleepDuration < SLEEP_MIN ? SLEEP_MIN : SLEEP_MAX);
             }
             SyncLog thisSyncLog = new SyncLog(GS, LangID);
             foreach (int printerID in activationAttemptList)
