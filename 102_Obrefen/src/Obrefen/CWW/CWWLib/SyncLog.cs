@@ -139,7 +139,7 @@ namespace Obrefen.CWW.CWWLib
 
             if (appConfig.AppSettings != null)
             {
-                var SyncLogExpiryValue = appSettings.Settings["SyncLogExpiry"].Value;
+                var SyncLogExpiryValue = appSettings.Settings["SyncLogExpiry"] != null ? appSettings.Settings["SyncLogExpiry"].Value : null;
                 if (!String.IsNullOrEmpty(SyncLogExpiryValue))
                 {
                     try
