@@ -892,27 +892,32 @@ namespace Obrefen.CWW.CWWLib
 			System.IO.MemoryStream ms = new System.IO.MemoryStream();
 			string inputText =textToWriteBeforeEncoding;
 
-			// The length is cast to short and each char is cast to byte. Characters above 255
-			// therefore keep only their low 8 bits, and the header length counts chars rather than
-			// encoded bytes.
-			addArrayToMemoryStream(ref ms, getPCL6TextBeginning((short)inputText.Length));
-
-			foreach(char asciiCode in inputText)
+			// Japanese text is encoded in code page 932 to match the Japanese symbol set. Other
+			// languages keep one byte per char. The header length counts encoded bytes.
+			byte[] textBytes;
+			if (langID.Equals("ja"))
+				textBytes = System.Text.Encoding.GetEncoding(932).GetBytes(inputText);
+			else
 			{
-				ms.WriteByte ((byte)asciiCode);
+				textBytes = new byte[inputText.Length];
+				for (int i = 0; i < inputText.Length; i++)
+					textBytes[i] = (byte)inputText[i];
 			}
+			addArrayToMemoryStream(ref ms, getPCL6TextBeginning((short)textBytes.Length));
+
+			addArrayToMemoryStream(ref ms, textBytes);
 			addArrayToMemoryStream(ref ms, scsPrintData);
-			// The spacing block length equals the text length, one spacing byte per character, so
+			// The spacing block length equals the text length, one spacing byte per text byte, so
 			// the two counts must stay equal.
 			scsPSDataLength = new byte[2];
-			replacebytesWithShortInArray(ref scsPSDataLength, 0, (short)inputText.Length);
+			replacebytesWithShortInArray(ref scsPSDataLength, 0, (short)textBytes.Length);
 
 			addArrayToMemoryStream(ref ms, scsPSDataLength);
 
 			// we want to insert a byte buffer of spaces between each printable char to help the text when it is wider
 			// or larger fonts are used
 			byte spaceCharacter=mapFontSizeToSpaceBetweenCharacters(fontSize);
-			for(int charCounter=0;charCounter<inputText.Length;charCounter++)
+			for(int charCounter=0;charCounter<textBytes.Length;charCounter++)
 			{
 				ms.WriteByte((byte)spaceCharacter);
 			}
