@@ -33,6 +33,7 @@ namespace Obrefen.CWW.CWWLib
         public Traps(GlobalSettings GS)
             : base(GS, "ModifyTraps", false)
         {
+            WakeUpEvent += new SchedulerEvent.wakeUpDelegate(Traps_WakeUpEvent);
         }
 
         /// <summary>
