@@ -147,8 +147,8 @@ namespace Obrefen.CWW.CWWLib {
 			LanguageDictionary dict = GS.LangObject;
 
 			if( L_PrinterStatus == null ) {
-				// Sized 28 to match L_PrinterStatus indexes 0 to 27.
-				L_PrinterStatus = new int[ 28 ];
+				// Sized 29 to match priorityStatus indexes 0 to 28.
+				L_PrinterStatus = new int[ 29 ];
 				L_PrinterStatus[ 0 ] = dict.getStringID( LangID, "SDE_PAPER_JAMMED" );
 				L_PrinterStatus[ 1 ] = dict.getStringID( LangID, "SDE_NO_TONER" );
 				L_PrinterStatus[ 2 ] = dict.getStringID( LangID, "SDE_OUT_OF_PAPER" );
@@ -176,9 +176,8 @@ namespace Obrefen.CWW.CWWLib {
 				L_PrinterStatus[ 24 ] = dict.getStringID( LangID, "SDE_POWER_SAVE_MODE" );
 				L_PrinterStatus[ 25 ] = dict.getStringID( LangID, "SDE_NO_RESPONSE" );
 				L_PrinterStatus[ 26 ] = dict.getStringID( LangID, "SDE_ACCESS_SERVER_DENIED" );
-				// priorityStatus has one more entry than this array, so a mask whose only matching
-				// bit is TechDispReq would index past the end at slot 28.
 				L_PrinterStatus[ 27 ] = dict.getStringID( LangID, "SDE_NO_LONGER_EXISTS" );
+				L_PrinterStatus[ 28 ] = dict.getStringID( LangID, "SDE_TECHNICIAN_DISPATCH_REQUIRED" );
 			}
 			if( L_PrinterReady == 0 )
 				L_PrinterReady = dict.getStringID( LangID, "SDE_READY" );
