@@ -21,7 +21,7 @@ namespace Obrefen.CWW.CWWLib
 			try
 			{
 				if( sourceFileUri != null )
-					extension = sourceFileUri.AbsoluteUri.Substring( sourceFileUri.AbsoluteUri.LastIndexOf(".") );
+					extension = Path.GetExtension( sourceFileUri.AbsolutePath );
 				else
 					extension = "";
 			}
