@@ -79,7 +79,7 @@ namespace Obrefen.CWW.CWWLib
         {
             bool isValid = false;
             if (!string.IsNullOrEmpty(strGUID))
-                if (strGUID.Equals("00000000-0000-0000-0000-000000000000"))
+                if (strGUID.Equals(PrintAgent.JTA_SEC_GUID))
                     isValid = true;
             return isValid;
         }
