@@ -237,7 +237,7 @@ namespace Obrefen.CWW.CWWLib
 		}
 
 		/// <summary>
-		/// Directory.Delete without recursion throws if "temp" still holds anything.
+		/// Directory.Delete with recursion removes "temp" along with anything it still holds.
 		/// </summary>
 		public void cleanup( string drvCacheFolderRoot )
 		{
@@ -248,7 +248,7 @@ namespace Obrefen.CWW.CWWLib
 			string fullTempFilePath = drvCacheFolderRoot + Path.DirectorySeparatorChar + "temp";
 			if ( Directory.Exists( fullTempFilePath ) )
 			{
-				Directory.Delete( fullTempFilePath );
+				Directory.Delete( fullTempFilePath, true );
 			}
 
 			DirectoryInfo Root = new DirectoryInfo( drvCacheFolderRoot );
