@@ -666,7 +666,7 @@ namespace Obrefen.CWW.CWWLib
                 // If "Not Available" is specified, use this which won't conflict with unknown OS enums that are already defined:
                 if (strOut.Length > 0)
                 {
-                    strOut += " OR ";
+                    strOut += blEquals ? " OR " : " AND ";
                 }
 
                 strOut = strOut + "(" + strColumnName + " ";
