@@ -1331,7 +1331,7 @@ namespace Obrefen.CWW.CWWLib
             tbl.Rows.Add(dr);
 
             dr = tbl.NewRow();
-            dr["column"] = "p_prtMibLang,p_prtMibCountry";
+            dr["column"] = "p_prtConsoleLang,p_prtConsoleCountry";
             dr["DisplayIdentifier"] = "SDE_CONSOLE_COUNTRY";
             dr["expression_type"] = CWWSearchExprEnum.ciLANGUAGES;
             dr["width"] = 255;
