@@ -340,7 +340,7 @@ namespace Obrefen.CWW.CWWLib
                                 strTmp = "(#1=N'#2')";
                                 break;
                             case "3":
-                                strTmp = "(#1!=N'#2')";
+                                strTmp = "(NOT(#1=N'#2'))";
                                 break;
                             case "4":
                                 strTmp = "(#1 LIKE N'#2%')";
