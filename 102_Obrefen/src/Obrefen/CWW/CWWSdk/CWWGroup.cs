@@ -212,7 +212,8 @@ namespace Obrefen.CWW.CWWSdk
 						else
 						{
 							scheduler.AddEvent(eventName, 4, "Obrefen.CWW.CWWLib.SchedStatusGroup",
-								"Obrefen.CWW.CWWLib", groupID.ToString(), pollingIntervalType, pollingIntervalMinutes, 0, 0, 0, 0, 0,
+								"Obrefen.CWW.CWWLib", groupID.ToString(), pollingIntervalType, pollingIntervalMinutes, pollingNextTime.Year,
+								pollingNextTime.Month, pollingNextTime.Day, pollingNextTime.Hour, pollingNextTime.Minute,
 								true, 24 * 60, false, true);
 						}
 					}
