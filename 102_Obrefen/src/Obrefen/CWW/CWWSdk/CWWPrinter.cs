@@ -60,6 +60,7 @@ namespace Obrefen.CWW.CWWSdk
                 dnsName = null;
                 obrefenAssetNumber = null;
                 customerAssetNumber = null;
+                getCommunityString = null;
             }
         }
 
@@ -111,8 +112,8 @@ namespace Obrefen.CWW.CWWSdk
         {
             get
             {
-                // The community string is not cleared when PrinterID changes, so it can keep the
-                // value read for the earlier printer.
+                // The community string is cleared when PrinterID changes, so it is read again for
+                // the current printer.
                 if (getCommunityString == null) getCommunityString = (string)getDBProperty("p_getCommunityStr");
                 return getCommunityString;
             }
