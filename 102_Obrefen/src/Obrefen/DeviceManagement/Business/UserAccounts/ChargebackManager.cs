@@ -97,7 +97,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
 
                                 // A PIN made only of whitespace counts as blank. Such an entry is
                                 // counted as an error and gets no link.
-                                if (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()))
+                                if (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN) || String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()))
                                 {
                                     user.Errors.Add(UserErrors.ChargebackPinCannotBeBlank);
                                     custStats.ErrorCount++;
@@ -106,7 +106,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                 {
 
                                     //Search for a chargeback code by name
-                                    if (String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false)
+                                    if (String.IsNullOrEmpty(customerChargebackEntry.Name) == false && String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false)
                                     {
                                         if (String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false && (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()) == false))
                                         {
@@ -230,6 +230,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                 if (chargebackCodeDB.NameExists(iCustomerChargebackEntryListUpdate[i].Name) || chargebackCodeDB.Exists(iCustomerChargebackEntryListUpdate[i].ChargebackPIN))
                 {
                     iCustomerChargebackEntryListUpdate.Remove(iCustomerChargebackEntryListUpdate[i]);
+                    i--;
                 }
             }
 
@@ -286,7 +287,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                 AssignedCustomerChargeback custChargeback = null;
                                 Guid chargebackCodeId = System.Guid.Empty;//Gets the Charegback code id of a specific customer
 
-                                if (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()))
+                                if (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN) || String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()))
                                 {
                                     user.Errors.Add(UserErrors.ChargebackPinCannotBeBlank);
                                     custStats.ErrorCount++;
@@ -295,7 +296,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                 {
 
                                     //Search for a chargeback code by name
-                                    if (String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false)
+                                    if (String.IsNullOrEmpty(customerChargebackEntry.Name) == false && String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false)
                                     {
                                         if (String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false && (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()) == false))
                                         {
@@ -398,6 +399,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                 if (chargebackCodeDB.NameExists(iCustomerChargebackEntryListUpdate[i].Name) || chargebackCodeDB.Exists(iCustomerChargebackEntryListUpdate[i].ChargebackPIN))
                 {
                     iCustomerChargebackEntryListUpdate.Remove(iCustomerChargebackEntryListUpdate[i]);
+                    i--;
                 }
             }
 
@@ -454,7 +456,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                 AssignedCustomerChargeback custChargeback = null;
                                 Guid chargebackCodeId = System.Guid.Empty;//Gets the Charegback code id of a specific customer
 
-                                if (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()))
+                                if (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN) || String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()))
                                 {
                                     user.Errors.Add(UserErrors.ChargebackPinCannotBeBlank);
                                     custStats.ErrorCount++;
@@ -463,7 +465,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                 {
 
                                     //Search for a chargeback code by name
-                                    if (String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false)
+                                    if (String.IsNullOrEmpty(customerChargebackEntry.Name) == false && String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false)
                                     {
                                         if (String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false && (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()) == false))
                                         {
@@ -502,7 +504,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
 
                                             if (result != null)
                                             {
-                                                if (result.Name != customerChargebackEntry.Name)
+                                                if (!String.Equals(result.Name, customerChargebackEntry.Name, StringComparison.OrdinalIgnoreCase))
                                                 {
                                                     user.Errors.Add(UserErrors.ChargebackPinAlreadyExists);
                                                     custStats.ErrorCount += 1;
@@ -556,6 +558,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                 if (chargebackCodeDB.NameExists(iCustomerChargebackEntryListUpdate[i].Name) || chargebackCodeDB.Exists(iCustomerChargebackEntryListUpdate[i].ChargebackPIN))
                 {
                     iCustomerChargebackEntryListUpdate.Remove(iCustomerChargebackEntryListUpdate[i]);
+                    i--;
                 }
             }
 
