@@ -116,9 +116,8 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
 			Data.Users.IUser foundUser = null;
 			bool found = false;
 			foundUser = null;
-            // The result of this Find is not assigned, so foundUser is still null on the next
-            // line. The UID branch below is never taken.
-            Data.Users.UserData.Instance.AllUsers.Find(result => result.UID == user.UID);
+            // UID. An empty UID is not used for matching.
+            foundUser = Data.Users.UserData.Instance.AllUsers.Find(result => user.UID != Guid.Empty && result.UID == user.UID);
             if (foundUser != null)
             {
                 user = new Entities.UserAccounts.User(foundUser.UserID);
@@ -127,7 +126,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
             else
             {
                 //Network username
-                foundUser = Data.Users.UserData.Instance.AllUsers.Find(result => result.NetworkUserName == user.NetworkUserName);
+                foundUser = Data.Users.UserData.Instance.AllUsers.Find(result => !string.IsNullOrEmpty(user.NetworkUserName) && result.NetworkUserName == user.NetworkUserName);
                 // A match on network user name is accepted only if no other user already owns the
                 // same accounting user name. When another user does own it, the error is recorded
                 // on the incoming user and the user is returned unmatched.
@@ -148,9 +147,8 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                 }
                 else
                 {
-					// The result of this Find is not assigned either. foundUser is still null from
-					// the network user name search, so the email branch is never taken.
-					Data.Users.UserData.Instance.AllUsers.Find(result => result.Email == user.Email);
+					// Email. An empty email is not used for matching.
+					foundUser = Data.Users.UserData.Instance.AllUsers.Find(result => !string.IsNullOrEmpty(user.Email) && result.Email == user.Email);
 					if (foundUser != null)
 					{
 						user = new Entities.UserAccounts.User(foundUser.UserID);
