@@ -145,9 +145,9 @@ namespace Obrefen.DeviceManagement.Entities.UserAccounts
         public override void Save()
         {
             LastUpdate = DateTime.Now;
-            // This compares only against false, so before IsConnectedMode has been read the field
-            // is null and the email fallback is skipped.
-            if (_IsConnectedMode == false)
+            // This reads the IsConnectedMode property, so the mode is loaded from global settings
+            // even if it has not been read yet.
+            if (IsConnectedMode == false)
             {
                 if (this.NetworkUserName.Trim().Length == 0)
                 {
@@ -237,7 +237,7 @@ namespace Obrefen.DeviceManagement.Entities.UserAccounts
             }
 
             //Network user name checks
-            if ((_IsConnectedMode != true))
+            if ((IsConnectedMode != true))
             {
                 if (_NetworkUserName.Trim().Length == 0)
                 {
