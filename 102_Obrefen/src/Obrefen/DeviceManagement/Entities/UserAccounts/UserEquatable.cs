@@ -93,7 +93,9 @@ namespace Obrefen.DeviceManagement.Entities.UserAccounts
         /// <returns>Hashcode of object</returns>
         public override int GetHashCode()
         {
-             return this.City.GetHashCode();
+             // Objects are equal when either user name matches, so no single name can
+             // give a consistent hash; a constant keeps equal objects in the same bucket.
+             return 0;
         }
 
         #endregion
