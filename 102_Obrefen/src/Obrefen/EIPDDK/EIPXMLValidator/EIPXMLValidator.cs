@@ -97,6 +97,8 @@ namespace Obrefen.EIPDDK.EIPXMLValidator
             // Validates the whole message first; the returned object is the same shared
             // m_RespParams that the loop below resets.
             RespResult = validateXml(strXML, strXSDPath);
+            bool allValid = RespResult.isValid;
+            List<string> allMessages = new List<string>(RespResult.strMessage);
 
             XmlDocument document = new XmlDocument();
             // With no resolver, external DTDs and entities are not fetched while loading.
@@ -126,15 +128,19 @@ namespace Obrefen.EIPDDK.EIPXMLValidator
                         foreach (XmlElement node in nodes)
                         {
                             strValidate = node.InnerText;
-                            // Each call clears the shared messages and resets isValid, so only the
-                            // last element checked decides the result. For example, if a bad
-                            // element is followed by a good one, the result reports valid.
+                            // Each call clears the shared messages and resets isValid, so the
+                            // outcome of every call is gathered before the next one runs.
                             validateXml(strValidate, strXSDPath);
+                            allValid = allValid && m_RespParams.isValid;
+                            allMessages.AddRange(m_RespParams.strMessage);
                         }
                     }
                 }
             }
-            // Returns the shared object, which holds the outcome of the last validateXml call.
+            // Returns the shared object, filled with the gathered outcome of all validateXml calls.
+            m_RespParams.isValid = allValid;
+            m_RespParams.strMessage.Clear();
+            m_RespParams.strMessage.AddRange(allMessages);
             return m_RespParams;
         }
 
@@ -151,8 +157,8 @@ namespace Obrefen.EIPDDK.EIPXMLValidator
                 XmlDocument document = new XmlDocument();
                 document.XmlResolver = null;
                 document.LoadXml(strXML);
-                // Loads the schema from the path; a missing or malformed schema file throws
-                // XmlSchemaException, which is caught below.
+                // Loads the schema from the path; a missing schema file throws an IOException and
+                // a malformed one XmlSchemaException, both caught below.
                 document.Schemas.Add(null, strXSDPath);
                 ValidationEventHandler eventHandler1 = new ValidationEventHandler(ShowCompileErrors);
                 // Schema errors and warnings go to ShowCompileErrors instead of throwing, so
@@ -170,6 +176,11 @@ namespace Obrefen.EIPDDK.EIPXMLValidator
             {
                 m_RespParams.isValid = false;
                 m_RespParams.strMessage.Add(e2.Message);
+            }
+            catch (System.IO.IOException e3)
+            {
+                m_RespParams.isValid = false;
+                m_RespParams.strMessage.Add(e3.Message);
             }
             return m_RespParams;
         }
