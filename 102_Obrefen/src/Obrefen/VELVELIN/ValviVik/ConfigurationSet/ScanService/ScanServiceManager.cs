@@ -467,9 +467,8 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 
             if (scanToFax.JobConfirmationSheetEnabled)
             {
-                // Here the read-only test is bypassed by bCompCheck rather than by bConfigset,
-                // unlike the other sections.
-                if (!scanServiceServices.ScanToServerFaxOptionService.JobConfirmationSheetIsReadOnly || bCompCheck)
+                // As in the other sections, the read-only test is bypassed by bConfigset.
+                if (!scanServiceServices.ScanToServerFaxOptionService.JobConfirmationSheetIsReadOnly || bConfigset)
                     scanServiceServices.ScanToServerFaxOptionService.JobConfirmationSheet = (JobConfirmation)scanToFax.JobConfirmationSheetValue;
                 applyServices = true;
             }
@@ -480,13 +479,13 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
             // device.
             if (scanToFax.JobLogDomainEnabled)
             {
-                applyDomain = !scanServiceServices.ScanToServerFaxOptionService.JobLogInformationIsReadOnly || bCompCheck;
+                applyDomain = !scanServiceServices.ScanToServerFaxOptionService.JobLogInformationIsReadOnly || bConfigset;
                 applyServices = true;
             }
 
             if (scanToFax.JobLogUserNameEnabled)
             {
-                applyUserName = !scanServiceServices.ScanToServerFaxOptionService.JobLogInformationIsReadOnly || bCompCheck;
+                applyUserName = !scanServiceServices.ScanToServerFaxOptionService.JobLogInformationIsReadOnly || bConfigset;
                 applyServices = true;
             }
 
@@ -512,13 +511,13 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
 
             if (scanToFax.DelayStartEnabled)
             {
-                if (!scanServiceServices.ScanToServerFaxOptionService.EnableDelayedSendIsReadOnly || bCompCheck)
+                if (!scanServiceServices.ScanToServerFaxOptionService.EnableDelayedSendIsReadOnly || bConfigset)
                 {
                     // The delayed send flag is written before the time, and the time is written
                     // only when delayed send is switched on.
                     scanServiceServices.ScanToServerFaxOptionService.EnableDelayedSend = scanToFax.DelayStartValue;
 
-                    if (scanToFax.DelayStartValue && (!scanServiceServices.ScanToServerFaxOptionService.DelayedSendTimeIsReadOnly || bCompCheck))
+                    if (scanToFax.DelayStartValue && (!scanServiceServices.ScanToServerFaxOptionService.DelayedSendTimeIsReadOnly || bConfigset))
                         scanServiceServices.ScanToServerFaxOptionService.DelayedSendTime = scanToFax.DelayStartTime;
                 }
                 applyServices = true;
