@@ -132,45 +132,46 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
                 RegisteredServerValue = registeredServserValue;
             }
 
-            if(SecurityService.AuditLogService!=null)
+            SecurityService service = _SecurityService ?? SecurityService;
+            if(service != null && service.AuditLogService!=null)
             {
                 // Each *Enabled flag records whether the device supports the setting. The matching
                 // value is read only when it is supported, otherwise the existing value is kept.
-                _AuditLogOnEnabled = SecurityService.AuditLogService.IsAuditLogOnMachineSupported;
+                _AuditLogOnEnabled = service.AuditLogService.IsAuditLogOnMachineSupported;
                 if (_AuditLogOnEnabled)
-                    _AuditLogOnValue = SecurityService.AuditLogService.AuditLogOnMachineEnabled;
+                    _AuditLogOnValue = service.AuditLogService.AuditLogOnMachineEnabled;
 
-                _AuditLogRemoteTransferEnabled = SecurityService.AuditLogService.AuditLogRemoteTransferEnabledSupported;
+                _AuditLogRemoteTransferEnabled = service.AuditLogService.AuditLogRemoteTransferEnabledSupported;
                 if (_AuditLogRemoteTransferEnabled)
-                    _AuditLogRemoteTransferEnabledValue = Convert.ToBoolean(SecurityService.AuditLogService.AuditLogRemoteTransferEnabled);
+                    _AuditLogRemoteTransferEnabledValue = Convert.ToBoolean(service.AuditLogService.AuditLogRemoteTransferEnabled);
 
-                _HostNameandPortEnabled = SecurityService.AuditLogService.HostNameandPortSupported;
+                _HostNameandPortEnabled = service.AuditLogService.HostNameandPortSupported;
                 if (_HostNameandPortEnabled)
-                    _HostNameandPortValue = SecurityService.AuditLogService.HostNameandPort;
+                    _HostNameandPortValue = service.AuditLogService.HostNameandPort;
 
-                _IPAddressandPortEnabled = SecurityService.AuditLogService.IPAddressandPortSupported;
+                _IPAddressandPortEnabled = service.AuditLogService.IPAddressandPortSupported;
                 if (_IPAddressandPortEnabled)
-                    IPAddressandPortValue = SecurityService.AuditLogService.IPAddressandPort;
+                    IPAddressandPortValue = service.AuditLogService.IPAddressandPort;
 
-                _PathEnabled = SecurityService.AuditLogService.PathSupported;
+                _PathEnabled = service.AuditLogService.PathSupported;
                 if (_PathEnabled)
-                    _PathValue = SecurityService.AuditLogService.Path;
+                    _PathValue = service.AuditLogService.Path;
 
-                _LoginNameEnabled = SecurityService.AuditLogService.LoginNameSupported;
+                _LoginNameEnabled = service.AuditLogService.LoginNameSupported;
                 if (_LoginNameEnabled)
-                    _LoginNameValue = SecurityService.AuditLogService.LoginName;
+                    _LoginNameValue = service.AuditLogService.LoginName;
 
-                _CodewordEnabled = SecurityService.AuditLogService.PasswordSupported;
+                _CodewordEnabled = service.AuditLogService.PasswordSupported;
                 if (_CodewordEnabled)
-                    _CodewordValue = SecurityService.AuditLogService.Password;
+                    _CodewordValue = service.AuditLogService.Password;
 
-                _AuditLogTransferScheduleEnabled = SecurityService.AuditLogService.AuditLogTransferScheduleEnableSupported;
+                _AuditLogTransferScheduleEnabled = service.AuditLogService.AuditLogTransferScheduleEnableSupported;
                 if (_AuditLogTransferScheduleEnabled)
-                    _AuditLogTransferScheduleEnabledValue = Convert.ToBoolean(SecurityService.AuditLogService.AuditLogTransferScheduleEnabled);
+                    _AuditLogTransferScheduleEnabledValue = Convert.ToBoolean(service.AuditLogService.AuditLogTransferScheduleEnabled);
 
-                _AuditLogTransferScheduleTimeEnabled = SecurityService.AuditLogService.AuditLogTransferScheduleSupported;
+                _AuditLogTransferScheduleTimeEnabled = service.AuditLogService.AuditLogTransferScheduleSupported;
                 if (_AuditLogTransferScheduleTimeEnabled)
-                    _AuditLogTransferScheduleTimeValue = SecurityService.AuditLogService.AuditLogTransferSchedule;
+                    _AuditLogTransferScheduleTimeValue = service.AuditLogService.AuditLogTransferSchedule;
             }
       
         }
