@@ -54,7 +54,11 @@ namespace Obrefen.CWW.CWWLib
 
                     for (int j = 0; j < fieldValueList.Count; j++)
                     {
-                        // Comments and text nodes have null Attributes, so they would throw here.
+                        // Comments and text nodes have null Attributes, so they are skipped.
+                        if (fieldValueList[j].Attributes == null)
+                        {
+                            continue;
+                        }
                         XmlAttribute langAttribute = fieldValueList[j].Attributes[LANGUAGE_CODE_ATTRIBUTE];
                         if (langAttribute != null)
                         {
