@@ -212,7 +212,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
             {
                 // FTP reply codes: 226 means the transfer completed, 530 means not logged in, and
                 // 425 means the data connection could not be opened.
-                string firstDigitsOfLine = line.Substring(0, 3);
+                string firstDigitsOfLine = line.Length >= 3 ? line.Substring(0, 3) : line;
                 switch (firstDigitsOfLine)
                 {
                     case "226":
