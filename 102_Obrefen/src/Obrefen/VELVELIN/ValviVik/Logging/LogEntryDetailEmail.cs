@@ -69,7 +69,7 @@ namespace Obrefen.CWW.CWWLib.Logging
                     case LogEntryDetailEmailBodyTypes.PlainText:
                         // Only "\n" is replaced, so a "\r\n" body keeps its "\r" in front of each
                         // tag.
-                        return Entity.Body.Replace("\n", "<br />");
+                        return System.Net.WebUtility.HtmlEncode(Entity.Body).Replace("\n", "<br />");
                     case LogEntryDetailEmailBodyTypes.HtmlText:
                         return Entity.Body;
                 }
