@@ -216,12 +216,18 @@ namespace Obrefen.CWW.CWWLib
         public SchedUpdateAssetManager(IGlobalSettings GS)
             : base(GS, false)
         {
+            // set up the event handlers
+            base.WakeUpEvent += SchedUpdateAssetManager_WakeUpEvent;
+
             Initialize(GS);
         }
 
         public SchedUpdateAssetManager(IGlobalSettings GS, string eventName)
             : base(GS, eventName, false)
         {
+            // set up the event handlers
+            base.WakeUpEvent += SchedUpdateAssetManager_WakeUpEvent;
+
             Initialize(GS);
         }
 
@@ -284,7 +290,7 @@ namespace Obrefen.CWW.CWWLib
             }
 
             // turns off export task running flag if no longer scheduled
-            if (IsBusyExportSchedManaged && !scheduler.IsEventRunning(((int)Scheduler.EVENT.SchedUpdateAssetManagerManaged).ToString() + "PushAM"))
+            if (IsBusyExportSchedManaged && scheduler != null && !scheduler.IsEventRunning(((int)Scheduler.EVENT.SchedUpdateAssetManagerManaged).ToString() + "PushAM"))
             {
                 IsBusyExportSchedManaged = false;
 
@@ -295,7 +301,7 @@ namespace Obrefen.CWW.CWWLib
             }
 
             // turn off export task running flag if no longer scheduled
-            if (IsBusyExportSchedUnManaged && !scheduler.IsEventRunning(((int)Scheduler.EVENT.SchedUpdateAssetManagerUnManaged).ToString() + "PushAM"))
+            if (IsBusyExportSchedUnManaged && scheduler != null && !scheduler.IsEventRunning(((int)Scheduler.EVENT.SchedUpdateAssetManagerUnManaged).ToString() + "PushAM"))
             {
                 IsBusyExportSchedUnManaged = false;
                 GS.gs_UnManagedAssetMgrPrintersAttempted = 0;
@@ -303,12 +309,12 @@ namespace Obrefen.CWW.CWWLib
             }
 
             // turns off remote commands task running flag if no longer scheduled
-            if (IsBusyRemoteCommands && !scheduler.IsEventRunning("AMRemoteCommands"))
+            if (IsBusyRemoteCommands && scheduler != null && !scheduler.IsEventRunning("AMRemoteCommands"))
             {
                 IsBusyRemoteCommands = false;
             }
 
-            if (IsBusyReportStatus && !scheduler.IsEventRunning("AMReportStatus"))
+            if (IsBusyReportStatus && scheduler != null && !scheduler.IsEventRunning("AMReportStatus"))
             {
                 IsBusyReportStatus = false;
             }
