@@ -174,7 +174,7 @@ namespace TraceSoapMessage
             // outgoing message.
             newStream.Position = 0;
 
-            System.IO.StreamReader rd = new System.IO.StreamReader(newStream);
+            System.IO.StreamReader rd = new System.IO.StreamReader(newStream, System.Text.Encoding.UTF8, true, 1024, true);
 
             string out_text = Obrefen.CWW.CWWLib.SecurityCommonDb.GetFileContent(rd);
             rd.Close();
@@ -222,7 +222,7 @@ namespace TraceSoapMessage
 
             // and we must return the message from the initial position
 
-            System.IO.StreamReader rd = new System.IO.StreamReader(newStream);
+            System.IO.StreamReader rd = new System.IO.StreamReader(newStream, System.Text.Encoding.UTF8, true, 1024, true);
 
             in_text = Obrefen.CWW.CWWLib.SecurityCommonDb.GetFileContent(rd);
 
