@@ -58,7 +58,7 @@ namespace MimeZo.CertManagement.Provider.Sectigo
         }
         /// <summary>
         /// Fetches a token during construction, so creating a client makes a network call; a failed
-        /// fetch still leaves a non-null token object.
+        /// fetch leaves a null token or one without an access token.
         /// </summary>
         public SectigoClient(CertRequestBuilder builder)
         {
@@ -95,7 +95,7 @@ namespace MimeZo.CertManagement.Provider.Sectigo
 
                     var tokenResult = client.PostAsync(Constants.TokenURL, tokenContent).GetAwaiter().GetResult();
                     // The body is parsed before the status check so error responses are read too;
-                    // an empty body yields null and the next line then throws into the catch.
+                    // an empty body yields null, which is returned.
                     tokenObj = JsonConvert.DeserializeObject<TokenResponse>(tokenResult.Content.ReadAsStringAsync().Result);
 
                     if (tokenResult.IsSuccessStatusCode)
@@ -142,9 +142,9 @@ namespace MimeZo.CertManagement.Provider.Sectigo
                 _token = GetAccessToken();
             }
 
-            // Checks again after the refresh because GetAccessToken returns a token object even
-            // when the fetch failed.
-            if (string.IsNullOrEmpty(_token.AccessToken))
+            // Checks again after the refresh because a failed fetch gives null or a token object
+            // without an access token.
+            if (_token == null || string.IsNullOrEmpty(_token.AccessToken))
             {
                 ErrorLog.getInstance().logError(Constants.InvalidTokenMsg);
                 return null;
