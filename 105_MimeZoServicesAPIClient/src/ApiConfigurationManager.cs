@@ -70,7 +70,7 @@ namespace MimeZo.Services.API.Client
                     var completeURL = string.Format("https://" + url, ports);
                     return _httpClient.GetAsync(completeURL).GetAwaiter().GetResult();
                 }
-                catch (HttpRequestException)
+                catch (HttpRequestException ex) when (NothingListens(ex))
                 {
                     ports = GetConfiguration("", "httpPort").Split(';')[0];
                     ports = ports != "80" ? ":" + ports : "";
@@ -104,7 +104,7 @@ namespace MimeZo.Services.API.Client
                     var completeURL = string.Format("https://" + url, ports);
                     return _httpClient.PostAsJsonAsync(completeURL, data).GetAwaiter().GetResult();
                 }
-                catch (HttpRequestException)
+                catch (HttpRequestException ex) when (NothingListens(ex))
                 {
                     ports = GetConfiguration("", "httpPort").Split(';')[0];
                     ports = ports != "80" ? ":" + ports : "";
@@ -138,7 +138,7 @@ namespace MimeZo.Services.API.Client
                     var completeURL = string.Format("https://" + url, ports);
                     return _httpClient.PostAsync(completeURL, data).GetAwaiter().GetResult();
                 }
-                catch (HttpRequestException)
+                catch (HttpRequestException ex) when (NothingListens(ex))
                 {
                     ports = GetConfiguration("", "httpPort").Split(';')[0];
                     ports = ports != "80" ? ":" + ports : "";
@@ -160,6 +160,16 @@ namespace MimeZo.Services.API.Client
             
         }        
      
+        /// <summary>
+        /// True where the https port refused the connection; a TLS or certificate failure is not
+        /// retried in plain text.
+        /// </summary>
+        private static bool NothingListens(HttpRequestException ex)
+        {
+            return (ex.InnerException as WebException)?.Status == WebExceptionStatus.ConnectFailure
+                || (ex.InnerException as System.Net.Sockets.SocketException)?.SocketErrorCode == System.Net.Sockets.SocketError.ConnectionRefused;
+        }
+
         /// <summary>
         /// For  Windows logging/dll only
         /// </summary>
