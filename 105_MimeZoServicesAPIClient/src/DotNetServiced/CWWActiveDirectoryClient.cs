@@ -356,9 +356,9 @@ namespace MimeZo.Services.API.Client.DotNetServiced
             {
                 const string key = "";
                 string output = ApiConfigurationManager.GetConfiguration(key, ApiConstants.GetActiveDirectoryObjects);
-                // The filter is put into the URL as it is. Characters that are reserved in an LDAP
-                // search filter, such as '&', '=' or '(', are not encoded.
-                output = string.Format(output, path, filter);
+                // The filter is escaped before it is put into the URL, so characters that are
+                // reserved in an LDAP search filter, such as '&' or '=', reach the service intact.
+                output = string.Format(output, path, Uri.EscapeDataString(filter ?? string.Empty));
                 string url = _apiUrl + output;
                 var response = ApiConfigurationManager.GetRequest(url);
                 if (response.IsSuccessStatusCode)
