@@ -67,9 +67,9 @@ namespace MimeZo.Services.API.Client.DotNetServiced
             {
                 string controller = "";
                 string cURL = ApiConfigurationManager.GetConfiguration(controller, "copyFile");
-                // The template's {0} and {1} get the raw paths; nothing here escapes them, so
-                // characters such as '&' or '#' reach the URL as they are.
-                cURL = string.Format(cURL, sourceFullFilePath, destinationFullFilePath); ;
+                // The template's {0} and {1} get the paths escaped for the URL, so characters
+                // such as '&' or '#' reach the service intact.
+                cURL = string.Format(cURL, Uri.EscapeDataString(sourceFullFilePath ?? ""), Uri.EscapeDataString(destinationFullFilePath ?? "")); ;
                 string URL = _apiUrl + cURL;
 
                 HttpResponseMessage response = ApiConfigurationManager.GetRequest(URL);
@@ -230,7 +230,7 @@ namespace MimeZo.Services.API.Client.DotNetServiced
                 string cURL = ApiConfigurationManager.GetConfiguration(controller, "ifFileExistsDeleteIt");
                 // Only {0} is filled, so the template must have no higher placeholder, or
                 // string.Format throws.
-                cURL = string.Format(cURL, fullFilePath); ;
+                cURL = string.Format(cURL, Uri.EscapeDataString(fullFilePath ?? "")); ;
                 string URL = _apiUrl + cURL;
 
                 HttpResponseMessage response = ApiConfigurationManager.GetRequest(URL);
@@ -261,7 +261,7 @@ namespace MimeZo.Services.API.Client.DotNetServiced
             {
                 string controller = "";
                 string cURL = ApiConfigurationManager.GetConfiguration(controller, "markFileReadOnlyAttribute");
-                cURL = string.Format(cURL, fullFilePath);
+                cURL = string.Format(cURL, Uri.EscapeDataString(fullFilePath ?? ""));
                 string URL = _apiUrl + cURL;
 
                 HttpResponseMessage response = ApiConfigurationManager.GetRequest(URL);
