@@ -4,13 +4,13 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json;
 using System.Net.Http;
+using System.Globalization;
 
 namespace MimeZo.Services.API.Client.SecurityProvider
 {
    /// <summary>
-   /// Static client for random values from the remote service. Every method returns 0 when the call
-   /// fails, which is also a valid random result, so failures cannot be detected from the value
-   /// alone.
+   /// Static client for random values from the remote service. Failed calls are logged and rethrown,
+   /// as 0 is also a valid random result.
    /// </summary>
    public class SecureRandomNumberGeneratorClient
     {
@@ -46,18 +46,19 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 if (response.IsSuccessStatusCode)
                 {
                     var responseData = response.Content.ReadAsStringAsync().Result;
-                    nextDouble = Convert.ToDouble(responseData);
+                    nextDouble = Convert.ToDouble(responseData, CultureInfo.InvariantCulture);
                     return nextDouble;
                 }
                 else
                 {
+                    response.EnsureSuccessStatusCode();
                     return nextDouble;
                 }
             }
             catch (Exception exception)
             {
                 CommonLogger.LogErrors("Exception occurred at ConsumerLibrary.SecureRandomNumberGeneratorClient.NextDouble. \n", exception);
-                return nextDouble;
+                throw;
             }
         }
 
@@ -83,19 +84,20 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 {
                     var responseData = response.Content.ReadAsStringAsync().Result;
                     // A reply that is not a plain integer, such as a JSON-quoted string, throws
-                    // here, and the method returns 0.
+                    // here.
                     next = Convert.ToInt32(responseData);
                     return next;
                 }
                 else
                 {
+                    response.EnsureSuccessStatusCode();
                     return next;
                 }
             }
             catch (Exception exception)
             {
                 CommonLogger.LogErrors("Exception occurred at ConsumerLibrary.SecurityProvider.SecurityCommonDbClient.Next. \n", exception);
-                return next;
+                throw;
             }
         }
 
@@ -130,19 +132,20 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 }
                 else
                 {
+                    response.EnsureSuccessStatusCode();
                     return next;
                 }
             }
             catch (Exception exception)
             {
                 CommonLogger.LogErrors("Exception occurred at ConsumerLibrary.SecurityProvider.SecurityCommonDbClient.Next with Max. \n", exception);
-                return next;
+                throw;
             }
         }
 
         /// <summary>
         /// minvalue is not compared with maxValue here; an inverted range reaches the service, and
-        /// any error it returns becomes 0.
+        /// any error it returns is thrown.
         /// </summary>
         public static int Next(int minvalue, int maxValue)
         {
@@ -171,13 +174,14 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 }
                 else
                 {
+                    response.EnsureSuccessStatusCode();
                     return next;
                 }
             }
             catch (Exception exception)
             {
                 CommonLogger.LogErrors("Exception occurred at ConsumerLibrary.SecurityProvider.SecurityCommonDbClient.Next. \n", exception);
-                return next;
+                throw;
             }
         }
 
