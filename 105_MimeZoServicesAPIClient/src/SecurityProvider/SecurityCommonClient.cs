@@ -1333,9 +1333,9 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 string type = "";
                 
                 string url = ApiConfigurationManager.GetConfiguration(type, "getFileContent");
-                // The reader is formatted through its ToString(). The reader is neither read nor
-                // closed here, so ownership stays with the caller.
-                url = string.Format(url, reader);
+                // The reader's remaining content is read and escaped into the URL. The reader is
+                // not closed here, so ownership stays with the caller.
+                url = string.Format(url, EncodeUrlValue(reader.ReadToEnd()));
                 string apiUrlProperty = _apiUrl + url;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                     delegate (object senderX, System.Security.Cryptography.X509Certificates.X509Certificate certificate,
@@ -1371,7 +1371,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 
                 string url = ApiConfigurationManager.GetConfiguration(type, "getFileContent_tekcolor");
                 // Same request shape as GetFileContent, with a separate configured template.
-                url = string.Format(url, reader);
+                url = string.Format(url, EncodeUrlValue(reader.ReadToEnd()));
                 string apiUrlProperty = _apiUrl + url;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                     delegate (object senderX, System.Security.Cryptography.X509Certificates.X509Certificate certificate,
@@ -1901,9 +1901,9 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 string type = "";
                 
                 string url = ApiConfigurationManager.GetConfiguration(type, "getFileContentLineByLine");
-                // {0} receives the reader's ToString() text and {1} the line limit. The reader is
-                // not consumed here.
-                url = string.Format(url, reader, limit);
+                // {0} receives the reader's next line, escaped, and {1} the line limit. The reader
+                // is not closed here.
+                url = string.Format(url, EncodeUrlValue(reader.ReadLine()), limit);
                 string apiUrlProperty = _apiUrl + url;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                     delegate (object senderX, System.Security.Cryptography.X509Certificates.X509Certificate certificate,
