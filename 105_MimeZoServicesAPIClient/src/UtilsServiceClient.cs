@@ -111,7 +111,7 @@ namespace MimeZo.Services.API.Client
                 if (response.IsSuccessStatusCode)
                 {
                     Console.WriteLine("Log message sent successfully.");
-                    var registryValue = response.Content.ToString();
+                    var registryValue = response.Content.ReadAsStringAsync().Result;
                     return registryValue;
                 }
                 else
@@ -152,7 +152,7 @@ namespace MimeZo.Services.API.Client
                 if (response.IsSuccessStatusCode)
                 {
                     Console.WriteLine("Log message sent successfully.");
-                    var registryValue = response.Content.ToString();
+                    var registryValue = response.Content.ReadAsStringAsync().Result;
                     return registryValue;
                 }
                 else
