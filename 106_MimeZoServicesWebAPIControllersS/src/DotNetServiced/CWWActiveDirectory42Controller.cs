@@ -63,7 +63,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
         getQueueUNCNamesOutput = _cWWActiveDirectory.getQueueUNCNames(strADName, out arrListQueueUNCs);
 
         Tuple<bool, ArrayList> output = new Tuple<bool, ArrayList>(getQueueUNCNamesOutput, arrListQueueUNCs);
-        return this.Ok(getQueueUNCNamesOutput);
+        return this.Ok(output);
       }
       catch (Exception ex)
       {
