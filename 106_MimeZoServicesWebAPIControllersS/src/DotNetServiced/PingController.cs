@@ -33,9 +33,9 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
                 else
                     return BadRequest($"Cannot parse {iRet} as ushort.");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strException = ex.ToString();
+                string strException = "The request could not be processed.";
                 return BadRequest(strException);
             }
         }
@@ -57,9 +57,9 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
                 else
                     return BadRequest($"Cannot parse {iRet} as integer.");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strException = ex.ToString();
+                string strException = "The request could not be processed.";
                 return BadRequest(strException);
             }
         }
@@ -81,9 +81,9 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
                 else
                     return BadRequest($"Cannot parse {iRet} as integer.");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strException = ex.ToString();
+                string strException = "The request could not be processed.";
                 return BadRequest(strException);
             }
         }
@@ -105,9 +105,9 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
                 else
                     return BadRequest($"Cannot parse {iRet} as integer.");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strException = ex.ToString();
+                string strException = "The request could not be processed.";
                 return BadRequest(strException);
             }
         }
@@ -129,9 +129,9 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
                 else
                     return BadRequest($"Cannot parse {iRet} as integer.");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strException = ex.ToString();
+                string strException = "The request could not be processed.";
                 return BadRequest(strException);
             }
         }
@@ -153,9 +153,9 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
                 else
                     return BadRequest($"Cannot parse {iRet} as integer.");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strException = ex.ToString();
+                string strException = "The request could not be processed.";
                 return BadRequest(strException);
             }
         }
@@ -177,9 +177,9 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
                 else
                     return BadRequest($"Cannot parse {iRet} as integer.");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strException = ex.ToString();
+                string strException = "The request could not be processed.";
                 return BadRequest(strException);
             }
         }
@@ -201,9 +201,9 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
                 else
                     return BadRequest($"Cannot parse {iRet} as integer.");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strException = ex.ToString();
+                string strException = "The request could not be processed.";
                 return BadRequest(strException);
             }
 
