@@ -269,6 +269,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.SecurityProvider
         }
 
         [HttpGet("FormatString")]
+        [HttpPost("FormatString")]
         public IActionResult FormatString([FromBody] FormatStringRequest request)
         {
             try
