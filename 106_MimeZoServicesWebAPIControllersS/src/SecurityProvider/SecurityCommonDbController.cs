@@ -190,7 +190,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.SecurityProvider
 
         [HttpGet]
         [Route("ValidateDatabaseValueByteData")]
-        public IActionResult ValidateDatabaseValueByteData([FromBody] string strData)
+        public IActionResult ValidateDatabaseValueByteData([FromQuery] string strData)
         {
             byte data = 0;
 
