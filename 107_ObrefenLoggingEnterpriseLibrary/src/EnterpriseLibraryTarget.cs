@@ -20,9 +20,9 @@ namespace Obrefen.Logging.EnterpriseLibrary
 
             if (exception != null)
             {
-                // The stack trace is appended directly with no separator, so it starts on the same
-                // line as the message; the exception's own message text is not included.
-                logEntry.Message += exception.StackTrace;
+                // The full exception text (type, message, inner exceptions and stack trace) is
+                // appended on a new line after the message.
+                logEntry.Message += System.Environment.NewLine + exception.ToString();
             }
 
             Microsoft.Practices.EnterpriseLibrary.Logging.Logger.Write(logEntry);
