@@ -261,6 +261,9 @@ namespace Obrefen.Parsers.CBPE
 
                 // The output is logged and written to cbpe.log before ProcessExited is raised, so
                 // handlers of that event can already read the log file.
+                // The parameterless WaitForExit also waits until the output readers reach the end
+                // of both streams.
+                _cbpeProcess.WaitForExit();
                 LogCbpeStdOutAndStdErr();
 
                 // Raise the ProcessExited event handler
