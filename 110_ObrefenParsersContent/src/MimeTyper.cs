@@ -27,7 +27,7 @@ namespace Obrefen.Parsers.Content
 				throw new FileNotFoundException(filename + " not found");
 
 			byte[] buffer = new byte[256];
-			using (FileStream fs = new FileStream(filename, FileMode.Open))
+			using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
 				if (fs.Length >= 256)
 					fs.Read(buffer, 0, 256);
