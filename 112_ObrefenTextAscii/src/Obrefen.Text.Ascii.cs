@@ -493,7 +493,7 @@ namespace Obrefen.Text.Ascii
       int j = 0;
       for (int i = 0; i < str.Length; i += 2)
       {
-        ret[j] = (byte)((CharToHex(str[i]) << 4) | CharToHex(str[i + 1]));
+        ret[j] = (byte)((CharToHex(str[i]) << 4) | ((i + 1) < str.Length ? CharToHex(str[i + 1]) : 0));
         j++;
       }
       return ret;
