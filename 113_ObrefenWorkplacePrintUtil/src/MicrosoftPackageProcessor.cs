@@ -272,20 +272,20 @@ namespace Obrefen.Workplace.PrintUtil
                 case MicrosoftPackageExecutionType.GenerateBackupFile:
                     // Placeholders: {0} is the machine name and {1} is the target folder. This
                     // matches the file name checked in GenerateBackupFile.
-                    return " -b -f {1}\\{0}.printerExport -o force";
+                    return " -b -f \"{1}\\{0}.printerExport\" -o force";
 
                 case MicrosoftPackageExecutionType.RePackDefinitionFile:
-                    return " -b -d {0} -f  {1} -o force";
+                    return " -b -d \"{0}\" -f  \"{1}\" -o force";
 
                 case MicrosoftPackageExecutionType.UnPackBackupFile:
                     // The package is unpacked into an "Unpack" subfolder of {1}. That is the
                     // folder the UnpackFolderFiles check should receive.
-                    return " -r -f {0} -d {1}\\Unpack";
+                    return " -r -f \"{0}\" -d \"{1}\\Unpack\"";
 
 
                 case MicrosoftPackageExecutionType.RestoreBackupFile:
-                    // {0} is the package file path, inserted unquoted.
-                    return " -r -f {0} -o force";
+                    // {0} is the package file path, inserted in quotes.
+                    return " -r -f \"{0}\" -o force";
                 default:
                     return null;
             }
