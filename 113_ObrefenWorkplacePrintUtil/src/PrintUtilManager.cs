@@ -130,6 +130,7 @@ namespace Obrefen.Workplace.PrintUtil
             {
                 // An existing printer with the target name is removed first, so the rename does
                 // not fail with "new name already exists".
+                _metadataPrinterName = null;
                 PrinterConfigurationManager.DeletePrinter(printerName);
 
                 PrintUtilStatusCodes status = PrintUtilStatusCodes.None;
@@ -142,9 +143,8 @@ namespace Obrefen.Workplace.PrintUtil
 
                 if (status == PrintUtilStatusCodes.None)
                 {
-                    // This is set only after a successful restore. Until then, the cleanup below
-                    // uses the value from an earlier call, or null on the first call, which
-                    // DeletePrinter ignores.
+                    // This is set only after a successful restore. Until then it is null, which
+                    // the cleanup below passes to DeletePrinter, and DeletePrinter ignores.
                     _metadataPrinterName = metaData.PrinterName;
                     if (metaData.PrinterName != printerName)
                     {
@@ -201,6 +201,7 @@ namespace Obrefen.Workplace.PrintUtil
 
             try
             {
+                _metadataPrinterName = null;
                 PrinterConfigurationManager.DeletePrinter(printer.PrinterName);
 
                 PrintUtilStatusCodes status = PrintUtilStatusCodes.None;
@@ -213,6 +214,7 @@ namespace Obrefen.Workplace.PrintUtil
 
                 if (status == PrintUtilStatusCodes.None)
                 {
+                    _metadataPrinterName = metaData.PrinterName;
                     if (metaData.PrinterName != printer.PrinterName)
                     {
                         status = PrinterConfigurationManager.UpdatePrinterName(metaData.PrinterName, printer.PrinterName);
@@ -229,8 +231,8 @@ namespace Obrefen.Workplace.PrintUtil
                     DeleteTempFolder();
                 }
 
-                // This relies on _metadataPrinterName. This overload never assigns it, so the
-                // value comes from an earlier call of the other overload, or is null.
+                // This relies on _metadataPrinterName. It is set above only after a successful
+                // restore, and is null otherwise.
                 if (_metadataPrinterName != printer.PrinterName)
                 {
                     PrinterConfigurationManager.DeletePrinter(_metadataPrinterName);
