@@ -58,12 +58,12 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                                           AuthenticationTypes.Anonymous | AuthenticationTypes.FastBind);
             }
             // Binds with the configured user name, password and authentication type.
-            return new DirectoryEntry(ldapURL, mUsername, mPassword, mAuthenticationType);
+            return new DirectoryEntry(ldapURL, mUsername, mPassword, mAuthenticationType | (mUseLdaps ? AuthenticationTypes.SecureSocketsLayer : AuthenticationTypes.None));
         }
 
         protected virtual DirectoryEntry GetActiveDirectoryEntry1(string domainName)
         {
-            return new DirectoryEntry(mProtocolPrefix + domainName, mUsername, mPassword, mAuthenticationType);
+            return new DirectoryEntry(mProtocolPrefix + domainName, mUsername, mPassword, mAuthenticationType | (mUseLdaps ? AuthenticationTypes.SecureSocketsLayer : AuthenticationTypes.None));
         }
 
         /// <summary>
@@ -195,6 +195,13 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                     }
 
                 }
+                catch (System.Runtime.InteropServices.COMException exc)
+                {
+                    if (m_traceLevel.TraceVerbose)
+                    {
+                        m_log.Log(exc.ToString());
+                    }
+                }
 
                 try
                 {
@@ -247,7 +254,8 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                         search.ServerTimeLimit = new TimeSpan(0, 5, 0);
                         search.Filter = "(objectClass=computer)";
 
-                        foreach (SearchResult sr in search.FindAll())
+                        using (SearchResultCollection results = search.FindAll())
+                        foreach (SearchResult sr in results)
                         {
                             // Drops the first three characters of the RDN, i.e. the "CN=" prefix.
                             String name = sr.GetDirectoryEntry().Name.ToString().Remove(0, 3);
@@ -499,6 +507,19 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                                 m_log.Log(m_sb.ToString());
                             }
                         }
+                        catch (System.Runtime.InteropServices.COMException exc)
+                        {
+                            if (m_traceLevel.TraceInfo)
+                            {
+                                m_sb.Length = 0;
+                                m_sb.Append(MethodInfo.GetCurrentMethod().Name);
+                                m_sb.Append(" ");
+                                m_sb.Append(domainNames[loop]);
+                                m_sb.Append("\nIf the domain is not LDAP enabled it will throw an exception\n");
+                                m_sb.Append(exc.ToString());
+                                m_log.Log(m_sb.ToString());
+                            }
+                        }
                         // Cleanup runs after the handlers, so each iteration releases its search
                         // objects; an exception type not caught above skips it.
                         if (results != null)
@@ -559,7 +580,8 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                         search.ServerTimeLimit = new TimeSpan(0, 5, 0);
                         search.Filter = "(objectClass=computer)";
 
-                        foreach (SearchResult sr in search.FindAll())
+                        using (SearchResultCollection results = search.FindAll())
+                        foreach (SearchResult sr in results)
                         {
                             String name = sr.GetDirectoryEntry().Name.ToString().Remove(0, 3);
 
@@ -883,17 +905,9 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
             get { return mUseLdaps; }
             set
             {
-                // The prefix change affects only entries opened afterwards, not the paged search
-                // already set up.
+                // LDAPS is LDAP:// with the SecureSocketsLayer flag on credentialed binds. It
+                // affects only entries opened afterwards, not the paged search already set up.
                 mUseLdaps = value;
-                if (mUseLdaps)
-                {
-                    mProtocolPrefix = "LDAPS://";
-                }
-                else
-                {
-                    mProtocolPrefix = "LDAP://";
-                }
             }
         }
     }
