@@ -95,7 +95,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
         /// <param name="fullFileName"></param> 
         public void FileCreate(string fullFileName)
         {
-            File.Create(fullFileName);
+            File.Create(fullFileName).Dispose();
         }
 
         /// <summary>
@@ -208,6 +208,10 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                 {
                     new TalriraEventLog().Log(ex.Message.ToString(), EventLogEntryType.Error);
                 }
+                catch (System.UnauthorizedAccessException ex)
+                {
+                    new TalriraEventLog().Log(ex.Message.ToString(), EventLogEntryType.Error);
+                }
             }
             return bStatus;
         }
@@ -242,6 +246,9 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                     //Read Next line from File
                     while ((srvEntry = SecurityCommon.GetFileContentLineByLine(file, MAX_FILELINECHARCOUNT)) != null)
                     {
+                        // The helper ends each line with '\n', which would hide a section header.
+                        srvEntry = srvEntry.TrimEnd('\n');
+
                         //start of new section does not match with current section?
                         if (srvEntry.StartsWith("[") && srvEntry.EndsWith("]") && (srvEntry != currSection))
                         {
@@ -250,7 +257,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                         }
 
                         //Add Valid Entries to Collection
-                        if (currSection == ("[" + iniSection + "]"))
+                        if (currSection == ("[" + iniSection + "]") && !(srvEntry.StartsWith("[") && srvEntry.EndsWith("]")))
                         {
                             strColSrvEntries.Add(srvEntry);
                         }
@@ -274,7 +281,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                 //Read first 4 bytes of file as BOM check
                 byte[] buffer = new byte[4];
                 Int32 nBytes = 0;
-                FileStream fileStream = new FileStream(fileName, FileMode.Open);
+                FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // Only the first 4 bytes are read as a byte order mark; a file shorter than that
                 // leaves the rest of the buffer as zeros.
@@ -519,8 +526,8 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                     throw new Win32Exception(num2);
                 }
                 // The returned string is read starting one pointer width into the buffer, past the
-                // first field of the returned structure, as ANSI text of up to id characters.
-                str = Marshal.PtrToStringAnsi(new IntPtr(ptr.ToInt64() + ((long)IntPtr.Size)), id);
+                // first field of the returned structure, as null-terminated ANSI text.
+                str = Marshal.PtrToStringAnsi(new IntPtr(ptr.ToInt64() + ((long)IntPtr.Size)));
             }
             finally
             {
