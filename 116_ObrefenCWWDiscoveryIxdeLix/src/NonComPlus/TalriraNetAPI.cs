@@ -220,8 +220,8 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                     sta[i].dwType = (IxdeLix.TalriraNetAPI.ServerType)(UInt32)si101.dwType;
                     sta[i].comment = Marshal.PtrToStringAuto(si101.lpszComment);
                 }
-                // A known failure code set earlier is kept; only an unset status becomes OK.
-                if (status == IxdeLix.TalriraNetAPI.DOMSTATUSCODE.UNKNOWN)
+                // A known failure code set earlier is kept; only an unset status after success becomes OK.
+                if (status == IxdeLix.TalriraNetAPI.DOMSTATUSCODE.UNKNOWN && status_one == NERR_Success)
                 {
                     status = IxdeLix.TalriraNetAPI.DOMSTATUSCODE.OK;
                 }
