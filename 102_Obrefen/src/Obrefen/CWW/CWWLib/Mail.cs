@@ -170,10 +170,13 @@ namespace Obrefen.CWW.CWWLib
 					SystemAlertGenerator.GetInstance().EmailCommFailed = true;
 					return SendMailError.FailedRecipients;
 				}
-				catch (SmtpException)
+				catch (SmtpException smtpEx)
 				{
 					try
 					{
+						// Only a server without TLS gets the mail in clear; any other failure is not resent unencrypted.
+						if (smtpEx.Message != "Server does not support secure connections.")
+							throw;
 						smtpClient.EnableSsl = false;
 						smtpClient.Send((MailMessage)securePayload);
 					}
@@ -191,7 +194,7 @@ namespace Obrefen.CWW.CWWLib
 				{
 					try
 					{
-						smtpClient.EnableSsl = false;
+						smtpClient.EnableSsl = true;
 						smtpClient.Send((MailMessage)securePayload);
 					}
 					catch (SmtpFailedRecipientException)
@@ -325,6 +328,8 @@ namespace Obrefen.CWW.CWWLib
 				mail.UserName = strUsername;
 				mail.Password = strPassword;
 				mail.FromAddress = strFromAddress;
+				if (!string.IsNullOrEmpty(strMsgEncoding))
+					mail.Encoding = strMsgEncoding;
 
 				result = mail.SendMail(strToAddress, subject, sb.ToString(), null, 
 					false, LogEntryCategories.Device, LogEntrySubCategories.MailCommands, LogEntrySubSubCategories.SmtpTest);
