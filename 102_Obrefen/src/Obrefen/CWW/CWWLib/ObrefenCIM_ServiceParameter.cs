@@ -30,14 +30,14 @@ namespace Obrefen.CWW.CWWLib
 		}
 
 		/// <summary>
-		/// Values are inserted without XML escaping, and a null field throws here.
+		/// Values are XML-escaped before insertion, and a null field throws here.
 		/// </summary>
 		private void FormattingStringHelper( string strXML, string strElement, ref string strResponse,
 			ref int iElementCount )
 		{
 			if ( strElement.Length > 0 )
 			{
-				strResponse += string.Format( strXML, strElement );
+				strResponse += string.Format( strXML, System.Security.SecurityElement.Escape( strElement ) );
 				iElementCount ++;
 			}
 		}
