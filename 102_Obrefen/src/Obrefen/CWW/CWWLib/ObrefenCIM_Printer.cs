@@ -146,16 +146,15 @@ namespace Obrefen.CWW.CWWLib
         }
 
         /// <summary>
-        /// Appends one property only when the value is non-empty and counts it. Values are not
-        /// XML-escaped, so text containing '&lt;' or '&amp;' reaches the output unchanged. A null
-        /// strElement throws here.
+        /// Appends one property only when the value is non-empty and counts it. Values are
+        /// XML-escaped before insertion. A null strElement throws here.
         /// </summary>
         private void FormattingStringHelper(string strXML, string strElement, ref string strResponse,
             ref int iElementCount)
         {
             if (strElement.Length > 0)
             {
-                strResponse += string.Format(strXML, strElement);
+                strResponse += string.Format(strXML, System.Security.SecurityElement.Escape(strElement));
                 iElementCount++;
             }
         }
