@@ -610,7 +610,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     string errorMessage = "WriteVolumeBreakDownCSV: Attempt to write to unsafe path: " + fileName;
                     // A plain Exception is thrown here, so only the final catch-all below handles
-                    // it. The error is logged and the method returns OK.
+                    // it. The error is logged and the method returns CouldNotOverwriteFile.
                     throw new System.Exception(errorMessage);
                 }
 
@@ -814,22 +814,27 @@ namespace Obrefen.CWW.CWWLib
             catch (System.ArgumentException ex1)         
             {
                 ErrorLog.getInstance().logError(ex1.ToString());
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (System.InvalidOperationException ex2)
             {
                 ErrorLog.getInstance().logError(ex2.ToString());
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (System.IO.IOException ex3)
             {
                 ErrorLog.getInstance().logError(ex3.ToString());
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (SqlException ex4)
             {
                 ErrorLog.getInstance().logError(ex4.ToString());
+                return ReportError.CouldNotOverwriteFile;
             }
             catch (Exception ex)
             {
                 ErrorLog.getInstance().logError(ex.ToString());
+                return ReportError.CouldNotOverwriteFile;
             }
             finally
             {
