@@ -149,6 +149,28 @@ namespace Obrefen.CWW.CWWLib.Tests
                 new[] { lines[5], lines[6], lines[7], lines[8], lines[9] });
         }
 
+        /// <summary>
+        /// A report whose table has no printer ID column is written as XML with an opening tag for each record,
+        /// so the file parses.
+        /// </summary>
+        [Fact]
+        public void XmlRecordsWithoutPrinterIdAreWellFormed()
+        {
+            DataTable dt = Devices();
+            dt.Columns.Remove("p_printerID");
+            string file = Path.Combine(Path.GetTempPath(), "coretests-" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                Assert.Equal(ReportError.OK, AssetReport(dt).WriteXML(file));
+                System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Load(file);
+                Assert.Equal(2, System.Linq.Enumerable.Count(doc.Root.Elements("record")));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         /// <summary>A report with no rows writes its header and the "no data" line, in CSV as in HTML.</summary>
         [Fact]
         public void EmptyReportSaysNoData()
