@@ -375,8 +375,7 @@ namespace Obrefen.CWW.CWWLib
         }
 
         /// <summary>
-        /// Maps firmware monitor-only report columns to display string IDs; the start date key
-        /// includes a trailing comma, so lookups must use it exactly.
+        /// Maps firmware monitor-only report columns to display string IDs.
         /// </summary>
         public static Hashtable AllItemsFirwareMonitorOnly()
         {
@@ -390,7 +389,7 @@ namespace Obrefen.CWW.CWWLib
             {"pufp_matchType", "SDE_MATCH_TYPE"},
             {"pufp_complianceVersion", "SDE_DESIRED_FIRMWARE_VERSION"},
             {"puac_deviceFirmware", "SDE_ACTUAL_FIRMWARE_VERSION"},
-            {"pufp_lastEnforceStartDate,", "SDE_START_DATE"},
+            {"pufp_lastEnforceStartDate", "SDE_START_DATE"},
             {"pufp_lastEnforceEndDate", "SDE_END_DATE"}      
             };
 
