@@ -1312,8 +1312,8 @@ namespace MimeZo.Domain
 
             // Combination of PrinterMIBlanguage and PrinterMIBCountry
             dr = tbl.NewRow();
-            // 781, 782, 1415 and 1420 all use the same pair of language and country columns. When
-            // a value is looked up by column, the first of them wins.
+            // 781 and 1415 use the MIB language and country columns, 782 and 1420 the console ones.
+            // When a value is looked up by column, the first of them wins.
             dr["column"] = "p_prtMibLang,p_prtMibCountry";
             dr["DisplayIdentifier"] = "SDE_PRINTER_MIB_LANGUAGE";
             dr["expression_type"] = 27;
@@ -2001,7 +2001,7 @@ namespace MimeZo.Domain
 
             // ConsoleLanguageCountry
             dr = tbl.NewRow();
-            dr["column"] = "p_prtMibLang,p_prtMibCountry";
+            dr["column"] = "p_prtConsoleLang,p_prtConsoleCountry";
             dr["DisplayIdentifier"] = "SDE_CONSOLE_COUNTRY";
             dr["expression_type"] = 27;
             dr["width"] = 255;
