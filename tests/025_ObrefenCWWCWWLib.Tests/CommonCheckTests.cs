@@ -1,3 +1,4 @@
+using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using Obrefen.CWW.CWWLib;
 using Xunit;
@@ -32,6 +33,23 @@ namespace CWWLibTests
             string full;
 
             Assert.Equal("(pa_description='Paper jam')", new AlertFilterBusiness().GenerateSQLFilterExpression(filter, true, out full));
+        }
+
+        [Fact]
+        public void NegatedAccountingStatusWithNotAvailableExcludesBoth()
+        {
+            var util = (groupFilterUtil)FormatterServices.GetUninitializedObject(typeof(groupFilterUtil));
+
+            Assert.Equal("(NOT (da_state IN(1))) AND (da_state IN(0,128,262144,524288))",
+                util.GenerateDeviceAccountingStatusSQL(false, "da_state", "1,-1"));
+        }
+
+        [Fact]
+        public void AgentWithItsGuidIsAlive()
+        {
+            var service = (XPAService)FormatterServices.GetUninitializedObject(typeof(XPAService));
+
+            Assert.Equal(0, service.IsAlive(PrintAgent.JTA_SEC_GUID));
         }
     }
 }
