@@ -51,6 +51,17 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.Tests
         }
 
         [Fact]
+        public void Client_copies_a_file_whose_path_holds_an_ampersand_and_a_hash()
+        {
+            string source = Path.Combine(host.Folder, "a&b #1.txt");
+            string destination = Path.Combine(host.Folder, "copy of a&b #1.txt");
+            File.WriteAllText(source, "queue list");
+
+            Assert.True(CWWUtilClient.CopyFile(source, destination));
+            Assert.Equal("queue list", File.ReadAllText(destination));
+        }
+
+        [Fact]
         public void Client_log_message_lands_in_the_text_log()
         {
             LoggingServiceClient.LogMessageAsync("Error", "Obrefen CentreWare Web", "disk full on spooler", 0, "", "text");
