@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -27,6 +28,7 @@ namespace Obrefen.Parsers.Ghostscript
 
         Process _gsProcess = null;
         FileSystemWatcher _fileWatcher = null;
+        readonly HashSet<string> _extractedPages = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public GSPclWrapper(ILoggingInterface logger)
         {
             if (logger == null) { throw new ArgumentNullException(nameof(logger)); }
@@ -71,8 +73,9 @@ namespace Obrefen.Parsers.Ghostscript
                 // not missed.
                 _fileWatcher = new FileSystemWatcher(_config.OutputDirectory, $"*.xml");
                 _fileWatcher.NotifyFilter = NotifyFilters.LastWrite;
-                // Each LastWrite notification counts as one page. The watcher may report a single
-                // file more than once.
+                // The watcher may report a single file more than once; only the first
+                // LastWrite notification for each file counts as one page.
+                lock (_extractedPages) { _extractedPages.Clear(); }
                 _fileWatcher.Changed += FileWatcher_Changed;
                 _fileWatcher.EnableRaisingEvents = true;
             }
@@ -140,7 +143,11 @@ namespace Obrefen.Parsers.Ghostscript
         {
             try
             {
-                TotalExtracted += 1;
+                lock (_extractedPages)
+                {
+                    if (!_extractedPages.Add(e.FullPath)) { return; }
+                    TotalExtracted += 1;
+                }
                 PageExtracted?.Invoke(this, e);
                 _logger.LogInfo($"[ID: {_gsProcess.Id}] TotalExtracted: {TotalExtracted}");
             }
