@@ -853,7 +853,8 @@ namespace Obrefen.Text.Ascii
         int j = 0;
         for (int i = 0; i < str.Length; i += 3)
         {
-          ret[j] = (byte)((CharToHex(str[i]) << 4) | CharToHex(str[i + 1]));
+          // As in StrToHex2, a final group with one digit gives only the low nibble.
+          ret[j] = (byte)((i + 1) < str.Length ? (CharToHex(str[i]) << 4) | CharToHex(str[i + 1]) : CharToHex(str[i]));
           j++;
         }
       }
