@@ -254,8 +254,8 @@ namespace Obrefen.XDM.Logger.EventLogging
                     case 3: column.ColumnName = "log_date"; column.DataType = System.Type.GetType("System.DateTime"); break;
                     case 4: column.ColumnName = "log_source"; column.DataType = System.Type.GetType("System.String"); break;
                     case 5: column.ColumnName = "log_category"; column.DataType = System.Type.GetType("System.String"); break;
-                    // InstanceId is a long, so storing it in this Int32 column can fail for large
-                    // IDs and end the read in the catch block.
+                    // InstanceId is a long holding a 32-bit value, so getEventLog stores its bit
+                    // pattern in this Int32 column.
                     case 6: column.ColumnName = "log_event"; column.DataType = System.Type.GetType("System.Int32"); break;
                     case 7: column.ColumnName = "log_user"; column.DataType = System.Type.GetType("System.String"); break;
                     case 8: column.ColumnName = "log_computer"; column.DataType = System.Type.GetType("System.String"); break;
