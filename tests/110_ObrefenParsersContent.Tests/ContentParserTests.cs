@@ -98,6 +98,18 @@ namespace Obrefen.Parsers.Content.Tests
         }
 
         [Fact]
+        public void MimeTyper_TypesAFileThatAnotherReaderHoldsOpen()
+        {
+            string file = Path.Combine(_workingDirectory, "report.pdf");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "report.pdf"), file);
+
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.Equal("application/pdf", MimeTyper.GetMimeFromFile(file));
+            }
+        }
+
+        [Fact]
         public void Parse_RejectsParametersWithoutAFile()
         {
             var parser = new ContentParser(_log);
