@@ -71,9 +71,9 @@ namespace Obrefen.CWW.CWWLib
                     }
                 }
 
-                // The difference is written only when the count column itself is written above.
-                if (!IsExcludedColumn(col.ColumnName) &&
-                    col.ColumnName.IndexOf("pmh_") == 0 && 
+                // The difference follows its count column, which is always written above: none of
+                // the names excluded there (IsExcludedColumn and the rest) starts with pmh_.
+                if (col.ColumnName.IndexOf("pmh_") == 0 && 
                     col.ColumnName.IndexOf("Unit") == -1 && 
                     col.ColumnName.IndexOf("Count") != -1)
                 {
