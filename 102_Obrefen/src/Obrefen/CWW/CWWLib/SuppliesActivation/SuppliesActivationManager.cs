@@ -299,10 +299,7 @@ namespace Obrefen.CWW.CWWLib.SuppliesActivation
             {
                 // The wait is held within 0 to 6000 ms (up to 6 seconds). A value outside that
                 // range waits for the nearest bound, so a 7 second setting waits 6 seconds.
-                if (sleepDuration >= SLEEP_MIN && sleepDuration <= SLEEP_MAX)
-                    System.Threading.Thread.Sleep(sleepDuration);
-                else
-                    System.Threading.Thread.Sleep(sleepDuration < SLEEP_MIN ? SLEEP_MIN : SLEEP_MAX);
+                System.Threading.Thread.Sleep(Math.Min(Math.Max(sleepDuration, SLEEP_MIN), SLEEP_MAX));
             }
             SyncLog thisSyncLog = new SyncLog(GS, LangID);
             foreach (int printerID in activationAttemptList)
