@@ -859,6 +859,7 @@ namespace Obrefen.CWW.CWWLib
                 // SingleOrDefault throws if more than one operator row matches case-insensitively.
                 // The caller's catch does not cover InvalidOperationException.
                 logicalOpRow = operatorDT.AsEnumerable().SingleOrDefault(r => r.Field<string>("CSVFileIdentifierEN").ToUpper() == filter.logicalOp.ToUpper());
+                string logicalOpEN = logicalOpRow?.Field<string>("CSVFileIdentifierEN");
 
                 if (logicalOpRow == null)
                 {
@@ -871,7 +872,7 @@ namespace Obrefen.CWW.CWWLib
                     // The first row of a group may only carry NOT or no operator, and a blank or
                     // empty operator was normalised to a single space above. Later rows must use
                     // AND, OR, AND NOT or OR NOT.
-                    if (Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != _LangObject.getString(_strCsvLangID, "SDE_NOT") && Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != " ")
+                    if (logicalOpEN != _LangObject.getString(_strCsvLangID, "SDE_NOT") && logicalOpEN != " ")
                     {
                         ErrorRows.Add(filter.groupPath + "'" + filter.logicalOp + "'" + filter.variable + "'" + filter.condition + "'" + filter.value + "'" + ";" + "5");
                         ErrorRowsIndexed[5].AppendLine(filter.groupPath + "," + filter.logicalOp + "," + filter.variable + "," + filter.condition + "," + filter.value + "; " + "\n");
@@ -880,7 +881,7 @@ namespace Obrefen.CWW.CWWLib
                 }
                 else
                 {
-                    if (((Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != _LangObject.getString(_strCsvLangID, "SDE_AND"))) && (Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != _LangObject.getString(_strCsvLangID, "SDE_OR")) && (Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != _LangObject.getString(_strCsvLangID, "SDE_AND_NOT")) && (Convert.ToString(logicalOpRow["CSVFileIdentifierEN"]) != _LangObject.getString(_strCsvLangID, "SDE_OR_NOT")))
+                    if (((logicalOpEN != _LangObject.getString(_strCsvLangID, "SDE_AND"))) && (logicalOpEN != _LangObject.getString(_strCsvLangID, "SDE_OR")) && (logicalOpEN != _LangObject.getString(_strCsvLangID, "SDE_AND_NOT")) && (logicalOpEN != _LangObject.getString(_strCsvLangID, "SDE_OR_NOT")))
                     {
                         ErrorRows.Add(filter.groupPath + "'" + filter.logicalOp + "'" + filter.variable + "'" + filter.condition + "'" + filter.value + "'" + ";" + "5");
                         ErrorRowsIndexed[5].AppendLine(filter.groupPath + "," + filter.logicalOp + "," + filter.variable + "," + filter.condition + "," + filter.value + "; " + "\n");
