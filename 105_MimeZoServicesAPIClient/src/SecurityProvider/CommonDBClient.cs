@@ -44,7 +44,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 // The configured suffix is a format template whose {0} receives strData
                 // URL-encoded, so characters such as '&', '#' or '/' in strData stay part of the
                 // value.
-                apiUrlSuffix = string.Format( apiUrlSuffix, EncodeSegment( strData ) );
+                apiUrlSuffix = string.Format( apiUrlSuffix, SecurityCommonClient.EncodeUrlValue( strData ) );
                 var completePath = _apiUrl + apiUrlSuffix;
 
                 // Assigning this global callback replaces any handler set elsewhere in the
@@ -96,7 +96,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 string key = string.Empty;
 
                 string apiUrlSuffix = ApiConfigurationManager.GetConfiguration( key, "validateDatabaseGuidValue" );
-                apiUrlSuffix = string.Format( apiUrlSuffix, EncodeSegment( strData ) );
+                apiUrlSuffix = string.Format( apiUrlSuffix, SecurityCommonClient.EncodeUrlValue( strData ) );
                 var completePath = _apiUrl + apiUrlSuffix;
 
                 ServicePointManager.ServerCertificateValidationCallback = delegate( object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors )
@@ -139,7 +139,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 string key = string.Empty;
 
                 string apiUrlSuffix = ApiConfigurationManager.GetConfiguration( key, "validateDatabaseDateTimeValue" );
-                apiUrlSuffix = string.Format( apiUrlSuffix, EncodeSegment( strData ) );
+                apiUrlSuffix = string.Format( apiUrlSuffix, SecurityCommonClient.EncodeUrlValue( strData ) );
                 var completePath = _apiUrl + apiUrlSuffix;
 
                 ServicePointManager.ServerCertificateValidationCallback = delegate( object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors )
@@ -182,7 +182,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 string key = string.Empty;
 
                 string apiUrlSuffix = ApiConfigurationManager.GetConfiguration( key, "validateDatabaseBoolValue" );
-                apiUrlSuffix = string.Format( apiUrlSuffix, EncodeSegment( strData ) );
+                apiUrlSuffix = string.Format( apiUrlSuffix, SecurityCommonClient.EncodeUrlValue( strData ) );
                 var completePath = _apiUrl + apiUrlSuffix;
 
                 ServicePointManager.ServerCertificateValidationCallback = delegate( object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors )
@@ -225,7 +225,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 string key = string.Empty;
 
                 string apiUrlSuffix = ApiConfigurationManager.GetConfiguration( key, "validateDatabaseByteValue" );
-                apiUrlSuffix = string.Format( apiUrlSuffix, EncodeSegment( strData ) );
+                apiUrlSuffix = string.Format( apiUrlSuffix, SecurityCommonClient.EncodeUrlValue( strData ) );
                 var completePath = _apiUrl + apiUrlSuffix;
 
                 ServicePointManager.ServerCertificateValidationCallback = delegate( object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors )
@@ -267,7 +267,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 string key = string.Empty;
 
                 string apiUrlSuffix = ApiConfigurationManager.GetConfiguration( key, "validateDatabaseDoubleValue" );
-                apiUrlSuffix = string.Format( apiUrlSuffix, EncodeSegment( strData ) );
+                apiUrlSuffix = string.Format( apiUrlSuffix, SecurityCommonClient.EncodeUrlValue( strData ) );
                 var completePath = _apiUrl + apiUrlSuffix;
 
                 ServicePointManager.ServerCertificateValidationCallback = delegate( object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors )
@@ -342,7 +342,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 string apiUrlSuffix = ApiConfigurationManager.GetConfiguration(key, "validateDatabaseDataValTypeValue");
                 // Both values fill the template: {0} takes strData and {1} the enum, formatted by
                 // its name, so Dsn is sent as "Dsn" and not as 1.
-                apiUrlSuffix = string.Format( apiUrlSuffix, EncodeSegment( strData ),dataValidationType );
+                apiUrlSuffix = string.Format( apiUrlSuffix, SecurityCommonClient.EncodeUrlValue( strData ),dataValidationType );
                 var completePath = _apiUrl + apiUrlSuffix;
 
                 ServicePointManager.ServerCertificateValidationCallback = delegate( object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors )
@@ -380,7 +380,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                     // The args are joined with commas into one {1} value, so an argument that
                     // itself contains a comma cannot be told apart on the far side; null args fill
                     // {1} with an empty string.
-                    apiUrlSuffix = string.Format(apiUrlSuffix, EncodeSegment(actualFormat), args == null ? null : string.Join(",", Array.ConvertAll(args, EncodeSegment)));
+                    apiUrlSuffix = string.Format(apiUrlSuffix, SecurityCommonClient.EncodeUrlValue(actualFormat), args == null ? null : string.Join(",", Array.ConvertAll(args, SecurityCommonClient.EncodeUrlValue)));
                     var completePath = _apiUrl + apiUrlSuffix;
 
                     ServicePointManager.ServerCertificateValidationCallback = delegate (object senderX, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
@@ -439,11 +439,6 @@ namespace MimeZo.Services.API.Client.SecurityProvider
           }
 
           #endregion Public methods
-
-          private static string EncodeSegment( string value )
-          {
-             return value == null ? null : Uri.EscapeDataString( value );
-          }
 
           /// <summary>
           /// The number 1 is never sent; the name is formatted into the request path, so renaming

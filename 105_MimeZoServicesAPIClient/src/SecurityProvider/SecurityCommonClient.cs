@@ -2096,7 +2096,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
         /// ?? covers objects whose ToString returns null. For example, "a b/c?" becomes
         /// "a%20b%2Fc%3F".
         /// </summary>
-        private static string EncodeUrlValue(object value)
+        internal static string EncodeUrlValue(object value)
         {
             return Uri.EscapeDataString(Convert.ToString(value) ?? string.Empty);
         }

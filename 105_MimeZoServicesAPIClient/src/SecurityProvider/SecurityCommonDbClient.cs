@@ -236,7 +236,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
             {
                 string endpoint = string.Empty;
                 string apiurl = ApiConfigurationManager.GetConfiguration(endpoint, "validateDatabaseValueInt");
-                apiurl = string.Format(apiurl, Uri.EscapeDataString(strData ?? ""));
+                apiurl = string.Format(apiurl, SecurityCommonClient.EncodeUrlValue(strData));
                 string apiFinalUrl = _apiUrl + apiurl;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                 (senderX, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
@@ -279,7 +279,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
             {
                 string endpoint = string.Empty;
                 string apiurl = ApiConfigurationManager.GetConfiguration(endpoint, "validateDatabaseValueGuid");
-                apiurl = string.Format(apiurl, Uri.EscapeDataString(strData ?? ""));
+                apiurl = string.Format(apiurl, SecurityCommonClient.EncodeUrlValue(strData));
                 string apiFinalUrl = _apiUrl + apiurl;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                 (senderX, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
@@ -319,7 +319,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
             {
                 string endpoint = string.Empty;
                 string apiurl = ApiConfigurationManager.GetConfiguration(endpoint, "validateDatabaseValueDateTime");
-                apiurl = string.Format(apiurl, Uri.EscapeDataString(strData ?? ""));
+                apiurl = string.Format(apiurl, SecurityCommonClient.EncodeUrlValue(strData));
                 string apiFinalUrl = _apiUrl + apiurl;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                 (senderX, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
@@ -361,7 +361,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
             {
                 string endpoint = string.Empty;
                 string apiurl = ApiConfigurationManager.GetConfiguration(endpoint, "validateDatabaseValueBoolean");
-                apiurl = string.Format(apiurl, Uri.EscapeDataString(strData ?? ""));
+                apiurl = string.Format(apiurl, SecurityCommonClient.EncodeUrlValue(strData));
                 string apiFinalUrl = _apiUrl + apiurl;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                 (senderX, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
@@ -401,7 +401,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
             {
                 string endpoint = string.Empty;
                 string apiurl = ApiConfigurationManager.GetConfiguration(endpoint, "validateDatabaseValueByteData");
-                apiurl = string.Format(apiurl, Uri.EscapeDataString(strData ?? ""));
+                apiurl = string.Format(apiurl, SecurityCommonClient.EncodeUrlValue(strData));
                 string apiFinalUrl = _apiUrl + apiurl;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                 (senderX, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
@@ -443,7 +443,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
             {
                 string endpoint = string.Empty;
                 string apiurl = ApiConfigurationManager.GetConfiguration(endpoint, "validateDatabaseValueDouble");
-                apiurl = string.Format(apiurl, Uri.EscapeDataString(strData ?? ""));
+                apiurl = string.Format(apiurl, SecurityCommonClient.EncodeUrlValue(strData));
                 string apiFinalUrl = _apiUrl + apiurl;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                 (senderX, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
@@ -483,7 +483,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
             {
                 string endpoint = string.Empty;
                 string apiurl = ApiConfigurationManager.GetConfiguration(endpoint, "validateDatabaseValueString");
-                apiurl = string.Format(apiurl, Uri.EscapeDataString(strData ?? ""));
+                apiurl = string.Format(apiurl, SecurityCommonClient.EncodeUrlValue(strData));
                 string apiFinalUrl = _apiUrl + apiurl;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                 (senderX, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None; };
