@@ -97,7 +97,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
 
                                 // A PIN made only of whitespace counts as blank. Such an entry is
                                 // counted as an error and gets no link.
-                                if (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN) || String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()))
+                                if (String.IsNullOrWhiteSpace(customerChargebackEntry.ChargebackPIN))
                                 {
                                     user.Errors.Add(UserErrors.ChargebackPinCannotBeBlank);
                                     custStats.ErrorCount++;
@@ -106,7 +106,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                 {
 
                                     //Search for a chargeback code by name
-                                    if (String.IsNullOrEmpty(customerChargebackEntry.Name) == false && String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false)
+                                    if (String.IsNullOrWhiteSpace(customerChargebackEntry.Name) == false)
                                     {
                                         if (String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false && (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()) == false))
                                         {
@@ -287,7 +287,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                 AssignedCustomerChargeback custChargeback = null;
                                 Guid chargebackCodeId = System.Guid.Empty;//Gets the Charegback code id of a specific customer
 
-                                if (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN) || String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()))
+                                if (String.IsNullOrWhiteSpace(customerChargebackEntry.ChargebackPIN))
                                 {
                                     user.Errors.Add(UserErrors.ChargebackPinCannotBeBlank);
                                     custStats.ErrorCount++;
@@ -296,7 +296,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                 {
 
                                     //Search for a chargeback code by name
-                                    if (String.IsNullOrEmpty(customerChargebackEntry.Name) == false && String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false)
+                                    if (String.IsNullOrWhiteSpace(customerChargebackEntry.Name) == false)
                                     {
                                         if (String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false && (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()) == false))
                                         {
@@ -456,7 +456,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                 AssignedCustomerChargeback custChargeback = null;
                                 Guid chargebackCodeId = System.Guid.Empty;//Gets the Charegback code id of a specific customer
 
-                                if (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN) || String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()))
+                                if (String.IsNullOrWhiteSpace(customerChargebackEntry.ChargebackPIN))
                                 {
                                     user.Errors.Add(UserErrors.ChargebackPinCannotBeBlank);
                                     custStats.ErrorCount++;
@@ -465,7 +465,7 @@ namespace Obrefen.DeviceManagement.Business.UserAccounts
                                 {
 
                                     //Search for a chargeback code by name
-                                    if (String.IsNullOrEmpty(customerChargebackEntry.Name) == false && String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false)
+                                    if (String.IsNullOrWhiteSpace(customerChargebackEntry.Name) == false)
                                     {
                                         if (String.IsNullOrEmpty(customerChargebackEntry.Name.Trim()) == false && (String.IsNullOrEmpty(customerChargebackEntry.ChargebackPIN.Trim()) == false))
                                         {
