@@ -215,8 +215,8 @@ namespace CaldaNex.Utilities
             {
                 string sss = err.Message;
                 // A 4xx or 5xx answer comes as a WebException carrying the response.
-                if (err is WebException && ((WebException)err).Response != null)
-                    ((WebException)err).Response.Close();
+                if (err is WebException webErr && webErr.Response != null)
+                    webErr.Response.Close();
             }
             catch (NotSupportedException err1)
             {
