@@ -152,11 +152,15 @@ namespace Obrefen.CWW.CWWLib.AssemblyValidation
 
         private static bool IsTrustedChain(X509Certificate cert)
         {
-            var chain = new X509Chain();
-            chain.ChainPolicy.VerificationFlags = X509VerificationFlags.IgnoreNotTimeValid
-                | X509VerificationFlags.IgnoreEndRevocationUnknown
-                | X509VerificationFlags.IgnoreCertificateAuthorityRevocationUnknown;
-            return chain.Build(new X509Certificate2(cert));
+            // The chain and the certificate copy hold native handles, so both are disposed.
+            using (var chain = new X509Chain())
+            using (var cert2 = new X509Certificate2(cert))
+            {
+                chain.ChainPolicy.VerificationFlags = X509VerificationFlags.IgnoreNotTimeValid
+                    | X509VerificationFlags.IgnoreEndRevocationUnknown
+                    | X509VerificationFlags.IgnoreCertificateAuthorityRevocationUnknown;
+                return chain.Build(cert2);
+            }
         }
 
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
