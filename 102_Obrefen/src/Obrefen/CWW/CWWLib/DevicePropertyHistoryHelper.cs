@@ -291,13 +291,8 @@ namespace Obrefen.CWW.CWWLib
                 row["ValueNew"] = dbMfg.getManufacturerName(Convert.ToInt32(row["ValueNew"]));
                 break;
 
-                // Protocol passwords mask both values. The community string passwords below also
-                // mask both values.
+                // Protocol and community string passwords mask both values.
                 case DeviceProperty.SnmpV3ProtocolPassword:
-                row["ValueOld"] = PasswordDisplayString;
-                row["ValueNew"] = PasswordDisplayString;
-                break;
-
                 case DeviceProperty.SnmpV3GetCommunityStringPassword:
                 case DeviceProperty.SnmpV3SetCommunityStringPassword:
                 case DeviceProperty.SnmpV3TrapCommunityStringPassword:
