@@ -72,9 +72,10 @@ namespace Obrefen.CWW.CWWLib
                     // Only the first row for each code/subunit/index combination is kept. The
                     // order returned by the database therefore decides which description and date
                     // are shown.
-                    if (handledAlertType[code_as_string + "_" + subunit_as_string + "_" + index_as_string] == null)
+                    string alertKey = code_as_string + "_" + subunit_as_string + "_" + index_as_string;
+                    if (handledAlertType[alertKey] == null)
                     {
-                        handledAlertType.Add(code_as_string + "_" + subunit_as_string + "_" + index_as_string, true);
+                        handledAlertType.Add(alertKey, true);
 
                         DataRow newRow = alertTable.NewRow();
                         newRow["iconName"] = Common.GetSeverityLevelIcon(severityLevel); ;
