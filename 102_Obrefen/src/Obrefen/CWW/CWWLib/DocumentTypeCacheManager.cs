@@ -241,7 +241,8 @@ namespace Obrefen.CWW.CWWLib
                     {
                         // Plain suffix match: an extension stored without a dot, such as "doc",
                         // also matches "mydoc".
-                        if (currentExtension.Trim().Length > 0 && documentFileName.EndsWith(currentExtension.Trim(), StringComparison.OrdinalIgnoreCase))
+                        string extension = currentExtension.Trim();
+                        if (extension.Length > 0 && documentFileName.EndsWith(extension, StringComparison.OrdinalIgnoreCase))
                         {
                             id = currentRow.TypeID;
                             return id;
@@ -265,7 +266,8 @@ namespace Obrefen.CWW.CWWLib
                 {
                     foreach (string currentPrefix in currentRow.FilePrefixes)
                     {
-                        if (currentPrefix.Trim().Length > 0 && documentFileName.StartsWith(currentPrefix.Trim(), StringComparison.OrdinalIgnoreCase))
+                        string prefix = currentPrefix.Trim();
+                        if (prefix.Length > 0 && documentFileName.StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
                         {
                             id = currentRow.TypeID;
                             return id;
