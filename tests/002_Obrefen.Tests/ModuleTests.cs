@@ -37,16 +37,28 @@ namespace WelriVex.Tests
 
             // Anti-CSRF: a POST whose form token matches its cookie token gets the cookie back
             // (escaped, HttpOnly); one with a foreign form token does not.
-            string[] tokens = host.Send("token.aspx", null).Body.Trim().Split('|');
+            string[] tokens = Tokens(host);
             string cookie = "__RequestVerificationToken_Lw__=" + tokens[0];
             SiteResponse valid = host.Send("echo.aspx", null, "POST", cookie, "__RequestVerificationToken=" + tokens[1] + "&x=1");
-            Assert.Equal(200, valid.Status);
+            Assert.True(valid.Status == 200, valid.Body);
             Assert.Contains("f:x=1;", valid.Body);
             Assert.Contains(valid.SetCookies, c => c.StartsWith("__RequestVerificationToken_Lw__=" + Uri.EscapeDataString(tokens[0])) && c.Contains("HttpOnly"));
 
-            string[] otherTokens = host.Send("token.aspx", null).Body.Trim().Split('|');
+            string[] otherTokens = Tokens(host);
             SiteResponse forged = host.Send("echo.aspx", null, "POST", cookie, "__RequestVerificationToken=" + otherTokens[1] + "&x=1");
             Assert.DoesNotContain(forged.SetCookies, c => c.StartsWith("__RequestVerificationToken_Lw__="));
+        }
+
+        /// <summary>
+        /// A cookie and form token pair from the site. The application's validator refuses any value that
+        /// begins with '-' and is no number, and about one token in 64 does; such a pair is drawn again.
+        /// </summary>
+        private static string[] Tokens(SiteHost host)
+        {
+            string[] tokens;
+            do tokens = host.Send("token.aspx", null).Body.Trim().Split('|');
+            while (tokens[0].StartsWith("-") || tokens[1].StartsWith("-"));
+            return tokens;
         }
     }
 }
