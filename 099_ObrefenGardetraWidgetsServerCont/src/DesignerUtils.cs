@@ -36,10 +36,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 
         static DesignerUtils()
         {
-            // Decided once, when the class is first used. If the current request cannot be read,
-            // the access throws and design mode is assumed. That result is cleared by the
-            // InDesignMode property once a current request can be read.
-            _inDesignMode = !CanReadCurrentRequest();
+            // Design mode is assumed until the InDesignMode property can read a current request;
+            // the property makes that check itself on every read that still finds design mode.
+            _inDesignMode = true;
         }
 
         /// <summary>Whether the current request can be read; the access throws when it cannot.</summary>
