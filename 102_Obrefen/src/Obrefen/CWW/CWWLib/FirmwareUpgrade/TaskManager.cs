@@ -76,14 +76,10 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                         tmpPM.RunOnce(true);
                     }
                 }
-                // This call sits after the loop, so the base wakeUp runs once whatever the size
-                // of the running task's collection.
-                base.wakeUp(strParam, eventName);
             }
-            else
-            {
-                base.wakeUp(strParam, eventName);
-            }
+            // This call sits after the running task's loop, so the base wakeUp runs once whatever
+            // the size of that task's collection, and once when no task is running.
+            base.wakeUp(strParam, eventName);
 
             // A result of -1 means no scheduled task was found, so the Pending status lookup is
             // tried next.
