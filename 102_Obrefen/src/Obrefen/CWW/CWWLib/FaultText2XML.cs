@@ -209,29 +209,14 @@ namespace Obrefen.CWW.CWWLib
             public string CounterValue;
             public int Compare(FaultItem x, FaultItem y)
             {
-                try
-                {
-                    long dateX = 0;
-                    long dateY = 0;
-                    bool okX = long.TryParse(x.FaultDate, out dateX);
-                    bool okY = long.TryParse(y.FaultDate, out dateY);
-                    if (!okX || !okY) return okX == okY ? 0 : (okX ? 1 : -1);
-                    if (dateX == dateY) return 0;
-                    if (dateX > dateY) return 1;
-                    return -1;
-                }
-                catch (ArgumentNullException)
-                {
-                    return -1;
-                }
-                catch (FormatException)
-                {
-                    return -1;
-                }
-                catch (OverflowException)
-                {
-                    return -1;
-                }
+                long dateX = 0;
+                long dateY = 0;
+                bool okX = long.TryParse(x.FaultDate, out dateX);
+                bool okY = long.TryParse(y.FaultDate, out dateY);
+                if (!okX || !okY) return okX == okY ? 0 : (okX ? 1 : -1);
+                if (dateX == dateY) return 0;
+                if (dateX > dateY) return 1;
+                return -1;
             }
         }
 
