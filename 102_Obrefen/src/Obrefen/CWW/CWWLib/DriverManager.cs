@@ -732,13 +732,13 @@ namespace Obrefen.CWW.CWWLib
                                 Directory.CreateDirectory(directoryLocalPath);
                             }
                             filePath = downloadFile(directoryLocalPath, strDriverURL);  // -- this could take quite some time
-                            if (filePath != null && !SecurityCommon.ValidatePath(filePath,
-                                       SecurityCommon.PathValidatorDirectories.NativeFile
-                                       | SecurityCommon.PathValidatorDirectories.PerfLogPath))
-                                throw new InvalidOperationException("updateNetworkDrivers: Attempt to access invalid path:" + filePath);
-
                             if (filePath != null)
                             {
+                                if (!SecurityCommon.ValidatePath(filePath,
+                                           SecurityCommon.PathValidatorDirectories.NativeFile
+                                           | SecurityCommon.PathValidatorDirectories.PerfLogPath))
+                                    throw new InvalidOperationException("updateNetworkDrivers: Attempt to access invalid path:" + filePath);
+
                                 boolSuccessfulDecompress = decompress(directoryLocalPath, filePath);
                                 if (boolSuccessfulDecompress)
                                 {
