@@ -613,12 +613,12 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.ScanService
                             Value.OldValue = -1;
                         }
 
-                        if (!string.IsNullOrEmpty(System.Convert.ToString(Value.OldValue)) && System.Convert.ToString(Value.OldValue) != "0")
+                        if (System.Convert.ToString(Value.OldValue) != "0")
                             Value.OldValue = CwwEnumHelper.GetCwwEnumFieldAttribute(typeof(TriState1), (int)Value.OldValue).LocalizationEnum;
                     }
                     if (Value.NewValue is int)
                     {
-                        if (!string.IsNullOrEmpty(System.Convert.ToString(Value.NewValue)) && System.Convert.ToString(Value.NewValue) != "0")
+                        if (System.Convert.ToString(Value.NewValue) != "0")
                             Value.NewValue = CwwEnumHelper.GetCwwEnumFieldAttribute(typeof(TriState1), (int)Value.NewValue).LocalizationEnum;
                     }
                 }
