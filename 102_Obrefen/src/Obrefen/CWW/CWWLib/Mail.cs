@@ -170,13 +170,15 @@ namespace Obrefen.CWW.CWWLib
 					SystemAlertGenerator.GetInstance().EmailCommFailed = true;
 					return SendMailError.FailedRecipients;
 				}
-				catch (SmtpException smtpEx)
+				// Only a server without TLS gets the mail in clear; any other failure is not resent unencrypted.
+				catch (SmtpException smtpEx) when (smtpEx.Message != "Server does not support secure connections.")
+				{
+					result = ProcessSMTPExeption(smtpEx, attach, result, mailMsg, attachmentSize, smtpClient);
+				}
+				catch (SmtpException)
 				{
 					try
 					{
-						// Only a server without TLS gets the mail in clear; any other failure is not resent unencrypted.
-						if (smtpEx.Message != "Server does not support secure connections.")
-							throw;
 						smtpClient.EnableSsl = false;
 						smtpClient.Send((MailMessage)securePayload);
 					}
