@@ -181,15 +181,12 @@ namespace Obrefen.CWW.CWWLib
 						}
 
 
-						// An empty container has no user errors to log, so the loop moves on to
-						// the remaining containers.
-						if (users != null && users.Count > 0)
-						{
-							#region error logging
-							LogUserErrors(users);
-							users.Clear();
-							#endregion
-						}
+						// An empty container has no user errors to log (LogUserErrors returns at
+						// once), so the loop moves on to the remaining containers.
+						#region error logging
+						LogUserErrors(users);
+						users.Clear();
+						#endregion
 					}
 					catch (System.ArgumentNullException e)
 					{
