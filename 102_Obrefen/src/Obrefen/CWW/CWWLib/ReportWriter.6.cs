@@ -586,10 +586,10 @@ namespace Obrefen.CWW.CWWLib
                     if (objIXrxAddress.DnsAddress != null)
                     {
                         if (String.IsNullOrEmpty(objIXrxAddress.DnsAddress.Comment))
-                            dnsname = fixSpecialChars(objIXrxAddress.DnsAddress.Name + " | " + objIXrxAddress.DnsAddress.Mask.ToString());
+                            dnsname = objIXrxAddress.DnsAddress.Name + " | " + objIXrxAddress.DnsAddress.Mask.ToString();
                         else
-                            dnsname = fixSpecialChars(objIXrxAddress.DnsAddress.Name + " | " + objIXrxAddress.DnsAddress.Mask.ToString() + " (" + objIXrxAddress.DnsAddress.Comment + ")");
-                        dnsnameStrBuilder.AppendFormat("{0} {1}", dnsname,"<br/>");                        
+                            dnsname = objIXrxAddress.DnsAddress.Name + " | " + objIXrxAddress.DnsAddress.Mask.ToString() + " (" + objIXrxAddress.DnsAddress.Comment + ")";
+                        dnsnameStrBuilder.AppendFormat("{0} {1}", fixSpecialChars(dnsname),"<br/>");                        
                     }
                 }
             }
