@@ -7,7 +7,6 @@ namespace Obrefen.CWW.CWWLib
     using System.Data.SqlClient;
     using System.IO;
     using System.Net;
-    using System.Net.Mime;
     using System.Text;
     using System.Threading;
     using System.Web.Services.Protocols;
@@ -15,7 +14,6 @@ namespace Obrefen.CWW.CWWLib
     using Obrefen.CWW.Discovery;
     using Obrefen.CWW.Discovery.ConfigSet;
     using Obrefen.CWW.Discovery.Http;
-    using MimeZo.SecurityProvider;
     using CaldaNex.Process.CommunicationProxy;
     using CaldaNex.Utilities;
     using Obrefen.GALDELOR.RemoteDeviceManagement;
