@@ -12,6 +12,9 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
     {
         private IPing _ping;
 
+        /// <summary>The answer to any request whose handling threw; the exception is not shown.</summary>
+        private const string RequestFailed = "The request could not be processed.";
+
         public PingController(IPing ping)
         {
             _ping = ping;
@@ -35,8 +38,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
             }
             catch (Exception)
             {
-                string strException = "The request could not be processed.";
-                return BadRequest(strException);
+                return BadRequest(RequestFailed);
             }
         }
 
@@ -59,8 +61,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
             }
             catch (Exception)
             {
-                string strException = "The request could not be processed.";
-                return BadRequest(strException);
+                return BadRequest(RequestFailed);
             }
         }
 
@@ -83,8 +84,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
             }
             catch (Exception)
             {
-                string strException = "The request could not be processed.";
-                return BadRequest(strException);
+                return BadRequest(RequestFailed);
             }
         }
 
@@ -107,8 +107,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
             }
             catch (Exception)
             {
-                string strException = "The request could not be processed.";
-                return BadRequest(strException);
+                return BadRequest(RequestFailed);
             }
         }
 
@@ -131,8 +130,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
             }
             catch (Exception)
             {
-                string strException = "The request could not be processed.";
-                return BadRequest(strException);
+                return BadRequest(RequestFailed);
             }
         }
 
@@ -155,8 +153,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
             }
             catch (Exception)
             {
-                string strException = "The request could not be processed.";
-                return BadRequest(strException);
+                return BadRequest(RequestFailed);
             }
         }
 
@@ -179,8 +176,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
             }
             catch (Exception)
             {
-                string strException = "The request could not be processed.";
-                return BadRequest(strException);
+                return BadRequest(RequestFailed);
             }
         }
 
@@ -203,8 +199,7 @@ namespace MimeZo.Services.WebAPI.Controllers.Shared.DotNetServiced
             }
             catch (Exception)
             {
-                string strException = "The request could not be processed.";
-                return BadRequest(strException);
+                return BadRequest(RequestFailed);
             }
 
         }
