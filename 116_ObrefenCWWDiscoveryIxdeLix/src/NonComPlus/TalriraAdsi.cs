@@ -39,6 +39,15 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
         private string mPassword;
         private bool mUseLdaps;
 
+        /// <summary>
+        /// The configured authentication type for credentialed binds, with SecureSocketsLayer
+        /// added where LDAPS is on.
+        /// </summary>
+        private AuthenticationTypes CredentialedAuthenticationType
+        {
+            get { return mAuthenticationType | (mUseLdaps ? AuthenticationTypes.SecureSocketsLayer : AuthenticationTypes.None); }
+        }
+
         protected virtual DirectoryEntry GetActiveDirectoryEntry(string domainName)
         {
             // Anonymous fast bind ignores the configured credentials and authentication type; used
@@ -58,12 +67,12 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                                           AuthenticationTypes.Anonymous | AuthenticationTypes.FastBind);
             }
             // Binds with the configured user name, password and authentication type.
-            return new DirectoryEntry(ldapURL, mUsername, mPassword, mAuthenticationType | (mUseLdaps ? AuthenticationTypes.SecureSocketsLayer : AuthenticationTypes.None));
+            return new DirectoryEntry(ldapURL, mUsername, mPassword, CredentialedAuthenticationType);
         }
 
         protected virtual DirectoryEntry GetActiveDirectoryEntry1(string domainName)
         {
-            return new DirectoryEntry(mProtocolPrefix + domainName, mUsername, mPassword, mAuthenticationType | (mUseLdaps ? AuthenticationTypes.SecureSocketsLayer : AuthenticationTypes.None));
+            return new DirectoryEntry(mProtocolPrefix + domainName, mUsername, mPassword, CredentialedAuthenticationType);
         }
 
         /// <summary>
