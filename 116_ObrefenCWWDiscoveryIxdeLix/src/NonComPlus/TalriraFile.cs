@@ -248,16 +248,17 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                     {
                         // The helper ends each line with '\n', which would hide a section header.
                         srvEntry = srvEntry.TrimEnd('\n');
+                        bool isSectionHeader = srvEntry.StartsWith("[") && srvEntry.EndsWith("]");
 
                         //start of new section does not match with current section?
-                        if (srvEntry.StartsWith("[") && srvEntry.EndsWith("]") && (srvEntry != currSection))
+                        if (isSectionHeader && (srvEntry != currSection))
                         {
                             //remember New Section
                             currSection = srvEntry.ToUpper();
                         }
 
                         //Add Valid Entries to Collection
-                        if (currSection == ("[" + iniSection + "]") && !(srvEntry.StartsWith("[") && srvEntry.EndsWith("]")))
+                        if (currSection == ("[" + iniSection + "]") && !isSectionHeader)
                         {
                             strColSrvEntries.Add(srvEntry);
                         }
