@@ -46,18 +46,18 @@ namespace Obrefen.CWW.CWWLib
 			PrinterUpgradeAuditReportDB printerUpgradeAuditReportDB = new PrinterUpgradeAuditReportDB(GS.Dsn);
 			if (firmwarePolicyType == FirmwareUpgradeEnums.FirmwarePolicyType.Monitor)
 			{
-				int num = 0;
+				int compliantCount = 0;
 				DataTable printerUpgradeFirmwareAuditCheckDataByPolicyID = printerUpgradeAuditReportDB.GetPrinterUpgradeFirmwareAuditCheckDataByPolicyID(policyID);
 				if (printerUpgradeFirmwareAuditCheckDataByPolicyID != null && printerUpgradeFirmwareAuditCheckDataByPolicyID.Rows.Count > 0)
 				{
-					DataRow[] array = printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 1");
-					num = array.Length;
+					DataRow[] compliantRows = printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 1");
+					compliantCount = compliantRows.Length;
 				}
 				// Out-of-compliance runs send only if some row is not compliant. For example, 10
 				// rows with 7 compliant gives 3 > 0, so it sends. Rows with a null
 				// puac_inCompliance count as non-compliant here because the test is total minus
 				// compliant.
-				if (!isDevicesAreOutOfCompliance || (isDevicesAreOutOfCompliance && printerUpgradeFirmwareAuditCheckDataByPolicyID != null && printerUpgradeFirmwareAuditCheckDataByPolicyID.Rows.Count - num > 0))
+				if (!isDevicesAreOutOfCompliance || (isDevicesAreOutOfCompliance && printerUpgradeFirmwareAuditCheckDataByPolicyID != null && printerUpgradeFirmwareAuditCheckDataByPolicyID.Rows.Count - compliantCount > 0))
 				{
 					this.EmailAuditNotificationMonitorOnly(taskID, buildMsgBody, comm, errorsWarningsOff, policyID);
 					return;
@@ -212,80 +212,80 @@ namespace Obrefen.CWW.CWWLib
 		/// </summary>
 		private string BuildMsgBodyMonitorAndUpgrade(int taskID, ref string strSubject, CommunicationSystem comm, int policyID)
 		{
-			string text = "";
-			DataTable dataTable = null;
-			DataTable dataTable2 = null;
+			string body = "";
+			DataTable notificationTable = null;
+			DataTable policyTable = null;
 			PrinterUpgradeAuditReportDB printerUpgradeAuditReportDB = new PrinterUpgradeAuditReportDB(GS.Dsn);
-			dataTable = printerUpgradeAuditReportDB.GetAuditNotificationByPolicyID(policyID);
-			dataTable2 = printerUpgradeAuditReportDB.GetPrinterUpgradeFirmwarePolicyDataByPolicyID(policyID);
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
-			DataTable dataTable3 = null;
-			DataTable dataTable4 = null;
-			dataTable4 = printerUpgradeAuditReportDB.GetPrinterUpgradeTasksDataByTaskID(taskID);
+			notificationTable = printerUpgradeAuditReportDB.GetAuditNotificationByPolicyID(policyID);
+			policyTable = printerUpgradeAuditReportDB.GetPrinterUpgradeFirmwarePolicyDataByPolicyID(policyID);
+			int upgradedCount = 0;
+			int totalCount = 0;
+			int compliantCount = 0;
+			int nonCompliantCount = 0;
+			DataTable auditCheckTable = null;
+			DataTable taskTable = null;
+			taskTable = printerUpgradeAuditReportDB.GetPrinterUpgradeTasksDataByTaskID(taskID);
 			// The task's passed count is reported as the number of upgraded devices.
-			num = Convert.ToInt32(dataTable4.Rows[0]["pt_numPassed"]);
-			if (dataTable != null && !(dataTable.Rows[0]["puan_emailAddresses"] == (object)""))
+			upgradedCount = Convert.ToInt32(taskTable.Rows[0]["pt_numPassed"]);
+			if (notificationTable != null && !(notificationTable.Rows[0]["puan_emailAddresses"] == (object)""))
 			{
-				dataTable3 = printerUpgradeAuditReportDB.GetPrinterUpgradeFirmwareAuditCheckDataByPolicyIDForMU(policyID);
-				if (dataTable3 != null && dataTable3.Rows.Count > 0)
+				auditCheckTable = printerUpgradeAuditReportDB.GetPrinterUpgradeFirmwareAuditCheckDataByPolicyIDForMU(policyID);
+				if (auditCheckTable != null && auditCheckTable.Rows.Count > 0)
 				{
-					DataRow[] array = dataTable3.Select("puac_inCompliance = 1");
-					num3 = array.Length;
-					DataRow[] array2 = dataTable3.Select("puac_inCompliance = 0");
-					num4 = array2.Length;
+					DataRow[] compliantRows = auditCheckTable.Select("puac_inCompliance = 1");
+					compliantCount = compliantRows.Length;
+					DataRow[] nonCompliantRows = auditCheckTable.Select("puac_inCompliance = 0");
+					nonCompliantCount = nonCompliantRows.Length;
 					// Total counts every audit row. Rows whose compliance is null appear in the
 					// total but in neither the compliant nor the non-compliant line.
-					num2 = dataTable3.Rows.Count;
+					totalCount = auditCheckTable.Rows.Count;
 				}
-				string text3 = "";
-				string text4 = "";
-				string text5 = "";
-				string text7 = "";
-				string text9 = "";
-				text9 = this.getString(this.GetEnumDescription((FirmwareEnums.FirmwarePolicyType)dataTable2.Rows[0]["pufp_PolicyType"]));
-				text7 = dataTable2.Rows[0]["pufp_PolicyName"].ToString();
-				DateTime dateTime = DateTime.MinValue;
-				DateTime dateTime2 = DateTime.MinValue;
+				string startDateText = "";
+				string endDateText = "";
+				string durationText = "";
+				string policyName = "";
+				string policyTypeName = "";
+				policyTypeName = this.getString(this.GetEnumDescription((FirmwareEnums.FirmwarePolicyType)policyTable.Rows[0]["pufp_PolicyType"]));
+				policyName = policyTable.Rows[0]["pufp_PolicyName"].ToString();
+				DateTime startDate = DateTime.MinValue;
+				DateTime endDate = DateTime.MinValue;
 				// Convert.ToString turns DBNull into "", so a missing date stays DateTime.MinValue
 				// and the start shows as "-".
-				if (!string.IsNullOrEmpty(Convert.ToString(dataTable2.Rows[0]["pufp_lastEnforceStartDate"])))
+				if (!string.IsNullOrEmpty(Convert.ToString(policyTable.Rows[0]["pufp_lastEnforceStartDate"])))
 				{
-					dateTime = (DateTime)dataTable2.Rows[0]["pufp_lastEnforceStartDate"];
+					startDate = (DateTime)policyTable.Rows[0]["pufp_lastEnforceStartDate"];
 				}
-				if (!string.IsNullOrEmpty(Convert.ToString(dataTable2.Rows[0]["pufp_lastEnforceEndDate"])))
+				if (!string.IsNullOrEmpty(Convert.ToString(policyTable.Rows[0]["pufp_lastEnforceEndDate"])))
 				{
-					dateTime2 = (DateTime)dataTable2.Rows[0]["pufp_lastEnforceEndDate"];
+					endDate = (DateTime)policyTable.Rows[0]["pufp_lastEnforceEndDate"];
 				}
-				if (dateTime.CompareTo(DateTime.MinValue) == 0)
+				if (startDate.CompareTo(DateTime.MinValue) == 0)
 				{
-					text3 = "-";
+					startDateText = "-";
 				}
 				else
 				{
-					text3 = dateTime.ToString();
+					startDateText = startDate.ToString();
 				}
 				// The end date is shown only when it falls strictly after the start.
-				TimeSpan timeSpan = dateTime2.Subtract(dateTime);
+				TimeSpan timeSpan = endDate.Subtract(startDate);
 				if (timeSpan.Ticks > 0L)
 				{
-					text4 = dateTime2.ToString();
+					endDateText = endDate.ToString();
 				}
 				else
 				{
-					text4 = "-";
+					endDateText = "-";
 				}
 				// The day part appears only for spans of a day or more. 1d 2h 3m 4s gives "1 days
 				// 2 hours 3 minutes 4 seconds" (localized). A zero-day span starts with a space.
 				if (timeSpan.Days > 0)
 				{
-					text5 = timeSpan.Days + " " + this.getString("SDE_DAYS");
+					durationText = timeSpan.Days + " " + this.getString("SDE_DAYS");
 				}
-				text5 = string.Concat(new object[]
+				durationText = string.Concat(new object[]
 				{
-					text5,
+					durationText,
 					" ",
 					timeSpan.Hours,
 					" ",
@@ -300,161 +300,161 @@ namespace Obrefen.CWW.CWWLib
 					this.getString("SDE_SECONDS1")
 				});
 				StringBuilder stringBuilder = new StringBuilder();
-				string value = "<tr><td width=\"350\">";
-				string value2 = "<td width=\"350\">";
-				string value3 = "</td></tr>";
-				string value4 = "</td>";
+				string rowStart = "<tr><td width=\"350\">";
+				string cellStart = "<td width=\"350\">";
+				string rowEnd = "</td></tr>";
+				string cellEnd = "</td>";
 				this.isHtml = true;
-				string value5 = "<table>";
-				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + text9 + value4);
-				stringBuilder.Append(value2 + value3);
-				stringBuilder.Append(value + this.getString("SDE_START_DATE") + value4);
-				stringBuilder.Append(value2 + text3 + value3);
-				stringBuilder.Append(value + this.getString("SDE_LAST_END_DATE") + value4);
-				stringBuilder.Append(value2 + text4 + value3);
-				stringBuilder.Append(value + this.getString("SDE_DURATION") + value4);
-				stringBuilder.Append(value2 + text5 + value3);
-				stringBuilder.Append(value + value4);
-				stringBuilder.Append(value2 + value3);
-				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + this.getString("SDE_SUMMARY") + value4);
-				stringBuilder.Append(value2 + value3);
-				stringBuilder.Append(value + this.getString("SDE_FIRMWARE_POLICY_TYPE") + value4);
-				stringBuilder.Append(value2 + text9 + value3);
-				stringBuilder.Append(value + this.getString("SDE_FIRMWARE_POLICY_NAME") + value4);
-				stringBuilder.Append(value2 + text7 + value3);
-				stringBuilder.Append(value + this.getString("SDE_COMPLIANT_DEVICES1") + value4);
-				stringBuilder.Append(value2 + num3.ToString() + value3);
-				stringBuilder.Append(value + this.getString("SDE_NONCOMPLIANT_DEVICES") + value4);
-				stringBuilder.Append(value2 + num4.ToString() + value3);
-				stringBuilder.Append(value + this.getString("SDE_UPGRADED_DEVICES") + value4);
-				stringBuilder.Append(value2 + num.ToString() + value3);
-				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + this.getString("SDE_TOTAL") + value4);
-				stringBuilder.Append(value2 + num2.ToString() + value3);
-				string value6 = "</table>";
-				string value7 = LangObject.getString(LangID, "SDE_PLEASE_DO_NOT");
+				string tableStart = "<table>";
+				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + policyTypeName + cellEnd);
+				stringBuilder.Append(cellStart + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_START_DATE") + cellEnd);
+				stringBuilder.Append(cellStart + startDateText + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_LAST_END_DATE") + cellEnd);
+				stringBuilder.Append(cellStart + endDateText + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_DURATION") + cellEnd);
+				stringBuilder.Append(cellStart + durationText + rowEnd);
+				stringBuilder.Append(rowStart + cellEnd);
+				stringBuilder.Append(cellStart + rowEnd);
+				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + this.getString("SDE_SUMMARY") + cellEnd);
+				stringBuilder.Append(cellStart + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_FIRMWARE_POLICY_TYPE") + cellEnd);
+				stringBuilder.Append(cellStart + policyTypeName + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_FIRMWARE_POLICY_NAME") + cellEnd);
+				stringBuilder.Append(cellStart + policyName + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_COMPLIANT_DEVICES1") + cellEnd);
+				stringBuilder.Append(cellStart + compliantCount.ToString() + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_NONCOMPLIANT_DEVICES") + cellEnd);
+				stringBuilder.Append(cellStart + nonCompliantCount.ToString() + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_UPGRADED_DEVICES") + cellEnd);
+				stringBuilder.Append(cellStart + upgradedCount.ToString() + rowEnd);
+				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + this.getString("SDE_TOTAL") + cellEnd);
+				stringBuilder.Append(cellStart + totalCount.ToString() + rowEnd);
+				string tableEnd = "</table>";
+				string doNotReplyNote = LangObject.getString(LangID, "SDE_PLEASE_DO_NOT");
 				// When the flag is false, a fixed localized subject is used; when it is true, the
 				// stored custom subject is used.
-				if (!Convert.ToBoolean(dataTable.Rows[0]["puan_automaticSubject"]))
+				if (!Convert.ToBoolean(notificationTable.Rows[0]["puan_automaticSubject"]))
 				{
 					strSubject = this.getString("SDE_OBREFEN_DEVICE_MANAGER2") + " " + this.getString("SDE_FIRMWARE_UPGRADE_REPORT");
 				}
 				else
 				{
-					strSubject = dataTable.Rows[0]["puan_customSubject"].ToString();
+					strSubject = notificationTable.Rows[0]["puan_customSubject"].ToString();
 				}
-				text = stringBuilder.ToString();
+				body = stringBuilder.ToString();
 				// Custom text counts only when it is not whitespace. Replace drops the summary and
 				// the table wrapper entirely, and an unknown type falls back to the default
 				// layout.
-				if (!string.IsNullOrEmpty(dataTable.Rows[0]["puan_customBodyText"].ToString()) && dataTable.Rows[0]["puan_customBodyText"].ToString().Trim().Length != 0)
+				if (!string.IsNullOrEmpty(notificationTable.Rows[0]["puan_customBodyText"].ToString()) && notificationTable.Rows[0]["puan_customBodyText"].ToString().Trim().Length != 0)
 				{
-					switch ((EmailCustomNoteType)Convert.ToInt32(dataTable.Rows[0]["puan_customBodyType"]))
+					switch ((EmailCustomNoteType)Convert.ToInt32(notificationTable.Rows[0]["puan_customBodyType"]))
 					{
 						case EmailCustomNoteType.Front:
-							text = string.Concat(new string[]
+							body = string.Concat(new string[]
 							{
-								value5,
-								value7,
+								tableStart,
+								doNotReplyNote,
 								"<tr><td colspan=\"2\">",
-								dataTable.Rows[0]["puan_customBodyText"].ToString(),
+								notificationTable.Rows[0]["puan_customBodyText"].ToString(),
 								"<br /><br /><br />",
-								text,
-								value6
+								body,
+								tableEnd
 							});
 							break;
 						case EmailCustomNoteType.Back:
-							text = string.Concat(new string[]
+							body = string.Concat(new string[]
 							{
-								value5,
-								value7,
+								tableStart,
+								doNotReplyNote,
 								"<br />",
-								text,
+								body,
 								"<tr><td colspan=\"2\">",
-								dataTable.Rows[0]["puan_customBodyText"].ToString(),
+								notificationTable.Rows[0]["puan_customBodyText"].ToString(),
 								"</td></tr>",
-								value6
+								tableEnd
 							});
 							break;
 						case EmailCustomNoteType.Replace:
-							text = dataTable.Rows[0]["puan_customBodyText"].ToString();
+							body = notificationTable.Rows[0]["puan_customBodyText"].ToString();
 							break;
 						default:
-							text = value5 + value7 + "<tr><td></td></tr>" + text + value6;
+							body = tableStart + doNotReplyNote + "<tr><td></td></tr>" + body + tableEnd;
 							break;
 					}
 				}
 				else
 				{
-					text = value5 + value7 + "<tr><td></td></tr>" + text + value6;
+					body = tableStart + doNotReplyNote + "<tr><td></td></tr>" + body + tableEnd;
 				}
 			}
 			// Double quotes in the finished body become spaces, so width="350" goes out as width=
 			// 350 .
-			return this.removeSpecialChars(text);
+			return this.removeSpecialChars(body);
 		}
 
 		private string BuildMsgBodyMonitorOnly(int taskID, ref string strSubject, CommunicationSystem comm, int policyID)
 		{
-			string text = "";
-			DataTable dataTable = null;
-			DataTable dataTable2 = null;
+			string body = "";
+			DataTable notificationTable = null;
+			DataTable policyTable = null;
 			PrinterUpgradeAuditReportDB printerUpgradeAuditReportDB = new PrinterUpgradeAuditReportDB(GS.Dsn);
-			dataTable = printerUpgradeAuditReportDB.GetAuditNotificationByPolicyID(policyID);
-			dataTable2 = printerUpgradeAuditReportDB.GetPrinterUpgradeFirmwarePolicyDataByPolicyID(policyID);
+			notificationTable = printerUpgradeAuditReportDB.GetAuditNotificationByPolicyID(policyID);
+			policyTable = printerUpgradeAuditReportDB.GetPrinterUpgradeFirmwarePolicyDataByPolicyID(policyID);
 			// Same flow as the MonitorAndUpgrade body, but without the upgraded-devices line and
 			// with the monitor subject.
-			if (dataTable != null && !(dataTable.Rows[0]["puan_emailAddresses"] == (object)""))
+			if (notificationTable != null && !(notificationTable.Rows[0]["puan_emailAddresses"] == (object)""))
 			{
 				DataTable printerUpgradeFirmwareAuditCheckDataByPolicyID = printerUpgradeAuditReportDB.GetPrinterUpgradeFirmwareAuditCheckDataByPolicyID(policyID);
-				DataRow[] array = (printerUpgradeFirmwareAuditCheckDataByPolicyID == null) ? new DataRow[0] : printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 1");
-				DataRow[] array2 = (printerUpgradeFirmwareAuditCheckDataByPolicyID == null) ? new DataRow[0] : printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 0");
-				int num = Convert.ToInt32(array.Count<DataRow>());
+				DataRow[] compliantRows = (printerUpgradeFirmwareAuditCheckDataByPolicyID == null) ? new DataRow[0] : printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 1");
+				DataRow[] nonCompliantRows = (printerUpgradeFirmwareAuditCheckDataByPolicyID == null) ? new DataRow[0] : printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 0");
+				int compliantCount = Convert.ToInt32(compliantRows.Count<DataRow>());
 				int value = 0;
-				int num2 = Convert.ToInt32(array2.Count<DataRow>());
+				int nonCompliantCount = Convert.ToInt32(nonCompliantRows.Count<DataRow>());
 				// Total is compliant plus non-compliant, so rows with a null compliance value are
 				// left out. For example, 7 + 3 = 10. The middle term is always 0.
-				int num3 = num2 + num + value;
-				string text3 = "";
-				string text4 = "";
-				string text5 = "";
-				string text7 = "";
-				string text9 = "";
-				text9 = this.getString(this.GetEnumDescription((FirmwareEnums.FirmwarePolicyType)dataTable2.Rows[0]["pufp_PolicyType"]));
-				text7 = dataTable2.Rows[0]["pufp_PolicyName"].ToString();
-				DateTime dateTime = DateTime.MinValue;
-				DateTime dateTime2 = DateTime.MinValue;
-				if (!string.IsNullOrEmpty(Convert.ToString(dataTable2.Rows[0]["pufp_lastEnforceStartDate"])))
+				int totalCount = nonCompliantCount + compliantCount + value;
+				string startDateText = "";
+				string endDateText = "";
+				string durationText = "";
+				string policyName = "";
+				string policyTypeName = "";
+				policyTypeName = this.getString(this.GetEnumDescription((FirmwareEnums.FirmwarePolicyType)policyTable.Rows[0]["pufp_PolicyType"]));
+				policyName = policyTable.Rows[0]["pufp_PolicyName"].ToString();
+				DateTime startDate = DateTime.MinValue;
+				DateTime endDate = DateTime.MinValue;
+				if (!string.IsNullOrEmpty(Convert.ToString(policyTable.Rows[0]["pufp_lastEnforceStartDate"])))
 				{
-					dateTime = (DateTime)dataTable2.Rows[0]["pufp_lastEnforceStartDate"];
+					startDate = (DateTime)policyTable.Rows[0]["pufp_lastEnforceStartDate"];
 				}
-				if (!string.IsNullOrEmpty(Convert.ToString(dataTable2.Rows[0]["pufp_lastEnforceEndDate"])))
+				if (!string.IsNullOrEmpty(Convert.ToString(policyTable.Rows[0]["pufp_lastEnforceEndDate"])))
 				{
-					dateTime2 = (DateTime)dataTable2.Rows[0]["pufp_lastEnforceEndDate"];
+					endDate = (DateTime)policyTable.Rows[0]["pufp_lastEnforceEndDate"];
 				}
-				if (dateTime.CompareTo(DateTime.MinValue) == 0)
+				if (startDate.CompareTo(DateTime.MinValue) == 0)
 				{
-					text3 = "-";
+					startDateText = "-";
 				}
 				else
 				{
-					text3 = dateTime.ToString();
+					startDateText = startDate.ToString();
 				}
-				TimeSpan timeSpan = dateTime2.Subtract(dateTime);
+				TimeSpan timeSpan = endDate.Subtract(startDate);
 				if (timeSpan.Ticks > 0L)
 				{
-					text4 = dateTime2.ToString();
+					endDateText = endDate.ToString();
 				}
 				else
 				{
-					text4 = "-";
+					endDateText = "-";
 				}
 				if (timeSpan.Days > 0)
 				{
-					text5 = timeSpan.Days + " " + this.getString("SDE_DAYS");
+					durationText = timeSpan.Days + " " + this.getString("SDE_DAYS");
 				}
-				text5 = string.Concat(new object[]
+				durationText = string.Concat(new object[]
 				{
-					text5,
+					durationText,
 					" ",
 					timeSpan.Hours,
 					" ",
@@ -469,88 +469,88 @@ namespace Obrefen.CWW.CWWLib
 					this.getString("SDE_SECONDS1")
 				});
 				StringBuilder stringBuilder = new StringBuilder();
-				string value2 = "<tr><td width=\"350\">";
-				string value3 = "<td width=\"350\">";
-				string value4 = "</td></tr>";
-				string value5 = "</td>";
+				string rowStart = "<tr><td width=\"350\">";
+				string cellStart = "<td width=\"350\">";
+				string rowEnd = "</td></tr>";
+				string cellEnd = "</td>";
 				this.isHtml = true;
-				string value6 = "<table>";
-				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + text9 + value5);
-				stringBuilder.Append(value3 + value4);
-				stringBuilder.Append(value2 + this.getString("SDE_START_DATE") + value5);
-				stringBuilder.Append(value3 + text3 + value4);
-				stringBuilder.Append(value2 + this.getString("SDE_LAST_END_DATE") + value5);
-				stringBuilder.Append(value3 + text4 + value4);
-				stringBuilder.Append(value2 + this.getString("SDE_DURATION") + value5);
-				stringBuilder.Append(value3 + text5 + value4);
-				stringBuilder.Append(value2 + value5);
-				stringBuilder.Append(value3 + value4);
-				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + this.getString("SDE_SUMMARY") + value5);
-				stringBuilder.Append(value3 + value4);
-				stringBuilder.Append(value2 + this.getString("SDE_FIRMWARE_POLICY_TYPE") + value5);
-				stringBuilder.Append(value3 + text9 + value4);
-				stringBuilder.Append(value2 + this.getString("SDE_FIRMWARE_POLICY_NAME") + value5);
-				stringBuilder.Append(value3 + text7 + value4);
-				stringBuilder.Append(value2 + this.getString("SDE_COMPLIANT_DEVICES1") + value5);
-				stringBuilder.Append(value3 + num.ToString() + value4);
-				stringBuilder.Append(value2 + this.getString("SDE_NONCOMPLIANT_DEVICES") + value5);
-				stringBuilder.Append(value3 + num2.ToString() + value4);
-				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + this.getString("SDE_TOTAL1") + value5);
-				stringBuilder.Append(value3 + num3.ToString() + value4);
-				string value7 = "</table>";
-				string value8 = LangObject.getString(LangID, "SDE_PLEASE_DO_NOT");
-				if (!Convert.ToBoolean(dataTable.Rows[0]["puan_automaticSubject"]))
+				string tableStart = "<table>";
+				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + policyTypeName + cellEnd);
+				stringBuilder.Append(cellStart + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_START_DATE") + cellEnd);
+				stringBuilder.Append(cellStart + startDateText + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_LAST_END_DATE") + cellEnd);
+				stringBuilder.Append(cellStart + endDateText + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_DURATION") + cellEnd);
+				stringBuilder.Append(cellStart + durationText + rowEnd);
+				stringBuilder.Append(rowStart + cellEnd);
+				stringBuilder.Append(cellStart + rowEnd);
+				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + this.getString("SDE_SUMMARY") + cellEnd);
+				stringBuilder.Append(cellStart + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_FIRMWARE_POLICY_TYPE") + cellEnd);
+				stringBuilder.Append(cellStart + policyTypeName + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_FIRMWARE_POLICY_NAME") + cellEnd);
+				stringBuilder.Append(cellStart + policyName + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_COMPLIANT_DEVICES1") + cellEnd);
+				stringBuilder.Append(cellStart + compliantCount.ToString() + rowEnd);
+				stringBuilder.Append(rowStart + this.getString("SDE_NONCOMPLIANT_DEVICES") + cellEnd);
+				stringBuilder.Append(cellStart + nonCompliantCount.ToString() + rowEnd);
+				stringBuilder.Append("<tr><td width=\"350\" style=\"'FONT-WEIGHT: bold'\">" + this.getString("SDE_TOTAL1") + cellEnd);
+				stringBuilder.Append(cellStart + totalCount.ToString() + rowEnd);
+				string tableEnd = "</table>";
+				string doNotReplyNote = LangObject.getString(LangID, "SDE_PLEASE_DO_NOT");
+				if (!Convert.ToBoolean(notificationTable.Rows[0]["puan_automaticSubject"]))
 				{
 					strSubject = this.getString("SDE_OBREFEN_DEVICE_MANAGER2") + " " + this.getString("SDE_FIRMWARE_MONITOR_REPORT");
 				}
 				else
 				{
-					strSubject = dataTable.Rows[0]["puan_customSubject"].ToString();
+					strSubject = notificationTable.Rows[0]["puan_customSubject"].ToString();
 				}
-				text = stringBuilder.ToString();
-				if (!string.IsNullOrEmpty(dataTable.Rows[0]["puan_customBodyText"].ToString()) && dataTable.Rows[0]["puan_customBodyText"].ToString().Trim().Length != 0)
+				body = stringBuilder.ToString();
+				if (!string.IsNullOrEmpty(notificationTable.Rows[0]["puan_customBodyText"].ToString()) && notificationTable.Rows[0]["puan_customBodyText"].ToString().Trim().Length != 0)
 				{
-					switch ((EmailCustomNoteType)Convert.ToInt32(dataTable.Rows[0]["puan_customBodyType"]))
+					switch ((EmailCustomNoteType)Convert.ToInt32(notificationTable.Rows[0]["puan_customBodyType"]))
 					{
 						case EmailCustomNoteType.Front:
-							text = string.Concat(new string[]
+							body = string.Concat(new string[]
 							{
-								value6,
-								value8,
+								tableStart,
+								doNotReplyNote,
 								"<tr><td colspan=\"2\">",
-								dataTable.Rows[0]["puan_customBodyText"].ToString(),
+								notificationTable.Rows[0]["puan_customBodyText"].ToString(),
 								"<br /><br /><br />",
-								text,
-								value7
+								body,
+								tableEnd
 							});
 							break;
 						case EmailCustomNoteType.Back:
-							text = string.Concat(new string[]
+							body = string.Concat(new string[]
 							{
-								value6,
-								value8,
+								tableStart,
+								doNotReplyNote,
 								"<br />",
-								text,
+								body,
 								"<tr><td colspan=\"2\">",
-								dataTable.Rows[0]["puan_customBodyText"].ToString(),
+								notificationTable.Rows[0]["puan_customBodyText"].ToString(),
 								"</td></tr>",
-								value7
+								tableEnd
 							});
 							break;
 						case EmailCustomNoteType.Replace:
-							text = dataTable.Rows[0]["puan_customBodyText"].ToString();
+							body = notificationTable.Rows[0]["puan_customBodyText"].ToString();
 							break;
 						default:
-							text = value6 + value8 + "<tr><td></td></tr>" + text + value7;
+							body = tableStart + doNotReplyNote + "<tr><td></td></tr>" + body + tableEnd;
 							break;
 					}
 				}
 				else
 				{
-					text = value6 + value8 + "<tr><td></td></tr>" + text + value7;
+					body = tableStart + doNotReplyNote + "<tr><td></td></tr>" + body + tableEnd;
 				}
 			}
-			return this.removeSpecialChars(text);
+			return this.removeSpecialChars(body);
 		}
 
 		/// <summary>
@@ -560,8 +560,8 @@ namespace Obrefen.CWW.CWWLib
 		public string GetEnumDescription(Enum enumValue)
 		{
 			FieldInfo field = enumValue.GetType().GetField(enumValue.ToString());
-			DescriptionAttribute[] array = (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), false);
-			return (array.Length != 0) ? array[0].Description : enumValue.ToString();
+			DescriptionAttribute[] descriptions = (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), false);
+			return (descriptions.Length != 0) ? descriptions[0].Description : enumValue.ToString();
 		}
 
 		/// <summary>
@@ -594,11 +594,11 @@ namespace Obrefen.CWW.CWWLib
 			ArrayList arrayList = new ArrayList();
 			if (emailAddresses.Length > 0 && emailAddresses != null)
 			{
-				string[] array = emailAddresses.ToString().Split(new char[]
+				string[] addresses = emailAddresses.ToString().Split(new char[]
 				{
 					','
 				});
-				foreach (string value in array)
+				foreach (string value in addresses)
 				{
 					arrayList.Add(value);
 				}
