@@ -1481,10 +1481,10 @@ namespace Obrefen.CWW.CWWLib
             if (string.IsNullOrEmpty(row)) return string.Empty;
 
             StringBuilder sb = new StringBuilder(row);
-            int num = Obrefen.CWW.Discovery.ImportExportSettings.Import.ParseCsvLine(row, ',').Length;
+            int rowColumnCount = Obrefen.CWW.Discovery.ImportExportSettings.Import.ParseCsvLine(row, ',').Length;
 
             //Attach padding and header to the error message
-            sb.AppendFormat(",{0}{1}: ", new string(',', Math.Max(0, numColumnsInHeader - num)), getString("SDE_IMPORT_ERRORS"));
+            sb.AppendFormat(",{0}{1}: ", new string(',', Math.Max(0, numColumnsInHeader - rowColumnCount)), getString("SDE_IMPORT_ERRORS"));
 
             foreach (UserErrors error in errors)
             {
@@ -1497,11 +1497,11 @@ namespace Obrefen.CWW.CWWLib
         private string CreateErrorRow(string row, Exception ex, int numColumnsInHeader)
         {
             if (string.IsNullOrEmpty(row)) return string.Empty;
-            int num = Obrefen.CWW.Discovery.ImportExportSettings.Import.ParseCsvLine(row, ',').Length;
+            int rowColumnCount = Obrefen.CWW.Discovery.ImportExportSettings.Import.ParseCsvLine(row, ',').Length;
             // Newlines in the exception text are replaced so the error stays on one CSV line, and
             // the text is quoted so its commas do not split it into cells.
             string errorString = ex.ToString().Replace(Environment.NewLine, ": ");
-            return string.Format("{0},{1}\"{2}:{3}\"", row, new string(',', Math.Max(0, numColumnsInHeader - num)), getString("SDE_IMPORT_ERRORS"), errorString);
+            return string.Format("{0},{1}\"{2}:{3}\"", row, new string(',', Math.Max(0, numColumnsInHeader - rowColumnCount)), getString("SDE_IMPORT_ERRORS"), errorString);
         }
 
         //*********************************************************************************

@@ -30,8 +30,8 @@ namespace Obrefen.CWW.CWWLib
 			if (text.Contains("bni_id=N'"))
 			{
 				int startIndex = text.IndexOf("bni_id");
-				int num = text.IndexOf(")", startIndex);
-				string old = text.Substring(startIndex, num - startIndex);
+				int closeIndex = text.IndexOf(")", startIndex);
+				string old = text.Substring(startIndex, closeIndex - startIndex);
 				text = text.Replace(old, "bni_id > 0");
 			}
 			return text;
@@ -71,23 +71,23 @@ namespace Obrefen.CWW.CWWLib
 				return dataTable;
 			}
 			bool ascending = direction != null && direction.StartsWith("asc", StringComparison.OrdinalIgnoreCase);
-			var enumerable = (ascending
+			var sortedRows = (ascending
 					  ? dataTable.AsEnumerable().OrderBy(row => row[sortField])
 					  : dataTable.AsEnumerable().OrderByDescending(row => row[sortField])).ToList();
 			// Clone copies only the schema. Values are copied field by field into new rows because
 			// a DataRow can belong to only one table, and adding the original rows would throw.
-			DataTable dataTable2 = dataTable.Clone();
-			dataTable2.Clear();
-			foreach (DataRow dataRow in enumerable)
+			DataTable sortedTable = dataTable.Clone();
+			sortedTable.Clear();
+			foreach (DataRow dataRow in sortedRows)
 			{
-				DataRow dataRow2 = dataTable2.NewRow();
+				DataRow sortedRow = sortedTable.NewRow();
 				for (int i = 0; i < dataRow.ItemArray.Count<object>(); i++)
 				{
-					dataRow2[i] = dataRow[i];
+					sortedRow[i] = dataRow[i];
 				}
-				dataTable2.Rows.Add(dataRow2);
+				sortedTable.Rows.Add(sortedRow);
 			}
-			return dataTable2;
+			return sortedTable;
 		}
 
 		public enum GridModes

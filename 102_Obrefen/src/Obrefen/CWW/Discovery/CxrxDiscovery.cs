@@ -97,8 +97,8 @@ namespace Obrefen.CWW.Discovery
         private static bool SystemDefaultFlag(string name)
         {
             SystemDefaults setting = new SystemDefaultsService().Find(name);
-            bool flag;
-            return setting != null && bool.TryParse(setting.Sd_value, out flag) && flag;
+            bool value;
+            return setting != null && bool.TryParse(setting.Sd_value, out value) && value;
         }
 
         private static Obrefen.CWW.TalriraDiscoveryConst.E_CommunityName CommunityType(E_CommunityName type)

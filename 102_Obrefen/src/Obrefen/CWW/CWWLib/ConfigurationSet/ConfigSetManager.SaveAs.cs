@@ -30,9 +30,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
                 {
                     object settings = smart.GetType().GetProperty(section).GetValue(smart, null);
                     // A setting is kept in the set when its "...Enabled" flag is on: off leaves it out.
-                    foreach (PropertyInfo flag in settings.GetType().GetProperties())
-                        if (flag.PropertyType == typeof(bool) && flag.CanWrite && flag.Name.EndsWith("Enabled"))
-                            flag.SetValue(settings, false, null);
+                    foreach (PropertyInfo property in settings.GetType().GetProperties())
+                        if (property.PropertyType == typeof(bool) && property.CanWrite && property.Name.EndsWith("Enabled"))
+                            property.SetValue(settings, false, null);
                 }
             }
             configSet.Save();

@@ -96,42 +96,42 @@ namespace Obrefen.CWW.CWWLib.Services
 
             // A missing URI is compared as an empty string, so null against null adds no entry,
             // and null against a URI logs a blank old or new value.
-            string value1 = "";
-            string value2 = "";
+            string oldValue = "";
+            string newValue = "";
 
             if (oldValues.WebServiceUri != null)
             {
-                value1 = oldValues.WebServiceUri.ToString();
+                oldValue = oldValues.WebServiceUri.ToString();
             }
 
             if (newValues.WebServiceUri != null)
             {
-                value2 = newValues.WebServiceUri.ToString();
+                newValue = newValues.WebServiceUri.ToString();
             }
 
-            if (!(value1.Equals(value2)))
+            if (!(oldValue.Equals(newValue)))
             {
-                logChangedEntryDetailsChange.Add(LogEntryDetailChange.CreateForStringLiteralValues("SDE_URL", value1, value2));
+                logChangedEntryDetailsChange.Add(LogEntryDetailChange.CreateForStringLiteralValues("SDE_URL", oldValue, newValue));
             }
 
-            value1 = "";
-            value2 = "";
+            oldValue = "";
+            newValue = "";
 
             // Guid.Empty is treated as blank in the same way, so an empty account on both sides
             // adds no entry.
             if (oldValues.WebServiceAccountID != Guid.Empty)
             {
-                value1 = oldValues.WebServiceAccountID.ToString();
+                oldValue = oldValues.WebServiceAccountID.ToString();
             }
 
             if (newValues.WebServiceAccountID != Guid.Empty)
             {
-                value2 = newValues.WebServiceAccountID.ToString();
+                newValue = newValues.WebServiceAccountID.ToString();
             }
 
-            if (!(value1.Equals(value2)))
+            if (!(oldValue.Equals(newValue)))
             {
-                logChangedEntryDetailsChange.Add(LogEntryDetailChange.CreateForStringLiteralValues("SDE_ACCOUNT_ID", value1, value2));
+                logChangedEntryDetailsChange.Add(LogEntryDetailChange.CreateForStringLiteralValues("SDE_ACCOUNT_ID", oldValue, newValue));
             }
 
             return logChangedEntryDetailsChange;
