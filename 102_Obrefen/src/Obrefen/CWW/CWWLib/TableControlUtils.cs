@@ -383,8 +383,8 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.DevProvManaged:
-							bool result1 = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.DevProvManaged]);
-							if (result1)
+							bool isProvManaged = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.DevProvManaged]);
+							if (isProvManaged)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
 							}
@@ -395,8 +395,8 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.DevCardReaderAttached:
-							bool result2 = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.DevCardReaderAttached]);
-							if (result2)
+							bool isCardReaderAttached = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.DevCardReaderAttached]);
+							if (isCardReaderAttached)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
 							}
@@ -419,8 +419,8 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.ChargeBackEnabledFilter:
-							bool result3 = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.ChargeBackEnabledFilter]);
-							if (result3)
+							bool isChargeBackFilterEnabled = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.ChargeBackEnabledFilter]);
+							if (isChargeBackFilterEnabled)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
 							}
@@ -609,8 +609,8 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.OneSidedSelected:
-							bool result = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.OneSidedSelected]);
-							if (result)
+							bool isOneSided = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.OneSidedSelected]);
+							if (isOneSided)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_1_SIDED");
 							}
@@ -621,8 +621,8 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.PrintControlRuleEnabled:
-							bool result4 = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.PrintControlRuleEnabled]);
-							if (result4)
+							bool isRuleEnabled = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.PrintControlRuleEnabled]);
+							if (isRuleEnabled)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
 							}
@@ -632,8 +632,8 @@ namespace Obrefen.CWW.CWWLib
 							}
 							break;
 						case CUE_PROP.DevDataTags_SystemType:
-							bool result5 = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.DevDataTags_SystemType]);
-							if (result5)
+							bool isSystemTag = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.DevDataTags_SystemType]);
+							if (isSystemTag)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_SYSTEM");
 							}
@@ -643,8 +643,8 @@ namespace Obrefen.CWW.CWWLib
 							}
 							break;
 						case CUE_PROP.IsMobilePrintOn:
-							bool result6 = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.IsMobilePrintOn]);
-							if (result6)
+							bool isMobilePrintOn = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.IsMobilePrintOn]);
+							if (isMobilePrintOn)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
 							}
@@ -655,8 +655,8 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.HasSecurityEvent:
-							bool result7 = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.HasSecurityEvent]);
-							if (result7)
+							bool hasSecurityEvent = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.HasSecurityEvent]);
+							if (hasSecurityEvent)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
 							}
@@ -679,8 +679,8 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.HoldStatus:
-							bool result8 = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.HoldStatus]);
-							if (result8)
+							bool isOnHold = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.HoldStatus]);
+							if (isOnHold)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
 							}
@@ -691,8 +691,8 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.Chargeback_IsRestrictedUser:
-							string result9 = Convert.ToString(((IDataRecord)myReader)[CUE_PROP.Chargeback_IsRestrictedUser]);
-							if (result9 == "Restricted")
+							string userRestriction = Convert.ToString(((IDataRecord)myReader)[CUE_PROP.Chargeback_IsRestrictedUser]);
+							if (userRestriction == "Restricted")
 							{
 								_DisplayValue = "Restricted";
 							}
@@ -703,8 +703,8 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.Chargeback_IsEnabled:
-							bool result10 = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.Chargeback_IsEnabled]);
-							if (result10)
+							bool isChargebackEnabled = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.Chargeback_IsEnabled]);
+							if (isChargebackEnabled)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
 							}
@@ -715,8 +715,8 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.Quota_IsDefaultUser:
-							string result11 = Convert.ToString(((IDataRecord)myReader)[CUE_PROP.Quota_IsDefaultUser]);
-							if (result11 == "Default")
+							string quotaUserType = Convert.ToString(((IDataRecord)myReader)[CUE_PROP.Quota_IsDefaultUser]);
+							if (quotaUserType == "Default")
 							{
 								_DisplayValue = "Default";
 							}
