@@ -383,7 +383,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.DevProvManaged:
-							bool isProvManaged = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.DevProvManaged]);
+							bool isProvManaged = Convert.ToBoolean(myReader[CUE_PROP.DevProvManaged]);
 							if (isProvManaged)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
@@ -395,7 +395,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.DevCardReaderAttached:
-							bool isCardReaderAttached = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.DevCardReaderAttached]);
+							bool isCardReaderAttached = Convert.ToBoolean(myReader[CUE_PROP.DevCardReaderAttached]);
 							if (isCardReaderAttached)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
@@ -407,7 +407,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.DevAndroidDeviceConnected:
-							bool iDeviceConnected = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.DevAndroidDeviceConnected]);
+							bool iDeviceConnected = Convert.ToBoolean(myReader[CUE_PROP.DevAndroidDeviceConnected]);
 							if (iDeviceConnected)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
@@ -419,7 +419,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.ChargeBackEnabledFilter:
-							bool isChargeBackFilterEnabled = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.ChargeBackEnabledFilter]);
+							bool isChargeBackFilterEnabled = Convert.ToBoolean(myReader[CUE_PROP.ChargeBackEnabledFilter]);
 							if (isChargeBackFilterEnabled)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
@@ -431,17 +431,17 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.AllowSpecifiedSubmissionTimes:
-							bool submissionTime = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.AllowSpecifiedSubmissionTimes]);
+							bool submissionTime = Convert.ToBoolean(myReader[CUE_PROP.AllowSpecifiedSubmissionTimes]);
 							_DisplayValue = PrintControlRule.GetSubmissionTimeDisplayString(submissionTime, LangObject, LangID);
 							break;
 
 						case CUE_PROP.AllowSpecifiedDocumentTypes:
-							bool documentTypes = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.AllowSpecifiedDocumentTypes]);
+							bool documentTypes = Convert.ToBoolean(myReader[CUE_PROP.AllowSpecifiedDocumentTypes]);
 							_DisplayValue = PrintControlRule.GetDocumentTypesDisplayString(documentTypes, LangObject, LangID);
 							break;
 
 						case CUE_PROP.AllowSpecifiedCustomerGroups:
-							bool customerGroup = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.AllowSpecifiedCustomerGroups]);
+							bool customerGroup = Convert.ToBoolean(myReader[CUE_PROP.AllowSpecifiedCustomerGroups]);
 							_DisplayValue = PrintControlRule.GetCustomerGroupDisplayString(customerGroup, LangObject, LangID);
 							break;
 
@@ -597,7 +597,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.OneSided:
-							bool oneSidedResult = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.OneSided]);
+							bool oneSidedResult = Convert.ToBoolean(myReader[CUE_PROP.OneSided]);
 							if (oneSidedResult)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_1_SIDED");
@@ -609,7 +609,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.OneSidedSelected:
-							bool isOneSided = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.OneSidedSelected]);
+							bool isOneSided = Convert.ToBoolean(myReader[CUE_PROP.OneSidedSelected]);
 							if (isOneSided)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_1_SIDED");
@@ -621,7 +621,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.PrintControlRuleEnabled:
-							bool isRuleEnabled = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.PrintControlRuleEnabled]);
+							bool isRuleEnabled = Convert.ToBoolean(myReader[CUE_PROP.PrintControlRuleEnabled]);
 							if (isRuleEnabled)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
@@ -632,7 +632,7 @@ namespace Obrefen.CWW.CWWLib
 							}
 							break;
 						case CUE_PROP.DevDataTags_SystemType:
-							bool isSystemTag = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.DevDataTags_SystemType]);
+							bool isSystemTag = Convert.ToBoolean(myReader[CUE_PROP.DevDataTags_SystemType]);
 							if (isSystemTag)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_SYSTEM");
@@ -643,7 +643,7 @@ namespace Obrefen.CWW.CWWLib
 							}
 							break;
 						case CUE_PROP.IsMobilePrintOn:
-							bool isMobilePrintOn = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.IsMobilePrintOn]);
+							bool isMobilePrintOn = Convert.ToBoolean(myReader[CUE_PROP.IsMobilePrintOn]);
 							if (isMobilePrintOn)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
@@ -655,7 +655,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.HasSecurityEvent:
-							bool hasSecurityEvent = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.HasSecurityEvent]);
+							bool hasSecurityEvent = Convert.ToBoolean(myReader[CUE_PROP.HasSecurityEvent]);
 							if (hasSecurityEvent)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
@@ -667,7 +667,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.IsMobileEnabled:
-							bool isMobileEnabled = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.IsMobileEnabled]);
+							bool isMobileEnabled = Convert.ToBoolean(myReader[CUE_PROP.IsMobileEnabled]);
 							if (isMobileEnabled)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
@@ -679,7 +679,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.HoldStatus:
-							bool isOnHold = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.HoldStatus]);
+							bool isOnHold = Convert.ToBoolean(myReader[CUE_PROP.HoldStatus]);
 							if (isOnHold)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
@@ -691,7 +691,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.Chargeback_IsRestrictedUser:
-							string userRestriction = Convert.ToString(((IDataRecord)myReader)[CUE_PROP.Chargeback_IsRestrictedUser]);
+							string userRestriction = Convert.ToString(myReader[CUE_PROP.Chargeback_IsRestrictedUser]);
 							if (userRestriction == "Restricted")
 							{
 								_DisplayValue = "Restricted";
@@ -703,7 +703,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.Chargeback_IsEnabled:
-							bool isChargebackEnabled = Convert.ToBoolean(((IDataRecord)myReader)[CUE_PROP.Chargeback_IsEnabled]);
+							bool isChargebackEnabled = Convert.ToBoolean(myReader[CUE_PROP.Chargeback_IsEnabled]);
 							if (isChargebackEnabled)
 							{
 								_DisplayValue = LangObject.getString(LangID, "SDE_YES");
@@ -715,7 +715,7 @@ namespace Obrefen.CWW.CWWLib
 							break;
 
 						case CUE_PROP.Quota_IsDefaultUser:
-							string quotaUserType = Convert.ToString(((IDataRecord)myReader)[CUE_PROP.Quota_IsDefaultUser]);
+							string quotaUserType = Convert.ToString(myReader[CUE_PROP.Quota_IsDefaultUser]);
 							if (quotaUserType == "Default")
 							{
 								_DisplayValue = "Default";
@@ -907,7 +907,7 @@ namespace Obrefen.CWW.CWWLib
 					{
 						while (myReader.Read())
 						{
-							string l_enString = ((IDataRecord)myReader)[CStringList.FLD_STRING_L_EN].ToString().ToUpper();
+							string l_enString = myReader[CStringList.FLD_STRING_L_EN].ToString().ToUpper();
 
 							for (int j = 0; j < objCultures.Length; j++)
 							{
