@@ -87,8 +87,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
                     // builds the same name, so the two must be changed together.
                     cmd.Parameters.Add("@e_eventName", System.Data.SqlDbType.NVarChar).Value = "ConfigSetApply-" + _cst_id;
                     cmd.Connection.Open();
-                    object obj = cmd.ExecuteReader();
-                     SqlDataReader rdr = (SqlDataReader)obj;
+                    SqlDataReader rdr = cmd.ExecuteReader();
                     
                     if (rdr.Read())
                     {
@@ -120,8 +119,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
                     cmd.CommandType = CommandType.Text;
                     cmd.Parameters.Add("@cst_id", System.Data.SqlDbType.NVarChar).Value = _cst_id;
                     cmd.Connection.Open();
-                    object obj = cmd.ExecuteReader();
-                    SqlDataReader rdr = (SqlDataReader)obj;
+                    SqlDataReader rdr = cmd.ExecuteReader();
                     if (rdr.Read())
                     {
                         if (rdr["cst_startTime"] != System.DBNull.Value)
@@ -151,8 +149,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
                     cmd.CommandType = CommandType.Text;
                     cmd.Parameters.Add("@cst_id", System.Data.SqlDbType.NVarChar).Value = _cst_id;
                     cmd.Connection.Open();
-                    object obj = cmd.ExecuteReader();
-                    SqlDataReader rdr = (SqlDataReader)obj;
+                    SqlDataReader rdr = cmd.ExecuteReader();
                     if (rdr.Read())
                     {
                         if (rdr["cst_endTime"] != System.DBNull.Value)
@@ -421,8 +418,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
 			cmd.CommandType = CommandType.Text;
             cmd.Parameters.Add("@cst_id", System.Data.SqlDbType.NVarChar).Value = _cst_id;
 			cmd.Connection.Open();
-			object obj = cmd.ExecuteReader();
-			SqlDataReader rdr = (SqlDataReader)obj;
+			SqlDataReader rdr = cmd.ExecuteReader();
 			if (rdr.Read())
 			{
 				if (rdr["cst_status"] != System.DBNull.Value)
@@ -634,8 +630,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
                     cmd.CommandType = CommandType.Text;
                     cmd.Parameters.Add("@e_eventName", System.Data.SqlDbType.NVarChar).Value = "ConfigSetApply-" + configSetTask._cst_id;
                     cmd.Connection.Open();
-                    object obj = cmd.ExecuteReader();
-                    SqlDataReader rdr = (SqlDataReader)obj;
+                    SqlDataReader rdr = cmd.ExecuteReader();
 
                     if (rdr.Read())
                     {
@@ -660,8 +655,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
                 {
                 cmd.CommandType = CommandType.Text;
                 cmd.Connection.Open();
-                object obj = cmd.ExecuteScalar();
-                value = (int)obj;
+                value = (int)cmd.ExecuteScalar();
                 cmd.Connection.Close();
                 }
             
