@@ -19,14 +19,14 @@ namespace Obrefen.CWW.CWWLib
 			bool result;
 			try
 			{
-				string text = "XDMTest.txt";
+				string testFileName = "XDMTest.txt";
 				if (!Directory.Exists(dirPath))
 				{
 					result = false;
 				}
 				else
 				{
-					string path = Path.Combine(dirPath, text);
+					string path = Path.Combine(dirPath, testFileName);
 					File.WriteAllText(path, "Test successfull");
 					File.Delete(path);
 					result = true;

@@ -194,8 +194,8 @@ namespace Obrefen.CWW.CWWLib
         {
             string v = getValue(name);
             if (string.IsNullOrEmpty(v)) return false;
-            bool b;
-            if (bool.TryParse(v.Trim(), out b)) return b;
+            bool parsed;
+            if (bool.TryParse(v.Trim(), out parsed)) return parsed;
             int i;
             return int.TryParse(v.Trim(), out i) && i != 0;
         }

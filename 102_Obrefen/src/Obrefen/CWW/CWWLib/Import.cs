@@ -424,85 +424,85 @@ namespace Obrefen.CWW.CWWLib
                 {
                     Queue queCls = new Queue(this.GS);
                     string sFunc = "\n" + "Import.cs: " + "ImportDevices(): " + "mapQueuesToPrinters(): ";
-                    Int32 ii;
-                    bool b = false;
+                    Int32 attempt;
+                    bool mapped = false;
                     var discType = XrxDiscoveryConst.E_DiscoveryType.JOBACCOUNTING;
 
-                    ii = 1;
+                    attempt = 1;
                     // mapQueuesToPrinters is retried up to 10 times on the exceptions listed
                     // below. Any other exception ends the import. After 10 failures an error is
                     // logged but the import carries on.
-                    while (ii <= 10 && !b)
+                    while (attempt <= 10 && !mapped)
                     {
                         try
                         {
                             queCls.mapQueuesToPrinters(true, -1, discType);
-                            b = true;
+                            mapped = true;
                         }
                         catch (IndexOutOfRangeException ex)
                         {
                             if (base.Verbose)
                                 base.Logger.logWarning(sFunc + ex.ToString());
                             // There seem to be thread Synchronization issue in in the the Queue-function mapQueuesToPrinters, so we have a repeat.
-                            ii++;
+                            attempt++;
                         }
                         catch (ArgumentException ex)
                         {
                             if (base.Verbose)
                                 base.Logger.logWarning(sFunc + ex.ToString());
-                            ii++;
+                            attempt++;
                         }
                         catch (NotSupportedException ex)
                         {
                             if (base.Verbose)
                                 base.Logger.logWarning(sFunc + ex.ToString());
-                            ii++;
+                            attempt++;
                         }
                         catch (System.Reflection.TargetInvocationException ex)
                         {
                             if (base.Verbose)
                                 base.Logger.logWarning(sFunc + ex.ToString());
-                            ii++;
+                            attempt++;
                         }
                         catch (MethodAccessException ex)
                         {
                             if (base.Verbose)
                                 base.Logger.logWarning(sFunc + ex.ToString());
-                            ii++;
+                            attempt++;
                         }
                         catch (MemberAccessException ex)
                         {
                             if (base.Verbose)
                                 base.Logger.logWarning(sFunc + ex.ToString());
-                            ii++;
+                            attempt++;
                         }
                         catch (System.Runtime.InteropServices.COMException ex)
                         {
                             if (base.Verbose)
                                 base.Logger.logWarning(sFunc + ex.ToString());
-                            ii++;
+                            attempt++;
                         }
                         catch (TypeLoadException ex)
                         {
                             if (base.Verbose)
                                 base.Logger.logWarning(sFunc + ex.ToString());
-                            ii++;
+                            attempt++;
                         }
                     }
 
-                    if (b)
+                    if (mapped)
                     {
-                        // ii counts attempts, so a value of 1 means success on the first try. A
+                        // attempt counts the tries, so a value of 1 means success on the first try. A
                         // later success is logged as a warning to show that retries happened.
-                        if (1 == ii)
+                        if (1 == attempt)
                         {
                             if (base.Verbose)
-                                base.Logger.logInfo(sFunc + "succeeded on try #" + ii.ToString());
+                                base.Logger.logInfo(sFunc + "succeeded on try #" + attempt.ToString());
                         }
                         else
                         {
                             if (base.Verbose)
-                                base.Logger.logWarning(sFunc + "succeeded on try #" + ii.ToString());
+                                base.Logger.logWarning(sFunc + "succeeded on try #" + attempt.ToString());
                         }
                     }
                     else

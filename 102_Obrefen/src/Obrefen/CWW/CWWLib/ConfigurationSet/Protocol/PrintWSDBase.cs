@@ -238,13 +238,13 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
     /// </summary>
     protected virtual void LoadFromDB()
     {
-      string s = "select * from NewCSProtocolPrintWSD where WSDID = @WSDID";
+      string sql = "select * from NewCSProtocolPrintWSD where WSDID = @WSDID";
       if (PolicyID > 0)
-        s = "Policy_Get_NewCSProtocolPrintWSDByPolicyID";
+        sql = "Policy_Get_NewCSProtocolPrintWSDByPolicyID";
 
       using (SqlConnection conn = new SqlConnection(Obrefen.CWW.CWWLib.Common.getDSN()))
       {
-        SqlCommand cmd = new SqlCommand(s, conn);
+        SqlCommand cmd = new SqlCommand(sql, conn);
 
         if (PolicyID > 0)
         {
@@ -394,14 +394,14 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
       sb.AppendLine("	WSDID = @WSDID");
       sb.AppendLine("END");
 
-      string s = "";
+      string sql = "";
       // The SQL text is passed through FormatString before it is executed; parameters are still
       // bound separately below.
-      SecurityCommonDb.FormatString(out s, sb.ToString(), true);
+      SecurityCommonDb.FormatString(out sql, sb.ToString(), true);
 
       using (SqlConnection conn = new SqlConnection(Obrefen.CWW.CWWLib.Common.getDSN()))
       {
-        SqlCommand cmd = new SqlCommand(s, conn);
+        SqlCommand cmd = new SqlCommand(sql, conn);
         cmd.CommandType = CommandType.Text;
 
         //parameters

@@ -94,13 +94,13 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
     /// </summary>
     protected virtual void LoadFromDB()
     {
-      string s = "select * from NewCSProtocolTrap where TrapID = @TrapID";
+      string sql = "select * from NewCSProtocolTrap where TrapID = @TrapID";
       if (PolicyID > 0)
-        s = "Policy_Get_NewCSProtocolTrapByPolicyID";
+        sql = "Policy_Get_NewCSProtocolTrapByPolicyID";
 
       using (SqlConnection conn = new SqlConnection(Obrefen.CWW.CWWLib.Common.getDSN()))
       {
-        SqlCommand cmd = new SqlCommand(s, conn);
+        SqlCommand cmd = new SqlCommand(sql, conn);
 
         if (PolicyID > 0)
         {
@@ -159,12 +159,12 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
       sb.AppendLine("END");
       sb.AppendLine("Select @@Identity");
 
-      string s = "";
-      SecurityCommonDb.FormatString(out s, sb.ToString(), true);
+      string sql = "";
+      SecurityCommonDb.FormatString(out sql, sb.ToString(), true);
 
       using (SqlConnection conn = new SqlConnection(Obrefen.CWW.CWWLib.Common.getDSN()))
       {
-        SqlCommand cmd = new SqlCommand(s, conn);
+        SqlCommand cmd = new SqlCommand(sql, conn);
         cmd.CommandType = CommandType.Text;
 
         //parameters
