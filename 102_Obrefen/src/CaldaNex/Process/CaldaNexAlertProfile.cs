@@ -302,24 +302,24 @@ namespace CaldaNex.Process
         {
              discoveryTypeMap = new System.Collections.Hashtable();
 
-            discoveryTypeMap.Add(DiscoveryTypeEnum.CentreWare_Internet_Services, ((int)27).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.csp,((int)25).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.centrewareProxy, ((int)28).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.Unknown,((int)0).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.fiery, ((int)8).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.IntranetService,((int)16).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.mentor, ((int)9).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.prfac_lc, ((int)5).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.prfac_netservices,((int)6).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.prfac_spawner, ((int)3).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.prfac_tipd_http, ((int)4).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.prfac_tipd_ipx, ((int)2).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.Print__OK, ((int)12).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.smart700,((int)1).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.smart700_ActiveScite, ((int)11).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.snmp, ((int)7).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.WebTools_Express, ((int)23).ToString());
-            discoveryTypeMap.Add(DiscoveryTypeEnum.XPS, ((int)24).ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.CentreWare_Internet_Services, 27.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.csp,25.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.centrewareProxy, 28.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.Unknown,0.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.fiery, 8.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.IntranetService,16.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.mentor, 9.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.prfac_lc, 5.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.prfac_netservices,6.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.prfac_spawner, 3.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.prfac_tipd_http, 4.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.prfac_tipd_ipx, 2.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.Print__OK, 12.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.smart700,1.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.smart700_ActiveScite, 11.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.snmp, 7.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.WebTools_Express, 23.ToString());
+            discoveryTypeMap.Add(DiscoveryTypeEnum.XPS, 24.ToString());
 
         }
 

@@ -350,7 +350,7 @@ namespace CaldaNex.Process
         public static bool IsRemoteCommandEnabled(CommandHandler.EnableDisableRemoteCommands cmd)
         {
             // A command is enabled only when its bit is clear in gs_RemoteCommandsEnabled.
-            return ((GlobalSettings.getInstance().gs_RemoteCommandsEnabled & (int)cmd) == (int)0);
+            return ((GlobalSettings.getInstance().gs_RemoteCommandsEnabled & (int)cmd) == 0);
         }
 
         /// <summary>

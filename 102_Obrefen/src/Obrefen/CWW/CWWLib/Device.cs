@@ -335,7 +335,7 @@ namespace Obrefen.CWW.CWWLib
       else
       {
         // Non-network printer types get status 0 instead of NoResponse.
-        row["p_statusID"] = (int)0;
+        row["p_statusID"] = 0;
       }
 
       int statusStringID = 0;

@@ -202,7 +202,7 @@ namespace Obrefen.CWW.CWWLib
 			// The name is already held elsewhere, so the install is refused rather than waited
 			// for.
 			if(!InstallPrinterMutex.CreatedNew)
-				return (int)-1;
+				return -1;
 
 			Obrefen.DotNetLib.Print.PrintErrorType installPrinterResult;
 

@@ -23,20 +23,20 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet
                 /// </summary>
                 protected int _s_SuppliesID = -1; 
         protected int _s_PrinterID = -1; 
-        protected System.DateTime _s_CollectedAt = (DateTime)new System.DateTime();
-        protected bool _s_ASRSend = (Boolean)false; 
-        protected bool _s_ASRSent = (Boolean)false; 
+        protected System.DateTime _s_CollectedAt = new System.DateTime();
+        protected bool _s_ASRSend = false; 
+        protected bool _s_ASRSent = false; 
         protected int _s_prtMarkerSuppliesIndex = -1; 
         protected int _s_prtMarkerSuppliesMarkerIndex = -1; 
         protected int _s_prtMarkerSuppliesColorantIndex = -1; 
         protected int _s_prtMarkersSuppliesClass = -1; 
         protected int _s_prtMarkerSuppliesType = -1; 
-        protected string _s_prtMarkersSuppliesDescription = (String)"";
+        protected string _s_prtMarkersSuppliesDescription = "";
         protected int _s_prtMarkersSuppliesSupplyUnit = -1; 
         protected long _s_prtMarkersSuppliesMaxCapacity = -1L; 
         protected long _s_prtMarkersSuppliesLevel = -1L; 
         protected int _s_prtMarkersSuppliesNormalizedIndex = -1; 
-        protected string _s_TonerSerialNumber = (String)"";
+        protected string _s_TonerSerialNumber = "";
                  /// <summary>
                  /// Read once per instance, when the object is constructed.
                  /// </summary>
