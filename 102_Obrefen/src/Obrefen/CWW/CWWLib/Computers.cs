@@ -1513,8 +1513,7 @@ namespace Obrefen.CWW.CWWLib
 
 			// The local server is queried through the loopback address, so the same ping and OS
 			// checks apply to it.
-			Obrefen.DotNetLib.Print.DriverSigningPolicyType ret = getServerDriverSigningPolicy( "127.0.0.1", out printError );
-			return ret;
+			return getServerDriverSigningPolicy( "127.0.0.1", out printError );
 		}
 
 		/// <summary>

@@ -86,9 +86,7 @@ namespace Obrefen.CWW.CWWLib
         public bool AssignCustomer(Obrefen.CWW.CWWLib.Objects.Accounting.User user) {
             CustomerChargebackCodeDB storedProc = new CustomerChargebackCodeDB(GlobalSettings.getInstance().Dsn);
 
-            bool result = storedProc.AssignCustomer(m_ID, user.UserID);
-
-            return result;
+            return storedProc.AssignCustomer(m_ID, user.UserID);
         }
 
         /// <summary>
@@ -99,9 +97,7 @@ namespace Obrefen.CWW.CWWLib
         public bool UnassignCustomer(Obrefen.CWW.CWWLib.Objects.Accounting.User user) {
             CustomerChargebackCodeDB storedProc = new CustomerChargebackCodeDB(GlobalSettings.getInstance().Dsn);
 
-            bool result = storedProc.UnassignCustomer(m_ID, user.UserID);
-
-            return result;
+            return storedProc.UnassignCustomer(m_ID, user.UserID);
         }
 
         /// <summary>
@@ -113,9 +109,7 @@ namespace Obrefen.CWW.CWWLib
 		{
 			CustomerChargebackCodeDB storedProc = new CustomerChargebackCodeDB(GlobalSettings.getInstance().Dsn);
 
-			bool result = storedProc.IsAssignedToCustomer(m_ID, user.UserID);
-
-			return result;
+			return storedProc.IsAssignedToCustomer(m_ID, user.UserID);
 		}
 		
 		/// <summary>

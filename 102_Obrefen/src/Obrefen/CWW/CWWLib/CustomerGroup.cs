@@ -81,9 +81,7 @@ namespace  Obrefen.CWW.CWWLib
 		public CustomerGroupData GetData()
 		{
 			CustomerGroupDB db = new CustomerGroupDB(GlobalSettings.getInstance().Dsn);
-			CustomerGroupData data = db.GetData(m_ID);
-
-			return data;
+			return db.GetData(m_ID);
 		}
 
 		public bool SetData(CustomerGroupData data)

@@ -63,9 +63,7 @@ namespace Obrefen.CWW.CWWLib
             CreateObjectFromDataReader objectBuilder,
             string pageSelectSql, params SqlParameter[] sqlParameterList)
         {
-            EnumerablePagingResultSet<T> d = new EnumerablePagingResultSet<T>(dbConnString, commandType, timeoutSeconds, objectBuilder, pageSelectSql, sqlParameterList);
-
-            return d;
+            return new EnumerablePagingResultSet<T>(dbConnString, commandType, timeoutSeconds, objectBuilder, pageSelectSql, sqlParameterList);
         }
 
         //delegate objectBuilder -- called for each value of data reader

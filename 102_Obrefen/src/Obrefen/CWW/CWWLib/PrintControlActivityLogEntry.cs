@@ -35,8 +35,7 @@ namespace Obrefen.CWW.CWWLib
 		public PrintControlActivityLogEntryData GetData()
 		{
 			PrintControlActivityLogDB DBObject = new PrintControlActivityLogDB( GlobalSettings.getInstance().Dsn );
-			PrintControlActivityLogEntryData data = DBObject.GetEntryData(m_ID);
-			return data;
+			return DBObject.GetEntryData(m_ID);
 		}
 
 		public static string GetDisplayString(PrintControlActivityLogEntryData.ActionTypes actionType, LanguageDictionary LangObject, string LangID)

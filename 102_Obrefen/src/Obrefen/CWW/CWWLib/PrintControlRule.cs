@@ -43,8 +43,7 @@ namespace Obrefen.CWW.CWWLib
             // cached and each call sees the stored state at that moment. Changes to the returned
             // data are not stored until SetData is called.
             PrintControlRuleDB dbObj = new PrintControlRuleDB(GlobalSettings.getInstance().Dsn);
-            PrintControlRuleData data = dbObj.GetData(m_ID);
-            return data;
+            return dbObj.GetData(m_ID);
         }
 
         /// <summary>
@@ -160,8 +159,7 @@ namespace Obrefen.CWW.CWWLib
         public IList<PrintControlRuleImpressionsData> GetImpressionsData()
         {
             PrintControlRuleDB dbObj = new PrintControlRuleDB(GlobalSettings.getInstance().Dsn);
-            IList<PrintControlRuleImpressionsData> data = dbObj.GetImpressionsCharacteristic(m_ID);
-            return data;
+            return dbObj.GetImpressionsCharacteristic(m_ID);
         }
 
         /// <summary>
@@ -179,8 +177,7 @@ namespace Obrefen.CWW.CWWLib
         public PrintControlRuleChargebackPriceData GetChargebackPriceData()
         {
             PrintControlRuleDB dbObj = new PrintControlRuleDB(GlobalSettings.getInstance().Dsn);
-            PrintControlRuleChargebackPriceData data = dbObj.GetChargebackPriceCharacteristic(m_ID);
-            return data;
+            return dbObj.GetChargebackPriceCharacteristic(m_ID);
         }
 
         /// <summary>
@@ -198,8 +195,7 @@ namespace Obrefen.CWW.CWWLib
         public PrintControlRuleChargebackPriceSavingsData GetChargebackPriceSavingsData()
         {
             PrintControlRuleDB dbObj = new PrintControlRuleDB(GlobalSettings.getInstance().Dsn);
-            PrintControlRuleChargebackPriceSavingsData data = dbObj.GetChargebackPriceSavingsCharacteristic(m_ID);
-            return data;
+            return dbObj.GetChargebackPriceSavingsCharacteristic(m_ID);
         }
 
         /// <summary>
@@ -401,8 +397,7 @@ namespace Obrefen.CWW.CWWLib
         public PrintControlRuleSidesData GetSidesData()
         {
             PrintControlRuleDB dbObj = new PrintControlRuleDB(GlobalSettings.getInstance().Dsn);
-            PrintControlRuleSidesData data = dbObj.GetSidesCharacteristic(m_ID);
-            return data;
+            return dbObj.GetSidesCharacteristic(m_ID);
         }
 
         public void SetNUpData(PrintControlRuleNUpData data)
@@ -414,8 +409,7 @@ namespace Obrefen.CWW.CWWLib
         public PrintControlRuleNUpData GetNUpsData()
         {
             PrintControlRuleDB dbObj = new PrintControlRuleDB(GlobalSettings.getInstance().Dsn);
-            PrintControlRuleNUpData data = dbObj.GetNUpCharacteristic(m_ID);
-            return data;
+            return dbObj.GetNUpCharacteristic(m_ID);
         }
 
         public void SetSidesData(PrintControlRuleSidesData data)

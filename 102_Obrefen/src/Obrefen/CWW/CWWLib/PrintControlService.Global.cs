@@ -95,8 +95,7 @@ namespace Obrefen.CWW.CWWLib
                 // The shared compression flag is forced on before compressing.
                 ZipUtils.CompressFlag = true;
 
-                byte[] abc = ZipUtils.Compress(System.Text.Encoding.UTF8.GetBytes(xmlString));
-                return abc;
+                return ZipUtils.Compress(System.Text.Encoding.UTF8.GetBytes(xmlString));
             }
 
             return System.Text.Encoding.UTF8.GetBytes(xmlString);
@@ -1076,8 +1075,7 @@ namespace Obrefen.CWW.CWWLib
                 {
                     ZipUtils.CompressFlag = true;
 
-                    byte[] abc = ZipUtils.Compress(System.Text.Encoding.UTF8.GetBytes(xmlString));
-                    return abc;
+                    return ZipUtils.Compress(System.Text.Encoding.UTF8.GetBytes(xmlString));
                 }
 
                 return System.Text.Encoding.UTF8.GetBytes(xmlString);

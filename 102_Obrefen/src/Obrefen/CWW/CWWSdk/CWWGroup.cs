@@ -323,8 +323,7 @@ namespace Obrefen.CWW.CWWSdk
 				// Each read builds a new group and queries the database again.
 				if (parentGroupID != TOP_LEVEL_GROUP)
 				{
-					CWWGroup grp = new CWWGroup(GS, LangObject, Lang, parentGroupID);
-					return grp;
+					return new CWWGroup(GS, LangObject, Lang, parentGroupID);
 				}
 				else
 					return null;
@@ -595,8 +594,7 @@ namespace Obrefen.CWW.CWWSdk
 		private IDataReader getPrintersByGroupID(int iGrpID)
 		{
 			GroupDB db = new GroupDB(GS.Dsn);
-			IDataReader xR = db.getPrintersByGroupID(iGrpID);
-			return xR;
+			return db.getPrintersByGroupID(iGrpID);
 		}
 
 		public enumUserSelection AssetManagerExportSchedule

@@ -498,8 +498,7 @@ namespace Obrefen.EIPDDK.EIPXMLValidator
             Encoding unicode = Encoding.Unicode;
             byte[] unicodeBytes = unicode.GetBytes(UTF16String);
             byte[] utf8Bytes = Encoding.Convert(unicode, utf8, unicodeBytes);
-            string result = utf8.GetString(utf8Bytes);
-            return result;
+            return utf8.GetString(utf8Bytes);
         }
     }
 }

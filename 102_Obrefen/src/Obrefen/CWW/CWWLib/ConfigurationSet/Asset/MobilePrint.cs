@@ -133,8 +133,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Asset
         public static MobilePrint GetByPrinterID(long printerid, CommunicationSystem comm)
         {
             // Returns an instance loaded from the device for the given printer.
-            MobilePrint m = new MobilePrint(printerid, comm);
-            return m;
+            return new MobilePrint(printerid, comm);
         }
 
         public static MobilePrint GetByAssetID(Guid assetID, CommunicationSystem comm)

@@ -24,9 +24,7 @@ namespace Obrefen.CWW.CWWLib.EIP.CYRIROSearch
 
             // The proxy is chosen for the support URL, so any per-destination proxy setting
             // applies to that host.
-            WebProxy result = proxy.GetWebProxy(gs.gs_ObrefenSupportUrl);
-
-            return result;
+            return proxy.GetWebProxy(gs.gs_ObrefenSupportUrl);
         }
 
         /// <summary>

@@ -28,9 +28,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
 			// index 2. A negative ordinal gives a negative index and throws.
 			int index = ordinal % colors.Length;
 
-			Color result = System.Drawing.ColorTranslator.FromHtml(colors[index]);
-			
-			return result;
+			return System.Drawing.ColorTranslator.FromHtml(colors[index]);
 		}
 	}
 }

@@ -72,8 +72,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Data
         {
             // Despite the report name, this reads error counts grouped by manufacturer.
             Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB deviceCountDB = new Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB(Common.getDSN());
-            IDataReader reader = deviceCountDB.GetErrorByManufacturerCount(groups);
-            return reader;
+            return deviceCountDB.GetErrorByManufacturerCount(groups);
         }
 
         /// <summary>
@@ -84,8 +83,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Data
         private static IDataReader GetGraphSourceCountManufacturer(string groups, int itemDisplay)
         {
             Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB deviceCountDB = new Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB(Common.getDSN());
-            IDataReader reader = deviceCountDB.GetManufacturerCount(groups, itemDisplay);
-            return reader;
+            return deviceCountDB.GetManufacturerCount(groups, itemDisplay);
         }
 
         /// <summary>
@@ -96,8 +94,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Data
         private static IDataReader GetGraphSourceCountModel(string groups, int itemDisplay)
         {
             Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB deviceCountDB = new Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB(Common.getDSN());
-            IDataReader reader = deviceCountDB.GetModelCount(groups, itemDisplay);
-            return reader;
+            return deviceCountDB.GetModelCount(groups, itemDisplay);
         }
 
         /// <summary>
@@ -108,8 +105,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Data
         private static IDataReader GetGraphSourceCountPrinterStatus(string groups, int itemDisplay)
         {
             Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB deviceCountDB = new Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB(Common.getDSN());
-            IDataReader reader = deviceCountDB.GetPrinterStatusCount(groups, itemDisplay);
-            return reader;
+            return deviceCountDB.GetPrinterStatusCount(groups, itemDisplay);
         }
 
         /// <summary>
@@ -120,8 +116,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Data
         private static IDataReader GetGraphSourceCountPrinterType(string groups)
         {
             Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB deviceCountDB = new Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB(Common.getDSN());
-            IDataReader reader = deviceCountDB.GetPrinterTypeCount(groups);
-            return reader;
+            return deviceCountDB.GetPrinterTypeCount(groups);
         }
 
         /// <summary>
@@ -132,8 +127,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Data
         private static IDataReader GetGraphSourceCountSummaryCondition(string groups)
         {
             Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB deviceCountDB = new Obrefen.CWW.CWWLib.GraphReports.DeviceCountDB(Common.getDSN());
-            IDataReader reader = deviceCountDB.GetSummaryConditionCount(groups);
-            return reader;
+            return deviceCountDB.GetSummaryConditionCount(groups);
         }
 
         /// <summary>
