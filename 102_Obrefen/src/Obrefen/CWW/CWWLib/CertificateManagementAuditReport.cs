@@ -96,7 +96,7 @@ namespace Obrefen.CWW.CWWLib
             culture = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
             // The report settings on this instance are overwritten, so after this call the object
             // describes a single-policy report for policyId.
-            iType = 29;
+            iType = (int)ReportType.CertificateManagementReport;
             groupByColumns = "";
             groups = "";
             columns = "";

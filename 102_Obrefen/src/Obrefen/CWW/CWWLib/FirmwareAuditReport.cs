@@ -92,7 +92,7 @@ namespace Obrefen.CWW.CWWLib
 			string selfURL = string.Format("http://{0}:{1}/{2}/", GS.gs_localServerDNSName, GS.gs_serverPort, GS.gs_virtualDirectory);
 			Reports reports = new Reports(this.GS, LangObject, LangID);
 			this.culture = Thread.CurrentThread.CurrentCulture.Name;
-			this.iType = 27;
+			this.iType = (int)ReportType.FirmwareMonitorAndUpgradeReport;
 			this.groupByColumns = "";
 			this.groups = "";
 			this.columns = "";
@@ -100,15 +100,15 @@ namespace Obrefen.CWW.CWWLib
 			PrinterUpgradeAuditReportDB printerUpgradeAuditReportDB = new PrinterUpgradeAuditReportDB(GS.Dsn);
 			DataTable auditNotificationByPolicyID = printerUpgradeAuditReportDB.GetAuditNotificationByPolicyID(policyID);
 			// Needs at least one notification row for the policy, and the column must hold a boxed
-			// int for the unboxing cast to succeed. A stored 1 gives iFormat 2; any other value
-			// gives 1.
+			// int for the unboxing cast to succeed. A stored 1 gives CSV; any other value
+			// gives HTML.
 			if ((int)auditNotificationByPolicyID.Rows[0]["puan_attachmentFormat"] == 1)
 			{
-				this.iFormat = 2;
+				this.iFormat = (int)ReportFormatTypes.ReportFormat_CSV;
 			}
 			else
 			{
-				this.iFormat = 1;
+				this.iFormat = (int)ReportFormatTypes.ReportFormat_HTML;
 			}
 			// An empty subject leaves the inherited emailSubject untouched.
 			if (strSubject != "")
@@ -161,7 +161,7 @@ namespace Obrefen.CWW.CWWLib
 			string selfURL = string.Format("http://{0}:{1}/{2}/", GS.gs_localServerDNSName, GS.gs_serverPort, GS.gs_virtualDirectory);
 			Reports reports = new Reports(this.GS, LangObject, LangID);
 			this.culture = Thread.CurrentThread.CurrentCulture.Name;
-			this.iType = 26;
+			this.iType = (int)ReportType.FirmwareMonitorOnlyReport;
 			this.groupByColumns = "";
 			this.groups = "";
 			this.columns = "";
@@ -170,11 +170,11 @@ namespace Obrefen.CWW.CWWLib
 			DataTable auditNotificationByPolicyID = printerUpgradeAuditReportDB.GetAuditNotificationByPolicyID(policyID);
 			if ((int)auditNotificationByPolicyID.Rows[0]["puan_attachmentFormat"] == 1)
 			{
-				this.iFormat = 2;
+				this.iFormat = (int)ReportFormatTypes.ReportFormat_CSV;
 			}
 			else
 			{
-				this.iFormat = 1;
+				this.iFormat = (int)ReportFormatTypes.ReportFormat_HTML;
 			}
 			if (strSubject != "")
 			{
