@@ -125,8 +125,7 @@ namespace CaldaNex.Process
                 if (ApplicationEntitlement.getInstance().PlatformFamily == FamilyType.DSC)
                 {
                     CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Success);
-                    // 11 is the value stored for a successful command and 12 for a failed one.
-                    GS.gs_assetMgrRemoteCmdLastStatus = 11;
+                    GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceSuccess;
                 }
                 else
                 {
@@ -135,12 +134,12 @@ namespace CaldaNex.Process
                     if (transactionStatus == CommandStatusDesc.Success && !anyDeviceFailed)
                     {
                         CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Success);
-                        GS.gs_assetMgrRemoteCmdLastStatus = 11;
+                        GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceSuccess;
                     }
                     else
                     {
                         CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failure);
-                        GS.gs_assetMgrRemoteCmdLastStatus = 12;
+                        GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceFailure;
                     }
                 }
                 // reportSent is set only after reporting returns, so a throw from the report
@@ -155,7 +154,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(ane);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failure_Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 12;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnForFailure(_command.id, ane.Message));
                 reportSent = true;
             }
@@ -163,7 +162,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(ae);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failure_Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 12;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnForFailure(_command.id, ae.Message));
                 reportSent = true;
             }
@@ -171,7 +170,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(nse);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failure_Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 12;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnForFailure(_command.id, nse.Message));
                 reportSent = true;
             }
@@ -179,7 +178,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(we);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failure_Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 12;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnForFailure(_command.id, we.Message));
                 reportSent = true;
             }
@@ -187,7 +186,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(se);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failure_Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 12;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnForFailure(_command.id, se.Message));
                 reportSent = true;
             }
@@ -195,7 +194,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(se);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failure_Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 12;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnForFailure(_command.id, se.Message));
                 reportSent = true;
             }
@@ -203,7 +202,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(se);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failure_Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 12;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnForFailure(_command.id, se.Message));
                 reportSent = true;
             }
@@ -211,7 +210,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(ae);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failure_Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 12;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnForFailure(_command.id, ae.Message));
                 reportSent = true;
             }
@@ -219,7 +218,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(re);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failure_Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 12;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.XDMManageDeviceFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnForFailure(_command.id, re.Message));
                 reportSent = true;
             }

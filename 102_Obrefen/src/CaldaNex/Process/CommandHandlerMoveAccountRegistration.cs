@@ -100,9 +100,7 @@ namespace CaldaNex.Process
                 if (bSuccess)
                 {
                     CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Ok);
-                    // 26 and 27 are the last-status codes for a successful and a failed account
-                    // move.
-                    GS.gs_assetMgrRemoteCmdLastStatus = 26;
+                    GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.MoveAccountRegistrationSuccess;
                     commandStatusType.statusDesc = CommandStatusDesc.Ok;
                     moveEvent = new MoveRegistrationEventArgs(MoveRegistrationStatus.FinishedWithSuccess);
                     FireTheEventToDSC(moveEvent);
@@ -110,7 +108,7 @@ namespace CaldaNex.Process
                 else
                 {
                     CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Failed);
-                    GS.gs_assetMgrRemoteCmdLastStatus = 27;
+                    GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.MoveAccountRegistrationFailure;
                     commandStatusType.statusDesc = CommandStatusDesc.Failed;
                     moveEvent = new MoveRegistrationEventArgs(MoveRegistrationStatus.FinishedWithFailure);
                     FireTheEventToDSC(moveEvent);
@@ -130,7 +128,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(exWeb);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 27;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.MoveAccountRegistrationFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnOnFailure(_command.id));
                 bDoFinally = true; // This will stop the exception handling from reporting the command failed.
             }
@@ -138,7 +136,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(exDB);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 27;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.MoveAccountRegistrationFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnOnFailure(_command.id));
                 bDoFinally = true; // This will stop the exception handling from reporting the command failed.
             }
@@ -146,7 +144,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(exSoap);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 27;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.MoveAccountRegistrationFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnOnFailure(_command.id));
                 bDoFinally = true; // This will stop the exception handling from reporting the command failed.
             }
@@ -154,7 +152,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(exSock);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 27;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.MoveAccountRegistrationFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnOnFailure(_command.id));
                 bDoFinally = true; // This will stop the exception handling from reporting the command failed.
             }
@@ -162,7 +160,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(exAppAcct);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 27;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.MoveAccountRegistrationFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnOnFailure(_command.id));
                 bDoFinally = true; // This will stop the exception handling from reporting the command failed.
             }
@@ -170,7 +168,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(exRemoting);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.Exception);
-                GS.gs_assetMgrRemoteCmdLastStatus = 27;
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.MoveAccountRegistrationFailure;
                 CommandInterpreter.ReportCommandResults(_command.id, GetCommandReturnOnFailure(_command.id));
                 bDoFinally = true; // This will stop the exception handling from reporting the command failed.
             }

@@ -169,14 +169,14 @@ namespace CaldaNex.Process
                 if (bSucceeded)
                 {
                     if (!bCanceled) CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.SUCCESS);
-                    // 6 and 5 are the success and failure codes kept in the shared last-status
+                    // RebootOkay and RebootFailed are the codes kept in the shared last-status
                     // field that every outer handler also writes.
-                    GS.gs_assetMgrRemoteCmdLastStatus = 6; //Successful
+                    GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootOkay;
                 }
                 else
                 {
                     if (!bCanceled) CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.FAILED);
-                    GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                    GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
                 }
 
                 CommandInterpreter.ReportCommandResults(_command.id, ct);
@@ -190,7 +190,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(nsex);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.COMMAND_FAILED);
-                GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
                 CommandInterpreter.ReportCommandResults(_command.id,
                                                         GetCommandReturnForFailure(_command.id, nsex.Message));
                 isFinished = true;
@@ -200,7 +200,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(sqlex);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.COMMAND_FAILED);
-                GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
                 CommandInterpreter.ReportCommandResults(_command.id,
                                                         GetCommandReturnForFailure(_command.id, sqlex.Message));
                 isFinished = true;
@@ -209,7 +209,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(anex);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.COMMAND_FAILED);
-                GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
                 CommandInterpreter.ReportCommandResults(_command.id,
                                                         GetCommandReturnForFailure(_command.id, anex.Message));
                 isFinished = true;
@@ -218,7 +218,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(aex);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.COMMAND_FAILED);
-                GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
                 CommandInterpreter.ReportCommandResults(_command.id,
                                                         GetCommandReturnForFailure(_command.id, aex.Message));
                 isFinished = true;
@@ -227,7 +227,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(oex);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.COMMAND_FAILED);
-                GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
                 CommandInterpreter.ReportCommandResults(_command.id,
                                                         GetCommandReturnForFailure(_command.id, oex.Message));
                 isFinished = true;
@@ -236,7 +236,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(webex);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.COMMAND_FAILED);
-                GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
                 CommandInterpreter.ReportCommandResults(_command.id,
                                                         GetCommandReturnForFailure(_command.id, webex.Message));
                 isFinished = true;
@@ -245,7 +245,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(sex);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.COMMAND_FAILED);
-                GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
                 CommandInterpreter.ReportCommandResults(_command.id,
                                                         GetCommandReturnForFailure(_command.id, sex.Message));
                 isFinished = true;
@@ -254,7 +254,7 @@ namespace CaldaNex.Process
             {
                 ErrorLog.getInstance().logError(socketex);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.COMMAND_FAILED);
-                GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
                 CommandInterpreter.ReportCommandResults(_command.id,
                                                         GetCommandReturnForFailure(_command.id, socketex.Message));
                 isFinished = true;
@@ -266,13 +266,13 @@ namespace CaldaNex.Process
                 // writes COMMAND_FAILED again.
                 ErrorLog.getInstance().logError(apex);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.COMMAND_FAILED);
-                GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
             }
             catch (System.Runtime.Remoting.RemotingException rex)
             {
                 ErrorLog.getInstance().logError(rex);
                 CommandInterpreterDB.UpdateCommandStatus(_command.id, CommandStatusDesc.COMMAND_FAILED);
-                GS.gs_assetMgrRemoteCmdLastStatus = 5; //Failed
+                GS.gs_assetMgrRemoteCmdLastStatus = (int)AMTaskStatus.RebootFailed;
                 CommandInterpreter.ReportCommandResults(_command.id,
                                                         GetCommandReturnForFailure(_command.id, rex.Message));
                 isFinished = true;
