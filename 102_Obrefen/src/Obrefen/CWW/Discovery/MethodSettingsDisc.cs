@@ -18,28 +18,28 @@ namespace Obrefen.CWW.Discovery
             return pks.ToArray();
         }
 
-        public Obrefen.CWW.DiscoveryDb.Entities.MethodSettings GetByName(string p0)
+        public Obrefen.CWW.DiscoveryDb.Entities.MethodSettings GetByName(string name)
         {
-            return new MethodSettingsService().GetByName(p0);
+            return new MethodSettingsService().GetByName(name);
         }
 
-        public Obrefen.CWW.DiscoveryDb.Entities.MethodSettings GetByPrimKey(int p0)
+        public Obrefen.CWW.DiscoveryDb.Entities.MethodSettings GetByPrimKey(int primKey)
         {
-            return new MethodSettingsService().GetByPrimKey(p0);
+            return new MethodSettingsService().GetByPrimKey(primKey);
         }
 
-        public Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.MethodSettings> GetByType(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType p0)
+        public Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.MethodSettings> GetByType(Obrefen.CWW.XrxDiscoveryConst.E_DiscoveryType discoveryType)
         {
             TList<MethodSettings> methods = new TList<MethodSettings>();
             foreach (MethodSettings method in new MethodSettingsService().GetAll())
-                if (method.MethodType == (int)p0)
+                if (method.MethodType == (int)discoveryType)
                     methods.Add(method);
             return methods;
         }
 
-        public void Update(Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.MethodSettings> p0)
+        public void Update(Obrefen.CWW.DiscoveryDb.Entities.TList<Obrefen.CWW.DiscoveryDb.Entities.MethodSettings> methods)
         {
-            new MethodSettingsService().Update(p0);
+            new MethodSettingsService().Update(methods);
         }
     }
 }

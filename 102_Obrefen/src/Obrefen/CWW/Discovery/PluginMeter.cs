@@ -42,18 +42,18 @@ namespace Obrefen.CWW.Discovery
         /// class named in the second argument (empty or null: the first that implements it).</summary>
         private Obrefen.CWW.AssemblyLoader.AssemblyProcessor m_provider;
 
-        public Obrefen.DeviceManager.Interface.MeterRead[] getMeterReads(Obrefen.DeviceManager.Interface.PrinterObject p0, System.DateTime p1)
+        public Obrefen.DeviceManager.Interface.MeterRead[] getMeterReads(Obrefen.DeviceManager.Interface.PrinterObject printer, System.DateTime endDate)
         {
-            return m_provider == null ? null : m_provider.getMeterReads(p0, p1);
+            return m_provider == null ? null : m_provider.getMeterReads(printer, endDate);
         }
 
         /// <summary>Loads the plug-in and initialises it with its data folder.</summary>
-        public void init(string p0)
+        public void init(string fileLocation)
         {
             string className = _ctorArg4_1 ?? _ctorArg3_1;
             m_provider = new Obrefen.CWW.AssemblyLoader.AssemblyProcessor();
             m_provider.Load(_ctorArg4_2 ?? _ctorArg3_2, string.IsNullOrEmpty(className) ? null : className);
-            m_provider.init(p0);
+            m_provider.init(fileLocation);
         }
 
         public void uninit()
