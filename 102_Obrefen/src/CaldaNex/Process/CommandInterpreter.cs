@@ -555,17 +555,17 @@ namespace CaldaNex.Process
                     // its disable bit.
                     ErrorLog.getInstance().logWarning(string.Format( "ADD command '{0}' to CommandIntrpreter.IsServiceDisabled()", comm.GetType()));
                 }
-                catch (FormatException e2)
+                catch (FormatException e)
                 {
-                    ErrorLog.getInstance().logError(e2.Message);
+                    ErrorLog.getInstance().logError(e.Message);
                 }
-                catch (ArgumentNullException e3)
+                catch (ArgumentNullException e)
                 {
-                    ErrorLog.getInstance().logError(e3.Message);
+                    ErrorLog.getInstance().logError(e.Message);
                 }
-                catch (AppDomainUnloadedException e4)
+                catch (AppDomainUnloadedException e)
                 {
-                    ErrorLog.getInstance().logError(e4.Message);
+                    ErrorLog.getInstance().logError(e.Message);
                 }
             }
             return false;

@@ -225,17 +225,17 @@ namespace CaldaNex.Process.CommunicationProxy
 
                         ErrorLog.getInstance().logInfoWithURL(sTxt, this.myPublisher.myGateway.Url);
                     }
-                    catch (System.ArgumentNullException ex1)
+                    catch (System.ArgumentNullException ex)
                     {
-                        ErrorLog.getInstance().logError(ex1.Message);
+                        ErrorLog.getInstance().logError(ex.Message);
                     }
-                    catch (System.Text.DecoderFallbackException ex1)
+                    catch (System.Text.DecoderFallbackException ex)
                     {
-                        ErrorLog.getInstance().logError(ex1.Message);
+                        ErrorLog.getInstance().logError(ex.Message);
                     }
-                    catch (System.ArgumentException ex1)
+                    catch (System.ArgumentException ex)
                     {
-                        ErrorLog.getInstance().logError(ex1.Message);
+                        ErrorLog.getInstance().logError(ex.Message);
                     }
                 }
            

@@ -156,74 +156,74 @@ namespace Obrefen.CWW.CWWLib
                 db.deleteRowsWithNullSysObjectIDs();
                 db = null;
             }
-            catch (ArgumentNullException e3)
+            catch (ArgumentNullException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e3}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (ArgumentOutOfRangeException e4)
+            catch (ArgumentOutOfRangeException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e4}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (ArgumentException e5)
+            catch (ArgumentException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e5}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (IndexOutOfRangeException e6)
+            catch (IndexOutOfRangeException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e6}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (ObjectDisposedException e7)
+            catch (ObjectDisposedException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e7}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (FormatException e8)
+            catch (FormatException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e8}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (NotImplementedException e9)
+            catch (NotImplementedException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e9}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (NotSupportedException e10)
+            catch (NotSupportedException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e10}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (InvalidCastException e11)
+            catch (InvalidCastException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e11}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (OverflowException e12)
+            catch (OverflowException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e12}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (System.Configuration.ConfigurationErrorsException e13)
+            catch (System.Configuration.ConfigurationErrorsException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e13}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (System.Data.SqlClient.SqlException e14)
+            catch (System.Data.SqlClient.SqlException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e14}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (IOException e15)
+            catch (IOException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e15}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
-            catch (InvalidOperationException e16)
+            catch (InvalidOperationException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e16}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::upgrade30to35: Exception: {e}");
                 return false;
             }
 
@@ -253,86 +253,86 @@ namespace Obrefen.CWW.CWWLib
                 strDriverInfo = SecurityCommon.GetFileContent_welvania(stream);
                 parseDrivers(strDriverInfo, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (ArgumentNullException e3)
+            catch (ArgumentNullException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e3}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (ArgumentOutOfRangeException e4)
+            catch (ArgumentOutOfRangeException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e4}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (ArgumentException e5)
+            catch (ArgumentException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e5}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (IndexOutOfRangeException e6)
+            catch (IndexOutOfRangeException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e6}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (InvalidCastException e7)
+            catch (InvalidCastException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e7}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (ObjectDisposedException e8)
+            catch (ObjectDisposedException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e8}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (UriFormatException e9)
+            catch (UriFormatException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e9}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (FormatException e10)
+            catch (FormatException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e10}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (OverflowException e11)
+            catch (OverflowException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e11}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (NotSupportedException e12)
+            catch (NotSupportedException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e12}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (System.Security.SecurityException e13)
+            catch (System.Security.SecurityException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e13}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (ProtocolViolationException e14)
+            catch (ProtocolViolationException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e14}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
-                ErrorLog.getInstance().logError(e14);
+                ErrorLog.getInstance().logError(e);
             }
-            catch (WebException e15)
+            catch (WebException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e15}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
-                ErrorLog.getInstance().logError(e15);
+                ErrorLog.getInstance().logError(e);
             }
-            catch (InvalidOperationException e16)
+            catch (InvalidOperationException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e16}");
-                getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
-            }
-            catch (NotImplementedException e17)
-            {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e17}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
-            catch (IOException e18)
+            catch (NotImplementedException e)
             {
-                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e18}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
+                getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
+            }
+            catch (IOException e)
+            {
+                System.Diagnostics.Debug.WriteLine($"DriverManager::getNetworkDriverConfigInfo: Exception: {e}");
                 getDriverInfo(boolFallbackToFile, addStatus, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
             }
             finally
@@ -362,75 +362,75 @@ namespace Obrefen.CWW.CWWLib
                     parseDrivers(strDriverInfo, arrlstSysObjectIDs, arrlstURL, arrlstDriverName, arrlstModelName, arrlstManufacturer);
                     stream.Close();
                 }
-                catch (UnauthorizedAccessException e3)
+                catch (UnauthorizedAccessException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e3}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (IndexOutOfRangeException e4)
+                catch (IndexOutOfRangeException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e4}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (InvalidCastException e5)
+                catch (InvalidCastException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e5}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (ArgumentNullException e6)
+                catch (ArgumentNullException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e6}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (ArgumentException e7)
+                catch (ArgumentException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e7}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (System.Data.SqlClient.SqlException e8)
+                catch (System.Data.SqlClient.SqlException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e8}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (ObjectDisposedException e9)
+                catch (ObjectDisposedException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e9}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (PathTooLongException e10)
+                catch (PathTooLongException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e10}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (DirectoryNotFoundException e11)
+                catch (DirectoryNotFoundException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e11}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (FileNotFoundException e12)
+                catch (FileNotFoundException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e12}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (System.Security.SecurityException e13)
+                catch (System.Security.SecurityException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e13}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (NotSupportedException e14)
+                catch (NotSupportedException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e14}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (InvalidOperationException e15)
+                catch (InvalidOperationException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e15}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
-                catch (IOException e16)
+                catch (IOException e)
                 {
                     addStatus = ADDStatus.ErrorDriverList;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e16}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::getDriverInfo: Exception: {e}");
                 }
                 finally
                 {
@@ -524,26 +524,26 @@ namespace Obrefen.CWW.CWWLib
                     objStream.Flush();
                 }
             }
-            catch (System.NotSupportedException e3)
+            catch (System.NotSupportedException e)
             {
                 downloadPath = null;
-                System.Diagnostics.Debug.WriteLine($"DriverManager::downloadFile: Exception: {e3}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::downloadFile: Exception: {e}");
             }
-            catch (ArgumentException e4)
+            catch (ArgumentException e)
             {
                 downloadPath = null;
-                System.Diagnostics.Debug.WriteLine($"DriverManager::downloadFile: Exception: {e4}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::downloadFile: Exception: {e}");
             }
-            catch (System.Security.SecurityException e5)
+            catch (System.Security.SecurityException e)
             {
                 downloadPath = null;
-                System.Diagnostics.Debug.WriteLine($"DriverManager::downloadFile: Exception: {e5}");
+                System.Diagnostics.Debug.WriteLine($"DriverManager::downloadFile: Exception: {e}");
             }
-            catch (WebException e6)
+            catch (WebException e)
             {
                 downloadPath = null;
-                System.Diagnostics.Debug.WriteLine($"DriverManager::downloadFile: Exception: {e6}");
-                ErrorLog.getInstance().logError(e6);
+                System.Diagnostics.Debug.WriteLine($"DriverManager::downloadFile: Exception: {e}");
+                ErrorLog.getInstance().logError(e);
             }
             finally
             {
@@ -591,14 +591,14 @@ namespace Obrefen.CWW.CWWLib
                 File.Delete(Path.Combine(path, cabFileName));
                 return true;
             }
-            catch (IOException e2)
+            catch (IOException e)
             {
-                ErrorLog.getInstance().logError("Auto Driver Download: " + e2);
+                ErrorLog.getInstance().logError("Auto Driver Download: " + e);
                 return false;
             }
-            catch (ArgumentException e3)
+            catch (ArgumentException e)
             {
-                ErrorLog.getInstance().logError("Auto Driver Download: " + e3);
+                ErrorLog.getInstance().logError("Auto Driver Download: " + e);
                 return false;
             }
         }
@@ -776,9 +776,9 @@ namespace Obrefen.CWW.CWWLib
                     }
                 }
             }
-            catch (InvalidOperationException e3)
+            catch (InvalidOperationException e)
             {
-                ErrorLog.getInstance().logError("Auto Driver Download failed with exception.", e3);
+                ErrorLog.getInstance().logError("Auto Driver Download failed with exception.", e);
                 if (addStatus == ADDStatus.Successful)
                 {
                     addStatus = ADDStatus.Error;
@@ -797,70 +797,70 @@ namespace Obrefen.CWW.CWWLib
                     this.GS.gs_autoDLEndDate = DateTime.Now;
                     this.GS.gs_autoDLStatus = (int)addStatus;
                 }
-                catch (InvalidCastException e3)
+                catch (InvalidCastException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e3}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (ArgumentNullException e4)
+                catch (ArgumentNullException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e4}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (ArgumentOutOfRangeException e5)
+                catch (ArgumentOutOfRangeException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e5}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (ArgumentException e6)
+                catch (ArgumentException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e6}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (MethodAccessException e7)
+                catch (MethodAccessException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e7}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (NotSupportedException e8)
+                catch (NotSupportedException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e8}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (FormatException e9)
+                catch (FormatException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e9}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (OverflowException e10)
+                catch (OverflowException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e10}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (IndexOutOfRangeException e11)
+                catch (IndexOutOfRangeException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e11}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (InvalidOperationException e12)
+                catch (InvalidOperationException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e12}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (FileNotFoundException e13)
+                catch (FileNotFoundException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e13}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (DirectoryNotFoundException e14)
+                catch (DirectoryNotFoundException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e14}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
-                catch (IOException e15)
+                catch (IOException e)
                 {
                     this.GS.gs_autoDLStatus = 0;
-                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e15}");
+                    System.Diagnostics.Debug.WriteLine($"DriverManager::updateNetworkDrivers: Exception: {e}");
                 }
             }
         }
@@ -1046,10 +1046,10 @@ namespace Obrefen.CWW.CWWLib
             {
                 canConnectToOPB = false;
             }
-            catch (WebException e12)
+            catch (WebException e)
             {
                 canConnectToOPB = false;
-                ErrorLog.getInstance().logError(e12);
+                ErrorLog.getInstance().logError(e);
             }
             catch (InvalidOperationException)
             {

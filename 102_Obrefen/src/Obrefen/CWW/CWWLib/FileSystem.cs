@@ -37,19 +37,19 @@ namespace Obrefen.CWW.CWWLib
 				ErrorLog.getInstance().logError("VerifyRWDirectoryInProc failure: " + dirPath, ex);
 				result = false;
 			}
-			catch (ArgumentException ex2)
+			catch (ArgumentException ex)
 			{
-				ErrorLog.getInstance().logError("VerifyRWDirectoryInProc failure: " + dirPath, ex2);
+				ErrorLog.getInstance().logError("VerifyRWDirectoryInProc failure: " + dirPath, ex);
 				result = false;
 			}
-			catch (NotSupportedException ex3)
+			catch (NotSupportedException ex)
 			{
-				ErrorLog.getInstance().logError("VerifyRWDirectoryInProc failure: " + dirPath, ex3);
+				ErrorLog.getInstance().logError("VerifyRWDirectoryInProc failure: " + dirPath, ex);
 				result = false;
 			}
-			catch (UnauthorizedAccessException ex4)
+			catch (UnauthorizedAccessException ex)
 			{
-				ErrorLog.getInstance().logError("VerifyRWDirectoryInProc failure: " + dirPath, ex4);
+				ErrorLog.getInstance().logError("VerifyRWDirectoryInProc failure: " + dirPath, ex);
 				result = false;
 			}
 			return result;
@@ -73,24 +73,24 @@ namespace Obrefen.CWW.CWWLib
 				ErrorLog.getInstance().logError("VerifyRWDirectoryCom failure: " + dirPath, ex);
 				result = false;
 			}
-			catch (EncoderFallbackException ex2)
+			catch (EncoderFallbackException ex)
 			{
-				ErrorLog.getInstance().logError("VerifyRWDirectoryCom failure: " + dirPath, ex2);
+				ErrorLog.getInstance().logError("VerifyRWDirectoryCom failure: " + dirPath, ex);
 				result = false;
 			}
-			catch (IOException ex3)
+			catch (IOException ex)
 			{
-				ErrorLog.getInstance().logError("VerifyRWDirectoryCom failure: " + dirPath, ex3);
+				ErrorLog.getInstance().logError("VerifyRWDirectoryCom failure: " + dirPath, ex);
 				result = false;
 			}
-			catch (ArgumentException ex4)
+			catch (ArgumentException ex)
 			{
-				ErrorLog.getInstance().logError("VerifyRWDirectoryCom failure: " + dirPath, ex4);
+				ErrorLog.getInstance().logError("VerifyRWDirectoryCom failure: " + dirPath, ex);
 				result = false;
 			}
-			catch (UnauthorizedAccessException ex5)
+			catch (UnauthorizedAccessException ex)
 			{
-				ErrorLog.getInstance().logError("VerifyRWDirectoryCom failure: " + dirPath, ex5);
+				ErrorLog.getInstance().logError("VerifyRWDirectoryCom failure: " + dirPath, ex);
 				result = false;
 			}
 			return result;

@@ -550,21 +550,21 @@ namespace Obrefen.CWW.CWWLib
                     }
                 }
             }
-            catch (IOException ex1)
+            catch (IOException ex)
             {
-                ErrorLog.getInstance().logError("XDM Audit Log file removal failed \n" + ex1.ToString());
+                ErrorLog.getInstance().logError("XDM Audit Log file removal failed \n" + ex.ToString());
             }
-            catch (ArgumentException ex2)
+            catch (ArgumentException ex)
             {
-                ErrorLog.getInstance().logError("XDM Audit Log file removal failed \n" + ex2.ToString());
+                ErrorLog.getInstance().logError("XDM Audit Log file removal failed \n" + ex.ToString());
             }
-            catch (UnauthorizedAccessException ex3)
+            catch (UnauthorizedAccessException ex)
             {
-                ErrorLog.getInstance().logError("XDM Audit Log file removal failed \n" + ex3.ToString());
+                ErrorLog.getInstance().logError("XDM Audit Log file removal failed \n" + ex.ToString());
             }
-            catch (NotSupportedException ex4)
+            catch (NotSupportedException ex)
             {
-                ErrorLog.getInstance().logError("XDM Audit Log file removal failed \n" + ex4.ToString());
+                ErrorLog.getInstance().logError("XDM Audit Log file removal failed \n" + ex.ToString());
             }
                
         }

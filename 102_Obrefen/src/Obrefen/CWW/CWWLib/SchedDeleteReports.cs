@@ -52,24 +52,24 @@ namespace Obrefen.CWW.CWWLib
                 }
             }
             #region Exception Handling
-            catch (IOException ex1)
+            catch (IOException ex)
             {
-                ErrorLog.getInstance().logWarning("Error while deleting file: " + filename + " ex:" + ex1.ToString());
+                ErrorLog.getInstance().logWarning("Error while deleting file: " + filename + " ex:" + ex.ToString());
             }
 
-            catch (ArgumentException ex2)
+            catch (ArgumentException ex)
             {
-                ErrorLog.getInstance().logWarning("Error while deleting file: " + filename + " ex:" + ex2.ToString());
+                ErrorLog.getInstance().logWarning("Error while deleting file: " + filename + " ex:" + ex.ToString());
             }
 
-            catch (UnauthorizedAccessException ex3)
+            catch (UnauthorizedAccessException ex)
             {
-                ErrorLog.getInstance().logWarning("Error while deleting file: " + filename + " ex:" + ex3.ToString());
+                ErrorLog.getInstance().logWarning("Error while deleting file: " + filename + " ex:" + ex.ToString());
             }
 
-            catch (NotSupportedException ex4)
+            catch (NotSupportedException ex)
             {
-                ErrorLog.getInstance().logWarning("Error while deleting file: " + filename + " ex:" + ex4.ToString());
+                ErrorLog.getInstance().logWarning("Error while deleting file: " + filename + " ex:" + ex.ToString());
             }
             #endregion
         }

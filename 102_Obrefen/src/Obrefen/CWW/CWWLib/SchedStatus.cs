@@ -752,9 +752,9 @@ namespace Obrefen.CWW.CWWLib
                         {
                             throw;
                         }
-                        catch (Exception e2)
+                        catch (Exception e)
                         {
-                            ErrorLog.getInstance().logInfo("SchedStatus.collectStatusEx() aborting a block of devices\n\n" + e2.Source + "\n\n" + e2.Message + "\n\n" + e2.StackTrace);
+                            ErrorLog.getInstance().logInfo("SchedStatus.collectStatusEx() aborting a block of devices\n\n" + e.Source + "\n\n" + e.Message + "\n\n" + e.StackTrace);
                             // A failed block is logged and marks this thread unsuccessful. Polling
                             // then goes on with the next block.
                             success = false;
@@ -778,9 +778,9 @@ namespace Obrefen.CWW.CWWLib
                         {
                             throw;
                         }
-                        catch (Exception e2)
+                        catch (Exception e)
                         {
-                            ErrorLog.getInstance().logInfo("SchedStatus.collectStatusEx() aborting a block of devices\n\n" + e2.Source + "\n\n" + e2.Message + "\n\n" + e2.StackTrace);
+                            ErrorLog.getInstance().logInfo("SchedStatus.collectStatusEx() aborting a block of devices\n\n" + e.Source + "\n\n" + e.Message + "\n\n" + e.StackTrace);
                             success = false;
                         }
                         aListLen = 0;
@@ -805,9 +805,9 @@ namespace Obrefen.CWW.CWWLib
                         {
                             throw;
                         }
-                        catch (Exception e2)
+                        catch (Exception e)
                         {
-                            ErrorLog.getInstance().logInfo("SchedStatus.collectStatusEx() aborting a block of devices\n\n" + e2.Source + "\n\n" + e2.Message + "\n\n" + e2.StackTrace);
+                            ErrorLog.getInstance().logInfo("SchedStatus.collectStatusEx() aborting a block of devices\n\n" + e.Source + "\n\n" + e.Message + "\n\n" + e.StackTrace);
                             success = false;
                         }
                         start += chunkSize;
@@ -825,9 +825,9 @@ namespace Obrefen.CWW.CWWLib
                         {
                             throw;
                         }
-                        catch (Exception e2)
+                        catch (Exception e)
                         {
-                            ErrorLog.getInstance().logInfo("SchedStatus.collectStatusEx() aborting a block of devices\n\n" + e2.Source + "\n\n" + e2.Message + "\n\n" + e2.StackTrace);
+                            ErrorLog.getInstance().logInfo("SchedStatus.collectStatusEx() aborting a block of devices\n\n" + e.Source + "\n\n" + e.Message + "\n\n" + e.StackTrace);
                             success = false;
                         }
                         aListLen = 0;
@@ -954,9 +954,9 @@ namespace Obrefen.CWW.CWWLib
                         // logged only, so they cannot hide the original outcome.
                         DeviceInfo.Cleanup();
                     }
-                    catch (Exception e2)
+                    catch (Exception e)
                     {
-                        ErrorLog.getInstance().logInfo(e2.Message);
+                        ErrorLog.getInstance().logInfo(e.Message);
                     }
                 }
                 Device dev = new Device(GS);

@@ -148,19 +148,19 @@ namespace Obrefen.CWW.CWWLib
                 }
 
             }
-            catch( ArgumentException e1 )
+            catch( ArgumentException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysName caught exception.", e1 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysName caught exception.", e );
                 bRet = false;
             }
-            catch( InvalidCastException e2 )
+            catch( InvalidCastException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysName caught exception.", e2 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysName caught exception.", e );
                 bRet = false;
             }
-            catch( NotSupportedException e3 )
+            catch( NotSupportedException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysName caught exception.", e3 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysName caught exception.", e );
                 bRet = false;
             }
 
@@ -232,19 +232,19 @@ namespace Obrefen.CWW.CWWLib
                 }
 
             }
-            catch( ArgumentException e1 )
+            catch( ArgumentException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysLocation caught exception.", e1 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysLocation caught exception.", e );
                 bRet = false;
             }
-            catch( InvalidCastException e2 )
+            catch( InvalidCastException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysLocation caught exception.", e2 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysLocation caught exception.", e );
                 bRet = false;
             }
-            catch( NotSupportedException e3 )
+            catch( NotSupportedException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysLocation caught exception.", e3 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysLocation caught exception.", e );
                 bRet = false;
             }
 
@@ -299,19 +299,19 @@ namespace Obrefen.CWW.CWWLib
                 }
 
             }
-            catch( ArgumentException e1 )
+            catch( ArgumentException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysContact caught exception.", e1 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysContact caught exception.", e );
                 bRet = false;
             }
-            catch( InvalidCastException e2 )
+            catch( InvalidCastException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysContact caught exception.", e2 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysContact caught exception.", e );
                 bRet = false;
             }
-            catch( NotSupportedException e3 )
+            catch( NotSupportedException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysContact caught exception.", e3 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetSysContact caught exception.", e );
                 bRet = false;
             }
 
@@ -363,19 +363,19 @@ namespace Obrefen.CWW.CWWLib
                     bRet = false;
                 }
             }
-            catch( ArgumentException e1 )
+            catch( ArgumentException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleLocked caught exception.", e1 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleLocked caught exception.", e );
                 bRet = false;
             }
-            catch( InvalidCastException e2 )
+            catch( InvalidCastException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleLocked caught exception.", e2 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleLocked caught exception.", e );
                 bRet = false;
             }
-            catch( NotSupportedException e3 )
+            catch( NotSupportedException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleLocked caught exception.", e3 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleLocked caught exception.", e );
                 bRet = false;
             }
 
@@ -432,24 +432,24 @@ namespace Obrefen.CWW.CWWLib
                 }
 
             }
-            catch( ArgumentException e1 )
+            catch( ArgumentException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetCustomerAssetNumber caught exception.", e1 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetCustomerAssetNumber caught exception.", e );
                 bRet = false;
             }
-            catch( InvalidCastException e2 )
+            catch( InvalidCastException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetCustomerAssetNumber caught exception.", e2 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetCustomerAssetNumber caught exception.", e );
                 bRet = false;
             }
-            catch( NotSupportedException e3 )
+            catch( NotSupportedException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetCustomerAssetNumber caught exception.", e3 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetCustomerAssetNumber caught exception.", e );
                 bRet = false;
             }
-            catch( System.Data.SqlClient.SqlException e4 )
+            catch( System.Data.SqlClient.SqlException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetCustomerAssetNumber caught exception.", e4 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetCustomerAssetNumber caught exception.", e );
                 bRet = false;
             }
 
@@ -504,24 +504,24 @@ namespace Obrefen.CWW.CWWLib
                 }
 
             }
-            catch( ArgumentException e1 )
+            catch( ArgumentException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetObrefenAssetNumber caught exception.", e1 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetObrefenAssetNumber caught exception.", e );
                 bRet = false;
             }
-            catch( InvalidCastException e2 )
+            catch( InvalidCastException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetObrefenAssetNumber caught exception.", e2 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetObrefenAssetNumber caught exception.", e );
                 bRet = false;
             }
-            catch( NotSupportedException e3 )
+            catch( NotSupportedException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetObrefenAssetNumber caught exception.", e3 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetObrefenAssetNumber caught exception.", e );
                 bRet = false;
             }
-            catch( System.Data.SqlClient.SqlException e4 )
+            catch( System.Data.SqlClient.SqlException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetObrefenAssetNumber caught exception.", e4 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetObrefenAssetNumber caught exception.", e );
                 bRet = false;
             }
 
@@ -573,24 +573,24 @@ namespace Obrefen.CWW.CWWLib
                 }
 
             }
-            catch( InvalidCastException e1 )
+            catch( InvalidCastException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.rebootOneDevice caught exception.", e1 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.rebootOneDevice caught exception.", e );
                 bRet = false;
             }
-            catch( ArgumentException e2 )
+            catch( ArgumentException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.rebootOneDevice caught exception.", e2 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.rebootOneDevice caught exception.", e );
                 bRet = false;
             }
-            catch( NotSupportedException e3 )
+            catch( NotSupportedException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.rebootOneDevice caught exception.", e3 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.rebootOneDevice caught exception.", e );
                 bRet = false;
             }
-            catch( System.Data.SqlClient.SqlException e4 )
+            catch( System.Data.SqlClient.SqlException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.rebootOneDevice caught exception.", e4 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.rebootOneDevice caught exception.", e );
                 bRet = false;
             }
 
@@ -674,24 +674,24 @@ namespace Obrefen.CWW.CWWLib
                 }
 
             }
-            catch( InvalidCastException e1 )
+            catch( InvalidCastException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.RebootPrinters caught exception.", e1 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.RebootPrinters caught exception.", e );
                 return false;
             }
-            catch( ArgumentException e2 )
+            catch( ArgumentException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.RebootPrinters caught exception.", e2 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.RebootPrinters caught exception.", e );
                 return false;
             }
-            catch( NotSupportedException e3 )
+            catch( NotSupportedException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.RebootPrinters caught exception.", e3 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.RebootPrinters caught exception.", e );
                 return false;
             }
-            catch( System.Data.SqlClient.SqlException e4 )
+            catch( System.Data.SqlClient.SqlException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.RebootPrinters caught exception.", e4 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.RebootPrinters caught exception.", e );
                 return false;
             }
 
@@ -812,45 +812,45 @@ namespace Obrefen.CWW.CWWLib
                 }
 
             }
-            catch( FormatException e1 )
+            catch( FormatException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e1 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e );
                 consoleResult = false;
                 MIBResult = false;
             }
-            catch( OverflowException e2 )
+            catch( OverflowException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e2 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e );
                 consoleResult = false;
                 MIBResult = false;
             }
-            catch( InvalidCastException e3 )
+            catch( InvalidCastException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e3 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e );
                 consoleResult = false;
                 MIBResult = false;
             }
-            catch( ArgumentException e4 )
+            catch( ArgumentException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e4 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e );
                 consoleResult = false;
                 MIBResult = false;
             }
-            catch( NotSupportedException e5 )
+            catch( NotSupportedException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e5 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e );
                 consoleResult = false;
                 MIBResult = false;
             }
-            catch( System.Data.SqlClient.SqlException e6 )
+            catch( System.Data.SqlClient.SqlException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e6 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e );
                 consoleResult = false;
                 MIBResult = false;
             }
-            catch( IndexOutOfRangeException e7 )
+            catch( IndexOutOfRangeException e )
             {
-                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e7 );
+                ErrorLog.getInstance().logError( "SetDeviceProperties.SetConsoleAndMIBLanguage caught exception.", e );
                 consoleResult = false;
                 MIBResult = false;
             }

@@ -258,17 +258,17 @@ namespace Obrefen.CWW.CWWSdk
           {
             isPro = GS.CWWPro;
           }
-          catch(System.ArgumentNullException e1)
+          catch(System.ArgumentNullException e)
           {
-            ErrorLog.getInstance().logError(e1.Message);
+            ErrorLog.getInstance().logError(e.Message);
           }
-          catch(System.ArgumentOutOfRangeException e2)
+          catch(System.ArgumentOutOfRangeException e)
           {
-            ErrorLog.getInstance().logError(e2.Message);
+            ErrorLog.getInstance().logError(e.Message);
           }
-          catch(System.FormatException e3)
+          catch(System.FormatException e)
           {
-            ErrorLog.getInstance().logError(e3.Message);
+            ErrorLog.getInstance().logError(e.Message);
           }
         }
         return isPro;

@@ -108,11 +108,11 @@ namespace Obrefen.EIPDDK.EIPXMLValidator
                 document.LoadXml(strXML);
                 isValid = true;
             }
-            catch (XmlException e1)
+            catch (XmlException e)
             {
                 // A parse failure leaves isValid false, so the tag loop is skipped; the message
                 // from the full validation above stays in the result.
-                e1.ToString();//This is handled in the validateXML method.
+                e.ToString();//This is handled in the validateXML method.
             }
 
             string strValidate = "";
@@ -167,20 +167,20 @@ namespace Obrefen.EIPDDK.EIPXMLValidator
                 m_RespParams.strMessage.Add("Validation complete");
 
             }
-            catch (XmlException e1)
+            catch (XmlException e)
             {
                 m_RespParams.isValid = false;
-                m_RespParams.strMessage.Add(e1.Message);
+                m_RespParams.strMessage.Add(e.Message);
             }
-            catch (XmlSchemaException e2)
+            catch (XmlSchemaException e)
             {
                 m_RespParams.isValid = false;
-                m_RespParams.strMessage.Add(e2.Message);
+                m_RespParams.strMessage.Add(e.Message);
             }
-            catch (System.IO.IOException e3)
+            catch (System.IO.IOException e)
             {
                 m_RespParams.isValid = false;
-                m_RespParams.strMessage.Add(e3.Message);
+                m_RespParams.strMessage.Add(e.Message);
             }
             return m_RespParams;
         }
@@ -247,9 +247,9 @@ namespace Obrefen.EIPDDK.EIPXMLValidator
                 XmlLoaded.LoadXml(XmlData);
                 bLoadedXml = true;
             }
-            catch (XmlException e1)
+            catch (XmlException e)
             {
-                XmlError = e1.Message;
+                XmlError = e.Message;
             }
             return bLoadedXml;
         }

@@ -38,9 +38,9 @@ namespace Obrefen.CWW.CWWLib
                 // are left untouched in the text. Other exceptions propagate to the caller.
                 strEnabledCustom = getEnabledCustomColumns();
             }
-            catch (System.Data.SqlClient.SqlException e1)
+            catch (System.Data.SqlClient.SqlException e)
             {
-                ErrorLog.getInstance().logInfo(e1.Message);
+                ErrorLog.getInstance().logInfo(e.Message);
             }
             //  Icon color
             if (strCustom.IndexOf("%v") > -1 || strCustom.IndexOf("%V") > -1)
