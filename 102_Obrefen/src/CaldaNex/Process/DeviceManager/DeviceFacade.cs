@@ -1500,7 +1500,7 @@ namespace CaldaNex.Process.DeviceManager
         {
             ArrayList chunkedList = new ArrayList();
 
-            int temp = 0;
+            int chunkIndex = 0;
             PrinterDataContainer[] chunk = new PrinterDataContainer[chunkSize];
 
             foreach (PrinterDataContainer item in data)
@@ -1508,14 +1508,14 @@ namespace CaldaNex.Process.DeviceManager
                 // A full chunk is only flushed when the next item arrives, so an exactly full
                 // final chunk is added by the statement after the loop rather than here. This is
                 // why no extra empty chunk appears when the count divides evenly.
-                if (temp == chunkSize)
+                if (chunkIndex == chunkSize)
                 {
-                    temp = 0;
+                    chunkIndex = 0;
                     chunkedList.Add(chunk);
                     chunk = new PrinterDataContainer[chunkSize];
                 }
 
-                chunk[temp++] = item;
+                chunk[chunkIndex++] = item;
             }
 
             // The last chunk is always added, whether it is full, partly full or, for empty input,

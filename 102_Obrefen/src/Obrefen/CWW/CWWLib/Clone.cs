@@ -234,13 +234,13 @@ namespace Obrefen.CWW.CWWLib
 
 				if (arrSysObjectID.Length > 13)
 				{
-					string tmp = "";
+					string truncatedOid = "";
 					for( int i=0; i <= nCount; i++ )
 					{
-						if(i > 0) tmp += ".";
-						tmp += arrSysObjectID[i];
+						if(i > 0) truncatedOid += ".";
+						truncatedOid += arrSysObjectID[i];
 					}
-					return tmp;
+					return truncatedOid;
 				}
 				return sysObjectID;
 			}

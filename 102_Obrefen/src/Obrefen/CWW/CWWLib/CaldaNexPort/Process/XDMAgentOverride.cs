@@ -63,10 +63,10 @@ namespace Obrefen.CWW.CWWLib.CaldaNexPort.Process
                     byte[] response = Common.UnPackageReceivedData(message);
 
                     //Convert the stream into a string.
-                    UTF8Encoding temp = new UTF8Encoding();
+                    UTF8Encoding utf8 = new UTF8Encoding();
                     string hashValue = GetHashcode(response);
 
-                    byte[] header_byte = temp.GetBytes(String.Format(header.ToString(), hashValue,
+                    byte[] header_byte = utf8.GetBytes(String.Format(header.ToString(), hashValue,
                         serviceName, "true", "true",
                         AuthorizationToken, AuthenticationToken,
                         PublisherGuid, SecurityCommon.HttpUtilityHtmlEncode(PublisherName), SoftwareVersion, GlobalSettings.getInstance().gs_XcgURL));
