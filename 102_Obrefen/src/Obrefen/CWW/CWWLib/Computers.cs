@@ -1894,8 +1894,8 @@ namespace Obrefen.CWW.CWWLib
 						return (Obrefen.DotNetLib.Print.OSType)getDBInt32( reader, "c_OSType" );
 				}
 			}
-			// An unreadable or missing row is reported as OS type 0.
-			return (Obrefen.DotNetLib.Print.OSType)0; //unknown
+			// An unreadable or missing row is reported as Unknown.
+			return Obrefen.DotNetLib.Print.OSType.Unknown;
 		}
 
 		public OSArchitectureType getComputerOSArchitectureType( string strServerUNC )
