@@ -122,16 +122,16 @@ namespace CaldaNex.Process
 
 					// Falls back to the last attempt when there has never been a successful
 					// contact; with neither date no alert is sent.
-					object o = AppGlobalSettingsUtils.GetValueForKey("gs_XcgLastCommunication");
-					if ((o != null) && ((string)o != ""))
+					object lastContact = AppGlobalSettingsUtils.GetValueForKey("gs_XcgLastCommunication");
+					if ((lastContact != null) && ((string)lastContact != ""))
 					{
-						date_to_compare = DateTime.Parse((string)o);
+						date_to_compare = DateTime.Parse((string)lastContact);
 					}
 					else
 					{
-						o = AppGlobalSettingsUtils.GetValueForKey("gs_XcgLastAttempt");
-						if ((o != null) && ((string)o != ""))
-							date_to_compare = DateTime.Parse((string)o);
+						lastContact = AppGlobalSettingsUtils.GetValueForKey("gs_XcgLastAttempt");
+						if ((lastContact != null) && ((string)lastContact != ""))
+							date_to_compare = DateTime.Parse((string)lastContact);
 					}
 
 					if (date_to_compare != DateTime.MinValue)

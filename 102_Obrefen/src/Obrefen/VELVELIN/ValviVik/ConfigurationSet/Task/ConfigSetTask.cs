@@ -569,9 +569,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
 			{
 			cmd.CommandType = CommandType.Text;
 			cmd.Connection.Open();
-			object obj =cmd.ExecuteScalar();         
-			if (obj.ToString().Length >0)
-				value = int.Parse(obj.ToString())+1;
+			object maxOrder =cmd.ExecuteScalar();         
+			if (maxOrder.ToString().Length >0)
+				value = int.Parse(maxOrder.ToString())+1;
 			
 			cmd.Connection.Close();
 			}
@@ -604,9 +604,9 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
                 cmd.Parameters.Add("@ConfigSetTaskID", System.Data.SqlDbType.Int).Value = configSetTask.cst_id;
 
                 cmd.Connection.Open();
-                object obj = cmd.ExecuteScalar();
+                object sameNameCount = cmd.ExecuteScalar();
                 // A name is valid only when no other live task has it.
-                if (int.Parse(obj.ToString()) == 0)
+                if (int.Parse(sameNameCount.ToString()) == 0)
                 {
                     retVal = true;
                 }
@@ -825,10 +825,10 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Task
                 cmd.Parameters.Add("@ConfigSetTaskID", System.Data.SqlDbType.Int).Value = configsettaskid;
 
                 cmd.Connection.Open();
-                object obj = cmd.ExecuteScalar();
+                object groupId = cmd.ExecuteScalar();
                 // ExecuteScalar gives null when no row exists, so the result stays -1. When there
                 // are several matching rows, only the first GroupID is returned.
-                if (obj != null) configsettaskgroup = int.Parse(obj.ToString());
+                if (groupId != null) configsettaskgroup = int.Parse(groupId.ToString());
 
                 cmd.Connection.Close();
             }
