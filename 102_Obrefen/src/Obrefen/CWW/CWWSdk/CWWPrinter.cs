@@ -29,7 +29,7 @@ namespace Obrefen.CWW.CWWSdk
         {
             // If no row matches the printer ID, this non-null placeholder is returned, and the
             // string casts in the getters will throw on it.
-            object obj = new object();
+            object value = new object();
 
             DeviceDB db = new DeviceDB(GS.Dsn);
             using (System.Data.IDataReader dr = db.getDeviceByPrinterID(printerID))
@@ -38,10 +38,10 @@ namespace Obrefen.CWW.CWWSdk
                 {
                     // A database NULL comes back as null, so the caller's field stays null and the
                     // next read queries the database again.
-                    obj = (dr.IsDBNull(dr.GetOrdinal(dbColumnName))) ? null : dr[dbColumnName];
+                    value = (dr.IsDBNull(dr.GetOrdinal(dbColumnName))) ? null : dr[dbColumnName];
                 }
             }
-            return obj;
+            return value;
         }
 
         public int PrinterID

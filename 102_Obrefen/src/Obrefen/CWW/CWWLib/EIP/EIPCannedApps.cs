@@ -347,11 +347,11 @@ namespace Obrefen.CWW.CWWLib.EIP
         cmd.Parameters.Add("@HostedUrl", SqlDbType.NVarChar).Value = _HostedUrl;
         cmd.Parameters.Add("@EIPAppType", SqlDbType.Int).Value = _EIPAppType;
         cmd.Connection.Open();
-        Object obj = cmd.ExecuteScalar();
+        Object newId = cmd.ExecuteScalar();
         // Only a non-empty result replaces the id. For example, a new row keyed 42 turns a -1
         // object into EIPCID 42.
-        if (obj.ToString().Length > 0)
-          _EIPCID = Int32.Parse(obj.ToString());
+        if (newId.ToString().Length > 0)
+          _EIPCID = Int32.Parse(newId.ToString());
         cmd.Connection.Close();
       }
     }
