@@ -73,7 +73,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 if (procedure.Name == procedureName || procedure.Owner + "." + procedure.Name == procedureName)
                     return procedure;
             }
-            return (Procedure)null;
+            return null;
         }
 
         public void Serialize(string filename)
@@ -81,7 +81,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             if (File.Exists(filename))
                 File.Delete(filename);
             FileStream fileStream = new FileStream(filename, FileMode.CreateNew, FileAccess.ReadWrite, FileShare.ReadWrite);
-            new XmlSerializer(this.GetType()).Serialize((Stream)fileStream, (object)this);
+            new XmlSerializer(this.GetType()).Serialize(fileStream, this);
             fileStream.Close();
         }
 
@@ -89,7 +89,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
         {
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
             string namespaceName = "Obrefen.CWW.DiscoveryDb.Data.GenericClient";
-            string name = string.Format("{0}.{1}.Procedures.xml", (object)namespaceName, (object)providerInvariantName);
+            string name = string.Format("{0}.{1}.Procedures.xml", namespaceName, providerInvariantName);
             Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(name);
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(DbCommandProvider));
             DbCommandProvider commandProvider = (DbCommandProvider)xmlSerializer.Deserialize(manifestResourceStream);
@@ -152,9 +152,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             string str1 = Utility.ParseSortExpression(columnEnum, orderBy);
             string str2 = string.Empty;
             if (parameters != null && parameters.Count > 0)
-                str2 = string.Format("where {0}", (object)parameters.FilterExpression);
+                str2 = string.Format("where {0}", parameters.FilterExpression);
 
-            procedureBodyFromEmbeddedResource = string.Format(procedureBodyFromEmbeddedResource, (object)str2, (object)str1, (object)start, (object)(start + pageLength));
+            procedureBodyFromEmbeddedResource = string.Format(procedureBodyFromEmbeddedResource, str2, str1, start, start + pageLength);
 
             // Always treat as SQL string, never stored procedure
             return database.GetSqlStringCommand(procedureBodyFromEmbeddedResource);
@@ -248,7 +248,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 if (parameter.Name == paramName)
                     return parameter;
             }
-            return (Parameter)null;
+            return null;
         }
     }
 

@@ -93,7 +93,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDiscoveredBy_Delete", _useStoredProcedure, _providerInvariantName);
 
 			// Set up the command/parameters manually
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, (object)cdb_primKey);			
+			database.AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, cdb_primKey);			
 		    			
 			// result indicator
 			int results = 0;
@@ -167,11 +167,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             }
 
             // Add parameters for any SP's.
-            ((Database)database).AddInParameter(commandWrapper, "@SearchUsingOR", System.Data.DbType.Boolean, isOR );
-            ((Database)database).AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, System.DBNull.Value);
-            ((Database)database).AddInParameter(commandWrapper, "@Cdb_MethodPK", System.Data.DbType.Int32, System.DBNull.Value);
-            ((Database)database).AddInParameter(commandWrapper, "@Cdb_CompRowID", System.Data.DbType.Int32, System.DBNull.Value);
-            ((Database)database).AddInParameter(commandWrapper, "@Cdb_CurrentlyFound", System.Data.DbType.Boolean, System.DBNull.Value);
+            database.AddInParameter(commandWrapper, "@SearchUsingOR", System.Data.DbType.Boolean, isOR );
+            database.AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, System.DBNull.Value);
+            database.AddInParameter(commandWrapper, "@Cdb_MethodPK", System.Data.DbType.Int32, System.DBNull.Value);
+            database.AddInParameter(commandWrapper, "@Cdb_CompRowID", System.Data.DbType.Int32, System.DBNull.Value);
+            database.AddInParameter(commandWrapper, "@Cdb_CurrentlyFound", System.Data.DbType.Boolean, System.DBNull.Value);
             // Splitting on the capitalized keywords happens before lowercasing, so lowercase "and"
             // or "or" stay inside one filter item and that item is rejected below; " AND " inside a
             // value is also split.
@@ -189,19 +189,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 // so "cdb_comprowid = '7'" sets the parameter to "7".
                 if(filterItem.Trim().StartsWith("cdb_primkey ") || filterItem.Trim().StartsWith("cdb_primkey="))
                 {
-                    ((Database)database).SetParameterValue(commandWrapper, "@cdb_primKey", filterItem.Replace("cdb_primkey","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
+                    database.SetParameterValue(commandWrapper, "@cdb_primKey", filterItem.Replace("cdb_primkey","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
                 }
                 else if(filterItem.Trim().StartsWith("cdb_methodpk ") || filterItem.Trim().StartsWith("cdb_methodpk="))
                 {
-                    ((Database)database).SetParameterValue(commandWrapper, "@cdb_MethodPK", filterItem.Replace("cdb_methodpk","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
+                    database.SetParameterValue(commandWrapper, "@cdb_MethodPK", filterItem.Replace("cdb_methodpk","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
                 }
                 else if(filterItem.Trim().StartsWith("cdb_comprowid ") || filterItem.Trim().StartsWith("cdb_comprowid="))
                 {
-                    ((Database)database).SetParameterValue(commandWrapper, "@cdb_CompRowID", filterItem.Replace("cdb_comprowid","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
+                    database.SetParameterValue(commandWrapper, "@cdb_CompRowID", filterItem.Replace("cdb_comprowid","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
                 }
                 else if(filterItem.Trim().StartsWith("cdb_currentlyfound ") || filterItem.Trim().StartsWith("cdb_currentlyfound="))
                 {
-                    ((Database)database).SetParameterValue(commandWrapper, "@cdb_CurrentlyFound", filterItem.Replace("cdb_currentlyfound","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
+                    database.SetParameterValue(commandWrapper, "@cdb_CurrentlyFound", filterItem.Replace("cdb_currentlyfound","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
                 }
                 else if(filterItem.Trim().Length > 0)
                 {
@@ -264,7 +264,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             {
                 foreach(SqlFilterParameter filterParamater in parameters)
                 {
-                    ((Database)database).AddInParameter(commandWrapper, filterParamater.Name, filterParamater.DbType, filterParamater.Value);
+                    database.AddInParameter(commandWrapper, filterParamater.Name, filterParamater.DbType, filterParamater.Value);
                 }
             }                
 
@@ -345,7 +345,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
     			if(reader.NextResult() && reader.Read())
     			{
     				// Get the total rows available
-    				count = (int) reader.GetInt32(0);
+    				count = reader.GetInt32(0);
     			}
             }
 			finally
@@ -380,10 +380,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDiscoveredBy_GetPaged", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
             
             // add parameters that are passed in
-            ((Database)database).AddInParameter(commandWrapper, "@WhereClause", System.Data.DbType.String, whereClause);
-            ((Database)database).AddInParameter(commandWrapper, "@OrderBy", System.Data.DbType.String, orderBy);
-            ((Database)database).AddInParameter(commandWrapper, "@PageIndex", System.Data.DbType.Int32, start);
-            ((Database)database).AddInParameter(commandWrapper, "@PageSize", System.Data.DbType.Int32, pageLength);
+            database.AddInParameter(commandWrapper, "@WhereClause", System.Data.DbType.String, whereClause);
+            database.AddInParameter(commandWrapper, "@OrderBy", System.Data.DbType.String, orderBy);
+            database.AddInParameter(commandWrapper, "@PageIndex", System.Data.DbType.Int32, start);
+            database.AddInParameter(commandWrapper, "@PageSize", System.Data.DbType.Int32, pageLength);
             
             // Execute the query
             IDataReader reader = null;
@@ -420,8 +420,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             // The count query is a separate command with only the where and order parameters, so
             // count reflects all matching rows, not just the page returned.
             commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDiscoveredBy_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
-            ((Database)database).AddInParameter(commandWrapper, "@WhereClause", System.Data.DbType.String, whereClause);
-            ((Database)database).AddInParameter(commandWrapper, "@OrderBy", System.Data.DbType.String, orderBy);
+            database.AddInParameter(commandWrapper, "@WhereClause", System.Data.DbType.String, whereClause);
+            database.AddInParameter(commandWrapper, "@OrderBy", System.Data.DbType.String, orderBy);
             object scalar;
             try
             {
@@ -472,7 +472,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDiscoveredBy_GetByCdb_CompRowID", _useStoredProcedure, _providerInvariantName);
 				
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_CompRowID", System.Data.DbType.Int32, (object) cdb_CompRowID);
+			database.AddInParameter(commandWrapper, "@Cdb_CompRowID", System.Data.DbType.Int32, cdb_CompRowID);
 				
 			IDataReader reader = null;
 
@@ -494,7 +494,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
     			if(reader.NextResult() && reader.Read())
     			{
     				// Get the total rows available
-    				count = (int) reader.GetInt32(0);
+    				count = reader.GetInt32(0);
     			}
             }
 			finally
@@ -531,7 +531,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDiscoveredBy_GetByCdb_MethodPK", _useStoredProcedure, _providerInvariantName);
 				
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_MethodPK", System.Data.DbType.Int32, (object) cdb_MethodPK);
+			database.AddInParameter(commandWrapper, "@Cdb_MethodPK", System.Data.DbType.Int32, cdb_MethodPK);
 				
 			IDataReader reader = null;
 
@@ -553,7 +553,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
     			if(reader.NextResult() && reader.Read())
     			{
     				// Get the total rows available
-    				count = (int) reader.GetInt32(0);
+    				count = reader.GetInt32(0);
     			}
             }
 			finally
@@ -594,7 +594,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDiscoveredBy_GetByCdb_primKey", _useStoredProcedure, _providerInvariantName);
 				
 			// add parameters that are passed in
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, (object) cdb_primKey);
+			database.AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, cdb_primKey);
 				
 			// Execute the query
 			IDataReader reader = null;
@@ -618,7 +618,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				if(reader.NextResult() && reader.Read())
 				{
 					// Get the total rows available
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
             }
 			finally
@@ -746,9 +746,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDiscoveredBy_Insert", _useStoredProcedure, _providerInvariantName);
 				
 			// Set up the command/parameters manually
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_MethodPK", System.Data.DbType.Int32, (object) entity.Cdb_MethodPK);
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_CompRowID", System.Data.DbType.Int32, (object) entity.Cdb_CompRowID);
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_CurrentlyFound", System.Data.DbType.Boolean, (object) entity.Cdb_CurrentlyFound);
+			database.AddInParameter(commandWrapper, "@Cdb_MethodPK", System.Data.DbType.Int32, entity.Cdb_MethodPK);
+			database.AddInParameter(commandWrapper, "@Cdb_CompRowID", System.Data.DbType.Int32, entity.Cdb_CompRowID);
+			database.AddInParameter(commandWrapper, "@Cdb_CurrentlyFound", System.Data.DbType.Boolean, entity.Cdb_CurrentlyFound);
 				
 			// Execute the query
 			int results = 0;
@@ -826,10 +826,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.ComputerDiscoveredBy_Update", _useStoredProcedure, _providerInvariantName);
 
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, (object) entity.Cdb_primKey);			
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_MethodPK", System.Data.DbType.Int32, (object) entity.Cdb_MethodPK);			
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_CompRowID", System.Data.DbType.Int32, (object) entity.Cdb_CompRowID);			
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_CurrentlyFound", System.Data.DbType.Boolean, (object) entity.Cdb_CurrentlyFound);			
+			database.AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, entity.Cdb_primKey);			
+			database.AddInParameter(commandWrapper, "@Cdb_MethodPK", System.Data.DbType.Int32, entity.Cdb_MethodPK);			
+			database.AddInParameter(commandWrapper, "@Cdb_CompRowID", System.Data.DbType.Int32, entity.Cdb_CompRowID);			
+			database.AddInParameter(commandWrapper, "@Cdb_CurrentlyFound", System.Data.DbType.Boolean, entity.Cdb_CurrentlyFound);			
 				
 			int results = 0;
 			
@@ -862,7 +862,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// The row is re-read by key after the update, though the values read are not copied
 			// back to the entity.
 			commandWrapper = DbCommandProvider.GetCommandWrapper(database, "ComputerDiscoveredBy_GetByCdb_primKey", _useStoredProcedure, _providerInvariantName);
-			((Database)database).AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, (object) entity.Cdb_primKey);
+			database.AddInParameter(commandWrapper, "@Cdb_primKey", System.Data.DbType.Int32, entity.Cdb_primKey);
             rdr = (DbDataReader) Utility.ExecuteReader(transactionManager, commandWrapper);
             if (rdr.HasRows)
             {

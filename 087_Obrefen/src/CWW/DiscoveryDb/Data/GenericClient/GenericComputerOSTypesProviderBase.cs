@@ -310,7 +310,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				count = -1;
 				if(reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally

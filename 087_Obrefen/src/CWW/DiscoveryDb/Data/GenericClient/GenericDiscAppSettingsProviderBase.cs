@@ -536,10 +536,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				{
 					DataRow dataRow = dataTable.NewRow();
 					
-					dataRow["da_primKey"] = (object)entity.Da_primKey;
-					dataRow["da_name"] = (object)entity.Da_name;
-					dataRow["da_value"] = (object)entity.Da_value;
-					dataRow["da_type"] = (object)entity.Da_type;
+					dataRow["da_primKey"] = entity.Da_primKey;
+					dataRow["da_name"] = entity.Da_name;
+					dataRow["da_value"] = entity.Da_value;
+					dataRow["da_type"] = entity.Da_type;
 					dataTable.Rows.Add(dataRow);
 					
 				}

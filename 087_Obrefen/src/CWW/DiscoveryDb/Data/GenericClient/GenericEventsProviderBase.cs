@@ -271,11 +271,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				if(transactionManager != null)
 				{
-					reader = (IDataReader) Utility.ExecuteReader(transactionManager, commandWrapper);
+					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
 				}
 				else
 				{
-					reader = (IDataReader) Utility.ExecuteReader(database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 
 				EventsProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);

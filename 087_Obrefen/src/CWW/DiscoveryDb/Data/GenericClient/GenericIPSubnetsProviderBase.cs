@@ -684,10 +684,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			DbCommand commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.IPSubnets_Insert", _useStoredProcedure, _providerInvariantName);
 			
 			// PrimKey is not sent; the database assigns it, and it is read back below.
-			database.AddInParameter(commandWrapper, "@AddressInt", System.Data.DbType.Int64, ((IPSubnetsBase)entity).AddressInt);
-			database.AddInParameter(commandWrapper, "@Address", System.Data.DbType.AnsiString, ((IPSubnetsBase)entity).Address);
-			database.AddInParameter(commandWrapper, "@Mask", System.Data.DbType.AnsiString, ((IPSubnetsBase)entity).Mask);
-			database.AddInParameter(commandWrapper, "@Hopcount", System.Data.DbType.Int32, ((IPSubnetsBase)entity).Hopcount);
+			database.AddInParameter(commandWrapper, "@AddressInt", System.Data.DbType.Int64, entity.AddressInt);
+			database.AddInParameter(commandWrapper, "@Address", System.Data.DbType.AnsiString, entity.Address);
+			database.AddInParameter(commandWrapper, "@Mask", System.Data.DbType.AnsiString, entity.Mask);
+			database.AddInParameter(commandWrapper, "@Hopcount", System.Data.DbType.Int32, entity.Hopcount);
 			
 			// Insert and key read-back must share one transaction for the read-back to see the new
 			// row.
@@ -714,7 +714,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				{
 					identityReader.Read();
 					
-					((IPSubnetsBase)entity).PrimKey = (System.Int32)identityReader["PrimKey"];
+					entity.PrimKey = (System.Int32)identityReader["PrimKey"];
 					
 				}
 				// Closed before Commit, because an open reader would keep the connection busy.
@@ -764,11 +764,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			// PrimKey picks the row, and all other columns are overwritten with the entity's
 			// values.
-			database.AddInParameter(commandWrapper, "@PrimKey", System.Data.DbType.Int32, ((IPSubnetsBase)entity).PrimKey);
-			database.AddInParameter(commandWrapper, "@AddressInt", System.Data.DbType.Int64, ((IPSubnetsBase)entity).AddressInt);
-			database.AddInParameter(commandWrapper, "@Address", System.Data.DbType.AnsiString, ((IPSubnetsBase)entity).Address);
-			database.AddInParameter(commandWrapper, "@Mask", System.Data.DbType.AnsiString, ((IPSubnetsBase)entity).Mask);
-			database.AddInParameter(commandWrapper, "@Hopcount", System.Data.DbType.Int32, ((IPSubnetsBase)entity).Hopcount);
+			database.AddInParameter(commandWrapper, "@PrimKey", System.Data.DbType.Int32, entity.PrimKey);
+			database.AddInParameter(commandWrapper, "@AddressInt", System.Data.DbType.Int64, entity.AddressInt);
+			database.AddInParameter(commandWrapper, "@Address", System.Data.DbType.AnsiString, entity.Address);
+			database.AddInParameter(commandWrapper, "@Mask", System.Data.DbType.AnsiString, entity.Mask);
+			database.AddInParameter(commandWrapper, "@Hopcount", System.Data.DbType.Int32, entity.Hopcount);
 			
 			bool _transactionIsLocal = false;
 			if (transactionManager == null)
@@ -796,7 +796,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                     // Unlike the other calls, this procedure name has no schema prefix. The row is
                     // read and then discarded, so the entity's fields are not changed.
                     DbCommand commandWrapperRefetch = DbCommandProvider.GetCommandWrapper(database, "IPSubnets_GetByPrimKey", _useStoredProcedure, _providerInvariantName);
-                    database.AddInParameter(commandWrapperRefetch, "@PrimKey", System.Data.DbType.Int32, ((IPSubnetsBase)entity).PrimKey);
+                    database.AddInParameter(commandWrapperRefetch, "@PrimKey", System.Data.DbType.Int32, entity.PrimKey);
                     refetchReader = (DbDataReader)Utility.ExecuteReader(transactionManager, commandWrapperRefetch);
                     
                     if (refetchReader.HasRows)

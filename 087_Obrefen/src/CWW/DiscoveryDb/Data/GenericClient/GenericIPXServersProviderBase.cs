@@ -318,7 +318,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				// Get the next result for the count
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally

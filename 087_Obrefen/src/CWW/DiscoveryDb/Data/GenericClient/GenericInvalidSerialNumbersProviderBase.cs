@@ -264,7 +264,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally 
@@ -313,7 +313,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally 
@@ -432,7 +432,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally {if (reader != null) reader.Close();}

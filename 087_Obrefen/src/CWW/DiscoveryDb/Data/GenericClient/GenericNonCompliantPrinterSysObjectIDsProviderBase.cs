@@ -537,7 +537,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			GenericDatabase database = new GenericDatabase(_connectionString, _providerFactory);
 			
 			System.Data.Common.DbCommand dbCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.NonCompliantPrinterSysObjectIDs_Insert", this.UseStoredProcedure, this.ProviderInvariantName);
-			database.AddInParameter(dbCommand, "@SysObjectID", DbType.String, ((NonCompliantPrinterSysObjectIDsBase) entity).SysObjectID);
+			database.AddInParameter(dbCommand, "@SysObjectID", DbType.String, entity.SysObjectID);
 			int results = 0;
 			bool hasCreatedTx = false;
 			if (transactionManager == null)
@@ -557,7 +557,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			if (reader.HasRows)
 			{
 				reader.Read();
-				((NonCompliantPrinterSysObjectIDsBase) entity).PrimKey = (int)reader["PrimKey"];
+				entity.PrimKey = (int)reader["PrimKey"];
 			}
 			reader.Close();
 			
@@ -570,7 +570,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				throw;
 			}
 		
-			((EntityBase)entity).AcceptChanges();
+			entity.AcceptChanges();
 			return System.Convert.ToBoolean(results);
 		}
 		
@@ -597,8 +597,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			GenericDatabase database = new GenericDatabase(_connectionString, _providerFactory);
 				
 			System.Data.Common.DbCommand dbCommand = DbCommandProvider.GetCommandWrapper(database, "dbo.NonCompliantPrinterSysObjectIDs_Update", this.UseStoredProcedure, this.ProviderInvariantName);
-			database.AddInParameter(dbCommand, "@PrimKey", DbType.Int32, ((NonCompliantPrinterSysObjectIDsBase) entity).PrimKey);
-			database.AddInParameter(dbCommand, "@SysObjectID", DbType.String, ((NonCompliantPrinterSysObjectIDsBase) entity).SysObjectID);
+			database.AddInParameter(dbCommand, "@PrimKey", DbType.Int32, entity.PrimKey);
+			database.AddInParameter(dbCommand, "@SysObjectID", DbType.String, entity.SysObjectID);
 			int results = 0;
 			bool hasCreatedTx = false;
 			if (transactionManager == null)
@@ -619,7 +619,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				Obrefen.CWW.DiscoveryDb.Entities.EntityManager.StopTracking(entity.EntityTrackingKey);
 			}
 			System.Data.Common.DbCommand dbNew = DbCommandProvider.GetCommandWrapper(database, "NonCompliantPrinterSysObjectIDs_GetByPrimKey", this.UseStoredProcedure, this.ProviderInvariantName);
-			database.AddInParameter(dbNew, "@PrimKey", DbType.Int32, ((NonCompliantPrinterSysObjectIDsBase) entity).PrimKey);
+			database.AddInParameter(dbNew, "@PrimKey", DbType.Int32, entity.PrimKey);
 			reader = (System.Data.Common.DbDataReader)Utility.ExecuteReader(transactionManager, dbNew);
 			if (reader.HasRows)
 			{
@@ -636,7 +636,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				throw;
 			}
 
-			((EntityBase)entity).AcceptChanges();
+			entity.AcceptChanges();
 			return System.Convert.ToBoolean(results);
 		}
 		#endregion Update Methods

@@ -287,7 +287,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				count = rows.Count;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 
 			}
@@ -338,7 +338,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally

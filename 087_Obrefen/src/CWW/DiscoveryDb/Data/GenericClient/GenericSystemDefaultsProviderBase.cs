@@ -258,7 +258,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				for (int i = 0; i < parameters.Count; i++)
 				{
-					SqlFilterParameter filter = parameters[i] as SqlFilterParameter;
+					SqlFilterParameter filter = parameters[i];
 					database.AddInParameter(commandWrapper, filter.Name, filter.DbType, filter.Value);
 				}
 			}
@@ -285,7 +285,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally
@@ -332,7 +332,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally
@@ -416,7 +416,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				object count_temp = Utility.ExecuteScalar(transactionManager, commandCount);
 				// The scalar result is converted, so the count query may return any numeric type that
 				// can be converted to Int32.
-				count = (int) System.Convert.ToInt32(count_temp);
+				count = System.Convert.ToInt32(count_temp);
 				if (mustCommit) transactionManager.Commit();
 			}
 			catch(System.Exception)
@@ -466,7 +466,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally
@@ -522,7 +522,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally

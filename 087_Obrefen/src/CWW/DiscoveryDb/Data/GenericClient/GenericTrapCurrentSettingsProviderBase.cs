@@ -233,7 +233,7 @@ using System.Data.Common;
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 			}
@@ -292,7 +292,7 @@ using System.Data.Common;
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 			}
@@ -343,7 +343,7 @@ using System.Data.Common;
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 			}
@@ -469,7 +469,7 @@ using System.Data.Common;
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 			}

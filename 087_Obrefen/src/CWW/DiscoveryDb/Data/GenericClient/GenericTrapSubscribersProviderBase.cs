@@ -648,7 +648,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// DataException.
 			if (rows.Count == 1)
 			{
-				return rows[0] as Entities.TrapSubscribers;
+				return rows[0];
 			} 
 			else if (rows.Count == 0)
 			{

@@ -747,13 +747,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					DataRow row = tmp.NewRow();
 						
 					//[PrimKey]
-					row["PrimKey"] = (System.Int32) c.PrimKey;
+					row["PrimKey"] = c.PrimKey;
 
 					//[MethodPK]
-					row["MethodPK"] = (System.Int32) c.MethodPK;
+					row["MethodPK"] = c.MethodPK;
 
 					//[SweepSettingPK]
-					row["SweepSettingPK"] = (System.Int32) c.SweepSettingPK;
+					row["SweepSettingPK"] = c.SweepSettingPK;
 
 					tmp.Rows.Add(row);	   						
 				}

@@ -290,7 +290,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally
@@ -407,7 +407,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			}
 			finally
