@@ -137,7 +137,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			try
 			{
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				entity = (CommunityStrings) ConnectionScope.Current.DataProvider.CommunityStringsProvider.GetByPrimKey(transactionManager, primKey, start, pageLength, out totalCount);
+				entity = ConnectionScope.Current.DataProvider.CommunityStringsProvider.GetByPrimKey(transactionManager, primKey, start, pageLength, out totalCount);
 			}
 			catch (Exception ex)
 			{

@@ -405,7 +405,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction();
 				
 				// Call the Provider to perform the Insert
-				success = ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Insert(tm as TransactionManager, entity);
+				success = ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Insert(tm, entity);
 
 
 				// Commit transaction only if we're not participating in an outside transaction
@@ -457,7 +457,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction();
 				
 				// Call the Provider to perform the Insert
-				ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Insert(tm as TransactionManager, entityCollection);
+				ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Insert(tm, entityCollection);
 
 
 				// Commit transaction only if we're not participating in an outside transaction
@@ -508,7 +508,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction();
 				
 				// Call the Provider to perform the update
-				success = ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Update(tm as TransactionManager, entity);
+				success = ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Update(tm, entity);
 
 
 				// Commit transaction only if we're not participating in an outside transaction
@@ -552,7 +552,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction();
 				
 				// Call the Provider to perform the update
-				ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Update(tm as TransactionManager, entityCollection);
+				ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Update(tm, entityCollection);
 
 
 				// Commit transaction only if we're not participating in an outside transaction
@@ -599,7 +599,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction();
 				
 				// Call the Provider to perform the update
-				ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Save(tm as TransactionManager, entity);
+				ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Save(tm, entity);
 
 
 				// Commit transaction only if we're not participating in an outside transaction
@@ -646,7 +646,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction();
 				
 				// Call the Provider to perform the update
-				ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Save(tm as TransactionManager, entityCollection);
+				ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Save(tm, entityCollection);
 
 
 				// Commit transaction only if we're not participating in an outside transaction
@@ -692,7 +692,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction();
 				
 				// Call the Provider to perform the delete
-				success = ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Delete(tm as TransactionManager, entity);
+				success = ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Delete(tm, entity);
 
 
 				// Commit transaction only if we're not participating in an outside transaction
@@ -735,7 +735,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction();
 				
 				// Call the Provider to perform the delete
-				ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Delete(tm as TransactionManager, entityCollection);
+				ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Delete(tm, entityCollection);
 
 
 				// Commit transaction only if we're not participating in an outside transaction
@@ -789,7 +789,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction();
 				
 				// Call the Provider to perform the delete
-				success = ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Delete(tm as TransactionManager, portNumber);
+				success = ConnectionScope.Current.DataProvider.IANAPortInfoProvider.Delete(tm, portNumber);
 
 
 				// Commit transaction only if we're not participating in an outside transaction

@@ -964,7 +964,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<InvalidSerialNumbers> entityCollection)
 		{
-			((ServiceBaseCore<InvalidSerialNumbers, InvalidSerialNumbersKey>)this).DeepLoad(entityCollection,false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			this.DeepLoad(entityCollection,false, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 
 		/// <summary>
@@ -979,7 +979,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<InvalidSerialNumbers> entityCollection, bool deep)
 		{
-			((ServiceBaseCore<InvalidSerialNumbers, InvalidSerialNumbersKey>)this).DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
+			this.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren, System.Type.EmptyTypes);
 		}
 
 		/// <summary>

@@ -623,7 +623,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		public bool Delete(ModelCapabilityKey key)
 		{
 			// Deletes by ID alone, so no entity validation takes place; key must not be null.
-			return Delete((int)key.ModelCapabilityID);
+			return Delete(key.ModelCapabilityID);
 		}
 
         ///<summary>

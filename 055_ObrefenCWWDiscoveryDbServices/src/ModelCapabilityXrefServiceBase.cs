@@ -615,7 +615,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			// rejects the entire batch, and the errors are gathered from every entity in the list.
 			if(!entityCollection.IsValid)
 			{
-				throw new EntityNotValidException((IList)entityCollection, "Insert", DomainUtil.GetErrorsFromList<ModelCapabilityXref>(entityCollection));
+				throw new EntityNotValidException(entityCollection, "Insert", DomainUtil.GetErrorsFromList<ModelCapabilityXref>(entityCollection));
 			}
 
 			TransactionManager transactionManager = null;
@@ -720,7 +720,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			
 			if(!entityCollection.IsValid)
 			{
-				throw new EntityNotValidException((IList)entityCollection, "Update", DomainUtil.GetErrorsFromList<ModelCapabilityXref>(entityCollection));
+				throw new EntityNotValidException(entityCollection, "Update", DomainUtil.GetErrorsFromList<ModelCapabilityXref>(entityCollection));
 			}
 			
 			TransactionManager transactionManager = null;			
@@ -816,7 +816,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			SecurityContext.IsAuthorized("Save");
 			if(!entityCollection.IsValid)
 			{
-				throw new EntityNotValidException((IList)entityCollection, "Save", DomainUtil.GetErrorsFromList<ModelCapabilityXref>(entityCollection));
+				throw new EntityNotValidException(entityCollection, "Save", DomainUtil.GetErrorsFromList<ModelCapabilityXref>(entityCollection));
 			}
 			
 			TransactionManager transactionManager = null;						
@@ -918,7 +918,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			// stops the batch from starting.
 			if(!entityCollection.IsValid)
 			{
-				throw new EntityNotValidException((IList)entityCollection, "Delete", DomainUtil.GetErrorsFromList<ModelCapabilityXref>(entityCollection));
+				throw new EntityNotValidException(entityCollection, "Delete", DomainUtil.GetErrorsFromList<ModelCapabilityXref>(entityCollection));
 			}
 			
 			TransactionManager transactionManager = null;			
@@ -1294,7 +1294,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			{
 				// The exception carries no per-entity errors here, unlike the other list
 				// operations.
-				throw new EntityNotValidException((IList)entityCollection, "DeepSave");
+				throw new EntityNotValidException(entityCollection, "DeepSave");
 			}
 			bool returnValue = false;
 			

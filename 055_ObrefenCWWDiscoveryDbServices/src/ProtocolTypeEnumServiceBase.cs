@@ -449,9 +449,9 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			// The cast to EntityBaseCore throws InvalidCastException for an entity not derived
 			// from it, and a null entity throws NullReferenceException, both before the try block
 			// and so outside the exception policy.
-			if (!((EntityBaseCore)entity).IsValid)
+			if (!entity.IsValid)
 			{
-			    throw new Obrefen.CWW.DiscoveryDb.Entities.EntityNotValidException(entity, "Insert", ((EntityBaseCore)entity).Error);
+			    throw new Obrefen.CWW.DiscoveryDb.Entities.EntityNotValidException(entity, "Insert", entity.Error);
 			}
 			TransactionManager tm = null;
 			
@@ -494,9 +494,9 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		public override bool Update(ProtocolTypeEnum entity)
 		{
 			SecurityContext.IsAuthorized("Update");
-			if (!((EntityBaseCore)entity).IsValid)
+			if (!entity.IsValid)
 			{
-				throw new Obrefen.CWW.DiscoveryDb.Entities.EntityNotValidException(entity, "Update", ((EntityBaseCore)entity).Error);
+				throw new Obrefen.CWW.DiscoveryDb.Entities.EntityNotValidException(entity, "Update", entity.Error);
 			}
 			TransactionManager tm = null;
 			bool result = false;
@@ -568,9 +568,9 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		public override ProtocolTypeEnum Save(ProtocolTypeEnum entity)
 		{
 			SecurityContext.IsAuthorized("Save");
-			if (!((EntityBaseCore)entity).IsValid)
+			if (!entity.IsValid)
 			{
-				throw new Obrefen.CWW.DiscoveryDb.Entities.EntityNotValidException(entity, "Save", ((EntityBaseCore)entity).Error);
+				throw new Obrefen.CWW.DiscoveryDb.Entities.EntityNotValidException(entity, "Save", entity.Error);
 			}
 			TransactionManager tm = null;
 			try
@@ -647,9 +647,9 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 			SecurityContext.IsAuthorized("Delete");
 			// Delete also requires the entity to pass validation, so an entity with invalid field
 			// values cannot be deleted through this overload; Delete(int) has no such check.
-			if (!((EntityBaseCore)entity).IsValid)
+			if (!entity.IsValid)
 			{
-			    throw new Obrefen.CWW.DiscoveryDb.Entities.EntityNotValidException(entity, "Delete", ((EntityBaseCore)entity).Error);
+			    throw new Obrefen.CWW.DiscoveryDb.Entities.EntityNotValidException(entity, "Delete", entity.Error);
 			}
 			TransactionManager tm = null;
 			bool result = false;
@@ -900,7 +900,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		public override bool DeepSave(ProtocolTypeEnum entity, DeepSaveType deepSaveType, params System.Type[] childTypes)
 		{
 			SecurityContext.IsAuthorized("DeepSave");
-			if (!((EntityBaseCore)entity).IsValid)
+			if (!entity.IsValid)
 			{
 			    // Unlike Save, no error text is passed to the exception, so the entity's Error
 			    // message is not carried in it.

@@ -542,7 +542,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services
                             entity.PrimKey = -1;
                         }
 
-                        entity.SwpRanIPStartInt = ((System.Net.IPAddress)addr.IpAddress).GetAddressBytes();
+                        entity.SwpRanIPStartInt = addr.IpAddress.GetAddressBytes();
                         entity.SwpRanIPStart = addr.ToString();
                         entity.SwpRanIPEnd = string.Empty;
 
@@ -578,10 +578,10 @@ namespace Obrefen.CWW.DiscoveryDb.Services
                         }
 
 
-                        entity.SwpRanIPStartInt = ((System.Net.IPAddress)addr.IpRange.StartIpAddress).GetAddressBytes();
+                        entity.SwpRanIPStartInt = addr.IpRange.StartIpAddress.GetAddressBytes();
                         entity.SwpRanIPStart = addr.IpRange.StartIpAddress.ToString();
                         entity.SwpRanIPEnd = addr.IpRange.EndIpAddress.ToString();
-                        if (((System.Net.IPAddress)addr.IpRange.StartIpAddress).AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                        if (addr.IpRange.StartIpAddress.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
                         {
                             if (addr.IpRange.StartIpAddress.Mask != null)
                                 entity.SwpRanIPMask = addr.IpRange.StartIpAddress.Mask.ToString();
