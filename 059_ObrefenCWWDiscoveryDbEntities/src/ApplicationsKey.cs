@@ -113,7 +113,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			   this.PrimKey = 
 			   	 (values["PrimKey"] != null)
 				? (int) EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32))
-			    : (int) 0;
+			    : 0;
 		    }
 		} //End Load
 

@@ -106,7 +106,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null PrimKey entry sets the key to 0 rather than leaving the old
 				// value, and any other entries are ignored.
-				this.PrimKey = (values["PrimKey"] != null ? (System.Int32) EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32)) : (int)0);
+				this.PrimKey = (values["PrimKey"] != null ? (System.Int32) EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32)) : 0);
 			}
 		}
 		

@@ -484,7 +484,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public virtual CommunityStrings DeepCopy()
 		{
-			return (EntityHelper.Clone(this as CommunityStrings) as CommunityStrings);
+			return EntityHelper.Clone(this as CommunityStrings);
 		}
 		#endregion	
 		

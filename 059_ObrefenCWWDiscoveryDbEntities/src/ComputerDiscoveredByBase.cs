@@ -853,7 +853,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			// Invariant culture keeps the output the same on every machine; the type name is
 			// printed first, followed by one line per column.
-			return string.Format((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture,
+			return string.Format(System.Globalization.CultureInfo.InvariantCulture,
 				"{5}{4}" + 
 				"- Cdb_primKey: {0}{4}" +
 				"- Cdb_MethodPK: {1}{4}" +

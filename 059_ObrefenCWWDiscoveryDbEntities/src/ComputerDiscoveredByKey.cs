@@ -111,7 +111,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			
 			// A missing or null "Cdb_primKey" entry resets the key to zero instead of leaving the
 			// old value.
-			this.Cdb_primKey = (values["Cdb_primKey"] != null) ? (int) EntityUtil.ChangeType(values["Cdb_primKey"], typeof(int)) : (int) 0;					
+			this.Cdb_primKey = (values["Cdb_primKey"] != null) ? (int) EntityUtil.ChangeType(values["Cdb_primKey"], typeof(int)) : 0;					
 		}
 
 		/// <summary>

@@ -89,7 +89,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null entry loads as 0. Any other value is converted to int, which
 				// throws if it cannot be converted.
-				this.Ds_DomStatusCode = values["Ds_DomStatusCode"] != null ? (int)EntityUtil.ChangeType(values["Ds_DomStatusCode"], typeof(int)) : (int)0;
+				this.Ds_DomStatusCode = values["Ds_DomStatusCode"] != null ? (int)EntityUtil.ChangeType(values["Ds_DomStatusCode"], typeof(int)) : 0;
 			}
 		}
 

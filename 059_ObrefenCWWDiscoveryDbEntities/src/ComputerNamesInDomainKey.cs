@@ -97,7 +97,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				return;
 
 			// A missing or null entry sets the key to 0 rather than leaving it unchanged.
-			this.Cnd_PrimKey = values["Cnd_PrimKey"] != null ? (System.Int32)EntityUtil.ChangeType(values["Cnd_PrimKey"], typeof(System.Int32)) : (int)0;
+			this.Cnd_PrimKey = values["Cnd_PrimKey"] != null ? (System.Int32)EntityUtil.ChangeType(values["Cnd_PrimKey"], typeof(System.Int32)) : 0;
 		}
 		
 		///<summary>

@@ -639,7 +639,7 @@ if (false
 		{
 			if (disposing)
 			{
-				EventHandler handler = (EventHandler)this.Disposed;
+				EventHandler handler = this.Disposed;
 				if (handler != null)
 					handler(this, EventArgs.Empty);
 			}

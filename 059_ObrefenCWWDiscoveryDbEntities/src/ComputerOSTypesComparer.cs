@@ -112,7 +112,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			this.Entity = entity;
 			if(entity != null)
 			{
-				this.os_OSTypeID=(int)entity.Os_OSTypeID;				
+				this.os_OSTypeID=entity.Os_OSTypeID;				
 			}
 		}
 

@@ -500,7 +500,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public virtual DeviceTypes DeepCopy()
 		{
-			return (EntityHelper.Clone(this as DeviceTypes) as DeviceTypes);
+			return EntityHelper.Clone(this as DeviceTypes);
 		}
 		#endregion	
 		

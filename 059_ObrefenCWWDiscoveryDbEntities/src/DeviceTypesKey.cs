@@ -89,7 +89,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null entry loads as 0; otherwise it is converted to Int32 and
 				// passes through the setter.
-				Dt_DevType = (values["Dt_DevType"] != null) ? ((System.Int32)EntityUtil.ChangeType(values["Dt_DevType"], typeof(System.Int32))) : (int)0;
+				Dt_DevType = (values["Dt_DevType"] != null) ? ((System.Int32)EntityUtil.ChangeType(values["Dt_DevType"], typeof(System.Int32))) : 0;
 			}
 		}
 

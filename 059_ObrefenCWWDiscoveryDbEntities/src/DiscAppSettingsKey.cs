@@ -91,7 +91,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			if ( values != null)
 			{
 				// A missing or null entry sets the key to 0 instead of leaving it unchanged.
-				this.Da_primKey = (values["Da_primKey"] != null) ? (System.Int32)EntityUtil.ChangeType(values["Da_primKey"], typeof(System.Int32)) : (int)0;
+				this.Da_primKey = (values["Da_primKey"] != null) ? (System.Int32)EntityUtil.ChangeType(values["Da_primKey"], typeof(System.Int32)) : 0;
 			}
 		}
 

@@ -94,7 +94,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				// A missing or null entry loads as row number 0 instead of failing. Because this
 				// goes through the property setter, loading also overwrites the row number on any
 				// attached entity.
-				this.Co_CompRowID = values["Co_CompRowID"] != null ? (System.Int32) EntityUtil.ChangeType(values["Co_CompRowID"], typeof(System.Int32)) : (int)0;
+				this.Co_CompRowID = values["Co_CompRowID"] != null ? (System.Int32) EntityUtil.ChangeType(values["Co_CompRowID"], typeof(System.Int32)) : 0;
 			}
 		}
 

@@ -111,7 +111,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			
 			// A missing or null "PrimKey" entry resets the key to zero instead of leaving the old
 			// value.
-			this.PrimKey = (values["PrimKey"] != null) ? (int) EntityUtil.ChangeType(values["PrimKey"], typeof(int)) : (int) 0;					
+			this.PrimKey = (values["PrimKey"] != null) ? (int) EntityUtil.ChangeType(values["PrimKey"], typeof(int)) : 0;					
 		}
 
 		/// <summary>

@@ -567,7 +567,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public virtual DiscoveryTypeSettings DeepCopy()
 		{		
-			return EntityHelper.Clone(this as DiscoveryTypeSettings) as DiscoveryTypeSettings;
+			return EntityHelper.Clone(this as DiscoveryTypeSettings);
 		}
 		#endregion
 

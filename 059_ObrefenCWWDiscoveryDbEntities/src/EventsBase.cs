@@ -704,7 +704,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <returns>Events</returns>	
 		public object Clone()
 		{
-			return this.Copy() as Events;
+			return this.Copy();
 		}
 		
         /// <summary>
@@ -730,7 +730,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
         public virtual Events DeepCopy()
         {
 	        // EntityHelper.Clone does the work for this copy. Copy above sets the fields by hand.
-	        return Obrefen.CWW.DiscoveryDb.Entities.EntityHelper.Clone(this as Events) as Events;
+	        return Obrefen.CWW.DiscoveryDb.Entities.EntityHelper.Clone(this as Events);
         }
         #endregion
         

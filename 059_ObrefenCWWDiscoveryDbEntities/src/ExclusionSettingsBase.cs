@@ -747,7 +747,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public override void CancelChanges()
 		{
-			IEditableObject obj = this as IEditableObject;
+			IEditableObject obj = this;
 			obj.CancelEdit();
 			// CancelEdit may have restored the backup first, but the original data then replaces
 			// it. If AcceptChanges has never run, there is no original data and the current data is kept.

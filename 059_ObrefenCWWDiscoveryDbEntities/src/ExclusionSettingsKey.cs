@@ -128,7 +128,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				// entity. A null dictionary leaves the key unchanged.
 				this.PrimKey = values["PrimKey"] != null
 					? ( int )EntityUtil.ChangeType(values["PrimKey"], typeof(int))
-					: (int) 0;
+					: 0;
 			}
 		}
 		#endregion

@@ -975,7 +975,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null "PrimKey" entry loads as 0; other values are converted and may
 				// throw on a wrong type or an out-of-range value.
-				PrimKey = values["PrimKey"] != null ? (System.Int32) EntityUtil.ChangeType(values["PrimKey"], typeof (System.Int32)) : (int)0;
+				PrimKey = values["PrimKey"] != null ? (System.Int32) EntityUtil.ChangeType(values["PrimKey"], typeof (System.Int32)) : 0;
 			}
 		}
 			#endregion

@@ -1374,7 +1374,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null PrimKey entry loads as 0. Other values are converted to int
 				// before assignment, and the assignment also writes through to a bound entity.
-				PrimKey = (values["PrimKey"] != null) ? ( (int)EntityUtil.ChangeType(values["PrimKey"], typeof(int)) ) : (int)0;
+				PrimKey = (values["PrimKey"] != null) ? ( (int)EntityUtil.ChangeType(values["PrimKey"], typeof(int)) ) : 0;
 			}
 		}
 		

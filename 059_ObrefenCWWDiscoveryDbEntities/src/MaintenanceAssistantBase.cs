@@ -1049,7 +1049,7 @@ Environment.NewLine, this.GetType());
 				// A missing or null entry loads 0; any other value is converted to Int32 and may
 				// throw if it cannot be converted.
 				this.DiscoveryDataFK = values["DiscoveryDataFK"] != null ? 
-					(System.Int32)EntityUtil.ChangeType(values["DiscoveryDataFK"], typeof(System.Int32)) : (int)0;
+					(System.Int32)EntityUtil.ChangeType(values["DiscoveryDataFK"], typeof(System.Int32)) : 0;
 			}
 		}
 		

@@ -1439,11 +1439,11 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			/// <summary>
 			/// m_manufacturerID
 			/// </summary>
-			public System.Int32 M_manufacturerID = (int)0;
+			public System.Int32 M_manufacturerID = 0;
 			/// <summary>
 			/// m_manufacturerID
 			/// </summary>
-			public System.Int32 OriginalM_manufacturerID = (int)0;
+			public System.Int32 OriginalM_manufacturerID = 0;
 			/// <summary>
 			/// m_manufacturerName
 			/// </summary>
@@ -1451,67 +1451,67 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			/// <summary>
 			/// m_ref1Name
 			/// </summary>
-			public System.String M_ref1Name = (string)null;
+			public System.String M_ref1Name = null;
 			/// <summary>
 			/// m_ref1URL
 			/// </summary>
-			public System.String M_ref1URL = (string)null;
+			public System.String M_ref1URL = null;
 			/// <summary>
 			/// m_ref1Desc
 			/// </summary>
-			public System.String M_ref1Desc = (string)null;
+			public System.String M_ref1Desc = null;
 			/// <summary>
 			/// m_ref2Name
 			/// </summary>
-			public System.String M_ref2Name = (string)null;
+			public System.String M_ref2Name = null;
 			/// <summary>
 			/// m_ref2URL
 			/// </summary>
-			public System.String M_ref2URL = (string)null;
+			public System.String M_ref2URL = null;
 			/// <summary>
 			/// m_ref2Desc
 			/// </summary>
-			public System.String M_ref2Desc = (string)null;
+			public System.String M_ref2Desc = null;
 			/// <summary>
 			/// m_ref3Name
 			/// </summary>
-			public System.String M_ref3Name = (string)null;
+			public System.String M_ref3Name = null;
 			/// <summary>
 			/// m_ref3URL
 			/// </summary>
-			public System.String M_ref3URL = (string)null;
+			public System.String M_ref3URL = null;
 			/// <summary>
 			/// m_ref3Desc
 			/// </summary>
-			public System.String M_ref3Desc = (string)null;
+			public System.String M_ref3Desc = null;
 			/// <summary>
 			/// m_ref4Name
 			/// </summary>
-			public System.String M_ref4Name = (string)null;
+			public System.String M_ref4Name = null;
 			/// <summary>
 			/// m_ref4URL
 			/// </summary>
-			public System.String M_ref4URL = (string)null;
+			public System.String M_ref4URL = null;
 			/// <summary>
 			/// m_ref4Desc
 			/// </summary>
-			public System.String M_ref4Desc = (string)null;
+			public System.String M_ref4Desc = null;
 			/// <summary>
 			/// m_ref5Name
 			/// </summary>
-			public System.String M_ref5Name = (string)null;
+			public System.String M_ref5Name = null;
 			/// <summary>
 			/// m_ref5URL
 			/// </summary>
-			public System.String M_ref5URL = (string)null;
+			public System.String M_ref5URL = null;
 			/// <summary>
 			/// m_ref5Desc
 			/// </summary>
-			public System.String M_ref5Desc = (string)null;
+			public System.String M_ref5Desc = null;
 			/// <summary>
 			/// m_siteURL
 			/// </summary>
-			public System.String M_siteURL = (string)null;
+			public System.String M_siteURL = null;
             private TList<DiscoveryData> discoveryDataManufacturer;
 
             #endregion

@@ -99,7 +99,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				// A missing or null "M_manufacturerID" entry resets the key to 0 rather than
 				// leaving the old value; the setter also pushes the value into the attached
 				// entity.
-				this.M_manufacturerID = ( values["M_manufacturerID"] != null ? (System.Int32) EntityUtil.ChangeType(values["M_manufacturerID"], typeof(System.Int32)) : (int)0);
+				this.M_manufacturerID = ( values["M_manufacturerID"] != null ? (System.Int32) EntityUtil.ChangeType(values["M_manufacturerID"], typeof(System.Int32)) : 0);
 			}
 		}
 		

@@ -41,7 +41,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 
 			public string MethodName = "";
 
-			public int MethodType = (int)0;
+			public int MethodType = 0;
 
 			public string TypeName = string.Empty;
 
@@ -55,7 +55,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 
 			public int HopCount = -1;
 
-			public int PrintersAndComputers = (int)0;
+			public int PrintersAndComputers = 0;
 
 			public bool DetailedCompProp = false;
 
@@ -71,7 +71,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 
 			public bool PortScan = false;
 
-			public bool IsDiscoveryReadOnly = (bool)false;
+			public bool IsDiscoveryReadOnly = false;
 
 			public string Comment = "";
 
@@ -1848,7 +1848,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <returns>A new object that is a copy of this instance.</returns>
 		public object Clone()
 		{
-			return (this.Copy() as object);
+			return this.Copy();
 		}
 		
 		#endregion
@@ -1917,7 +1917,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			// A deep copy is left to EntityHelper. Copy, by contrast, shares nothing but the
 			// scalar values.
-			return EntityHelper.Clone(this as MethodSettings) as MethodSettings;
+			return EntityHelper.Clone(this as MethodSettings);
 		}
 		#endregion
 		
@@ -2040,7 +2040,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			// differ. Two nulls count as equal.
 			if (Object1.ImportDate == null ^ Object2.ImportDate == null ||
 				Object1.ImportDate != null && Object2.ImportDate != null &&
-				((Nullable<System.DateTime>)Object1.ImportDate).GetValueOrDefault() != ((Nullable<System.DateTime>)Object2.ImportDate).GetValueOrDefault())
+				Object1.ImportDate.GetValueOrDefault() != Object2.ImportDate.GetValueOrDefault())
 			{
 				___equals = false;
 			}

@@ -92,7 +92,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null "PrimKey" entry loads as 0; a present value is converted to
 				// Int32 and goes through the property setter, so a linked entity is updated too.
-				PrimKey = (values["PrimKey"] != null) ? ((System.Int32)EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32))) : (int)0;
+				PrimKey = (values["PrimKey"] != null) ? ((System.Int32)EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32))) : 0;
 			}
 		}
 

@@ -112,7 +112,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null "PrimKey" entry sets the key to 0; other values are converted
 				// to Int32 and go through the setter, so a bound entity is updated too.
-				this.PrimKey = values["PrimKey"] != null? (System.Int32)EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32)): (int)0; 			}
+				this.PrimKey = values["PrimKey"] != null? (System.Int32)EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32)): 0; 			}
 		}
 		
 		public override System.Collections.IDictionary ToDictionary()

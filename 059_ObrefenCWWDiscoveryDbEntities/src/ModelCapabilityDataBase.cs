@@ -862,7 +862,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	{
 		#region Private/Protected Variables
 		private ModelCapabilityDataBase _entity;
-		private int modelCapabilityDataID = (int)0;
+		private int modelCapabilityDataID = 0;
 		#endregion
 		
 		#region Constructors
@@ -949,7 +949,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
   		if (values != null)
 		{
 			// A missing or null entry loads as 0 and is also written into any bound entity.
-			ModelCapabilityDataID = (values["ModelCapabilityDataID"] != null) ? (int)EntityUtil.ChangeType(values["ModelCapabilityDataID"], typeof(int)) : (int)0;
+			ModelCapabilityDataID = (values["ModelCapabilityDataID"] != null) ? (int)EntityUtil.ChangeType(values["ModelCapabilityDataID"], typeof(int)) : 0;
 			
 		}
 		

@@ -103,7 +103,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
  				// A missing or null value is loaded as 0, and any other value is converted to
  				// Int32 by EntityUtil.ChangeType.
- 				ModelCapabilityDataXferID = values["ModelCapabilityDataXferID"] != null ? (System.Int32)EntityUtil.ChangeType(values["ModelCapabilityDataXferID"], typeof(System.Int32)) : (int)0;
+ 				ModelCapabilityDataXferID = values["ModelCapabilityDataXferID"] != null ? (System.Int32)EntityUtil.ChangeType(values["ModelCapabilityDataXferID"], typeof(System.Int32)) : 0;
 			}
 		}
 		

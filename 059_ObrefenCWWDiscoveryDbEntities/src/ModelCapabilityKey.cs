@@ -97,7 +97,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
             
             // A missing or null entry loads as 0, and a bound entity receives the new ID and marks
             // itself Changed if it was Unchanged.
-            this.ModelCapabilityID = values["ModelCapabilityID"] != null ? (int) EntityUtil.ChangeType(values["ModelCapabilityID"], typeof(int)) : (int)0;
+            this.ModelCapabilityID = values["ModelCapabilityID"] != null ? (int) EntityUtil.ChangeType(values["ModelCapabilityID"], typeof(int)) : 0;
         }
 
         /// <summary>

@@ -39,11 +39,11 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			/// assigned; the Original* fields hold the values last accepted, used by
 			/// IsPropertyChanged and HasDataChanged.
 			/// </summary>
-			public int ModelID = (int)0;
-			public int OriginalModelID = (int)0;
+			public int ModelID = 0;
+			public int OriginalModelID = 0;
 			
-			public int ModelCapabilityDataXferID = (int)0;
-			public int OriginalModelCapabilityDataXferID = (int)0;
+			public int ModelCapabilityDataXferID = 0;
+			public int OriginalModelCapabilityDataXferID = 0;
 			
 			#endregion
 			
@@ -657,7 +657,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 	
 		public virtual ModelCapabilityXref DeepCopy()
 		{
-			return Obrefen.CWW.DiscoveryDb.Entities.EntityHelper.Clone(this as ModelCapabilityXref) as Obrefen.CWW.DiscoveryDb.Entities.ModelCapabilityXref;		
+			return Obrefen.CWW.DiscoveryDb.Entities.EntityHelper.Clone(this as ModelCapabilityXref);		
 		}
 				
 		
@@ -1075,8 +1075,8 @@ public class ModelCapabilityXrefKey : EntityKeyBase
 			
 			// A missing or null entry becomes 0 rather than throwing; values that are present are
 			// converted, so numeric strings or other numeric types work.
-			ModelID = (values["ModelID"] != null)?(int)EntityUtil.ChangeType(values["ModelID"], typeof(int)):(int)0;
-			ModelCapabilityDataXferID = (values["ModelCapabilityDataXferID"] != null)?(int)EntityUtil.ChangeType(values["ModelCapabilityDataXferID"], typeof(int)):(int)0;
+			ModelID = (values["ModelID"] != null)?(int)EntityUtil.ChangeType(values["ModelID"], typeof(int)): 0;
+			ModelCapabilityDataXferID = (values["ModelCapabilityDataXferID"] != null)?(int)EntityUtil.ChangeType(values["ModelCapabilityDataXferID"], typeof(int)): 0;
 		}
 	}
 

@@ -94,7 +94,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			if (values != null)
 			{
 				// A missing or null entry becomes 0. Any other value is converted to Int32.
-				ModelID = values["ModelID"] != null ? (System.Int32) EntityUtil.ChangeType(values["ModelID"], typeof(System.Int32)) : (int)0;
+				ModelID = values["ModelID"] != null ? (System.Int32) EntityUtil.ChangeType(values["ModelID"], typeof(System.Int32)) : 0;
 							}
 		}
 

@@ -97,7 +97,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null entry becomes 0. Any other value is converted to Int32, for
 				// example the string "7" becomes 7.
-				PrimKey = values["PrimKey"] != null ? (System.Int32) EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32)) : (int)0;
+				PrimKey = values["PrimKey"] != null ? (System.Int32) EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32)) : 0;
 							}
 		}
 

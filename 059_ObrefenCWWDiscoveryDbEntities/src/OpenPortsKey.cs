@@ -114,9 +114,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null entry becomes 0, not an error; each assignment also updates
 				// the linked entity.
-				this.DiscoveryDataID = (values["DiscoveryDataID"] != null) ? (System.Int32) EntityUtil.ChangeType(values["DiscoveryDataID"], typeof(System.Int32)) : (int)0;
-				this.PortNumber = (values["PortNumber"] != null) ? (System.Int32) EntityUtil.ChangeType(values["PortNumber"], typeof(System.Int32)) : (int)0;
-				this.PortTypeEnumID = (values["PortTypeEnumID"] != null) ? (System.Int32) EntityUtil.ChangeType(values["PortTypeEnumID"], typeof(System.Int32)) : (int)0;
+				this.DiscoveryDataID = (values["DiscoveryDataID"] != null) ? (System.Int32) EntityUtil.ChangeType(values["DiscoveryDataID"], typeof(System.Int32)) : 0;
+				this.PortNumber = (values["PortNumber"] != null) ? (System.Int32) EntityUtil.ChangeType(values["PortNumber"], typeof(System.Int32)) : 0;
+				this.PortTypeEnumID = (values["PortTypeEnumID"] != null) ? (System.Int32) EntityUtil.ChangeType(values["PortTypeEnumID"], typeof(System.Int32)) : 0;
 			}
 		}
 		

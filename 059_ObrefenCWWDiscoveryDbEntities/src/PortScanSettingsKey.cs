@@ -75,7 +75,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				#region Pss_PrimKey
 				// A missing or null entry gives zero; any other value is converted to int, and a
 				// value that cannot be converted makes the conversion fail.
-				this.Pss_PrimKey = (values["Pss_PrimKey"]!=null)? (int)EntityUtil.ChangeType(values["Pss_PrimKey"],typeof(int)):(int)0;
+				this.Pss_PrimKey = (values["Pss_PrimKey"]!=null)? (int)EntityUtil.ChangeType(values["Pss_PrimKey"],typeof(int)): 0;
 				#endregion
 			}
 		}

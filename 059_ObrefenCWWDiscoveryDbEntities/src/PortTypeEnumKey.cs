@@ -98,7 +98,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null "PortTypeID" entry resets the key to 0 rather than leaving the
 				// old value; the setter also pushes the value into the attached entity.
-				this.PortTypeID = ( values["PortTypeID"] != null ? (System.Int32) EntityUtil.ChangeType(values["PortTypeID"], typeof(System.Int32)) : (int)0);
+				this.PortTypeID = ( values["PortTypeID"] != null ? (System.Int32) EntityUtil.ChangeType(values["PortTypeID"], typeof(System.Int32)) : 0);
 			}
 		}
 		

@@ -77,7 +77,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				// A missing or null "PrimaryKey" entry sets the key to zero; any other value is
 				// converted to int, and a value that cannot be converted makes the conversion
 				// fail.
-				this.PrimaryKey = (values["PrimaryKey"]!=null)? (int)EntityUtil.ChangeType(values["PrimaryKey"],typeof(int)):(int)0;
+				this.PrimaryKey = (values["PrimaryKey"]!=null)? (int)EntityUtil.ChangeType(values["PrimaryKey"],typeof(int)): 0;
 				#endregion
 			}
 		}

@@ -1065,13 +1065,13 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// <param name="Object2">The second object to compare.</param>
 		public static bool Equals(ProtocolSupportedSysObjectIDsBase Object1, ProtocolSupportedSysObjectIDsBase Object2)
 		{
-			if ((((object) Object1) == null) && (((object) Object2) == null))
+			if ((Object1 == null) && (Object2 == null))
 			{
 				return true;
 			}
 			// Exactly one side is null, so the two objects differ. The case where both are null
 			// returned true above.
-			if ((((object) Object1) == null) ^ (((object) Object2) == null))
+			if ((Object1 == null) ^ (Object2 == null))
 			{
 				return false;
 			}

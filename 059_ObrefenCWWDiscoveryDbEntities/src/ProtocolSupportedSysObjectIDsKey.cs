@@ -103,7 +103,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		{
 			// A missing or null "PrimKey" entry loads as 0, so an absent key cannot be told apart
 			// from a real key of 0.
-			PrimKey = (values["PrimKey"] != null) ? (int)EntityUtil.ChangeType(values["PrimKey"], typeof(int)) : (int)0;
+			PrimKey = (values["PrimKey"] != null) ? (int)EntityUtil.ChangeType(values["PrimKey"], typeof(int)) : 0;
 			
 		}
 		

@@ -106,7 +106,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{		
 				// A missing or null entry sets the key to 0; any other value is converted to
 				// Int32, so it has to be convertible.
-				this.PrtAlertGroup = values["PrtAlertGroup"] != null ? (System.Int32) EntityUtil.ChangeType(values["PrtAlertGroup"], typeof(System.Int32)) : (int)0;	
+				this.PrtAlertGroup = values["PrtAlertGroup"] != null ? (System.Int32) EntityUtil.ChangeType(values["PrtAlertGroup"], typeof(System.Int32)) : 0;	
 			}
 		}
 		

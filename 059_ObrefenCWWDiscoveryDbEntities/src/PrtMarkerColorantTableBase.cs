@@ -928,7 +928,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null entry becomes 0; other values are converted to Int32 and fail
 				// if they cannot be.
-				this.PrimKey = values["PrimKey"] != null ? (System.Int32)EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32)) : (int)0;
+				this.PrimKey = values["PrimKey"] != null ? (System.Int32)EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32)) : 0;
 			}
 		}
 		

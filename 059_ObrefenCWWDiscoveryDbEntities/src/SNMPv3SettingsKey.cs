@@ -97,7 +97,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null "PrimaryKey" entry sets the key to 0 and, through the setter,
 				// the bound entity's key as well.
-				this.PrimaryKey = values["PrimaryKey"] != null ? (System.Int32) EntityUtil.ChangeType(values["PrimaryKey"],typeof(System.Int32)) : (int)0;
+				this.PrimaryKey = values["PrimaryKey"] != null ? (System.Int32) EntityUtil.ChangeType(values["PrimaryKey"],typeof(System.Int32)) : 0;
 			}
 		}
 		

@@ -95,7 +95,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null "PrimKey" entry sets the key to 0; the value is converted, so
 				// numeric strings are accepted. The setter also updates any linked entity.
-				this.PrimKey = values["PrimKey"] != null ? (System.Int32)EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32)) : (int)(0);
+				this.PrimKey = values["PrimKey"] != null ? (System.Int32)EntityUtil.ChangeType(values["PrimKey"], typeof(System.Int32)) : 0;
 			}
 		}
 		

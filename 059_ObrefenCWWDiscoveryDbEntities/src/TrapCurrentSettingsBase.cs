@@ -908,7 +908,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			    // PrimKey afterwards updates the entity as well.
 			    if (value != null)
                 {
-			        value.Entity = (TrapCurrentSettingsBase) this;
+			        value.Entity = this;
                 }
 			    this._entityId = value;
 			}

@@ -193,7 +193,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			if(values != null)
 			{
 				// A null entry resets the ID to 0; a null dictionary leaves it unchanged.
-				this.TrapSubscribersID = (values[ "TrapSubscribersID" ] != null) ? (int) EntityUtil.ChangeType(values[ "TrapSubscribersID" ], typeof(int)) : (int)0;
+				this.TrapSubscribersID = (values[ "TrapSubscribersID" ] != null) ? (int) EntityUtil.ChangeType(values[ "TrapSubscribersID" ], typeof(int)) : 0;
 			}
 		}
 

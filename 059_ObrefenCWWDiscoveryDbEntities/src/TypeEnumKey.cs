@@ -100,7 +100,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			{
 				// A missing or null "TypeEnumID" entry loads as 0. Going through the property also
 				// pushes the value into any attached entity.
-				TypeEnumID = (values["TypeEnumID"] != null)?(int) EntityUtil.ChangeType(values["TypeEnumID"], typeof(int)):(int)0;
+				TypeEnumID = (values["TypeEnumID"] != null)?(int) EntityUtil.ChangeType(values["TypeEnumID"], typeof(int)): 0;
 			}
 		}
 

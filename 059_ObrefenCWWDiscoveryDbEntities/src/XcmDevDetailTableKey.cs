@@ -99,7 +99,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 			if (values != null)
 			{
 				// A missing or null value loads as zero rather than leaving the previous id.
-				this.XcmDevDetail_Id	= (values["XcmDevDetail_Id"]	!= null) ? (int)EntityUtil.ChangeType(values["XcmDevDetail_Id"], typeof(int))	: (int)0;
+				this.XcmDevDetail_Id	= (values["XcmDevDetail_Id"]	!= null) ? (int)EntityUtil.ChangeType(values["XcmDevDetail_Id"], typeof(int))	: 0;
 			}
 		}
 

@@ -633,7 +633,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 				// object at once instead of restoring field by field. Property setters are not
 				// called here, so no ColumnChanging, ColumnChanged or PropertyChanged events are
 				// raised and EntityState is left as it is.
-				entityData = backupData as XcmSvcMonServiceTableEntityData;
+				entityData = backupData;
 				backupData = null;
 				inTxn = false;
 				
