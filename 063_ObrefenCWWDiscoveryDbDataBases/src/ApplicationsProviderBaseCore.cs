@@ -139,7 +139,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// "Applications|42". A null PrimKey column gives "Applications|0". Rows with
 					// the same key resolve to the same cached instance.
 					key = new System.Text.StringBuilder("Applications")
-						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))?(int)0:(System.Int32)reader["PrimKey"]).ToString();			
+						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))? 0 : (System.Int32)reader["PrimKey"]).ToString();			
 					// LocateOrCreate may return an entity already held in the tracking cache
 					// rather than a new one. That is why the state check below decides whether
 					// reader values may overwrite it.

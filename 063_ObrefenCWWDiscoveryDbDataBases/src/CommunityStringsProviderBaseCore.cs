@@ -211,7 +211,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// Key has the form "CommunityStrings|<id>", for example "CommunityStrings|3";
 					// a null PrimKey maps to "CommunityStrings|0".
 					key = new System.Text.StringBuilder("CommunityStrings")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")) ? (int)0 : (int)reader["PrimKey"])).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")) ? 0 : (int)reader["PrimKey"])).ToString();
 					// With tracking on, a row with the same key returns the instance already held
 					// instead of a new one.
 					c = EntityManager.LocateOrCreate<Obrefen.CWW.DiscoveryDb.Entities.CommunityStrings>(

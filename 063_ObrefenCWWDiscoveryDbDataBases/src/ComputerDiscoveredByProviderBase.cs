@@ -317,7 +317,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// Tracking key is the type name, a bar and the primary key, e.g. cdb_primKey
 					// 42 gives "ComputerDiscoveredBy|42"; a DBNull key becomes 0.
 					key = new System.Text.StringBuilder("ComputerDiscoveredBy")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("cdb_primKey")) ? (int)0 : (System.Int32)reader["cdb_primKey"])).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("cdb_primKey")) ? 0 : (System.Int32)reader["cdb_primKey"])).ToString();
 					// With tracking enabled this can hand back an instance already tracked under
 					// the same key, so loading the same row twice can yield one shared object.
 					c = Obrefen.CWW.DiscoveryDb.Entities.EntityManager.LocateOrCreate<ComputerDiscoveredBy>(

@@ -201,7 +201,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 						// Example key: "ComputerDomainStatusStates|7". A NULL code maps to 0, so
 						// all such rows share one tracking key.
 						key = new System.Text.StringBuilder("ComputerDomainStatusStates")
-						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("ds_DomStatusCode"))) ?	(int)0 : (System.Int32)reader["ds_DomStatusCode"]).ToString();
+						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("ds_DomStatusCode"))) ? 0 : (System.Int32)reader["ds_DomStatusCode"]).ToString();
 						// May hand back an already tracked instance for this key instead of a new
 						// object.
 						c = EntityManager.LocateOrCreate<ComputerDomainStatusStates>(

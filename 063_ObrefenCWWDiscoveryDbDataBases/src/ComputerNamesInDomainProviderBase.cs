@@ -442,7 +442,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					 // "ComputerNamesInDomain|42". A null key becomes 0, so null-key rows would
 					 // share one tracked instance.
 					 currentKey = new System.Text.StringBuilder("ComputerNamesInDomain")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("cnd_PrimKey"))?(int)0:(System.Int32)reader["cnd_PrimKey"]).ToString()).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("cnd_PrimKey"))? 0 : (System.Int32)reader["cnd_PrimKey"]).ToString()).ToString();
 					 // With tracking enabled this can return an instance already held in memory,
 					 // so the same object may be shared across result lists.
 					 entity = EntityManager.LocateOrCreate<ComputerNamesInDomain>(

@@ -226,7 +226,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					 // "ComputerOSTypes|7". A null id becomes 0, so every null-id row would share
 					 // the key "ComputerOSTypes|0".
 					 currentKey = new System.Text.StringBuilder("ComputerOSTypes")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("os_OSTypeID"))?(int)0:(System.Int32)reader["os_OSTypeID"]).ToString()).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("os_OSTypeID"))? 0 : (System.Int32)reader["os_OSTypeID"]).ToString()).ToString();
 					 // With tracking enabled this may hand back an instance already in memory for
 					 // the same key, so the same object can appear in several result lists.
 					 entity = EntityManager.LocateOrCreate<ComputerOSTypes>(

@@ -230,7 +230,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// null dt_DevType yields "DeviceTypes|0", so all such rows share one tracked
 					// entity.
 					key = new System.Text.StringBuilder("DeviceTypes")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("dt_DevType")) ? (int)0 : (int)reader["dt_DevType"])).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("dt_DevType")) ? 0 : (int)reader["dt_DevType"])).ToString();
 					// With tracking on, a row already loaded under the same key returns the
 					// existing instance rather than a new one.
 					c = EntityManager.LocateOrCreate<Obrefen.CWW.DiscoveryDb.Entities.DeviceTypes>(

@@ -203,7 +203,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 						// e.g. "DiscAppSettings|42". A NULL key column becomes 0, so every
 						// NULL-key row shares "DiscAppSettings|0".
 						key = new System.Text.StringBuilder("DiscAppSettings")
-						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("da_primKey"))) ?	(int)0 : (System.Int32)reader["da_primKey"]).ToString();
+						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("da_primKey"))) ? 0 : (System.Int32)reader["da_primKey"]).ToString();
 						// May return an instance already tracked under this key instead of a new
 						// one, so the same row loaded twice can yield the same object.
 						c = EntityManager.LocateOrCreate<DiscAppSettings>(

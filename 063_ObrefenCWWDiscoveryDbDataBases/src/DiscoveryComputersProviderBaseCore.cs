@@ -1002,7 +1002,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			// Execute all DeepHandles
 			foreach(KeyValuePair<Delegate, object> pair in deepHandles.Values)
 			{
-				((System.Delegate)pair.Key).DynamicInvoke((object[])pair.Value);
+				pair.Key.DynamicInvoke((object[])pair.Value);
 			}
 			// Queued loads have run in the loop above; the dictionary is dropped afterwards.
 			deepHandles = null;			
@@ -1137,7 +1137,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 			// Execute all DeepSaveHandles
 			foreach(KeyValuePair<Delegate, object> pair in deepHandles)
 			{
-				((System.Delegate)pair.Key).DynamicInvoke((object[])pair.Value);
+				pair.Key.DynamicInvoke((object[])pair.Value);
 			}
 			deepHandles = null;
 			if (entity.EntityState == EntityState.Deleted)

@@ -851,7 +851,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// casts PrimKey without a null check, so such a row would fail there when it
 					// is copied.
 					key = new System.Text.StringBuilder("DiscoveryData")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))?(int)0:(System.Int32)reader["PrimKey"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))? 0 : (System.Int32)reader["PrimKey"]).ToString();
 					c = Obrefen.CWW.DiscoveryDb.Entities.EntityManager.LocateOrCreate<DiscoveryData>(
 					key.ToString(), // EntityTrackingKey
 					"DiscoveryData",	//Creational Type

@@ -267,7 +267,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// "DiscoveryStatistics|42", and a null PrimKey maps to 0. This is how repeated
 					// reads of one row resolve to the same tracked instance.
 					key = new System.Text.StringBuilder("DiscoveryStatistics")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))?(int)0:(System.Int32)reader["PrimKey"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))? 0 : (System.Int32)reader["PrimKey"]).ToString();
 					// LocateOrCreate may return an entity that is already tracked, so the guard
 					// below decides whether its values get overwritten.
 					c = EntityManager.LocateOrCreate<DiscoveryStatistics>(

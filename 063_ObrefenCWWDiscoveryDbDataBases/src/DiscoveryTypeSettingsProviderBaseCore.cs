@@ -221,7 +221,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				if (DataRepository.Provider.UseEntityFactory)
 				{
 					key = new System.Text.StringBuilder("DiscoveryTypeSettings")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("dt_DiscoveryType"))) ? (int)0 : (System.Int32)reader["dt_DiscoveryType"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("dt_DiscoveryType"))) ? 0 : (System.Int32)reader["dt_DiscoveryType"]).ToString();
 					c = EntityManager.LocateOrCreate<DiscoveryTypeSettings>(
 					key.ToString(), 
 					"DiscoveryTypeSettings", 

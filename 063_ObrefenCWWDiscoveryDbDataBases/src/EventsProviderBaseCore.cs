@@ -192,7 +192,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// "Events|42". A null key column falls back to 0, giving "Events|0", so every
 					// such row shares one tracked instance.
 					key = new System.Text.StringBuilder("Events")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("ev_primKey"))?(int)0:(System.Int32)reader["ev_primKey"])).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("ev_primKey"))? 0 : (System.Int32)reader["ev_primKey"])).ToString();
 					// With tracking enabled, the same key yields the same instance across calls.
 					// The list can then hold an object that other code already holds and may have
 					// edited.

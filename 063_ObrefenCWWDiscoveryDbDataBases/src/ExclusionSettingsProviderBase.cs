@@ -246,7 +246,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// The tracking key is "ExclusionSettings|" followed by PrimKey, for example
 					// "ExclusionSettings|7". A null PrimKey maps to 0.
 					key = new System.Text.StringBuilder("ExclusionSettings")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey"))?(int)0:(System.Int32)reader["PrimKey"])).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey"))? 0 : (System.Int32)reader["PrimKey"])).ToString();
 					// With tracking on, an existing instance for the same key is reused rather
 					// than created anew.
 					c = EntityManager.LocateOrCreate<ExclusionSettings>(

@@ -225,7 +225,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					#region EntityTrackingKey
 					// Create the EntityTrackingKey
 					entityTrackingKey = new StringBuilder("IANAPortInfo")
-						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("portNumber"))?(int)0:(System.Int32)reader["portNumber"])).ToString();
+						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("portNumber"))? 0 : (System.Int32)reader["portNumber"])).ToString();
 					#endregion
 					
 					#region Pk

@@ -222,7 +222,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				if (DataRepository.Provider.UseEntityFactory)
 				{
 					key = new System.Text.StringBuilder("IPSubnets")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey"))) ? (int)0 : (System.Int32)reader["PrimKey"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey"))) ? 0 : (System.Int32)reader["PrimKey"]).ToString();
 					c = EntityManager.LocateOrCreate<IPSubnets>(
 					key.ToString(), 
 					"IPSubnets", 

@@ -216,7 +216,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					#region EntityTrackingKey
 					// Create the EntityTrackingKey
 					entityTrackingKey = new StringBuilder("InvalidSerialNumbers")
-						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("is_primKey"))?(int)0:(System.Int32)reader["is_primKey"])).ToString();
+						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("is_primKey"))? 0 : (System.Int32)reader["is_primKey"])).ToString();
 					#endregion
 					
 					#region Pk

@@ -247,7 +247,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// The tracking key is the type name and the primary key joined by a pipe, e.g.
 					// ID 42 gives "Manufacturer|42". A NULL ID maps to 0, so every such row would
 					// share the key "Manufacturer|0".
-					key = new System.Text.StringBuilder("Manufacturer").Append("|").Append((reader.IsDBNull(reader.GetOrdinal("m_manufacturerID")))?(int)0:(System.Int32)reader["m_manufacturerID"]).ToString();
+					key = new System.Text.StringBuilder("Manufacturer").Append("|").Append((reader.IsDBNull(reader.GetOrdinal("m_manufacturerID")))? 0 : (System.Int32)reader["m_manufacturerID"]).ToString();
 					// With tracking enabled, LocateOrCreate can return an instance already held by
 					// the entity manager. Two rows with the same ID then yield the same object,
 					// and it is added to the list twice.

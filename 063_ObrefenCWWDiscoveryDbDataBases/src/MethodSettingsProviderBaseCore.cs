@@ -319,7 +319,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// PrimKey 42 gives "MethodSettings|42". A null PrimKey would give
 					// "MethodSettings|0".
 					key = new System.Text.StringBuilder("MethodSettings")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))?(int)default(int):(int)reader["PrimKey"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))?default(int):(int)reader["PrimKey"]).ToString();
 					// The returned entity may be a live instance already held elsewhere, so
 					// changes made below affect every holder of it.
 					c = EntityManager.LocateOrCreate<MethodSettings>(

@@ -293,7 +293,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
                         new StringBuilder("ModelCapabilityData").Append("|")
                             .Append(
                                 (reader.IsDBNull(reader.GetOrdinal(@"ModelCapabilityDataID"))
-                                    ? (int) 0
+                                    ? 0
                                     : (int) reader[@"ModelCapabilityDataID"])).ToString();
                     // May return an existing tracked instance, in which case the state check below
                     // decides whether the row may overwrite it.

@@ -336,7 +336,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// example, ID 42 gives "ModelCapabilityDataXfer|42". A DBNull ID maps to 0, so
 					// every such row shares one tracked instance.
 					key = new System.Text.StringBuilder("ModelCapabilityDataXfer")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("ModelCapabilityDataXferID")))?(int)0:(System.Int32)reader["ModelCapabilityDataXferID"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("ModelCapabilityDataXferID")))? 0 : (System.Int32)reader["ModelCapabilityDataXferID"]).ToString();
 					c = EntityManager.LocateOrCreate<ModelCapabilityDataXfer>(
 					key.ToString(), // EntityTrackingKey
 					"ModelCapabilityDataXfer",	//Creational Type

@@ -345,7 +345,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// Builds the tracking key as type name, a bar and the id, for example
 					// "Model|42". A DBNull ModelID yields "Model|0".
 					key = new System.Text.StringBuilder("Model")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("ModelID")))?(int)0:(System.Int32)reader["ModelID"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("ModelID")))? 0 : (System.Int32)reader["ModelID"]).ToString();
 					// The same key returns the same tracked instance, so two rows with one ModelID
 					// share one object in rows.
 					c = EntityManager.LocateOrCreate<Obrefen.CWW.DiscoveryDb.Entities.Model>(

@@ -262,7 +262,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				if (DataRepository.Provider.UseEntityFactory)
 				{
 					key = new System.Text.StringBuilder("PortScanSettings")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("pss_PrimKey"))) ? (int)0 : (System.Int32)reader["pss_PrimKey"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("pss_PrimKey"))) ? 0 : (System.Int32)reader["pss_PrimKey"]).ToString();
 					c = EntityManager.LocateOrCreate<PortScanSettings>(
 					key.ToString(), //key
 					"PortScanSettings", //dto name

@@ -187,7 +187,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				if (DataRepository.Provider.UseEntityFactory)
 				{
 					key = new System.Text.StringBuilder("PrinterAdmin")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("primaryKey"))) ? (int)0 : (System.Int32)reader["primaryKey"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("primaryKey"))) ? 0 : (System.Int32)reader["primaryKey"]).ToString();
 					c = EntityManager.LocateOrCreate<PrinterAdmin>(
 					key.ToString(), //key
 					"PrinterAdmin", //dto name

@@ -189,7 +189,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
                         new StringBuilder("ProtocolTypeEnum").Append("|")
                             .Append(
                                 (reader.IsDBNull(reader.GetOrdinal(@"ProtocolTypeEnumID"))
-                                    ? (int) 0
+                                    ? 0
                                     : (int) reader[@"ProtocolTypeEnumID"])).ToString();
                     // May hand back an already-tracked instance shared with other reads.
                     c = EntityManager.LocateOrCreate<ProtocolTypeEnum>(

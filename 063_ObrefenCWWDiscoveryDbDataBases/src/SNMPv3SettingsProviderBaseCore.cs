@@ -189,7 +189,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				if (DataRepository.Provider.UseEntityFactory)
 				{
 					key = new System.Text.StringBuilder("SNMPv3Settings")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("primaryKey"))) ? (int)0 : (System.Int32)reader["primaryKey"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("primaryKey"))) ? 0 : (System.Int32)reader["primaryKey"]).ToString();
 					c = EntityManager.LocateOrCreate<SNMPv3Settings>(
 					key.ToString(), //key
 					"SNMPv3Settings", //dto name

@@ -265,7 +265,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// "SweepSettings|42". A null PrimKey maps to 0, so all such rows share one
 					// tracked entity.
 					key = new System.Text.StringBuilder("SweepSettings")
-						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))?(int)0:(System.Int32)reader["PrimKey"]).ToString();
+						.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))? 0 : (System.Int32)reader["PrimKey"]).ToString();
 					
 					// With tracking enabled the same key returns the same cached instance, so two
 					// reads of one row yield one object.

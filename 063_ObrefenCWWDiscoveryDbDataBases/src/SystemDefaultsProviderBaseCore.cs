@@ -317,7 +317,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// This builds a key such as "SystemDefaults|7". A DBNull sd_id yields
 					// "SystemDefaults|0", but the cast further down would throw for that row.
 					key = new System.Text.StringBuilder("SystemDefaults")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("sd_id")))?(int)0:(System.Int32)reader["sd_id"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("sd_id")))? 0 : (System.Int32)reader["sd_id"]).ToString();
 					// Whether the located entity is tracked depends on the provider's
 					// EnableEntityTracking flag.
 					c = Obrefen.CWW.DiscoveryDb.Entities.EntityManager.LocateOrCreate<SystemDefaults>(

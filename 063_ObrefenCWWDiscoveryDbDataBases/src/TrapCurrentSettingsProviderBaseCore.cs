@@ -232,7 +232,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 					// PrimKey gives "TrapCurrentSettings|0" here, but the cast further down would
 					// then throw for that row.
 					key = new System.Text.StringBuilder("TrapCurrentSettings")
-					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))?(int)0:(System.Int32)reader["PrimKey"]).ToString();
+					.Append("|").Append((reader.IsDBNull(reader.GetOrdinal("PrimKey")))? 0 : (System.Int32)reader["PrimKey"]).ToString();
 					// The factory type and the tracking flag both come from the provider settings.
 					// With tracking on, an entity already held under this key can be returned in
 					// place of a new one.
