@@ -274,7 +274,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			if (parameters != null)
 				for (int i = 0; i < parameters.Count; i++)
 				{
-					SqlFilterParameter parameter = (SqlFilterParameter)parameters[i];
+					SqlFilterParameter parameter = parameters[i];
 					
 					if (i == 0)
 						cmd.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;

@@ -258,7 +258,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				for(int i = 0; i < parameters.Count; i++)
 				{
-					SqlFilterParameter p = (SqlFilterParameter)parameters[i];
+					SqlFilterParameter p = parameters[i];
 					if (i == 0)					
 						commandWrapper.CommandText += " WHERE " + p.Column + " = " + p.Name;					
 					else					
@@ -314,7 +314,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		public override Obrefen.CWW.DiscoveryDb.Entities.TList<DiscoveredBy> GetByDeviceDataPK(TransactionManager transactionManager, int deviceDataPK, int start, int pageLength, out int count)
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
-			DbCommand commandWrapper = (DbCommand)StoredProcedureProvider.GetCommandWrapper(database, "dbo.DiscoveredBy_GetByDeviceDataPK", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.DiscoveredBy_GetByDeviceDataPK", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@DeviceDataPK", DbType.Int32, deviceDataPK);
 			IDataReader reader = null;
 			Obrefen.CWW.DiscoveryDb.Entities.TList<DiscoveredBy> tmp = new Obrefen.CWW.DiscoveryDb.Entities.TList<DiscoveredBy>();
@@ -356,7 +356,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 		public override Obrefen.CWW.DiscoveryDb.Entities.TList<DiscoveredBy> GetByMethodPK(TransactionManager transactionManager, int methodPK, int start, int pageLength, out int count)
 		{
 			SqlCeDatabase database = new SqlCeDatabase(_connectionString);
-			DbCommand commandWrapper = (DbCommand)StoredProcedureProvider.GetCommandWrapper(database, "dbo.DiscoveredBy_GetByMethodPK", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.DiscoveredBy_GetByMethodPK", _useStoredProcedure);
 			database.AddInParameter(commandWrapper, "@MethodPK", DbType.Int32, methodPK);
 			IDataReader reader = null;
 			Obrefen.CWW.DiscoveryDb.Entities.TList<DiscoveredBy> tmp = new Obrefen.CWW.DiscoveryDb.Entities.TList<DiscoveredBy>();

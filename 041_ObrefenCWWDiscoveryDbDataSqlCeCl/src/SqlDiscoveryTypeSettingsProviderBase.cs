@@ -344,7 +344,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (reader.NextResult())
 				{
 					if (reader.Read())
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 				}				
 			}
 			finally

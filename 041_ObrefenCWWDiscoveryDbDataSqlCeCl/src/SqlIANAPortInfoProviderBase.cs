@@ -325,7 +325,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				for (int i = 0; i < parameters.Count; i++)
 				{
-					SqlFilterParameter p = (SqlFilterParameter)parameters[i];
+					SqlFilterParameter p = parameters[i];
 					if ( i == 0 )
 					{
 						commandWrapper.CommandText += " WHERE " + p.Column + " = " + p.Name;

@@ -509,15 +509,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, System.Data.SqlServerCe.ResultSetOptions.Updatable | System.Data.SqlServerCe.ResultSetOptions.Scrollable))
 				{
 					System.Data.SqlServerCe.SqlCeUpdatableRecord record = rs.CreateRecord();
-					record.SetValue((int)rs.GetOrdinal("ServerName"), entity.ServerName);
-					record.SetValue((int)rs.GetOrdinal("IPXNetwork"), entity.IPXNetwork);
-					record.SetValue((int)rs.GetOrdinal("IPXNetworkInternal"), entity.IPXNetworkInternal);
-					record.SetValue((int)rs.GetOrdinal("IPXAddress"), entity.IPXAddress);
-					record.SetValue((int)rs.GetOrdinal("HopCount"), entity.HopCount);
-					record.SetValue((int)rs.GetOrdinal("AutoAdd"), entity.AutoAdd);
-					record.SetValue((int)rs.GetOrdinal("ManualAdd"), entity.ManualAdd);
-					record.SetValue((int)rs.GetOrdinal("SelectedSvr"), entity.SelectedSvr);
-					record.SetValue((int)rs.GetOrdinal("SelectedAdd"), entity.SelectedAdd);
+					record.SetValue(rs.GetOrdinal("ServerName"), entity.ServerName);
+					record.SetValue(rs.GetOrdinal("IPXNetwork"), entity.IPXNetwork);
+					record.SetValue(rs.GetOrdinal("IPXNetworkInternal"), entity.IPXNetworkInternal);
+					record.SetValue(rs.GetOrdinal("IPXAddress"), entity.IPXAddress);
+					record.SetValue(rs.GetOrdinal("HopCount"), entity.HopCount);
+					record.SetValue(rs.GetOrdinal("AutoAdd"), entity.AutoAdd);
+					record.SetValue(rs.GetOrdinal("ManualAdd"), entity.ManualAdd);
+					record.SetValue(rs.GetOrdinal("SelectedSvr"), entity.SelectedSvr);
+					record.SetValue(rs.GetOrdinal("SelectedAdd"), entity.SelectedAdd);
 					
 					rs.Insert(record, System.Data.SqlServerCe.DbInsertOptions.PositionOnInsertedRow);
 					entity.PrimKey = (int) rs.GetValue(rs.GetOrdinal("PrimKey"));
@@ -562,15 +562,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{				
 					if (rs.Read())
 					{
-						rs.SetValue((int)rs.GetOrdinal("ServerName"), entity.ServerName);
-						rs.SetValue((int)rs.GetOrdinal("IPXNetwork"), entity.IPXNetwork);
-						rs.SetValue((int)rs.GetOrdinal("IPXNetworkInternal"), entity.IPXNetworkInternal);
-						rs.SetValue((int)rs.GetOrdinal("IPXAddress"), entity.IPXAddress);
-						rs.SetValue((int)rs.GetOrdinal("HopCount"), entity.HopCount);
-						rs.SetValue((int)rs.GetOrdinal("AutoAdd"), entity.AutoAdd);
-						rs.SetValue((int)rs.GetOrdinal("ManualAdd"), entity.ManualAdd);
-						rs.SetValue((int)rs.GetOrdinal("SelectedSvr"), entity.SelectedSvr);
-						rs.SetValue((int)rs.GetOrdinal("SelectedAdd"), entity.SelectedAdd);
+						rs.SetValue(rs.GetOrdinal("ServerName"), entity.ServerName);
+						rs.SetValue(rs.GetOrdinal("IPXNetwork"), entity.IPXNetwork);
+						rs.SetValue(rs.GetOrdinal("IPXNetworkInternal"), entity.IPXNetworkInternal);
+						rs.SetValue(rs.GetOrdinal("IPXAddress"), entity.IPXAddress);
+						rs.SetValue(rs.GetOrdinal("HopCount"), entity.HopCount);
+						rs.SetValue(rs.GetOrdinal("AutoAdd"), entity.AutoAdd);
+						rs.SetValue(rs.GetOrdinal("ManualAdd"), entity.ManualAdd);
+						rs.SetValue(rs.GetOrdinal("SelectedSvr"), entity.SelectedSvr);
+						rs.SetValue(rs.GetOrdinal("SelectedAdd"), entity.SelectedAdd);
 						rs.Update();
 					    results++;
 					    

@@ -104,7 +104,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				database = new SqlCeDatabase(_connectionString);
 			}
-			using (SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] {}))
+			using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] {}))
 			{
 				if (rs.Read())
 				{
@@ -381,7 +381,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				SqlFilterParameter param;
 				for (int i = 0; i < parameters.Count; i++)
 				{
-					param = (SqlFilterParameter)parameters[i];
+					param = parameters[i];
 					if( i == 0)
 						command.CommandText += " WHERE " + param.Column + " = " + param.Name;
 					else
@@ -399,11 +399,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				if (transactionManager != null)
 				{
-					reader = Utility.ExecuteReader(transactionManager, (DbCommand)command);
+					reader = Utility.ExecuteReader(transactionManager, command);
 				}
 				else
 				{
-					reader = Utility.ExecuteReader(database, (DbCommand)command);
+					reader = Utility.ExecuteReader(database, command);
 				}
 				MethodSettingsProviderBase.Fill(reader, rows, start, pageLength);  
 				
@@ -447,14 +447,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 				if (transactionManager != null)
 				{
-					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, (DbCommand)command) as SqlCeDataReader)
+					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, command) as SqlCeDataReader)
 					{
 						MethodSettingsProviderBase.Fill(reader, rows, start, pageLength);  
 					}
 				}
 				else
 				{
-					using (SqlCeDataReader reader = Utility.ExecuteReader(database, (DbCommand)command) as SqlCeDataReader)
+					using (SqlCeDataReader reader = Utility.ExecuteReader(database, command) as SqlCeDataReader)
 					{
 						MethodSettingsProviderBase.Fill(reader, rows, start, pageLength);  
 					}
@@ -503,14 +503,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				
 				if (transactionManager != null)
 				{
-					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, (DbCommand)command) as SqlCeDataReader)
+					using (SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, command) as SqlCeDataReader)
 					{
 						MethodSettingsProviderBase.Fill(reader, rows, start, pageLength);  
 					}
 				}
 				else
 				{
-					using (SqlCeDataReader reader = Utility.ExecuteReader(database, (DbCommand)command) as SqlCeDataReader)
+					using (SqlCeDataReader reader = Utility.ExecuteReader(database, command) as SqlCeDataReader)
 					{
 						MethodSettingsProviderBase.Fill(reader, rows, start, pageLength);  
 					}
@@ -569,7 +569,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				count = -1;
 				if(reader.NextResult())
 				{
-					if(reader.Read()) count = (int) reader.GetInt32(0);
+					if(reader.Read()) count = reader.GetInt32(0);
 				}
 			}
 			finally
@@ -682,7 +682,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					database = new SqlCeDatabase(_connectionString);
 				}
-				using (SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] { }))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] { }))
 				{
 					SqlCeUpdatableRecord record = rs.CreateRecord();
 					record.SetValue(rs.GetOrdinal("MethodName"), entity.MethodName);
@@ -753,7 +753,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					database = new SqlCeDatabase(_connectionString);
 				}
-				using (SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] { }))
+				using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, command, ResultSetOptions.Updatable | ResultSetOptions.Scrollable, new SqlCeParameter [] { }))
 				{
 					if (rs.Read()) 
 					{

@@ -191,7 +191,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if(currentFilterParam.Trim().StartsWith("modelcapabilitydataid " ) || currentFilterParam.Trim().StartsWith("modelcapabilitydataid="))
 				{
 					commandWrapper.CommandText += "ModelCapabilityDataID = @ModelCapabilityDataID";
-					object CurrentModelCapabilityDataID = (object) currentFilterParam.Replace("modelcapabilitydataid", string.Empty).Trim().TrimStart(trimmingChars).Trim().Trim(trimmingChars2);
+					object CurrentModelCapabilityDataID = currentFilterParam.Replace("modelcapabilitydataid", string.Empty).Trim().TrimStart(trimmingChars).Trim().Trim(trimmingChars2);
 					
 					database.AddInParameter(commandWrapper, "@ModelCapabilityDataID", DbType.Int32, CurrentModelCapabilityDataID);
 					continue;
@@ -199,7 +199,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if(currentFilterParam.Trim().StartsWith("modelcapabilitydataxferid " ) || currentFilterParam.Trim().StartsWith("modelcapabilitydataxferid="))
 				{
 					commandWrapper.CommandText += "ModelCapabilityDataXferID = @ModelCapabilityDataXferID";
-					object CurrentModelCapabilityDataXferID = (object) currentFilterParam.Replace("modelcapabilitydataxferid", string.Empty).Trim().TrimStart(trimmingChars).Trim().Trim(trimmingChars2);
+					object CurrentModelCapabilityDataXferID = currentFilterParam.Replace("modelcapabilitydataxferid", string.Empty).Trim().TrimStart(trimmingChars).Trim().Trim(trimmingChars2);
 					
 					database.AddInParameter(commandWrapper, "@ModelCapabilityDataXferID", DbType.Int32, CurrentModelCapabilityDataXferID);
 					continue;
@@ -207,7 +207,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if(currentFilterParam.Trim().StartsWith("value " ) || currentFilterParam.Trim().StartsWith("value="))
 				{
 					commandWrapper.CommandText += "Value = @Value";
-					object CurrentValue = (object) currentFilterParam.Replace("value", string.Empty).Trim().TrimStart(trimmingChars).Trim().Trim(trimmingChars2);
+					object CurrentValue = currentFilterParam.Replace("value", string.Empty).Trim().TrimStart(trimmingChars).Trim().Trim(trimmingChars2);
 					
 					database.AddInParameter(commandWrapper, "@Value", DbType.String, CurrentValue);
 					continue;

@@ -583,20 +583,20 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					SqlCeUpdatableRecord record = rdr.CreateRecord();
 
 					// Number :  Name
-					record.SetValue(rdr.GetOrdinal("Name"), ((ModelCapabilityBase)entity).Name);
+					record.SetValue(rdr.GetOrdinal("Name"), entity.Name);
 				
 					// Number :  TypeEnumID
-					record.SetValue(rdr.GetOrdinal("TypeEnumID"), ((ModelCapabilityBase)entity).TypeEnumID);
+					record.SetValue(rdr.GetOrdinal("TypeEnumID"), entity.TypeEnumID);
 				
 					// Execute the update to the db
 					rdr.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 				
-					((ModelCapabilityBase)entity).ModelCapabilityID = (int)rdr.GetValue(rdr.GetOrdinal("ModelCapabilityID"));
+					entity.ModelCapabilityID = (int)rdr.GetValue(rdr.GetOrdinal("ModelCapabilityID"));
 					results++;
 				}
 			}
 
-			((EntityBaseCore)entity).AcceptChanges();
+			entity.AcceptChanges();
 
 			return Convert.ToBoolean(results);	
 		}
@@ -618,7 +618,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				commandWrapper.CommandType = CommandType.TableDirect;
 				commandWrapper.IndexName = "ModelCapability_ModelCapabiliityID_PK";
-				commandWrapper.SetRange(DbRangeOptions.Match, new object[] {((ModelCapabilityBase)entity).ModelCapabilityID}, null);
+				commandWrapper.SetRange(DbRangeOptions.Match, new object[] {entity.ModelCapabilityID}, null);
 
 
 				if(transactionManager != null)
@@ -635,10 +635,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					if (rdr.Read()) 
 					{					
 						// Number :  Name
-						rdr.SetValue(rdr.GetOrdinal("Name"), ((ModelCapabilityBase)entity).Name);
+						rdr.SetValue(rdr.GetOrdinal("Name"), entity.Name);
 						
 						// Number :  TypeEnumID
-						rdr.SetValue(rdr.GetOrdinal("TypeEnumID"), ((ModelCapabilityBase)entity).TypeEnumID);
+						rdr.SetValue(rdr.GetOrdinal("TypeEnumID"), entity.TypeEnumID);
 						
 						// Execute the update to the db
 						rdr.Update();						
@@ -650,10 +650,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			// Stop tracking the updated entity
             if (DataRepository.Provider.EnableEntityTracking)
             {
-                EntityManager.StopTracking(((EntityBaseCore)entity).EntityTrackingKey);
+                EntityManager.StopTracking(entity.EntityTrackingKey);
             }
 			
-			((EntityBaseCore)entity).AcceptChanges();
+			entity.AcceptChanges();
 
 			return Convert.ToBoolean(results);	
 		}

@@ -255,7 +255,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				for (int i = 0; i < parameters.Count; i++)
 				{
-					SqlFilterParameter field = (SqlFilterParameter)parameters[i];
+					SqlFilterParameter field = parameters[i];
 					if (i == 0)
 					{
 						cmd.CommandText += " WHERE " + field.Column + " = " + field.Name;

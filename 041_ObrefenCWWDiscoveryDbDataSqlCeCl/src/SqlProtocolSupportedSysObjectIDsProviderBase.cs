@@ -344,7 +344,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				for (int i = 0; i < parameters.Count; i++) 
 				{
-					SqlFilterParameter parameter = ((SqlFilterParameter) (parameters[i]));
+					SqlFilterParameter parameter = parameters[i];
 					if (i == 0)
 					{
 						commandWrapper.CommandText += " WHERE " + parameter.Column + " = " + parameter.Name;

@@ -105,7 +105,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			}
 						
 			// Execute the query
-			using (SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
+			using (SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
 			{
 				if(rs.Read())
 				{
@@ -405,8 +405,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			using (SqlCeCommand commandWrapper = new SqlCeCommand("PrtAlertCode"))
 			{
 			commandWrapper.CommandType = CommandType.TableDirect;
-			((SqlCeCommand)commandWrapper).IndexName = "PK_PrtAlertCode";
-			((SqlCeCommand)commandWrapper).SetRange(DbRangeOptions.Match, new object[]{prtAlertCode}, null);
+			commandWrapper.IndexName = "PK_PrtAlertCode";
+			commandWrapper.SetRange(DbRangeOptions.Match, new object[]{prtAlertCode}, null);
             if (transactionManager != null)
             {
                 using(SqlCeDataReader reader = Utility.ExecuteReader(transactionManager, commandWrapper) as SqlCeDataReader)
@@ -464,7 +464,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			using (SqlCeCommand commandWrapper = new SqlCeCommand("PrtAlertCode"))
 			{
 			commandWrapper.CommandType = CommandType.TableDirect;
-			((SqlCeCommand)commandWrapper).IndexName = "PK_PrtAlertCode";
+			commandWrapper.IndexName = "PK_PrtAlertCode";
 
             if (transactionManager != null)
             {
@@ -475,7 +475,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 database = new SqlCeDatabase(_connectionString);
             }
 
-            using(SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
+            using(SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
             {
                 SqlCeUpdatableRecord record = rs.CreateRecord();
  				
@@ -513,8 +513,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			using (SqlCeCommand commandWrapper = new SqlCeCommand("PrtAlertCode"))
 			{
 			commandWrapper.CommandType = CommandType.TableDirect;
-			((SqlCeCommand)commandWrapper).IndexName = "PK_PrtAlertCode";
-			((SqlCeCommand)commandWrapper).SetRange(DbRangeOptions.Match, new object[]{entity.OriginalPrtAlertCode}, null);
+			commandWrapper.IndexName = "PK_PrtAlertCode";
+			commandWrapper.SetRange(DbRangeOptions.Match, new object[]{entity.OriginalPrtAlertCode}, null);
 						
             if (transactionManager != null)
             {
@@ -526,7 +526,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             }
             
             // Execute the query
-            using(SqlCeResultSet rs = (SqlCeResultSet)SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
+            using(SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, commandWrapper, ResultSetOptions.Scrollable | ResultSetOptions.Updatable))
             {
 				if(rs.Read())
 				{

@@ -243,7 +243,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			{
 				for (int i = 0; i < parameters.Count; i++)
 				{
-					SqlFilterParameter p = (SqlFilterParameter)parameters[i];
+					SqlFilterParameter p = parameters[i];
 					if (i == 0)
 						command.CommandText += " WHERE " + p.Column + " = " + p.Name;
 					else
@@ -468,11 +468,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					// create the new record.
 					SqlCeUpdatableRecord record = resultset.CreateRecord();
 					// setup the columns for the record
-                    record.SetValue(resultset.GetOrdinal("newTrapPort"), (int)entity.NewTrapPort);
-                    record.SetValue(resultset.GetOrdinal("trapPort"), (int)entity.TrapPort);
-                    record.SetValue(resultset.GetOrdinal("trapCommunity"), (string)entity.TrapCommunity);
-                    record.SetValue(resultset.GetOrdinal("trapIPAddress"), (string)entity.TrapIPAddress);
-                    record.SetValue(resultset.GetOrdinal("trapIPXAddress"), (string)entity.TrapIPXAddress);
+                    record.SetValue(resultset.GetOrdinal("newTrapPort"), entity.NewTrapPort);
+                    record.SetValue(resultset.GetOrdinal("trapPort"), entity.TrapPort);
+                    record.SetValue(resultset.GetOrdinal("trapCommunity"), entity.TrapCommunity);
+                    record.SetValue(resultset.GetOrdinal("trapIPAddress"), entity.TrapIPAddress);
+                    record.SetValue(resultset.GetOrdinal("trapIPXAddress"), entity.TrapIPXAddress);
 					// perform the actual insert.
 					resultset.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 					// store the new to us primkey
@@ -518,11 +518,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					if (resultset.Read())
 					{
-                        resultset.SetValue(resultset.GetOrdinal("newTrapPort"), (int)entity.NewTrapPort);
-                        resultset.SetValue(resultset.GetOrdinal("trapPort"), (int)entity.TrapPort);
-                        resultset.SetValue(resultset.GetOrdinal("trapCommunity"), (string)entity.TrapCommunity);
-                        resultset.SetValue(resultset.GetOrdinal("trapIPAddress"), (string)entity.TrapIPAddress);
-                        resultset.SetValue(resultset.GetOrdinal("trapIPXAddress"), (string)entity.TrapIPXAddress);
+                        resultset.SetValue(resultset.GetOrdinal("newTrapPort"), entity.NewTrapPort);
+                        resultset.SetValue(resultset.GetOrdinal("trapPort"), entity.TrapPort);
+                        resultset.SetValue(resultset.GetOrdinal("trapCommunity"), entity.TrapCommunity);
+                        resultset.SetValue(resultset.GetOrdinal("trapIPAddress"), entity.TrapIPAddress);
+                        resultset.SetValue(resultset.GetOrdinal("trapIPXAddress"), entity.TrapIPXAddress);
 						resultset.Update();
 						results++;
 					}

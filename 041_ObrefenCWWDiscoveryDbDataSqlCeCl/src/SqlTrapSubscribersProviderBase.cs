@@ -586,15 +586,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					SqlCeUpdatableRecord record = rdr.CreateRecord();
 					
-					record.SetValue(rdr.GetOrdinal("DiscoveryDataID"), ((TrapSubscribersBase)entity).DiscoveryDataID);
-					record.SetValue(rdr.GetOrdinal("Address"), ((TrapSubscribersBase)entity).Address);
-					record.SetValue(rdr.GetOrdinal("PortNumber"), ((TrapSubscribersBase)entity).PortNumber);
-					record.SetValue(rdr.GetOrdinal("ProtocolTypeEnumID"), ((TrapSubscribersBase)entity).ProtocolTypeEnumID);
-					record.SetValue(rdr.GetOrdinal("Community"), ((TrapSubscribersBase)entity).Community);
-					record.SetValue(rdr.GetOrdinal("TypeFlag"), ((TrapSubscribersBase)entity).TypeFlag);
+					record.SetValue(rdr.GetOrdinal("DiscoveryDataID"), entity.DiscoveryDataID);
+					record.SetValue(rdr.GetOrdinal("Address"), entity.Address);
+					record.SetValue(rdr.GetOrdinal("PortNumber"), entity.PortNumber);
+					record.SetValue(rdr.GetOrdinal("ProtocolTypeEnumID"), entity.ProtocolTypeEnumID);
+					record.SetValue(rdr.GetOrdinal("Community"), entity.Community);
+					record.SetValue(rdr.GetOrdinal("TypeFlag"), entity.TypeFlag);
 					
 					rdr.Insert(record, DbInsertOptions.PositionOnInsertedRow);
-					((TrapSubscribersBase)entity).TrapSubscribersID = (int)rdr.GetValue(rdr.GetOrdinal("TrapSubscribersID"));
+					entity.TrapSubscribersID = (int)rdr.GetValue(rdr.GetOrdinal("TrapSubscribersID"));
 					
 					_result++;
 				}
@@ -639,12 +639,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{	
 					if (rdr.Read())
 					{
-						rdr.SetValue(rdr.GetOrdinal("DiscoveryDataID"), ((TrapSubscribersBase)entity).DiscoveryDataID);
-						rdr.SetValue(rdr.GetOrdinal("Address"), ((TrapSubscribersBase)entity).Address);
-						rdr.SetValue(rdr.GetOrdinal("PortNumber"), ((TrapSubscribersBase)entity).PortNumber);
-						rdr.SetValue(rdr.GetOrdinal("ProtocolTypeEnumID"), ((TrapSubscribersBase)entity).ProtocolTypeEnumID);
-						rdr.SetValue(rdr.GetOrdinal("Community"), ((TrapSubscribersBase)entity).Community);
-						rdr.SetValue(rdr.GetOrdinal("TypeFlag"), ((TrapSubscribersBase)entity).TypeFlag);
+						rdr.SetValue(rdr.GetOrdinal("DiscoveryDataID"), entity.DiscoveryDataID);
+						rdr.SetValue(rdr.GetOrdinal("Address"), entity.Address);
+						rdr.SetValue(rdr.GetOrdinal("PortNumber"), entity.PortNumber);
+						rdr.SetValue(rdr.GetOrdinal("ProtocolTypeEnumID"), entity.ProtocolTypeEnumID);
+						rdr.SetValue(rdr.GetOrdinal("Community"), entity.Community);
+						rdr.SetValue(rdr.GetOrdinal("TypeFlag"), entity.TypeFlag);
 						
 						rdr.Update();
 						_result++;

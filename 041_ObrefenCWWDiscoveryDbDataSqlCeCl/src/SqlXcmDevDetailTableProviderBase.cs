@@ -596,8 +596,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 using (System.Data.SqlServerCe.SqlCeResultSet rs = SqlCeUtility.ExecuteResultSet(transactionManager, database, cmd, System.Data.SqlServerCe.ResultSetOptions.Scrollable | System.Data.SqlServerCe.ResultSetOptions.Updatable))
                 {
                     System.Data.SqlServerCe.SqlCeUpdatableRecord record = rs.CreateRecord();
-                    record.SetValue(rs.GetOrdinal("DiscoveryDataFK"), (Int32)entity.DiscoveryDataFK);
-                    record.SetValue(rs.GetOrdinal("xcmDevDetail_Desc"), (String)entity.XcmDevDetail_Desc);
+                    record.SetValue(rs.GetOrdinal("DiscoveryDataFK"), entity.DiscoveryDataFK);
+                    record.SetValue(rs.GetOrdinal("xcmDevDetail_Desc"), entity.XcmDevDetail_Desc);
                     record.SetValue(rs.GetOrdinal("xcmDevDetail_Max"), (Int64)entity.XcmDevDetail_Max);
                     record.SetValue(rs.GetOrdinal("xcmDevDetail_Cur"), (Int64)entity.XcmDevDetail_Cur);
                     record.SetValue(rs.GetOrdinal("xcmDevDetail_Eol"), (Int64)entity.XcmDevDetail_Eol);
@@ -650,8 +650,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 {
                     if (rs.Read())
                     {
-                        rs.SetValue(rs.GetOrdinal("DiscoveryDataFK"), (Int32)entity.DiscoveryDataFK);
-                        rs.SetValue(rs.GetOrdinal("xcmDevDetail_Desc"), (String)entity.XcmDevDetail_Desc);
+                        rs.SetValue(rs.GetOrdinal("DiscoveryDataFK"), entity.DiscoveryDataFK);
+                        rs.SetValue(rs.GetOrdinal("xcmDevDetail_Desc"), entity.XcmDevDetail_Desc);
                         rs.SetValue(rs.GetOrdinal("xcmDevDetail_Max"), (Int64)entity.XcmDevDetail_Max);
                         rs.SetValue(rs.GetOrdinal("xcmDevDetail_Cur"), (Int64)entity.XcmDevDetail_Cur);
                         rs.SetValue(rs.GetOrdinal("xcmDevDetail_Eol"), (Int64)entity.XcmDevDetail_Eol);

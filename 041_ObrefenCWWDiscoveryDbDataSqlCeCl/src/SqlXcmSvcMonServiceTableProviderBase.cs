@@ -352,7 +352,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
             string sql =    "SELECT * FROM [XcmSvcMonServiceTable]"  ;
             DbCommand dbCommand = null;
             SqlCeDatabase database = new SqlCeDatabase(_connectionString);
-            dbCommand = (DbCommand)((SqlCeCommand)database.GetSqlStringCommand(sql));
+            dbCommand = (SqlCeCommand)database.GetSqlStringCommand(sql);
             SqlCeCommand countCommand = new SqlCeCommand("SELECT COUNT(*) FROM [XcmSvcMonServiceTable]");
 
             if (parameters != null)
