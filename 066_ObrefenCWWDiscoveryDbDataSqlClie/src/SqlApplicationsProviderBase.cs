@@ -237,7 +237,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 
@@ -306,7 +306,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -356,7 +356,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -413,7 +413,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -474,7 +474,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -531,7 +531,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				

@@ -247,7 +247,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				// stays -1.
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find",  rows));
 			}
@@ -323,7 +323,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
@@ -381,7 +381,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
                 count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
 			}
@@ -448,7 +448,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
                 this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
  			}
@@ -512,7 +512,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
                 count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByCdb_CompRowID", rows));
 			}
@@ -573,7 +573,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
                 count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByCdb_MethodPK", rows));
 			}
@@ -634,7 +634,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
                 count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByCdb_primKey", rows));
 			}

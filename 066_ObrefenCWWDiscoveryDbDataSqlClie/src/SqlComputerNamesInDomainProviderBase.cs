@@ -187,7 +187,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -236,7 +236,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -296,7 +296,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -378,7 +378,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -448,7 +448,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -514,7 +514,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -590,7 +590,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				

@@ -367,7 +367,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -499,7 +499,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				

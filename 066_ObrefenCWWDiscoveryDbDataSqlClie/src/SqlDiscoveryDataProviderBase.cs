@@ -138,7 +138,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{ 
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", entityList));
 			}
@@ -199,7 +199,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = entityList.Count;
 				if (reader.NextResult() && reader.Read())
 				{	
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", entityList));
 			}
@@ -256,7 +256,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{	
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByManufacturer", entityList));
 			}
@@ -312,7 +312,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{	
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				
@@ -370,7 +370,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{	
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				
@@ -425,7 +425,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{	
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByIPv4", entityList));
@@ -478,7 +478,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{	
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByIPv6", entityList));
@@ -530,7 +530,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{	
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByIPXAddress", entityList));
@@ -583,7 +583,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{	
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByMACAddress", entityList));
@@ -638,7 +638,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{	
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPrinterUID", entityList));
 			}

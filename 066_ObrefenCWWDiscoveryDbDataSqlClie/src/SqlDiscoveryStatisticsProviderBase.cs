@@ -344,7 +344,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmpList)); 
@@ -405,7 +405,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmpList)); 
@@ -460,7 +460,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll",tmpList)); 
@@ -520,7 +520,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
                 {
                     if (reader.Read())
                     {
-                        count = (int)reader.GetInt32(0);
+                        count = reader.GetInt32(0);
                     }
                 }
                 this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged",tmpList)); 
@@ -576,7 +576,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByMethodPK",tmpList)); 
@@ -628,7 +628,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPrimKey",tmpList)); 

@@ -207,7 +207,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				EventsProviderBaseCore.Fill(reader, rows, start, pageLength);
 				if ( reader.NextResult() && reader.Read() )
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
@@ -260,7 +260,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				// get the count out of the reader if it is exists
 				if ( reader.NextResult() && reader.Read() )
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
@@ -302,7 +302,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				// get the count out of the reader if it is exists
 				if ( reader.NextResult() && reader.Read() )
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
@@ -356,7 +356,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				// get the count out of the reader if it is exists
 				if ( reader.NextResult() && reader.Read() )
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
@@ -411,7 +411,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				// get the count out of the reader if it is exists
 				if ( reader.NextResult() && reader.Read() )
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByEv_primKey", rows));

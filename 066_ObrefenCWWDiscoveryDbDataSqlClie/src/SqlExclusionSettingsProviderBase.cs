@@ -252,7 +252,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-			 			count = (int) reader.GetInt32(0);
+			 			count = reader.GetInt32(0);
 					}
 				}
 				
@@ -315,7 +315,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-			 			count = (int) reader.GetInt32(0);
+			 			count = reader.GetInt32(0);
 					}
 				}
 		
@@ -373,7 +373,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-			 			count = (int) reader.GetInt32(0);
+			 			count = reader.GetInt32(0);
 					}
 				}
 				
@@ -437,7 +437,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-			 			count = (int) reader.GetInt32(0);
+			 			count = reader.GetInt32(0);
 					}
 				}
 				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
@@ -499,7 +499,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if (reader.Read())
 					{
-			 			count = (int) reader.GetInt32(0);
+			 			count = reader.GetInt32(0);
 					}
 				}
 				

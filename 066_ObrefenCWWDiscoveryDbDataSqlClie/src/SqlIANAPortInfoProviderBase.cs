@@ -107,7 +107,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			
 			database.AddInParameter(commandWrapper, "@PortNumber", DbType.Int32, portNumber);
 			// ClientAffinity Option
-			((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequesting(new CommandEventArgs(commandWrapper, "Delete"));
+			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Delete"));
 			
 			int results = 0;
 			if (transactionManager != null)
@@ -126,7 +126,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			}
 			
 			// ClientAffinity Option
-			((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequested(new CommandEventArgs(commandWrapper, "Delete"));
+			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Delete"));
 			
 			if (results == 0)
 			{
@@ -174,7 +174,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				searchUsingOR = true;
 			}
 			
-			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, (object) searchUsingOR);
+			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, searchUsingOR);
 			database.AddInParameter(commandWrapper, "@PortNumber", DbType.Int32, DBNull.Value);
 			database.AddInParameter(commandWrapper, "@PortDescription", DbType.AnsiString, DBNull.Value);
 
@@ -212,7 +212,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			try
 			{
 				// ClientAffinity Option
-				((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				
 				if (transactionManager != null)
 				{
@@ -233,7 +233,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				}
 				
 				// ClientAffinity Option
-				((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
@@ -283,7 +283,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			try
 			{
 				// ClientAffinity Option
-				((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				
 				if (transactionManager != null)
 				{
@@ -306,7 +306,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				}
 				
 				// ClientAffinity Option
-				((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
@@ -345,7 +345,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			try
 			{
 				// ClientAffinity Option
-				((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", rows));
 				
 				if (transactionManager != null)
 				{
@@ -367,7 +367,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				}
 				
 				// ClientAffinity Option
-				((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
 			}
 			finally
 			{
@@ -413,7 +413,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			try
 			{
 				// ClientAffinity Option
-				((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -430,12 +430,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				{
 					if(reader.Read())
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
 				// ClientAffinity Option
-				((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 			}
 			catch(Exception)
 			{
@@ -481,7 +481,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			try
 			{
 				// ClientAffinity Option
-				((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByPortNumber", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByPortNumber", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -503,7 +503,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				}
 				
 				// ClientAffinity Option
-				((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPortNumber", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPortNumber", rows));
 			}
 			finally
 			{
@@ -618,7 +618,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			
 			int results = 0;
 			// ClientAffinity Option
-			((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequesting(new CommandEventArgs(commandWrapper, "Insert", entity));
+			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Insert", entity));
 			if (transactionManager != null)
 			{
 				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -633,7 +633,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			
 			entity.AcceptChanges();
 			// ClientAffinity Option
-			((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequested(new CommandEventArgs(commandWrapper, "Insert", entity));
+			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Insert", entity));
 			return Convert.ToBoolean(results);
 		}
 		
@@ -654,7 +654,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			
 			int results = 0;
 			// ClientAffinity Option
-			((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequesting(new CommandEventArgs(commandWrapper, "Update", entity));
+			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Update", entity));
 			if (transactionManager != null)
 			{
 				results = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -674,7 +674,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 			entity.AcceptChanges();
 			// ClientAffinity Option
-			((EntityProviderBaseCore<IANAPortInfo, IANAPortInfoKey>) this).OnDataRequested(new CommandEventArgs(commandWrapper, "Update", entity));
+			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Update", entity));
 			return Convert.ToBoolean(results);
 		}
 		

@@ -378,7 +378,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = rows.Count;
 				if(reader.NextResult())
 					if(reader.Read())
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
@@ -429,7 +429,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if(reader.NextResult())
 					if(reader.Read())
-						count = (int)reader.GetInt32(0);
+						count = reader.GetInt32(0);
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
 			}
 			finally
@@ -482,7 +482,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = rows.Count;
 				if(reader.NextResult())
 					if(reader.Read())
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 			}
 			catch(Exception)

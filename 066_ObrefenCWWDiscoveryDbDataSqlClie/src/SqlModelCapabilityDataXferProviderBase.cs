@@ -119,7 +119,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				// the rows for count to be set.
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			    
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByModelIDFromModelCapabilityXref", entityList));
@@ -284,7 +284,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", entityList));
@@ -346,7 +346,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = entityList.Count;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", entityList));
 			}
@@ -397,7 +397,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", entityList));
@@ -457,7 +457,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
                 count = entityList.Count;
                 if (reader.NextResult() && reader.Read())
                 {
-                    count = (int)reader.GetInt32(0);
+                    count = reader.GetInt32(0);
                 }
 				
                 OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", entityList));
@@ -519,7 +519,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 			    
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByModelCapabilityID", entityList));
@@ -570,7 +570,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByModelCapabilityDataXferID", entityList));

@@ -245,7 +245,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				// none, count stays -1.
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
 			}
@@ -302,7 +302,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = tmp.Count;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
 			}
@@ -349,7 +349,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", tmp));
 			}
@@ -408,7 +408,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = tmp.Count;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", tmp));
 			}
@@ -464,7 +464,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByDiscoveryDataID", tmp));
 			}
@@ -514,7 +514,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByPortTypeEnumID", tmp));
 			}
@@ -575,7 +575,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if (reader.NextResult() && reader.Read())
 				{
-					count = (int)reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByDiscoveryDataIDPortNumberPortTypeEnumID", tmp));
 			}

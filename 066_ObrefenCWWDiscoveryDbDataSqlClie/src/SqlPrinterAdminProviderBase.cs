@@ -112,11 +112,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				// Each call builds its own SqlDatabase from the connection string. When
 				// transactionManager is not null, the command runs through it instead.
 				Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase database = new Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase(_connectionString);
-				DbCommand commandWrapper = (DbCommand) StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Delete", _useStoredProcedure);
+				DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Delete", _useStoredProcedure);
 				database.AddInParameter(commandWrapper, "@PrimaryKey", DbType.Int32, primaryKey);
 
 				OnDataRequesting(new CommandEventArgs(commandWrapper, "Delete"));
-				int result = (int) 0;
+				int result = 0;
 				if(transactionManager != null)
 				{	
 					result = Utility.ExecuteNonQuery(transactionManager, commandWrapper);	
@@ -171,7 +171,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			}
 			
 			Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase  database = new Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase (_connectionString);
-			DbCommand commandWrapper = (DbCommand) StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Find", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Find", _useStoredProcedure);
 			//	if this is a OR clause, we need to set the parameter accordingly
 			bool searchUsingOR = false;
 			
@@ -275,7 +275,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase  database = new Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase (_connectionString);
 			// Filters, ordering and paging all go into building this command, and each filter is
 			// then added as a typed parameter. Fill therefore reads every row returned.
-			DbCommand commandWrapper = (DbCommand) StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Find_Dynamic", typeof(PrinterAdminColumn), parameters, orderBy, start , pageLength);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Find_Dynamic", typeof(PrinterAdminColumn), parameters, orderBy, start , pageLength);
 			if (parameters != null)
 			{
 				foreach(SqlFilterParameter parameter in parameters)
@@ -338,7 +338,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override TList<PrinterAdmin> GetAll(TransactionManager transactionManager, int start, int pageLength, out int count)
 		{
 			Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase  database = new Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase (_connectionString);			
-			DbCommand commandWrapper = (DbCommand) StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Get_List", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Get_List", _useStoredProcedure);
 			
 			IDataReader reader = null;
 			TList<PrinterAdmin> rows = new TList<PrinterAdmin>();
@@ -390,7 +390,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 		public override TList<PrinterAdmin> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count)
 		{
 			Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase  database = new Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase (_connectionString);			
-			DbCommand commandWrapper = (DbCommand) StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_GetPaged", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_GetPaged", _useStoredProcedure);
 			database.AddInParameter( commandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter( commandWrapper, "@OrderBy", DbType.String, orderBy);
 			// start is sent as @PageIndex, so the procedure receives a page number rather than a
@@ -455,7 +455,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			public override PrinterAdmin GetByPrimaryKey(TransactionManager transactionManager, int primaryKey, int start, int pageLength, out int count)
 			{
 				Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase  database = new Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase (_connectionString);
-				DbCommand commandWrapper = (DbCommand) StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_GetByPrimaryKey", _useStoredProcedure);
+				DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_GetByPrimaryKey", _useStoredProcedure);
 				database.AddInParameter(commandWrapper, "@PrimaryKey", DbType.Int32, primaryKey);
 				IDataReader reader = null;
 				TList<PrinterAdmin> rows = new TList<PrinterAdmin>();
@@ -607,7 +607,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			public override bool Insert(TransactionManager transactionManager, PrinterAdmin entity)
 			{
 				Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase database = new Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase(_connectionString);
-				DbCommand commandWrapper = (DbCommand) StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Insert", _useStoredProcedure);
+				DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Insert", _useStoredProcedure);
 				database.AddInParameter(commandWrapper, "@PrimaryKey", DbType.Int32, entity.PrimaryKey);
 				database.AddInParameter(commandWrapper, "@AdminName", DbType.String, entity.AdminName);
 				// The password is encrypted before it is sent. The entity's own AdminPassword
@@ -650,7 +650,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			public override bool Update(TransactionManager transactionManager, PrinterAdmin entity)
 			{
 				Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase database = new Microsoft.Practices.EnterpriseLibrary.Data.Sql.SqlDatabase(_connectionString);
-				DbCommand commandWrapper = (DbCommand) StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Update", _useStoredProcedure);
+				DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.PrinterAdmin_Update", _useStoredProcedure);
 				database.AddInParameter(commandWrapper, "@PrimaryKey", DbType.Int32, entity.PrimaryKey);
 				// The old key identifies the row, which allows the primary key itself to be
 				// changed by this update.

@@ -375,7 +375,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				count = -1;
 				if ( reader.NextResult() && reader.Read() )
 				{
-					count = (int) reader.GetInt32(0);
+					count = reader.GetInt32(0);
 				}
 				OnDataRequested( new CommandEventArgs(commandWrapper, "GetAll", rows));
 			}

@@ -479,7 +479,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			count = -1;
 			if (reader.NextResult() && reader.Read())
 			{
-				count = (int)reader.GetInt32(0);
+				count = reader.GetInt32(0);
 			}
 				
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
@@ -602,7 +602,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			count = -1;
 			if (reader.NextResult() && reader.Read())
 			{
-				count = (int)reader.GetInt32(0);
+				count = reader.GetInt32(0);
 			}
 				
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByDiscoveryDataFK", rows));
@@ -657,7 +657,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			count = -1;
 			if (reader.NextResult() && reader.Read())
 			{
-				count = (int)reader.GetInt32(0);
+				count = reader.GetInt32(0);
 			}
 				
 				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByXcmDetail_Id", rows));
