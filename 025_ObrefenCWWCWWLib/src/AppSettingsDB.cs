@@ -355,7 +355,7 @@ namespace Obrefen.CWW.CWWLib
             }
             set
             {
-                UpdateValue("as_UpdatePreference", ((int)value).ToString());
+                UpdateValue("as_UpdatePreference", value.ToString());
             }
         }
 
@@ -487,7 +487,7 @@ namespace Obrefen.CWW.CWWLib
             }
             set
             {
-                UpdateValue("as_PrinterSearchType", ((int)value).ToString());
+                UpdateValue("as_PrinterSearchType", value.ToString());
             }
         }
 

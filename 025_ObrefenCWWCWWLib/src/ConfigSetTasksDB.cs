@@ -38,7 +38,7 @@ namespace Obrefen.CWW.CWWLib
             try
             {
                 SqlParameter[] p = new SqlParameter[] { new SqlParameter("@TaskId", configSetTasksID) };
-                dr = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "configSetTasks_GetTaskByID", p);
+                dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "configSetTasks_GetTaskByID", p);
             }
            
             #region Exceptions
@@ -284,7 +284,7 @@ namespace Obrefen.CWW.CWWLib
             int taskId = -1;
             scheduledTime = DateTime.MaxValue;
 
-            using (SqlDataReader reader = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "configSetTasks_GetEarliestPendingTask"))
+            using (SqlDataReader reader = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "configSetTasks_GetEarliestPendingTask"))
             {
                 if (reader.Read())
                 {

@@ -8,7 +8,7 @@ namespace Obrefen.CWW.CWWLib
 		{
             // Only the first four bytes vary, so distinct strings with equal hash codes give the
             // same Guid.
-            Guid customerGuid = new Guid(CreateHashCode(uniqueVal),(short) 0,(short) 0, new byte[]{0,0,0,0,0,0,0,0});
+            Guid customerGuid = new Guid(CreateHashCode(uniqueVal), 0, 0, new byte[]{0,0,0,0,0,0,0,0});
             return customerGuid;
 		}
 

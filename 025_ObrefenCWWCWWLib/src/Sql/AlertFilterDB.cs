@@ -211,7 +211,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
         public bool IsCompleteAlertFilterTrue(int PrinterID, int ProfileID)
         {
-            using (SqlDataReader reader = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, "printerAlert_GetByAlertFilterExpression", new object[]{PrinterID,
+            using (SqlDataReader reader = SqlHelper.ExecuteReader(Dsn, "printerAlert_GetByAlertFilterExpression", new object[]{PrinterID,
                                                     ProfileID}))
             {
                 if (reader.Read())

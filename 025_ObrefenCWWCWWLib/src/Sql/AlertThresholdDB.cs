@@ -620,7 +620,7 @@ public IDataReader GetAlertThresholdIncidentsBasedOnZeroSuppliesAndStatusBits()
 
             // null means no row and DBNull means a row with a null column. Both cases report "no
             // incident" and return 0.
-            if (obj == null || obj is DBNull) { bIncidentExists = false; return (long)0; }
+            if (obj == null || obj is DBNull) { bIncidentExists = false; return 0; }
 
             bIncidentExists = true;
             // Unboxing to long works only if the column is bigint. Any other numeric type throws
@@ -642,7 +642,7 @@ public IDataReader GetAlertThresholdIncidentsBasedOnZeroSuppliesAndStatusBits()
             object obj = SqlHelper.ExecuteScalar(Dsn, "alertThresholdIncident_GetTriggeredAlertSuppliesStatusBits", ProfileID, PrinterID);
             
             // As above, a missing row and a null value are treated the same way: not found, and 0.
-            if( obj == null || obj is DBNull) { bIncidentExists = false; return (long)0; }
+            if( obj == null || obj is DBNull) { bIncidentExists = false; return 0; }
 
             bIncidentExists = true;
             return (long) obj;

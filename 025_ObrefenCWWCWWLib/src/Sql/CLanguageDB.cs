@@ -142,7 +142,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             {
                 using( SqlCommand objCommand = new SqlCommand( "language_SetLanguageString", objConnection ) )
                 {
-                    objCommand.Parameters.Add( "@enumName", (object)strEnumName );
+                    objCommand.Parameters.Add( "@enumName", strEnumName );
                     objCommand.Parameters.Add( "@stringValue", new SqlString( strStringValue ) );
                     objCommand.CommandTimeout = 30;
                     objCommand.CommandType = CommandType.StoredProcedure;

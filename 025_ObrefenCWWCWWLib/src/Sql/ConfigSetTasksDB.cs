@@ -44,7 +44,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 					new SqlParameter[] { new SqlParameter( "@TaskId", configSetTasksID ) };
 				// The reader is returned open and its connection stays open until the caller
 				// disposes the reader.
-				dr = (SqlDataReader) SqlHelper.ExecuteReader( base.Dsn,
+				dr = SqlHelper.ExecuteReader( base.Dsn,
 					CommandType.StoredProcedure, "configSetTasks_GetTaskByID", sqlparams );
 			}
 			catch( ArgumentException ae )
@@ -80,7 +80,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 			{
 				// Inline SQL rather than a stored procedure: rows with a delete date are excluded,
 				// and only rows with a nonzero cst_isPolicy are returned.
-				dr = (SqlDataReader) SqlHelper.ExecuteReader( base.Dsn, 
+				dr = SqlHelper.ExecuteReader( base.Dsn, 
 					CommandType.Text, "SELECT * FROM configSetTasks where cst_deleteDate is null and cst_isPolicy!=0" );
 			}
 			catch( ArgumentException ae )
@@ -331,7 +331,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 			// that there is no pending task.
 			int taskid = -1;
 			scheduledTime = DateTime.MaxValue;
-			using( SqlDataReader dr = (SqlDataReader) SqlHelper.ExecuteReader( Dsn, CommandType.StoredProcedure,
+			using( SqlDataReader dr = SqlHelper.ExecuteReader( Dsn, CommandType.StoredProcedure,
 				 																										"configSetTasks_GetEarliestPendingTask" ) )
 			{
 				if( dr.Read() )

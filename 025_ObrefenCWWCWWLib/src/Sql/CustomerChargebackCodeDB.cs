@@ -23,7 +23,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
 			try
 			{
-				dataReader = (SqlDataReader)SqlHelper.ExecuteReader (Dsn,
+				dataReader = SqlHelper.ExecuteReader (Dsn,
 					CommandType.StoredProcedure,
 					"CustomerChargebackCode_GetAccountInfo");
 
@@ -82,7 +82,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 			{
 				// An empty language code is passed, so field names come back without translation.
 				SqlParameter langCodeParam = new SqlParameter ("@LanguageCode", string.Empty);
-				dataReader = (SqlDataReader)SqlHelper.ExecuteReader (Dsn,
+				dataReader = SqlHelper.ExecuteReader (Dsn,
 					CommandType.StoredProcedure,
 					"CustomerChargebackCodeField_GetAllInOrder",
 					langCodeParam);
@@ -123,7 +123,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 			SqlDataReader dataReader = null;
 			try
 			{
-				dataReader = (SqlDataReader)SqlHelper.ExecuteReader (Dsn,
+				dataReader = SqlHelper.ExecuteReader (Dsn,
 					CommandType.StoredProcedure,
 					"CustomerChargebackCodeFieldTranslations_GetAllInOrder",
 					new SqlParameter ("@LanguageCode", languageCode));
@@ -159,7 +159,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
 			try
 			{
-				dataReader = (SqlDataReader)SqlHelper.ExecuteReader (Dsn,
+				dataReader = SqlHelper.ExecuteReader (Dsn,
 					CommandType.StoredProcedure,
 					"CustomerChargebackEntry_GetByID",
 					new SqlParameter ("@ID", ID));
@@ -180,7 +180,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 						customerchargeBackCodeData.Description = dataReader.GetString (dataReader.GetOrdinal ("Description"));
 					}
 					// Get the values now
-					using (SqlDataReader dr = (SqlDataReader)SqlHelper.ExecuteReader (Dsn,
+					using (SqlDataReader dr = SqlHelper.ExecuteReader (Dsn,
 						CommandType.StoredProcedure,
 						"CustomerChargebackEntry_GetFieldValuesInOrder",
 						new SqlParameter ("@ID", ID)))
@@ -301,7 +301,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
 			SqlParameter param = new SqlParameter ("@NetworkUserName", userName);
 			using (SqlDataReader dr =
-				(SqlDataReader)SqlHelper.ExecuteReader (Dsn,
+				SqlHelper.ExecuteReader (Dsn,
 					CommandType.StoredProcedure,
 					"Customer_GetIDByNetworkUserName",
 					param))
@@ -330,7 +330,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
 			SqlParameter param = new SqlParameter ("@CustomerID", customerId);
 			using (SqlDataReader dr =
-				(SqlDataReader)SqlHelper.ExecuteReader (Dsn,
+				SqlHelper.ExecuteReader (Dsn,
 					CommandType.StoredProcedure,
 					"Customer_GetAssignedChargebackCodeIDs",
 					param))

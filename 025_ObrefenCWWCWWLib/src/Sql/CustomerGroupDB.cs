@@ -111,7 +111,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             try
             {
                 SqlParameter param = new SqlParameter("@ID", ID);
-                reader = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "CustomerGroup_GetByID", new SqlParameter[] { param });
+                reader = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "CustomerGroup_GetByID", new SqlParameter[] { param });
                 if (reader.Read())
                 {
                     data = new CustomerGroupData();
@@ -121,7 +121,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                     data.DateLastEdited = reader.GetDateTime(reader.GetOrdinal("DateLastEdited"));
                     // A NULL Mobileprintenabled column is read as disabled.
                     if (reader["Mobileprintenabled"] != DBNull.Value)
-                        data.MobilePrintEnabled = (bool)reader.GetBoolean(reader.GetOrdinal("Mobileprintenabled"));
+                        data.MobilePrintEnabled = reader.GetBoolean(reader.GetOrdinal("Mobileprintenabled"));
                     else
                         data.MobilePrintEnabled = false;
                 }

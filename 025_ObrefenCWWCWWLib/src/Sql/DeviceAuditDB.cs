@@ -249,26 +249,26 @@ namespace Obrefen.CWW.CWWLib.Sql
         private void CreateSqlParameters(SqlCommand cmd, DeviceAuditLog entry)
         {
             cmd.Parameters.AddWithValue("@DeviceAuditLogID", entry.auditID);
-            cmd.Parameters.AddWithValue("@PrinterUUID", (object)entry.printerUUID);
+            cmd.Parameters.AddWithValue("@PrinterUUID", entry.printerUUID);
             cmd.Parameters.AddWithValue("@DeviceAuditActionType", (int)entry.actionType);
             cmd.Parameters.AddWithValue("@DeviceAuditStatusType", (int)entry.statusType);
             cmd.Parameters.AddWithValue("@TaskName", (object)(entry.taskName == null ? "" : entry.taskName));
             cmd.Parameters.AddWithValue("@ConfigSetName", (object)(entry.configSetName == null ? "" : entry.configSetName));
             if (entry.startTime == DateTime.MinValue)
             {
-                cmd.Parameters.AddWithValue("@StartTime", (object)DBNull.Value);
+                cmd.Parameters.AddWithValue("@StartTime", DBNull.Value);
             }
             else
             {
-                cmd.Parameters.AddWithValue("@StartTime", (object)(entry.startTime));
+                cmd.Parameters.AddWithValue("@StartTime", entry.startTime);
             }
             if (entry.endTime == DateTime.MinValue)
             {
-                cmd.Parameters.AddWithValue("@EndTime", (object)DBNull.Value);
+                cmd.Parameters.AddWithValue("@EndTime", DBNull.Value);
             }
             else
             {
-                cmd.Parameters.AddWithValue("@EndTime", (object)(entry.endTime));
+                cmd.Parameters.AddWithValue("@EndTime", entry.endTime);
             }
             cmd.Parameters.AddWithValue("@UserName", (object)(entry.userName == null ? "" : entry.userName));
             cmd.Parameters.AddWithValue("@OriginalFirmware", (object)(entry.originalFirmware == null ? "" : entry.originalFirmware));

@@ -185,7 +185,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
 				// Run the query using the sql helper object from enterprise library.
 				// This automatically creates the SQLCommand and SQLConnection objects.
-				theReader = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "DocumentType_GetByID", Parameter0);
+				theReader = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "DocumentType_GetByID", Parameter0);
 
 				if( theReader.Read() )
 				{

@@ -425,7 +425,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
             // A null driver name is sent as an empty string, so SQL never compares against NULL,
             // which would match nothing.
-            using (SqlDataReader reader = SqlHelper.ExecuteReader(this.Dsn ,CommandType.Text, sql, new SqlParameter("@driverName", driverName ?? "")) as SqlDataReader)
+            using (SqlDataReader reader = SqlHelper.ExecuteReader(this.Dsn ,CommandType.Text, sql, new SqlParameter("@driverName", driverName ?? "")))
             {
                 if (reader.Read())
                 {

@@ -64,7 +64,7 @@ namespace Obrefen.CWW.CWWLib.Sql
         {
             StringBuilder retValue = new StringBuilder();
             SqlParameter sqlGroupID = new SqlParameter("@gfe_groupID", groupID);
-            using (SqlDataReader dr = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure
+            using (SqlDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure
                 , "groupFilterExpression_Get", new SqlParameter[] {sqlGroupID}))
             {
                 while (dr.Read())

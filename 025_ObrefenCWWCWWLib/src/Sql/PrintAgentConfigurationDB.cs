@@ -24,7 +24,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
             try
             {
-                dataReader = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "agentConfiguration_Get");
+                dataReader = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "agentConfiguration_Get");
 
                 if (dataReader.Read())
                 {

@@ -104,7 +104,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             {
                 SqlParameter idPar = new SqlParameter("@ID", ID);
 
-                dataReader = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "PrintControlActivityLog_GetEntry", idPar);
+                dataReader = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "PrintControlActivityLog_GetEntry", idPar);
 
                 if (dataReader.Read())
                 {

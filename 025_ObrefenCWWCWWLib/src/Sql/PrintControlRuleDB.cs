@@ -148,7 +148,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             SqlDataReader DR = null;
             try {
                 SqlParameter param = new SqlParameter("@ID", ID);
-                DR = (SqlDataReader)SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetByID", param);
+                DR = SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetByID", param);
                 // Only the first row is used. A missing ID leaves returnValue null, which callers
                 // such as GetName rely on.
                 if (DR.Read()) {
@@ -288,7 +288,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             SqlDataReader DR = null;
             try {
                 SqlParameter param = new SqlParameter("@PrintControlRuleID", ID);
-                DR = (SqlDataReader)SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetCustomMessages", param);
+                DR = SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetCustomMessages", param);
                 while (DR.Read()) {
                     // Dictionary.Add throws ArgumentException when a LanguageID comes back twice.
                     // That exception is caught below, so the caller receives only the messages
@@ -1445,7 +1445,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                 SqlParameter param = new SqlParameter("@ID", printControlRuleID);
                 // This reuses the full PrintControlRule_GetByID result, so the AllowSpecified*
                 // flag columns must keep being returned by that procedure.
-                DR = (SqlDataReader)SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetByID", param);
+                DR = SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetByID", param);
                 // The result is true only when the rule row exists and the column is not NULL. In
                 // every other case the ref argument keeps the value the caller passed in, so
                 // callers should initialise it and check the return value.
@@ -1494,7 +1494,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             try
             {
                 SqlParameter param = new SqlParameter("@ID", printControlRuleID);
-                DR = (SqlDataReader)SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetByID", param);
+                DR = SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetByID", param);
                 // The same rule applies here: a missing row or a NULL column returns false and
                 // leaves AllowSpecifiedDocumentTypes untouched.
                 if (DR.Read() && false == DR.IsDBNull(DR.GetOrdinal("AllowSpecifiedDocumentTypes")))
@@ -1562,7 +1562,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             try
             {
                 SqlParameter param = new SqlParameter("@ID", printControlRuleID);
-                DR = (SqlDataReader)SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetByID", param);
+                DR = SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetByID", param);
                 // A missing row or a NULL AllowSpecifiedJobTypes returns false and leaves the ref
                 // argument as passed.
                 if (DR.Read() && false == DR.IsDBNull(DR.GetOrdinal("AllowSpecifiedJobTypes")))
@@ -1630,7 +1630,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             try
             {
                 SqlParameter param = new SqlParameter("@ID", printControlRuleID);
-                DR = (SqlDataReader)SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetByID", param);
+                DR = SqlHelper.ExecuteReader(this.Dsn, CommandType.StoredProcedure, "PrintControlRule_GetByID", param);
                 // A missing row or a NULL AllowSpecifiedCustomerGroups returns false and leaves
                 // the ref argument as passed.
                 if (DR.Read() && false == DR.IsDBNull(DR.GetOrdinal("AllowSpecifiedCustomerGroups")))

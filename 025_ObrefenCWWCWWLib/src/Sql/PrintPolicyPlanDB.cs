@@ -120,7 +120,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             // at all has no key. Callers must check both cases.
             IDictionary<PrintPolicyPlanDefaultCategory, PrintPolicyPlanData> defaults =
                 new Dictionary<PrintPolicyPlanDefaultCategory, PrintPolicyPlanData>();
-            using (SqlDataReader reader = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "PrintPolicyPlan_GetDefaults"))
+            using (SqlDataReader reader = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "PrintPolicyPlan_GetDefaults"))
             {
              
                 // A new instance is created for every row, so rows never share a plan object.
@@ -276,7 +276,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             SqlParameter pName = new SqlParameter("@Name", Name);
 
             // Call the stored procedure to get the ID for the name
-            using (SqlDataReader reader = (SqlDataReader)SqlHelper.ExecuteReader(this.Dsn, System.Data.CommandType.StoredProcedure,
+            using (SqlDataReader reader = SqlHelper.ExecuteReader(this.Dsn, System.Data.CommandType.StoredProcedure,
                 "PrintPolicyPlan_GetIDByName", new SqlParameter[] { pName }))
             {
                 if (reader.Read())
@@ -306,7 +306,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             SqlParameter pID = new SqlParameter("@ID", ID);
 
             // Call the stored procedure to get the corresponding plan
-            SqlDataReader resultReader = (SqlDataReader)SqlHelper.ExecuteReader(this.Dsn, System.Data.CommandType.StoredProcedure,
+            SqlDataReader resultReader = SqlHelper.ExecuteReader(this.Dsn, System.Data.CommandType.StoredProcedure,
                 "PrintPolicyPlan_GetByID", new SqlParameter[] { pID });
 
             return resultReader;

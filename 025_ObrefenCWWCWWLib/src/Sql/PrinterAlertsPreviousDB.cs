@@ -28,7 +28,7 @@ namespace Obrefen.CWW.CWWLib.Sql
         public bool IsPreviousCompleteAlertFilterTrue(int PrinterID, int ProfileID)
         {
             using (SqlDataReader reader =
-                            (SqlDataReader)SqlHelper.ExecuteReader(Dsn, "printerAlertPrevious_GetByAlertFilterExpression", PrinterID, ProfileID))
+                            SqlHelper.ExecuteReader(Dsn, "printerAlertPrevious_GetByAlertFilterExpression", PrinterID, ProfileID))
             {
                 // True when the procedure returns at least one row; only existence matters, not
                 // the content.

@@ -93,7 +93,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 				};
             // The id is concatenated into the text, and @pcf_id is also passed. The parameter is
             // not referenced in this query text.
-            using (SqlDataReader myReader = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.Text,
+            using (SqlDataReader myReader = SqlHelper.ExecuteReader(Dsn, CommandType.Text,
                 "select pcf_id, pcf_pcmID, pcf_modelContains,pcf_filePath,pcf_filename," +
                 "pcf_attachedFileName,pcf_description,pcf_dateUploaded,pcf_user,pcf_deleted,pcf_deleteDate," +
                 "pcf_modifiedDate, pcf_createDate, pcf_filesize " +

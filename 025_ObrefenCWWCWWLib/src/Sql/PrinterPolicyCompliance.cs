@@ -33,7 +33,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             IList<PrinterPolicyComplianceMap>  ppMaps = new List<PrinterPolicyComplianceMap>();
 
             SqlParameter p1 = new SqlParameter("@printerid", printerID);
-            using (SqlDataReader r = (SqlDataReader) SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "GetAll_PolicyComplianceForPrinter", p1))
+            using (SqlDataReader r = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "GetAll_PolicyComplianceForPrinter", p1))
             {
                 // Guards against a null reader so the method still returns the empty list.
                 if (r != null)

@@ -116,7 +116,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 				cmd.Parameters.Add("@policyId", SqlDbType.Int).Value = policyId;
 				cmd.Parameters.Add("@printerIds", SqlDbType.VarChar).Value = printerIds;
 				cmd.Connection.Open();
-				using (SqlDataReader reader = (SqlDataReader)cmd.ExecuteReader())
+				using (SqlDataReader reader = cmd.ExecuteReader())
 				{
 					while (reader.Read())
 					{
@@ -290,7 +290,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 				cmd.CommandType = CommandType.StoredProcedure;
 				cmd.Parameters.Add("@pufp_id", SqlDbType.Int).Value = policyId;
 				cmd.Connection.Open(); 
-				using (SqlDataReader reader = (SqlDataReader)cmd.ExecuteReader())
+				using (SqlDataReader reader = cmd.ExecuteReader())
 				{
 					while (reader.Read())
 					{

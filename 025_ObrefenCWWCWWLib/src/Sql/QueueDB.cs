@@ -162,9 +162,9 @@ namespace Obrefen.CWW.CWWLib.Sql
 				cmd.Parameters.Add("@q_portMonitorName", (SqlString)strPortMonitorName);
 				// The DateTime and bool arguments are boxed as objects so the parameter type is
 				// inferred from their values.
-				cmd.Parameters.Add("@q_lastComm", (Object)dtLastComm);
-				cmd.Parameters.Add("@q_lastCommAttempt", (Object)dtLastCommAttempt);
-				cmd.Parameters.Add("@q_accounting", (Object)blAccounting);
+				cmd.Parameters.Add("@q_lastComm", dtLastComm);
+				cmd.Parameters.Add("@q_lastCommAttempt", dtLastCommAttempt);
+				cmd.Parameters.Add("@q_accounting", blAccounting);
 
 				SqlParameter param = new SqlParameter();
 				param.Direction = ParameterDirection.Output;
@@ -1170,7 +1170,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 				cmd.Connection = conn;
 				cmd.CommandText = "queue_UpdatePortTypeByQueueID";
 				cmd.Parameters.Add("@q_queueID", intQueueID);
-				cmd.Parameters.Add("@q_portType", (Object)portType);
+				cmd.Parameters.Add("@q_portType", portType);
 				cmd.CommandTimeout = 90;
 				cmd.CommandType = CommandType.StoredProcedure;
 

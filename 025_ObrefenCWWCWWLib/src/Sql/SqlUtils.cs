@@ -269,7 +269,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             if(value == null)
                 return "NULL";
             StringBuilder strCommand = new StringBuilder();
-            string strTemp = (string)value;
+            string strTemp = value;
             //fill in '' if there is any
             strTemp = strTemp.Replace("'", "''");
             strCommand.AppendFormat("'{0}'", strTemp);

@@ -75,7 +75,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 				};
             // The id is concatenated into the SQL text. The @auf_id parameter is passed but not
             // referenced by the text.
-            using (SqlDataReader myReader = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.Text, "SELECT auf_id, auf_filePath, auf_filename, auf_attachedFileName, auf_description, auf_filesize, auf_upgradeType FROM androidUpgradeFile WHERE auf_id=" + upgradeAndroidFileID, sqlParams))
+            using (SqlDataReader myReader = SqlHelper.ExecuteReader(Dsn, CommandType.Text, "SELECT auf_id, auf_filePath, auf_filename, auf_attachedFileName, auf_description, auf_filesize, auf_upgradeType FROM androidUpgradeFile WHERE auf_id=" + upgradeAndroidFileID, sqlParams))
             {
                 if (myReader.Read())
                 {

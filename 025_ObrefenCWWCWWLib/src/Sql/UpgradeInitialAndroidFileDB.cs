@@ -63,7 +63,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             // Only the first row is read. With no rows, an empty object with unset fields is
             // returned.
             UpgradeInitialAndroidFileData auifd = new UpgradeInitialAndroidFileData();
-            using (SqlDataReader myReader = (SqlDataReader)SqlHelper.ExecuteReader(Dsn, CommandType.Text, "select auif_filePath,auif_filename,auif_description from androidInitialUpgradeFile"))
+            using (SqlDataReader myReader = SqlHelper.ExecuteReader(Dsn, CommandType.Text, "select auif_filePath,auif_filename,auif_description from androidInitialUpgradeFile"))
             {
                 if (myReader.Read())
                 {   // has been found in the DB

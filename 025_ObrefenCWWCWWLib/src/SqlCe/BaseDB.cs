@@ -95,7 +95,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             if (!dReader.IsDBNull(dReader.GetOrdinal(column)))
             {
-                return (string)((IDataReader)dReader)[column];
+                return (string)dReader[column];
             }
 
             return null;
@@ -113,7 +113,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
         public int getDBInt32(IDataReader dReader, string column)
         {
-            object obj = ((IDataReader)dReader)[column];
+            object obj = dReader[column];
 
             if (Convert.IsDBNull(obj))
             {
@@ -131,7 +131,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
         public DateTime getDBDateTime(IDataReader dReader, string column)
         {
-            object obj = ((IDataReader)dReader)[column];
+            object obj = dReader[column];
 
             if (Convert.IsDBNull(obj))
             {
@@ -148,7 +148,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
         public long getDBInt64(IDataReader dReader, string column)
         {
-            object obj = ((IDataReader)dReader)[column];
+            object obj = dReader[column];
 
             if (Convert.IsDBNull(obj))
             {

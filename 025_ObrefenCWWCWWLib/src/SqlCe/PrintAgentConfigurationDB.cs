@@ -106,15 +106,15 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                     catch (InvalidCastException)
                     {
                         //The column may not be present in the table, so initialize it to 3
-                        configData.PageCountTolerance = (int?)(3);
+                        configData.PageCountTolerance = 3;
                     }
                     catch (FormatException)
                     {
-                        configData.PageCountTolerance = (int?)(3);
+                        configData.PageCountTolerance = 3;
                     }
                     catch (IndexOutOfRangeException)
                     {
-                        configData.PageCountTolerance = (int?)(3);
+                        configData.PageCountTolerance = 3;
                     }
                 }
             }

@@ -131,7 +131,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             // (int)(true ? 1 : 0) is always 1. IDs below 100 are excluded, as in the other
             // fleet-wide queries.
             string strSQL = "select ps_PrinterID from PrinterServices where" +
-                " (ps_PrinterID >= 100) and (ps_InGroup = " + ((int)(true ? 1 : 0)) + ")";
+                " (ps_PrinterID >= 100) and (ps_InGroup = " + (true ? 1 : 0) + ")";
 
             return XDADbHelper.ExecuteReader(Dsn, CommandType.Text, strSQL);
         }
@@ -141,7 +141,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             string strSQL = "";
             strSQL += "select * from PrinterServices INNER JOIN printer ";
             strSQL += "ON PrinterServices.ps_PrinterID = printer.p_printerID ";
-            strSQL += "where (ps_PrinterID >= 100) and (ps_InGroup = " + ((int)(true ? 1 : 0)) + ")";
+            strSQL += "where (ps_PrinterID >= 100) and (ps_InGroup = " + (true ? 1 : 0) + ")";
 
             return XDADbHelper.ExecuteReader(Dsn, CommandType.Text, strSQL);
         }
@@ -189,13 +189,13 @@ namespace Obrefen.CWW.CWWLib.SqlCe
                 // The tab after "set" serves as the separator between the keyword and the column
                 // name.
                 strSQL = "update PrinterServices set" +
-                                "\tps_InGroup = " + ((int)(true ? 1 : 0)) + " where ps_PrinterID = " + iPrinterID.ToString();
+                                "\tps_InGroup = " + (true ? 1 : 0) + " where ps_PrinterID = " + iPrinterID.ToString();
             }
             else
             {
                 // (int)(false ? 1 : 0) is always 0.
                 strSQL = "update PrinterServices set" +
-                            "\tps_InGroup = " + ((int)(false ? 1 : 0)) + " where ps_PrinterID = " + iPrinterID.ToString();
+                            "\tps_InGroup = " + (false ? 1 : 0) + " where ps_PrinterID = " + iPrinterID.ToString();
             }
 
             XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, strSQL);
@@ -467,7 +467,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         public List<int> GetPrinterIDsInGroupByRegistrationStatus(int registrationStatus)
         {
             string strSQL = "select ps_PrinterID from PrinterServices where" +
-                " (ps_PrinterID >= 100) and (ps_InGroup = " + ((int)(true ? 1 : 0)) + ") and" +
+                " (ps_PrinterID >= 100) and (ps_InGroup = " + (true ? 1 : 0) + ") and" +
                 " (ps_RegistrationStatus = @registrationStatus)";
 
             List<int> listPrinterIDs = new List<int>();
@@ -553,7 +553,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             string strSQL = "";
             strSQL += "select ps_PrinterID from PrinterServices where ";
             strSQL += "ps_PrinterID=" + iPrinterID.ToString();
-            strSQL += " and ps_ASREnabled=" + ((int)(true ? 1 : 0)); // 1, if true = 0, if false.
+            strSQL += " and ps_ASREnabled=" + (true ? 1 : 0); // 1, if true = 0, if false.
 
             // Check if the markers were last read at least the collection interval ago;
             // printers never read are treated as last read a year ago.

@@ -32,17 +32,17 @@ public class PrinterUpgradeFirmwarePolicyDB : BaseDB, IPrinterUpgradeFirmwarePol
 
     public IDataReader GetById(int policyId)
     {
-        return (IDataReader)printerUpgradeFirmwarePolicyDB.GetById(policyId);
+        return printerUpgradeFirmwarePolicyDB.GetById(policyId);
     }
 
     public IDataReader GetAuditNotificateionByPolicyID(int policyId)
     {
-        return (IDataReader)printerUpgradeFirmwarePolicyDB.GetAuditNotificateionByPolicyID(policyId);
+        return printerUpgradeFirmwarePolicyDB.GetAuditNotificateionByPolicyID(policyId);
     }
 
     public IDataReader GetTaskByPolicyId(int policyId)
     {
-        return (IDataReader)printerUpgradeFirmwarePolicyDB.GetTaskByPolicyId(policyId);
+        return printerUpgradeFirmwarePolicyDB.GetTaskByPolicyId(policyId);
     }
 
 

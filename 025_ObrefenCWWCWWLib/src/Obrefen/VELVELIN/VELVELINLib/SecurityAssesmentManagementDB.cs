@@ -30,7 +30,7 @@ namespace Obrefen.CWW.CWWLib
         /// <returns>models</returns>
         public IDataReader GetModelsForPatchDownload()
         {
-            return (IDataReader)saMgmtDB.GetModelsForPatchDownload();
+            return saMgmtDB.GetModelsForPatchDownload();
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace Obrefen.CWW.CWWLib
         /// </summary>
         public IDataReader GetSecurityBulletinConf()
         {
-            return (IDataReader)sbMgmtDB.GetSecurityBulletinConf();
+            return sbMgmtDB.GetSecurityBulletinConf();
         }
 
         public void DeleteOldBulletins()
