@@ -149,12 +149,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
         public static DbCommand GetCommandWrapper(Database database, string commandName, Type columnEnum, SqlFilterParameterCollection parameters, string orderBy, int start, int pageLength, string providerInvariantName)
         {
             string procedureBodyFromEmbeddedResource = DbCommandProvider.GetInstance(providerInvariantName).GetProcedureBodyFromEmbeddedResource(commandName);
-            string str1 = Utility.ParseSortExpression(columnEnum, orderBy);
-            string str2 = string.Empty;
+            string sortExpression = Utility.ParseSortExpression(columnEnum, orderBy);
+            string whereClause = string.Empty;
             if (parameters != null && parameters.Count > 0)
-                str2 = string.Format("where {0}", parameters.FilterExpression);
+                whereClause = string.Format("where {0}", parameters.FilterExpression);
 
-            procedureBodyFromEmbeddedResource = string.Format(procedureBodyFromEmbeddedResource, str2, str1, start, start + pageLength);
+            procedureBodyFromEmbeddedResource = string.Format(procedureBodyFromEmbeddedResource, whereClause, sortExpression, start, start + pageLength);
 
             // Always treat as SQL string, never stored procedure
             return database.GetSqlStringCommand(procedureBodyFromEmbeddedResource);
