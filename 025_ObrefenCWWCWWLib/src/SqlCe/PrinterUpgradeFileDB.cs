@@ -218,7 +218,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         /// </summary>
         public bool getFirmwarePolicyPatchEnabledByTaskID(int taskId)
         {
-            bool flag = false;
+            bool isPatchEnabled = false;
 
             string SQL = string.Format(@" SELECT TOP 1 f.pufp_enableFirmwarePatch FROM printerUpgradeTasks t 
                                                  INNER JOIN [PrinterUpgradeFirmwarePolicy] f ON t.[pt_pufid]=f.[pufp_id] 
@@ -227,9 +227,9 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             using (IDataReader myReader = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, SQL))
             {
                 while (myReader.Read())
-                    flag = Convert.ToBoolean(getDBString(myReader, "pufp_enableFirmwarePatch"));
+                    isPatchEnabled = Convert.ToBoolean(getDBString(myReader, "pufp_enableFirmwarePatch"));
             }
-            return flag;
+            return isPatchEnabled;
         }
 
         /// <summary>
