@@ -43,17 +43,17 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			{
 				ex.ToString();
 			}
-			catch (InvalidOperationException ex2)
+			catch (InvalidOperationException ex)
 			{
-				ex2.ToString();
+				ex.ToString();
 			}
-			catch (SqlCeException ex3)
+			catch (SqlCeException ex)
 			{
-				ex3.ToString();
+				ex.ToString();
 			}
-			catch (SqlException ex4)
+			catch (SqlException ex)
 			{
-				ex4.ToString();
+				ex.ToString();
 			}
 			// Step 2 sets q_printerID to 4 for queues that have an IP address but whose current
 			// printer ID is not among those matched by IP in step 1. Rows already holding 5 are
@@ -67,25 +67,25 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			{
 				XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, strSqlQuery);
 			}
-			catch (OleDbException oleDbException2)
+			catch (OleDbException oleDbException)
 			{
-				oleDbException2.ToString();
+				oleDbException.ToString();
 			}
-			catch (ArgumentException ex5)
+			catch (ArgumentException ex)
 			{
-				ex5.ToString();
+				ex.ToString();
 			}
-			catch (InvalidOperationException ex6)
+			catch (InvalidOperationException ex)
 			{
-				ex6.ToString();
+				ex.ToString();
 			}
-			catch (SqlCeException ex7)
+			catch (SqlCeException ex)
 			{
-				ex7.ToString();
+				ex.ToString();
 			}
-			catch (SqlException ex8)
+			catch (SqlException ex)
 			{
-				ex8.ToString();
+				ex.ToString();
 			}
 			// Step 3 sets q_printerID to 4 for any queue whose printer ID has no row in [printer].
 			// This covers queues with no IP address that step 2 skipped.
@@ -100,25 +100,25 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			{
 				XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, strSqlQuery);
 			}
-			catch (OleDbException oleDbException3)
+			catch (OleDbException oleDbException)
 			{
-				oleDbException3.ToString();
+				oleDbException.ToString();
 			}
-			catch (ArgumentException ex9)
+			catch (ArgumentException ex)
 			{
-				ex9.ToString();
+				ex.ToString();
 			}
-			catch (InvalidOperationException ex10)
+			catch (InvalidOperationException ex)
 			{
-				ex10.ToString();
+				ex.ToString();
 			}
-			catch (SqlCeException ex11)
+			catch (SqlCeException ex)
 			{
-				ex11.ToString();
+				ex.ToString();
 			}
-			catch (SqlException ex12)
+			catch (SqlException ex)
 			{
-				ex12.ToString();
+				ex.ToString();
 			}
 			// Step 4 deletes type-8 printers with an ID above 99 that no queue points to any more.
 			// It runs after steps 2 and 3 so that printers whose queues were just moved to 4 are
@@ -132,25 +132,25 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			{
 				XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, strSqlQuery);
 			}
-			catch (OleDbException oleDbException4)
+			catch (OleDbException oleDbException)
 			{
-				oleDbException4.ToString();
+				oleDbException.ToString();
 			}
-			catch (ArgumentException ex13)
+			catch (ArgumentException ex)
 			{
-				ex13.ToString();
+				ex.ToString();
 			}
-			catch (InvalidOperationException ex14)
+			catch (InvalidOperationException ex)
 			{
-				ex14.ToString();
+				ex.ToString();
 			}
-			catch (SqlCeException ex15)
+			catch (SqlCeException ex)
 			{
-				ex15.ToString();
+				ex.ToString();
 			}
-			catch (SqlException ex16)
+			catch (SqlException ex)
 			{
-				ex16.ToString();
+				ex.ToString();
 			}
 			// Step 5 copies the queue's last-communication times onto the type-8 printers (ID
 			// above 99) that survived step 4. If several queues share a printer, the joined update
@@ -163,25 +163,25 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			{
 				XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, strSqlQuery);
 			}
-			catch (OleDbException oleDbException5)
+			catch (OleDbException oleDbException)
 			{
-				oleDbException5.ToString();
+				oleDbException.ToString();
 			}
-			catch (ArgumentException ex17)
+			catch (ArgumentException ex)
 			{
-				ex17.ToString();
+				ex.ToString();
 			}
-			catch (InvalidOperationException ex18)
+			catch (InvalidOperationException ex)
 			{
-				ex18.ToString();
+				ex.ToString();
 			}
-			catch (SqlCeException ex19)
+			catch (SqlCeException ex)
 			{
-				ex19.ToString();
+				ex.ToString();
 			}
-			catch (SqlException ex20)
+			catch (SqlException ex)
 			{
-				ex20.ToString();
+				ex.ToString();
 			}
 			// Step 6 sets q_printerID back to 0 for queues on printer 8 whose port type is not
 			// '2', '3' or '4'. The port type is compared as text here, while addQueue stores it as
@@ -193,25 +193,25 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			{
 				XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, strSqlQuery);
 			}
-			catch (OleDbException oleDbException6)
+			catch (OleDbException oleDbException)
 			{
-				oleDbException6.ToString();
+				oleDbException.ToString();
 			}
-			catch (ArgumentException ex21)
+			catch (ArgumentException ex)
 			{
-				ex21.ToString();
+				ex.ToString();
 			}
-			catch (InvalidOperationException ex22)
+			catch (InvalidOperationException ex)
 			{
-				ex22.ToString();
+				ex.ToString();
 			}
-			catch (SqlCeException ex23)
+			catch (SqlCeException ex)
 			{
-				ex23.ToString();
+				ex.ToString();
 			}
-			catch (SqlException ex24)
+			catch (SqlException ex)
 			{
-				ex24.ToString();
+				ex.ToString();
 			}
 			// Step 7 runs last, so queues on this port name and port monitor end up with printer
 			// ID 9 even if an earlier step gave them another value.
@@ -222,25 +222,25 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			{
 				XDADbHelper.ExecuteNonQuery(this.Dsn, CommandType.Text, strSqlQuery);
 			}
-			catch (OleDbException oleDbException7)
+			catch (OleDbException oleDbException)
 			{
-				oleDbException7.ToString();
+				oleDbException.ToString();
 			}
-			catch (ArgumentException ex25)
+			catch (ArgumentException ex)
 			{
-				ex25.ToString();
+				ex.ToString();
 			}
-			catch (InvalidOperationException ex26)
+			catch (InvalidOperationException ex)
 			{
-				ex26.ToString();
+				ex.ToString();
 			}
-			catch (SqlCeException ex27)
+			catch (SqlCeException ex)
 			{
-				ex27.ToString();
+				ex.ToString();
 			}
-			catch (SqlException ex28)
+			catch (SqlException ex)
 			{
-				ex28.ToString();
+				ex.ToString();
 			}
 			return true;
 		}
