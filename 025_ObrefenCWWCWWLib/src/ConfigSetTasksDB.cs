@@ -90,28 +90,24 @@ namespace Obrefen.CWW.CWWLib
     public int Delete(int configSetTasksId)
         {
             SqlParameter[] p = new SqlParameter[] { new SqlParameter("@configSetTasksId", configSetTasksId) };
-            int result = SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "configSetTasks_Delete", p);
-            return result;
+            return SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "configSetTasks_Delete", p);
         }
 
         public int UpdateOrder()
         {
-            int result = SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "configSetTasks_OrderTasksAfterDelete");
-            return result;
+            return SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "configSetTasks_OrderTasksAfterDelete");
         }
 
         public int UpdateOrder(int configSetTasksId, int order)
         {
             SqlParameter[] p = new SqlParameter[] { new SqlParameter("@configSetTasksId", configSetTasksId), new SqlParameter("@orderTask", order)};
-            int result = SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "configSetTasks_UpdateOrder", p);
-            return result;
+            return SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "configSetTasks_UpdateOrder", p);
         }
 
         public int DeleteByConfigSetId(int configSetId)
         {
             SqlParameter[] p = new SqlParameter[]{new SqlParameter("@configSetId", configSetId)};
-            int result = SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "configSetTasks_DeleteByConfigSetId", p);
-            return result;
+            return SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "configSetTasks_DeleteByConfigSetId", p);
         }
 
         public int DeletePendingTasksByConfigSetId(int configSetId)
@@ -487,23 +483,20 @@ namespace Obrefen.CWW.CWWLib
             // The soft delete is stamped with the server's local time, not UTC.
             DateTime deleteDate = DateTime.Now;
             SqlParameter[] p = new SqlParameter[] { new SqlParameter("@configSetTasksId", configSetTasksId),  new SqlParameter("@configSetTasksDeleteDate", deleteDate)};
-            int result = SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "configSetTasks_MarkForDelete", p);
-            return result;
+            return SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "configSetTasks_MarkForDelete", p);
         }
         public int UpdatePolicyForceEnforce(bool isForceEnforce, int policyID) {
             SqlParameter[] p = new SqlParameter[]{
                 new SqlParameter("@IsForceEnforce" , isForceEnforce),
                 new SqlParameter("@PolicyID", policyID)};
-            int result = SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "Policy_Configset_Update_ForceEnforce", p);
-            return result;
+            return SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "Policy_Configset_Update_ForceEnforce", p);
         }
         public int TurnOffPolicySelectedPrinterEnforce(int policyID)
         {
             SqlParameter[] p = new SqlParameter[]{
                 new SqlParameter("@IsSelectedDeviceEnForce" , false),
                 new SqlParameter("@PolicyID", policyID)};
-            int result = SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "Policy_Configset_Update_SelectedPrinterEnforce", p);
-            return result;
+            return SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "Policy_Configset_Update_SelectedPrinterEnforce", p);
         }
         public int UpdatePolicyType(int cst_type,int policyID)
         {
@@ -515,8 +508,7 @@ namespace Obrefen.CWW.CWWLib
 	                    SET [configSetTasks].[cst_type] = @cst_type
 	                    WHERE [configSetTasks].[cst_id] = @PolicyID";
 
-            int result = SqlHelper.ExecuteNonQuery(Dsn, CommandType.Text, sql, p);
-            return result;
+            return SqlHelper.ExecuteNonQuery(Dsn, CommandType.Text, sql, p);
         }
 
         public bool CheckConflictConfigsetsInPolicy(int policyID)

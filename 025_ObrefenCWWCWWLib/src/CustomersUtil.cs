@@ -8,8 +8,7 @@ namespace Obrefen.CWW.CWWLib
 		{
             // Only the first four bytes vary, so distinct strings with equal hash codes give the
             // same Guid.
-            Guid customerGuid = new Guid(CreateHashCode(uniqueVal), 0, 0, new byte[]{0,0,0,0,0,0,0,0});
-            return customerGuid;
+            return new Guid(CreateHashCode(uniqueVal), 0, 0, new byte[]{0,0,0,0,0,0,0,0});
 		}
 
         private static Int32 CreateHashCode(string uniqueVal)

@@ -648,8 +648,7 @@ namespace Obrefen.CWW.CWWLib
 
         public Hashtable getDeviceBasicInfoByPrinterID(int intPrinterID)
         {
-            Hashtable retVal = this.deviceDB.getDeviceBasicInfoByPrinterID(intPrinterID);
-            return retVal;
+            return this.deviceDB.getDeviceBasicInfoByPrinterID(intPrinterID);
         }
 
         public IDataReader getDeviceByLastCommunication(DateTime datLastCommunication)

@@ -29,9 +29,7 @@ namespace Obrefen.CWW.CWWLib
 		/// <returns></returns>
 		public bool RestoreDefaultSettings()
 			{
-			bool result=errorWarningIconDB.RestoreDefaultSettings();
-
-			return result;
+			return errorWarningIconDB.RestoreDefaultSettings();
 			}
 
 		/// <summary>

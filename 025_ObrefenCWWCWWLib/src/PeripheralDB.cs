@@ -27,8 +27,7 @@ namespace Obrefen.CWW.CWWLib
         public System.Data.IDataReader GetPrinterPeripheralsByPrinterID(int iPrinterID)
         {
             // The caller owns this reader and must dispose it.
-            System.Data.IDataReader idr = peripheralDB.GetPrinterPeripheralsByPrinterID(iPrinterID);
-            return idr;
+            return peripheralDB.GetPrinterPeripheralsByPrinterID(iPrinterID);
         }
 
         public void AddPeripheralDetails(int printerId, peripheralsInfo peripheralInfo)

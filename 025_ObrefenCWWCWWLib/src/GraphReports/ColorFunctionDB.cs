@@ -35,8 +35,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
 			// Get the records for the specified query.
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction" , sqlParams);
 		}
 
 		public IDataReader GetDataByDate(
@@ -52,8 +51,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 
 			// Parameter names must match the procedure's declared names, since SqlHelper binds
 			// them by name rather than by position.
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByDate" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByDate" , sqlParams);
 		}
 		
 		/// <summary>
@@ -66,8 +64,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByDevice" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByDevice" , sqlParams);
 		}
 		
 		public IDataReader GetDataByModel(string groups, DateTime startDate, DateTime endDate){
@@ -76,8 +73,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByModel" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByModel" , sqlParams);
 		}		
 		
 		public IDataReader GetDataByManufacturer(string groups, DateTime startDate, DateTime endDate){
@@ -86,8 +82,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByManufacturer" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByManufacturer" , sqlParams);
 		}
 		
 		public IDataReader GetDataByPrinterType(string groups, DateTime startDate, DateTime endDate){
@@ -96,8 +91,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByPrinterType" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ColorFunction_ByPrinterType" , sqlParams);
 		}		
 		#endregion
 	}

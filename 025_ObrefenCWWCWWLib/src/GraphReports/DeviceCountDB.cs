@@ -27,9 +27,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 		public IDataReader GetErrorByManufacturerCount(string groups){				
 			SqlParameter[] sqlParams = new SqlParameter[1];
 			sqlParams[0] = new SqlParameter("@Groups", groups);			
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_ErrorByManufacturer" , sqlParams);
-
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_ErrorByManufacturer" , sqlParams);
 			
 		}
 
@@ -38,9 +36,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[0] = new SqlParameter("@Groups", groups);			
 			sqlParams[1] = new SqlParameter("@RowCount", itemDisplay);			
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_Manufacturer" , sqlParams);
-
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_Manufacturer" , sqlParams);
 			
 		}
 
@@ -51,9 +47,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			// parameter names by the server's collation, so changing the case only matters on a
 			// case-sensitive server.
 			sqlParams[1] = new SqlParameter("@rowCount", itemDisplay);			
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_Model" , sqlParams);
-
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_Model" , sqlParams);
 			
 		}
 
@@ -62,9 +56,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[0] = new SqlParameter("@Groups", groups);			
 			sqlParams[1] = new SqlParameter("@RowCount", itemDisplay);			
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_PrinterStatus" , sqlParams);
-
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_PrinterStatus" , sqlParams);
 			
 		}
 
@@ -75,18 +67,14 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 		public IDataReader GetPrinterTypeCount(string groups){				
 			SqlParameter[] sqlParams = new SqlParameter[1];
 			sqlParams[0] = new SqlParameter("@Groups", groups);			
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_PrinterType" , sqlParams);
-
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_PrinterType" , sqlParams);
 			
 		}
 
 		public IDataReader GetSummaryConditionCount(string groups){				
 			SqlParameter[] sqlParams = new SqlParameter[1];
 			sqlParams[0] = new SqlParameter("@Groups", groups);			
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_SummaryCondition" , sqlParams);
-
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_DeviceCount_SummaryCondition" , sqlParams);
 			
 		}
 

@@ -29,8 +29,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage" , sqlParams);
 		}
 
 		public IDataReader GetDataByDate(
@@ -45,8 +44,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[3] = new SqlParameter("@IntervalType", interval);
 
 			// Parameter names are bound by name and must match the procedure's declaration.
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage_ByDate" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage_ByDate" , sqlParams);
 		}
 		
 		/// <summary>
@@ -59,8 +57,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage_ByDevice" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage_ByDevice" , sqlParams);
 		}
 		
 		public IDataReader GetDataByManufacturer(string groups, DateTime startDate, DateTime endDate){
@@ -69,8 +66,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage_ByManufacturer" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage_ByManufacturer" , sqlParams);
 		}
 		
 		public IDataReader GetDataByModel(string groups, DateTime startDate, DateTime endDate){
@@ -79,8 +75,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage_ByModel" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage_ByModel" , sqlParams);
 		}		
 		
 		public IDataReader GetDataByPrinterType(string groups, DateTime startDate, DateTime endDate){
@@ -89,8 +84,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage_ByPrinterType" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_FunctionUsage_ByPrinterType" , sqlParams);
 		}		
 		#endregion
 	}

@@ -30,8 +30,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent" , sqlParams);
 		}
 
 		public IDataReader GetDataByDate(
@@ -47,8 +46,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 
 			// Parameter names must match the procedure's names exactly, since SqlHelper binds them
 			// by name.
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent_ByDate" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent_ByDate" , sqlParams);
 		}
 		
 		/// <summary>
@@ -61,8 +59,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent_ByDevice" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent_ByDevice" , sqlParams);
 		}
 		
 		public IDataReader GetDataByManufacturer(string groups, DateTime startDate, DateTime endDate){
@@ -71,8 +68,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent_ByManufacturer" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent_ByManufacturer" , sqlParams);
 		}
 		
 		public IDataReader GetDataByModel(string groups, DateTime startDate, DateTime endDate){
@@ -81,8 +77,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent_ByModel" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent_ByModel" , sqlParams);
 		}		
 		
 		public IDataReader GetDataByPrinterType(string groups, DateTime startDate, DateTime endDate){
@@ -91,8 +86,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent_ByPrinterType" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_ImageSent_ByPrinterType" , sqlParams);
 		}		
 		#endregion
 	}

@@ -31,8 +31,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 			
 			// Get the records for the specified query.
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage" , sqlParams );
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage" , sqlParams );
 		}
 
 		public IDataReader GetDataByDate(
@@ -48,8 +47,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 
 			// Parameter names must match those declared in the procedure, because binding is by
 			// name.
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage_ByDate" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage_ByDate" , sqlParams);
 		}
 		
 		/// <summary>
@@ -62,8 +60,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage_ByDevice" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage_ByDevice" , sqlParams);
 		}
 		
 		public IDataReader GetDataByManufacturer(string groups, DateTime startDate, DateTime endDate){
@@ -72,8 +69,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage_ByManufacturer" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage_ByManufacturer" , sqlParams);
 		}
 		
 		public IDataReader GetDataByModel(string groups, DateTime startDate, DateTime endDate){
@@ -82,8 +78,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage_ByModel" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage_ByModel" , sqlParams);
 		}		
 		
 		public IDataReader GetDataByPrinterType(string groups, DateTime startDate, DateTime endDate){
@@ -92,8 +87,7 @@ namespace Obrefen.CWW.CWWLib.GraphReports {
 			sqlParams[1] = new SqlParameter("@StartDate",startDate);
 			sqlParams[2] = new SqlParameter("@EndDate", endDate);
 
-			IDataReader dr = SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage_ByPrinterType" , sqlParams);
-			return dr;
+			return SqlHelper.ExecuteReader(Dsn, CommandType.StoredProcedure, "reportGraph_LargeImpressionUsage_ByPrinterType" , sqlParams);
 		}		
 		#endregion
 	}

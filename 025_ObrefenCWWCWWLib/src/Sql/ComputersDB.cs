@@ -53,9 +53,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             // With CommandBehavior.CloseConnection, closing or disposing the returned reader also
             // closes the connection. Callers must dispose the reader, or the connection stays
             // open.
-            SqlDataReader dr = cmGet.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGet.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         public IDataReader getComputerByGUID(string strGUID)
@@ -70,9 +68,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGet.CommandType = CommandType.StoredProcedure;
 
             cmGet.Connection.Open();
-            SqlDataReader dr = cmGet.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGet.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -608,9 +604,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.CommandType = CommandType.StoredProcedure;
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -625,9 +619,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.CommandType = CommandType.StoredProcedure;
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -642,9 +634,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.CommandType = CommandType.StoredProcedure;
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         public IDataReader getAllServerWithSysDefaultStatus()
@@ -656,9 +646,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.CommandType = CommandType.StoredProcedure;
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -673,9 +661,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.CommandType = CommandType.StoredProcedure;
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -690,9 +676,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.CommandType = CommandType.StoredProcedure;
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -784,9 +768,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetComputerID.Parameters.Add(ne);
 
             cmGetComputerID.Connection.Open();
-            SqlDataReader dr = cmGetComputerID.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetComputerID.ExecuteReader(CommandBehavior.CloseConnection);
         }
         /// <summary>
         /// Gets the computer id for the specific computer based
@@ -866,9 +848,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.Parameters.Add("@c_DNSName", (SqlString)DnsName);
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
         /// <summary>
         /// Gets the number of servers with XAM server monitoring enabled.
@@ -915,9 +895,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.Parameters.Add("@nvcName", (SqlString)strComputerName);
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -936,9 +914,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetComputerIDsAgentMon.Parameters.Add("@CurrentTime", DateTime.Now);
 
             cmGetComputerIDsAgentMon.Connection.Open();
-            SqlDataReader dr = cmGetComputerIDsAgentMon.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetComputerIDsAgentMon.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -1281,9 +1257,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.CommandType = CommandType.StoredProcedure;
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         public IDataReader getComputersByDomainID(int intDomainID)
@@ -1296,9 +1270,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.CommandType = CommandType.StoredProcedure;
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -1318,9 +1290,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmSelect.CommandType = CommandType.StoredProcedure;
 
             cmSelect.Connection.Open();
-            SqlDataReader dr = cmSelect.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmSelect.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -1336,9 +1306,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmSelect.CommandType = CommandType.StoredProcedure;
 
             cmSelect.Connection.Open();
-            SqlDataReader dr = cmSelect.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmSelect.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         public IDataReader getUnmanagedComputersByDomainID(int intDomainID)
@@ -1351,9 +1319,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetAll.CommandType = CommandType.StoredProcedure;
 
             cmGetAll.Connection.Open();
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -1373,9 +1339,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             // ExecuteReader then runs it a second time for the reader that is returned. Any side
             // effects of the procedure therefore happen twice. Together with the CommandTimeout of
             // 120, this call can take up to twice that long.
-            SqlDataReader dr = cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetAll.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -1474,9 +1438,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmGetCompName.CommandType = CommandType.StoredProcedure;
 
             cmGetCompName.Connection.Open();
-            SqlDataReader dr = cmGetCompName.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return dr;
+            return cmGetCompName.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>

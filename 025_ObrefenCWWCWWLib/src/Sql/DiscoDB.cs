@@ -228,9 +228,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             openPortBuilder.AppendEquals(OpenPortsColumn.PortTypeEnumID,
                 portTypeEnumService.PortTypeEnumList.Find(PortTypeEnumColumn.Name, portType).PortTypeID.ToString());
             SqlFilterParameterCollection openPortCollection = openPortBuilder.GetParameters();
-            TList<OpenPorts> ports = openPortsService.Find(openPortCollection);
-
-            return ports;
+            return openPortsService.Find(openPortCollection);
         }
 
         /// <summary>
@@ -247,8 +245,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
         public TList<TrapSubscribers> GetTrapSubscribers(int primKey)
         {
-            TList<TrapSubscribers> trapSubs = trapSubscribersService.GetByDiscoveryDataID(primKey);
-            return trapSubs;
+            return trapSubscribersService.GetByDiscoveryDataID(primKey);
         }
 
         /// <summary>

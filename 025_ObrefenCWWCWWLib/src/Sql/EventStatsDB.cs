@@ -40,9 +40,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             InsertParams[4].Value = percentComplete;
 
             SqlHelper.ExecuteNonQuery(Dsn, CommandType.StoredProcedure, "eventStats_Insert", InsertParams);
-            int nIdent = (int)InsertParams[5].Value;
-
-            return nIdent;
+            return (int)InsertParams[5].Value;
 		}
     
 		public bool Update(int esID, DateTime startDate, DateTime endDate, int status, int percentComplete, int attempted, int answered)

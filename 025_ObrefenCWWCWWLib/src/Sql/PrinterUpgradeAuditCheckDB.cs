@@ -22,9 +22,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 		{
 			SqlParameter p = new SqlParameter( "@puac_pufpID", policyId );
 
-			IDataReader r = SqlHelper.ExecuteReader( this.Dsn, CommandType.StoredProcedure, "printerUpgradeAuditCheck_GetByPolicyId", p ); 
-
-			return r;
+			return SqlHelper.ExecuteReader( this.Dsn, CommandType.StoredProcedure, "printerUpgradeAuditCheck_GetByPolicyId", p ); 
 		}
 
 		public void DeleteByPolicyId( int policyId )

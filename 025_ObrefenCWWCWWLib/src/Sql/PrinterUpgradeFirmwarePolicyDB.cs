@@ -22,18 +22,14 @@ namespace Obrefen.CWW.CWWLib.Sql
 		{
 			SqlParameter p = new SqlParameter( "@pufp_id", policyId );
 
-			IDataReader r = SqlHelper.ExecuteReader( this.Dsn, CommandType.StoredProcedure, "printerUpgradeFirmwarePolicy_GetById", p ); 
-
-			return r;
+			return SqlHelper.ExecuteReader( this.Dsn, CommandType.StoredProcedure, "printerUpgradeFirmwarePolicy_GetById", p ); 
 		}
 
 		public IDataReader GetTaskByPolicyId( int policyId )
 		{
 			SqlParameter p = new SqlParameter( "@pufp_id", policyId );
 
-			IDataReader r = SqlHelper.ExecuteReader( this.Dsn, CommandType.StoredProcedure, "printerUpgradeFirmwarePolicy_GetTaskByPolicyId", p ); 
-
-			return r;
+			return SqlHelper.ExecuteReader( this.Dsn, CommandType.StoredProcedure, "printerUpgradeFirmwarePolicy_GetTaskByPolicyId", p ); 
 		}
 
 		/// <summary>
@@ -340,9 +336,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 		{
 			SqlParameter p = new SqlParameter( "@puan_pufpID", policyId );
 
-			IDataReader r = SqlHelper.ExecuteReader( this.Dsn, CommandType.StoredProcedure, "PrinterUpgradeAuditNotification_GetByPolicyID", p ); 
-
-			return r;
+			return SqlHelper.ExecuteReader( this.Dsn, CommandType.StoredProcedure, "PrinterUpgradeAuditNotification_GetByPolicyID", p ); 
 		}
 
 		/// <summary>

@@ -65,17 +65,14 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             string sql = "SELECT * FROM AlertFilter WHERE af_profileID = '" + EscapeSqlValue(profileID) + "'";
 
-            IDataReader rd = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sql);
-
-            return rd;
+            return XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sql);
         }
 
         public DataSet GetDataSetByProfileID(string profileID)
         {
             string sql = "SELECT * FROM AlertFilter WHERE af_profileID = '" + EscapeSqlValue(profileID) + "'";
 
-            DataSet ds = XDADbHelper.ExecuteDataset(Dsn, CommandType.Text, sql);
-            return ds;
+            return XDADbHelper.ExecuteDataset(Dsn, CommandType.Text, sql);
         }
 
         public List<AlertFilter> GetAlertFiltersByProfileID(string profileID)

@@ -41,9 +41,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             string sql = string.Format(
                     "SELECT RuleSql, RuleBitValue FROM [SyntheticAlertRulesSqlLookup]");
 
-            IDataReader rdr = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sql);
-
-            return rdr;
+            return XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sql);
         }
 
         public IDataReader getDeviceAlertDescriptionByPrinterIDAndSyntheticRule(Int32 intPrinterID, string syntheticRule)
@@ -53,9 +51,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
             string sql = string.Format("select pa_description  from [printerAlert] where pa_printerID = {0} and {1}", intPrinterID, syntheticRule);
 
-            IDataReader rdr = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sql);
-
-            return rdr;
+            return XDADbHelper.ExecuteReader(Dsn, CommandType.Text, sql);
         }
 
 

@@ -54,8 +54,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             // Newest first, because rows are ordered by PopupQueueID descending. The caller
             // disposes the reader and then calls DeleteAll.
-            IDataReader dr = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, "SELECT * FROM PopupQueue ORDER BY PopupQueueID DESC");
-            return dr;
+            return XDADbHelper.ExecuteReader(Dsn, CommandType.Text, "SELECT * FROM PopupQueue ORDER BY PopupQueueID DESC");
         }
 
         public void DeleteAll()

@@ -176,9 +176,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			// Check rows come back in ascending CheckEveryTotal order, so the first row is the
 			// earliest check.
 			String commandStr = String.Format("select PrinterUpgradePostStatus.* from PrinterUpgradePostStatus inner join printerUpgradeStatus on pus_id = PrinterUpgradePostStatus.PrinterUpgradeStatusID where pus_id ={0} order by PrinterUpgradePostStatus.PrinterUpgradeStatusID, PrinterUpgradePostStatus.CheckEveryTotal", printerUpgradeStatusID);
-			DataSet ds = XDADbHelper.ExecuteDataset(Dsn, CommandType.Text, commandStr);
-
-			return ds;
+			return XDADbHelper.ExecuteDataset(Dsn, CommandType.Text, commandStr);
 		}
 
 		public DataSet getFinalPrinterUpgradeStatusId(int printerUpgradeStatusID)
@@ -186,9 +184,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 			// Sorting CheckEveryTotal in descending order and taking top (1) picks the check with
 			// the highest counter, together with the row's current operation status.
 			String commandStr = String.Format("select top (1) PrinterUpgradePostStatus.*, pus_operationStatus from PrinterUpgradePostStatus inner join printerUpgradeStatus on pus_id = PrinterUpgradePostStatus.PrinterUpgradeStatusID where pus_id = {0} order by PrinterUpgradePostStatus.PrinterUpgradeStatusID, PrinterUpgradePostStatus.CheckEveryTotal DESC", printerUpgradeStatusID);
-			DataSet ds = XDADbHelper.ExecuteDataset(Dsn, CommandType.Text, commandStr);
-
-			return ds;
+			return XDADbHelper.ExecuteDataset(Dsn, CommandType.Text, commandStr);
 		}
 
 		public String getFinalFirmware(int pus_id)
