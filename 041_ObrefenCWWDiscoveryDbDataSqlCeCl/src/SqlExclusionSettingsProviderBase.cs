@@ -177,8 +177,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			whereClause = whereClause.Replace(" AND ", "| AND ").Replace(" OR ", "| OR ");
 			string[] statements = whereClause.ToLower().Split('|');
 			
-			char[] charArray = new char[] {'='};
-			char[] charArraySingleQuote = new char[] {'\''};
+			char[] equalSign = new char[] {'='};
+			char[] singleQuote = new char[] {'\''};
 			
 			for (int i=0; i<statements.Length; i++)
 			{
@@ -196,55 +196,55 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (statement.Trim().StartsWith("primkey ") || statement.Trim().StartsWith("primkey="))
 				{
 					commandWrapper.CommandText += "PrimKey = @PrimKey";
-					object paramValue = statement.Replace("primkey", string.Empty).Trim().TrimStart(charArray).Trim().Trim(charArraySingleQuote);
+					object paramValue = statement.Replace("primkey", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@PrimKey", DbType.Int32, paramValue);
 				}
 				else if (statement.Trim().StartsWith("excludetype ") || statement.Trim().StartsWith("excludetype="))
 				{
 					commandWrapper.CommandText += "ExcludeType = @ExcludeType";
-					object paramValue = statement.Replace("excludetype", string.Empty).Trim().TrimStart(charArray).Trim().Trim(charArraySingleQuote);
+					object paramValue = statement.Replace("excludetype", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@ExcludeType", DbType.Int32, paramValue);
 				}
 				else if (statement.Trim().StartsWith("startaddrint ") || statement.Trim().StartsWith("startaddrint="))
 				{
 					commandWrapper.CommandText += "StartAddrInt = @StartAddrInt";
-					object paramValue = statement.Replace("startaddrint", string.Empty).Trim().TrimStart(charArray).Trim().Trim(charArraySingleQuote);
+					object paramValue = statement.Replace("startaddrint", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@StartAddrInt", DbType.Binary, paramValue);
 				}
 				else if (statement.Trim().StartsWith("startaddr ") || statement.Trim().StartsWith("startaddr="))
 				{
 					commandWrapper.CommandText += "StartAddr = @StartAddr";
-					object paramValue = statement.Replace("startaddr", string.Empty).Trim().TrimStart(charArray).Trim().Trim(charArraySingleQuote);
+					object paramValue = statement.Replace("startaddr", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@StartAddr", DbType.AnsiString, paramValue);
 				}
 				else if (statement.Trim().StartsWith("endaddr ") || statement.Trim().StartsWith("endaddr="))
 				{
 					commandWrapper.CommandText += "EndAddr = @EndAddr";
-					object paramValue = statement.Replace("endaddr", string.Empty).Trim().TrimStart(charArray).Trim().Trim(charArraySingleQuote);
+					object paramValue = statement.Replace("endaddr", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@EndAddr", DbType.AnsiString, paramValue);
 				}
 				else if (statement.Trim().StartsWith("mask ") || statement.Trim().StartsWith("mask="))
 				{
 					commandWrapper.CommandText += "Mask = @Mask";
-					object paramValue = statement.Replace("mask", string.Empty).Trim().TrimStart(charArray).Trim().Trim(charArraySingleQuote);
+					object paramValue = statement.Replace("mask", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@Mask", DbType.AnsiString, paramValue);
 				}
 				else if (statement.Trim().StartsWith("dnsname ") || statement.Trim().StartsWith("dnsname="))
 				{
 					commandWrapper.CommandText += "DnsName = @DnsName";
-					object paramValue = statement.Replace("dnsname", string.Empty).Trim().TrimStart(charArray).Trim().Trim(charArraySingleQuote);
+					object paramValue = statement.Replace("dnsname", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@DnsName", DbType.String, paramValue);
 				}
 				else if (statement.Trim().StartsWith("comment ") || statement.Trim().StartsWith("comment="))
 				{
 					commandWrapper.CommandText += "Comment = @Comment";
-					object paramValue = statement.Replace("comment", string.Empty).Trim().TrimStart(charArray).Trim().Trim(charArraySingleQuote);
+					object paramValue = statement.Replace("comment", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@Comment", DbType.String, paramValue);
 				}
 				else if (statement.Trim().StartsWith("ipv6prefix ") || statement.Trim().StartsWith("ipv6prefix="))
 				{
 					commandWrapper.CommandText += "IPv6Prefix = @IPv6Prefix";
-					object paramValue = statement.Replace("ipv6prefix", string.Empty).Trim().TrimStart(charArray).Trim().Trim(charArraySingleQuote);
+					object paramValue = statement.Replace("ipv6prefix", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@IPv6Prefix", DbType.Int32, paramValue);
 				}
 				else

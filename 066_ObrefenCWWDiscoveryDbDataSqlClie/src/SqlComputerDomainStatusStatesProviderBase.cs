@@ -204,8 +204,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			// The clause is lowercased before splitting, so column names match in any case, but
 			// the values handed to the procedure are lowercased as well.
 			string[] ar = whereClause.ToLower().Split("|".ToCharArray());
-			char[] charArray1 = "=".ToCharArray();
-			char[] charArray2 = "'".ToCharArray();
+			char[] equalSign = "=".ToCharArray();
+			char[] singleQuote = "'".ToCharArray();
 
 			foreach(string whereCondition in ar)
 			{
@@ -216,11 +216,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 					// Strips the column name, the leading "=" and surrounding quotes, so
 					// "ds_domstatuscode = '5'" yields "5"; the parameter keeps its Int32 type, so
 					// a value that is not a number fails when the command runs.
-					database.SetParameterValue(commandWrapper,"@ds_DomStatusCode",whereCondition.Replace("ds_domstatuscode","").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper,"@ds_DomStatusCode",whereCondition.Replace("ds_domstatuscode","").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (whereCondition.Trim().StartsWith("ds_domstatusstr ") | whereCondition.Trim().StartsWith("ds_domstatusstr="))
 				{
-					database.SetParameterValue(commandWrapper,"@ds_DomStatusStr",whereCondition.Replace("ds_domstatusstr","").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper,"@ds_DomStatusStr",whereCondition.Replace("ds_domstatusstr","").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else
 				{

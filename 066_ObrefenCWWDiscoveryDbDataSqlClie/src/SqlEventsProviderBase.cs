@@ -139,8 +139,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			// Lowering happens after the split, so values reach the procedure in lower case. For
 			// example, "ev_Class = 'Foo' AND ev_Disabled = 1" yields class "foo" and disabled "1".
 			string[] filterComponents = whereClause.ToLower().Split('|');
-			char[] charArray = new char[] {'='};
-			char[] charArray1 = new char[] {'\''};
+			char[] equalSign = new char[] {'='};
+			char[] singleQuote = new char[] {'\''};
 
 			foreach (string filterComponent in filterComponents) 
 			{
@@ -149,35 +149,35 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 				// removing the name, the leading "=", spaces and single quotes.
 				if (filterComponent.Trim().StartsWith("ev_primkey " ) || filterComponent.Trim().StartsWith("ev_primkey="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_primKey", filterComponent.Replace("ev_primkey", "").Trim().TrimStart(charArray).Trim().Trim(charArray1));
+					database.SetParameterValue(commandWrapper, "@ev_primKey", filterComponent.Replace("ev_primkey", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (filterComponent.Trim().StartsWith("ev_method " ) || filterComponent.Trim().StartsWith("ev_method="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Method", filterComponent.Replace("ev_method", "").Trim().TrimStart(charArray).Trim().Trim(charArray1));
+					database.SetParameterValue(commandWrapper, "@ev_Method", filterComponent.Replace("ev_method", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (filterComponent.Trim().StartsWith("ev_class " ) || filterComponent.Trim().StartsWith("ev_class="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Class", filterComponent.Replace("ev_class", "").Trim().TrimStart(charArray).Trim().Trim(charArray1));
+					database.SetParameterValue(commandWrapper, "@ev_Class", filterComponent.Replace("ev_class", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (filterComponent.Trim().StartsWith("ev_interface " ) || filterComponent.Trim().StartsWith("ev_interface="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Interface", filterComponent.Replace("ev_interface", "").Trim().TrimStart(charArray).Trim().Trim(charArray1));
+					database.SetParameterValue(commandWrapper, "@ev_Interface", filterComponent.Replace("ev_interface", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (filterComponent.Trim().StartsWith("ev_assembly " ) || filterComponent.Trim().StartsWith("ev_assembly="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Assembly", filterComponent.Replace("ev_assembly", "").Trim().TrimStart(charArray).Trim().Trim(charArray1));
+					database.SetParameterValue(commandWrapper, "@ev_Assembly", filterComponent.Replace("ev_assembly", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (filterComponent.Trim().StartsWith("ev_applicability " ) || filterComponent.Trim().StartsWith("ev_applicability="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Applicability", filterComponent.Replace("ev_applicability", "").Trim().TrimStart(charArray).Trim().Trim(charArray1));
+					database.SetParameterValue(commandWrapper, "@ev_Applicability", filterComponent.Replace("ev_applicability", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (filterComponent.Trim().StartsWith("ev_disabled " ) || filterComponent.Trim().StartsWith("ev_disabled="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Disabled", filterComponent.Replace("ev_disabled", "").Trim().TrimStart(charArray).Trim().Trim(charArray1));
+					database.SetParameterValue(commandWrapper, "@ev_Disabled", filterComponent.Replace("ev_disabled", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (filterComponent.Trim().StartsWith("ev_livedevicesonly " ) || filterComponent.Trim().StartsWith("ev_livedevicesonly="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_LiveDevicesOnly", filterComponent.Replace("ev_livedevicesonly", "").Trim().TrimStart(charArray).Trim().Trim(charArray1));
+					database.SetParameterValue(commandWrapper, "@ev_LiveDevicesOnly", filterComponent.Replace("ev_livedevicesonly", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else
 				{

@@ -178,8 +178,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			// Everything, values included, is lower-cased here, so string values reach the
 			// procedure in lower case.
 			string[] whereParts = whereClause.ToLower().Split('|');
-			char[] charArray1 = new char[] { '=' };
-			char[] charArray2 = new char[] { '\'' };
+			char[] equalSign = new char[] { '=' };
+			char[] singleQuote = new char[] { '\'' };
 			
 			foreach (string whereItem in whereParts)
 			{
@@ -188,31 +188,31 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 					// The value is stripped step by step. For example, "primkey = '5'" becomes " =
 					// '5'", then "= '5'", then " '5'", then "'5'", and finally "5". If a column
 					// appears more than once, the last value wins.
-					database.SetParameterValue(commandWrapper, "@PrimKey", whereItem.Replace("primkey", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@PrimKey", whereItem.Replace("primkey", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				
 				if (whereItem.Trim().StartsWith("addressint ") || whereItem.Trim().StartsWith("addressint="))
 				{
-					database.SetParameterValue(commandWrapper, "@AddressInt", whereItem.Replace("addressint", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@AddressInt", whereItem.Replace("addressint", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				
 				if (whereItem.Trim().StartsWith("address ") || whereItem.Trim().StartsWith("address="))
 				{
-					database.SetParameterValue(commandWrapper, "@Address", whereItem.Replace("address", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@Address", whereItem.Replace("address", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				
 				if (whereItem.Trim().StartsWith("mask ") || whereItem.Trim().StartsWith("mask="))
 				{
-					database.SetParameterValue(commandWrapper, "@Mask", whereItem.Replace("mask", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@Mask", whereItem.Replace("mask", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				
 				if (whereItem.Trim().StartsWith("hopcount ") || whereItem.Trim().StartsWith("hopcount="))
 				{
-					database.SetParameterValue(commandWrapper, "@Hopcount", whereItem.Replace("hopcount", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@Hopcount", whereItem.Replace("hopcount", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 								

@@ -170,46 +170,46 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] arrayParameters = whereClause.ToLower().Split(new Char[] {'|'});
 	
-			char[] charArray1 = new char[]{'='};
-			char[] charArray2 = new Char[]{'\''};
+			char[] equalSign = new char[]{'='};
+			char[] singleQuote = new Char[]{'\''};
 				
 			foreach(string parameter in arrayParameters)
 			{
 				if(parameter.Trim().StartsWith("primkey ") || parameter.Trim().StartsWith("primkey="))
 				{
-					database.SetParameterValue(commandWrapper, "@PrimKey", parameter.Replace("primkey", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@PrimKey", parameter.Replace("primkey", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(parameter.Trim().StartsWith("asynctype ") || parameter.Trim().StartsWith("asynctype="))
 				{
-					database.SetParameterValue(commandWrapper, "@AsyncType", parameter.Replace("asynctype", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@AsyncType", parameter.Replace("asynctype", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(parameter.Trim().StartsWith("ipaddressdecimal ") || parameter.Trim().StartsWith("ipaddressdecimal="))
 				{
-					database.SetParameterValue(commandWrapper, "@ipAddressDecimal", parameter.Replace("ipaddressdecimal", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@ipAddressDecimal", parameter.Replace("ipaddressdecimal", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(parameter.Trim().StartsWith("subnetmask ") || parameter.Trim().StartsWith("subnetmask="))
 				{
-					database.SetParameterValue(commandWrapper, "@SubnetMask", parameter.Replace("subnetmask", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@SubnetMask", parameter.Replace("subnetmask", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(parameter.Trim().StartsWith("deviceidentifier1 ") || parameter.Trim().StartsWith("deviceidentifier1="))
 				{
-					database.SetParameterValue(commandWrapper, "@DeviceIdentifier1", parameter.Replace("deviceidentifier1", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@DeviceIdentifier1", parameter.Replace("deviceidentifier1", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(parameter.Trim().StartsWith("deviceidentifier2 ") || parameter.Trim().StartsWith("deviceidentifier2="))
 				{
-					database.SetParameterValue(commandWrapper, "@DeviceIdentifier2", parameter.Replace("deviceidentifier2", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@DeviceIdentifier2", parameter.Replace("deviceidentifier2", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(parameter.Trim().StartsWith("discoveryparam1 ") || parameter.Trim().StartsWith("discoveryparam1="))
 				{
-					database.SetParameterValue(commandWrapper, "@DiscoveryParam1", parameter.Replace("discoveryparam1", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@DiscoveryParam1", parameter.Replace("discoveryparam1", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(parameter.Trim().StartsWith("discoveryparam2 ") || parameter.Trim().StartsWith("discoveryparam2="))
 				{
-					database.SetParameterValue(commandWrapper, "@DiscoveryParam2", parameter.Replace("discoveryparam2", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@DiscoveryParam2", parameter.Replace("discoveryparam2", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(parameter.Trim().StartsWith("ipv6prefix ") || parameter.Trim().StartsWith("ipv6prefix="))
 				{
-					database.SetParameterValue(commandWrapper, "@IPv6Prefix", parameter.Replace("ipv6prefix", "").Trim().TrimStart(charArray1).Trim().Trim(charArray2));
+					database.SetParameterValue(commandWrapper, "@IPv6Prefix", parameter.Replace("ipv6prefix", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else
 				{

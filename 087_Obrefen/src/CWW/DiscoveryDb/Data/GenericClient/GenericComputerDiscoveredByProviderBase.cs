@@ -179,8 +179,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
             // Lowercasing lets the column prefixes below match regardless of case, but it also
             // lowercases every filter value passed to the parameters.
             string[] filterItems = whereClause.ToLower().Split('|');            
-            char[] charArray = new char[1]{'='};            
-            char[] queteArray = {'\''};
+            char[] equalSign = new char[1]{'='};            
+            char[] singleQuote = {'\''};
             
             foreach(string filterItem in filterItems)
             {
@@ -189,19 +189,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
                 // so "cdb_comprowid = '7'" sets the parameter to "7".
                 if(filterItem.Trim().StartsWith("cdb_primkey ") || filterItem.Trim().StartsWith("cdb_primkey="))
                 {
-                    database.SetParameterValue(commandWrapper, "@cdb_primKey", filterItem.Replace("cdb_primkey","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
+                    database.SetParameterValue(commandWrapper, "@cdb_primKey", filterItem.Replace("cdb_primkey","").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
                 }
                 else if(filterItem.Trim().StartsWith("cdb_methodpk ") || filterItem.Trim().StartsWith("cdb_methodpk="))
                 {
-                    database.SetParameterValue(commandWrapper, "@cdb_MethodPK", filterItem.Replace("cdb_methodpk","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
+                    database.SetParameterValue(commandWrapper, "@cdb_MethodPK", filterItem.Replace("cdb_methodpk","").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
                 }
                 else if(filterItem.Trim().StartsWith("cdb_comprowid ") || filterItem.Trim().StartsWith("cdb_comprowid="))
                 {
-                    database.SetParameterValue(commandWrapper, "@cdb_CompRowID", filterItem.Replace("cdb_comprowid","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
+                    database.SetParameterValue(commandWrapper, "@cdb_CompRowID", filterItem.Replace("cdb_comprowid","").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
                 }
                 else if(filterItem.Trim().StartsWith("cdb_currentlyfound ") || filterItem.Trim().StartsWith("cdb_currentlyfound="))
                 {
-                    database.SetParameterValue(commandWrapper, "@cdb_CurrentlyFound", filterItem.Replace("cdb_currentlyfound","").Trim().TrimStart(charArray).Trim().Trim(queteArray));
+                    database.SetParameterValue(commandWrapper, "@cdb_CurrentlyFound", filterItem.Replace("cdb_currentlyfound","").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
                 }
                 else if(filterItem.Trim().Length > 0)
                 {
