@@ -100,17 +100,17 @@ namespace Obrefen.CWW.CWWLib
         /// </summary>
         protected object CreateDatabaseObject(Type sqlDatabaseObjectType, Type sqlCeDatabaseObjectType, Type sqlAccessDatabaseObjectType = null)
         {
-            object obj = null;
+            object databaseObject = null;
 
             switch (GetDatabaseProviderKind(m_dsn))
             {
                 case DatabaseProviderKind.Sql:
                     // The helper is reassigned with the same choice that the constructor made.
-                    obj = Activator.CreateInstance(sqlDatabaseObjectType, new object[] { Dsn });
+                    databaseObject = Activator.CreateInstance(sqlDatabaseObjectType, new object[] { Dsn });
                     m_DbHelper = new DbHelper.DbHelperSql();
                     break;
                 case DatabaseProviderKind.SqlCe:
-                    obj = Activator.CreateInstance(sqlCeDatabaseObjectType, new object[] { Dsn });
+                    databaseObject = Activator.CreateInstance(sqlCeDatabaseObjectType, new object[] { Dsn });
                     if (isSQLSupport)
                         m_DbHelper = new DbHelper.DbHelperSql();
                     else
@@ -120,7 +120,7 @@ namespace Obrefen.CWW.CWWLib
                     // Unlike the constructor, an unknown kind throws ArgumentException here.
                     throw new ArgumentException("Obrefen.CWW.CWWLib.BaseDB.CreateDatabaseObject(): Unknown Dsn type.");
             }
-            return obj;
+            return databaseObject;
         }
 
         /// <summary>
