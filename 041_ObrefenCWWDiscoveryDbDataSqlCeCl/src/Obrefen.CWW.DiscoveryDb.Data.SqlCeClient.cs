@@ -235,26 +235,26 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
                 if (segment.Trim().StartsWith("modelcapabilitydataxferid ") || segment.Trim().StartsWith("modelcapabilitydataxferid="))
                 {
                     commandWrapper.CommandText += "ModelCapabilityDataXferID = @ModelCapabilityDataXferID";
-                    object obj = segment.Replace("modelcapabilitydataxferid", string.Empty).Trim().TrimStart(equalSignTrims).Trim().Trim(qoutationTrims);
-                    database.AddInParameter(commandWrapper, "@ModelCapabilityDataXferID", DbType.Int32, obj);
+                    object parameterValue = segment.Replace("modelcapabilitydataxferid", string.Empty).Trim().TrimStart(equalSignTrims).Trim().Trim(qoutationTrims);
+                    database.AddInParameter(commandWrapper, "@ModelCapabilityDataXferID", DbType.Int32, parameterValue);
                 }
                 else if (segment.Trim().StartsWith("modelcapabilityid ") || segment.Trim().StartsWith("modelcapabilityid="))
                 {
                     commandWrapper.CommandText += "ModelCapabilityID = @ModelCapabilityID";
-                    object obj = segment.Replace("modelcapabilityid", string.Empty).Trim().TrimStart(equalSignTrims).Trim().Trim(qoutationTrims);
-                    database.AddInParameter(commandWrapper, "@ModelCapabilityID", DbType.Int32, obj);
+                    object parameterValue = segment.Replace("modelcapabilityid", string.Empty).Trim().TrimStart(equalSignTrims).Trim().Trim(qoutationTrims);
+                    database.AddInParameter(commandWrapper, "@ModelCapabilityID", DbType.Int32, parameterValue);
                 }
                 else if (segment.Trim().StartsWith("operation ") || segment.Trim().StartsWith("operation="))
                 {
                     commandWrapper.CommandText += "Operation = @Operation";
-                    object obj = segment.Replace("operation", string.Empty).Trim().TrimStart(equalSignTrims).Trim().Trim(qoutationTrims);
-                    database.AddInParameter(commandWrapper, "@Operation", DbType.String, obj);
+                    object parameterValue = segment.Replace("operation", string.Empty).Trim().TrimStart(equalSignTrims).Trim().Trim(qoutationTrims);
+                    database.AddInParameter(commandWrapper, "@Operation", DbType.String, parameterValue);
                 }
                 else if (segment.Trim().StartsWith("snmpoperation ") || segment.Trim().StartsWith("snmpoperation="))
                 {
                     commandWrapper.CommandText += "SNMPOperation = @SNMPOperation";
-                    object obj = segment.Replace("snmpoperation", string.Empty).Trim().TrimStart(equalSignTrims).Trim().Trim(qoutationTrims);
-                    database.AddInParameter(commandWrapper, "@SNMPOperation", DbType.String, obj);
+                    object parameterValue = segment.Replace("snmpoperation", string.Empty).Trim().TrimStart(equalSignTrims).Trim().Trim(qoutationTrims);
+                    database.AddInParameter(commandWrapper, "@SNMPOperation", DbType.String, parameterValue);
                 }
                 else
                 {
