@@ -520,7 +520,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             job.JobType = Job.JobTypes.Printjob;
             // The IP comes from the file name, not from row data, so every job in one file gets
             // the same device IP.
-            job.strDeviceIP = ipAddress;  // Fix for IP Address issue, where for DocuSP it shows server IP instead of printer IP - JA issue 411965
+            job.strDeviceIP = ipAddress;  // Fix for IP Address issue, where for DocuSP it shows server IP instead of printer IP
             job.strAcctSource = "docusp";
             return job;
         }

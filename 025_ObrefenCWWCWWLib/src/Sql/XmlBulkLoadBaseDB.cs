@@ -324,7 +324,7 @@ namespace Obrefen.CWW.CWWLib.Sql
                     // database.
                     ds.ReadXml(XmlReader.Create(sr, settings));
 
-                    // Bug #16740 - Verify that there is data to load
+                    // Verify that there is data to load
                     if (IsEmtpyDataset(ds))
                         return false;
 
