@@ -160,7 +160,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			
 			string[] clauses = whereClause.ToLower().Split('|');
 			char[] equal = {'='};
-			char[] comma = {'\''};
+			char[] singleQuote = {'\''};
 			
 			for (int i = 0; i < clauses.Length; i++)
 			{
@@ -178,38 +178,38 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (clause.Trim().StartsWith("primkey ") || clause.Trim().StartsWith("primkey="))
 				{
 					dbCommand.CommandText += "PrimKey = @PrimKey";
-					object param2 = clause.Replace("primkey", string.Empty).Trim().TrimStart(equal).Trim().Trim(comma);
-					db.AddInParameter(dbCommand, "@PrimKey", DbType.Int32, param2);
+					object parameterValue = clause.Replace("primkey", string.Empty).Trim().TrimStart(equal).Trim().Trim(singleQuote);
+					db.AddInParameter(dbCommand, "@PrimKey", DbType.Int32, parameterValue);
 				}
 				else if (clause.Trim().StartsWith("methodpk ") || clause.Trim().StartsWith("methodpk="))
 				{
 					dbCommand.CommandText += "MethodPK = @MethodPK";
-					object param3 = clause.Replace("methodpk", string.Empty).Trim().TrimStart(equal).Trim().Trim(comma);
-					db.AddInParameter(dbCommand, "@MethodPK", DbType.Int32, param3);
+					object parameterValue = clause.Replace("methodpk", string.Empty).Trim().TrimStart(equal).Trim().Trim(singleQuote);
+					db.AddInParameter(dbCommand, "@MethodPK", DbType.Int32, parameterValue);
 				}
 				else if (clause.Trim().StartsWith("bcsubnetint ") || clause.Trim().StartsWith("bcsubnetint="))
 				{
 					dbCommand.CommandText += "BCSubnetInt = @BCSubnetInt";
-					object param10 = clause.Replace("bcsubnetint", string.Empty).Trim().TrimStart(equal).Trim().Trim(comma);
-					db.AddInParameter(dbCommand, "@BCSubnetInt", DbType.Int64, param10);
+					object parameterValue = clause.Replace("bcsubnetint", string.Empty).Trim().TrimStart(equal).Trim().Trim(singleQuote);
+					db.AddInParameter(dbCommand, "@BCSubnetInt", DbType.Int64, parameterValue);
 				}
 				else if (clause.Trim().StartsWith("bcsubnet ") || clause.Trim().StartsWith("bcsubnet="))
 				{
 					dbCommand.CommandText += "BCSubnet = @BCSubnet";
-					object param15 = clause.Replace("bcsubnet", string.Empty).Trim().TrimStart(equal).Trim().Trim(comma);
-					db.AddInParameter(dbCommand, "@BCSubnet", DbType.AnsiString, param15);
+					object parameterValue = clause.Replace("bcsubnet", string.Empty).Trim().TrimStart(equal).Trim().Trim(singleQuote);
+					db.AddInParameter(dbCommand, "@BCSubnet", DbType.AnsiString, parameterValue);
 				}
 				else if (clause.Trim().StartsWith("bcsubnetmask ") || clause.Trim().StartsWith("bcsubnetmask="))
 				{
 					dbCommand.CommandText += "BCSubnetMask = @BCSubnetMask";
-					object param22 = clause.Replace("bcsubnetmask", string.Empty).Trim().TrimStart(equal).Trim().Trim(comma);
-					db.AddInParameter(dbCommand, "@BCSubnetMask", DbType.AnsiString, param22);
+					object parameterValue = clause.Replace("bcsubnetmask", string.Empty).Trim().TrimStart(equal).Trim().Trim(singleQuote);
+					db.AddInParameter(dbCommand, "@BCSubnetMask", DbType.AnsiString, parameterValue);
 				}
 				else if (clause.Trim().StartsWith("bccomment ") || clause.Trim().StartsWith("bccomment="))
 				{
 					dbCommand.CommandText += "BCComment = @BCComment";
-					object param25 = clause.Replace("bccomment", string.Empty).Trim().TrimStart(equal).Trim().Trim(comma);
-					db.AddInParameter(dbCommand, "@BCComment", DbType.String, param25);
+					object parameterValue = clause.Replace("bccomment", string.Empty).Trim().TrimStart(equal).Trim().Trim(singleQuote);
+					db.AddInParameter(dbCommand, "@BCComment", DbType.String, parameterValue);
 				}
 				else
 				{

@@ -170,8 +170,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			
 			string[] filters = whereClause.ToLower().Split('|');
-			char[] chars = new char[1] {'='};
-			char[] chars2 = new char[1] {'\''};
+			char[] equalSign = new char[1] {'='};
+			char[] singleQuote = new char[1] {'\''};
 
 			for(int i = 0; i < filters.Length; i++)
 			{
@@ -188,26 +188,26 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if(filters[i].Trim().StartsWith("pss_primkey ") || filters[i].Trim().StartsWith("pss_primkey="))
 				{
 					commandWrapper.CommandText += @"pss_PrimKey = @pss_PrimKey";
-					object paramValue20 = filters[i].Replace("pss_primkey", string.Empty).Trim().TrimStart(chars).Trim().Trim(chars2);
-					database.AddInParameter(commandWrapper, @"@pss_PrimKey", DbType.Int32, paramValue20);
+					object parameterValue = filters[i].Replace("pss_primkey", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
+					database.AddInParameter(commandWrapper, @"@pss_PrimKey", DbType.Int32, parameterValue);
 				}
 				else if(filters[i].Trim().StartsWith("pss_methodpk ") || filters[i].Trim().StartsWith("pss_methodpk="))
 				{
 					commandWrapper.CommandText += @"pss_MethodPk = @pss_MethodPk";
-					object paramValue21 = filters[i].Replace("pss_methodpk", string.Empty).Trim().TrimStart(chars).Trim().Trim(chars2);
-					database.AddInParameter(commandWrapper, @"@pss_MethodPk", DbType.Int32, paramValue21);
+					object parameterValue = filters[i].Replace("pss_methodpk", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
+					database.AddInParameter(commandWrapper, @"@pss_MethodPk", DbType.Int32, parameterValue);
 				}
 				else if(filters[i].Trim().StartsWith("pss_start ") || filters[i].Trim().StartsWith("pss_start="))
 				{
 					commandWrapper.CommandText += @"pss_Start = @pss_Start";
-					object paramValue22 = filters[i].Replace("pss_start", string.Empty).Trim().TrimStart(chars).Trim().Trim(chars2);
-					database.AddInParameter(commandWrapper, @"@pss_Start", DbType.Int32, paramValue22);
+					object parameterValue = filters[i].Replace("pss_start", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
+					database.AddInParameter(commandWrapper, @"@pss_Start", DbType.Int32, parameterValue);
 				}
 				else if(filters[i].Trim().StartsWith("pss_end ") || filters[i].Trim().StartsWith("pss_end="))
 				{
 					commandWrapper.CommandText += @"pss_End = @pss_End";
-					object paramValue23 = filters[i].Replace("pss_end", string.Empty).Trim().TrimStart(chars).Trim().Trim(chars2);
-					database.AddInParameter(commandWrapper, @"@pss_End", DbType.Int32, paramValue23);
+					object parameterValue = filters[i].Replace("pss_end", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
+					database.AddInParameter(commandWrapper, @"@pss_End", DbType.Int32, parameterValue);
 				}
 				else
 				{
