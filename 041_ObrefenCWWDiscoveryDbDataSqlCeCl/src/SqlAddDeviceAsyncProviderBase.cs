@@ -177,8 +177,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			
 			string[] strArray = whereClause.ToLower().Split('|');
 
-			char[] cleaner1 = { '=' };
-			char[] cleaner2 = { '\'' };
+			char[] equalSign = { '=' };
+			char[] singleQuote = { '\'' };
 			
 			for (int i = 0; i < strArray.Length; i++)
 			{
@@ -195,63 +195,63 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					cmd.CommandText += "PrimKey = @PrimKey";
 					// trim unwanted "="; trim unwanted white space, and then trim the "'" chars
-					object parameter = item.Replace("primkey", String.Empty).Trim().TrimStart( cleaner1 ).Trim().Trim( cleaner2);
+					object parameter = item.Replace("primkey", String.Empty).Trim().TrimStart( equalSign ).Trim().Trim( singleQuote);
 					database.AddInParameter(cmd, "@PrimKey", DbType.Int32, parameter);
 				}
 				else if (item.Trim().StartsWith("asynctype ") || item.Trim().StartsWith("asynctype="))
 				{
 					cmd.CommandText += "AsyncType = @AsyncType";
 					// trim unwanted "="; trim unwanted white space, and then trim the "'" chars
-					object parameter = item.Replace("asynctype", String.Empty).Trim().TrimStart( cleaner1 ).Trim().Trim( cleaner2);
+					object parameter = item.Replace("asynctype", String.Empty).Trim().TrimStart( equalSign ).Trim().Trim( singleQuote);
 					database.AddInParameter(cmd, "@AsyncType", DbType.Int32, parameter);
 				}
 				else if (item.Trim().StartsWith("ipaddressdecimal ") || item.Trim().StartsWith("ipaddressdecimal="))
 				{
 					cmd.CommandText += "ipAddressDecimal = @ipAddressDecimal";
 					// trim unwanted "="; trim unwanted white space, and then trim the "'" chars
-					object parameter = item.Replace("ipaddressdecimal", String.Empty).Trim().TrimStart( cleaner1 ).Trim().Trim( cleaner2);
+					object parameter = item.Replace("ipaddressdecimal", String.Empty).Trim().TrimStart( equalSign ).Trim().Trim( singleQuote);
 					database.AddInParameter(cmd, "@ipAddressDecimal", DbType.AnsiString, parameter);
 				}
 				else if (item.Trim().StartsWith("subnetmask ") || item.Trim().StartsWith("subnetmask="))
 				{
 					cmd.CommandText += "SubnetMask = @SubnetMask";
 					// trim unwanted "="; trim unwanted white space, and then trim the "'" chars
-					object parameter = item.Replace("subnetmask", String.Empty).Trim().TrimStart( cleaner1 ).Trim().Trim( cleaner2);
+					object parameter = item.Replace("subnetmask", String.Empty).Trim().TrimStart( equalSign ).Trim().Trim( singleQuote);
 					database.AddInParameter(cmd, "@SubnetMask", DbType.AnsiString, parameter);
 				}
 				else if (item.Trim().StartsWith("deviceidentifier1 ") || item.Trim().StartsWith("deviceidentifier1="))
 				{
 					cmd.CommandText += "DeviceIdentifier1 = @DeviceIdentifier1";
 					// trim unwanted "="; trim unwanted white space, and then trim the "'" chars
-					object parameter = item.Replace("deviceidentifier1", String.Empty).Trim().TrimStart( cleaner1 ).Trim().Trim( cleaner2);
+					object parameter = item.Replace("deviceidentifier1", String.Empty).Trim().TrimStart( equalSign ).Trim().Trim( singleQuote);
 					database.AddInParameter(cmd, "@DeviceIdentifier1", DbType.String, parameter);
 				}
 				else if (item.Trim().StartsWith("deviceidentifier2 ") || item.Trim().StartsWith("deviceidentifier2="))
 				{
 					cmd.CommandText += "DeviceIdentifier2 = @DeviceIdentifier2";
 					// trim unwanted "="; trim unwanted white space, and then trim the "'" chars
-					object parameter = item.Replace("deviceidentifier2", String.Empty).Trim().TrimStart( cleaner1 ).Trim().Trim( cleaner2);
+					object parameter = item.Replace("deviceidentifier2", String.Empty).Trim().TrimStart( equalSign ).Trim().Trim( singleQuote);
 					database.AddInParameter(cmd, "@DeviceIdentifier2", DbType.String, parameter);
 				}
 				else if (item.Trim().StartsWith("discoveryparam1 ") || item.Trim().StartsWith("discoveryparam1="))
 				{
 					cmd.CommandText += "DiscoveryParam1 = @DiscoveryParam1";
 					// trim unwanted "="; trim unwanted white space, and then trim the "'" chars
-					object parameter = item.Replace("discoveryparam1", String.Empty).Trim().TrimStart( cleaner1 ).Trim().Trim( cleaner2);
+					object parameter = item.Replace("discoveryparam1", String.Empty).Trim().TrimStart( equalSign ).Trim().Trim( singleQuote);
 					database.AddInParameter(cmd, "@DiscoveryParam1", DbType.String, parameter);
 				}
 				else if (item.Trim().StartsWith("discoveryparam2 ") || item.Trim().StartsWith("discoveryparam2="))
 				{
 					cmd.CommandText += "DiscoveryParam2 = @DiscoveryParam2";
 					// trim unwanted "="; trim unwanted white space, and then trim the "'" chars
-					object parameter = item.Replace("discoveryparam2", String.Empty).Trim().TrimStart( cleaner1 ).Trim().Trim( cleaner2);
+					object parameter = item.Replace("discoveryparam2", String.Empty).Trim().TrimStart( equalSign ).Trim().Trim( singleQuote);
 					database.AddInParameter(cmd, "@DiscoveryParam2", DbType.String, parameter);
 				}
 				else if (item.Trim().StartsWith("ipv6prefix ") || item.Trim().StartsWith("ipv6prefix="))
 				{
 					cmd.CommandText += "IPv6Prefix = @IPv6Prefix";
 					// trim unwanted "="; trim unwanted white space, and then trim the "'" chars
-					object parameter = item.Replace("ipv6prefix", String.Empty).Trim().TrimStart( cleaner1 ).Trim().Trim( cleaner2);
+					object parameter = item.Replace("ipv6prefix", String.Empty).Trim().TrimStart( equalSign ).Trim().Trim( singleQuote);
 					database.AddInParameter(cmd, "@IPv6Prefix", DbType.Int32, parameter);
 				}
 				else

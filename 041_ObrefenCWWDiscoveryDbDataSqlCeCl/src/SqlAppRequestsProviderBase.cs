@@ -162,8 +162,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			if(whereClause.IndexOf(" OR ") > 0) SPACE = " OR ";
             whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
             string[] arrWhereConditions = whereClause.ToLower().Split('|');
-			char[] WHITESPACE = new char[] {'='};
-			char[] WHITESPACE1 = new char[] {'\''};
+			char[] equalSign = new char[] {'='};
+			char[] singleQuote = new char[] {'\''};
 			
             int i = 0;
             foreach(string condition in arrWhereConditions)
@@ -180,42 +180,42 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if(condition.Trim().StartsWith("primkey ") || condition.Trim().StartsWith("primkey="))
 				{
 					commandWrapper.CommandText += "PrimKey = @PrimKey";
-					object oPrimKey = condition.Replace("primkey", String.Empty).Trim().TrimStart(WHITESPACE).Trim().Trim(WHITESPACE1);
+					object oPrimKey = condition.Replace("primkey", String.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@PrimKey", DbType.Int64, oPrimKey);
 				
 				}
 				else if(condition.Trim().StartsWith("methodpk ") || condition.Trim().StartsWith("methodpk="))
 				{
 					commandWrapper.CommandText += "MethodPK = @MethodPK";
-					object oMethodPK = condition.Replace("methodpk", String.Empty).Trim().TrimStart(WHITESPACE).Trim().Trim(WHITESPACE1);
+					object oMethodPK = condition.Replace("methodpk", String.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@MethodPK", DbType.Int32, oMethodPK);
 				
 				}
 				else if(condition.Trim().StartsWith("requesttype ") || condition.Trim().StartsWith("requesttype="))
 				{
 					commandWrapper.CommandText += "RequestType = @RequestType";
-					object oRequestType = condition.Replace("requesttype", String.Empty).Trim().TrimStart(WHITESPACE).Trim().Trim(WHITESPACE1);
+					object oRequestType = condition.Replace("requesttype", String.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@RequestType", DbType.Int32, oRequestType);
 				
 				}
 				else if(condition.Trim().StartsWith("requestdate ") || condition.Trim().StartsWith("requestdate="))
 				{
 					commandWrapper.CommandText += "RequestDate = @RequestDate";
-					object oRequestDate = condition.Replace("requestdate", String.Empty).Trim().TrimStart(WHITESPACE).Trim().Trim(WHITESPACE1);
+					object oRequestDate = condition.Replace("requestdate", String.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@RequestDate", DbType.DateTime, oRequestDate);
 				
 				}
 				else if(condition.Trim().StartsWith("requestparam1 ") || condition.Trim().StartsWith("requestparam1="))
 				{
 					commandWrapper.CommandText += "RequestParam1 = @RequestParam1";
-					object oRequestParam1 = condition.Replace("requestparam1", String.Empty).Trim().TrimStart(WHITESPACE).Trim().Trim(WHITESPACE1);
+					object oRequestParam1 = condition.Replace("requestparam1", String.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@RequestParam1", DbType.String, oRequestParam1);
 				
 				}
 				else if(condition.Trim().StartsWith("requestparam2 ") || condition.Trim().StartsWith("requestparam2="))
 				{
 					commandWrapper.CommandText += "RequestParam2 = @RequestParam2";
-					object oRequestParam2 = condition.Replace("requestparam2", String.Empty).Trim().TrimStart(WHITESPACE).Trim().Trim(WHITESPACE1);
+					object oRequestParam2 = condition.Replace("requestparam2", String.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@RequestParam2", DbType.String, oRequestParam2);
 				
                 }

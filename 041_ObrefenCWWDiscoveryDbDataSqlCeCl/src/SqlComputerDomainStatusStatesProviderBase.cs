@@ -161,8 +161,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			whereClause=whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] whereItem = whereClause.ToLower().Split(new char[] {'|'});
 			
-			char[] splitter1 = {'='};
-			char[] splitter2 = {'\''};
+			char[] equalSign = {'='};
+			char[] singleQuote = {'\''};
 			
 			for (int i = 0; i < whereItem.Length; i++)
 			{
@@ -183,14 +183,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 							commandWrapper.CommandText += "ds_DomStatusCode = @ds_DomStatusCode";
 							
-					object param = item.Replace("ds_domstatuscode", string.Empty).Trim().TrimStart(splitter1).Trim().Trim(splitter2);
+					object param = item.Replace("ds_domstatuscode", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@ds_DomStatusCode", DbType.Int32, param);
 				}
 				else if (item.Trim().StartsWith("ds_domstatusstr ") || item.Trim().StartsWith("ds_domstatusstr="))
 				{
 							commandWrapper.CommandText += "ds_DomStatusStr = @ds_DomStatusStr";
 							
-					object param = item.Replace("ds_domstatusstr", string.Empty).Trim().TrimStart(splitter1).Trim().Trim(splitter2);
+					object param = item.Replace("ds_domstatusstr", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@ds_DomStatusStr", DbType.AnsiString, param);
 				}
 				else

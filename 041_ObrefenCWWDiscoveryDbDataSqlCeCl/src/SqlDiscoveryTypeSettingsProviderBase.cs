@@ -180,8 +180,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			  
 		    whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
   		    string[] subClause = whereClause.ToLower().Split('|');
-  		    char[] rstrip = {'='};
-  		    char[] rstrip1 = {'\''};
+  		    char[] equalSign = {'='};
+  		    char[] singleQuote = {'\''};
   	        for (int i = 0; i < subClause.Length; i++)
   	        {
   	            string singleClause = subClause[i];
@@ -193,19 +193,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (singleClause.Trim().StartsWith("dt_discoverytype ") || singleClause.Trim().StartsWith("dt_discoverytype="))
 				{
 					commandWrapper.CommandText += "dt_DiscoveryType = @dt_DiscoveryType";
-					object propertyValue = singleClause.Replace("dt_discoverytype",string.Empty).Trim().TrimStart(rstrip).Trim().Trim(rstrip1);
+					object propertyValue = singleClause.Replace("dt_discoverytype",string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@dt_DiscoveryType", DbType.Int32, propertyValue);
 				}					
 				else if (singleClause.Trim().StartsWith("dt_discoverytypename ") || singleClause.Trim().StartsWith("dt_discoverytypename="))
 				{
 					commandWrapper.CommandText += "dt_DiscoveryTypeName = @dt_DiscoveryTypeName";
-					object propertyValue = singleClause.Replace("dt_discoverytypename",string.Empty).Trim().TrimStart(rstrip).Trim().Trim(rstrip1);
+					object propertyValue = singleClause.Replace("dt_discoverytypename",string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@dt_DiscoveryTypeName", DbType.AnsiString, propertyValue);
 				}					
 				else if (singleClause.Trim().StartsWith("dt_discoverytypemaxavailable ") || singleClause.Trim().StartsWith("dt_discoverytypemaxavailable="))
 				{
 					commandWrapper.CommandText += "dt_DiscoveryTypeMaxAvailable = @dt_DiscoveryTypeMaxAvailable";
-					object propertyValue = singleClause.Replace("dt_discoverytypemaxavailable",string.Empty).Trim().TrimStart(rstrip).Trim().Trim(rstrip1);
+					object propertyValue = singleClause.Replace("dt_discoverytypemaxavailable",string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@dt_DiscoveryTypeMaxAvailable", DbType.Int32, propertyValue);
 				}				
 				else

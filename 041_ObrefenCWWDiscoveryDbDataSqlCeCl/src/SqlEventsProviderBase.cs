@@ -170,55 +170,55 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				else
 						dbCommand.CommandText += appendAnd;
 
-				char[] trimChars = {'='};
-				char[] trimChars2 = {'\''};
+				char[] equalSign = {'='};
+				char[] singleQuote = {'\''};
 
 				if (s.Trim().StartsWith("ev_primkey ") || s.Trim().StartsWith("ev_primkey="))
 				{
 					dbCommand.CommandText += "ev_primKey = @ev_primKey";
-					object value = s.Replace("ev_primkey", string.Empty).Trim().TrimStart(trimChars).Trim().Trim(trimChars2);
+					object value = s.Replace("ev_primkey", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(dbCommand, "@ev_primKey", DbType.Int32, value);
 				}
 				else if (s.Trim().StartsWith("ev_method ") || s.Trim().StartsWith("ev_method="))
 				{
 					dbCommand.CommandText += "ev_Method = @ev_Method";
-					object value = s.Replace("ev_method", string.Empty).Trim().TrimStart(trimChars).Trim().Trim(trimChars2);
+					object value = s.Replace("ev_method", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(dbCommand, "@ev_Method", DbType.AnsiString, value);
 				}
 				else if (s.Trim().StartsWith("ev_class ") || s.Trim().StartsWith("ev_class="))
 				{
 					dbCommand.CommandText += "ev_Class = @ev_Class";
-					object value = s.Replace("ev_class", string.Empty).Trim().TrimStart(trimChars).Trim().Trim(trimChars2);
+					object value = s.Replace("ev_class", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(dbCommand, "@ev_Class", DbType.AnsiString, value);
 				}
 				else if (s.Trim().StartsWith("ev_interface ") || s.Trim().StartsWith("ev_interface="))
 				{
 					dbCommand.CommandText += "ev_Interface = @ev_Interface";
-					object value = s.Replace("ev_interface", string.Empty).Trim().TrimStart(trimChars).Trim().Trim(trimChars2);
+					object value = s.Replace("ev_interface", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(dbCommand, "@ev_Interface", DbType.AnsiString, value);
 				}
 				else if (s.Trim().StartsWith("ev_assembly ") || s.Trim().StartsWith("ev_assembly="))
 				{
 					dbCommand.CommandText += "ev_Assembly = @ev_Assembly";
-					object value = s.Replace("ev_assembly", string.Empty).Trim().TrimStart(trimChars).Trim().Trim(trimChars2);
+					object value = s.Replace("ev_assembly", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(dbCommand, "@ev_Assembly", DbType.AnsiString, value);
 				}
 				else if (s.Trim().StartsWith("ev_applicability ") || s.Trim().StartsWith("ev_applicability="))
 				{
 					dbCommand.CommandText += "ev_Applicability = @ev_Applicability";
-					object value = s.Replace("ev_applicability", string.Empty).Trim().TrimStart(trimChars).Trim().Trim(trimChars2);
+					object value = s.Replace("ev_applicability", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(dbCommand, "@ev_Applicability", DbType.AnsiString, value);
 				}
 				else if (s.Trim().StartsWith("ev_disabled ") || s.Trim().StartsWith("ev_disabled="))
 				{
 					dbCommand.CommandText += "ev_Disabled = @ev_Disabled";
-					object value = s.Replace("ev_disabled", string.Empty).Trim().TrimStart(trimChars).Trim().Trim(trimChars2);
+					object value = s.Replace("ev_disabled", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(dbCommand, "@ev_Disabled", DbType.Boolean, value);
 				}
 				else if (s.Trim().StartsWith("ev_livedevicesonly ") || s.Trim().StartsWith("ev_livedevicesonly="))
 				{
 					dbCommand.CommandText += "ev_LiveDevicesOnly = @ev_LiveDevicesOnly";
-					object value = s.Replace("ev_livedevicesonly", string.Empty).Trim().TrimStart(trimChars).Trim().Trim(trimChars2);
+					object value = s.Replace("ev_livedevicesonly", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(dbCommand, "@ev_LiveDevicesOnly", DbType.Boolean, value);
 				}		
                 else

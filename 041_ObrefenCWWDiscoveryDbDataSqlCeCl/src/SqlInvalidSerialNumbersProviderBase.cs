@@ -149,8 +149,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 
 			whereClause = whereClause.Replace(" AND ", "| AND ").Replace(" OR ", "| OR ");
 			string[] conditions = whereClause.ToLower().Split('|');
-			char[] tr1 = new char[]{'='};
-			char[] tr2 = new char[]{'\''};
+			char[] equalSign = new char[]{'='};
+			char[] singleQuote = new char[]{'\''};
 			
 			for (int i=0; i < conditions.Length; i++)
 			{
@@ -166,13 +166,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (s.Trim().StartsWith("is_primkey ")  || s.Trim().StartsWith("is_primkey=") )
 				{
 					commandWrapper.CommandText += "is_primKey = @is_primKey";
-					object objis_primKey = s.Replace("is_primkey", string.Empty).Trim().TrimStart(tr1).Trim().Trim(tr2);
+					object objis_primKey = s.Replace("is_primkey", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@is_primKey", DbType.Int32, objis_primKey );
 				}
 				else if (s.Trim().StartsWith("is_serialnumber ")  || s.Trim().StartsWith("is_serialnumber=") )
 				{
 					commandWrapper.CommandText += "is_serialNumber = @is_serialNumber";
-					object objis_serialNumber = s.Replace("is_serialnumber", string.Empty).Trim().TrimStart(tr1).Trim().Trim(tr2);
+					object objis_serialNumber = s.Replace("is_serialnumber", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter(commandWrapper, "@is_serialNumber", DbType.String, objis_serialNumber );
 				}
 				else

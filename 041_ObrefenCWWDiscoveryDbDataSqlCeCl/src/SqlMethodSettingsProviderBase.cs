@@ -159,8 +159,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			whereClause = whereClause.Replace(" OR ", "|");
 
 			string[] colval = whereClause.ToLower().Split('|');
-			char[] splitVal = {'='};
-			char[] splitVal2 = {'\''};
+			char[] equalSign = {'='};
+			char[] singleQuote = {'\''};
 
 			for (int i = 0; i < colval.Length; i++)
 			{
@@ -175,151 +175,151 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if (s.Trim().StartsWith("primkey ") || s.Trim().StartsWith("primkey="))
 				{
 					command.CommandText = command.CommandText + "PrimKey = @PrimKey";
-					object val = s.Replace("primkey", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("primkey", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@PrimKey", DbType.Int32, val);
 				}
 				else if (s.Trim().StartsWith("methodname ") || s.Trim().StartsWith("methodname="))
 				{
 					command.CommandText = command.CommandText + "MethodName = @MethodName";
-					object val = s.Replace("methodname", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("methodname", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@MethodName", DbType.String, val);
 				}
 				else if (s.Trim().StartsWith("methodtype ") || s.Trim().StartsWith("methodtype="))
 				{
 					command.CommandText = command.CommandText + "MethodType = @MethodType";
-					object val = s.Replace("methodtype", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("methodtype", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@MethodType", DbType.Int32, val);
 				}
 				else if (s.Trim().StartsWith("typename ") || s.Trim().StartsWith("typename="))
 				{
 					command.CommandText = command.CommandText + "TypeName = @TypeName";
-					object val = s.Replace("typename", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("typename", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@TypeName", DbType.AnsiString, val);
 				}
 				else if (s.Trim().StartsWith("retry ") || s.Trim().StartsWith("retry="))
 				{
 					command.CommandText = command.CommandText + "Retry = @Retry";
-					object val = s.Replace("retry", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("retry", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@Retry", DbType.Int32, val);
 				}
 				else if (s.Trim().StartsWith("timeout ") || s.Trim().StartsWith("timeout="))
 				{
 					command.CommandText = command.CommandText + "Timeout = @Timeout";
-					object val = s.Replace("timeout", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("timeout", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@Timeout", DbType.Int32, val);
 				}
 				else if (s.Trim().StartsWith("hopcount ") || s.Trim().StartsWith("hopcount="))
 				{
 					command.CommandText = command.CommandText + "HopCount = @HopCount";
-					object val = s.Replace("hopcount", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("hopcount", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@HopCount", DbType.Int32, val);
 				}
 				else if (s.Trim().StartsWith("printersandcomputers ") || s.Trim().StartsWith("printersandcomputers="))
 				{
 					command.CommandText = command.CommandText + "PrintersAndComputers = @PrintersAndComputers";
-					object val = s.Replace("printersandcomputers", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("printersandcomputers", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@PrintersAndComputers", DbType.Int32, val);
 				}
 				else if (s.Trim().StartsWith("detailedcompprop ") || s.Trim().StartsWith("detailedcompprop="))
 				{
 					command.CommandText = command.CommandText + "DetailedCompProp = @DetailedCompProp";
-					object val = s.Replace("detailedcompprop", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("detailedcompprop", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@DetailedCompProp", DbType.Boolean, val);
 				}
 				else if (s.Trim().StartsWith("relyonsnmpv1only ") || s.Trim().StartsWith("relyonsnmpv1only="))
 				{
 					command.CommandText = command.CommandText + "RelyOnSnmpV1Only = @RelyOnSnmpV1Only";
-					object val = s.Replace("relyonsnmpv1only", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("relyonsnmpv1only", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@RelyOnSnmpV1Only", DbType.Boolean, val);
 				}
 				else if (s.Trim().StartsWith("relyonicmponly ") || s.Trim().StartsWith("relyonicmponly="))
 				{
 					command.CommandText = command.CommandText + "RelyOnIcmpOnly = @RelyOnIcmpOnly";
-					object val = s.Replace("relyonicmponly", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("relyonicmponly", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@RelyOnIcmpOnly", DbType.Boolean, val);
 				}
 				else if (s.Trim().StartsWith("queryallcomputeraddr ") || s.Trim().StartsWith("queryallcomputeraddr="))
 				{
 					command.CommandText = command.CommandText + "QueryAllComputerAddr = @QueryAllComputerAddr";
-					object val = s.Replace("queryallcomputeraddr", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("queryallcomputeraddr", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@QueryAllComputerAddr", DbType.Boolean, val);
 				}
 				else if (s.Trim().StartsWith("addallcomputers ") || s.Trim().StartsWith("addallcomputers="))
 				{
 					command.CommandText = command.CommandText + "AddAllComputers = @AddAllComputers";
-					object val = s.Replace("addallcomputers", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("addallcomputers", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@AddAllComputers", DbType.Boolean, val);
 				}
 				else if (s.Trim().StartsWith("registryscan ") || s.Trim().StartsWith("registryscan="))
 				{
 					command.CommandText = command.CommandText + "RegistryScan = @RegistryScan";
-					object val = s.Replace("registryscan", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("registryscan", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@RegistryScan", DbType.Boolean, val);
 				}
 				else if (s.Trim().StartsWith("portscan ") || s.Trim().StartsWith("portscan="))
 				{
 					command.CommandText = command.CommandText + "PortScan = @PortScan";
-					object val = s.Replace("portscan", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("portscan", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@PortScan", DbType.Boolean, val);
 				}
 				else if (s.Trim().StartsWith("isdiscoveryreadonly ") || s.Trim().StartsWith("isdiscoveryreadonly="))
 				{
 					command.CommandText = command.CommandText + "IsDiscoveryReadOnly = @IsDiscoveryReadOnly";
-					object val = s.Replace("isdiscoveryreadonly", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("isdiscoveryreadonly", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@IsDiscoveryReadOnly", DbType.Boolean, val);
 				}
 				else if (s.Trim().StartsWith("comment ") || s.Trim().StartsWith("comment="))
 				{
 					command.CommandText = command.CommandText + "Comment = @Comment";
-					object val = s.Replace("comment", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("comment", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@Comment", DbType.String, val);
 				}
 				else if (s.Trim().StartsWith("autoimport ") || s.Trim().StartsWith("autoimport="))
 				{
 					command.CommandText = command.CommandText + "AutoImport = @AutoImport";
-					object val = s.Replace("autoimport", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("autoimport", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@AutoImport", DbType.Boolean, val);
 				}
 				else if (s.Trim().StartsWith("importunc ") || s.Trim().StartsWith("importunc="))
 				{
 					command.CommandText = command.CommandText + "ImportUNC = @ImportUNC";
-					object val = s.Replace("importunc", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("importunc", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@ImportUNC", DbType.String, val);
 				}
 				else if (s.Trim().StartsWith("importdate ") || s.Trim().StartsWith("importdate="))
 				{
 					command.CommandText = command.CommandText + "ImportDate = @ImportDate";
-					object val = s.Replace("importdate", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("importdate", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@ImportDate", DbType.DateTime, val);
 				}
 				else if (s.Trim().StartsWith("importlinesread ") || s.Trim().StartsWith("importlinesread="))
 				{
 					command.CommandText = command.CommandText + "ImportLinesRead = @ImportLinesRead";
-					object val = s.Replace("importlinesread", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("importlinesread", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@ImportLinesRead", DbType.Int32, val);
 				}
 				else if (s.Trim().StartsWith("importerrorcode ") || s.Trim().StartsWith("importerrorcode="))
 				{
 					command.CommandText = command.CommandText + "ImportErrorCode = @ImportErrorCode";
-					object val = s.Replace("importerrorcode", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("importerrorcode", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@ImportErrorCode", DbType.Int32, val);
 				}
 				else if (s.Trim().StartsWith("importerrorstring ") || s.Trim().StartsWith("importerrorstring="))
 				{
 					command.CommandText = command.CommandText + "ImportErrorString = @ImportErrorString";
-					object val = s.Replace("importerrorstring", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("importerrorstring", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@ImportErrorString", DbType.String, val);
 				}
 				else if (s.Trim().StartsWith("associationid ") || s.Trim().StartsWith("associationid="))
 				{
 					command.CommandText = command.CommandText + "AssociationID = @AssociationID";
-					object val = s.Replace("associationid", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("associationid", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@AssociationID", DbType.String, val);
 				}
 				else if (s.Trim().StartsWith("skipicmpping ") || s.Trim().StartsWith("skipicmpping="))
 				{
 					command.CommandText = command.CommandText + "SkipIcmpPing = @SkipIcmpPing";
-					object val = s.Replace("skipicmpping", string.Empty).Trim().TrimStart(splitVal).Trim().Trim(splitVal2);
+					object val = s.Replace("skipicmpping", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					database.AddInParameter (command, "@SkipIcmpPing", DbType.Boolean, val);
 				}
 				else 

@@ -178,8 +178,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] filterParams = whereClause.ToLower().Split(new char[]{'|'});
 			
-			char[] trimmingChars = {'='};
-			char[] trimmingChars2 = {'\''};
+			char[] equalSign = {'='};
+			char[] singleQuote = {'\''};
 			for(int i = 0; i < filterParams.Length; i++)
 			{
 				string currentFilterParam = filterParams[i];
@@ -191,7 +191,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if(currentFilterParam.Trim().StartsWith("modelcapabilitydataid " ) || currentFilterParam.Trim().StartsWith("modelcapabilitydataid="))
 				{
 					commandWrapper.CommandText += "ModelCapabilityDataID = @ModelCapabilityDataID";
-					object CurrentModelCapabilityDataID = currentFilterParam.Replace("modelcapabilitydataid", string.Empty).Trim().TrimStart(trimmingChars).Trim().Trim(trimmingChars2);
+					object CurrentModelCapabilityDataID = currentFilterParam.Replace("modelcapabilitydataid", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					
 					database.AddInParameter(commandWrapper, "@ModelCapabilityDataID", DbType.Int32, CurrentModelCapabilityDataID);
 					continue;
@@ -199,7 +199,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if(currentFilterParam.Trim().StartsWith("modelcapabilitydataxferid " ) || currentFilterParam.Trim().StartsWith("modelcapabilitydataxferid="))
 				{
 					commandWrapper.CommandText += "ModelCapabilityDataXferID = @ModelCapabilityDataXferID";
-					object CurrentModelCapabilityDataXferID = currentFilterParam.Replace("modelcapabilitydataxferid", string.Empty).Trim().TrimStart(trimmingChars).Trim().Trim(trimmingChars2);
+					object CurrentModelCapabilityDataXferID = currentFilterParam.Replace("modelcapabilitydataxferid", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					
 					database.AddInParameter(commandWrapper, "@ModelCapabilityDataXferID", DbType.Int32, CurrentModelCapabilityDataXferID);
 					continue;
@@ -207,7 +207,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				if(currentFilterParam.Trim().StartsWith("value " ) || currentFilterParam.Trim().StartsWith("value="))
 				{
 					commandWrapper.CommandText += "Value = @Value";
-					object CurrentValue = currentFilterParam.Replace("value", string.Empty).Trim().TrimStart(trimmingChars).Trim().Trim(trimmingChars2);
+					object CurrentValue = currentFilterParam.Replace("value", string.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote);
 					
 					database.AddInParameter(commandWrapper, "@Value", DbType.String, CurrentValue);
 					continue;

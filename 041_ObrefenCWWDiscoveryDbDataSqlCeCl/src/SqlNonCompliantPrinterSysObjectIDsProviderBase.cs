@@ -158,8 +158,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] conditions = whereClause.ToLower().Split('|');
 			
-			char[] splitter1 = { '=' };
-			char[] splitter2 = { '\'' };
+			char[] equalSign = { '=' };
+			char[] singleQuote = { '\'' };
 			
 			for (int i = 0; i < conditions.Length; i++)
 			{
@@ -177,7 +177,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					commandSql.CommandText = commandSql.CommandText + "PrimKey = @PrimKey";
 					
-					object value = condition.Replace("primkey", String.Empty).Trim().TrimStart(splitter1).Trim().Trim(splitter2); 
+					object value = condition.Replace("primkey", String.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote); 
 					database.AddInParameter(commandSql, "@PrimKey", DbType.Int32, value);
 					continue;
 				}
@@ -185,7 +185,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 				{
 					commandSql.CommandText = commandSql.CommandText + "SysObjectID = @SysObjectID";
 					
-					object value = condition.Replace("sysobjectid", String.Empty).Trim().TrimStart(splitter1).Trim().Trim(splitter2); 
+					object value = condition.Replace("sysobjectid", String.Empty).Trim().TrimStart(equalSign).Trim().Trim(singleQuote); 
 					database.AddInParameter(commandSql, "@SysObjectID", DbType.String, value);
 					continue;
 				}

@@ -182,8 +182,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			// clause; a lower-case "and" stays inside one fragment.
 			string[] whereClauses = whereClause.ToLower().Split('|');
 			
-			char[] trimChars = {'='};
-			char[] trimChars2 = {'\''};
+			char[] equalSign = {'='};
+			char[] singleQuote = {'\''};
 			
 			foreach (string wc in whereClauses)
 			{
@@ -194,17 +194,17 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 					// Strips the column name, a leading '=' and surrounding single quotes, so
 					// "dt_discoverytype = '5'" sets the parameter to 5. Only '=' is understood;
 					// any other operator stays in the value text.
-					database.SetParameterValue(commandWrapper, "@dt_DiscoveryType", wc.Replace("dt_discoverytype", "").Trim().TrimStart(trimChars).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@dt_DiscoveryType", wc.Replace("dt_discoverytype", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if (wc.Trim().StartsWith("dt_discoverytypename ") || wc.Trim().StartsWith("dt_discoverytypename="))
 				{
-					database.SetParameterValue(commandWrapper, "@dt_DiscoveryTypeName", wc.Replace("dt_discoverytypename", "").Trim().TrimStart(trimChars).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@dt_DiscoveryTypeName", wc.Replace("dt_discoverytypename", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if (wc.Trim().StartsWith("dt_discoverytypemaxavailable ") || wc.Trim().StartsWith("dt_discoverytypemaxavailable="))
 				{
-					database.SetParameterValue(commandWrapper, "@dt_DiscoveryTypeMaxAvailable", wc.Replace("dt_discoverytypemaxavailable", "").Trim().TrimStart(trimChars).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@dt_DiscoveryTypeMaxAvailable", wc.Replace("dt_discoverytypemaxavailable", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + wc);

@@ -171,8 +171,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			// Lowercasing also lowers the values, so string comparisons receive lower-case text,
 			// e.g. "DnsName = 'Host1'" is sent as "host1".
 			string[] tokens = whereClause.ToLower().Split('|');
-			char[] delimiter2 = {'='};
-			char[] delimiter3 = {'\''};
+			char[] equalSign = {'='};
+			char[] singleQuote = {'\''};
 			
 			foreach (string token in tokens)
 			{
@@ -185,39 +185,39 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 					// e.g. "comment = 'no comment'" becomes "'no '" before trimming. Then one
 					// leading "=" and the surrounding quotes are stripped, so "primkey = '5'"
 					// yields "5".
-					database.SetParameterValue(commandWrapper, "@PrimKey", token.Replace("primkey", "").Trim().TrimStart(delimiter2).Trim().Trim(delimiter3));
+					database.SetParameterValue(commandWrapper, "@PrimKey", token.Replace("primkey", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (token.Trim().StartsWith("excludetype ") || token.Trim().StartsWith("excludetype="))
 				{
-					database.SetParameterValue(commandWrapper, "@ExcludeType", token.Replace("excludetype", "").Trim().TrimStart(delimiter2).Trim().Trim(delimiter3));
+					database.SetParameterValue(commandWrapper, "@ExcludeType", token.Replace("excludetype", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (token.Trim().StartsWith("startaddrint ") || token.Trim().StartsWith("startaddrint="))
 				{
-					database.SetParameterValue(commandWrapper, "@StartAddrInt", token.Replace("startaddrint", "").Trim().TrimStart(delimiter2).Trim().Trim(delimiter3));
+					database.SetParameterValue(commandWrapper, "@StartAddrInt", token.Replace("startaddrint", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (token.Trim().StartsWith("startaddr ") || token.Trim().StartsWith("startaddr="))
 				{
-					database.SetParameterValue(commandWrapper, "@StartAddr", token.Replace("startaddr", "").Trim().TrimStart(delimiter2).Trim().Trim(delimiter3));
+					database.SetParameterValue(commandWrapper, "@StartAddr", token.Replace("startaddr", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (token.Trim().StartsWith("endaddr ") || token.Trim().StartsWith("endaddr="))
 				{
-					database.SetParameterValue(commandWrapper, "@EndAddr", token.Replace("endaddr", "").Trim().TrimStart(delimiter2).Trim().Trim(delimiter3));
+					database.SetParameterValue(commandWrapper, "@EndAddr", token.Replace("endaddr", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (token.Trim().StartsWith("mask ") || token.Trim().StartsWith("mask="))
 				{
-					database.SetParameterValue(commandWrapper, "@Mask", token.Replace("mask", "").Trim().TrimStart(delimiter2).Trim().Trim(delimiter3));
+					database.SetParameterValue(commandWrapper, "@Mask", token.Replace("mask", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (token.Trim().StartsWith("dnsname ") || token.Trim().StartsWith("dnsname="))
 				{
-					database.SetParameterValue(commandWrapper, "@DnsName", token.Replace("dnsname", "").Trim().TrimStart(delimiter2).Trim().Trim(delimiter3));
+					database.SetParameterValue(commandWrapper, "@DnsName", token.Replace("dnsname", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (token.Trim().StartsWith("comment ") || token.Trim().StartsWith("comment="))
 				{
-					database.SetParameterValue(commandWrapper, "@Comment", token.Replace("comment", "").Trim().TrimStart(delimiter2).Trim().Trim(delimiter3));
+					database.SetParameterValue(commandWrapper, "@Comment", token.Replace("comment", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (token.Trim().StartsWith("ipv6prefix ") || token.Trim().StartsWith("ipv6prefix="))
 				{
-					database.SetParameterValue(commandWrapper, "@IPv6Prefix", token.Replace("ipv6prefix", "").Trim().TrimStart(delimiter2).Trim().Trim(delimiter3));
+					database.SetParameterValue(commandWrapper, "@IPv6Prefix", token.Replace("ipv6prefix", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else
 				{

@@ -163,41 +163,41 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(commandWrapper, "@Ev_LiveDevicesOnly", DbType.Boolean, System.DBNull.Value);
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] paramsArray = whereClause.ToLower().Split('|');
-			char[] trimChars1 = {'='};
-			char[] trimChars2 = {'\''};
+			char[] equalSign = {'='};
+			char[] singleQuote = {'\''};
 			foreach(string temp in paramsArray)
 			{
 				if(temp.Trim().StartsWith("ev_primkey ") || temp.Trim().StartsWith("ev_primkey="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_primKey", temp.Replace("ev_primkey", "").Trim().TrimStart(trimChars1).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@ev_primKey", temp.Replace("ev_primkey", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(temp.Trim().StartsWith("ev_method ") || temp.Trim().StartsWith("ev_method="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Method", temp.Replace("ev_method", "").Trim().TrimStart(trimChars1).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@ev_Method", temp.Replace("ev_method", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(temp.Trim().StartsWith("ev_class ") || temp.Trim().StartsWith("ev_class="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Class", temp.Replace("ev_class", "").Trim().TrimStart(trimChars1).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@ev_Class", temp.Replace("ev_class", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(temp.Trim().StartsWith("ev_interface ") || temp.Trim().StartsWith("ev_interface="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Interface", temp.Replace("ev_interface", "").Trim().TrimStart(trimChars1).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@ev_Interface", temp.Replace("ev_interface", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(temp.Trim().StartsWith("ev_assembly ") || temp.Trim().StartsWith("ev_assembly="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Assembly", temp.Replace("ev_assembly", "").Trim().TrimStart(trimChars1).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@ev_Assembly", temp.Replace("ev_assembly", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(temp.Trim().StartsWith("ev_applicability ") || temp.Trim().StartsWith("ev_applicability="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Applicability", temp.Replace("ev_applicability", "").Trim().TrimStart(trimChars1).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@ev_Applicability", temp.Replace("ev_applicability", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(temp.Trim().StartsWith("ev_disabled ") || temp.Trim().StartsWith("ev_disabled="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_Disabled", temp.Replace("ev_disabled", "").Trim().TrimStart(trimChars1).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@ev_Disabled", temp.Replace("ev_disabled", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if(temp.Trim().StartsWith("ev_livedevicesonly ") || temp.Trim().StartsWith("ev_livedevicesonly="))
 				{
-					database.SetParameterValue(commandWrapper, "@ev_LiveDevicesOnly", temp.Replace("ev_livedevicesonly", "").Trim().TrimStart(trimChars1).Trim().Trim(trimChars2));
+					database.SetParameterValue(commandWrapper, "@ev_LiveDevicesOnly", temp.Replace("ev_livedevicesonly", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else
 				{

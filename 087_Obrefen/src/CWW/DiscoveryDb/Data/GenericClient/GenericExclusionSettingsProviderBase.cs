@@ -219,8 +219,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// case but values are lowercased too.
 			string[] paramsValuePairs = whereClause.ToLower().Split(new char[] {'|'});
 
-			char[] splitter = { '=' };
-			char[] splitter2 = { '\'' };
+			char[] equalSign = { '=' };
+			char[] singleQuote = { '\'' };
 
 			// A fragment may be written "column = 'value'" or "column='value'"; the name, the
 			// leading equals sign and the surrounding quotes are stripped in that order.
@@ -232,39 +232,39 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				{
 					// Replace removes every occurrence of the name, including one inside the value
 					// itself.
-					database.SetParameterValue(commandWrapper, "@PrimKey", paramsValuePair.Replace("primkey", "").Trim().TrimStart(splitter).Trim().Trim(splitter2)); 
+					database.SetParameterValue(commandWrapper, "@PrimKey", paramsValuePair.Replace("primkey", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote)); 
 				}
 				else if ((paramsValuePair.Trim().StartsWith("excludetype ") || paramsValuePair.Trim().StartsWith("excludetype=")))
 				{
-					database.SetParameterValue(commandWrapper, "@ExcludeType", paramsValuePair.Replace("excludetype", "").Trim().TrimStart(splitter).Trim().Trim(splitter2)); 
+					database.SetParameterValue(commandWrapper, "@ExcludeType", paramsValuePair.Replace("excludetype", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote)); 
 				}
 				else if ((paramsValuePair.Trim().StartsWith("startaddrint ") || paramsValuePair.Trim().StartsWith("startaddrint=")))
 				{
-					database.SetParameterValue(commandWrapper, "@StartAddrInt", paramsValuePair.Replace("startaddrint", "").Trim().TrimStart(splitter).Trim().Trim(splitter2)); 
+					database.SetParameterValue(commandWrapper, "@StartAddrInt", paramsValuePair.Replace("startaddrint", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote)); 
 				}
 				else if ((paramsValuePair.Trim().StartsWith("startaddr ") || paramsValuePair.Trim().StartsWith("startaddr=")))
 				{
-					database.SetParameterValue(commandWrapper, "@StartAddr", paramsValuePair.Replace("startaddr", "").Trim().TrimStart(splitter).Trim().Trim(splitter2)); 
+					database.SetParameterValue(commandWrapper, "@StartAddr", paramsValuePair.Replace("startaddr", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote)); 
 				}
 				else if ((paramsValuePair.Trim().StartsWith("endaddr ") || paramsValuePair.Trim().StartsWith("endaddr=")))
 				{
-					database.SetParameterValue(commandWrapper, "@EndAddr", paramsValuePair.Replace("endaddr", "").Trim().TrimStart(splitter).Trim().Trim(splitter2)); 
+					database.SetParameterValue(commandWrapper, "@EndAddr", paramsValuePair.Replace("endaddr", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote)); 
 				}
 				else if ((paramsValuePair.Trim().StartsWith("mask ") || paramsValuePair.Trim().StartsWith("mask=")))
 				{
-					database.SetParameterValue(commandWrapper, "@Mask", paramsValuePair.Replace("mask", "").Trim().TrimStart(splitter).Trim().Trim(splitter2)); 
+					database.SetParameterValue(commandWrapper, "@Mask", paramsValuePair.Replace("mask", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote)); 
 				}
 				else if ((paramsValuePair.Trim().StartsWith("dnsname ") || paramsValuePair.Trim().StartsWith("dnsname=")))
 				{
-					database.SetParameterValue(commandWrapper, "@DnsName", paramsValuePair.Replace("dnsname", "").Trim().TrimStart(splitter).Trim().Trim(splitter2)); 
+					database.SetParameterValue(commandWrapper, "@DnsName", paramsValuePair.Replace("dnsname", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote)); 
 				}
 				else if ((paramsValuePair.Trim().StartsWith("comment ") || paramsValuePair.Trim().StartsWith("comment=")))
 				{
-					database.SetParameterValue(commandWrapper, "@Comment", paramsValuePair.Replace("comment", "").Trim().TrimStart(splitter).Trim().Trim(splitter2)); 
+					database.SetParameterValue(commandWrapper, "@Comment", paramsValuePair.Replace("comment", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote)); 
 				}
 				else if ((paramsValuePair.Trim().StartsWith("ipv6prefix ") || paramsValuePair.Trim().StartsWith("ipv6prefix=")))
 				{
-					database.SetParameterValue(commandWrapper, "@IPv6Prefix", paramsValuePair.Replace("ipv6prefix", "").Trim().TrimStart(splitter).Trim().Trim(splitter2)); 
+					database.SetParameterValue(commandWrapper, "@IPv6Prefix", paramsValuePair.Replace("ipv6prefix", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote)); 
 				}
 				else
 				{

@@ -179,8 +179,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			string[] words = whereClause.ToLower().Split(new char[]{'|'});
 			// Only a leading '=' is removed, and only surrounding single quotes. Operators such as
 			// LIKE, > or <> are left in the value text.
-			char[] charsToTrim = new char[]{'='};
-			char[] charsToTrim2 = new char[]{'\''};
+			char[] equalSign = new char[]{'='};
+			char[] singleQuote = new char[]{'\''};
 			foreach (string word in words)
 			{
 				// The trailing space or '=' in each prefix keeps one column name from matching a
@@ -191,43 +191,43 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					// Values are passed as strings. Conversion to the parameter's Int32 or Boolean
 					// type happens when the command runs, so a non-numeric primkey fails at
 					// execution, not here.
-					database.SetParameterValue(commandWrapper, "@PrimKey", word.Replace("primkey", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					database.SetParameterValue(commandWrapper, "@PrimKey", word.Replace("primkey", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (word.Trim().StartsWith("servername ") || word.Trim().StartsWith("servername="))
 				{
-					database.SetParameterValue(commandWrapper, "@ServerName", word.Replace("servername", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					database.SetParameterValue(commandWrapper, "@ServerName", word.Replace("servername", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (word.Trim().StartsWith("ipxnetwork ") || word.Trim().StartsWith("ipxnetwork="))
 				{
-					database.SetParameterValue(commandWrapper, "@IPXNetwork", word.Replace("ipxnetwork", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					database.SetParameterValue(commandWrapper, "@IPXNetwork", word.Replace("ipxnetwork", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (word.Trim().StartsWith("ipxnetworkinternal ") || word.Trim().StartsWith("ipxnetworkinternal="))
 				{
-					database.SetParameterValue(commandWrapper, "@IPXNetworkInternal", word.Replace("ipxnetworkinternal", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					database.SetParameterValue(commandWrapper, "@IPXNetworkInternal", word.Replace("ipxnetworkinternal", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (word.Trim().StartsWith("ipxaddress ") || word.Trim().StartsWith("ipxaddress="))
 				{
-					database.SetParameterValue(commandWrapper, "@IPXAddress", word.Replace("ipxaddress", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					database.SetParameterValue(commandWrapper, "@IPXAddress", word.Replace("ipxaddress", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (word.Trim().StartsWith("hopcount ") || word.Trim().StartsWith("hopcount="))
 				{
-					database.SetParameterValue(commandWrapper, "@HopCount", word.Replace("hopcount", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					database.SetParameterValue(commandWrapper, "@HopCount", word.Replace("hopcount", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (word.Trim().StartsWith("autoadd ") || word.Trim().StartsWith("autoadd="))
 				{
-					database.SetParameterValue(commandWrapper, "@AutoAdd", word.Replace("autoadd", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					database.SetParameterValue(commandWrapper, "@AutoAdd", word.Replace("autoadd", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (word.Trim().StartsWith("manualadd ") || word.Trim().StartsWith("manualadd="))
 				{
-					database.SetParameterValue(commandWrapper, "@ManualAdd", word.Replace("manualadd", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					database.SetParameterValue(commandWrapper, "@ManualAdd", word.Replace("manualadd", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (word.Trim().StartsWith("selectedsvr ") || word.Trim().StartsWith("selectedsvr="))
 				{
-					database.SetParameterValue(commandWrapper, "@SelectedSvr", word.Replace("selectedsvr", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					database.SetParameterValue(commandWrapper, "@SelectedSvr", word.Replace("selectedsvr", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (word.Trim().StartsWith("selectedadd ") || word.Trim().StartsWith("selectedadd="))
 				{
-					database.SetParameterValue(commandWrapper, "@SelectedAdd", word.Replace("selectedadd", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					database.SetParameterValue(commandWrapper, "@SelectedAdd", word.Replace("selectedadd", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else
 				{

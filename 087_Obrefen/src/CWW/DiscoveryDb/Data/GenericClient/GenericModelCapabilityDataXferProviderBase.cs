@@ -227,8 +227,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// 'Get'" yields "modelcapabilityid = 5" and "operation = 'get'", which set
 			// @ModelCapabilityID to "5" and @Operation to "get".
 			string[] arrWhere = whereClause.ToLower().Split (new char[] {'|'});
-			char[] charsToTrim = new char[] {'='};
-			char[] charsToTrim2 = new char[] {'\''};
+			char[] equalSign = new char[] {'='};
+			char[] singleQuote = new char[] {'\''};
 
 			// Every piece must name one of the four columns followed by a space or '='. Any other
 			// piece, including an empty one left by a leading or trailing AND, throws
@@ -239,13 +239,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				// the value, and then '=' and single quotes are trimmed. Only equality is carried
 				// over; any other operator stays in the value text.
 				if (whereCondition.Trim().StartsWith("modelcapabilitydataxferid ") || whereCondition.Trim().StartsWith("modelcapabilitydataxferid="))
-					db.SetParameterValue(commandWrapper, "@ModelCapabilityDataXferID", whereCondition.Replace("modelcapabilitydataxferid", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					db.SetParameterValue(commandWrapper, "@ModelCapabilityDataXferID", whereCondition.Replace("modelcapabilitydataxferid", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (whereCondition.Trim().StartsWith("modelcapabilityid ") || whereCondition.Trim().StartsWith("modelcapabilityid="))
-					db.SetParameterValue(commandWrapper, "@ModelCapabilityID", whereCondition.Replace("modelcapabilityid", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					db.SetParameterValue(commandWrapper, "@ModelCapabilityID", whereCondition.Replace("modelcapabilityid", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (whereCondition.Trim().StartsWith("operation ") || whereCondition.Trim().StartsWith("operation="))
-					db.SetParameterValue(commandWrapper, "@Operation", whereCondition.Replace("operation", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					db.SetParameterValue(commandWrapper, "@Operation", whereCondition.Replace("operation", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else if (whereCondition.Trim().StartsWith("snmpoperation ") || whereCondition.Trim().StartsWith("snmpoperation="))
-					db.SetParameterValue(commandWrapper, "@SNMPOperation", whereCondition.Replace("snmpoperation", "").Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrim2));
+					db.SetParameterValue(commandWrapper, "@SNMPOperation", whereCondition.Replace("snmpoperation", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				else throw new ArgumentException ("Unable to use this part of the where clause in this version of Find: " + whereCondition);
 			} // end of foreach    
     

@@ -196,8 +196,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// ends in the ArgumentException below.
 			whereClause = whereClause.Replace(" AND ","|").Replace(" OR ","|");
 			string[] stringParam = whereClause.ToLower().Split('|');
-			char[] charToTrim = { '=' };
-			char[] charToTrim2 = { '\'' };
+			char[] equalSign = { '=' };
+			char[] singleQuote = { '\'' };
 			foreach(string originalStringParam in stringParam)
 			{
 				// Each piece must start with the full column name followed by a space or "=", so
@@ -206,14 +206,14 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				// '5'" becomes "5".
 				if (originalStringParam.Trim().StartsWith("modelid ") || originalStringParam.Trim().StartsWith("modelid="))
 				{
-					database.SetParameterValue(commandWrapper, "@ModelID", originalStringParam.Replace("modelid","").Trim().TrimStart(charToTrim).Trim().Trim(charToTrim2));
+					database.SetParameterValue(commandWrapper, "@ModelID", originalStringParam.Replace("modelid","").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				// A piece naming neither key column throws, so this Find only filters on the two
 				// key columns. A column left out keeps the DBNull set above.
 				if (originalStringParam.Trim().StartsWith("modelcapabilitydataxferid ") || originalStringParam.Trim().StartsWith("modelcapabilitydataxferid="))
 				{
-					database.SetParameterValue(commandWrapper, "@ModelCapabilityDataXferID", originalStringParam.Replace("modelcapabilitydataxferid","").Trim().TrimStart(charToTrim).Trim().Trim(charToTrim2));
+					database.SetParameterValue(commandWrapper, "@ModelCapabilityDataXferID", originalStringParam.Replace("modelcapabilitydataxferid","").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				throw new System.ArgumentException("Unable to use this part of the where clause in this version of Find: " + originalStringParam);

@@ -168,8 +168,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			// each side split it.
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] comps = whereClause.ToLower().Split('|');
-			char[] splitter = {'='} ;
-			char[] splitter2 = {'\''} ;
+			char[] equalSign = {'='} ;
+			char[] singleQuote = {'\''} ;
 			foreach(string s in comps)
 			{
 			// The trailing space or "=" keeps a longer name that starts with this one from
@@ -179,19 +179,19 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			{
 				// The value is passed as text to an Int32 parameter, so a piece that does not
 				// parse as a number fails only when the command runs, not here.
-				database.SetParameterValue(commandWrapper, "@DiscoveryDataID", s.Replace("discoverydataid", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+				database.SetParameterValue(commandWrapper, "@DiscoveryDataID", s.Replace("discoverydataid", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				continue;
 			}
 			
 			if (s.Trim().StartsWith("portnumber ") || s.Trim().StartsWith("portnumber="))
 			{
-				database.SetParameterValue(commandWrapper, "@PortNumber", s.Replace("portnumber", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+				database.SetParameterValue(commandWrapper, "@PortNumber", s.Replace("portnumber", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				continue;
 			}
 			
 			if (s.Trim().StartsWith("porttypeenumid ") || s.Trim().StartsWith("porttypeenumid="))
 			{
-				database.SetParameterValue(commandWrapper, "@PortTypeEnumID", s.Replace("porttypeenumid", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+				database.SetParameterValue(commandWrapper, "@PortTypeEnumID", s.Replace("porttypeenumid", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				continue;
 			}
 			// Any piece that names none of the three key columns throws, so this overload accepts

@@ -159,8 +159,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			string[] paramArray = whereClause.ToLower().Split(splitchar);
 
 
-			char[] splitchar2 = {'='};
-			char[] splitchar3 = {'\''};
+			char[] equalSign = {'='};
+			char[] singleQuote = {'\''};
 						
 			foreach(string whereParameter in paramArray)
 			{
@@ -172,11 +172,11 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 					// Removes the column name, the leading '=' and the surrounding single quotes,
 					// leaving only the raw value. For example " ds_domstatuscode = '3'" yields
 					// "3".
-					database.SetParameterValue(commandWrapper, "@ds_DomStatusCode", whereParameter.Replace("ds_domstatuscode", "").Trim().TrimStart(splitchar2).Trim().Trim(splitchar3));
+					database.SetParameterValue(commandWrapper, "@ds_DomStatusCode", whereParameter.Replace("ds_domstatuscode", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if( whereParameter.Trim().StartsWith("ds_domstatusstr ") || whereParameter.Trim().StartsWith("ds_domstatusstr="))
 				{
-					database.SetParameterValue(commandWrapper, "@ds_DomStatusStr", whereParameter.Replace("ds_domstatusstr", "").Trim().TrimStart(splitchar2).Trim().Trim(splitchar3));
+					database.SetParameterValue(commandWrapper, "@ds_DomStatusStr", whereParameter.Replace("ds_domstatusstr", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else
 				{

@@ -167,8 +167,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] searchItems = whereClause.ToLower().Split(new char[]{'|'});
 			
-			char[] trimChars1 = {'='};
-			char[] trimChars2 = {'\''};
+			char[] equalSign = {'='};
+			char[] singleQuote = {'\''};
 
 			foreach (string s in searchItems)
 			{
@@ -179,13 +179,13 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				{
 					// The column name is removed, then the leading '=' and the surrounding single
 					// quotes. For "typeenumid = '5'" the value passed is "5".
-					database.SetParameterValue(cmd, "@TypeEnumID", s.Replace("typeenumid", "").Trim().TrimStart(trimChars1).Trim().Trim(trimChars2));
+					database.SetParameterValue(cmd, "@TypeEnumID", s.Replace("typeenumid", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else if (s.Trim().StartsWith("name ") || s.Trim().StartsWith("name="))
 				{
 					// Every "name" inside the term is removed, including any inside the value,
 					// because the clause was lowercased. The value sent is therefore lowercase.
-					database.SetParameterValue(cmd, "@Name", s.Replace("name", "").Trim().TrimStart(trimChars1).Trim().Trim(trimChars2));
+					database.SetParameterValue(cmd, "@Name", s.Replace("name", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 				}
 				else
 				{

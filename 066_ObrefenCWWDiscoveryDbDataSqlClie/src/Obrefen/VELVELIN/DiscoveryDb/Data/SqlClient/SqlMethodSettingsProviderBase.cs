@@ -206,8 +206,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 			// The whole clause is lowered before the split. Column prefixes therefore match
 			// regardless of case, and the values also reach their parameters in lower case.
 			string[] whereClauseParts = whereClause.ToLower().Split('|');
-			char[] splitter = { '=' };
-			char[] splitter2 = { '\'' };
+			char[] equalSign = { '=' };
+			char[] singleQuote = { '\'' };
 
 			foreach(string part in whereClauseParts)
 			{
@@ -218,127 +218,127 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlClient
 					// '7'", is trimmed again to "'7'", and loses its quotes to give "7". Only an
 					// '=' comparison is recognised this way, and the value is passed as a string
 					// for the parameter to convert.
-					database.SetParameterValue(commandWrapper, "@PrimKey", part.Replace("primkey", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@PrimKey", part.Replace("primkey", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("methodname ") || part.Trim().StartsWith("methodname="))
 				{
-					database.SetParameterValue(commandWrapper, "@MethodName", part.Replace("methodname", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@MethodName", part.Replace("methodname", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("methodtype ") || part.Trim().StartsWith("methodtype="))
 				{
-					database.SetParameterValue(commandWrapper, "@MethodType", part.Replace("methodtype", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@MethodType", part.Replace("methodtype", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("typename ") || part.Trim().StartsWith("typename="))
 				{
-					database.SetParameterValue(commandWrapper, "@TypeName", part.Replace("typename", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@TypeName", part.Replace("typename", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("retry ") || part.Trim().StartsWith("retry="))
 				{
-					database.SetParameterValue(commandWrapper, "@Retry", part.Replace("retry", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@Retry", part.Replace("retry", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("timeout ") || part.Trim().StartsWith("timeout="))
 				{
-					database.SetParameterValue(commandWrapper, "@Timeout", part.Replace("timeout", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@Timeout", part.Replace("timeout", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("hopcount ") || part.Trim().StartsWith("hopcount="))
 				{
-					database.SetParameterValue(commandWrapper, "@HopCount", part.Replace("hopcount", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@HopCount", part.Replace("hopcount", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("printersandcomputers ") || part.Trim().StartsWith("printersandcomputers="))
 				{
-					database.SetParameterValue(commandWrapper, "@PrintersAndComputers", part.Replace("printersandcomputers", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@PrintersAndComputers", part.Replace("printersandcomputers", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("detailedcompprop ") || part.Trim().StartsWith("detailedcompprop="))
 				{
-					database.SetParameterValue(commandWrapper, "@DetailedCompProp", part.Replace("detailedcompprop", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@DetailedCompProp", part.Replace("detailedcompprop", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("relyonsnmpv1only ") || part.Trim().StartsWith("relyonsnmpv1only="))
 				{
-					database.SetParameterValue(commandWrapper, "@RelyOnSnmpV1Only", part.Replace("relyonsnmpv1only", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@RelyOnSnmpV1Only", part.Replace("relyonsnmpv1only", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("relyonicmponly ") || part.Trim().StartsWith("relyonicmponly="))
 				{
-					database.SetParameterValue(commandWrapper, "@RelyOnIcmpOnly", part.Replace("relyonicmponly", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@RelyOnIcmpOnly", part.Replace("relyonicmponly", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("queryallcomputeraddr ") || part.Trim().StartsWith("queryallcomputeraddr="))
 				{
-					database.SetParameterValue(commandWrapper, "@QueryAllComputerAddr", part.Replace("queryallcomputeraddr", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@QueryAllComputerAddr", part.Replace("queryallcomputeraddr", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("addallcomputers ") || part.Trim().StartsWith("addallcomputers="))
 				{
-					database.SetParameterValue(commandWrapper, "@AddAllComputers", part.Replace("addallcomputers", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@AddAllComputers", part.Replace("addallcomputers", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("registryscan ") || part.Trim().StartsWith("registryscan="))
 				{
-					database.SetParameterValue(commandWrapper, "@RegistryScan", part.Replace("registryscan", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@RegistryScan", part.Replace("registryscan", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("portscan ") || part.Trim().StartsWith("portscan="))
 				{
-					database.SetParameterValue(commandWrapper, "@PortScan", part.Replace("portscan", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@PortScan", part.Replace("portscan", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("isdiscoveryreadonly ") || part.Trim().StartsWith("isdiscoveryreadonly="))
 				{
-					database.SetParameterValue(commandWrapper, "@IsDiscoveryReadOnly", part.Replace("isdiscoveryreadonly", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@IsDiscoveryReadOnly", part.Replace("isdiscoveryreadonly", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("comment ") || part.Trim().StartsWith("comment="))
 				{
-					database.SetParameterValue(commandWrapper, "@Comment", part.Replace("comment", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@Comment", part.Replace("comment", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("autoimport ") || part.Trim().StartsWith("autoimport="))
 				{
-					database.SetParameterValue(commandWrapper, "@AutoImport", part.Replace("autoimport", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@AutoImport", part.Replace("autoimport", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("importunc ") || part.Trim().StartsWith("importunc="))
 				{
-					database.SetParameterValue(commandWrapper, "@ImportUNC", part.Replace("importunc", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@ImportUNC", part.Replace("importunc", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("importdate ") || part.Trim().StartsWith("importdate="))
 				{
-					database.SetParameterValue(commandWrapper, "@ImportDate", part.Replace("importdate", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@ImportDate", part.Replace("importdate", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("importlinesread ") || part.Trim().StartsWith("importlinesread="))
 				{
-					database.SetParameterValue(commandWrapper, "@ImportLinesRead", part.Replace("importlinesread", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@ImportLinesRead", part.Replace("importlinesread", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("importerrorcode ") || part.Trim().StartsWith("importerrorcode="))
 				{
-					database.SetParameterValue(commandWrapper, "@ImportErrorCode", part.Replace("importerrorcode", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@ImportErrorCode", part.Replace("importerrorcode", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("importerrorstring ") || part.Trim().StartsWith("importerrorstring="))
 				{
-					database.SetParameterValue(commandWrapper, "@ImportErrorString", part.Replace("importerrorstring", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@ImportErrorString", part.Replace("importerrorstring", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("associationid ") || part.Trim().StartsWith("associationid="))
 				{
-					database.SetParameterValue(commandWrapper, "@AssociationID", part.Replace("associationid", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@AssociationID", part.Replace("associationid", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 				if(part.Trim().StartsWith("skipicmpping ") || part.Trim().StartsWith("skipicmpping="))
 				{
-					database.SetParameterValue(commandWrapper, "@SkipIcmpPing", part.Replace("skipicmpping", "").Trim().TrimStart(splitter).Trim().Trim(splitter2));
+					database.SetParameterValue(commandWrapper, "@SkipIcmpPing", part.Replace("skipicmpping", "").Trim().TrimStart(equalSign).Trim().Trim(singleQuote));
 					continue;
 				}
 
