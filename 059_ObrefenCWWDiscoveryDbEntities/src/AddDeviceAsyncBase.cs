@@ -684,8 +684,7 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
         {
             #region DeepCopy Code
             // Unlike Copy, this goes through EntityHelper rather than the property setters.
-            AddDeviceAsync newCopy = EntityHelper.Clone<AddDeviceAsync>(this as AddDeviceAsync);
-            return newCopy;
+            return EntityHelper.Clone<AddDeviceAsync>(this as AddDeviceAsync);
             #endregion
 
         }

@@ -520,10 +520,8 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
-            var b = entityData.Ds_DomStatusCode != _originalData.Ds_DomStatusCode 
+            return entityData.Ds_DomStatusCode != _originalData.Ds_DomStatusCode 
                 || entityData.Ds_DomStatusStr != _originalData.Ds_DomStatusStr;
-            
-            return b;
 		}
 		#endregion
 		

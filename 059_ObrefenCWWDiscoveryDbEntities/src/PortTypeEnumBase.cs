@@ -436,11 +436,9 @@ namespace Obrefen.CWW.DiscoveryDb.Entities
 		/// </summary>
 		public bool HasDataChanged()
 		{
-			bool _hasDataChanged = 
+			return 
 				false || (this.entityData.PortTypeID != this._originalData.PortTypeID)
 				||(this.entityData.Name != this._originalData.Name);
-				
-			return _hasDataChanged;
 		}
 		#endregion
 		#endregion
