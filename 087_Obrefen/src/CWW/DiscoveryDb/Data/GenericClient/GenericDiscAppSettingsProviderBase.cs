@@ -403,10 +403,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			database.AddInParameter(countCommand, "@OrderBy", DbType.String, orderBy);
 			try
 			{
-			object count1 = Utility.ExecuteScalar(transactionManager, countCommand);
+			object countResult = Utility.ExecuteScalar(transactionManager, countCommand);
 			// A null or DBNull scalar would make this conversion throw or give zero, depending on
 			// its type.
-			count = Convert.ToInt32(count1);
+			count = Convert.ToInt32(countResult);
 			if (usedTransaction) transactionManager.Commit();
 			}
 			catch (Exception)

@@ -446,9 +446,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			
 			try
 			{
-			object count1 = Utility.ExecuteScalar(transactionManager, commandWrapper1);
+			object countResult = Utility.ExecuteScalar(transactionManager, commandWrapper1);
 			
-			count = System.Convert.ToInt32(count1);
+			count = System.Convert.ToInt32(countResult);
 			
 			if (closeReader)
 			{

@@ -538,10 +538,10 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 			commandWrapper = DbCommandProvider.GetCommandWrapper(database, "dbo.Model_GetPagedCount", _useStoredProcedure, _providerInvariantName, whereClause, orderBy);
 			database.AddInParameter(commandWrapper, "@WhereClause", DbType.String, whereClause);
 			database.AddInParameter(commandWrapper, "@OrderBy", DbType.String, orderBy); 				
-			object count1 = null;
+			object countResult = null;
 			try
 			{
-				count1 = Utility.ExecuteScalar(transactionManager, commandWrapper);
+				countResult = Utility.ExecuteScalar(transactionManager, commandWrapper);
 			}
 			catch (Exception)
 			{
@@ -550,7 +550,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				throw;
 			}
 			
-			count = System.Convert.ToInt32(count1);
+			count = System.Convert.ToInt32(countResult);
 
 			// A transaction supplied by the caller is left open for the caller to commit or roll
 			// back.

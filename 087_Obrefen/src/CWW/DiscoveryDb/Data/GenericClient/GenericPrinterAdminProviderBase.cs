@@ -348,8 +348,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 
 			try
 			{
-			object results2 = Utility.ExecuteScalar(transactionManager, commandWrapper2);
-			count = Convert.ToInt32(results2);
+			object countResult = Utility.ExecuteScalar(transactionManager, commandWrapper2);
+			count = Convert.ToInt32(countResult);
 			if (mustCloseConnection)
 			{
 				transactionManager.Commit();

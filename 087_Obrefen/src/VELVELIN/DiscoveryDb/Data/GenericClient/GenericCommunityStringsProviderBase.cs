@@ -487,8 +487,8 @@ namespace Obrefen.CWW.DiscoveryDb.Data.GenericClient
 				database.AddInParameter(cmd, "@WhereClause", DbType.String, whereClause);
 				database.AddInParameter(cmd, "@OrderBy", DbType.String, orderBy);
 				
-				object test = Utility.ExecuteScalar(transactionManager, cmd);
-				count = Convert.ToInt32(test);
+				object countResult = Utility.ExecuteScalar(transactionManager, cmd);
+				count = Convert.ToInt32(countResult);
 			}
 			catch(Exception)
 			{
