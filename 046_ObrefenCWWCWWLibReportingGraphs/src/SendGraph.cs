@@ -33,8 +33,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs
 
             // Passes both the file path and the public URL so the mailer can fall back to a link
             // when the image is too large.
-            ReportError err = _mailer.SendReportGraph((ReportGraph)_report,render.Path.FullPath, render.Path.Url, true);
-            return err;
+            return _mailer.SendReportGraph((ReportGraph)_report,render.Path.FullPath, render.Path.Url, true);
 
         }
 

@@ -270,9 +270,7 @@ namespace MimeZo.Repository.Sql
             };
 
             oCommand.Connection.Open();
-            IDataReader oResult = oCommand.ExecuteReader(CommandBehavior.CloseConnection);
-
-            return oResult;
+            return oCommand.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>

@@ -106,8 +106,7 @@ namespace IxteLor
         {
             // Case-sensitive parse: a missing attribute throws ArgumentNullException and any text
             // not exactly an enum name throws ArgumentException, aborting the whole load.
-            DocumentTypePosition position = (DocumentTypePosition)Enum.Parse( typeof( DocumentTypePosition ), documentTypePosition, false );
-            return position;
+            return (DocumentTypePosition)Enum.Parse( typeof( DocumentTypePosition ), documentTypePosition, false );
         }
 
         void InitializeMatchStrings( XPathNodeIterator iter )

@@ -20,16 +20,14 @@ namespace IxteLor
         static XPathNodeIterator GetAllDocumentTypesNode(XPathNavigator xNav)
         {
             string xqueryString = "/RulesRoot/AllDocumentTypes";
-            XPathNodeIterator xNavIter = xNav.Select(xqueryString);
-            return xNavIter;
+            return xNav.Select(xqueryString);
         }
 
         // providing document is the responsibility of this caller
         static XPathNodeIterator GetDocumentTypesNodes(XPathNavigator xNav)
         {
             string xqueryString = pathToDocumentTypes;
-            XPathNodeIterator xNavIter = xNav.Select(xqueryString);
-            return xNavIter;
+            return xNav.Select(xqueryString);
         }
         internal int GetNumDocumentTypes()
         {

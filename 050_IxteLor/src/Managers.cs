@@ -28,9 +28,7 @@ namespace IxteLor
 		{
 			String printersPath = pathToPrinters;
 	
-			XPathNodeIterator printers = xNav.Select(printersPath);
-
-			return printers;
+			return xNav.Select(printersPath);
 		}
 
 		/// <summary>
@@ -420,9 +418,7 @@ namespace IxteLor
 		{
 			String customerGroupsPath = pathToCustomerGroups;
 	
-			XPathNodeIterator customers = xNav.Select(customerGroupsPath);
-
-			return customers;
+			return xNav.Select(customerGroupsPath);
 		}
 
 		/// <summary>

@@ -485,8 +485,7 @@ namespace IxteLor
 
         private RuleComparison GetComparisonEnumFromString(string comparisonString)
         {
-            RuleComparison retVal = (RuleComparison)Enum.Parse(typeof(RuleComparison), comparisonString, false);
-            return retVal;
+            return (RuleComparison)Enum.Parse(typeof(RuleComparison), comparisonString, false);
         }
 
         public PrintControlRuleColorCharacteristic ColorCharacteristic
@@ -496,8 +495,7 @@ namespace IxteLor
 
         private ColorValue GetColorEnumFromString(string colorValueString)
         {
-            ColorValue retVal = (ColorValue)Enum.Parse(typeof(ColorValue), colorValueString, false);
-            return retVal;
+            return (ColorValue)Enum.Parse(typeof(ColorValue), colorValueString, false);
         }
 
         /// <summary>
@@ -539,8 +537,7 @@ namespace IxteLor
 
         private SideValue GetSideEnumFromString(string sideValueString)
         {
-            SideValue retVal = (SideValue)Enum.Parse(typeof(SideValue), sideValueString, false);
-            return retVal;
+            return (SideValue)Enum.Parse(typeof(SideValue), sideValueString, false);
         }
 
         private PrintControlRuleSidesCharacteristic GetSidesCharacteristic(XPathNodeIterator iter)
@@ -576,8 +573,7 @@ namespace IxteLor
 
         private NUpValue GetNUpEnumFromString(string nUpValueString)
         {
-            NUpValue retVal = (NUpValue)Enum.Parse(typeof(NUpValue), nUpValueString, false);
-            return retVal;
+            return (NUpValue)Enum.Parse(typeof(NUpValue), nUpValueString, false);
         }
 
         /// <summary>
@@ -860,8 +856,7 @@ namespace IxteLor
 
         private DayOfWeek GetDayOfWeekEnumFromString(string dayOfWeekString)
         {
-            DayOfWeek retVal = (DayOfWeek)Enum.Parse(typeof(DayOfWeek), dayOfWeekString, false);
-            return retVal;
+            return (DayOfWeek)Enum.Parse(typeof(DayOfWeek), dayOfWeekString, false);
         }
 
         /// <summary>

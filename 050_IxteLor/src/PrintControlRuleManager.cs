@@ -29,9 +29,7 @@ namespace IxteLor
         static XPathNodeIterator GetAllRulesNode(XPathNavigator xNav)
         {
             string allRulesPath = "/RulesRoot/AllRules";
-            XPathNodeIterator nodeIter = xNav.Select(allRulesPath);        
-
-            return nodeIter;
+            return xNav.Select(allRulesPath);
         }
 
         /// <summary>
@@ -42,9 +40,7 @@ namespace IxteLor
         static XPathNodeIterator GetRulesNodes(XPathNavigator xNav)
         {
             string rulesPath = pathToRules;
-            XPathNodeIterator nodeIter = xNav.Select(rulesPath);            
-
-            return nodeIter;
+            return xNav.Select(rulesPath);
         }
         #endregion
 

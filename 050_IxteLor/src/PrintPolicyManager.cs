@@ -31,16 +31,14 @@ namespace IxteLor
         static XPathNodeIterator GetAllPoliciesNode(XPathNavigator xNav)
         {
             string xqueryString = "/RulesRoot/AllPolicies";
-            XPathNodeIterator xNavIter = xNav.Select(xqueryString);
-            return xNavIter;
+            return xNav.Select(xqueryString);
         }
 
         // providing document is the responsibility of this caller
         static XPathNodeIterator GetPoliciesNodes(XPathNavigator xNav)
         {
             string xqueryString = "/RulesRoot/AllPolicies/Policy";
-            XPathNodeIterator xNavIter = xNav.Select(xqueryString);
-            return xNavIter;
+            return xNav.Select(xqueryString);
         }
 
         internal int GetNumPrintPolicies()

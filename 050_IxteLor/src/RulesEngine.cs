@@ -2210,26 +2210,22 @@ namespace IxteLor
 
         private static RuleComparison GetComparisonEnumFromString(String comparisonString)
         {
-            RuleComparison comparison = (RuleComparison)Enum.Parse(typeof(RuleComparison), comparisonString, false);
-            return comparison;
+            return (RuleComparison)Enum.Parse(typeof(RuleComparison), comparisonString, false);
         }
 
         private static ColorValue GetColorEnumFromString(String colorValueString)
         {
-            ColorValue colorValue = (ColorValue)Enum.Parse(typeof(ColorValue), colorValueString, false);
-            return colorValue;
+            return (ColorValue)Enum.Parse(typeof(ColorValue), colorValueString, false);
         }
 
         private static DayOfWeek GetDayOfWeekEnumFromString(String dayOfWeekString)
         {
-            DayOfWeek dayOfWeek = (DayOfWeek)Enum.Parse(typeof(DayOfWeek), dayOfWeekString, false);
-            return dayOfWeek;
+            return (DayOfWeek)Enum.Parse(typeof(DayOfWeek), dayOfWeekString, false);
         }
 
         private static SideValue GetSideEnumFromString(String sideValueString)
         {
-            SideValue colorValue = (SideValue)Enum.Parse(typeof(SideValue), sideValueString, false);
-            return colorValue;
+            return (SideValue)Enum.Parse(typeof(SideValue), sideValueString, false);
         }
 
         /// <summary>

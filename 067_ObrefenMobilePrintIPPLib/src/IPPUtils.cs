@@ -9,8 +9,7 @@ namespace Obrefen.MobilePrint.IPPLib
         public static byte[] ConstructHttpHeader(string requestPage, int ContentLength, string printerIP, int port)
         {
             string httpHeader = string.Format("POST {0} HTTP/1.1\r\nContent-Length: {1}\r\nContent-Type: application/ipp\r\nHost: {2}:{3}\r\nExcept: 100-continue\r\n\r\n", requestPage, ContentLength, printerIP, port);
-            byte[] bytes = Encoding.ASCII.GetBytes(httpHeader);
-            return bytes;
+            return Encoding.ASCII.GetBytes(httpHeader);
         }
         
         public static byte[] InttoBytes(int value)

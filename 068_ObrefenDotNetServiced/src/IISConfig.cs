@@ -91,8 +91,7 @@ namespace Obrefen.DotNetServiced
             keySmartClient = keySmartClient.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\W3SVC\\Parameters");
             // Both values must be stored as DWORDs. A missing value makes the (int) cast throw
             // NullReferenceException, and a value of another type throws InvalidCastException.
-            Version v = new Version((int)keySmartClient.GetValue("MajorVersion"), (int)keySmartClient.GetValue("MinorVersion"));
-            return v;
+            return new Version((int)keySmartClient.GetValue("MajorVersion"), (int)keySmartClient.GetValue("MinorVersion"));
         }
 
     }

@@ -91,8 +91,7 @@ namespace MimeZo.Models
         {
             get
             {
-                string strLastCheck = this.LastPolicyCheck.ToString();
-                return strLastCheck;
+                return this.LastPolicyCheck.ToString();
             }
         }
 

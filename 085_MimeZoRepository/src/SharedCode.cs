@@ -11,8 +11,7 @@ namespace MimeZo.Repository
         {
             // Divides as a double so the fraction is kept, for example 1234 ms with 2 decimals
             // gives 1.23 seconds.
-            var seconds = Math.Round(milliseconds / 1000d, decimals);
-            return seconds;
+            return Math.Round(milliseconds / 1000d, decimals);
         }
     }
 }

@@ -87,9 +87,7 @@ namespace Obrefen.GARDETRA.WinFormsControls {
 			resourceStream.Seek(0, SeekOrigin.Begin);
 
 			ResourceReader resourceReader = new ResourceReader(resourceStream);
-			ResourceSet newResourceSet = new ResourceSet(resourceReader);
-								
-			return newResourceSet;
+			return new ResourceSet(resourceReader);
 			
 		}
 		public string ReplaceParametersDefault(string strInput) {

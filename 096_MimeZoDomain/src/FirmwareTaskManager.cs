@@ -217,8 +217,7 @@ namespace MimeZo.Domain
         {
             try
             {
-                FirmwareTaskResults task = _firmwareTaskDB.GetTaskResult(id);
-                return task;
+                return _firmwareTaskDB.GetTaskResult(id);
             }
             catch (Exception ex)
             {

@@ -20,8 +20,7 @@ namespace Obrefen.ZendeNex.Utility.Helpers
         /// <returns>endPoint</returns>
         public static string GetVccBundleEndPoint(string ipAddress)
         {
-            string endPoint = $"http://{ipAddress}/webservices/vcc/bundles";
-            return endPoint;
+            return $"http://{ipAddress}/webservices/vcc/bundles";
         }
 
         /// <summary>
@@ -31,8 +30,7 @@ namespace Obrefen.ZendeNex.Utility.Helpers
         /// <returns>endPoint</returns>
         public static string GetVccBundleExportSettingsEndPoint(string ipAddress)
         {
-            string endPoint = $"http://{ipAddress}/webservices/vcc/exportSettings";
-            return endPoint;
+            return $"http://{ipAddress}/webservices/vcc/exportSettings";
         }
 
         #region Auth and permission

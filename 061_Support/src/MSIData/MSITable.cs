@@ -120,10 +120,7 @@ namespace MSIData
 			Log.CurrentLog.Output("systemType="+systemType.ToString());
 
 		
-			DataColumn col=AddColumn(columnName,systemType,custom,null);
-
-			
-			return col;
+			return AddColumn(columnName,systemType,custom,null);
 		}	
 
 		

@@ -27,8 +27,7 @@ namespace Obrefen.Cloud.JobSubmission.Task
 		/// </summary>
 		public static VPOfflineTask GetInstance()
 		{
-			var task = new VPOfflineTask();
-			return task;
+			return new VPOfflineTask();
 		}
 
 		protected VPOfflineTask()

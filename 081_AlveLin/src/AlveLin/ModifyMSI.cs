@@ -52,8 +52,7 @@ namespace AlveLin
 
             // Parameter types are checked here, so the lookup needs an overload taking three
             // strings.
-            bool retVal = (bool)modifyMSI.InvokeMethod("SetMSIProperty", true, MSIPath, propName, propValue);
-            return retVal;
+            return (bool)modifyMSI.InvokeMethod("SetMSIProperty", true, MSIPath, propName, propValue);
         }
 
 

@@ -312,8 +312,7 @@ namespace MimeZo.Domain.Devices
             if (!string.IsNullOrEmpty(idString))
             {
                 char[] delimiterChars = { ',' };
-                string[] ids = idString.Split(delimiterChars);
-                return ids;
+                return idString.Split(delimiterChars);
             }
 
             return null;

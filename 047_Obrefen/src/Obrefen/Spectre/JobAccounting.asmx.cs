@@ -615,8 +615,7 @@ namespace Obrefen.Spectre
 				{
 					if (DateTime.Compare( mChargeBackChacheStart.AddMinutes( gs.gs_ChargebackCodeCacheInterval ), DateTime.Now ) > 0 && mChargeBackChache.Length > 0)
 					{
-						string xml = SubstituteUser(mChargeBackChache.Replace(CHARGEBACK_USER,accountingName ), accountingUserName);
-						return xml;
+						return SubstituteUser(mChargeBackChache.Replace(CHARGEBACK_USER,accountingName ), accountingUserName);
 					}
 
 					using (System.Data.IDataReader reader = CustomerChargebackCode.GetAllAssignedCustomerChargebackCodes(isChargebackDefDataFromAssetMgr))
