@@ -584,10 +584,10 @@ namespace MimeZo.SecurityProvider
 
         #region Paths and files
 
-        public static bool ValidatePath(string directory, PathValidatorDirectories dirEnum, bool flag = true)
+        public static bool ValidatePath(string directory, PathValidatorDirectories dirEnum, bool allowSubfolders = true)
         {
             string validated;
-            return GetValidatedPath(directory, dirEnum, out validated, flag);
+            return GetValidatedPath(directory, dirEnum, out validated, allowSubfolders);
         }
 
         /// <summary>
@@ -600,9 +600,9 @@ namespace MimeZo.SecurityProvider
 
         /// <summary>
         /// A path is valid when it names no parent folder and, where the app setting named after
-        /// dirEnum gives a root, lies in that root (flag true: or below it).
+        /// dirEnum gives a root, lies in that root (allowSubfolders true: or below it).
         /// </summary>
-        public static bool GetValidatedPath(string directory, PathValidatorDirectories dirEnum, out string validatedpath, bool flag = true)
+        public static bool GetValidatedPath(string directory, PathValidatorDirectories dirEnum, out string validatedpath, bool allowSubfolders = true)
         {
             validatedpath = null;
             if (string.IsNullOrEmpty(directory) || directory.IndexOfAny(Path.GetInvalidPathChars()) >= 0 || HasTraversal(directory))
@@ -623,7 +623,7 @@ namespace MimeZo.SecurityProvider
                 string trimmed = full.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
                 bool same = string.Equals(trimmed, fullRoot, StringComparison.OrdinalIgnoreCase);
                 bool below = trimmed.StartsWith(fullRoot + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase);
-                if (!(same || (flag && below))) return false;
+                if (!(same || (allowSubfolders && below))) return false;
             }
             validatedpath = full;
             return true;
@@ -885,8 +885,8 @@ namespace MimeZo.SecurityProvider
         bool ISecurityCommon.ValidateString(out string validatedString, string inputString, string toValidateString) { return ValidateString(out validatedString, inputString, toValidateString); }
         bool ISecurityCommon.ValidateSleepTime(out int delayTimeOut, int delayTimeIn) { return ValidateSleepTime(out delayTimeOut, delayTimeIn); }
         bool ISecurityCommon.ValidateNull(out object TempData, object value) { return ValidateNull(out TempData, value); }
-        bool ISecurityCommon.ValidatePath(string directory, PathValidatorDirectories dirEnum, bool flag) { return ValidatePath(directory, dirEnum, flag); }
-        bool ISecurityCommon.GetValidatedPath(string directory, PathValidatorDirectories dirEnum, out string validatedpath, bool flag) { return GetValidatedPath(directory, dirEnum, out validatedpath, flag); }
+        bool ISecurityCommon.ValidatePath(string directory, PathValidatorDirectories dirEnum, bool allowSubfolders) { return ValidatePath(directory, dirEnum, allowSubfolders); }
+        bool ISecurityCommon.GetValidatedPath(string directory, PathValidatorDirectories dirEnum, out string validatedpath, bool allowSubfolders) { return GetValidatedPath(directory, dirEnum, out validatedpath, allowSubfolders); }
         bool ISecurityCommon.ValidateFiles(string executableName, ProcessValidatorFor processValidatorFor, string CWWInstallDirectory) { return ValidateFiles(executableName, processValidatorFor, CWWInstallDirectory); }
         bool ISecurityCommon.ValidateFiles(out string validatedFile, string executableName, ProcessValidatorFor processValidatorFor, string CWWInstallDirectory) { return ValidateFiles(out validatedFile, executableName, processValidatorFor, CWWInstallDirectory); }
         bool ISecurityCommon.ValidateRequestData(out Object objectTypeData, Object objectData, Type type, string languageID) { return ValidateRequestData(out objectTypeData, objectData, type, languageID); }

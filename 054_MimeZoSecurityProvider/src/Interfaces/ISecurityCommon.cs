@@ -241,13 +241,13 @@ namespace MimeZo.SecurityProvider.Interfaces
         /// <summary>
         /// Function to validate paths based on pre-defined values
         /// </summary>
-        bool ValidatePath(string directory, SecurityCommon.PathValidatorDirectories dirEnum, bool flag = true);
+        bool ValidatePath(string directory, SecurityCommon.PathValidatorDirectories dirEnum, bool allowSubfolders = true);
 
         /// <summary>
         /// Same inputs as ValidatePath, plus the resolved path. Here the out parameter sits before
-        /// the optional flag, because optional parameters must come last.
+        /// the optional allowSubfolders, because optional parameters must come last.
         /// </summary>
-        bool GetValidatedPath(string directory, SecurityCommon.PathValidatorDirectories dirEnum, out string validatedpath, bool flag = true);
+        bool GetValidatedPath(string directory, SecurityCommon.PathValidatorDirectories dirEnum, out string validatedpath, bool allowSubfolders = true);
 
         /// <summary>
         /// Function to validate the files which are to be run as a process
