@@ -90,9 +90,9 @@ namespace MimeZo.Repository.Sql
                         // first space is translated.
                         if (!string.IsNullOrEmpty(model.PolicyName) && model.PolicyName.Contains(" ") && model.DefaultPolicyType == PasswordEnums.DefaultPolicyType.Default)
                         {
-                            String str1 = model.PolicyName.Substring(0, model.PolicyName.IndexOf(' '));
-                            String str2 = model.PolicyName.Substring(model.PolicyName.IndexOf(' ') + 1);
-                            model.PolicyName = StringLocalizer.getString(str1) + ' ' + str2;
+                            String nameKey = model.PolicyName.Substring(0, model.PolicyName.IndexOf(' '));
+                            String nameSuffix = model.PolicyName.Substring(model.PolicyName.IndexOf(' ') + 1);
+                            model.PolicyName = StringLocalizer.getString(nameKey) + ' ' + nameSuffix;
                         }
                         else
                         {
@@ -364,9 +364,9 @@ namespace MimeZo.Repository.Sql
                         // space are split here. All other default names are translated whole.
                         if (!string.IsNullOrEmpty(model.PolicyName) && model.PolicyName.Contains(" ") && model.PolicyName.StartsWith("SDE_") && model.DefaultPolicyType == PasswordEnums.DefaultPolicyType.Default)
                         {
-                            String str1 = model.PolicyName.Substring(0, model.PolicyName.IndexOf(' '));
-                            String str2 = model.PolicyName.Substring(model.PolicyName.IndexOf(' ') + 1);
-                            model.PolicyName = StringLocalizer.getString(str1) + ' ' + str2;
+                            String nameKey = model.PolicyName.Substring(0, model.PolicyName.IndexOf(' '));
+                            String nameSuffix = model.PolicyName.Substring(model.PolicyName.IndexOf(' ') + 1);
+                            model.PolicyName = StringLocalizer.getString(nameKey) + ' ' + nameSuffix;
                         }
                         else
                         {
@@ -697,9 +697,9 @@ namespace MimeZo.Repository.Sql
                     // which check the default policy type.
                     if (!string.IsNullOrEmpty(policyResult.PasswordPolicyName) && policyResult.PasswordPolicyName.Contains(" ") && policyResult.PasswordPolicyName.StartsWith("SDE_"))
                     {
-                        String str1 = policyResult.PasswordPolicyName.Substring(0, policyResult.PasswordPolicyName.IndexOf(' '));
-                        String str2 = policyResult.PasswordPolicyName.Substring(policyResult.PasswordPolicyName.IndexOf(' ') + 1);
-                        policyResult.PasswordPolicyName = StringLocalizer.getString(str1) + ' ' + str2;
+                        String nameKey = policyResult.PasswordPolicyName.Substring(0, policyResult.PasswordPolicyName.IndexOf(' '));
+                        String nameSuffix = policyResult.PasswordPolicyName.Substring(policyResult.PasswordPolicyName.IndexOf(' ') + 1);
+                        policyResult.PasswordPolicyName = StringLocalizer.getString(nameKey) + ' ' + nameSuffix;
                     }
                     else
                     {

@@ -119,36 +119,36 @@ namespace Obrefen.Workplace.JobContentModifier
 
         public static Encoding GetDocumentEncoding(string jobContentFile)
         {
-            byte[] array = new byte[4];
+            byte[] bom = new byte[4];
             using (FileStream fileStream = new FileStream(jobContentFile, FileMode.Open, FileAccess.Read))
             {
-                _ = fileStream.Read(array, 0, 4);
+                _ = fileStream.Read(bom, 0, 4);
             }
 
             // Byte-order marks decide the encoding; with no mark the system default ANSI code page
             // is returned. The UTF-32 check comes last, so a little-endian UTF-32 mark beginning
             // FF FE is reported as UTF-16.
-            if (array[0] == 43 && array[1] == 47 && array[2] == 118)
+            if (bom[0] == 43 && bom[1] == 47 && bom[2] == 118)
             {
                 return Encoding.UTF7;
             }
 
-            if (array[0] == 239 && array[1] == 187 && array[2] == 191)
+            if (bom[0] == 239 && bom[1] == 187 && bom[2] == 191)
             {
                 return Encoding.UTF8;
             }
 
-            if (array[0] == byte.MaxValue && array[1] == 254)
+            if (bom[0] == byte.MaxValue && bom[1] == 254)
             {
                 return Encoding.Unicode;
             }
 
-            if (array[0] == 254 && array[1] == byte.MaxValue)
+            if (bom[0] == 254 && bom[1] == byte.MaxValue)
             {
                 return Encoding.BigEndianUnicode;
             }
 
-            if (array[0] == 0 && array[1] == 0 && array[2] == 254 && array[3] == byte.MaxValue)
+            if (bom[0] == 0 && bom[1] == 0 && bom[2] == 254 && bom[3] == byte.MaxValue)
             {
                 return Encoding.UTF32;
             }

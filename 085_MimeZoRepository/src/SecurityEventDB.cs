@@ -570,10 +570,10 @@ namespace MimeZo.Repository
         public void DeletePolicy(string Ids)
         {
             //Converts string to array
-            var array = Ids.Split(',');
-            for (int i = 0; i < array.Length; i++)
+            var idStrings = Ids.Split(',');
+            for (int i = 0; i < idStrings.Length; i++)
             {
-                securityEventDB.DeletePolicy((int.Parse(array[i])));
+                securityEventDB.DeletePolicy((int.Parse(idStrings[i])));
             }
         }
 

@@ -219,14 +219,14 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			// visibility (only under Remove) and the stored flag.
 			get {  
 
-				bool b1 = true;
-				if (RightsString != null && RightsString.Length > 0 && GetRightsBehavior == RightsBehaviorType.Remove) b1 = GetRightsGranted;
+				bool rightsGranted = true;
+				if (RightsString != null && RightsString.Length > 0 && GetRightsBehavior == RightsBehaviorType.Remove) rightsGranted = GetRightsGranted;
 
-				bool b2 = true;
-				if (VisibilityString != null && VisibilityString.Length > 0 && VisibilityBehavior == VisibilityBehaviorType.Remove) b2 = GetVisibilityGranted;
+				bool visibilityGranted = true;
+				if (VisibilityString != null && VisibilityString.Length > 0 && VisibilityBehavior == VisibilityBehaviorType.Remove) visibilityGranted = GetVisibilityGranted;
 
 				object o = ViewState["Visible"];
-				return (base.Visible) && b1 && b2 && ((o==null) ? true : (bool) o);
+				return (base.Visible) && rightsGranted && visibilityGranted && ((o==null) ? true : (bool) o);
 			}
 			set {
 				// Stored in ViewState as well, so the value survives postbacks.
@@ -245,11 +245,11 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 		public virtual bool Enabled {
 			// Rights denied under Disable always win. A stored true cannot re-enable the control.
 			get {
-				bool b1 = true;
-				if (RightsString != null && RightsString.Length > 0 && GetRightsBehavior == RightsBehaviorType.Disable) b1 = GetRightsGranted;
+				bool rightsGranted = true;
+				if (RightsString != null && RightsString.Length > 0 && GetRightsBehavior == RightsBehaviorType.Disable) rightsGranted = GetRightsGranted;
 
 				object o = ViewState["Enabled"];
-				return ((o==null) ? b1 : (bool) o) && b1;
+				return ((o==null) ? rightsGranted : (bool) o) && rightsGranted;
 			}
 			set {
 				ViewState["Enabled"] = value;
@@ -269,14 +269,14 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			// Denied rights under Hide, or denied visibility under Hide, force Hidden to true
 			// whatever is stored.
 			get {
-				bool b1 = true;
-				if (RightsString != null && RightsString.Length > 0 && GetRightsBehavior == RightsBehaviorType.Hide) b1 = GetRightsGranted;
+				bool rightsGranted = true;
+				if (RightsString != null && RightsString.Length > 0 && GetRightsBehavior == RightsBehaviorType.Hide) rightsGranted = GetRightsGranted;
 
-				bool b2 = true;
-				if (VisibilityString != null && VisibilityString.Length > 0 && VisibilityBehavior == VisibilityBehaviorType.Hide) b2 = GetVisibilityGranted;
+				bool visibilityGranted = true;
+				if (VisibilityString != null && VisibilityString.Length > 0 && VisibilityBehavior == VisibilityBehaviorType.Hide) visibilityGranted = GetVisibilityGranted;
 
 				object o = ViewState["Hidden"];
-				return (! b1 || ! b2) || (((o==null) ? false : (bool) o));
+				return (! rightsGranted || ! visibilityGranted) || (((o==null) ? false : (bool) o));
 			}
 			set {
 				ViewState["Hidden"] = value;
