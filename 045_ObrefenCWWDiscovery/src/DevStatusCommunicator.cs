@@ -280,13 +280,13 @@ namespace Obrefen.CWW.Discovery
                     string Address = null;
                     try
                     {
-                        Address = (string)SocketComm.InputDevCollection.get_Key(i);
+                        Address = SocketComm.InputDevCollection.get_Key(i);
                         if (string.IsNullOrEmpty(Address))
                         {
                             m_log.WriteEntry("empty address in PerformSnmpOPeration", EventLogEntryType.Information);
                             continue;
                         }
-                        IOidCollection oidColl = (IOidCollection)SocketComm.InputDevCollection[Address];
+                        IOidCollection oidColl = SocketComm.InputDevCollection[Address];
                         ///CWG2367 : To prevent exception when there is no Address in ReverseLookupHashTable
                         if ((!m_RevLookupHT.Contains(Address)))
                         {
@@ -370,7 +370,7 @@ namespace Obrefen.CWW.Discovery
                     //We are in the loop switch will slow 
                     for (int i = 0; i < SocketComm.OutputDevCollection.Count; i++)
                     {
-                        string addr = (string)SocketComm.OutputDevCollection.get_Key(i);
+                        string addr = SocketComm.OutputDevCollection.get_Key(i);
                         IOidCollection oidColl = SocketComm.OutputDevCollection[addr];
                         ///cwg4528:use getBulkEverWorked+DidBulkFail to indicate that device is incompatible with getbulk
                         if (oidColl.DidBulkFail)

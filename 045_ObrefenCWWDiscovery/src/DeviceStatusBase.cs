@@ -247,7 +247,7 @@ namespace Obrefen.CWW.Discovery
                 string Address = null;
                 try
                 {
-                    Address = (string)m_Comm.SocketComm.OutputDevCollection.get_Key(i);
+                    Address = m_Comm.SocketComm.OutputDevCollection.get_Key(i);
                     IOidCollection oidColl = m_Comm.SocketComm.OutputDevCollection[Address];
                     int currentLocIndex = -1;
                     int consoleLocIndex = -1;
@@ -312,7 +312,7 @@ namespace Obrefen.CWW.Discovery
                 string Address = null;
                 try
                 {
-                    Address = (string)m_Comm.SocketComm.OutputDevCollection.get_Key(i);
+                    Address = m_Comm.SocketComm.OutputDevCollection.get_Key(i);
                     IOidCollection oidColl = m_Comm.SocketComm.OutputDevCollection[Address];
                     int lInd = (int)m_Comm.ReverseLookUpHashTable[Address];
                     ArrayList alResult = (ArrayList)m_Comm.ResultHashTable[lInd];
@@ -429,7 +429,7 @@ namespace Obrefen.CWW.Discovery
                 }
                 for (int i = 0; i < m_Comm.SocketComm.InputDevCollection.Count; i++)
                 {
-                    string Address = (string)m_Comm.SocketComm.InputDevCollection.get_Key(i);
+                    string Address = m_Comm.SocketComm.InputDevCollection.get_Key(i);
 
                     // Without the lookup tables no result list can be reached, so the whole method
                     // stops.
@@ -481,7 +481,7 @@ namespace Obrefen.CWW.Discovery
                         string oid = null;
                         try
                         {
-                            Address = (string)m_Comm.SocketComm.OutputDevCollection.get_Key(i);
+                            Address = m_Comm.SocketComm.OutputDevCollection.get_Key(i);
                             IOidCollection oidColl = m_Comm.SocketComm.OutputDevCollection[Address];
 
                             int nIndex = (int)m_Comm.ReverseLookUpHashTable[Address];
@@ -605,7 +605,7 @@ namespace Obrefen.CWW.Discovery
                     for (int i = 0; i < m_Comm.SocketComm.OutputDevCollection.Count; i++)
                     {
                         msg.Append(" address=");
-                        msg.Append((string)m_Comm.SocketComm.OutputDevCollection.get_Key(i));
+                        msg.Append(m_Comm.SocketComm.OutputDevCollection.get_Key(i));
                         msg.Append(" ");
                     }
                 }

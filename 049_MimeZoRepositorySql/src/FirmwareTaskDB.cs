@@ -64,7 +64,7 @@ namespace MimeZo.Repository.Sql
                             AttachedFileName = reader["AttachedFileName"].ToString(),
                             AttachedFilePath = reader["AttachedFilePath"].ToString(),
                             IsDFDTask = Convert.ToBoolean(reader["DFDTask"].ToString()),
-                            IsFirmawarePolicyEnabled = reader["pufp_enabled"] != DBNull.Value ? (bool)(Convert.ToBoolean(reader["pufp_enabled"])) : false                            
+                            IsFirmawarePolicyEnabled = reader["pufp_enabled"] != DBNull.Value ? Convert.ToBoolean(reader["pufp_enabled"]) : false                            
                         };
 
                         _result.Add(taskObject);

@@ -193,7 +193,7 @@ namespace Obrefen.Net.Mdt.MdtClient
                             var expectedRemainder = chunkSizeBytes - remainderSize;
                             if (notice < expectedRemainder)
                             {
-                                remainderSize = (int)notice;
+                                remainderSize = notice;
                             }
                             else
                             {

@@ -78,7 +78,7 @@ public class XPAEventLogger : EventLogger
                     message = message.Substring(0, 32000);
                 }
 
-                m_systemEventLog.WriteEntry(message, mapLogLevelEnumToEventLogEntryType(logLevel), (int)eventId, (Int16)category);
+                m_systemEventLog.WriteEntry(message, mapLogLevelEnumToEventLogEntryType(logLevel), (int)eventId, category);
             }
             catch (Exception)
             {

@@ -86,13 +86,13 @@ namespace MimeZo.Logging
                             // value keeps Application (0), as does a missing FamilyType key.
                             KeyValueConfigurationElement familyTypeSetting = config.AppSettings.Settings["FamilyType"];
                             String deviceFamilyType = familyTypeSetting == null ? null : familyTypeSetting.Value;
-                            if (deviceFamilyType == (String)"DSC")
+                            if (deviceFamilyType == "DSC")
                             {
                                 logObj.logType = (int)LogType.DSC;
                             }
 
                             //Get the default verbosity setting to be applied to logging, if any
-                            DetermineVerbosityLevel(logObj, (AppSettingsSection)config.AppSettings);
+                            DetermineVerbosityLevel(logObj, config.AppSettings);
                         }
                     }
 

@@ -38,8 +38,8 @@ namespace Obrefen.CWW.Discovery
                 // stops the other devices; exception types not listed here still escape.
                 try
                 {
-                    strIP = (string)m_Comm.SocketComm.OutputDevCollection.get_Key(deviceCounter);
-                    Obrefen.Infra.Snmp.IOidCollection collData = (Obrefen.Infra.Snmp.IOidCollection)m_Comm.SocketComm.OutputDevCollection[strIP];
+                    strIP = m_Comm.SocketComm.OutputDevCollection.get_Key(deviceCounter);
+                    Obrefen.Infra.Snmp.IOidCollection collData = m_Comm.SocketComm.OutputDevCollection[strIP];
                     // The IP maps to an index in the result table; element 0 of that list must be
                     // the DiscoveryInfo for the device.
                     ArrayList deviceArraylist = (ArrayList)m_Comm.ResultHashTable[(int)m_Comm.ReverseLookUpHashTable[strIP]];
@@ -121,7 +121,7 @@ namespace Obrefen.CWW.Discovery
                 try
                 {
 
-                    oidString = (string)xerData.get_Key(itreation);
+                    oidString = xerData.get_Key(itreation);
                     object objtempval;
 
                     // The trailing dot keeps the match to rows of this column and excludes longer

@@ -893,7 +893,7 @@ namespace MimeZo.Controllers
                 NewPolicyController plc = new NewPolicyController();
 
                 //inside this if, check if it can be scheduled at that date
-                if (plc.ValidateScheduleTime(actualTaskId, (DateTime)schedulerTask.Start))
+                if (plc.ValidateScheduleTime(actualTaskId, schedulerTask.Start))
                 {
                     policyManager.UpdateScheduleForConfigPolicy(policy);
                 }

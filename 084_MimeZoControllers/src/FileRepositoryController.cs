@@ -263,7 +263,7 @@ namespace MimeZo.Controllers
                                    select new SelectListItem()
                                    {
                                        Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(FileRepositoryActions), value),
-                                       Value = ((int)value).ToString()
+                                       Value = value.ToString()
                                    });
             return this.Json(MenuEnumarators);
         }

@@ -250,7 +250,7 @@ namespace MimeZo.Controllers
             Select(value => new SelectListItem
             {
                 Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(MimeZo.Models.FirmwarePolicyActions), value),
-                Value = ((int)value).ToString()
+                Value = value.ToString()
             });
             return Json(menu, JsonRequestBehavior.AllowGet);
         }

@@ -135,7 +135,7 @@ namespace MimeZo.Controllers
                                     select new SelectListItem() 
                                    { 
                                        Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(FirmwareDeploymentTaskActions), value),
-                                       Value = ((int)value).ToString()
+                                       Value = value.ToString()
                                    });
             return this.Json(MenuEnumarators);
         }

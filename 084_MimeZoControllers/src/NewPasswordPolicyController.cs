@@ -377,7 +377,7 @@ namespace MimeZo.Controllers
                 .Select(value => new SelectListItem
                 {
                     Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(PasswordEnums.MonitorPasswordFrequency), value),
-                    Value = ((int)value).ToString()
+                    Value = value.ToString()
                 });
 
             return this.Json(headings);
@@ -391,7 +391,7 @@ namespace MimeZo.Controllers
                 .Select(value => new SelectListItem
                 {
                     Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(PasswordEnums.UpdatePasswordFrequency), value),
-                    Value = ((int)value).ToString()
+                    Value = value.ToString()
                 });
 
             return this.Json(headings);
@@ -405,7 +405,7 @@ namespace MimeZo.Controllers
                 .Select(value => new SelectListItem
                 {
                     Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(NotificationSubject), value),
-                    Value = ((int)value).ToString()
+                    Value = value.ToString()
                 });
 
             return this.Json(headings);
@@ -419,7 +419,7 @@ namespace MimeZo.Controllers
                 .Select(value => new SelectListItem
                 {
                     Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(EmailCustomNoteType), value),
-                    Value = ((int)value).ToString()
+                    Value = value.ToString()
                 });
 
             return this.Json(headings);
@@ -433,7 +433,7 @@ namespace MimeZo.Controllers
                 .Select(value => new SelectListItem
                 {
                     Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(EmailNotificationResultTypeInclusion), value),
-                    Value = ((int)value).ToString()
+                    Value = value.ToString()
                 });
 
             return this.Json(headings);
@@ -447,7 +447,7 @@ namespace MimeZo.Controllers
                 .Select(value => new SelectListItem
                 {
                     Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(EmailNotificationAttachmentFormat), value),
-                    Value = ((int)value).ToString()
+                    Value = value.ToString()
                 });
 
             return this.Json(headings);
@@ -461,7 +461,7 @@ namespace MimeZo.Controllers
                 .Select(value => new SelectListItem
                 {
                     Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(PasswordEnums.PasswordSource), value),
-                    Value = ((int)value).ToString()
+                    Value = value.ToString()
                 });
 
             return this.Json(headings);
@@ -475,7 +475,7 @@ namespace MimeZo.Controllers
                 .Select(value => new SelectListItem
                 {
                     Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(PasswordEnums.UniquePasswordPerDevice), value),
-                    Value = ((int)value).ToString()
+                    Value = value.ToString()
                 });
 
             return this.Json(headings);
@@ -489,7 +489,7 @@ namespace MimeZo.Controllers
                 .Select(value => new SelectListItem
                 {
                     Text = StringLocalizer.GetLocalizedCwwEnumFieldAttribute(typeof(PasswordEnums.PasswordComplexity), value),
-                    Value = ((int)value).ToString()
+                    Value = value.ToString()
                 });
 
             return this.Json(headings);

@@ -526,7 +526,7 @@ namespace MimeZo.Domain
                             // advance.
                             for (int time = newSchedule.CheckEvery; time <= newSchedule.CheckForUpTo; time = time + newSchedule.CheckEvery)
                             {
-                                _printerUpgradeStatusDB.AddPrinterUpgradePostStatus((int)row["pus_id"], time, (int)-1);
+                                _printerUpgradeStatusDB.AddPrinterUpgradePostStatus((int)row["pus_id"], time, -1);
                             }
                         }
                         

@@ -363,8 +363,8 @@ namespace SnmpBat
                 for (int i = 0; i < m_sockComm.InputDevCollection.Count; i++)
                 {
                     line.Length = 0;
-                    string address = (string)m_sockComm.InputDevCollection.get_Key(i);
-                    IOidCollection workerobject = (IOidCollection)m_sockComm.InputDevCollection[address];
+                    string address = m_sockComm.InputDevCollection.get_Key(i);
+                    IOidCollection workerobject = m_sockComm.InputDevCollection[address];
                     // The address and community name are written as given, so a comma in either
                     // would shift the CSV columns.
                     line.Append(address + ",");
@@ -387,7 +387,7 @@ namespace SnmpBat
                     }
                     else
                     {
-                        IOidCollection obj = (IOidCollection)m_sockComm.OutputDevCollection[address];
+                        IOidCollection obj = m_sockComm.OutputDevCollection[address];
                         line.Append("ErrStat=" + obj.SnmpErrorStatOrNonRepeaters + ",");
                         line.Append("ErrIndex=" + obj.SnmpErrorIndexOrMaxRepetitions + ",");
                         line.Append(workerobject.RequestType + ",");
@@ -395,7 +395,7 @@ namespace SnmpBat
                         {
                             try
                             {
-                                string strOidNames = (string)obj.get_Key(j);
+                                string strOidNames = obj.get_Key(j);
 
                                 if (m_rawOids)
                                 {

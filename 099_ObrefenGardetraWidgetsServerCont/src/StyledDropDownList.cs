@@ -290,7 +290,7 @@ public class StyledDropDownList : System.Web.UI.WebControls.DropDownList, IWidge
 			string s = (string) ViewState["RightsString"];
 			return (s == null) ? string.Empty : s;
 		}
-		set	{ ViewState["RightsString"] = (string) value; }
+		set	{ ViewState["RightsString"] = value; }
 	}
 	
 	[Bindable(true), Category("Behavior"), DefaultValue(RightsBehaviorType.Disable), Description("The method of disabling the control when rights are not granted. {Disable, Remove, Hide, Ask}")]
@@ -301,14 +301,14 @@ public class StyledDropDownList : System.Web.UI.WebControls.DropDownList, IWidge
 			// preference through GetRightsBehavior.
 			return (val == null) ? RightsBehaviorType.Ask : (RightsBehaviorType) val;
 		}
-		set	{ ViewState["RightsBehavior"] = (RightsBehaviorType) value; }
+		set	{ ViewState["RightsBehavior"] = value; }
 	}
   public bool RightsOverrideSkip   {
     get {
       object val = ViewState["RightsOverrideSkip"];
       return (val == null) ? false : (bool)val;
     }
-    set { ViewState["RightsOverrideSkip"] = (bool)value; }
+    set { ViewState["RightsOverrideSkip"] = value; }
   }
 
 	[Bindable(true), Category("Behavior"), DefaultValue(""), Description("The visibility string passed to the visibilityGranted function on the Page.")]
@@ -317,7 +317,7 @@ public class StyledDropDownList : System.Web.UI.WebControls.DropDownList, IWidge
 			string s = (string) ViewState["VisibilityString"];
 			return (s == null) ? string.Empty : s;
 		}
-		set	{ ViewState["VisibilityString"] = (string) value; }
+		set	{ ViewState["VisibilityString"] = value; }
 	}
 	
 	[Bindable(true), Category("Behavior"), DefaultValue(VisibilityBehaviorType.Remove), Description("The method of hiding the control when visibility is not granted. {Remove, Hide}")]
@@ -326,14 +326,14 @@ public class StyledDropDownList : System.Web.UI.WebControls.DropDownList, IWidge
 			object val = ViewState["VisibilityBehavior"];
 			return (val == null) ? VisibilityBehaviorType.Remove : (VisibilityBehaviorType) val;
 		}
-		set	{ ViewState["VisibilityBehavior"] = (VisibilityBehaviorType) value; }
+		set	{ ViewState["VisibilityBehavior"] = value; }
 	}
   public bool VisibilityOverrideSkip {
     get {
       object val = ViewState["VisibilityOverrideSkip"];
       return (val == null) ? false : (bool)val;
     }
-    set { ViewState["VisibilityOverrideSkip"] = (bool)value; }
+    set { ViewState["VisibilityOverrideSkip"] = value; }
   }
 
 	[Bindable(true), Category("Behavior"), DefaultValue(true), Description("Are rights Granted {True, False}")]

@@ -743,20 +743,20 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			if (Internal_hasTabs) {
 				// The hidden selection field is written before the tab markup, so the script
 				// emitted later can find it.
-				RenderTabIdSelected((HtmlTextWriter) writer);
+				RenderTabIdSelected(writer);
 				for (int i=0; i<Controls.Count; i++) {
 					if (Controls[i] is TabNav_Tab && Controls[i].Visible) {
-						((TabNav_Tab) Controls[i]).Internal_RenderLoaded((HtmlTextWriter) writer);
+						((TabNav_Tab) Controls[i]).Internal_RenderLoaded(writer);
 					}
 				}
 			}
 			if (Internal_hasSubTabs) {
-				RenderSubTabIdSelected((HtmlTextWriter) writer);
+				RenderSubTabIdSelected(writer);
 				for (int i=0; i<Controls.Count; i++) {
 					if (Controls[i] is TabNav_Tab && Controls[i].Visible) {
 						for (int j=0; j<Controls[i].Controls.Count; j++) {
 							if (Controls[i].Controls[j] is TabNav_SubTab && Controls[i].Controls[j].Visible) {
-								((TabNav_SubTab) Controls[i].Controls[j]).Internal_RenderLoaded((HtmlTextWriter) writer);
+								((TabNav_SubTab) Controls[i].Controls[j]).Internal_RenderLoaded(writer);
 							}
 						}
 					}
@@ -784,8 +784,8 @@ namespace Obrefen.Gardetra.WidgetsServerControls {
 			//
 			// Render the central control
 			//
-			if (Internal_hasSubTabs || hasSubHeadContent) RenderDoubleControl((HtmlTextWriter) writer);
-			else RenderSingleControl((HtmlTextWriter) writer);
+			if (Internal_hasSubTabs || hasSubHeadContent) RenderDoubleControl(writer);
+			else RenderSingleControl(writer);
 
 
 

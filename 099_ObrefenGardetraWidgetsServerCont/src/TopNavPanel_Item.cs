@@ -333,7 +333,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 			// "_textset", and they override ViewState.
 			if (Page.IsPostBack)
 			{
-				if ( (TopNavPanel_Item)this != null && useHiddenFormValue)
+				if ( this != null && useHiddenFormValue)
 				{
 					string s = DesignerUtils.CurrentRequestFormGet(ClientID + "_hidden");
 					if (s != null)
@@ -350,7 +350,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 						if (beforeInit == false) useHiddenFormValue=false;
 					}
 				}
-				if ((TopNavPanel_Item)this != null && useEnabledFormValue)
+				if (this != null && useEnabledFormValue)
 				{
 					string s = DesignerUtils.CurrentRequestFormGet(ClientID + "_enabled");
 					if ( s != null)
@@ -363,7 +363,7 @@ namespace Obrefen.Gardetra.WidgetsServerControls
 						if (beforeInit == false) useEnabledFormValue=false;
 					}
 				}
-				if ((TopNavPanel_Item)this != null && useTextFormValue)
+				if (this != null && useTextFormValue)
 				{
 					string s = DesignerUtils.CurrentRequestFormGet(ClientID + "_textset");
 					if ( s != null)

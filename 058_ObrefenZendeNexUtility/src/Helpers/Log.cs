@@ -113,7 +113,7 @@ namespace Obrefen.ZendeNex.Utility.Helpers
             {
                 // Only the first value under each key is written, and every entry follows the
                 // "caller stack::" label.
-                message = message + (string)(additionalInfo.GetValues(i)[0]) + "\r\n \r\n";
+                message = message + additionalInfo.GetValues(i)[0] + "\r\n \r\n";
             }
 
             message = message + "MachineName: " + Environment.MachineName + "\r\n";

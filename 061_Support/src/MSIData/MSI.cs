@@ -133,7 +133,7 @@ namespace MSIData
 		{
 			Log.CurrentLog.Output("PathFile="+PathFile.ToString());
 			Log.CurrentLog.Output("ReadOnly="+ReadOnly.ToString());
-			tIns = (MsiInterop.Installer)new MsiInterop.Installer();
+			tIns = new MsiInterop.Installer();
 
 			try
 			{

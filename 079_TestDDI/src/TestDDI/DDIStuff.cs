@@ -273,7 +273,7 @@ namespace TestDDI
 										xtw.WriteStartElement("NetworkInterfaceTable");
 										for (int ii = 0; ii<NetIFTable.NetworkInterfaces.Count; ii++)
 										{
-											Obrefen.CWW.Discovery.NetworkInterfaceEntries nie = (Obrefen.CWW.Discovery.NetworkInterfaceEntries)NetIFTable.NetworkInterfaces[ii];
+											Obrefen.CWW.Discovery.NetworkInterfaceEntries nie = NetIFTable.NetworkInterfaces[ii];
 											xtw.WriteStartElement("NetworkInterfaceEntries");
 											xtw.WriteAttributeString("ifDescription", nie.ifDescription.ToString());
 											xtw.WriteAttributeString("ifSpeed", nie.ifSpeed.ToString());
@@ -287,7 +287,7 @@ namespace TestDDI
 										xtw.WriteStartElement("AlertTable");
 										for (int ii = 0; ii<paTemp.PrinterAlerts.Count; ii++)
 										{
-											Obrefen.CWW.Discovery.PrinterAlertEntry entry = (Obrefen.CWW.Discovery.PrinterAlertEntry)paTemp.PrinterAlerts[ii];
+											Obrefen.CWW.Discovery.PrinterAlertEntry entry = paTemp.PrinterAlerts[ii];
 											xtw.WriteStartElement("AlertEntry");
 											xtw.WriteAttributeString("prtAlertIndex", entry.prtAlertIndex.ToString());
 											xtw.WriteAttributeString("prtAlertDateTime", entry.prtAlertDateTime.ToString());
@@ -469,7 +469,7 @@ namespace TestDDI
 										xtw.WriteStartElement("PrinterInputTable");
 										for (int ii = 0; ii<pInTable.InputEntries.Count; ii++)
 										{
-											Obrefen.CWW.Discovery.PrinterInputEntry entry = (Obrefen.CWW.Discovery.PrinterInputEntry)pInTable.InputEntries[ii];
+											Obrefen.CWW.Discovery.PrinterInputEntry entry = pInTable.InputEntries[ii];
 											xtw.WriteStartElement("PrinterInputEntry");
 											xtw.WriteAttributeString("PaperLevel", entry.PaperLevel.ToString());
 											xtw.WriteAttributeString("PaperTypeLoaded", entry.PaperTypeLoaded.ToString());
@@ -489,7 +489,7 @@ namespace TestDDI
 										for (int ii=0; ii<pOutTable.OutputEntries.Count; ii++)
 										{
 											xtw.WriteStartElement("PrinterOutputEntry");
-											Obrefen.CWW.Discovery.PrinterOutputEntry entry = (Obrefen.CWW.Discovery.PrinterOutputEntry)pOutTable.OutputEntries[ii];
+											Obrefen.CWW.Discovery.PrinterOutputEntry entry = pOutTable.OutputEntries[ii];
 											xtw.WriteAttributeString("PaperLevel", entry.PaperLevel.ToString());
 											xtw.WriteAttributeString("prtOutputCapacityUnit", entry.prtOutputCapacityUnit.ToString());
 											xtw.WriteAttributeString("prtOutputDescription", entry.prtOutputDescription);
@@ -504,7 +504,7 @@ namespace TestDDI
 										xtw.WriteStartElement("PrinterOutputEntry");
 										for (int ii = 0; ii<pChanTable.ChannelEntries.Count; ii++)
 										{
-											Obrefen.CWW.Discovery.PrinterChannelEntry entry = (Obrefen.CWW.Discovery.PrinterChannelEntry)pChanTable.ChannelEntries[ii];
+											Obrefen.CWW.Discovery.PrinterChannelEntry entry = pChanTable.ChannelEntries[ii];
 											xtw.WriteStartElement("PrinterOutputEntry");
 											xtw.WriteAttributeString("prtChannelProtocolVersion", entry.prtChannelProtocolVersion);
 											xtw.WriteAttributeString("prtChannelState", entry.prtChannelState.ToString());
@@ -535,7 +535,7 @@ namespace TestDDI
 										xtw.WriteStartElement("PrinterServiceTable");
 										for (int ii = 0; ii<psTable.ServiceEntries.Count; ii++)
 										{
-											Obrefen.CWW.Discovery.PrinterServiceEntry entry = (Obrefen.CWW.Discovery.PrinterServiceEntry)psTable.ServiceEntries[ii];
+											Obrefen.CWW.Discovery.PrinterServiceEntry entry = psTable.ServiceEntries[ii];
 											xtw.WriteStartElement("PrinterServiceEntry");
 											xtw.WriteAttributeString("xcmSvcMonServiceName", entry.xcmSvcMonServiceName.ToString());
 											xtw.WriteAttributeString("xcmSvcMonServiceStatus", entry.xcmSvcMonServiceStatus.ToString());
@@ -611,7 +611,7 @@ namespace TestDDI
 								Obrefen.CWW.Discovery.PrinterAlertTable paTemp = (Obrefen.CWW.Discovery.PrinterAlertTable)temp[i];
 								for (int ii = 0; ii<paTemp.PrinterAlerts.Count; ii++)
 								{
-									Obrefen.CWW.Discovery.PrinterAlertEntry entry = (Obrefen.CWW.Discovery.PrinterAlertEntry)paTemp.PrinterAlerts[ii];
+									Obrefen.CWW.Discovery.PrinterAlertEntry entry = paTemp.PrinterAlerts[ii];
 									retVal.Append("Alert " + entry.prtAlertIndex + " generated on " + entry.prtAlertDateTime + " (Timeticks: " + entry.prtAlertTimeTicks + " )\r\n");
 									retVal.Append("Sev. Lvl : " + entry.prtAlertSeverityLevel + "\r\n");
 									retVal.Append("Tra. Lvl : " + entry.prtAlertTrainingLevel + "\r\n");
@@ -751,7 +751,7 @@ namespace TestDDI
 								for (int ii = 0; ii<pInTable.InputEntries.Count; ii++)
 								{
 									retVal.Append("PrinterInputEntry********************************\r\n");
-									Obrefen.CWW.Discovery.PrinterInputEntry entry = (Obrefen.CWW.Discovery.PrinterInputEntry)pInTable.InputEntries[ii];
+									Obrefen.CWW.Discovery.PrinterInputEntry entry = pInTable.InputEntries[ii];
 									retVal.Append(entry.prtInputName + "\r\n");
 									retVal.Append(entry.PaperTypeLoaded.ToString() + "\r\n");
 									retVal.Append(entry.prtInputCurrentLevel + " / " + entry.prtInputMaxCapacity + " " + entry.prtInputCapacityUnit + "\r\n");
@@ -765,7 +765,7 @@ namespace TestDDI
 								for (int ii=0; ii<pOutTable.OutputEntries.Count; ii++)
 								{
 									retVal.Append("PrinterOutputEntry********************************\r\n");
-									Obrefen.CWW.Discovery.PrinterOutputEntry entry = (Obrefen.CWW.Discovery.PrinterOutputEntry)pOutTable.OutputEntries[ii];
+									Obrefen.CWW.Discovery.PrinterOutputEntry entry = pOutTable.OutputEntries[ii];
 									retVal.Append(entry.prtOutputRemainingCapacity + " / " + entry.prtOutputMaxCapacity + " " + entry.prtOutputCapacityUnit + "\r\n");
 									retVal.Append(entry.PaperLevel.ToString() + "\r\n");
 									retVal.Append(entry.prtOutputDescription + "\r\n");
@@ -777,7 +777,7 @@ namespace TestDDI
 								for (int ii = 0; ii<pChanTable.ChannelEntries.Count; ii++)
 								{
 									retVal.Append("PrinterChannelEntry********************************\r\n");
-									Obrefen.CWW.Discovery.PrinterChannelEntry entry = (Obrefen.CWW.Discovery.PrinterChannelEntry)pChanTable.ChannelEntries[ii];
+									Obrefen.CWW.Discovery.PrinterChannelEntry entry = pChanTable.ChannelEntries[ii];
 									retVal.Append("Protocol Ver: " + entry.prtChannelProtocolVersion + "\r\n");
 									retVal.Append("Chan State  : " + entry.prtChannelState + "\r\n");
 									retVal.Append("Chan Type   : " + entry.prtChannelType + "\r\n");
@@ -801,7 +801,7 @@ namespace TestDDI
 								Obrefen.CWW.Discovery.PrinterServiceTable psTable = (Obrefen.CWW.Discovery.PrinterServiceTable)temp[i];
 								for (int ii = 0; ii<psTable.ServiceEntries.Count; ii++)
 								{
-									Obrefen.CWW.Discovery.PrinterServiceEntry entry = (Obrefen.CWW.Discovery.PrinterServiceEntry)psTable.ServiceEntries[ii];
+									Obrefen.CWW.Discovery.PrinterServiceEntry entry = psTable.ServiceEntries[ii];
 									// Service entries are joined on one line, separated by spaces,
 									// with no line break after the last one.
 									retVal.Append(entry.xcmSvcMonServiceName + " ) " + entry.xcmSvcMonServiceStatus + " ");
@@ -1025,7 +1025,7 @@ namespace TestDDI
 									nodes = new TreeNode[7];
 									for (int j=0; j<nodes.Length; j++)
 										nodes[j] = new TreeNode();
-									Obrefen.CWW.Discovery.PrinterAlertEntry entry = (Obrefen.CWW.Discovery.PrinterAlertEntry)paTemp.PrinterAlerts[ii];
+									Obrefen.CWW.Discovery.PrinterAlertEntry entry = paTemp.PrinterAlerts[ii];
 									nodes[0].Text = "Severity Level: " + entry.prtAlertSeverityLevel;
 									nodes[1].Text = "Training Level: " + entry.prtAlertTrainingLevel;
 									nodes[2].Text = "Group: " + entry.prtAlertGroup;
@@ -1324,7 +1324,7 @@ namespace TestDDI
 									for (int j=0; j<nodes.Length; j++)
 										nodes[j] = new TreeNode();
 
-									Obrefen.CWW.Discovery.PrinterInputEntry entry = (Obrefen.CWW.Discovery.PrinterInputEntry)pInTable.InputEntries[ii];
+									Obrefen.CWW.Discovery.PrinterInputEntry entry = pInTable.InputEntries[ii];
 										// A known paper type is shown by name. An unknown type
 										// with custom dimensions is shown as width X height from
 										// the first two elements. With neither, node 0 keeps empty
@@ -1351,7 +1351,7 @@ namespace TestDDI
 									for (int j=0; j<nodes.Length; j++)
 										nodes[j] = new TreeNode();
 
-									Obrefen.CWW.Discovery.PrinterOutputEntry entry = (Obrefen.CWW.Discovery.PrinterOutputEntry)pOutTable.OutputEntries[ii];
+									Obrefen.CWW.Discovery.PrinterOutputEntry entry = pOutTable.OutputEntries[ii];
 									nodes[0].Text = "Current capacity (numeric): " + entry.prtOutputRemainingCapacity + " / " + entry.prtOutputMaxCapacity + " " + entry.prtOutputCapacityUnit;
 									nodes[1].Text = "Current capacity (text): " + entry.PaperLevel.ToString();
 									tv.Nodes[counter].Nodes[tv.Nodes[counter].Nodes.Count - 1].Nodes.Add(new TreeNode(entry.prtOutputDescription, nodes));
@@ -1418,7 +1418,7 @@ namespace TestDDI
 									nodes = new TreeNode[3];
 									for (int j=0; j<nodes.Length; j++)
 										nodes[j] = new TreeNode();
-									Obrefen.CWW.Discovery.PrinterChannelEntry entry = (Obrefen.CWW.Discovery.PrinterChannelEntry)pChanTable.ChannelEntries[ii];
+									Obrefen.CWW.Discovery.PrinterChannelEntry entry = pChanTable.ChannelEntries[ii];
 									nodes[0].Text = "Protocol Version: " + entry.prtChannelProtocolVersion;
 									nodes[1].Text = "Protocol Channel State  : " + entry.prtChannelState;
 									nodes[2].Text = "Protocol Channel Type   : " + entry.prtChannelType;
@@ -1432,7 +1432,7 @@ namespace TestDDI
 									nodes = new TreeNode[3];
 									for (int j=0; j<nodes.Length; j++)
 										nodes[j] = new TreeNode();
-									Obrefen.CWW.Discovery.PrinterChannelEntry chanEntry = (Obrefen.CWW.Discovery.PrinterChannelEntry)pChanTable.ChannelEntriesHW[ii];
+									Obrefen.CWW.Discovery.PrinterChannelEntry chanEntry = pChanTable.ChannelEntriesHW[ii];
 
 									nodes[0].Text = "Protocol Version: " + chanEntry.prtChannelProtocolVersion;
 									nodes[1].Text = "Protocol Channel State  : " + chanEntry.prtChannelState;
@@ -1472,7 +1472,7 @@ namespace TestDDI
 								nodes[0].Text = "ServiceName------Service Status------ServieDetailStatus";
 								for (int ii = 0; ii<psTable.ServiceEntries.Count; ii++)
 								{
-									Obrefen.CWW.Discovery.PrinterServiceEntry entry = (Obrefen.CWW.Discovery.PrinterServiceEntry)psTable.ServiceEntries[ii];
+									Obrefen.CWW.Discovery.PrinterServiceEntry entry = psTable.ServiceEntries[ii];
 									nodes[ii+1].Text = entry.xcmSvcMonServiceName + "------" + entry.xcmSvcMonServiceStatus + "------" + GetDetailedStatus(entry.xcmSvcMonServiceStatusNew);
 								}
 								tv.Nodes[counter].Nodes.Add(new TreeNode("PrinterServiceTable", nodes));
@@ -1555,7 +1555,7 @@ namespace TestDDI
 									nodes = new TreeNode[4];
 									for (int j=0; j<nodes.Length; j++)
 										nodes[j] = new TreeNode();
-									Obrefen.CWW.Discovery.PrinterInterpreterEntry entry = (Obrefen.CWW.Discovery.PrinterInterpreterEntry)printerInterpreter.printerInterpreterEntries[ii];
+									Obrefen.CWW.Discovery.PrinterInterpreterEntry entry = printerInterpreter.printerInterpreterEntries[ii];
 								
 
 									nodes[0].Text = "Printer Language Family: " + entry.prtInterpreterLangFamily;

@@ -338,7 +338,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Render.MSChart
                 if (pointCount > 10)
                 {
                     series.ChartType = SeriesChartType.StackedBar;
-                    chart.Height = Unit.Pixel(700 + ((int)(15 * pointCount)));
+                    chart.Height = Unit.Pixel(700 + (15 * pointCount));
                 }
                 else
                 {
@@ -350,7 +350,7 @@ namespace Obrefen.CWW.CWWLib.Reporting.Graphs.Render.MSChart
                 if (pointCount > 10)
                 {
                     series.ChartType = SeriesChartType.Bar;
-                    chart.Height = Unit.Pixel(700 + ((int)(15 * pointCount)));
+                    chart.Height = Unit.Pixel(700 + (15 * pointCount));
                 }
                 else
                 {
