@@ -81,11 +81,11 @@ namespace Obrefen.CWW.Discovery
                     Object obj = l_Collection.GetItem("1.3.6.1.2.1.25.3.2.1.5.1", ref l_Type);
                     // Type 2 is a boxed int and type 3 a boxed UInt32. Any other type leaves the
                     // default of 0.
-                    if (l_Type == 2)
+                    if (l_Type == (int)SNMPVALUE.integer)
                     {
                         l_Stat.hrDeviceStatus = ((int)obj);
                     }
-                    else if (l_Type == 3)
+                    else if (l_Type == (int)SNMPVALUE.unsignedLong)
                     {
                         l_Stat.hrDeviceStatus = (int)(Convert.ToUInt32(obj));
                     }
@@ -93,19 +93,19 @@ namespace Obrefen.CWW.Discovery
                     //In some printers, these values are returning eCounter type.
                     //so taking the uint32 value and adding it to the property.
 
-                    if (l_Type == 2)
+                    if (l_Type == (int)SNMPVALUE.integer)
                     {
                         l_Stat.hrPrinterStatus = ((int)obj);
                     }
                     else
-                        if (l_Type == 3)
+                        if (l_Type == (int)SNMPVALUE.unsignedLong)
                     {
                         l_Stat.hrPrinterStatus = (int)(Convert.ToUInt32(obj));
                     }
 
                     //Get Device status
                     //other 1, unknown 2, running 3, warning 4, testing 5 and down 6
-                    l_Type = 5;
+                    l_Type = (int)SNMPVALUE.hexifiedString;
                     obj = l_Collection.GetItem("1.3.6.1.2.1.25.3.5.1.2.1", ref l_Type);
                     // l_Type is preset to 5 (hexifiedString): an octet string comes back as hex
                     // text ("00-20") and keeps that type.
@@ -155,11 +155,11 @@ namespace Obrefen.CWW.Discovery
 
                     if (obj != null)
                     {
-                        if (l_Type == 2)
+                        if (l_Type == (int)SNMPVALUE.integer)
                         {
                             l_Stat.prtGeneralReset = (int)obj;
                         }
-                        else if (l_Type == 3)
+                        else if (l_Type == (int)SNMPVALUE.unsignedLong)
                         {
                             l_Stat.prtGeneralReset = (int)Convert.ToUInt32(obj);
                         }
@@ -371,14 +371,14 @@ namespace Obrefen.CWW.Discovery
                     if (obj != null)
                     {
                         //Type-2 detection                        
-                        if (l_Type == 2 || l_Type == 3)
+                        if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
                         {
-                            if (l_Type == 2)
+                            if (l_Type == (int)SNMPVALUE.integer)
                             {
                                 l_VolUsage.TotalImpressionsUnit = (eDevDetailUnit)obj;
                             }
                             else
-                                if (l_Type == 3)
+                                if (l_Type == (int)SNMPVALUE.unsignedLong)
                             {
                                 l_VolUsage.TotalImpressionsUnit = (eDevDetailUnit)Convert.ToUInt32(obj);
                             }
@@ -387,14 +387,14 @@ namespace Obrefen.CWW.Discovery
                             if (l_VolUsage.TotalImpressionsUnit != eDevDetailUnit.Other)
                             {
                                 obj = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.6.1.20.1", ref l_Type);
-                                if (obj != null && (l_Type == 2 || l_Type == 3))
+                                if (obj != null && (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong))
                                 {
-                                    if (l_Type == 2)
+                                    if (l_Type == (int)SNMPVALUE.integer)
                                     {
                                         l_VolUsage.TotalImpressions = (int)obj;
                                     }
                                     else
-                                        if (l_Type == 3)
+                                        if (l_Type == (int)SNMPVALUE.unsignedLong)
                                     {
                                         // Type 3 is a Counter32 (boxed as ulong), read as UInt32. Widening it to
                                         // Int64 keeps values above 2147483647 positive; for
@@ -418,16 +418,16 @@ namespace Obrefen.CWW.Discovery
                         if (obj != null)
                         {
                             //Type-2 detection
-                            if (l_Type == 2 || l_Type == 3)
+                            if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
                             {
                                 l_VolUsage.TotalImpressionsUnit = eDevDetailUnit.Impressions;
 
-                                if (l_Type == 2)
+                                if (l_Type == (int)SNMPVALUE.integer)
                                 {
                                     l_VolUsage.TotalImpressions = (int)obj;
                                 }
                                 else
-                                    if (l_Type == 3)
+                                    if (l_Type == (int)SNMPVALUE.unsignedLong)
                                 {
                                     l_VolUsage.TotalImpressions = (Int64)(Convert.ToUInt32(obj));
                                 }
@@ -446,7 +446,7 @@ namespace Obrefen.CWW.Discovery
                             if (obj != null)
                             {
                                 //Type-2 detection
-                                if (l_Type == 2 || l_Type == 3)
+                                if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
                                 {
                                     l_VolUsage.prtMarkerCounterUnit = eMarkerCounterUnit.Impressions;
                                     // Setting the unit here makes the later Printer MIB unit read
@@ -466,14 +466,14 @@ namespace Obrefen.CWW.Discovery
                     if (obj != null)
                     {
                         //Type-2 detection
-                        if (l_Type == 2 || l_Type == 3)
+                        if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
                         {
-                            if (l_Type == 2)
+                            if (l_Type == (int)SNMPVALUE.integer)
                             {
                                 l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits = (eDevDetailUnit)obj;
                             }
                             else
-                                if (l_Type == 3)
+                                if (l_Type == (int)SNMPVALUE.unsignedLong)
                             {
                                 l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits = (eDevDetailUnit)Convert.ToUInt32(obj);
                             }
@@ -485,14 +485,14 @@ namespace Obrefen.CWW.Discovery
                             if (l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits != eDevDetailUnit.Other)
                             {
                                 obj = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.6.1.20.104", ref l_Type);
-                                if (obj != null && (l_Type == 2 || l_Type == 3))
+                                if (obj != null && (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong))
                                 {
-                                    if (l_Type == 2)
+                                    if (l_Type == (int)SNMPVALUE.integer)
                                     {
                                         l_VolUsage.ImpressionsBelowAndEqualToSetNumberN = (int)obj;
                                     }
                                     else
-                                        if (l_Type == 3)
+                                        if (l_Type == (int)SNMPVALUE.unsignedLong)
                                     {
                                         l_VolUsage.ImpressionsBelowAndEqualToSetNumberN = (Int64)(Convert.ToUInt32(obj));
                                     }
@@ -525,14 +525,14 @@ namespace Obrefen.CWW.Discovery
                     // If the standard marker counter is present with an integer type, it
                     // overwrites any count set by the 20998 branch above.
                     {
-                        if (obj != null && (l_Type == 2 || l_Type == 3))
+                        if (obj != null && (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong))
                         {
-                            if (l_Type == 2)
+                            if (l_Type == (int)SNMPVALUE.integer)
                             {
                                 l_VolUsage.prtMarkerLifeCount = (int)obj;
                             }
                             else
-                                if (l_Type == 3)
+                                if (l_Type == (int)SNMPVALUE.unsignedLong)
                             {
                                 l_VolUsage.prtMarkerLifeCount = (Int64)(Convert.ToUInt32(obj));
                             }
@@ -552,14 +552,14 @@ namespace Obrefen.CWW.Discovery
 
                                     if (obj != null)
                                     {
-                                        if (l_Type == 2 || l_Type == 3)
+                                        if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
                                         {
-                                            if (l_Type == 2)
+                                            if (l_Type == (int)SNMPVALUE.integer)
                                             {
                                                 l_VolUsage.prtMarkerLifeCount = (int)obj;
                                             }
                                             else
-                                                if (l_Type == 3)
+                                                if (l_Type == (int)SNMPVALUE.unsignedLong)
                                             {
                                                 l_VolUsage.prtMarkerLifeCount = (Int64)(Convert.ToUInt32(obj));
                                             }
@@ -578,18 +578,18 @@ namespace Obrefen.CWW.Discovery
                     obj = l_Collection.GetItem("1.3.6.1.2.1.43.10.2.1.3.1.1", ref l_Type);
                     if (obj != null)
                     {
-                        if (l_Type == 2 || l_Type == 3)
+                        if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
                         {
                             // An Unknown unit is only overwritten when nothing earlier set a unit.
                             // The cast keeps raw values that may have no named member.
                             if (l_VolUsage.prtMarkerCounterUnit == eMarkerCounterUnit.Unknown)
                             {
-                                if (l_Type == 2)
+                                if (l_Type == (int)SNMPVALUE.integer)
                                 {
                                     l_VolUsage.prtMarkerCounterUnit = (eMarkerCounterUnit)obj;
                                 }
                                 else
-                                    if (l_Type == 3)
+                                    if (l_Type == (int)SNMPVALUE.unsignedLong)
                                 {
                                     l_VolUsage.prtMarkerCounterUnit = (eMarkerCounterUnit)(Convert.ToUInt32(obj));
                                 }
