@@ -121,7 +121,7 @@ public static class JTARegistry
     /// <returns>True when successful, false when fails. On failure, also logs an error to the Windows Event Log</returns>
     public static bool ReadRequiredIntValue(string valueName, out int intRegVal)
     {
-        bool b = false;
+        bool succeeded = false;
         object objRegVal = null;
         intRegVal = 0;
 
@@ -133,14 +133,14 @@ public static class JTARegistry
                 if (objRegVal != null)
                 {
                     intRegVal = (int)objRegVal;
-                    b = true;
+                    succeeded = true;
                 }
                 CloseJTAKey();
             }
         }
         catch (Exception) { LogRegistryError(valueName); }
 
-        return b;
+        return succeeded;
     }
 
     /// <summary>
@@ -184,7 +184,7 @@ public static class JTARegistry
     /// <returns>True if set succeeds, otherwise logs an error to the Windows Event log and returns false</returns>
     public static bool SetIntValue(string valueName, int value)
     {
-        bool b = false;
+        bool succeeded = false;
 
         try
         {
@@ -199,11 +199,11 @@ public static class JTARegistry
                 Registry.SetValue(FULL_JTA_KEY_PATH64, valueName, value, RegistryValueKind.DWord);
             }
 
-            b = true;
+            succeeded = true;
         }
         catch (Exception) { LogRegistryError(valueName); }
 
-        return b;
+        return succeeded;
     }
 
     /// <summary>
@@ -214,7 +214,7 @@ public static class JTARegistry
     /// <returns>True when successful, false when fails. On failure, also logs an error to the Windows Event Log</returns>
     public static bool ReadRequiredStringValue(string valueName, out string stringRegVal)
     {
-        bool b = false;
+        bool succeeded = false;
         object objRegVal = null;
         stringRegVal = String.Empty;
 
@@ -226,14 +226,14 @@ public static class JTARegistry
                 if (objRegVal != null)
                 {
                     stringRegVal = (string)objRegVal;
-                    b = true;
+                    succeeded = true;
                 }
                 CloseJTAKey();
             }
         }
         catch (Exception) { LogRegistryError(valueName); }
 
-        return b;
+        return succeeded;
     }
 
     /// <summary>
@@ -277,7 +277,7 @@ public static class JTARegistry
     /// <returns>True if set succeeds, otherwise logs an error to the Windows Event log and returns false</returns>
     public static bool SetStringValue(string valueName, string value)
     {
-        bool b = false;
+        bool succeeded = false;
 
         try
         {
@@ -292,11 +292,11 @@ public static class JTARegistry
                 Registry.SetValue(FULL_JTA_KEY_PATH64, valueName, value, RegistryValueKind.String);
             }
 
-            b = true;
+            succeeded = true;
         }
         catch (Exception error) { LogRegistryError(valueName + error.ToString()); }
 
-        return b;
+        return succeeded;
     }
 
     /// <summary>

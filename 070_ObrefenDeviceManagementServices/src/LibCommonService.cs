@@ -1737,8 +1737,8 @@ namespace Obrefen.DeviceManagement.Services
                             // The description is always the English string, whatever language the
                             // caller uses.
                             log.Add(languageDict.getString("en", "SDE_PRINTER_UPGRADE_TASK1"));
-                            int str = (int)Obrefen.CWW.CWWLib.FirmwareUpgrade.FirmwareUpgradeEnums.TaskStatus.Stopping;
-                            SetLogUpgradePrintersDetail(taskName, (int)task.Status, str, log, user, address);
+                            int comStatus = (int)Obrefen.CWW.CWWLib.FirmwareUpgrade.FirmwareUpgradeEnums.TaskStatus.Stopping;
+                            SetLogUpgradePrintersDetail(taskName, (int)task.Status, comStatus, log, user, address);
                         }
 
                         // The scheduler is started only if no task is running and a pending task
@@ -1866,8 +1866,8 @@ namespace Obrefen.DeviceManagement.Services
                             log.Add("");
                             log.Add("SDE_PENDING");
                             log.Add(languageDict.getString("en", "SDE_PRINTER_UPGRADE_TASK1"));
-                            int str = (int)Obrefen.CWW.CWWLib.FirmwareUpgrade.FirmwareUpgradeEnums.TaskStatus.Stopping;
-                            SetLogUpgradePrintersDetail(taskName, (int)task.Status, str, log, user, address);
+                            int comStatus = (int)Obrefen.CWW.CWWLib.FirmwareUpgrade.FirmwareUpgradeEnums.TaskStatus.Stopping;
+                            SetLogUpgradePrintersDetail(taskName, (int)task.Status, comStatus, log, user, address);
                         }
 
                         if (!dbObject.isTaskRunning())
