@@ -162,41 +162,41 @@ namespace MimeZo.Domain
         private string GetStatusStringEnum(int status)
         {
             // Status values outside 0 to 9 fall back to the CREATED description.
-            string str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.CREATED);
+            string description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.CREATED);
             switch (status)
             {
                 case 0:
-                    str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.CREATED);
+                    description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.CREATED);
                     break;
                 case 1:
-                    str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.PENDING);
+                    description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.PENDING);
                     break;
                 case 2:
-                    str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.IN_PROGRESS);
+                    description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.IN_PROGRESS);
                     break;
                 case 3:
-                    str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.COMPLETED);
+                    description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.COMPLETED);
                     break;
                 case 4:
-                    str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOGGED);
+                    description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOGGED);
                     break;
                 case 5:
-                    str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOG_EXPORTED);
+                    description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOG_EXPORTED);
                     break;
                 case 6:
-                    str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOG_REPORT_EMAILED);
+                    description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOG_REPORT_EMAILED);
                     break;
                 case 7:
-                    str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOG_GENERATED);
+                    description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOG_GENERATED);
                     break;
                 case 8:
-                    str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOG_COMPONENTS_DELETED);
+                    description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOG_COMPONENTS_DELETED);
                     break;
                 case 9:
-                    str = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOG_FAULT);
+                    description = EnumerationHelper.Description(FirmwareEnums.FirmwareTaskStatus.LOG_FAULT);
                     break;
             }
-            return str;
+            return description;
         }
 
         private string checkRemoteUserAddress(string add)

@@ -33,11 +33,11 @@ namespace Obrefen.MobilePrint.IPPLib.IPP {
         // request made through this HttpClient until replaced.
         defaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", accessToken);
         var httpResponseMessage = this.HttpClient.GetAsync(webApiUrl).Result;
-        var str = httpResponseMessage.Content.ReadAsStringAsync().Result;
+        var responseBody = httpResponseMessage.Content.ReadAsStringAsync().Result;
         if (httpResponseMessage.IsSuccessStatusCode) {
-          succeedCallBack(str);
+          succeedCallBack(responseBody);
         } else {
-          failCallback(str);
+          failCallback(responseBody);
         }
       }
     }
@@ -62,18 +62,18 @@ namespace Obrefen.MobilePrint.IPPLib.IPP {
       }
 
       var httpResponseMessage = this.HttpClient.PostAsync(webApiUrl, content).Result;
-      var str = httpResponseMessage.Content.ReadAsStringAsync().Result;
+      var responseBody = httpResponseMessage.Content.ReadAsStringAsync().Result;
       // An empty response body is replaced by the response headers serialized as JSON, so
       // callbacks always receive some text.
-      if (string.IsNullOrEmpty(str)) {
-        str = JsonConvert.SerializeObject(httpResponseMessage.Headers.ToArray());
+      if (string.IsNullOrEmpty(responseBody)) {
+        responseBody = JsonConvert.SerializeObject(httpResponseMessage.Headers.ToArray());
       }
       if (httpResponseMessage.IsSuccessStatusCode) {
-        succeedCallBack(str);
+        succeedCallBack(responseBody);
       } else {
         // Only failed responses are kept in Response; a later success does not clear it.
         this.Response = httpResponseMessage;
-        failCallback(str);
+        failCallback(responseBody);
       }
     }
     public void PostWebApiAndProcessResult(string webApiUrl, string accessToken, byte[] body, Action<byte[]> succeedCallBack, Action<byte[]> failCallback, string contentType = null) {
