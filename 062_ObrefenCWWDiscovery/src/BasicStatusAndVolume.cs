@@ -78,40 +78,40 @@ namespace Obrefen.CWW.Discovery
                     ArrayList l_Result = ((ArrayList)(m_Comm.ResultHashTable[(int)m_Comm.ReverseLookUpHashTable[l_Address]]));
                     DiscoveryInfo objInfo = (DiscoveryInfo)l_Result[0];
                     BasicStatus l_Stat = new BasicStatus();
-                    Object obj = l_Collection.GetItem("1.3.6.1.2.1.25.3.2.1.5.1", ref l_Type);
+                    Object oidValue = l_Collection.GetItem("1.3.6.1.2.1.25.3.2.1.5.1", ref l_Type);
                     // Type 2 is a boxed int and type 3 a boxed UInt32. Any other type leaves the
                     // default of 0.
                     if (l_Type == (int)SNMPVALUE.integer)
                     {
-                        l_Stat.hrDeviceStatus = ((int)obj);
+                        l_Stat.hrDeviceStatus = ((int)oidValue);
                     }
                     else if (l_Type == (int)SNMPVALUE.unsignedLong)
                     {
-                        l_Stat.hrDeviceStatus = (int)(Convert.ToUInt32(obj));
+                        l_Stat.hrDeviceStatus = (int)(Convert.ToUInt32(oidValue));
                     }
-                    obj = l_Collection.GetItem("1.3.6.1.2.1.25.3.5.1.1.1", ref l_Type);
+                    oidValue = l_Collection.GetItem("1.3.6.1.2.1.25.3.5.1.1.1", ref l_Type);
                     //In some printers, these values are returning eCounter type.
                     //so taking the uint32 value and adding it to the property.
 
                     if (l_Type == (int)SNMPVALUE.integer)
                     {
-                        l_Stat.hrPrinterStatus = ((int)obj);
+                        l_Stat.hrPrinterStatus = ((int)oidValue);
                     }
                     else
                         if (l_Type == (int)SNMPVALUE.unsignedLong)
                     {
-                        l_Stat.hrPrinterStatus = (int)(Convert.ToUInt32(obj));
+                        l_Stat.hrPrinterStatus = (int)(Convert.ToUInt32(oidValue));
                     }
 
                     //Get Device status
                     //other 1, unknown 2, running 3, warning 4, testing 5 and down 6
                     l_Type = (int)SNMPVALUE.hexifiedString;
-                    obj = l_Collection.GetItem("1.3.6.1.2.1.25.3.5.1.2.1", ref l_Type);
+                    oidValue = l_Collection.GetItem("1.3.6.1.2.1.25.3.5.1.2.1", ref l_Type);
                     // l_Type is preset to 5 (hexifiedString): an octet string comes back as hex
                     // text ("00-20") and keeps that type.
-                    if (obj != null && l_Type == (int)SNMPVALUE.hexifiedString)
+                    if (oidValue != null && l_Type == (int)SNMPVALUE.hexifiedString)
                     {
-                        String hrPrinterState = (string)obj;
+                        String hrPrinterState = (string)oidValue;
                         if (hrPrinterState != "" && hrPrinterState != null)
                         {
                             //We can Convert state to appropriate Error state, by following below
@@ -151,17 +151,17 @@ namespace Obrefen.CWW.Discovery
 
 
                     //get prtGeneralReset object value
-                    obj = l_Collection.GetItem("1.3.6.1.2.1.43.5.1.1.3.1", ref l_Type);
+                    oidValue = l_Collection.GetItem("1.3.6.1.2.1.43.5.1.1.3.1", ref l_Type);
 
-                    if (obj != null)
+                    if (oidValue != null)
                     {
                         if (l_Type == (int)SNMPVALUE.integer)
                         {
-                            l_Stat.prtGeneralReset = (int)obj;
+                            l_Stat.prtGeneralReset = (int)oidValue;
                         }
                         else if (l_Type == (int)SNMPVALUE.unsignedLong)
                         {
-                            l_Stat.prtGeneralReset = (int)Convert.ToUInt32(obj);
+                            l_Stat.prtGeneralReset = (int)Convert.ToUInt32(oidValue);
                         }
                     }
                     else
@@ -364,34 +364,34 @@ namespace Obrefen.CWW.Discovery
                     l_VolUsage.prtMarkerLifeCount = -1;
 
                     //Populate xeror and non-obrefen Impressions count
-                    Object obj = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.5.1.20.1", ref l_Type);
+                    Object oidValue = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.5.1.20.1", ref l_Type);
 
                     // Readings take priority in this order: dev-choice 20.1, then the 18334 total,
                     // then the 20998 counter. Only the first one present is used.
-                    if (obj != null)
+                    if (oidValue != null)
                     {
                         //Type-2 detection                        
                         if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
                         {
                             if (l_Type == (int)SNMPVALUE.integer)
                             {
-                                l_VolUsage.TotalImpressionsUnit = (eDevDetailUnit)obj;
+                                l_VolUsage.TotalImpressionsUnit = (eDevDetailUnit)oidValue;
                             }
                             else
                                 if (l_Type == (int)SNMPVALUE.unsignedLong)
                             {
-                                l_VolUsage.TotalImpressionsUnit = (eDevDetailUnit)Convert.ToUInt32(obj);
+                                l_VolUsage.TotalImpressionsUnit = (eDevDetailUnit)Convert.ToUInt32(oidValue);
                             }
                             // A unit of Other means the dev-choice value is not trustworthy, so
                             // TotalImpressions stays -1.
                             if (l_VolUsage.TotalImpressionsUnit != eDevDetailUnit.Other)
                             {
-                                obj = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.6.1.20.1", ref l_Type);
-                                if (obj != null && (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong))
+                                oidValue = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.6.1.20.1", ref l_Type);
+                                if (oidValue != null && (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong))
                                 {
                                     if (l_Type == (int)SNMPVALUE.integer)
                                     {
-                                        l_VolUsage.TotalImpressions = (int)obj;
+                                        l_VolUsage.TotalImpressions = (int)oidValue;
                                     }
                                     else
                                         if (l_Type == (int)SNMPVALUE.unsignedLong)
@@ -399,10 +399,10 @@ namespace Obrefen.CWW.Discovery
                                         // Type 3 is a Counter32 (boxed as ulong), read as UInt32. Widening it to
                                         // Int64 keeps values above 2147483647 positive; for
                                         // example, 3000000000 stays 3000000000.
-                                        l_VolUsage.TotalImpressions = (Int64)(Convert.ToUInt32(obj));
+                                        l_VolUsage.TotalImpressions = (Int64)(Convert.ToUInt32(oidValue));
                                     }
 
-                                    TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+ ", Total Impressions Count: " + l_VolUsage.TotalImpressions, l_Src);
+                                    TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +oidValue+ ", Total Impressions Count: " + l_VolUsage.TotalImpressions, l_Src);
 
                                     if ((true == m_traceLevel.TraceVerbose))
                                         m_Comm.Log("Address: " + l_Address + " Total Impressions Count: " + l_VolUsage.TotalImpressions, EventLogEntryType.Information);
@@ -413,9 +413,9 @@ namespace Obrefen.CWW.Discovery
                     else
                     {
                         //Type-Xeb detection
-                        obj = l_Collection.GetItem("1.3.6.1.4.1.18334.1.1.1.5.7.2.1.1.0", ref l_Type);
+                        oidValue = l_Collection.GetItem("1.3.6.1.4.1.18334.1.1.1.5.7.2.1.1.0", ref l_Type);
 
-                        if (obj != null)
+                        if (oidValue != null)
                         {
                             //Type-2 detection
                             if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
@@ -424,15 +424,15 @@ namespace Obrefen.CWW.Discovery
 
                                 if (l_Type == (int)SNMPVALUE.integer)
                                 {
-                                    l_VolUsage.TotalImpressions = (int)obj;
+                                    l_VolUsage.TotalImpressions = (int)oidValue;
                                 }
                                 else
                                     if (l_Type == (int)SNMPVALUE.unsignedLong)
                                 {
-                                    l_VolUsage.TotalImpressions = (Int64)(Convert.ToUInt32(obj));
+                                    l_VolUsage.TotalImpressions = (Int64)(Convert.ToUInt32(oidValue));
                                 }
 
-                                TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+", Total Impressions Count: " + l_VolUsage.TotalImpressions, l_Src);
+                                TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +oidValue+", Total Impressions Count: " + l_VolUsage.TotalImpressions, l_Src);
 
                                 if ((true == m_traceLevel.TraceVerbose))
                                     m_Comm.Log("Address: " + l_Address + " Total Impressions Count: " + l_VolUsage.TotalImpressions, EventLogEntryType.Information);
@@ -441,9 +441,9 @@ namespace Obrefen.CWW.Discovery
                         else
                         {
                             //Type-Minosse detection
-                            obj = l_Collection.GetItem("1.3.6.1.4.1.1963.20.10.15.30.30", ref l_Type);
+                            oidValue = l_Collection.GetItem("1.3.6.1.4.1.1963.20.10.15.30.30", ref l_Type);
 
-                            if (obj != null)
+                            if (oidValue != null)
                             {
                                 //Type-2 detection
                                 if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
@@ -452,57 +452,57 @@ namespace Obrefen.CWW.Discovery
                                     // Setting the unit here makes the later Printer MIB unit read
                                     // skip, because that read only fills a unit that is still
                                     // Unknown.
-                                    l_VolUsage.prtMarkerLifeCount = Convert.ToInt64(obj);
+                                    l_VolUsage.prtMarkerLifeCount = Convert.ToInt64(oidValue);
 
-                                    TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " + obj + ", Marker Counter Unit : " + l_VolUsage.prtMarkerCounterUnit + ", Marker Life Count : " + l_VolUsage.prtMarkerLifeCount, l_Src);
+                                    TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " + oidValue + ", Marker Counter Unit : " + l_VolUsage.prtMarkerCounterUnit + ", Marker Life Count : " + l_VolUsage.prtMarkerLifeCount, l_Src);
                                 }
                             }
                         }
                     }
 
                     //Populate Marker Impressions below and equal to set number N                    
-                    obj = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.5.1.20.104", ref l_Type);
+                    oidValue = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.5.1.20.104", ref l_Type);
 
-                    if (obj != null)
+                    if (oidValue != null)
                     {
                         //Type-2 detection
                         if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
                         {
                             if (l_Type == (int)SNMPVALUE.integer)
                             {
-                                l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits = (eDevDetailUnit)obj;
+                                l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits = (eDevDetailUnit)oidValue;
                             }
                             else
                                 if (l_Type == (int)SNMPVALUE.unsignedLong)
                             {
-                                l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits = (eDevDetailUnit)Convert.ToUInt32(obj);
+                                l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits = (eDevDetailUnit)Convert.ToUInt32(oidValue);
                             }
 
-                            TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+ ", Impressions Below And Equal To Set Number NUnits : " + l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits, l_Src);
+                            TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +oidValue+ ", Impressions Below And Equal To Set Number NUnits : " + l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits, l_Src);
 
                             // The count and the description are read only when the unit is usable.
                             // Otherwise the count stays -1 and the description stays null.
                             if (l_VolUsage.ImpressionsBelowAndEqualToSetNumberNUnits != eDevDetailUnit.Other)
                             {
-                                obj = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.6.1.20.104", ref l_Type);
-                                if (obj != null && (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong))
+                                oidValue = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.6.1.20.104", ref l_Type);
+                                if (oidValue != null && (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong))
                                 {
                                     if (l_Type == (int)SNMPVALUE.integer)
                                     {
-                                        l_VolUsage.ImpressionsBelowAndEqualToSetNumberN = (int)obj;
+                                        l_VolUsage.ImpressionsBelowAndEqualToSetNumberN = (int)oidValue;
                                     }
                                     else
                                         if (l_Type == (int)SNMPVALUE.unsignedLong)
                                     {
-                                        l_VolUsage.ImpressionsBelowAndEqualToSetNumberN = (Int64)(Convert.ToUInt32(obj));
+                                        l_VolUsage.ImpressionsBelowAndEqualToSetNumberN = (Int64)(Convert.ToUInt32(oidValue));
                                     }
 
-                                    TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+", Impressions Below And Equal To Set Number N : " + l_VolUsage.ImpressionsBelowAndEqualToSetNumberN, l_Src);
+                                    TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +oidValue+", Impressions Below And Equal To Set Number N : " + l_VolUsage.ImpressionsBelowAndEqualToSetNumberN, l_Src);
 
-                                    obj = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.8.1.20.104", ref l_Type);
-                                    if (obj != null && l_Type == (int)SNMPVALUE.OctateString)
+                                    oidValue = l_Collection.GetItem("1.3.6.1.4.1.253.8.53.13.2.1.8.1.20.104", ref l_Type);
+                                    if (oidValue != null && l_Type == (int)SNMPVALUE.OctateString)
                                     {
-                                        String strDescriptionValue = obj.ToString();
+                                        String strDescriptionValue = oidValue.ToString();
                                         // The description is capped at 255 characters. A
                                         // 300-character value keeps characters 0 to 254.
                                         if (strDescriptionValue.Length > 255)
@@ -511,7 +511,7 @@ namespace Obrefen.CWW.Discovery
                                         }
                                         l_VolUsage.ImpressionsBelowAndEqualToSetNumberNDescription = strDescriptionValue;
 
-                                        TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+ ", Impressions Below And Equal To Set Number N Description : " + l_VolUsage.ImpressionsBelowAndEqualToSetNumberNDescription, l_Src);
+                                        TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +oidValue+ ", Impressions Below And Equal To Set Number N Description : " + l_VolUsage.ImpressionsBelowAndEqualToSetNumberNDescription, l_Src);
                                     }
                                 }
                             }
@@ -520,48 +520,48 @@ namespace Obrefen.CWW.Discovery
 
                     //Take data from Printer MIB.
 
-                    obj = l_Collection.GetItem("1.3.6.1.2.1.43.10.2.1.4.1.1", ref l_Type);
+                    oidValue = l_Collection.GetItem("1.3.6.1.2.1.43.10.2.1.4.1.1", ref l_Type);
 
                     // If the standard marker counter is present with an integer type, it
                     // overwrites any count set by the 20998 branch above.
                     {
-                        if (obj != null && (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong))
+                        if (oidValue != null && (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong))
                         {
                             if (l_Type == (int)SNMPVALUE.integer)
                             {
-                                l_VolUsage.prtMarkerLifeCount = (int)obj;
+                                l_VolUsage.prtMarkerLifeCount = (int)oidValue;
                             }
                             else
                                 if (l_Type == (int)SNMPVALUE.unsignedLong)
                             {
-                                l_VolUsage.prtMarkerLifeCount = (Int64)(Convert.ToUInt32(obj));
+                                l_VolUsage.prtMarkerLifeCount = (Int64)(Convert.ToUInt32(oidValue));
                             }
                             l_VolUsage.DateRetrieved = DateTime.Now;
                         }
                         else
                         {
                             //Office jet specific checks on var-bind below
-                            obj = l_Collection.GetItem("1.3.6.1.2.1.25.3.2.1.3.1", ref l_Type);
-                            if (obj != null && l_Type == (int)SNMPVALUE.OctateString)
+                            oidValue = l_Collection.GetItem("1.3.6.1.2.1.25.3.2.1.3.1", ref l_Type);
+                            if (oidValue != null && l_Type == (int)SNMPVALUE.OctateString)
                             {
-                                String objString = obj.ToString().ToLower();
+                                String objString = oidValue.ToString().ToLower();
                                 if (objString.Contains("officejet"))
                                 {
                                     //printmarkerlifecount has got zero-th index on this device.
-                                    obj = l_Collection.GetItem("1.3.6.1.2.1.43.10.2.1.4.0.1", ref l_Type);
+                                    oidValue = l_Collection.GetItem("1.3.6.1.2.1.43.10.2.1.4.0.1", ref l_Type);
 
-                                    if (obj != null)
+                                    if (oidValue != null)
                                     {
                                         if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
                                         {
                                             if (l_Type == (int)SNMPVALUE.integer)
                                             {
-                                                l_VolUsage.prtMarkerLifeCount = (int)obj;
+                                                l_VolUsage.prtMarkerLifeCount = (int)oidValue;
                                             }
                                             else
                                                 if (l_Type == (int)SNMPVALUE.unsignedLong)
                                             {
-                                                l_VolUsage.prtMarkerLifeCount = (Int64)(Convert.ToUInt32(obj));
+                                                l_VolUsage.prtMarkerLifeCount = (Int64)(Convert.ToUInt32(oidValue));
                                             }
                                             l_VolUsage.prtMarkerCounterUnit = eMarkerCounterUnit.Impressions;
                                             l_VolUsage.DateRetrieved = DateTime.Now;
@@ -572,11 +572,11 @@ namespace Obrefen.CWW.Discovery
                         }
                     }
 
-                    TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+", prt Marker Life Count : " + l_VolUsage.prtMarkerLifeCount, l_Src);
+                    TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +oidValue+", prt Marker Life Count : " + l_VolUsage.prtMarkerLifeCount, l_Src);
 
                     //PageCountUnits
-                    obj = l_Collection.GetItem("1.3.6.1.2.1.43.10.2.1.3.1.1", ref l_Type);
-                    if (obj != null)
+                    oidValue = l_Collection.GetItem("1.3.6.1.2.1.43.10.2.1.3.1.1", ref l_Type);
+                    if (oidValue != null)
                     {
                         if (l_Type == (int)SNMPVALUE.integer || l_Type == (int)SNMPVALUE.unsignedLong)
                         {
@@ -586,15 +586,15 @@ namespace Obrefen.CWW.Discovery
                             {
                                 if (l_Type == (int)SNMPVALUE.integer)
                                 {
-                                    l_VolUsage.prtMarkerCounterUnit = (eMarkerCounterUnit)obj;
+                                    l_VolUsage.prtMarkerCounterUnit = (eMarkerCounterUnit)oidValue;
                                 }
                                 else
                                     if (l_Type == (int)SNMPVALUE.unsignedLong)
                                 {
-                                    l_VolUsage.prtMarkerCounterUnit = (eMarkerCounterUnit)(Convert.ToUInt32(obj));
+                                    l_VolUsage.prtMarkerCounterUnit = (eMarkerCounterUnit)(Convert.ToUInt32(oidValue));
                                 }
 
-                                TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +obj+", prt Marker Counter Unit: " + l_VolUsage.prtMarkerCounterUnit, l_Src);
+                                TalriraLog.getVerboseInstance().logVerboseInfo("Address: " + l_Address + ", Oid Value : " +oidValue+", prt Marker Counter Unit: " + l_VolUsage.prtMarkerCounterUnit, l_Src);
                             }
                         }
                     }
