@@ -27,9 +27,7 @@ namespace Obrefen.DeviceManagement.Services.ConvenienceAuthentication
         {
             get
             {
-                string retVal;
-                retVal = string.Format("http{0}://{1}{2}/webservices/office/smart_auth/1", IsSecure? "s": "", DeviceHostAddress, DevicePort > 0? ":" + DevicePort: "");
-                return retVal;
+                return string.Format("http{0}://{1}{2}/webservices/office/smart_auth/1", IsSecure? "s": "", DeviceHostAddress, DevicePort > 0? ":" + DevicePort: "");
             }
         }
         public string UserName { get; set; }
