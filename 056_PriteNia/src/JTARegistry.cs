@@ -156,20 +156,20 @@ public static class JTARegistry
 
         try
         {
-            object temp = null;
+            object regValue = null;
 
             if (!Is64BitMode())
             {
                 // 32 bit mode
-                temp = Registry.GetValue(FULL_JTA_KEY_PATH, valueName, defaultValue);
+                regValue = Registry.GetValue(FULL_JTA_KEY_PATH, valueName, defaultValue);
             }
             else
             {
                 // 64 bit mode
-                temp = Registry.GetValue(FULL_JTA_KEY_PATH64, valueName, defaultValue);
+                regValue = Registry.GetValue(FULL_JTA_KEY_PATH64, valueName, defaultValue);
             }
 
-            if (temp != null) { defVal = (int)temp; }
+            if (regValue != null) { defVal = (int)regValue; }
         }
         catch (Exception) { LogRegistryDefaultInformation(valueName); }
 
@@ -249,20 +249,20 @@ public static class JTARegistry
 
         try
         {
-            object temp = null;
+            object regValue = null;
 
             if (!Is64BitMode())
             {
                 // 32 bit mode
-                temp = Registry.GetValue(FULL_JTA_KEY_PATH, valueName, defaultValue);
+                regValue = Registry.GetValue(FULL_JTA_KEY_PATH, valueName, defaultValue);
             }
             else
             {
                 // 64 bit mode
-                temp = Registry.GetValue(FULL_JTA_KEY_PATH64, valueName, defaultValue);
+                regValue = Registry.GetValue(FULL_JTA_KEY_PATH64, valueName, defaultValue);
             }
 
-            if (temp != null) { defVal = (string)temp; }
+            if (regValue != null) { defVal = (string)regValue; }
         }
         catch (Exception) { LogRegistryDefaultInformation(valueName); }
 
