@@ -876,11 +876,8 @@ namespace PCUtil
         {
             get
             {
-                string xsmUrl = "";
-
-                string tempXsmUrl;
-                JTARegistry.ReadDefaultStringValue(JTARegistry.ValueNames.XSM_URL_REGISTRY_NAME, "", out tempXsmUrl);
-                xsmUrl = tempXsmUrl;
+                string xsmUrl;
+                JTARegistry.ReadDefaultStringValue(JTARegistry.ValueNames.XSM_URL_REGISTRY_NAME, "", out xsmUrl);
 
                 return xsmUrl;
             }
