@@ -853,8 +853,8 @@ namespace PCUtil
         public static void GetCustomHeaderInfo(ref TitleBarOption custHdrEnabled, ref string custHdrText, ref int custHdrBackColor, ref int custHdrTextColor, ref string custHdrLogoPath)
         {
             // -1 is stored directly as a TitleBarOption when no value is set.
-            JTARegistry.ReadDefaultIntValue(JTARegistry.ValueNames.CUST_HEADER_ENABLED, -1, out int temp);
-            custHdrEnabled = (TitleBarOption)temp;
+            JTARegistry.ReadDefaultIntValue(JTARegistry.ValueNames.CUST_HEADER_ENABLED, -1, out int regValue);
+            custHdrEnabled = (TitleBarOption)regValue;
 
             JTARegistry.ReadDefaultStringValue(JTARegistry.ValueNames.CUST_HEADER_TEXT, "", out custHdrText);
             JTARegistry.ReadDefaultIntValue(JTARegistry.ValueNames.CUST_HEADER_BACK_COLOR, DEFAULT_CUST_BACKCOLOR, out custHdrBackColor);
@@ -894,21 +894,21 @@ namespace PCUtil
 
         public static void GetTrayInfo(ref bool trayEnabled, ref bool trayMenuServiceEnabled, ref string trayMenuServiceName, ref string trayMenuServiceURL, ref int printQuotaMode, ref bool showPrice)
         {
-            JTARegistry.ReadDefaultIntValue(JTARegistry.ValueNames.TRAY_ENABLED, 1, out int temp);
+            JTARegistry.ReadDefaultIntValue(JTARegistry.ValueNames.TRAY_ENABLED, 1, out int regValue);
             // Enabled unless the value is exactly 0.
-            trayEnabled = (temp == 0) ? false : true;
+            trayEnabled = (regValue == 0) ? false : true;
 
-            JTARegistry.ReadDefaultIntValue(JTARegistry.ValueNames.TRAY_MENU_SERVICE_ENABLED, 0, out temp);
-            trayMenuServiceEnabled = (temp == 0) ? false : true;
+            JTARegistry.ReadDefaultIntValue(JTARegistry.ValueNames.TRAY_MENU_SERVICE_ENABLED, 0, out regValue);
+            trayMenuServiceEnabled = (regValue == 0) ? false : true;
 
             JTARegistry.ReadDefaultStringValue(JTARegistry.ValueNames.TRAY_MENU_SERVICE_NAME, "", out trayMenuServiceName);
             JTARegistry.ReadDefaultStringValue(JTARegistry.ValueNames.TRAY_MENU_SERVICE_URL, "", out trayMenuServiceURL);
             JTARegistry.ReadDefaultIntValue(JTARegistry.ValueNames.PRINT_QUOTA_MODE_REGISTRY_NAME, 0, out printQuotaMode);
 
-            JTARegistry.ReadDefaultIntValue(JTARegistry.ValueNames.SHOW_DOC_PRICE_REGISTRY_NAME, 0, out temp);
+            JTARegistry.ReadDefaultIntValue(JTARegistry.ValueNames.SHOW_DOC_PRICE_REGISTRY_NAME, 0, out regValue);
             // Price is shown only when the value is exactly 1, and the default here is 0.
             // HidePrice uses a default of 1, so the two can disagree when the value is missing.
-            showPrice = (temp == 1) ? true : false;
+            showPrice = (regValue == 1) ? true : false;
         }
 
         public static void SetTrayInfo(bool trayEnabled, bool trayMenuServiceEnabled, string trayMenuServiceName, string trayMenuServiceURL)
