@@ -231,22 +231,22 @@ namespace TestDDI
 				xtw.WriteStartElement("DeviceResults");
 				if (htCumulativeResults != null)
 				{
-					ArrayList temp;
+					ArrayList deviceResults;
 					IDictionaryEnumerator n = htCumulativeResults.GetEnumerator();
 					int responders, nonResponders;
 					responders = nonResponders = 0;
 					while (n.MoveNext())
 					{
-						temp = (ArrayList)n.Value;
-						if (temp.Count > 0)
+						deviceResults = (ArrayList)n.Value;
+						if (deviceResults.Count > 0)
 						{
-							for (int i=0; i<temp.Count; i++)
+							for (int i=0; i<deviceResults.Count; i++)
 							{
-								string currName = temp[i].GetType().Name;
+								string currName = deviceResults[i].GetType().Name;
 								switch (currName)
 								{
 									case "DiscoveryInfo":
-										Obrefen.CWW.Discovery.DiscoveryInfo diTemp = (Obrefen.CWW.Discovery.DiscoveryInfo)temp[i];
+										Obrefen.CWW.Discovery.DiscoveryInfo diTemp = (Obrefen.CWW.Discovery.DiscoveryInfo)deviceResults[i];
 										if ((diTemp.IPAddress != null) && (diTemp.IPAddress != ""))
 											xtw.WriteStartElement("Addr_" + diTemp.IPAddress.Replace('.', '_') + "_Results");
 										else
@@ -269,7 +269,7 @@ namespace TestDDI
 											nonResponders++;
 										break;
 									case "NetworkInterfaceTable":
-										Obrefen.CWW.Discovery.NetworkInterfaceTable NetIFTable = (Obrefen.CWW.Discovery.NetworkInterfaceTable)temp[i];
+										Obrefen.CWW.Discovery.NetworkInterfaceTable NetIFTable = (Obrefen.CWW.Discovery.NetworkInterfaceTable)deviceResults[i];
 										xtw.WriteStartElement("NetworkInterfaceTable");
 										for (int ii = 0; ii<NetIFTable.NetworkInterfaces.Count; ii++)
 										{
@@ -283,7 +283,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "PrinterAlertTable":
-										Obrefen.CWW.Discovery.PrinterAlertTable paTemp = (Obrefen.CWW.Discovery.PrinterAlertTable)temp[i];
+										Obrefen.CWW.Discovery.PrinterAlertTable paTemp = (Obrefen.CWW.Discovery.PrinterAlertTable)deviceResults[i];
 										xtw.WriteStartElement("AlertTable");
 										for (int ii = 0; ii<paTemp.PrinterAlerts.Count; ii++)
 										{
@@ -303,7 +303,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "SysDescriptionTable":
-										Obrefen.CWW.Discovery.SysDescriptionTable sdesTemp = (Obrefen.CWW.Discovery.SysDescriptionTable)temp[i];
+										Obrefen.CWW.Discovery.SysDescriptionTable sdesTemp = (Obrefen.CWW.Discovery.SysDescriptionTable)deviceResults[i];
 										xtw.WriteStartElement("SysDescriptionTable");
 										xtw.WriteAttributeString("sysContact", sdesTemp.sysContact);
 										xtw.WriteAttributeString("sysDesc", sdesTemp.sysDescr);
@@ -315,7 +315,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "BasicStatus":
-										Obrefen.CWW.Discovery.BasicStatus bsTemp = (Obrefen.CWW.Discovery.BasicStatus)temp[i];
+										Obrefen.CWW.Discovery.BasicStatus bsTemp = (Obrefen.CWW.Discovery.BasicStatus)deviceResults[i];
 										xtw.WriteStartElement("BasicStatus");
 										xtw.WriteAttributeString("hrDeviceStatus", bsTemp.hrDeviceStatus.ToString());
 										xtw.WriteAttributeString("hrPrinterDetectedErrorState", bsTemp.hrPrinterDetectedErrorState.ToString());
@@ -325,7 +325,7 @@ namespace TestDDI
 										// data, are left out of the XML.
 										break;
 									case "BasicVolumeAndUsage":
-										Obrefen.CWW.Discovery.BasicVolumeAndUsage bvuTemp = (Obrefen.CWW.Discovery.BasicVolumeAndUsage)temp[i];
+										Obrefen.CWW.Discovery.BasicVolumeAndUsage bvuTemp = (Obrefen.CWW.Discovery.BasicVolumeAndUsage)deviceResults[i];
 										xtw.WriteStartElement("BasicVolumeAndUsage");
 										xtw.WriteAttributeString("prtMarkerLifeCount", bvuTemp.prtMarkerLifeCount.ToString());
 										xtw.WriteAttributeString("prtMarkerCounterUnit", bvuTemp.prtMarkerCounterUnit.ToString());
@@ -337,7 +337,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "DetailedVolumeAndUsage":
-										Obrefen.CWW.Discovery.DetailedVolumeAndUsage dvuTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsage)temp[i];
+										Obrefen.CWW.Discovery.DetailedVolumeAndUsage dvuTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsage)deviceResults[i];
 										if (dvuTemp.UsedForUIDisplay)
 											xtw.WriteStartElement("DetailedVolumeAndUsageForUI");
 										else
@@ -397,7 +397,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "DetailedVolumeAndUsageTable":
-										Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable dvutTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable)temp[i];
+										Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable dvutTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable)deviceResults[i];
 										if (dvutTemp.UsedForUIDisplay)
 											xtw.WriteStartElement("DetailedVolumeAndUsageTableForUI");
 										else
@@ -414,7 +414,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "DeviceTable":
-										Obrefen.CWW.Discovery.DeviceTable devTable = (Obrefen.CWW.Discovery.DeviceTable)temp[i];
+										Obrefen.CWW.Discovery.DeviceTable devTable = (Obrefen.CWW.Discovery.DeviceTable)deviceResults[i];
 										xtw.WriteStartElement("DeviceTable");
 										for (int ii = 0; ii<devTable.DeviceEntries.Count; ii++)
 										{
@@ -431,7 +431,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "ConsoleDisplayBuffer":
-										Obrefen.CWW.Discovery.ConsoleDisplayBuffer cdbTemp = (Obrefen.CWW.Discovery.ConsoleDisplayBuffer)temp[i];
+										Obrefen.CWW.Discovery.ConsoleDisplayBuffer cdbTemp = (Obrefen.CWW.Discovery.ConsoleDisplayBuffer)deviceResults[i];
 										xtw.WriteStartElement("ConsoleDisplayBuffer");
 										xtw.WriteAttributeString("prtConsoleLocalization", cdbTemp.prtConsoleLocalization.ToString());
 										xtw.WriteAttributeString("prtConsoleNumberOfDisplayLines", cdbTemp.prtConsoleNumberOfDisplayLines.ToString());
@@ -446,7 +446,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "MarkerSuppliesTable":
-										Obrefen.CWW.Discovery.MarkerSuppliesTable mstTemp = (Obrefen.CWW.Discovery.MarkerSuppliesTable)temp[i];
+										Obrefen.CWW.Discovery.MarkerSuppliesTable mstTemp = (Obrefen.CWW.Discovery.MarkerSuppliesTable)deviceResults[i];
 										xtw.WriteStartElement("MarkerSuppliesTable");
 										for (int ii = 0; ii<mstTemp.MarkerEntries.Count; ii++)
 										{
@@ -465,7 +465,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "PrinterInputTable":
-										Obrefen.CWW.Discovery.PrinterInputTable pInTable = (Obrefen.CWW.Discovery.PrinterInputTable)temp[i];
+										Obrefen.CWW.Discovery.PrinterInputTable pInTable = (Obrefen.CWW.Discovery.PrinterInputTable)deviceResults[i];
 										xtw.WriteStartElement("PrinterInputTable");
 										for (int ii = 0; ii<pInTable.InputEntries.Count; ii++)
 										{
@@ -484,7 +484,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "PrinterOutputTable":
-										Obrefen.CWW.Discovery.PrinterOutputTable pOutTable = (Obrefen.CWW.Discovery.PrinterOutputTable)temp[i];
+										Obrefen.CWW.Discovery.PrinterOutputTable pOutTable = (Obrefen.CWW.Discovery.PrinterOutputTable)deviceResults[i];
 										xtw.WriteStartElement("PrinterOutputTable");
 										for (int ii=0; ii<pOutTable.OutputEntries.Count; ii++)
 										{
@@ -500,7 +500,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "PrinterChannelTable":
-										Obrefen.CWW.Discovery.PrinterChannelTable pChanTable = (Obrefen.CWW.Discovery.PrinterChannelTable)temp[i];
+										Obrefen.CWW.Discovery.PrinterChannelTable pChanTable = (Obrefen.CWW.Discovery.PrinterChannelTable)deviceResults[i];
 										xtw.WriteStartElement("PrinterOutputEntry");
 										for (int ii = 0; ii<pChanTable.ChannelEntries.Count; ii++)
 										{
@@ -514,7 +514,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "PrinterLocalizationTable":
-										Obrefen.CWW.Discovery.PrinterLocalizationTable plTable = (Obrefen.CWW.Discovery.PrinterLocalizationTable)temp[i];
+										Obrefen.CWW.Discovery.PrinterLocalizationTable plTable = (Obrefen.CWW.Discovery.PrinterLocalizationTable)deviceResults[i];
 										xtw.WriteStartElement("PrinterLocalizationTable");
 										xtw.WriteAttributeString("prtConsoleLocalization", plTable.prtConsoleLocalization.ToString());
 										xtw.WriteAttributeString("prtGeneralCurrentLocalization", plTable.prtGeneralCurrentLocalization.ToString());
@@ -531,7 +531,7 @@ namespace TestDDI
 										xtw.WriteEndElement();
 										break;
 									case "PrinterServiceTable":
-										Obrefen.CWW.Discovery.PrinterServiceTable psTable = (Obrefen.CWW.Discovery.PrinterServiceTable)temp[i];
+										Obrefen.CWW.Discovery.PrinterServiceTable psTable = (Obrefen.CWW.Discovery.PrinterServiceTable)deviceResults[i];
 										xtw.WriteStartElement("PrinterServiceTable");
 										for (int ii = 0; ii<psTable.ServiceEntries.Count; ii++)
 										{
@@ -581,22 +581,22 @@ namespace TestDDI
 		{
 			// The initial capacity only sizes the first buffer; longer output still grows.
 			StringBuilder retVal = new StringBuilder(32768);
-			ArrayList temp;
+			ArrayList deviceResults;
 			IDictionaryEnumerator n = htCumulativeResults.GetEnumerator();
 			int responders, nonResponders;
 			responders = nonResponders = 0;
 			while (n.MoveNext())
 			{
-				temp = (ArrayList)n.Value;
-				if (temp.Count > 0)
+				deviceResults = (ArrayList)n.Value;
+				if (deviceResults.Count > 0)
 				{
-					for (int i=0; i<temp.Count; i++)
+					for (int i=0; i<deviceResults.Count; i++)
 					{
-						string currName = temp[i].GetType().Name;
+						string currName = deviceResults[i].GetType().Name;
 						switch (currName)
 						{
 							case "DiscoveryInfo":
-								Obrefen.CWW.Discovery.DiscoveryInfo diTemp = (Obrefen.CWW.Discovery.DiscoveryInfo)temp[i];
+								Obrefen.CWW.Discovery.DiscoveryInfo diTemp = (Obrefen.CWW.Discovery.DiscoveryInfo)deviceResults[i];
 								retVal.Append("DiscoInfo********************************\r\n");
 								retVal.Append("IP: " + diTemp.IPAddress + " IPX: " + diTemp.IPXAddress + " MAC: " + diTemp.MACAddr + "\r\n");
 								retVal.Append("GETCommStr: " + diTemp.GET_CommStr + " SETCommStr: " + diTemp.SET_CommStr + "\r\n");
@@ -608,7 +608,7 @@ namespace TestDDI
 								break;
 							case "PrinterAlertTable":
 								retVal.Append("AlertInfo********************************\r\n");
-								Obrefen.CWW.Discovery.PrinterAlertTable paTemp = (Obrefen.CWW.Discovery.PrinterAlertTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterAlertTable paTemp = (Obrefen.CWW.Discovery.PrinterAlertTable)deviceResults[i];
 								for (int ii = 0; ii<paTemp.PrinterAlerts.Count; ii++)
 								{
 									Obrefen.CWW.Discovery.PrinterAlertEntry entry = paTemp.PrinterAlerts[ii];
@@ -624,7 +624,7 @@ namespace TestDDI
 								break;
 							case "SysDescriptionTable":
 								retVal.Append("SysDescInfo********************************\r\n");
-								Obrefen.CWW.Discovery.SysDescriptionTable sdesTemp = (Obrefen.CWW.Discovery.SysDescriptionTable)temp[i];
+								Obrefen.CWW.Discovery.SysDescriptionTable sdesTemp = (Obrefen.CWW.Discovery.SysDescriptionTable)deviceResults[i];
 								retVal.Append("sysContact: " + sdesTemp.sysContact + "\r\n");
 								retVal.Append("sysDesc   : " + sdesTemp.sysDescr + "\r\n");
 								retVal.Append("sysLoc    : " + sdesTemp.sysLocation + "\r\n");
@@ -639,20 +639,20 @@ namespace TestDDI
 								break;
 							case "BasicStatus":
 								retVal.Append("BasicStatus********************************\r\n");
-								Obrefen.CWW.Discovery.BasicStatus bsTemp = (Obrefen.CWW.Discovery.BasicStatus)temp[i];
+								Obrefen.CWW.Discovery.BasicStatus bsTemp = (Obrefen.CWW.Discovery.BasicStatus)deviceResults[i];
 								retVal.Append("hrDeviceStatus             : " + bsTemp.hrDeviceStatus + "\r\n");
 								retVal.Append("hrPrinterDetectedErrorState: " + bsTemp.hrPrinterDetectedErrorState + "\r\n");
 								retVal.Append("hrPrinterStatus            : " + bsTemp.hrPrinterStatus + "\r\n");
 								break;
 							case "BasicVolumeAndUsage":
 								retVal.Append("BasicVol********************************\r\n");
-								Obrefen.CWW.Discovery.BasicVolumeAndUsage bvuTemp = (Obrefen.CWW.Discovery.BasicVolumeAndUsage)temp[i];
+								Obrefen.CWW.Discovery.BasicVolumeAndUsage bvuTemp = (Obrefen.CWW.Discovery.BasicVolumeAndUsage)deviceResults[i];
 								retVal.Append(bvuTemp.prtMarkerLifeCount + " " + bvuTemp.prtMarkerCounterUnit + "\r\n");
 								retVal.Append(bvuTemp.ImpressionsBelowAndEqualToSetNumberNDescription + "\r\n");
 								retVal.Append((bvuTemp.ImpressionsBelowAndEqualToSetNumberN).ToString() + " " + bvuTemp.ImpressionsBelowAndEqualToSetNumberNUnits.ToString() + "\r\n");
 								break;
 							case "DetailedVolumeAndUsage":
-								Obrefen.CWW.Discovery.DetailedVolumeAndUsage dvuTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsage)temp[i];
+								Obrefen.CWW.Discovery.DetailedVolumeAndUsage dvuTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsage)deviceResults[i];
 								if (dvuTemp.UsedForUIDisplay)
 									retVal.Append("DetailedCounters For UI Display********************************\r\n");
 								else
@@ -698,7 +698,7 @@ namespace TestDDI
 
 								break;
 							case "DetailedVolumeAndUsageTable":
-								Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable dvutTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable)temp[i];
+								Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable dvutTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable)deviceResults[i];
 								if (dvutTemp.UsedForUIDisplay)
 									retVal.Append("DetailedCounters(DUMP) For UI********************************\r\n");
 								else
@@ -712,7 +712,7 @@ namespace TestDDI
 								break;
 							case "DeviceTable":
 								retVal.Append("DeviceTable********************************\r\n");
-								Obrefen.CWW.Discovery.DeviceTable devTable = (Obrefen.CWW.Discovery.DeviceTable)temp[i];
+								Obrefen.CWW.Discovery.DeviceTable devTable = (Obrefen.CWW.Discovery.DeviceTable)deviceResults[i];
 								for (int ii = 0; ii<devTable.DeviceEntries.Count; ii++)
 								{
 									Obrefen.CWW.Discovery.DeviceEntry de = (Obrefen.CWW.Discovery.DeviceEntry)devTable.DeviceEntries[ii];
@@ -721,7 +721,7 @@ namespace TestDDI
 								break;
 							case "ConsoleDisplayBuffer":
 								retVal.Append("ConsoleDisplayBuffer********************************\r\n");
-								Obrefen.CWW.Discovery.ConsoleDisplayBuffer cdbTemp = (Obrefen.CWW.Discovery.ConsoleDisplayBuffer)temp[i];
+								Obrefen.CWW.Discovery.ConsoleDisplayBuffer cdbTemp = (Obrefen.CWW.Discovery.ConsoleDisplayBuffer)deviceResults[i];
 								retVal.Append("Lang : " + cdbTemp.prtConsoleLocalization + "\r\n");
 								retVal.Append("Lines: " + cdbTemp.prtConsoleNumberOfDisplayLines + "\r\n");
 								retVal.Append("Chars: " + cdbTemp.prtConsoleNumberOfDisplayChars + "\r\n");
@@ -733,7 +733,7 @@ namespace TestDDI
 								break;
 							case "MarkerSuppliesTable":
 								retVal.Append("MarkerSupplyTable********************************\r\n");
-								Obrefen.CWW.Discovery.MarkerSuppliesTable mstTemp = (Obrefen.CWW.Discovery.MarkerSuppliesTable)temp[i];
+								Obrefen.CWW.Discovery.MarkerSuppliesTable mstTemp = (Obrefen.CWW.Discovery.MarkerSuppliesTable)deviceResults[i];
 								for (int ii = 0; ii<mstTemp.MarkerEntries.Count; ii++)
 								{
 									retVal.Append("MarkerSupplyEntry********************************\r\n");
@@ -747,7 +747,7 @@ namespace TestDDI
 								break;
 							case "PrinterInputTable":
 								retVal.Append("PrinterInputTable********************************\r\n");
-								Obrefen.CWW.Discovery.PrinterInputTable pInTable = (Obrefen.CWW.Discovery.PrinterInputTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterInputTable pInTable = (Obrefen.CWW.Discovery.PrinterInputTable)deviceResults[i];
 								for (int ii = 0; ii<pInTable.InputEntries.Count; ii++)
 								{
 									retVal.Append("PrinterInputEntry********************************\r\n");
@@ -761,7 +761,7 @@ namespace TestDDI
 								break;
 							case "PrinterOutputTable":
 								retVal.Append("PrinterOutputTable********************************\r\n");
-								Obrefen.CWW.Discovery.PrinterOutputTable pOutTable = (Obrefen.CWW.Discovery.PrinterOutputTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterOutputTable pOutTable = (Obrefen.CWW.Discovery.PrinterOutputTable)deviceResults[i];
 								for (int ii=0; ii<pOutTable.OutputEntries.Count; ii++)
 								{
 									retVal.Append("PrinterOutputEntry********************************\r\n");
@@ -773,7 +773,7 @@ namespace TestDDI
 								break;
 							case "PrinterChannelTable":
 								retVal.Append("PrinterChannelTable********************************\r\n");
-								Obrefen.CWW.Discovery.PrinterChannelTable pChanTable = (Obrefen.CWW.Discovery.PrinterChannelTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterChannelTable pChanTable = (Obrefen.CWW.Discovery.PrinterChannelTable)deviceResults[i];
 								for (int ii = 0; ii<pChanTable.ChannelEntries.Count; ii++)
 								{
 									retVal.Append("PrinterChannelEntry********************************\r\n");
@@ -785,7 +785,7 @@ namespace TestDDI
 								break;
 							case "PrinterLocalizationTable":
 								retVal.Append("PrinterLocalizationTable********************************\r\n");
-								Obrefen.CWW.Discovery.PrinterLocalizationTable plTable = (Obrefen.CWW.Discovery.PrinterLocalizationTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterLocalizationTable plTable = (Obrefen.CWW.Discovery.PrinterLocalizationTable)deviceResults[i];
 								retVal.Append("Console Language: " + plTable.prtConsoleLocalization + "\r\n");
 								retVal.Append("MIB Language    : " + plTable.prtGeneralCurrentLocalization + "\r\n");
 								retVal.Append("PrinterLocalizationEntry********************************\r\n");
@@ -798,7 +798,7 @@ namespace TestDDI
 								break;
 							case "PrinterServiceTable":
 								retVal.Append("PrinterServiceTable********************************\r\n");
-								Obrefen.CWW.Discovery.PrinterServiceTable psTable = (Obrefen.CWW.Discovery.PrinterServiceTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterServiceTable psTable = (Obrefen.CWW.Discovery.PrinterServiceTable)deviceResults[i];
 								for (int ii = 0; ii<psTable.ServiceEntries.Count; ii++)
 								{
 									Obrefen.CWW.Discovery.PrinterServiceEntry entry = psTable.ServiceEntries[ii];
@@ -827,23 +827,23 @@ namespace TestDDI
 		public void ProcessDevInfo()
 		{
 			htDevInfo.Clear();
-			ArrayList temp;
+			ArrayList deviceResults;
 			IDictionaryEnumerator n = htResults.GetEnumerator();
 			while (n.MoveNext())
 			{
-				temp = (ArrayList)n.Value;
-				if (temp.Count > 0)
+				deviceResults = (ArrayList)n.Value;
+				if (deviceResults.Count > 0)
 				{
 					// One DevInfo is made per device and filled from that device's result objects,
 					// in list order.
 					DevInfo di = new DevInfo();
-					for (int i=0; i<temp.Count; i++)
+					for (int i=0; i<deviceResults.Count; i++)
 					{
-						string currName = temp[i].GetType().Name;
+						string currName = deviceResults[i].GetType().Name;
 						switch (currName)
 						{
 							case "DiscoveryInfo":
-								Obrefen.CWW.Discovery.DiscoveryInfo diTemp = (Obrefen.CWW.Discovery.DiscoveryInfo)temp[i];
+								Obrefen.CWW.Discovery.DiscoveryInfo diTemp = (Obrefen.CWW.Discovery.DiscoveryInfo)deviceResults[i];
 								di.IPAddress = diTemp.IPAddress;
 								di.IPXAddress = diTemp.IPXAddress;
 								di.MACAddr = diTemp.MACAddr;
@@ -852,15 +852,15 @@ namespace TestDDI
 
 								break;
 							case "SysDescriptionTable":
-								Obrefen.CWW.Discovery.SysDescriptionTable sdTemp = (Obrefen.CWW.Discovery.SysDescriptionTable)temp[i];
+								Obrefen.CWW.Discovery.SysDescriptionTable sdTemp = (Obrefen.CWW.Discovery.SysDescriptionTable)deviceResults[i];
 								di.SysObjID = sdTemp.sysObjectID;
 								break;
 							case "BasicStatus":
-								Obrefen.CWW.Discovery.BasicStatus staTemp = (Obrefen.CWW.Discovery.BasicStatus)temp[i];
+								Obrefen.CWW.Discovery.BasicStatus staTemp = (Obrefen.CWW.Discovery.BasicStatus)deviceResults[i];
 								di.prtGeneralReset = staTemp.prtGeneralReset;
 								break;
 							case "NetworkInterfaceTable":
-								Obrefen.CWW.Discovery.NetworkInterfaceTable nit = (Obrefen.CWW.Discovery.NetworkInterfaceTable)temp[i];
+								Obrefen.CWW.Discovery.NetworkInterfaceTable nit = (Obrefen.CWW.Discovery.NetworkInterfaceTable)deviceResults[i];
 								// Only the first interface is used; the break leaves the loop
 								// after one pass. Its MAC replaces the one taken from
 								// DiscoveryInfo when this table comes later in the list.
@@ -940,7 +940,7 @@ namespace TestDDI
 		/// </summary>
 		public void ProcessResultsToTreeView(TreeView tv)
 		{
-			ArrayList temp;
+			ArrayList deviceResults;
 			int counter = 0;
 			ArrayList plack = new ArrayList();
 			IDictionaryEnumerator n = htCumulativeResults.GetEnumerator();
@@ -948,17 +948,17 @@ namespace TestDDI
 			responders = nonResponders = 0;
 			while (n.MoveNext())
 			{
-				temp = (ArrayList)n.Value;
-				if (temp.Count > 0)
+				deviceResults = (ArrayList)n.Value;
+				if (deviceResults.Count > 0)
 				{
-					for (int i=0; i<temp.Count; i++)
+					for (int i=0; i<deviceResults.Count; i++)
 					{
 						TreeNode[] nodes;
-						string currName = temp[i].GetType().Name;
+						string currName = deviceResults[i].GetType().Name;
 						switch (currName)
 						{
 							case "DiscoveryInfo":
-								Obrefen.CWW.Discovery.DiscoveryInfo diTemp = (Obrefen.CWW.Discovery.DiscoveryInfo)temp[i];
+								Obrefen.CWW.Discovery.DiscoveryInfo diTemp = (Obrefen.CWW.Discovery.DiscoveryInfo)deviceResults[i];
 								// Six children in a fixed order: IP, IPX, MAC, GET string, SET
 								// string and status. Null or empty addresses show a placeholder.
 								// The community strings get a placeholder only when they are null.
@@ -1015,7 +1015,7 @@ namespace TestDDI
 								}
 								break;
 							case "PrinterAlertTable":
-								Obrefen.CWW.Discovery.PrinterAlertTable paTemp = (Obrefen.CWW.Discovery.PrinterAlertTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterAlertTable paTemp = (Obrefen.CWW.Discovery.PrinterAlertTable)deviceResults[i];
 								// Adds the header node first. The loop below then reaches it as
 								// the last child of the device node (Nodes.Count - 1). The same
 								// header-then-children pattern is used by every table case below.
@@ -1040,7 +1040,7 @@ namespace TestDDI
 								nodes = new TreeNode[7];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
-								Obrefen.CWW.Discovery.SysDescriptionTable sdesTemp = (Obrefen.CWW.Discovery.SysDescriptionTable)temp[i];
+								Obrefen.CWW.Discovery.SysDescriptionTable sdesTemp = (Obrefen.CWW.Discovery.SysDescriptionTable)deviceResults[i];
 								nodes[0].Text = "sysContact: " + sdesTemp.sysContact;
 								nodes[1].Text = "sysDescription: " + sdesTemp.sysDescr;
 								nodes[2].Text = "sysLocation: " + sdesTemp.sysLocation;
@@ -1060,14 +1060,14 @@ namespace TestDDI
 								nodes = new TreeNode[3];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
-								Obrefen.CWW.Discovery.BasicStatus bsTemp = (Obrefen.CWW.Discovery.BasicStatus)temp[i];
+								Obrefen.CWW.Discovery.BasicStatus bsTemp = (Obrefen.CWW.Discovery.BasicStatus)deviceResults[i];
 								nodes[0].Text = "hrDeviceStatus             : " + bsTemp.hrDeviceStatus;
 								nodes[1].Text = "hrPrinterDetectedErrorState: " + bsTemp.hrPrinterDetectedErrorState;
 								nodes[2].Text = "hrPrinterStatus            : " + bsTemp.hrPrinterStatus;
 								tv.Nodes[counter].Nodes.Add(new TreeNode("BasicStatus", nodes));
 								break;
 							case "BasicVolumeAndUsage":
-								Obrefen.CWW.Discovery.BasicVolumeAndUsage bvuTemp = (Obrefen.CWW.Discovery.BasicVolumeAndUsage)temp[i];
+								Obrefen.CWW.Discovery.BasicVolumeAndUsage bvuTemp = (Obrefen.CWW.Discovery.BasicVolumeAndUsage)deviceResults[i];
 								// The array size must match the number of filled nodes. The third
 								// node exists only when a description is present, and the later
 								// test uses the same null-or-empty condition.
@@ -1086,7 +1086,7 @@ namespace TestDDI
 								tv.Nodes[counter].Nodes.Add(new TreeNode("BasicVolume", nodes));
 								break;
 							case "DetailedVolumeAndUsage":
-								Obrefen.CWW.Discovery.DetailedVolumeAndUsage dvuTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsage)temp[i];
+								Obrefen.CWW.Discovery.DetailedVolumeAndUsage dvuTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsage)deviceResults[i];
 								
 								//  is skipped if !(SNMP_AR_MONOCOPR.., MONOPRT.. ,  and COLORCOPY.. COLOPRINT.)
 								if (dvuTemp.TotalMarkedPrints_Mono == -2 || dvuTemp.ComputedTotalCopies==-2)
@@ -1168,7 +1168,7 @@ namespace TestDDI
 									tv.Nodes[counter].Nodes.Add(new TreeNode("DetailedCounters", nodes));
 								break;
 							case "DetailedVolumeAndUsageTable":
-								Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable dvutTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable)temp[i];
+								Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable dvutTemp = (Obrefen.CWW.Discovery.DetailedVolumeAndUsageTable)deviceResults[i];
 								if (dvutTemp.UsedForUIDisplay)
 									tv.Nodes[counter].Nodes.Add(new TreeNode("DetailedVolumeAndUsageTableForUI"));
 								else
@@ -1186,7 +1186,7 @@ namespace TestDDI
 								break;
 							case "DeviceTable":
 								tv.Nodes[counter].Nodes.Add(new TreeNode("DeviceTable"));
-								Obrefen.CWW.Discovery.DeviceTable devTable = (Obrefen.CWW.Discovery.DeviceTable)temp[i];
+								Obrefen.CWW.Discovery.DeviceTable devTable = (Obrefen.CWW.Discovery.DeviceTable)deviceResults[i];
 								for (int ii = 0; ii<devTable.DeviceEntries.Count; ii++)
 								{
 									nodes = new TreeNode[3];
@@ -1205,7 +1205,7 @@ namespace TestDDI
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
 
-								Obrefen.CWW.Discovery.ConsoleDisplayBuffer cdbTemp = (Obrefen.CWW.Discovery.ConsoleDisplayBuffer)temp[i];
+								Obrefen.CWW.Discovery.ConsoleDisplayBuffer cdbTemp = (Obrefen.CWW.Discovery.ConsoleDisplayBuffer)deviceResults[i];
 								nodes[0].Text = "Lang : " + cdbTemp.prtConsoleLocalization;
 								nodes[1].Text = "Lines: " + cdbTemp.prtConsoleNumberOfDisplayLines;
 								nodes[2].Text = "Chars: " + cdbTemp.prtConsoleNumberOfDisplayChars;
@@ -1223,7 +1223,7 @@ namespace TestDDI
 								break;
 							case "MarkerSuppliesTable":
 								tv.Nodes[counter].Nodes.Add(new TreeNode("MarkerSupplyTable"));
-								Obrefen.CWW.Discovery.MarkerSuppliesTable mstTemp = (Obrefen.CWW.Discovery.MarkerSuppliesTable)temp[i];
+								Obrefen.CWW.Discovery.MarkerSuppliesTable mstTemp = (Obrefen.CWW.Discovery.MarkerSuppliesTable)deviceResults[i];
 								for (int ii = 0; ii<mstTemp.MarkerEntries.Count; ii++)
 								{
 									nodes = new TreeNode[8];
@@ -1269,7 +1269,7 @@ namespace TestDDI
 
 							case "XcmHrDevDetailTable":
 								tv.Nodes[counter].Nodes.Add(new TreeNode("XcmHrDevDetailTable"));
-								Obrefen.CWW.Discovery.XcmHrDevDetailTable xcmHrDevDetailTemp = (Obrefen.CWW.Discovery.XcmHrDevDetailTable)temp[i];
+								Obrefen.CWW.Discovery.XcmHrDevDetailTable xcmHrDevDetailTemp = (Obrefen.CWW.Discovery.XcmHrDevDetailTable)deviceResults[i];
 								for (int ii = 0; ii<xcmHrDevDetailTemp.XcmHrDevDetailEntries.Count; ii++)
 								{
 									nodes = new TreeNode[3];
@@ -1285,7 +1285,7 @@ namespace TestDDI
 								break;
 							case "XcmHrDetailTable":
 								tv.Nodes[counter].Nodes.Add(new TreeNode("XcmHrDetailTable"));
-								Obrefen.CWW.Discovery.XcmHrDetailTable xcmHrDetailTemp = (Obrefen.CWW.Discovery.XcmHrDetailTable)temp[i];
+								Obrefen.CWW.Discovery.XcmHrDetailTable xcmHrDetailTemp = (Obrefen.CWW.Discovery.XcmHrDetailTable)deviceResults[i];
 								for (int ii = 0; ii<xcmHrDetailTemp.XcmHrDetailEntries.Count; ii++)
 								{
 									nodes = new TreeNode[3];
@@ -1302,7 +1302,7 @@ namespace TestDDI
 
 							case "FinisherSuppliesTable":
 								tv.Nodes[counter].Nodes.Add(new TreeNode("FinisherSuppliesTable"));
-								Obrefen.CWW.Discovery.FinisherSuppliesTable finTemp = (Obrefen.CWW.Discovery.FinisherSuppliesTable)temp[i];
+								Obrefen.CWW.Discovery.FinisherSuppliesTable finTemp = (Obrefen.CWW.Discovery.FinisherSuppliesTable)deviceResults[i];
 								for (int ii = 0; ii<finTemp.finSuppliesTable.Count; ii++)
 								{
 									nodes = new TreeNode[2];
@@ -1317,7 +1317,7 @@ namespace TestDDI
 								break;
 							case "PrinterInputTable":
 								tv.Nodes[counter].Nodes.Add(new TreeNode("PrinterInputTable"));
-								Obrefen.CWW.Discovery.PrinterInputTable pInTable = (Obrefen.CWW.Discovery.PrinterInputTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterInputTable pInTable = (Obrefen.CWW.Discovery.PrinterInputTable)deviceResults[i];
 								for (int ii = 0; ii<pInTable.InputEntries.Count; ii++)
 								{
 									nodes = new TreeNode[4];
@@ -1344,7 +1344,7 @@ namespace TestDDI
 								break;
 							case "PrinterOutputTable":
 								tv.Nodes[counter].Nodes.Add(new TreeNode("PrinterOutputTable"));
-								Obrefen.CWW.Discovery.PrinterOutputTable pOutTable = (Obrefen.CWW.Discovery.PrinterOutputTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterOutputTable pOutTable = (Obrefen.CWW.Discovery.PrinterOutputTable)deviceResults[i];
 								for (int ii=0; ii<pOutTable.OutputEntries.Count; ii++)
 								{
 									nodes = new TreeNode[2];
@@ -1361,7 +1361,7 @@ namespace TestDDI
 								nodes = new TreeNode[4];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
-								Obrefen.CWW.Discovery.PrinterConsoleLocalizationAndLockConsole ppCdbTemp = (Obrefen.CWW.Discovery.PrinterConsoleLocalizationAndLockConsole)temp[i];
+								Obrefen.CWW.Discovery.PrinterConsoleLocalizationAndLockConsole ppCdbTemp = (Obrefen.CWW.Discovery.PrinterConsoleLocalizationAndLockConsole)deviceResults[i];
 								nodes[0].Text = "Console Language(text): " + ppCdbTemp.consoleLanguage;
 								nodes[1].Text = "Language Country(text): " + ppCdbTemp.consoleCountry;
 								nodes[2].Text = "Language Charter code(text): " + ppCdbTemp.charCode;
@@ -1369,7 +1369,7 @@ namespace TestDDI
 								tv.Nodes[counter].Nodes.Add(new TreeNode("Printer Console:", nodes));
 								break;
 							case "NetworkInterfaceTable":
-								Obrefen.CWW.Discovery.NetworkInterfaceTable netIfTable = (Obrefen.CWW.Discovery.NetworkInterfaceTable)temp[i];
+								Obrefen.CWW.Discovery.NetworkInterfaceTable netIfTable = (Obrefen.CWW.Discovery.NetworkInterfaceTable)deviceResults[i];
 								// Each interface gets its own "Network Interfaces" node directly
 								// under the device, not a shared header.
 								foreach (object netIfObj in netIfTable.NetworkInterfaces)
@@ -1386,7 +1386,7 @@ namespace TestDDI
 								break;
 							case "PortsTable":
 								tv.Nodes[counter].Nodes.Add(new TreeNode("Ports used by Printer"));
-								Obrefen.CWW.Discovery.PortsTable portsTable = (Obrefen.CWW.Discovery.PortsTable)temp[i];
+								Obrefen.CWW.Discovery.PortsTable portsTable = (Obrefen.CWW.Discovery.PortsTable)deviceResults[i];
 								foreach (object port in portsTable.PortEntries)
 								{
 									nodes = new TreeNode[2];
@@ -1412,7 +1412,7 @@ namespace TestDDI
 								break;
 							case "PrinterChannelTable":
 								tv.Nodes[counter].Nodes.Add(new TreeNode("Print Protocol ChannelTable"));
-								Obrefen.CWW.Discovery.PrinterChannelTable pChanTable = (Obrefen.CWW.Discovery.PrinterChannelTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterChannelTable pChanTable = (Obrefen.CWW.Discovery.PrinterChannelTable)deviceResults[i];
 								for (int ii = 0; ii<pChanTable.ChannelEntries.Count; ii++)
 								{
 									nodes = new TreeNode[3];
@@ -1445,7 +1445,7 @@ namespace TestDDI
 								nodes = new TreeNode[2];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
-								Obrefen.CWW.Discovery.PrinterLocalizationTable plTable = (Obrefen.CWW.Discovery.PrinterLocalizationTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterLocalizationTable plTable = (Obrefen.CWW.Discovery.PrinterLocalizationTable)deviceResults[i];
 								nodes[0].Text = "Console Language: " + plTable.prtConsoleLocalization;
 								nodes[1].Text = "MIB Language    : " + plTable.prtGeneralCurrentLocalization;
 								tv.Nodes[counter].Nodes.Add(new TreeNode("PrinterLocalizationTable", nodes));
@@ -1463,7 +1463,7 @@ namespace TestDDI
 								tv.Nodes[counter].Nodes[tv.Nodes[counter].Nodes.Count - 1].Nodes.Add(new TreeNode("Languages Supported:", nodes));
 								break;
 							case "PrinterServiceTable":
-								Obrefen.CWW.Discovery.PrinterServiceTable psTable = (Obrefen.CWW.Discovery.PrinterServiceTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterServiceTable psTable = (Obrefen.CWW.Discovery.PrinterServiceTable)deviceResults[i];
 								// One extra slot holds the column header at index 0, so entry ii
 								// goes into slot ii + 1.
 								nodes = new TreeNode[psTable.ServiceEntries.Count+1];
@@ -1484,7 +1484,7 @@ namespace TestDDI
 								nodes = new TreeNode[2];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
-								Obrefen.CWW.Discovery.GateWayAndSunNetMask gateWayAddressTable = (Obrefen.CWW.Discovery.GateWayAndSunNetMask)temp[i];
+								Obrefen.CWW.Discovery.GateWayAndSunNetMask gateWayAddressTable = (Obrefen.CWW.Discovery.GateWayAndSunNetMask)deviceResults[i];
 								nodes[0].Text = "Printer GateWay Address: " + gateWayAddressTable.GateWayAddress;
 								nodes[1].Text = "Printer Subnet Mask: " + gateWayAddressTable.subNetMask;
 								tv.Nodes[counter].Nodes.Add(new TreeNode("GateAddress And Subnet Mask:", nodes));
@@ -1497,7 +1497,7 @@ namespace TestDDI
 								nodes = new TreeNode[1];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
-								Obrefen.CWW.Discovery.ColorRatedPPM ppmTable = (Obrefen.CWW.Discovery.ColorRatedPPM)temp[i];
+								Obrefen.CWW.Discovery.ColorRatedPPM ppmTable = (Obrefen.CWW.Discovery.ColorRatedPPM)deviceResults[i];
 								nodes[0].Text = "PPM: " + ppmTable.colorPPM;
 								tv.Nodes[counter].Nodes.Add(new TreeNode("Color Pages Per Minute(PPM):", nodes));
 
@@ -1506,7 +1506,7 @@ namespace TestDDI
 
 							// Finishing Devices
 							case "FinshingDeviceList":
-								Obrefen.CWW.Discovery.FinshingDeviceList fidList = (Obrefen.CWW.Discovery.FinshingDeviceList)temp[i];
+								Obrefen.CWW.Discovery.FinshingDeviceList fidList = (Obrefen.CWW.Discovery.FinshingDeviceList)deviceResults[i];
 								nodes = new TreeNode[fidList.finDevList.Count];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
@@ -1528,7 +1528,7 @@ namespace TestDDI
 								nodes = new TreeNode[2];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
-								Obrefen.CWW.Discovery.FaxAndScannerStatus faxStat = (Obrefen.CWW.Discovery.FaxAndScannerStatus)temp[i];
+								Obrefen.CWW.Discovery.FaxAndScannerStatus faxStat = (Obrefen.CWW.Discovery.FaxAndScannerStatus)deviceResults[i];
 								nodes[0].Text = "Fax Status is: " + faxStat.faxStatus;
 								nodes[1].Text = "Scanner Status is: " + faxStat.scannerStatus;
 								tv.Nodes[counter].Nodes.Add(new TreeNode("Fax and Scanner Status:" , nodes));
@@ -1539,7 +1539,7 @@ namespace TestDDI
 								nodes = new TreeNode[3];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
-								Obrefen.CWW.Discovery.FaxAndScannerDescriptionAndPhoneNUmber faxStatus = (Obrefen.CWW.Discovery.FaxAndScannerDescriptionAndPhoneNUmber)temp[i];
+								Obrefen.CWW.Discovery.FaxAndScannerDescriptionAndPhoneNUmber faxStatus = (Obrefen.CWW.Discovery.FaxAndScannerDescriptionAndPhoneNUmber)deviceResults[i];
 								nodes[0].Text = "Fax Phone number is: " + faxStatus.faxPhoneNumber;
 								nodes[1].Text = "Fax Description is: " + faxStatus.faxDescription;
 								nodes[2].Text = "Scanner Description is: " + faxStatus.scannerDesciption;
@@ -1549,7 +1549,7 @@ namespace TestDDI
 
 							case "PrinterInterpreterTable":
 								tv.Nodes[counter].Nodes.Add(new TreeNode("Print InterPreter Table "));
-								Obrefen.CWW.Discovery.PrinterInterpreterTable printerInterpreter = (Obrefen.CWW.Discovery.PrinterInterpreterTable)temp[i];
+								Obrefen.CWW.Discovery.PrinterInterpreterTable printerInterpreter = (Obrefen.CWW.Discovery.PrinterInterpreterTable)deviceResults[i];
 								for(int ii =0 ; ii < printerInterpreter.printerInterpreterEntries.Count;ii++)
 								{
 									nodes = new TreeNode[4];
@@ -1572,7 +1572,7 @@ namespace TestDDI
 								// This adds an empty header node, and the filled node is added
 								// after it as a separate sibling.
 								tv.Nodes[counter].Nodes.Add(new TreeNode("Obrefen and Customer Asset tag "));
-								Obrefen.CWW.Discovery.CustomeAssetNumber assetTag = (Obrefen.CWW.Discovery.CustomeAssetNumber)temp[i];
+								Obrefen.CWW.Discovery.CustomeAssetNumber assetTag = (Obrefen.CWW.Discovery.CustomeAssetNumber)deviceResults[i];
 								nodes = new TreeNode[2];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
@@ -1585,14 +1585,14 @@ namespace TestDDI
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
 
-								Obrefen.CWW.Discovery.DeviceIPAddressSource deviceIP = (Obrefen.CWW.Discovery.DeviceIPAddressSource)temp[i];
+								Obrefen.CWW.Discovery.DeviceIPAddressSource deviceIP = (Obrefen.CWW.Discovery.DeviceIPAddressSource)deviceResults[i];
 								nodes[0].Text = deviceIP.DeviceAddressSource.ToString();
 								tv.Nodes[counter].Nodes.Add(new TreeNode("Device IP address source:" , nodes));
                                 break;
 							// For types with no case of their own, the node shows the type's full
 							// name and its ToString text.
 							default:
-								object temp2 = temp[i];
+								object temp2 = deviceResults[i];
 								nodes = new TreeNode[1];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
