@@ -549,7 +549,7 @@ namespace Obrefen.Text.Ascii
           if ((i + 1) >= str.Length)
           {
             //only one character left to process on this iteration, the pad byte is used.
-            ret[j] = (byte)(CharToHex(str[i]));
+            ret[j] = CharToHex(str[i]);
           }
           else
           {
@@ -906,7 +906,7 @@ namespace Obrefen.Text.Ascii
         {
           // A value that does not fit Int16 or that gives a negative short, such as "FFFF" (-1),
           // throws, and only the characters converted before it are returned.
-          r = (short)Convert.ToInt16(str, 16);
+          r = Convert.ToInt16(str, 16);
           msg.Append(Convert.ToChar(r));
         }
 

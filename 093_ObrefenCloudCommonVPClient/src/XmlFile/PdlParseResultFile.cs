@@ -81,7 +81,7 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
                     // is returned. That null is not cached, so the next call tries again.
                     if (File.Exists(_filePath))
                     {
-                        _pdlParseResult = (PdlParseResult)base.Read();
+                        _pdlParseResult = base.Read();
                     }
                 }
                 catch (Exception _ex)

@@ -142,7 +142,7 @@ namespace Controller
                 // Disable Net.Pipe Network Connections
                 ILoggerExtension.Output(logger, "Stopped Named Pipe Activation: " + Controller.Prerequisites.NamedPipeActivationStop(false));
 
-                string name = Path.GetFullPath((string)Environment.SystemDirectory.ToString());
+                string name = Path.GetFullPath(Environment.SystemDirectory.ToString());
                 char directorySeparatorChar = System.IO.Path.DirectorySeparatorChar;
                 string msxmlpath = name + directorySeparatorChar.ToString() + "msxml6.dll";
 

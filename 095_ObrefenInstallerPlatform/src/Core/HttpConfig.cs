@@ -381,7 +381,7 @@ namespace Obrefen.Installer.Platform.Core
             if (errorCode <= 0)
                 return errorCode;
             else
-                return unchecked((int)0x80070000) | (int)(0x0000FFFF & errorCode);
+                return unchecked((int)0x80070000) | (0x0000FFFF & errorCode);
         }
 
         #endregion

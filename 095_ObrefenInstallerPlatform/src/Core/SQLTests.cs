@@ -547,7 +547,7 @@ namespace Obrefen.Installer.Platform.Core
                         {
                             ExecuteNonQueryCommand(string.Format("sp_adduser '{0}','{1}'", EscapeSqlLiteral(pvLoginName), tUserName));
                             logger.Output("new alias user '" + tUserName + "' created for login:" + pvLoginName);
-                            ExecuteNonQueryCommand(string.Format("sp_addrolemember 'db_owner','{0}'", (string)(tUserName)));
+                            ExecuteNonQueryCommand(string.Format("sp_addrolemember 'db_owner','{0}'", tUserName));
                             logger.Output("[Success]  db_owner role succesfully applied to user:" + tUserName);
                             return;
                         }
@@ -565,7 +565,7 @@ namespace Obrefen.Installer.Platform.Core
                         logger.Output("Try to create user with the same name as the login account");
                         ExecuteNonQueryCommand(string.Format("sp_adduser '{0}','{1}'", EscapeSqlLiteral(pvLoginName), EscapeSqlLiteral(pvAlias)));
                         logger.Output("new alias user '" + pvAlias + "' created for login:" + pvLoginName);
-                        ExecuteNonQueryCommand(string.Format("sp_addrolemember 'db_owner','{0}'", EscapeSqlLiteral((string)(pvAlias))));
+                        ExecuteNonQueryCommand(string.Format("sp_addrolemember 'db_owner','{0}'", EscapeSqlLiteral(pvAlias)));
                         logger.Output("[Success]  db_owner role succesfully applied to user:" + pvAlias);
                     }
                     catch (Exception x)

@@ -20,7 +20,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
         /// Base address read once when the type is first used, and every endpoint path is appended
         /// to it. A change in configuration is not seen until the process restarts.
         /// </summary>
-        private static readonly string _apiUrl = ApiConfigurationManager.GetConfiguration((string)string.Empty, "apiurl");
+        private static readonly string _apiUrl = ApiConfigurationManager.GetConfiguration(string.Empty, "apiurl");
 
         #region ValidateTable
         /// <summary>

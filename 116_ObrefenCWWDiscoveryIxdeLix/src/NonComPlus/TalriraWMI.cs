@@ -702,13 +702,13 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                 // Unlisted codes fall into the generic failed-to-connect status.
                 switch ((uint)comEx.ErrorCode)
                 {
-                    case ((uint)0x80010001):
+                    case 0x80010001:
                         status = DETAIL_DATA_STATUS_CODE.WMI_CALL_WAS_REJECTED_BY_CALLEE;
                         break;
-                    case ((uint)0x80040154):
+                    case 0x80040154:
                         status = DETAIL_DATA_STATUS_CODE.CLASS_NOT_REGISTERED;
                         break;
-                    case ((uint)0x800706ba):
+                    case 0x800706ba:
                         status = DETAIL_DATA_STATUS_CODE.RPC_SERVER_UNAVAILABLE;
                         break;
                     default:

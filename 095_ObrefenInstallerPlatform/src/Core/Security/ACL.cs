@@ -236,16 +236,16 @@ namespace Obrefen.Installer.Platform.Core.Security
             user = (domain != null ? new System.Security.Principal.NTAccount(domain, trustee) : new System.Security.Principal.NTAccount(trustee)).Translate(typeof(System.Security.Principal.SecurityIdentifier)).Value;
 
             ManagementClass trES = new ManagementClass("Win32_Trustee");
-            trES["Name"] = ((string)(trustee)).ToLower();
-            trES["Domain"] = (string)(domain);
+            trES["Name"] = trustee.ToLower();
+            trES["Domain"] = domain;
             trES["SIDString"] = user;
 
             ManagementClass newAce = new ManagementClass("Win32_ACE");
-            newAce["AccessMask"] = (uint)flags;
+            newAce["AccessMask"] = flags;
             // ContainerInherit|ObjectInherit (0x3) makes the entry apply to subfolders and files
             // below the path as well.
             newAce["AceFlags"] = AceFlags.ContainerInheritAce | AceFlags.ObjectInheritAce;
-            newAce["AceType"] = (AccessType)type;
+            newAce["AceType"] = type;
             newAce["GuidInheritedObjectType"] = null;
             newAce["GuidObjectType"] = null;
             newAce["Trustee"] = trES;
@@ -307,12 +307,12 @@ namespace Obrefen.Installer.Platform.Core.Security
                     LoggingClass.logger.Output("accountPermission[accNdx].Trustee.ToLower()=" + accountPermission[accNdx].Trustee.ToLower());
                     ManagementClass trES = new ManagementClass("Win32_Trustee");
                     trES["Name"] = accountPermission[accNdx].Trustee.ToLower();
-                    trES["Domain"] = (string)(domain);
+                    trES["Domain"] = domain;
                     trES["SIDString"] = accountPermission[accNdx].SID;
                     trES["SID"] = accountPermission[accNdx].SIDArray;
 
                     ManagementClass newAce = new ManagementClass("Win32_ACE");
-                    newAce["AccessMask"] = (uint)accountPermission[accNdx].AccessFlags;
+                    newAce["AccessMask"] = accountPermission[accNdx].AccessFlags;
                     newAce["AceFlags"] = AceFlags.ContainerInheritAce | AceFlags.ObjectInheritAce;
                     newAce["AceType"] = accountPermission[accNdx].accessType;
                     newAce["GuidInheritedObjectType"] = null;
@@ -392,12 +392,12 @@ namespace Obrefen.Installer.Platform.Core.Security
 
                 ManagementClass trES = new ManagementClass("Win32_Trustee");
                 trES["Name"] = accountPermission[accNdx].Trustee.ToLower();
-                trES["Domain"] = (string)(domain);
+                trES["Domain"] = domain;
                 trES["SIDString"] = accountPermission[accNdx].SID;
                 trES["SID"] = accountPermission[accNdx].SIDArray;
 
                 ManagementClass newAce = new ManagementClass("Win32_ACE");
-                newAce["AccessMask"] = (uint)accountPermission[accNdx].AccessFlags;
+                newAce["AccessMask"] = accountPermission[accNdx].AccessFlags;
                 newAce["AceFlags"] = AceFlags.ContainerInheritAce | AceFlags.ObjectInheritAce;
                 newAce["AceType"] = accountPermission[accNdx].accessType;
                 newAce["GuidInheritedObjectType"] = null;

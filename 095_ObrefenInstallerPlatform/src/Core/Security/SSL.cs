@@ -172,7 +172,7 @@ namespace Obrefen.Installer.Platform.Core.Security
 
                     // An unknown site name gives null here, which throws on the first binding. An
                     // empty bindings list commits with no changes.
-                    Site site = (Site)serverManager.Sites[pvWebSiteName];
+                    Site site = serverManager.Sites[pvWebSiteName];
                     foreach (var newBinding in bindings)
                     {
                         // Only the first matching certificate is used, and no match throws. The

@@ -29,7 +29,7 @@ namespace Obrefen.Installer.Platform.Core.Security
                 using (ManagementClass DescriptorClass = new ManagementClass(trusteePath, manObs))
                 {
                     ManagementObject Descriptor = DescriptorClass.CreateInstance();
-                    Descriptor["ControlFlags"] = (UInt32)ControlFlags;
+                    Descriptor["ControlFlags"] = ControlFlags;
                     Descriptor["DACL"] = Aces;
                     return Descriptor;
                 }

@@ -323,7 +323,7 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.Wizard
             foreach (WizardPageBase wizardPage in _WizardPages)
             {
                 // Labels are matched to pages by Tag reference, giving one label per page.
-                Control designerNavigationPage = (Control)navigationFlowLayoutPanel.Controls.Cast<Control>().Where(c => c.Tag == wizardPage).FirstOrDefault();
+                Control designerNavigationPage = navigationFlowLayoutPanel.Controls.Cast<Control>().Where(c => c.Tag == wizardPage).FirstOrDefault();
                 // Never pages get no label. OnlyWhenNavigatedTo pages show only while current or
                 // on the back stack, so going back past one hides its label again.
                 if (wizardPage.ShowPageName == WizardPageBase.ShowPageNameSetting.Never ||
