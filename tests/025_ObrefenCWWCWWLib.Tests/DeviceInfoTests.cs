@@ -65,7 +65,7 @@ namespace Obrefen.CWW.CWWLib.Tests
                 Assert.Equal(info.SysObjID, sdt.sysObjectID);
                 BasicStatus status = Find<BasicStatus>(list);
                 PrinterStatusIDType printerStatus = Device.calculatePrinterStatusID(status.hrDeviceStatus, status.hrPrinterStatus,
-                    (int)status.hrPrinterDetectedErrorState, sdt.sysObjectID);
+                    status.hrPrinterDetectedErrorState, sdt.sysObjectID);
                 Assert.Equal(PrinterStatusIDType.UpAndRunning, printerStatus);
             }
         }

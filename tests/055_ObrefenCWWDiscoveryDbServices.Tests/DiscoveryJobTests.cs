@@ -66,7 +66,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services.Tests
                 snmp.SnmpGet();
 
                 Assert.True(snmp.OutputDevCollection.Find("127.0.0.1"));
-                IOidCollection response = (IOidCollection)snmp.OutputDevCollection["127.0.0.1"];
+                IOidCollection response = snmp.OutputDevCollection["127.0.0.1"];
                 DiscDeviceData device = new DiscDeviceData();
                 device.TalriraAddress = new TalriraAddress("127.0.0.1");
                 device.OidData = new Hashtable();
@@ -74,7 +74,7 @@ namespace Obrefen.CWW.DiscoveryDb.Services.Tests
                 {
                     int type = (int)SNMPVALUE.hexifiedString;
                     object value = response.GetItem(i, ref type);
-                    string oid = (string)response.get_Key(i);
+                    string oid = response.get_Key(i);
                     for (int j = 0; j < SystemGroup.GetLength(0); j++)
                     {
                         if (oid == SystemGroup[j, 0])
