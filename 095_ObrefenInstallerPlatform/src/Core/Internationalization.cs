@@ -193,8 +193,8 @@ namespace Obrefen.Installer.Platform.Core
                             return false;
                         }
 
-                        var obj = listOfAssemblies.FirstOrDefault(assembly => (assembly.GetName().Name == "CustomActions"));
-                        if ((obj == null))
+                        var customActionsAssembly = listOfAssemblies.FirstOrDefault(assembly => (assembly.GetName().Name == "CustomActions"));
+                        if ((customActionsAssembly == null))
                         {
                             return false;
                         }

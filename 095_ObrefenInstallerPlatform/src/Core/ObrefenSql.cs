@@ -215,8 +215,8 @@ namespace Obrefen.Installer.Platform.Core
 
 			var DbMap = new Dictionary<string, string>();
 
-			var obj = new UpgradeableDBs();
-			obj.DbDeltaVersionNumber = dbDeltaVersion;
+			var upgradeableDbs = new UpgradeableDBs();
+			upgradeableDbs.DbDeltaVersionNumber = dbDeltaVersion;
 
 			Logging.Output("Number of databases to check: " + AllDatabases.Count.ToString());
 
@@ -286,9 +286,9 @@ namespace Obrefen.Installer.Platform.Core
 
 				// Names and versions come from the same dictionary, so they stay in matching
 				// order; if the outer catch fires, these stay at their defaults.
-				obj.Count = DbMap.Count;
-				obj.ValidDatabaseNames = DbMap.Keys.ToArray();
-				obj.ValidDatabaseVersions = DbMap.Values.ToArray();
+				upgradeableDbs.Count = DbMap.Count;
+				upgradeableDbs.ValidDatabaseNames = DbMap.Keys.ToArray();
+				upgradeableDbs.ValidDatabaseVersions = DbMap.Values.ToArray();
 			}
 			catch (Exception ex)
 			{
@@ -296,7 +296,7 @@ namespace Obrefen.Installer.Platform.Core
 			}
 
 			Logging.Output("Compatible databases added: " + DbMap.Count.ToString());
-			return obj;
+			return upgradeableDbs;
 		}
 	}
 }

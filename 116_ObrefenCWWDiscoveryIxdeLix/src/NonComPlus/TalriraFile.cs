@@ -505,36 +505,36 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
         #region Private Methods
         public string GetUniversalName(string localPath)
         {
-            string str = null;
+            string universalName = null;
             IntPtr ptr = IntPtr.Zero;
             try
             {
-                int id = 0;
+                int bufferSize = 0;
                 // The first call is a size query; ERROR_MORE_DATA (234, 0xEA) is the expected
-                // answer and fills id with the buffer size needed. Any other result throws a
+                // answer and fills bufferSize with the size needed. Any other result throws a
                 // Win32Exception.
-                int num2 = WNetGetUniversalName(localPath, 1, (IntPtr)IntPtr.Size, ref id);
-                if (num2 != 0xea)
+                int result = WNetGetUniversalName(localPath, 1, (IntPtr)IntPtr.Size, ref bufferSize);
+                if (result != 0xea)
                 {
-                    throw new Win32Exception(num2);
+                    throw new Win32Exception(result);
                 }
                 // The buffer is freed in finally; FreeCoTaskMem does nothing for IntPtr.Zero, so
                 // an early throw is fine.
-                ptr = Marshal.AllocCoTaskMem(id);
-                num2 = WNetGetUniversalName(localPath, 1, ptr, ref id);
-                if (num2 != 0)
+                ptr = Marshal.AllocCoTaskMem(bufferSize);
+                result = WNetGetUniversalName(localPath, 1, ptr, ref bufferSize);
+                if (result != 0)
                 {
-                    throw new Win32Exception(num2);
+                    throw new Win32Exception(result);
                 }
                 // The returned string is read starting one pointer width into the buffer, past the
                 // first field of the returned structure, as null-terminated ANSI text.
-                str = Marshal.PtrToStringAnsi(new IntPtr(ptr.ToInt64() + ((long)IntPtr.Size)));
+                universalName = Marshal.PtrToStringAnsi(new IntPtr(ptr.ToInt64() + ((long)IntPtr.Size)));
             }
             finally
             {
                 Marshal.FreeCoTaskMem(ptr);
             }
-            return str;
+            return universalName;
 
         }
         #endregion
