@@ -513,16 +513,16 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                 // The first call is a size query; ERROR_MORE_DATA (234, 0xEA) is the expected
                 // answer and fills bufferSize with the size needed. Any other result throws a
                 // Win32Exception.
-                int result = WNetGetUniversalName(localPath, 1, (IntPtr)IntPtr.Size, ref bufferSize);
-                if (result != 0xea)
+                int result = WNetGetUniversalName(localPath, UNIVERSAL_NAME_INFO_LEVEL, (IntPtr)IntPtr.Size, ref bufferSize);
+                if (result != ERROR_MORE_DATA)
                 {
                     throw new Win32Exception(result);
                 }
                 // The buffer is freed in finally; FreeCoTaskMem does nothing for IntPtr.Zero, so
                 // an early throw is fine.
                 ptr = Marshal.AllocCoTaskMem(bufferSize);
-                result = WNetGetUniversalName(localPath, 1, ptr, ref bufferSize);
-                if (result != 0)
+                result = WNetGetUniversalName(localPath, UNIVERSAL_NAME_INFO_LEVEL, ptr, ref bufferSize);
+                if (result != NOERROR)
                 {
                     throw new Win32Exception(result);
                 }
