@@ -92,8 +92,7 @@ namespace Obrefen.Cloud.CommonVPClient
                 ClientLogger.Log($"Error getting PDL Parser Setting and Local Print Optimization override settings file: {e.Message}", LogComponentName.PdlParserSettings, ClientLogLevel.Warning);
             }
 
-            LocalPrintOptimizationOverride LPO = settings?.LocalPrintOptimizationOverride;
-            return LPO;
+            return settings?.LocalPrintOptimizationOverride;
         }
 
         public static LocalPrintOptimizationSetting GetLocalPrintOptimizationSetting(string localFileName, Guid deviceId, out bool isPassThruUploadThresholdValid)
@@ -196,8 +195,7 @@ namespace Obrefen.Cloud.CommonVPClient
                 ClientLogger.Log($"Error getting PDL Parser Setting and Home worker override settings file: {e.Message}", LogComponentName.PdlParserSettings, ClientLogLevel.Warning);
             }
 
-            HomeWorkerOverride HomeWorker = settings?.HomeWorkerOverride;
-            return HomeWorker;
+            return settings?.HomeWorkerOverride;
         }
 
         public static bool IsNonCustomJobSizeWithinThreshold(string localFileName)

@@ -356,8 +356,7 @@ namespace Obrefen.Cloud.CommonVPClient
         /// <returns>The directory path.</returns>
         public static string GetJobDirectoryPath()
         {
-            var dataPath = Path.Combine(GetRootDirectoryPath(), JobsFolderName);
-            return dataPath;
+            return Path.Combine(GetRootDirectoryPath(), JobsFolderName);
         }
 
         /// <summary>
@@ -366,8 +365,7 @@ namespace Obrefen.Cloud.CommonVPClient
         /// <returns>The directory path.</returns>
         public static string GetRetainedJobDirectoryPath()
         {
-            var dataPath = Path.Combine(GetRootDirectoryPath(), RetainedJobsFolderName);
-            return dataPath;
+            return Path.Combine(GetRootDirectoryPath(), RetainedJobsFolderName);
         }
 
         /// <summary>
@@ -376,8 +374,7 @@ namespace Obrefen.Cloud.CommonVPClient
         /// <returns>The directory path.</returns>
         public static string GetDiagnosticsJobFileDirectoryPath()
         {
-            var dataPath = Path.Combine(GetRootDirectoryPath(), DiagnosticsJobFilesFolderName);
-            return dataPath;
+            return Path.Combine(GetRootDirectoryPath(), DiagnosticsJobFilesFolderName);
         }
 
         /// <summary>
@@ -386,8 +383,7 @@ namespace Obrefen.Cloud.CommonVPClient
         /// <returns>The directory path.</returns>
         public static string GetContentClassificationJobDirectoryPath()
         {
-            var dataPath = Path.Combine(GetRootDirectoryPath(), ContentClassificationJobsFolderName);
-            return dataPath;
+            return Path.Combine(GetRootDirectoryPath(), ContentClassificationJobsFolderName);
         }
 
         /// <summary>
@@ -396,8 +392,7 @@ namespace Obrefen.Cloud.CommonVPClient
         /// <returns>The directory path.</returns>
         public static string GetTasksDirectoryPath()
         {
-            var dataPath = Path.Combine(GetRootDirectoryPath(), TasksFolderName);
-            return dataPath;
+            return Path.Combine(GetRootDirectoryPath(), TasksFolderName);
         }
 
         /// <summary>
@@ -407,15 +402,13 @@ namespace Obrefen.Cloud.CommonVPClient
         public static string GetRootRoamingDirectoryPath()
         {
             var roamingPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var directoryPath = Path.Combine(roamingPath, RootFolderName);
-            return directoryPath;
+            return Path.Combine(roamingPath, RootFolderName);
         }
 
         public static string GetRootDirectoryPath()
         {
             var localDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            var directoryPath = Path.Combine(localDataPath, RootFolderName);
-            return directoryPath;
+            return Path.Combine(localDataPath, RootFolderName);
         }
         
         /// <summary>
@@ -662,8 +655,7 @@ namespace Obrefen.Cloud.CommonVPClient
         /// <returns>The directory path.</returns>
         public static string GetCertificateDirectoryPath()
         {
-            var certificatePath = Path.Combine(GetRootRoamingDirectoryPath(), CertificateFolderName);
-            return certificatePath;
+            return Path.Combine(GetRootRoamingDirectoryPath(), CertificateFolderName);
         }
 
         /// <summary>

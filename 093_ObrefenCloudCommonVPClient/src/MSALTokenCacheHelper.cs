@@ -48,8 +48,7 @@ public static class MsalTokenCacheHelper
         try
         {
             IEncryptor encrypter = new TokenEncryptor(CacheFilePath);
-            byte[] encryptedContent = encrypter.Encrypt(content);
-            return encryptedContent;
+            return encrypter.Encrypt(content);
         }
         catch (Exception ex)
         {

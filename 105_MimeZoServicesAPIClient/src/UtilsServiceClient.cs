@@ -71,8 +71,7 @@ namespace MimeZo.Services.API.Client
                 if (response.IsSuccessStatusCode)
                 {
                     Console.WriteLine("Log message sent successfully.");
-                    var registryValue = response.Content.ReadAsStringAsync().Result;
-                    return registryValue;
+                    return response.Content.ReadAsStringAsync().Result;
                 }
                 else
                 {
@@ -111,8 +110,7 @@ namespace MimeZo.Services.API.Client
                 if (response.IsSuccessStatusCode)
                 {
                     Console.WriteLine("Log message sent successfully.");
-                    var registryValue = response.Content.ReadAsStringAsync().Result;
-                    return registryValue;
+                    return response.Content.ReadAsStringAsync().Result;
                 }
                 else
                 {
@@ -152,8 +150,7 @@ namespace MimeZo.Services.API.Client
                 if (response.IsSuccessStatusCode)
                 {
                     Console.WriteLine("Log message sent successfully.");
-                    var registryValue = response.Content.ReadAsStringAsync().Result;
-                    return registryValue;
+                    return response.Content.ReadAsStringAsync().Result;
                 }
                 else
                 {

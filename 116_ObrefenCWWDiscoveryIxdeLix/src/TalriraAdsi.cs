@@ -194,8 +194,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix
                                                      int sizeLimit)
         {
             // Same search as the overload with a page size, but without paging settings.
-            TalriraSearchResultCollection talriraSearchResultCollection = talriraAdsi.Search(activeDirectoryName, baseDistinguishedName, searchFilter, propertiesToLoad, scope, sizeLimit);
-            return talriraSearchResultCollection;
+            return talriraAdsi.Search(activeDirectoryName, baseDistinguishedName, searchFilter, propertiesToLoad, scope, sizeLimit);
         }
 
         /// <summary>

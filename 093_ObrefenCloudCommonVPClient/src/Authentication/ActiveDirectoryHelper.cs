@@ -287,8 +287,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
                 }
             }
 
-            Dictionary<string, string>? tokens = GetAuthenticationResult(authResult);
-            return tokens;
+            return GetAuthenticationResult(authResult);
         }
 
         /// <summary>

@@ -30,24 +30,21 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
         {
             var serviceRequest = new EmailLookupRequest(_applicationId, email);
             var service = new JsonServiceProvider(_serviceBaseUrl);
-            var result = service.ExecuteRequest<AuthenticationResponse>(serviceRequest);
-            return result;
+            return service.ExecuteRequest<AuthenticationResponse>(serviceRequest);
         }
 
         public AuthenticationResponse GetAuthenticationDetailsByCompanyCode(string companyCode, string domain)
         {
             var serviceRequest = new GetAuthenticationDetailsByCompanyCodeRequest(_applicationId, companyCode, domain);
             var service = new JsonServiceProvider(_serviceBaseUrl);
-            var result = service.ExecuteRequest<AuthenticationResponse>(serviceRequest);
-            return result;
+            return service.ExecuteRequest<AuthenticationResponse>(serviceRequest);
         }
 
         public AuthenticationResponse GetAuthenticationDetailsByDomain(string domain)
         {
             var serviceRequest = new GetAuthenticationDetailsByDomainRequest(_applicationId, domain);
             var service = new JsonServiceProvider(_serviceBaseUrl);
-            var result = service.ExecuteRequest<AuthenticationResponse>(serviceRequest);
-            return result;
+            return service.ExecuteRequest<AuthenticationResponse>(serviceRequest);
         }
 
         public AuthenticationResponse StepGet(string serviceUrl)
@@ -57,8 +54,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
             // ServiceUrl sends the request to the service chosen by the previous step, while the
             // provider still uses the base URL.
             serviceRequest.ServiceUrl = serviceUrl;
-            var result = service.ExecuteRequest<AuthenticationResponse>(serviceRequest);
-            return result;
+            return service.ExecuteRequest<AuthenticationResponse>(serviceRequest);
         }
 
         public AuthenticationResponse Step(IDictionary<string, string> values, string serviceUrl)
@@ -66,8 +62,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
             var serviceRequest = new AuthenticationStepRequest(_applicationId, values);
             serviceRequest.ServiceUrl = serviceUrl;
             var service = new JsonServiceProvider(_serviceBaseUrl);
-            var result = service.ExecuteRequest<AuthenticationResponse>(serviceRequest);
-            return result;
+            return service.ExecuteRequest<AuthenticationResponse>(serviceRequest);
         }
 
         public string FinalStep(IDictionary<string, string> values, string serviceUrl)

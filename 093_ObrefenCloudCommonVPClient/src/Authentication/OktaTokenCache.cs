@@ -30,8 +30,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
         }
         public OktaTokenResponse Read()
         {
-            var tokenResponse = ReadFileContent();
-            return tokenResponse;
+            return ReadFileContent();
         }
 
         private OktaTokenResponse ReadFileContent()

@@ -32,8 +32,7 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
 
         public OpenIdTokenResponse Read()
         {
-            var openIdTokenResponse = ReadFileContent();
-            return openIdTokenResponse;
+            return ReadFileContent();
         }
 
         /// <summary>

@@ -318,8 +318,7 @@ namespace Obrefen.Cloud.CommonVPClient.Capi
         public static VirtualPrintClientReleaseJobMessage Deserialize(string jsonString)
         {
             // Returns null for a null or empty string and throws on malformed JSON.
-            var message = Newtonsoft.Json.JsonConvert.DeserializeObject<VirtualPrintClientReleaseJobMessage>(jsonString);
-            return message;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<VirtualPrintClientReleaseJobMessage>(jsonString);
         }
     }
 
@@ -367,8 +366,7 @@ namespace Obrefen.Cloud.CommonVPClient.Capi
             // Strips surrounding quotes so a JSON string literal that wraps the object, for
             // example "{...}" in quotes, parses as the object itself.
             jsonString = jsonString.Trim('\"');
-            AccountingDetail detail = Newtonsoft.Json.JsonConvert.DeserializeObject<AccountingDetail>(jsonString);
-            return detail;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<AccountingDetail>(jsonString);
         }
     }
 
@@ -459,8 +457,7 @@ namespace Obrefen.Cloud.CommonVPClient.Capi
         {
             // The timestamp has no data member attribute, so it is normally set by the caller
             // after deserializing.
-            var message = Newtonsoft.Json.JsonConvert.DeserializeObject<BatchJobReleaseMessage>(jsonString);
-            return message;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<BatchJobReleaseMessage>(jsonString);
         }
     }
 }

@@ -167,8 +167,7 @@ namespace Obrefen.Cloud.CommonVPClient.Capi
 
         private static ICredentials GetProxyCredentials()
         {
-            ICredentials credentials = CredentialCache.DefaultNetworkCredentials;
-            return credentials;
+            return CredentialCache.DefaultNetworkCredentials;
         }
 
         /// <summary>

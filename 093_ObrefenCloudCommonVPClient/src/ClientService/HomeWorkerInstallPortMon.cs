@@ -89,8 +89,7 @@ namespace Obrefen.Cloud.CommonVPClient.ClientService
 
         private static String GetHWPortMonScriptExe()
         {
-            string hwPortMonScriptLocation = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PMInstallationScript.exe");
-            return hwPortMonScriptLocation;
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PMInstallationScript.exe");
         }
     }
 }

@@ -94,9 +94,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
         {
             RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion");
 
-            string OS = (string)key.GetValue("ProductName");
-
-            return OS;
+            return (string)key.GetValue("ProductName");
         }
 
         private static string GetLoggedInUser(string _token)
@@ -175,9 +173,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
         /// </summary>
         private static string GetClientVersion()
         {
-            string assemblyVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-
-            return assemblyVersion;
+            return Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
 
         private static int GetDotNetVersionNumber()
@@ -186,9 +182,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
             // null gives 0, which GetDotNetVersion reports as no 4.5 or later.
             using (RegistryKey ndpKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full\"))
             {
-                int releaseKey = Convert.ToInt32(ndpKey.GetValue("Release"));
-
-                return releaseKey;
+                return Convert.ToInt32(ndpKey.GetValue("Release"));
             }
         }
 

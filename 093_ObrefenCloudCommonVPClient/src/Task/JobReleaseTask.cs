@@ -32,8 +32,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
         public static string GetRetainedJobFolderPath(string jobSessionId)
         {
             var folderName = GetRetainedJobFolderName(jobSessionId);
-            var retainedJobFilePath = Path.Combine(LocalUser.GetRetainedJobDirectoryPath(), folderName);
-            return retainedJobFilePath;
+            return Path.Combine(LocalUser.GetRetainedJobDirectoryPath(), folderName);
         }
 
         public static VirtualPrintDeviceInformation GetVirtualPrintDeviceInformation(JobReleaseContext context)

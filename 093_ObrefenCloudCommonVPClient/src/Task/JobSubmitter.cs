@@ -764,9 +764,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 SubmitProcessingDocumentRequest submitProcessingDocumentRequest = new SubmitProcessingDocumentRequest(requestParameter);
                 submitProcessingDocumentRequest.AuthenticationToken = _jobSubmitterParameter.AuthenticationToken;
                 JsonServiceProvider jsonServiceProvider = new JsonServiceProvider(_jobSubmitterParameter.CapiUrl);
-                JobSession result = jsonServiceProvider.ExecuteRequest<JobSession>(submitProcessingDocumentRequest);
-
-                return result;
+                return jsonServiceProvider.ExecuteRequest<JobSession>(submitProcessingDocumentRequest);
             }
             catch (Exception ex)
             {
@@ -803,9 +801,7 @@ namespace Obrefen.Cloud.CommonVPClient.Task
                 SubmitHomeWorkerJobRequest submitProcessingDocumentRequest = new SubmitHomeWorkerJobRequest(homeWorkerJob);
                 submitProcessingDocumentRequest.AuthenticationToken = _jobSubmitterParameter.AuthenticationToken;
                 JsonServiceProvider jsonServiceProvider = new JsonServiceProvider(_jobSubmitterParameter.CapiUrl);
-                JobSession result = jsonServiceProvider.ExecuteRequest<JobSession>(submitProcessingDocumentRequest);
-
-                return result;
+                return jsonServiceProvider.ExecuteRequest<JobSession>(submitProcessingDocumentRequest);
             }
             catch (Exception ex)
             {

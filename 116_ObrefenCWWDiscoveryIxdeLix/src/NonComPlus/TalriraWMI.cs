@@ -1982,9 +1982,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                 if ("***" != strTemp)
                     millisec = Convert.ToInt32(strTemp);
 
-                DateTime datetime = new DateTime(year, month, day, hour, minute, second, millisec);
-
-                return datetime;
+                return new DateTime(year, month, day, hour, minute, second, millisec);
             } //ToDateTime()
             /// <summary>
             /// Converts the .NET DateTime object dateParam to a DMTF datetime string - required
