@@ -7,9 +7,9 @@ using Xunit;
 
 namespace Config_Utility.Tests
 {
-    public class MendTests
+    public class StringIdAndConnectionStringTests
     {
-        public MendTests()
+        public StringIdAndConnectionStringTests()
         {
             TestHost.Init();
         }
