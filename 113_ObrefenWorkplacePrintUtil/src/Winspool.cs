@@ -265,7 +265,7 @@ namespace Obrefen.Workplace.PrintUtil
         /// </summary>
         public static List<MONITOR_INFO_2> GetMonitors()
         {
-            List<MONITOR_INFO_2> foo=new List<MONITOR_INFO_2>();
+            List<MONITOR_INFO_2> monitors=new List<MONITOR_INFO_2>();
             uint dwNeeded = 0;
             uint dwReturned = 0;
             // The probe with a null buffer must fail to report the needed size; success here is
@@ -291,11 +291,11 @@ namespace Obrefen.Workplace.PrintUtil
                         // buffer and are copied before it is freed.
                         for (int i = 0; i < dwReturned; i++)
                         {
-                            foo.Add((MONITOR_INFO_2)Marshal.PtrToStructure(pTmp, type));
+                            monitors.Add((MONITOR_INFO_2)Marshal.PtrToStructure(pTmp, type));
                             pTmp = IncrementPtr(pTmp, offset);
                         }
 
-                        return foo;
+                        return monitors;
                     }
                 }
                 finally

@@ -89,32 +89,32 @@ namespace Obrefen.Cloud.CommonVPClient.Capi
                 }
             }
 
-            IWebProxy p1 = WebRequest.DefaultWebProxy;
-            IWebProxy p2 = WebRequest.GetSystemWebProxy();
+            IWebProxy defaultProxy = WebRequest.DefaultWebProxy;
+            IWebProxy systemProxy = WebRequest.GetSystemWebProxy();
             // A direct WebProxy resolves to the target URI itself, so it serves as the "no proxy"
             // reference for the host comparisons.
             IWebProxy emptyProxy = new WebProxy();
-            if (p1 != null)
+            if (defaultProxy != null)
             {
-                ClientLogger.Log(string.Format("GetNextProxy-WebRequest.DefaultWebProxy: {0}", p1.GetProxy(uri)), "ServiceProvider", ClientLogLevel.Warning);
+                ClientLogger.Log(string.Format("GetNextProxy-WebRequest.DefaultWebProxy: {0}", defaultProxy.GetProxy(uri)), "ServiceProvider", ClientLogLevel.Warning);
             }
-            if (p2 != null)
+            if (systemProxy != null)
             {
-                ClientLogger.Log(string.Format("GetNextProxy-WebRequest.GetSystemWebProxy: {0}", p2.GetProxy(uri)), "ServiceProvider", ClientLogLevel.Warning);
+                ClientLogger.Log(string.Format("GetNextProxy-WebRequest.GetSystemWebProxy: {0}", systemProxy.GetProxy(uri)), "ServiceProvider", ClientLogLevel.Warning);
             }
-            if (p1 != null && IsDifferent(p1, emptyProxy, uri))
+            if (defaultProxy != null && IsDifferent(defaultProxy, emptyProxy, uri))
             {
-                if ((currentProxy == null) || (currentProxy != null && IsDifferent(p1, currentProxy, uri)))
+                if ((currentProxy == null) || (currentProxy != null && IsDifferent(defaultProxy, currentProxy, uri)))
                 {
-                    result = p1;
+                    result = defaultProxy;
                 }
             }
 
-            if ((result == null) && (p2 != null) && IsDifferent(p2, emptyProxy, uri))
+            if ((result == null) && (systemProxy != null) && IsDifferent(systemProxy, emptyProxy, uri))
             {
-                if ((currentProxy == null) || (currentProxy != null && IsDifferent(p2, currentProxy, uri)))
+                if ((currentProxy == null) || (currentProxy != null && IsDifferent(systemProxy, currentProxy, uri)))
                 {
-                    result = p2;
+                    result = systemProxy;
                 }
             }
 
@@ -157,10 +157,10 @@ namespace Obrefen.Cloud.CommonVPClient.Capi
                 ClientLogger.Log("SetUseDefaultCredential for WebRequest.DefaultWebProxy", "ServiceProvider", ClientLogLevel.Warning);
             }
 
-            IWebProxy pproxy2 = WebRequest.GetSystemWebProxy();
-            if (pproxy2 != null)
+            IWebProxy systemProxy = WebRequest.GetSystemWebProxy();
+            if (systemProxy != null)
             {
-                pproxy2.Credentials = GetProxyCredentials();
+                systemProxy.Credentials = GetProxyCredentials();
                 ClientLogger.Log("SetUseDefaultCredential for  WebRequest.GetSystemWebProxy", "ServiceProvider", ClientLogLevel.Warning);
             }
         }

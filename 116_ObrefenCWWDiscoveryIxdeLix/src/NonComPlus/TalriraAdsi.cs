@@ -99,20 +99,20 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
 
                     // parse for active directory name
                     string ad = parentPath.Replace(",dc=", ".");
-                    bool bFound = false;
-                    bool bFound2 = false;
+                    bool foundInPath = false;
+                    bool foundByDns = false;
                     int pos = ad.IndexOf("/dc=");
 
                     if (-1 != pos)
                     {
                         // Skips the four characters of "/dc=" so pos points at the name itself.
                         pos += 4;
-                        bFound = true;
+                        foundInPath = true;
                     }
 
                     // Falls back to DNS only when the parent path holds no "/dc=" component; the
                     // host name found there wins over any later parse.
-                    if (!bFound)
+                    if (!foundInPath)
                     {
                         try
                         {
@@ -123,7 +123,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                                 // we should find a . 
                                 //Assumptions :DNS server HostName is fully qualified
                                 data.DistinguishedName = hostEntry.HostName;
-                                bFound2 = true;
+                                foundByDns = true;
                             }
                         }
                         catch (ArgumentException)
@@ -159,20 +159,20 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                     }
 
 
-                    if (!bFound)
+                    if (!foundInPath)
                     {
                         pos = ad.IndexOf(mProtocolPrefix.ToLower());
                         if (pos != -1)
                         {
                             pos += 7;
-                            bFound = true;
+                            foundInPath = true;
                         }
 
                     }
 
                     // Builds the name from the entry's own RDN plus the parsed suffix, e.g. name
                     // "corp" and suffix "example" give "corp.example".
-                    if (bFound && !bFound2)
+                    if (foundInPath && !foundByDns)
                     {
                         string xDom = ad.Substring(pos, ad.Length - pos);
                         string name = entry.Name.ToLower();

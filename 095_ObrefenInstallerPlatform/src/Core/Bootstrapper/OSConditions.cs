@@ -147,34 +147,34 @@ namespace Obrefen.Installer.Platform.Core.Bootstrapper
 
         public static bool XI_OS_VER_PRODUCT_TYPE(OSType osType, OSConditionOperator op)
         {
-            uint osType2 = 0;
+            uint machineProductType = 0;
             using (var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
             {
                 // If WMI returns several rows, the last one wins. If it returns none, the value
                 // stays 0 and matches no OSType.
                 foreach (var os in searcher.Get())
                 {
-                    osType2 = (uint)os.GetPropertyValue("ProductType");
+                    machineProductType = (uint)os.GetPropertyValue("ProductType");
                 }
             }
 
-            var osType1 = (int)osType;
+            var requestedProductType = (int)osType;
             // The requested type is logged here, not the value read from WMI.
-            logger.Output("XI_OS_VER_PRODUCT_TYPE - managed: " + osType1.ToString(), type: OutputType.DEBUG);
+            logger.Output("XI_OS_VER_PRODUCT_TYPE - managed: " + requestedProductType.ToString(), type: OutputType.DEBUG);
             switch (op)
             {
                 case OSConditionOperator.VER_EQUAL:
                     // The value from WMI is on the left, so VER_GREATER means the machine's type
                     // is greater than the one asked for.
-                    return osType2 == osType1;
+                    return machineProductType == requestedProductType;
                 case OSConditionOperator.VER_GREATER:
-                    return osType2 > osType1;
+                    return machineProductType > requestedProductType;
                 case OSConditionOperator.VER_GREATER_EQUAL:
-                    return osType2 >= osType1;
+                    return machineProductType >= requestedProductType;
                 case OSConditionOperator.VER_LESS:
-                    return osType2 < osType1;
+                    return machineProductType < requestedProductType;
                 case OSConditionOperator.VER_LESS_EQUAL:
-                    return osType2 <= osType1;
+                    return machineProductType <= requestedProductType;
                 default:
                     throw new Exception("Op not implemented! : " + op.ToString());
             }

@@ -1246,15 +1246,15 @@ namespace Obrefen.Installer.Platform.Core.UI.Installer.InstallProgress
             else if (estimatedRemainingTime != null)
             {
                 // Round to the nearest 5 secs, so that it won't jump around (because of the calculation)
-                long estimatedRemainingTime2 = (long)Math.Round((float)((float)estimatedRemainingTime / REMAINING_ROUND)) * REMAINING_ROUND;
+                long roundedRemainingTime = (long)Math.Round((float)((float)estimatedRemainingTime / REMAINING_ROUND)) * REMAINING_ROUND;
 
                 // The value is rounded to a multiple of 5: 78 s shows as 80 s and 12 s as 10 s.
                 // Anything under 2.5 s rounds to 0 and is raised to 5, so a running install never
                 // shows zero remaining.
-                if (estimatedRemainingTime2 < REMAINING_ROUND)
-                    estimatedRemainingTime2 = REMAINING_ROUND;
+                if (roundedRemainingTime < REMAINING_ROUND)
+                    roundedRemainingTime = REMAINING_ROUND;
 
-                var remainingTimeHMS = GetHoursMinutesSeconds(estimatedRemainingTime2);
+                var remainingTimeHMS = GetHoursMinutesSeconds(roundedRemainingTime);
 
                 remainingTimeValueLabel.Text = new TimeSpan(remainingTimeHMS.Item1, remainingTimeHMS.Item2, remainingTimeHMS.Item3).ToString();
             }
