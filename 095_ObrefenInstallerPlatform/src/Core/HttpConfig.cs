@@ -286,7 +286,7 @@ namespace Obrefen.Installer.Platform.Core
             // Deletion matches on the key alone, so no SDDL is needed and an empty string is sent.
             inputConfigInfo.Param.Sddl = "";
 
-            int retVal = HttpInitialize(new HTTPAPI_VERSION(1, 0), 0x00000002, IntPtr.Zero);
+            int retVal = HttpInitialize(new HTTPAPI_VERSION(1, 0), HTTP_INITIALIZE_CONFIG, IntPtr.Zero);
             if (retVal != 0)
             {
                 logger.OutputError(           string.Format("HttpInitialize failed with error code {0}", retVal));
