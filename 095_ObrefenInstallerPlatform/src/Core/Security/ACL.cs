@@ -180,13 +180,11 @@ namespace Obrefen.Installer.Platform.Core.Security
 
             // Unlike the other readers, a null DACL here is not checked and the loop throws.
             ManagementBaseObject[] DACL = (ManagementBaseObject[])mboSD["DACL"];
-            string t = null;
-            t = trustee;
 
             for (int i = 0; i < DACL.Length; i++)
             {
 
-                if (((ManagementBaseObject)(DACL[i]["Trustee"]))["Name"].ToString().ToLower() == t.ToLower())
+                if (((ManagementBaseObject)(DACL[i]["Trustee"]))["Name"].ToString().ToLower() == trustee.ToLower())
                 {
 
                     string x = DACL[i]["AccessMask"].ToString();
