@@ -206,17 +206,12 @@ namespace Obrefen.Cloud.CommonVPClient.XmlFile
         /// <returns></returns>
         private bool IsEmptyPdlFile()
         {
-            bool isEmptyFile = false;
-
             if (!File.Exists(_pdlFile))
             {
-                isEmptyFile = true;
-                return isEmptyFile;
+                return true;
             }
             FileInfo fileInfo = new FileInfo(_pdlFile);
-            isEmptyFile = (fileInfo.Length <= 0) ? true : false;
-
-            return isEmptyFile;
+            return fileInfo.Length <= 0;
         }
     }
 

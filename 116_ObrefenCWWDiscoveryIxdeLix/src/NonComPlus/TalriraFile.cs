@@ -134,10 +134,8 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
         /// <returns></returns>
         public string FileGetName(string fullFileName)
         {
-            string fileName = "";
             FileInfo fileInfo = new FileInfo(fullFileName);
-            fileName = fileInfo.Name;
-            return fileName;
+            return fileInfo.Name;
         }
 
         /// <summary>
@@ -147,10 +145,8 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
         /// <returns></returns>
         public string FileGetPath(string fullFileName)
         {
-            string directoryName = "";
             FileInfo fileInfo = new FileInfo(fullFileName);
-            directoryName = fileInfo.DirectoryName;
-            return directoryName;
+            return fileInfo.DirectoryName;
         }
 
         /// <summary>
