@@ -569,20 +569,20 @@ namespace Obrefen.Parsers.Content
 
 		private int GetIntAttribute(XmlNode node, string attributeName)
 		{
-			XmlAttribute ga = null;
+			XmlAttribute attribute = null;
 			if ((node != null) && (node.Attributes != null) && (node.Attributes.Count > 0))
 			{
-				ga = node.Attributes[attributeName];
+				attribute = node.Attributes[attributeName];
 			}
-			string gas = ga == null ? string.Empty : ga.Value;
+			string attributeText = attribute == null ? string.Empty : attribute.Value;
 
-			int gai;
-			if (!int.TryParse(gas, out gai))
+			int attributeValue;
+			if (!int.TryParse(attributeText, out attributeValue))
 			{
-				gai = -1;
+				attributeValue = -1;
 			}
 
-			return gai;
+			return attributeValue;
 		}
 
 		private string StripNonValidXMLCharacters(string s)

@@ -169,30 +169,30 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                 UInt32 prefmaxlen = ALL_SERVERS;
                 UInt32 entriesread = 0;
                 UInt32 totalentries = 0;
-                UInt32 status_one = NetServerEnum(IntPtr.Zero, level, ref ptr, prefmaxlen,
+                UInt32 enumStatus = NetServerEnum(IntPtr.Zero, level, ref ptr, prefmaxlen,
                   ref entriesread, ref totalentries, serverType, domainName, IntPtr.Zero);
 
                 // Win32 codes: 6118 is the server list being unavailable, 53 is network path not
                 // found, 1326 is logon failure. Other non-zero codes are only logged and status
                 // stays UNKNOWN.
-                if (status_one == 6118)
+                if (enumStatus == 6118)
                 {
                     m_log.Log("The list of servers for " + domainName + " is not currently available");
                     status = IxdeLix.TalriraNetAPI.DOMSTATUSCODE.CURRENTLY_UNAVAILABLE;
                 }
-                else if (status_one == 53)
+                else if (enumStatus == 53)
                 {
                     m_log.Log("The network path was not found for " + domainName);
                     status = IxdeLix.TalriraNetAPI.DOMSTATUSCODE.NETWORK_PATH_NOT_FOUND;
                 }
-                else if (status_one == 1326)
+                else if (enumStatus == 1326)
                 {
                     m_log.Log("Logon failure: unknown user name or bad password for " + domainName);
                     status = IxdeLix.TalriraNetAPI.DOMSTATUSCODE.LOGON_FAILURE;
                 }
-                else if (status_one != 0)
+                else if (enumStatus != 0)
                 {
-                    m_log.Log("Win32API.NetServerEnum Error code=" + status_one.ToString());
+                    m_log.Log("Win32API.NetServerEnum Error code=" + enumStatus.ToString());
                 }
 
                 // No resume handle is used, so a partial result is treated as failure; the catch
@@ -208,9 +208,9 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                 {
                     // Entry i lies at base + i * SizeOf(SERVER_INFO_101); e.g. with a 24-byte
                     // struct, entry 2 starts 48 bytes in.
-                    long itemp = ptr.ToInt64() + Marshal.SizeOf(default(TalriraNetAPI.SERVER_INFO_101)) * (Int64)i;
+                    long entryAddress = ptr.ToInt64() + Marshal.SizeOf(default(TalriraNetAPI.SERVER_INFO_101)) * (Int64)i;
 
-                    TalriraNetAPI.SERVER_INFO_101 si101 = (TalriraNetAPI.SERVER_INFO_101)Marshal.PtrToStructure(new IntPtr(itemp), typeof(TalriraNetAPI.SERVER_INFO_101));
+                    TalriraNetAPI.SERVER_INFO_101 si101 = (TalriraNetAPI.SERVER_INFO_101)Marshal.PtrToStructure(new IntPtr(entryAddress), typeof(TalriraNetAPI.SERVER_INFO_101));
                     sta[i] = new IxdeLix.TalriraNetAPI.ManagedServerInfo101();
                     InitStruct(out sta[i]);
                     sta[i].dwPlatformID = si101.dwPlatformID;
@@ -221,7 +221,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                     sta[i].comment = Marshal.PtrToStringAuto(si101.lpszComment);
                 }
                 // A known failure code set earlier is kept; only an unset status after success becomes OK.
-                if (status == IxdeLix.TalriraNetAPI.DOMSTATUSCODE.UNKNOWN && status_one == NERR_Success)
+                if (status == IxdeLix.TalriraNetAPI.DOMSTATUSCODE.UNKNOWN && enumStatus == NERR_Success)
                 {
                     status = IxdeLix.TalriraNetAPI.DOMSTATUSCODE.OK;
                 }

@@ -1706,12 +1706,12 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                         // "d:\spool" becomes "D:". A path shorter than two characters makes
                         // Substring throw ArgumentOutOfRangeException, which the ArgumentException
                         // catch logs, leaving spooler free space at -1.
-                        string slectedDev = spoolerDir.Substring(0, 2).ToUpper(); // 061707 
+                        string spoolerDrive = spoolerDir.Substring(0, 2).ToUpper(); // 061707 
                         // Backslashes and single quotes are escaped before the value is placed
                         // inside the quoted WQL string literal.
-                        slectedDev = slectedDev.Replace("\\", "\\\\").Replace("'", "\\'");
+                        spoolerDrive = spoolerDrive.Replace("\\", "\\\\").Replace("'", "\\'");
                         woq.QueryString = "Select FreeSpace from Win32_LogicalDisk where DriveType=3"
-                            + " and DeviceID='" + slectedDev + "'";
+                            + " and DeviceID='" + spoolerDrive + "'";
                         searcher =
                             new ManagementObjectSearcher(scope, woq, null);
 
