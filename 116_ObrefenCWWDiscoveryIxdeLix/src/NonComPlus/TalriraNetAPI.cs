@@ -190,7 +190,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                     m_log.Log("Logon failure: unknown user name or bad password for " + domainName);
                     status = IxdeLix.TalriraNetAPI.DOMSTATUSCODE.LOGON_FAILURE;
                 }
-                else if (enumStatus != 0)
+                else if (enumStatus != NERR_Success)
                 {
                     m_log.Log("Win32API.NetServerEnum Error code=" + enumStatus.ToString());
                 }
