@@ -187,16 +187,16 @@ namespace Obrefen.Installer.Platform.Core.Security
                 if (((ManagementBaseObject)(DACL[i]["Trustee"]))["Name"].ToString().ToLower() == trustee.ToLower())
                 {
 
-                    string x = DACL[i]["AccessMask"].ToString();
-                    string y = DACL[i]["AceFlags"].ToString();
-                    string z = DACL[i]["AceType"].ToString();
+                    string accessMask = DACL[i]["AccessMask"].ToString();
+                    string aceFlags = DACL[i]["AceFlags"].ToString();
+                    string aceType = DACL[i]["AceType"].ToString();
 
-                    AceFlags itest = AceFlags.ContainerInheritAce | AceFlags.ObjectInheritAce;
+                    AceFlags expectedAceFlags = AceFlags.ContainerInheritAce | AceFlags.ObjectInheritAce;
                     // The enum name string "ObjectInheritAce, ContainerInheritAce" is what gets
                     // compared against the WMI value's ToString.
-                    string tests = itest.ToString();
+                    string expectedAceFlagsText = expectedAceFlags.ToString();
 
-                    if ((DACL[i]["AceFlags"].ToString() == tests) && (DACL[i]["AceType"].ToString() == ((int)type).ToString()) && (DACL[i]["AccessMask"].ToString() == flags.ToString()))
+                    if ((DACL[i]["AceFlags"].ToString() == expectedAceFlagsText) && (DACL[i]["AceType"].ToString() == ((int)type).ToString()) && (DACL[i]["AccessMask"].ToString() == flags.ToString()))
                         return true;
 
                 }
