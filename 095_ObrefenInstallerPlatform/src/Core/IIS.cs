@@ -888,14 +888,14 @@ namespace Obrefen.Installer.Platform.Core
                             {
                                 logger.Output("Found existing virtual directory: " + childDirectory.Name);
 
-                                object v =  childDirectory.Properties["Path"][0];
+                                object pathValue =  childDirectory.Properties["Path"][0];
                                 // A directory with no Path value is skipped, and the loop looks
                                 // for another entry with the same name.
-                                if (v == null) continue;
+                                if (pathValue == null) continue;
                                 // Both sides are normalised and lose any trailing backslash before
                                 // the case-insensitive compare. This way "C:\a\" and "c:\A" count
                                 // as the same path.
-                                string old = Path.GetFullPath(v.ToString()).TrimEnd('\\');
+                                string old = Path.GetFullPath(pathValue.ToString()).TrimEnd('\\');
                                 string newPath = Path.GetFullPath(pvPathToMapTo).TrimEnd('\\');
                                 if (String.Compare(old, newPath, true) == 0)
                                 {

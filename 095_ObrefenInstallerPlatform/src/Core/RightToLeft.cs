@@ -113,10 +113,10 @@ namespace Obrefen.Installer.Platform.Core
                 }
                 else if (formControl is TextBox)
                 {
-                    TextBox l = (formControl as TextBox);
-                    if (l != null)
+                    TextBox tb = (formControl as TextBox);
+                    if (tb != null)
                     {
-                        l.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+                        tb.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
                     }
 
                 }

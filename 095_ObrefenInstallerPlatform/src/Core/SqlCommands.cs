@@ -267,9 +267,9 @@ namespace Obrefen.Installer.Platform.Core
 						{
 							// The cast assumes name is never DBNull, which holds for
 							// sys.databases.
-							string s = (string)reader["name"];
-							Logging.Output("Adding database: " + s);
-							result.Add(s);
+							string databaseName = (string)reader["name"];
+							Logging.Output("Adding database: " + databaseName);
+							result.Add(databaseName);
 						}
 					}
 				}

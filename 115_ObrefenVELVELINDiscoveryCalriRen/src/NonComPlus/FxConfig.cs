@@ -144,12 +144,12 @@ namespace Obrefen.VELVELIN.Discovery.CalriRen.NonComPlus {
 					LogOK = false;
 					return;
 				}
-				String s = null;
-				while ((s = GetFileContentLineByLine(sr, MAX_FILELINECHARCOUNT)) != null) {
-					if (s.IndexOf("OK") == -1) {
+				String line = null;
+				while ((line = GetFileContentLineByLine(sr, MAX_FILELINECHARCOUNT)) != null) {
+					if (line.IndexOf("OK") == -1) {
 						LogOK = false;
 					}
-					Sb.AppendLine(s);
+					Sb.AppendLine(line);
 				}
 				sr.Close();
 			}
