@@ -180,7 +180,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
         }//GetListofProgramsInstalled
 
         /// <summary>
-        /// 090507 WmiConnect
+        /// WmiConnect
         /// Connect to the Wmi interface
         ///  Since this method does not catch the exceptions, it is the responsibility
         /// of the caller to catch those exceptions.
@@ -459,7 +459,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                             }//if name starts with Obrefen
                         }//foreach (ManagementObject mgmtObj in searcher.Get())
 
-                        // 129605 Sort the list of app.
+                        // Sort the list of app.
                         XdmAppComparer comparer = new XdmAppComparer();
                         // The sort runs only after all rows are read. A failure partway through
                         // leaves the list unsorted.
@@ -531,7 +531,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
 
 
         /// <summary>
-        /// 061909 GetDetailData
+        /// GetDetailData
         /// Retrieve device information trough WMI interface.
         /// </summary>
         /// <param name="computerNames"> computer host name</param> 
@@ -584,7 +584,6 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                             wmiData[j].detailFetchTime = System.DateTime.Now;
 
 
-                            // 061909
                             // win32_networkadaptor information
                             CWin32_NetworkAdapter wmiNetworkAdapter =
                                 new CWin32_NetworkAdapter(wqlQuery, scope);
@@ -672,7 +671,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
         }// GetDetailData(...)
 
         /// <summary>
-        /// 100509 Connect
+        /// Connect
         /// This virtual method can be overridden by derived classes 
         /// to perform additional tasks. See TalriraFleetDiscovererWMIwrapper's Connect
         /// for detail.
@@ -1666,7 +1665,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
 
         class CWin32_LogicalDisk
         {   
-            private int m_spoolerFree = -1; // 061707 in MB
+            private int m_spoolerFree = -1; // in MB
             private ArrayList m_Size = new ArrayList();
             private ArrayList m_FreeSpace = new ArrayList();
             private TalriraEventLog m_log = new TalriraEventLog();
@@ -1706,7 +1705,7 @@ namespace Obrefen.CWW.Discovery.IxdeLix.NonComPlus
                         // "d:\spool" becomes "D:". A path shorter than two characters makes
                         // Substring throw ArgumentOutOfRangeException, which the ArgumentException
                         // catch logs, leaving spooler free space at -1.
-                        string spoolerDrive = spoolerDir.Substring(0, 2).ToUpper(); // 061707 
+                        string spoolerDrive = spoolerDir.Substring(0, 2).ToUpper();
                         // Backslashes and single quotes are escaped before the value is placed
                         // inside the quoted WQL string literal.
                         spoolerDrive = spoolerDrive.Replace("\\", "\\\\").Replace("'", "\\'");
