@@ -1,6 +1,6 @@
 // The generated members part of IPNetworkBase that was not among the files: the backing fields the
 // other parts read and write, and the IIPNetworkBase properties no part declares, in the same
-// generated form as the properties of IPNetworkBase.2.cs.
+// generated form as the properties of IPNetworkBase.WirelessAndLoadFromDB.cs.
 namespace Obrefen.CWW.CWWLib.ConfigurationSet.Protocol
 {
     public partial class IPNetworkBase
