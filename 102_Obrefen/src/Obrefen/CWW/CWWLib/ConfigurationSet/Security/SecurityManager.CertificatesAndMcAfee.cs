@@ -9,7 +9,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.Security
     public partial class SecurityManager
     {
         private static IConfigSetDCFeatures m_configSetDCFeatures = null;
-        /// <summary>The scoring lookup the disable-service checks share; SecurityManager.3 creates it on first use.</summary>
+        /// <summary>The scoring lookup the disable-service checks share; SecurityManager.DisableServices creates it on first use.</summary>
         private static IConfigSetDCFeatures ConfigSetDCFeatures
         {
             get { return m_configSetDCFeatures; }
