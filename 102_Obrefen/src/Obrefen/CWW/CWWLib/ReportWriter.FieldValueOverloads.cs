@@ -1,5 +1,5 @@
 // The two shorter forms of ReportWriter.getFieldValue its callers use (not among the files): by column name from a
-// row, and from a field value alone. Both go to the full form in ReportWriter.11, which formats by field name.
+// row, and from a field value alone. Both go to the full form in ReportWriter.GetFieldValue, which formats by field name.
 using System;
 using System.Data;
 

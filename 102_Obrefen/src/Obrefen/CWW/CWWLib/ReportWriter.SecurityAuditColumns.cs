@@ -1,5 +1,5 @@
 // ReportWriter's custom formatters of the security-audit columns OpenTcpPorts, OpenUdpPorts and TrapSubscribers
-// (registered in ReportWriter.Init, not among the files), written from their callers in ReportWriter.3: the
+// (registered in ReportWriter.Init, not among the files), written from their callers in ReportWriter.CsvXmlHtmlRows: the
 // row's PrimKey is the discovery record whose open ports and trap subscribers are listed; each formatter writes
 // the whole field in the report's format (CSV with its own trailing comma, an XML element line, an HTML cell).
 using System;
