@@ -136,13 +136,13 @@ namespace Obrefen.CWW
             List<IpxListEntry> list = new List<IpxListEntry>();
 
             // hidSelCurrentIPXAddressesValues was filled from selCurrentIPXAddresses in Javascript
-            string str1 = hidSelCurrentIPXAddressesValues.Value;
+            string addressValues = hidSelCurrentIPXAddressesValues.Value;
 
-            if (str1.Length != 0)
+            if (addressValues.Length != 0)
             {
                 // Entries are comma-separated, so a comma inside an entry would split it into two.
-                string[] arr1 = str1.Split(',');
-                for (int i = 0; i < arr1.Length; i++)
+                string[] entries = addressValues.Split(',');
+                for (int i = 0; i < entries.Length; i++)
                 {
                     // The -1 passed here is also the value Setup_Page tests against iHopcnt.
                     IpxListEntry ipx = new IpxListEntry(null, null, null, null, -1);
@@ -152,16 +152,16 @@ namespace Obrefen.CWW
                     // example, "0000ABCD:00001B2C3D4E" splits into "0000ABCD" and "00001B2C3D4E".
                     // An entry shorter than 21 characters with a colon, or shorter than 8
                     // characters without one, throws ArgumentOutOfRangeException.
-                    if (arr1[i].IndexOf(":") >= 0)
+                    if (entries[i].IndexOf(":") >= 0)
                     {
-                        ipx.ipxExternal = arr1[i].Substring(0, 8);
-                        ipx.ipxAddress = arr1[i].Substring(9, 12);
+                        ipx.ipxExternal = entries[i].Substring(0, 8);
+                        ipx.ipxAddress = entries[i].Substring(9, 12);
                     }
                     else
                     {
                         // With no colon, only the first 8 characters are kept. Anything after
                         // them, such as a hop-count suffix, is dropped.
-                        ipx.ipxExternal = arr1[i].Substring(0, 8); 
+                        ipx.ipxExternal = entries[i].Substring(0, 8); 
                     }
                     list.Add(ipx);
                 }
@@ -176,21 +176,21 @@ namespace Obrefen.CWW
         private void RefillCurrentIPXAddressesList()
         {
             // The texts and values hidden fields must hold the same number of comma-separated
-            // entries. If the texts field has fewer, arr2[i] throws IndexOutOfRangeException.
+            // entries. If the texts field has fewer, texts[i] throws IndexOutOfRangeException.
             selCurrentIPXAddresses.Items.Clear();
 
             // These two lists are in sync, refill all networks from these
-            string str1 = hidSelCurrentIPXAddressesValues.Value;
-            string str2 = hidSelCurrentIPXAddressesTexts.Value;
-            if (str1.Length != 0)
+            string addressValues = hidSelCurrentIPXAddressesValues.Value;
+            string addressTexts = hidSelCurrentIPXAddressesTexts.Value;
+            if (addressValues.Length != 0)
             {
-                string[] arr1 = str1.Split(',');
-                string[] arr2 = str2.Split(',');
-                for (int i = 0; i < arr1.Length; i++)
+                string[] values = addressValues.Split(',');
+                string[] texts = addressTexts.Split(',');
+                for (int i = 0; i < values.Length; i++)
                 {
                     // Each item's display text comes from the texts field and its value from the
                     // values field, at the same index.
-                    selCurrentIPXAddresses.Items.Add(new ListItem(arr2[i], arr1[i]));
+                    selCurrentIPXAddresses.Items.Add(new ListItem(texts[i], values[i]));
                 }
             }
         }
@@ -345,15 +345,15 @@ namespace Obrefen.CWW
 
             if (!IsPostBack)
             {
-                String str1 = LangObject.getString(LangID, "SDE_LIST_POPULATED_BY");
+                String populatedByText = LangObject.getString(LangID, "SDE_LIST_POPULATED_BY");
 
-                String str2 = LangObject.getString(LangID, "SDE_IPX_NETWORK_SCAN");
+                String networkScanText = LangObject.getString(LangID, "SDE_IPX_NETWORK_SCAN");
                 // The first sentence is HTML-escaped after the substitution. The appended second
                 // sentence is added without escaping.
-                choose_literal.Text = SecurityCommon.Escape(str1.Replace("%s", str2));
+                choose_literal.Text = SecurityCommon.Escape(populatedByText.Replace("%s", networkScanText));
 
                 choose_literal.Text += "  " + LangObject.getString(LangID, "SDE_CREATE_CONFIGURE_PCTMETHOD").
-                        Replace("%s", str2);
+                        Replace("%s", networkScanText);
                 // The lists and defaults are built only on first load. On postbacks, state comes
                 // from view state and the hidden fields.
                 Setup_Page();

@@ -125,19 +125,19 @@ namespace Obrefen.CWW
             List<IpxListEntry> list = new List<IpxListEntry>();
 
             // hidSelCurrentIPXServersValues was filled from selCurrentIPXServers in Javascript
-            string str1 = hidSelCurrentIPXServersValues.Value;
+            string serverValues = hidSelCurrentIPXServersValues.Value;
 
-            if (str1.Length != 0)
+            if (serverValues.Length != 0)
             {
-                string[] arr1 = str1.Split(',');
-                for (int i = 0; i < arr1.Length; i++)
+                string[] entries = serverValues.Split(',');
+                for (int i = 0; i < entries.Length; i++)
                 {
                     IpxListEntry ipx = new IpxListEntry(null, null, null, null, -1);
                     // Only the text before the first space is kept. For example, "PRNSRV1 3 hops"
                     // becomes "PRNSRV1", which drops the hop count that the available-list items
                     // carry.
-                    string[] arr2 = arr1[i].Split(' ');
-                    ipx.ipxSrvName = arr2[0];
+                    string[] nameAndHops = entries[i].Split(' ');
+                    ipx.ipxSrvName = nameAndHops[0];
                     list.Add(ipx);
                 }
             }
@@ -154,16 +154,16 @@ namespace Obrefen.CWW
             selCurrentIPXServers.Items.Clear();
 
             // These two lists are in sync, refill all networks from these
-            string str1 = hidSelCurrentIPXServersValues.Value;
-            string str2 = hidSelCurrentIPXServersTexts.Value;
+            string serverValues = hidSelCurrentIPXServersValues.Value;
+            string serverTexts = hidSelCurrentIPXServersTexts.Value;
 
-            if (str1.Length != 0)
+            if (serverValues.Length != 0)
             {
-                string[] arr1 = str1.Split(',');
-                string[] arr2 = str2.Split(',');
-                for (int i = 0; i < arr1.Length; i++)
+                string[] values = serverValues.Split(',');
+                string[] texts = serverTexts.Split(',');
+                for (int i = 0; i < values.Length; i++)
                 {
-                    selCurrentIPXServers.Items.Add(new ListItem(arr2[i], arr1[i]));
+                    selCurrentIPXServers.Items.Add(new ListItem(texts[i], values[i]));
                 }
             }
         }
@@ -280,14 +280,14 @@ namespace Obrefen.CWW
 
             if (!IsPostBack)
             {
-                String str1 = LangObject.getString(LangID, "SDE_LIST_POPULATED_BY");
-                String str2 = LangObject.getString(LangID, "SDE_IPX_NETWORK_SCAN");
+                String populatedByText = LangObject.getString(LangID, "SDE_LIST_POPULATED_BY");
+                String networkScanText = LangObject.getString(LangID, "SDE_IPX_NETWORK_SCAN");
                 // Unlike the text set in ipxAddressConfig, this text is not escaped before it goes
                 // into the literal.
-                choose_literal.Text = str1.Replace("%s", str2);
+                choose_literal.Text = populatedByText.Replace("%s", networkScanText);
 
                 choose_literal.Text += "  " + LangObject.getString(LangID, "SDE_CREATE_CONFIGURE_PCTMETHOD").
-                        Replace("%s", str2);
+                        Replace("%s", networkScanText);
                 // This runs only on first load. Postbacks rely on view state and the hidden
                 // fields.
                 Setup_Page();
