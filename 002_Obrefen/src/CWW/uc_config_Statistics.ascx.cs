@@ -243,17 +243,17 @@ namespace Obrefen.CWW
 
             disableUIElements(false); //Need to reenable the pk_schedule_interval and class_selectedDate controls to read their values. Attempts to read their values have -1 (???) as the selected value.
  
-            int num; int num2; int num3; int num4; int num5; int num6; int num7;
+            int parsedInterval; int parsedUnits; int parsedYear; int parsedMonth; int parsedDay; int parsedHour; int parsedMinute;
             // Every hidden value must pass the request-data check before any of them is parsed. If
             // a single one fails, the fields keep their previous values and the DateTime
             // constructor is never reached with that input.
-            if(MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num, hidPollInterval1.Value) &&
-                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num2, hidPollIntervalUnits1.Value) &&
-                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num3, hidNextDateYear1.Value) &&
-                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num4, hidNextDateMonth1.Value) &&
-                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num5, hidNextDateDay1.Value) &&
-                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num6, hidNextTimeHour1.Value) &&
-                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num7, hidNextTimeMinute1.Value))
+            if(MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedInterval, hidPollInterval1.Value) &&
+                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedUnits, hidPollIntervalUnits1.Value) &&
+                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedYear, hidNextDateYear1.Value) &&
+                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedMonth, hidNextDateMonth1.Value) &&
+                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedDay, hidNextDateDay1.Value) &&
+                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedHour, hidNextTimeHour1.Value) &&
+                MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedMinute, hidNextTimeMinute1.Value))
             {
                 m_pollInterval = Convert.ToInt32(hidPollInterval1.Value); //These values will be reset to the entered data in a moment. Get this data first.
                 m_pollIntervalType = (IntervalEnum)Convert.ToInt32(hidPollIntervalUnits1.Value);
@@ -447,14 +447,14 @@ namespace Obrefen.CWW
             {
                 disableUIElements(false); //Need to reenable the pk_schedule_interval and class_selectedDate controls to read their values. Attempts to read their values have -1 (???) as the selected value.
 
-                int num; int num2; int num3; int num4; int num5; int num6; int num7;
-                if(MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num, hidPollInterval1.Value) &&
-                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num2, hidPollIntervalUnits1.Value) &&
-                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num3, hidNextDateYear1.Value) &&
-                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num4, hidNextDateMonth1.Value) &&
-                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num5, hidNextDateDay1.Value) &&
-                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num6, hidNextTimeHour1.Value) &&
-                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out num7, hidNextTimeMinute1.Value))
+                int parsedInterval; int parsedUnits; int parsedYear; int parsedMonth; int parsedDay; int parsedHour; int parsedMinute;
+                if(MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedInterval, hidPollInterval1.Value) &&
+                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedUnits, hidPollIntervalUnits1.Value) &&
+                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedYear, hidNextDateYear1.Value) &&
+                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedMonth, hidNextDateMonth1.Value) &&
+                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedDay, hidNextDateDay1.Value) &&
+                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedHour, hidNextTimeHour1.Value) &&
+                    MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out parsedMinute, hidNextTimeMinute1.Value))
                 {
                     m_pollInterval = Convert.ToInt32(hidPollInterval1.Value); //These values will be reset to the entered data in a moment. Get this data first.
                     m_pollIntervalType = (IntervalEnum)Convert.ToInt32(hidPollIntervalUnits1.Value);
