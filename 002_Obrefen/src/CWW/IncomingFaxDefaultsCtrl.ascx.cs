@@ -226,8 +226,7 @@ namespace Obrefen.CWW
 
 		public override bool HasErrors()
 		{
-			bool hasErrors = base.HasErrors();
-			return hasErrors;
+			return base.HasErrors();
 		}
 
 		#endregion --------------------ERROR_HANDLING-------------------------

@@ -1436,8 +1436,7 @@ namespace Obrefen.CWW
         private int GetTopParent(int groupId)
         {
             GroupDB objGroupDB = new GroupDB(GS.Dsn);
-            int iTopmostParentId = objGroupDB.GetGroupTopmostParent(groupId);
-            return iTopmostParentId;
+            return objGroupDB.GetGroupTopmostParent(groupId);
         }
 
         /// <summary>

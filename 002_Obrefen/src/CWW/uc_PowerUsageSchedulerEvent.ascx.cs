@@ -737,8 +737,7 @@ namespace Obrefen.CWW
             // Rounds up to the start of the next hour: at 14:37 this gives 15:00 on the same day,
             // and at 23:20 it gives 00:00 the next day.
             DateTime dt = DateTime.Now + new TimeSpan(1, 0, 0);
-            DateTime newDateTime = new DateTime(dt.Year, dt.Month, dt.Day, dt.Hour, 0, 0);
-            return newDateTime;
+            return new DateTime(dt.Year, dt.Month, dt.Day, dt.Hour, 0, 0);
         }
 
         public void UpdateSchedulerEventFromUI(ref SchedulerEvent sched)

@@ -71,8 +71,7 @@ namespace Obrefen.CWW
         private int InstallationStatus(int Fid)
         {
             var fipDB = new CWWLib.FeatureInstallationPrintersDB(GS.Dsn);
-            int status = fipDB.getCompletedPrinters(Fid);
-            return status;
+            return fipDB.getCompletedPrinters(Fid);
         }
 
         /// <summary>

@@ -241,8 +241,7 @@ namespace Obrefen.VELVELIN
         protected string postStatusAfterBinder(object container, string key)
         {
             // The column value fills the placeholder in the localized format string.
-            string str = string.Format(getString("SDE_STATUS_10_MINUTES"), DataBinder.Eval(container, key));
-            return str;
+            return string.Format(getString("SDE_STATUS_10_MINUTES"), DataBinder.Eval(container, key));
         }
 
         protected string ipAddressBinder(object container, string key)
@@ -264,8 +263,7 @@ namespace Obrefen.VELVELIN
 
         protected string translateBinder(string enumer)
         {
-            string str = LangObject.getString(LangID, enumer);
-            return str;
+            return LangObject.getString(LangID, enumer);
         }
 
         protected bool activityBinder(object container, string key)
