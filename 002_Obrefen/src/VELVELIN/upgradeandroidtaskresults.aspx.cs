@@ -107,135 +107,135 @@ namespace Obrefen.VELVELIN
 
         protected string operationStatusBinder(object container, string key)
         {
-            string str = string.Empty;
+            string statusText = string.Empty;
             // Status values not listed below leave the text empty.
-            var typeEnum = (FirmwareUpgradeEnums.PrinterUpgradeStatus)DataBinder.Eval(container, key);
-            switch (typeEnum)
+            var status = (FirmwareUpgradeEnums.PrinterUpgradeStatus)DataBinder.Eval(container, key);
+            switch (status)
             {
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_PENDING:
-                    str = LangObject.getString(LangID, "SDE_PENDING");
+                    statusText = LangObject.getString(LangID, "SDE_PENDING");
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_SENDING:
-                    str = LangObject.getString(LangID, "SDE_SENDING2");
+                    statusText = LangObject.getString(LangID, "SDE_SENDING2");
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_VERIFYING:
-                    str = LangObject.getString(LangID, "SDE_VERIFYING");
+                    statusText = LangObject.getString(LangID, "SDE_VERIFYING");
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_STOPPED:
-                    str = LangObject.getString(LangID, "SDE_STOPPED2");
+                    statusText = LangObject.getString(LangID, "SDE_STOPPED2");
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_WARNING:
-                    str = LangObject.getString(LangID, "SDE_WARNING");
+                    statusText = LangObject.getString(LangID, "SDE_WARNING");
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_PASS:
-                    str = LangObject.getString(LangID, "SDE_PASSED");
+                    statusText = LangObject.getString(LangID, "SDE_PASSED");
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_FAIL:
-                    str = LangObject.getString(LangID, "SDE_FAILED");
+                    statusText = LangObject.getString(LangID, "SDE_FAILED");
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_ABORTED:
-                    str = LangObject.getString(LangID, "SDE_ABORTED");
+                    statusText = LangObject.getString(LangID, "SDE_ABORTED");
                     break;
             }
 
-            return str;
+            return statusText;
         }
 
         protected string preStatusBinder(object container, string key)
         {
-            string str = LangObject.getString(LangID, "SDE_DASH");
-            object sindatta = DataBinder.Eval(container, key);
+            string statusText = LangObject.getString(LangID, "SDE_DASH");
+            object boundValue = DataBinder.Eval(container, key);
             // Empty database values, such as a null column, keep the dash. Unlisted values also
             // keep the dash.
-            if ((sindatta.ToString() != null) && (sindatta.ToString().Length != 0) && (sindatta.ToString() != ""))
+            if ((boundValue.ToString() != null) && (boundValue.ToString().Length != 0) && (boundValue.ToString() != ""))
             {
-                var preStatus = (FirmwareUpgradeEnums.PrinterUpgradePreStatus)sindatta;
+                var preStatus = (FirmwareUpgradeEnums.PrinterUpgradePreStatus)boundValue;
                 switch (preStatus)
                 {
                     case FirmwareUpgradeEnums.PrinterUpgradePreStatus.PRE_STATUS_FAILED:
-                        str = LangObject.getString(LangID, "SDE_FAILED");
-                        str = $"{str} ({LangObject.getString(LangID, "SDE_COMMUNICATION_ERROR")})";
+                        statusText = LangObject.getString(LangID, "SDE_FAILED");
+                        statusText = $"{statusText} ({LangObject.getString(LangID, "SDE_COMMUNICATION_ERROR")})";
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradePreStatus.PRE_STATUS_PENDING:
-                        str = LangObject.getString(LangID, "SDE_PENDING");
+                        statusText = LangObject.getString(LangID, "SDE_PENDING");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradePreStatus.PRE_STATUS_PASS:
-                        str = LangObject.getString(LangID, "SDE_READY");
+                        statusText = LangObject.getString(LangID, "SDE_READY");
                         break;
                 }
             }
 
-            return str;
+            return statusText;
         }
 
         protected string sendStatusBinder(object container, string key)
         {
-            string str = LangObject.getString(LangID, "SDE_DASH");
-            object sindatta = DataBinder.Eval(container, key);
-            if ((sindatta.ToString() != null) && (sindatta.ToString().Length != 0) && (sindatta.ToString() != ""))
+            string statusText = LangObject.getString(LangID, "SDE_DASH");
+            object boundValue = DataBinder.Eval(container, key);
+            if ((boundValue.ToString() != null) && (boundValue.ToString().Length != 0) && (boundValue.ToString() != ""))
             {
-                var typeEnum = (FirmwareUpgradeEnums.PrinterUpgradeSendStatus)sindatta;
-                switch (typeEnum)
+                var sendStatus = (FirmwareUpgradeEnums.PrinterUpgradeSendStatus)boundValue;
+                switch (sendStatus)
                 {
                     case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SEND_STATUS_COMMUNICATION_ERROR:
-                        str = LangObject.getString(LangID, "SDE_COMMUNICATION_ERROR");
+                        statusText = LangObject.getString(LangID, "SDE_COMMUNICATION_ERROR");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SEND_STATUS_PENDING:
-                        str = LangObject.getString(LangID, "SDE_PENDING");
+                        statusText = LangObject.getString(LangID, "SDE_PENDING");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SEND_STATUS_COMPLETED:
-                        str = LangObject.getString(LangID, "SDE_COMPLETED");
+                        statusText = LangObject.getString(LangID, "SDE_COMPLETED");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SEND_STATUS_ERROR_READING_FILE:
-                        str = LangObject.getString(LangID, "SDE_FILE_IO_ERROR2");
+                        statusText = LangObject.getString(LangID, "SDE_FILE_IO_ERROR2");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SEND_STATUS_ERROR_SENDING_FILE:
                         // The leading <br> puts this longer message on its own line in the
                         // rendered HTML.
-                        str = "<br>" + LangObject.getString(LangID, "SDE_CANNOT_COMMUNICATE_PRINTER1");
-                        str += LangObject.getString(LangID, "SDE_SERVERS_EVENT_LOG");
+                        statusText = "<br>" + LangObject.getString(LangID, "SDE_CANNOT_COMMUNICATE_PRINTER1");
+                        statusText += LangObject.getString(LangID, "SDE_SERVERS_EVENT_LOG");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SEND_STATUS_FILE_TRANSFER_DENIED:
-                        str = LangObject.getString(LangID, "SDE_LOGIN_FAILED");
+                        statusText = LangObject.getString(LangID, "SDE_LOGIN_FAILED");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SEND_STATUS_TRANSFER_REFUSED:
-                        str = LangObject.getString(LangID, "SDE_REFUSED");
+                        statusText = LangObject.getString(LangID, "SDE_REFUSED");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SEND_STATUS_SENDING:
-                        str = LangObject.getString(LangID, "SDE_SENDING2");
+                        statusText = LangObject.getString(LangID, "SDE_SENDING2");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradeSendStatus.SEND_STATUS_SOCKET_CONNECTION_ERROR:
-                        str = LangObject.getString(LangID, "SDE_SOCKET_CONNECTION_ERROR");
+                        statusText = LangObject.getString(LangID, "SDE_SOCKET_CONNECTION_ERROR");
                         break;
                 }
             }
 
-            return str;
+            return statusText;
         }
 
         protected string postStatusBinder(object container, string key)
         {
-            string str = LangObject.getString(LangID, "SDE_DASH");
-            object sindatta = DataBinder.Eval(container, key);
-            if ((sindatta.ToString() != null) && (sindatta.ToString().Length != 0) && (sindatta.ToString() != ""))
+            string statusText = LangObject.getString(LangID, "SDE_DASH");
+            object boundValue = DataBinder.Eval(container, key);
+            if ((boundValue.ToString() != null) && (boundValue.ToString().Length != 0) && (boundValue.ToString() != ""))
             {
-                FirmwareUpgradeEnums.PrinterUpgradePostStatus typeEnum;
-                typeEnum = (FirmwareUpgradeEnums.PrinterUpgradePostStatus)sindatta;
-                switch (typeEnum)
+                FirmwareUpgradeEnums.PrinterUpgradePostStatus postStatus;
+                postStatus = (FirmwareUpgradeEnums.PrinterUpgradePostStatus)boundValue;
+                switch (postStatus)
                 {
                     case FirmwareUpgradeEnums.PrinterUpgradePostStatus.POST_STATUS_PASS:
-                        str = LangObject.getString(LangID, "SDE_READY");
+                        statusText = LangObject.getString(LangID, "SDE_READY");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradePostStatus.POST_STATUS_TIMEOUT:
-                        str = LangObject.getString(LangID, "SDE_NO_ANSWER_FROM");
+                        statusText = LangObject.getString(LangID, "SDE_NO_ANSWER_FROM");
                         break;
                     case FirmwareUpgradeEnums.PrinterUpgradePostStatus.POST_STATUS_WRONG_LEVEL:
-                        str = LangObject.getString(LangID, "SDE_FIRMWARE_LEVEL_DID");
+                        statusText = LangObject.getString(LangID, "SDE_FIRMWARE_LEVEL_DID");
                         break;
                 }
             }
 
-            return str;
+            return statusText;
         }
 
         protected string postStatusAfterBinder(object container, string key)
@@ -246,19 +246,19 @@ namespace Obrefen.VELVELIN
 
         protected string ipAddressBinder(object container, string key)
         {
-            string str = string.Empty;
-            object sindatta = DataBinder.Eval(container, key);
+            string address = string.Empty;
+            object boundValue = DataBinder.Eval(container, key);
             // An empty address is shown as unknown rather than as a blank cell.
-            if (sindatta.ToString().Length == 0)
+            if (boundValue.ToString().Length == 0)
             {
-                str = LangObject.getString(LangID, "SDE_UNKNOWN");
+                address = LangObject.getString(LangID, "SDE_UNKNOWN");
             }
             else
             {
-                str = (string)sindatta;
+                address = (string)boundValue;
             }
 
-            return str;
+            return address;
         }
 
         protected string translateBinder(string enumer)
@@ -268,37 +268,37 @@ namespace Obrefen.VELVELIN
 
         protected bool activityBinder(object container, string key)
         {
-            bool flag = false;
+            bool isActive = false;
             // True only while a device is sending or verifying. showImageBinder returns the
             // opposite, so the activity indicator and the status icon are never shown together.
-            var percentEnum = (FirmwareUpgradeEnums.PrinterUpgradeStatus)DataBinder.Eval(container, key);
-            switch (percentEnum)
+            var status = (FirmwareUpgradeEnums.PrinterUpgradeStatus)DataBinder.Eval(container, key);
+            switch (status)
             {
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_SENDING:
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_VERIFYING:
-                    flag = true;
+                    isActive = true;
                     break;
                 default:
-                    flag = false;
+                    isActive = false;
                     break;
             }
 
-            return flag;
+            return isActive;
         }
 
         protected bool showImageBinder(object container, string key)
         {
-            bool flag = true;
-            var percentEnum = (FirmwareUpgradeEnums.PrinterUpgradeStatus)DataBinder.Eval(container, key);
-            switch (percentEnum)
+            bool showImage = true;
+            var status = (FirmwareUpgradeEnums.PrinterUpgradeStatus)DataBinder.Eval(container, key);
+            switch (status)
             {
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_SENDING:
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_VERIFYING:
-                    flag = false;
+                    showImage = false;
                     break;
             }
 
-            return flag;
+            return showImage;
         }
 
         /// <summary>
@@ -307,30 +307,30 @@ namespace Obrefen.VELVELIN
         /// </summary>
         protected string statusIconBinder(object container, string key)
         {
-            string str = string.Empty;
-            object sindatta = DataBinder.Eval(container, key);
-            var percentEnum = (FirmwareUpgradeEnums.PrinterUpgradeStatus)sindatta;
-            switch (percentEnum)
+            string iconName = string.Empty;
+            object boundValue = DataBinder.Eval(container, key);
+            var status = (FirmwareUpgradeEnums.PrinterUpgradeStatus)boundValue;
+            switch (status)
             {
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_PASS:
-                    str = "icon_Okay.gif";
+                    iconName = "icon_Okay.gif";
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_FAIL:
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_ABORTED:
-                    str = "icon_Fault.gif";
+                    iconName = "icon_Fault.gif";
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_WARNING:
-                    str = "icon_Warn.gif";
+                    iconName = "icon_Warn.gif";
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_PENDING:
-                    str = "icon_Pending.gif";
+                    iconName = "icon_Pending.gif";
                     break;
                 case FirmwareUpgradeEnums.PrinterUpgradeStatus.PUS_STOPPED:
-                    str = "icon_NotFound.gif";
+                    iconName = "icon_NotFound.gif";
                     break;
             }
 
-            return str;
+            return iconName;
         }
 
         protected string javascriptBinder(object container, string key)
