@@ -265,89 +265,89 @@ namespace Obrefen.CWW
             endDay.Items.Clear();
             // Every month gets 31 day entries, and impossible combinations are caught by the date
             // validators. The day index therefore equals the day minus one.
-            for (int num = 1; num <= 31; num++)
+            for (int day = 1; day <= 31; day++)
             {
-                startDay.Items.Add(num.ToString());
-                endDay.Items.Add(num.ToString());
+                startDay.Items.Add(day.ToString());
+                endDay.Items.Add(day.ToString());
             }
 
             //months
             startMonth.Items.Clear();
             endMonth.Items.Clear();
-            for (int num = 1; num <= 12; num++)
+            for (int month = 1; month <= 12; month++)
             {
-                switch (num)
+                switch (month)
                 {
                     case 1:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JANUARY"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JANUARY"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JANUARY"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JANUARY"), month.ToString()));
                             break;
                         }
                     case 2:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_FEBRUARY"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_FEBRUARY"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_FEBRUARY"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_FEBRUARY"), month.ToString()));
                             break;
                         }
                     case 3:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_MARCH"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_MARCH"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_MARCH"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_MARCH"), month.ToString()));
                             break;
                         }
                     case 4:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_APRIL"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_APRIL"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_APRIL"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_APRIL"), month.ToString()));
                             break;
                         }
                     case 5:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_MAY"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_MAY"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_MAY"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_MAY"), month.ToString()));
                             break;
                         }
                     case 6:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JUNE"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JUNE"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JUNE"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JUNE"), month.ToString()));
                             break;
                         }
                     case 7:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JULY"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JULY"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JULY"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_JULY"), month.ToString()));
                             break;
                         }
                     case 8:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_AUGUST"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_AUGUST"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_AUGUST"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_AUGUST"), month.ToString()));
                             break;
                         }
                     case 9:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_SEPTEMBER"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_SEPTEMBER"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_SEPTEMBER"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_SEPTEMBER"), month.ToString()));
                             break;
                         }
                     case 10:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_OCTOBER"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_OCTOBER"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_OCTOBER"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_OCTOBER"), month.ToString()));
                             break;
                         }
                     case 11:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_NOVEMBER"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_NOVEMBER"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_NOVEMBER"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_NOVEMBER"), month.ToString()));
                             break;
                         }
                     case 12:
                         {
-                            startMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_DECEMBER"), num.ToString()));
-                            endMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_DECEMBER"), num.ToString()));
+                            startMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_DECEMBER"), month.ToString()));
+                            endMonth.Items.Add(new ListItem(LangObject.getStringUncoded(LangID, "SDE_DECEMBER"), month.ToString()));
                             break;
                         }
                 }
@@ -356,21 +356,21 @@ namespace Obrefen.CWW
             //hours
             startHour.Items.Clear();
             endHour.Items.Clear();
-            for (int num = 0; num < 24; num++)
+            for (int hour = 0; hour < 24; hour++)
             {
                 // Two-digit text such as "00" or "23" still converts back to the plain number. The
                 // index equals the hour because the list starts at zero.
-                startHour.Items.Add(string.Format("{0:d2}", num));
-                endHour.Items.Add(string.Format("{0:d2}", num));
+                startHour.Items.Add(string.Format("{0:d2}", hour));
+                endHour.Items.Add(string.Format("{0:d2}", hour));
             }
 
             //minutes
             startMinute.Items.Clear();
             endMinute.Items.Clear();
-            for (int num = 0; num <= 59; num++)
+            for (int minute = 0; minute <= 59; minute++)
             {
-                startMinute.Items.Add(string.Format("{0:d2}", num));
-                endMinute.Items.Add(string.Format("{0:d2}", num));
+                startMinute.Items.Add(string.Format("{0:d2}", minute));
+                endMinute.Items.Add(string.Format("{0:d2}", minute));
             }
 
             bool bUseCollectionTimeInterval = false;
@@ -397,10 +397,10 @@ namespace Obrefen.CWW
 
                 // The list runs from one year before the report's start year up to the current
                 // year.
-                for (int num = (reportObj.startDate.Year - 1); num <= now.Year; num++)
+                for (int year = (reportObj.startDate.Year - 1); year <= now.Year; year++)
                 {
-                    startYear.Items.Add(num.ToString());
-                    endYear.Items.Add(num.ToString());
+                    startYear.Items.Add(year.ToString());
+                    endYear.Items.Add(year.ToString());
                 }
 
                 //start period
@@ -422,10 +422,10 @@ namespace Obrefen.CWW
             }
             else
             {
-                for (int num = (now.Year - 1); num <= now.Year; num++)
+                for (int year = (now.Year - 1); year <= now.Year; year++)
                 {
-                    startYear.Items.Add(num.ToString());
-                    endYear.Items.Add(num.ToString());
+                    startYear.Items.Add(year.ToString());
+                    endYear.Items.Add(year.ToString());
                 }
 
                 // AddMonths keeps the day where it can and otherwise clamps to the last day of the
