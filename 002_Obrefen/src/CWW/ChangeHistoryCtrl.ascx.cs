@@ -28,9 +28,9 @@ namespace Obrefen.CWW
         {
             DateTime minDate = DateTime.Now.AddDays(-base.GS.gs_RetentionDays);
             // Upper bound for the first read, used only for counting.
-            int num3 = 9999;
+            int maxEntries = 9999;
             DevicePropertyHistory history = new DevicePropertyHistory(base.GS);
-            DataTable tb = history.GetByPrinterID(base.PrinterID, num3);
+            DataTable tb = history.GetByPrinterID(base.PrinterID, maxEntries);
             int rows = tb.Rows.Count;
             // When the column is absent, changeDate stays at now, so no row is treated as old.
             bool hasChangeDate = tb.Columns.Contains("ChangeDateTime");

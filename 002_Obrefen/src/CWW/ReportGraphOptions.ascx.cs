@@ -282,13 +282,13 @@ namespace Obrefen.CWW
         /// <returns></returns>
         private bool GetShowValuesFromUI()
         {
-            bool flag = false;
+            bool showValues = false;
 
             // A disabled check box always saves false, whatever it shows.
             if (chkDisplay.Enabled)
-                flag = chkDisplay.Checked;
+                showValues = chkDisplay.Checked;
 
-            return flag;
+            return showValues;
         }
 
         /// <summary>

@@ -65,10 +65,10 @@ namespace Obrefen.CWW
 			// gives -5 and leaves the default.
 			if (daysBack != null)
 			{
-				double num = Convert.ToDouble(daysBack)*-1;
-                if (num < -7)
+				double negatedDays = Convert.ToDouble(daysBack)*-1;
+                if (negatedDays < -7)
 				{
-                    m_daysback = num;
+                    m_daysback = negatedDays;
 				}
 			}
 			// Pages without CWWPro are sent home before any binding happens.

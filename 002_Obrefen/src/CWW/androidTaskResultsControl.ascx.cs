@@ -97,7 +97,7 @@ namespace Obrefen.CWW
         public bool EnableRefresh()
         {
             resultsData = aus.getDataTableByTaskId(taskId);
-            int num = 0;
+            int pendingCount = 0;
             foreach (DataRow rows in resultsData.Rows)
             {
                 // The status column is read as text and parsed, so a null or non-numeric value
@@ -105,10 +105,10 @@ namespace Obrefen.CWW
                 AndroidDeviceUpgradeStatusType status = (AndroidDeviceUpgradeStatusType)(int.Parse(rows["AUS_printerUpgradeStatus"].ToString()));
                 if (status == AndroidDeviceUpgradeStatusType.UPGRADE_STATUS_PENDING || status == AndroidDeviceUpgradeStatusType.UPGRADE_STATUS_DOWNLOADED)
                 {
-                    num = num + 1;
+                    pendingCount = pendingCount + 1;
                 }
             }
-            if (num > 0)
+            if (pendingCount > 0)
             {
                 return true;
             }

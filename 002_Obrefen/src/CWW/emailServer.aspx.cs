@@ -85,10 +85,10 @@ namespace Obrefen.CWW
                 smtp_server_textbox.Text = Common.emptyIfNull(this.GS.gs_smtpServer);
                 from_email_textbox.Text = Common.emptyIfNull(this.GS.gs_smtpFromAddress);
 
-                string str = GS.gs_smtpUsername;
-                string str2 = GS.gs_smtpPassword;
-                username_textbox.Text = str;
-                if ((str2 != null) && (str2.Length > 0))
+                string smtpUserName = GS.gs_smtpUsername;
+                string smtpPassword = GS.gs_smtpPassword;
+                username_textbox.Text = smtpUserName;
+                if ((smtpPassword != null) && (smtpPassword.Length > 0))
                 {
                     // The saved password is never sent to the browser. When one exists, both boxes
                     // get these fixed placeholder values, and validUserNameAndPassword and

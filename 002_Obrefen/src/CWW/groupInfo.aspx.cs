@@ -1445,31 +1445,31 @@ namespace Obrefen.CWW
         /// </summary>
         private bool CheckParentUsingSystemDefault(int groupId)
         {
-            bool flag = false;
+            bool usesSystemDefault = false;
             using (IDataReader dr = new GroupDB(GS.Dsn).getGroupByGroupID(groupId))
             {
-                if (dr == null) return flag;
-                if (dr.Read() == false) return flag;
+                if (dr == null) return usesSystemDefault;
+                if (dr.Read() == false) return usesSystemDefault;
                 if (dr["g_extendedsecurityIntervalType"] != null && dr["g_extendedsecurityInterval"] != null)
                 {
                     try
                     {
                         if ((int)dr["g_extendedsecurityIntervalType"] == (int)enumUserSelection.USE_SYSTEM_DEFAULT && (int)dr["g_extendedsecurityIntervalType"] > 0)
                         {
-                            flag = true; ;
+                            usesSystemDefault = true; ;
                         }
                     }
                     catch (InvalidCastException)
                     {
-                        flag = false;
+                        usesSystemDefault = false;
                     }
                     catch (FormatException)
                     {
-                        flag = false;
+                        usesSystemDefault = false;
                     }
                 }
             }
-            return flag;
+            return usesSystemDefault;
         }
         /// <summary>
         /// Display the extended security schedule information in human readable formate

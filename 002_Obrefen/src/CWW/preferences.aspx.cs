@@ -96,20 +96,20 @@ namespace Obrefen.CWW
                 cookie.HttpOnly = true; // HttpOnly cookies are not accessible to scripting languages in the client's browser, preventing cross-site scripting (XSS) attacks.
                 this.Response.SetCookie(cookie);
 
-                string flag = null;
+                string topPagingBarValue = null;
                 // "no" means the paging bar is at the bottom only. Page_Load reads the cookie back
                 // and checks for exactly "no".
                 if (rad_paging_bottom.Checked)
                 {
-                    flag = "no";
+                    topPagingBarValue = "no";
                 }
                 else
                 {
-                    flag = "yes";
+                    topPagingBarValue = "yes";
                 }
                 
 
-                var cookie1 = new HttpCookie(C_TOPPAGINGBAR, MimeZo.SecurityProvider.SecurityCommon.Escape(flag));
+                var cookie1 = new HttpCookie(C_TOPPAGINGBAR, MimeZo.SecurityProvider.SecurityCommon.Escape(topPagingBarValue));
                 
                 if (HttpContext.Current != null && !Obrefen.CWW.CWWLib.SecurityCommon.GetFromSessionContainer<bool>(HttpContext.Current.Session["HttpCookieSSL"]))
                 {

@@ -1418,8 +1418,8 @@ namespace Obrefen.CWW
 				}
 				// int.TryParse accepts negative numbers, and they are not range-checked unless the
 				// first type is chosen.
-				int num;
-				if (!int.TryParse(tb.Text, out num))
+				int enteredInterval;
+				if (!int.TryParse(tb.Text, out enteredInterval))
 				{
 					cv.ErrorMessage = genErrorText(this.getString("SDE_ENTER_INTERVAL_NUMBER"), IconType.Warning);
 					cv.Text = "*";
@@ -1431,7 +1431,7 @@ namespace Obrefen.CWW
 				// First interval type selected: range check unless minimums may be overridden
 				if (ddl.SelectedIndex == 1)
 				{
-					if (num < 15 || num > 999)
+					if (enteredInterval < 15 || enteredInterval > 999)
 					{
 						if (GS.gs_OverrideStatusPollingMinimums == false)
 						{
