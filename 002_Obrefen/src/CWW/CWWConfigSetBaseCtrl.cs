@@ -436,7 +436,7 @@ namespace Obrefen.CWW
                     // redirect, so the rebuilt set reflects the device's current state.
                     if (ModeType == ModeType.DeviceProperties)
                     {
-                        ConfigSetManager.FetchDeviceData((int)PrinterID, mCommunicationSystem);
+                        ConfigSetManager.FetchDeviceData(PrinterID, mCommunicationSystem);
                     }
 
                     Response.Redirect(url);

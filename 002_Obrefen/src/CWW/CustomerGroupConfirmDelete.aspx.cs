@@ -43,7 +43,7 @@ namespace Obrefen.CWW
 				{
                     int size = m_SelectedItems.Count;
                     // The warning shows how many groups are selected, not which ones.
-                    labelDeleteWarning.Text = string.Format(LangObject.getStringByEnumName(LangID, "SDE_CONFIRM_DELETE_FMTSTR15"), ((int)size).ToString());
+                    labelDeleteWarning.Text = string.Format(LangObject.getStringByEnumName(LangID, "SDE_CONFIRM_DELETE_FMTSTR15"), size.ToString());
 				}
 				else
 				{

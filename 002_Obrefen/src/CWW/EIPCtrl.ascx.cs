@@ -507,9 +507,9 @@ namespace Obrefen.CWW
                 this._DdEipApplication.IsEnabled = this.SmartConfigSet.SmartAsset.EIP.IsEIPActionEnabled;
                 // The model action is written back as the dropdown value. If no item has that
                 // value, the list control rejects it.
-                this._DdEipApplication.CWWDropDownList.SelectedValue = ((int)this.SmartConfigSet.SmartAsset.EIP.EIPAction).ToString();
+                this._DdEipApplication.CWWDropDownList.SelectedValue = this.SmartConfigSet.SmartAsset.EIP.EIPAction.ToString();
                 this._DdEipWeblets.IsEnabled = this.SmartConfigSet.SmartAsset.EIP.IsEIPWebletEnabled;
-                this._DdEipWeblets.CWWDropDownList.SelectedValue = ((int)this.SmartConfigSet.SmartAsset.EIP.EIPActionWeblet).ToString();
+                this._DdEipWeblets.CWWDropDownList.SelectedValue = this.SmartConfigSet.SmartAsset.EIP.EIPActionWeblet.ToString();
 
                 ///Enable and Disable dropdownlist
                 if (this._DdEipApplication.CWWDropDownList.SelectedValue == ((int)EIPMode.RemoveEipApps).ToString())

@@ -157,12 +157,12 @@ namespace Obrefen.CWW
             this._DdPrintImageOption.AddItem(new ListItem(this.GetCwwEnumAttributeString(typeof(PrintImageOptionEnum).AssemblyQualifiedName, PrintImageOptionEnum.PRINT_IMAGE_NO_IMAGE.ToString()), ((int)PrintImageOptionEnum.PRINT_IMAGE_NO_IMAGE).ToString()), false);
 
             // Forwarding rules
-            this._DdForwardingRule.AddItem(new ListItem("SDE_NO_FAX_FORWARDING", ((int)0).ToString()), true);
-            this._DdForwardingRule.AddItem(new ListItem("SDE_RULE_1", ((int)1).ToString()), true);
-            this._DdForwardingRule.AddItem(new ListItem("SDE_RULE_2", ((int)2).ToString()), true);
-            this._DdForwardingRule.AddItem(new ListItem("SDE_RULE_3", ((int)3).ToString()), true);
-            this._DdForwardingRule.AddItem(new ListItem("SDE_RULE_4", ((int)4).ToString()), true);
-            this._DdForwardingRule.AddItem(new ListItem("SDE_RULE_5", ((int)5).ToString()), true);
+            this._DdForwardingRule.AddItem(new ListItem("SDE_NO_FAX_FORWARDING", 0.ToString()), true);
+            this._DdForwardingRule.AddItem(new ListItem("SDE_RULE_1", 1.ToString()), true);
+            this._DdForwardingRule.AddItem(new ListItem("SDE_RULE_2", 2.ToString()), true);
+            this._DdForwardingRule.AddItem(new ListItem("SDE_RULE_3", 3.ToString()), true);
+            this._DdForwardingRule.AddItem(new ListItem("SDE_RULE_4", 4.ToString()), true);
+            this._DdForwardingRule.AddItem(new ListItem("SDE_RULE_5", 5.ToString()), true);
         }
 
         /// <summary>

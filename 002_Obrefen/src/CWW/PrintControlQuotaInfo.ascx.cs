@@ -143,7 +143,7 @@ public class PrintControlQuotaInfo : CWWBaseControl
                 d = new DateTime(years2, months2 - 1, Math.Min(days1, DateTime.DaysInMonth(years2, months2 - 1)));
             else
                 d = new DateTime(years2 - 1, 12, days1);
-            days = (int)((d2 - d).Days);
+            days = (d2 - d).Days;
         }
         else
         {
@@ -152,7 +152,7 @@ public class PrintControlQuotaInfo : CWWBaseControl
         results.Add(months);
         results.Add(days);
         // Remaining days are truncated toward zero, so less than a full day left shows 0.
-        results.Add((int) ((d2 - DateTime.Now).Days));
+        results.Add((d2 - DateTime.Now).Days);
         return results;
     }
 

@@ -1135,7 +1135,7 @@ public class Devices_ConfigSets_Task_PrinterExpressionsManagementCtrl : CWWConfi
 
             // New rows take the current row count as their id, keeping ids equal to row positions
             // 0..n-1. BindRepeaterToData relies on this when it calls Rows.Find(ii).
-            rTmp[ "gf_rowID" ] = (int)this.groupFilterTmpTable.Rows.Count;
+            rTmp[ "gf_rowID" ] = this.groupFilterTmpTable.Rows.Count;
             rTmp[ "gf_rowOperatorIndex" ] = strANDorOR;
             // New rows start with no parentheses. They are set afterwards through the repeater
             // dropdowns.
@@ -1792,7 +1792,7 @@ public class Devices_ConfigSets_Task_PrinterExpressionsManagementCtrl : CWWConfi
             // Only the NewTask value is accepted. Any other value keeps Predefined.
             if (Request.QueryString["CSTaskType"] == ((int)CSTaskType.NewTask).ToString())
             {
-                _CSTaskType = ((CSTaskType)Convert.ToInt32((string)Request.QueryString["CSTaskType"].ToString()));
+                _CSTaskType = ((CSTaskType)Convert.ToInt32(Request.QueryString["CSTaskType"].ToString()));
             }
         }
 

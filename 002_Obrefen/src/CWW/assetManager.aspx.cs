@@ -2755,7 +2755,7 @@ namespace Obrefen.CWW
                         blnQueueDest = false;
                     }
 
-                    strInterval = ((int)scheduleGeneric1.interval).ToString();
+                    strInterval = scheduleGeneric1.interval.ToString();
                 }
 
                 if (radPrinter.Checked == true)

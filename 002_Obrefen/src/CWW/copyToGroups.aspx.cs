@@ -70,7 +70,7 @@ namespace Obrefen.CWW
             if (enumOrigPoint == enumOriginationPoint.displayGroup && -1 == nGroupID)
             {
                 Session.Contents.Remove("PrinterIDList");
-                Response.Redirect(Page.ResolveUrl("~/Devices/Printers/displayGroup.aspx?groupID=") + System.Convert.ToString((int)Common.group_NETWORK));
+                Response.Redirect(Page.ResolveUrl("~/Devices/Printers/displayGroup.aspx?groupID=") + System.Convert.ToString(Common.group_NETWORK));
             }
 
             dataFieldsControl.haveRestore = "false";
@@ -204,7 +204,7 @@ namespace Obrefen.CWW
 
             if (nextStep != null && !IsLocalUrl(nextStep))
             {
-                nextStep = "~/Devices/Printers/displayGroup.aspx?groupID=" + System.Convert.ToString((int)Common.group_NETWORK);
+                nextStep = "~/Devices/Printers/displayGroup.aspx?groupID=" + System.Convert.ToString(Common.group_NETWORK);
             }
         }
 
@@ -273,7 +273,7 @@ namespace Obrefen.CWW
                     if (-1 == nGroupID)
                     {
                         Session.Contents.Remove("PrinterIDList");
-                        Response.Redirect(Page.ResolveUrl("~/Devices/Printers/displayGroup.aspx?groupID=") + System.Convert.ToString((int)Common.group_NETWORK));
+                        Response.Redirect(Page.ResolveUrl("~/Devices/Printers/displayGroup.aspx?groupID=") + System.Convert.ToString(Common.group_NETWORK));
                     }
 
                     if  (nGroupID == Common.group_ALL ||
@@ -344,7 +344,7 @@ namespace Obrefen.CWW
 
                     origPoint = enumOriginationPoint.NONE;
                     Session.Contents.Remove("PrinterIDList");
-                    string retURL = "~/Devices/Printers/displayGroup.aspx?groupID=" + System.Convert.ToString((int)Common.group_NETWORK);
+                    string retURL = "~/Devices/Printers/displayGroup.aspx?groupID=" + System.Convert.ToString(Common.group_NETWORK);
                     Response.Redirect(Page.ResolveUrl(retURL));
                     break;
             }
@@ -394,11 +394,11 @@ namespace Obrefen.CWW
             if (enumOrigPoint == enumOriginationPoint.displayGroup && -1 == nGroupID)
             {
                 Session.Contents.Remove("PrinterIDList");
-                Response.Redirect(Page.ResolveUrl("~/Devices/Printers/displayGroup.aspx?groupID=") + System.Convert.ToString((int)Common.group_NETWORK));
+                Response.Redirect(Page.ResolveUrl("~/Devices/Printers/displayGroup.aspx?groupID=") + System.Convert.ToString(Common.group_NETWORK));
             }
 
             printerGroup pg = new printerGroup(GS.Dsn);
-            string strPIDs = (string)Request.QueryString["txtPrinterIDList"];
+            string strPIDs = Request.QueryString["txtPrinterIDList"];
             string [] aryPIDs;
 
             if (strPIDs != null && strPIDs.Length != 0)
@@ -461,12 +461,12 @@ namespace Obrefen.CWW
             if (enumOrigPoint == enumOriginationPoint.displayGroup && -1 == nGroupID)
             {
                 Session.Contents.Remove("PrinterIDList");
-                Response.Redirect(Page.ResolveUrl("~/Devices/Printers/displayGroup.aspx?groupID=") + System.Convert.ToString((int)Common.group_NETWORK));
+                Response.Redirect(Page.ResolveUrl("~/Devices/Printers/displayGroup.aspx?groupID=") + System.Convert.ToString(Common.group_NETWORK));
             }
 
             GroupDB GDB = new GroupDB(GS.Dsn);
 
-            string strPIDs = (string)Request.QueryString["txtPrinterIDList"];
+            string strPIDs = Request.QueryString["txtPrinterIDList"];
             MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(strPIDs, MimeZo.SecurityProvider.SecurityCommon.ObjectDataType.printer);
             string [] aryPIDs;
 

@@ -34,7 +34,7 @@ namespace Obrefen.CWW
 		{
 			// Figure out where to return to.
 			string returnURL;
-			string queryReturnURL = (string)Request.QueryString["returnURL"];
+			string queryReturnURL = Request.QueryString["returnURL"];
 			if (queryReturnURL != null && isLocalURL(queryReturnURL))
 			{
 				returnURL = queryReturnURL;

@@ -1262,7 +1262,7 @@ public class Devices_Printers_groupInfoConfig : CWWBasePage
 	/// </summary>
 	private int ValidURL()
 	{
-		String parameterId = (String)Request.QueryString["groupID"];
+		String parameterId = Request.QueryString["groupID"];
 
 		// verify the parameter is not empty
 		if (parameterId == null || parameterId.Length == 0)

@@ -60,7 +60,7 @@ namespace Obrefen.CWW
             int end = serveritem.IndexOf(")");
             string ipAddress = "";
             // The item value is the server's database ID and must parse as an Int32.
-            int serverId = (int)Int32.Parse(selInstallServerID.SelectedItem.Value);
+            int serverId = Int32.Parse(selInstallServerID.SelectedItem.Value);
 
             if (end > begin)
             {

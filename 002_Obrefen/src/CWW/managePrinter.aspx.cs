@@ -27,7 +27,7 @@ namespace Obrefen.CWW
 
                 // A session entry that exists but yields no string is treated as an error, so the
                 // title and prompt are left unchanged.
-                if (start != null && ((string)SecurityCommon.GetFromSessionContainer<string>(start)) == null)
+                if (start != null && SecurityCommon.GetFromSessionContainer<string>(start) == null)
                 {
                     //start does not have a value
                     StackTrace st = new StackTrace(true);
@@ -88,7 +88,7 @@ namespace Obrefen.CWW
 
             // Both a missing value and an empty string are rejected, so Split below always gets a
             // non-empty string.
-            if (selectedPrinters == null || ((string)SecurityCommon.GetFromSessionContainer<string>(selectedPrinters)) == null || (SecurityCommon.GetFromSessionContainer<string>(selectedPrinters)).Length == 0)
+            if (selectedPrinters == null || SecurityCommon.GetFromSessionContainer<string>(selectedPrinters) == null || (SecurityCommon.GetFromSessionContainer<string>(selectedPrinters)).Length == 0)
             {
                 StackTrace st = new StackTrace(true);
                 ErrorLog.getInstance().logWarning("!(selectedPrinters is string)|| (((string)selectedPrinters).Length == 0 " + st.ToString());
@@ -108,7 +108,7 @@ namespace Obrefen.CWW
             {
                 object start = Session["StartManaging"];
 
-                if (start != null && ((string)SecurityCommon.GetFromSessionContainer<string>(start)) == null)
+                if (start != null && SecurityCommon.GetFromSessionContainer<string>(start) == null)
                 {
                     //start does not have a value
                     StackTrace st = new StackTrace(true);

@@ -616,7 +616,7 @@ namespace Obrefen.CWW
 			ipAddresses.SingleAddressBaseAndBroadcastCheck = false;
             // The export link is built from the method's key. The 1 and "data" are passed as the
             // URL format needs.
-            ipAddresses.ExportURL = String.Format(exportDiscoverySettings.URL, 1, MasterPage.NamedMethod.MethodKey.ToString(), (string)"data");
+            ipAddresses.ExportURL = String.Format(exportDiscoverySettings.URL, 1, MasterPage.NamedMethod.MethodKey.ToString(), "data");
 
 			// this needs to be set before the calls to the FillIpAddressListBox 
 			ipAddresses.AutoRetrieveFileName = MasterPage.NamedMethod.IPAddressAutomaticImportFileUnc;

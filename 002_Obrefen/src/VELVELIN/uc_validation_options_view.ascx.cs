@@ -28,7 +28,7 @@ namespace Obrefen.VELVELIN
 
             DeviceAccountingConf DevAccountingConf = new DeviceAccountingConfDB(Dsn).GetDeviceAccountingConfByPrinterID(PrinterID);
 
-            if ((bool)DevAccountingConf.OffBoxEnabled)
+            if (DevAccountingConf.OffBoxEnabled)
             {
                 lblValidationModeValue.Text = getString("SDE_OFF_BOX_VALIDATION");
                 trOnBox.Visible = false;
@@ -39,7 +39,7 @@ namespace Obrefen.VELVELIN
                 if (DevAccountingConf.setThisServerAsValidationServer)
                 {
                     lblValidationServer.Text = LangObject.getString(LangID, "SDE_VALIDATES_SERVER");
-                    if ((bool)DevAccountingConf.OffboxServerDnsAddressing)
+                    if (DevAccountingConf.OffboxServerDnsAddressing)
                         lblDns.Text = LangObject.getString(LangID, "SDE_DNS_NAME") + " (" + DevAccountingConf.validationServer + ")";
                     else
                         lblDns.Text = LangObject.getString(LangID, "SDE_IP_ADDRESS") + " (" + DevAccountingConf.validationServer + ")";
@@ -57,7 +57,7 @@ namespace Obrefen.VELVELIN
                 trOnBox.Visible = true;
                 trOffbox.Visible = false;
 
-                if ((bool)DevAccountingConf.SetValidationUsers)
+                if (DevAccountingConf.SetValidationUsers)
                 {
                     lblDeployMode.Text = LangObject.getString(LangID, "SDE_DEPLOY_ALL_USERS");
                     lblDeploymentModeValue.Text = LangObject.getString(LangID, "SDE_DEPLOY_ALL_USERS");
@@ -69,8 +69,8 @@ namespace Obrefen.VELVELIN
                 }
                 // Set the date before the success flag, because that setter copies the date
                 // label's text.
-                UserLastDeployDate = (System.DateTime)DevAccountingConf.UserLastDeployDate;
-                UserLastDeployAttemptSuccess = (bool)DevAccountingConf.UserLastDeploySuccess;
+                UserLastDeployDate = DevAccountingConf.UserLastDeployDate;
+                UserLastDeployAttemptSuccess = DevAccountingConf.UserLastDeploySuccess;
 
             }
 
@@ -83,7 +83,7 @@ namespace Obrefen.VELVELIN
                 lblValidateWalupUsers.Text = LangObject.getString(LangID, "SDE_NOT_SUPPORTED");
 
 
-            if ((bool)DevAccountingConf.OffboxValidationFailurePolicyAcceptJob)
+            if (DevAccountingConf.OffboxValidationFailurePolicyAcceptJob)
                 lblCommunicationFailurePolicy.Text = getString("SDE_GRANT_ACCESS_DEVICES");
             else
                 lblCommunicationFailurePolicy.Text = getString("SDE_BLOCK_ACCESS_DEVICE");

@@ -187,9 +187,9 @@ namespace Obrefen.CWW.CustomerView
                         object p_sysObjectID = reader["p_sysObjectID"];
                         if (p_sysObjectID is string)
                         {
-                            if (((string)filterNVC.Get(index)).Length <= ((string)p_sysObjectID).Length)
+                            if (filterNVC.Get(index).Length <= ((string)p_sysObjectID).Length)
                             {
-                                if (((string)filterNVC.Get(index)) != ((string)p_sysObjectID).Substring(0, ((string)filterNVC.Get(index)).Length))
+                                if (filterNVC.Get(index) != ((string)p_sysObjectID).Substring(0, filterNVC.Get(index).Length))
                                 {
                                     matched = false;
                                 }
@@ -218,7 +218,7 @@ namespace Obrefen.CWW.CustomerView
                         object p_sysObjectID = reader["p_model"];
                         if (p_sysObjectID is string)
                         {
-                            if (((string)p_sysObjectID).ToLower().IndexOf(((string)NameFilterNVC.Get(index)).ToLower()) == -1)
+                            if (((string)p_sysObjectID).ToLower().IndexOf(NameFilterNVC.Get(index).ToLower()) == -1)
                             {
                                 matched = false;
                             }
@@ -244,7 +244,7 @@ namespace Obrefen.CWW.CustomerView
                             object p_sysObjectID = reader["nic_model"];
                             if (p_sysObjectID is string)
                             {
-                                if (((string)p_sysObjectID).IndexOf((string)NicFilterNVC.Get(index)) == -1)
+                                if (((string)p_sysObjectID).IndexOf(NicFilterNVC.Get(index)) == -1)
                                 {
                                     matched = false;
                                 }

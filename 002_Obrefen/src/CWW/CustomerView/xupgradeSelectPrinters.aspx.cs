@@ -153,7 +153,7 @@ namespace Obrefen.CWW.CustomerView
 
 			if (Request.QueryString["Tab"] != null)
 			{
-				fileList.ReturnURL =  (string)(fileList.ReturnURL + "&Tab=" + Request.QueryString["Tab"]);
+				fileList.ReturnURL =  fileList.ReturnURL + "&Tab=" + Request.QueryString["Tab"];
 			}
 			fileList.SubPageURLQueryString = "Tab=wizards";
 
