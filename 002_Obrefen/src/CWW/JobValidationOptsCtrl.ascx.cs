@@ -691,8 +691,8 @@ namespace Obrefen.CWW
             }
 
             AddToSummaryCollection(_DdEnabled, true, "", null, "");
-            // When the stored mode integer is 2, the validation server is left out of the summary.
-            if((int)(joboptions.ValidationModeValue) == 2)
+            // When the stored mode is on-box (eValidationModeType.Onbox), the validation server is left out of the summary.
+            if(joboptions.ValidationModeValue == (int)ConfigSetDeviceAccountingConf.eValidationModeType.Onbox)
             {
                 RemoveFromSummaryCollection(_ValidationServer);
             }

@@ -66,7 +66,7 @@ namespace Obrefen.CWW
             addGroup(4);
             addGroup(18);
 
-            if (GS.gs_automaticMeteringMode != 3)
+            if (GS.gs_automaticMeteringMode != (int)Common.eAutomaticMeteringMode.MISE)
             {
                 addGroup(12);
             }

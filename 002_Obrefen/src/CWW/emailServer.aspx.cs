@@ -75,9 +75,9 @@ namespace Obrefen.CWW
                         this.noteMaxAttachment.Text = "[1] " + LangObject.getString(LangID, "SDE_MAXIMUM_ATTACHMENT_SIZE3");
 
                     this.txtMaxAttachmentSize.Text = this.GS.gs_attachmentSize.ToString();
-                    if (this.GS.gs_attachmentOption == 0)
+                    if (this.GS.gs_attachmentOption == (int)AttachmentOptions.Attach)
                         attach_email_radio.Checked = true;
-                    else if (this.GS.gs_attachmentOption == 1)
+                    else if (this.GS.gs_attachmentOption == (int)AttachmentOptions.AttachSize)
                         attach_unless_radio.Checked = true;
                     else if (this.GS.gs_attachmentOption == 2)
                         store_on_server_radio.Checked = true;
@@ -677,9 +677,9 @@ namespace Obrefen.CWW
                 int intAttachmentOption = 0;
                 // If no radio button is checked, option 0 is stored.
                 if (attach_email_radio.Checked == true)
-                    intAttachmentOption = 0;
+                    intAttachmentOption = (int)AttachmentOptions.Attach;
                 else if (attach_unless_radio.Checked == true)
-                    intAttachmentOption = 1;
+                    intAttachmentOption = (int)AttachmentOptions.AttachSize;
                 else if (store_on_server_radio.Checked == true)
                     intAttachmentOption = 2;
                 this.GS.gs_attachmentOption = intAttachmentOption;

@@ -87,7 +87,7 @@ public class Devices_Printers_groupInfoConfig : CWWBasePage
 		// Group 12 is never configurable without ADR, and with ADR it is not configurable when
 		// automatic metering mode is 3.
 		if ((!GS.ADR && groupID == 12) ||
-			(GS.ADR && groupID == 12 && GS.gs_automaticMeteringMode == 3))
+			(GS.ADR && groupID == 12 && GS.gs_automaticMeteringMode == (int)Common.eAutomaticMeteringMode.MISE))
 			Response.Redirect(Page.ResolveUrl("~/home.aspx"));
 
 		// the network output group does not show the status section

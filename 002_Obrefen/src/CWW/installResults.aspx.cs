@@ -561,7 +561,7 @@ namespace Obrefen.CWW
 
 			// The automatic meter read entry is offered only when GS.ADR is set and
 			// gs_automaticMeteringMode is not 3. In that case the footer is shown.
-			if (GS.ADR && (GS.gs_automaticMeteringMode != 3))
+			if (GS.ADR && (GS.gs_automaticMeteringMode != (int)CWWLib.Common.eAutomaticMeteringMode.MISE))
 			{
 				//add a tuple to the selGroup list to account for auto metering.
 				string groupName = LangObject.getString(LangID, "SDE_AUTOMATIC_METER_READ");

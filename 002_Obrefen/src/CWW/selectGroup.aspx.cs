@@ -207,7 +207,7 @@ namespace Obrefen.CWW
 			groupID.Items.Add( new ListItem(getGroupName(groupid, true), groupid.ToString()));
 			groupid = 17;
 			groupID.Items.Add( new ListItem(getGroupName(groupid, true), groupid.ToString()));
-			if (GS.gs_automaticMeteringMode != 3)
+			if (GS.gs_automaticMeteringMode != (int)CWWLib.Common.eAutomaticMeteringMode.MISE)
 			{
 				groupid = 12;
 				groupID.Items.Add( new ListItem(getGroupName(groupid, true), groupid.ToString()));

@@ -54,7 +54,7 @@ namespace Obrefen.CWW
             addGroup((int)CWWGroups.GroupIDs.ACTIVEDIRECTORYPRINTERS);
             addGroup((int)CWWGroups.GroupIDs.MOBILEDEVICES);
             // The office printers group is left out when the metering mode is 3.
-            if (GS.gs_automaticMeteringMode != 3)
+            if (GS.gs_automaticMeteringMode != (int)Common.eAutomaticMeteringMode.MISE)
             {
                 addGroup((int)CWWGroups.GroupIDs.OFFICEPRINTERS);
             }

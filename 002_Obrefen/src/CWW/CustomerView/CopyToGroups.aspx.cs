@@ -78,7 +78,7 @@ namespace Obrefen.CWW.CustomerView
             var leftItemsText = new StringBuilder();
             var leftItemsValue = new StringBuilder();
 
-            bool isMeteringSetup = GS.ADR && (GS.gs_automaticMeteringMode != 3);
+            bool isMeteringSetup = GS.ADR && (GS.gs_automaticMeteringMode != (int)CWWLib.Common.eAutomaticMeteringMode.MISE);
             bool isCustomerView = iValidUrl == 12;
             bool isValidContext = (enumOrigPoint == enumOriginationPoint.displayGroup ||
                                    enumOrigPoint == enumOriginationPoint.addPrinter ||
@@ -193,7 +193,7 @@ namespace Obrefen.CWW.CustomerView
 				}
 			}
 
-            if (GS.gs_automaticMeteringMode != 3)
+            if (GS.gs_automaticMeteringMode != (int)CWWLib.Common.eAutomaticMeteringMode.MISE)
                 dataFieldsControl.FootNote = "SDE_ONLY_PRINTERS_NETWORK";
 
             Page.DataBind();
