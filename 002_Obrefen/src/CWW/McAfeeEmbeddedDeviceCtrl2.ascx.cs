@@ -25,11 +25,11 @@ namespace Obrefen.CWW
             string eposerver = "";
             EmbedSecurityServiceConfig layer = EmbedSecurityServiceConfig.SDE_UNKNOWN;
             bool enabled = false;
-            EPOServerStatus eepo = EPOServerStatus.SDE_UNKNOWN;
+            EPOServerStatus epoStatus = EPOServerStatus.SDE_UNKNOWN;
             // Queries the device for its security layer, policy server status, enabled flag and
             // server URL; when this returns false the values shown are still the defaults set
             // above.
-            bool ACSretrieved = SecurityAlert.GetEmbeddedSecurityConfiguration(printersIP, ref layer, ref eepo, ref enabled, ref eposerver);
+            bool ACSretrieved = SecurityAlert.GetEmbeddedSecurityConfiguration(printersIP, ref layer, ref epoStatus, ref enabled, ref eposerver);
             // Keeps only the host part of the URL, so the local-host check and the label get a
             // bare name.
             eposerver = ExtractDomainNameFromURL(eposerver);
@@ -54,7 +54,7 @@ namespace Obrefen.CWW
                 eposerver = getString("SDE_NA");
             }
 
-            _lblEnabledEPO.Text = getString(eepo.ToString());
+            _lblEnabledEPO.Text = getString(epoStatus.ToString());
             _lblEnabled.Text = enabled ? getString("SDE_YES") : getString("SDE_NO");
             _LblAuditLogOnMachine.Text = SmartConfigSet.SmartSecurity.McAfee.AuditLogOnValue ? getString("SDE_YES") : getString("SDE_NO");
             _LblSecurityLevel.Text = getString(layer.ToString());

@@ -1249,7 +1249,7 @@ public class Devices_ConfigSets_Task_PrinterExpressionsManagementCtrl : CWWConfi
     //      
     protected bool ValidateTopLevel(string strVariableSelected, int iConditionControlInUse, string strConditionControlSelection, ref System.Web.UI.WebControls.TextBox txtBoxVisible, ref string strUserEnteredValue, ref System.Web.UI.WebControls.CustomValidator validatorInUse)
     {
-        bool blTournamentOfValue;
+        bool isValid;
         string strValidationResult;
 
         // Reset first so a failure from an earlier postback is cleared on success.
@@ -1267,22 +1267,22 @@ public class Devices_ConfigSets_Task_PrinterExpressionsManagementCtrl : CWWConfi
         if ((iConditionControlInUse == (int)groupFilterUtil.enumConditionControlIndex.Condition_Strings) ||
             (iConditionControlInUse == (int)groupFilterUtil.enumConditionControlIndex.Condition_DefaultedStrings))
         {
-            blTournamentOfValue = gfUtil.ValidateEntries(strVariableSelected, strUserEnteredValue, strConditionControlSelection.Equals(groupFilterUtil.UtilCONDSTRINGSWildCardIndex), out strValidationResult);
+            isValid = gfUtil.ValidateEntries(strVariableSelected, strUserEnteredValue, strConditionControlSelection.Equals(groupFilterUtil.UtilCONDSTRINGSWildCardIndex), out strValidationResult);
         }
         else
         {
-            blTournamentOfValue = gfUtil.ValidateEntries(strVariableSelected, strUserEnteredValue, false, out strValidationResult);
+            isValid = gfUtil.ValidateEntries(strVariableSelected, strUserEnteredValue, false, out strValidationResult);
         }
 
         // Complain about an invalid value
-        if (blTournamentOfValue == false)
+        if (isValid == false)
         {
             // strValidationResult is used as a language resource key, not as the message text.
             validatorInUse.ErrorMessage = genErrorText(LangObject.getString(LangID, strValidationResult), IconType.IconType_Warning);
             validatorInUse.IsValid = false;
         }
 
-        return blTournamentOfValue;
+        return isValid;
     }
 
     // SelectListBoxItemsByValueString (STRING)

@@ -124,7 +124,7 @@ namespace Obrefen.CWW
             // completely, both for the add and for registration.
             bool validationNoAddress = (groupID == (int)GroupIDType.noIPAddress);
 
-            Metering anOBJ = new Metering(GS);
+            Metering metering = new Metering(GS);
             GroupDB gd = new GroupDB(GS.Dsn);
             int printerID;
 
@@ -136,7 +136,7 @@ namespace Obrefen.CWW
 
                 if (validationNoAddress)
                 {
-                    if (!anOBJ.PrinterPassesADRRequirements(printerID))
+                    if (!metering.PrinterPassesADRRequirements(printerID))
                     {
                         continue;
                     }
@@ -149,7 +149,7 @@ namespace Obrefen.CWW
 
                     if (validationNoAddress)
                     {
-                        anOBJ.CheckDeRegTableForAddedPrinter(printerID);
+                        metering.CheckDeRegTableForAddedPrinter(printerID);
                     }
                     // One action log entry is written for each added printer.
                     ActionLog.addActionLog(GS, "SDE_DEVICES", "SDE_GROUP", "SDE_ADD_GROUP_OPERATION", getRemoteUserID(), System.DateTime.Now, getRemoteUserAddress());
@@ -217,7 +217,7 @@ namespace Obrefen.CWW
                 if (GS.gs_automaticRegistration)
                 {
                     int dbgrp = 0;
-                    anOBJ.LaunchSubmitPrintersForRegistrationAsync(
+                    metering.LaunchSubmitPrintersForRegistrationAsync(
                         p, 
                         getRemoteUserAddress(),
                         getRemoteUserID(),
