@@ -134,8 +134,8 @@ namespace Obrefen.AssetManager
             listCurrentPage.Items.Clear();
             for (int i = 1; i <= totalPages; i++)
             {
-                string str = i.ToString();
-                listCurrentPage.Items.Add(new System.Web.UI.WebControls.ListItem(str, str));
+                string pageText = i.ToString();
+                listCurrentPage.Items.Add(new System.Web.UI.WebControls.ListItem(pageText, pageText));
             }
             // A current page beyond the list, including when totalPages is zero, falls back to the
             // first entry.
@@ -152,8 +152,8 @@ namespace Obrefen.AssetManager
             ItemsPerPage = itemsPerPage;
             for (int i = 0; i < itemsPerPageChoices.Length; i++)
             {
-                string str = itemsPerPageChoices[i].ToString();
-                listItemsPerPage.Items.Add(new System.Web.UI.WebControls.ListItem(str, str));
+                string choiceText = itemsPerPageChoices[i].ToString();
+                listItemsPerPage.Items.Add(new System.Web.UI.WebControls.ListItem(choiceText, choiceText));
                 // If itemsPerPage is not among the choices, no entry is explicitly selected and
                 // the list shows its default.
                 if (itemsPerPageChoices[i] == itemsPerPage)

@@ -396,11 +396,11 @@ namespace Obrefen.CWW
                     //To Update resource url
                     foreach (DataRow dr in dt.Rows)
                     {
-                        string str = dr["meter"].ToString();
-                        str = str.Replace("~/images/bargraph_edge.gif", this.Page.ResolveUrl("~/images/bargraph_edge.gif"));
-                        str = str.Replace("~/images/bargraph_filled.gif", this.Page.ResolveUrl("~/images/bargraph_filled.gif"));
-                        str = str.Replace("~/images/bargraph_empty.gif", this.Page.ResolveUrl("~/images/bargraph_empty.gif"));
-                        dr["meter"] = str;
+                        string meterHtml = dr["meter"].ToString();
+                        meterHtml = meterHtml.Replace("~/images/bargraph_edge.gif", this.Page.ResolveUrl("~/images/bargraph_edge.gif"));
+                        meterHtml = meterHtml.Replace("~/images/bargraph_filled.gif", this.Page.ResolveUrl("~/images/bargraph_filled.gif"));
+                        meterHtml = meterHtml.Replace("~/images/bargraph_empty.gif", this.Page.ResolveUrl("~/images/bargraph_empty.gif"));
+                        dr["meter"] = meterHtml;
                     }
                     this.uc_MarkersDisplay1.DataSource = dt;
                 }

@@ -447,7 +447,7 @@ namespace Obrefen.CWW
                         // and the plain-text fallback below is used.
                         Control ctrl = this.Parent.Parent.Parent.Parent.NamingContainer.FindControl("AdminAccessTabNav");
                         System.Text.StringBuilder sb = new System.Text.StringBuilder();
-                        String str = "";
+                        String adminAccessLink = "";
 
                         // {0} is filled in with the tab's client click script, so the text works
                         // as a link to the admin access settings.
@@ -455,19 +455,19 @@ namespace Obrefen.CWW
                         if (ctrl != null)
                         {
                             if (ctrl is TabNav_Tab)
-                                str = string.Format(sb.ToString(), ((TabNav_Tab)ctrl).JavaScript_doClick());
+                                adminAccessLink = string.Format(sb.ToString(), ((TabNav_Tab)ctrl).JavaScript_doClick());
 
                             if (ctrl is TabNav_SubTab)
-                                str = string.Format(sb.ToString(), ((TabNav_SubTab)ctrl).JavaScript_doClick());
+                                adminAccessLink = string.Format(sb.ToString(), ((TabNav_SubTab)ctrl).JavaScript_doClick());
                         }
                         else
                         {
                             // When the tab cannot be found, the label text is shown with no link.
-                            str = "&nbsp" + getString("SDE_ADMIN_ACCESS") + "&nbsp";
+                            adminAccessLink = "&nbsp" + getString("SDE_ADMIN_ACCESS") + "&nbsp";
                         }
                         // The %adminAccess% token in the localized message is replaced by the link
                         // markup built above.
-                        _ErrorLabel.Text = SecurityCommon.DecodeHTML(getString("SDE_PLEASE_SPECIFY_DEVICE").Replace("%adminAccess%", SecurityCommon.Escape(str)));
+                        _ErrorLabel.Text = SecurityCommon.DecodeHTML(getString("SDE_PLEASE_SPECIFY_DEVICE").Replace("%adminAccess%", SecurityCommon.Escape(adminAccessLink)));
                         // Reloading the default list is hidden while the device is not specified.
                         _BtnRefreshList.Visible = false;
 

@@ -194,15 +194,15 @@ namespace Obrefen.CWW
                         {
                             valid = false;
                             twoListAlerts.validRightBox.IsValid = false;
-                            string str = string.Format(getString("SDE_FMTSTR_CANNOT_BE1"), getString("SDE_TECHNICIAN_DISPATCH_REQUIRED"));
-                            twoListAlerts.validRightBox.ErrorMessage = genErrorText(str, IconType.Error);
+                            string errorText = string.Format(getString("SDE_FMTSTR_CANNOT_BE1"), getString("SDE_TECHNICIAN_DISPATCH_REQUIRED"));
+                            twoListAlerts.validRightBox.ErrorMessage = genErrorText(errorText, IconType.Error);
                         }
                         else if (AlertFilterGridCtrl != null && AlertFilterGridCtrl.AlertFilterTable != null && AlertFilterGridCtrl.AlertFilterTable.Rows.Count > 0)
                         {
                             valid = false;
                             valAlertFilters.IsValid = false;
-                            string str = string.Format(getString("SDE_FMTSTR_CANNOT_BE1"), getString("SDE_DETAILED_DEVICE_ALERTS"));
-                            valAlertFilters.ErrorMessage = genErrorText(str, IconType.Error);
+                            string errorText = string.Format(getString("SDE_FMTSTR_CANNOT_BE1"), getString("SDE_DETAILED_DEVICE_ALERTS"));
+                            valAlertFilters.ErrorMessage = genErrorText(errorText, IconType.Error);
                         }
                     }
                 }

@@ -206,11 +206,11 @@ namespace Obrefen.CWW
                     int numDevices = deviceQueueNames.Items.Count;
                     for (int j = 0; j < numDevices; j++)
                     {
-                        string str = ((System.Web.UI.HtmlControls.HtmlInputHidden)(deviceQueueNames.Items[j].FindControl("printerID"))).Value;
+                        string printerIdText = ((System.Web.UI.HtmlControls.HtmlInputHidden)(deviceQueueNames.Items[j].FindControl("printerID"))).Value;
 
                                     DataRow row = null;
                                     if (null != InstallSettings)
-                                        row = InstallSettings.GetPrinterListRowForPrinter(str);
+                                        row = InstallSettings.GetPrinterListRowForPrinter(printerIdText);
                                     bool tempAccounting = false;
                                     bool tempShare = false;
 
@@ -856,11 +856,11 @@ namespace Obrefen.CWW
                 int numDevices = deviceQueueNames.Items.Count;
                 for (int j = 0; j < numDevices; j++)
                 {
-                    string str = ((System.Web.UI.HtmlControls.HtmlInputHidden)(deviceQueueNames.Items[j].FindControl("printerID"))).Value;
+                    string printerIdText = ((System.Web.UI.HtmlControls.HtmlInputHidden)(deviceQueueNames.Items[j].FindControl("printerID"))).Value;
 
                                     DataRow row = null;
                                     if (null != InstallSettings)
-                                        row = InstallSettings.GetPrinterListRowForPrinter(str);
+                                        row = InstallSettings.GetPrinterListRowForPrinter(printerIdText);
                                     if (row != null)
                                     {
                                         TextBox nameBox = (TextBox)(deviceQueueNames.Items[j].FindControl("queueNameBox"));

@@ -21,7 +21,7 @@ namespace Obrefen.CWW
 
         private string webServer()
         {
-            string str = "";
+            string printerUrl = "";
             if ((base.Request.QueryString["printerID"] != null) && (base.Request.QueryString["printerID"].ToString().Length != 0))
             {
                 // A printerID that is not numeric throws here, since the call is not inside a try
@@ -29,9 +29,9 @@ namespace Obrefen.CWW
                 int printerId = Convert.ToInt32(base.Request.QueryString["printerID"].ToString());
                 DisplayDevice device = new DisplayDevice(base.GS);
                 device.GS = base.GS;
-                str = device.getPrinterURL(printerId);
+                printerUrl = device.getPrinterURL(printerId);
             }
-            return str;
+            return printerUrl;
         }
 
         protected void Page_Load(object sender, EventArgs e)
@@ -44,12 +44,12 @@ namespace Obrefen.CWW
                 // Data binding happens before the redirect so the notice table is ready if no URL
                 // is found.
                 base.Page.DataBind();
-                string str = this.webServer();
-                if (str.Length > 0)
+                string printerUrl = this.webServer();
+                if (printerUrl.Length > 0)
                 {
                     this.noWebServer.Visible = false;
                     // Redirect ends the response, so the later rendering steps do not run.
-                    base.Response.Redirect(str);
+                    base.Response.Redirect(printerUrl);
                 }
                 else
                 {

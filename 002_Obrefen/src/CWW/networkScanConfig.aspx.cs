@@ -791,8 +791,8 @@ namespace Obrefen.CWW
                 string hopCntStr = this.formatHopCount(subnet.subNetHopCnt);
 				// The same string is used as both text and value, so list values carry the hop
 				// text as well.
-				string str = string.Format("{0} | {1} {2}", subnet.subNetIP, subnet.subNetMask, hopCntStr);
-				this.subnets_listbox.Items.Add(new ListItem(str, str));
+				string subnetText = string.Format("{0} | {1} {2}", subnet.subNetIP, subnet.subNetMask, hopCntStr);
+				this.subnets_listbox.Items.Add(new ListItem(subnetText, subnetText));
 			}
 
 			string strLinkToSnmp = "<a href=\"" + Page.ResolveUrl("~/Administration/Discovery/snmpConfig.aspx") + "\" rel=\"noopener noreferrer\">" + LangObject.getString(LangID, "SDE_SNMP") + "</a>";

@@ -114,11 +114,11 @@ namespace Obrefen.VELVELIN
         {
             // The page refreshes every 30 seconds to the same path and query, so taskId is carried
             // into each refresh.
-            string str = string.Format("<META HTTP-EQUIV=\"REFRESH\" CONTENT=\"{0};URL={1}\">", 30, Request.Url.PathAndQuery);
+            string refreshTag = string.Format("<META HTTP-EQUIV=\"REFRESH\" CONTENT=\"{0};URL={1}\">", 30, Request.Url.PathAndQuery);
             // No-cache makes each refresh fetch fresh progress rather than a cached copy of this
             // page.
             Response.Cache.SetCacheability(System.Web.HttpCacheability.NoCache);
-            return str;
+            return refreshTag;
         }
 
         protected void btnOK_Click(object sender, System.EventArgs e)
