@@ -415,8 +415,8 @@ namespace Obrefen.CWW
         {
             bool valid = true;
             string name = this.txtUserName.Text.Trim();
-            string cp1 = this.txtCodeword.Text.Trim();
-            string cp2 = this.txtReenterCodeword.Text.Trim();
+            string codeword = this.txtCodeword.Text.Trim();
+            string reenteredCodeword = this.txtReenterCodeword.Text.Trim();
 
             // A blank name, or device admin being selected, reports the name-required message. The
             // remaining checks all run, so several messages can be set in one pass.
@@ -431,7 +431,7 @@ namespace Obrefen.CWW
 
                     valid = false;
                 }
-                if (cp1 == "" || cp2 == "")
+                if (codeword == "" || reenteredCodeword == "")
                 {
                     this.codeWordValidator.IsValid = false;
                     this.reEnterCodewordValidator.IsValid = false;
@@ -439,7 +439,7 @@ namespace Obrefen.CWW
 
                     valid = false;
                 }
-                if (cp1.Length > 63 || cp2.Length > 63)
+                if (codeword.Length > 63 || reenteredCodeword.Length > 63)
                 {
                     this.codeWordValidator.IsValid = false;
                     this.reEnterCodewordValidator.IsValid = false;
@@ -447,7 +447,7 @@ namespace Obrefen.CWW
 
                     valid = false;
                 }
-                if ((cp1 != "11111111" || cp2 != "22222222") && cp1 != cp2)
+                if ((codeword != "11111111" || reenteredCodeword != "22222222") && codeword != reenteredCodeword)
                 {
                     this.codeWordValidator.IsValid = false;
                     this.reEnterCodewordValidator.IsValid = false;

@@ -166,31 +166,31 @@ namespace Obrefen.CWW
         private bool Setup_ServerList()
         {
             ComputersDB computersDB = new ComputersDB(GS.Dsn);
-            string s2 = "", s1="", sValue="";
+            string ipAddress = "", serverText="", sValue="";
             using (IDataReader drServer = computersDB.getAllServerNamesOrdered())
             {
 
                 while (drServer.Read())
                 {
-                    s2 = getDBString(drServer, "c_IPAddress");
+                    ipAddress = getDBString(drServer, "c_IPAddress");
                     sValue = getDBInt32(drServer, "c_ComputersID").ToString();                    
-                    s1 = getDBString(drServer, "c_Name");
+                    serverText = getDBString(drServer, "c_Name");
                     // The address is shown in parentheses because btnContinue_Click parses it back
                     // out of this text.
                     if (getDBString(drServer, "c_IPAddress").Length != 0)
                     {
-                        s1 = s1 + " (" + s2 + ")";
+                        serverText = serverText + " (" + ipAddress + ")";
                     }
                     // The default server is moved to the top, but only if other items already
                     // exist. If it comes first, it is simply added at index 0.
                     if (sValue.Equals(defaultServerID) && selInstallServerID.Items.Count > 0)
                     {
                         //insert default server to index 0
-                        selInstallServerID.Items.Insert(0, new ListItem(s1, sValue));
+                        selInstallServerID.Items.Insert(0, new ListItem(serverText, sValue));
                     }
                     else
                     {
-                        selInstallServerID.Items.Add(new ListItem(SanitizerCenter.GetSafeHtmlFragment(s1), SanitizerCenter.GetSafeHtmlFragment(sValue)));
+                        selInstallServerID.Items.Add(new ListItem(SanitizerCenter.GetSafeHtmlFragment(serverText), SanitizerCenter.GetSafeHtmlFragment(sValue)));
                     }
                 }
             }

@@ -148,8 +148,8 @@ namespace Obrefen.CWW
                     DeviceDB deviceDB = new DeviceDB(Dsn);
                     foreach (string printerid in printerids)
                     {
-                        int num;
-                        if (! int.TryParse(printerid, out num))
+                        int parsedPrinterId;
+                        if (! int.TryParse(printerid, out parsedPrinterId))
                         {
                             throw new ArgumentException("Attempt to sql injection in xupgradeSelectPrinters-btnContinue_Click filter");
                         }
