@@ -185,7 +185,7 @@ namespace Obrefen.CWW
                     Uri uriResult = null;
                     // The value is checked after manipulateURL adds a scheme, so a bare host such
                     // as "server01" counts as an absolute URL.
-                    if (!Uri.TryCreate(manipulateURL(urlValue), UriKind.Absolute, out uriResult) || !((Uri)uriResult is Uri))
+                    if (!Uri.TryCreate(manipulateURL(urlValue), UriKind.Absolute, out uriResult) || !(uriResult is Uri))
                     {
                         valURLBlankOrSpecialChar.IsValid = false;
                         valURLBlankOrSpecialChar.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_INVALID_URL1"), IconType.Error);

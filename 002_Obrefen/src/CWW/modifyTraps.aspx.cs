@@ -68,9 +68,9 @@ namespace Obrefen.CWW
             }
             else
             {
-                if (((ArrayList)SecurityCommon.GetFromSessionContainer<ArrayList>(Session["PrinterIDList"])) != null)
+                if (SecurityCommon.GetFromSessionContainer<ArrayList>(Session["PrinterIDList"]) != null)
                 {
-                    printerIDList = (ArrayList)SecurityCommon.GetFromSessionContainer<ArrayList>(Session["PrinterIDList"]);
+                    printerIDList = SecurityCommon.GetFromSessionContainer<ArrayList>(Session["PrinterIDList"]);
                 }
                 else
                 {

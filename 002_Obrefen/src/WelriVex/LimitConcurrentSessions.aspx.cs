@@ -33,7 +33,7 @@ namespace WelriVex
                         System.Collections.Generic.Dictionary<string, SessionInfo> dicSessionCollection = (Dictionary<string, SessionInfo>)Application["SessionCollections"];
                         if (dicSessionCollection.ContainsKey(olderSessionID))
                         {
-                            SessionInfo sessionInformation = (SessionInfo)dicSessionCollection[olderSessionID];
+                            SessionInfo sessionInformation = dicSessionCollection[olderSessionID];
                             sessionInformation.Expires = DateTime.Now.AddDays(-30);
                             sessionInformation.IsExpired = true;
                             dicSessionCollection[olderSessionID] = sessionInformation;
@@ -58,7 +58,7 @@ namespace WelriVex
                         System.Collections.Generic.Dictionary<string, SessionInfo> dicSessionCollection = (Dictionary<string, SessionInfo>)Application["SessionCollections"];
                         if (dicSessionCollection.ContainsKey(Session.SessionID))
                         {
-                            SessionInfo sessionInformation = (SessionInfo)dicSessionCollection[Session.SessionID];
+                            SessionInfo sessionInformation = dicSessionCollection[Session.SessionID];
                             sessionInformation.Expires = DateTime.Now.AddDays(-30);
                             sessionInformation.IsExpired = true;
                             dicSessionCollection[Session.SessionID] = sessionInformation;
