@@ -192,7 +192,7 @@ namespace Obrefen.CWW
             _DdDetermineHomeDirectory.IsEnabled = SmartConfigSet.SmartScanService.ScanToHome.HomeDirectoryDeterminationEnabled;
             // The stored setting is an enum-like int. It is shown as its number string so it
             // matches the dropdown item values "0" and "1".
-            _DdDetermineHomeDirectory.Value = ((int)SmartConfigSet.SmartScanService.ScanToHome.HomeDirectoryDeterminationValue).ToString();
+            _DdDetermineHomeDirectory.Value = SmartConfigSet.SmartScanService.ScanToHome.HomeDirectoryDeterminationValue.ToString();
 
             _TxtNetworkHomePath.Disabled = !_DdEnabled.BoolValue;
             // Outside ConfigSetEdit, the path is disabled when the service is off, when the
@@ -271,7 +271,7 @@ namespace Obrefen.CWW
             if (ModeType != Obrefen.CWW.Controls.ModeType.ConfigSetEdit)
                 _DdDirectoryStructure.HideCheckBox = true;
             _DdDirectoryStructure.IsEnabled = SmartConfigSet.SmartScanService.ScanToHome.DirectoryStructureEnabled;
-            _DdDirectoryStructure.Value = ((int)SmartConfigSet.SmartScanService.ScanToHome.DirectoryStructureValue).ToString();
+            _DdDirectoryStructure.Value = SmartConfigSet.SmartScanService.ScanToHome.DirectoryStructureValue.ToString();
 
             // The onchange handler name carries this control's ClientID, so two instances of the
             // section on one page call their own functions. return false stops any further default

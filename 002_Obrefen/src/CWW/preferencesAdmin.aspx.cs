@@ -415,8 +415,8 @@ namespace Obrefen.CWW
           leftText.Remove(leftText.Length - 1, 1);
 
         // to sort left side according to text values. sorting visible values (left text) solved the problem of javascript sorting case-sensitive
-        string[] leftValuesArray = leftValue.ToString().Split((char)delimiter);
-        string[] leftTextArray = leftText.ToString().Split((char)delimiter);
+        string[] leftValuesArray = leftValue.ToString().Split(delimiter);
+        string[] leftTextArray = leftText.ToString().Split(delimiter);
         // Sorts the values by their translated text, keeping value and text pairs aligned, so the
         // order does not depend on case-sensitive browser sorting.
         Array.Sort(leftTextArray, leftValuesArray);

@@ -471,7 +471,7 @@ namespace Obrefen.CWW
 
                                 printerUpgradeFileDB.addUpdateFile(drp_ExactModel.SelectedItem.Value.ToString(),
                                     drp_Manufacturer.SelectedValue, Server.MapPath("~") + @"\upgrades\" + localFileDir,
-                                    strFileName, txt_Description.Text, uploadFile.ContentLength, attachmentFilename, (int)upgradeFileType.exactModel, downloadMethod, (int)upgradeType);
+                                    strFileName, txt_Description.Text, uploadFile.ContentLength, attachmentFilename, (int)upgradeFileType.exactModel, downloadMethod, upgradeType);
 
                                 LogActivity(-1);
 

@@ -747,7 +747,7 @@ namespace Obrefen.VELVELIN
                 }
                 if (ShowOverwritePolicy)
                 {
-                    OverwritePolicyValue = (int)_FileShare.OverwritePolicy;
+                    OverwritePolicyValue = _FileShare.OverwritePolicy;
                 }
                 if (ShowResponseTime)
                 {
@@ -1082,7 +1082,7 @@ namespace Obrefen.VELVELIN
             // FTP default.
             if (_FileShare != null)
             {
-                displayScript.AppendLine("if((SelValue == \"" + ((int)_FileShare.ProtocolValue).ToString() + "\") && (" + _FileShare.PortValue + " != -1) )");
+                displayScript.AppendLine("if((SelValue == \"" + _FileShare.ProtocolValue.ToString() + "\") && (" + _FileShare.PortValue + " != -1) )");
                 displayScript.AppendLine("{");
                 displayScript.AppendLine("        document.getElementById('" + _TxtPort.ControlID + "').value  = '" + (_FileShare.PortValue).ToString() + "';");
                 displayScript.AppendLine("}");

@@ -262,10 +262,10 @@ namespace Obrefen.VELVELIN
             _DdNetwareEnabled.BoolValue = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareValue;
 
             _DdFilingTransport.IsEnabled = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareFilingTransportEnabled;
-            _DdFilingTransport.Value = ((int)((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareFilingTransportValue).ToString();
+            _DdFilingTransport.Value = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareFilingTransportValue.ToString();
 
             _DdFrameType.IsEnabled = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareFrameTypeEnabled;
-            _DdFrameType.Value = ((int)((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareFrameTypeValue).ToString();
+            _DdFrameType.Value = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareFrameTypeValue.ToString();
 
             _TxtPollingInterval.IsEnabled = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWarePollingIntervalEnabled;
             _TxtPollingInterval.Value = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWarePollingIntervalValue.ToString();
@@ -287,7 +287,7 @@ namespace Obrefen.VELVELIN
             _TxtCodeword.Value = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareCodewordValue;
 
             _DdConnectionMode.IsEnabled = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareConnectionModeEnabled;
-            _DdConnectionMode.Value = ((int)((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareConnectionModeValue).ToString();
+            _DdConnectionMode.Value = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareConnectionModeValue.ToString();
 
             _DdSapEnabled.IsEnabled = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareSapEnabled;
             _DdSapEnabled.BoolValue = ((OtherNetworkBase)SmartConfigSet.SmartProtocol.OtherNetwork).NetWareSapValue;
