@@ -608,7 +608,7 @@ namespace Obrefen.CWW
                 this.MasterPage.Title = LangObject.getString(LangID, "SDE_NEW_DETAILED_DEVICE");
 
                 CWWLib.AlertFilterBusiness afb = new Obrefen.CWW.CWWLib.AlertFilterBusiness(this.GS, LangObject, LangID);
-                AlertFilterBusiness.enumFieldType conditionType = (Obrefen.CWW.CWWLib.AlertFilterBusiness.enumFieldType)afb.UtilVariablesTableGetTypeByValue(this.ddlVariable.SelectedValue);
+                AlertFilterBusiness.enumFieldType conditionType = afb.UtilVariablesTableGetTypeByValue(this.ddlVariable.SelectedValue);
 
                 if (conditionType == AlertFilterBusiness.enumFieldType.STRING)
                 {
@@ -651,7 +651,7 @@ namespace Obrefen.CWW
             this.ddlCondition.SelectedIndex = this.ddlCondition.Items.IndexOf(this.ddlCondition.Items.FindByValue(conditionControlSelected));
 
             //depending on the variable selected
-            AlertFilterBusiness.enumFieldType conditionType = (Obrefen.CWW.CWWLib.AlertFilterBusiness.enumFieldType)new Obrefen.CWW.CWWLib.AlertFilterBusiness(this.GS, LangObject, LangID).UtilVariablesTableGetTypeByValue(this.ddlVariable.SelectedValue);
+            AlertFilterBusiness.enumFieldType conditionType = new Obrefen.CWW.CWWLib.AlertFilterBusiness(this.GS, LangObject, LangID).UtilVariablesTableGetTypeByValue(this.ddlVariable.SelectedValue);
             
             if (conditionType == Obrefen.CWW.CWWLib.AlertFilterBusiness.enumFieldType.SKILL || conditionType == Obrefen.CWW.CWWLib.AlertFilterBusiness.enumFieldType.ALERTTYPE)
             {
@@ -741,7 +741,7 @@ namespace Obrefen.CWW
             {
                 currentRow["variableIndex"] = ddlVariable.SelectedValue;
             }
-            AlertFilterBusiness.enumFieldType conditionType = (Obrefen.CWW.CWWLib.AlertFilterBusiness.enumFieldType)afb.UtilVariablesTableGetTypeByValue(this.ddlVariable.SelectedValue);
+            AlertFilterBusiness.enumFieldType conditionType = afb.UtilVariablesTableGetTypeByValue(this.ddlVariable.SelectedValue);
             if (conditionType == Obrefen.CWW.CWWLib.AlertFilterBusiness.enumFieldType.STRING)
             {
                 if (currentRow != null)
@@ -1106,7 +1106,7 @@ namespace Obrefen.CWW
         public void ddlCondition_SelectedIndexChanged(object sender, EventArgs e)
         {
             AlertFilterBusiness afb = new AlertFilterBusiness(this.GS, this.LangObject, LangID);
-            AlertFilterBusiness.enumFieldType conditionType = (Obrefen.CWW.CWWLib.AlertFilterBusiness.enumFieldType)afb.UtilVariablesTableGetTypeByValue(this.ddlVariable.SelectedValue);
+            AlertFilterBusiness.enumFieldType conditionType = afb.UtilVariablesTableGetTypeByValue(this.ddlVariable.SelectedValue);
             if(conditionType == AlertFilterBusiness.enumFieldType.STRING)
             {
                if(ddlCondition.SelectedValue == CWWLib.AlertFilterBusiness.UtilCONDSTRINGSIsNotEmptyIndex ||
@@ -1128,7 +1128,7 @@ namespace Obrefen.CWW
             DataTable dtBox = null;
 
             //Bind CONDITIONS dropdown control
-            AlertFilterBusiness.enumFieldType conditionType = (Obrefen.CWW.CWWLib.AlertFilterBusiness.enumFieldType)afb.UtilVariablesTableGetTypeByValue(this.ddlVariable.SelectedValue);
+            AlertFilterBusiness.enumFieldType conditionType = afb.UtilVariablesTableGetTypeByValue(this.ddlVariable.SelectedValue);
 
             this.ddlCondition.Items.Clear();
 
