@@ -553,12 +553,12 @@ namespace Obrefen.CWW
             // which gives "h/B/A" in the example above. This assumes every item starts with "XX=".
             string[] items = path.Substring(position, path.IndexOf("DC") - position - 1).Split(',');
             string value = "/";
-            string temp = "";
+            string reversedPath = "";
             foreach (string item in items)
             {
-                temp = value + item.Substring(3) + temp;
+                reversedPath = value + item.Substring(3) + reversedPath;
             }
-            formatted = formatted + temp;
+            formatted = formatted + reversedPath;
             return formatted;
         }
     }

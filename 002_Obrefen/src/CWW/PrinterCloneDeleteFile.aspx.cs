@@ -337,19 +337,19 @@ namespace Obrefen.CWW
             string filename = (String)dr["pcf_filename"];
             string attachfile = (String)dr["pcf_attachedFileName"];
             string desc = (String)dr["pcf_description"];
-            string tmp = "";
+            string modelName = "";
             if (dr["pcf_pcmID"] != DBNull.Value)
             {
-                tmp = objPrinterCloneModelDB.getModelNameByModelId((int)dr["pcf_pcmID"]);
+                modelName = objPrinterCloneModelDB.getModelNameByModelId((int)dr["pcf_pcmID"]);
             }
             else
             {
-                tmp = (String)dr["pcf_modelContains"];
+                modelName = (String)dr["pcf_modelContains"];
             }
             dr.Close();
             
             List<LogEntryDetailChange> details = new List<LogEntryDetailChange>();
-            details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_PRINTER_MODEL", string.Empty, tmp));
+            details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_PRINTER_MODEL", string.Empty, modelName));
             details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_CLONE_FILE", string.Empty, filename));
             details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_ATTACHMENT_FILE", string.Empty, attachfile));
             details.Add(LogEntryDetailChange.CreateForStringLocalizationEnumValues("SDE_DESCRIPTION", string.Empty, desc));

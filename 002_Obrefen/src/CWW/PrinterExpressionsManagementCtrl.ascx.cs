@@ -1822,12 +1822,12 @@ public class Devices_ConfigSets_Task_PrinterExpressionsManagementCtrl : CWWConfi
                 if (ExpressionRepeater_EditButton(iRowIndex))
                 {
                     this.EnableConfigureFilterControls(false);
-                    int tmp;
+                    int rowId;
                     // The row id is stored only when the edit row loaded and RowID passes
                     // ValidateRequestData. Otherwise Save is refused because the Session row id is
                     // missing.
-                    if(MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out tmp, Request.QueryString["RowID"]))
-                        Session[cstrROWID] = tmp;
+                    if(MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out rowId, Request.QueryString["RowID"]))
+                        Session[cstrROWID] = rowId;
                 }
             }
         }

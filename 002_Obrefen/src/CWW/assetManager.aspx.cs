@@ -576,11 +576,11 @@ namespace Obrefen.CWW
 
             if (urlValue.Length > 0)
             {
-                string temp = urlValue.Trim();
-                temp = temp.TrimEnd(new char[]{'\\', '/'});
-                if (temp.EndsWith("/xcg", true, System.Globalization.CultureInfo.CurrentCulture))
-                    temp = temp.Substring (0, temp.Length - 4);
-                newXsmSettings.Registration.WebServiceUri = new Uri(temp + "/UI");
+                string serviceUrl = urlValue.Trim();
+                serviceUrl = serviceUrl.TrimEnd(new char[]{'\\', '/'});
+                if (serviceUrl.EndsWith("/xcg", true, System.Globalization.CultureInfo.CurrentCulture))
+                    serviceUrl = serviceUrl.Substring (0, serviceUrl.Length - 4);
+                newXsmSettings.Registration.WebServiceUri = new Uri(serviceUrl + "/UI");
             }
             else
             {

@@ -87,8 +87,8 @@ namespace Obrefen.CWW
                         if (!ping.Send(ip, 0xbb8))
                         {
                             this.noJobInformation.IsValid = false;
-                            string tmp = getString("SDE_SERVER_APPEARS_BE") + " " + getString("SDE_ERROR_TYPE1") + getString(ping.StatusEnum);
-                            this.noJobInformation.ErrorMessage = base.genErrorText(tmp, IconType.error);
+                            string failureMessage = getString("SDE_SERVER_APPEARS_BE") + " " + getString("SDE_ERROR_TYPE1") + getString(ping.StatusEnum);
+                            this.noJobInformation.ErrorMessage = base.genErrorText(failureMessage, IconType.error);
                         }
                         else
                         {

@@ -205,8 +205,8 @@ namespace Obrefen.CWW
 				bool blFailReportAlert = chkFailReportAlert.Checked;
 				bool blFailReadAlert = chkFailReadAlert.Checked;
 				bool blDeviceDeletedAlert = chkDeviceDeletedAlert.Checked;
-                string temp = hid_selAlertRecipients.Value;
-                bool blAlertsTo = temp != null && temp.Length != 0;
+                string alertRecipients = hid_selAlertRecipients.Value;
+                bool blAlertsTo = alertRecipients != null && alertRecipients.Length != 0;
 				// At least one recipient is needed only if some alert is checked.
 				if ((blFailReportAlert || blFailReadAlert || blDeviceDeletedAlert) && !blAlertsTo)
 				{

@@ -147,11 +147,11 @@ namespace Obrefen.CWW
                 {
                     string[] rightValues, rightTexts;
                     ctrlPrinterGroups.getRightItems(out rightValues, out rightTexts);
-                    System.Text.StringBuilder temp = new System.Text.StringBuilder();
-                    foreach (string s in rightValues) { temp.AppendFormat("{0},", s); }
+                    System.Text.StringBuilder groupList = new System.Text.StringBuilder();
+                    foreach (string s in rightValues) { groupList.AppendFormat("{0},", s); }
                     // remove last delimiter
-                    if (temp.Length > 0) { temp.Remove(temp.Length - 1, 1); }
-                    reportObj.groups = temp.ToString();
+                    if (groupList.Length > 0) { groupList.Remove(groupList.Length - 1, 1); }
+                    reportObj.groups = groupList.ToString();
                     if (reportObj.iType == (int)ReportType.auditCheck)
                     {
                         ((AuditCheckTaskReport)reportObj).TaskIDs = new List<string>(reportObj.groups.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries)).ConvertAll(g => int.Parse(g));
@@ -167,12 +167,12 @@ namespace Obrefen.CWW
                 {
                     string[] rightValues, rightTexts;
                     ctrlApps.getRightItems(out rightValues, out rightTexts);
-                    System.Text.StringBuilder temp = new System.Text.StringBuilder();
-                    foreach (string s in rightValues) { temp.AppendFormat("{0},", s); }
+                    System.Text.StringBuilder appList = new System.Text.StringBuilder();
+                    foreach (string s in rightValues) { appList.AppendFormat("{0},", s); }
                     // remove last delimiter
-                    if (temp.Length > 0) { temp.Remove(temp.Length - 1, 1); }
+                    if (appList.Length > 0) { appList.Remove(appList.Length - 1, 1); }
 
-                    reportObj.apps = temp.ToString();
+                    reportObj.apps = appList.ToString();
                 }
 
                 // The old list is cleared and then the reference is swapped for the control's
@@ -190,17 +190,17 @@ namespace Obrefen.CWW
                 if (ctrlGroupBy.Visible == true)
                 {
                     // ensure that the report data fields column contains column mapping to selected groupby dropdown field
-                    string temp = "";
+                    string groupByColumns = "";
                     // Index 0 is the No Summary item. A second column is taken only when a first
                     // one is chosen, so groupByColumns is "", "a" or "a,b".
                     if (ddlGroupByFirst.SelectedIndex > 0)	// 0 is No Summary
                     {
-                        temp += ddlGroupByFirst.SelectedItem.Value;
+                        groupByColumns += ddlGroupByFirst.SelectedItem.Value;
                         if (ddlGroupBySecond.SelectedIndex > 0)
-                            temp = temp + "," + ddlGroupBySecond.SelectedItem.Value;
+                            groupByColumns = groupByColumns + "," + ddlGroupBySecond.SelectedItem.Value;
                     }
 
-                    reportObj.groupByColumns = temp;
+                    reportObj.groupByColumns = groupByColumns;
                 }
 
                 if (reportDataFields1.Visible == true)
@@ -791,10 +791,10 @@ namespace Obrefen.CWW
                         this.ddlGroupBySecond.Items.Add(new ListItem(entry.Key.ToString(), entry.Value.ToString()));
                     }
                 }
-                string temp = reportObj.groupByColumns;
-                if ((temp != null) && (temp.Length > 0))
+                string groupByColumns = reportObj.groupByColumns;
+                if ((groupByColumns != null) && (groupByColumns.Length > 0))
                 {
-                    string[] parseArray = temp.Split(new char[] { ',' });
+                    string[] parseArray = groupByColumns.Split(new char[] { ',' });
                     if (parseArray.Length >= 1)
                     {
                         ListItem listSelected = this.ddlGroupByFirst.Items.FindByValue(parseArray[0]);

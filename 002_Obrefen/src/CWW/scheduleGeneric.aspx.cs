@@ -457,11 +457,11 @@ namespace Obrefen.CWW
             {
                 int i;
                 DateTime todaysDate = System.DateTime.Now;
-                String temp;
+                String nextYearText;
                 DateTime nextYear;
 
                 nextYear = todaysDate.AddYears(1);
-                temp = nextYear.Year.ToString();
+                nextYearText = nextYear.Year.ToString();
 
                 frequency_dropdown.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_HOURS"), "0"));
                 frequency_dropdown.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_DAYS"), "1"));
@@ -485,7 +485,7 @@ namespace Obrefen.CWW
                 month_dropdown.Items.Add(new ListItem(LangObject.getString(LangID, "SDE_DECEMBER"), "12"));
 
                 year_dropdown.Items.Add(new ListItem(todaysDate.Year.ToString(), todaysDate.Year.ToString()));
-                year_dropdown.Items.Add(new ListItem(temp, temp));
+                year_dropdown.Items.Add(new ListItem(nextYearText, nextYearText));
 
                 for (i = 0; i <= 23; i++)
                     hour_dropdown.Items.Add(new ListItem(String.Format("{0:d2}", i), i.ToString()));
