@@ -80,9 +80,9 @@ namespace Obrefen.CWW
                         // the enum's numeric values.
                         DeviceProperty prop =
                             (DeviceProperty)Common.getDBInt32(dr, "DevicePropertyID");
-                        String s = Common.getDBString(dr, "Value");
+                        String value = Common.getDBString(dr, "Value");
                         // A repeated DevicePropertyID in the result set makes Add throw.
-                        devProps.Add(prop, s);
+                        devProps.Add(prop, value);
                     }
                 }
                 cmd.Dispose();

@@ -405,29 +405,29 @@ namespace Obrefen.CWW
 
         protected string BuildRedirectURL(bool blAdd, string strDelServerID)
         {
-            string s;
+            string redirectUrl;
             
             if (blAdd)
             {
                 // A server id of 0 is always sent. The page being deleted is carried separately in
                 // delServerID, e.g. id 7 gives
                 // "~/Devices/Computers/deleteServer.aspx?serverID=0&delServerID=7".
-                s = "~/Devices/Queues/addServerProgress.aspx?serverID=0";
+                redirectUrl = "~/Devices/Queues/addServerProgress.aspx?serverID=0";
             }
             else
             {
-                s = "~/Devices/Computers/deleteServer.aspx?serverID=0&delServerID=" + strDelServerID;
+                redirectUrl = "~/Devices/Computers/deleteServer.aspx?serverID=0&delServerID=" + strDelServerID;
             }
 
             // Added only for a non-empty domain, e.g. "&D=CORP" when the domain CORP is selected.
             if (addServerBox.SelectedDomain != null && addServerBox.SelectedDomain.Length > 0)
             {
                 // append the domain name on to the URL since this is an AD entry
-                s += "&D=" + addServerBox.SelectedDomain;
+                redirectUrl += "&D=" + addServerBox.SelectedDomain;
             }
 
             // Resolve the application-relative URL to one usable by the client
-            return this.Page.ResolveUrl(s);
+            return this.Page.ResolveUrl(redirectUrl);
         } 
 
 		protected bool addServerBox_DeleteServer(int serverID)

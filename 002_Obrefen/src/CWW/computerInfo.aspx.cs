@@ -96,23 +96,23 @@ namespace Obrefen.CWW
 		/// </summary>
 		private bool IsLocalReturnUrl(string url)
 		{
-			string s = url.Trim();
+			string trimmedUrl = url.Trim();
 			// A leading "//" or "\\" (or a mix of the two) is a scheme-relative reference that
 			// browsers resolve to another host, so it is refused before the relative-URI check
 			// below would accept it.
-			if(s.Length > 1 && (s[0] == '/' || s[0] == '\\') && (s[1] == '/' || s[1] == '\\'))
+			if(trimmedUrl.Length > 1 && (trimmedUrl[0] == '/' || trimmedUrl[0] == '\\') && (trimmedUrl[1] == '/' || trimmedUrl[1] == '\\'))
 			{
 				return false;
 			}
 			Uri uri;
-			if(Uri.TryCreate(s, UriKind.Absolute, out uri))
+			if(Uri.TryCreate(trimmedUrl, UriKind.Absolute, out uri))
 			{
 				return (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
 					&& string.Equals(uri.Host, Request.Url.Host, StringComparison.OrdinalIgnoreCase);
 			}
 			// Anything that is not absolute and parses as a relative URI, such as
 			// "displayComputers.aspx?x=1", counts as local.
-			return Uri.TryCreate(s, UriKind.Relative, out uri);
+			return Uri.TryCreate(trimmedUrl, UriKind.Relative, out uri);
 		}
 
 		//---------------------------------------------------

@@ -134,7 +134,7 @@ namespace Obrefen.CWW
         {
             QueueDB qdb = new QueueDB(GS.Dsn);
 
-            string s = LangObject.getString(LangID, "SDE_CONFIRM_DELETE_QUEUE1");
+            string confirmText = LangObject.getString(LangID, "SDE_CONFIRM_DELETE_QUEUE1");
             string hostAddress = "";
 
             using( IDataReader rdr = qdb.getQueueAndComputerInfoByQueueID(Int32.Parse(Request.QueryString["queueID"])))
@@ -151,8 +151,8 @@ namespace Obrefen.CWW
 
             // The localized text holds a %s placeholder for the host name. The placeholder is left
             // empty when the queue is not found.
-            s =  s.Replace("%s", hostAddress);
-            ((Obrefen.Gardetra.WidgetsServerControls.WidgetWithSkin_Text)delQueueLabel).Text = s;	
+            confirmText =  confirmText.Replace("%s", hostAddress);
+            ((Obrefen.Gardetra.WidgetsServerControls.WidgetWithSkin_Text)delQueueLabel).Text = confirmText;	
         }
 
         private bool isValid()

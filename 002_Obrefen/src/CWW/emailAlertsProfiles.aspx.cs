@@ -473,17 +473,17 @@ namespace Obrefen.CWW
         /// </summary>
         protected string AlertThresholdBinder(int intThresholdValue, int intThresholdUnits)
         {
-            string s = "";
-            s = Common.TimeSpanUnitsToString((LanguageDictionary)LangObject, LangID, (TimeSpanUnits)intThresholdUnits);
-            if (s == null || s.Length <= 0 || intThresholdValue == -1)
+            string thresholdText = "";
+            thresholdText = Common.TimeSpanUnitsToString((LanguageDictionary)LangObject, LangID, (TimeSpanUnits)intThresholdUnits);
+            if (thresholdText == null || thresholdText.Length <= 0 || intThresholdValue == -1)
             {
-                s = getString("SDE_NONE");
+                thresholdText = getString("SDE_NONE");
             }//if
             else
             {
-                s = Common.TimeSpanUnitsFromMinutes(intThresholdValue, (TimeSpanUnits)intThresholdUnits) + " " + s;
+                thresholdText = Common.TimeSpanUnitsFromMinutes(intThresholdValue, (TimeSpanUnits)intThresholdUnits) + " " + thresholdText;
             }//else
-            return s;
+            return thresholdText;
         } // end AlertThresholdBinder
 
         protected override void OnInit(System.EventArgs e)

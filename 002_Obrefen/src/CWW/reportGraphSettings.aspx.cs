@@ -271,17 +271,17 @@ namespace Obrefen.CWW {
 
 		private void Setup_Page()
 		{
-			string s = LangObject.getString(LangID, "SDE_CONFIGURE_REPORT") + ": ";
+			string title = LangObject.getString(LangID, "SDE_CONFIGURE_REPORT") + ": ";
 			// Header Column - Instructions
 			if(_isNewReport)
 			{
-				s = s + this.getString("SDE_NEW_REPORT");
+				title = title + this.getString("SDE_NEW_REPORT");
 			}
 			else
 			{
-				s = s + LangObject.getString(LangID, GraphData.GetTranslatedReportNames(_reportGraphObj.ReportType));
+				title = title + LangObject.getString(LangID, GraphData.GetTranslatedReportNames(_reportGraphObj.ReportType));
 			}
-			this.MasterPageReports.Title = s;
+			this.MasterPageReports.Title = title;
 			Setup_GroupsControl(_reportGraphObj.Groups);
 
 			ucGraphPalette.PaletteIndex = (int)_reportGraphObj.PaletteType;

@@ -215,14 +215,14 @@ namespace Obrefen.CWW
             LanguageDictionary l = (LanguageDictionary)Application["languagedictionary"];
             EventLog eventLogApplication = new EventLog("Application");
             eventLogApplication.Source = "Obrefen CentreWare Web";
-            string s = SecurityCommon.Escape(l.getString(Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower(), "SDE_PRODNAME_SHUT_DOWN"));
+            string shutdownMessage = SecurityCommon.Escape(l.getString(Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower(), "SDE_PRODNAME_SHUT_DOWN"));
             // The shutdown reason is only appended when one is known.
             if (HostingEnvironment.ShutdownReason != ApplicationShutdownReason.None)
             {
-                s += " ShutdownReason = " + HostingEnvironment.ShutdownReason.ToString();
+                shutdownMessage += " ShutdownReason = " + HostingEnvironment.ShutdownReason.ToString();
             }
             
-            eventLogApplication.WriteEntry(SecurityCommon.Escape(s), EventLogEntryType.Information);
+            eventLogApplication.WriteEntry(SecurityCommon.Escape(shutdownMessage), EventLogEntryType.Information);
             GlobalSettings GS = GlobalSettings.getInstance();
 
             // Signal all the threads to quit

@@ -463,10 +463,10 @@ namespace XSS
                     {
                         for (int i = 0; i < langs.Length; i++)
                         {
-                            string s = GetXDMLang(langs[i]);
-                            if ((s != null) && (s != ""))
+                            string xdmLang = GetXDMLang(langs[i]);
+                            if ((xdmLang != null) && (xdmLang != ""))
                             {
-                                ret = s;
+                                ret = xdmLang;
                                 break;
                             }
                         }
@@ -697,10 +697,10 @@ namespace XSS
             if (!langFound &&
                 (CurrentAsset != null))
             {
-                string s = GetXDMLang(CurrentAsset.ConsoleLanguage);
-                if ((s != null) && (s != ""))
+                string xdmLang = GetXDMLang(CurrentAsset.ConsoleLanguage);
+                if ((xdmLang != null) && (xdmLang != ""))
                 {
-                    lang = s;
+                    lang = xdmLang;
                     CurrentLanguage = lang;
                 }
             }
