@@ -1302,47 +1302,47 @@ namespace Obrefen.CWW
 
             // Checking for the disable customer column, if yes don't add it to allFields
             string[] expectedDisableCols = getDisabledCustomColumns().Split(new char[] { ',' });
-            bool cust1 = false;
-            bool cust2 = false;
-            bool cust3 = false;
-            bool cust4 = false;
-            bool cust5 = false;
+            bool bCust1Disabled = false;
+            bool bCust2Disabled = false;
+            bool bCust3Disabled = false;
+            bool bCust4Disabled = false;
+            bool bCust5Disabled = false;
 
             for (int i = 0; i < expectedDisableCols.Length; i++)
             {
                 if (expectedDisableCols[i].ToString() == "pcc_Cust1")
                 {
-                    cust1 = true;
+                    bCust1Disabled = true;
                     continue;
                 }
                 if (expectedDisableCols[i].ToString() == "pcc_Cust2")
                 {
-                    cust2 = true;
+                    bCust2Disabled = true;
                     continue;
                 }
                 if (expectedDisableCols[i].ToString() == "pcc_Cust3")
                 {
-                    cust3 = true;
+                    bCust3Disabled = true;
                     continue;
                 }
                 if (expectedDisableCols[i].ToString() == "pcc_Cust4")
                 {
-                    cust4 = true;
+                    bCust4Disabled = true;
                     continue;
                 }
                 if (expectedDisableCols[i].ToString() == "pcc_Cust5")
                 {
-                    cust5 = true;
+                    bCust5Disabled = true;
                     continue;
                 }
 
             }
 
-            if (!cust1) allFields.Add("cust1", LangObject.getString(LangID, "SDE_CUSTPROP_1") + custom);
-            if (!cust2) allFields.Add("cust2", LangObject.getString(LangID, "SDE_CUSTPROP_2") + custom);
-            if (!cust3) allFields.Add("cust3", LangObject.getString(LangID, "SDE_CUSTPROP_3") + custom);
-            if (!cust4) allFields.Add("cust4", LangObject.getString(LangID, "SDE_CUSTPROP_4") + custom);
-            if (!cust5) allFields.Add("cust5", LangObject.getString(LangID, "SDE_CUSTPROP_5") + custom);
+            if (!bCust1Disabled) allFields.Add("cust1", LangObject.getString(LangID, "SDE_CUSTPROP_1") + custom);
+            if (!bCust2Disabled) allFields.Add("cust2", LangObject.getString(LangID, "SDE_CUSTPROP_2") + custom);
+            if (!bCust3Disabled) allFields.Add("cust3", LangObject.getString(LangID, "SDE_CUSTPROP_3") + custom);
+            if (!bCust4Disabled) allFields.Add("cust4", LangObject.getString(LangID, "SDE_CUSTPROP_4") + custom);
+            if (!bCust5Disabled) allFields.Add("cust5", LangObject.getString(LangID, "SDE_CUSTPROP_5") + custom);
 
             allFields.Add("queueStatusDate", LangObject.getString(LangID, "SDE_QUEUE_STATUS_DATE"));
 			allFields.Add("lastQueueStatusAttempt",		LangObject.getString(LangID, "SDE_LAST_QUEUE_STATUS"));
@@ -1540,19 +1540,19 @@ namespace Obrefen.CWW
 
 			//TS 26788
 			boxXAM.Visible						= false;
-			bool								b	= GS.gs_assetMgrWebService;
-			bool								a	= GS.gs_assetMgrPushEnabled;
+			bool								assetMgrWebService	= GS.gs_assetMgrWebService;
+			bool								assetMgrPushEnabled	= GS.gs_assetMgrPushEnabled;
 			// The asset-manager controls work only when both the web service and push are enabled.
 			// The box is hidden regardless.
-			boxXAM.Enabled						= (b && a);
-			btnIncludeXAMFields.Enabled			= (b && a);
-			btnExcludeXAMFields.Enabled			= (b && a);
-			btnIncludeAllXAMFields.Enabled		= (b && a);
-			btnExcludeAllXAMFields.Enabled		= (b && a);
-			btnMoveUpXAM.Enabled				= (b && a);
-			btnMoveDownXAM.Enabled				= (b && a);
-			btnMoveTopXAM.Enabled				= (b && a);
-			btnMoveBottomXAM.Enabled			= (b && a);
+			boxXAM.Enabled						= (assetMgrWebService && assetMgrPushEnabled);
+			btnIncludeXAMFields.Enabled			= (assetMgrWebService && assetMgrPushEnabled);
+			btnExcludeXAMFields.Enabled			= (assetMgrWebService && assetMgrPushEnabled);
+			btnIncludeAllXAMFields.Enabled		= (assetMgrWebService && assetMgrPushEnabled);
+			btnExcludeAllXAMFields.Enabled		= (assetMgrWebService && assetMgrPushEnabled);
+			btnMoveUpXAM.Enabled				= (assetMgrWebService && assetMgrPushEnabled);
+			btnMoveDownXAM.Enabled				= (assetMgrWebService && assetMgrPushEnabled);
+			btnMoveTopXAM.Enabled				= (assetMgrWebService && assetMgrPushEnabled);
+			btnMoveBottomXAM.Enabled			= (assetMgrWebService && assetMgrPushEnabled);
 
 			// Must run before DataBind so the buttons get script that references the current
 			// client IDs.

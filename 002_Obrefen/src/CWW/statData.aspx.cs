@@ -486,8 +486,8 @@ namespace Obrefen.CWW
 		/// </summary>
 		private bool OnApply()
 		{
-			int intInt = 0;
-			int intInt2 = 0;
+			int intParsedInterval = 0;
+			int intParsedUnits = 0;
 
 			loadMembersFromHidden();
 			if(radio_retain_for.Checked)
@@ -495,13 +495,13 @@ namespace Obrefen.CWW
 				intRetain = 1;
 				text_retain_interval.Enabled = true;
 				sel_retain_interval_units.Enabled = true;
-				if(MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out intInt, text_retain_interval.Text))
+				if(MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out intParsedInterval, text_retain_interval.Text))
 				{
-					intRetain_interval = intInt;
+					intRetain_interval = intParsedInterval;
 				}
-				if(MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out intInt2, sel_retain_interval_units.SelectedValue))
+				if(MimeZo.SecurityProvider.SecurityCommon.ValidateRequestData(out intParsedUnits, sel_retain_interval_units.SelectedValue))
 				{
-					intRetain_interval_type = (CWWLib.HistoryRetainIntervalType)intInt2;
+					intRetain_interval_type = (CWWLib.HistoryRetainIntervalType)intParsedUnits;
 				}
 			}
 			else
@@ -539,7 +539,7 @@ namespace Obrefen.CWW
 
 			DateTime UTCptime = uc_config_statistics1.nextScheduledDateTime;
 			IntervalEnum IntervalType = IntervalEnum.Disabled;
-			int i2 = uc_config_statistics1.pollInterval;
+			int pollInterval = uc_config_statistics1.pollInterval;
 			// Any other schedule choice leaves the interval Disabled.
 			if (uc_config_statistics1.scheduleType == CWWLib.enumUserSelection.Never_Collect)
 			{
@@ -551,7 +551,7 @@ namespace Obrefen.CWW
 			}
 			if (scheduler != null)
 			{
-				scheduler.SetScheduleForEvent("History", IntervalType, Convert.ToInt64(i2), UTCptime);
+				scheduler.SetScheduleForEvent("History", IntervalType, Convert.ToInt64(pollInterval), UTCptime);
 			}
 
 			CWWLib.ActionLog.addActionLog(GS, "SDE_ADMINISTRATION", "SDE_HISTORICAL_DATA", "SDE_HISTORICAL_DATA_SETTINGS", getRemoteUserID(), DateTime.Now, getRemoteUserAddress(), new string[] { });
