@@ -7,7 +7,7 @@ namespace Obrefen.VELVELIN
     public class Label : CWW.CWWBaseControl
     {
         protected StyledLabel lbl_label;
-        private int i;
+        private int tickCount;
         #region Page Load
 
         protected void Page_Load(object sender, System.EventArgs e)
@@ -21,8 +21,8 @@ namespace Obrefen.VELVELIN
         /// </summary>
         public void Tick(object stateInfo)
         {
-            i++;
-            lbl_label.Text = i.ToString();
+            tickCount++;
+            lbl_label.Text = tickCount.ToString();
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace Obrefen.CWW.CustomerView
 	public class Label : CWWBaseControl
 	{
 		protected Obrefen.Gardetra.WidgetsServerControls.StyledLabel lbl_label;
-		private int i = 0;
+		private int tickCount = 0;
 
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
@@ -21,8 +21,8 @@ namespace Obrefen.CWW.CustomerView
 		/// </summary>
 		public void Tick(object stateInfo)
 		{
-			i = i + 1;
-			lbl_label.Text = i.ToString();
+			tickCount = tickCount + 1;
+			lbl_label.Text = tickCount.ToString();
 		}
 	}  // end of Label class
 }  // end of Obrefen.CWW.CustomerView namespace
