@@ -66,7 +66,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._UserIDMapping.IsEnabled = ( ldapServer ).MappingsLoginNameEnabled;
             this._UserIDMapping.Value = ( ldapServer ).MappingsLoginNameValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsLoginNameValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsLoginNameValue;
         }
         // The index advances whether or not the mapping is enabled, so a skipped field does not
         // shift later fields onto the wrong slot.
@@ -77,7 +77,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._CommonNameMapping.IsEnabled = ( ldapServer ).MappingsNameEnabled;
             this._CommonNameMapping.Value = ( ldapServer ).MappingsNameValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsNameValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsNameValue;
         }
         i++;
 
@@ -86,7 +86,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._EmailAddressMapping.IsEnabled = ( ldapServer ).MappingsEmailAddressEnabled;
             this._EmailAddressMapping.Value = ( ldapServer ).MappingsEmailAddressValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsEmailAddressValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsEmailAddressValue;
         }
         i++;
 
@@ -95,7 +95,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._BusinessPhoneMapping.IsEnabled = ( ldapServer ).MappingsBusinessPhoneEnabled;
             this._BusinessPhoneMapping.Value = ( ldapServer ).MappingsBusinessPhoneValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsBusinessPhoneValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsBusinessPhoneValue;
         }
         i++;
 
@@ -104,7 +104,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._BusinessAddressMapping.IsEnabled = ( ldapServer ).MappingsBusinessAddressEnabled;
             this._BusinessAddressMapping.Value = ( ldapServer ).MappingsBusinessAddressValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsBusinessAddressValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsBusinessAddressValue;
         }
         i++;
 
@@ -113,7 +113,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._OfficeNameMapping.IsEnabled = ( ldapServer ).MappingsOfficeEnabled;
             this._OfficeNameMapping.Value = ( ldapServer ).MappingsOfficeValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsOfficeValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsOfficeValue;
         }
         i++;
 
@@ -122,7 +122,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._CityMapping.IsEnabled = ( ldapServer ).MappingsCityEnabled;
             this._CityMapping.Value = ( ldapServer ).MappingsCityValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsCityValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsCityValue;
         }
         i++;
 
@@ -131,7 +131,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._StateMapping.IsEnabled = ( ldapServer ).MappingsStateEnabled;
             this._StateMapping.Value = ( ldapServer ).MappingsStateValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsStateValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsStateValue;
         }
         i++;
 
@@ -140,7 +140,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._ZipMapping.IsEnabled = ( ldapServer ).MappingsZipCodeEnabled;
             this._ZipMapping.Value = ( ldapServer ).MappingsZipCodeValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsZipCodeValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsZipCodeValue;
         }
         i++;
 
@@ -149,7 +149,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._CountryMapping.IsEnabled = ( ldapServer ).MappingsCountryEnabled;
             this._CountryMapping.Value = ( ldapServer ).MappingsCountryValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsCountryValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsCountryValue;
         }
         i++;
 
@@ -158,7 +158,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._HomeMapping.IsEnabled = ( ldapServer ).MappingsHomeEnabled;
             this._HomeMapping.Value = ( ldapServer ).MappingsHomeValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsHomeValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsHomeValue;
         }
         i++;
 
@@ -167,7 +167,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._InternetFaxMapping.IsEnabled = ( ldapServer ).MappingsInternetFaxEnabled;
             this._InternetFaxMapping.Value = ( ldapServer ).MappingsInternetFaxValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsInternetFaxValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsInternetFaxValue;
         }
         i++;
 
@@ -176,7 +176,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._FaxNumberMapping.IsEnabled = ( ldapServer ).MappingsFaxPhoneNumberEnabled;
             this._FaxNumberMapping.Value = ( ldapServer ).MappingsFaxPhoneNumberValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsFaxPhoneNumberValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsFaxPhoneNumberValue;
         }
         i++;
 
@@ -185,7 +185,7 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             this._MembershipMapping.IsEnabled = ( ldapServer ).MappingsMembershipEnabled;
             this._MembershipMapping.Value = ( ldapServer ).MappingsMembershipValue;
 
-            ( (StyledButton)( _MappingItemList[i].buttonMappingDropDown ) ).Text = ( ldapServer ).MappingsMembershipValue;
+            _MappingItemList[i].buttonMappingDropDown.Text = ( ldapServer ).MappingsMembershipValue;
         }
         i++;
 
@@ -206,16 +206,16 @@ public partial class Devices_ConfigSets_Protocol_ExternalServer_LDAPCtrl : CWWCo
             {
                 // The hidden field keeps the raw button text, captured before the blank-text
                 // padding below, so an empty mapping stays empty there.
-                mappingItem.hiddenValueField.Value = ( (StyledButton)( mappingItem.buttonMappingDropDown ) ).Text;
+                mappingItem.hiddenValueField.Value = mappingItem.buttonMappingDropDown.Text;
 
                 // The padding only changes the button caption; the hidden field already holds the
                 // empty value.
-                if ( ( (StyledButton)( mappingItem.buttonMappingDropDown ) ).Text == "" )
+                if ( mappingItem.buttonMappingDropDown.Text == "" )
                 {
-                    ( (StyledButton)( mappingItem.buttonMappingDropDown ) ).Text = "        ";  //needed to fix display problem
+                    mappingItem.buttonMappingDropDown.Text = "        ";  //needed to fix display problem
                 }
 
-                ( (StyledButton)( mappingItem.buttonMappingDropDown ) ).Enabled = mappingItem.configSetItemCtrl.IsEnabled;
+                mappingItem.buttonMappingDropDown.Enabled = mappingItem.configSetItemCtrl.IsEnabled;
             }
         } );
     }
