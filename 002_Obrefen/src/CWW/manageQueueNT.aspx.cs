@@ -96,25 +96,25 @@ namespace Obrefen.CWW
                             PrintErrorType pet = PrintErrorType.Success;
                             // UNC path in the form \\ip\queueName that the PrintQueue calls act
                             // on.
-                            string un = "\\\\" + ip + @"\" + name;
+                            string uncPath = "\\\\" + ip + @"\" + name;
                             // Never set in this method, so failures always go through the
                             // error-code lookup below.
                             string msg = "";
                             if (e.CommandName.ToString().Equals("startQueue"))
                             {
-                                pet = pq.RestartPrintQueue(un);
+                                pet = pq.RestartPrintQueue(uncPath);
                             }
                             else if (e.CommandName.ToString().Equals("stopQueue"))
                             {
-                                pet = pq.PausePrintQueue(un);
+                                pet = pq.PausePrintQueue(uncPath);
                             }
                             else if (e.CommandName.ToString().Equals("flushQueue"))
                             {
-                                pet = pq.DeleteAllPrintJobs(un);
+                                pet = pq.DeleteAllPrintJobs(uncPath);
                             }
                             else if (e.CommandName.ToString().Equals("delDoc"))
                             {
-                                pet = pq.DeleteCurrentPrintJob(un);
+                                pet = pq.DeleteCurrentPrintJob(uncPath);
                             }
                             // A successful "delDoc" clears the message text, and other successes
                             // show a localized notice; a command name not listed here keeps pet at
@@ -148,8 +148,8 @@ namespace Obrefen.CWW
                                 {
                                     // The numeric PrintErrorType value is used as the code for the
                                     // localized error text.
-                                    int ret = (int) pet;
-                                    this.noJobInformation.ErrorMessage = base.genErrorText(errorCode.getErrorString(1, 0L, ret, (LanguageDictionary)base.LangObject, base.LangID), IconType.error);
+                                    int errorNumber = (int) pet;
+                                    this.noJobInformation.ErrorMessage = base.genErrorText(errorCode.getErrorString(1, 0L, errorNumber, (LanguageDictionary)base.LangObject, base.LangID), IconType.error);
                                 }
                                 else
                                 {
