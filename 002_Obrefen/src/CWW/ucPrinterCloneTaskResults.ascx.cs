@@ -255,8 +255,8 @@ namespace Obrefen.CWW
                 {
                     // Unboxes into PrinterCloneStatusType, so the column must hold an int-sized
                     // value.
-                    PrinterCloneStatusType val1 = (PrinterCloneStatusType)val;
-                    switch((int)val1)
+                    PrinterCloneStatusType cloneStatus = (PrinterCloneStatusType)val;
+                    switch((int)cloneStatus)
                     {
                         case (int)PrinterCloneStatusType.UNDEFINED: aVal = LangObject.getString(LangID, "SDE_UNDEFINED");
                             break;
@@ -381,11 +381,11 @@ namespace Obrefen.CWW
         {
             string js = string.Empty;
 
-            Object val = DataBinder.Eval(container, sAUS_printerId);
-            Object val1 = DataBinder.Eval(container, sAUS_taskId);
+            Object printerIdValue = DataBinder.Eval(container, sAUS_printerId);
+            Object taskIdValue = DataBinder.Eval(container, sAUS_taskId);
 
-            sAUS_printerId = val.ToString();
-            sAUS_taskId = val1.ToString();
+            sAUS_printerId = printerIdValue.ToString();
+            sAUS_taskId = taskIdValue.ToString();
         
             // The id is built by plain concatenation, so some pairs collide, for example printer 1
             // in task 23 and printer 12 in task 3.
