@@ -442,9 +442,9 @@ namespace Obrefen.CWW
         /// </summary>
         public string[] getSelectedRows()
         {
-            ArrayList arrayList = new ArrayList(25);
+            ArrayList selectedValues = new ArrayList(25);
             
-            Hashtable hashtable = new Hashtable();
+            Hashtable seenValues = new Hashtable();
 
             int itemsToDownload = report_list.Items.Count;
             DataGridItem item;
@@ -456,15 +456,15 @@ namespace Obrefen.CWW
                 // literal text before it in the template.
                 if (((HtmlInputCheckBox)item.Cells[2].Controls[1]).Checked)
                 {
-                    if (hashtable[((HtmlInputCheckBox)item.Cells[2].Controls[1]).Value] == null)
+                    if (seenValues[((HtmlInputCheckBox)item.Cells[2].Controls[1]).Value] == null)
                     {
-                        arrayList.Add(((HtmlInputCheckBox)item.Cells[2].Controls[1]).Value);
-                        hashtable.Add(((HtmlInputCheckBox)item.Cells[2].Controls[1]).Value, true);
+                        selectedValues.Add(((HtmlInputCheckBox)item.Cells[2].Controls[1]).Value);
+                        seenValues.Add(((HtmlInputCheckBox)item.Cells[2].Controls[1]).Value, true);
                     }
                 }
             }
             // Passing typeof(string) makes ToArray return a string[] that can be cast directly.
-            return (string[])arrayList.ToArray(String.Empty.GetType());
+            return (string[])selectedValues.ToArray(String.Empty.GetType());
         }
 
         /// <summary>
