@@ -255,7 +255,7 @@ namespace Obrefen.CWW
             {
                 mTableAvailableContainers.Rows.RemoveAt(i);
             }
-            int z = 0;
+            int buttonNumber = 0;
             foreach (ActiveDirectoryEntityModel entity in value)
             {
 
@@ -273,7 +273,7 @@ namespace Obrefen.CWW
                 styledButton.JavaScript = entity.EntityPath;
                 // The counter keeps IDs unique within the table. The IDs must be the same on each
                 // rebuild so the posted click maps back to the right button.
-                styledButton.ID = "mStyledButton" + this.ID + z++;
+                styledButton.ID = "mStyledButton" + this.ID + buttonNumber++;
                 // Nothing in this control reads the "entityPath"/"entityName" attributes on the
                 // check box.
                 styledButton.Click += new EventHandler(styledButton_Click);

@@ -87,16 +87,16 @@ namespace Obrefen.CWW
 				if (char.IsControl(c))
 					return false;
 			}
-			string u = url.Trim();
-			if (u.StartsWith("//") || u.StartsWith("\\") || u.StartsWith("/\\"))
+			string trimmedUrl = url.Trim();
+			if (trimmedUrl.StartsWith("//") || trimmedUrl.StartsWith("\\") || trimmedUrl.StartsWith("/\\"))
 				return false;
 			Uri abs;
-			if (Uri.TryCreate(u, UriKind.Absolute, out abs))
+			if (Uri.TryCreate(trimmedUrl, UriKind.Absolute, out abs))
 			{
 				return (abs.Scheme == Uri.UriSchemeHttp || abs.Scheme == Uri.UriSchemeHttps)
 					&& string.Equals(abs.Host, Request.Url.Host, StringComparison.OrdinalIgnoreCase);
 			}
-			return u.IndexOf(':') < 0 || (u.IndexOf('/') >= 0 && u.IndexOf('/') < u.IndexOf(':')) || (u.IndexOf('?') >= 0 && u.IndexOf('?') < u.IndexOf(':'));
+			return trimmedUrl.IndexOf(':') < 0 || (trimmedUrl.IndexOf('/') >= 0 && trimmedUrl.IndexOf('/') < trimmedUrl.IndexOf(':')) || (trimmedUrl.IndexOf('?') >= 0 && trimmedUrl.IndexOf('?') < trimmedUrl.IndexOf(':'));
 		}
 	}
 }

@@ -541,20 +541,20 @@ namespace Obrefen.CWW
         // Helper to jump back to calling page
         private void returnCaller()
         {
-            string r = Request.QueryString["redir"];
+            string redirectUrl = Request.QueryString["redir"];
 
             // The redirect target comes from the query string, so only site-relative paths are
             // followed. Anything else falls back to the profile list page.
-            if ((r == null) || (r.Length == 0) || !isLocalUrl(r))
+            if ((redirectUrl == null) || (redirectUrl.Length == 0) || !isLocalUrl(redirectUrl))
             {
-                r = "emailAlertsProfiles.aspx";
+                redirectUrl = "emailAlertsProfiles.aspx";
             }
 
             // groupID is appended raw, so a "redir" that already contains a query string gets a
             // second "?".
-            r = r + "?groupID=" + Request.QueryString["groupID"];
+            redirectUrl = redirectUrl + "?groupID=" + Request.QueryString["groupID"];
 
-            Response.Redirect(r);
+            Response.Redirect(redirectUrl);
         }
 
         // Only relative addresses within this site are followed

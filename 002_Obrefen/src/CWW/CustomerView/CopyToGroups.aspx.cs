@@ -210,11 +210,11 @@ namespace Obrefen.CWW.CustomerView
                 if (char.IsControl(c))
                     return false;
             }
-            string u = url.Trim().Replace('\\', '/');
-            if (u.StartsWith("//"))
+            string normalizedUrl = url.Trim().Replace('\\', '/');
+            if (normalizedUrl.StartsWith("//"))
                 return false;
-            int colon = u.IndexOf(':');
-            int end = u.IndexOfAny(new[] { '/', '?', '#' });
+            int colon = normalizedUrl.IndexOf(':');
+            int end = normalizedUrl.IndexOfAny(new[] { '/', '?', '#' });
             return colon < 0 || (end >= 0 && colon > end);
         }
 
