@@ -51,7 +51,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.SqlCe
                 throw;
             }
         }
-            // Overloads taking parameters (issue 11: CWWLib's DbHelperOleDb and CaldaNex.Utilities call them).
+        // Overloads taking parameters (CWWLib's DbHelperOleDb and CaldaNex.Utilities call them).
         // OLE DB binds "?" placeholders by position, so parameters come in statement order.
         private static OleDbCommand PrepareCommand(OleDbConnection connection, CommandType commandType, string commandText, OleDbParameter[] commandParameters)
         {
