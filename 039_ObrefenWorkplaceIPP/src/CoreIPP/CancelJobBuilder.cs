@@ -19,7 +19,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
             JobHistoryItem itemById = this.m_HistoryList.FindItem(this.m_IppRequest.JobId);
             if (itemById != null)
             {
-                if (itemById.JobState == (short)9 || itemById.JobState == (short)8)
+                if (itemById.JobState == JobStateCode.Completed || itemById.JobState == JobStateCode.Aborted)
                     this.m_CurrentStatusCode = (short)1028;
             }
             else

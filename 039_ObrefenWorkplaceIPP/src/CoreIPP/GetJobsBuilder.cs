@@ -56,12 +56,12 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                         flag = false;
                         if (this.m_WhichJobs.Equals("completed"))
                         {
-                            if (item.JobState == (short)9 || item.JobState == (short)7 || item.JobState == (short)8)
+                            if (item.JobState == JobStateCode.Completed || item.JobState == JobStateCode.Canceled || item.JobState == JobStateCode.Aborted)
                                 flag = true;
                         }
                         else if (this.m_WhichJobs.Equals("not-completed"))
                         {
-                            if (item.JobState == (short)3 || item.JobState == (short)4 || item.JobState == (short)5 || item.JobState == (short)6)
+                            if (item.JobState == JobStateCode.Pending || item.JobState == JobStateCode.PendingHeld || item.JobState == JobStateCode.Processing || item.JobState == JobStateCode.ProcessingStopped)
                                 flag = true;
                         }
                         else if (this.m_WhichJobs.Equals("my-jobs"))
@@ -83,7 +83,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                             strArray = this.m_RequestedAttributes.Split(',');
                         else
                             strArray = "job-uri,job-id".Split(',');
-                        bw.Write((byte)2);
+                        bw.Write((byte)AttributeDelimiter.JobAttributesTag);
                         foreach (string requestedAttribute in strArray)
                             this.WriteIPPAttribute(requestedAttribute, item, bw);
                     }

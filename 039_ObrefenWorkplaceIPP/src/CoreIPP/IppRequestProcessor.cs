@@ -45,9 +45,9 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                 RequestParser requestParser = new RequestParser(this.m_settings, this.m_PrintQueueInfo, ippRequest, this.m_JobHistoryList, m_Logger, m_ServiceManager, maxValue, host, (string)null);
                 requestParser.Close();
                 new RequestValidator(ippRequest, this.m_JobHistoryList, m_Logger);
-                if (ippRequest.ValidationStatusCode != (short)1026)
+                if (ippRequest.ValidationStatusCode != (short)StatusCode.ClientErrorNotAuthenticated)
                 {
-                    if (ippRequest.ValidationStatusCode == (short)0)
+                    if (ippRequest.ValidationStatusCode == (short)StatusCode.OK)
                     {
                         new RequestProcessor(ippRequest, this.m_JobHistoryList, m_ServiceManager, m_Logger);
                     }

@@ -28,7 +28,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             if (this.m_IPPRequest.UnsupportedJobAttributes.Count > 0 || this.m_IPPRequest.UnsupportedOperationAttributes.Count > 0)
                 this.WriteUnsupportedAttributeGroup(this.m_IPPRequest, bw);
-            bw.Write((byte)2);
+            bw.Write((byte)AttributeDelimiter.JobAttributesTag);
             if (this.m_HistoryItem == null)
                 return;
             this.WriteURIAttribute("job-uri", this.m_HistoryItem.JobURI + "/" + this.m_HistoryItem.IppJobId.ToString(), bw);

@@ -25,7 +25,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
 
 
             // validate the request.
-            if ((int)ippRequest.ParserStatusCode == 4)
+            if (ippRequest.ParserStatusCode == RequestParser.PARSER_STATUS_CLIENT_ERROR_BAD_REQUEST)
             {
                 // the parser rejected the request
                 ippRequest.ValidationStatusCode = (short)StatusCode.ClientErrorBadRequest;
@@ -55,7 +55,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                     }
                 }
             }
-            else if ((int)ippRequest.ParserStatusCode == 2)
+            else if (ippRequest.ParserStatusCode == RequestParser.PARSER_STATUS_UNSUPPORTED_DOCUMENT_TYPE)
             {
                 // document format not supported
                 ippRequest.ValidationStatusCode = (short)StatusCode.ClientErrorDocumentFormatNotSupported;
@@ -91,7 +91,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                     }
                 }
             }
-            else if ((int)ippRequest.ParserStatusCode == 1)
+            else if (ippRequest.ParserStatusCode == RequestParser.PARSER_STATUS_INTERNAL_ERROR)
             {
                 // We ran out of memory or hit some other infrastructure error
                 ippRequest.ValidationStatusCode = (short)StatusCode.ServerErrorInternalError;

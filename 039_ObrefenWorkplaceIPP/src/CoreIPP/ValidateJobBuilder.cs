@@ -125,7 +125,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                         }
                         // Each matching job opens its own job-attributes group with tag 0x02, so
                         // the attributes written after it belong to that job.
-                        bw.Write((byte)0x02);
+                        bw.Write((byte)AttributeDelimiter.JobAttributesTag);
                         foreach (String strAttr in requestedAttribute)
                         {
                             WriteIPPAttribute(strAttr, jobItem, bw);
