@@ -78,7 +78,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                     }
                     if (flag)
                     {
-                        string[] strArray = (string[])null;
+                        string[] strArray = null;
                         if (this.m_RequestedAttributes != null)
                             strArray = this.m_RequestedAttributes.Split(',');
                         else

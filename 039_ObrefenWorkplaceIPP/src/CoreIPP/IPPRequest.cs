@@ -56,8 +56,8 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             get
             {
-                string str = (string)null;
-                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                string str = null;
+                foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("job-name"))
                     {
@@ -73,8 +73,8 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             get
             {
-                string str = (string)null;
-                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                string str = null;
+                foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("requesting-user-name"))
                     {
@@ -90,8 +90,8 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             get
             {
-                string str = (string)null;
-                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                string str = null;
+                foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("printer-uri"))
                     {
@@ -101,7 +101,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                 }
                 if (str == null && this.Operation == Operation.SendDocument)
                 {
-                    foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                    foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                     {
                         if (operationAttribute.Name.Equals("job-uri"))
                         {
@@ -121,7 +121,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                 if (this.mJobId > 0)
                     return this.mJobId;
                 int result = -1;
-                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("job-id"))
                     {
@@ -154,7 +154,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
             get
             {
                 bool flag = false;
-                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("last-document"))
                     {
@@ -171,7 +171,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
             get
             {
                 bool flag = false;
-                foreach (IPPRequest.IPPAttribute operationAttribute in (List<IPPRequest.IPPAttribute>)this.OperationAttributes)
+                foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("last-document"))
                     {
@@ -192,8 +192,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
             public IPPAttribute(string name, string value)
             {
                 this.Name = name;
-                string str = value.ToString().Substring(2);
-                this.Value = str;
+                this.Value = value.ToString().Substring(2);
                 this.AttrType = (AttributeType)Convert.ToByte(value[0]);
             }
 

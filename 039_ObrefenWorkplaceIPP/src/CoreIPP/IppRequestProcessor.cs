@@ -27,7 +27,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
           HttpListenerContext context,
           HttpListenerBasicIdentity identity = null)
         {
-            IPPRequest ippRequest = (IPPRequest)null;
+            IPPRequest ippRequest = null;
             try
             {
                 Stream inputStream = context.Request.InputStream;
@@ -42,7 +42,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                 ippRequest.IPPRequestStream = inputStream;
                 string host = context.Request.Url.Host;
                 int maxValue = int.MaxValue;
-                RequestParser requestParser = new RequestParser(this.m_settings, this.m_PrintQueueInfo, ippRequest, this.m_JobHistoryList, m_Logger, m_ServiceManager, maxValue, host, (string)null);
+                RequestParser requestParser = new RequestParser(this.m_settings, this.m_PrintQueueInfo, ippRequest, this.m_JobHistoryList, m_Logger, m_ServiceManager, maxValue, host, null);
                 requestParser.Close();
                 new RequestValidator(ippRequest, this.m_JobHistoryList, m_Logger);
                 if (ippRequest.ValidationStatusCode != (short)StatusCode.ClientErrorNotAuthenticated)
@@ -64,7 +64,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
 
                 new ResponseBuilder(ippRequest, context, this.m_JobHistoryList, this.m_ServiceManager, this.m_Logger);
                 if (ippRequest != null)
-                    ippRequest.targetPrinterUri = (string)null;
+                    ippRequest.targetPrinterUri = null;
             }
             catch (Exception ex)
             {

@@ -62,7 +62,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             this.mItemType = itemType;
             this.DocumentList = new List<JobHistoryItem>();
-            this.Parent = (JobHistoryItem)null;
+            this.Parent = null;
         }
 
         public int QueueJobId
@@ -354,8 +354,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             if (this.DocumentList == null)
                 this.DocumentList = new List<JobHistoryItem>();
-            JobHistoryItem subItem = (JobHistoryItem)null;
-            return index < this.DocumentList.Count ? this.DocumentList[index] : subItem;
+            return index < this.DocumentList.Count ? this.DocumentList[index] : null;
         }
 
         public enum ItemType
