@@ -50,41 +50,41 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                 JobHistoryItem item = this.m_HistoryList.GetItem(index);
                 if (item != null)
                 {
-                    bool flag = true;
+                    bool includeJob = true;
                     if (this.m_WhichJobs != null)
                     {
-                        flag = false;
+                        includeJob = false;
                         if (this.m_WhichJobs.Equals("completed"))
                         {
                             if (item.JobState == JobStateCode.Completed || item.JobState == JobStateCode.Canceled || item.JobState == JobStateCode.Aborted)
-                                flag = true;
+                                includeJob = true;
                         }
                         else if (this.m_WhichJobs.Equals("not-completed"))
                         {
                             if (item.JobState == JobStateCode.Pending || item.JobState == JobStateCode.PendingHeld || item.JobState == JobStateCode.Processing || item.JobState == JobStateCode.ProcessingStopped)
-                                flag = true;
+                                includeJob = true;
                         }
                         else if (this.m_WhichJobs.Equals("my-jobs"))
                         {
                             if (item.JobOriginatingUserName != null && item.JobOriginatingUserName.Equals(this.m_ReqUserName))
-                                flag = true;
+                                includeJob = true;
                         }
                     }
-                    if (flag & this.m_MyJobs)
+                    if (includeJob & this.m_MyJobs)
                     {
-                        flag = false;
+                        includeJob = false;
                         if (this.m_ReqUserName != null && this.m_ReqUserName.Equals(item.JobOriginatingUserName))
-                            flag = true;
+                            includeJob = true;
                     }
-                    if (flag)
+                    if (includeJob)
                     {
-                        string[] strArray = null;
+                        string[] requestedAttributes = null;
                         if (this.m_RequestedAttributes != null)
-                            strArray = this.m_RequestedAttributes.Split(',');
+                            requestedAttributes = this.m_RequestedAttributes.Split(',');
                         else
-                            strArray = "job-uri,job-id".Split(',');
+                            requestedAttributes = "job-uri,job-id".Split(',');
                         bw.Write((byte)AttributeDelimiter.JobAttributesTag);
-                        foreach (string requestedAttribute in strArray)
+                        foreach (string requestedAttribute in requestedAttributes)
                             this.WriteIPPAttribute(requestedAttribute, item, bw);
                     }
                 }

@@ -56,16 +56,16 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             get
             {
-                string str = null;
+                string jobName = null;
                 foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("job-name"))
                     {
-                        str = operationAttribute.Value;
+                        jobName = operationAttribute.Value;
                         break;
                     }
                 }
-                return str;
+                return jobName;
             }
         }
 
@@ -73,16 +73,16 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             get
             {
-                string str = null;
+                string userName = null;
                 foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("requesting-user-name"))
                     {
-                        str = operationAttribute.Value;
+                        userName = operationAttribute.Value;
                         break;
                     }
                 }
-                return str;
+                return userName;
             }
         }
 
@@ -90,27 +90,27 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             get
             {
-                string str = null;
+                string printerUri = null;
                 foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("printer-uri"))
                     {
-                        str = operationAttribute.Value;
+                        printerUri = operationAttribute.Value;
                         break;
                     }
                 }
-                if (str == null && this.Operation == Operation.SendDocument)
+                if (printerUri == null && this.Operation == Operation.SendDocument)
                 {
                     foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                     {
                         if (operationAttribute.Name.Equals("job-uri"))
                         {
-                            str = operationAttribute.Value.Substring(0, operationAttribute.Value.LastIndexOf("/"));
+                            printerUri = operationAttribute.Value.Substring(0, operationAttribute.Value.LastIndexOf("/"));
                             break;
                         }
                     }
                 }
-                return str;
+                return printerUri;
             }
         }
 
@@ -153,16 +153,16 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             get
             {
-                bool flag = false;
+                bool exists = false;
                 foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("last-document"))
                     {
-                        flag = true;
+                        exists = true;
                         break;
                     }
                 }
-                return flag;
+                return exists;
             }
         }
 
@@ -170,16 +170,16 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             get
             {
-                bool flag = false;
+                bool isLastDocument = false;
                 foreach (IPPRequest.IPPAttribute operationAttribute in this.OperationAttributes)
                 {
                     if (operationAttribute.Name.Equals("last-document"))
                     {
-                        flag = bool.Parse(operationAttribute.Value);
+                        isLastDocument = bool.Parse(operationAttribute.Value);
                         break;
                     }
                 }
-                return flag;
+                return isLastDocument;
             }
         }
 
