@@ -239,7 +239,7 @@ namespace Config_Utility.Validation
 
 		private bool validateTextField(string field, string errorLabel)
 		{
-			bool flag = false;
+			bool isValid = false;
 			
 			try
 			{
@@ -259,7 +259,7 @@ namespace Config_Utility.Validation
 				}
 				else
 				{
-					flag = true;
+					isValid = true;
 				}				
 			}
 			catch (DMException ex)
@@ -268,20 +268,20 @@ namespace Config_Utility.Validation
 				throw;
 			}
 			
-			return flag;
+			return isValid;
 		}
 		
 		private bool validateUserNamePassword(string userName, string password)
 		{
 			
-			bool flag = false;
+			bool isValid = false;
 			password = trimmer(password);
 						
 			try
 			{
 				if(validateTextField(userName,USERNAME_BLANK) && validateTextField(password,PASSWORD_BLANK))
 				{
-					flag = true;
+					isValid = true;
 				}
 				
 			}
@@ -290,12 +290,12 @@ namespace Config_Utility.Validation
 				throw ex;
 			}
 			
-			return flag;
+			return isValid;
 		}
 
 		private bool validateCreateAccount(string userName, string password, string confirmPassword)
 		{
-			bool flag = false;
+			bool isValid = false;
 			
 			password = trimmer(password);
 			confirmPassword = trimmer(confirmPassword);
@@ -313,7 +313,7 @@ namespace Config_Utility.Validation
 							// The match check is case-sensitive and ordinal.
 							if(password == confirmPassword)
 							{
-								flag = true;
+								isValid = true;
 							}
 							else
 							{
@@ -331,12 +331,12 @@ namespace Config_Utility.Validation
 			{					
 				throw ex;
 			}						
-			return flag;
+			return isValid;
 		}
 
 		private bool validateChangePassword(string userName, string oldPassword, string newPassword, string confirmPassword) 
 		{
-			bool flag = false;
+			bool isValid = false;
 
 			oldPassword = trimmer(oldPassword);
 			newPassword = trimmer(newPassword);
@@ -349,7 +349,7 @@ namespace Config_Utility.Validation
 				{
 					if(newPassword == confirmPassword)
 					{
-						flag = true;
+						isValid = true;
 					}
 					else
 					{
@@ -365,7 +365,7 @@ namespace Config_Utility.Validation
 				throw ex;
 			}
 			
-			return flag;
+			return isValid;
 		}
 		
 		private string trimmer(string trimString)
