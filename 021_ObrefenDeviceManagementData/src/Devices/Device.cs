@@ -676,28 +676,28 @@ namespace Obrefen.DeviceManagement.Data.Devices
 		    if ( dr["p_accountEnabled"] != DBNull.Value)
 			    d._p_accountEnabled = (int) dr["p_accountEnabled"];
 		    if ( dr["p_ipAddress"] != DBNull.Value)
-			    d._p_ipAddress = (string) dr["p_ipAddress"].ToString();
+			    d._p_ipAddress = dr["p_ipAddress"].ToString();
 		    if ( dr["p_macAddress"] != DBNull.Value)
-			    d._p_macAddress = (string) dr["p_macAddress"].ToString();
+			    d._p_macAddress = dr["p_macAddress"].ToString();
 		    if ( dr["p_sysObjectID"] != DBNull.Value)
-			    d._p_sysObjectID = (string) dr["p_sysObjectID"].ToString();
+			    d._p_sysObjectID = dr["p_sysObjectID"].ToString();
 		    if ( dr["DeviceID"] != DBNull.Value)
 			    d._DeviceID = (Guid) dr["DeviceID"];
 		    if ( dr["IPv4Address"] != DBNull.Value)
-			    d._IPv4Address = (string) dr["IPv4Address"].ToString();
+			    d._IPv4Address = dr["IPv4Address"].ToString();
 		    if ( dr["IPv6Address"] != DBNull.Value)
-			    d._IPv6Address = (string) dr["IPv6Address"].ToString();
+			    d._IPv6Address = dr["IPv6Address"].ToString();
 		    if ( dr["p_model"] != DBNull.Value)
-			    d._p_model = (string) dr["p_model"].ToString();
+			    d._p_model = dr["p_model"].ToString();
 		    if ( dr["p_printerName"] != DBNull.Value)
-			    d._p_printerName = (string) dr["p_printerName"].ToString();
+			    d._p_printerName = dr["p_printerName"].ToString();
 		    // p_statusID is unboxed as long, so its column must come back as a 64-bit integer.
 		    if ( dr["p_statusID"] != DBNull.Value)
 			    d._p_statusID = (long) dr["p_statusID"];
 		    if ( dr["IsMobilePrint"] != DBNull.Value)
 			    d._IsMobilePrint = (bool) dr["IsMobilePrint"];
 		    if ( dr["Alias"] != DBNull.Value)
-			    d._Alias = (string) dr["Alias"].ToString();
+			    d._Alias = dr["Alias"].ToString();
 		    if ( dr["DocumentConversionEngineID"] != DBNull.Value)
 			    d._DocumentConversionEngineID = (Guid) dr["DocumentConversionEngineID"];
 		    if ( dr["EmbedFonts"] != DBNull.Value)
@@ -707,7 +707,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 		    if ( dr["DocuworksCapableBit"] != DBNull.Value)
 			    d._DocuworksCapableBit = (int) dr["DocuworksCapableBit"];
 		    if ( dr["ConsoleLanguage"] != DBNull.Value)
-			    d._ConsoleLanguage = (string) dr["ConsoleLanguage"].ToString();
+			    d._ConsoleLanguage = dr["ConsoleLanguage"].ToString();
 		    if ( dr["p_colorCapable"] != DBNull.Value)
 			    d._p_colorCapable = (int) dr["p_colorCapable"];
 		    if ( dr["p_duplexCapable"] != DBNull.Value)
@@ -719,15 +719,15 @@ namespace Obrefen.DeviceManagement.Data.Devices
 		    if ( dr["ShortEdgeBindingDuplexCapable"] != DBNull.Value)
 			    d._ShortEdgeBindingDuplexCapable = (bool) dr["ShortEdgeBindingDuplexCapable"];
 		    if ( dr["GPDModelName"] != DBNull.Value)
-			    d._GPDModelName = (string) dr["GPDModelName"].ToString();
+			    d._GPDModelName = dr["GPDModelName"].ToString();
 		    if ( dr["ManufacturerName"] != DBNull.Value)
-			    d._ManufacturerName = (string) dr["ManufacturerName"].ToString();
+			    d._ManufacturerName = dr["ManufacturerName"].ToString();
 		    if ( dr["p_location"] != DBNull.Value)
-			    d._p_location = (string) dr["p_location"].ToString();
+			    d._p_location = dr["p_location"].ToString();
 		    if ( dr["p_serialNumber"] != DBNull.Value)
-			    d._p_serialNumber = (string) dr["p_serialNumber"].ToString();
+			    d._p_serialNumber = dr["p_serialNumber"].ToString();
 		    if ( dr["PrinterStatus"] != DBNull.Value)
-			    d._PrinterStatus = (string) dr["PrinterStatus"].ToString();
+			    d._PrinterStatus = dr["PrinterStatus"].ToString();
 
 			return d;
 		}

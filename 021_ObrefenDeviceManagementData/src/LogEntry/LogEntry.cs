@@ -283,13 +283,13 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
             if (dr["LogEntrySubSubCategoryID"] != DBNull.Value)
                 logentry._LogEntrySubSubCategoryID = (int)dr["LogEntrySubSubCategoryID"];
             if (dr["LogEntryLiteralName"] != DBNull.Value)
-                logentry._LogEntryLiteralName = (string)dr["LogEntryLiteralName"].ToString();
+                logentry._LogEntryLiteralName = dr["LogEntryLiteralName"].ToString();
             if (dr["LogEntrySourceID"] != DBNull.Value)
                 logentry._LogEntrySourceID = (int)dr["LogEntrySourceID"];
             if (dr["Created"] != DBNull.Value)
                 logentry._Created = (global::System.DateTime)dr["Created"];
             if (dr["Username"] != DBNull.Value)
-                logentry._Username = (string)dr["Username"].ToString();
+                logentry._Username = dr["Username"].ToString();
 
             return logentry;
         }

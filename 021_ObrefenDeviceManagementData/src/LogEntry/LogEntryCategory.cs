@@ -129,9 +129,9 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
             // OTHER COLUMNS
             //---------------------------------------------------
             if (dr["EnumName"] != DBNull.Value)
-                logentrycategory._EnumName = (string)dr["EnumName"].ToString();
+                logentrycategory._EnumName = dr["EnumName"].ToString();
             if (dr["LocalizationEnumName"] != DBNull.Value)
-                logentrycategory._LocalizationEnumName = (string)dr["LocalizationEnumName"].ToString();
+                logentrycategory._LocalizationEnumName = dr["LocalizationEnumName"].ToString();
 
             return logentrycategory;
         }

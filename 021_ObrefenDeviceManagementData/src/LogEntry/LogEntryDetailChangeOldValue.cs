@@ -132,7 +132,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
       if(dr["LogEntryDetailChangeID"] != DBNull.Value)
         obj._LogEntryDetailChangeID = (System.Guid)dr["LogEntryDetailChangeID"];
       if(dr["FormatString"] != DBNull.Value)
-        obj._FormatString = (string)dr["FormatString"].ToString();
+        obj._FormatString = dr["FormatString"].ToString();
       if(dr["FormatStringType"] != DBNull.Value)
         obj._FormatStringType = (int)dr["FormatStringType"];
       if(dr["OrderIndex"] != DBNull.Value)

@@ -128,7 +128,7 @@ namespace Obrefen.DeviceManagement.Data.LogEntry
       if(dr["ValueType"] != DBNull.Value)
         obj._ValueType = (int)dr["ValueType"];
       if(dr["Value"] != DBNull.Value)
-        obj._Value = (string)dr["Value"].ToString();
+        obj._Value = dr["Value"].ToString();
 
       return obj;
     }

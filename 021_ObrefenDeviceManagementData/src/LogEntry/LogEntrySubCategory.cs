@@ -129,10 +129,10 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 				tempLogEntrySubCategory._LogEntrySubCategoryID=(int) dr["LogEntrySubCategoryID"];
 			
 			if(dr["EnumName"] != System.DBNull.Value)
-				tempLogEntrySubCategory._EnumName=(string) dr["EnumName"].ToString();
+				tempLogEntrySubCategory._EnumName=dr["EnumName"].ToString();
 
 			if(dr["LocalizationEnumName"] != System.DBNull.Value)
-				tempLogEntrySubCategory._LocalizationEnumName=(string) dr["LocalizationEnumName"].ToString();
+				tempLogEntrySubCategory._LocalizationEnumName=dr["LocalizationEnumName"].ToString();
 			
 			return tempLogEntrySubCategory;
 		}

@@ -127,10 +127,10 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 				tempLogEntrySubSubCategory._LogEntrySubSubCategoryID=(int) dr["LogEntrySubSubCategoryID"];
 			
 			if(dr["EnumName"] != System.DBNull.Value)
-				tempLogEntrySubSubCategory._EnumName=(string) dr["EnumName"].ToString();
+				tempLogEntrySubSubCategory._EnumName=dr["EnumName"].ToString();
 
 			if(dr["LocalizationEnumName"] != System.DBNull.Value)
-				tempLogEntrySubSubCategory._LocalizationEnumName=(string) dr["LocalizationEnumName"].ToString();
+				tempLogEntrySubSubCategory._LocalizationEnumName=dr["LocalizationEnumName"].ToString();
 			
 			return tempLogEntrySubSubCategory;
 		}

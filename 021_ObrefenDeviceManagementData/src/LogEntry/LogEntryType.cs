@@ -125,10 +125,10 @@ namespace Obrefen.DeviceManagement.Data.LogEntry {
 				tempLogEntryType._LogEntryTypeID=(int) dr["LogEntryTypeID"];
 			
 			if(dr["EnumName"] != System.DBNull.Value)
-				tempLogEntryType._EnumName=(string) dr["EnumName"].ToString();
+				tempLogEntryType._EnumName=dr["EnumName"].ToString();
 
 			if(dr["LocalizationEnumName"] != System.DBNull.Value)
-				tempLogEntryType._LocalizationEnumName=(string) dr["LocalizationEnumName"].ToString();
+				tempLogEntryType._LocalizationEnumName=dr["LocalizationEnumName"].ToString();
 			
 			return tempLogEntryType;
 		}
