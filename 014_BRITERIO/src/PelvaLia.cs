@@ -552,8 +552,8 @@ namespace BRITERIO
 
         public void File_Delete(string path)
         {
-            bool flag = false;
-            int output = 0;
+            bool retry = false;
+            int attempts = 0;
 
             do
             {
@@ -563,11 +563,11 @@ namespace BRITERIO
                 }
                 catch (Exception)
                 {
-                    flag = true;
-                    if (output++ > NUM_OF_RETRIES)
-                        flag = false;
+                    retry = true;
+                    if (attempts++ > NUM_OF_RETRIES)
+                        retry = false;
                 }
-            } while (flag == true);
+            } while (retry == true);
         }
 
 
