@@ -122,8 +122,7 @@ namespace DBCreateNT.Business.Base
             }
             // Text that is not in the form "major.minor[.build[.revision]]" throws here, outside
             // the try block above.
-            Version ver = new Version(dbcurr);
-            return ver;
+            return new Version(dbcurr);
         }
 
         public virtual void ExecuteSqlScript()

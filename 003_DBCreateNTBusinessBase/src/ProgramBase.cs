@@ -91,8 +91,7 @@ namespace DBCreateNT.Business.Base
 		{
 			// Connects to master with Windows authentication and pooling off. The target database
 			// is selected later by the script processing, not by this connection.
-			string connectionString = string.Format("data source={0};language=English;database='master';Pooling='false';integrated security=sspi;Connect Timeout=15", getSqlServerName(dbReadParams));
-			return connectionString;
+			return string.Format("data source={0};language=English;database='master';Pooling='false';integrated security=sspi;Connect Timeout=15", getSqlServerName(dbReadParams));
 		}
 
 		// Connect to SQL Server and execute the processing *************************

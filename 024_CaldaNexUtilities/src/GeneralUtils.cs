@@ -10,8 +10,7 @@ namespace CaldaNex.Utilities
         /// </summary>
         public static string GetStandardDTString(DateTime _datetime)
         {            
-            string out_string =  _datetime.ToUniversalTime().ToString("s", System.Globalization.DateTimeFormatInfo.InvariantInfo) + "Z";
-            return out_string;
+            return _datetime.ToUniversalTime().ToString("s", System.Globalization.DateTimeFormatInfo.InvariantInfo) + "Z";
         }
 
         /// <summary>

@@ -1201,8 +1201,7 @@ namespace Obrefen.Scheduler
         /// <param name="eventID">The event ID to retrieve.</param>
         public ScheduledEvent GetEvent(int eventID)
         {
-            ScheduledEvent retVal = eventList.GetEvent(eventID);
-            return retVal;
+            return eventList.GetEvent(eventID);
         }
 
         /// <summary>
@@ -1212,8 +1211,7 @@ namespace Obrefen.Scheduler
         /// <returns></returns>
         public ScheduledEvent GetEvent(string eventName)
         {
-            ScheduledEvent retVal = eventList.GetEvent(eventName);
-            return retVal;
+            return eventList.GetEvent(eventName);
         }
 
         /// <summary>

@@ -25,8 +25,7 @@ namespace Obrefen.Workplace.IPP
             // First throws if Name is not a supported operation; the id is written big-endian,
             // e.g. 0x000B gives 0x00 0x0B.
             var myOperation = Convert.ToInt16(Enumerations.OperationsSupported.Where(o => o.Value == Name).First().Key);
-            var payload = new byte[] { (byte)((myOperation & 0XFF00) >> 8), (byte)(myOperation & 0xFF) };
-            return payload;
+            return new byte[] { (byte)((myOperation & 0XFF00) >> 8), (byte)(myOperation & 0xFF) };
         }
     }
 }

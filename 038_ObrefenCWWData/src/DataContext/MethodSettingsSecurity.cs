@@ -131,16 +131,13 @@ namespace Obrefen.CWW.Data.DataContext
 			get
 			{
 
-						Nullable<int> vals = this._AuthMode;
-						return vals;
+						return this._AuthMode;
 
 			}
 			set
 			{
-				Nullable <int> v = this._AuthMode;
-				Nullable <int> value1 = value;
 
-				if (!(v.GetValueOrDefault() == value1.GetValueOrDefault() && v.HasValue == value1.HasValue))
+				if (!(this._AuthMode.GetValueOrDefault() == value.GetValueOrDefault() && this._AuthMode.HasValue == value.HasValue))
 				{
 					this.OnAuthModeChanging(value);
 					this.SendPropertyChanging();
@@ -157,15 +154,12 @@ namespace Obrefen.CWW.Data.DataContext
 			get
 			{
 
-						Nullable<int> vals = this._AccessMethod;
-						return vals;
+						return this._AccessMethod;
 
 			}
 			set
 			{
-				Nullable <int> v = this._AccessMethod;
-				Nullable <int> value1 = value;
-				if (!(v.GetValueOrDefault() == value1.GetValueOrDefault() && v.HasValue == value1.HasValue))
+				if (!(this._AccessMethod.GetValueOrDefault() == value.GetValueOrDefault() && this._AccessMethod.HasValue == value.HasValue))
 				{
 					this.OnAccessMethodChanging(value);
 					this.SendPropertyChanging();
@@ -262,15 +256,12 @@ namespace Obrefen.CWW.Data.DataContext
 			get
 			{
 
-						Nullable<int> vals = this._Encryption;
-						return vals;
+						return this._Encryption;
 
 			}
 			set
 			{
-				Nullable<int> v = this._Encryption;
-				Nullable<int> value1 = value;
-				if (!(v.GetValueOrDefault() == value1.GetValueOrDefault() && v.HasValue == value1.HasValue))
+				if (!(this._Encryption.GetValueOrDefault() == value.GetValueOrDefault() && this._Encryption.HasValue == value.HasValue))
 				{
 					this.OnEncryptionChanging(value);
 					this.SendPropertyChanging();

@@ -1102,8 +1102,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         /// </summary>
         private short GetShort(byte[] value)
         {
-            short a = (short)((value[0] << 8) | value[1]);
-            return a;
+            return (short)((value[0] << 8) | value[1]);
         }
         /// <summary>
         /// This returns network byte order regardless of the machine's endianness, for example 1

@@ -61,8 +61,7 @@ namespace Obrefen.GARDETRA.XDM.Utils {
         private static SafeRegistryHandle CreateRegistrySafeHandle(IntPtr handle) {
             // The returned key owns the native handle and closes it when disposed or finalized.
             bool ownsHandle = true;
-            SafeRegistryHandle docmanroot = new SafeRegistryHandle(handle, ownsHandle);
-            return docmanroot;
+            return new SafeRegistryHandle(handle, ownsHandle);
         }
 
         public static int DeleteSubKey(RegistryKey regKey, string subkey) {
@@ -115,8 +114,7 @@ namespace Obrefen.GARDETRA.XDM.Utils {
         private static FieldInfo GetHkeyField() {
             // Reads RegistryKey's private "hkey" field; if the field is absent this returns null
             // and the GetValue call at each caller throws.
-            FieldInfo fi = typeof(Microsoft.Win32.RegistryKey).GetField("hkey", BindingFlags.NonPublic | BindingFlags.Instance);
-            return fi;
+            return typeof(Microsoft.Win32.RegistryKey).GetField("hkey", BindingFlags.NonPublic | BindingFlags.Instance);
         }
     }
 }
