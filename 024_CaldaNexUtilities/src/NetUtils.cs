@@ -356,16 +356,16 @@ namespace CaldaNex.Utilities
 		public static string GetFirstAndLastIP(bool blFirst, string strAddress)
 		{
 			string[] firstip = strAddress.Split('.');
-			int num = Int32.Parse(firstip[3]);
+			int lastOctet = Int32.Parse(firstip[3]);
 			if (blFirst)
 			{
-				num = num + 1;
+				lastOctet = lastOctet + 1;
             }
 			else
 			{
-				num = num - 1;
+				lastOctet = lastOctet - 1;
 			}
-			return firstip[0] + "." + firstip[1] + "." + firstip[2] + "." + num.ToString();
+			return firstip[0] + "." + firstip[1] + "." + firstip[2] + "." + lastOctet.ToString();
 
 		}
 

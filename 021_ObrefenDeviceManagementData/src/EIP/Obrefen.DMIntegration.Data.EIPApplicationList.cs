@@ -255,21 +255,21 @@ namespace Obrefen.DeviceManagement.Data.EIP
                     command.Parameters.Add(dbParamApplicationName_Query);
 
                     command.Connection.Open();
-                    Object obj = command.ExecuteScalar();
+                    Object identity = command.ExecuteScalar();
                     if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
                     {
                         // Compact runs one statement per command; the identity is read on the
                         // same connection.
                         command.CommandText = "SELECT @@IDENTITY";
                         command.Parameters.Clear();
-                        obj = command.ExecuteScalar();
+                        identity = command.ExecuteScalar();
                     }
                     // An empty scalar result leaves the ID unchanged, which can happen after an
                     // update. Setting the ID through the property raises _Changed, so the next
                     // Save writes again even when nothing else changed.
-                    if (obj.ToString().Length > 0)
+                    if (identity.ToString().Length > 0)
                     {
-                        eipApplicationList.EIPApplicationListID = int.Parse(obj.ToString());
+                        eipApplicationList.EIPApplicationListID = int.Parse(identity.ToString());
                     }
                     command.Connection.Close();
                 }

@@ -950,21 +950,21 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                         break;
                     case AttributeType.Integer:
                     case AttributeType.Enum:
-                        int num = 0;
+                        int intValue = 0;
                         if (attr.Value != null && attr.Value.Length >= 0)
                         {
-                            if (!int.TryParse(attr.Value, out num))
+                            if (!int.TryParse(attr.Value, out intValue))
                             {
-                                num = 0;
+                                intValue = 0;
                             }
                         }
                         if (attr.AttrType == AttributeType.Enum)
                         {
-                            WriteEnumAttribute(attr.Name, num, bw);
+                            WriteEnumAttribute(attr.Name, intValue, bw);
                         }
                         else
                         {
-                            WriteIntAttribute(attr.Name, num, bw);
+                            WriteIntAttribute(attr.Name, intValue, bw);
                         }
                         break;
                     case AttributeType.Resolution:

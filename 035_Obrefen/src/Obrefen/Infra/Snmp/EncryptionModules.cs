@@ -352,10 +352,10 @@ namespace Obrefen.Infra.Snmp
                     {
                         // Only an int value decides the setting. A missing or non-int value falls
                         // through to the probe below.
-                        object obj = Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Control\Lsa\FipsAlgorithmPolicy", "Enabled", null);
-                        if ((obj != null) && (typeof(int) == obj.GetType()))
+                        object fipsPolicy = Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Control\Lsa\FipsAlgorithmPolicy", "Enabled", null);
+                        if ((fipsPolicy != null) && (typeof(int) == fipsPolicy.GetType()))
                         {
-                            if (0 == (int)obj)
+                            if (0 == (int)fipsPolicy)
                             {
                                 fipsEnabled = false;
                             }
