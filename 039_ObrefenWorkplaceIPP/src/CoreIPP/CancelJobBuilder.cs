@@ -20,10 +20,10 @@ namespace Obrefen.Workplace.IPP.CoreIPP
             if (itemById != null)
             {
                 if (itemById.JobState == JobStateCode.Completed || itemById.JobState == JobStateCode.Aborted)
-                    this.m_CurrentStatusCode = (short)1028;
+                    this.m_CurrentStatusCode = (short)StatusCode.ClientErrorNotPosssible;
             }
             else
-                this.m_CurrentStatusCode = (short)1028;
+                this.m_CurrentStatusCode = (short)StatusCode.ClientErrorNotPosssible;
             return this.m_CurrentStatusCode;
         }
 
