@@ -101,7 +101,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 		{
 			DbProviderFactory factory = DBManager.Instance.ProviderFactory;
 			string connectionString = DBManager.Instance.ConnectionString;
-			bool isSQLCompactEdit = false;
+			bool rowExists = false;
 			// The embedded provider is detected by its factory type name. It cannot run the
 			// branching script below, so whether a row exists is checked with a separate query
 			// first.
@@ -124,9 +124,8 @@ namespace Obrefen.DeviceManagement.Data.Devices
 							while (dr.Read())
 							{
 								// A count above zero means a row with this InterpreterID exists,
-								// so the update is chosen. Despite its name, the flag means "row
-								// exists".
-								if (Convert.ToInt32(dr["CNT"]) > 0) { isSQLCompactEdit = true; }
+								// so the update is chosen.
+								if (Convert.ToInt32(dr["CNT"]) > 0) { rowExists = true; }
 							}
 						}
 						cmd.Connection.Close();
@@ -164,7 +163,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 			// is selected back, so the object's InterpreterID is not updated on this path.
 			if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
 			{
-				if (isSQLCompactEdit == true)
+				if (rowExists == true)
 				{
 					strScript.AppendLine(updateQueryString.ToString());
 				}

@@ -95,7 +95,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 		{
 			DbProviderFactory factory = DBManager.Instance.ProviderFactory;
 			string connectionString = DBManager.Instance.ConnectionString;
-			bool isSQLCompactEdit = false;
+			bool rowExists = false;
 			// The embedded provider cannot run IF EXISTS scripts, so row existence is checked here
 			// first, and a plain INSERT or UPDATE is chosen afterwards.
 			if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
@@ -116,7 +116,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 						{
 							while (dr.Read())
 							{
-								if (Convert.ToInt32(dr["CNT"]) > 0) { isSQLCompactEdit = true; }
+								if (Convert.ToInt32(dr["CNT"]) > 0) { rowExists = true; }
 							}
 						}
 						cmd.Connection.Close();
@@ -160,7 +160,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 
 			if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
 			{
-				if (isSQLCompactEdit == true)
+				if (rowExists == true)
 				{
 					strScript.AppendLine(updateQueryString.ToString());
 				}
