@@ -32,7 +32,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         private int jobImpressionsCompleted;
         public bool JobStateChanged;
         private short jobState;
-        private bool jobSubmittedToQueue;
+        private bool jobSubmittedToPrinter;
         public bool JobStateReasonChanged;
         public bool JobURIChanged;
         public bool JobOriginatingUserNameChanged;
@@ -48,7 +48,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         private string color = "auto";
         private List<int> finishingOptions = new List<int>();
         private string sides = "one-sided";
-        public bool JobSubmittedToQueueChanged = true;
+        public bool JobSubmittedToPrinterChanged = true;
         private string jobStateReason = "";
         private string jobURI = "";
         public bool PrintQueueNameChanged = true;
@@ -231,11 +231,11 @@ namespace Obrefen.Workplace.IPP.CoreIPP
 
         public bool JobSubmittedToPrinter
         {
-            get => this.jobSubmittedToQueue;
+            get => this.jobSubmittedToPrinter;
             set
             {
-                this.jobSubmittedToQueue = value;
-                this.JobSubmittedToQueueChanged = true;
+                this.jobSubmittedToPrinter = value;
+                this.JobSubmittedToPrinterChanged = true;
             }
         }
 

@@ -161,10 +161,9 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                 dest.JobSubmittedName = source.JobSubmittedName;
             dest.JobSubmittedNameChanged = false;
 
-            // The flag is named for the queue but the value copied is JobSubmittedToPrinter.
-            if (source.JobSubmittedToQueueChanged || changeAll)
+            if (source.JobSubmittedToPrinterChanged || changeAll)
                 dest.JobSubmittedToPrinter = source.JobSubmittedToPrinter;
-            dest.JobSubmittedToQueueChanged = false;
+            dest.JobSubmittedToPrinterChanged = false;
 
             if (source.JobURIChanged || changeAll)
                 dest.JobURI = source.JobURI;
