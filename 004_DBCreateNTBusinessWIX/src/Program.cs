@@ -140,7 +140,7 @@ namespace DBCreateNT.Business.WIX
                 this.InstallParameters.LogFileName = this.GetLookupValue(PassedFromInstallerParameters.NameValueList.Find(x => x.Name.Contains("LOG")));
             }
                
-            this.InstallParameters.DatabaseName = (string)PassedFromInstallerParameters.DatabaseName;
+            this.InstallParameters.DatabaseName = PassedFromInstallerParameters.DatabaseName;
 
             this.InstallParameters.CreateNewDB = PassedFromInstallerParameters.CreateDB;
             this.InstallParameters.SqlServerName = PassedFromInstallerParameters.SQLServerName;

@@ -56,7 +56,7 @@ namespace UnitTestInterface
             // This returns the same instance after resetting pos, so each foreach starts from the
             // first item.
             Reset();
-            return (IEnumerator)this;
+            return this;
         }
 
         public bool AddTest( MethodTest test )

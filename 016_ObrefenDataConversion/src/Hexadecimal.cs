@@ -149,7 +149,7 @@ namespace Obrefen.Data.Conversion
             {
                 // The first byte is the most significant. "0xFF 0xFF 0xFF 0xFF" fills all 32 bits
                 // and prints as -1.
-                returnValue += (Int32)(bytesForValue[i] << ((bytesForValue.Length - 1 - i) * 8));
+                returnValue += (bytesForValue[i] << ((bytesForValue.Length - 1 - i) * 8));
             }
 
             // Return the result of the conversion

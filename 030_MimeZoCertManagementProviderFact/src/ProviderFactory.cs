@@ -13,14 +13,14 @@ namespace MimeZo.CertManagement.Provider.Factory
     /// </summary>
     public BaseProviderFactory CreateFactory(Entity.provider Certificateprovider)
     {
-      BaseProviderFactory baseProviderFactory = (BaseProviderFactory) null;
+      BaseProviderFactory baseProviderFactory = null;
       switch (Certificateprovider)
       {
         case Entity.provider.VenafiUUM:
-          baseProviderFactory = (BaseProviderFactory) new VenafiUUMProviderFactory();
+          baseProviderFactory = new VenafiUUMProviderFactory();
           break;
         case Entity.provider.MSNDES:
-          baseProviderFactory = (BaseProviderFactory) new MSNDESProviderProviderFactory();
+          baseProviderFactory = new MSNDESProviderProviderFactory();
           break;
       }
       return baseProviderFactory;

@@ -267,7 +267,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 		public virtual System.Guid DeviceID{
 			// The cast is a no-op because the field is already a Guid. The value is the empty Guid
 			// until a row with a non-null p_uniqueID is loaded.
-			get{ return (System.Guid)_DeviceID;}
+			get{ return _DeviceID;}
 			set
 			{
 				_Changed = (_Changed) ? _Changed : !value.Equals(_DeviceID);
@@ -398,7 +398,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 		public virtual System.Guid DocumentConversionEngineID{
 			// The value is the empty Guid when the printer has no MobilePrintDevice row or the
 			// column is NULL.
-			get{ return (System.Guid)_DocumentConversionEngineID;}
+			get{ return _DocumentConversionEngineID;}
 			set
 			{
 				_Changed = (_Changed) ? _Changed : !value.Equals(_DocumentConversionEngineID);
@@ -820,7 +820,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 						// so the last row is the one with the longest, most specific GPD match.
 						// The LEFT JOINs can also return several rows for one printer, and again
 						// only the last is kept.
-						result = (Device) Device.SetFromDataReader(dr);
+						result = Device.SetFromDataReader(dr);
 					    // SetFromDataReader builds a Device whose IsNew is true, so it is cleared
 					    // here to mark that the row came from the database. If no row is read,
 					    // result keeps IsNew true and holds only the requested IP address.
@@ -902,7 +902,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 					{
 						// The last row read wins, and the ascending sort on GPD SysObjectID length
 						// makes that the most specific GPD match.
-						result = (Device) Device.SetFromDataReader(dr);
+						result = Device.SetFromDataReader(dr);
 					    result._IsNew = false;
 					}
 				}
@@ -983,7 +983,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 					while (dr.Read())
 					{
 						// The last row read wins, as in the IP lookups.
-						result = (Device) Device.SetFromDataReader(dr);
+						result = Device.SetFromDataReader(dr);
 					    result._IsNew = false;
 					}
 				}

@@ -416,10 +416,10 @@ namespace Obrefen.DeviceManagement.Data.EIP
       // or the INSERT, and flagCE records the answer.
       if (dbProvFactory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
       {
-        using (System.Data.IDbConnection connection = (System.Data.IDbConnection)dbProvFactory.CreateConnection())
+        using (System.Data.IDbConnection connection = dbProvFactory.CreateConnection())
         {
           connection.ConnectionString = conStr;
-          using (System.Data.IDbCommand command = (System.Data.IDbCommand)connection.CreateCommand())
+          using (System.Data.IDbCommand command = connection.CreateCommand())
           {
             command.CommandText = "select COUNT(EIPCID) As CNT from [EIPCannedApps] where EIPCID = @EIPCID";
             command.CommandType = CommandType.Text;
@@ -524,10 +524,10 @@ namespace Obrefen.DeviceManagement.Data.EIP
         sbFinalQuery.AppendLine("Select @@Identity");
       string sequerylog = string.Empty;
       SecurityCommonDMData.FormatString(out sequerylog, sbFinalQuery.ToString(), true);
-      using (System.Data.IDbConnection connection = (System.Data.IDbConnection)dbProvFactory.CreateConnection())
+      using (System.Data.IDbConnection connection = dbProvFactory.CreateConnection())
       {
         connection.ConnectionString = conStr;
-        using (System.Data.IDbCommand command = (System.Data.IDbCommand)connection.CreateCommand())
+        using (System.Data.IDbCommand command = connection.CreateCommand())
         {
           command.CommandText = sequerylog;
 
@@ -615,10 +615,10 @@ namespace Obrefen.DeviceManagement.Data.EIP
       List<EIPCannedApp> eipcannedapps = new List<EIPCannedApp>();
       System.Data.Common.DbProviderFactory dbProvFactory = DBManager.Instance.ProviderFactory;
       string conStr = DBManager.Instance.ConnectionString;
-      using (System.Data.IDbConnection connection = (System.Data.IDbConnection)dbProvFactory.CreateConnection())
+      using (System.Data.IDbConnection connection = dbProvFactory.CreateConnection())
       {
         connection.ConnectionString = conStr;
-        using (System.Data.IDbCommand command = (System.Data.IDbCommand)connection.CreateCommand())
+        using (System.Data.IDbCommand command = connection.CreateCommand())
         {
           // Each row becomes its own object marked as not new. An empty table gives an empty list,
           // never null.
@@ -655,10 +655,10 @@ namespace Obrefen.DeviceManagement.Data.EIP
       // changed. If no row matches, this placeholder is returned with IsNew still true, so Save
       // would insert a new row.
       p_eipcannedapp.EIPCID = eipcid;
-      using (System.Data.IDbConnection connection = (System.Data.IDbConnection)dbProvFactory.CreateConnection())
+      using (System.Data.IDbConnection connection = dbProvFactory.CreateConnection())
       {
         connection.ConnectionString = conStr;
-        using (System.Data.IDbCommand command = (System.Data.IDbCommand)connection.CreateCommand())
+        using (System.Data.IDbCommand command = connection.CreateCommand())
         {
           command.CommandText = "select * from [EIPCannedApps] where EIPCID = @EIPCID";
           command.CommandType = CommandType.Text;
@@ -696,10 +696,10 @@ namespace Obrefen.DeviceManagement.Data.EIP
       // With a name other than "" (null included), the setter marks the placeholder as changed.
       // With no matching row, the caller gets a new object carrying only this name, with EIPCID -1.
       p_eipcannedapp.Name = name;
-      using (System.Data.IDbConnection connection = (System.Data.IDbConnection)dbProvFactory.CreateConnection())
+      using (System.Data.IDbConnection connection = dbProvFactory.CreateConnection())
       {
         connection.ConnectionString = conStr;
-        using (System.Data.IDbCommand command = (System.Data.IDbCommand)connection.CreateCommand())
+        using (System.Data.IDbCommand command = connection.CreateCommand())
         {
           command.CommandText = "select * from [EIPCannedApps] where Name = @Name";
           command.CommandType = CommandType.Text;

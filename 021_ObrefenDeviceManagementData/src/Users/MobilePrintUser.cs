@@ -187,11 +187,11 @@ namespace Obrefen.DeviceManagement.Data.Users
 
             if (dr["ExtendedData"] != System.DBNull.Value)
             {
-                mobileprintuser._ExtendedData = (String)dr["ExtendedData"].ToString();
+                mobileprintuser._ExtendedData = dr["ExtendedData"].ToString();
             }
             if (dr["MobilePrintHistory"] != System.DBNull.Value)
             {
-                mobileprintuser._MobilePrintHistory = (String)dr["MobilePrintHistory"].ToString();
+                mobileprintuser._MobilePrintHistory = dr["MobilePrintHistory"].ToString();
             }
 
             return mobileprintuser;

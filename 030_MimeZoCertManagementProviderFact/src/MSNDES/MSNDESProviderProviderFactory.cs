@@ -17,8 +17,8 @@ namespace MimeZo.CertManagement.Provider.Factory.MSNDES
       MSNDESProvider instance = MSNDESProvider.Instance;
       Entity.MSNDESResponse msndesResponse = new Entity.MSNDESResponse();
       instance.RequestCertificate(signRequest);
-      instance.DownloadCertificate((IDownloadRequest) new Entity.MSNDESDownloadRequest());
-      return (Entity.IResponse) msndesResponse;
+      instance.DownloadCertificate(new Entity.MSNDESDownloadRequest());
+      return msndesResponse;
     }
 
     /// <summary>
@@ -29,7 +29,7 @@ namespace MimeZo.CertManagement.Provider.Factory.MSNDES
       MSNDESProvider instance = MSNDESProvider.Instance;
       Entity.MSNDESResponse msndesResponse = new Entity.MSNDESResponse();
       instance.DownloadCertificate(downloadRequest);
-      return (Entity.IResponse) msndesResponse;
+      return msndesResponse;
     }
   }
 }

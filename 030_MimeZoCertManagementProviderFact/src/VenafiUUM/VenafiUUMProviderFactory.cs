@@ -14,10 +14,10 @@ namespace MimeZo.CertManagement.Provider.Factory.VenafiUUM
     {
       Entity.VenafiUUMResponse venafiUumResponse = new Entity.VenafiUUMResponse();
       VenafiUUMProvider instance = VenafiUUMProvider.Instance;
-      venafiUumResponse.AuthResponse = (Entity.IAuthResponse) instance.Authenticate(authRequest);
+      venafiUumResponse.AuthResponse = instance.Authenticate(authRequest);
       if (venafiUumResponse.AuthResponse.AuthResponseStatus == Entity.responsestatus.Success)
         venafiUumResponse.RequestResponse = instance.RequestCertificate(signRequest);
-      return (Entity.IResponse) venafiUumResponse;
+      return venafiUumResponse;
     }
 
     /// <summary>
@@ -29,7 +29,7 @@ namespace MimeZo.CertManagement.Provider.Factory.VenafiUUM
       VenafiUUMProvider instance = VenafiUUMProvider.Instance;
       Entity.VenafiUUMDownloadRequest downloadRequest1 = new Entity.VenafiUUMDownloadRequest();
       venafiUumResponse.DownloadRequestResponse = instance.DownloadCertificate(downloadRequest);
-      return (Entity.IResponse) venafiUumResponse;
+      return venafiUumResponse;
     }
   }
 }

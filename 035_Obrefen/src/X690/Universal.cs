@@ -236,7 +236,7 @@ namespace X690
 					case UniversalType.OctetString:
 						return new ASCIIEncoding().GetString( b );
 					case UniversalType.ObjectIdentifier:
-						return OidToString( (uint[])DecodeOid( b ) );
+						return OidToString( DecodeOid( b ) );
 					case UniversalType.Null:
 						return "NULL";
 				}

@@ -112,7 +112,7 @@ namespace Obrefen.CWW.Data.DataContext
             BitArraySpecial bits = new BitArraySpecial(8);
             for (int i = 0; i < Length; i++)
                 bits[i] = this[i + startIndex];
-            return (byte)bits.bytes[0];
+            return bits.bytes[0];
         }
 
         public void set(UInt16 int16, int startIndex, int Length)

@@ -165,7 +165,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         /// The default is reverse-landscape. The LandOrientationRequestedPrefered setter allows it
         /// to be switched, for example to landscape.
         /// </summary>
-        private int m_LandOrientationRequestedPerfered = (int)LandscapeOrientation.ReverseLanscape;
+        private int m_LandOrientationRequestedPerfered = LandscapeOrientation.ReverseLanscape;
 
         /// media-top-margin-supported.                         
         private int m_MediaTopMarginSupported = 500;
@@ -897,15 +897,15 @@ namespace Obrefen.Workplace.IPP.CoreIPP
             // (none, trim, bale, saddle_stitch), the token is built from those four enum values
             // joined by dashes.
             List<int> URFFinishings = new List<int>();
-            URFFinishings.Add((int)Finishings.none);   // 3      // FN That's FN3
-            if (m_FinishingsSupported.Contains((int)Finishings.trim))      // 4
-                URFFinishings.Add((int)Finishings.trim);
-            if (m_FinishingsSupported.Contains((int)Finishings.bale))    //5
-                URFFinishings.Add((int)Finishings.bale);
-            if (m_FinishingsSupported.Contains((int)Finishings.saddle_stitch))  //6
-                URFFinishings.Add((int)Finishings.saddle_stitch);
-            if (m_FinishingsSupported.Contains((int)Finishings.staple))  //7
-                URFFinishings.Add((int)Finishings.staple);
+            URFFinishings.Add(Finishings.none);   // 3      // FN That's FN3
+            if (m_FinishingsSupported.Contains(Finishings.trim))      // 4
+                URFFinishings.Add(Finishings.trim);
+            if (m_FinishingsSupported.Contains(Finishings.bale))    //5
+                URFFinishings.Add(Finishings.bale);
+            if (m_FinishingsSupported.Contains(Finishings.saddle_stitch))  //6
+                URFFinishings.Add(Finishings.saddle_stitch);
+            if (m_FinishingsSupported.Contains(Finishings.staple))  //7
+                URFFinishings.Add(Finishings.staple);
 
             // The numbers are joined with "-" after the "FN" prefix, and the first flag suppresses
             // the leading dash. For example, values 3, 4 and 5 give "FN3-4-5".
@@ -1410,12 +1410,12 @@ namespace Obrefen.Workplace.IPP.CoreIPP
             m_FinishingsSupported = new List<int>();
             m_FinishingsDefault = new List<int>();
 
-            m_FinishingsSupported.Add((int)Finishings.none);
-            m_FinishingsSupported.Add((int)Finishings.trim);
-            m_FinishingsSupported.Add((int)Finishings.bale);
-            m_FinishingsSupported.Add((int)Finishings.saddle_stitch);
+            m_FinishingsSupported.Add(Finishings.none);
+            m_FinishingsSupported.Add(Finishings.trim);
+            m_FinishingsSupported.Add(Finishings.bale);
+            m_FinishingsSupported.Add(Finishings.saddle_stitch);
 
-            m_FinishingsDefault.Add((int)Finishings.none);
+            m_FinishingsDefault.Add(Finishings.none);
         }
 
         /// Accessor for List of Finishings Supported Attribute

@@ -148,7 +148,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                     output.Write(httpResponseHeader, 0, httpResponseHeader.Length);
                 }
                 context.Response.ContentType = "application/ipp";
-                context.Response.ContentLength64 = (long)ippResponse.Length;
+                context.Response.ContentLength64 = ippResponse.Length;
                 // write bytes to the output
                 output.Write(ippResponse, 0, ippResponse.Length);
                 output.Flush();

@@ -171,7 +171,7 @@ namespace Obrefen.EIP.Security {
 		/// </summary>
 		public GetInterfaceVersionResponseType GetInterfaceVersion() {
 			try {
-				return (GetInterfaceVersionResponseType) this.ServiceProxy.GetInterfaceVersion(new GetInterfaceVersionRequestType());
+				return this.ServiceProxy.GetInterfaceVersion(new GetInterfaceVersionRequestType());
 			}
 			catch (System.Exception Generic) {
 				throw this.HandleExceptions(Generic);
@@ -180,7 +180,7 @@ namespace Obrefen.EIP.Security {
 
 		public GetSSLStatusResponseType GetSSLStatus() {
 			try {
-				return (GetSSLStatusResponseType) this.ServiceProxy.GetSSLStatus(new GetSSLStatusRequestType());
+				return this.ServiceProxy.GetSSLStatus(new GetSSLStatusRequestType());
 			}
 			catch (System.Exception Generic) {
 				throw this.HandleExceptions(Generic);
@@ -192,7 +192,7 @@ namespace Obrefen.EIP.Security {
 				SetSSLStatusRequestType req = new SetSSLStatusRequestType();
 				req.ProvidedData= bRequest;
 
-				return (SetSSLStatusResponseType) this.ServiceProxy.SetSSLStatus(req);
+				return this.ServiceProxy.SetSSLStatus(req);
 			}
 			catch (System.Exception Generic) {
 				throw this.HandleExceptions(Generic);
@@ -201,7 +201,7 @@ namespace Obrefen.EIP.Security {
 
 		public GetFIPSModeResponseType GetFIPSMode() {
 			try {
-				return (GetFIPSModeResponseType) this.ServiceProxy.GetFIPSMode(new GetFIPSModeRequestType());
+				return this.ServiceProxy.GetFIPSMode(new GetFIPSModeRequestType());
 			}
 			catch (System.Exception Generic) {
 				throw this.HandleExceptions(Generic);
@@ -211,7 +211,7 @@ namespace Obrefen.EIP.Security {
 		public GetFIPSCapabilityResponseType GetFIPSCapability() {
 			try {
 				GetFIPSCapabilityRequestType req = new GetFIPSCapabilityRequestType();
-				return (GetFIPSCapabilityResponseType) this.ServiceProxy.GetFIPSCapability(req);
+				return this.ServiceProxy.GetFIPSCapability(req);
 			}
 			catch (System.Exception Generic) {
 				throw this.HandleExceptions(Generic);

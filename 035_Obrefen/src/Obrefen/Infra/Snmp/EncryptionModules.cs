@@ -52,7 +52,7 @@ namespace Obrefen.Infra.Snmp
             //-----Bit Wise EOR with 0x36 to generate ipad and 0x5c to generate opad-----:
             byte[] ipad = new byte[64];
             byte[] opad = new byte[64];
-            for (int count = 0;count<(int)64;count++)
+            for (int count = 0;count<64;count++)
             {
                 ipad[count] = (byte)(key[count] ^ 0x36);
                 opad[count] = (byte)(key[count] ^ 0x5C);
@@ -112,7 +112,7 @@ namespace Obrefen.Infra.Snmp
             //-----Bit Wise EOR with 0x36 to generate ipad and 0x5c to generate opad-----:
             byte[] ipad = new byte[64];
             byte[] opad = new byte[64];
-            for (int count = 0;count<(int)64;count++)
+            for (int count = 0;count<64;count++)
             {
                 ipad[count] = (byte)(key[count] ^ 0x36);
                 opad[count] = (byte)(key[count] ^ 0x5C);

@@ -848,7 +848,7 @@ namespace Obrefen.Infra.Snmp
                 }
 
                 MemoryStream ms = new MemoryStream(bytesToDecode, 0, totalBytes, false);
-                SnmpBER FullObj = new SnmpBER((Stream)ms);
+                SnmpBER FullObj = new SnmpBER(ms);
 
                 if (FullObj.type.ToByte() == (byte)X690.UniversalType.Sequence)
                 {

@@ -723,7 +723,7 @@ namespace Obrefen.Infra.Snmp
                             //Copy of the IP from the Input Device COllection.
                             DevAddress = m_InDevCollUsedBySock.get_Key(Index);
                             //Take The OID collection which is to be send for that IP
-                            Input = (IOidCollection)m_InDevCollUsedBySock[Index];
+                            Input = m_InDevCollUsedBySock[Index];
                         }
 
                         // Devices finished in an earlier pass are skipped, so each retry pass
@@ -979,7 +979,7 @@ namespace Obrefen.Infra.Snmp
             for (int Dindex = 0; Dindex < DevCount; Dindex++)
             {
                 string DeviceIP = m_InDevCollUsedBySock.get_Key(Dindex);
-                IOidCollection InputOids = (IOidCollection)m_InDevCollUsedBySock[DeviceIP];
+                IOidCollection InputOids = m_InDevCollUsedBySock[DeviceIP];
 
                 if (null != InputOids)
                 {
@@ -1136,7 +1136,7 @@ namespace Obrefen.Infra.Snmp
                 // Entries already in the output collection before this run are marked user-added.
                 // This lets the retry logic tell fresh replies from leftovers.
                 System.Collections.IDictionaryEnumerator Record =
-                        ((IOidCollection)m_OutPutDevColl[i]).UnderLineCollection.GetEnumerator();
+                        m_OutPutDevColl[i].UnderLineCollection.GetEnumerator();
 
                 while (Record.MoveNext())
                 {
@@ -1189,8 +1189,8 @@ namespace Obrefen.Infra.Snmp
             for (Int32 InIndex = 0; InIndex < this.m_InDevCollUsedBySock.Count; InIndex++)
             {
                 string DeviceIP = m_InDevCollUsedBySock.get_Key(InIndex);
-                IOidCollection InputOids = (IOidCollection)this.m_InDevCollUsedBySock[DeviceIP];
-                IOidCollection OutputOids = (IOidCollection)this.m_OutPutDevColl[DeviceIP];
+                IOidCollection InputOids = this.m_InDevCollUsedBySock[DeviceIP];
+                IOidCollection OutputOids = this.m_OutPutDevColl[DeviceIP];
 
                 if (null != OutputOids)
                 {
@@ -1477,7 +1477,7 @@ namespace Obrefen.Infra.Snmp
             for (int Dindex = 0; Dindex < DevCount; Dindex++)
             {
                 string DeviceIP = m_InDevCollUsedBySock.get_Key(Dindex);
-                IOidCollection InputOids = (IOidCollection)m_InDevCollUsedBySock[DeviceIP];
+                IOidCollection InputOids = m_InDevCollUsedBySock[DeviceIP];
 
                 if (InputOids.OperationStatus == OPERATION_STATUS.OperationCompleted)
                 {
