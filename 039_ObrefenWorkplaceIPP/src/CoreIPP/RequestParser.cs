@@ -354,11 +354,11 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                     {
                         List<string> finishingList = key.Value.Split(',').ToList();
                         List<int> result = new List<int>();
-                        foreach (string str in finishingList)
+                        foreach (string finishing in finishingList)
                         {
                             try
                             {
-                                int f = int.Parse(str);
+                                int f = int.Parse(finishing);
                                 result.Add(f);
                             }
                             catch (Exception)
@@ -399,13 +399,13 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                     // Here is the key string look like: "'smi253-estimated-page-counts' %04x %07u %-7s %04x %04u %-15s %04x"
                     if (key.Value != null && key.Value.Length >= 0)
                     {
-                        string[] strArray = key.Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                        string[] labelsAndValues = key.Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
                         Dictionary<string, int> pairs = new Dictionary<string, int>();
-                        for (int i = 0; i < strArray.Count()-1; i=i+2)
+                        for (int i = 0; i < labelsAndValues.Count()-1; i=i+2)
                         {
-                            string labelName = strArray[i];
-                            string value = strArray[i + 1];
+                            string labelName = labelsAndValues[i];
+                            string value = labelsAndValues[i + 1];
 
                             pairs[labelName] = (int)short.Parse(value);
                         }

@@ -938,14 +938,14 @@ namespace Obrefen.Infra.Snmp
         /// hex or raw bytes. An empty list or a bad cnt throws, and the exception is rethrown with
         /// address and key.
         /// </summary>
-        public static bool IsExactMatchToOid(string address, string oidToCheck, int cnt, IOidCollection obj, ref Object oidValue, ref int valueType)
+        public static bool IsExactMatchToOid(string address, string oidToCheck, int cnt, IOidCollection collection, ref Object oidValue, ref int valueType)
         {
             string oidName = string.Empty;
             try
             {
                 valueType = 0;
-                oidName = obj.get_Key(cnt);
-                oidValue = obj.GetItem(oidName, ref valueType);
+                oidName = collection.get_Key(cnt);
+                oidValue = collection.GetItem(oidName, ref valueType);
                 if (oidName.StartsWith(oidToCheck) && oidValue != null)
                 {
                     return true;

@@ -155,29 +155,29 @@ namespace Obrefen.Infra.Snmp
         /// <summary>
         /// Implelents the copy of Oid.
         /// </summary>
-        /// <param name="obj">The object _OidValue.</param>
+        /// <param name="source">The object _OidValue.</param>
         /// <returns> Returns _OidValue Instance.</returns>
-        public static _OidValue CopyTo(_OidValue obj)
+        public static _OidValue CopyTo(_OidValue source)
         {
-            _OidValue val = new _OidValue();
+            _OidValue copy = new _OidValue();
             // The value object itself is shared, not copied. Only the byte array gets a copy of
             // its own.
-            val.m_valueOfOid = obj.m_valueOfOid;
-            val.m_valueType = obj.m_valueType;
-            val.m_oidType = obj.m_oidType;
-            if (obj.bytes != null)
+            copy.m_valueOfOid = source.m_valueOfOid;
+            copy.m_valueType = source.m_valueType;
+            copy.m_oidType = source.m_oidType;
+            if (source.bytes != null)
             {
-                // val always comes from the default constructor, so bytes is null here and a new
+                // copy always comes from the default constructor, so bytes is null here and a new
                 // array of the same length is made.
-                if (val.bytes == null)
+                if (copy.bytes == null)
                 {
-                    val.bytes = new byte[obj.bytes.Length];
+                    copy.bytes = new byte[source.bytes.Length];
                 }
 
-                Buffer.BlockCopy(obj.bytes, 0, val.bytes, 0, obj.bytes.Length);
+                Buffer.BlockCopy(source.bytes, 0, copy.bytes, 0, source.bytes.Length);
             }
 
-            return val;
+            return copy;
         }
     }
     #endregion
