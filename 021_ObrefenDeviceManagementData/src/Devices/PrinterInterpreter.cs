@@ -196,15 +196,15 @@ namespace Obrefen.DeviceManagement.Data.Devices
 				strScript.AppendLine("END");
 			}
 
-			string newPrinterScript = string.Empty;
-			SecurityCommonDMData.FormatString(out newPrinterScript, strScript.ToString(), true);
+			string commandText = string.Empty;
+			SecurityCommonDMData.FormatString(out commandText, strScript.ToString(), true);
 
 			using (IDbConnection cn = factory.CreateConnection())
 			{
 				cn.ConnectionString = connectionString;
 				using (IDbCommand cmd = cn.CreateCommand())
 				{
-					cmd.CommandText = newPrinterScript;
+					cmd.CommandText = commandText;
 					cmd.CommandType = System.Data.CommandType.Text;
 					IDbDataParameter param_InterpreterID = cmd.CreateParameter();
 					param_InterpreterID.ParameterName = "@InterpreterID";

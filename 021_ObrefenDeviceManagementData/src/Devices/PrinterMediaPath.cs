@@ -182,15 +182,15 @@ namespace Obrefen.DeviceManagement.Data.Devices
 				strScript.AppendLine(updateQueryString.ToString());
 				strScript.AppendLine("END");
 			}
-			string newPrinterScript = "";
-			SecurityCommonDMData.FormatString(out newPrinterScript, strScript.ToString(), true);
+			string commandText = "";
+			SecurityCommonDMData.FormatString(out commandText, strScript.ToString(), true);
 
 			using (IDbConnection cn = factory.CreateConnection())
 			{
 				cn.ConnectionString = connectionString;
 				using (IDbCommand cmd = cn.CreateCommand())
 				{
-					cmd.CommandText = newPrinterScript;
+					cmd.CommandText = commandText;
 					cmd.CommandType = System.Data.CommandType.Text;
 					IDbDataParameter param_PrinterMediaPathID = cmd.CreateParameter();
 					param_PrinterMediaPathID.ParameterName = "@PrinterMediaPathID";

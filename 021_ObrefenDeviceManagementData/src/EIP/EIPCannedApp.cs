@@ -522,14 +522,14 @@ namespace Obrefen.DeviceManagement.Data.EIP
       // command on the same connection.
       if (dbProvFactory.ToString() != "System.Data.SqlServerCe.SqlCeProviderFactory")
         sbFinalQuery.AppendLine("Select @@Identity");
-      string sequerylog = string.Empty;
-      SecurityCommonDMData.FormatString(out sequerylog, sbFinalQuery.ToString(), true);
+      string commandText = string.Empty;
+      SecurityCommonDMData.FormatString(out commandText, sbFinalQuery.ToString(), true);
       using (System.Data.IDbConnection connection = dbProvFactory.CreateConnection())
       {
         connection.ConnectionString = conStr;
         using (System.Data.IDbCommand command = connection.CreateCommand())
         {
-          command.CommandText = sequerylog;
+          command.CommandText = commandText;
 
           command.CommandType = CommandType.Text;
           System.Data.IDbDataParameter parameter = command.CreateParameter();

@@ -448,10 +448,10 @@ namespace Obrefen.DeviceManagement.Data.MailServers
                     returnCmd.AppendLine("END");
             }
 
-            string tmpstr = "";
-            // The command text actually executed is tmpstr, the output of FormatString, not
+            string commandText = "";
+            // The command text actually executed is commandText, the output of FormatString, not
             // returnCmd itself.
-            SecurityCommonDMData.FormatString(out tmpstr, returnCmd.ToString(), true);
+            SecurityCommonDMData.FormatString(out commandText, returnCmd.ToString(), true);
             using (IDbConnection conn = factory.CreateConnection())
             {
                 conn.ConnectionString = connectionString;
@@ -459,7 +459,7 @@ namespace Obrefen.DeviceManagement.Data.MailServers
                 {
                     // Every parameter below must exist under the same name used in the SQL text,
                     // or the command fails at execution.
-                    cmd.CommandText = tmpstr;
+                    cmd.CommandText = commandText;
 
                     cmd.CommandType = CommandType.Text;
                     IDbDataParameter sp_MailServerOutgoingID = cmd.CreateParameter();
