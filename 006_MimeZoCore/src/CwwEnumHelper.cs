@@ -79,11 +79,11 @@ namespace MimeZo.Core
                         // Check if we have the current bit element in our list
                         if (bitValue != 0 && (value & bitValue) == bitValue)
                         {
-                            CwwEnumFieldAttribute tmp = GetCwwEnumFieldAttribute(type, bitValue);
+                            CwwEnumFieldAttribute attribute = GetCwwEnumFieldAttribute(type, bitValue);
 
-                            if (tmp != null)
+                            if (attribute != null)
                             {
-                                list.Add(tmp);
+                                list.Add(attribute);
                             }
                         } //if
                     }//foreach
@@ -92,10 +92,10 @@ namespace MimeZo.Core
                 {
                     //This is not a bit. wise enumeration so just 
                     //find the enum field directly.
-                    CwwEnumFieldAttribute tmp = GetCwwEnumFieldAttribute(type, value);
-                    if (tmp != null)
+                    CwwEnumFieldAttribute attribute = GetCwwEnumFieldAttribute(type, value);
+                    if (attribute != null)
                     {
-                        list.Add(tmp);
+                        list.Add(attribute);
                     }
                 }
             }
@@ -103,11 +103,11 @@ namespace MimeZo.Core
             {
                 // Case-insensitive; an unknown name makes Enum.Parse throw.
                 value = (int)System.Enum.Parse(type, enumValue, true);
-                CwwEnumFieldAttribute tmp = GetCwwEnumFieldAttribute(type, value);
+                CwwEnumFieldAttribute attribute = GetCwwEnumFieldAttribute(type, value);
 
-                if (tmp != null)
+                if (attribute != null)
                 {
-                    list.Add(tmp);
+                    list.Add(attribute);
                 }
             }
 

@@ -213,30 +213,30 @@ namespace CaldaNex.Utilities
             // http://msdn2.microsoft.com/en-us/library/system.web.httpwebrequest.getresponse.aspx
             catch (InvalidOperationException err)
             {
-                string sss = err.Message;
+                string message = err.Message;
                 // A 4xx or 5xx answer comes as a WebException carrying the response.
                 if (err is WebException webErr && webErr.Response != null)
                     webErr.Response.Close();
             }
             catch (NotSupportedException err1)
             {
-                string sss = err1.Message;
+                string message = err1.Message;
             }
             catch (OutOfMemoryException err2)
             {
-                string sss = err2.Message;
+                string message = err2.Message;
             }
             catch (System.IO.IOException err3)
             {
-                string sss = err3.Message;
+                string message = err3.Message;
             }
             catch (System.Security.SecurityException err4)
             {
-                string sss = err4.Message;
+                string message = err4.Message;
             }
             catch (System.UriFormatException err5)
             {
-                string sss = err5.Message;
+                string message = err5.Message;
             }
             return retValue;
         }

@@ -111,15 +111,15 @@ namespace Obrefen.DotNetLib.Print
 				printerInfo2 = pQ.GetQueueInfo(paramQueueName);
 				if (printerInfo2.PrinterName != null)
 				{
-					string ret1 = printerInfo2.PrinterName;
+					string printerName = printerInfo2.PrinterName;
 					// When serverName is empty, IndexOf("") returns 0, so the prefix strip is
 					// always attempted, even for a bare queue name.
-					if ( ret1.IndexOf( serverName ) >= 0 )
+					if ( printerName.IndexOf( serverName ) >= 0 )
 					{
 						// Keeps only the text after the server part, so "\\srv\q" becomes "q".
-						ret1 = ret1.Substring( ret1.IndexOf( @"\", 2 ) + 1, ret1.Length - (ret1.IndexOf( @"\", 2 ) + 1));
+						printerName = printerName.Substring( printerName.IndexOf( @"\", 2 ) + 1, printerName.Length - (printerName.IndexOf( @"\", 2 ) + 1));
 					}
-					QueueName = ret1;
+					QueueName = printerName;
 				}
 				else
 				{
@@ -350,12 +350,12 @@ namespace Obrefen.DotNetLib.Print
 				}
 				if (objWSTitle != null)
 				{
-					string ret1 = (string)objWSTitle;
-					if ( serverName != null && ret1.IndexOf( serverName ) >= 0 )
+					string title = (string)objWSTitle;
+					if ( serverName != null && title.IndexOf( serverName ) >= 0 )
 					{
-						ret1 = ret1.Substring( ret1.IndexOf( @"\", 2 ) + 1, ret1.Length - (ret1.IndexOf( @"\", 2 ) + 1));
+						title = title.Substring( title.IndexOf( @"\", 2 ) + 1, title.Length - (title.IndexOf( @"\", 2 ) + 1));
 					}
-					QueueName = ret1;
+					QueueName = title;
 				}
 				else
 				if (IsHttp(queueName))
