@@ -178,13 +178,13 @@ namespace PELTEZO.EFIUtil
         /// <param name="numjobs"></param>
 		public void getJobAccountingInformation(ref ArrayList arrJobAcctInfo, ref int numjobs)
 		{
-			int p = 0;
+			int status = 0;
 			ArrayList a = new ArrayList();
 			int totalJobs = 0;
 			string errorMsg = "";
 
-			response m;
-            m = new response();
+			response harmonyResponse;
+            harmonyResponse = new response();
 
             EFIJobAcctInfo jsAcctInfo;
             jsAcctInfo = new EFIJobAcctInfo();
@@ -195,18 +195,18 @@ namespace PELTEZO.EFIUtil
 			// A return of 0 means failure. On success the library fills ptrJobAcctInfo with the
 			// start of a contiguous record array and totalJobs with the record count. When
 			// totalJobs is 0 the loop below adds nothing.
-			p=getJobAccountingInfo(ref ptrJobAcctInfo, ref totalJobs, m_strhostname, m_struserid, m_strpassword, ref m, timeout, encryptON);
+			status=getJobAccountingInfo(ref ptrJobAcctInfo, ref totalJobs, m_strhostname, m_struserid, m_strpassword, ref harmonyResponse, timeout, encryptON);
 
 			// On failure, numjobs is reset before throwing, so callers see 0 jobs. The exception
 			// message is the raw harmony code followed by its decoded text, and Source holds the
 			// native error context.
-			if(p == 0) 
+			if(status == 0) 
 			{
 				numjobs=0;
-				errorMsg = decodeHarmonyError(m.harmonyMessage);
-                errorMsg = m.harmonyMessage + ": " + errorMsg;
+				errorMsg = decodeHarmonyError(harmonyResponse.harmonyMessage);
+                errorMsg = harmonyResponse.harmonyMessage + ": " + errorMsg;
 				Exception ex = new Exception(errorMsg);
-				ex.Source=m.errorContext;
+				ex.Source=harmonyResponse.errorContext;
 				throw ex;
 			}
 
@@ -238,26 +238,26 @@ namespace PELTEZO.EFIUtil
         /// <param name="srvinfo"></param>
 		public void getServerInfo(ref EFIServerInfo srvinfo)
 		{
-			EFIServerInfo m;
-            m = new EFIServerInfo();
+			EFIServerInfo serverInfo;
+            serverInfo = new EFIServerInfo();
 
-            response p;
-            p = new response();
+            response harmonyResponse;
+            harmonyResponse = new response();
 			
-			int k=0;
+			int status=0;
 			string errorMsg = "";
 
-			k=getEFIServerInfo(ref m, m_strhostname, m_struserid, m_strpassword, ref p, timeout, encryptON);
+			status=getEFIServerInfo(ref serverInfo, m_strhostname, m_struserid, m_strpassword, ref harmonyResponse, timeout, encryptON);
 			// srvinfo is assigned before the status check, so the caller's struct is overwritten
 			// even when the call fails and an exception follows.
-			srvinfo = m;
+			srvinfo = serverInfo;
 
-			if(k == 0) 
+			if(status == 0) 
 			{
-				errorMsg = decodeHarmonyError(p.harmonyMessage);
-                errorMsg = p.harmonyMessage + ": " + errorMsg;
+				errorMsg = decodeHarmonyError(harmonyResponse.harmonyMessage);
+                errorMsg = harmonyResponse.harmonyMessage + ": " + errorMsg;
 				Exception ex = new Exception(errorMsg);
-				ex.Source=p.errorContext;
+				ex.Source=harmonyResponse.errorContext;
 				throw ex;
 			}
 		}
@@ -297,13 +297,13 @@ namespace PELTEZO.EFIUtil
         /// <param name="numusers"></param>
         public void getServerUserList(ref ArrayList listUsers, ref int numusers)
         {
-            int p = 0;
+            int status = 0;
             int totalUsers = 0;
             string errorMsg = "";
 
 
-            response m;
-            m = new response();
+            response harmonyResponse;
+            harmonyResponse = new response();
 
             EFIUserList userlist;
             userlist = new EFIUserList();
@@ -313,15 +313,15 @@ namespace PELTEZO.EFIUtil
             IntPtr ptrUserlist = IntPtr.Zero;
             // Only the hostname is sent for the user list; the stored userid and password are not
             // passed to this call.
-            p = getEFIUserList(ref ptrUserlist, ref totalUsers, m_strhostname, ref m, timeout, encryptON);
+            status = getEFIUserList(ref ptrUserlist, ref totalUsers, m_strhostname, ref harmonyResponse, timeout, encryptON);
 
-            if (p == 0)
+            if (status == 0)
             {
                 numusers = 0;
-                errorMsg = decodeHarmonyError(m.harmonyMessage);
-                errorMsg = m.harmonyMessage + ": " + errorMsg;
+                errorMsg = decodeHarmonyError(harmonyResponse.harmonyMessage);
+                errorMsg = harmonyResponse.harmonyMessage + ": " + errorMsg;
                 Exception ex = new Exception(errorMsg);
-                ex.Source = m.errorContext;
+                ex.Source = harmonyResponse.errorContext;
                 throw ex;
             }
 
@@ -348,18 +348,18 @@ namespace PELTEZO.EFIUtil
             int error = 0;
             string errorMsg = "";
 
-            response m;
-            m = new response();
+            response harmonyResponse;
+            harmonyResponse = new response();
 
             // The returned value is nonzero whenever this method returns normally, because 0
             // throws.
-            error = clearJobLog(m_strhostname, m_struserid, m_strpassword, ref m, timeout, encryptON);
+            error = clearJobLog(m_strhostname, m_struserid, m_strpassword, ref harmonyResponse, timeout, encryptON);
             if (error == 0)
             {
-                errorMsg = decodeHarmonyError(m.harmonyMessage);
-                errorMsg = m.harmonyMessage + ": " + errorMsg;
+                errorMsg = decodeHarmonyError(harmonyResponse.harmonyMessage);
+                errorMsg = harmonyResponse.harmonyMessage + ": " + errorMsg;
                 Exception ex = new Exception(errorMsg);
-                ex.Source = m.errorContext;
+                ex.Source = harmonyResponse.errorContext;
                 throw ex;
             }
             return error;
@@ -374,21 +374,21 @@ namespace PELTEZO.EFIUtil
         {
             string errorMsg = "";
 
-            response m;
-            m = new response();
+            response harmonyResponse;
+            harmonyResponse = new response();
 
             int iErrorCode = 0;
 
             // Success and failure follow the same rule as the other native calls: 0 means failure
-            // and fills m with the harmony code and context.
-            iErrorCode = createUser(m_strhostname, m_struserid, m_strpassword, srvUserId, srvUserPwd, ref m, timeout, encryptON);
+            // and fills harmonyResponse with the harmony code and context.
+            iErrorCode = createUser(m_strhostname, m_struserid, m_strpassword, srvUserId, srvUserPwd, ref harmonyResponse, timeout, encryptON);
 
             if (iErrorCode == 0)
             {
-                errorMsg = decodeHarmonyError(m.harmonyMessage);
-                errorMsg = m.harmonyMessage + ": " + errorMsg;
+                errorMsg = decodeHarmonyError(harmonyResponse.harmonyMessage);
+                errorMsg = harmonyResponse.harmonyMessage + ": " + errorMsg;
                 Exception ex = new Exception(errorMsg);
-                ex.Source = m.errorContext;
+                ex.Source = harmonyResponse.errorContext;
                 throw ex;
             }
         }
@@ -401,19 +401,19 @@ namespace PELTEZO.EFIUtil
         {
             string errorMsg = "";
 
-            response m;
-            m = new response();
+            response harmonyResponse;
+            harmonyResponse = new response();
 
             int iErrorCode = 0;
 
-            iErrorCode = deleteUser(m_strhostname, m_struserid, m_strpassword, srvUserId, ref m, timeout, encryptON);
+            iErrorCode = deleteUser(m_strhostname, m_struserid, m_strpassword, srvUserId, ref harmonyResponse, timeout, encryptON);
 
             if (iErrorCode == 0)
             {
-                errorMsg = decodeHarmonyError(m.harmonyMessage);
-                errorMsg = m.harmonyMessage + ": " + errorMsg;
+                errorMsg = decodeHarmonyError(harmonyResponse.harmonyMessage);
+                errorMsg = harmonyResponse.harmonyMessage + ": " + errorMsg;
                 Exception ex = new Exception(errorMsg);
-                ex.Source = m.errorContext;
+                ex.Source = harmonyResponse.errorContext;
                 throw ex;
             }
         }
@@ -427,19 +427,19 @@ namespace PELTEZO.EFIUtil
         {
             string errorMsg = "";
 
-            response m;
-            m = new response();
+            response harmonyResponse;
+            harmonyResponse = new response();
 
             int iErrorCode = 0;
 
-            iErrorCode = setUserPwd(m_strhostname, m_struserid, m_strpassword, srvUserId, srvUserPwd, ref m, timeout, encryptON);
+            iErrorCode = setUserPwd(m_strhostname, m_struserid, m_strpassword, srvUserId, srvUserPwd, ref harmonyResponse, timeout, encryptON);
 
             if (iErrorCode == 0)
             {
-                errorMsg = decodeHarmonyError(m.harmonyMessage);
-                errorMsg = m.harmonyMessage + ": " + errorMsg;
+                errorMsg = decodeHarmonyError(harmonyResponse.harmonyMessage);
+                errorMsg = harmonyResponse.harmonyMessage + ": " + errorMsg;
                 Exception ex = new Exception(errorMsg);
-                ex.Source = m.errorContext;
+                ex.Source = harmonyResponse.errorContext;
                 throw ex;
             }
         }
