@@ -6,11 +6,11 @@ namespace Obrefen.Workplace.IPP.CoreIPP
     {
         public static byte[] GetShort(int value)
         {
-            short num = Convert.ToInt16(value);
+            short shortValue = Convert.ToInt16(value);
             return new byte[2]
             {
-        (byte) ((num & 65280) >> 8),
-        (byte) ((int) num & (int) byte.MaxValue)
+        (byte) ((shortValue & 65280) >> 8),
+        (byte) ((int) shortValue & (int) byte.MaxValue)
             };
         }
 
