@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Obrefen.Workplace.IPP.Model.CoreIPP;
 
 namespace Obrefen.Workplace.IPP.CoreIPP
 {
@@ -12,9 +13,9 @@ namespace Obrefen.Workplace.IPP.CoreIPP
         {
             xRes = -1;   // -1 means not set
             yRes = -1;   // -1 means not set
-            units = 3;
+            units = (byte)IPPConstants.EnumResolutionUnit.DotsPerInch;
         }
-        public Resolution(int x, int y, byte addressibilityUnits = 3)
+        public Resolution(int x, int y, byte addressibilityUnits = (byte)IPPConstants.EnumResolutionUnit.DotsPerInch)
         {
             xRes = x;
             yRes = y;
