@@ -433,7 +433,7 @@ namespace Obrefen.Infra.Snmp
                             Log.WriteEntry("SNMPCommunication honouring user request to stop Discovery Thread.", EventLogEntryType.Information);
                             break; 
                         }
-                        else if (iSignal != 258)                        //Bug Fix 202:  during discovery will get snmp response data after timeout
+                        else if (iSignal != WaitHandle.WaitTimeout)     //Bug Fix 202:  during discovery will get snmp response data after timeout
                         {                                               //              and after have called socket close.  Don't process if timed out.
                             // The first byte is zeroed before each receive, so a nonzero first
                             // byte here means the datagram actually landed in the buffer during
