@@ -323,7 +323,7 @@ namespace Obrefen.Infra.Snmp
                         break;
                 }
                 
-                //Bug fix 175:  Increase socket buffer size.
+                //Increase socket buffer size.
                 m_Socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendBuffer, 17073424);
 
                 if (COMMUNICATIONTYPE.broadCast == m_CommType)
@@ -433,8 +433,8 @@ namespace Obrefen.Infra.Snmp
                             Log.WriteEntry("SNMPCommunication honouring user request to stop Discovery Thread.", EventLogEntryType.Information);
                             break; 
                         }
-                        else if (iSignal != WaitHandle.WaitTimeout)     //Bug Fix 202:  during discovery will get snmp response data after timeout
-                        {                                               //              and after have called socket close.  Don't process if timed out.
+                        else if (iSignal != WaitHandle.WaitTimeout)     //During discovery will get snmp response data after timeout
+                        {                                               //and after have called socket close.  Don't process if timed out.
                             // The first byte is zeroed before each receive, so a nonzero first
                             // byte here means the datagram actually landed in the buffer during
                             // this pass.
@@ -1252,7 +1252,6 @@ namespace Obrefen.Infra.Snmp
                         InputOids.OperationStatus = OPERATION_STATUS.OperationInitiated;
                         InputOids.TotalRetriesByDevice = 0;
 
-                        //BUG FIX 110406 2002-12-07
                         CompletionCount++;
                     }
                     else
@@ -1788,7 +1787,7 @@ namespace Obrefen.Infra.Snmp
                     // Bulk is tried when the device has answered bulk before, or, in discovery
                     // mode, when bulk was never tried for it. A recorded bulk failure always
                     // forces v1.
-                    if ((CachedDevCollection.DidDeviceEverRespondedToGetBulk(ipAddress))//Bug fix 335:  Set request type correctly for communication modes.
+                    if ((CachedDevCollection.DidDeviceEverRespondedToGetBulk(ipAddress))//Set request type correctly for communication modes.
                         || (m_IsCommModeDiscovery && (CachedDevCollection.HasGetBulkOperationEverTried(ipAddress) == false)))
                     {
                         if (!CachedDevCollection.DidBulkFail(ipAddress))
