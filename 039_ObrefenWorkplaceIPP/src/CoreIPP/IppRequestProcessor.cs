@@ -34,7 +34,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                 context.Response.Headers[HttpResponseHeader.CacheControl] = "max-age=0, no-store";
                 if (inputStream == null || !inputStream.CanRead || inputStream.CanSeek)
                 {
-                    context.Response.StatusCode = 100;
+                    context.Response.StatusCode = (int)HttpStatusCode.Continue;
                     return ippRequest;
                 }
                 ippRequest = new IPPRequest();

@@ -54,7 +54,7 @@ namespace Obrefen.Workplace.IPP.CoreIPP
                 context.Response.KeepAlive = true;    // true by default
                 context.Response.SendChunked = true;  // false by default
 
-                if (401 == httpStatusCode)
+                if ((int)HttpStatusCode.Unauthorized == httpStatusCode)
                 {
                     string authenticateHeaderValues = @"Basic realm=""Obrefen Workplace""";
                     context.Response.AddHeader("WWW-Authenticate", authenticateHeaderValues);
