@@ -33,8 +33,7 @@ namespace DBCreateNT.Business.WIX
         {
             // The passed-in item is ignored; values are always read fresh from the saved installer
             // data.
-            item = IDBCreateNT.ReadAndCreate("", "xdmdatabase");
-            return item;
+            return IDBCreateNT.ReadAndCreate("", "xdmdatabase");
         }
 
         public override void InitializeLogger(ref Log item, IDBCreateNT source)

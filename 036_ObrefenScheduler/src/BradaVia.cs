@@ -1995,12 +1995,10 @@ namespace Obrefen.Scheduler
         /// <returns>True if unique, false otherwise.</returns>
         protected bool IsEventUnique(ScheduledEvent newEvent)
         {
-            bool retVal = true;
             // This uses the same name lookup as every other public method, so names are unique
             // however GetEvent compares them.
             ScheduledEvent curEvent = eventList.GetEvent(newEvent.Name);
-            retVal = (null == curEvent);
-            return retVal;
+            return (null == curEvent);
         }
 
         /// <summary>
