@@ -14,7 +14,7 @@ internal static class ServiceApiHost
     /// </summary>
     public static Process Start(int port)
     {
-        string exe = Path.GetFullPath(Path.Combine(Directory.GetCurrentDirectory(), "../../../../../106_MimeZoServicesWebAPIControllersS/bin/Debug/net48/MimeZo.Services.WebAPI.Controllers.Shared.exe"));
+        string exe = Path.GetFullPath(Path.Combine(Directory.GetCurrentDirectory(), "../../../../../MimeZo.Services.WebAPI.Controllers.Shared/bin/Debug/net48/MimeZo.Services.WebAPI.Controllers.Shared.exe"));
         Process host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Directory.GetCurrentDirectory() });
         for (DateTime end = DateTime.Now.AddSeconds(60); ; System.Threading.Thread.Sleep(200))
         {
