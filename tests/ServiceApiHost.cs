@@ -8,7 +8,7 @@ using Xunit;
 internal static class ServiceApiHost
 {
     /// <summary>
-    /// Starts the service API host as the README does: 106's program from its own output folder (its ASP.NET Core
+    /// Starts the service API host as the README does: MimeZo.Services.WebAPI.Controllers.Shared's program from its own output folder (its ASP.NET Core
     /// libraries stay out of the test's process), in the working directory, whose XDM.API.config.json names the
     /// port; returns once the port takes connections.
     /// </summary>

@@ -71,7 +71,7 @@ namespace Config_Utility.Tests
         }
 
         /// <summary>
-        /// Starts the service API host (106's program, from its own output folder: its ASP.NET Core
+        /// Starts the service API host (MimeZo.Services.WebAPI.Controllers.Shared's program, from its own output folder: its ASP.NET Core
         /// libraries are older than those this program's SQL Server tools bring) on a free port, its
         /// text log at logFile, and points the client's XDM.API.config.json (read from the working
         /// directory, the host's too) at it; nothing listens on the https port given, so the client

@@ -10,7 +10,7 @@ namespace CustomActionsSharedTests
 {
     /// <summary>
     /// The install execute sequence's database step, with the parameters InstallExecuteSeq hands it:
-    /// the custom action leaves DBCreateNT's values in the registry and runs DBCreateNT (090, copied
+    /// the custom action leaves DBCreateNT's values in the registry and runs DBCreateNT (DBCreateNT.UI.WIX, copied
     /// where the installer puts it), which reads them in the same run. No SQL Server runs here, so
     /// DBCreateNT stops at its connection (exit code 3).
     /// </summary>

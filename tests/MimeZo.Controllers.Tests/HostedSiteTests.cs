@@ -15,7 +15,7 @@ namespace MimeZo.Controllers.Tests
     /// The controllers served by stubs/AspNetHost from a site folder holding the test's Global.asax,
     /// the controllers' views with their Web.config (MimeZo.Controllers/Views) and the built
     /// assemblies with their settings (Obrefen.CWW.CWWLib.Common.dll.config);
-    /// the repository's DSN comes through the service API host (106) from the
+    /// the repository's DSN comes through the service API host (MimeZo.Services.WebAPI.Controllers.Shared) from the
     /// installer's registry value, here pointing at SQL Server on this machine, which does not run.
     /// </summary>
     public sealed class HostedSite : IDisposable

@@ -5,7 +5,7 @@ using System.Web.Routing;
 namespace MimeZo.Controllers.Tests
 {
     /// <summary>
-    /// The test site's application: the MVC part of the web application's start (002's Global.asax
+    /// The test site's application: the MVC part of the web application's start (WelriVex's Global.asax
     /// Application_Start) - its route table, Razor view engine, global filters, bundles and the
     /// adapter for the models' own required-field attribute. The rest of that
     /// start needs SQL Server (the settings), without which every request goes to the error page.

@@ -54,7 +54,7 @@ namespace MimeZo.Controllers.Tests
             this.site = site;
         }
 
-        // The web application's route table (002's RouteConfig) reaches Common/Delay, whose Razor
+        // The web application's route table (WelriVex's RouteConfig) reaches Common/Delay, whose Razor
         // view the site compiles and renders.
         [Fact]
         public void AViewIsRenderedThroughTheRoute()

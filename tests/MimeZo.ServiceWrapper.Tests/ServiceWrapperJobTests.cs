@@ -34,7 +34,7 @@ namespace MimeZo.ServiceWrapper.Tests
         }
 
         /// <summary>
-        /// Starts the service API host (106) on a free port, its text log at logFile, and points the
+        /// Starts the service API host (MimeZo.Services.WebAPI.Controllers.Shared) on a free port, its text log at logFile, and points the
         /// client's XDM.API.config.json (read from the working directory) at it.
         /// </summary>
         private static void StartServiceApi(string logFile)

@@ -6,7 +6,7 @@ using System.Net.Sockets;
 namespace MimeZo.Services.WebAPI.Controllers.Shared.Tests
 {
     /// <summary>
-    /// The service API host (106's Program) on 127.0.0.1 at a free port, with the client's
+    /// The service API host (MimeZo.Services.WebAPI.Controllers.Shared's Program) on 127.0.0.1 at a free port, with the client's
     /// XDM.API.config.json (read from the working directory) pointed at it and its text log in a
     /// temporary folder, and Mono's registry in that folder too.
     /// </summary>

@@ -14,7 +14,7 @@ using Xunit;
 namespace Obrefen.Cloud.CommonVPClient.Tests
 {
     /// <summary>
-    /// The client program (074's Obrefen.Cloud.JobSubmission.exe) started as the README starts it,
+    /// The client program (Obrefen.Cloud.JobSubmission.exe) started as the README starts it,
     /// from a copy of its folder whose config points it at this test's stand-in service; its user
     /// folders are the test's.
     /// </summary>

@@ -133,7 +133,7 @@ namespace WelriVex.Tests
     }
 
     /// <summary>
-    /// The service API host (106) on a free port of 127.0.0.1: it answers the
+    /// The service API host (MimeZo.Services.WebAPI.Controllers.Shared) on a free port of 127.0.0.1: it answers the
     /// site's registry reads from a private registry (MONO_REGISTRY_PATH) whose newCwwDSN points at
     /// SQL Server on this machine, which does not run. The application's API client finds it through
     /// XDM.API.config.json in the working folder, which is put back as it was when this is disposed.

@@ -1,5 +1,5 @@
 // Stand-in for Web Services Enhancements 3.0 (Microsoft.Web.Services3): the parts of its client
-// protocol the EIP proxies of 018 set up - WS-Addressing destination, client policy, credential
+// protocol the EIP proxies of Obrefen.CWW.Discovery.EIP set up - WS-Addressing destination, client policy, credential
 // token, MTOM flag, request SOAP context. The destination is where the SOAP call goes (Url);
 // policy and token are held for the call; no WS-Security headers are written (see WebServicesClientProtocol.cs).
 using System;
