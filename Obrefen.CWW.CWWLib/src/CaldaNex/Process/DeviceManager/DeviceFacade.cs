@@ -1500,7 +1500,7 @@ namespace CaldaNex.Process.DeviceManager
         {
             ArrayList chunkedList = new ArrayList();
 
-            int chunkIndex = 0;
+            int indexInChunk = 0;
             PrinterDataContainer[] chunk = new PrinterDataContainer[chunkSize];
 
             foreach (PrinterDataContainer item in data)
@@ -1508,14 +1508,14 @@ namespace CaldaNex.Process.DeviceManager
                 // A full chunk is only flushed when the next item arrives, so an exactly full
                 // final chunk is added by the statement after the loop rather than here. This is
                 // why no extra empty chunk appears when the count divides evenly.
-                if (chunkIndex == chunkSize)
+                if (indexInChunk == chunkSize)
                 {
-                    chunkIndex = 0;
+                    indexInChunk = 0;
                     chunkedList.Add(chunk);
                     chunk = new PrinterDataContainer[chunkSize];
                 }
 
-                chunk[chunkIndex++] = item;
+                chunk[indexInChunk++] = item;
             }
 
             // The last chunk is always added, whether it is full, partly full or, for empty input,
