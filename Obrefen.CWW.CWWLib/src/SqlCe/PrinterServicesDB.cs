@@ -128,7 +128,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         }
         public IDataReader getInGroupPrinterIDs()
         {
-            // (int)(true ? 1 : 0) is always 1. IDs below 100 are excluded, as in the other
+            // (true ? 1 : 0) is always 1. IDs below 100 are excluded, as in the other
             // fleet-wide queries.
             string strSQL = "select ps_PrinterID from PrinterServices where" +
                 " (ps_PrinterID >= 100) and (ps_InGroup = " + (true ? 1 : 0) + ")";
@@ -193,7 +193,7 @@ namespace Obrefen.CWW.CWWLib.SqlCe
             }
             else
             {
-                // (int)(false ? 1 : 0) is always 0.
+                // (false ? 1 : 0) is always 0.
                 strSQL = "update PrinterServices set" +
                             "\tps_InGroup = " + (false ? 1 : 0) + " where ps_PrinterID = " + iPrinterID.ToString();
             }
