@@ -17,21 +17,21 @@ namespace Obrefen.CWW.CWWLib
 		/// </summary>
 		public enum BuiltinGroupId
 		{
-			ERROR_GROUP = GroupIDType.Error,
-			UNCONFIGURED_GROUP = GroupIDType.Unconfigured,
-			ALL_PRINTERS_GROUP = GroupIDType.All,
-			NEW_GROUP = GroupIDType.NewlyDiscovered,
-			OBREFEN_SERVICES_GROUP = GroupIDType.ObrefenServicesGroups,
-			POSSIBLE_DISPATCH_GROUP = GroupIDType.PossibleDispatch,
-			SUPPLIES_REPLENISHMENT_GROUP = GroupIDType.SuppliesReplenishment,
-			COMMUNICATION_ERRORS_GROUP = GroupIDType.CommunicationErrors,
-			NON_COMPLIANT_GROUP = GroupIDType.NonCompliant,
-			REMOTE_MANAGEMENT = GroupIDType.RemoteManagement,
-			MANAGED_DEVICES = GroupIDType.InScope,
-			UNMANAGED_DEVICES = GroupIDType.OutOfScope,
-			WARNING_GROUP = GroupIDType.Warning,
-			EMBEDDED_CONTROL_DEVICE_GROUP = GroupIDType.McAfeeEnhancedSecurity,
-			OBREFEN_DEVICES_GROUP = GroupIDType.ObrefenDevices,
+			ERROR_GROUP = (int)GroupIDType.Error,
+			UNCONFIGURED_GROUP = (int)GroupIDType.Unconfigured,
+			ALL_PRINTERS_GROUP = (int)GroupIDType.All,
+			NEW_GROUP = (int)GroupIDType.NewlyDiscovered,
+			OBREFEN_SERVICES_GROUP = (int)GroupIDType.ObrefenServicesGroups,
+			POSSIBLE_DISPATCH_GROUP = (int)GroupIDType.PossibleDispatch,
+			SUPPLIES_REPLENISHMENT_GROUP = (int)GroupIDType.SuppliesReplenishment,
+			COMMUNICATION_ERRORS_GROUP = (int)GroupIDType.CommunicationErrors,
+			NON_COMPLIANT_GROUP = (int)GroupIDType.NonCompliant,
+			REMOTE_MANAGEMENT = (int)GroupIDType.RemoteManagement,
+			MANAGED_DEVICES = (int)GroupIDType.InScope,
+			UNMANAGED_DEVICES = (int)GroupIDType.OutOfScope,
+			WARNING_GROUP = (int)GroupIDType.Warning,
+			EMBEDDED_CONTROL_DEVICE_GROUP = (int)GroupIDType.McAfeeEnhancedSecurity,
+			OBREFEN_DEVICES_GROUP = (int)GroupIDType.ObrefenDevices,
 		}
 
 		/// <summary>
