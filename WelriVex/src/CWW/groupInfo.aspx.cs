@@ -1713,7 +1713,7 @@ namespace Obrefen.CWW
 
             // Group 12 is reachable only in certain metering configurations: without ADR it is
             // always sent home, and with ADR it is sent home only when the automatic metering mode
-            // is 3. Both redirects run before any rendering, so the properties code never has to
+            // is MISE. Both redirects run before any rendering, so the properties code never has to
             // handle a group 12 that is not allowed.
             if (!GS.ADR && iGroupID == 12 || GS.ADR && iGroupID == 12 && GS.gs_automaticMeteringMode == (int)Common.eAutomaticMeteringMode.MISE)
             {

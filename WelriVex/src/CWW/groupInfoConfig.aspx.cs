@@ -85,7 +85,7 @@ public class Devices_Printers_groupInfoConfig : CWWBasePage
 		uc_config_assetMgrExport1.GroupID = groupID.ToString();
 
 		// Group 12 is never configurable without ADR, and with ADR it is not configurable when
-		// automatic metering mode is 3.
+		// automatic metering mode is MISE.
 		if ((!GS.ADR && groupID == 12) ||
 			(GS.ADR && groupID == 12 && GS.gs_automaticMeteringMode == (int)Common.eAutomaticMeteringMode.MISE))
 			Response.Redirect(Page.ResolveUrl("~/home.aspx"));

@@ -560,7 +560,7 @@ namespace Obrefen.CWW
 			int dummy = 0;
 
 			// The automatic meter read entry is offered only when GS.ADR is set and
-			// gs_automaticMeteringMode is not 3. In that case the footer is shown.
+			// gs_automaticMeteringMode is not MISE. In that case the footer is shown.
 			if (GS.ADR && (GS.gs_automaticMeteringMode != (int)CWWLib.Common.eAutomaticMeteringMode.MISE))
 			{
 				//add a tuple to the selGroup list to account for auto metering.

@@ -53,7 +53,7 @@ namespace Obrefen.CWW
             addGroup((int)CWWGroups.GroupIDs.LOCALNETWORKPRINTERS);
             addGroup((int)CWWGroups.GroupIDs.ACTIVEDIRECTORYPRINTERS);
             addGroup((int)CWWGroups.GroupIDs.MOBILEDEVICES);
-            // The office printers group is left out when the metering mode is 3.
+            // The office printers group is left out when the metering mode is MISE.
             if (GS.gs_automaticMeteringMode != (int)Common.eAutomaticMeteringMode.MISE)
             {
                 addGroup((int)CWWGroups.GroupIDs.OFFICEPRINTERS);

@@ -129,7 +129,7 @@ namespace Obrefen.CWW.CustomerView
 			}
 
 			// Registration and server notices, and the automatic metering note, appear only with
-			// ADR on and metering mode not 3.
+			// ADR on and metering mode not MISE.
 			if (GS.ADR && GS.gs_automaticMeteringMode != (int)Common.eAutomaticMeteringMode.MISE)
 			{
 				if (bIsRegRunning)
