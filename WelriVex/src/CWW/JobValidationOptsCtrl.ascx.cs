@@ -691,8 +691,8 @@ namespace Obrefen.CWW
             }
 
             AddToSummaryCollection(_DdEnabled, true, "", null, "");
-            // When the stored mode is on-box (eValidationModeType.Onbox), the validation server is left out of the summary.
-            if(joboptions.ValidationModeValue == (int)ConfigSetDeviceAccountingConf.eValidationModeType.Onbox)
+            // When the stored mode is on-box only (eValModeOnBoxOnly), the validation server is left out of the summary.
+            if(joboptions.ValidationModeValue == (int)ConfigSetDeviceAccountingConf.eValidationModeType.eValModeOnBoxOnly)
             {
                 RemoveFromSummaryCollection(_ValidationServer);
             }
