@@ -3,7 +3,7 @@ namespace MimeZo.Domain
     /// <summary>
     /// The domain layer's handle on the application's settings (GlobalSettings.Instance.CWWPro,
     /// gs_Account, ...): the one CWWLib GlobalSettings object. Used by the session-timeout page
-    /// and by 096's managers.
+    /// (the MimeZo.Domain project's managers name CWWLib's GlobalSettings.Instance directly).
     /// </summary>
     public static class GlobalSettings
     {
