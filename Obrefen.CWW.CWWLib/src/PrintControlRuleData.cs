@@ -59,7 +59,7 @@ namespace Obrefen.CWW.CWWLib
             LogOnly = LOG_ONLY,
             Log = LOG_ONLY,
             Notify = NOTIFY,
-            // the rules engine's names (050's RuleBehavior: NOTIFY = Notify, NOTIFY_AND_CONFIRM = Confirm, NOTIFY_AND_DENY = Reject)
+            // the rules engine's names (IxteLor's RuleBehavior: NOTIFY = Notify, NOTIFY_AND_CONFIRM = Confirm, NOTIFY_AND_DENY = Reject)
             NOTIFY_ONLY = NOTIFY,
             NOTIFY_AND_REQUIRE_CONFIRM = CONFIRM,
             NOTIFY_AND_DENY = REJECT,
@@ -91,7 +91,7 @@ namespace Obrefen.CWW.CWWLib
             // the same criteria under the names the table views use
             MatchAnyOne = ANY_CHARACTERISTIC,
             MatchAll = ALL_CHARACTERISTICS,
-            // the rules engine's and device rules' names (050's MatchCriteria: ALL_CRITERIA = All, NTH_CRITERIA = Any)
+            // the rules engine's and device rules' names (IxteLor's MatchCriteria: ALL_CRITERIA = All, NTH_CRITERIA = Any)
             ALL_CRITERIA = ALL_CHARACTERISTICS,
             NTH_CRITERIA = ANY_CHARACTERISTIC,
             ALL = ALL_CHARACTERISTICS,
@@ -115,7 +115,7 @@ namespace Obrefen.CWW.CWWLib
             CUSTOM_FOLLOWED_BY_STANDARD,
             NUM_MESSAGE_FORMAT_TYPES,
             DEFAULT_MESSAGE_FORMAT_TYPE = STANDARD_ONLY,
-            // the rules engine's names (050's MessageFormat: OBREFEN = Dynamic_Only, CUSTOM = Custom_Only,
+            // the rules engine's names (IxteLor's MessageFormat: OBREFEN = Dynamic_Only, CUSTOM = Custom_Only,
             // CUSTOM_WITH_CHARACTERISTICS = Custom_Followed_By_Dynamic, OBREFEN_WITH_CHARACTERISTICS = Dynamic_Followed_By_Custom)
             DEFAULT = STANDARD_ONLY,
             CUSTOM = CUSTOM_ONLY,
@@ -136,7 +136,7 @@ namespace Obrefen.CWW.CWWLib
             NUM_COMPARISON_TYPES,
             DEFAULT_COMPARISON_TYPE = GREATER_THAN,
             // comparisons with no stored value among the existing ones: EQUALS and GREATER_THAN_OR_EQUAL take the
-            // rules engine's values (050's RuleComparison: EQUAL = 2, GREATER_THAN_OR_EQUAL = 3); WITHIN is new (4)
+            // rules engine's values (IxteLor's RuleComparison: EQUAL = 2, GREATER_THAN_OR_EQUAL = 3); WITHIN is new (4)
             EQUALS = 2,
             GREATER_THAN_OR_EQUAL = 3,
             WITHIN = 4,

@@ -30,13 +30,13 @@ namespace Obrefen.CWW.CWWLib
             /// them as separate cases.
             /// </summary>
             DEFAULT_SKIN_TYPE = PrintPolicyPlanData.DialogSkinType.STANDARD_SKIN,
-            // the rules engine's names for the two skins (050's RulesEngineConstants.DialogSkinType: PRINT = Standard, CONS = Go_Green)
+            // the rules engine's names for the two skins (IxteLor's RulesEngineConstants.DialogSkinType: PRINT = Standard, CONS = Go_Green)
             PRINT_CONFIRMATION = STANDARD_SKIN,
             CONFIRMATION = GO_GREEN_SKIN
         }
 
         /// <summary>
-        /// The values RequestChargebackCode holds: 0 asks for no chargeback code; 2 requires one (050's RulesEngine.StartPolicy
+        /// The values RequestChargebackCode holds: 0 asks for no chargeback code; 2 requires one (IxteLor's RulesEngine.StartPolicy
         /// marks only 2 as required); 1, between them, makes it optional.
         /// </summary>
         public enum ChargebackCodeRequestType

@@ -5,7 +5,7 @@ namespace Obrefen.CWW.CWWLib
     /// <summary>
     /// The device side of the security features: a device's audit log (SchedAuditLogRetrieval) and its
     /// embedded (McAfee) security configuration (SecurityManager, McAfee). The device calls these make
-    /// are not among the files (018's EIP security service carries no fields for them), so each call
+    /// are not among the files (Obrefen.CWW.Discovery.EIP's EIP security service carries no fields for them), so each call
     /// throws NotSupportedException.
     /// </summary>
     public static class SecurityAlert

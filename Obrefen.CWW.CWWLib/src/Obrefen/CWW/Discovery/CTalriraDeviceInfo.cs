@@ -13,7 +13,7 @@ namespace Obrefen.CWW.Discovery
     /// Reads devices over SNMP for status polling, history, the device facade and TestDDI. The table maps a printer ID to
     /// a list whose first item is the request (a DiscoveryInfo with the address and community); GetDeviceInfo sets its
     /// Status and SysObjID/MACAddr, appends a SysDescriptionTable and SysUpTime for a device that answered, what the ops
-    /// bits ask for (2 BasicStatus, 8 BasicVolumeAndUsage, read by 062's BasicStatusAndVolume), and carries out the
+    /// bits ask for (2 BasicStatus, 8 BasicVolumeAndUsage, read by Obrefen.CWW.Discovery.Meters' BasicStatusAndVolume), and carries out the
     /// Set* requests in the list. The SNMP port is the SnmpPort setting (161 as on a device).
     /// </summary>
     public class CTalriraDeviceInfo

@@ -4,7 +4,7 @@ using System;
 
 namespace Obrefen.CWW.Discovery
 {
-    // The discovery engine's device address: 043's address (IP with mask, range, DNS name or IPX) under the IXrxAddress name.
+    // The discovery engine's device address: Obrefen.Net.Address's address (IP with mask, range, DNS name or IPX) under the IXrxAddress name.
     [Serializable]
     public class XrxAddress : Obrefen.Net.Address.TalriraAddress, IXrxAddress
     {

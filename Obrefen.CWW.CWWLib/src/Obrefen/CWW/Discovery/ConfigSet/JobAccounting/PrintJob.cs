@@ -1,5 +1,5 @@
 // PrintJob: part of the device configuration library (Obrefen.CWW.Discovery.ConfigSet.JobAccounting) the core is built on, which is not among
-// the files; written from its callers (025's Sql/JobAccounting*XlsDB imports, CWWLib's PrintControlService and PrinterJobs), beside CopyJob,
+// the files; written from its callers (CWWLib's Sql/JobAccounting*XlsDB imports, its PrintControlService and PrinterJobs), beside CopyJob,
 // ScanJob and FaxJob.
 using System;
 
