@@ -1,5 +1,5 @@
 // The service API host: serves the controllers on 127.0.0.1 at the http port of XDM.API.config.json,
-// read from the working directory as the clients (105) read it, with ASP.NET Core MVC.
+// read from the working directory as the clients (MimeZo.Services.API.Client) read it, with ASP.NET Core MVC.
 // Kestrel's socket transport drops every connection under Mono, so an HttpListener on the port hands
 // each request to the ASP.NET Core pipeline (an in-memory server) and sends back its answer.
 using System;

@@ -16,7 +16,7 @@ namespace Obrefen.CWW.CWWLib
         WARNING = Warning,
         WARN = Warning,
         PrinterError = Error,
-        // Further names the web pages (002) use for the same four icons.
+        // Further names the web pages (WelriVex) use for the same four icons.
         error = Error, Critical = Error, CRITICAL = Error, CriticalIcon = Error, dangerIcon = Error, failure = Error, Failed = Error, FAILED = Error,
         Error_lg = Error, IT_ERROR = Error, IconError = Error, red_x = Error, Messagebox_Criticalx100 = Error, MajorFailure = Error, Bad = Error,
         StopSign = Error, URGENT = Error, NOK = Error, Fault = Error,

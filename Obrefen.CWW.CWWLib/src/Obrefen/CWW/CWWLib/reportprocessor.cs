@@ -5,7 +5,7 @@ using Obrefen.Security.Cryptography;
 
 namespace Obrefen.CWW.CWWLib
 {
-#if false // left out: ReportType stands fuller in DynamicSqlGenerator/Enumerators.cs (025)
+#if false // left out: ReportType stands fuller in src/DynamicSqlGenerator/Enumerators.cs
     /// <summary>
     /// Each member has an explicit number, so existing numbers should stay fixed and new types
     /// should take new numbers.

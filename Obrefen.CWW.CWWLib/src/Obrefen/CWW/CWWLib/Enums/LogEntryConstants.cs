@@ -6,7 +6,7 @@ namespace Obrefen.CWW.CWWLib
 	/// </summary>
 	public static class LogEntryConstants
 	{
-		// The event ID the Active Directory import page (002) gives Active Directory customer imports.
+		// The event ID the Active Directory import page (WelriVex) gives Active Directory customer imports.
 		public const short SOFTWARE_EVENT = 1200;
 		public const string SDE_ACTIVE_DIRECTORY_CUSTOMER = "SDE_ACTIVE_DIRECTORY_CUSTOMER";
 		public const string SDE_ACTIVE_DIRECTORY_CUSTOMER5 = "SDE_ACTIVE_DIRECTORY_CUSTOMER5";
