@@ -6,7 +6,7 @@ namespace CaldaNex.Process.ADFF
 {
     // The application data export format (ADFF) document CaldaNex.Process sends to MDT: the schema classes
     // its builders (PublicationDataADFF, ConfigurationADFF, HostSystemDataADFF, ApplicationDataExportADFF) fill,
-    // serialized like the device data format (DDFF) classes of 060 through EntityBase<T>.
+    // serialized like the device data format (DDFF) classes of CaldaNex.Process.DDFF through EntityBase<T>.
 
     [Serializable]
     [XmlRoot("ApplicationData")]

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace Obrefen.CWW.Discovery
 {
-    // The discovery engine's name for a device address: the address of 043 (IP, range, DNS name or IPX).
+    // The discovery engine's name for a device address: the address of Obrefen.Net.Address (IP, range, DNS name or IPX).
     public interface IXrxAddress : Obrefen.Net.Address.ITalriraAddress
     {
     }
