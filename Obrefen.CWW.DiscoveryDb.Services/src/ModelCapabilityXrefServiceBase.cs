@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Collections.Generic;
 using Obrefen.CWW.DiscoveryDb.Data;
