@@ -265,8 +265,7 @@ namespace Obrefen.DeviceManagement.Data.Devices
 		/// </summary>
 		[DataMember, XmlAttribute]
 		public virtual System.Guid DeviceID{
-			// The cast is a no-op because the field is already a Guid. The value is the empty Guid
-			// until a row with a non-null p_uniqueID is loaded.
+			// The value is the empty Guid until a row with a non-null p_uniqueID is loaded.
 			get{ return _DeviceID;}
 			set
 			{
