@@ -196,7 +196,7 @@ namespace Obrefen.Installer.Platform.Core.Security
                     // compared against the WMI value's ToString.
                     string expectedAceFlagsText = expectedAceFlags.ToString();
 
-                    if ((DACL[i]["AceFlags"].ToString() == expectedAceFlagsText) && (DACL[i]["AceType"].ToString() == ((int)type).ToString()) && (DACL[i]["AccessMask"].ToString() == flags.ToString()))
+                    if ((aceFlags == expectedAceFlagsText) && (aceType == ((int)type).ToString()) && (accessMask == flags.ToString()))
                         return true;
 
                 }
