@@ -1624,9 +1624,9 @@ namespace MimeZo.Services.API.Client.SecurityProvider
         ///         Input   :
         ///                 dirEnum     - enum - enum type
         ///                 directory   - string - input value
-        ///                 flag  - bool - indication to check either the directory exists or not
+        ///                 allowSubfolders  - bool - whether a path below the root passes too
         /// </summary>
-        public static bool ValidatePath(string directory, PathValidatorDirectories dirEnum, bool flag = true)
+        public static bool ValidatePath(string directory, PathValidatorDirectories dirEnum, bool allowSubfolders = true)
         {
             /// <remarks>
             /// Path Traversal Vulnerability
@@ -1641,7 +1641,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                 string url = ApiConfigurationManager.GetConfiguration(type, "validatePath");
                 // {2} receives the bool as "True" or "False", which is bool.ToString's
                 // capitalisation.
-                url = string.Format(url, EncodeUrlValue(directory), dirEnum.ToString(), flag);
+                url = string.Format(url, EncodeUrlValue(directory), dirEnum.ToString(), allowSubfolders);
                 string apiUrlProperty = _apiUrl + url;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                     delegate (object senderX, System.Security.Cryptography.X509Certificates.X509Certificate certificate,
@@ -1672,11 +1672,11 @@ namespace MimeZo.Services.API.Client.SecurityProvider
         ///         Input   :
         ///                 dirEnum         - enum - enum type
         ///                 directory       - string - input value
-        ///                 flag            - bool - indication to check either the directory exists or not
+        ///                 allowSubfolders - bool - whether a path below the root passes too
         ///         Output  :
         ///                 validatedPath   - string - validated output data - base path
         /// </summary>
-        public static bool GetValidatedPath(string directory, PathValidatorDirectories dirEnum, out string validatedPath, bool flag = true)
+        public static bool GetValidatedPath(string directory, PathValidatorDirectories dirEnum, out string validatedPath, bool allowSubfolders = true)
         {
             /// <remarks>
             /// Path Traversal Vulnerability
@@ -1691,7 +1691,7 @@ namespace MimeZo.Services.API.Client.SecurityProvider
                
                 string url = ApiConfigurationManager.GetConfiguration(type, "getValidatedPath");
                 // Same parameters as ValidatePath. The accepted path comes back in the body.
-                url = string.Format(url, EncodeUrlValue(directory), dirEnum.ToString(), flag);
+                url = string.Format(url, EncodeUrlValue(directory), dirEnum.ToString(), allowSubfolders);
                 string apiUrlProperty = _apiUrl + url;
                 System.Net.ServicePointManager.ServerCertificateValidationCallback =
                     delegate (object senderX, System.Security.Cryptography.X509Certificates.X509Certificate certificate,
