@@ -410,10 +410,10 @@ namespace Obrefen.DeviceManagement.Data.EIP
     {
       System.Data.Common.DbProviderFactory dbProvFactory = DBManager.Instance.ProviderFactory;
       string conStr = DBManager.Instance.ConnectionString;
-      bool flagCE = false;
+      bool rowExists = false;
       // SQL Server Compact cannot run the IF NOT EXISTS ... BEGIN ... END batch used for SQL
       // Server below. So on Compact a separate count query decides first whether to run the UPDATE
-      // or the INSERT, and flagCE records the answer.
+      // or the INSERT, and rowExists records the answer.
       if (dbProvFactory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
       {
         using (System.Data.IDbConnection connection = dbProvFactory.CreateConnection())
@@ -430,13 +430,13 @@ namespace Obrefen.DeviceManagement.Data.EIP
             command.Connection.Open();
             using (IDataReader dr = command.ExecuteReader())
             {
-              // A COUNT query yields exactly one row. flagCE becomes true only when at least one
+              // A COUNT query yields exactly one row. rowExists becomes true only when at least one
               // row already carries this EIPCID.
               while (dr.Read())
               {
                 if (Convert.ToInt32(dr["CNT"]) > 0)
                 {
-                  flagCE = true;
+                  rowExists = true;
                 }
               }
             }
@@ -494,7 +494,7 @@ namespace Obrefen.DeviceManagement.Data.EIP
       // the Compact path would get the batch form it cannot parse.
       if (dbProvFactory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
       {
-        if (flagCE)
+        if (rowExists)
         {
           sbFinalQuery.AppendLine(sbInsUpdSelectQuery.ToString());
         }
