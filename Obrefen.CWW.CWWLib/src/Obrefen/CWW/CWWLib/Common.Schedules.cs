@@ -32,7 +32,7 @@ namespace Obrefen.CWW.CWWLib
         /// <summary>Scheduler pool and interval names used when group events are created.</summary>
         public static class Scheduler
         {
-            /// <summary>Scheduler pools; group status retrieval runs on the long-running pool 3 (see Common.SchedulesAndGroupHierarchy CreateEvent).</summary>
+            /// <summary>Scheduler pools; group status retrieval runs on the long-running pool 3 (see CreateSchedulerEvent in Common.SchedulesAndGroupHierarchy).</summary>
             public enum Pool
             {
                 GroupStat = 3
