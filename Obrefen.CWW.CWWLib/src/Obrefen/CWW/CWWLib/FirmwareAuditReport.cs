@@ -409,11 +409,10 @@ namespace Obrefen.CWW.CWWLib
 				DataRow[] compliantRows = (printerUpgradeFirmwareAuditCheckDataByPolicyID == null) ? new DataRow[0] : printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 1");
 				DataRow[] nonCompliantRows = (printerUpgradeFirmwareAuditCheckDataByPolicyID == null) ? new DataRow[0] : printerUpgradeFirmwareAuditCheckDataByPolicyID.Select("puac_inCompliance = 0");
 				int compliantCount = Convert.ToInt32(compliantRows.Count<DataRow>());
-				int value = 0;
 				int nonCompliantCount = Convert.ToInt32(nonCompliantRows.Count<DataRow>());
 				// Total is compliant plus non-compliant, so rows with a null compliance value are
-				// left out. For example, 7 + 3 = 10. The middle term is always 0.
-				int totalCount = nonCompliantCount + compliantCount + value;
+				// left out. For example, 7 + 3 = 10.
+				int totalCount = nonCompliantCount + compliantCount;
 				string startDateText = "";
 				string endDateText = "";
 				string durationText = "";
