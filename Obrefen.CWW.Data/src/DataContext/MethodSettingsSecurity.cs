@@ -137,7 +137,7 @@ namespace Obrefen.CWW.Data.DataContext
 			set
 			{
 
-				if (!(this._AuthMode.GetValueOrDefault() == value.GetValueOrDefault() && this._AuthMode.HasValue == value.HasValue))
+				if ((this._AuthMode != value))
 				{
 					this.OnAuthModeChanging(value);
 					this.SendPropertyChanging();
@@ -159,7 +159,7 @@ namespace Obrefen.CWW.Data.DataContext
 			}
 			set
 			{
-				if (!(this._AccessMethod.GetValueOrDefault() == value.GetValueOrDefault() && this._AccessMethod.HasValue == value.HasValue))
+				if ((this._AccessMethod != value))
 				{
 					this.OnAccessMethodChanging(value);
 					this.SendPropertyChanging();
@@ -261,7 +261,7 @@ namespace Obrefen.CWW.Data.DataContext
 			}
 			set
 			{
-				if (!(this._Encryption.GetValueOrDefault() == value.GetValueOrDefault() && this._Encryption.HasValue == value.HasValue))
+				if ((this._Encryption != value))
 				{
 					this.OnEncryptionChanging(value);
 					this.SendPropertyChanging();
