@@ -252,8 +252,8 @@ namespace Obrefen.CWW.CWWLib.Sql
             cmd.Parameters.AddWithValue("@PrinterUUID", entry.printerUUID);
             cmd.Parameters.AddWithValue("@DeviceAuditActionType", (int)entry.actionType);
             cmd.Parameters.AddWithValue("@DeviceAuditStatusType", (int)entry.statusType);
-            cmd.Parameters.AddWithValue("@TaskName", (object)(entry.taskName == null ? "" : entry.taskName));
-            cmd.Parameters.AddWithValue("@ConfigSetName", (object)(entry.configSetName == null ? "" : entry.configSetName));
+            cmd.Parameters.AddWithValue("@TaskName", entry.taskName == null ? "" : entry.taskName);
+            cmd.Parameters.AddWithValue("@ConfigSetName", entry.configSetName == null ? "" : entry.configSetName);
             if (entry.startTime == DateTime.MinValue)
             {
                 cmd.Parameters.AddWithValue("@StartTime", DBNull.Value);
@@ -270,9 +270,9 @@ namespace Obrefen.CWW.CWWLib.Sql
             {
                 cmd.Parameters.AddWithValue("@EndTime", entry.endTime);
             }
-            cmd.Parameters.AddWithValue("@UserName", (object)(entry.userName == null ? "" : entry.userName));
-            cmd.Parameters.AddWithValue("@OriginalFirmware", (object)(entry.originalFirmware == null ? "" : entry.originalFirmware));
-            cmd.Parameters.AddWithValue("@FinalFirmware", (object)(entry.finalFirmware == null ? "" : entry.finalFirmware));
+            cmd.Parameters.AddWithValue("@UserName", entry.userName == null ? "" : entry.userName);
+            cmd.Parameters.AddWithValue("@OriginalFirmware", entry.originalFirmware == null ? "" : entry.originalFirmware);
+            cmd.Parameters.AddWithValue("@FinalFirmware", entry.finalFirmware == null ? "" : entry.finalFirmware);
         }
 
         public DeviceAuditLog Get(Guid printerUUID, AuditActionTypes actionType)
