@@ -446,9 +446,8 @@ namespace Obrefen.CWW.DiscoveryDb.Services
 		public override bool Insert(ProtocolTypeEnum entity)
 		{
 			SecurityContext.IsAuthorized("Insert");
-			// The cast to EntityBaseCore throws InvalidCastException for an entity not derived
-			// from it, and a null entity throws NullReferenceException, both before the try block
-			// and so outside the exception policy.
+			// A null entity throws NullReferenceException here, before the try block and so
+			// outside the exception policy.
 			if (!entity.IsValid)
 			{
 			    throw new Obrefen.CWW.DiscoveryDb.Entities.EntityNotValidException(entity, "Insert", entity.Error);
