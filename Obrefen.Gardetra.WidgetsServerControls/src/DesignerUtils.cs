@@ -26,20 +26,9 @@ namespace Obrefen.Gardetra.WidgetsServerControls
         // private members
         //
 
-        private static bool _inDesignMode = false;
-
-
-
-        //
-        // static constructor
-        //
-
-        static DesignerUtils()
-        {
-            // Design mode is assumed until the InDesignMode property can read a current request;
-            // the property makes that check itself on every read that still finds design mode.
-            _inDesignMode = true;
-        }
+        // Design mode is assumed until the InDesignMode property can read a current request;
+        // the property makes that check itself on every read that still finds design mode.
+        private static bool _inDesignMode = true;
 
         /// <summary>Whether the current request can be read; the access throws when it cannot.</summary>
         private static bool CanReadCurrentRequest()
