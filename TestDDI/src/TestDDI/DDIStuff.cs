@@ -1592,12 +1592,12 @@ namespace TestDDI
 							// For types with no case of their own, the node shows the type's full
 							// name and its ToString text.
 							default:
-								object temp2 = deviceResults[i];
+								object otherResult = deviceResults[i];
 								nodes = new TreeNode[1];
 								for (int j=0; j<nodes.Length; j++)
 									nodes[j] = new TreeNode();
-								nodes[0].Text = temp2.ToString();
-								tv.Nodes[counter].Nodes.Add(new TreeNode(temp2.GetType().ToString(), nodes));
+								nodes[0].Text = otherResult.ToString();
+								tv.Nodes[counter].Nodes.Add(new TreeNode(otherResult.GetType().ToString(), nodes));
 								break;
 
 							
