@@ -213,6 +213,10 @@ namespace Obrefen.CWW
 
                     if (isSignedXaspUpgrade || (isVerifiedUpgrade && hasXasp))
                     {
+                        if (RejectServerOnlyUpload())
+                        {
+                            return;
+                        }
                         // save to the server
                         string fileName = Path.GetFileName(uploadFile.FileName);
                         string subDirectory = null;
@@ -318,6 +322,10 @@ namespace Obrefen.CWW
             UpgradeAndroidFileData aufData = new UpgradeAndroidFileData();
             string fileName = string.Empty;
             string attachmentName = string.Empty;
+            if (RejectServerOnlyUpload())
+            {
+                return false;
+            }
             if (Request.Params["fileId"] != null)
             {
                 // Upload File
@@ -370,6 +378,25 @@ namespace Obrefen.CWW
 
             }
             return true;
+        }
+
+        /// <summary>
+        /// The upgrade file and the attachment are stored under the web-served upgrades folder, so
+        /// a posted file of a type the web server runs or keeps to itself (.aspx, .config, ...) is
+        /// refused on its own validator instead of being stored.
+        /// </summary>
+        private bool RejectServerOnlyUpload()
+        {
+            foreach (Tuple<HttpPostedFile, System.Web.UI.WebControls.CustomValidator> upload in new[] { Tuple.Create(upgradeFile.PostedFile, noNewFile), Tuple.Create(attachment.PostedFile, noAttachment) })
+            {
+                if (upload.Item1 != null && upload.Item1.ContentLength > 0 && XDMDownLoader.IsServerOnlyFile(Path.GetFileName(upload.Item1.FileName), string.Empty))
+                {
+                    upload.Item2.ErrorMessage = genErrorText(LangObject.getString(LangID, "SDE_INVALID_FILE_EXTENSION"), CWWLib.IconType.IT_ERROR);
+                    upload.Item2.IsValid = false;
+                    return true;
+                }
+            }
+            return false;
         }
 
         private void uploadReplacementFile(HttpPostedFile uploadFile, string subDirectory, string oldName)

@@ -54,7 +54,7 @@ namespace Obrefen.CWW
 			}
 		}
 
-		private static bool IsServerOnlyFile(string szFullPath, string szAppRoot)
+		internal static bool IsServerOnlyFile(string szFullPath, string szAppRoot)
 		{
 			string[] aszDirs = { "bin", "App_Code", "App_Data", "App_GlobalResources", "App_LocalResources", "App_WebReferences", "App_Browsers" };
 			string[] aszExts = { ".config", ".cs", ".vb", ".asax", ".aspx", ".ascx", ".ashx", ".asmx", ".master", ".resx", ".sitemap", ".skin", ".browser", ".cshtml", ".vbhtml", ".csproj", ".vbproj", ".licx" };
