@@ -293,8 +293,8 @@ namespace Obrefen.CWW
                     CWWLib.ActionLog.addActionLog(GS, "SDE_DEVICES", "SDE_QUEUES",
                         "SDE_DIRECTORY_ADDED", getRemoteUserID(), DateTime.Now, getRemoteUserAddress());
                     // doingQuery=1 makes the reloaded page show the "directory added" info
-                    // message; the credential values are carried in the query string so the form
-                    // is refilled after the redirect.
+                    // message; the credential values are carried in the query string (the password
+                    // in the session) so the form is refilled after the redirect.
                     Response.Redirect("addDirectory2.aspx?reloadLeft=true&directoryID=0&doingQuery=1" + m_userCredentials.LoadToHiddenFieldvariables());
                 }
                 return;

@@ -30,6 +30,7 @@ namespace Obrefen.CWW
         protected System.Web.UI.WebControls.CustomValidator UserDomainValidator;
 
         private const string BOGUS_PASSWORD = "XDZWWRTYUOPPT6Q";
+        private const string PasswordSessionKey = "uc_UserCredentials.Password";
 
         private static readonly object EventCheckedChanged = new object();
 
@@ -236,7 +237,8 @@ namespace Obrefen.CWW
 
             retStr += "&UserName=" + HttpUtility.UrlEncode(m_TxtUserName.Text);
             retStr += "&DomainName=" + HttpUtility.UrlEncode(m_TxtDomain.Text);
-            retStr += "&Password=" + HttpUtility.UrlEncode(m_TxtPaswords.Text);
+            // The password rides in the session, not the redirect URL, where logs and history would keep it.
+            Session[PasswordSessionKey] = m_TxtPaswords.Text;
 
             return retStr;
         }
@@ -267,7 +269,8 @@ namespace Obrefen.CWW
             if (domain != null)
                 m_TxtDomain.Text = domain;
 
-            string password = this.Page.Request.QueryString["Password"];
+            string password = Session[PasswordSessionKey] as string;
+            Session.Remove(PasswordSessionKey);
             if (password != null)
                 m_TxtPaswords.Text = password;
         }
