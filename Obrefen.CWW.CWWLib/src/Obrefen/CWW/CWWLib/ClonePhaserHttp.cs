@@ -84,7 +84,8 @@ namespace Obrefen.CWW.CWWLib
                 mWebRequest.Credentials = new NetworkCredential(username, password);
                 mWebRequest.CachePolicy = new System.Net.Cache.HttpRequestCachePolicy(System.Net.Cache.HttpRequestCacheLevel.Reload);
                 mWebRequest.Timeout = 15000;
-                ServicePointManager.CertificatePolicy = new WebGet.AcceptAllCertificatePolicy();
+                // The device's own certificate is accepted for this request alone, not for every connection of the process.
+                mWebRequest.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => true;
 
 
                 strPageData = "";
@@ -234,7 +235,8 @@ namespace Obrefen.CWW.CWWLib
             mWebRequest.Timeout = 15000;
             mWebRequest.ContentType = "application/x-www-form-urlencoded";
             mWebRequest.ContentLength = byteArray.Length;
-            ServicePointManager.CertificatePolicy = new WebGet.AcceptAllCertificatePolicy();
+            // The device's own certificate is accepted for this request alone, not for every connection of the process.
+            mWebRequest.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => true;
 
             try
             {

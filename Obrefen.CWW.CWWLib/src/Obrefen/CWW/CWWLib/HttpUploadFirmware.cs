@@ -117,6 +117,11 @@ namespace Obrefen.CWW.CWWLib
       catch (UnauthorizedAccessException) { return null; }
     }
 
+    private static bool AcceptDeviceCertificate(object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors errors)
+    {
+      return true;
+    }
+
     private bool GetHttpWebRequest(String ipAddress, int port, String fileName,
                                    NetworkCredential credential,
                                    bool Expect100Continue,
@@ -171,6 +176,8 @@ namespace Obrefen.CWW.CWWLib
           }
           ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls13 | SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11;
           webrequest = (HttpWebRequest)WebRequest.Create(uri);
+          // The device's own certificate is accepted for these requests alone, not for every connection of the process.
+          webrequest.ServerCertificateValidationCallback = AcceptDeviceCertificate;
           webrequest.UserAgent = "Mozilla/5.0 (Windows NT 6.3; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0";
 
           AddBasicCredentialsToWebRequest(ref webrequest, uri, credential);
@@ -182,6 +189,7 @@ namespace Obrefen.CWW.CWWLib
           else
             webrequest = (HttpWebRequest)WebRequest.Create(uri);
           response.Close();
+          webrequest.ServerCertificateValidationCallback = AcceptDeviceCertificate;
           webrequest.UserAgent = "Mozilla/5.0 (Windows NT 6.3; Win64; x64; rv:47.0) Gecko/20100101 Firefox/47.0";
 
           AddBasicCredentialsToWebRequest(ref webrequest, uri, credential); 
@@ -292,7 +300,6 @@ namespace Obrefen.CWW.CWWLib
           byte[] postHeaderBytes = System.Text.Encoding.UTF8.GetBytes(sb.ToString());
 
           // Create the WebRequest
-          System.Net.ServicePointManager.CertificatePolicy = new WebGet.AcceptAllCertificatePolicy();
           HttpWebRequest webRequest;
           string errorString;
           bool result = GetHttpWebRequest(ipAddress, port, fileName, credential,

@@ -864,7 +864,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                         string certificate;
                         string password;
                         FleetOrchDataAccess.GetSSLCertificate(out certificate, out password);
-                        ServicePointManager.ServerCertificateValidationCallback += (o, c, ch, er) => true;
+                        handler.ServerCertificateValidationCallback = (o, c, ch, er) => true;
 
                         string fullpath = Path.Combine(GS.gs_ApplicationDirectory, Path.Combine("bin", certificate));
                         var certificateX509 = new X509Certificate2(fullpath, Crypt.decryptString(password));
@@ -873,7 +873,7 @@ namespace Obrefen.CWW.CWWLib.FirmwareUpgrade
                     }
                     else
                     {
-                        ServicePointManager.ServerCertificateValidationCallback += (o, c, ch, er) => true;
+                        handler.ServerCertificateValidationCallback = (o, c, ch, er) => true;
                         string fullpath = Path.Combine(GS.gs_ApplicationDirectory, Path.Combine("bin", "client.pfx"));
                         var certificateX509 = new X509Certificate2(fullpath, GS.gs_DFDCertificateCodewordX509);
                         handler.ClientCertificateOptions = ClientCertificateOption.Manual;

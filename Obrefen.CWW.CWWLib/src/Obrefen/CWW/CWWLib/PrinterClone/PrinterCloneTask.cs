@@ -96,13 +96,10 @@ namespace Obrefen.CWW.CWWLib.PrinterClone
         {
             try
             {
-                using (HttpClient client = new HttpClient())
+                // ALM2099550 cloning to Differing TLSv.1.2 Cipher Suites missing 
+                // The device's own certificate is accepted for this client alone, not for every connection of the process.
+                using (HttpClient client = new HttpClient(new WebRequestHandler { ServerCertificateValidationCallback = (object_s, certificate, chain, error) => true }))
                 {
-                    // ALM2099550 cloning to Differing TLSv.1.2 Cipher Suites missing 
-                    ServicePointManager.ServerCertificateValidationCallback = ((object_s, certificate, chain, error) =>
-                    {
-                        return true;
-                    });
                     ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
 
                     string url = String.Format("https://{0}/", pc.IPAddress);
