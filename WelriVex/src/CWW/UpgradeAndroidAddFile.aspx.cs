@@ -348,7 +348,7 @@ namespace Obrefen.CWW
                     HttpPostedFile uploadFile = attachment.PostedFile;
                     // file uploaded, write new file to server
                     aufData = aup.GetUpgradeAndroidFileData(int.Parse(Request.Params["fileId"]));
-                    uploadReplacementFile(uploadFile, aufData.AupFilepath, aufData.AupAttachedFileName);
+                    uploadReplacementFile(uploadFile, aufData.AupFilepath + "\\Attachment", aufData.AupAttachedFileName);
                     attachmentName = Path.GetFileName(uploadFile.FileName);
                 }
                 else
@@ -408,9 +408,9 @@ namespace Obrefen.CWW
 
                 try
                 {
-                    uploadFile.SaveAs(subDirectory + "\\Attachment\\" + fileName);
+                    uploadFile.SaveAs(subDirectory + "\\" + fileName);
 
-                    System.IO.FileInfo oldFile = new System.IO.FileInfo(subDirectory + "\\Attachment\\" + oldName);
+                    System.IO.FileInfo oldFile = new System.IO.FileInfo(subDirectory + "\\" + oldName);
                     if (oldFile.Exists && !string.Equals(oldName, fileName, StringComparison.OrdinalIgnoreCase))
                     {
                         oldFile.Delete();
