@@ -239,7 +239,9 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         {
             string expression = this.GetAlertFilterExpression(ProfileID);
 
-            if (expression == null)
+            // An expression whose parentheses do not pair would close the parentheses around it
+            // below and escape the printer condition: it is not evaluated, as a missing one.
+            if (expression == null || !AlertFilterBusiness.HasBalancedParentheses(expression))
             {
                 return false;
             }

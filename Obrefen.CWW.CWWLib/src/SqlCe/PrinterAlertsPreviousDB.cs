@@ -15,18 +15,18 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
 		/// <summary>
 		///  returns TRUE if the ProfileAlertFilter evaluates to TRUE for an alert stored in the printerAlertPrevious table
-		///	 returns FALSE if the filter does not evalutate to true or the filter expression can not be found
+		///	 returns FALSE if the filter does not evalutate to true or the filter expression can not be found or its parentheses do not pair
 		/// </summary>
 		/// <param name="PrinterID">identifies the printer</param>
 		/// <param name="ProfileID">the groupNotifyProfile</param>
 		public  bool	IsPreviousCompleteAlertFilterTrue(int PrinterID,int ProfileID)
 		{
 			string	strAlertFilterExpression =  GetAlertFilterExpression(ProfileID);
-			if(strAlertFilterExpression != null)//if we can not get the expression we can not evaluate the filter
+			if(strAlertFilterExpression != null && AlertFilterBusiness.HasBalancedParentheses(strAlertFilterExpression))//if we can not get the expression, or its parentheses do not pair, we can not evaluate the filter
 			{
 				// The stored filter expression is pasted into the WHERE clause as raw SQL and
 				// wrapped in parentheses, so an OR inside it cannot escape the printer ID
-				// condition.
+				// condition; its own parentheses pair, so none of them closes the wrapping early.
 				string strSQL = string.Format("select pa_index from printerAlertPrevious where pa_printerID ={0} AND ( {1} )",PrinterID,strAlertFilterExpression);
 				using(IDataReader rdr = XDADbHelper.ExecuteReader(Dsn, CommandType.Text, strSQL))
 				{

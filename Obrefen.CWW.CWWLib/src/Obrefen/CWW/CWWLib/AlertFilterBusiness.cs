@@ -281,6 +281,28 @@ namespace Obrefen.CWW.CWWLib
 		}
 
 		/// <summary>
+		/// True when each '(' of a profile's full filter expression, outside its quoted values, is
+		/// closed by a ')' and no ')' comes before its '('. The rows' parenthesis counts are taken as
+		/// set, so only then does the expression stay inside the parentheses that the evaluation
+		/// wraps it in, below the printer condition.
+		/// </summary>
+		internal static bool HasBalancedParentheses(string expression)
+		{
+			int depth = 0;
+			bool quoted = false;
+			foreach (char c in expression)
+			{
+				if (c == '\'')
+					quoted = !quoted;
+				else if (!quoted && c == '(')
+					depth++;
+				else if (!quoted && c == ')' && --depth < 0)
+					return false;
+			}
+			return depth == 0;
+		}
+
+		/// <summary>
 		/// Checks whether a value consists only of a sign, digits and a decimal point
 		/// </summary>
 		/// <param name="strValue">The value to check</param>
