@@ -255,8 +255,9 @@ namespace MimeZo.SecurityProvider
         /// </summary>
         public static void FormatString(out string formatedString, string actualFormat, bool validateSQL = true, params string[] args)
         {
-            // Only actualFormat and args are used. The format string decides which args appear in
-            // the result.
+            // The format string decides which args appear in the result. With validateSQL the
+            // values are written into SQL text, so a quote is doubled, as SecurityCommon.FormatString does.
+            if (validateSQL && args != null) { args = args.Select(a => a == null ? null : a.Replace("'", "''")).ToArray(); }
             formatedString = string.Format(actualFormat, args);
         }
 

@@ -59,6 +59,8 @@ namespace MimeZo.SecurityProvider.Tests
             string query;
             SecurityCommon.FormatString(out query, "SELECT * FROM printer WHERE p_model = '{0}'", true, "O'Brien");
             Assert.Equal("SELECT * FROM printer WHERE p_model = 'O''Brien'", query);
+            SecurityCommonDb.FormatString(out query, "SELECT * FROM printer WHERE p_model = '{0}'", true, "O'Brien");
+            Assert.Equal("SELECT * FROM printer WHERE p_model = 'O''Brien'", query);
         }
 
         [Fact]
