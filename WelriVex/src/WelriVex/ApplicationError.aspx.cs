@@ -23,8 +23,8 @@ namespace WelriVex
                 {
                     lblExpMsg.Text = "An application error occurred while processing your request. Please contact the System Administrator.";
                 }
+                HttpRuntime.UnloadAppDomain();
             }
-            HttpRuntime.UnloadAppDomain();
         }
 
         protected void Page_Unload(object sender, EventArgs e)
