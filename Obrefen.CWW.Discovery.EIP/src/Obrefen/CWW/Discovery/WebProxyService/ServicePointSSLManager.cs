@@ -68,7 +68,7 @@ namespace Obrefen.CWW.Discovery.WebProxyService
 
                 // Certification authority check
                 case SSLCertificationTrustType.Authority:
-                    if ( ( sslPolicyErrors & SslPolicyErrors.RemoteCertificateChainErrors ) == SslPolicyErrors.RemoteCertificateChainErrors )
+                    if ( sslPolicyErrors == SslPolicyErrors.RemoteCertificateChainErrors )
                     {
                         return ( true );
                     }
@@ -76,7 +76,7 @@ namespace Obrefen.CWW.Discovery.WebProxyService
 
                 // Name Check
                 case SSLCertificationTrustType.Name:
-                    if ( ( sslPolicyErrors & SslPolicyErrors.RemoteCertificateNameMismatch ) == SslPolicyErrors.RemoteCertificateNameMismatch )
+                    if ( sslPolicyErrors == SslPolicyErrors.RemoteCertificateNameMismatch )
                     {
                         return ( true );
                     }
