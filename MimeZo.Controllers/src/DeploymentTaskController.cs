@@ -734,6 +734,8 @@ namespace MimeZo.Controllers
         /// <summary>
         ///     Stop scheduled DeploymentTask
         /// </summary>
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult StopDeploymentTask(string Ids)
         {
             TempData["HighlightField"] = StringLocalizer.getString("SDE_SECURITY_CERTIFICATE_POLICIES");
