@@ -5,7 +5,7 @@ using System.Net.Sockets;
 
 namespace Obrefen.CWW.CWWLib
 {
-    [ServiceBehavior(IncludeExceptionDetailInFaults = true)]
+    [ServiceBehavior(IncludeExceptionDetailInFaults = false)]
     public class XPAService : IXPAService
     {
         #region NativeMethods
