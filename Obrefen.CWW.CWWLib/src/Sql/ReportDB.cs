@@ -454,6 +454,12 @@ namespace Obrefen.CWW.CWWLib.Sql
 
             strColumns += ",j_jobID";
             strColumns = mergeColumnListsDistinct(groupByColumns, strColumns);
+            // As in getAllDevicesForReport, each column must be a plain column name.
+            string invalidColumn = strColumns.Split(',').Select(c => c.Trim()).FirstOrDefault(c => c.Length > 0 && !System.Text.RegularExpressions.Regex.IsMatch(c, "^[A-Za-z_][A-Za-z0-9_]*$"));
+            if (invalidColumn != null)
+            {
+                throw new DMException("ReportDB.getAllJobsForReport: Invalid column name - " + invalidColumn + " in list - " + strColumns);
+            }
 
             StringBuilder sbSelect = new StringBuilder();
             sbSelect.AppendFormat("SELECT top {0} {1}", topRows, strColumns);
