@@ -206,8 +206,8 @@ namespace Obrefen.CWW
                     ErrorLog.getInstance().logError(ex.Message);
                 }
             }
-            // The string is escaped before it goes out to the client. getSelectedLdapContainers
-            // splits Value directly, with no matching unescape.
+            // The string is escaped before it goes out to the client; getSelectedLdapServers and
+            // getSelectedLdapContainers unescape it before splitting.
             _HidIncluded.Value = MimeZo.SecurityProvider.SecurityCommon.Escape(include.ToString());
         }
         private void LoadLdapServers()
@@ -394,7 +394,7 @@ namespace Obrefen.CWW
             List<CustomerImportLdapServer> ldapServers = new List<CustomerImportLdapServer>();
             IList<string> domains = new List<string>();
             _LstIncluded.Items.Clear();
-            foreach (string item in _HidIncluded.Value.Split('|'))
+            foreach (string item in MimeZo.SecurityProvider.SecurityCommon.UnEscape(_HidIncluded.Value).Split('|'))
             {
                 if (String.IsNullOrEmpty(item))
                 {
@@ -442,7 +442,7 @@ namespace Obrefen.CWW
         {
             IList<CustomerImportLdapContainer> ldapContainers = new List<CustomerImportLdapContainer>();
             _LstIncluded.Items.Clear();
-            foreach (string item in _HidIncluded.Value.Split('|'))
+            foreach (string item in MimeZo.SecurityProvider.SecurityCommon.UnEscape(_HidIncluded.Value).Split('|'))
             {
                 if (String.IsNullOrEmpty(item))
                 {
