@@ -198,13 +198,11 @@ namespace Obrefen.CWW.CustomerView
                         break;
 
                     case FirmwareUpgradeEnums.PrinterUpgradePreStatus.OK:
-                        // The wording looks swapped on purpose: a pre-check result of OK is shown
-                        // as pending and a pre-check result of Pending is shown as ready.
-                        transDateTime = LangObject.getString(LangID, "SDE_PENDING");
+                        transDateTime = LangObject.getString(LangID, "SDE_READY");
                         break;
 
                     case FirmwareUpgradeEnums.PrinterUpgradePreStatus.Pending:
-                        transDateTime = LangObject.getString(LangID, "SDE_READY");
+                        transDateTime = LangObject.getString(LangID, "SDE_PENDING");
                         break;
                 }
             }
