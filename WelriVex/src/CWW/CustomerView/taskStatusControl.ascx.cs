@@ -221,9 +221,11 @@ namespace Obrefen.CWW.CustomerView
         private void SetStatusState(object status)
         {
 
-            // Unlike getStatus, this uses int.Parse, so a value that cannot be parsed throws here
-            // even after getStatus has logged it and carried on.
-            switch ((FirmwareUpgradeEnums.TaskStatus)int.Parse(status.ToString()))
+            // A value that cannot be parsed changes nothing here; getStatus has logged it and shows
+            // the unknown text.
+            int statusValue;
+            if (!int.TryParse(status.ToString(), out statusValue)) return;
+            switch ((FirmwareUpgradeEnums.TaskStatus)statusValue)
             {
                 // A pending task has no times yet, so both times show a dash and the progress area
                 // is hidden.
