@@ -124,9 +124,8 @@ namespace Obrefen.CWW
                 lblDateNextFetchAttempt.Text = String.Format("{0:G}", schedDeviceAccountingEvent.NextScheduledTime);
             }
 
-            // This label is filled from NextScheduledTime, the same value as the next-attempt
-            // label.
-            lblDateLastFetchAttempt.Text = String.Format("{0:G}", schedDeviceAccountingEvent.NextScheduledTime);
+            // The last attempt is the event's last end time, as on the device-based accounting page.
+            lblDateLastFetchAttempt.Text = String.Format("{0:G}", schedDeviceAccountingEvent.LastEndTime);
 
             // The interval choices are in hours, so the SDE_HOURS1 label applies to them.
             dataRetrievalSched.IntervalDropDownValues = new string[] { "6", "12", "24" };
