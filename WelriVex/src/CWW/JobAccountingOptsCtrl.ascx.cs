@@ -381,7 +381,6 @@ namespace Obrefen.CWW
             }
             else
             {
-               // The summary shows the Auto label even though NONSECURE is returned.
                this.AddToSummaryCollection(
                   this._EFIProtocol,
                   true,
@@ -392,7 +391,7 @@ namespace Obrefen.CWW
                   "",
                   false);
                return (int)
-                  CWWLib.ConfigurationSet.JobAccounting.JobAccountingOptsBase.enumEFIDeviceProtocolValue.NONSECURE;
+                  CWWLib.ConfigurationSet.JobAccounting.JobAccountingOptsBase.enumEFIDeviceProtocolValue.AUTO;
             }
          }
          set
@@ -405,8 +404,7 @@ namespace Obrefen.CWW
                      this._LblEFIConnTimeOut.Text) + ": " + this._TxtEFIConnTimeOut.Text;
             }
 
-            // A stored value that is neither NONSECURE nor SECURE checks Auto. Because the getter
-            // maps Auto back to NONSECURE, such a value does not round-trip.
+            // A stored value that is neither NONSECURE nor SECURE, as the getter's AUTO, checks Auto.
             switch (
                (CWWLib.ConfigurationSet.JobAccounting.JobAccountingOptsBase.enumEFIDeviceProtocolValue)
                value)

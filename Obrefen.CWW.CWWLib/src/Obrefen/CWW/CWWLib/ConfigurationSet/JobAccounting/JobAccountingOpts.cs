@@ -92,7 +92,7 @@ namespace Obrefen.CWW.CWWLib.ConfigurationSet.JobAccounting
         /// <summary>DocuSP accounting protocol (numbers as DocuSPCommunicationProtocol).</summary>
         public enum enumDocuSPDeviceProtocolValue { AUTO = 0, IPP = 1 }
         /// <summary>EFI accounting connection: secure is the encrypted one (DeviceAccountingConf.EFIEncryptOn).</summary>
-        public enum enumEFIDeviceProtocolValue { NONSECURE = 0, SECURE = 1 }
+        public enum enumEFIDeviceProtocolValue { NONSECURE = 0, SECURE = 1, AUTO = 2 }
 
         // Protocol, port, user-activity prompt and workflow settings the job accounting controls edit
         // (prompt defaults -1 and null as DeviceAccountingConf keeps them unset).
