@@ -219,11 +219,11 @@ namespace Obrefen.CWW
                 }
 
                 //Delete folder at Filepath location
-                for (int i = 0; i < deleteDatesByFileId.Count; i++)
+                foreach (string cloneFolder in deleteFileIdList.Values)
                 {
                     try
                     {
-                        DirectoryInfo dInfoCloneFolder = new DirectoryInfo(deleteFileIdList[i]);
+                        DirectoryInfo dInfoCloneFolder = new DirectoryInfo(cloneFolder);
                         if (dInfoCloneFolder != null && dInfoCloneFolder.Exists)
                         {
                             dInfoCloneFolder.Delete(true);
@@ -231,7 +231,7 @@ namespace Obrefen.CWW
                     }
                     catch (Exception ex1)
                     {
-                        ErrorLog.getInstance().logInfo("Unable to clean up clone file, path=" + deleteFileIdList[i] + "\nex=" + ex1.ToString());
+                        ErrorLog.getInstance().logInfo("Unable to clean up clone file, path=" + cloneFolder + "\nex=" + ex1.ToString());
                     }
                 }
 
