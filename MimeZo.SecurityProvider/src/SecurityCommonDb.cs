@@ -255,10 +255,9 @@ namespace MimeZo.SecurityProvider
         /// </summary>
         public static void FormatString(out string formatedString, string actualFormat, bool validateSQL = true, params string[] args)
         {
-            // The format string decides which args appear in the result. With validateSQL the
-            // values are written into SQL text, so a quote is doubled, as SecurityCommon.FormatString does.
-            if (validateSQL && args != null) { args = args.Select(a => a == null ? null : a.Replace("'", "''")).ToArray(); }
-            formatedString = string.Format(actualFormat, args);
+            // The format string decides which args appear in the result; with validateSQL a quote
+            // in a value is doubled.
+            SecurityCommon.FormatString(out formatedString, actualFormat, validateSQL, args);
         }
 
 

@@ -289,7 +289,7 @@ namespace Obrefen.CWW.CWWLib.Sql
 
             // Device reports have no column list in SecurityCommonDb, so each column must be a
             // plain column name.
-            string invalidColumn = strColumns.Split(',').Select(c => c.Trim()).FirstOrDefault(c => c.Length > 0 && !System.Text.RegularExpressions.Regex.IsMatch(c, "^[A-Za-z_][A-Za-z0-9_]*$"));
+            string invalidColumn = FirstNonPlainColumn(strColumns);
             if (invalidColumn != null)
             {
                 throw new DMException("ReportDB.getAllDevicesForReport: Invalid column name - " + invalidColumn + " in list - " + strColumns);
@@ -455,7 +455,7 @@ namespace Obrefen.CWW.CWWLib.Sql
             strColumns += ",j_jobID";
             strColumns = mergeColumnListsDistinct(groupByColumns, strColumns);
             // As in getAllDevicesForReport, each column must be a plain column name.
-            string invalidColumn = strColumns.Split(',').Select(c => c.Trim()).FirstOrDefault(c => c.Length > 0 && !System.Text.RegularExpressions.Regex.IsMatch(c, "^[A-Za-z_][A-Za-z0-9_]*$"));
+            string invalidColumn = FirstNonPlainColumn(strColumns);
             if (invalidColumn != null)
             {
                 throw new DMException("ReportDB.getAllJobsForReport: Invalid column name - " + invalidColumn + " in list - " + strColumns);
@@ -1451,6 +1451,14 @@ namespace Obrefen.CWW.CWWLib.Sql
                 };
 
             return DBManager.ExecuteDataSet(cmd, Dsn);
+        }
+
+        /// <summary>
+        /// The first entry of a comma-separated column list that is not a plain column name, or null.
+        /// </summary>
+        private static string FirstNonPlainColumn(string strColumns)
+        {
+            return strColumns.Split(',').Select(c => c.Trim()).FirstOrDefault(c => c.Length > 0 && !System.Text.RegularExpressions.Regex.IsMatch(c, "^[A-Za-z_][A-Za-z0-9_]*$"));
         }
 
         private bool ValidateColumnList(string strColumns, ReportType type, bool isQuoted, out string invalidColumn)
