@@ -36,7 +36,7 @@ namespace Obrefen.CWW {
 				string[] aReport = sReport.Split('|');
 				int iId = int.Parse(aReport[0]);
 
-				if (int.Parse(aReport[1]) == (int)ReportCategoryType.Graphical) {
+				if (int.Parse(aReport[1]) == (int)ReportCategoryType.Tabular) {
 					if (!reports.Delete(iId)) {
 						bSuccess = false;
 					}
