@@ -87,6 +87,31 @@ namespace Obrefen.CWW
 
 		protected void Page_Load(object sender, EventArgs e)
 		{
+			if (this.ServerID == null || this.ServerID == "0")
+			{
+				int firstServerID = 0;
+
+				//try to get the first server
+				firstServerID = new ComputersDB(GS.Dsn).getFirstServerIDByOrderedServerName();
+				if (firstServerID == 0)
+				{
+					//if we cannot get the first server, try to get the first directory
+					firstServerID = new DomainsDB(GS.Dsn).getFirstDirectoryIDByOrderedDirectoryName();
+					if (firstServerID == 0)
+					{
+						//if we cannot get the first directory, it means no servers or directories available, redirect to the notice page
+						Response.Redirect("noServersOrDirectories.aspx?" + Request.QueryString.ToString());
+					}
+					else
+						Response.Redirect("displayDirectory.aspx?directoryID=" + firstServerID);
+				}
+				else
+				{
+					ServerID = firstServerID.ToString();
+					m_serverName = getComputerName(ServerID);
+				}
+			}
+
 			if (!Page.IsPostBack)
 			{
 				Setup_PageTitle();
@@ -132,28 +157,6 @@ namespace Obrefen.CWW
 			if (this.slComment.Text == "")
 			{
 				this.ssComment.Visible = false;
-			}
-
-			if (this.ServerID == null || this.ServerID == "0")
-			{
-				int firstServerID = 0;
-
-				//try to get the first server
-				firstServerID = new ComputersDB(GS.Dsn).getFirstServerIDByOrderedServerName();
-				if (firstServerID == 0)
-				{
-					//if we cannot get the first server, try to get the first directory
-					firstServerID = new DomainsDB(GS.Dsn).getFirstDirectoryIDByOrderedDirectoryName();
-					if (firstServerID == 0)
-					{
-						//if we cannot get the first directory, it means no servers or directories available, redirect to the notice page
-						Response.Redirect("noServersOrDirectories.aspx?" + Request.QueryString.ToString());
-					}
-					else
-						Response.Redirect("displayDirectory.aspx?directoryID=" + firstServerID);
-				}
-				else
-					ServerID = firstServerID.ToString();
 			}
 
 			//find out if the server is running any queue enumeration process
