@@ -180,7 +180,7 @@ namespace Obrefen.CWW
             bool internalError = false;
             successful = device.registerTrapsSync(PrinterID, true, false, null, ref internalError, ref statusMinorCode);
             if (successful)
-                Response.Redirect(Page.ResolveUrl("~/home.aspx"));
+                return;
             if (statusMinorCode != Obrefen.CWW.Discovery.DEVICESTATUS.OK)
             {
                 string trapsErrorText = Common.GetTrapErrorString(LangObject, LangID, statusMinorCode);
@@ -223,7 +223,7 @@ namespace Obrefen.CWW
                 bool internalError = false;
                 successful = device.registerTrapsSync(PrinterID, false, false, trapsToOperateOn, ref internalError, ref statusMinorCode);
                 if (successful)
-                    Response.Redirect(Page.ResolveUrl("~/home.aspx"));
+                    return;
                 // DEVICE_TRAP_RESOURCE_NOT_FOUND is not shown as an error when clearing; every
                 // other unsuccessful status is.
                 if (statusMinorCode != Obrefen.CWW.Discovery.DEVICESTATUS.DEVICE_TRAP_RESOURCE_NOT_FOUND)
@@ -270,7 +270,7 @@ namespace Obrefen.CWW
                 bool internalError = false;
                 successful = device.registerTrapsSync(PrinterID, false, false, null, ref internalError, ref statusMinorCode);
                 if (successful)
-                    Response.Redirect(Page.ResolveUrl("~/home.aspx"));
+                    return;
                 if (statusMinorCode != Obrefen.CWW.Discovery.DEVICESTATUS.DEVICE_TRAP_RESOURCE_NOT_FOUND)
                 {
                     validator.IsValid = false;
@@ -301,7 +301,7 @@ namespace Obrefen.CWW
                 bool internalError = false;
                 successful = device.registerTrapsSync(PrinterID, false, true, null, ref internalError, ref statusMinorCode);
                 if (successful)
-                    Response.Redirect(Page.ResolveUrl("~/home.aspx"));
+                    return;
                 if (statusMinorCode != Obrefen.CWW.Discovery.DEVICESTATUS.DEVICE_TRAP_RESOURCE_NOT_FOUND)
                 {
                     validator.IsValid = false;
