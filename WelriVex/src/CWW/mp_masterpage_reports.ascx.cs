@@ -69,12 +69,12 @@ namespace Obrefen.CWW
 		}
 
 		/// <summary>
-		/// This sets the visibility of the whole inner frame m, not just a validation summary.
+		/// This sets the visibility of the inner frame's validation summary.
 		/// </summary>
 		public bool ValidationSummaryVisible
 		{
 			set{
-				this.m.Visible = value;
+				this.m.ValidationSummaryVisible = value;
 			}
 		}
 
