@@ -769,6 +769,11 @@ namespace Obrefen.VELVELIN
             ((TimeBase)SmartConfigSet.SmartDefault.Time).SecondaryServerEnabled = _TxtSecondaryServer.IsEnabled;
             ((TimeBase)SmartConfigSet.SmartDefault.Time).SecondaryServerValue = _TxtSecondaryServer.Value;
 
+            // An empty or non-numeric port is kept as -1, the model's "no value".
+            int ntpPort;
+            ((TimeBase)SmartConfigSet.SmartDefault.Time).NTPPortEnabled = _TxtNTPPort.IsEnabled;
+            ((TimeBase)SmartConfigSet.SmartDefault.Time).NTPPortValue = int.TryParse(_TxtNTPPort.Value, out ntpPort) ? ntpPort : -1;
+
             // Date Time Format
             ((TimeBase)SmartConfigSet.SmartDefault.Time).DateFormatEnabled = _CtrlDateTimeFormat.IsEnabled;
             // If no format radio is checked, -1 is stored as the date format value.
