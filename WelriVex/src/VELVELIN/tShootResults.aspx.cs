@@ -366,6 +366,13 @@ namespace Obrefen.VELVELIN
                                         dr["devStatus"] = status;
                                         dr["extendedWarnings"] = extendedWarnings;
                                         dr["devPingResult"] = result;
+                                        // The queue's key, e.g. "PID12QID5", as troubleShootPrinter writes it.
+                                        string qIndex = strIndex + QID + getDBInt32(qReader, "q_queueID").ToString();
+                                        dr["serverName"] = Server.HtmlEncode(getDBString(qReader, "c_Name"));
+                                        dr["queueName"] = Server.HtmlEncode(getDBString(qReader, "q_queueName"));
+                                        dr["srvPingResult"] = getTestResult(qIndex, srvPingResult.Text);
+                                        long qStatus;
+                                        dr["queueStatus"] = errorCode.genQueueStatus(long.TryParse(getTestResult(qIndex, queueStatus.Text), out qStatus) ? qStatus : 0L, LangObject, LangID);
                                         dr["queueExists"] = "True";
                                         resultTable.Rows.Add(dr);
                                         hasQueue = qReader.Read();
