@@ -550,8 +550,8 @@ using ICMPPing = Obrefen.CWW.CWWLib.ICMPPing;
                     WebRequest req = WebRequest.Create(phaserSmartLink + serverName + phaserSmartPage);
                     hr = (HttpWebResponse)req.GetResponse();
 
-                    // GetResponse throws WebException for an error status such as 404, and
-                    // WebException is not caught here.
+                    // GetResponse throws WebException for an error status such as 404; as an
+                    // InvalidOperationException it is caught below, which hides the button.
                     if (hr.StatusCode != HttpStatusCode.NotFound)
                     {
                         // The link field is extended only on success, and GetPhaserSmartJavaScript
