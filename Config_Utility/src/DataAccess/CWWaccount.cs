@@ -320,6 +320,7 @@ namespace Config_Utility.DataAccess
                     account.Invoke(PASSWORD_PROPERTY, new object[] { newPassword });
                     account.CommitChanges();
                 }
+                pg.DialogResult = DialogResult.OK;
             }
             catch (ArgumentException)
             {
@@ -336,7 +337,6 @@ namespace Config_Utility.DataAccess
                 pg.DialogResult = DialogResult.Cancel;
                 AppContext.error(React.GetString("SDE_IDENTITY_PASSWORD_SET"));
             }
-            pg.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -427,6 +427,7 @@ namespace Config_Utility.DataAccess
                             cat.StartApplication(application.Name.ToString());
                         }
                     }
+                    pg.DialogResult = DialogResult.OK;
                 }
                 catch (System.ArgumentNullException)
                 {
@@ -470,7 +471,6 @@ namespace Config_Utility.DataAccess
                     AppContext.error(React.GetString("SDE_IDENTITY_PASSWORD_SET"));
                     pg.DialogResult = DialogResult.Cancel;
                 }
-                pg.DialogResult = DialogResult.OK;
             }
             else
             {
