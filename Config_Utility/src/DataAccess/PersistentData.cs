@@ -70,15 +70,17 @@ namespace Config_Utility.DataAccess
 			// The thread is created now but started only in start(); pg must be set by the derived
 			// constructor before then.
 			ts = new Thread(new ThreadStart(inputOutput));
+			m_serverConnection = new ServerConnection();
 
             if (db_type == AppContext.DatabaseType.CWW)
             {
                 // Only CWW sets a database name; for other types m_database stays null.
                 m_database = account.DeviceDB;
+                m_serverConnection.ConnectionString = AppContext.DeviceDBDSN;
             }
-			// This constructor creates neither a ServerConnection nor m_dbServer, so inputOutput
-			// must not rely on them when it is used.
+			// The server is connected as in the other constructor, since inputOutput uses m_dbServer.
 			service = new RestartServices();
+			m_dbServer = new Server(m_serverConnection);
 			
 		}
         public PersistentData(
