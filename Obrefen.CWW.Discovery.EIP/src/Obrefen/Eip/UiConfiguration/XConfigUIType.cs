@@ -85,7 +85,7 @@ namespace Obrefen.EIP.UiConfiguration
         [System.ServiceModel.OperationContractAttribute(Action="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1/GetDADHDefaultApplication", ReplyAction="*")]
         System.Threading.Tasks.Task<GetDADHDefaultApplicationResponse> GetDADHDefaultApplicationAsync(GetDADHDefaultApplicationRequest request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1/SetPathwayDefaultApplication", ReplyAction="*")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1/SetDADHDefaultApplication", ReplyAction="*")]
         [System.ServiceModel.FaultContractAttribute(typeof(NoSuchApplication), Action="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1/SetPathwayDefaultApplication", Name="NoSuchApplication")]
         [System.ServiceModel.FaultContractAttribute(typeof(FunctionalityNotSupported), Action="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1/SetPathwayDefaultApplication", Name="FunctionalityNotSupported")]
         [System.ServiceModel.FaultContractAttribute(typeof(ApplicationNotEnabled), Action="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1/SetPathwayDefaultApplication", Name="ApplicationNotEnabled")]
@@ -95,7 +95,7 @@ namespace Obrefen.EIP.UiConfiguration
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(EndpointReferenceType))]
         SetDADHDefaultApplicationResponse SetDADHDefaultApplication(SetDADHDefaultApplicationRequest request);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1/SetPathwayDefaultApplication", ReplyAction="*")]
+        [System.ServiceModel.OperationContractAttribute(Action="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1/SetDADHDefaultApplication", ReplyAction="*")]
         System.Threading.Tasks.Task<SetDADHDefaultApplicationResponse> SetDADHDefaultApplicationAsync(SetDADHDefaultApplicationRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1/GetInteraceVersion", ReplyAction="*")]
