@@ -159,8 +159,8 @@ namespace Obrefen.DeviceManagement.Data.Devices
 			updateQueryString.AppendLine("WHERE");
 			updateQueryString.AppendLine("[InterpreterID] = @InterpreterID");
 
-			// Embedded provider: exactly one plain statement, INSERT or UPDATE. On insert nothing
-			// is selected back, so the object's InterpreterID is not updated on this path.
+			// Embedded provider: exactly one plain statement, INSERT or UPDATE. After an insert the
+			// new ID is read back with a command of its own, below.
 			if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory")
 			{
 				if (rowExists == true)
@@ -238,9 +238,15 @@ namespace Obrefen.DeviceManagement.Data.Devices
 
 					cmd.Connection.Open();
 					// The result is the new or matched ID on the server path. On the embedded path
-					// it is null, because neither INSERT nor UPDATE returns a row, and the ID is
-					// left unchanged.
+					// neither INSERT nor UPDATE returns a row, so after an insert the identity is
+					// selected on its own; after an update the ID is left unchanged.
 					object newPKValue = cmd.ExecuteScalar();
+					if (factory.ToString() == "System.Data.SqlServerCe.SqlCeProviderFactory" && !rowExists)
+					{
+						cmd.CommandText = "SELECT @@Identity";
+						cmd.Parameters.Clear();
+						newPKValue = cmd.ExecuteScalar();
+					}
 					if (newPKValue != null && newPKValue.ToString().Length > 0)
 					{
 						// Assigning through the property sets _Changed when the ID differs. That
