@@ -204,7 +204,7 @@ namespace Obrefen.CWW.CWWLib
 		/// <summary>
 		/// Specify the Report Type is Security Bulletin
 		/// </summary>
-        [ReportTypeField("SDE_WORKPLACE_APP_DISTRIBUTION")] SecurityBulletinReport = 28,
+        [ReportTypeField("SDE_SECURITY_BULLETINS")] SecurityBulletinReport = 28,
         /// <summary>
         /// Report on Certificate Management
         /// </summary>
