@@ -181,14 +181,8 @@ namespace Obrefen.CWW.CWWLib.Sql
 			int extendedSecurityInterval, int extendedSecurityIntervalType,
             int auditLogInterval, int auditLogIntervalType)
 		{
-			// Only these six strings have their quotes escaped, and the group name does not. The
-			// values are then sent as parameters, so escaped quotes are stored doubled as typed.
-			strOwnerName = EscapeSingleQuotes (strOwnerName);
-			strLocation = EscapeSingleQuotes (strLocation);
-			strComment = EscapeSingleQuotes (strComment);
-			strOwnerEmail = EscapeSingleQuotes (strOwnerEmail);
-			strOwnerPhone = EscapeSingleQuotes (strOwnerPhone);
-			strOwnerURL = EscapeSingleQuotes (strOwnerURL);
+			// The values are sent as parameters, so quotes are stored as typed, as in the
+			// procedure overload above.
 
 			// The same parameter array serves both branches. The order @p0..@p23 must match the
 			// column lists in both the INSERT and the UPDATE, and @p23 is the parent ID on add but
