@@ -556,9 +556,8 @@ namespace Obrefen.CWW.CWWLib.SqlCe
 
         public void updateToDomainImportStatus(int iDomainID, int iComputerID)
         {
-            // Both IDs must match. A computer that belongs to another domain is left unchanged,
-            // and no error is raised.
-            string sql = @"update Computers set c_DomainImportAdded = 1 where c_ComputersID = @iComputerID and c_DomainsID = @iDomainID";
+            // The computer is marked as domain-imported and assigned to the importing domain.
+            string sql = @"update Computers set c_DomainImportAdded = 1, c_DomainsID = @iDomainID where c_ComputersID = @iComputerID";
             XDADbHelper.ExecuteNonQuery(Dsn, CommandType.Text, sql,
                 new KeyValuePair<string, object>("@iDomainID", iDomainID),
                 new KeyValuePair<string, object>("@iComputerID", iComputerID));
