@@ -25,14 +25,13 @@ namespace Obrefen.CWW.CWWLib.SqlCe
         public void addPrinterStatusHistory(int intPrinterID, long lStatusID, long suppliesStatusID, DateTime datPollDate, bool psh_serviceReq, bool psh_offline, bool psh_paperJam, bool psh_doorOpen, bool psh_noToner, bool psh_lowToner, bool psh_noPaper, bool psh_lowPaper, bool psh_overduePreventMaint, bool psh_inputTrayEmpty, bool psh_outputFull, bool psh_outputNearFull, bool psh_markerSupplyMissing, bool psh_outputTrayMissing, bool psh_inputTrayMissing, bool psh_unspecified, bool psh_upAndRunning, bool psh_warning, bool psh_testing, bool psh_error, bool psh_printing, bool psh_warmingUp, bool psh_noResponse, bool psh_unspecWarn, bool psh_unspecError, bool psh_offlineOnly, bool psh_offlineServiceReq, bool psh_techDispatchReq)
         {
             StringBuilder strSql = new StringBuilder("insert into [printerStatusHistory] ");
-            strSql.Append("( [psh_printerID],[psh_suppliesStatusID],[psh_statusID],[psh_pollDate],[psh_serviceReq],[psh_offline],[psh_paperJam],[psh_doorOpen],[psh_noToner],[psh_lowToner],[psh_noPaper],[psh_lowPaper],[psh_overduePreventMaint],[psh_inputTrayEmpty],[psh_outputFull],[psh_outputNearFull],[psh_markerSupplyMissing],[psh_outputTrayMissing],[psh_inputTrayMissing],[psh_unspecified],[psh_upAndRunning],[psh_warning],[psh_testing],[psh_error],[psh_printing],[psh_warmingUp],[psh_noResponse],[psh_unspecWarn],[psh_unspecError],[psh_offlineOnly],[psh_offlineServiceReq],[psh_techDispatchReq])");
+            strSql.Append("( [psh_printerID],[psh_statusID],[psh_suppliesStatusID],[psh_pollDate],[psh_serviceReq],[psh_offline],[psh_paperJam],[psh_doorOpen],[psh_noToner],[psh_lowToner],[psh_noPaper],[psh_lowPaper],[psh_overduePreventMaint],[psh_inputTrayEmpty],[psh_outputFull],[psh_outputNearFull],[psh_markerSupplyMissing],[psh_outputTrayMissing],[psh_inputTrayMissing],[psh_unspecified],[psh_upAndRunning],[psh_warning],[psh_testing],[psh_error],[psh_printing],[psh_warmingUp],[psh_noResponse],[psh_unspecWarn],[psh_unspecError],[psh_offlineOnly],[psh_offlineServiceReq],[psh_techDispatchReq])");
             strSql.Append("values (");
             // Values must follow the column list one for one; adding a flag means adding it in the
             // same position in both places.
             AddOleDbValue(ref strSql, intPrinterID);
-            // Status ID is appended second and supplies status ID third, while the column list
-            // names psh_suppliesStatusID before psh_statusID, so the column order decides which
-            // column each value lands in.
+            // Status ID is appended second and supplies status ID third, as the column list
+            // names psh_statusID before psh_suppliesStatusID.
             AddOleDbValue(ref strSql, lStatusID);
             AddOleDbValue(ref strSql, suppliesStatusID);
             AddOleDbValue(ref strSql, datPollDate);
