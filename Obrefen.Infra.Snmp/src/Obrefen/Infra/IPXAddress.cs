@@ -107,7 +107,7 @@ namespace Obrefen.Infra
         /// <returns> The returns int.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ToString().GetHashCode();
         }
 
         /// <summary>
@@ -117,10 +117,10 @@ namespace Obrefen.Infra
         /// <returns> The returns bool.</returns>
         public override bool Equals(object comparand)
         {
-            IPXAddress ipx = (IPXAddress)comparand;
-            // Compares array references, not contents, so two addresses parsed from the same text
-            // are not equal.
-            if (this.m_Address == ipx.m_Address)
+            IPXAddress ipx = comparand as IPXAddress;
+            // Compares the address bytes, so two addresses parsed from the same text are equal;
+            // null or another type is not.
+            if (ipx != null && System.Linq.Enumerable.SequenceEqual(this.m_Address, ipx.m_Address))
             {
                 return true;
             }

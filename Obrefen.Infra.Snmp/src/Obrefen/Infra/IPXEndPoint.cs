@@ -93,10 +93,12 @@ namespace Obrefen.Infra
                 bytes[index] = socketAddress[index];
             }
 
-            // Writes through the arrays returned by the address getters, so m_Address keeps its
-            // old bytes and the address object must not be null.
-            Array.Copy(bytes, 2, m_IPXAddress.NetworkNumber, 0, 4);
-            Array.Copy(bytes, 6, m_IPXAddress.NodeNumber, 0, 6);
+            // A new address takes the network and node bytes, so Serialize sends them and an
+            // address shared with other endpoints (IPXAddress.Any) is left as it was.
+            byte[] address = new byte[10];
+            Array.Copy(bytes, 2, address, 0, 10);
+            m_IPXAddress = new IPXAddress();
+            m_IPXAddress.Address = address;
             Array.Copy(bytes, 12, m_SocketBytes, 0, 2);
             // Fills in and returns this same instance rather than a new endpoint, so earlier
             // references see the change.
@@ -110,10 +112,9 @@ namespace Obrefen.Infra
         /// <returns>The returns bool.</returns>
         public override bool Equals(object comparand)
         {
-            IPXEndPoint ipx = (IPXEndPoint)comparand;
-            // Compares the Address array references of the two endpoints, not their bytes or
-            // ports.
-            if (this.m_IPXAddress.Address == ipx.m_IPXAddress.Address)
+            IPXEndPoint ipx = comparand as IPXEndPoint;
+            // Compares the addresses of the two endpoints by their bytes, not their ports.
+            if (ipx != null && this.m_IPXAddress.Equals(ipx.m_IPXAddress))
             {
                 return true;
             }
@@ -127,7 +128,7 @@ namespace Obrefen.Infra
         /// <returns>The returns int.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return m_IPXAddress.GetHashCode();
         }
 
         /// <summary>
