@@ -24,6 +24,6 @@ namespace Obrefen.Workplace.IPP.CoreIPP
       (byte) ((long) value & (long) byte.MaxValue)
         };
 
-        public static short GetInt(byte[] value) => (short)((int)value[0] << 24 | (int)value[1] << 16 | (int)value[2] << 8 | (int)value[3]);
+        public static int GetInt(byte[] value) => (int)value[0] << 24 | (int)value[1] << 16 | (int)value[2] << 8 | (int)value[3];
     }
 }
