@@ -22,6 +22,17 @@ namespace SupportTests
             Assert.Equal("http://127.0.0.1:24080/agent", new ModifyMSI().GetMSIProperty(msi, "URL"));
         }
 
+        [Fact]
+        public void ModifyJTMSI_SavesNothingWhenALaterPropertyIsMissing()
+        {
+            File.WriteAllText(msi, "==> Property.idt\r\nProperty\tValue\r\ns72\tl0\r\nProperty\tProperty\r\n"
+                + "URL\thttp://127.0.0.1:24080/agent\r\n");
+            string error;
+
+            Assert.ThrowsAny<Exception>(() => new ModifyMSI().ModifyJTMSI(msi, new JtaInstallProperties { URL = "http://other/agent" }, out error));
+            Assert.Equal("http://127.0.0.1:24080/agent", new ModifyMSI().GetMSIProperty(msi, "URL"));
+        }
+
         public void Dispose()
         {
             if (File.Exists(msi)) File.Delete(msi);

@@ -95,8 +95,7 @@ namespace MSIConfig
 
 		/// <summary>
 		/// Writes every setting into the Property table; each name must already exist or rows[0]
-		/// throws, ret and error are set and the exception is still thrown after the save in
-		/// finally.
+		/// throws, ret and error are set, nothing is saved and the exception is still thrown.
 		/// </summary>
 		public bool ModifyJTMSI(string MSIPath, JtaInstallProperties props, out string error)
 		{
@@ -150,7 +149,7 @@ namespace MSIConfig
 				}
 				finally // tidy up
 				{
-					mSIDB.Save();
+					if (ret) mSIDB.Save();
 					mSIDB.Close();
 					mSIDB.Dispose();
 				}
