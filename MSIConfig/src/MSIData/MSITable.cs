@@ -310,8 +310,8 @@ namespace MSIData
 				tCreateSQL+=tColumn.ColumnName+"  ";
 				if (tColumn.DataType==System.Type.GetType("System.String"))
 				{
-					// A string column with no MaxLength gives -1 here.
-					tCreateSQL+="varchar("+tColumn.MaxLength+")   NULL,";;
+					// A string column with no MaxLength (-1, type s0) becomes varchar(max).
+					tCreateSQL+="varchar("+(tColumn.MaxLength>0 ? tColumn.MaxLength.ToString() : "max")+")   NULL,";;
 
 				}
 				if (tColumn.DataType==System.Type.GetType("System.Int32"))
