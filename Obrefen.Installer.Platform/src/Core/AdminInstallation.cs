@@ -88,9 +88,9 @@ namespace Obrefen.Installer.Platform.Core
                         // try to kill it, allowing up to 1 minute
                         try
                         {
-                            // Kill is requested by process name, so any other process sharing that
-                            // name can be affected.
-                            ProcessHelper.KillWithLogging(process.ProcessName, (int)TimeSpan.FromMinutes(1).TotalMilliseconds);
+                            // Only the started extraction process is killed, not others sharing its name.
+                            process.Kill();
+                            process.WaitForExit((int)TimeSpan.FromMinutes(1).TotalMilliseconds);
                         }
                         catch
                         {
