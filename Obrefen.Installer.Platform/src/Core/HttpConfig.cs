@@ -26,18 +26,6 @@ namespace Obrefen.Installer.Platform.Core
         /// </param>
         public static void AddUrlAcl(string urlPrefix, string accountName)
         {
-            // The removal runs before argument validation, so a blank prefix skips it and any
-            // failure is swallowed. This lets an existing reservation for the same prefix be
-            // replaced rather than making the add fail.
-            if (!string.IsNullOrWhiteSpace(urlPrefix))
-            {
-                // Since we are about to add a URL ACL...
-                // Attempt to remove any URL ACL this could already exist for the URL being added.
-                // Apparently this is a requirement as adding something that already exists will fail
-                // and so does adding it if the URL is already claimed by another application (in some cases anyway).
-                TryRemoveUrlAcl(urlPrefix);
-            }
-
             logger.Output(           "[AddUrlAcl]");
             logger.Output(           "urlPrefix = " + urlPrefix);
             logger.Output(          "accountName = " + accountName);
@@ -57,6 +45,19 @@ namespace Obrefen.Installer.Platform.Core
             // The account is translated to a SID here, so an unknown account name throws before
             // the HTTP API is initialized.
             string sddl = CreateSDDL(accountName);
+
+            // The removal runs only after the arguments and the account are checked, so a blank
+            // or unknown account keeps an existing reservation; any removal failure is swallowed.
+            // This lets an existing reservation for the same prefix be replaced rather than making
+            // the add fail.
+            if (!string.IsNullOrWhiteSpace(urlPrefix))
+            {
+                // Since we are about to add a URL ACL...
+                // Attempt to remove any URL ACL this could already exist for the URL being added.
+                // Apparently this is a requirement as adding something that already exists will fail
+                // and so does adding it if the URL is already claimed by another application (in some cases anyway).
+                TryRemoveUrlAcl(urlPrefix);
+            }
 
             HTTP_SERVICE_CONFIG_URLACL_SET inputConfigInfo = new HTTP_SERVICE_CONFIG_URLACL_SET();
 
