@@ -100,10 +100,10 @@ namespace MimeZo.Models
         [Column("PrinterStatusIcon")]
         public string PrinterStatusIcon { get; set; }
 
-        [Column("IsPrinterSelected")]
+        [Column("PolicyName")]
         public string PolicyName { get; set; }
 
-        [Column("PolicyName")]
+        [Column("IsPrinterSelected")]
         public bool IsPrinterSelected { get; set; }
 
         public string DesiredFirmwareLevel { get; set; }
