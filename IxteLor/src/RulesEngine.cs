@@ -2550,8 +2550,8 @@ namespace IxteLor
                 }
 
                 // Triggers when a matching span and IsExclusive disagree. With IsExclusive false,
-                // a job outside every span triggers. With IsExclusive true, a job inside any span
-                // triggers. An empty span list triggers only when IsExclusive is false.
+                // a job inside any span triggers. With IsExclusive true, a job outside every span
+                // triggers. An empty span list triggers only when IsExclusive is true.
                 if (isTimeCharacTriggered != submissionTimeCharacteristic.IsExclusive)
                 {
                     if (ruleType == RuleBehavior.Reject)

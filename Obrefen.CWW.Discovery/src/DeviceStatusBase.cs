@@ -304,8 +304,8 @@ namespace Obrefen.CWW.Discovery
 
             #region send second GET request and update result structure
             // Addresses skipped in phase one keep their previous input collection. The second
-            // phase re-derives the indices from the new reply, so that reply must contain the
-            // index OIDs again.
+            // phase re-derives the indices from the output collection, where SnmpGet decodes the
+            // new reply beside the phase-one reply that holds the index OIDs.
             m_Comm.SocketComm.SnmpGet();
             for (int i = 0; i < m_Comm.SocketComm.OutputDevCollection.Count; i++)
             {
