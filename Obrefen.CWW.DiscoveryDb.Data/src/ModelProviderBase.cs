@@ -56,11 +56,12 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
         /// </summary>
         public override Model Save(TransactionManager mgr, Model entity)
         {
+            EntityState stateBeforeSave = entity.EntityState;
             EncryptModel(entity);
             base.Save(mgr, entity);
-            // Decryption depends on the state base.Save leaves. An entity left Unchanged keeps the
-            // values as they were sent to the store.
-            DecryptModelIfChanged(entity);
+            // Decryption follows the state the entity had before base.Save, which accepts the
+            // changes: exactly the values EncryptModel encrypted are decrypted again.
+            DecryptModelIfChanged(entity, stateBeforeSave);
             return entity;
         }
 
@@ -83,9 +84,9 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
             }
         }
 
-        private static void DecryptModelIfChanged(Model m)
+        private static void DecryptModelIfChanged(Model m, EntityState stateBeforeSave)
         {
-            if (m.EntityState != EntityState.Unchanged)
+            if (stateBeforeSave != EntityState.Unchanged)
             {
                 DecryptModel(m);
             }
