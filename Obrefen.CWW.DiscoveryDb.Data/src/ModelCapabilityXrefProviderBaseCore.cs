@@ -369,16 +369,15 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				// The row is written into the entity only when overwriting cannot lose pending
 				// work. That is the case when tracking is off, when the instance is newly Added,
 				// when PreserveChanges is set and it is Unchanged, or when DiscardChanges is set
-				// and it is Unchanged, Changed or Deleted. In every other case the tracked instance
-				// keeps its current values but is still added to the result list.
+				// and it is Unchanged or Changed. In every other case the tracked instance keeps
+				// its current values but is still added to the result list.
 				if (!DataRepository.Provider.EnableEntityTracking || // entity tracking is not turned on
 				c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Added || // we dont want to clobber a new entity
 				(DataRepository.Provider.EnableEntityTracking && // entity tracking is enabled
 				(DataRepository.Provider.CurrentLoadPolicy == Obrefen.CWW.DiscoveryDb.Entities.LoadPolicy.PreserveChanges && c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Unchanged) || // unchanged entities are ok to overwrite when PreserveChanges set
 				(DataRepository.Provider.CurrentLoadPolicy == Obrefen.CWW.DiscoveryDb.Entities.LoadPolicy.DiscardChanges && // we dont care about changes
 				(c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Unchanged || // we dont care about changes if Unchanged
-				c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Changed || // we dont care about changes if Changed
-				c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Deleted)))) // we dont care about changes if Deleted
+				c.EntityState == Obrefen.CWW.DiscoveryDb.Entities.EntityState.Changed)))) // we dont care about changes if Changed
 				{
 					// EntityState dictates weather the entity is to be tracked or not
 					// for example, if the entity is in a Deleted state but the policy is

@@ -282,7 +282,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 				
 				// An entity is overwritten only when tracking is off, it is newly added, or the
 				// load policy allows replacing its state: PreserveChanges refreshes only Unchanged
-				// entities, DiscardChanges also overwrites Changed and Deleted ones. Under
+				// entities, DiscardChanges also overwrites Changed ones. Under
 				// PreserveChanges a tracked entity with pending edits is left as is but is still
 				// added to the result list.
 				if (!DataRepository.Provider.EnableEntityTracking ||
@@ -293,7 +293,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Bases
 						(
 						DataRepository.Provider.EnableEntityTracking && 
 						DataRepository.Provider.CurrentLoadPolicy == LoadPolicy.DiscardChanges && 
-						(entity.EntityState == EntityState.Unchanged || entity.EntityState == EntityState.Changed || entity.EntityState == EntityState.Deleted)))
+						(entity.EntityState == EntityState.Unchanged || entity.EntityState == EntityState.Changed)))
 				{
 					#region Set Property Values
 					// Events are suppressed while the columns are copied so that each setter does

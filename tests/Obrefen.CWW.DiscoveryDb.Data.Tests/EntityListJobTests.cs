@@ -51,5 +51,25 @@ namespace Obrefen.CWW.DiscoveryDb.Data.Tests
             Assert.Equal("[Name] = @Name", parameters.FilterExpression);
             Assert.Equal("UDP6", parameters.Single().GetValue());
         }
+
+        /// <summary>
+        /// Job: a model-capability link marked for deletion is read again under the default
+        /// DiscardChanges policy; the tracked instance keeps its pending delete.
+        /// </summary>
+        [Fact]
+        public void RereadKeepsAPendingDeleteOfAModelCapabilityLink()
+        {
+            DataTable table = new DataTable("ModelCapabilityXref");
+            table.Columns.Add("ModelID", typeof(int));
+            table.Columns.Add("ModelCapabilityDataXferID", typeof(int));
+            table.Rows.Add(901, 7);
+
+            TList<ModelCapabilityXref> list = ModelCapabilityXrefProviderBaseCore.Fill(table.CreateDataReader(), new TList<ModelCapabilityXref>(), 0, int.MaxValue);
+            list[0].MarkToDelete();
+
+            TList<ModelCapabilityXref> again = ModelCapabilityXrefProviderBaseCore.Fill(table.CreateDataReader(), new TList<ModelCapabilityXref>(), 0, int.MaxValue);
+            Assert.Same(list[0], again[0]);
+            Assert.Equal(EntityState.Deleted, again[0].EntityState);
+        }
     }
 }
