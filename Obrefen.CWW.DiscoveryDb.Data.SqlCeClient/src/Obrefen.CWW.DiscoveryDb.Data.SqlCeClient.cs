@@ -598,7 +598,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						record.SetValue(rs.GetOrdinal("ModelCapabilityID"), entity.ModelCapabilityID);
 						record.SetValue(rs.GetOrdinal("Operation"), entity.Operation);
 						record.SetValue(rs.GetOrdinal("SNMPOperation"), entity.SNMPOperation);
-						rs.Insert(record, DbInsertOptions.KeepCurrentPosition);
+						rs.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 						entity.ModelCapabilityDataXferID = (int)rs.GetValue(rs.GetOrdinal("ModelCapabilityDataXferID"));
 						results += 1;
 					}
@@ -613,7 +613,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 						record.SetValue(rs.GetOrdinal("ModelCapabilityID"), entity.ModelCapabilityID);
 						record.SetValue(rs.GetOrdinal("Operation"), entity.Operation);
 						record.SetValue(rs.GetOrdinal("SNMPOperation"), entity.SNMPOperation);
-						rs.Insert(record, DbInsertOptions.KeepCurrentPosition);
+						rs.Insert(record, DbInsertOptions.PositionOnInsertedRow);
 						entity.ModelCapabilityDataXferID = (int)rs.GetValue(rs.GetOrdinal("ModelCapabilityDataXferID"));
 						results += 1;
 					}

@@ -709,7 +709,7 @@ namespace Obrefen.CWW.DiscoveryDb.Data.SqlCeClient
 					record.SetValue(rs.GetOrdinal("ImportErrorString"), entity.ImportErrorString);
 					record.SetValue(rs.GetOrdinal("AssociationID"), entity.AssociationID);
 					record.SetValue(rs.GetOrdinal("SkipIcmpPing"), entity.SkipIcmpPing);
-					rs.Insert(record, DbInsertOptions.KeepCurrentPosition);  // Must KeepCurrentPosition to obtain Identity column
+					rs.Insert(record, DbInsertOptions.PositionOnInsertedRow);  // Must PositionOnInsertedRow to obtain Identity column
 					entity.PrimKey = (int) rs.GetValue(rs.GetOrdinal("PrimKey"));
 					results++;
 				} 
