@@ -354,8 +354,8 @@ namespace CaldaNex.Process
         public int GetNumberOfIPsForMethod(int methodPK)
         {
             DiscoveryMethodSetupData data = GetMethodData(methodPK);
-            // Counts individual addresses plus the span of each range, treating A.B.C.D as a
-            // base-256 number.
+            // Counts individual addresses plus the span of each range, ends included, treating
+            // A.B.C.D as a base-256 number.
             int numIPs = data.individualIps.Count;
 
             foreach (Obrefen.CWW.SolvaNex.IpAddressRange range in data.rangeIps)
@@ -368,9 +368,8 @@ namespace CaldaNex.Process
                 numIPs += (int.Parse(endingTokens[1]) - int.Parse(startingTokens[1])) * 256 * 256;
                 numIPs += (int.Parse(endingTokens[2]) - int.Parse(startingTokens[2])) * 256;
                 numIPs += (int.Parse(endingTokens[3]) - int.Parse(startingTokens[3]));
+                numIPs = numIPs + 1;
             }
-
-            numIPs = numIPs + 1;
 
             return numIPs;
         }
