@@ -90,6 +90,8 @@ namespace CaldaNex.Process
 					// error log if email not sent
 					if (apiReturn != SendMailError.OK)
 						ErrorLog.getInstance().logError(new Exception("Send SMTP Alert Failed:" + apiReturn.ToString()));
+					else
+						SystemErrorManagerDB.SetAlertSentStatus(error, false);
 				}
 			}
 		}
