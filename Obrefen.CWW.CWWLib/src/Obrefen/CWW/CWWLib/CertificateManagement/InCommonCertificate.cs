@@ -134,7 +134,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                         db.UpdatePrinterStatus(printerID, "p_LastCertificateOperation", Convert.ToString((int)CertificateDeploymentDetailStatusType.Completed));
                     else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfig8021x)
                         db.UpdatePrinterStatus(printerID, "p_Last802Dot1xCertificateOperation", Convert.ToString((int)CertificateDeploymentDetailStatusType.Completed));
-                    else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfig8021x)
+                    else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfigureHTTPS8021x)
                     {
                         db.UpdatePrinterStatus(printerID, "p_LastCertificateOperation", Convert.ToString((int)CertificateDeploymentDetailStatusType.Completed));
                         db.UpdatePrinterStatus(printerID, "p_Last802Dot1xCertificateOperation", Convert.ToString((int)CertificateDeploymentDetailStatusType.Completed));
@@ -152,7 +152,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                         db.UpdatePrinterStatus(printerID, "p_LastCertificateOperation", Convert.ToString((int)CertificateDeploymentDetailStatusType.DownloadCertificateFailed));
                     else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfig8021x)
                         db.UpdatePrinterStatus(printerID, "p_Last802Dot1xCertificateOperation", Convert.ToString((int)CertificateDeploymentDetailStatusType.DownloadCertificateFailed));
-                    else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfig8021x)
+                    else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfigureHTTPS8021x)
                     {
                         db.UpdatePrinterStatus(printerID, "p_LastCertificateOperation", Convert.ToString((int)CertificateDeploymentDetailStatusType.DownloadCertificateFailed));
                         db.UpdatePrinterStatus(printerID, "p_Last802Dot1xCertificateOperation", Convert.ToString((int)CertificateDeploymentDetailStatusType.DownloadCertificateFailed));

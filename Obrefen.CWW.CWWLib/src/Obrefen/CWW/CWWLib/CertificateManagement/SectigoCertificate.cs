@@ -162,7 +162,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                         db.UpdatePrinterStatus(printerID, "p_LastCertificateOperation", Convert.ToString((int)Constants.E_CertInstallationStatus.Install));
                     else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfig8021x)
                         db.UpdatePrinterStatus(printerID, "p_Last802Dot1xCertificateOperation", Convert.ToString((int)Constants.E_CertInstallationStatus.Install));
-                    else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfig8021x)
+                    else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfigureHTTPS8021x)
                     {
                         db.UpdatePrinterStatus(printerID, "p_LastCertificateOperation", Convert.ToString((int)Constants.E_CertInstallationStatus.Install));
                         db.UpdatePrinterStatus(printerID, "p_Last802Dot1xCertificateOperation", Convert.ToString((int)Constants.E_CertInstallationStatus.Install));
@@ -181,7 +181,7 @@ namespace Obrefen.CWW.CWWLib.CertificateManagement
                         db.UpdatePrinterStatus(printerID, "p_LastCertificateOperation", Convert.ToString((int)Constants.E_CertInstallationStatus.NoChange));
                     else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfig8021x)
                         db.UpdatePrinterStatus(printerID, "p_Last802Dot1xCertificateOperation", Convert.ToString((int)Constants.E_CertInstallationStatus.NoChange));
-                    else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfig8021x)
+                    else if (certificateDeploymentType == CertificateDeploymentType.AddCertConfigureHTTPS8021x)
                     {
                         db.UpdatePrinterStatus(printerID, "p_LastCertificateOperation", Convert.ToString((int)Constants.E_CertInstallationStatus.NoChange));
                         db.UpdatePrinterStatus(printerID, "p_Last802Dot1xCertificateOperation", Convert.ToString((int)Constants.E_CertInstallationStatus.NoChange));
