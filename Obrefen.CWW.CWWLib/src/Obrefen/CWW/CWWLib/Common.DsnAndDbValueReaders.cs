@@ -164,9 +164,10 @@ namespace Obrefen.CWW.CWWLib
                 localServerName = localServerName.Substring(0, localServerName.IndexOf('.'));
 
             string newDsn = dsn.Replace("(local)", localServerName.ToUpper());
-            OleDbDsnBuilder c = new OleDbDsnBuilder(dsn);
-            // The result is the DataSource of dsn, upper-cased. For example,
-            // "server=db01\inst;..." yields "DB01\INST".
+            OleDbDsnBuilder c = new OleDbDsnBuilder(newDsn);
+            // The result is the DataSource of dsn with "(local)" replaced by the local server
+            // name, upper-cased. For example, "Data Source=(local)\inst;..." with "host" yields
+            // "HOST\INST".
             return c.DataSource.ToUpper();
         }
 
