@@ -51,5 +51,25 @@ namespace CWWLibTests
 
             Assert.Equal(0, service.IsAlive(PrintAgent.JTA_SEC_GUID));
         }
+
+        [Fact]
+        public void LocalPlaceholderServerTakesTheLocalServerName()
+        {
+            Assert.Equal("HOST\\SQLEXPRESS", Common.getSQLServerName("Data Source=(local)\\SQLEXPRESS;Initial Catalog=CWW", "host.corp.local"));
+        }
+
+        [Fact]
+        public void InvalidUrlIsNotReportedAsReachable()
+        {
+            Assert.False(Common.ConnectivityCheckToURL(null, "not a url", 1000));
+        }
+
+        [Fact]
+        public void MethodWithNoAddressesCountsNone()
+        {
+            var component = (CaldaNex.Process.DiscoveryProcessComponentXDM)FormatterServices.GetUninitializedObject(typeof(CaldaNex.Process.DiscoveryProcessComponentXDM));
+
+            Assert.Equal(0, component.GetNumberOfIPsForMethod(-1));
+        }
     }
 }

@@ -918,9 +918,8 @@ namespace Obrefen.CWW.CWWLib
                 if (HTTPrequest != null)
                 {
                     HTTPresponse = HTTPrequest.GetResponse();
+                    blSuccess = true;
                 }
-
-                blSuccess = true;
             }
             catch (WebException e)
             {
