@@ -358,14 +358,14 @@ namespace Obrefen.Cloud.CommonVPClient.Authentication
         /// </summary>
         public async void SignOut()
         {
-            // The old cache is only cleared when this process created the context. Otherwise its
-            // file stays on disk.
+            // The old cache in memory is only cleared when this process created the context; its
+            // file is deleted either way, so the next token request cannot sign in from it.
             if (authContext != null)
             {
                 authContext.TokenCache.Clear();
                 authContext = null;
-                FileCacheForAad.DeleteFile(MsalTokenCacheHelper.AdalCacheFilePath);
             }
+            FileCacheForAad.DeleteFile(MsalTokenCacheHelper.AdalCacheFilePath);
 
             await ClearMsalLoginDetails();
             ClearCookies();
