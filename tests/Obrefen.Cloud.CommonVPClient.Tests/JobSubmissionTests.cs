@@ -222,6 +222,72 @@ namespace Obrefen.Cloud.CommonVPClient.Tests
 
             Assert.Empty(parameters);
         }
+
+        [Fact]
+        public void AnUpdatedDriverRequest_PostsTheInstallMetadata()
+        {
+            int port = JobSubmissionTests.FreePort();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                listener.Start();
+                var received = System.Threading.Tasks.Task.Run(() =>
+                {
+                    HttpListenerContext context = listener.GetContext();
+                    string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                    context.Response.Close();
+                    return body;
+                });
+
+                var request = new Capi.GetUpdatedDriverRequest(new Capi.DeviceInstallMetaData { PortMonitorFileName = "vpmon.dll" });
+                request.GetRequest("http://127.0.0.1:" + port).GetResponse().Close();
+
+                Assert.True(received.Wait(TimeSpan.FromSeconds(30)), "The request never arrived.");
+                Assert.Contains("\"PortMonitorFileName\":\"vpmon.dll\"", received.Result);
+            }
+        }
+
+        [Fact]
+        public void SigningOutOfAzureAd_DeletesTheOldTokenCache_ThatThisRunNeverRead()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "vpclient-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "config"));
+            string cacheFile = MsalTokenCacheHelper.AdalCacheFilePath;
+            Directory.CreateDirectory(Path.GetDirectoryName(cacheFile));
+            File.WriteAllText(cacheFile, "signed in");
+            var context = new WindowsOnlyCallsContext();
+            try
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+                new Authentication.ActiveDirectoryHelper(new Capi.AzureActiveDirectoryResponse { ClientId = Guid.NewGuid().ToString(), RedirectUri = "http://localhost/" }).SignOut();
+
+                Assert.True(context.Done.Wait(TimeSpan.FromSeconds(30)), "The sign-out never finished.");
+                Assert.False(File.Exists(cacheFile));
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(null);
+                File.Delete(cacheFile);
+                if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Runs an async void sign-out to its end; its last step clears the browser session through
+    /// wininet.dll, which only Windows has.
+    /// </summary>
+    public class WindowsOnlyCallsContext : SynchronizationContext
+    {
+        public readonly ManualResetEventSlim Done = new ManualResetEventSlim();
+
+        public override void OperationCompleted() => Done.Set();
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            try { d(state); }
+            catch (DllNotFoundException) { }
+        }
     }
 
     /// <summary>

@@ -14,12 +14,12 @@ namespace Obrefen.Cloud.CommonVPClient.Capi
         }
 
         /// <summary>
-        /// Sets only the method here. Content assigned in the constructor is not written by this
-        /// override.
+        /// Sets the method, then writes the metadata assigned in the constructor as the JSON body.
         /// </summary>
         protected override void CreateContent(HttpWebRequest request)
         {
             request.Method = Method;
+            base.CreateContent(request);
         }
     }
 }
